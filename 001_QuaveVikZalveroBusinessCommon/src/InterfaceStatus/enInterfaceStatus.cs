@@ -1,0 +1,56 @@
+namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
+{
+    #region Using Directives
+
+    using QuaveVik.Zalvero.Common.Enumerations;
+
+    #endregion
+
+    /// <summary>
+    /// Contains the possible InterfaceStatus values
+    /// </summary>
+    public enum enInterfaceStatus
+    {
+        /// <summary>
+        /// Active status.
+        /// </summary>
+        [PerformEnumeration("", "Active", "", "")]
+        enISActive = 0,
+
+        /// <summary>
+        /// InActive status.
+        /// </summary>
+        [PerformEnumeration("", "Inactive", "", "")]
+        enISInActive = 1,
+
+        /// <summary>
+        /// Starting status.
+        /// </summary>
+        [PerformEnumeration("", "Starting", "", "")]
+        enISStarting = 2,
+
+        /// <summary>
+        /// Stopping status.
+        /// </summary>
+        [PerformEnumeration("", "Stopping", "", "")]
+        enISStopping = 3,
+
+        /// <summary>
+        /// Idle status.
+        /// </summary>
+        [PerformEnumeration("", "Idle", "", "")]
+        enISIdle = 4,
+
+        /// <summary>
+        /// Shutdown status.
+        /// </summary>
+        [PerformEnumeration("", "Shutdown", "", "")]
+        enISShutdown = 5,
+
+        /// <summary>
+        /// Error status.
+        /// </summary>
+        [PerformEnumeration("", "Error", "", "")]
+        enISError = 6
+    }
+}

@@ -1,0 +1,6493 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.IO;
+
+namespace QuaveVik.Zalvero.Business.Common
+{
+	/// <summary>
+	/// Performs lookups in various ZALVERO system files, and returns the information retrieved.
+	/// </summary>
+	/// <remarks>
+	/// <para>All lookups performed here are <b>read-only</b> lookups.  Nothing is written to/changed in the ZALVERO system files by
+	/// any of these methods, except CreateAPITranslation, which writes to the TRANCODE file.</para>
+	/// </remarks>
+	public class LookupDataManager
+	: IDisposable
+	{
+
+		#region Fields
+
+		/// <summary>
+		/// Used to keep track of whether Dispose() has been called already.
+		/// </summary>
+		private bool _disposed;
+
+		/// <summary>
+		/// Contains interface methods having to do with the local environment in an ZALVERO system.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.QuasaLin _quasaLin;
+
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.AgencyDALC _agencyDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.CodesFMSDALC _codesfmsDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.CodesMPSDALC _codesmpsDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.CodesRMSDALC _codesrmsDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.emtablesDALC _emtablesDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.FFCodesDALC _ffcodesDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.FFCodesDALC _fffcodesDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.FmTablesDALC _fmtablesDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.JmTablesDALC _jmtablesDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.MpscodesDALC _mpscodesDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.NibrsDALC _nibrsDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.PermitDALC _permitDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.QsTablesDALC _qstablesDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.RmtablesDALC _rmtablesDALC;
+
+		/// <summary>
+		/// Used to perform Data Access Layer operations against an ZALVERO File that has been opened via BTrieve, using details from cED.INI.
+		/// </summary>
+		private QuaveVik.Zalvero.Common.DataAccess.TranCodeDALC _trancodeDALC;
+
+		/// <summary>
+		/// Every public method clears this on entry, and each private helper it calls clears it
+		/// again. After a call it holds only the message from the last step that set it. An error
+		/// raised inside an IsUsingMultiAgency check is wiped by the lookup that follows it. "Not
+		/// found" leaves it empty.
+		/// </summary>
+		private string _errorMessage = string.Empty;
+		/// <summary>
+		/// Returns the last error message generated by this operation.
+		/// </summary>
+		public string ErrorMessage
+		{
+			get { return _errorMessage; }
+		}
+
+		#endregion
+
+
+		/// <summary>
+		/// Class constructor; isolated.
+		/// </summary>
+		public LookupDataManager(QuaveVik.Zalvero.Common.QuasaLin quasaLin)
+		{
+			// The environment is borrowed from the caller. It supplies the data file paths and the
+			// logged-in ID for every DALC opened later, and Dispose only drops the reference
+			// without disposing it. No file is opened here; each DALC is created on first use.
+			_quasaLin = quasaLin;
+		}
+
+
+
+		#region Former Destructor
+
+		/// <summary>Disposes this instance; examines a Boolean value, _disposed, to determine if Dispose() has <br />
+		/// previously been called for this instance; public.</summary>
+		/// <remarks>
+		/// <para>This method performs actual Dispose operation -- closes any open objects, releases memory pointers, 
+		/// and if warranted, instructs the garbage collector to not call the finalizer method of this class.</para>
+		/// </remarks>
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this); // CA1816: Dispose methods should call SuppressFinalize
+		}
+
+		/// <summary>Disposes this instance; examines a Boolean value, _disposed, to determine if Dispose() has <br />
+		/// previously been called for this instance; protected.</summary>
+		/// <param name="disposing">True if the Dispose method is initiated by the DAL class, False if not.</param>
+		protected internal void Dispose(bool disposing)
+		{
+			// The _disposed guard, together with nulling each field after disposal, makes repeated
+			// Dispose calls harmless.
+			if (!this._disposed)
+			{
+				// On the disposing == false path the DALC fields are left untouched and only the
+				// flag is set, following the usual dispose pattern for managed members.
+				if (disposing)
+				{
+
+					// Each DALC is created lazily by its OpenFile method, so any of them may still
+					// be null if the matching lookup was never used.
+					if (_agencyDALC != null)
+					{
+						_agencyDALC.Dispose();
+						_agencyDALC = null;
+					}
+
+					if (_codesfmsDALC != null)
+					{
+						_codesfmsDALC.Dispose();
+						_codesfmsDALC = null;
+					}
+
+					if (_codesmpsDALC != null)
+					{
+						_codesmpsDALC.Dispose();
+						_codesmpsDALC = null;
+					}
+
+					if (_codesrmsDALC != null)
+					{
+						_codesrmsDALC.Dispose();
+						_codesrmsDALC = null;
+					}
+
+					if (_emtablesDALC != null)
+					{
+						_emtablesDALC.Dispose();
+						_emtablesDALC = null;
+					}
+
+					if (_ffcodesDALC != null)
+					{
+						_ffcodesDALC.Dispose();
+						_ffcodesDALC = null;
+					}
+
+					// _fffcodesDALC is a second FFCodesDALC holding the fire personnel file,
+					// separate from the police one in _ffcodesDALC, so both need releasing.
+					if (_fffcodesDALC != null)
+					{
+						_fffcodesDALC.Dispose();
+						_fffcodesDALC = null;
+					}
+
+					if (_fmtablesDALC != null)
+					{
+						_fmtablesDALC.Dispose();
+						_fmtablesDALC = null;
+					}
+
+					if (_jmtablesDALC != null)
+					{
+						_jmtablesDALC.Dispose();
+						_jmtablesDALC = null;
+					}
+
+					if (_mpscodesDALC != null)
+					{
+						_mpscodesDALC.Dispose();
+						_mpscodesDALC = null;
+					}
+
+					if (_nibrsDALC != null)
+					{
+						_nibrsDALC.Dispose();
+						_nibrsDALC = null;
+					}
+
+					if (_permitDALC != null)
+					{
+						_permitDALC.Dispose();
+						_permitDALC = null;
+					}
+
+					if (_qstablesDALC != null)
+					{
+						_qstablesDALC.Dispose();
+						_qstablesDALC = null;
+					}
+
+					if (_rmtablesDALC != null)
+					{
+						_rmtablesDALC.Dispose();
+						_rmtablesDALC = null;
+					}
+
+					if (_trancodeDALC != null)
+					{
+						_trancodeDALC.Dispose();
+						_trancodeDALC = null;
+					}
+
+					// Only the reference is dropped. After this, any OpenFile call dereferences a
+					// null environment, so the instance must not be used for lookups once
+					// disposed.
+					if (_quasaLin != null)
+					{
+						_quasaLin = null;
+					}
+				}
+
+				// This is set on both paths, so a later explicit Dispose after a non-disposing
+				// call does nothing.
+				_disposed = true;
+			}
+		}
+
+		#endregion
+
+
+
+
+
+
+		#region public
+
+		/// <summary>
+		/// Returns true/false indicating whether the code can be found in the specified lookup table.
+		/// </summary>
+		/// <param name="tableType">The type of table in which to look up the specified code (e.g. TableType.RMTables, 
+		/// TableType.MPSCodes, etc.).</param>
+		/// <param name="tableValue">The table number of the table in which to look up the specified code (e.g. "1900" for Courts, 
+		/// "3100" for Jurisdictions, etc.).</param>
+		/// <param name="code">The code value for which to look up the matching description, from within the specified <paramref name="tableType"/>
+		/// and <paramref name="tableValue"/> provided.</param>
+		/// <param name="agencyCodeToUse">The agency code to be used when searching Codes files on multi-agency systems -- if the specified
+		/// table type/value does not support this (like all *TABLES files), this param is ignored.</param>
+		public bool CodeExists(
+				QuaveVik.Zalvero.Common.Enumerations.LookupTableType tableType,
+				string tableValue,
+				string code,
+				string agencyCodeToUse
+			)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+
+			// Trim runs before the blank checks. A null argument therefore throws
+			// NullReferenceException to the caller instead of producing the false result.
+			// agencyCodeToUse must be non-null even for table types that never use it.
+			tableValue = tableValue.Trim();
+			code = code.Trim();
+			agencyCodeToUse = agencyCodeToUse.Trim();
+
+
+			// None and blank input both return false without opening any file, so false alone
+			// cannot distinguish "rejected input" from "not found".
+			if (tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None)
+				return recordFound;
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return recordFound;
+
+			if (string.IsNullOrWhiteSpace(code))
+				return recordFound;
+
+
+			// Only FMTables, MPSCodes and RMTables have multi-agency Codes counterparts. For the
+			// other types the agency code is trimmed but otherwise ignored.
+			switch (tableType)
+			{
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.EMTables:
+					recordFound = EMTablesCodeExists(tableValue, code);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.FMTables:
+					// The multi-agency check opens CODESFMS even on single-agency sites, and it
+					// runs on every call because its result is not cached.
+					if (IsUsingMultiAgencyFmtables(tableValue, agencyCodeToUse))
+						recordFound = CodesFMSCodeExists(tableValue, code, agencyCodeToUse);
+					else
+						recordFound = FMTablesCodeExists(tableValue, code);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.JMTables:
+					recordFound = JMTablesCodeExists(tableValue, code);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.MPSCodes:
+					if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCodeToUse))
+						recordFound = CodesMPSCodeExists(tableValue, code, agencyCodeToUse);
+					else
+						recordFound = MPSCodesCodeExists(tableValue, code);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.NIBRS:
+					recordFound = NibrsCodeExists(tableValue, code);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.QSTables:
+					recordFound = QSTablesCodeExists(tableValue, code);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables:
+					if (IsUsingMultiAgencyRmTables(tableValue, agencyCodeToUse))
+						recordFound = CodesRMSCodeExists(tableValue, code, agencyCodeToUse);
+					else
+						recordFound = RMTablesCodeExists(tableValue, code);
+					break;
+
+				// An unlisted enum value falls through here and gives false, the same as None.
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None:
+				default:
+					break;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes FMS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" 
+		/// for Majors, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// True if the code exists in the table for the given agency, or False if not.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes FMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private bool CodesFMSCodeExists(string tableValue, string code, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				// A failed open is reported only by setting _errorMessage; Exists is still
+				// attempted. If it then throws, the catch replaces the open message with the
+				// exception's.
+				OpenFileCodesFMS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesFMS record = new QuaveVik.Zalvero.Common.Objects.CodesFMS();
+				// All three key parts are set because the Codes files hold the same table/code
+				// under different agencies. A code present for one agency can be absent for
+				// another.
+				record.AgencyCode = agencyCodeToUse;
+				record.Table = tableValue;
+				record.KeyCode = code;
+
+				// false here covers both "not found" and "failed". ErrorMessage is the only way to
+				// tell them apart.
+				recordFound = _codesfmsDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes MPS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" 
+		/// for Majors, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// True if the code exists in the table for the given agency, or False if not.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes MPS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private bool CodesMPSCodeExists(string tableValue, string code, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileCodesMPS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesMPS record = new QuaveVik.Zalvero.Common.Objects.CodesMPS();
+				// Same key shape as the CODESFMS check: agency, table and code.
+				record.AgencyCode = agencyCodeToUse;
+				record.Table = tableValue;
+				record.KeyCode = code;
+
+				recordFound = _codesmpsDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes RMS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "1900" for Courts, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// True if the code exists in the table for the given agency, or False if not.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes RMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private bool CodesRMSCodeExists(string tableValue, string code, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileCodesRMS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesRMS record = new QuaveVik.Zalvero.Common.Objects.CodesRMS();
+				// Same key shape as the CODESFMS check: agency, table and code.
+				record.AgencyCode = agencyCodeToUse;
+				record.Table = tableValue;
+				record.KeyCode = code;
+
+				recordFound = _codesrmsDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the EMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "9505" for Common Volume 
+		/// Problem Group, "9527" for CAD Source Group, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// True if the code exists in the table, or False if not.
+		/// </returns>
+		private bool EMTablesCodeExists(string tableValue, string code)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileEMTables();
+
+				QuaveVik.Zalvero.Common.Objects.emtables record = new QuaveVik.Zalvero.Common.Objects.emtables();
+				// EMTABLES names its key fields in lower case (table, keyCode), unlike the other
+				// table records.
+				record.table = tableValue;
+				record.keyCode = code;
+
+				recordFound = _emtablesDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the FMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" 
+		/// for Majors, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// True if the code exists in the table, or False if not.
+		/// </returns>
+		private bool FMTablesCodeExists(string tableValue, string code)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileFMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.FmTables record = new QuaveVik.Zalvero.Common.Objects.FmTables();
+				// FMTABLES has no agency part in its key; table and code identify a record.
+				record.Table = tableValue;
+				record.KeyCode = code;
+
+				recordFound = _fmtablesDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the JMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, "9999" for Agency Codes).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// True if the code exists in the table, or False if not.
+		/// </returns>
+		private bool JMTablesCodeExists(string tableValue, string code)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileJMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.JmTables record = new QuaveVik.Zalvero.Common.Objects.JmTables();
+				record.Table = tableValue;
+				record.KeyCode = code;
+
+				recordFound = _jmtablesDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the MPSCODES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" 
+		/// for Majors, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// True if the code exists in the table, or False if not.
+		/// </returns>
+		private bool MPSCodesCodeExists(string tableValue, string code)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileMPSCodes();
+
+
+				QuaveVik.Zalvero.Common.Objects.Mpscodes record = new QuaveVik.Zalvero.Common.Objects.Mpscodes();
+				record.Table = tableValue;
+				record.KeyCode = code;
+
+				recordFound = _mpscodesDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the NIBRS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for 
+		/// Majors, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// True if the code exists in the table, or False if not.
+		/// </returns>
+		private bool NibrsCodeExists(string tableValue, string code)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileNIBRS();
+
+
+				QuaveVik.Zalvero.Common.Objects.Nibrs record = new QuaveVik.Zalvero.Common.Objects.Nibrs();
+				// The NIBRS record names its table field TableId rather than Table.
+				record.TableId = tableValue;
+				record.KeyCode = code;
+
+				recordFound = _nibrsDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the QSTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// True if the code exists in the table, or False if not.
+		/// </returns>
+		private bool QSTablesCodeExists(string tableValue, string code)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileQSTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.QsTables record = new QuaveVik.Zalvero.Common.Objects.QsTables();
+				record.Table = tableValue;
+				record.KeyCode = code;
+
+				recordFound = _qstablesDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the RMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "1900" for Courts, "2300" for 
+		/// Majors, etc.).</param>
+		/// <param name="code">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// True if the code exists in the table, or False if not.
+		/// </returns>
+		private bool RMTablesCodeExists(string tableValue, string code)
+		{
+			_errorMessage = string.Empty;
+
+			bool recordFound = false;
+
+			try
+			{
+				OpenFileRMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.Rmtables record = new QuaveVik.Zalvero.Common.Objects.Rmtables();
+				record.Table = tableValue;
+				record.KeyCode = code;
+
+				recordFound = _rmtablesDALC.Exists(ref record);
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordFound;
+		}
+
+
+
+
+		/// <summary>
+		/// Returns a particular QuaveVik.Zalvero.Common.Objects.XXXXXX lookup object, based on the table it pertains to (e.g. if
+		/// tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables specified, this method returns an
+		/// QuaveVik.Zalvero.Common.Objects.Rmtables object, etc.).
+		/// </summary>
+		/// <param name="tableType">The type of table in which to look up the specified code (e.g. TableType.RMTables, 
+		/// TableType.MPSCodes, etc.).</param>
+		/// <param name="tableValue">The table number of the table in which to look up the specified code (e.g. "1900" for Courts, 
+		/// "3100" for Jurisdictions, etc.).</param>
+		/// <param name="keyValue">The code value for which to look up the matching description, from within the specified <paramref name="tableType"/>
+		/// and <paramref name="tableValue"/> provided.</param>
+		/// <param name="agencyCode">The agency code to be used when searching Codes files on multi-agency systems -- if the specified
+		/// table type/value does not support this (like all *TABLES files), this param is ignored.</param>
+		public object GetLookupRecord(
+				QuaveVik.Zalvero.Common.Enumerations.LookupTableType tableType,
+				string tableValue,
+				string keyValue,
+				string agencyCode
+			)
+		{
+			// Same entry rules as CodeExists. None, a blank table or a blank key gives null, and
+			// null arguments throw at the Trim calls.
+			_errorMessage = string.Empty;
+
+			object objectToReturn = null;
+
+
+			tableValue = tableValue.Trim();
+			keyValue = keyValue.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			if (tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None)
+				return objectToReturn;
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return objectToReturn;
+
+			if (string.IsNullOrWhiteSpace(keyValue))
+				return objectToReturn;
+
+
+			// The returned object's runtime type depends on the branch. Multi-agency FMTables,
+			// MPSCodes and RMTables give FmTables, Mpscodes and Rmtables built from the Codes
+			// buffers, not Codes objects, so callers can cast on tableType alone.
+			switch (tableType)
+			{
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.EMTables:
+					objectToReturn = GetEmtablesRecord(tableValue, keyValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.FMTables:
+					if (IsUsingMultiAgencyFmtables(tableValue, agencyCode))
+						objectToReturn = GetCodesFMSRecord(tableValue, keyValue, agencyCode);
+					else
+						objectToReturn = GetFmtablesRecord(tableValue, keyValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.JMTables:
+					objectToReturn = GetJmtablesRecord(tableValue, keyValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.MPSCodes:
+					if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCode))
+						objectToReturn = GetCodesMPSRecord(tableValue, keyValue, agencyCode);
+					else
+						objectToReturn = GetMpscodesRecord(tableValue, keyValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.NIBRS:
+					objectToReturn = GetNibrsRecord(tableValue, keyValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.QSTables:
+					objectToReturn = GetQstablesRecord(tableValue, keyValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables:
+					if (IsUsingMultiAgencyRmTables(tableValue, agencyCode))
+						objectToReturn = GetCodesRMSRecord(tableValue, keyValue, agencyCode);
+					else
+						objectToReturn = GetRmtablesRecord(tableValue, keyValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None:
+				default:
+					break;
+			}
+
+
+			return objectToReturn;
+		}
+
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes FMS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.FmTables, if the table/code combination exists in the table in the CodesFMS file, or null/nothing
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes FMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private QuaveVik.Zalvero.Common.Objects.FmTables GetCodesFMSRecord(string tableValue, string keyValue, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.FmTables fmtablesRecord = null;
+
+			try
+			{
+				OpenFileCodesFMS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesFMS codesfmsRecord = new QuaveVik.Zalvero.Common.Objects.CodesFMS();
+				// The criteria record is looked up by agency, table and key. Only its buffer
+				// survives, copied into a new FmTables object.
+				codesfmsRecord.AutoTrimFields = true;
+				codesfmsRecord.Table = tableValue;
+				codesfmsRecord.KeyCode = keyValue;
+				codesfmsRecord.AgencyCode = agencyCodeToUse;
+
+				// On failure fmtablesRecord stays null, which callers see as "not found".
+				if (_codesfmsDALC.Get(ref codesfmsRecord) == true)
+				{
+					fmtablesRecord = new QuaveVik.Zalvero.Common.Objects.FmTables();
+					// The Codes record buffer is the single-agency record with 10 extra leading
+					// characters. Dropping them lets the remainder be read through the FmTables
+					// field layout, so a 110-character Codes buffer becomes a 100-character
+					// FmTables buffer. A buffer shorter than 10 characters makes Substring throw
+					// ArgumentOutOfRangeException, which the catch turns into a null result with
+					// ErrorMessage set.
+					fmtablesRecord.tRecBuffer = (codesfmsRecord.tRecBuffer.Substring(10));
+				}
+
+				// Only the CodesFMS criteria record is disposed. The FmTables object built from
+				// its buffer is what the caller gets.
+				if (codesfmsRecord != null)
+				{
+					codesfmsRecord.Dispose();
+					codesfmsRecord = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return fmtablesRecord;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes MPS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.Mpscodes, if the table/code combination exists in the table in the CodesMPS file, or null/nothing
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes MPS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private QuaveVik.Zalvero.Common.Objects.Mpscodes GetCodesMPSRecord(string tableValue, string keyValue, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.Mpscodes mpscodesRecord = null;
+
+			try
+			{
+				OpenFileCodesMPS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesMPS codesmpsRecord = new QuaveVik.Zalvero.Common.Objects.CodesMPS();
+				codesmpsRecord.AutoTrimFields = true;
+				codesmpsRecord.Table = tableValue;
+				codesmpsRecord.KeyCode = keyValue;
+				codesmpsRecord.AgencyCode = agencyCodeToUse;
+
+				if (_codesmpsDALC.Get(ref codesmpsRecord) == true)
+				{
+					mpscodesRecord = new QuaveVik.Zalvero.Common.Objects.Mpscodes();
+					// Same 10-character prefix removal as GetCodesFMSRecord, read through the
+					// Mpscodes layout.
+					mpscodesRecord.tRecBuffer = (codesmpsRecord.tRecBuffer.Substring(10));
+				}
+
+				if (codesmpsRecord != null)
+				{
+					codesmpsRecord.Dispose();
+					codesmpsRecord = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return mpscodesRecord;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes RMS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "1900" for Courts, "2300" for Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.Rmtables, if the table/code combination exists in the table in the CodesRMS file, or null/nothing
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes RMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private QuaveVik.Zalvero.Common.Objects.Rmtables GetCodesRMSRecord(string tableValue, string keyValue, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.Rmtables rmtablesRecord = null;
+
+			try
+			{
+				OpenFileCodesRMS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesRMS codesrmsRecord = new QuaveVik.Zalvero.Common.Objects.CodesRMS();
+				codesrmsRecord.AutoTrimFields = true;
+				codesrmsRecord.Table = tableValue;
+				codesrmsRecord.KeyCode = keyValue;
+				codesrmsRecord.AgencyCode = agencyCodeToUse;
+
+				if (_codesrmsDALC.Get(ref codesrmsRecord) == true)
+				{
+					rmtablesRecord = new QuaveVik.Zalvero.Common.Objects.Rmtables();
+					// Same 10-character prefix removal as GetCodesFMSRecord, read through the
+					// Rmtables layout.
+					rmtablesRecord.tRecBuffer = (codesrmsRecord.tRecBuffer.Substring(10));
+				}
+
+				if (codesrmsRecord != null)
+				{
+					codesrmsRecord.Dispose();
+					codesrmsRecord = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return rmtablesRecord;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the EMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "9505" for Common Volume Problem Group, 
+		/// "9527" for CAD Source Group, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.emtables, if the table/code combination exists in the table, or null (if not).
+		/// </returns>
+		private QuaveVik.Zalvero.Common.Objects.emtables GetEmtablesRecord(string tableValue, string keyValue)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.emtables emtablesRecord = null;
+
+			try
+			{
+				OpenFileEMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.emtables record = new QuaveVik.Zalvero.Common.Objects.emtables();
+				record.AutoTrimFields = true;
+				record.table = tableValue;
+				record.keyCode = keyValue;
+
+				// Get fills the same record object on success; on failure the method returns null.
+				if (_emtablesDALC.Get(ref record) == true)
+				{
+					emtablesRecord = record;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return emtablesRecord;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the FMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.FmTables, if the table/code combination exists in the table, or null/nothing (if not).
+		/// </returns>
+		private QuaveVik.Zalvero.Common.Objects.FmTables GetFmtablesRecord(string tableValue, string keyValue)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.FmTables fmtablesRecord = null;
+
+			try
+			{
+				OpenFileFMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.FmTables record = new QuaveVik.Zalvero.Common.Objects.FmTables();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_fmtablesDALC.Get(ref record) == true)
+				{
+					fmtablesRecord = record;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return fmtablesRecord;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the JMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, "9999" for Agency Codes).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.JmTables, if the table/code combination exists in the table, or null/nothing (if not).
+		/// </returns>
+		private QuaveVik.Zalvero.Common.Objects.JmTables GetJmtablesRecord(string tableValue, string keyValue)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.JmTables jmtablesRecord = null;
+
+			try
+			{
+				OpenFileJMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.JmTables record = new QuaveVik.Zalvero.Common.Objects.JmTables();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_jmtablesDALC.Get(ref record) == true)
+				{
+					jmtablesRecord = record;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return jmtablesRecord;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the MPSCODES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.Mpscodes, if the table/code combination exists in the table, or null/nothing (if not).
+		/// </returns>
+		private QuaveVik.Zalvero.Common.Objects.Mpscodes GetMpscodesRecord(string tableValue, string keyValue)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.Mpscodes mpscodesRecord = null;
+
+			try
+			{
+				OpenFileMPSCodes();
+
+
+				QuaveVik.Zalvero.Common.Objects.Mpscodes record = new QuaveVik.Zalvero.Common.Objects.Mpscodes();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_mpscodesDALC.Get(ref record) == true)
+				{
+					mpscodesRecord = record;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return mpscodesRecord;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the NIBRS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for 
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.Nibrs, if the table/code combination exists in the table, or null/nothing (if not).
+		/// </returns>
+		private QuaveVik.Zalvero.Common.Objects.Nibrs GetNibrsRecord(string tableValue, string keyValue)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.Nibrs nibrsRecord = null;
+
+			try
+			{
+				OpenFileNIBRS();
+
+
+				QuaveVik.Zalvero.Common.Objects.Nibrs record = new QuaveVik.Zalvero.Common.Objects.Nibrs();
+				record.AutoTrimFields = true;
+				record.TableId = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_nibrsDALC.Get(ref record) == true)
+				{
+					nibrsRecord = record;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return nibrsRecord;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the QSTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.QsTables, if the table/code combination exists in the table, or null/nothing (if not).
+		/// </returns>
+		private QuaveVik.Zalvero.Common.Objects.QsTables GetQstablesRecord(string tableValue, string keyValue)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.QsTables qstablesRecord = null;
+
+			try
+			{
+				OpenFileQSTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.QsTables record = new QuaveVik.Zalvero.Common.Objects.QsTables();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_qstablesDALC.Get(ref record) == true)
+				{
+					qstablesRecord = record;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return qstablesRecord;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the RMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "1900" for Courts, "2300" for 
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <returns>
+		/// QuaveVik.Zalvero.Common.Objects.Rmtables, if the table/code combination exists in the table, or null/nothing (if not).
+		/// </returns>
+		private QuaveVik.Zalvero.Common.Objects.Rmtables GetRmtablesRecord(string tableValue, string keyValue)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.Rmtables rmtablesRecord = null;
+
+			try
+			{
+				OpenFileRMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.Rmtables record = new QuaveVik.Zalvero.Common.Objects.Rmtables();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_rmtablesDALC.Get(ref record) == true)
+				{
+					rmtablesRecord = record;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return rmtablesRecord;
+		}
+
+
+
+
+
+
+		/// <summary>
+		/// Returns a list of particular QuaveVik.Zalvero.Common.Objects.XXXXXX lookup objects, based on the table it pertains to (e.g. if
+		/// tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables specified, this method
+		/// returns a list of QuaveVik.Zalvero.Common.Objects.Rmtables object, etc.).
+		/// </summary>
+		/// <param name="tableType">The type of table in which to look up the specified code (e.g. TableType.RMTables, 
+		/// TableType.MPSCodes, etc.).</param>
+		/// <param name="tableValue">The table number of the table in which to look up the specified code (e.g. "1900" for Courts, 
+		/// "3100" for Jurisdictions, etc.).</param>
+		/// <param name="agencyCode">The agency code to be used when searching Codes files on multi-agency systems.</param>
+		[Obsolete("Please use the appropriate type-specific GetTableListXXXX method instead (e.g. GetTableListMpscodes, GetTableListRmtables, etc.).")]
+		public ICollection<object> GetLookupRecords(
+				QuaveVik.Zalvero.Common.Enumerations.LookupTableType tableType,
+				string tableValue,
+				string agencyCode
+			)
+		{
+			// Obsolete: unlike the typed GetTableList methods, this boxes every record into
+			// object, and a read error throws instead of returning null.
+			_errorMessage = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			// None or a blank table gives null here, whereas GetLookupTable gives an empty
+			// dictionary for the same input.
+			if (tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None)
+				return null;
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return null;
+
+
+			switch (tableType)
+			{
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.EMTables:
+					// The private list readers return null after a caught error. ToList on that
+					// null throws ArgumentNullException, which is not caught here and reaches the
+					// caller.
+					return GetEmtablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.FMTables:
+					// Same multi-agency routing as CodeExists; the agency code matters only for
+					// these three types.
+					if (IsUsingMultiAgencyFmtables(tableValue, agencyCode))
+						return GetCodesFMSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => (object)x);
+					else
+						return GetFmtablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.JMTables:
+					return GetJmtablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.MPSCodes:
+					if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCode))
+						return GetCodesMPSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => (object)x);
+					else
+						return GetMpscodesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.NIBRS:
+					return GetNibrsRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.QSTables:
+					return GetQstablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables:
+					if (IsUsingMultiAgencyRmTables(tableValue, agencyCode))
+						return GetCodesRMSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => (object)x);
+					else
+						return GetRmtablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+
+				// Unlisted enum values give null, the same as None.
+				default:
+					return null;
+			}
+		}
+
+
+
+		/// <summary>
+		/// Returns a list of QuaveVik.Zalvero.Common.Objects.emtables objects, pertaining to the table indicated.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "9505" for Common Volume Problem Group, 
+		/// "9527" for CAD Source Group, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.emtables objects, if the table exists, or null (if not).
+		/// </returns>
+		public ICollection<QuaveVik.Zalvero.Common.Objects.emtables> GetTableListEmtables(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+
+
+			// null means either a blank table or a caught read error. Otherwise the DALC's list is
+			// returned as is.
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return null;
+
+
+			return GetEmtablesRecords(tableValue);
+		}
+
+		/// <summary>
+		/// Returns a list of QuaveVik.Zalvero.Common.Objects.FmTables objects, pertaining to the table indicated.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" 
+		/// for Majors, etc.).</param>
+		/// <param name="agencyCode">The agency code to be used.</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.FmTables objects, if the table/code combination exists in the table, or null 
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>QuaveVik.Zalvero.Common.Objects.FmTables objects <u>are</u> actually returned from some of the methods in this class.</para>
+		/// <para>If agencyCode is provided or is empty/null and site is not using Multi-Agency, then QuaveVik.Zalvero.Common.Objects.FmTables
+		/// objects are returned, as they pertain to the FMTABLES file.  If <paramref name="agencyCode"/> is provided, and site is using
+		/// Multi-Agency, then QuaveVik.Zalvero.Common.Objects.CodesFMS objects are returned, because that's where the records exist on sites
+		/// using Multi-Agency.</para>
+		/// </remarks>
+		public ICollection<QuaveVik.Zalvero.Common.Objects.FmTables> GetTableListFmtables(
+				string tableValue, string agencyCode)
+		{
+			_errorMessage = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return null;
+
+
+			// In the multi-agency branch the items are FmTables objects rebuilt from CodesFMS
+			// buffers, so callers always receive the FmTables layout whichever file was read.
+			if (!IsUsingMultiAgencyFmtables(tableValue, agencyCode))
+				return GetFmtablesRecords(tableValue);
+			else
+				return GetCodesFMSRecords(tableValue, agencyCode);
+		}
+
+		/// <summary>
+		/// Returns a list of QuaveVik.Zalvero.Common.Objects.JmTables objects, pertaining to the table indicated.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, "9999" for Agency Codes).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.JmTables objects, if the table/code combination exists in the table, or
+		/// null (if not).
+		/// </returns>
+		public ICollection<QuaveVik.Zalvero.Common.Objects.JmTables> GetTableListJmtables(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return null;
+
+
+			return GetJmtablesRecords(tableValue);
+		}
+
+		/// <summary>
+		/// Returns a list of QuaveVik.Zalvero.Common.Objects.Mpscodes objects, pertaining to the table indicated.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" 
+		/// for Majors, etc.).</param>
+		/// <param name="agencyCode">The agency code to be used.</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.Mpscodes objects, if the table/code combination exists in the table, or null 
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>QuaveVik.Zalvero.Common.Objects.Mpscodes objects <u>are</u> actually returned from some of the methods in this class.</para>
+		/// <para>If <paramref name="agencyCode"/> is provided or is empty/null and site is not using Multi-Agency, then QuaveVik.Zalvero.Common.Objects.Mpscodes
+		/// objects are returned, as they pertain to the MPSCODES file.  If <paramref name="agencyCode"/> is provided, and site is using
+		/// Multi-Agency, then QuaveVik.Zalvero.Common.Objects.CodesMPS objects are returned, because that's where the records exist on sites
+		/// using Multi-Agency.</para>
+		/// </remarks>
+		public ICollection<QuaveVik.Zalvero.Common.Objects.Mpscodes> GetTableListMpscodes(
+				string tableValue,
+				string agencyCode
+			)
+		{
+			_errorMessage = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return null;
+
+
+			// In the multi-agency branch the items are Mpscodes objects rebuilt from CodesMPS
+			// buffers.
+			if (!IsUsingMultiAgencyMpsCodes(tableValue, agencyCode))
+				return GetMpscodesRecords(tableValue);
+			else
+				return GetCodesMPSRecords(tableValue, agencyCode);
+		}
+
+		/// <summary>
+		/// Returns a list of QuaveVik.Zalvero.Common.Objects.Nibrs objects, pertaining to the table indicated.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.Nibrs objects, if the table/code combination exists in the table, or
+		/// null (if not).
+		/// </returns>
+		public ICollection<QuaveVik.Zalvero.Common.Objects.Nibrs> GetTableListNibrs(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return null;
+
+
+			return GetNibrsRecords(tableValue);
+		}
+
+		/// <summary>
+		/// Returns a list of QuaveVik.Zalvero.Common.Objects.QsTables objects, pertaining to the table indicated.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.QSTables objects, if the table/code combination exists in the table, or
+		/// null (if not).
+		/// </returns>
+		public ICollection<QuaveVik.Zalvero.Common.Objects.QsTables> GetTableListQstables(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return null;
+
+
+			return GetQstablesRecords(tableValue);
+		}
+
+		/// <summary>
+		/// Returns a list of QuaveVik.Zalvero.Common.Objects.Rmtables objects, pertaining to the table indicated.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" 
+		/// for Majors, etc.).</param>
+		/// <param name="agencyCode">The agency code to be used.</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.Rmtables objects, if the table/code combination exists in the table, or null 
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>QuaveVik.Zalvero.Common.Objects.Rmtables objects <u>are</u> actually returned from some of the methods in this class.</para>
+		/// <para>If <paramref name="agencyCode"/> is provided or is empty/null and site is not using Multi-Agency, then QuaveVik.Zalvero.Common.Objects.Rmtables
+		/// objects are returned, as they pertain to the RMTABLES file.  If <paramref name="agencyCode"/> is provided, and site is using
+		/// Multi-Agency, then QuaveVik.Zalvero.Common.Objects.CodesRMS objects are returned, because that's where the records exist on sites
+		/// using Multi-Agency.</para>
+		/// </remarks>
+		public ICollection<QuaveVik.Zalvero.Common.Objects.Rmtables> GetTableListRmtables(string tableValue, string agencyCode)
+		{
+			_errorMessage = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return null;
+
+
+			// In the multi-agency branch the items are Rmtables objects rebuilt from CodesRMS
+			// buffers.
+			if (!IsUsingMultiAgencyRmTables(tableValue, agencyCode))
+				return GetRmtablesRecords(tableValue);
+			else
+				return GetCodesRMSRecords(tableValue, agencyCode);
+		}
+
+
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes FMS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.FmTables objects, if the table/code combination exists in the table in the CodesFMS file, or null/nothing
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes FMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.FmTables> GetCodesFMSRecords(string tableValue, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileCodesFMS();
+
+
+				// The criteria record is disposed when the using ends. The projected FmTables
+				// objects hold their own buffers, so disposing it does not touch the result.
+				using (QuaveVik.Zalvero.Common.Objects.CodesFMS record = new QuaveVik.Zalvero.Common.Objects.CodesFMS())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+					// KeyCode is left unset, so the list covers every code in the table for this
+					// agency.
+					record.AgencyCode = agencyCodeToUse;
+
+
+					// ToList forces the Substring projection to run here, inside the try. A short
+					// buffer is therefore caught and reported through ErrorMessage instead of
+					// surfacing later when the caller enumerates. The ConvertAll that follows is
+					// an identity copy that only fixes the element type of the list.
+					return _codesfmsDALC.GetList(record)
+							.Select(x => new QuaveVik.Zalvero.Common.Objects.FmTables { tRecBuffer = x.tRecBuffer.Substring(10) })
+							.ToList().ConvertAll<QuaveVik.Zalvero.Common.Objects.FmTables>(x1 => x1);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes MPS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.Mpscodes objects, if the table/code combination exists in the table in the CodesMPS file, or null/nothing
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes MPS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.Mpscodes> GetCodesMPSRecords(string tableValue, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileCodesMPS();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.CodesMPS record = new QuaveVik.Zalvero.Common.Objects.CodesMPS())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+					record.AgencyCode = agencyCodeToUse;
+
+
+					// Same projection as GetCodesFMSRecords, into the Mpscodes layout.
+					return _codesmpsDALC.GetList(record)
+							.Select(x => new QuaveVik.Zalvero.Common.Objects.Mpscodes { tRecBuffer = x.tRecBuffer.Substring(10) })
+							.ToList().ConvertAll<QuaveVik.Zalvero.Common.Objects.Mpscodes>(x1 => x1);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes RMS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "1900" for Courts, "2300" for Majors, etc.).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.Rmtables objects, if the table/code combination exists in the table in the CodesRMS file, or null/nothing
+		/// (if not).
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes RMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.Rmtables> GetCodesRMSRecords(string tableValue, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileCodesRMS();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.CodesRMS record = new QuaveVik.Zalvero.Common.Objects.CodesRMS())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+					record.AgencyCode = agencyCodeToUse;
+
+
+					// Same projection as GetCodesFMSRecords, into the Rmtables layout.
+					return _codesrmsDALC.GetList(record)
+							.Select(x => new QuaveVik.Zalvero.Common.Objects.Rmtables { tRecBuffer = x.tRecBuffer.Substring(10) })
+							.ToList().ConvertAll<QuaveVik.Zalvero.Common.Objects.Rmtables>(x1 => x1);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the EMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "9505" for Common Volume Problem Group, 
+		/// "9527" for CAD Source Group, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.emtables objects, if the table/code combination exists in the table, or null (if not).
+		/// </returns>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.emtables> GetEmtablesRecords(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileEMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.emtables record = new QuaveVik.Zalvero.Common.Objects.emtables())
+				{
+					record.AutoTrimFields = true;
+					// Only the table is set on the criteria record; no key code narrows the list.
+					record.table = tableValue;
+
+
+					return _emtablesDALC.GetList(record);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the FMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.FmTables objects, if the table/code combination exists in the table, or null/nothing (if not).
+		/// </returns>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.FmTables> GetFmtablesRecords(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileFMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.FmTables record = new QuaveVik.Zalvero.Common.Objects.FmTables())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					return _fmtablesDALC.GetList(record);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the JMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, "9999" for Agency Codes).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.JmTables objects, if the table/code combination exists in the table, or
+		/// null/nothing (if not).
+		/// </returns>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.JmTables> GetJmtablesRecords(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileJMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.JmTables record = new QuaveVik.Zalvero.Common.Objects.JmTables())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					return _jmtablesDALC.GetList(record);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the MPSCODES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.Mpscodes objects, if the table/code combination exists in the table, or
+		/// null/nothing (if not).
+		/// </returns>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.Mpscodes> GetMpscodesRecords(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileMPSCodes();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.Mpscodes record = new QuaveVik.Zalvero.Common.Objects.Mpscodes())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					return _mpscodesDALC.GetList(record);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the NIBRS file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for 
+		/// Majors, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.Nibrs objects, if the table/code combination exists in the table, or
+		/// null/nothing (if not).
+		/// </returns>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.Nibrs> GetNibrsRecords(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileNIBRS();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.Nibrs record = new QuaveVik.Zalvero.Common.Objects.Nibrs())
+				{
+					record.AutoTrimFields = true;
+					record.TableId = tableValue;
+
+
+					return _nibrsDALC.GetList(record);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the QSTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.QsTables objects, if the table/code combination exists in the table, or
+		/// null/nothing (if not).
+		/// </returns>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.QsTables> GetQstablesRecords(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileQSTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.QsTables record = new QuaveVik.Zalvero.Common.Objects.QsTables())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					return _qstablesDALC.GetList(record);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the RMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "1900" for Courts, "2300" for 
+		/// Majors, etc.).</param>
+		/// <returns>
+		/// A list of QuaveVik.Zalvero.Common.Objects.Rmtables objects, if the table/code combination exists in the table, or
+		/// null/nothing (if not).
+		/// </returns>
+		private ICollection<QuaveVik.Zalvero.Common.Objects.Rmtables> GetRmtablesRecords(string tableValue)
+		{
+			_errorMessage = string.Empty;
+
+			try
+			{
+				OpenFileRMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.Rmtables record = new QuaveVik.Zalvero.Common.Objects.Rmtables())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					return _rmtablesDALC.GetList(record);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return null;
+		}
+
+
+
+
+
+
+		/// <summary>
+		/// Returns the description of the code for the given code value.
+		/// </summary>
+		/// <param name="tableType">The type of table in which to look up the specified code (e.g. TableType.RMTables, 
+		/// TableType.MPSCodes, etc.).</param>
+		/// <param name="tableValue">The table number of the table in which to look up the specified code (e.g. "1900" for Courts, 
+		/// "3100" for Jurisdictions, etc.).</param>
+		/// <param name="keyValue">The code value for which to look up the matching description, from within the specified <paramref name="tableType"/>
+		/// and <paramref name="tableValue"/> provided.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code's description, as opposed
+		/// to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This is the name
+		/// given to the field within the *TABLES source itself, such as 'Desc', 'A2', etc.</param>
+		/// <param name="agencyCode">The agency code to be used when searching Codes files on multi-agency systems -- if the specified
+		/// table type/value does not support this (like all *TABLES files), this param is ignored.</param>
+		/// <returns>
+		/// The text of the description for the code found within the given <paramref name="tableValue"/> lookup table, or an empty string, if anything went wrong.
+		/// </returns>
+		public string GetLookupData(
+				QuaveVik.Zalvero.Common.Enumerations.LookupTableType tableType,
+				string tableValue,
+				string keyValue,
+				string fieldName,
+				string agencyCode
+			)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+			keyValue = keyValue.Trim();
+			// fieldName is required as well, and a null one throws here like the other arguments.
+			fieldName = fieldName.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			if (tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None)
+				return descriptionToReturn;
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return descriptionToReturn;
+
+			if (string.IsNullOrWhiteSpace(keyValue))
+				return descriptionToReturn;
+
+			if (string.IsNullOrWhiteSpace(fieldName))
+				return descriptionToReturn;
+
+
+			// Same multi-agency routing as CodeExists. The named field is read from whichever file
+			// the routing picks.
+			switch (tableType)
+			{
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.EMTables:
+					descriptionToReturn = GetEMTablesField(tableValue, keyValue, fieldName);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.FMTables:
+					if (IsUsingMultiAgencyFmtables(tableValue, agencyCode))
+						descriptionToReturn = GetCodesFMSField(tableValue, keyValue, fieldName, agencyCode);
+					else
+						descriptionToReturn = GetFMTablesField(tableValue, keyValue, fieldName);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.JMTables:
+					descriptionToReturn = GetJMTablesField(tableValue, keyValue, fieldName);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.MPSCodes:
+					if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCode))
+						descriptionToReturn = GetCodesMPSField(tableValue, keyValue, fieldName, agencyCode);
+					else
+						descriptionToReturn = GetMPSCodesField(tableValue, keyValue, fieldName);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.NIBRS:
+					descriptionToReturn = GetNIBRSField(tableValue, keyValue, fieldName);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.QSTables:
+					descriptionToReturn = GetQSTablesField(tableValue, keyValue, fieldName);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables:
+					if (IsUsingMultiAgencyRmTables(tableValue, agencyCode))
+						descriptionToReturn = GetCodesRMSField(tableValue, keyValue, fieldName, agencyCode);
+					else
+						descriptionToReturn = GetRMTablesField(tableValue, keyValue, fieldName);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None:
+				default:
+					break;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes FMS file, and returns the desired field's value in the CODESFMS.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes FMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private string GetCodesFMSField(string tableValue, string keyValue, string fieldName, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileCodesFMS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesFMS record = new QuaveVik.Zalvero.Common.Objects.CodesFMS();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+				record.AgencyCode = agencyCodeToUse;
+
+				if (_codesfmsDALC.Get(ref record) == true)
+				{
+					// The field is found by name in the record's own layout, so fieldName must
+					// match that layout (e.g. "Desc" or "A2"). Any exception from the name lookup
+					// or the read ends as an empty string with ErrorMessage set.
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				// The result is reset explicitly, so a value read before the exception is never
+				// returned alongside an error.
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes MPS file, and returns the desired field's value in the CODESMPS.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes MPS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private string GetCodesMPSField(string tableValue, string keyValue, string fieldName, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileCodesMPS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesMPS record = new QuaveVik.Zalvero.Common.Objects.CodesMPS();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+				record.AgencyCode = agencyCodeToUse;
+
+				if (_codesmpsDALC.Get(ref record) == true)
+				{
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the Codes RMS file, and returns the desired field's value in the CODESRMS.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "1900" for Courts, "2300" for Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes RMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private string GetCodesRMSField(string tableValue, string keyValue, string fieldName, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileCodesRMS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesRMS record = new QuaveVik.Zalvero.Common.Objects.CodesRMS();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+				record.AgencyCode = agencyCodeToUse;
+
+				if (_codesrmsDALC.Get(ref record) == true)
+				{
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the EMTABLES file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetEMTablesField(string tableValue, string keyValue, string fieldName)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileEMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.emtables record = new QuaveVik.Zalvero.Common.Objects.emtables();
+				record.AutoTrimFields = true;
+				record.table = tableValue;
+				record.keyCode = keyValue;
+
+				if (_emtablesDALC.Get(ref record) == true)
+				{
+					// EMTABLES names its description field "description", not "Desc";
+					// GetDescriptionFromCode relies on that.
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks up the specified table/code in the FMTABLES file, and returns the desired field's value in the FMTABLES.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetFMTablesField(string tableValue, string keyValue, string fieldName)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileFMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.FmTables record = new QuaveVik.Zalvero.Common.Objects.FmTables();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_fmtablesDALC.Get(ref record) == true)
+				{
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the JMTABLES file, and returns the desired field's value in the JMTABLES.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, "9999" for Agency Codes).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetJMTablesField(string tableValue, string keyValue, string fieldName)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileJMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.JmTables record = new QuaveVik.Zalvero.Common.Objects.JmTables();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_jmtablesDALC.Get(ref record) == true)
+				{
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the MPSCODES file, and returns the desired field's value in the MPSCODES.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetMPSCodesField(string tableValue, string keyValue, string fieldName)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileMPSCodes();
+
+
+				QuaveVik.Zalvero.Common.Objects.Mpscodes record = new QuaveVik.Zalvero.Common.Objects.Mpscodes();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_mpscodesDALC.Get(ref record) == true)
+				{
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the NIBRS file, and returns the desired field's value in the NIBRS.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for 
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetNIBRSField(string tableValue, string keyValue, string fieldName)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileNIBRS();
+
+
+				QuaveVik.Zalvero.Common.Objects.Nibrs record = new QuaveVik.Zalvero.Common.Objects.Nibrs();
+				record.AutoTrimFields = true;
+				record.TableId = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_nibrsDALC.Get(ref record) == true)
+				{
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the QSTABLES file, and returns the desired field's value in the QSTABLES.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetQSTablesField(string tableValue, string keyValue, string fieldName)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileQSTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.QsTables record = new QuaveVik.Zalvero.Common.Objects.QsTables();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_qstablesDALC.Get(ref record) == true)
+				{
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified table/code in the RMTABLES file, and returns the desired field's value in the RMTABLES.DATA file.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified code in (e.g. "3100" for Jurisdictions, "2300" for 
+		/// Majors, etc.).</param>
+		/// <param name="keyValue">The value of the code to search for within the given <paramref name="tableValue"/>.</param>
+		/// <param name="fieldName">The name of the field within the *TABLES lookup table (once opened) in which to look up the code, as
+		/// opposed to any other fields you might want to get, such as MPSCODES.A2 or RMTABLES.CrimeCode, such as 'Desc'.  This
+		/// is the name given to the field within the *TABLES source itself, such as 'Desc','A2', etc.</param>
+		/// <returns>
+		/// The specified table/field value for the given table/key combination, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetRMTablesField(string tableValue, string keyValue, string fieldName)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+			try
+			{
+				OpenFileRMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.Rmtables record = new QuaveVik.Zalvero.Common.Objects.Rmtables();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.KeyCode = keyValue;
+
+				if (_rmtablesDALC.Get(ref record) == true)
+				{
+					var fieldIndex = record.tFieldByName(fieldName);
+					descriptionToReturn = record.tGetFieldValue(fieldIndex);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				descriptionToReturn = string.Empty;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+
+
+
+
+
+		/// <summary>
+		/// Returns a dictionary of the codes (keys) for the given lookup table, along with their corresponding descriptions,
+		/// for the given table type/value and agency specified.
+		/// </summary>
+		/// <param name="tableType">The type of table in which to look up the specified codes (e.g. TableType.RMTables, 
+		/// TableType.MPSCodes, etc.).</param>
+		/// <param name="tableValue">The table number of the table in which to look up the specified code (e.g. "1900" for Courts, 
+		/// "3100" for Jurisdictions, etc.).</param>
+		/// <param name="agencyCode">The agency code to be used when searching Codes files on multi-agency systems -- if the specified
+		/// table type/value does not support this (like all *TABLES files), this param is ignored.</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the lookup table and table type in the onscreen data, or null (if not).
+		/// </returns>
+		public Dictionary<string, string> GetLookupTable(
+				QuaveVik.Zalvero.Common.Enumerations.LookupTableType tableType,
+				string tableValue,
+				string agencyCode
+			)
+		{
+			_errorMessage = string.Empty;
+
+			// Blank input and an unknown table type give an empty dictionary. null appears only
+			// from the table readers that catch errors (CODESFMS, EMTABLES, FMTABLES).
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+
+			tableValue = tableValue.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			if (tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None)
+				return dictionaryToReturn;
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return dictionaryToReturn;
+
+
+			switch (tableType)
+			{
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.EMTables:
+					dictionaryToReturn = GetEMTablesTable(tableValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.FMTables:
+					if (IsUsingMultiAgencyFmtables(tableValue, agencyCode))
+						dictionaryToReturn = GetCodesFMSTable(tableValue, agencyCode);
+					else
+						dictionaryToReturn = GetFMTablesTable(tableValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.JMTables:
+					dictionaryToReturn = GetJMTablesTable(tableValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.MPSCodes:
+					if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCode))
+						dictionaryToReturn = GetCodesMPSTable(tableValue, agencyCode);
+					else
+						dictionaryToReturn = GetMPSCodesTable(tableValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.NIBRS:
+					dictionaryToReturn = GetNIBRSTable(tableValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.QSTables:
+					dictionaryToReturn = GetQSTablesTable(tableValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables:
+					if (IsUsingMultiAgencyRmTables(tableValue, agencyCode))
+						dictionaryToReturn = GetCodesRMSTable(tableValue, agencyCode);
+					else
+						dictionaryToReturn = GetRMTablesTable(tableValue);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None:
+				default:
+					break;
+			}
+
+
+			return dictionaryToReturn;
+		}
+
+
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. MPSTable 3100 for Jurisdictions, MPSTable 2300 for Majors, etc.).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given table/agency in the lookup file.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes FMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private Dictionary<string, string> GetCodesFMSTable(string tableNumber, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			try
+			{
+				OpenFileCodesFMS();
+
+
+				// The criteria record does not auto-trim. Trimming is switched on per result
+				// record inside the loop before its fields are compared.
+				QuaveVik.Zalvero.Common.Objects.CodesFMS record = new QuaveVik.Zalvero.Common.Objects.CodesFMS();
+				record.Table = tableNumber;
+				record.AgencyCode = agencyCodeToUse;
+
+				var codesfmsRecords = _codesfmsDALC.GetList(record);
+				foreach (QuaveVik.Zalvero.Common.Objects.CodesFMS record2 in codesfmsRecords)
+				{
+					record2.AutoTrimFields = true;
+					// Only active ("A") records with a non-blank code and description go in, so
+					// inactive or description-less codes never reach a picklist.
+					if (record2.AorI == "A" && !string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+					{
+						// Dictionary.Add throws ArgumentException on a repeated KeyCode. Here that
+						// exception is caught, so one duplicate active code makes the whole method
+						// return null with ErrorMessage set. Keys are compared ordinally, so codes
+						// that differ only in case are separate entries.
+						dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+					}
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				// After a caught error the partial dictionary is discarded and null is returned.
+				dictionaryToReturn = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. MPSTable 3100 for Jurisdictions, MPSTable 2300 for Majors, etc.).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given table/agency in the lookup file.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes MPS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private Dictionary<string, string> GetCodesMPSTable(string tableNumber, string agencyCodeToUse)
+		{
+			// This method has no try/catch and does not reset _errorMessage. A failed open or
+			// read, or a duplicate active KeyCode from Dictionary.Add, leaves the method as an
+			// exception to the caller instead of returning null. GetCodesRMSTable,
+			// GetJMTablesTable, GetQSTablesTable, GetMPSCodesTable, GetNIBRSTable and
+			// GetRMTablesTable follow the same pattern.
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			OpenFileCodesMPS();
+
+
+			QuaveVik.Zalvero.Common.Objects.CodesMPS record = new QuaveVik.Zalvero.Common.Objects.CodesMPS();
+			record.Table = tableNumber;
+			record.AgencyCode = agencyCodeToUse;
+
+			var codesmpsRecords = _codesmpsDALC.GetList(record);
+			foreach (QuaveVik.Zalvero.Common.Objects.CodesMPS record2 in codesmpsRecords)
+			{
+				record2.AutoTrimFields = true;
+				if (record2.AorI == "A" && !string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+				{
+					dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+				}
+			}
+
+			if (record != null)
+			{
+				record.Dispose();
+				record = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. MPSTable 1900 for Courts, MPSTable 2500 for Lists of Value, etc.).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given table/agency in the lookup file.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes RMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private Dictionary<string, string> GetCodesRMSTable(string tableNumber, string agencyCodeToUse)
+		{
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			OpenFileCodesRMS();
+
+
+			QuaveVik.Zalvero.Common.Objects.CodesRMS record = new QuaveVik.Zalvero.Common.Objects.CodesRMS();
+			record.Table = tableNumber;
+			record.AgencyCode = agencyCodeToUse;
+
+			var codesrmsRecords = _codesrmsDALC.GetList(record);
+			// Same filter as CODESFMS: active records with non-blank code and description.
+			foreach (QuaveVik.Zalvero.Common.Objects.CodesRMS record2 in codesrmsRecords)
+			{
+				record2.AutoTrimFields = true;
+				if (record2.AorI == "A" && !string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+				{
+					dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+				}
+			}
+
+			if (record != null)
+			{
+				record.Dispose();
+				record = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. EMTable 9527 for CAD sources, EMTable 9506 for Evidence Types, etc.).</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given eprtable, or null (if not).
+		/// </returns>
+		private Dictionary<string, string> GetEMTablesTable(string tableNumber)
+		{
+			_errorMessage = string.Empty;
+
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			try
+			{
+				OpenFileEMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.emtables record = new QuaveVik.Zalvero.Common.Objects.emtables();
+				record.table = tableNumber;
+
+				var emtablesRecords = _emtablesDALC.GetList(record);
+				foreach (QuaveVik.Zalvero.Common.Objects.emtables record2 in emtablesRecords)
+				{
+					record2.AutoTrimFields = true;
+					// EMTABLES marks active rows with activeYN = "Y" instead of AorI = "A".
+					if (record2.activeYN == "Y" && !string.IsNullOrWhiteSpace(record2.keyCode) && !string.IsNullOrWhiteSpace(record2.description))
+					{
+						dictionaryToReturn.Add(record2.keyCode, record2.description);
+					}
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				// After a caught error the partial dictionary is discarded and null is returned.
+				dictionaryToReturn = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. FMTable 3100 for Jurisdictions, FMTable 2300 for Majors, etc.).</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given fmtables, or null (if not).
+		/// </returns>
+		private Dictionary<string, string> GetFMTablesTable(string tableNumber)
+		{
+			_errorMessage = string.Empty;
+
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			try
+			{
+				OpenFileFMTables();
+
+
+				QuaveVik.Zalvero.Common.Objects.FmTables record = new QuaveVik.Zalvero.Common.Objects.FmTables();
+				record.Table = tableNumber;
+
+				var fmtablesRecords = _fmtablesDALC.GetList(record);
+				foreach (QuaveVik.Zalvero.Common.Objects.FmTables record2 in fmtablesRecords)
+				{
+					record2.AutoTrimFields = true;
+					// Same active-only filter as the Codes files.
+					if (record2.AorI == "A" && !string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+					{
+						dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+					}
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				dictionaryToReturn = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. JMTable 2300 for Majors, JMTable 9999 for Agencies, etc.).</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given jmtables, or null (if not).
+		/// </returns>
+		private Dictionary<string, string> GetJMTablesTable(string tableNumber)
+		{
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			OpenFileJMTables();
+
+
+			QuaveVik.Zalvero.Common.Objects.JmTables record = new QuaveVik.Zalvero.Common.Objects.JmTables();
+			record.Table = tableNumber;
+
+			var jmtablesRecords = _jmtablesDALC.GetList(record);
+			foreach (QuaveVik.Zalvero.Common.Objects.JmTables record2 in jmtablesRecords)
+			{
+				record2.AutoTrimFields = true;
+				if (record2.AorI == "A" && !string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+				{
+					dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+				}
+			}
+
+			if (record != null)
+			{
+				record.Dispose();
+				record = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. QSTABLE 9532 for Directions, QSTABLE 9502 for Force, etc.).</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given qstables, or null (if not).
+		/// </returns>
+		private Dictionary<string, string> GetQSTablesTable(string tableNumber)
+		{
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			OpenFileQSTables();
+
+
+			QuaveVik.Zalvero.Common.Objects.QsTables record = new QuaveVik.Zalvero.Common.Objects.QsTables();
+			record.Table = tableNumber;
+
+			var qstablesRecords = _qstablesDALC.GetList(record);
+			foreach (QuaveVik.Zalvero.Common.Objects.QsTables record2 in qstablesRecords)
+			{
+				record2.AutoTrimFields = true;
+
+				if (record2.AorI == "A" && !string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+				{
+					dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+				}
+			}
+
+			if (record != null)
+			{
+				record.Dispose();
+				record = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. MPSTable 3100 for Jurisdictions, MPSTable 2300 for Majors, etc.).</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given mpscodes, or null (if not).
+		/// </returns>
+		private Dictionary<string, string> GetMPSCodesTable(string tableNumber)
+		{
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			OpenFileMPSCodes();
+
+
+			QuaveVik.Zalvero.Common.Objects.Mpscodes record = new QuaveVik.Zalvero.Common.Objects.Mpscodes();
+			record.Table = tableNumber;
+
+			var mpscodesRecords = _mpscodesDALC.GetList(record);
+			foreach (QuaveVik.Zalvero.Common.Objects.Mpscodes record2 in mpscodesRecords)
+			{
+				record2.AutoTrimFields = true;
+				if (record2.AorI == "A" && !string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+				{
+					dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+				}
+			}
+
+			if (record != null)
+			{
+				record.Dispose();
+				record = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. NIBRSTable 3100 for Jurisdictions, NIBRSTable 2300 for Majors, etc.).</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given nibrs, or null (if not).
+		/// </returns>
+		private Dictionary<string, string> GetNIBRSTable(string tableNumber)
+		{
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			OpenFileNIBRS();
+
+
+			QuaveVik.Zalvero.Common.Objects.Nibrs record = new QuaveVik.Zalvero.Common.Objects.Nibrs();
+			record.TableId = tableNumber;
+
+			var nibrsRecords = _nibrsDALC.GetList(record);
+			foreach (QuaveVik.Zalvero.Common.Objects.Nibrs record2 in nibrsRecords)
+			{
+				record2.AutoTrimFields = true;
+				// NIBRS rows have no active flag check, so every row with a non-blank code and
+				// description is included.
+				if (!string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+				{
+					dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+				}
+			}
+
+			if (record != null)
+			{
+				record.Dispose();
+				record = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+		/// <param name="tableNumber">The table number from which to retrieve a listing of codes and their corresponding 
+		/// descriptions (e.g. RMTable 1900 for Courts, RMTable 2500 for List of Values, etc.).</param>
+		/// <returns>
+		/// A dictionary of code values and corresponding code descriptions from the given rmtables, or null (if not).
+		/// </returns>
+		private Dictionary<string, string> GetRMTablesTable(string tableNumber)
+		{
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			OpenFileRMTables();
+
+
+			QuaveVik.Zalvero.Common.Objects.Rmtables record = new QuaveVik.Zalvero.Common.Objects.Rmtables();
+			record.Table = tableNumber;
+
+			var rmtablesRecords = _rmtablesDALC.GetList(record);
+			foreach (QuaveVik.Zalvero.Common.Objects.Rmtables record2 in rmtablesRecords)
+			{
+				record2.AutoTrimFields = true;
+				if (record2.AorI == "A" && !string.IsNullOrWhiteSpace(record2.KeyCode) && !string.IsNullOrWhiteSpace(record2.Desc))
+				{
+					dictionaryToReturn.Add(record2.KeyCode, record2.Desc);
+				}
+			}
+
+			if (record != null)
+			{
+				record.Dispose();
+				record = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+
+
+
+
+		/// <summary>
+		/// Returns the table key (format) / lookup code for the description of the code provided.
+		/// </summary>
+		/// <param name="tableType">The type of table in which to look up the specified code (e.g. TableType.RMTables, 
+		/// TableType.MPSCodes, etc.).</param>
+		/// <param name="tableValue">The table number of the table in which to look up the specified code (e.g. "1900" for Courts, 
+		/// "3100" for Jurisdictions, etc.).</param>
+		/// <param name="description">The text of the description for which to find the table number/lookup code form of the value,
+		/// from within the given <paramref name="tableValue"/>.</param>
+		/// <param name="agencyCode">The agency code to be used when searching Codes files on multi-agency systems -- if the specified
+		/// table type/value does not support this (like all *TABLES files), this param is ignored.</param>
+		/// <returns>
+		/// The corresponding format/lookup code for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		public string GetCodeFromDescription(
+				QuaveVik.Zalvero.Common.Enumerations.LookupTableType tableType,
+				string tableValue,
+				string description,
+				string agencyCode
+			)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+			// Leading and trailing spaces in the description are removed before matching, so "
+			// Fire " matches "FIRE".
+			description = description.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			if (tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None)
+				return codeValueToReturn;
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return codeValueToReturn;
+
+			if (string.IsNullOrWhiteSpace(description))
+				return codeValueToReturn;
+
+
+			// Same multi-agency routing as CodeExists.
+			switch (tableType)
+			{
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.EMTables:
+					codeValueToReturn = GetEMTablesCodeFromDescription(tableValue, description);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.FMTables:
+					if (IsUsingMultiAgencyFmtables(tableValue, agencyCode))
+						codeValueToReturn = GetCodesFMSCodeFromDescription(tableValue, description, agencyCode);
+					else
+						codeValueToReturn = GetFMTablesCodeFromDescription(tableValue, description);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.JMTables:
+					codeValueToReturn = GetJMTablesCodeFromDescription(tableValue, description);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.MPSCodes:
+					if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCode))
+						codeValueToReturn = GetCodesMPSCodeFromDescription(tableValue, description, agencyCode);
+					else
+						codeValueToReturn = GetMPSCodesCodeFromDescription(tableValue, description);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.NIBRS:
+					codeValueToReturn = GetNIBRSCodeFromDescription(tableValue, description);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.QSTables:
+					codeValueToReturn = GetQSTablesCodeFromDescription(tableValue, description);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables:
+					if (IsUsingMultiAgencyRmTables(tableValue, agencyCode))
+						codeValueToReturn = GetCodesRMSCodeFromDescription(tableValue, description, agencyCode);
+					else
+						codeValueToReturn = GetRMTablesCodeFromDescription(tableValue, description);
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None:
+				default:
+					break;
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given -- this should be a unique value in FMTABLES, but if the
+		/// site uses Multi-Agency, it may not be.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes FMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private string GetCodesFMSCodeFromDescription(string tableValue, string description, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.CodesFMS> codeValues = null;
+
+			try
+			{
+				OpenFileCodesFMS();
+
+
+				// The list is fetched while the criteria record is alive. The loop then works only
+				// on the returned records.
+				using (QuaveVik.Zalvero.Common.Objects.CodesFMS record = new QuaveVik.Zalvero.Common.Objects.CodesFMS())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+					record.AgencyCode = agencyCodeToUse;
+
+
+					codeValues = _codesfmsDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.CodesFMS record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					// The comparison is case-insensitive through culture-sensitive ToUpper, and
+					// the first match in GetList order wins. Inactive records are not skipped, so
+					// an inactive code can be returned. A record with a null Desc throws inside
+					// the try and yields an empty result with ErrorMessage set.
+					if (record2.Desc.ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				// Clearing the local only drops the reference; it has no effect on the DALC.
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given -- this should be a unique value in MPSCODES, but if the
+		/// site uses Multi-Agency, it may not be.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes MPS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private string GetCodesMPSCodeFromDescription(string tableValue, string description, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.CodesMPS> codeValues = null;
+
+			try
+			{
+				OpenFileCodesMPS();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.CodesMPS record = new QuaveVik.Zalvero.Common.Objects.CodesMPS())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+					record.AgencyCode = agencyCodeToUse;
+
+
+					codeValues = _codesmpsDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.CodesMPS record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					if (record2.Desc.ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given -- this should be a unique value in RMTABLES, but if the
+		/// site uses Multi-Agency, it may not be.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes RMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private string GetCodesRMSCodeFromDescription(string tableValue, string description, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.CodesRMS> codeValues = null;
+
+			try
+			{
+				OpenFileCodesRMS();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.CodesRMS record = new QuaveVik.Zalvero.Common.Objects.CodesRMS())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+					record.AgencyCode = agencyCodeToUse;
+
+
+					codeValues = _codesrmsDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.CodesRMS record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					// Desc is trimmed again before comparing, so trailing blanks stored in
+					// CODESRMS descriptions still match.
+					if (record2.Desc.Trim().ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetEMTablesCodeFromDescription(string tableValue, string description)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.emtables> codeValues = null;
+
+			try
+			{
+				OpenFileEMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.emtables record = new QuaveVik.Zalvero.Common.Objects.emtables())
+				{
+					record.AutoTrimFields = true;
+					record.table = tableValue;
+
+
+					codeValues = _emtablesDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.emtables record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					if (record2.description.ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.keyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given -- this should be a unique value in FMTABLES.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetFMTablesCodeFromDescription(string tableValue, string description)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.FmTables> codeValues = null;
+
+			try
+			{
+				OpenFileFMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.FmTables record = new QuaveVik.Zalvero.Common.Objects.FmTables())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					codeValues = _fmtablesDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.FmTables record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					if (record2.Desc.ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given -- this should be a unique value in JMTABLES.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetJMTablesCodeFromDescription(string tableValue, string description)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.JmTables> codeValues = null;
+
+			try
+			{
+				OpenFileJMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.JmTables record = new QuaveVik.Zalvero.Common.Objects.JmTables())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					codeValues = _jmtablesDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.JmTables record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					if (record2.Desc.ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given -- this should be a unique value in MPSCODES.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetMPSCodesCodeFromDescription(string tableValue, string description)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.Mpscodes> codeValues = null;
+
+			try
+			{
+				OpenFileMPSCodes();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.Mpscodes record = new QuaveVik.Zalvero.Common.Objects.Mpscodes())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					codeValues = _mpscodesDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.Mpscodes record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					if (record2.Desc.ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given -- this should be a unique value in NIBRS.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetNIBRSCodeFromDescription(string tableValue, string description)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.Nibrs> codeValues = null;
+
+			try
+			{
+				OpenFileNIBRS();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.Nibrs record = new QuaveVik.Zalvero.Common.Objects.Nibrs())
+				{
+					record.AutoTrimFields = true;
+					record.TableId = tableValue;
+
+
+					codeValues = _nibrsDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.Nibrs record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					if (record2.Desc.ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given -- this should be a unique value in QSTABLES.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetQSTablesCodeFromDescription(string tableValue, string description)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.QsTables> codeValues = null;
+
+			try
+			{
+				OpenFileQSTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.QsTables record = new QuaveVik.Zalvero.Common.Objects.QsTables())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					codeValues = _qstablesDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.QsTables record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					if (record2.Desc.ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Looks for the first description matching the given.
+		/// </summary>
+		/// <param name="tableValue">The table number in which the description may exist.</param>
+		/// <param name="description">The description for which to find a matching key code.</param>
+		/// <returns>
+		/// The table number/lookup code form of the value for the given table/description value, or an empty string, if anything went wrong.
+		/// </returns>
+		private string GetRMTablesCodeFromDescription(string tableValue, string description)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.Rmtables> codeValues = null;
+
+			try
+			{
+				OpenFileRMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.Rmtables record = new QuaveVik.Zalvero.Common.Objects.Rmtables())
+				{
+					record.AutoTrimFields = true;
+					record.Table = tableValue;
+
+
+					codeValues = _rmtablesDALC.GetList(record);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.Rmtables record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					// Same extra Trim as the CODESRMS variant, for RMTABLES descriptions.
+					if (record2.Desc.Trim().ToUpper() == description.ToUpper())
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+
+
+		/// <summary>
+		/// Returns the description of the code for the given code value.
+		/// </summary>
+		/// <param name="tableType">The type of table in which to look up the specified code (e.g. TableType.RMTables, 
+		/// TableType.MPSCodes, etc.).</param>
+		/// <param name="tableValue">The table number of the table in which to look up the specified code (e.g. "1900" for Courts, 
+		/// "3100" for Jurisdictions, etc.).</param>
+		/// <param name="code">The code value for which to look up the matching description, from within the specified <paramref name="tableType"/>
+		/// and <paramref name="tableValue"/> provided.</param>
+		/// <param name="agencyCode">The agency code to be used when searching Codes files on multi-agency systems -- if the specified
+		/// table type/value does not support this (like all *TABLES files), this param is ignored.</param>
+		/// <returns>
+		/// The text of the description for the code found within the given <paramref name="tableValue"/> lookup table, or an empty string, if anything went wrong.
+		/// </returns>
+		public string GetDescriptionFromCode(
+				QuaveVik.Zalvero.Common.Enumerations.LookupTableType tableType,
+				string tableValue,
+				string code,
+				string agencyCode
+			)
+		{
+			_errorMessage = string.Empty;
+
+			string descriptionToReturn = string.Empty;
+
+
+			tableValue = tableValue.Trim();
+			code = code.Trim();
+			agencyCode = agencyCode.Trim();
+
+
+			if (tableType == QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None)
+				return descriptionToReturn;
+
+			if (string.IsNullOrWhiteSpace(tableValue))
+				return descriptionToReturn;
+
+			if (string.IsNullOrWhiteSpace(code))
+				return descriptionToReturn;
+
+
+			switch (tableType)
+			{
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.EMTables:
+					descriptionToReturn = GetEMTablesField(tableValue, code, @"description");
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.FMTables:
+					if (IsUsingMultiAgencyFmtables(tableValue, agencyCode))
+						descriptionToReturn = GetCodesFMSField(tableValue, code, @"Desc", agencyCode);
+					else
+						descriptionToReturn = GetFMTablesField(tableValue, code, @"Desc");
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.JMTables:
+					descriptionToReturn = GetJMTablesField(tableValue, code, @"Desc");
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.MPSCodes:
+					if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCode))
+						descriptionToReturn = GetCodesMPSField(tableValue, code, @"Desc", agencyCode);
+					else
+						descriptionToReturn = GetMPSCodesField(tableValue, code, @"Desc");
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.NIBRS:
+					descriptionToReturn = GetNIBRSField(tableValue, code, @"Desc");
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.QSTables:
+					descriptionToReturn = GetQSTablesField(tableValue, code, @"Desc");
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables:
+					if (IsUsingMultiAgencyRmTables(tableValue, agencyCode))
+						descriptionToReturn = GetCodesRMSField(tableValue, code, @"Desc", agencyCode);
+					else
+						descriptionToReturn = GetRMTablesField(tableValue, code, @"Desc");
+					break;
+
+				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.None:
+				default:
+					break;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+
+
+
+
+		/// <summary>
+		/// Returns the jurisdiction code (KeyCode) in the MPSCODES.DATA or CODESMPS.DATA file for a given city, state and zip combo.
+		/// </summary>
+		/// <param name="cityValue">The value to match in the City (Desc) field within the Jurisdictions table.  This value is required and cannot
+		/// be empty (null or whitespace will cause this method to return empty string as required parameter not provided).</param>
+		/// <param name="stateValue">The value to match in the State (A2) field within the Jurisdictions table.  This value is optional and can be
+		/// either supplied or left empty (null or whitespace is ignored).</param>
+		/// <param name="zipValue">The value to match in the Zip Code (A10) field within the Jurisdictions table.  This value is optional and can be
+		/// either supplied or left empty (null or whitespace is ignored).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The jurisdiction code (KeyCode) for a given city, state and zip combo, or an empty string, if something went wrong.
+		/// </returns>
+		public string GetJurisdictionFromCityStateZip(
+				string cityValue,
+				string stateValue,
+				string zipValue,
+				string agencyCodeToUse
+			)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			// Jurisdictions always come from table "JR" of MPSCODES/CODESMPS; callers cannot
+			// choose another table.
+			string tableValue = "JR";
+
+
+			cityValue = cityValue.Trim();
+			stateValue = stateValue.Trim();
+			zipValue = zipValue.Trim();
+			agencyCodeToUse = agencyCodeToUse.Trim();
+
+
+			// Only the city is required. State and zip are optional and may be blank after
+			// trimming.
+			if (string.IsNullOrWhiteSpace(cityValue))
+				return codeValueToReturn;
+
+			//I hope this is all we'll need for jurisdictions -- check multi-agency before non
+			if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCodeToUse))
+				codeValueToReturn = GetCodesMPSJurisdictionFromCityStateZip(tableValue, cityValue, stateValue, zipValue, agencyCodeToUse);
+			else
+				codeValueToReturn = GetMPSCodesJurisdictionFromCityStateZip(tableValue, cityValue, stateValue, zipValue);
+
+
+			return codeValueToReturn;
+		}
+
+
+
+		/// <summary>
+		/// Returns the jurisdiction code (KeyCode) in the MPSCODES table in the MPSCODES.DATA file for a given city, state and zip combo.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified value in (always 'JR' for jurisdictions)</param>
+		/// <param name="cityValue">The value to match in the City (Desc) field within the Jurisdictions table.  This value is required and cannot
+		/// be empty (null or whitespace will cause this method to return empty string as required parameter not provided).</param>
+		/// <param name="stateValue">The value to match in the State (A2) field within the Jurisdictions table.  This value is optional and can be
+		/// either supplied or left empty (null or whitespace is ignored).</param>
+		/// <param name="zipValue">The value to match in the Zip Code (A10) field within the Jurisdictions table.  This value is optional and can be
+		/// either supplied or left empty (null or whitespace is ignored).</param>
+		/// <returns>
+		/// The jurisdiction code (KeyCode) in the MPSCODES.DATA file for a given city, state and zip combo, or an empty string, if something went wrong.
+		/// </returns>
+		private string GetMPSCodesJurisdictionFromCityStateZip(
+				string tableValue,
+				string cityValue,
+				string stateValue,
+				string zipValue
+			)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.Mpscodes> codeValues = null;
+
+			try
+			{
+				OpenFileMPSCodes();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.Mpscodes dalcSpecifyingRecord2 = new QuaveVik.Zalvero.Common.Objects.Mpscodes())
+				{
+					// Only the table is set, so the whole jurisdiction table is read and matched
+					// in memory.
+					dalcSpecifyingRecord2.Table = tableValue;
+
+					codeValues = _mpscodesDALC.GetList(dalcSpecifyingRecord2);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.Mpscodes record2 in codeValues)
+				{
+					// The first record in list order that satisfies city, state and zip is taken.
+					// Among several jurisdictions for the same city, order decides.
+					record2.AutoTrimFields = true;
+
+					//match the city, cannot be empty input value
+					if (record2.Desc.ToUpper() == cityValue.ToUpper())
+					{
+						//match the state is a valid param and matches
+						if (record2.A2.ToUpper() == stateValue.ToUpper() || string.IsNullOrWhiteSpace(stateValue))
+						{
+							//match zip is a valid param and matches
+							if (!string.IsNullOrWhiteSpace(zipValue))
+							{
+								// The zip is compared only when one was given. With city "X",
+								// state blank and zip blank, the first record whose Desc equals
+								// "X" in any state is returned. With a zip given, a city/state
+								// match whose A10 differs is passed over and the scan continues.
+								if (record2.A10.ToUpper() == zipValue.ToUpper())
+								{
+									codeValueToReturn = record2.KeyCode;
+									break;
+								}
+							}
+							//zip is empty value -- it's not important to match it, just use this result
+							else
+							{
+								codeValueToReturn = record2.KeyCode;
+								break;
+							}
+						}
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Returns the jurisdiction code (KeyCode) in the CODESMPS table in the CODESMPS.DATA file for a given city, state and zip combo.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified value in (always 'JR' for jurisdictions)</param>
+		/// <param name="cityValue">The value to match in the City (Desc) field within the Jurisdictions table.  This value is required and cannot
+		/// be empty (null or whitespace will cause this method to return empty string as required parameter not provided).</param>
+		/// <param name="stateValue">The value to match in the State (A2) field within the Jurisdictions table.  This value is optional and can be
+		/// either supplied or left empty (null or whitespace is ignored).</param>
+		/// <param name="zipValue">The value to match in the Zip Code (A10) field within the Jurisdictions table.  This value is optional and can be
+		/// either supplied or left empty (null or whitespace is ignored).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The jurisdiction code (KeyCode) in the CODESMPS.DATA file for a given city, state and zip combo, or an empty string, if something went wrong.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes MPS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private string GetCodesMPSJurisdictionFromCityStateZip(
+				string tableValue,
+				string cityValue,
+				string stateValue,
+				string zipValue,
+				string agencyCodeToUse
+			)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.CodesMPS> codeValues = null;
+
+			try
+			{
+				OpenFileCodesMPS();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.CodesMPS dalcSpecifyingRecord2 = new QuaveVik.Zalvero.Common.Objects.CodesMPS())
+				{
+					// The agency narrows the list to that agency's jurisdictions before the
+					// in-memory match.
+					dalcSpecifyingRecord2.AgencyCode = agencyCodeToUse;
+					dalcSpecifyingRecord2.Table = tableValue;
+
+					codeValues = _codesmpsDALC.GetList(dalcSpecifyingRecord2);
+				}
+
+
+				foreach (QuaveVik.Zalvero.Common.Objects.CodesMPS record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					//match the city, cannot be empty input value
+					if (record2.Desc.ToUpper() == cityValue.ToUpper())
+					{
+						//match the state is a valid param and matches
+						if (record2.A2.ToUpper() == stateValue.ToUpper() || string.IsNullOrWhiteSpace(stateValue))
+						{
+							//match zip is a valid param and matches
+							if (!string.IsNullOrWhiteSpace(zipValue))
+							{
+								// Same zip rule as the MPSCODES variant: compared only when a zip
+								// was given.
+								if (record2.A10.ToUpper() == zipValue.ToUpper())
+								{
+									codeValueToReturn = record2.KeyCode;
+									break;
+								}
+							}
+							//zip is empty value -- it's not important to match it, just use this result
+							else
+							{
+								codeValueToReturn = record2.KeyCode;
+								break;
+							}
+						}
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+		/// <summary>
+		/// Returns the court code (KeyCode) in the RMTABLES/CODESRMS table 1900 for a given ORI.
+		/// </summary>
+		/// <param name="ori">The value to match in the ORI (A15) field within the courts table.  This value is required and cannot
+		/// be empty (null or whitespace will cause this method to return empty string as required parameter not provided).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The court code (KeyCode) for a given ORI, or an empty string, if something went wrong.
+		/// </returns>
+		public string LookupCourtByORI(string ori, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			string courtToReturn = string.Empty;
+			// Courts always come from table 1900.
+			string tableValue = "1900";
+
+
+			ori = ori.Trim();
+			agencyCodeToUse = agencyCodeToUse.Trim();
+
+
+			// A blank ORI returns empty without opening any file.
+			if (string.IsNullOrWhiteSpace(ori))
+				return courtToReturn;
+
+			//I hope this is all we'll need for courts/rms -- check multi-agency before non
+			if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCodeToUse))
+				courtToReturn = LookupCodesRMSCourtByORI(tableValue, ori, agencyCodeToUse);
+			else
+				courtToReturn = LookupRMTablesCourtByORI(tableValue, ori);
+			
+			
+			return courtToReturn;
+		}
+
+		/// <summary>
+		/// Returns the first active court code (KeyCode) in the CODESRMS table in the CODESRMS.DATA file for a given ORI.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified value in (always '1900' for courts)</param>
+		/// <param name="ori">The value to match in the ORI (A15) field within the courts table.  This value is required and cannot
+		/// be empty (null or whitespace will cause this method to return empty string as required parameter not provided).</param>
+		/// <param name="agencyCodeToUse">The agency code to match as well as the table and code.</param>
+		/// <returns>
+		/// The court code (KeyCode) in the CODESRMS.DATA file for a given ORI, or an empty string, if something went wrong.
+		/// </returns>
+		/// <remarks>
+		/// <para>This method is only used for certain Codes RMS (CODESFMS/CODESRMS/CODESMPS) tables, which are multi-agency,
+		/// and which don't have equivalent standalone regular client database files (like CODESMPS = MPSCODES,
+		/// CODESRMS = RMTABLES, etc.).</para>
+		/// </remarks>
+		private string LookupCodesRMSCourtByORI(string tableValue, string ori, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.CodesRMS> codeValues = null;
+
+			try
+			{
+				OpenFileCodesRMS();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.CodesRMS dalcSpecifyingRecord2 = new QuaveVik.Zalvero.Common.Objects.CodesRMS())
+				{
+					dalcSpecifyingRecord2.AgencyCode = agencyCodeToUse;
+					dalcSpecifyingRecord2.Table = tableValue;
+
+					codeValues = _codesrmsDALC.GetList(dalcSpecifyingRecord2);
+				}
+
+
+				// The first record in list order with a case-insensitive ORI match and AorI other
+				// than "I" wins, so a blank AorI counts as active.
+				foreach (QuaveVik.Zalvero.Common.Objects.CodesRMS record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					//match the ORI, cannot be empty input value
+					if (record2.ORI.ToUpper() == ori.ToUpper() && record2.AorI != "I")
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+		/// <summary>
+		/// Returns the first active court code (KeyCode) in the RMTABLES table in the RMTABLES.DATA file for a given ORI.
+		/// </summary>
+		/// <param name="tableValue">The table number to look up the specified value in (always '1900' for courts)</param>
+		/// <param name="ori">The value to match in the ORI (A15) field within the courts table.  This value is required and cannot
+		/// be empty (null or whitespace will cause this method to return empty string as required parameter not provided).</param>
+		/// <returns>
+		/// The court code (KeyCode) in the RMTABLES.DATA file for a given ORI, or an empty string, if something went wrong.
+		/// </returns>
+		private string LookupRMTablesCourtByORI(string tableValue, string ori)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.Rmtables> codeValues = null;
+
+			try
+			{
+				OpenFileRMTables();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.Rmtables dalcSpecifyingRecord2 = new QuaveVik.Zalvero.Common.Objects.Rmtables())
+				{
+					dalcSpecifyingRecord2.Table = tableValue;
+
+					codeValues = _rmtablesDALC.GetList(dalcSpecifyingRecord2);
+				}
+
+
+				// Same ORI and AorI rule as the CODESRMS variant.
+				foreach (QuaveVik.Zalvero.Common.Objects.Rmtables record2 in codeValues)
+				{
+					record2.AutoTrimFields = true;
+
+					//match the ORI, cannot be empty input value
+					if (record2.ORI.ToUpper() == ori.ToUpper() && record2.AorI != "I")
+					{
+						codeValueToReturn = record2.KeyCode;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (codeValues != null)
+				{
+					codeValues = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+
+
+
+		/// <summary>
+		/// Returns the Local ZALVERO code for the external code passed in for the given external API and table.  This
+		/// works for only manual-based API conversions (QuaveVik.Zalvero.Common.Objects.TranCode).
+		/// </summary>
+		/// <param name="api">The FK_API_ID to match.</param>
+		/// <param name="table">The TABLE_NBR to match.</param>
+		/// <param name="externalCode">The THEIR_CODE to match.</param>
+		/// <returns>
+		/// The Local ZALVERO code, wehther it's a table number or a table number and key code combination.
+		/// </returns>
+		public string GetInternalCode(string api, string table, string externalCode)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.TranCode> trancodeRecords = null;
+
+
+			// All three inputs are required. A null one throws here, and a blank one returns empty
+			// without opening TRANCODE.
+			api = api.Trim();
+			table = table.Trim();
+			externalCode = externalCode.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(api))
+				return codeValueToReturn;
+
+			if (string.IsNullOrWhiteSpace(table))
+				return codeValueToReturn;
+
+			if (string.IsNullOrWhiteSpace(externalCode))
+				return codeValueToReturn;
+
+
+			try
+			{
+				OpenFileTranCode();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.TranCode record = new QuaveVik.Zalvero.Common.Objects.TranCode())
+				{
+					record.ForApi = api;
+					record.Table = table;
+					record.TheirCode = externalCode;
+					// The inbound direction is marked by PrimaryCodeYN on the criteria.
+					// GetExternalCode uses PrimaryGoingOutYN for the outbound direction.
+					record.PrimaryCodeYN = "Y";
+
+					trancodeRecords = _trancodeDALC.GetList(record, (short)2);	//_THEIR_CODE_KEY_NBR
+				}
+
+
+				// Only the first record returned through key 2 is used, so with several matching
+				// rows the key order decides which YourCode comes back. A null list throws
+				// NullReferenceException inside the try and ends as an empty result with
+				// ErrorMessage set.
+				if (trancodeRecords.Count > 0)
+					codeValueToReturn = trancodeRecords[0].YourCode.Trim();
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (trancodeRecords != null)
+				{
+					trancodeRecords = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+		/// <summary>
+		/// Returns the external code for the Local ZALVERO code passed in for the given external API and table.  This
+		/// works for only manual-based API conversions (QuaveVik.Zalvero.Common.Objects.TranCode).
+		/// </summary>
+		/// <param name="api">The FK_API_ID to match.</param>
+		/// <param name="table">The TABLE_NBR to match.</param>
+		/// <param name="internalCode">The Local ZALVERO code/conversation value to match (YOUR_CODE).</param>
+		/// <returns>
+		/// The external code for the Local ZALVERO code passed in for the given external API and table.
+		/// </returns>
+		public string GetExternalCode(string api, string table, string internalCode)
+		{
+			_errorMessage = string.Empty;
+
+			string codeValueToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.TranCode> trancodeRecords = null;
+
+
+			api = api.Trim();
+			table = table.Trim();
+			internalCode = internalCode.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(api))
+				return codeValueToReturn;
+
+			if (string.IsNullOrWhiteSpace(table))
+				return codeValueToReturn;
+
+			if (string.IsNullOrWhiteSpace(internalCode))
+				return codeValueToReturn;
+
+
+			try
+			{
+				OpenFileTranCode();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.TranCode record = new QuaveVik.Zalvero.Common.Objects.TranCode())
+				{
+					record.ForApi = api;
+					record.Table = table;
+					record.YourCode = internalCode;
+					// The outbound direction is marked by PrimaryGoingOutYN, read through key 1.
+					record.PrimaryGoingOutYN = "Y";
+
+					trancodeRecords = _trancodeDALC.GetList(record, (short)1);	//_TABLE_CODE_KEY_NBR
+				}
+
+
+				// Only the first record returned is used, and its code is trimmed; a null list
+				// ends in the catch with an empty result.
+				if (trancodeRecords.Count > 0)
+					codeValueToReturn = trancodeRecords[0].TheirCode.Trim();
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				codeValueToReturn = string.Empty;
+			}
+			finally
+			{
+				if (trancodeRecords != null)
+				{
+					trancodeRecords = null;
+				}
+			}
+
+
+			return codeValueToReturn;
+		}
+
+		/// <summary>
+		/// Creates an updates an API translation code (TranCode), defining a one-to-one code
+		/// conversion to standardize between an external source and an internal ZALVERO table/code
+		/// combination.
+		/// </summary>
+		/// <param name="api">The API the code needs to be defined for (e.g. CAD).</param>
+		/// <param name="table">The TABLE NUMBER of the code they are going to send you.</param>
+		/// <param name="internalCode">The local ZALVERO code they refer to in that table, and the one 
+		/// that YOU want them to refer to, but don't know the code for (in all source systems,
+		/// and based on the import settings, these cannot be 2-3 digit abbreviations like 'FD'
+		/// or 'FIRE', but <u>MUST</u> be table numbers or table keys, so be certain you know
+		/// these values).  For example SOURCE.IMCDATE1 = EMTABLES:9501.</param>
+		/// <param name="externalCode">The external code they refer to u=for that code table,
+		/// and the one you want to convert to the ZALVERO format.  These are NEVER preceded
+		/// by a table number, but are just the codes they use internally for the value
+		/// defined by the table (e.g. "FIRE" for the field defined as SOURCE.IMCDATE2:
+		/// EMTABLES:9501 would be "FIRE" to imply a disposition of Handled by Fire).</param>
+		/// <returns>
+		/// True if the record was created/updated successfully, or False if not.
+		/// </returns>
+		/// <remarks>
+		/// <para>The InsertOrUpdate method looks only at the API, Table, internal code, and
+		/// external code to implement a one-to-one conversion, defining a virgin
+		/// QuaveVik.Zalvero.Common.Objects.TranCode object (record), then it performs the update
+		/// or insert based on this criteria.</para>
+		/// </remarks>
+		public bool CreateAPITranslation(string api, string table, string internalCode, string externalCode)
+		{
+			_errorMessage = string.Empty;
+
+			bool retVal = false;
+
+
+			// Unlike the lookups, blank values are not rejected here; they are trimmed and passed
+			// to InsertOrUpdate as they are.
+			api = api.Trim();
+			table = table.Trim();
+			internalCode = internalCode.Trim();
+			externalCode = externalCode.Trim();
+
+
+			try
+			{
+				OpenFileTranCode();
+
+
+				// A fresh record carries only API, table and both codes. The primary-direction
+				// flags are left at whatever the new record holds.
+				using (QuaveVik.Zalvero.Common.Objects.TranCode record = new QuaveVik.Zalvero.Common.Objects.TranCode())
+				{
+					record.ForApi = api;
+					record.Table = table;
+					record.YourCode = internalCode;
+					record.TheirCode = externalCode;
+
+
+					// The return value reports the DALC's own outcome. An exception gives false
+					// with ErrorMessage set.
+					retVal = _trancodeDALC.InsertOrUpdate(record);
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				retVal = false;
+			}
+
+
+
+			return retVal;
+		}
+
+
+
+
+		/// <summary>
+		/// Looks up the specified personnel PID by the given Police/MOB badge number in the FFCODES file (Police/MOB names are stored
+		/// in that file).
+		/// </summary>
+		/// <param name="badge">The badge number for which to look up the corresponding PID.</param>
+		/// <returns>
+		/// The PID for the specified personnel Police/MOB badge number, or an empty string, if something went wrong.
+		/// </returns>
+		public string LookupOfficerByBadge(string badge)
+		{
+			_errorMessage = string.Empty;
+
+			string officerToReturn = string.Empty;
+			List<QuaveVik.Zalvero.Common.Objects.FFCodes> officers = null;
+
+
+			badge = badge.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(badge))
+				return officerToReturn;
+
+
+			try
+			{
+				OpenFileFFCodesPolice();
+
+
+				using (QuaveVik.Zalvero.Common.Objects.FFCodes matchObject = new QuaveVik.Zalvero.Common.Objects.FFCodes())
+				{
+					// The whole police personnel file is read into memory and scanned, so cost
+					// grows with the file.
+					officers = _ffcodesDALC.GetList(matchObject, (short)(-1));
+				}
+
+
+				// The badge match is case-insensitive, and records with WorkStatus "I" are
+				// skipped. The first remaining match in list order gives the ID.
+				foreach (QuaveVik.Zalvero.Common.Objects.FFCodes record2 in officers)
+				{
+					record2.AutoTrimFields = true;
+
+					//match the badge -- cannot be empty input value
+					if (record2.BadgeNumber.ToUpper() == badge.ToUpper() && record2.WorkStatus != "I")
+					{
+						officerToReturn = record2.ID;
+						break;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				officerToReturn = string.Empty;
+			}
+			finally
+			{
+				if (officers != null)
+				{
+					officers = null;
+				}
+			}
+
+
+			return officerToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified personnel PID in the FFCODES file; returns the Police/MOB name by this PID.
+		/// </summary>
+		/// <param name="ID">The ID for which to look up the corresponding name</param>
+		/// <returns>
+		/// The name for the specified PID of a Police/MOB officer, or an empty string, if something went wrong.
+		/// </returns>
+		public string LookupOfficerNameByID(string ID)
+		{
+			string nameToReturn = string.Empty;
+			_errorMessage = string.Empty;
+
+			ID = ID.Trim();
+
+			if (string.IsNullOrWhiteSpace(ID))
+				return nameToReturn;
+
+			try
+			{
+				OpenFileFFCodesPolice();
+
+
+				QuaveVik.Zalvero.Common.Objects.FFCodes matchObject = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+				matchObject.AutoTrimFields = true;
+				matchObject.ID = ID;
+
+
+				if (_ffcodesDALC.GetEqual(ref matchObject) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+				{
+					// The name is formatted last, first, middle and trimmed, so an empty middle
+					// name leaves no trailing space: "<last> <first>".
+					nameToReturn = string.Format("{0} {1} {2}", matchObject.LastName, matchObject.FirstName, matchObject.MiddleName).Trim();
+				}
+
+				if (matchObject != null)
+				{
+					matchObject.Dispose();
+					matchObject = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				nameToReturn = string.Empty;
+			}
+
+
+			return nameToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified personnel PID in the FFFCODES file; returns the Fire name by this PID.
+		/// </summary>
+		/// <param name="ID">The ID for which to look up the corresponding name</param>
+		/// <returns>
+		/// The name for the specified PID of a Fire officer, or an empty string, if something went wrong.
+		/// </returns>
+		public string LookupFirePersonnelNameByID(string ID)
+		{
+			string nameToReturn = string.Empty;
+			_errorMessage = string.Empty;
+
+			ID = ID.Trim();
+
+			if (string.IsNullOrWhiteSpace(ID))
+				return nameToReturn;
+
+			try
+			{
+				OpenFileFFCodesFire();
+
+
+				QuaveVik.Zalvero.Common.Objects.FFCodes matchObject = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+				matchObject.AutoTrimFields = true;
+				matchObject.ID = ID;
+
+
+				if (_fffcodesDALC.GetEqual(ref matchObject) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+				{
+					// Same name format as the police lookup, read from the fire personnel file.
+					nameToReturn = string.Format("{0} {1} {2}", matchObject.LastName, matchObject.FirstName, matchObject.MiddleName).Trim();
+				}
+
+				if (matchObject != null)
+				{
+					matchObject.Dispose();
+					matchObject = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				nameToReturn = string.Empty;
+			}
+
+
+			return nameToReturn;
+		}
+
+
+
+		/// <summary>
+		/// Looks up the specified personnel record in the FFCODES file; returns the PoliceMob record by this PID.
+		/// </summary>
+		/// <param name="ID">The ID for which to return a record</param>
+		/// <returns>
+		/// An FFCodes object for the specified PID of a Police/MOB officer, or null if nothing was found or an error occurred.
+		/// </returns>
+		public QuaveVik.Zalvero.Common.Objects.FFCodes GetOfficerRecordByID(string ID)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.FFCodes recordToReturn = null;
+			ID = ID.Trim();
+
+			if (string.IsNullOrWhiteSpace(ID))
+				return recordToReturn;
+
+			try
+			{
+				OpenFileFFCodesPolice();
+
+
+				QuaveVik.Zalvero.Common.Objects.FFCodes matchObject = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+				matchObject.ID = ID;
+
+
+				if (_ffcodesDALC.GetEqual(ref matchObject) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+				{
+					recordToReturn = matchObject;
+				}
+
+				if (matchObject != null)
+				{
+					matchObject.Dispose();
+					matchObject = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified personnel record in the FFFCODES file; returns the Fire record by this PID.
+		/// </summary>
+		/// <param name="ID">The ID for which to return a record</param>
+		/// <returns>
+		/// An FFCodes object for the specified PID of a Fire officer, or null if nothing was found or an error occurred.
+		/// </returns>
+		public QuaveVik.Zalvero.Common.Objects.FFCodes GetFirePersonnelRecordByID(string ID)
+		{
+			_errorMessage = string.Empty;
+
+			QuaveVik.Zalvero.Common.Objects.FFCodes recordToReturn = null;
+			ID = ID.Trim();
+
+			if (string.IsNullOrWhiteSpace(ID))
+				return recordToReturn;
+
+			try
+			{
+				OpenFileFFCodesFire();
+
+
+				QuaveVik.Zalvero.Common.Objects.FFCodes matchObject = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+				matchObject.ID = ID;
+
+
+				if (_fffcodesDALC.GetEqual(ref matchObject) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+				{
+					recordToReturn = matchObject;
+				}
+
+				if (matchObject != null)
+				{
+					matchObject.Dispose();
+					matchObject = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordToReturn;
+		}
+
+
+
+		/// <summary>
+		/// Looks up the specified personnel PID in the FFCODES (POLICE) file and returns the PID of the record with the same logon ID
+		/// from the FFFCODES (FIRE) file, if found.
+		/// </summary>
+		/// <param name="policeID">The ID for which to look up the logon ID in the FFCODES (POLICE) file, and return the matching
+		/// PID from the FFFCODES (FIRE) file</param>
+		/// <returns>
+		/// The PID of the matching Fire personnel record, or an empty string, if something went 
+		/// wrong.
+		/// </returns>
+		public string GetFireIDForPoliceID(string policeID)
+		{
+			_errorMessage = string.Empty;
+
+			string recordToReturn = string.Empty;
+			string policeLogonID = string.Empty;
+
+			policeID = policeID.Trim();
+
+			if (string.IsNullOrWhiteSpace(policeID))
+				return recordToReturn;
+
+			try
+			{
+				OpenFileFFCodesPolice();
+
+
+				QuaveVik.Zalvero.Common.Objects.FFCodes matchObject = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+				matchObject.AutoTrimFields = true;
+				matchObject.ID = policeID;
+
+
+				if (_ffcodesDALC.GetEqual(ref matchObject) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+				{
+					// An empty logon ID here, from no match or a blank field, skips the fire
+					// lookup and returns empty.
+					policeLogonID = matchObject.LogOnID;
+				}
+
+				if (matchObject != null)
+				{
+					matchObject.Dispose();
+					matchObject = null;
+				}
+
+
+				if (!string.IsNullOrEmpty(policeLogonID))
+				{
+					// The second file is opened only when a logon ID was found, so a missing
+					// police record never touches the fire file.
+					OpenFileFFCodesFire();
+
+
+					QuaveVik.Zalvero.Common.Objects.FFCodes matchObject2 = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+					matchObject2.AutoTrimFields = true;
+					matchObject2.LogOnID = policeLogonID;
+
+					if (_fffcodesDALC.GetEqual(ref matchObject2, (short)5) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)	//_LOGONID_KEY
+					{
+						recordToReturn = matchObject2.ID;
+					}
+
+					if (matchObject2 != null)
+					{
+						matchObject2.Dispose();
+						matchObject2 = null;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordToReturn;
+		}
+
+		/// <summary>
+		/// Looks up the specified personnel PID in the FFFCODES (FIRE) file and returns the PID of the record with the same logon ID
+		/// from the FFCODES (POLICE) file, if found.
+		/// </summary>
+		/// <param name="fireID">The ID for which to look up the logon ID in the FFFCODES (FIRE) file, and return the matching
+		/// PID from the FFCODES (POLICE) file</param>
+		/// <returns>
+		/// The PID of the matching Police personnel record, or an empty string, if something went 
+		/// wrong.
+		/// </returns>
+		public string GetPoliceIDForFireID(string fireID)
+		{
+			_errorMessage = string.Empty;
+
+			string recordToReturn = string.Empty;
+			string policeLogonID = string.Empty;
+
+
+			fireID = fireID.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(fireID))
+				return recordToReturn;
+
+			try
+			{
+				OpenFileFFCodesFire();
+
+
+				QuaveVik.Zalvero.Common.Objects.FFCodes matchObject = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+				matchObject.AutoTrimFields = true;
+				matchObject.ID = fireID;
+
+
+				// policeLogonID here holds the logon ID read from the fire record.
+				if (_fffcodesDALC.GetEqual(ref matchObject) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+				{
+					policeLogonID = matchObject.LogOnID;
+				}
+
+				if (matchObject != null)
+				{
+					matchObject.Dispose();
+					matchObject = null;
+				}
+
+
+				if (!string.IsNullOrEmpty(policeLogonID))
+				{
+					// Mirror of GetFireIDForPoliceID: the police file is searched by that logon
+					// ID.
+					OpenFileFFCodesPolice();
+
+
+					QuaveVik.Zalvero.Common.Objects.FFCodes matchObject2 = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+					matchObject2.AutoTrimFields = true;
+					matchObject2.LogOnID = policeLogonID;
+
+					if (_ffcodesDALC.GetEqual(ref matchObject2, (short)5) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)	//_LOGONID_KEY
+					{
+						recordToReturn = matchObject2.ID;
+					}
+
+					if (matchObject2 != null)
+					{
+						matchObject2.Dispose();
+						matchObject2 = null;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return recordToReturn;
+		}
+
+
+
+
+
+		/// <summary>
+		/// Returns a dictionary of the Police/MOB law personnel PIDs (keys) for the given lookup table in the FFCODES file, 
+		/// along with their corresponding names.
+		/// </summary>
+		/// <returns>
+		/// A dictionary of FFCODES (POLICE) PIDs and corresponding first/middle/last names.
+		/// </returns>
+		public Dictionary<string, string> GetLawPersonnel()
+		{
+			_errorMessage = string.Empty;
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			try
+			{
+				OpenFileFFCodesPolice();
+
+				QuaveVik.Zalvero.Common.Objects.FFCodes record = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+				record.AutoTrimFields = true;
+				_ffcodesDALC.GetGreaterOrEqual(ref record);
+
+				// The loop runs while the last Btrieve operation succeeded. End of file and a read
+				// error both stop it the same way, leaving the dictionary with whatever was
+				// gathered and ErrorMessage empty. The return value of GetGreaterOrEqual is
+				// ignored because LastStatus carries the same outcome.
+				while (_ffcodesDALC.LastStatus == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+				{
+					if (record.WorkStatus != "I")
+					{
+						// A repeated ID throws from Dictionary.Add. The catch then returns null
+						// for the whole list.
+						dictionaryToReturn.Add(record.ID, string.Format("{0} {1} {2}", record.LastName, record.FirstName, record.MiddleName).Trim());
+					}
+
+					_ffcodesDALC.GetNext(ref record);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				dictionaryToReturn = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+
+
+
+		/// <summary>
+		/// Returns a dictionary of the Fire personnel PIDs (keys) for the given lookup table in the FFFCODES file, 
+		/// along with their corresponding names.
+		/// </summary>
+		/// <returns>
+		/// A dictionary of FFFCODES (FIRE) PIDs and corresponding first/middle/last names.
+		/// </returns>
+		public Dictionary<string, string> GetFirePersonnel()
+		{
+			_errorMessage = string.Empty;
+			Dictionary<string, string> dictionaryToReturn = new Dictionary<string, string>();
+
+			try
+			{
+				OpenFileFFCodesFire();
+
+				QuaveVik.Zalvero.Common.Objects.FFCodes record = new QuaveVik.Zalvero.Common.Objects.FFCodes();
+				record.AutoTrimFields = true;
+				// This starts with GetFirst, whereas the police list starts with
+				// GetGreaterOrEqual; in both cases the loop ends on the first non-success status.
+				_fffcodesDALC.GetFirst(ref record);
+
+				while (_fffcodesDALC.LastStatus == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+				{
+					if (record.WorkStatus != "I")
+					{
+						// Fire IDs are trimmed before use as keys, so IDs differing only in
+						// padding collide and make Add throw.
+						dictionaryToReturn.Add(record.ID.Trim(), string.Format("{0} {1} {2}", record.LastName, record.FirstName, record.MiddleName).Trim());
+					}
+
+					_fffcodesDALC.GetNext(ref record);
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				dictionaryToReturn = null;
+			}
+
+			return dictionaryToReturn;
+		}
+
+
+
+
+
+
+		/// <summary>
+		/// Looks up the specified jurisdiction/site combination in the permit file, and returns the corresponding description or business value.
+		/// </summary>
+		/// <param name="jurisdictionCode">The jurisdiction in which to look up the site.</param>
+		/// <param name="siteNumber">The site number of the premise for which to get the corresponding description or business.</param>
+		public string GetSiteDescription(string jurisdictionCode, string siteNumber)
+		{
+			_errorMessage = string.Empty;
+
+			string siteDescription = string.Empty;
+
+
+			jurisdictionCode = jurisdictionCode.Trim();
+			siteNumber = siteNumber.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(jurisdictionCode))
+				return siteDescription;
+
+			if (string.IsNullOrWhiteSpace(siteNumber))
+				return siteDescription;
+
+
+			try
+			{
+				OpenFilePermit();
+
+
+				QuaveVik.Zalvero.Common.Objects.Permit record = new QuaveVik.Zalvero.Common.Objects.Permit();
+				record.AutoTrimFields = true;
+				record.Jur = jurisdictionCode;
+				record.SiteNum = siteNumber;
+
+				if (_permitDALC.Get(ref record) == true)
+				{
+					// The business name wins whenever it is non-empty. Otherwise the owner name is
+					// used.
+					if (!string.IsNullOrEmpty(record.Business))
+					{
+						siteDescription = record.Business;
+					}
+					else
+					{
+						// The owner name is formatted "<last>, <first>", so blank owner fields
+						// still give ", " rather than an empty string.
+						siteDescription = string.Format("{0}, {1}", record.OwnersLast, record.OwnersFirst);
+					}
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return siteDescription;
+		}
+
+
+
+
+		/// <summary>
+		/// Returns the department's main file path value for the agency code and PorF value specified.
+		/// </summary>
+		/// <param name="agencyCode">The agency code for which to look up the corresponding
+		/// file path.</param>
+		/// <param name="PorF">The PorF value of the agency record to match.</param>
+		/// <returns>
+		/// The QuaveVik.Zalvero.Common.Objects.Agency.DepartFilePath value of the file path for an
+		/// agency's ZALVERO location/BTrieve file data on disk, or empty string if there was a
+		/// problem getting that data.
+		/// </returns>
+		public string GetAgencyDeptPath(string agencyCode, string PorF)
+		{
+			_errorMessage = string.Empty;
+
+			string pathToReturn = string.Empty;
+
+
+			agencyCode = agencyCode.Trim();
+			PorF = PorF.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(agencyCode))
+				return pathToReturn;
+
+			if (string.IsNullOrWhiteSpace(PorF))
+				return pathToReturn;
+
+
+			try
+			{
+				OpenFileAgency();
+
+
+				QuaveVik.Zalvero.Common.Objects.Agency record = new QuaveVik.Zalvero.Common.Objects.Agency();
+				record.AutoTrimFields = true;
+				record.AgencyCode = agencyCode;
+				record.PorF = PorF;
+
+				if (_agencyDALC.Get(ref record) == true)
+				{
+					// An empty DepartFilePath leaves the result empty, the same as a missing
+					// agency record.
+					if (!string.IsNullOrEmpty(record.DepartFilePath))
+					{
+						pathToReturn = record.DepartFilePath;
+					}
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return pathToReturn;
+		}
+
+		/// <summary>
+		/// Returns the list of QuaveVik.Zalvero.Common.Objects.Agency objects for all records.
+		/// </summary>
+		public List<QuaveVik.Zalvero.Common.Objects.Agency> GetAgencyList()
+		{
+			// This builds its own short-lived DALC instead of the cached _agencyDALC, with an
+			// empty logged-in ID. Nothing is caught, so open and read failures reach the caller
+			// and ErrorMessage is not touched.
+			using (QuaveVik.Zalvero.Common.DataAccess.AgencyDALC dalc = new QuaveVik.Zalvero.Common.DataAccess.AgencyDALC(
+							_quasaLin.DataFilePath(@"AGENCY"),
+							@"", false, QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock, -1, " "))
+			{
+				using (QuaveVik.Zalvero.Common.Objects.Agency criteria = new QuaveVik.Zalvero.Common.Objects.Agency())
+				{
+					return dalc.GetList(criteria, (short)(-1));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Returns the ORI from DEPART.ZUR, in the department's file path for the agency code and
+		/// PorF value specified.
+		/// </summary>
+		/// <param name="agencyCode">The agency code for which to look up the corresponding
+		/// file path.</param>
+		/// <param name="PorF">The PorF value of the agency record to match.</param>
+		/// <returns>
+		/// The ORI from DEPART.ZUR, or an empty string if
+		/// something went wrong.
+		/// </returns>
+		public string GetDepartAgencyOri(string agencyCode, string PorF)
+		{
+			_errorMessage = string.Empty;
+
+			string oriToReturn = string.Empty;
+
+
+			agencyCode = agencyCode.Trim();
+			PorF = PorF.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(agencyCode))
+				return oriToReturn;
+
+			if (string.IsNullOrWhiteSpace(PorF))
+				return oriToReturn;
+
+
+			try
+			{
+				QuaveVik.Zalvero.Common.Objects.DepartString localDepartString = new QuaveVik.Zalvero.Common.Objects.DepartString();
+				// GetAgencyDeptPath returns an empty string when the agency record is missing or
+				// has no path. Path.Combine then yields just "DEPART.ZUR", which File.Exists
+				// resolves against the process working directory.
+				string localFileToGet = Path.Combine(GetAgencyDeptPath(agencyCode, PorF), @"DEPART.ZUR");
+
+
+				// A missing DEPART.ZUR is not an error: the ORI stays empty and ErrorMessage stays
+				// empty.
+				if (File.Exists(localFileToGet))
+				{
+					using (QuaveVik.Zalvero.Common.FileHelper helper = new QuaveVik.Zalvero.Common.FileHelper())
+					{
+						// The whole file is read into the DepartString buffer, and the ORI comes
+						// from that buffer's layout.
+						localDepartString.tRecBuffer = helper.ReadFile(localFileToGet);
+						oriToReturn = localDepartString.ORI;
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return oriToReturn;
+		}
+
+		/// <summary>
+		/// Returns the raw data buffer from DEPART.ZUR, pertaining to the agency code and PorF value
+		/// specified.
+		/// </summary>
+		/// <param name="agencyCode">The agency code to match.</param>
+		/// <param name="PorF">The PorF value.</param>
+		/// <returns>
+		/// The raw data buffer from DEPART.ZUR, or an empty DepartString if something went wrong.
+		/// </returns>
+		public QuaveVik.Zalvero.Common.Objects.DepartString GetDepartAgencyDepartString(string agencyCode, string PorF)
+		{
+			_errorMessage = string.Empty;
+
+			// Created up front, so every failure path returns this empty DepartString rather than
+			// null.
+			QuaveVik.Zalvero.Common.Objects.DepartString departStringToReturn = new QuaveVik.Zalvero.Common.Objects.DepartString();
+
+
+			agencyCode = agencyCode.Trim();
+			PorF = PorF.Trim();
+
+
+			if (string.IsNullOrWhiteSpace(agencyCode))
+				return departStringToReturn;
+
+			if (string.IsNullOrWhiteSpace(PorF))
+				return departStringToReturn;
+
+
+			try
+			{
+				string localFileToGet = Path.Combine(GetAgencyDeptPath(agencyCode, PorF), @"DEPART.ZUR");
+
+
+				// A missing file leaves the empty DepartString with no error message,
+				// indistinguishable from a blank file.
+				if (File.Exists(localFileToGet))
+				{
+					using (QuaveVik.Zalvero.Common.FileHelper helper = new QuaveVik.Zalvero.Common.FileHelper())
+					{
+						departStringToReturn.tRecBuffer = helper.ReadFile(localFileToGet);
+					}
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+			}
+
+
+			return departStringToReturn;
+		}
+
+
+
+
+
+		/// <summary>
+		/// Gets the description for the module status indicator passed in.
+		/// </summary>
+		/// <param name="status">The status to get the description for.</param>
+		public string GetInspectionStatusDescription(string status)
+		{
+			string descriptionToReturn = string.Empty;
+
+
+			// The match is exact and case-sensitive. Lower-case, null or unknown codes all give an
+			// empty string, and ErrorMessage is not touched.
+			switch (status)
+			{
+				case "P":
+					descriptionToReturn = "Pending";
+					break;
+
+				case "C":
+					descriptionToReturn = "Completed";
+					break;
+
+				// "A" maps to "Cancelled" in this status set; in the complaint set "C" means
+				// something else.
+				case "A":
+					descriptionToReturn = "Cancelled";
+					break;
+
+				default:  //should never get here, prefer it *not* to match anything
+					break;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+
+
+
+
+		/// <summary>
+		/// Gets the description for the complaint status indicator passed in.
+		/// </summary>
+		/// <param name="status">The status to get the description for.</param>
+		public string GetComplaintStatusDescription(string status)
+		{
+			string descriptionToReturn = string.Empty;
+
+
+			// Same exact, case-sensitive matching as the inspection statuses; anything unlisted
+			// gives an empty string.
+			switch (status)
+			{
+				case "C":
+					descriptionToReturn = "Confirmed";
+					break;
+
+				case "R":
+					descriptionToReturn = "Reported";
+					break;
+
+				case "U":
+					descriptionToReturn = "Unfounded";
+					break;
+
+				default:  //should never get here, prefer it *not* to match anything
+					break;
+			}
+
+
+			return descriptionToReturn;
+		}
+
+		#endregion
+
+
+
+
+
+
+		#region private
+
+		#region file open methods
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.AgencyDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileAgency()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"AGENCY");
+
+
+			// The DALC is created once and reused by every later lookup on this instance.
+			if (_agencyDALC == null)
+			{
+				_agencyDALC = new QuaveVik.Zalvero.Common.DataAccess.AgencyDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// A DALC whose file has closed is replaced with a fresh one built from the same
+			// arguments, so a dropped handle reopens on the next lookup.
+			if (_agencyDALC.FileIsOpen == false)
+			{
+				_agencyDALC.Dispose();
+				_agencyDALC = null;
+
+				_agencyDALC = new QuaveVik.Zalvero.Common.DataAccess.AgencyDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Open failures are reported only through _errorMessage and never thrown. The caller
+			// goes on to use the DALC.
+			if (_agencyDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _agencyDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.CodesFMSDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileCodesFMS()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"CODESFMS");
+
+
+			if (_codesfmsDALC == null)
+			{
+				_codesfmsDALC = new QuaveVik.Zalvero.Common.DataAccess.CodesFMSDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_codesfmsDALC.FileIsOpen == false)
+			{
+				_codesfmsDALC.Dispose();
+				_codesfmsDALC = null;
+
+				_codesfmsDALC = new QuaveVik.Zalvero.Common.DataAccess.CodesFMSDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_codesfmsDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _codesfmsDALC.LastStatus)
+						);
+			}
+		}
+		
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.CodesMPSDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileCodesMPS()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"CODESMPS");
+
+
+			if (_codesmpsDALC == null)
+			{
+				_codesmpsDALC = new QuaveVik.Zalvero.Common.DataAccess.CodesMPSDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_codesmpsDALC.FileIsOpen == false)
+			{
+				_codesmpsDALC.Dispose();
+				_codesmpsDALC = null;
+
+				_codesmpsDALC = new QuaveVik.Zalvero.Common.DataAccess.CodesMPSDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_codesmpsDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _codesmpsDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.CodesRMSDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileCodesRMS()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"CODESRMS");
+
+
+			if (_codesrmsDALC == null)
+			{
+				_codesrmsDALC = new QuaveVik.Zalvero.Common.DataAccess.CodesRMSDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_codesrmsDALC.FileIsOpen == false)
+			{
+				_codesrmsDALC.Dispose();
+				_codesrmsDALC = null;
+
+				_codesrmsDALC = new QuaveVik.Zalvero.Common.DataAccess.CodesRMSDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_codesrmsDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _codesrmsDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.emtablesDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileEMTables()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"EMTABLES");
+
+
+			if (_emtablesDALC == null)
+			{
+				_emtablesDALC = new QuaveVik.Zalvero.Common.DataAccess.emtablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_emtablesDALC.FileIsOpen == false)
+			{
+				_emtablesDALC.Dispose();
+				_emtablesDALC = null;
+
+				_emtablesDALC = new QuaveVik.Zalvero.Common.DataAccess.emtablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_emtablesDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = String.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _emtablesDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.FFCodesDALC object to read the DATA file for POLICE codes, 
+		/// according to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been defined, and 
+		/// if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileFFCodesPolice()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"FFCODES");
+
+
+			if (_ffcodesDALC == null)
+			{
+				_ffcodesDALC = new QuaveVik.Zalvero.Common.DataAccess.FFCodesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_ffcodesDALC.FileIsOpen == false)
+			{
+				_ffcodesDALC.Dispose();
+				_ffcodesDALC = null;
+
+				_ffcodesDALC = new QuaveVik.Zalvero.Common.DataAccess.FFCodesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_ffcodesDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _ffcodesDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.FFCodesDALC object to read the DATA file for FIRE codes, 
+		/// according to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been defined, and 
+		/// if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileFFCodesFire()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = System.IO.File.Exists(Path.Combine(_quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.ZalveroDiskFriendlyName.NetworkShare).ToString(), "FFCODES.ZUR")) ? Path.Combine(_quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.ZalveroDiskFriendlyName.NetworkShare).ToString(), "FFCODES.ZUR") : _quasaLin.DataFilePath(@"FFFCODES");
+
+
+			// localFileName is worked out on every call but only used when the DALC is first built
+			// or rebuilt after closing. If FFCODES.ZUR appears on the network share later, a DALC
+			// that is still open keeps the path it was opened with.
+			if (_fffcodesDALC == null)
+			{
+				// The fire file is opened with "FMS" as the last argument where every other file
+				// passes " "; both constructions here must keep it.
+				_fffcodesDALC = new QuaveVik.Zalvero.Common.DataAccess.FFCodesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						"FMS"
+					);
+			}
+
+
+			if (_fffcodesDALC.FileIsOpen == false)
+			{
+				_fffcodesDALC.Dispose();
+				_fffcodesDALC = null;
+
+				_fffcodesDALC = new QuaveVik.Zalvero.Common.DataAccess.FFCodesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						"FMS"
+					);
+			}
+
+
+			if (_fffcodesDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _fffcodesDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.FmTablesDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileFMTables()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"FMTABLES");
+
+
+			if (_fmtablesDALC == null)
+			{
+				_fmtablesDALC = new QuaveVik.Zalvero.Common.DataAccess.FmTablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_fmtablesDALC.FileIsOpen == false)
+			{
+				_fmtablesDALC.Dispose();
+				_fmtablesDALC = null;
+
+				_fmtablesDALC = new QuaveVik.Zalvero.Common.DataAccess.FmTablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_fmtablesDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _fmtablesDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.JmTablesDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileJMTables()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"JMTABLES");
+
+
+			if (_jmtablesDALC == null)
+			{
+				_jmtablesDALC = new QuaveVik.Zalvero.Common.DataAccess.JmTablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_jmtablesDALC.FileIsOpen == false)
+			{
+				_jmtablesDALC.Dispose();
+				_jmtablesDALC = null;
+
+				_jmtablesDALC = new QuaveVik.Zalvero.Common.DataAccess.JmTablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_jmtablesDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _jmtablesDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.MpscodesDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileMPSCodes()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"MPSCODES");
+
+
+			if (_mpscodesDALC == null)
+			{
+				_mpscodesDALC = new QuaveVik.Zalvero.Common.DataAccess.MpscodesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_mpscodesDALC.FileIsOpen == false)
+			{
+				_mpscodesDALC.Dispose();
+				_mpscodesDALC = null;
+
+				_mpscodesDALC = new QuaveVik.Zalvero.Common.DataAccess.MpscodesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_mpscodesDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _mpscodesDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.NibrsDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileNIBRS()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"NIBRS");
+
+
+			if (_nibrsDALC == null)
+			{
+				_nibrsDALC = new QuaveVik.Zalvero.Common.DataAccess.NibrsDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_nibrsDALC.FileIsOpen == false)
+			{
+				_nibrsDALC.Dispose();
+				_nibrsDALC = null;
+
+				_nibrsDALC = new QuaveVik.Zalvero.Common.DataAccess.NibrsDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_nibrsDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _nibrsDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.PermitDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFilePermit()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"PERMIT");
+
+
+			if (_permitDALC == null)
+			{
+				_permitDALC = new QuaveVik.Zalvero.Common.DataAccess.PermitDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_permitDALC.FileIsOpen == false)
+			{
+				_permitDALC.Dispose();
+				_permitDALC = null;
+
+				_permitDALC = new QuaveVik.Zalvero.Common.DataAccess.PermitDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_permitDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _permitDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.QsTablesDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileQSTables()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"QSTABLES");
+
+
+			if (_qstablesDALC == null)
+			{
+				_qstablesDALC = new QuaveVik.Zalvero.Common.DataAccess.QsTablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_qstablesDALC.FileIsOpen == false)
+			{
+				_qstablesDALC.Dispose();
+				_qstablesDALC = null;
+
+				_qstablesDALC = new QuaveVik.Zalvero.Common.DataAccess.QsTablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true, 
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_qstablesDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _qstablesDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.RmtablesDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileRMTables()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"RMTABLES");
+
+
+			if (_rmtablesDALC == null)
+			{
+				_rmtablesDALC = new QuaveVik.Zalvero.Common.DataAccess.RmtablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			// Same reopen-if-closed rule as the AGENCY file.
+			if (_rmtablesDALC.FileIsOpen == false)
+			{
+				_rmtablesDALC.Dispose();
+				_rmtablesDALC = null;
+
+				_rmtablesDALC = new QuaveVik.Zalvero.Common.DataAccess.RmtablesDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadRegardlessOfLock,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_rmtablesDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _rmtablesDALC.LastStatus)
+						);
+			}
+		}
+
+		/// <summary>
+		/// Opens the QuaveVik.Zalvero.Common.DataAccess.TranCodeDALC object to read the DATA file, according
+		/// to the c:\zalvero\cED.INI contents, after a check is performed to see if the DALC has already been 
+		/// defined, and if defined, if the object/file is still open.
+		/// </summary>
+		private void OpenFileTranCode()
+		{
+			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
+			//path that works for both, and are guranteed to exist in all cases
+			string localFileName = _quasaLin.DataFilePath(@"TRANCODE");
+
+
+			if (_trancodeDALC == null)
+			{
+				// TRANCODE is the only file opened ReadWrite, because CreateAPITranslation inserts
+				// and updates through this same DALC. The read lookups share it. Every other file
+				// here is opened ReadRegardlessOfLock.
+				_trancodeDALC = new QuaveVik.Zalvero.Common.DataAccess.TranCodeDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadWrite,
+						-1,
+						" "
+					);
+			}
+
+
+			// The reopened DALC must keep the ReadWrite mode, or CreateAPITranslation could no
+			// longer write.
+			if (_trancodeDALC.FileIsOpen == false)
+			{
+				_trancodeDALC.Dispose();
+				_trancodeDALC = null;
+
+				_trancodeDALC = new QuaveVik.Zalvero.Common.DataAccess.TranCodeDALC(
+						localFileName,
+						_quasaLin.LoggedInID,
+						true,
+						QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadWrite,
+						-1,
+						" "
+					);
+			}
+
+
+			if (_trancodeDALC.LastStatus != QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)
+			{
+				_errorMessage = string.Format(
+							"Unable to open file {0}.  LastStatus = {1}.  ",
+							localFileName,
+							Enum.GetName(typeof(QuaveVik.Zalvero.Common.Enumerations.BtrStatus), _trancodeDALC.LastStatus)
+						);
+			}
+		}
+
+		#endregion
+
+
+
+
+		/// <summary>
+		/// Returns true/false indicating whether that lookup file system is using Multi-Agency or not.
+		/// </summary>
+		private bool IsUsingMultiAgencyRmTables(string tableValue, string agencyCodeToUse)
+		{
+			// This clears ErrorMessage as a side effect, so calling it between a failed step and
+			// reading ErrorMessage hides that failure.
+			_errorMessage = string.Empty;
+
+			bool returnValue = false;
+
+
+			// Trimmed again here because the equality checks below compare against the stored
+			// values; a padded argument would never match.
+			tableValue = tableValue.Trim();
+			agencyCodeToUse = agencyCodeToUse.Trim();
+
+
+			try
+			{
+				OpenFileCodesRMS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesRMS record = new QuaveVik.Zalvero.Common.Objects.CodesRMS();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.AgencyCode = agencyCodeToUse;
+
+				// GetGreaterOrEqual positions on the first record whose key is at or after (table,
+				// agency), which may belong to a later table or agency. The equality checks narrow
+				// this to "at least one record exists for exactly this table and agency". Only
+				// then is the Codes file used instead of RMTABLES.
+				if (_codesrmsDALC.GetGreaterOrEqual(ref record) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success
+						&& record.Table == tableValue 
+						&& record.AgencyCode == agencyCodeToUse
+					)
+				{
+					returnValue = true;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				// Any error is treated as "not multi-agency", so the caller falls back to
+				// RMTABLES.
+				_errorMessage = exc.Message;
+				returnValue = false;
+			}
+
+
+			return returnValue;
+		}
+
+
+
+
+
+		/// <summary>
+		/// Returns true/false indicating whether that lookup file system is using Multi-Agency or not.
+		/// </summary>
+		private bool IsUsingMultiAgencyMpsCodes(string tableValue, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			bool returnValue = false;
+
+
+			tableValue = tableValue.Trim();
+			agencyCodeToUse = agencyCodeToUse.Trim();
+
+
+			try
+			{
+				OpenFileCodesMPS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesMPS record = new QuaveVik.Zalvero.Common.Objects.CodesMPS();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.AgencyCode = agencyCodeToUse;
+
+				// Same existence test as the RMTABLES check, against CODESMPS.
+				if (_codesmpsDALC.GetGreaterOrEqual(ref record) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success
+						&& record.Table == tableValue 
+						&& record.AgencyCode == agencyCodeToUse
+					)
+				{
+					returnValue = true;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				returnValue = false;
+			}
+
+
+			return returnValue;
+		}
+
+
+
+
+
+		/// <summary>
+		/// Returns true/false indicating whether that lookup file system is using Multi-Agency or not.
+		/// </summary>
+		private bool IsUsingMultiAgencyFmtables(string tableValue, string agencyCodeToUse)
+		{
+			_errorMessage = string.Empty;
+
+			bool returnValue = false;
+
+
+			tableValue = tableValue.Trim();
+			agencyCodeToUse = agencyCodeToUse.Trim();
+
+
+			try
+			{
+				OpenFileCodesFMS();
+
+
+				QuaveVik.Zalvero.Common.Objects.CodesFMS record = new QuaveVik.Zalvero.Common.Objects.CodesFMS();
+				record.AutoTrimFields = true;
+				record.Table = tableValue;
+				record.AgencyCode = agencyCodeToUse;
+
+				// The extra Trim calls repeat the trimming done above and do not change the
+				// comparison.
+				if (_codesfmsDALC.GetGreaterOrEqual(ref record) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success
+						&& record.Table == tableValue.Trim() 
+						&& record.AgencyCode == agencyCodeToUse.Trim()
+					)
+				{
+					returnValue = true;
+				}
+
+				if (record != null)
+				{
+					record.Dispose();
+					record = null;
+				}
+			}
+			catch (Exception exc)
+			{
+				_errorMessage = exc.Message;
+				returnValue = false;
+			}
+
+
+			return returnValue;
+		}
+
+		#endregion
+	}
+}

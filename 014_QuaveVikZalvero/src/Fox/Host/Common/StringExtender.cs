@@ -1,0 +1,33 @@
+namespace QuaveVik.Zalvero.Fox.Host.Common
+{
+    /// <summary>
+    /// Enumerates possible J1 XML types.
+    /// </summary>
+    public enum J1XmlType
+    {
+        /// <summary>
+        /// The J1 XML is of type J1Message.
+        /// </summary>
+        J1MESSAGE,
+
+        /// <summary>
+        /// The J1 XML is of type UCT.
+        /// </summary>
+        UCT,
+        
+        /// <summary>
+        /// The J1 XML is of type NIBRS-UCT.
+        /// </summary>
+        NIBRSUCT,
+
+        /// <summary>
+        /// The J1 XML is of unknown type.
+        /// </summary>
+        NONE
+    }
+
+    /// <summary>
+    /// Represents the method that handles a StopWatchElapsed event.
+    /// </summary>
+    public delegate void StopWatchElapsedEventHandler(object sender, StopWatchElapsedEventArgs e);
+}

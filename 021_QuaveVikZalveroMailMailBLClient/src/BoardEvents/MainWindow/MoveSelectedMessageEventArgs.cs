@@ -1,0 +1,13 @@
+using System;
+
+namespace QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MainWindow
+{
+    /// <summary>
+    /// Carries no data, so the event type alone signals the request.
+    /// </summary>
+    public class MoveSelectedMessageEventArgs : EventArgs
+    {
+        //only using default constructor
+        public MoveSelectedMessageEventArgs() { }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MessageEditor
+{
+    /// <summary>
+    /// Each value is its own bit, so several roles combine with bitwise OR in one value.
+    /// </summary>
+    [Flags]
+    public enum TargetContactType
+    {
+        To = 1,
+        Cc = 2,
+        Bcc = 4,
+        Sender = 8,
+        Recipient = 16
+    }
+}

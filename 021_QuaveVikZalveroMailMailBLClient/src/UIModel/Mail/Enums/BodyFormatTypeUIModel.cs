@@ -1,0 +1,13 @@
+namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums
+{
+    public enum BodyFormatTypeUIModel
+    {
+        /// <summary>
+        /// Unknown is 0, the default of an unset field.
+        /// </summary>
+        Unknown = 0,
+        PlainText = 1,
+        HTML = 2,
+        RichText = 3
+    }
+}

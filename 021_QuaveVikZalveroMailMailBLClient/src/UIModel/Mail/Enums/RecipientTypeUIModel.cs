@@ -1,0 +1,14 @@
+namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums
+{
+    public enum RecipientTypeUIModel
+    {
+        /// <summary>
+        /// Unknown is 0, the default; Sender shares this enum with To, Cc and Bcc.
+        /// </summary>
+        Unknown = 0,
+        To = 1,
+        Cc = 2,
+        Bcc = 3,
+        Sender = 4
+    }
+}

@@ -1,0 +1,18 @@
+using System.Xml.Serialization;
+
+namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects
+{
+    public class CallVehicleRecordOperatorMiddleName
+    {
+        /// <summary>
+        /// Starts empty, so a missing Value attribute reads back as empty.
+        /// </summary>
+        private string _value = string.Empty;
+        [XmlAttribute("Value")]
+        public string Value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Xml.Serialization;
+
+namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects
+{
+    public class CallVehicleRecordStyle
+    {
+        private string _value = string.Empty;
+        [XmlAttribute("Value")]
+        public string Value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+    }
+}

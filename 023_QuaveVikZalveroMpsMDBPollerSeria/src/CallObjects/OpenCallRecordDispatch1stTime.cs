@@ -1,0 +1,23 @@
+namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects
+{
+    /// <summary>
+    /// Serialized as DISP1STTIME. The time is kept as raw text.
+    /// </summary>
+    public class OpenCallRecordDispatch1stTime
+    {
+        private string _value = string.Empty;
+        
+        [System.Xml.Serialization.XmlAttribute("Value")]
+        public string Value
+        {
+            get
+            {
+                return _value;
+            }
+            set
+            {
+                _value = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects
+{
+    /// <summary>
+    /// Serialized as FIRESTATUSCHANGEDTIME. The time is raw text in Value.
+    /// </summary>
+    public class OpenCallRecordFireStatusChangedTime
+    {
+        private string _value = string.Empty;
+        
+        [System.Xml.Serialization.XmlAttribute("Value")]
+        public string Value
+        {
+            get
+            {
+                return _value;
+            }
+            set
+            {
+                _value = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects
+{
+    /// <summary>
+    /// Serialized as TOWMINTOWARN. Minutes are text, and empty does not mean zero.
+    /// </summary>
+    public class OpenCallRecordTowMinToWarn
+    {
+        private string _value = string.Empty;
+        
+        [System.Xml.Serialization.XmlAttribute("Value")]
+        public string Value
+        {
+            get
+            {
+                return _value;
+            }
+            set
+            {
+                _value = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer.UnitObjects
+{
+    /// <summary>
+    /// The amount is held as text; callers parse it if they need a number.
+    /// </summary>
+    public class FireInfoRecordGasPumped
+    {
+        [System.Xml.Serialization.XmlAttribute("Value")]
+        public string Value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+        private string _value = string.Empty;
+    }
+}

@@ -1,0 +1,9 @@
+namespace BELVANIX.REST
+{
+    public class HeartbeatReceivedEventArgs : HttpRequestEventArgs
+    {
+        public HeartbeatStatus RemoteStatus { get; internal set; }
+
+        public HeartbeatStatus MyStatus { get; set; }
+    }
+}

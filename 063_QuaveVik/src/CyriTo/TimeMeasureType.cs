@@ -1,0 +1,24 @@
+namespace CyriTo {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://niem.gov/niem/niem-core/2.0")]
+    public class TimeMeasureType : MeasureType {
+        
+        private TimeCodeType timeUnitCodeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public TimeCodeType TimeUnitCode {
+            get {
+                return this.timeUnitCodeField;
+            }
+            set {
+                this.timeUnitCodeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
+using QuaveVik.Zalvero.State.Generic.Host.MVP.MODELS.ZALVERO;
+using QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO.INTERFACES;
+using QuaveVik.Zalvero.State.Generic.WeakEvents;
+using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
+using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
+using QuaveVik.Zalvero.Common.Enumerations;
+using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Objects;
+
+namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
+{
+    public partial class NcicHitService : INcicHitService, IEventBoardSubscriber
+    {
+        private EventBoard _eventBoard;
+        private bool _traceOn = false;
+
+        public NcicHitService(Utils utils, EventBoard eventBoard)
+        {
+            _eventBoard = eventBoard;
+            _eventBoard.AddSubscriber(this);
+
+            _utils = utils;
+        }
+
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
+        {
+            if (e is TraceOnEventArgs) { OnTraceOn(sender, (TraceOnEventArgs)e); }
+        }
+
+        protected void OnTraceOn(object sender, TraceOnEventArgs e)
+        {
+            _traceOn = e.TraceOn;
+        }
+
+        /// <summary>
+        /// Saves each list view row as an NCICHIT setting keyed by its 1-based position, then saves
+        /// the NCICSET definition. It returns true only if every save completes.
+        /// </summary>
+        public bool SaveRecord(NcicHitModel ncicHitModel)
+        {
+            bool result = true;
+            NcicHitString lJNCICHIT = new NcicHitString();
+            NcicHitDefinitionString lJNCICSET = new NcicHitDefinitionString();
+
+            try
+            {
+                int reasonCount = 1;
+                foreach (ListViewItem obj in ncicHitModel.LvNcicHits.Items)
+                {
+                    // When there are more than 999 rows, rows 1 to 999 are already saved when this
+                    // returns false. NCICSET is then never written and DefaultsUsed is left
+                    // unchanged.
+                    if (reasonCount > 999)
+                        return false;
+
+                    lJNCICHIT.tClearRec();
+                    lJNCICHIT.HitCode = string.IsNullOrEmpty(obj.Text) ? string.Empty : obj.Text;
+                    // Every row needs at least two sub-items. A missing one throws, which makes
+                    // the save return false after the earlier rows were written.
+                    lJNCICHIT.Descriptor = string.IsNullOrEmpty(obj.SubItems[1].Text) ? string.Empty : obj.SubItems[1].Text;
+
+                    if (obj.Checked)
+                    {
+                        lJNCICHIT.ActivatedYN = "Y";
+                    }
+                    else
+                    {
+                        lJNCICHIT.ActivatedYN = "N";
+                    }
+
+                    // The key is the position with one leading space, for example 7 gives " 7" and
+                    // 123 gives " 123". DeleteRecord builds keys the same way and must stay in
+                    // step with this.
+                    var variable = Convert.ToString(reasonCount);
+                    _utils.SaveSetting(ncicHitModel.MessageServerID, lJNCICHIT.tRecBuffer, "", "NCICHIT", "",
+                        false,
+                        variable.PadLeft(variable.Length + 1));
+                    reasonCount++;
+                }
+
+                // A null or empty flag is stored as "N".
+                lJNCICSET.EnableNcicHitYN = string.IsNullOrEmpty(ncicHitModel.EnableNcicHit) ? "N" : ncicHitModel.EnableNcicHit;
+                lJNCICSET.FullName = string.IsNullOrEmpty(ncicHitModel.FullName) ? "N" : ncicHitModel.FullName;
+                lJNCICSET.Sex = string.IsNullOrEmpty(ncicHitModel.Sex) ? "N" : ncicHitModel.Sex;
+                lJNCICSET.Race = string.IsNullOrEmpty(ncicHitModel.Race) ? "N" : ncicHitModel.Race;
+                lJNCICSET.FullDOB = string.IsNullOrEmpty(ncicHitModel.FullDOB) ? "N" : ncicHitModel.FullDOB;
+                lJNCICSET.DOBMMYYYY = string.IsNullOrEmpty(ncicHitModel.DobMmYyyy) ? "N" : ncicHitModel.DobMmYyyy;
+
+                _utils.SaveSetting(ncicHitModel.MessageServerID, lJNCICSET.tRecBuffer, "", "NCICSET", "", false, string.Empty);
+                // DefaultsUsed is cleared only after both the hit rows and NCICSET were saved
+                // without an exception.
+                ncicHitModel.DefaultsUsed = false;
+            }
+            catch (Exception exceptionObj)
+            {
+                _eventBoard.PostEvent(this,
+                    new TraceWriteEventArgs("NcicHitService", "SaveRecord - Exception",
+                        exceptionObj.ToString(), TraceLevel.Error));
+                result = false;
+            }
+            finally
+            {
+                if (lJNCICSET != null) lJNCICSET.Dispose();
+                if (lJNCICHIT != null) lJNCICHIT.Dispose();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Deletes the NCICHIT settings with keys " 1" through the recordCount key. A recordCount
+        /// of 0 or less deletes nothing and returns true. The NCICSET setting is not removed here.
+        /// </summary>
+        public bool DeleteRecord(string settingID, int recordCount)
+        {
+            bool result = true;
+            NcicHitString lJNCICHIT = new NcicHitString();
+            NcicHitDefinitionString lJNCICSET = new NcicHitDefinitionString();
+
+            try
+            {
+                for (int reasonCount = 1; reasonCount <= recordCount; reasonCount++)
+                {
+                    var variable = Convert.ToString(reasonCount);
+                    _utils.DeleteSetting(settingID, "", "", "NCICHIT", "", false, variable.PadLeft(variable.Length + 1));
+                }
+            }
+            catch (Exception exceptionObj)
+            {
+                _eventBoard.PostEvent(this,
+                    new TraceWriteEventArgs("NcicHitService", "DeleteRecord - Exception",
+                        exceptionObj.ToString(), TraceLevel.Error));
+                result = false;
+            }
+            finally
+            {
+                if (lJNCICSET != null) lJNCICSET.Dispose();
+                if (lJNCICHIT != null) lJNCICHIT.Dispose();
+            }
+            return result;
+        }
+    }
+}

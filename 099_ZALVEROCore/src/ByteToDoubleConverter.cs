@@ -1,0 +1,23 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+
+namespace ZALVERO.Core
+{
+    public class ByteToDoubleConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType,object parameter, System.Globalization.CultureInfo culture)
+        {
+            return System.Convert.ChangeType(value, typeof(double));
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter,System.Globalization.CultureInfo culture)
+        {
+            // Visual Basic conversion rules turn both text and numeric input into a double before
+            // the range checks.
+            double b = Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(value);
+            return Microsoft.VisualBasic.Interaction.IIf(b < 0d, (byte)0, Microsoft.VisualBasic.Interaction.IIf(b > 255d, (byte)byte.MaxValue, System.Convert.ChangeType(value, typeof(byte))));
+        }
+    }
+}

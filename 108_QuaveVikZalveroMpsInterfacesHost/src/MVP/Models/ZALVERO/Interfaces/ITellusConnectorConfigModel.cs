@@ -1,0 +1,11 @@
+namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Models.ZALVERO.Interfaces
+{
+    /// <summary>
+    /// Records are looked up by the MessageServerID and ModuleID pair.
+    /// </summary>
+    public interface ITellusConnectorConfigModel
+    {
+        string MessageServerID { get; set; }
+        string ModuleID { get; set; }
+    }
+}

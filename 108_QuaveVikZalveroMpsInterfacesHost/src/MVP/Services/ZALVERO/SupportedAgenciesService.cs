@@ -1,0 +1,93 @@
+using System;
+using System.Diagnostics;
+using QuaveVik.Zalvero.Mps.Interfaces.Business.Interface.Definition;
+using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Models.ZALVERO;
+using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Services.ZALVERO.Interfaces;
+using QuaveVik.Zalvero.State.Generic.WeakEvents;
+using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
+using COMMON = QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
+using TWB = QuaveVik.Zalvero.Mps.Interfaces.Host;
+using TLA = QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
+using System.Windows.Forms;
+using QuaveVik.Zalvero.Business.Common;
+using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Enumerations;
+
+namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Services.ZALVERO
+{
+    /// <summary>
+    /// Service behind the supported agencies screen. Loading returns one raw setting string. Errors
+    /// are posted to the trace board.
+    /// </summary>
+    public class SupportedAgenciesService : ISupportedAgenciesService, IEventBoardSubscriber
+    {
+        #region - Fields -
+
+        private SettingsManager _zalveroSettings;
+        private EventBoard _eventBoard;
+        private bool _traceOn;
+        private COMMON.Utils _utils;
+        #endregion - /Fields -
+
+        #region - Constructor -
+
+        public SupportedAgenciesService (COMMON.Utils utils, EventBoard eventBoard)
+        {
+            _eventBoard = eventBoard;
+            _eventBoard.AddSubscriber(this);
+
+            _utils = utils;
+            _zalveroSettings = new SettingsManager(_utils.QuasaLin);
+        }
+
+        #endregion - /Constructor -
+
+        #region - Event Board Events -
+
+        public void EventBoard_EventPosted(object sender, EventArgs e)
+        {
+            if (e is TLA.TraceOnEventArgs)
+                this.OnTraceOn(sender, (TLA.TraceOnEventArgs)e);
+        }
+
+        protected void OnTraceOn(object sender, TLA.TraceOnEventArgs e)
+        {
+            _traceOn = e.TraceOn;
+        }
+        #endregion - /Event Board Events -
+
+        #region - Save Record-
+
+        public bool SaveRecord(SupportedAgenciesModel supportedAgenciesModel)
+        {
+            return true;
+        }
+
+        #endregion - /Save Record-
+
+        #region - Load Record-
+        /// <summary>
+        /// Reads the setting under system "MDI" and user "MSGIAGY", with moduleID in the last key
+        /// position. Returns an empty string when the read throws, after logging the exception.
+        /// </summary>
+        public string LoadRecord(string settingID, string moduleID, string useSystem)
+        {
+            string record = string.Empty;
+
+            try
+            {
+                record = _zalveroSettings.GetSetting(settingID, "MDI", "MSGIAGY", "", moduleID, true);
+
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TLA.TraceWriteEventArgs("SupportedAgenciesService", "LoadRecord - Exception", ex.ToString(), TraceLevel.Error));
+            }
+
+            return record;
+        }
+
+        #endregion - /Load Record-
+    }
+}

@@ -1,0 +1,7 @@
+namespace VelnoLix.Classes {
+    /// <summary>
+    /// Class doc that doesn't display
+    /// </summary>
+	class NamespaceDoc {
+    }
+}

@@ -1,0 +1,126 @@
+namespace JalvoLix
+{
+    /// <summary>
+    /// COM class for a single item, created through COM by this GUID, so the component must be
+    /// resolvable by COM on the machine. ClassInterface None means no class interface is generated,
+    /// and members are reached through _DOItem and DOItem. ComConversionLoss marks that some
+    /// type-library information could not be expressed in these managed signatures.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("79610DE9-3C17-42DD-A59C-08B169A5B9D1")]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.ComConversionLoss()]
+    public class DOItemClass : _DOItem, DOItem
+    {
+        /// <summary>
+        /// Every member here is extern with InternalCall and has no managed body. The runtime
+        /// forwards each call to the COM object, so names, DispIds and parameter marshalling must
+        /// match the component exactly. The setter and getter share one DispId, which makes them
+        /// the single property Checked. Keep the two numbers identical.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1745027078)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void set_Checked([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref bool p0);
+
+        [System.Runtime.InteropServices.DispIdAttribute(1745027078)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool get_Checked();
+
+        /// <summary>
+        /// ItemToClone is passed by reference with In and Out, so the component may replace the
+        /// reference in the caller's variable.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1610809351)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Clone([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ref DOItem ItemToClone);
+
+        /// <summary>
+        /// ExtTags is an indexed property. The setter takes the index first and the value last as
+        /// p1, and pairs with get_ExtTags through the shared DispId.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1745027075)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void set_ExtTags([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref int Index, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string p1);
+
+        [System.Runtime.InteropServices.DispIdAttribute(1745027075)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        public virtual extern string get_ExtTags([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref int Index);
+
+        /// <summary>
+        /// Total, like every argument in this class, is by reference, so the call may change the
+        /// caller's variable.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1610809352)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void SetTotalExtTags([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref int Total);
+
+        /// <summary>
+        /// Key travels as a BSTR both ways: the getter's return value and the setter's ref argument
+        /// both use BStr marshalling.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1745027074)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        public virtual extern string get_Key();
+
+        [System.Runtime.InteropServices.DispIdAttribute(1745027074)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void set_Key([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string p0);
+
+        /// <summary>
+        /// SubItemCount is read-write, and both accessors share one DispId. Its relation to the
+        /// indexes valid for SubItem is kept inside the component.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1745027073)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void set_SubItemCount([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref int p0);
+
+        [System.Runtime.InteropServices.DispIdAttribute(1745027073)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern int get_SubItemCount();
+
+        /// <summary>
+        /// SubItem is indexed like ExtTags: the index comes first, and in the setter the text value
+        /// comes last.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1745027072)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        public virtual extern string get_SubItem([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref int Index);
+
+        [System.Runtime.InteropServices.DispIdAttribute(1745027072)]
+        [System.Runtime.CompilerServices.SpecialName()]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void set_SubItem([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref int Index, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string p1);
+
+        /// <summary>
+        /// All arguments are ref with In and Out, so the component may write back into them. Pass
+        /// copies if the caller's own variables must keep their values. Recorded defaults:
+        /// StartRecord, StartField, EndField and EndRecord are empty, FieldDelimiter is "|", and
+        /// IncludeExtendedData is false.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1610809354)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        public virtual extern string GetASCIIDelimited([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute("")] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string StartRecord, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute("")] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string StartField, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute("|")] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string FieldDelimiter, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute("")] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string EndField, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute("")] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string EndRecord, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(false)] ref bool IncludeExtendedData, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] ref bool IncludeExtendedTags);
+
+        /// <summary>
+        /// FieldDelimiter defaults to "|", the same default GetASCIIDelimited writes with. Text
+        /// written with another delimiter needs that delimiter passed here. The result is a bool.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1610809355)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool PutPIPEDelimited([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string PIPEDataStr, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute("|")] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string FieldDelimiter, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(false)] ref bool IncludeExtendedData, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.Optional()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(false)] ref bool IncludeExtendedTags);
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+
+namespace BELVANIX.CADfusion.API
+{
+  static class JsonExtensions
+  {
+    internal static string QuoteString( this string s )
+    {
+      if ( s == null )
+        return "null";
+
+      // Backslashes go first so the escapes added for quotes are not doubled: a"b\c becomes
+      // "a\"b\\c".
+      string jsonString = s.Replace( @"\", @"\\" );
+      jsonString = jsonString.Replace( "\"", "\\\"" );
+
+      return "\"" + jsonString + "\"";
+    }
+
+    internal static string QuoteString( this DateTime? dateTime )
+    {
+      if ( !dateTime.HasValue )
+        return "null";
+      return "\"" + dateTime.Value.ToString( "yyyy-MM-ddTHH:mm:ssZ" ) + "\"";
+    }
+  }
+}

@@ -1,0 +1,6 @@
+using System;
+using System.Net.Sockets;
+
+namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket.EventArgs
+{
+}

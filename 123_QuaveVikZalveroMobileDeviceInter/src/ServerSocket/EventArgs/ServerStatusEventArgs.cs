@@ -1,0 +1,6 @@
+using System.Net.Sockets;
+using System;
+
+namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket.EventArgs
+{
+}

@@ -1,0 +1,32 @@
+namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/common/1.1")]
+    public partial class TrafficStopDataRequestType : ComplexObjectType {
+        
+        private ServiceHeaderType serviceHeaderField;
+        
+        private TrafficStopDataRecordType trafficStopDataRecordField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public ServiceHeaderType ServiceHeader {
+            get {
+                return this.serviceHeaderField;
+            }
+            set {
+                this.serviceHeaderField = value;
+            }
+        }
+        
+        public TrafficStopDataRecordType TrafficStopDataRecord {
+            get {
+                return this.trafficStopDataRecordField;
+            }
+            set {
+                this.trafficStopDataRecordField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.GeneratedPersonVehicleBoatProxy
+{
+    [Serializable]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://collect.prodcjis.ct.gov/ctsp/ext/1.0")]
+    public enum CaveatTextTypeAlertStyleCode
+    {
+        INFO,
+        MEDIUM,
+        HIGH,
+        SEVERE,
+    }
+
+    [Serializable]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [XmlTypeAttribute(Namespace = "https://collect.prodcjis.ct.gov/ctsp/ext/1.0")]
+    public enum InterfaceAgencyNameType
+    {
+        NCIC,
+        NLETS,
+        PRAWN,
+        WEAPONS,
+        DMV,
+    }
+
+    [Serializable]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://collect.prodcjis.ct.gov/ctsp/ext/1.0")]
+    public enum OperationStatus
+    {
+        Success,
+        Failed,
+    }
+
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.34209")]
+    public delegate void PersonVehicleBoatQueryOperationCompletedEventHandler(object sender, PersonVehicleBoatQueryOperationCompletedEventArgs e);
+
+    [Serializable]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://collect.prodcjis.ct.gov/ctsp/ext/1.0")]
+    public enum ResponseFormat
+    {
+        XML,
+        TEXT,
+    }
+
+    [Serializable]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://collect.prodcjis.ct.gov/ctsp/ext/1.0")]
+    public enum TotalHitCountTypeHitListCategory
+    {
+        [XmlEnumAttribute("PERSON-NAME")]
+        PERSONNAME,
+        [XmlEnumAttribute("VEHICLE-MAKE")]
+        VEHICLEMAKE,
+        [XmlEnumAttribute("VEHICLE-VIN")]
+        VEHICLEVIN,
+        [XmlEnumAttribute("DMV-REG")]
+        DMVREG,
+        [XmlEnumAttribute("DMV-DRIVER")]
+        DMVDRIVER,
+        ADDRESS,
+    }
+
+    [Serializable]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://collect.prodcjis.ct.gov/ctsp/ext/1.0")]
+    public enum WarrantTypeCode
+    {
+        X,
+        N,
+        T,
+        J,
+    }
+}

@@ -1,0 +1,107 @@
+namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/queries/1.1")]
+    public class MultipleSecurityHitListType : ComplexObjectType {
+        
+        private string recordClassField;
+        
+        private string propertySerialIDField;
+        
+        private string securityTypeCodeField;
+        
+        private string securityDenominationCodeField;
+        
+        private string organizationORIIDField;
+        
+        private string fileNumberField;
+        
+        private string fileSubField;
+        
+        private string messageNumberField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public string RecordClass {
+            get {
+                return this.recordClassField;
+            }
+            set {
+                this.recordClassField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public string PropertySerialID {
+            get {
+                return this.propertySerialIDField;
+            }
+            set {
+                this.propertySerialIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public string SecurityTypeCode {
+            get {
+                return this.securityTypeCodeField;
+            }
+            set {
+                this.securityTypeCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public string SecurityDenominationCode {
+            get {
+                return this.securityDenominationCodeField;
+            }
+            set {
+                this.securityDenominationCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public string OrganizationORIID {
+            get {
+                return this.organizationORIIDField;
+            }
+            set {
+                this.organizationORIIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public string FileNumber {
+            get {
+                return this.fileNumberField;
+            }
+            set {
+                this.fileNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public string FileSub {
+            get {
+                return this.fileSubField;
+            }
+            set {
+                this.fileSubField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://collect.prodcjis.ct.gov/ctsp/ext/1.1")]
+        public string MessageNumber {
+            get {
+                return this.messageNumberField;
+            }
+            set {
+                this.messageNumberField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020.TcpClient.EventArgs
+{
+    /// <summary>
+    /// Each handler takes only its event args, with no sender parameter.
+    /// </summary>
+    public delegate void TcpClientConnectedEventHandler(TcpClientConnectedEventArgs e);
+
+    public delegate void TcpClientDataReceivedEventHandler(TcpClientDataReceivedEventArgs e);
+
+    public delegate void TcpClientDataSentEventHandler(TcpClientDataSentEventArgs e);
+
+    public delegate void TcpClientErrorEventHandler(TcpClientErrorEventArgs e);
+}

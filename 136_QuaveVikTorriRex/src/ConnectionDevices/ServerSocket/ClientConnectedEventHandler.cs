@@ -1,0 +1,8 @@
+namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
+{
+    #region Delegates
+
+    public delegate void ClientConnectedEventHandler(object sender, ClientConnectedEventArgs e);
+
+    #endregion
+}

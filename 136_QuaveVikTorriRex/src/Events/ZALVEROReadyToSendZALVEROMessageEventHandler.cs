@@ -1,0 +1,26 @@
+using System;
+using ZalveroRMsg;
+
+ namespace QuaveVik.TorriRex.Events
+{
+    #region Delegates
+
+    //----------------------------------
+    // Classes
+    // ZALVEROReadyToSendZALVEROMessageEventArgs
+    //----------------------------------
+
+    public class ZALVEROReadyToSendZALVEROMessageEventArgs : EventArgs
+    {
+        public readonly strMsgZALVEROMessageV2 ZALVEROMessageHeader;
+        public readonly string messageBody;
+        public readonly enMessageType messageType;
+    }
+
+    //----------------------------------
+    //Class - Delegates
+    //----------------------------------
+    public delegate void ZALVEROReadyToSendZALVEROMessageEventHandler(object sender, ZALVEROReadyToSendZALVEROMessageEventArgs e);
+
+    #endregion
+}

@@ -1,0 +1,7 @@
+namespace QuaveVik.Zalvero.PelvirelServer.Communications
+{
+    /// <summary>
+    /// Handler signature for events that carry ClientConnectedEventArgs.
+    /// </summary>
+    public delegate void ClientConnectedEventHandler(object sender, ClientConnectedEventArgs e);
+}

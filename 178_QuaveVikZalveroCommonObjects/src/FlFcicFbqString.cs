@@ -1,0 +1,506 @@
+/****************************************************************
+ *
+ * Please ensure that all records are formatted correctly
+ * with regard to field lengths.
+ *
+ ***************************************************************/
+
+namespace QuaveVik.Zalvero.Common.Objects {
+    /// <summary>Record database class for FlFcicFbqString.</summary>
+    [System.Serializable()]
+    public class FlFcicFbqString: System.IDisposable, IZalveroCommonObject {
+        /// <summary>
+        /// Each record is the seven fields laid end to end in field-number order, each padded to
+        /// its own length, 70 characters in all. The name, number, start, length and value
+        /// routines, the property setters, _fieldCount and _fixedRecordLength all describe this one
+        /// layout and must change together.
+        /// </summary>
+        private bool _disposed = false;
+        private bool _autoTrimFields = false;
+        private string _recordToSplit = string.Empty;
+        /// <summary>
+        /// One-based read position used while parsing. Zero or less means parsing has stopped, and
+        /// every later field reads as empty.
+        /// </summary>
+        private short _nextStartField = 0;
+        private string _recordToBuild = string.Empty;
+
+        /// <summary>Auto trimming allows us to control how string fields are treated when setting or using the RecBuffer
+        /// property. Default is false, meaning that string fields are not trimmed immediately after being
+        /// parsed from the RecBuffer by the property.</summary>
+        public bool AutoTrimFields {
+            get {
+                return _autoTrimFields;
+            }
+            set {
+                // The flag must be set before the round trip below, because the rebuilt record is
+                // parsed back through the property setters, which apply the new rule. Turning
+                // trimming on makes a RegNumber of "ABC123" padded to 8 come back as "ABC123";
+                // turning it off pads it back to 8.
+                _autoTrimFields = value;
+                // Reprocess everything.
+                this.tRecBuffer = this.tRecBuffer;
+            }
+        }
+
+        /// <summary>Internal dispose routine.</summary>
+        private void Dispose(bool disposing) {
+            // We are strictly regulating the dispose calls here.
+            // This may clash with FxCop's opinion of how this method should behave.
+            if (!_disposed) {
+                _disposed = true;
+            }
+        }
+
+        /// <summary>Dispose method as part of the IDisposable interface.</summary>
+        public void Dispose() {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>Access routine that returns the field name as a string.</summary>
+        public string tFieldName(short fieldNumber) {
+            // The field number is also the field's order in the record. Numbers outside 0 to 6
+            // give string.Empty.
+            switch (fieldNumber) {
+                case (short)0:
+                    return "MsgKey";
+                case (short)1:
+                    return "SenderOri";
+                case (short)2:
+                    return "RegNumber";
+                case (short)3:
+                    return "BoatHullNumber";
+                case (short)4:
+                    return "BoatTitleNumber";
+                case (short)5:
+                    return "RegState";
+                case (short)6:
+                    return "BoatDecal";
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>Access routine that returns the field index number from the field name as a string. Returns -1 if it fails to find the field.</summary>
+        public short tFieldByName(string fieldName) {
+            // Matching is exact and case-sensitive. A null name falls to the default and gives -1.
+            switch (fieldName) {
+                case "MsgKey":
+                    return (short)0;
+                case "SenderOri":
+                    return (short)1;
+                case "RegNumber":
+                    return (short)2;
+                case "BoatHullNumber":
+                    return (short)3;
+                case "BoatTitleNumber":
+                    return (short)4;
+                case "RegState":
+                    return (short)5;
+                case "BoatDecal":
+                    return (short)6;
+                default:
+                    return (short)-1;
+            }
+        }
+
+        /// <summary>Access routine that returns the zero-based start position of a field from the field number. Returns 0 for an invalid field number.</summary>
+        public short tFieldStartPosition(short fieldNumber) {
+            // Each start is the previous start plus the previous length, e.g. BoatHullNumber
+            // starts at 13 + 8 = 21, and the record ends at 50 + 20 = 70. Parsing never reads this
+            // table, so it must be kept in step with tFieldLength by hand. An invalid number
+            // returns 0, the same as MsgKey.
+            switch (fieldNumber) {
+                case (short)0:
+                    return (short)0;
+                case (short)1:
+                    return (short)4;
+                case (short)2:
+                    return (short)13;
+                case (short)3:
+                    return (short)21;
+                case (short)4:
+                    return (short)41;
+                case (short)5:
+                    return (short)48;
+                case (short)6:
+                    return (short)50;
+                default:
+                    return (short)0;
+            }
+        }
+
+        /// <summary>Access routine that provides configurable field lengths from the field number.</summary>
+        public short tFieldLength(short fieldNumber) {
+            // These lengths sum to 70. Each property setter repeats its own length, so a change
+            // here must be made there too.
+            switch (fieldNumber) {
+                case (short)0:
+                    return (short)4;
+                case (short)1:
+                    return (short)9;
+                case (short)2:
+                    return (short)8;
+                case (short)3:
+                    return (short)20;
+                case (short)4:
+                    return (short)7;
+                case (short)5:
+                    return (short)2;
+                case (short)6:
+                    return (short)20;
+                default:
+                    return (short)0;
+            }
+        }
+
+        /// <summary>Access routine that provides the contents of string fields. Returns string.Empty if an invalid field number is given.</summary>
+        public string tGetFieldValue(short fieldNumber) {
+            switch (fieldNumber) {
+                case (short)0:
+                    return this.MsgKey;
+                case (short)1:
+                    return this.SenderOri;
+                case (short)2:
+                    return this.RegNumber;
+                case (short)3:
+                    return this.BoatHullNumber;
+                case (short)4:
+                    return this.BoatTitleNumber;
+                case (short)5:
+                    return this.RegState;
+                case (short)6:
+                    return this.BoatDecal;
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Numbers outside 0 to 6 are ignored without error. A null value throws, since every
+        /// setter reads value.Length.
+        /// </summary>
+        public void tSetFieldValue(short fieldNumber, string fieldValue) {
+            switch (fieldNumber) {
+                case (short)0:
+                    this.MsgKey = fieldValue;
+                    break;
+                case (short)1:
+                    this.SenderOri = fieldValue;
+                    break;
+                case (short)2:
+                    this.RegNumber = fieldValue;
+                    break;
+                case (short)3:
+                    this.BoatHullNumber = fieldValue;
+                    break;
+                case (short)4:
+                    this.BoatTitleNumber = fieldValue;
+                    break;
+                case (short)5:
+                    this.RegState = fieldValue;
+                    break;
+                case (short)6:
+                    this.BoatDecal = fieldValue;
+                    break;
+            }
+        }
+
+        /// <summary>Access routine that provides the number of fields in this record.</summary>
+        public int tFieldCount {
+            // Must equal the number of cases in the switch routines, since every field loop runs
+            // from 0 to this count minus one.
+            get {
+                return _fieldCount;
+            }
+        }
+
+        /// <summary>Sets all fields in the record to string.Empty.</summary>
+        public void tClearRec() {
+            // With AutoTrimFields off each field ends up as spaces of its full length; with it on,
+            // as an empty string.
+            for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+                this.tSetFieldValue(i, string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// 4 + 9 + 8 + 20 + 7 + 2 + 20 = 70.
+        /// </summary>
+        private short _fixedRecordLength = (short)70;
+
+        /// <summary>Returns the fixed record length (if one exists) of a record.  Zero if the record is totally variable in length.</summary>
+        public short tFixedRecLen {
+            get {
+                return _fixedRecordLength;
+            }
+        }
+
+        /// <summary>Blindly copies the RecBuffer buffer from one database object to this.</summary>
+        public void tClone(object sourceRecObj) {
+            // Types are compared by short name only. A null source, a different type, or any
+            // exception while reading leaves every field empty.
+            try {
+                if (sourceRecObj != null) {
+                    if (sourceRecObj.GetType().Name == this.GetType().Name) {
+                        this.tRecBuffer = (string)(this.GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, null));
+                    } else {
+                        this.tRecBuffer = string.Empty;
+                    }
+                } else {
+                    this.tRecBuffer = string.Empty;
+                }
+            } catch {
+                this.tRecBuffer = string.Empty;
+            }
+        }
+
+        /// <summary>The RecBuffer property allows us to ignore individual field length constants when processing records.</summary>
+        /// <remarks>Setting the AutoTrimFields property equal to true, trims any of the string fields whenever we set a new RecBuffer.</remarks>
+        public string tRecBuffer {
+            // Each field is widened to its length here, so the record comes out at exactly 70
+            // characters; -1 stops AddToRecord padding again.
+            get {
+                // This ensures that we clear any existing data in the string used to build the new string.
+                this.PrepAddToRecord();
+                for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+                    // This section is customisable
+                    if (tFieldName(i) != "VarPortion") {
+                        // PadRight never shortens, so this relies on the setters having cut each
+                        // value to its field length.
+                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), (short)-1);
+                    } else {
+                        if (tFieldName(i) == "VarPortion") {
+                            // Variable Portion MUST be placed at the end of the record.
+                            this.AddToRecord(this.tGetFieldValue(i), (short)-1);
+                        }
+                    }
+                }
+                return this.GetRecord(this.tFixedRecLen);
+            }
+            // Fields are read one after another by length alone. If the record is too short, the
+            // field that runs past its end and all later ones are set from string.Empty: with 60
+            // characters, BoatDecal (positions 50 to 69) fails and only it is emptied. Characters
+            // past 70 are ignored; a null record empties every field.
+            set {
+                // Get the string we are parsing into fields ready.
+                this.PrepGetField(value);
+                for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+                    // This section is customisable
+                    if (tFieldName(i) != "VarPortion") {
+                        this.tSetFieldValue(i, this.GetField(this.tFieldLength(i)));
+                    } else {
+                        if (tFieldName(i) == "VarPortion") {
+                            // Variable Portion MUST be placed at the end of the record.
+                            this.tSetFieldValue(i, this.GetField(-1));
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>Member definition for the property MsgKey</summary>
+        private string _msgKey = string.Empty;
+
+        /// <summary>Property for MsgKey</summary>
+        public string MsgKey {
+            get {
+                return _msgKey;
+            }
+            set {
+                // A longer value is cut to its first 4 characters without trimming; a shorter one
+                // goes through GetAutoTrimmedField. Null throws. The other setters follow this
+                // rule with their own lengths.
+                if (value.Length > 4) {
+                    _msgKey = value.Substring(0, 4);
+                } else {
+                    _msgKey = (string)(this.GetAutoTrimmedField(value, (short)4));
+                }
+            }
+        }
+
+        /// <summary>Member definition for the property SenderOri</summary>
+        private string _senderOri = string.Empty;
+
+        /// <summary>Property for SenderOri</summary>
+        public string SenderOri {
+            get {
+                return _senderOri;
+            }
+            set {
+                if (value.Length > 9) {
+                    _senderOri = value.Substring(0, 9);
+                } else {
+                    _senderOri = (string)(this.GetAutoTrimmedField(value, (short)9));
+                }
+            }
+        }
+
+        /// <summary>Member definition for the property RegNumber</summary>
+        private string _regNumber = string.Empty;
+
+        /// <summary>Property for RegNumber</summary>
+        public string RegNumber {
+            get {
+                return _regNumber;
+            }
+            set {
+                if (value.Length > 8) {
+                    _regNumber = value.Substring(0, 8);
+                } else {
+                    _regNumber = (string)(this.GetAutoTrimmedField(value, (short)8));
+                }
+            }
+        }
+
+        /// <summary>Member definition for the property BoatHullNumber</summary>
+        private string _boatHullNumber = string.Empty;
+
+        /// <summary>Property for BoatHullNumber</summary>
+        public string BoatHullNumber {
+            get {
+                return _boatHullNumber;
+            }
+            set {
+                if (value.Length > 20) {
+                    _boatHullNumber = value.Substring(0, 20);
+                } else {
+                    _boatHullNumber = (string)(this.GetAutoTrimmedField(value, (short)20));
+                }
+            }
+        }
+
+        /// <summary>Member definition for the property BoatTitleNumber</summary>
+        private string _boatTitleNumber = string.Empty;
+
+        /// <summary>Property for BoatTitleNumber</summary>
+        public string BoatTitleNumber {
+            get {
+                return _boatTitleNumber;
+            }
+            set {
+                if (value.Length > 7) {
+                    _boatTitleNumber = value.Substring(0, 7);
+                } else {
+                    _boatTitleNumber = (string)(this.GetAutoTrimmedField(value, (short)7));
+                }
+            }
+        }
+
+        /// <summary>Member definition for the property RegState</summary>
+        private string _regState = string.Empty;
+
+        /// <summary>Property for RegState</summary>
+        public string RegState {
+            get {
+                return _regState;
+            }
+            set {
+                if (value.Length > 2) {
+                    _regState = value.Substring(0, 2);
+                } else {
+                    _regState = (string)(this.GetAutoTrimmedField(value, (short)2));
+                }
+            }
+        }
+
+        /// <summary>Member definition for the property BoatDecal</summary>
+        private string _boatDecal = string.Empty;
+
+        /// <summary>Property for BoatDecal</summary>
+        public string BoatDecal {
+            get {
+                return _boatDecal;
+            }
+            set {
+                if (value.Length > 20) {
+                    _boatDecal = value.Substring(0, 20);
+                } else {
+                    _boatDecal = (string)(this.GetAutoTrimmedField(value, (short)20));
+                }
+            }
+        }
+
+        private int _fieldCount = 7;
+
+        /// <summary>Formats the field according to the AutoTrim setting.</summary>
+        private string GetAutoTrimmedField(string fieldValue, short fieldLength) {
+            // Trim removes leading as well as trailing whitespace, and rebuilding does not restore
+            // it. When off, padding keeps stored fields at full width.
+            if (_autoTrimFields) {
+                return fieldValue.Trim();
+            } else {
+                return fieldValue.PadRight(fieldLength);
+            }
+        }
+
+        /// <summary>Private method used by the recbuffer property.</summary>
+        private void PrepAddToRecord() {
+            _recordToBuild = string.Empty;
+        }
+
+        /// <summary>Private method used by the recbuffer property.</summary>
+        private void AddToRecord(string field, short fieldLength) {
+            // A positive length pads the field; zero or less appends it unchanged, as tRecBuffer
+            // calls it.
+            if (fieldLength > (short)0) {
+                _recordToBuild = _recordToBuild + field.PadRight(fieldLength);
+            } else {
+                _recordToBuild = _recordToBuild + field;
+            }
+        }
+
+        /// <summary>Private method used by the recbuffer property.</summary>
+        private void PrepGetField(string entireRecord) {
+            _recordToSplit = entireRecord;
+            // Starts at 1 because GetField subtracts 1 for the zero-based Substring index.
+            _nextStartField = (short)1;
+        }
+
+        /// <summary>Private method used by the recbuffer property.</summary>
+        private string GetField(short fieldLength) {
+            string returnValue = string.Empty;
+            try {
+                if (_nextStartField > 0) {
+                    if (fieldLength > 0) {
+                        returnValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
+                        _nextStartField = (short)(_nextStartField + fieldLength);
+                        // In a 70-character record, reading the 20-character BoatDecal at position
+                        // 51 moves the position to 71, which becomes -1.
+                        if (_nextStartField > _recordToSplit.Length) {
+                            _nextStartField = (short)-1;
+                        }
+                    } else {
+                        // A length of zero or less takes the rest of the record.
+                        returnValue = _recordToSplit.Substring(_nextStartField - 1);
+                        _nextStartField = (short)-1;
+                    }
+                }
+            } catch {
+                // Reached when the record is null or the field runs past its end; this and all
+                // later fields read as empty.
+                _nextStartField = (short)-1;
+                return string.Empty;
+            }
+            return returnValue;
+        }
+
+        /// <summary>Private method used by the recbuffer property.</summary>
+        private string GetRecord(short smallestLength) {
+            string returnValue = string.Empty;
+            // A short record is padded to exactly smallestLength; a longer one is never cut. Zero
+            // marks a variable-length record.
+            if (_recordToBuild.Length < smallestLength) {
+                if (smallestLength > 0) {
+                    returnValue = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
+                } else {
+                    returnValue = _recordToBuild;
+                }
+            } else {
+                returnValue = _recordToBuild;
+            }
+            return returnValue;
+        }
+    }
+}

@@ -1,0 +1,389 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using QuaveVik.Zalvero.Common.Enumerations;
+
+namespace QuaveVik.Zalvero.Common.Objects
+{
+    [Serializable]
+    public class SecAVLString : IDisposable, IZalveroCommonObject
+    {
+        #region Fields
+
+        private bool _disposed;
+        
+        private bool _autoTrimFields;
+        private Int16 _fixedRecordLength = 7;
+        private Int32 _fieldCount = 7;
+        private string _recordToSplit;
+        private Int16 _nextStartField;
+        private string _recordToBuild;
+        private string _configureServer = string.Empty;
+        private string _configureClient = string.Empty;
+        private string _allowClientShutdown = string.Empty;
+        private string _viewAVLCallMap = string.Empty;
+        private string _viewMobileAVLMap = string.Empty;
+        private string _viewReports = string.Empty;
+        private string _runHistory = string.Empty;
+                
+        #endregion
+          
+        #region Constructors
+        public SecAVLString()
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        public bool AutoTrimFields
+        {
+            get { return _autoTrimFields; }
+            set { _autoTrimFields = value; tRecBuffer = tRecBuffer; }
+        }
+
+        public Int32 tFieldCount { get { return _fieldCount; } }
+
+        public Int16 tFixedRecLen { get { return _fixedRecordLength; } }
+
+        public string tRecBuffer
+        {
+            get 
+            { 
+                    PrepAddToRecord();
+
+                    for (Int16 field = 0; field <= (tFieldCount - 1); field++)
+                    {
+                        // This is a fixed length record. Name the field if you want to access,
+                        // so you can split off that field value into a field local variable.
+                        if (tFieldName(field)!="VarPortion")
+                        {
+                            AddToRecord(tGetFieldValue(field).PadRight(tFieldLength(field)), -1);
+                        }
+                        else if (tFieldName(field)=="VarPortion")
+                        {
+                            // If you define varportion and define it's field length as zero, it will end up being a single space.
+                            // This is done because we are using String.SubString to split off the fields...using (-1) as the length
+                            // forces StringSubString to pick-up all remaining characters in entireRecord (as if no fieldLength)
+                            // was defined.
+                            AddToRecord(tGetFieldValue(field), -1);
+                        }
+                    }
+
+                    return GetRecord(tFixedRecLen);
+
+
+            }
+            set { 
+                
+                    PrepGetField(value);
+
+                    // This is a fixed length record. Name the field if you want to access
+                    // so you can split off that field value into a field local variable.
+                    for (Int16 field = 0; field <= (tFieldCount - 1); field++)
+                    {
+                        if (tFieldName(field)!="VarPortion")
+                        {
+                            tSetFieldValue(field, GetField(tFieldLength(field)));
+                        }
+                        else if (tFieldName(field)=="VarPortion")
+                        {
+                            // If you define varportion and define it's field length as zero, it will end up being a single space.
+                            // This is done because we are using String.SubString to split off the fields...using (-1) as the length
+                            // forces StringSubString to pick-up all remaining characters in entireRecord (as if no fieldLength)
+                            // was defined.
+                            tSetFieldValue(field, GetField(-1));
+                        }
+                    }
+
+            }
+        }
+
+        public string ConfigureServer { get { return _configureServer; } set { if(value.Length > 1) { _configureServer = value.Substring(0, 1); } else { _configureServer = GetAutoTrimmedField(value, 1); } } }
+
+        public string ConfigureClient { get { return _configureClient; } set { if(value.Length > 1) { _configureClient = value.Substring(0, 1); } else { _configureClient = GetAutoTrimmedField(value, 1); } } }
+
+        public string AllowClientShutdown { get { return _allowClientShutdown; } set { if(value.Length > 1) { _allowClientShutdown = value.Substring(0, 1); } else { _allowClientShutdown = GetAutoTrimmedField(value, 1); } } }
+
+        public string ViewAVLCallMap { get { return _viewAVLCallMap; } set { if(value.Length > 1) { _viewAVLCallMap = value.Substring(0, 1); } else { _viewAVLCallMap = GetAutoTrimmedField(value, 1); } } }
+
+        public string ViewMobileAVLMap { get { return _viewMobileAVLMap; } set { if(value.Length > 1) { _viewMobileAVLMap = value.Substring(0, 1); } else { _viewMobileAVLMap = GetAutoTrimmedField(value, 1); } } }
+
+        public string ViewReports { get { return _viewReports; } set { if(value.Length > 1) { _viewReports = value.Substring(0, 1); } else { _viewReports = GetAutoTrimmedField(value, 1); } } }
+
+        public string RunHistory { get { return _runHistory; } set { if(value.Length > 1) { _runHistory = value.Substring(0, 1); } else { _runHistory = GetAutoTrimmedField(value, 1); } } }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Releases all resources used by this instance of SecAVLString.
+        /// </summary>
+        public void Dispose()
+        {
+            this.Dispose(true);
+
+            // This object will now be cleaned up by the Dispose method.
+            // Therefore, it does not need to be put in the queue for garbage collection.
+            GC.SuppressFinalize(this);
+        }
+        private void Dispose(Boolean disposing)
+        {
+            if (_disposed)
+            {
+                return;
+            }
+            _disposed = true;
+        }
+        public string tFieldName(Int16 fieldNumber)
+        {
+            switch (fieldNumber)
+            {
+                case 0:
+                        return "ConfigureServer";
+                case 1:
+                        return "ConfigureClient";
+                case 2:
+                        return "AllowClientShutdown";
+                case 3:
+                        return "ViewAVLCallMap";
+                case 4:
+                        return "ViewMobileAVLMap";
+                case 5:
+                        return "ViewReports";
+                case 6:
+                        return "RunHistory";
+
+                default: return string.Empty;
+            }
+        }
+        public Int16 tFieldByName(string fieldName)
+        {
+            switch (fieldName)
+            {
+                case "ConfigureServer": return 0;
+                case "ConfigureClient": return 1;
+                case "AllowClientShutdown": return 2;
+                case "ViewAVLCallMap": return 3;
+                case "ViewMobileAVLMap": return 4;
+                case "ViewReports": return 5;
+                case "RunHistory": return 6;
+
+                default: return -1;
+            }
+        }
+        public Int16 tFieldStartPosition(Int16 fieldNumber)
+        {
+            switch (fieldNumber)
+            {
+                case 0: return 0;
+                case 1: return 1;
+                case 2: return 2;
+                case 3: return 3;
+                case 4: return 4;
+                case 5: return 5;
+                case 6: return 6;
+
+                default: return 0;
+            }
+        }
+        public Int16 tFieldLength(Int16 fieldNumber)
+        {
+            switch (fieldNumber)
+            {
+                case 0: return 1;
+                case 1: return 1;
+                case 2: return 1;
+                case 3: return 1;
+                case 4: return 1;
+                case 5: return 1;
+                case 6: return 1;
+
+                default: return 0;
+            }
+        }
+        public string tGetFieldValue(Int16 fieldNumber)
+        {
+            switch (fieldNumber)
+            {
+                case 0:
+                        return ConfigureServer;
+                case 1:
+                        return ConfigureClient;
+                case 2:
+                        return AllowClientShutdown;
+                case 3:
+                        return ViewAVLCallMap;
+                case 4:
+                        return ViewMobileAVLMap;
+                case 5:
+                        return ViewReports;
+                case 6:
+                        return RunHistory;
+
+                default: return string.Empty;
+            }
+        }
+        public void tSetFieldValue(Int16 fieldNumber, string fieldValue)
+        {
+            switch (fieldNumber)
+            {
+                case 0:
+                        ConfigureServer = fieldValue;  
+                    break;
+                case 1:
+                        ConfigureClient = fieldValue;  
+                    break;
+                case 2:
+                        AllowClientShutdown = fieldValue;  
+                    break;
+                case 3:
+                        ViewAVLCallMap = fieldValue;  
+                    break;
+                case 4:
+                        ViewMobileAVLMap = fieldValue;  
+                    break;
+                case 5:
+                        ViewReports = fieldValue;  
+                    break;
+                case 6:
+                        RunHistory = fieldValue;  
+                    break;
+
+            }
+        }
+        public void tClearRec()
+        {
+            for (Int16 field = 0; field <= (tFieldCount - 1); field++)
+            {
+                tSetFieldValue(field, string.Empty);
+            }
+
+        }
+        public void tClone(Object sourceRecObj)
+        {
+            try
+            {
+              if (sourceRecObj != null)
+              {
+                if (sourceRecObj.GetType().Name==this.GetType().Name)
+                {
+                 tRecBuffer =  (string)this.GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, null);
+                }    
+                else
+                {
+                       
+                    tRecBuffer = string.Empty;
+                }
+              }
+              else
+              {
+                    
+                  tRecBuffer = string.Empty;
+              }
+            }
+            catch
+            {
+                
+
+                tRecBuffer = string.Empty;
+
+            }
+        
+        }
+
+        private string GetAutoTrimmedField(string fieldValue, Int16 fieldLength)
+        {
+            if (_autoTrimFields)
+            {
+                return fieldValue.Trim();
+            }
+
+            return fieldValue.PadRight(fieldLength);
+        }
+        private void PrepAddToRecord()
+        {
+            _recordToBuild = string.Empty;
+        }
+        private void AddToRecord(string field, Int16 fieldLength)
+        {
+            if (fieldLength > 0)
+            {
+                _recordToBuild = _recordToBuild + field.PadRight(fieldLength);
+            }
+            else
+            {
+                _recordToBuild = _recordToBuild + field;
+            }
+        }
+        private void PrepGetField(string entireRecord)
+        {
+            _recordToSplit = entireRecord;
+            _nextStartField = 1;
+        }
+        private string GetField(Int16 fieldLength)
+        {
+            string field = string.Empty;
+
+            try
+            {
+
+                if (_nextStartField > 0)
+                    // It's -1 if we've already come to the end of the string (in entireRecord) from a previous GetField.
+                {
+                    if (fieldLength > 0)
+                    // If you want to actually use fieldLength in your method.
+                    {
+                        field = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
+                        _nextStartField = (Int16)(_nextStartField + fieldLength);
+                        if (_nextStartField > _recordToSplit.Length)
+                        {
+                            _nextStartField = -1;
+                        }
+                    }
+                    else
+                    // Mainly, this will be called when you want to grab VarPortion...when fieldLength of VarPortion
+                    // is statically defined as zero.
+                    {
+                        // It's -1 because we don't want to go too far.
+                        field = _recordToSplit.Substring(_nextStartField - 1);
+                        _nextStartField = -1;
+                    }
+                }
+            }
+            catch
+            {
+                _nextStartField = -1;
+                return string.Empty;
+            }
+
+            return field;
+        }
+        private string GetRecord(Int16 smallestLength)
+        {
+            string record = string.Empty;
+
+            if (_recordToBuild.Length < smallestLength)
+            {
+                if (smallestLength > 0)
+                {
+                    record = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
+                }
+                else
+                {
+                    record = _recordToBuild;
+                }
+            }
+            else
+            {
+                record = _recordToBuild;
+            }
+
+            return record;
+        }        
+
+        #endregion
+    }
+}

@@ -1,0 +1,2 @@
+namespace QuaveVik.Zalvero.Common.Objects {
+}

@@ -1,0 +1,578 @@
+using System;
+using QuaveVik.Zalvero.Common.Enumerations;
+
+namespace QuaveVik.Zalvero.Common.Objects
+{
+  [Serializable()]
+  public class VioAct : IDisposable, IZalveroCommonObject
+  {
+    public VioAct()
+    {
+    }
+
+    // Dispose methods
+    public void Dispose()
+    {
+      Dispose(true);
+      GC.SuppressFinalize(this);
+    }
+
+    private bool _disposed;
+    private void Dispose(bool disposing)
+    {
+      if (!this._disposed)
+      {
+        this._disposed = true;
+      }
+    }
+
+    // AutoTrimFields property
+    private bool _autoTrimFields;
+    public bool AutoTrimFields
+    {
+      get { return _autoTrimFields; }
+      // Assigning the buffer to itself re-parses every held field, so a change of setting is
+      // applied to values already set. For example, turning trimming on strips the padding from
+      // each fixed field.
+      set { _autoTrimFields = value; this.tRecBuffer = tRecBuffer; }
+    }
+
+    // IZalveroCommonObject implementation -- access to record definition
+    public int tFieldCount
+    {
+      get { return _fieldCount; }
+    }
+
+    /// <summary>
+    /// Length of the fixed part only. The VarPortion tail comes after it.
+    /// </summary>
+    public short tFixedRecLen
+    {
+      get { return _fixedRecordLength; }
+    }
+
+    public string tFieldName(short fieldNumber)
+    {
+      switch (fieldNumber)
+      {
+        case 0: { return "ViolationNum"; }
+        case 1: { return "Seq"; }
+        case 2: { return "ActivityDate"; }
+        case 3: { return "ActivityTime"; }
+        case 4: { return "PersonnelID"; }
+        case 5: { return "ActivityType"; }
+        case 6: { return "CreatedDate"; }
+        case 7: { return "CreatedTime"; }
+        case 8: { return "CreatedID"; }
+        case 9: { return "ModifiedDate"; }
+        case 10: { return "ModifiedTime"; }
+        case 11: { return "ModifiedID"; }
+        case 12: { return "Filler"; }
+        case 13: { return "VarPortion"; }
+        default: { return string.Empty; }
+      }
+    }
+
+    /// <summary>
+    /// Matching is case-sensitive, and an unknown name returns -1.
+    /// </summary>
+    public short tFieldByName(string fieldName)
+    {
+      switch (fieldName)
+      {
+        case "ViolationNum": { return 0; }
+        case "Seq": { return 1; }
+        case "ActivityDate": { return 2; }
+        case "ActivityTime": { return 3; }
+        case "PersonnelID": { return 4; }
+        case "ActivityType": { return 5; }
+        case "CreatedDate": { return 6; }
+        case "CreatedTime": { return 7; }
+        case "CreatedID": { return 8; }
+        case "ModifiedDate": { return 9; }
+        case "ModifiedTime": { return 10; }
+        case "ModifiedID": { return 11; }
+        case "Filler": { return 12; }
+        case "VarPortion": { return 13; }
+      default: { return -1; }
+      }
+    }
+
+    public short tFieldStartPosition(short fieldNumber)
+    {
+      switch (fieldNumber)
+      {
+        case 0: { return 0; }
+        case 1: { return 20; }
+        case 2: { return 25; }
+        case 3: { return 33; }
+        case 4: { return 37; }
+        case 5: { return 44; }
+        case 6: { return 49; }
+        case 7: { return 57; }
+        case 8: { return 61; }
+        case 9: { return 68; }
+        case 10: { return 76; }
+        case 11: { return 80; }
+        case 12: { return 87; }
+        // VarPortion starts right after the fixed part, at 0-based offset 187.
+        case 13: { return 187; }
+      default: { return 0; }
+      }
+    }
+
+    public short tFieldLength(short fieldNumber)
+    {
+      switch (fieldNumber)
+      {
+        case 0: { return ((short)(20)); }
+        case 1: { return ((short)(5)); }
+        case 2: { return ((short)(8)); }
+        case 3: { return ((short)(4)); }
+        case 4: { return ((short)(7)); }
+        case 5: { return ((short)(5)); }
+        case 6: { return ((short)(8)); }
+        case 7: { return ((short)(4)); }
+        case 8: { return ((short)(7)); }
+        case 9: { return ((short)(8)); }
+        case 10: { return ((short)(4)); }
+        case 11: { return ((short)(7)); }
+        case 12:
+          return ((short)(100));
+        case 13:
+          {
+            // 187 + 16197 = 16384. This length is only reported here. The buffer getter and setter
+            // read and write VarPortion whole, without cutting or padding it.
+            return ((short)(16197));
+          }
+      default: { return 0; }
+      }
+    }
+
+    public string tGetFieldValue(short fieldNumber)
+    {
+      switch (fieldNumber)
+      {
+        case 0: { return this.ViolationNum; }
+        case 1: { return this.Seq; }
+        case 2: { return this.ActivityDate; }
+        case 3: { return this.ActivityTime; }
+        case 4: { return this.PersonnelID; }
+        case 5: { return this.ActivityType; }
+        case 6: { return this.CreatedDate; }
+        case 7: { return this.CreatedTime; }
+        case 8: { return this.CreatedID; }
+        case 9: { return this.ModifiedDate; }
+        case 10: { return this.ModifiedTime; }
+        case 11: { return this.ModifiedID; }
+        case 12: { return this.Filler; }
+        case 13: { return this.VarPortion; }
+      default: { return string.Empty; }
+      }
+    }
+
+    public void tSetFieldValue(short fieldNumber, string fieldValue)
+    {
+      switch (fieldNumber)
+      {
+        case 0: { this.ViolationNum = fieldValue; break; }
+        case 1: { this.Seq = fieldValue; break; }
+        case 2: { this.ActivityDate = fieldValue; break; }
+        case 3: { this.ActivityTime = fieldValue; break; }
+        case 4: { this.PersonnelID = fieldValue; break; }
+        case 5: { this.ActivityType = fieldValue; break; }
+        case 6: { this.CreatedDate = fieldValue; break; }
+        case 7: { this.CreatedTime = fieldValue; break; }
+        case 8: { this.CreatedID = fieldValue; break; }
+        case 9: { this.ModifiedDate = fieldValue; break; }
+        case 10: { this.ModifiedTime = fieldValue; break; }
+        case 11: { this.ModifiedID = fieldValue; break; }
+        case 12: { this.Filler = fieldValue; break; }
+        case 13: { this.VarPortion = fieldValue; break; }
+      }
+    }
+
+    public void tClearRec()
+    {
+      for (short i = 0; i <= tFieldCount; i++)
+      {
+        tSetFieldValue(i, string.Empty);
+      }
+    }
+
+    /// <summary>
+    /// Copies only when the short type names match, by reading the source's tRecBuffer through
+    /// reflection. A null source, another type or any exception assigns an empty buffer, which
+    /// blanks every field and the tail.
+    /// </summary>
+    public void tClone(object sourceRecObj)
+    {
+      try
+      {
+        if (sourceRecObj != null)
+        {
+          if (sourceRecObj.GetType().Name == this.GetType().Name)
+            tRecBuffer = ((string)(this.GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, null)));
+          else
+            tRecBuffer = string.Empty;
+        }
+        else
+          tRecBuffer = string.Empty;
+      }
+      catch
+      {
+        tRecBuffer = string.Empty;
+      }
+    }
+
+    // algorithm to get record buffer | get records buffer
+    public string tRecBuffer
+    {
+      get
+      {
+        PrepAddToRecord();
+        for (short i = 0; i <= tFieldCount - 1; i++)
+        {
+          if (tFieldName(i) != "VarPortion")
+          {
+            // Setters have already cut each fixed field to its length, so after padding each one
+            // adds exactly that many characters.
+            AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
+          }
+          else if (tFieldName(i) == "VarPortion")
+          {
+            // The tail is appended as it stands, so an empty VarPortion gives a buffer of exactly
+            // 187 characters.
+            AddToRecord(tGetFieldValue(i), -1);
+          }
+        }
+        // GetRecord pads to 187 but never cuts, so a non-empty tail is kept.
+        return GetRecord(tFixedRecLen);
+      }
+      set
+      {
+        PrepGetField(value);
+        for (short i = 0; i <= tFieldCount - 1; i++)
+        {
+          if (tFieldName(i) != "VarPortion")
+          {
+            // The cursor walks the buffer in field order: ViolationNum takes characters 1-20, Seq
+            // 21-25, and so on through Filler at 88-187.
+            tSetFieldValue(i, GetField(tFieldLength(i)));
+          }
+          else if (tFieldName(i) == "VarPortion")
+          {
+            // With a buffer of exactly 187 characters the cursor is already -1 here, so VarPortion
+            // becomes empty. With a longer buffer it gets everything from character 188 onward.
+            tSetFieldValue(i, GetField(-1));
+          }
+        }
+      }
+    }
+
+    #region Instance variables
+    /// <summary>
+    /// Must equal the sum of the fixed field lengths: 20+5+8+4+7+5+8+4+7+8+4+7+100 = 187.
+    /// </summary>
+    short _fixedRecordLength = 187;
+    /// <summary>
+    /// Thirteen fixed fields plus VarPortion. The buffer loops run over this count, so it must
+    /// match the switch cases.
+    /// </summary>
+    int _fieldCount = 14;
+    string _violationNum = string.Empty;
+    string _seq = string.Empty;
+    string _activityDate = string.Empty;
+    string _activityTime = string.Empty;
+    string _personnelID = string.Empty;
+    string _activityType = string.Empty;
+    string _createdDate = string.Empty;
+    string _createdTime = string.Empty;
+    string _createdID = string.Empty;
+    string _modifiedDate = string.Empty;
+    string _modifiedTime = string.Empty;
+    string _modifiedID = string.Empty;
+    string _filler = string.Empty;
+    string _varPortion = string.Empty;
+    #endregion
+
+    // ViolationNum property
+    public string ViolationNum
+    {
+      get { return _violationNum; }
+      set
+      {
+        // A value longer than 20 is cut without trimming, even when AutoTrimFields is set. A null
+        // value throws on Length.
+        if (value.Length > 20)
+          _violationNum = value.Substring(0, 20);
+        else
+          _violationNum = GetAutoTrimmedField(value, 20);
+      }
+    }
+
+    // Seq property
+    public string Seq
+    {
+      get { return _seq; }
+      set
+      {
+        if (value.Length > 5)
+          _seq = value.Substring(0, 5);
+        else
+          _seq = GetAutoTrimmedField(value, 5);
+      }
+    }
+
+    // ActivityDate property
+    public string ActivityDate
+    {
+      get { return _activityDate; }
+      set
+      {
+        if (value.Length > 8)
+          _activityDate = value.Substring(0, 8);
+        else
+          _activityDate = GetAutoTrimmedField(value, 8);
+      }
+    }
+
+    // ActivityTime property
+    public string ActivityTime
+    {
+      get { return _activityTime; }
+      set
+      {
+        if (value.Length > 4)
+          _activityTime = value.Substring(0, 4);
+        else
+          _activityTime = GetAutoTrimmedField(value, 4);
+      }
+    }
+
+    // PersonnelID property
+    public string PersonnelID
+    {
+      get { return _personnelID; }
+      set
+      {
+        if (value.Length > 7)
+          _personnelID = value.Substring(0, 7);
+        else
+          _personnelID = GetAutoTrimmedField(value, 7);
+      }
+    }
+
+    // ActivityType property
+    public string ActivityType
+    {
+      get { return _activityType; }
+      set
+      {
+        if (value.Length > 5)
+          _activityType = value.Substring(0, 5);
+        else
+          _activityType = GetAutoTrimmedField(value, 5);
+      }
+    }
+
+    // CreatedDate property
+    public string CreatedDate
+    {
+      get { return _createdDate; }
+      set
+      {
+        if (value.Length > 8)
+          _createdDate = value.Substring(0, 8);
+        else
+          _createdDate = GetAutoTrimmedField(value, 8);
+      }
+    }
+
+    // CreatedTime property
+    public string CreatedTime
+    {
+      get { return _createdTime; }
+      set
+      {
+        if (value.Length > 4)
+          _createdTime = value.Substring(0, 4);
+        else
+          _createdTime = GetAutoTrimmedField(value, 4);
+      }
+    }
+
+    // CreatedID property
+    public string CreatedID
+    {
+      get { return _createdID; }
+      set
+      {
+        if (value.Length > 7)
+          _createdID = value.Substring(0, 7);
+        else
+          _createdID = GetAutoTrimmedField(value, 7);
+      }
+    }
+
+    // ModifiedDate property
+    public string ModifiedDate
+    {
+      get { return _modifiedDate; }
+      set
+      {
+        if (value.Length > 8)
+          _modifiedDate = value.Substring(0, 8);
+        else
+          _modifiedDate = GetAutoTrimmedField(value, 8);
+      }
+    }
+
+    // ModifiedTime property
+    public string ModifiedTime
+    {
+      get { return _modifiedTime; }
+      set
+      {
+        if (value.Length > 4)
+          _modifiedTime = value.Substring(0, 4);
+        else
+          _modifiedTime = GetAutoTrimmedField(value, 4);
+      }
+    }
+
+    // ModifiedID property
+    public string ModifiedID
+    {
+      get { return _modifiedID; }
+      set
+      {
+        if (value.Length > 7)
+          _modifiedID = value.Substring(0, 7);
+        else
+          _modifiedID = GetAutoTrimmedField(value, 7);
+      }
+    }
+
+    // Filler property
+    public string Filler
+    {
+      get { return _filler; }
+      set
+      {
+        if (value.Length > 100)
+          _filler = value.Substring(0, 100);
+        else
+          _filler = GetAutoTrimmedField(value, 100);
+        
+      }
+    }
+
+    // VarPortion property
+    public string VarPortion
+    {
+      get { return _varPortion; }
+      // Stored as given, with no cutting, padding or trimming, whatever AutoTrimFields says.
+      set { _varPortion = value; }
+    }
+    #region QuaveVik.CAD.Schema.VioAct common code
+
+    /// <summary>
+    /// Evaluates the field passed to it and trims or pads it based 
+    /// on the AutoTrimFields setting.
+    /// </summary>
+    string GetAutoTrimmedField(string fieldValue, short fieldLength)
+    {
+      // Only values no longer than the field reach this method, because the setters cut longer
+      // ones first.
+      if (_autoTrimFields)
+        return fieldValue.Trim();
+      else
+        return fieldValue.PadRight(fieldLength);
+    }
+    #endregion
+
+    #region QuaveVik.ZALVERO.Common.BufferUtils.dll code -- embedded in this assembly
+
+    #region Instance variables --- the following code is common to all Inform TlV record components when embedding the tsBufferUtils logic. You can other vars / properties to this if needed...
+    string _recordToSplit;
+    short _nextStartField;
+    string _recordToBuild;
+    #endregion
+
+    void PrepAddToRecord()
+    {
+      _recordToBuild = string.Empty;
+    }
+
+    void AddToRecord(string field, short fieldLength)
+    {
+      if (fieldLength > 0)
+        _recordToBuild += field.PadRight(fieldLength);
+      else
+        _recordToBuild += field;
+    }
+
+    void PrepGetField(string entireRecord)
+    {
+      _recordToSplit = entireRecord;
+      _nextStartField = 1;
+    }
+
+    /// <summary>
+    /// Uses a 1-based cursor. A length of zero or less reads the rest of the buffer. Once the
+    /// cursor is -1, every call returns an empty string.
+    /// </summary>
+    string GetField(short fieldLength)
+    {
+      string returnStr = string.Empty;
+      try
+      {
+        if (_nextStartField > 0)
+        {
+          if (fieldLength > 0)
+          {
+            // If fewer than fieldLength characters remain, Substring throws. The catch below then
+            // empties this field and ends parsing for all later fields.
+            returnStr = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
+            _nextStartField += fieldLength;
+            if (_nextStartField > _recordToSplit.Length)
+              _nextStartField = -1;
+          }
+          else
+          {
+            returnStr = _recordToSplit.Substring(_nextStartField - 1);
+            _nextStartField = -1;
+          }
+        }
+      }
+      catch // index out of bounds
+      {
+        _nextStartField = -1;
+        return string.Empty;
+      }
+      return returnStr;
+    }
+
+    /// <summary>
+    /// Pads a short buffer up to smallestLength but never cuts a longer one. The Substring after
+    /// PadRight leaves the length unchanged.
+    /// </summary>
+    string GetRecord(short smallestLength)
+    {
+      string returnStr = string.Empty;
+      if (_recordToBuild.Length < smallestLength)
+      {
+        if (smallestLength > 0)
+          returnStr = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
+        else
+          returnStr = _recordToBuild;
+      }
+      else
+        returnStr = _recordToBuild;
+    
+      return returnStr;
+    }
+    #endregion
+  }
+}
