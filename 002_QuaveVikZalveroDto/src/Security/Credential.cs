@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using QuaveVik.Zalvero.Dto.Security.ValueTypes;
-using QuaveVik.Zalvero.Dto.Security.Interfaces;
 using System.Runtime.Serialization;
 
 namespace QuaveVik.Zalvero.Dto.Security

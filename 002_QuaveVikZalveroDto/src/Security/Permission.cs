@@ -1,6 +1,5 @@
 using System;
 
-using QuaveVik.Zalvero.Dto.Security.Interfaces;
 using System.Runtime.Serialization;
 
 namespace QuaveVik.Zalvero.Dto.Security

@@ -1,4 +1,3 @@
-using QuaveVik.Zalvero.Dto.Security.Interfaces;
 
 namespace QuaveVik.Zalvero.Dto.Security
 {
