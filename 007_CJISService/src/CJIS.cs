@@ -449,8 +449,8 @@ namespace CJISService
 
 				if (!String.IsNullOrWhiteSpace(eaccFilePath.Trim()))
 				{
-					if (!eaccFilePath.Trim().EndsWith(@"\"))
-					{ eaccFilePath = eaccFilePath.Trim() + @"\"; }
+					if (!eaccFilePath.Trim().EndsWith(Path.DirectorySeparatorChar.ToString()))
+					{ eaccFilePath = eaccFilePath.Trim() + Path.DirectorySeparatorChar; }
 
 					string strEACC = "EACC_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss_fffffff");
 
@@ -552,8 +552,8 @@ namespace CJISService
 
 				if (!String.IsNullOrWhiteSpace(ccsFilePath.Trim()))
 				{
-					if (!ccsFilePath.Trim().EndsWith(@"\"))
-					{ ccsFilePath = ccsFilePath.Trim() + @"\"; }
+					if (!ccsFilePath.Trim().EndsWith(Path.DirectorySeparatorChar.ToString()))
+					{ ccsFilePath = ccsFilePath.Trim() + Path.DirectorySeparatorChar; }
 
 					string strCCS = "CCS_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss_fffffff");
 
