@@ -29,6 +29,20 @@ namespace QuaveVik.Zalvero.Common.Enumerations
             get { return _secondaryDescription; }
         }
 
+        /// <summary>The code, as the enums that name it Value set it.</summary>
+        public string Value
+        {
+            get { return _code; }
+            set { _code = value; }
+        }
+
+        /// <summary>The description, as the enums that name it Caption set it.</summary>
+        public string Caption
+        {
+            get { return _description; }
+            set { _description = value; }
+        }
+
 		/// <summary>
 		/// Unset fields stay empty strings, never null, so a lookup by an unset field matches "" on
 		/// every such member.

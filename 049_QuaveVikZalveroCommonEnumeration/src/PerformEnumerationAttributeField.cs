@@ -11,5 +11,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Description,
         SecondaryCode,
         SecondaryDescription,
+        FileName = Description, SystemAbbreviation = Description
     }
 }

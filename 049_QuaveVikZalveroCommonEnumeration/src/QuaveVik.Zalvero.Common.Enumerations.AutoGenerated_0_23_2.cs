@@ -646,6 +646,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Update = 2,
         [PerformEnumeration("", "IMCSHUT.FLG","","")]
         ShuttingDown = 3,
+        ApplicationClosing = ShuttingDown, ApplicationRestarting = Update, ShutdownInProgress = ShuttingDown,
+        SystemDown = Down, Unknown = None, UpdateInProgress = Update, ZALVERODown = Down, ZALVEROPend = ShuttingDown,
+        ZALVEROUpdt = Update
     }
     #endregion
 

@@ -1,4 +1,3 @@
-using QuaveVik.Zalvero.Common.Attributes;
 
 namespace QuaveVik.Zalvero.Common.Enumerations
 {

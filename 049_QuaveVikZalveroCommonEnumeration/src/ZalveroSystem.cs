@@ -33,5 +33,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Civ = 10,
         [PerformEnumeration("", "REP", "", "")]
         Rep = 11,
+        AMS = Ams, Administrative = Ams, CIV = Civ, Civil = Civ, Common = Cmn, EMS = Ems, EmergencyMedical = Ems,
+        FMS = Fms, FireRecords = Fms, INV = Inv, Investigative = Inv, JMS = Jms, JailManagement = Jms, MPS = Mps,
+        MobilityProvider = Mps, QST = Qst, Quest = Qst, REP = Rep, RMS = Rms, RecordsManagement = Rms,
+        Repository = Rep, Unknown = None
     }
 }
