@@ -86,20 +86,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // This resets the build buffer. Without it, the new record would be appended to
                 // the one built by the previous read.
                 PrepAddToRecord();
-                for (short field = 0; field <= tFieldCount - 1; field++)
+                for (short @field = 0; @field <= tFieldCount - 1; @field++)
                 {
                     // I am using a conditional to handle the single case
-                    if (tFieldName(field) != "VarPortion")
+                    if (tFieldName(@field) != "VarPortion")
                     {
                         // Padding happens here, so AddToRecord receives a field already at full
                         // width and appends it as is (-1 means append with no padding). Setters
                         // cap every value at its width, so each field adds exactly tFieldLength
                         // characters. Trimmed values are widened back here.
-                        AddToRecord(tGetFieldValue(field).PadRight(tFieldLength(field)), -1);
+                        AddToRecord(tGetFieldValue(@field).PadRight(tFieldLength(@field)), -1);
                     }
-                    else if (tFieldName(field) == "VarPortion")
+                    else if (tFieldName(@field) == "VarPortion")
                     {
-                        AddToRecord(tGetFieldValue(field), -1);
+                        AddToRecord(tGetFieldValue(@field), -1);
                     }
                 }
                 // With the current widths the built record is already exactly 600 characters, so
@@ -111,20 +111,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // This loads the record and puts the cursor back at the first character before any
                 // field is read.
                 PrepGetField(value);
-                for (short field = 0; field <= tFieldCount - 1; field++)
+                for (short @field = 0; @field <= tFieldCount - 1; @field++)
                 {
-                    if (tFieldName(field) != "VarPortion")
+                    if (tFieldName(@field) != "VarPortion")
                     {
                         // Each piece goes through the property setter. With trimming off, a
                         // full-width piece is stored as is. With trimming on, it is trimmed.
                         // Pieces that came back empty are stored as blanks of the field width or
                         // as empty strings, depending on the mode.
-                        tSetFieldValue(field, GetField(tFieldLength(field)));
+                        tSetFieldValue(@field, GetField(tFieldLength(@field)));
                     }
-                    else if (tFieldName(field) == "VarPortion")
+                    else if (tFieldName(@field) == "VarPortion")
                     {
                         // I am using a conditional to handle the single case
-                        tSetFieldValue(field, GetField(-1));
+                        tSetFieldValue(@field, GetField(-1));
                     }
                 }
             }

@@ -175,16 +175,16 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 // Resets the build string. Without this, the getter would append to the text left
                 // over from the previous read.
                 PrepAddToRecord();
-                for (short field = 0; field <= tFieldCount - 1; field++) {
+                for (short @field = 0; @field <= tFieldCount - 1; @field++) {
                     // Fixed fields are padded to their width so each one lands at its
                     // tFieldStartPosition. PadRight never cuts, so this relies on the setters
                     // having kept each value within its width. VarPortion is appended as is;
                     // padding it to its listed width of 15016 would make every record that long.
                     // AddToRecord gets -1 because the padding is already done here.
-                    if (tFieldName(field) != "VarPortion")
-                        AddToRecord(tGetFieldValue(field).PadRight(tFieldLength(field)), -1);
-                    else if (tFieldName(field) == "VarPortion")
-                        AddToRecord(tGetFieldValue(field), -1);
+                    if (tFieldName(@field) != "VarPortion")
+                        AddToRecord(tGetFieldValue(@field).PadRight(tFieldLength(@field)), -1);
+                    else if (tFieldName(@field) == "VarPortion")
+                        AddToRecord(tGetFieldValue(@field), -1);
                 }
 
                 // Pads the build up to 1368 characters if it is shorter, and never cuts a longer
@@ -197,17 +197,17 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 // first read fail, so every field is set to empty. Fixed fields then become blanks
                 // of their width when AutoTrimFields is off, or empty strings when it is on.
                 PrepGetField(value);
-                for (short field = 0; field <= tFieldCount - 1; field++) {
+                for (short @field = 0; @field <= tFieldCount - 1; @field++) {
                     // Fields are taken in order by width only. If the text ends inside a field,
                     // that whole field and all later ones come back empty rather than partly
                     // filled. For example, a 25-character text fills AccidentNum (20), PersonNum
                     // (3) and OwnerRecord (1), and AccidentDate onward are empty. VarPortion takes
                     // everything after position 1368, and is empty when the text is exactly 1368
                     // long.
-                    if (tFieldName(field) != "VarPortion")
-                        tSetFieldValue(field, GetField(tFieldLength(field)));
-                    else if (tFieldName(field) == "VarPortion")
-                        tSetFieldValue(field, GetField(-1));
+                    if (tFieldName(@field) != "VarPortion")
+                        tSetFieldValue(@field, GetField(tFieldLength(@field)));
+                    else if (tFieldName(@field) == "VarPortion")
+                        tSetFieldValue(@field, GetField(-1));
                 }
             }
         }

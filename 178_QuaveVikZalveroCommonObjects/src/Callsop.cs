@@ -6,7 +6,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 	/// Summary description for Callsop.
 	/// </summary>
 	[Serializable()]
-	public class Callsop : System.IDisposable, QuaveVik.Zalvero.Common.IZalveroCommonObject
+	public class Callsop : System.IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject
 	{
 		#region Private Members
 		private	bool	_disposed = false;

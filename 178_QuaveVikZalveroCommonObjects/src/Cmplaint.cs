@@ -3,7 +3,6 @@ using QuaveVik.Zalvero.Common.Enumerations;
 
 namespace QuaveVik.Zalvero.Common.Objects
 {
-	[Serializable()]
 	public partial class Cmplaint : IDisposable, IZalveroCommonObject
 	{
 		#region Declarations

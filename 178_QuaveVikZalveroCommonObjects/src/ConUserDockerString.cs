@@ -57,17 +57,17 @@ namespace QuaveVik.Zalvero.Common.Objects
 
                 PrepAddToRecord();
 
-                for (short field = 0; field <= (tFieldCount - 1); field++)
+                for (short @field = 0; @field <= (tFieldCount - 1); @field++)
                 {
                     // A field named VarPortion is not padded here, and on reading it takes the
                     // rest of the record, so such a field could only sit last.
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field), -1);
                     }
                 }
 
@@ -81,15 +81,15 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Characters past the 25th are ignored, and null clears every field.
                 PrepGetField(value);
 
-                for (short field = 0; field <= (tFieldCount - 1); field++)
+                for (short @field = 0; @field <= (tFieldCount - 1); @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(this.tFieldLength(field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(-1));
+                        this.tSetFieldValue(@field, this.GetField(-1));
                     }
                 }
             }

@@ -51,17 +51,17 @@ namespace QuaveVik.Zalvero.Common.Objects
 
                 PrepAddToRecord();
 
-                for (short field = 0; field <= (tFieldCount - 1); field++)
+                for (short @field = 0; @field <= (tFieldCount - 1); @field++)
                 {
                     // A field named VarPortion would go in unpadded and be read as the rest of the
                     // record, so it could only be the last field.
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field), -1);
                     }
                 }
 
@@ -76,15 +76,15 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // after it end up empty.
                 PrepGetField(value);
 
-                for (short field = 0; field <= (tFieldCount - 1); field++)
+                for (short @field = 0; @field <= (tFieldCount - 1); @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(this.tFieldLength(field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(-1));
+                        this.tSetFieldValue(@field, this.GetField(-1));
                     }
                 }
             }

@@ -1,6 +1,5 @@
 using System;
 using QuaveVik.Zalvero.Common.Enumerations;
-using QuaveVik.Zalvero.Common.Interfaces;
 
 namespace QuaveVik.Zalvero.Common.Objects
 {

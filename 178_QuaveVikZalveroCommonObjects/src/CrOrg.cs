@@ -75,7 +75,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			get
 			{
-				string field;
+				string @field;
 
 				PrepAddToRecord();
 				for (Int16 fieldLoop = 0; fieldLoop <= tFieldCount - 1; fieldLoop++)
@@ -103,7 +103,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				string field;
+				string @field;
 
 				// Fields are read in order from the start. A null or too-short buffer makes
 				// reading fail at the field it falls in, and that field and all later ones are set

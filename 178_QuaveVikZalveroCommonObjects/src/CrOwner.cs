@@ -78,7 +78,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			get
 			{
-				string field;
+				string @field;
 
 				// Empties the build buffer; otherwise each read would append to the text left by
 				// the previous read.
@@ -107,7 +107,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				string field;
+				string @field;
 
 				// Parsing is positional from the first character. A null or short buffer fails at
 				// the field it falls in, and that field and every later one become empty. For

@@ -103,16 +103,16 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Each field is padded to its width before it is appended. Setters cap every field
                 // at its width, so the result is exactly 192 characters.
                 this.PrepAddToRecord();
-                for (short field = 0; field <= (this.tFieldCount - 1); field++)
+                for (short @field = 0; @field <= (this.tFieldCount - 1); @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
                         continue;
                     }
-                    if (this.tFieldName(field) == "VarPortion")
+                    if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field), -1);
                     }
                 }
                 return this.GetRecord(this.tFixedRecLen);
@@ -126,16 +126,16 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // 50-character value fills CourtDateID, AgencyCode and PorF. CreatedDate onward is
                 // cleared because CreatedDate needs characters 47 to 54.
                 this.PrepGetField(value);
-                for (short field = 0; field <= (this.tFieldCount - 1); field++)
+                for (short @field = 0; @field <= (this.tFieldCount - 1); @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(this.tFieldLength(field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
                         continue;
                     }
-                    if (this.tFieldName(field) == "VarPortion")
+                    if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(-1));
+                        this.tSetFieldValue(@field, this.GetField(-1));
                     }
                 }
             }

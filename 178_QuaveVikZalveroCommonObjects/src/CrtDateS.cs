@@ -106,16 +106,16 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Each field is padded to its width before it is appended. Setters cap every field
                 // at its width, so the build is exactly 201 characters.
                 this.PrepAddToRecord();
-                for (short field = 0; field <= (this.tFieldCount - 1); field++)
+                for (short @field = 0; @field <= (this.tFieldCount - 1); @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
                         continue;
                     }
-                    if (this.tFieldName(field) == "VarPortion")
+                    if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field), -1);
                     }
                 }
                 return this.GetRecord(this.tFixedRecLen);
@@ -129,16 +129,16 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // value fills CourtDateID, CourtCode, CourtDate and StartTime. EndTime onward is
                 // cleared because EndTime needs characters 58 to 61.
                 this.PrepGetField(value);
-                for (short field = 0; field <= (this.tFieldCount - 1); field++)
+                for (short @field = 0; @field <= (this.tFieldCount - 1); @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(this.tFieldLength(field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
                         continue;
                     }
-                    if (this.tFieldName(field) == "VarPortion")
+                    if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(-1));
+                        this.tSetFieldValue(@field, this.GetField(-1));
                     }
                 }
             }

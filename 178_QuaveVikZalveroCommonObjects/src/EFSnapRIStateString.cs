@@ -80,14 +80,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                     // each value to its width so this cannot happen. For example, UnitID "A12"
                     // with a length of 6 is written as "A12" followed by three spaces.
                     if (tFieldName(iFields) != "VarPortion")
-                        AddToRecord(tGetFieldValue(iFields).PadRight((int) tFieldLength(iFields)));
+                        AddToRecord(tGetFieldValue(iFields).PadRight((int) tFieldLength(iFields)), -1);
 
                     // The name test is an ordinal, case-sensitive match, so only a field named
                     // exactly VarPortion goes out unpadded, at whatever length it holds. The two
                     // tests exclude each other, so each field is added exactly once.
                     if (tFieldName(iFields) == "VarPortion")
                     {
-                        AddToRecord(tGetFieldValue(iFields));
+                        AddToRecord(tGetFieldValue(iFields), -1);
                     }
                 }
 

@@ -169,23 +169,23 @@ namespace QuaveVik.Zalvero.Common.Objects {
         // Reading writes the shared _recordToBuild field, so one instance is not read from two
         // threads at once.
         this.PrepAddToRecord();
-        for (short field = 0; field <= (this.tFieldCount -1); field ++) {
-          if ((this.tFieldName(field) != "VarPortion")) {
+        for (short @field = 0; @field <= (this.tFieldCount -1); @field ++) {
+          if ((this.tFieldName(@field) != "VarPortion")) {
             // Padding here keeps the record at full width even when values are held trimmed.
-            this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
-          } else if ((this.tFieldName(field) == "VarPortion")) {
-            this.AddToRecord(this.tGetFieldValue(field), -1);
+            this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
+          } else if ((this.tFieldName(@field) == "VarPortion")) {
+            this.AddToRecord(this.tGetFieldValue(@field), -1);
           }
         }
         return GetRecord(this.tFixedRecLen);
       }
       set {
         this.PrepGetField(value);
-        for (short field = 0; field <= (this.tFieldCount -1); field ++) {
-          if ((this.tFieldName(field) != "VarPortion")) {
-            this.tSetFieldValue(field, this.GetField(this.tFieldLength(field)));
-          } else if ((this.tFieldName(field) == "VarPortion")) {
-            this.tSetFieldValue(field, this.GetField(-1));
+        for (short @field = 0; @field <= (this.tFieldCount -1); @field ++) {
+          if ((this.tFieldName(@field) != "VarPortion")) {
+            this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
+          } else if ((this.tFieldName(@field) == "VarPortion")) {
+            this.tSetFieldValue(@field, this.GetField(-1));
           }
         }
       }

@@ -12,7 +12,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// field's length, so the record built from them is exactly 320 characters.
     /// </summary>
     [Serializable]
-    public class HazmatME : IDisposable, QuaveVik.Zalvero.Common.Interfaces.IZalveroCommonObject
+    public class HazmatME : IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject
     {
         /// <summary>
         /// Must equal the sum of the tFieldLength values: 10+10+100+1+8+4+7+180 = 320.

@@ -12,7 +12,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// field's length, so the record built from them is exactly 304 characters.
     /// </summary>
     [Serializable]
-    public class Header : IDisposable, QuaveVik.Zalvero.Common.Interfaces.IZalveroCommonObject
+    public class Header : IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject
     {
         /// <summary>
         /// Must equal the sum of the tFieldLength values:

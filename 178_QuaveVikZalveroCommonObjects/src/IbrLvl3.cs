@@ -65,7 +65,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			get
 			{
-				string field = string.Empty;
+				string @field = string.Empty;
 				PrepAddToRecord();
 				for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
 				{

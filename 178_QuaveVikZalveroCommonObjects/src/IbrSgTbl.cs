@@ -80,17 +80,17 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // appended to the last one.
                 this.PrepAddToRecord();
 
-                for (short field = 0; field <= this.tFieldCount - 1; field++)
+                for (short @field = 0; @field <= this.tFieldCount - 1; @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
                         // The caller pads, so AddToRecord gets -1 and adds the text as it is. A
                         // trimmed OriNumber of "AB" goes out as "AB" followed by 7 spaces.
-                        this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field), -1);
                     }
                 }
 
@@ -106,20 +106,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // counts from 0.
                 this.PrepGetField(value);
 
-                for (short field = 0; field <= this.tFieldCount - 1; field++)
+                for (short @field = 0; @field <= this.tFieldCount - 1; @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
                         // Each slice passes through the property setter, so it is trimmed or
                         // padded according to AutoTrimFields. If the record is too short for a
                         // field, that field and every later one come back empty. A 35-character
                         // record fills the first six fields and leaves Value blank rather than
                         // partly filled. Characters past 40 are ignored.
-                        this.tSetFieldValue(field, this.GetField(this.tFieldLength(field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(-1));
+                        this.tSetFieldValue(@field, this.GetField(-1));
                     }
                 }
             }

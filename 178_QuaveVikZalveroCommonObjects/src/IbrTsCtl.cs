@@ -80,18 +80,18 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // record.
                 this.PrepAddToRecord();
 
-                for (short field = 0; field <= this.tFieldCount - 1; field++)
+                for (short @field = 0; @field <= this.tFieldCount - 1; @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
                         // Padding happens here and AddToRecord gets -1, so it adds the text
                         // unchanged. The setters cap each value at its width, so the padded value
                         // is exactly that width and later fields keep their offsets.
-                        this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(field), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field), -1);
                     }
                 }
 
@@ -107,20 +107,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // 0-based.
                 this.PrepGetField(value);
 
-                for (short field = 0; field <= this.tFieldCount - 1; field++)
+                for (short @field = 0; @field <= this.tFieldCount - 1; @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
                         // Fields 0 to 8 take the first 45 characters. Any record shorter than 145
                         // characters cannot supply the 100-character Filler, so Filler comes back
                         // blank while earlier fields that fit are filled. If a field overruns the
                         // record, it and every later field come back empty. Characters past 145
                         // are ignored.
-                        this.tSetFieldValue(field, this.GetField(this.tFieldLength(field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
-                        this.tSetFieldValue(field, this.GetField(-1));
+                        this.tSetFieldValue(@field, this.GetField(-1));
                     }
                 }
             }

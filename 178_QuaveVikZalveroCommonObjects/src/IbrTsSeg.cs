@@ -77,20 +77,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // record.
                 this.PrepAddToRecord();
 
-                for (short field = 0; field <= this.tFieldCount - 1; field++)
+                for (short @field = 0; @field <= this.tFieldCount - 1; @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
                         // Head fields are padded to width. The setters cap them, so VarPortion
                         // always starts at offset 11.
-                        this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
                         // VarPortion is added exactly as stored, at any length. A null value adds
                         // nothing, since string concatenation treats null as empty. With
                         // TransactionID "AB" and VarPortion "XYZ", the record is 14 characters.
-                        this.AddToRecord(this.tGetFieldValue(field), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field), -1);
                     }
                 }
 
@@ -106,20 +106,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // 0-based.
                 this.PrepGetField(value);
 
-                for (short field = 0; field <= this.tFieldCount - 1; field++)
+                for (short @field = 0; @field <= this.tFieldCount - 1; @field++)
                 {
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
                         // A record too short for a head field leaves that field and every later
                         // one empty, VarPortion included.
-                        this.tSetFieldValue(field, this.GetField(this.tFieldLength(field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
                         // Takes all text from offset 11 to the end. When the record is exactly 11
                         // characters long, the cursor is already -1 and VarPortion becomes an
                         // empty string.
-                        this.tSetFieldValue(field, this.GetField(-1));
+                        this.tSetFieldValue(@field, this.GetField(-1));
                     }
                 }
             }

@@ -7,7 +7,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// get and set tables below share the same 0-based field numbers and must be changed together.
     /// </summary>
     [Serializable()]
-    public class InjScrNHString : IDisposable, Enumerations.IZalveroCommonObject
+    public class InjScrNHString : IDisposable, Objects.IZalveroCommonObject
     {
         private bool _disposed = false;
         private bool _autoTrimFields = false;

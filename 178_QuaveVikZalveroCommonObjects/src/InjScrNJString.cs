@@ -8,7 +8,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// means changing every table, _fieldCount and _fixedRecordLength together.
     /// </summary>
     [Serializable()]
-    public class InjScrNJString : IDisposable, Enumerations.IZalveroCommonObject
+    public class InjScrNJString : IDisposable, Objects.IZalveroCommonObject
     {
         private bool _disposed = false;
         private bool _autoTrimFields = false;

@@ -10,7 +10,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// 4+10+8+50+8+4+8+8+4+7+500 = 611.
     /// </summary>
     [Serializable]
-    public class LicAssn : IDisposable, QuaveVik.Zalvero.Common.IZalveroCommonObject
+    public class LicAssn : IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject
     {
         private bool _disposed;
         private bool _autoTrimFields;

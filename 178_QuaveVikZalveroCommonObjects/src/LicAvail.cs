@@ -9,7 +9,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// agree with each other and with _fixedRecordLength: 10+3+8+4+7+8+4+7+27 = 78.
     /// </summary>
     [Serializable]
-    public class LicAvail : IDisposable, QuaveVik.Zalvero.Common.IZalveroCommonObject
+    public class LicAvail : IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject
     {
         private bool _disposed;
         private bool _autoTrimFields;

@@ -9,7 +9,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// other and with _fixedRecordLength: 4+10+3+8+8+8+4+7+8+4+7+8+3+48 = 130.
     /// </summary>
     [Serializable]
-    public class License : IDisposable, QuaveVik.Zalvero.Common.IZalveroCommonObject
+    public class License : IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject
     {
         private bool _disposed;
         private bool _autoTrimFields;

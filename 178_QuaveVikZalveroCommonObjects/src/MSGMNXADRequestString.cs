@@ -667,21 +667,21 @@ namespace QuaveVik.Zalvero.Common.Objects
                 PrepAddToRecord();
                 // Fixed fields are padded here rather than in AddToRecord, so a trimmed value
                 // still fills its full width and later fields keep their positions.
-                for (Int16 field = 0; field <= (tFieldCount - 1); field++)
+                for (Int16 @field = 0; @field <= (tFieldCount - 1); @field++)
                 {
-                    switch (tFieldName(field))
+                    switch (tFieldName(@field))
                     {
                         case "VarPortion":
                             // is a variable block, so process none
                             {
                                 // Appended with no padding or limit, so the record length is 135
                                 // plus the length of VarPortion.
-                                AddToRecord(tGetFieldValue(field), -1);
+                                AddToRecord(tGetFieldValue(@field), -1);
                                 break;
                             }
                         default:
                             {
-                                AddToRecord(tGetFieldValue(field).PadRight(tFieldLength(field)), -1);
+                                AddToRecord(tGetFieldValue(@field).PadRight(tFieldLength(@field)), -1);
                                 break;
                             }
                     }
@@ -694,21 +694,21 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // parse out whole span data
                 PrepGetField(value);
                 // Each read advances the shared position, so fields must be read in layout order.
-                for (Int16 field = 0; field <= (tFieldCount - 1); field++)
+                for (Int16 @field = 0; @field <= (tFieldCount - 1); @field++)
                 {
-                    switch (tFieldName(field))
+                    switch (tFieldName(@field))
                     {
                         case "VarPortion":
                             {
                                 // Variable length
-                                tSetFieldValue(field, GetField(-1));
+                                tSetFieldValue(@field, GetField(-1));
                                 break;
                             }
                         default:
                             {
                                 // The value goes through the field setter, so parsed fields are
                                 // padded or trimmed according to AutoTrimFields.
-                                tSetFieldValue(field, GetField(tFieldLength(field)));
+                                tSetFieldValue(@field, GetField(tFieldLength(@field)));
                                 break;
                             }
                     }

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 
 using QuaveVik.Zalvero.Common.Enumerations;
-using QuaveVik.Zalvero.Common.Public;
 
 namespace QuaveVik.Zalvero.Common.Objects
 {				

@@ -273,7 +273,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         case 7: return QuaveVik.Zalvero.Common.Enumerations.BtrDataType.BitField;
         case 8: return QuaveVik.Zalvero.Common.Enumerations.BtrDataType.BitField;
         case 9: return QuaveVik.Zalvero.Common.Enumerations.BtrDataType.NullTerminatedString;
-        case 10: return QuaveVik.Zalvero.Common.Enumerations.BtrDataType.Integer;
+        case 10: return QuaveVik.Zalvero.Common.Enumerations.BtrDataType.DateTime;
         case 11: return QuaveVik.Zalvero.Common.Enumerations.BtrDataType.ZString;
         default: return QuaveVik.Zalvero.Common.Enumerations.BtrDataType.Unknown;
       }

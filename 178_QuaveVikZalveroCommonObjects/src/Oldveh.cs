@@ -1046,7 +1046,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                string field = string.Empty;
+                string @field = string.Empty;
                 PrepAddToRecord();
 
                 for (short X = 0; X <= tFieldCount - 1; X++)

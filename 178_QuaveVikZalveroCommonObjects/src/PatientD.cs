@@ -74,15 +74,15 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				PrepAddToRecord();
 
-				for (short field = 0; field <= this.tFieldCount - 1; field++)
+				for (short @field = 0; @field <= this.tFieldCount - 1; @field++)
 				{
-					if (this.tFieldName(field) != "VarPortion")
+					if (this.tFieldName(@field) != "VarPortion")
 					{
-						AddToRecord(this.tGetFieldValue(field).PadRight((int)this.tFieldLength(field)), -1);
+						AddToRecord(this.tGetFieldValue(@field).PadRight((int)this.tFieldLength(@field)), -1);
 					}
-					else if (this.tFieldName(field) == "VarPortion")
+					else if (this.tFieldName(@field) == "VarPortion")
 					{
-						AddToRecord(this.tGetFieldValue(field), -1);
+						AddToRecord(this.tGetFieldValue(@field), -1);
 					}
 				}
 
@@ -97,15 +97,15 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// other eight empty. An empty or null record clears every field.
 				PrepGetField(value);
 
-				for (short field = 0; field <= this.tFieldCount - 1; field++)
+				for (short @field = 0; @field <= this.tFieldCount - 1; @field++)
 				{
-					if (this.tFieldName(field) != "VarPortion")
+					if (this.tFieldName(@field) != "VarPortion")
 					{
-						this.tSetFieldValue(field, GetField(this.tFieldLength(field)));
+						this.tSetFieldValue(@field, GetField(this.tFieldLength(@field)));
 					}
-					else if (this.tFieldName(field) == "VarPortion")
+					else if (this.tFieldName(@field) == "VarPortion")
 					{
-						this.tSetFieldValue(field, GetField( -1));
+						this.tSetFieldValue(@field, GetField( -1));
 					}
 				}
 			}

@@ -182,18 +182,18 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				//make sure we're starting with a clean slate
 				PrepAddToRecord();
-				for (short field = 0; field <= (tFieldCount - 1); ++field)
+				for (short @field = 0; @field <= (tFieldCount - 1); ++@field)
 				{
-					if (tFieldName(field) != "VarPortion")
+					if (tFieldName(@field) != "VarPortion")
 					{
 						// PadRight only widens and never cuts. The setters keep each value within
 						// its width, so each field lands at exactly tFieldLength characters: Jur
 						// fills 0..2, SiteNum 3..12, and so on.
-						AddToRecord(tGetFieldValue(field).PadRight(tFieldLength(field)), -1);
+						AddToRecord(tGetFieldValue(@field).PadRight(tFieldLength(@field)), -1);
 					}
-					else if (tFieldName(field) == "VarPortion")
+					else if (tFieldName(@field) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(field), -1);
+						AddToRecord(tGetFieldValue(@field), -1);
 					}
 				}
 				// The widths sum to exactly 978, so normally nothing is added here. GetRecord pads
@@ -208,18 +208,18 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// 700-character record fills everything up to StreetPostDir but clears Zip and
 				// Filler. An empty or null record clears every field.
 				PrepGetField(value);
-				for (short field = 0; field <= (tFieldCount - 1); ++field)
+				for (short @field = 0; @field <= (tFieldCount - 1); ++@field)
 				{
-					if (tFieldName(field) != "VarPortion")
+					if (tFieldName(@field) != "VarPortion")
 					{
 						// The slice goes through the public setter, so it is trimmed or padded
 						// under the current AutoTrimFields mode, and an emptied field holds spaces
 						// when trimming is off.
-						tSetFieldValue(field, GetField(tFieldLength(field)));
+						tSetFieldValue(@field, GetField(tFieldLength(@field)));
 					}
-					else if (tFieldName(field) == "VarPortion")
+					else if (tFieldName(@field) == "VarPortion")
 					{
-						tSetFieldValue(field, GetField(-1));
+						tSetFieldValue(@field, GetField(-1));
 					}
 				}
 			}

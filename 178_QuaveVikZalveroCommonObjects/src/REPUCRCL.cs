@@ -3,7 +3,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using QuaveVik.Zalvero.Common.Interfaces;
 
 #endregion
 
@@ -14,7 +13,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     //########################################################################
 
     [Serializable]
-    public class REPUCRCL : IDisposable, QuaveVik.Zalvero.Common.Interfaces.IZalveroCommonObject     // start class definition
+    public class REPUCRCL : IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject     // start class definition
     {
         //************************************************************************
         //	Record Layout Definition Information

@@ -2,7 +2,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using QuaveVik.Zalvero.Common.Interfaces;
 #endregion
 
 namespace QuaveVik.Zalvero.Common.Objects
@@ -12,7 +11,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     //########################################################################
 
     [Serializable]
-    public class ReqInfo : IDisposable, QuaveVik.Zalvero.Common.Interfaces.IZalveroCommonObject     // start class definition
+    public class ReqInfo : IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject     // start class definition
     {
         //************************************************************************
         //	Record Layout Definition Information

@@ -53,21 +53,21 @@ namespace QuaveVik.Zalvero.Common.Objects
             { 
                     PrepAddToRecord();
 
-                    for (Int16 field = 0; field <= (tFieldCount - 1); field++)
+                    for (Int16 @field = 0; @field <= (tFieldCount - 1); @field++)
                     {
                         // This is a fixed length record. Name the field if you want to access,
                         // so you can split off that field value into a field local variable.
-                        if (tFieldName(field)!="VarPortion")
+                        if (tFieldName(@field)!="VarPortion")
                         {
-                            AddToRecord(tGetFieldValue(field).PadRight(tFieldLength(field)), -1);
+                            AddToRecord(tGetFieldValue(@field).PadRight(tFieldLength(@field)), -1);
                         }
-                        else if (tFieldName(field)=="VarPortion")
+                        else if (tFieldName(@field)=="VarPortion")
                         {
                             // If you define varportion and define it's field length as zero, it will end up being a single space.
                             // This is done because we are using String.SubString to split off the fields...using (-1) as the length
                             // forces StringSubString to pick-up all remaining characters in entireRecord (as if no fieldLength)
                             // was defined.
-                            AddToRecord(tGetFieldValue(field), -1);
+                            AddToRecord(tGetFieldValue(@field), -1);
                         }
                     }
 
@@ -81,19 +81,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 
                     // This is a fixed length record. Name the field if you want to access
                     // so you can split off that field value into a field local variable.
-                    for (Int16 field = 0; field <= (tFieldCount - 1); field++)
+                    for (Int16 @field = 0; @field <= (tFieldCount - 1); @field++)
                     {
-                        if (tFieldName(field)!="VarPortion")
+                        if (tFieldName(@field)!="VarPortion")
                         {
-                            tSetFieldValue(field, GetField(tFieldLength(field)));
+                            tSetFieldValue(@field, GetField(tFieldLength(@field)));
                         }
-                        else if (tFieldName(field)=="VarPortion")
+                        else if (tFieldName(@field)=="VarPortion")
                         {
                             // If you define varportion and define it's field length as zero, it will end up being a single space.
                             // This is done because we are using String.SubString to split off the fields...using (-1) as the length
                             // forces StringSubString to pick-up all remaining characters in entireRecord (as if no fieldLength)
                             // was defined.
-                            tSetFieldValue(field, GetField(-1));
+                            tSetFieldValue(@field, GetField(-1));
                         }
                     }
 

@@ -2,7 +2,6 @@ using System;
 
 namespace QuaveVik.Zalvero.Common.Objects
 {
-    [Serializable()]
     public partial class ServiceManagerString : IDisposable, IZalveroCommonObject
     {
         #region Structure Support

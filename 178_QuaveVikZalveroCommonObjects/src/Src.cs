@@ -228,15 +228,15 @@ namespace QuaveVik.Zalvero.Common.Objects
 
                 // Fields are laid end to end in field-number order with no separators. Their
                 // position in the record comes only from this order and their widths.
-                for (Int16 field = 0; field <= (this.tFieldCount - 1); field++)
+                for (Int16 @field = 0; @field <= (this.tFieldCount - 1); @field++)
                 {
                     // Add all fields except VarPortion
-                    if (this.tFieldName(field) != "VarPortion")
-                        this.AddToRecord(this.tGetFieldValue(field).PadRight(this.tFieldLength(field)), -1);
-                    else if (this.tFieldName(field) == "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
+                        this.AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
                         // VarPortion
-                        this.AddToRecord(this.tGetFieldValue(field), -1);
+                        this.AddToRecord(this.tGetFieldValue(@field), -1);
                     }
                 }
 
@@ -252,20 +252,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Points the cursor at the first character. Any earlier parse state is discarded.
                 this.PrepGetField(value);
 
-                for (Int16 field = 0; field <= (this.tFieldCount - 1); field++)
+                for (Int16 @field = 0; @field <= (this.tFieldCount - 1); @field++)
                 {
                     // Set all fields except VarPortion
-                    if (this.tFieldName(field) != "VarPortion")
+                    if (this.tFieldName(@field) != "VarPortion")
                     {
                         // Each field takes exactly its width from the cursor onward. Characters
                         // beyond position 1296 of a longer record are never read. Whether the
                         // padding is kept then depends on AutoTrimFields.
-                        this.tSetFieldValue(field, this.GetField(this.tFieldLength((Int16)field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength((Int16)@field)));
                     }
-                    else if (this.tFieldName(field) == "VarPortion")
+                    else if (this.tFieldName(@field) == "VarPortion")
                     {
                         // VarPortion
-                        this.tSetFieldValue(field, this.GetField(-1));
+                        this.tSetFieldValue(@field, this.GetField(-1));
                     }
                 }
 

@@ -473,7 +473,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case 2:
                     return BtrDataType.StringColl;
                 case 3:
-                    return BtrDataType.String;
+                    return BtrDataType.Integer;
                 case 4:
                     return BtrDataType.Currency;
                 case 5:

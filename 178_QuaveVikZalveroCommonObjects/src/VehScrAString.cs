@@ -4,7 +4,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 {
   [System.SerializableAttribute()]
 
-  public class VehScrAString : IDisposable, QuaveVik.Zalvero.Common.IZalveroCommonObject
+  public class VehScrAString : IDisposable, QuaveVik.Zalvero.Common.Objects.IZalveroCommonObject
   {
     //IDisposable
 

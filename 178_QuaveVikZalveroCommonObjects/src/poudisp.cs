@@ -156,31 +156,31 @@ namespace QuaveVik.Zalvero.Common.Objects {
 				// spaces.
 				string buffer = string.Empty;
 				PrepAddToRecord();
-				for ( short field = 0; field <= ( this.tFieldCount - 1 ); field++ ) {
-					if ( this.tFieldName(field) != "VarPortion" ) {
-						AddToRecord(this.tGetFieldValue(field).PadRight((int)this.tFieldLength(field)),-1);
+				for ( short @field = 0; @field <= ( this.tFieldCount - 1 ); @field++ ) {
+					if ( this.tFieldName(@field) != "VarPortion" ) {
+						AddToRecord(this.tGetFieldValue(@field).PadRight((int)this.tFieldLength(@field)),-1);
 					} else {
-						if ( this.tFieldName(field) == "VarPortion" ) {
-							AddToRecord(this.tGetFieldValue(field),-1);
+						if ( this.tFieldName(@field) == "VarPortion" ) {
+							AddToRecord(this.tGetFieldValue(@field),-1);
 						}
 					}
 				}
 				return GetRecord(tFixedRecLen);
 			}
 			set {
-				short field;
+				short @field;
 				// Parsing is sequential. Each field takes the next tFieldLength characters in
 				// tFieldName order, and tFieldStartPosition is not used. Every slice is exactly
 				// its field's width, so it goes through the trim-or-pad step of its setter. Fields
 				// past the end of a short or null buffer are set to empty, not left as they were.
 				// Characters beyond 310 are ignored.
 				PrepGetField(value);
-				for ( field = 0; field <= ( this.tFieldCount - 1 ); field++ ) {
-					if ( this.tFieldName(field) != "VarPortion" ) {
-						this.tSetFieldValue(field,GetField(this.tFieldLength(field)));
+				for ( @field = 0; @field <= ( this.tFieldCount - 1 ); @field++ ) {
+					if ( this.tFieldName(@field) != "VarPortion" ) {
+						this.tSetFieldValue(@field,GetField(this.tFieldLength(@field)));
 					} else {
-						if ( this.tFieldName(field) == "VarPortion" ) {
-							this.tSetFieldValue(field,GetField(-1));
+						if ( this.tFieldName(@field) == "VarPortion" ) {
+							this.tSetFieldValue(@field,GetField(-1));
 						}
 					}
 				}
