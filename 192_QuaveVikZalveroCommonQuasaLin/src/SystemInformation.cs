@@ -1,5 +1,5 @@
 using QuaveVik.Zalvero.Common.Enumerations;
-namespace QuaveVik.Zalvero.Common.QuasaLin
+namespace QuaveVik.Zalvero.Common
 {
     /// <summary>
     /// Holds the short code, display name, install state and folder paths of one module. The module
