@@ -5,6 +5,9 @@ using System.Runtime.CompilerServices;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.Enumerations;
 
+// GenericDATFile of QuaveVik.Zalvero.Common.DataAccess derives from this class through its internal constructor.
+[assembly: InternalsVisibleTo("QuaveVik.Zalvero.Common.DataAccess")]
+
 namespace QuaveVik.Zalvero.Database
 {
     /// <summary>
@@ -16,6 +19,13 @@ namespace QuaveVik.Zalvero.Database
     {
 
         protected Btrieve _btrieve;
+
+        /// <summary>
+        /// Key numbers: PrimaryKey is key 0; GET_ALL_RECORDS (NoIndex) asks for every record, by no key.
+        /// </summary>
+        public const short PrimaryKey = 0;
+        public const short GET_ALL_RECORDS = -1;
+        public const short NoIndex = GET_ALL_RECORDS;
 
         /// <summary>
         /// Byte positions of the created and modified stamp fields inside the record. A value of -1
@@ -295,7 +305,7 @@ namespace QuaveVik.Zalvero.Database
             return _btrieve.LastStatus;
         }
 
-        public BtrStatus GetFirst(short a_KeyNum)
+        public BtrStatus GetFirst(short a_KeyNum = 0)
         {
             _btrieve.SetKeyBuffer(a_KeyNum);
             _btrieve.NavigateFile(BtrOpCode.BtrGetFirstCode);
@@ -316,7 +326,7 @@ namespace QuaveVik.Zalvero.Database
             return _btrieve.LastStatus;
         }
 
-        public BtrStatus GetLast(short a_KeyNum)
+        public BtrStatus GetLast(short a_KeyNum = 0)
         {
             _btrieve.SetKeyBuffer(a_KeyNum);
             _btrieve.NavigateFile(BtrOpCode.BtrGetLastCode);
@@ -337,7 +347,7 @@ namespace QuaveVik.Zalvero.Database
             return _btrieve.LastStatus;
         }
 
-        public BtrStatus GetNext(short a_KeyNum)
+        public BtrStatus GetNext(short a_KeyNum = 0)
         {
             _btrieve.SetKeyBuffer(a_KeyNum);
             _btrieve.NavigateFile(BtrOpCode.BtrGetNextCode);
@@ -352,7 +362,7 @@ namespace QuaveVik.Zalvero.Database
             return _btrieve.GetPosition();
         }
 
-        public BtrStatus GetPrevious(short a_KeyNum)
+        public BtrStatus GetPrevious(short a_KeyNum = 0)
         {
             _btrieve.SetKeyBuffer(a_KeyNum);
             _btrieve.NavigateFile(BtrOpCode.BtrGetPreviousCode);
