@@ -177,7 +177,7 @@ namespace QuaveVik.Zalvero.Common
 		#region Public Properties
 		public string CmnFilesPath
 		{
-			get { return SystemInfo(ZalveroSystem.Common).CommonPath; }
+			get { return SystemInfo(ZalveroSystem.Cmn).CommonPath; }
 		}
 
 		public string StartingPath
@@ -502,9 +502,9 @@ namespace QuaveVik.Zalvero.Common
 			SystemInformation returnValue;
 			switch (item)
 			{
-				case ZalveroSystem.Common:
+				case ZalveroSystem.Cmn:
 					if (_cmnInfo == null)
-						_cmnInfo = new SystemInformation(ZalveroSystem.Common, this);
+						_cmnInfo = new SystemInformation(ZalveroSystem.Cmn, this);
 					returnValue = _cmnInfo;
 					break;
 
@@ -3397,7 +3397,7 @@ namespace QuaveVik.Zalvero.Common
 			// The checks run in order, and the first marker found wins. A directory holding both
 			// JAILCTRL and ARREST is taken as JMS. The path is joined by plain concatenation, so
 			// it must already end with a separator.
-			ZalveroSystem returnValue = ZalveroSystem.Unknown;
+			ZalveroSystem returnValue = ZalveroSystem.None;
 
 			if (File.Exists(path + "jailctrl.ZUR"))
 				returnValue = ZalveroSystem.JMS;

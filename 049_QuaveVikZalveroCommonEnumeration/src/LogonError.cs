@@ -129,6 +129,11 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// Logon Answer error code indicates the answer must not match the other question's answer.
         /// </summary>
         [PerformEnumeration("", "The Answer Is Used By Another Question", "", "")]
-        AnswerSameAsOtherQuestion = 20
+        AnswerSameAsOtherQuestion = 20,
+        LogonSucceeded = LogonNone, LogonInactiveLogonId = LogonInactive, LogonLogonFileBlankLogonid = LogonInvalidId,
+        LogonUsernameNotActive = LogonIdInactive, LogonUsernameDisabled = LogonIdDisabled,
+        LogonInvalidSecondPassword = LogonInvalidInternalPassword, LogonSecurityErrorUndefinedUser = LogonIdMissingInSecurity,
+        LogonFFCodesFileBlankLogonid = LogonIdMissingInPersonnelFile, LogonUndefinedInternal = LogonIdMissingInInternalSecurity,
+        LogonAccountInactive = LogonAccountLockedActivity, LogonAccountUnlocked = LogonAccountUnLocked
     }
 }

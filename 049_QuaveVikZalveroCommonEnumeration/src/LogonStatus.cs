@@ -13,5 +13,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("", "Logon Locked", "", "")] LogonLocked = 5,
         [PerformEnumeration("", "Logon Unlocked", "", "")] LogonUnlocked = 6,
         [PerformEnumeration("", "Question Changed", "", "")] LogonQuestionChange = 7,
+        [PerformEnumeration("", "Logon Inactive Change", "", "")] LogonDesktopInactiveChange = 8,
+        [PerformEnumeration("", "Logon Admin Change", "", "")] LogonDesktopAdminChange = 9,
+        LogonSuccessful = LogonSuccess, LogonUnSuccessful = LogonFailed, LogonChangePassword = LogonPasswordChange
     }
 }

@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// </summary>
         [PerformEnumeration("", "All", "", "")] All = 1,
         [PerformEnumeration("", "Normal", "", "")] Normal = 2,
-        [PerformEnumeration("", "Internal", "", "")] Internal = 3
+        [PerformEnumeration("", "Internal", "", "")] Internal = 3,
+        LogonDesktop = Normal, LogonIAPersonnel = Internal
     }
 }

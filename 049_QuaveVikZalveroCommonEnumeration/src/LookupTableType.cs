@@ -14,5 +14,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("", "QSTables", "", "")] QSTables,
         [PerformEnumeration("", "JMTables", "", "")] JMTables,
         [PerformEnumeration("", "EMTables", "", "")] EMTables,
+        MpsCodes = MPSCodes, RmTables = RMTables, NibrsTables = NIBRS, FireTable = FMTables, OtherTable = QSTables,
+        JailTable = JMTables, EmsTable = EMTables
     }
 }

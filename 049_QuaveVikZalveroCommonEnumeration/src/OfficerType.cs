@@ -33,6 +33,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("19", "Returning", "", "")] Returning = 19,
         [PerformEnumeration("20", "Miranda Rights", "", "")] MirandaRights = 20,
         [PerformEnumeration("21", "Notifying", "", "")] Notifying = 21,
-        [PerformEnumeration("22", "Primary", "", "")] Primary = 22
+        [PerformEnumeration("22", "Primary", "", "")] Primary = 22,
+        ReportingOfficer = Reporting
     }
 }

@@ -11,6 +11,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Description,
         SecondaryCode,
         SecondaryDescription,
-        FileName = Description, SystemAbbreviation = Description
+        FileName = Description, SystemAbbreviation = Description, Value = Code
     }
 }

@@ -147,6 +147,31 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         FireImage = 61,
         [PerformEnumeration("", "AMSStandaloneImage","IMAGES","")]
         AMSStandaloneImage = 62,
+        [PerformEnumeration("CN", "OutOfStateCitationSchool","CITHEAD","")]
+        OutOfStateCitationSchool = 63,
+        [PerformEnumeration("CN", "OutOfStateCitationLicense","CITHEAD","")]
+        OutOfStateCitationLicense = 64,
+        [PerformEnumeration("SA", "SecurityApplication","","")]
+        SecurityApplication = 65,
+        [PerformEnumeration("IL", "ImpoundLot","","")]
+        ImpoundLot = 66,
+        [PerformEnumeration("", "Towing","","")]
+        Towing = 67,
+        [PerformEnumeration("", "TowingStolen","","")]
+        TowingStolen = 68,
+        [PerformEnumeration("", "TowingTowed","","")]
+        TowingTowed = 69,
+        [PerformEnumeration("VR", "VehicleReportGeneral","","")]
+        VehicleReportGeneral = 70,
+        [PerformEnumeration("FL", "FireLocation","","")]
+        FireLocation = 71,
+        [PerformEnumeration("FP", "FirePersonnel","","")]
+        FirePersonnel = 72,
+        [PerformEnumeration("FD", "FireDept","","")]
+        FireDept = 73,
+        EmsCall = Call, TrafficAccident = Accident, ElectronicCitation = ECitation, TrafficCitation = Citation,
+        CivilProcess = Restraint, DomViolSurvey = DVSA, GangRegistration = Gang, VehicleRegistration = Registration,
+        OBTRegistration = StateOBTN, FireInspection = Inspection, FirePermit = Permits,
     }
     #endregion
 

@@ -33,9 +33,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Civ = 10,
         [PerformEnumeration("", "REP", "", "")]
         Rep = 11,
-        AMS = Ams, Administrative = Ams, CIV = Civ, Civil = Civ, Common = Cmn, EMS = Ems, EmergencyMedical = Ems,
-        FMS = Fms, FireRecords = Fms, INV = Inv, Investigative = Inv, JMS = Jms, JailManagement = Jms, MPS = Mps,
-        MobilityProvider = Mps, QST = Qst, Quest = Qst, REP = Rep, RMS = Rms, RecordsManagement = Rms,
-        Repository = Rep, Unknown = None
+        // The same members under the upper-case names that callers also use. Only these: ToString() of a
+        // member may give any of its names, and callers upper-case it as the system's key (e.g. "FMS").
+        AMS = Ams, CIV = Civ, EMS = Ems, FMS = Fms, INV = Inv, JMS = Jms, MPS = Mps, QST = Qst, REP = Rep, RMS = Rms
     }
 }

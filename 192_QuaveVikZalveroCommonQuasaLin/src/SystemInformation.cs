@@ -50,27 +50,27 @@ namespace QuaveVik.Zalvero.Common
             {
                 switch (_system)
                 {
-                    case ZalveroSystem.Common:
+                    case ZalveroSystem.Cmn:
                         return CmnAcronym;
-                    case ZalveroSystem.RecordsManagement:
+                    case ZalveroSystem.Rms:
                         return RmsAcronym;
-                    case ZalveroSystem.MobilityProvider:
+                    case ZalveroSystem.Mps:
                         return MpsAcronym;
-                    case ZalveroSystem.Quest:
+                    case ZalveroSystem.Qst:
                         return QstAcronym;
-                    case ZalveroSystem.FireRecords:
+                    case ZalveroSystem.Fms:
                         return FmsAcronym;
-                    case ZalveroSystem.Investigative:
+                    case ZalveroSystem.Inv:
                         return InvAcronym;
-                    case ZalveroSystem.EmergencyMedical:
+                    case ZalveroSystem.Ems:
                         return EmsAcronym;
-                    case ZalveroSystem.Administrative:
+                    case ZalveroSystem.Ams:
                         return AmsAcronym;
-                    case ZalveroSystem.JailManagement:
+                    case ZalveroSystem.Jms:
                         return JmsAcronym;
-                    case ZalveroSystem.Civil:
+                    case ZalveroSystem.Civ:
                         return CivAcronym;
-                    case ZalveroSystem.Repository:
+                    case ZalveroSystem.Rep:
                         return RepAcronym;
                     // A ZalveroSystem value with no case here, including an out-of-range cast,
                     // gives an empty string rather than an exception. Callers that need a code
@@ -90,27 +90,27 @@ namespace QuaveVik.Zalvero.Common
             {
                 switch (_system)
                 {
-                    case ZalveroSystem.Common:
+                    case ZalveroSystem.Cmn:
                         return CmnDescription;
-                    case ZalveroSystem.RecordsManagement:
+                    case ZalveroSystem.Rms:
                         return RmsDescription;
-                    case ZalveroSystem.MobilityProvider:
+                    case ZalveroSystem.Mps:
                         return MpsDescription;
-                    case ZalveroSystem.Quest:
+                    case ZalveroSystem.Qst:
                         return QstDescription;
-                    case ZalveroSystem.FireRecords:
+                    case ZalveroSystem.Fms:
                         return FmsDescription;
-                    case ZalveroSystem.Investigative:
+                    case ZalveroSystem.Inv:
                         return InvDescription;
-                    case ZalveroSystem.EmergencyMedical:
+                    case ZalveroSystem.Ems:
                         return EmsDescription;
-                    case ZalveroSystem.Administrative:
+                    case ZalveroSystem.Ams:
                         return AmsDescription;
-                    case ZalveroSystem.JailManagement:
+                    case ZalveroSystem.Jms:
                         return JmsDescription;
-                    case ZalveroSystem.Civil:
+                    case ZalveroSystem.Civ:
                         return CivDescription;
-                    case ZalveroSystem.Repository:
+                    case ZalveroSystem.Rep:
                         return RepDescription;
                     // Same fallback as Acronym: an unlisted value gives an empty name.
                     default:
@@ -211,43 +211,43 @@ namespace QuaveVik.Zalvero.Common
             // there is no default, so for Common the four module paths stay string.Empty.
             switch (zalveroSystem)
             {
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     // Load Data from RMS disk.dat.
                     LoadPathsFromRmsDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     // Load Data from MPS disk.dat.
                     LoadPathsFromMpsDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     // Load Data from QST disk.dat.
                     LoadPathsFromQstDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     // Load Data from FMS disk.dat.
                     LoadPathsFromFmsDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     // Load Data from INV disk.dat.
                     LoadPathsFromInvDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     // Load Data from EMS disk.dat.
                     LoadPathsFromEmsDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     // Load Data from AMS disk.dat.
                     LoadPathsFromAmsDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     // Load Data from JMS disk.dat.
                     LoadPathsFromJmsDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     // Load Data from CIV disk.dat.
                     LoadPathsFromCivDiskDat(theEnvironment);
                     break;
-                case ZalveroSystem.Repository:
+                case ZalveroSystem.Rep:
                     // Load Data from REP disk.dat.
                     LoadPathsFromRepDiskDat(theEnvironment);
                     break;
@@ -281,7 +281,7 @@ namespace QuaveVik.Zalvero.Common
                 // In every loader Common reads data from slot 15 and its program from slot 16.
                 // These are the slots already read into CommonDataPath and CommonPath, so for
                 // Common, DataPath equals CommonDataPath and ExecutablePath equals CommonPath.
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        RMS disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
@@ -290,21 +290,21 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Own entry for this loader: slots 1, 10, 2 and 9 fill data, agency, program and
                 // images.
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        RMS disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = theEnvironment.Disk(9);        // [Disk 9]
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        RMS disk.dat
                     DataPath = theEnvironment.Disk(4);          // [Disk 4]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(5);    // [Disk 5]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        RMS disk.dat            --> QST disk.dat
                     DataPath = theEnvironment.Disk(6);          // [Disk 6]         --> [Disk 6]
                     // AgencyPath copies DataPath as it stands after the line above, so these two
@@ -315,14 +315,14 @@ namespace QuaveVik.Zalvero.Common
                     ExecutablePath = theEnvironment.Disk(12);   // [Disk 12]        --> [Disk 12]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        RMS disk.dat
                     DataPath = theEnvironment.Disk(7);          // [Disk 7]
                     AgencyPath = "";
                     ExecutablePath = "";
                     ImagesPath = theEnvironment.Disk(11);       // [Disk 11]
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        RMS disk.dat            --> INV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     // DataPath was just set to empty, so the copy leaves AgencyPath empty as well.
@@ -330,14 +330,14 @@ namespace QuaveVik.Zalvero.Common
                     ExecutablePath = "";                        // [NA]             --> [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        RMS disk.dat            --> EMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        RMS disk.dat            --> AMS disk.dat
                     DataPath = theEnvironment.Disk(14);         // [Disk 14]        --> [Disk 14]
                     AgencyPath = DataPath;
@@ -346,14 +346,14 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Slots 19, 20 and 21 are the Jail data, agency and program folders here. The CIV
                 // loader reads the same three.
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        RMS disk.dat            --> JMS disk.dat
                     DataPath = theEnvironment.Disk(19);         // [Disk 19]        --> [Disk 19]
                     AgencyPath = theEnvironment.Disk(20);       // [Disk 20]        --> [Disk 20]
                     ExecutablePath = theEnvironment.Disk(21);   // [Disk 21]        --> [Disk 21]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        RMS disk.dat
                     DataPath = theEnvironment.Disk(17);         // [Disk 17]
                     AgencyPath = theEnvironment.Disk(18);       // [Disk 18]
@@ -362,7 +362,7 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // All four paths are set to empty, so nothing left from an earlier assignment
                 // survives, and this module counts as not installed.
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -384,7 +384,7 @@ namespace QuaveVik.Zalvero.Common
             // both.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        MPS disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
@@ -392,28 +392,28 @@ namespace QuaveVik.Zalvero.Common
                     ImagesPath = "";
                     break;
                 // Images for Records still come from slot 9, as in the RMS, JMS and CIV loaders.
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        MPS disk.dat            --> RMS disk.dat
                     DataPath = theEnvironment.Disk(4);          // [Disk 4]         --> [Disk 4]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]        --> [Disk 10]
                     ExecutablePath = theEnvironment.Disk(5);    // [Disk 5]         --> [Disk 5]
                     ImagesPath = theEnvironment.Disk(9);        // [Disk 9]         --> [Disk 9]
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        MPS disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        MPS disk.dat            --> QST disk.dat
                     DataPath = theEnvironment.Disk(6);          // [Disk 6]         --> [Disk 6]
                     AgencyPath = DataPath;
                     ExecutablePath = theEnvironment.Disk(12);   // [Disk 12]        --> [Disk 12]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        MPS disk.dat
                     DataPath = theEnvironment.Disk(7);          // [Disk 7]
                     // Fire gets an agency folder from slot 13 here; in the RMS loader its agency
@@ -422,7 +422,7 @@ namespace QuaveVik.Zalvero.Common
                     ExecutablePath = "";
                     ImagesPath = theEnvironment.Disk(11);       // [Disk 11]
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        MPS disk.dat            --> INV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = DataPath;
@@ -431,14 +431,14 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // A slot's meaning belongs to the loader that reads it. Here slot 21 is the EMS
                 // data folder, while the RMS loader reads slot 21 as the Jail program folder.
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        MPS disk.dat
                     DataPath = theEnvironment.Disk(21);         // [Disk 21]
                     AgencyPath = theEnvironment.Disk(23);       // [Disk 23]
                     ExecutablePath = theEnvironment.Disk(22);   // [Disk 22]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        MPS disk.dat            --> AMS disk.dat
                     DataPath = theEnvironment.Disk(14);         // [Disk 14]        --> [Disk 14]
                     AgencyPath = DataPath;
@@ -448,21 +448,21 @@ namespace QuaveVik.Zalvero.Common
                 // Jail gets no agency folder from this loader, while the RMS loader reads one from
                 // slot 20. The Jail program folder comes from slot 17, which the RMS loader uses
                 // for Civil data.
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        MPS disk.dat
                     DataPath = theEnvironment.Disk(19);         // [Disk 19]
                     AgencyPath = "";
                     ExecutablePath = theEnvironment.Disk(17);   // [Disk 17]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        MPS disk.dat
                     DataPath = theEnvironment.Disk(20);         // [Disk 20]
                     AgencyPath = "";
                     ExecutablePath = theEnvironment.Disk(18);   // [Disk 18]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -479,7 +479,7 @@ namespace QuaveVik.Zalvero.Common
             // rests on DataPath alone.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        QST disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
@@ -487,14 +487,14 @@ namespace QuaveVik.Zalvero.Common
                     ImagesPath = "";
                     break;
                 // Records data comes from slot 3, a slot read nowhere else in this class.
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        QST disk.dat
                     DataPath = theEnvironment.Disk(3);          // [Disk 3]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        QST disk.dat
                     DataPath = theEnvironment.Disk(4);          // [Disk 4]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
@@ -503,56 +503,56 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Own entry: data from slot 1 and program from slot 2. AgencyPath copies DataPath
                 // on the next line, so the two must stay in order.
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        QST disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = DataPath;
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        QST disk.dat
                     DataPath = theEnvironment.Disk(5);          // [Disk 5]
                     AgencyPath = theEnvironment.Disk(13);       // [Disk 13]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        QST disk.dat
                     DataPath = "";                              // [NA]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        QST disk.dat            --> EMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        QST disk.dat
                     DataPath = "";                              // [NA]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        QST disk.dat            --> JMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        QST disk.dat            --> CIV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -569,7 +569,7 @@ namespace QuaveVik.Zalvero.Common
             // data.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        FMS disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
@@ -578,21 +578,21 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Records gets no program folder in this loader, so Installed for Records would
                 // rest only on slot 7.
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        FMS disk.dat            --> RMS disk.dat
                     DataPath = theEnvironment.Disk(7);          // [Disk 7]         --> [Disk 7]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]        --> [Disk 10]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        FMS disk.dat
                     DataPath = theEnvironment.Disk(4);          // [Disk 4]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(5);    // [Disk 5]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        FMS disk.dat            --> QST disk.dat
                     DataPath = theEnvironment.Disk(6);          // [Disk 6]         --> [Disk 6]
                     AgencyPath = DataPath;
@@ -601,49 +601,49 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // The images folder comes from slot 9, not slot 11, which the RMS, MPS, JMS and
                 // CIV loaders read for Fire images.
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        FMS disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = theEnvironment.Disk(13);       // [Disk 13]
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = theEnvironment.Disk(9);        // [Disk 9]
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        FMS disk.dat            --> INV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]             --> [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        FMS disk.dat
                     DataPath = theEnvironment.Disk(21);         // [Disk 21]
                     AgencyPath = theEnvironment.Disk(23);       // [Disk 23]
                     ExecutablePath = theEnvironment.Disk(22);   // [Disk 22]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        FMS disk.dat            --> AMS disk.dat
                     DataPath = theEnvironment.Disk(14);         // [Disk 14]        --> [Disk 14]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]             --> [NA]
                     ImagesPath = "";                            // [NA]             --> [NA]
                     break;
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        FMS disk.dat            --> JMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        FMS disk.dat            --> CIV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -659,21 +659,21 @@ namespace QuaveVik.Zalvero.Common
             // 1, 2 and 9, and copies DataPath into AgencyPath.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        INV disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
                     ExecutablePath = theEnvironment.Disk(16);   // [Disk 16]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        INV disk.dat
                     DataPath = theEnvironment.Disk(4);          // [Disk 4]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(5);    // [Disk 5]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        INV disk.dat
                     DataPath = theEnvironment.Disk(6);          // [Disk 6]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
@@ -682,14 +682,14 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Quest here has no data folder but does have a program folder from slot 12. As a
                 // result AgencyPath is empty while ExecutablePath may not be.
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        INV disk.dat
                     DataPath = "";                              // [NA]
                     AgencyPath = DataPath;
                     ExecutablePath = theEnvironment.Disk(12);   // [Disk 12]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        INV disk.dat
                     DataPath = theEnvironment.Disk(7);          // [Disk 7]
                     AgencyPath = "";
@@ -698,42 +698,42 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // AgencyPath copies the DataPath just read from slot 1, so both hold the same
                 // folder.
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        INV disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = DataPath;
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = theEnvironment.Disk(9);        // [Disk 9]
                     break;
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        INV disk.dat
                     DataPath = "";                              // [NA]
                     AgencyPath = "";
                     ExecutablePath = "";                        // [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        INV disk.dat
                     DataPath = "";                              // [NA]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        INV disk.dat
                     DataPath = theEnvironment.Disk(19);         // [Disk 19]
                     AgencyPath = "";
                     ExecutablePath = theEnvironment.Disk(21);   // [Disk 21]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        INV disk.dat
                     DataPath = theEnvironment.Disk(20);         // [Disk 20]
                     AgencyPath = "";
                     ExecutablePath = theEnvironment.Disk(22);   // [Disk 22]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -750,7 +750,7 @@ namespace QuaveVik.Zalvero.Common
             // and FMS loaders do not give it.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        EMS disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
@@ -759,21 +759,21 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Records keeps slot 10 as its agency folder, as in every loader that gives
                 // Records paths.
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        EMS disk.dat
                     DataPath = theEnvironment.Disk(19);         // [Disk 19]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(20);   // [Disk 20]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        EMS disk.dat
                     DataPath = theEnvironment.Disk(4);          // [Disk 4]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(5);    // [Disk 5]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        EMS disk.dat            --> QST disk.dat
                     DataPath = theEnvironment.Disk(6);          // [Disk 6]         --> [Disk 6]
                     AgencyPath = DataPath;
@@ -782,14 +782,14 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // This is the only loader that gives Fire all four folders apart from the FMS
                 // loader's own entry.
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        EMS disk.dat
                     DataPath = theEnvironment.Disk(7);          // [Disk 7]
                     AgencyPath = theEnvironment.Disk(13);       // [Disk 13]
                     ExecutablePath = theEnvironment.Disk(8);    // [Disk 8]
                     ImagesPath = theEnvironment.Disk(9);        // [Disk 9]
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        EMS disk.dat            --> INV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = DataPath;
@@ -798,35 +798,35 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // EMS's own agency folder comes from slot 23, the same slot the MPS and FMS
                 // loaders read for the EMS agency folder.
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        EMS disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = theEnvironment.Disk(23);       // [Disk 23]
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        EMS disk.dat            --> AMS disk.dat
                     DataPath = theEnvironment.Disk(14);         // [Disk 14]        --> [Disk 14]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]             --> [NA]
                     ImagesPath = "";                            // [NA]             --> [NA]
                     break;
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        EMS disk.dat            --> JMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        EMS disk.dat            --> CIV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -842,7 +842,7 @@ namespace QuaveVik.Zalvero.Common
             // module is blanked, including Records and Dispatch.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        AMS disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
@@ -851,42 +851,42 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Records and Dispatch get no folders here, so they never count as installed
                 // through this loader.
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        AMS disk.dat            --> RMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        AMS disk.dat            --> MPS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        AMS disk.dat
                     DataPath = theEnvironment.Disk(6);          // [Disk 6]
                     AgencyPath = DataPath;
                     ExecutablePath = theEnvironment.Disk(12);   // [Disk 12]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        AMS disk.dat
                     DataPath = "";                              // [NA]
                     AgencyPath = "";                            // [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        AMS disk.dat
                     DataPath = "";                              // [NA]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        AMS disk.dat
                     DataPath = "";                              // [NA]
                     AgencyPath = "";                            // [NA]
@@ -895,28 +895,28 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Own entry: data from slot 1, program from slot 2, images from slot 9, with
                 // AgencyPath copied from DataPath.
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        AMS disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = DataPath;
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = theEnvironment.Disk(9);        // [Disk 9]
                     break;
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        AMS disk.dat            --> JMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        AMS disk.dat            --> CIV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -932,14 +932,14 @@ namespace QuaveVik.Zalvero.Common
             // 10 and 13, and Civil uses 17, 18 and 22, the same slots as in the RMS loader.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        JMS disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
                     ExecutablePath = theEnvironment.Disk(16);   // [Disk 16]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        JMS disk.dat
                     DataPath = theEnvironment.Disk(4);          // [Disk 4]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
@@ -948,42 +948,42 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Dispatch reads data from slot 8 and its program from slot 13, the same slots as
                 // in the CIV loader.
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        JMS disk.dat
                     DataPath = theEnvironment.Disk(8);          // [Disk 8]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(13);   // [Disk 13]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        JMS disk.dat            --> QST disk.dat
                     DataPath = theEnvironment.Disk(6);          // [Disk 6]         --> [Disk 6]
                     AgencyPath = DataPath;
                     ExecutablePath = theEnvironment.Disk(12);   // [Disk 12]        --> [Disk 12]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        JMS disk.dat
                     DataPath = theEnvironment.Disk(7);          // [Disk 7]
                     AgencyPath = "";
                     ExecutablePath = "";
                     ImagesPath = theEnvironment.Disk(11);       // [Disk 11]
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        JMS disk.dat            --> INV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]             --> [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        JMS disk.dat            --> EMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        JMS disk.dat            --> AMS disk.dat
                     DataPath = theEnvironment.Disk(14);         // [Disk 14]        --> [Disk 14]
                     AgencyPath = DataPath;
@@ -992,21 +992,21 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Jail's own agency folder is slot 20, the same slot the RMS and CIV loaders read
                 // for the Jail agency folder.
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        JMS disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = theEnvironment.Disk(20);       // [Disk 20]
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        JMS disk.dat            --> CIV disk.dat
                     DataPath = theEnvironment.Disk(17);         // [Disk 17]        --> [Disk 17]
                     AgencyPath = theEnvironment.Disk(18);       // [Disk 18]        --> [Disk 18]
                     ExecutablePath = theEnvironment.Disk(22);   // [Disk 22]        --> [Disk 22]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -1022,63 +1022,63 @@ namespace QuaveVik.Zalvero.Common
             // loader. Jail reads 19, 20 and 21, and the module's own entry reads 1, 18 and 2.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        CIV disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
                     ExecutablePath = theEnvironment.Disk(16);   // [Disk 16]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.RecordsManagement:
+                case ZalveroSystem.Rms:
                     //                                        CIV disk.dat
                     DataPath = theEnvironment.Disk(4);          // [Disk 4]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(5);    // [Disk 5]
                     ImagesPath = theEnvironment.Disk(9);        // [Disk 9]
                     break;
-                case ZalveroSystem.MobilityProvider:
+                case ZalveroSystem.Mps:
                     //                                        CIV disk.dat
                     DataPath = theEnvironment.Disk(8);          // [Disk 8]
                     AgencyPath = theEnvironment.Disk(10);       // [Disk 10]
                     ExecutablePath = theEnvironment.Disk(13);   // [Disk 13]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Quest:
+                case ZalveroSystem.Qst:
                     //                                        CIV disk.dat            --> QST disk.dat
                     DataPath = theEnvironment.Disk(6);          // [Disk 6]         --> [Disk 6]
                     AgencyPath = DataPath;
                     ExecutablePath = theEnvironment.Disk(12);   // [Disk 12]        --> [Disk 12]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.FireRecords:
+                case ZalveroSystem.Fms:
                     //                                        CIV disk.dat
                     DataPath = theEnvironment.Disk(7);          // [Disk 7]
                     AgencyPath = "";
                     ExecutablePath = "";
                     ImagesPath = theEnvironment.Disk(11);       // [Disk 11]
                     break;
-                case ZalveroSystem.Investigative:
+                case ZalveroSystem.Inv:
                     //                                        CIV disk.dat            --> INV disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]             --> [NA]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.EmergencyMedical:
+                case ZalveroSystem.Ems:
                     //                                        CIV disk.dat            --> EMS disk.dat
                     DataPath = "";                              // [NA]             --> [NA]
                     AgencyPath = "";                            // [NA]             --> [NA]
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:
+                case ZalveroSystem.Ams:
                     //                                        CIV disk.dat            --> AMS disk.dat
                     DataPath = theEnvironment.Disk(14);         // [Disk 14]        --> [Disk 14]
                     AgencyPath = DataPath;
                     ExecutablePath = "";                        // [NA]             --> [NA]
                     ImagesPath = "";                            // [NA]             --> [NA]
                     break;
-                case ZalveroSystem.JailManagement:
+                case ZalveroSystem.Jms:
                     //                                        CIV disk.dat
                     DataPath = theEnvironment.Disk(19);         // [Disk 19]
                     AgencyPath = theEnvironment.Disk(20);       // [Disk 20]
@@ -1087,14 +1087,14 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Civil's own agency folder is slot 18, the same slot the RMS and JMS loaders read
                 // for the Civil agency folder.
-                case ZalveroSystem.Civil:
+                case ZalveroSystem.Civ:
                     //                                        CIV disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = theEnvironment.Disk(18);       // [Disk 18]
                     ExecutablePath = theEnvironment.Disk(2);    // [Disk 2]
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Repository:                      // This System does not have a disk.dat
+                case ZalveroSystem.Rep:                      // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -1111,7 +1111,7 @@ namespace QuaveVik.Zalvero.Common
             // their empty DataPath into AgencyPath.
             switch (_system)
             {
-                case ZalveroSystem.Common:
+                case ZalveroSystem.Cmn:
                     //                                        REP disk.dat
                     DataPath = theEnvironment.Disk(15);         // [Disk 15]
                     AgencyPath = "";
@@ -1120,55 +1120,55 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Every module here except Common and Repository is blanked. None of them can
                 // count as installed when the Repository settings are the ones read.
-                case ZalveroSystem.RecordsManagement:               // This System does not have a disk.dat
+                case ZalveroSystem.Rms:               // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.MobilityProvider:                // This System does not have a disk.dat
+                case ZalveroSystem.Mps:                // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Quest:                           // This System does not have a disk.dat
+                case ZalveroSystem.Qst:                           // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = DataPath;
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.FireRecords:                     // This System does not have a disk.dat
+                case ZalveroSystem.Fms:                     // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Investigative:                   // This System does not have a disk.dat
+                case ZalveroSystem.Inv:                   // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = DataPath;
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.EmergencyMedical:                // This System does not have a disk.dat
+                case ZalveroSystem.Ems:                // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Administrative:                  // This System does not have a disk.dat
+                case ZalveroSystem.Ams:                  // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = DataPath;
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.JailManagement:                  // This System does not have a disk.dat
+                case ZalveroSystem.Jms:                  // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
                     ImagesPath = "";
                     break;
-                case ZalveroSystem.Civil:                           // This System does not have a disk.dat
+                case ZalveroSystem.Civ:                           // This System does not have a disk.dat
                     DataPath = "";
                     AgencyPath = "";
                     ExecutablePath = "";
@@ -1176,7 +1176,7 @@ namespace QuaveVik.Zalvero.Common
                     break;
                 // Own entry: data from slot 1 and program from slot 2. It has no agency or images
                 // folder, so AgencyPath and ImagesPath are always empty.
-                case ZalveroSystem.Repository:
+                case ZalveroSystem.Rep:
                     //                                        REP disk.dat
                     DataPath = theEnvironment.Disk(1);          // [Disk 1]
                     AgencyPath = "";
