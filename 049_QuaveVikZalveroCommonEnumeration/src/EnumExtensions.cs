@@ -12,7 +12,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         public static string GetAttribute<TEnum>(PerformEnumerationAttributeField attributeField, Enum value)
         {
             var type = value.GetType();
-            var name = Enum.GetName(type, value);
+            // An alias has no attribute of its own, and Enum.GetName may return it: take the name
+            // of the member with that value that carries the attribute.
+            var name = type.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => value.Equals(f.GetValue(null)) && f.IsDefined(typeof(PerformEnumerationAttribute), false)).Select(f => f.Name).FirstOrDefault() ?? Enum.GetName(type, value);
 
             switch (attributeField)
             {
