@@ -4,15 +4,17 @@ namespace JalvoLix
     /// ItemCheckedChanged carries no arguments. Handlers must find out for themselves which item
     /// changed and read its Checked value.
     /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("F7821181-0371-499A-A877-89AFED214025")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("JalvoLix.__DoItemEvents\0\0")]
-    public class DoItemEventsClass : _DoItemEvents, DoItemEvents, __DoItemEvents_Event
+    public partial class DoItemEventsClass : _DoItemEvents, DoItemEvents, __DoItemEvents_Event
     {
         [System.Runtime.InteropServices.DispIdAttribute(1610809344)]
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void ItemCheckedChanged();
+        public virtual void ItemCheckedChanged()
+        {
+            if (CheckedChanged != null)
+                CheckedChanged();
+        }
     }
 }

@@ -132,7 +132,6 @@ namespace JalvoLix
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -242,7 +241,6 @@ namespace JalvoLix
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -349,7 +347,6 @@ namespace JalvoLix
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -573,102 +570,149 @@ namespace JalvoLix
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
 
     // CoClass for DOColumn Class
     [
-        System.Runtime.InteropServices.ComImportAttribute(),
         System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None),
         System.Runtime.InteropServices.GuidAttribute("53AC6B3D-B862-496C-A0B4-4935CC5D47A2"),
         System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)
     ]
-    public class DOColumnClass : _DOColumn, DOColumn
+    public partial class DOColumnClass : _DOColumn, DOColumn
     {
         /// <summary>
-        /// The InternalCall externs have no managed body. The runtime forwards each call to the COM
-        /// object, and DispId names the member called.
+        /// Copies the caption, tag and tags of ColumnToClone into this column; DispId names the
+        /// member called.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispIdAttribute(0x60030003)]
-        public virtual extern void Clone([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ref DOColumn ColumnToClone);
+        [System.Runtime.InteropServices.DispIdAttribute(0x60030003)]
+        public virtual void Clone([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ref DOColumn ColumnToClone)
+        {
+            DOColumnClass source = (DOColumnClass)ColumnToClone;
+            _caption = source._caption;
+            Tag = source.Tag;
+            _extTags = (string[])source._extTags.Clone();
+        }
 
         /// <summary>
         /// Shares its DispId with set_Caption, because the two are the get and put of one property.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.CompilerServices.SpecialNameAttribute(), System.Runtime.InteropServices.DispIdAttribute(0x68030002)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute(), System.Runtime.InteropServices.DispIdAttribute(0x68030002)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
-        public virtual extern string get_Caption();
+        public virtual string get_Caption()
+        {
+            return _caption;
+        }
 
         /// <summary>
         /// p0 is passed by reference as [In, Out], so the component can change the caller's string.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.CompilerServices.SpecialNameAttribute(), System.Runtime.InteropServices.DispIdAttribute(0x68030002)]
-        public virtual extern void set_Caption([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string p0);
+        [System.Runtime.CompilerServices.SpecialNameAttribute(), System.Runtime.InteropServices.DispIdAttribute(0x68030002)]
+        public virtual void set_Caption([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string p0)
+        {
+            _caption = p0;
+        }
 
         /// <summary>
         /// ExtTags is an indexed property: the setter takes the index first and the value last,
         /// under the getter's DispId.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.CompilerServices.SpecialNameAttribute(), System.Runtime.InteropServices.DispIdAttribute(0x68030001)]
-        public virtual extern void set_ExtTags([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int Index, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string p1);
+        [System.Runtime.CompilerServices.SpecialNameAttribute(), System.Runtime.InteropServices.DispIdAttribute(0x68030001)]
+        public virtual void set_ExtTags([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int Index, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string p1)
+        {
+            _extTags[Index - 1] = p1;
+        }
 
         /// <summary>
         /// Index is passed by reference, so the call can change the caller's variable.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.CompilerServices.SpecialNameAttribute(), System.Runtime.InteropServices.DispIdAttribute(0x68030001)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute(), System.Runtime.InteropServices.DispIdAttribute(0x68030001)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
-        public virtual extern string get_ExtTags([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int Index);
+        public virtual string get_ExtTags([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int Index)
+        {
+            return _extTags[Index - 1];
+        }
 
         /// <summary>
         /// Total is passed in and out by reference.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispIdAttribute(0x60030004)]
-        public virtual extern void SetTotalExtTags([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int Total);
+        [System.Runtime.InteropServices.DispIdAttribute(0x60030004)]
+        public virtual void SetTotalExtTags([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int Total)
+        {
+            DOItemClass.Resize(ref _extTags, Total);
+        }
     }
 
     // CoClass for DOColumns Class
     [
-        System.Runtime.InteropServices.ComImportAttribute(),
         System.Runtime.InteropServices.GuidAttribute("72A2723B-21D5-4A5E-A784-27C267B022F2"),
         System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate),
         System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None),
         System.Runtime.InteropServices.ComSourceInterfacesAttribute("JalvoLix.__DOColumns\0\0")
     ]
-    public class DOColumnsClass : _DOColumns, DOColumns, __DOColumns_Event
+    public partial class DOColumnsClass : _DOColumns, DOColumns, __DOColumns_Event
     {
         /// <summary>
         /// This class names __DOColumns as its source interface, in a list that separates names
         /// with nulls and ends with two. Caption and Tag are optional but passed by reference, so
         /// the call can change the caller's strings.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispIdAttribute(0x60030003)]
+        [System.Runtime.InteropServices.DispIdAttribute(0x60030003)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        public virtual extern DOColumn Add([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValueAttribute(""), System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Caption, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValueAttribute(""), System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Tag);
+        public virtual DOColumn Add([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValueAttribute(""), System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Caption, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValueAttribute(""), System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Tag)
+        {
+            DOColumnClass column = new DOColumnClass();
+            column._caption = Caption;
+            column.Tag = Tag;
+            Items.Add(column);
+            return column;
+        }
 
         /// <summary>
         /// NewColumn is passed by reference as an interface pointer and can be replaced by the
         /// call.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispIdAttribute(0x60030004)]
-        public virtual extern void AddExistingColumn([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ref DOColumn NewColumn);
+        [System.Runtime.InteropServices.DispIdAttribute(0x60030004)]
+        public virtual void AddExistingColumn([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ref DOColumn NewColumn)
+        {
+            Items.Add(NewColumn);
+        }
 
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispIdAttribute(0x60030005)]
-        public virtual extern void Clear();
+        [System.Runtime.InteropServices.DispIdAttribute(0x60030005)]
+        public virtual void Clear()
+        {
+            Items.Clear();
+        }
 
         /// <summary>
         /// The captions go as an object array passed by reference, so the call can replace the
         /// caller's array.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispIdAttribute(0x60030006)]
-        public virtual extern void SetColumns([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref object[] Captions);
+        [System.Runtime.InteropServices.DispIdAttribute(0x60030006)]
+        public virtual void SetColumns([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref object[] Captions)
+        {
+            Items.Clear();
+            foreach (object caption in Captions)
+            {
+                string text = System.Convert.ToString(caption), tag = string.Empty;
+                Add(ref text, ref tag);
+            }
+        }
 
         /// <summary>
         /// NumberOfColumns is passed in and out by reference.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispIdAttribute(0x60030007)]
-        public virtual extern void QuickColumns([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int NumberOfColumns);
+        [System.Runtime.InteropServices.DispIdAttribute(0x60030007)]
+        public virtual void QuickColumns([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int NumberOfColumns)
+        {
+            Items.Clear();
+            for (int i = 0; i < NumberOfColumns; i++)
+            {
+                string text = string.Empty, tag = string.Empty;
+                Add(ref text, ref tag);
+            }
+        }
     }
 
 } // JalvoLix

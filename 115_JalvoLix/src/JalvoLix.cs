@@ -65,6 +65,12 @@ namespace JalvoLix {
         
         [DispId(0x60030013)]
         void Sort([In, Out] ref int ColumnIndex, [In, Out] ref ENUM_DOLIST_SORT_ORDER SortOrder);
+        
+        [DispId(1073938451)]
+        DOColumns Columns { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        
+        [DispId(1073938452)]
+        DOItems ListItems { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
     
     [TypeLibType(((short)(4304)))]

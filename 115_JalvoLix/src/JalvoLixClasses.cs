@@ -344,6 +344,11 @@ namespace JalvoLix {
                     [System.Runtime.InteropServices.OptionalAttribute()]
                     [System.Runtime.InteropServices.DefaultParameterValueAttribute(false)]
                     ref bool IncludeExtendedTags);
+        
+        /// <summary>
+        /// 1-based position of the item in the collection that holds it, 0 when it is in none.
+        /// </summary>
+        int Index { get; }
     }
     
     /// <summary>
@@ -592,5 +597,18 @@ namespace JalvoLix {
                     [System.Runtime.InteropServices.InAttribute()]
                     [System.Runtime.InteropServices.OutAttribute()]
                     ref int Index2);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1745027073)]
+        int Count { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1745027072)]
+        DOItem this[[System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] int Index] { [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        
+        /// <summary>
+        /// Add with the column values listed one by one, as in Add(ref key, "a", "b").
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1610809347)]
+        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        DOItem Add([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Key, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] params object[] SubItems);
     }
 }
