@@ -9,6 +9,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class AcEntityDALC : _BaseDALC
     {
+        // ACENTITY key numbers, in the order GetList tests them.
+        private enum AcEntityKeysBtr : short { AccidentNum, LastNameOrBusiness, SSN, Citation1, Citation2 }
         public AcEntityDALC() { }
         public AcEntityDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {

@@ -14,6 +14,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class AcLinkDALC : _BaseDALC
     {
+        // ACLINK key numbers, in the order GetList tests them.
+        private enum AcLinkKeys : short { AccidentNumEntityTypeEntityNum, AccidentNum, EntityType, UnitNum }
         #region -- Constructors --
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Database.Btrieve;
 namespace QuaveVik.Zalvero.Common.DataAccess
 {
 	// ReSharper disable InconsistentNaming

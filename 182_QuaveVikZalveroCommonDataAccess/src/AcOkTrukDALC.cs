@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using QuaveVik.Zalvero.Common.Constants;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Database;
@@ -782,11 +781,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     }
 
     private BtrStatus Save(AcOkTruk commonObject, short keyNumber = 0,
-                           BtrOpCode lockType = DBConstants.NO_LOCK)
+                           BtrOpCode lockType = BtrConstants.DefaultLockType)
     {
       // Only no lock, a single-record lock or a multiple-record lock is accepted; any other op
       // code is rejected before the file is touched.
-      if (lockType != DBConstants.NO_LOCK && lockType != BtrOpCode.GetPreviousAndReadSingle &&
+      if (lockType != BtrConstants.DefaultLockType && lockType != BtrOpCode.GetPreviousAndReadSingle &&
           lockType != BtrOpCode.GetPreviousAndReadMulti)
       {
         throw new ArgumentOutOfRangeException("lockType");

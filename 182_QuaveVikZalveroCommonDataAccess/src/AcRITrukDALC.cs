@@ -10,6 +10,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
 	public class AcRITrukDALC : _BaseDALC
 	{
+		private enum BtrKeyNumber : short { AcRITruk_Num_Rcd = -1, AcRITruk_CAD_Incident_Key_0 = 0 }
 		#region Constructors
 		public AcRITrukDALC()
 			: base()
@@ -49,13 +50,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								int cacheTimeout = -1, bool enableTimestamp = true,
 								string userId = " ", string systemId = " ")
 		{
-			// Registers every AcRITruk key number with the base open and keeps the resulting
-			// status for later checks.
+			// Passes the record's created and modified stamp positions to the base open and keeps
+			// the resulting status for later checks.
 			this._btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
-									(int)BtrKeyNumber.AcRITruk_CAD_Incident_Key_0, (int)BtrKeyNumber.AcRITruk_T_Rcd_Key_1,
-									(int)BtrKeyNumber.AcRITruk_T_Rcd_Key_2, (int)BtrKeyNumber.AcRITruk_Unit_Number,
-									(int)BtrKeyNumber.AcRITruk_AutoTimeStamp, (int)BtrKeyNumber.AcRITruk_TimeStamp,
-									(int)BtrKeyNumber.AcRITruk_Acc_num, (int)BtrKeyNumber.AcRITruk_Num_Rcd);
+									220, 228, 232, -1, 239, 247, 251, -1);
 			return this._btrStatus;
 		}
 		#endregion // File Management

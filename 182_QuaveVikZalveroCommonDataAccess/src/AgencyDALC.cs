@@ -17,6 +17,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
   /// </summary>
   public class AgencyDALC : _BaseDALC
   {
+    private const short KEY_NUMBER_ALL = -1, KEY_NUMBER_00 = 0, KEY_NUMBER_01 = 1, KEY_NUMBER_02 = 2;
     #region Constructor(s)
     /// <summary>
     /// Default constructor for a new instance of the AgencyDALC class.

@@ -5,7 +5,6 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
     using QuaveVik.Zalvero.Common.Enumerations;
     using QuaveVik.Zalvero.Common.Objects;
-    using QuaveVik.Zalvero.Common.Utilities;
 
     /// <summary>
     /// This class provides data access to AlarmLog type dat files to aid in moving data to/from the dat file and its cooresponding

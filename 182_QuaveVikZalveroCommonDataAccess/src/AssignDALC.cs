@@ -14,6 +14,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	/// </summary>
 	public class AssignDALC : _BaseDALC
 	{
+		// Key 0 troop, key 1 assignment date then ID, key 2 ID then date.
+		private enum AssignKeys : short { Troop, AssignDate, ID }
 		/// <summary>
 		/// Base constructor.
 		/// </summary>

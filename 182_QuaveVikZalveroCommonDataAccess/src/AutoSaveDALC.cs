@@ -11,6 +11,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class AutoSaveDALC : _BaseDALC
     {
+        private enum KeyType : short { Primary }
         #region Constructors.
 
         public AutoSaveDALC() { }
@@ -57,48 +58,48 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Exists is the same as Get. On success it loads the found record into commonObject and
         /// positions the file. On failure it clears commonObject.
         /// </summary>
-        public bool Exists(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public bool Exists(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return Get(ref commonObject, keyNumber);
         }
 
-        public bool Get(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public bool Get(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             // Only Ok counts as found. Any other status, including errors, returns false.
             return GetEqual(ref commonObject, keyNumber) == BtrStatus.Ok;
         }
 
-        public BtrStatus GetEqual(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetEqual(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetFirst(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetFirst(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreater(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetGreater(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreaterOrEqual(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetGreaterOrEqual(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLast(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetLast(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLess(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetLess(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLessOrEqual(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetLessOrEqual(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -150,7 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             break;
 
-                        case (short)AutoSave.DATS.Cad.KeyType.Primary:
+                        case (short)KeyType.Primary:
                             // Comparisons are trimmed and case-insensitive. For example, " ab12 "
                             // matches "AB12".
                             if (record.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
@@ -229,12 +230,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return listAutoSaves;
         }
 
-        public BtrStatus GetNext(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetNext(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetPrevious(ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus GetPrevious(ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -300,7 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
         }
 
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             // The key value for the lookup is taken from the record buffer, so the object's buffer
             // is loaded before the call. On failure the object is cleared, and the caller loses
@@ -379,7 +380,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region Record manipulation.
 
-        public bool Delete(AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public bool Delete(AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             // Exists positions the file on the matching record, so DeleteLast removes exactly that
             // record. Nothing is deleted when no match is found.
@@ -409,7 +410,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        public bool InsertOrUpdate(AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public bool InsertOrUpdate(AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             // Exists overwrites commonObject's buffer with the stored record, or clears it when
             // nothing matches. The copy keeps the caller's new data for the write. Exists also
@@ -425,12 +426,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return (Insert(ref tmpObject) == BtrStatus.Ok) ? true : false;
         }
 
-        public BtrStatus SaveAndLockMulti(AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus SaveAndLockMulti(AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockMultiRecord);
         }
 
-        public BtrStatus SaveAndLockSingle(AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary)
+        public BtrStatus SaveAndLockSingle(AutoSave commonObject, short keyNumber = (short)KeyType.Primary)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockSingleRecord);
         }
@@ -457,7 +458,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// succeeded, so a successful Get or Exists should come right before. Any other prior
         /// status leads to an insert.
         /// </summary>
-        private BtrStatus Save(AutoSave commonObject, short keyNumber = (short)AutoSave.DATS.Cad.KeyType.Primary, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(AutoSave commonObject, short keyNumber = (short)KeyType.Primary, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only None, single-record and multi-record locks are accepted, because the switch
             // below handles just these.

@@ -28,11 +28,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <exception cref="System.IO.FileNotFoundException"></exception>
         /// <exception cref="System.IO.IOException"></exception>
         public BailDALC(string datFileName,
-                        string userId = DatUtilities.DefaultDatUserId,
+                        string userId = DEFAULT_BTRIEVE_USERID,
                         bool enableTimestamp = true,
                         BtrFileMode accessMode = BtrFileMode.Normal,
                         int cacheTimeout = -1,
-                        string systemId = DatUtilities.DefaultDatSystemId)
+                        string systemId = DEFAULT_SYSTEM_ID)
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
@@ -68,8 +68,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                   BtrFileMode accessMode = BtrFileMode.Normal, 
                                   int cacheTimeout = -1, 
                                   bool enableTimestamp = true, 
-                                  string userId = DatUtilities.DefaultDatUserId,
-                                  string systemId = DatUtilities.DefaultDatSystemId)
+                                  string userId = DEFAULT_BTRIEVE_USERID,
+                                  string systemId = DEFAULT_SYSTEM_ID)
         {
             //Bail has no locking key.
             _btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId , 504, 512, 516, -1, 476, 484, 497, -1);

@@ -260,7 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// object is changed to reflect the record that is found.</param> 
         public BtrStatus GetNext(ref BailJL commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.GT, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
 
         /// <summary> Reads a record that is in reverse record/key order.  This function 
@@ -391,7 +391,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     _btrStatus = _datFile.GetLessOrEqual(keyNumber);
                     break;
 
-                case BtrOpCode.GT:
+                case BtrOpCode.GetNext:
                     _btrStatus = _datFile.GetNext(keyNumber);
                     break;
 

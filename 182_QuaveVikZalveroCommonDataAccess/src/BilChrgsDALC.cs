@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using QuaveVik.Zalvero.Common.Diagnostics;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 

@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // so it may be null.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst(keyValueNum: (Int16)0);
+                _btrStatus = _datFile.GetFirst((Int16)0);
             }
             else
             {
@@ -130,7 +130,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				}
 
 				_datFile.Record.ValueRaw = commonObject.tRecBuffer;
-                _btrStatus = _datFile.GetGreaterOrEqual(keyValueNum: keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
 			// For key 0 the scan starts at the first key at or above the given ArrestNum and stops
@@ -174,11 +174,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 				    if (keyNumber == -1)
 				    {
-                        _btrStatus = _datFile.GetNext(keyValueNum: (Int16)0);
+                        _btrStatus = _datFile.GetNext((Int16)0);
 				    }
 				    else
 				    {
-				       _btrStatus = _datFile.GetNext(keyValueNum: keyNumber);
+				       _btrStatus = _datFile.GetNext(keyNumber);
 				    }
                 }
              }
@@ -264,31 +264,31 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			switch (operation)
 			{
 				case BtrOpCode.GetEqual:
-					_btrStatus = _datFile.GetEqual(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetEqual(keyNumber);
 					break;
 				case BtrOpCode.GetFirst:
-					_btrStatus = _datFile.GetFirst(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetFirst(keyNumber);
 					break;
 				case BtrOpCode.GetGreater:
-					_btrStatus = _datFile.GetGreater(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetGreater(keyNumber);
 					break;
 				case BtrOpCode.GetGreaterOrEqual:
-					_btrStatus = _datFile.GetGreaterOrEqual(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
 					break;
 				case BtrOpCode.GetLast:
-					_btrStatus = _datFile.GetLast(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetLast(keyNumber);
 					break;
 				case BtrOpCode.GetLess:
-					_btrStatus = _datFile.GetLess(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetLess(keyNumber);
 					break;
 				case BtrOpCode.GetLessOrEqual:
-					_btrStatus = _datFile.GetLessOrEqual(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetLessOrEqual(keyNumber);
 					break;
 				case BtrOpCode.GetNext:
-					_btrStatus = _datFile.GetNext(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetNext(keyNumber);
 					break;
 				case BtrOpCode.GetPrevious:
-					_btrStatus = _datFile.GetPrevious(keyValueNum: keyNumber);
+					_btrStatus = _datFile.GetPrevious(keyNumber);
 					break;
 				case BtrOpCode.StepFirst:
 					_btrStatus = _datFile.StepFirst();
@@ -384,7 +384,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public BtrStatus Update(ref Breath1 commonObject)
 		{
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
-			_btrStatus = _datFile.UpdateRecord(lookupMetaRecord: (short)-1);
+			_btrStatus = _datFile.UpdateRecord((short)-1);
 			// On failure commonObject keeps the caller's values. The update applies to the record
 			// the file is currently positioned on.
 			if (_btrStatus == BtrStatus.Ok)
@@ -410,7 +410,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			if (_btrStatus == BtrStatus.Ok) // Record found, do an update
 			{
-			   _btrStatus = _datFile.UpdateRecord(lookupMetaRecord: (short)-1);
+			   _btrStatus = _datFile.UpdateRecord((short)-1);
 			}
 			else // Record not found, do an insert
 			{
@@ -443,7 +443,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			// The buffer is copied back whatever the status. A record or file already in use
 			// raises RecordLockedException instead of returning false.
-			_btrStatus = _datFile.LockMultiRecord(keyValueNum: keyNumber);
+			_btrStatus = _datFile.LockMultiRecord(keyNumber);
 			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 			if (this.RecordWasLocked)
 			{
@@ -457,7 +457,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // The buffer is copied back whatever the status. A record or file already in use
             // raises RecordLockedException instead of returning false.
-            _btrStatus = _datFile.LockSingleRecord(keyValueNum: keyNumber);
+            _btrStatus = _datFile.LockSingleRecord(keyNumber);
 			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 			if (this.RecordWasLocked)
 			{

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using QuaveVik.Zalvero.Common.Base;
 using QuaveVik.Zalvero.Common.Enumerations;
 
 using QuaveVik.Zalvero.Common.DataAccess;

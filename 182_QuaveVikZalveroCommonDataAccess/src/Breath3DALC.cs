@@ -28,6 +28,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	/// </remarks>
 	public class Breath3DALC : _BaseDALC
 	{
+		private static class CommonConstants { internal const short KeyNumberPhysical = -1, KeyNumberPrimary = 0; }
 		#region public Breath3DALC()
 
 		/// <summary>Initializes a new instance of the <see cref="Breath3DALC" /> class</summary>

@@ -12,6 +12,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class BudgetDALC : _BaseDALC
     {
+        private static class _databaseObjectDefaults
+        {
+            internal static class AllCacheTimes { internal const int INFINITE = -1; }
+            internal static class KeyNumber { internal const short BudgetPrimary = 0, BudgetLedgerCode = 1; }
+        }
         #region constructors
 
         /// <summary>

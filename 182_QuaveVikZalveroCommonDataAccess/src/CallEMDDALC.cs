@@ -18,6 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	/// </summary>
 	public class CallEMDDALC : _BaseDALC
 	{
+		private enum KeysCallEMD : short { List = -1, Primary = 0 }
 		#region [Methods.Constructors]
 		/// <summary>
 		/// No file is opened here, so OpenFile must be called before any record operation.

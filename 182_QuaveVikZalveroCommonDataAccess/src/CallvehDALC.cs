@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class CallvehDALC : _BaseDALC
     {
+        private enum DATKeyIndex : short { ALL_RECORDS = -1, Primary, CreatedDate, RegState, OperatorSSN, OwnerSSN }
         /// <summary>
         /// No file is opened here, so OpenFile must succeed before any other call.
         /// </summary>

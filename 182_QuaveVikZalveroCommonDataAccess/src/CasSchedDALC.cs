@@ -12,6 +12,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     ///</summary>
     public partial class CasSchedDALC : _BaseDALC
     {
+        private static class CasSchedDC { internal enum KeyNumberEnum { ToPersonnel, CaseSchedIDReal, AutoCaseSchedID, CaseNumber, CaseNumberAndToPersonnel, ToDivision, CaseNumberAndToDivision } }
+        private static class KeyReferenceEnum { internal enum KeyReferenceNumeric : short { None = -1 } }
         #region "Public Methods"
 
         /// <summary>

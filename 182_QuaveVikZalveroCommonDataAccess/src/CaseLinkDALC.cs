@@ -14,6 +14,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class CaseLinkDALC : _BaseDALC
     {
+        // key 0 = RelatedNumberType, key 1 = PrimaryNumberType, key 2 = LinkedNumberType
+        private enum CaseLinkKeys : short { RelatedNumberType, PrimaryNumberType, LinkedNumberType }
         #region Constructors
 
         public CaseLinkDALC()

@@ -6,7 +6,6 @@ using System.IO;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Database;
-using QuaveVik.Zalvero.DataTypes;
 
 #endregion
 

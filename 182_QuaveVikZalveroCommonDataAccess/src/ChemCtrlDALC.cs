@@ -4,7 +4,6 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	using System.Collections.Generic;
 	using System.IO;
 
-	using QuaveVik.Zalvero.Common.Exceptions;
 	using QuaveVik.Zalvero.Common.Enumerations;
 	using QuaveVik.Zalvero.Common.Objects;
 	using QuaveVik.Zalvero.Database;

@@ -617,10 +617,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="lockType">Retain locks once data has been updated?</param>
 		///<returns>BTRSTATUS_CODES.Ok = The expected record was successfully saved to the DAT file, 
 		///a status code greater than 0 indicates a failure >> BTRSTATUS_CODES.EndOfFile.</returns>
-		private BtrStatus Save(CitDet commonObject, short keyNumber = 0, BtrOpCode lockType = InvalidOpCode)
+		private BtrStatus Save(CitDet commonObject, short keyNumber = 0, BtrOpCode lockType = BtrConstants.DefaultLockType)
 		{
 			//Validate the lock type
-			if (lockType != InvalidOpCode && lockType != BtrOpCode.B_SAVE_AND_LOCK_SINGLE && lockType != BtrOpCode.B_SAVE_AND_LOCK_MULTIPLE)
+			if (lockType != BtrConstants.DefaultLockType && lockType != BtrOpCode.B_SAVE_AND_LOCK_SINGLE && lockType != BtrOpCode.B_SAVE_AND_LOCK_MULTIPLE)
 				throw new ArgumentOutOfRangeException("lockType");
 
 			//Set the DAT files record buffer with our common data buffer

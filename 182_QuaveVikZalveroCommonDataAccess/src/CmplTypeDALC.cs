@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
   /// </summary>
   public class CmplTypeDALC : _BaseDALC
   {
+    private enum KeyNumber : short { CmplType_ComplaintType, CmplType_ModifiedDate }
     #region Methods - Public - Constructor
 
     /// <summary>

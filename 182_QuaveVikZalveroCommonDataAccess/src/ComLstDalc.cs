@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class ComLstDALC : _BaseDALC
     {
+        private const short Primary = 0;
         #region Constructors
 
         /// <summary>

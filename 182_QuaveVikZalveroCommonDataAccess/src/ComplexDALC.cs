@@ -85,14 +85,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// These are fixed per-file values passed on every open; canUse and embeddedIncrement
 			// are given -1.
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
-								  timestampStartUser: 438,
-								  timestampStartDateTime: 446,
-								  timestampStartSystem: 450,
-								  canUse: -1,
-								  schemaOffset: 457,
-								  pagingBuffer: 465,
-								  recordPrefixSuffix: 469,
-								  embeddedIncrement: -1);
+								  438,
+								  446,
+								  450,
+								  -1,
+								  457,
+								  465,
+								  469,
+								  -1);
 			return _btrStatus;
 		}
 

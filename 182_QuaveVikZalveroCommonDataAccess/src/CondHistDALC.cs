@@ -543,7 +543,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // means another non-success status.
             if (this.RecordWasLocked)
             {
-                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "");
+                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
             return _btrStatus == Zalvero.Common.Enumerations.BtrStatus.__Success;
         }
@@ -556,7 +556,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             if (this.RecordWasLocked)
             {
-                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "");
+                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
             return _btrStatus == Zalvero.Common.Enumerations.BtrStatus.__Success;
         }

@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class CrOwnerDALC : _BaseDALC
     {
+        private enum KeyRequirement : short { KeylessKey = -1, PrimeKey, Key1, Key2, Key3 }
         #region Constructors and Destructors
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.IO;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Database;
-using QuaveVik.Zalvero.Library;
 
 namespace QuaveVik.Zalvero.Common.DataAccess
 {
@@ -78,23 +77,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _btrStatus =
                 base.OpenFile
                 (
-                    dataFileName:                   datFileName,
-                    accessMode:                     accessMode,
-                    cacheTimeout:                   cacheTimeout,
-                    enableTimestamp:                enableTimestamp,
-                    userId:                         userId,
-                    systemId:                       systemId,
-                    nullIndicatorByteNDX:           408,
-                    nullIndicatorLeastSignificantByteMask:
-                                                    416,
-                    reservedByteNDX:                420,
-                    lockStatusByteNDX:              -1,
-                    multiTerminalLockTimestampByteNDX:
-                                                    427,
-                    multiTerminalLockTerminalIdByteNDX:
-                                                    435,
-                    singleTerminalLockTimestampByteNDX:
-                                                    439
+                    datFileName,
+                    accessMode,
+                    cacheTimeout,
+                    enableTimestamp,
+                    userId,
+                    systemId,
+                    408,
+                    416,
+                    420,
+                    -1,
+                    427,
+                    435,
+                    439
                 )
             ;
 

@@ -3,7 +3,6 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using QuaveVik.Zalvero.Common.Definitions;
     using QuaveVik.Zalvero.Common.Enumerations;
     using QuaveVik.Zalvero.Common.Objects;
     using QuaveVik.Zalvero.Database;

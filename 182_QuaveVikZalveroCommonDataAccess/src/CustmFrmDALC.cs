@@ -635,7 +635,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public BtrStatus Update(ref CustmFrm commonObject)
 		{
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
-			_btrStatus = _datFile.UpdateRecord(QuickOrdering: -1);
+			_btrStatus = _datFile.UpdateRecord(-1);
 
 			//If the update operation was successful, update the common object with the newly generated data...
 			if (_btrStatus == BtrStatus.Success)
@@ -668,7 +668,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// record first to get an update.
 			if (_btrStatus == BtrStatus.Success)
 			{
-				_btrStatus = _datFile.UpdateRecord(QuickOrdering: -1);
+				_btrStatus = _datFile.UpdateRecord(-1);
 			}
 			else
 			{

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using QuaveVik.Zalvero.Common.Database;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Common.Utility;
 
 namespace QuaveVik.Zalvero.Common.DataAccess
 {
@@ -331,28 +329,28 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		    // give an empty string.
 		    switch(_quasaLin.CurrentSystem)
 			{
-				case ZalveroSystem.EmergencyMedServices:
+				case ZalveroSystem.Rms:
 					retVal = _quasaLin.Depart.Troop;
 					break;
-				case ZalveroSystem.FireDepartment:
+				case ZalveroSystem.Fms:
 					retVal = _quasaLin.FDepart.RespJur;
 					break;
-				case ZalveroSystem.CommunityProfile:
+				case ZalveroSystem.Civ:
 					retVal = _quasaLin.CDepart.Troop;
 					break;
-				case ZalveroSystem.Installation:
+				case ZalveroSystem.Jms:
 					retVal = _quasaLin.JDepart.Troop;
 					break;
-				case ZalveroSystem.MobileDataComputers:
+				case ZalveroSystem.Mps:
 					retVal = _quasaLin.Depart.Troop;
 					break;
-				case ZalveroSystem.EmsReporting:
+				case ZalveroSystem.Ems:
 					retVal = _quasaLin.EDepart.AgencyCode;
 					break;
-				case ZalveroSystem.AssignmentManagement:
+				case ZalveroSystem.Ams:
 					retVal = _quasaLin.AControl.AgencyCode;
 					break;
-				case ZalveroSystem.Jail:
+				case ZalveroSystem.Inv:
 					retVal = _quasaLin.IDepart.Troop;
 					break;
 			}
@@ -375,22 +373,22 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             switch (_quasaLin.CurrentSystem)
             {
-                case ZalveroSystem.EmergencyMedServices:
+                case ZalveroSystem.Rms:
                     retVal = _quasaLin.Depart.Barracks;
                     break;
-                case ZalveroSystem.FireDepartment:
+                case ZalveroSystem.Fms:
                     retVal = String.Empty;
                     break;
-                case ZalveroSystem.CommunityProfile:
+                case ZalveroSystem.Civ:
                     retVal = _quasaLin.CDepart.Barracks;
                     break;
-                case ZalveroSystem.Installation:
+                case ZalveroSystem.Jms:
                     retVal = _quasaLin.JDepart.Barracks;
                     break;
-                case ZalveroSystem.MobileDataComputers:
+                case ZalveroSystem.Mps:
                     retVal = _quasaLin.Depart.Barracks;
                     break;
-                case ZalveroSystem.Jail:
+                case ZalveroSystem.Inv:
                     retVal = _quasaLin.IDepart.Barracks;
                     break;
                 default:
@@ -5008,8 +5006,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // systems not listed add no suffix.
                     switch (_quasaLin.CurrentSystem)
                     {
-                        case ZalveroSystem.EmergencyMedServices:
-                        case ZalveroSystem.MobileDataComputers:
+                        case ZalveroSystem.Rms:
+                        case ZalveroSystem.Mps:
                             if (_quasaLin.Depart.DispatchFireYN == "O")
                             {
                                 retVal = retVal + "F";
@@ -5019,13 +5017,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 retVal = retVal + "D";
                             }
                             break;
-                        case ZalveroSystem.FireDepartment:
+                        case ZalveroSystem.Fms:
                             retVal = retVal + "F";
                             break;
-                        case ZalveroSystem.Installation:
+                        case ZalveroSystem.Jms:
                             retVal = retVal + "J";
                             break;
-                        case ZalveroSystem.CommunityProfile:
+                        case ZalveroSystem.Civ:
                             retVal = retVal + "C";
                             break;
                     }
@@ -5231,7 +5229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     // Fire personnel are read from FFCODES on Disk(1) when running the fire
                     // system, and on Disk(7) otherwise.
-                    if (_quasaLin.CurrentSystem == ZalveroSystem.FireDepartment)
+                    if (_quasaLin.CurrentSystem == ZalveroSystem.Fms)
                     {
                         filePathToUse = Path.Combine(_quasaLin.Disk(1), "FFCODES.ZUR");
                     }

@@ -78,11 +78,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The base overload takes the positions of the audit fields within the DInChrge record
             // layout. These offsets must move with any change to that layout.
-            _btrStatus = OpenFile(datFileName: datFileName, accessMode: accessMode, cacheTimeout: cacheTimeout, enableTimestamp: enableTimestamp, userId: userId, systemId: systemId,
-                /* 149 */ offsetOfLastUpdateDateField: 149, /* 157 */ offsetOfLastUpdateSysIdField: 157,
-                /* 161 */ offsetOfLastUpdateTimeField: 161, /* -1 */ offsetOfLastUpdateTimeSecField: -1,
-                /* 168 */ offsetOfLastUpdUserIdField: 168, /* 176 */ offsetOfRecordChgCntField: 176,
-                /* 180 */ offsetOfScrambledField: 180, /* -1 */ offsetOfWorkstationIdField: -1);
+            _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
+                /* 149 */ 149, /* 157 */ 157,
+                /* 161 */ 161, /* -1 */ -1,
+                /* 168 */ 168, /* 176 */ 176,
+                /* 180 */ 180, /* -1 */ -1);
 
             // The status is also kept in _btrStatus, where the constructor and Save read it.
             return _btrStatus;

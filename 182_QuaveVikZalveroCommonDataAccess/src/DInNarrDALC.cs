@@ -9,6 +9,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class DInNarrDALC : _BaseDALC
     {
+        private static class COMMON_DATA_ACCESS { internal const short KEY_NUMBER_0 = 0; }
         #region Public Methods
 
         public DInNarrDALC()

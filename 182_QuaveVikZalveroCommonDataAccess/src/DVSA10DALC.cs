@@ -70,7 +70,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // This overload only fixes the eight field-size arguments for this table's record
             // layout, with fields 04 and 08 passed as -1. Every other argument passes straight
             // through to the base OpenFile.
-            _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, strFldSize01: 185, strFldSize02: 193, strFldSize03: 197, strFldSize04: -1, strFldSize05: 204, strFldSize06: 212, strFldSize07: 216, strFldSize08: -1);
+            _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 185, 193, 197, -1, 204, 212, 216, -1);
             return _btrStatus;
         }
 
@@ -249,14 +249,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // Key -1 walks the whole file in key-0 order from the first record. commonObject is
             // never read on this path, so it may be null.
-            if (keyNumber == -1) _btrStatus = _datFile.GetFirst(keyNumber: 0);
+            if (keyNumber == -1) _btrStatus = _datFile.GetFirst(0);
             else
             {
                 if (commonObject == null) throw new ArgumentNullException("commonObject");
                 // The search values are loaded into the record buffer so GetGreaterOrEqual
                 // positions on the first record whose key is equal to or above them.
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber: keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
             // Records come back in key order, so all matches sit together. The loop ends at the
             // first record that no longer matches, or at any non-success status such as the end of
@@ -316,8 +316,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // The file advances on the same key that positioned it; key -1 uses key 0, as the
                 // first read did. Reading in a different key order would break the
                 // contiguous-match rule above.
-                if (keyNumber == -1) _btrStatus = _datFile.GetNext(keyNumber: 0);
-                else _btrStatus = _datFile.GetNext(keyNumber: keyNumber);
+                if (keyNumber == -1) _btrStatus = _datFile.GetNext(0);
+                else _btrStatus = _datFile.GetNext(keyNumber);
             }
             // The list is empty when the file is empty, the first read fails or the first record
             // does not match.
@@ -465,39 +465,39 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             switch (operation)
             {
                 case BtrOpCode.GetEqual:
-                    _btrStatus = _datFile.GetEqual(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetEqual(keyNumber);
                     break;
 
                 case BtrOpCode.GetFirst:
-                    _btrStatus = _datFile.GetFirst(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetFirst(keyNumber);
                     break;
 
                 case BtrOpCode.GetGreater:
-                    _btrStatus = _datFile.GetGreater(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetGreater(keyNumber);
                     break;
 
                 case BtrOpCode.GetGreaterOrEqual:
-                    _btrStatus = _datFile.GetGreaterOrEqual(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
                     break;
 
                 case BtrOpCode.GetLast:
-                    _btrStatus = _datFile.GetLast(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetLast(keyNumber);
                     break;
 
                 case BtrOpCode.GetLess:
-                    _btrStatus = _datFile.GetLess(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetLess(keyNumber);
                     break;
 
                 case BtrOpCode.GetLessOrEqual:
-                    _btrStatus = _datFile.GetLessOrEqual(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetLessOrEqual(keyNumber);
                     break;
 
                 case BtrOpCode.GetNext:
-                    _btrStatus = _datFile.GetNext(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                     break;
 
                 case BtrOpCode.GetPrevious:
-                    _btrStatus = _datFile.GetPrevious(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetPrevious(keyNumber);
                     break;
 
                 case BtrOpCode.StepFirst:
@@ -739,7 +739,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool LockMultiRecord(ref DVSA10 commonObject, short keyNumber)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.LockMultiRecord(keyNumber: keyNumber);
+            _btrStatus = _datFile.LockMultiRecord(keyNumber);
             // The buffer is copied back whatever the status, so commonObject reflects the file's
             // record buffer even when the lock fails.
             commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -767,7 +767,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool LockSingleRecord(ref DVSA10 commonObject, short keyNumber)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.LockSingleRecord(keyNumber: keyNumber);
+            _btrStatus = _datFile.LockSingleRecord(keyNumber);
             // As with the multi-record lock, the buffer is copied back before the status is
             // checked.
             commonObject.tRecBuffer = _datFile.Record.ValueRaw;

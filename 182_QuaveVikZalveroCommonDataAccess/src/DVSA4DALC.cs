@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class DVSA4DALC : _BaseDALC
     {
+        private enum KeyNumbersEnum : short { DemeanorId, RecordIdUserDefined, RecordIdUserDefinedAndSsn, RecordIdUserDefinedAndSsnAndDemeanorCode }
         /// <summary>
         /// Default constructor.
         /// </summary>
@@ -253,7 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
 
                         // Handles the Demeanor ID key searches.
-                        case (short)DVSA4.KeyNumbersEnum.DemeanorId:
+                        case (short)KeyNumbersEnum.DemeanorId:
                             {
 
                                 // The match ignores case and surrounding blanks, so a stored "ab1
@@ -273,7 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
 
                         // Handles the Alpha/Numeric Unique Record Identifier search.
-                        case (short)DVSA4.KeyNumbersEnum.RecordIdUserDefined:
+                        case (short)KeyNumbersEnum.RecordIdUserDefined:
                             {
                                 if (localDvsa.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                                 {
@@ -290,7 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
 
                         // Handles the Alpha/Numeric Unique Record Identifier and SSN search.
-                        case (short)DVSA4.KeyNumbersEnum.RecordIdUserDefinedAndSsn:
+                        case (short)KeyNumbersEnum.RecordIdUserDefinedAndSsn:
                             {
                                 if (localDvsa.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                                 {
@@ -318,7 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
 
                         // Handles the Alpha/Numeric Unique Record Identifier, SSN and Demeanor Code search.
-                        case (short)DVSA4.KeyNumbersEnum.RecordIdUserDefinedAndSsnAndDemeanorCode:
+                        case (short)KeyNumbersEnum.RecordIdUserDefinedAndSsnAndDemeanorCode:
                             {
 
                                 if (localDvsa.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())

@@ -15,6 +15,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class DVSA9DALC : _BaseDALC
     {
+        private static class DVSA9Defaults { internal enum Key : short { ReturnUnSortedData = -1, DVSAVerbalThreatIDKey, DVSANumberKey, DVSANumberSuspectSSNKey, AlertKey } }
         #region Constructor
 
         /// <summary>

@@ -75,6 +75,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class DemVLDALC : _BaseDALC
     {
+        private enum UniqueKey : short { All = -1, AgencyCode, ModifiedDateTime }
 
         #region " Constructors "
 

@@ -118,7 +118,7 @@ public class DispenseDALC : _BaseDALC
             {
                 throw new ArgumentNullException("commonObject");
             }
-            _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
         }
         // Ends at the first non-success status (end of file included) or at the first mismatch. An
@@ -127,7 +127,7 @@ public class DispenseDALC : _BaseDALC
         {
             using (Dispense buffer2 = new Dispense())
             {
-                buffer2.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                buffer2.tRecBuffer = _datFile.Record.ValueRaw;
                 switch (keyNumber)
                 {
                     case -1:
@@ -257,7 +257,7 @@ public class DispenseDALC : _BaseDALC
             _btrStatus = _datFile.GetDirect(_datFile.Bookmark,_datFile.BookmarkKey);
             if (_btrStatus == BtrStatus.Success)
             {
-                commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
             else
             {
@@ -295,7 +295,7 @@ public class DispenseDALC : _BaseDALC
     {
         using (Dispense buffer = new Dispense())
         {
-            buffer.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+            buffer.tRecBuffer = _datFile.Record.ValueRaw;
             return buffer;
         }
     }
@@ -309,7 +309,7 @@ public class DispenseDALC : _BaseDALC
     /// </summary>
     private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Dispense commonObject, short keyNumber = 0)
     {
-        _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+        _datFile.Record.ValueRaw = commonObject.tRecBuffer;
         switch (operation)
         {
             case BtrOpCode.GetEqual:
@@ -354,7 +354,7 @@ public class DispenseDALC : _BaseDALC
         }
         if (_btrStatus == BtrStatus.Success)
         {
-            commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
         }
         else
         {
@@ -385,11 +385,11 @@ public class DispenseDALC : _BaseDALC
 
     public BtrStatus Insert(ref Dispense commonObject)
     {
-        _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+        _datFile.Record.ValueRaw = commonObject.tRecBuffer;
         _btrStatus = _datFile.InsertRecord();
         if (_btrStatus == BtrStatus.Success)
         {
-            commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
         }
         return _btrStatus;
     }
@@ -399,7 +399,7 @@ public class DispenseDALC : _BaseDALC
         // The copy is taken before Exists because Exists overwrites or clears commonObject's
         // buffer. The copy keeps the caller's values for the write.
         Dispense buffer = new Dispense();
-        buffer.tRecBuffer = (byte[])commonObject.tRecBuffer;
+        buffer.tRecBuffer = commonObject.tRecBuffer;
         if (Exists(ref commonObject, keyNumber))
         {
             // Update acts on the record Exists just read, so nothing may touch the file between
@@ -421,12 +421,12 @@ public class DispenseDALC : _BaseDALC
 
     public BtrStatus Update(ref Dispense commonObject)
     {
-        _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+        _datFile.Record.ValueRaw = commonObject.tRecBuffer;
         // Writes over the record last read, so a successful Get must come first.
         _btrStatus = _datFile.UpdateRecord(-1);
         if (_btrStatus == BtrStatus.Success)
         {
-            commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
         }
         return _btrStatus;
     }
@@ -437,7 +437,7 @@ public class DispenseDALC : _BaseDALC
         {
             throw new ArgumentOutOfRangeException("lockType");
         }
-        _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+        _datFile.Record.ValueRaw = commonObject.tRecBuffer;
         // Insert or update is chosen from the status left by whatever file call ran before this
         // one; no lookup is made here. Read the record first if an update is wanted.
         if (_btrStatus == BtrStatus.Success)
@@ -467,11 +467,11 @@ public class DispenseDALC : _BaseDALC
 
     public bool LockMultiRecord(ref Dispense commonObject, short keyNumber)
     {
-        _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+        _datFile.Record.ValueRaw = commonObject.tRecBuffer;
         _btrStatus = _datFile.LockMultiRecord(keyNumber);
         // The buffer is copied back whatever the status, so a failed lock still changes
         // commonObject.
-        commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+        commonObject.tRecBuffer = _datFile.Record.ValueRaw;
         // A record held elsewhere throws RecordLockedException; any other failure returns false.
         if (RecordWasLocked)
         {
@@ -482,9 +482,9 @@ public class DispenseDALC : _BaseDALC
 
     public bool LockSingleRecord(ref Dispense commonObject, short keyNumber)
     {
-        _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+        _datFile.Record.ValueRaw = commonObject.tRecBuffer;
         _btrStatus = _datFile.LockSingleRecord(keyNumber);
-        commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+        commonObject.tRecBuffer = _datFile.Record.ValueRaw;
         if (RecordWasLocked)
         {
             throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);

@@ -14,6 +14,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
   /// </summary>
   public class DrugInvDALC : _BaseDALC
   {
+    private const string tableName = "DRUGINV";
     /// <summary>
     /// Default constructor for DAL class.  Does not automatically open file.
     /// </summary>
@@ -892,7 +893,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
        // statuses, such as a missing record.
        if (this.RecordWasLocked == true)
        {
-         throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", Objects.drugInv.tableName, Objects.drugInv.tableName, 0);
+         throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", tableName, tableName, 0);
        }
        else
        {
@@ -927,7 +928,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       // A record or file held by another user throws here. Only other failures come back as false.
       if (this.RecordWasLocked == true)
       {
-        throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", Objects.drugInv.tableName, Objects.drugInv.tableName, 0);
+        throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", tableName, tableName, 0);
       }
       else
       {

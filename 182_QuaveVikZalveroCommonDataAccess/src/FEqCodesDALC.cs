@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using QuaveVik.Zalvero.Common.Exceptions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.Enumerations;
 namespace QuaveVik.Zalvero.Common.DataAccess

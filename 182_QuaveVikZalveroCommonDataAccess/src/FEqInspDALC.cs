@@ -6,7 +6,7 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 
-using RecordLockedException = QuaveVik.Zalvero.Common.RecordLockedException;
+using RecordLockedException = QuaveVik.Zalvero.Common.DataAccess.RecordLockedException;
 
 namespace QuaveVik.Zalvero.Common.DataAccess
 {

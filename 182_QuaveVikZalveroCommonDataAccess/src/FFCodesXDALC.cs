@@ -11,6 +11,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	/// </summary>
 	public class FFCodesXDALC : _BaseDALC
 	{
+		private static class Constants { internal const BtrStatus SUCCESS = BtrStatus.OK, BAD_FILENAME = BtrStatus.FileNotFound, POSITION = BtrStatus.InvalidPosition; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="FFCodesXDALC"/> class.
 		/// </summary>

@@ -42,14 +42,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
-                                  b_Key0NumSegments: (short) 83,
-                                  b_Key0Number: (short) 91,
-                                  b_Key0DuplicateMode: (short) 95,
-                                  b_Key0NullTransform: (short) -1,
-                                  b_Key1NumSegments: (short) 102,
-                                  b_Key1Number: (short) 110,
-                                  b_Key1DuplicateMode: (short) 114,
-                                  b_Key1NullTransform: (short) -1);
+                                  (short) 83,
+                                  (short) 91,
+                                  (short) 95,
+                                  (short) -1,
+                                  (short) 102,
+                                  (short) 110,
+                                  (short) 114,
+                                  (short) -1);
 
             return _btrStatus;
         }

@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
 	public class FeePolcyDALC : _BaseDALC
 	{
+		private static class ZALVEROConstants { internal enum FEEPOLICYKEYS : short { ALL = -1, PRI, ZALVERO_IA08 } }
 		/// <summary>
 		/// This constructor opens nothing; OpenFile must succeed before any get, save or lock.
 		/// </summary>

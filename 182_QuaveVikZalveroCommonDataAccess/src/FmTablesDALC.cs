@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using QuaveVik.Zalvero.Common.Interface;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Database;
-using QuaveVik.Zalvero.Database.Interface;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.Enumerations;
-using QuaveVik.Zalvero.Common.Objects.Client;
 
 namespace QuaveVik.Zalvero.Common.DataAccess
 {

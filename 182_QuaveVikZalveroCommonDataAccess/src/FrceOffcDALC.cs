@@ -5,7 +5,6 @@ using System.IO;
 using System.Collections.Generic;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Database._V80;
 
 #endregion
 

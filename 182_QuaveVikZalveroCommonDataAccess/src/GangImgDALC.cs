@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Common.Objects.Exceptions;
 using QuaveVik.Zalvero.Database;
 
 

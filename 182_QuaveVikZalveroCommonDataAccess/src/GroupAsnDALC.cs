@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class GroupAsnDALC : _BaseDALC
     {
+        private enum enuGroupAsnKeys : short { AssignmentID }
         #region Constructors
         public GroupAsnDALC()
             : base()
@@ -71,7 +72,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">GroupAsn populated with the values to compare against.</param>
         /// <param name="keyNumber">Key number to be used in the search.</param>
         /// <returns>True if the record was found.</returns>
-        public Boolean Exists(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public Boolean Exists(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             return Get(ref commonObject, keyNumber);
         }
@@ -84,49 +85,49 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Returns true only for NoError. Not found, locked and every other status all give false,
         /// so callers who need the reason should call GetEqual.
         /// </summary>
-        public Boolean Get(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public Boolean Get(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             var btrStatus = GetEqual(ref commonObject, keyNumber);
             return btrStatus == BtrStatus.NoError ? true : false;
         }
 
-        public BtrStatus GetEqual(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetEqual(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
             return _btrStatus;
         }
 
-        public BtrStatus GetFirst(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetFirst(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
             return _btrStatus;
         }
 
-        public BtrStatus GetGreater(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetGreater(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
             return _btrStatus;
         }
 
-        public BtrStatus GetGreaterOrEqual(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetGreaterOrEqual(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
             return _btrStatus;
         }
 
-        public BtrStatus GetLast(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetLast(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
             return _btrStatus;
         }
 
-        public BtrStatus GetLess(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetLess(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
             return _btrStatus;
         }
 
-        public BtrStatus GetLessOrEqual(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetLessOrEqual(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
             return _btrStatus;
@@ -278,13 +279,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return list;
         }
 
-        public BtrStatus GetNext(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetNext(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
             return _btrStatus;
         }
 
-        public BtrStatus GetPrevious(ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus GetPrevious(ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
             return _btrStatus;
@@ -375,7 +376,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// from the record buffer. The result is then written back on success and cleared on
         /// failure, so callers never get a stale record together with an error status.
         /// </summary>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
@@ -453,7 +454,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Returns false both when no record matches and when the delete fails. _btrStatus tells
         /// the two apart.
         /// </summary>
-        public Boolean Delete(GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public Boolean Delete(GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             if (Exists(ref commonObject, keyNumber))
             {
@@ -500,7 +501,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Returns true when the update or the insert returns NoError. Exists decides which of the
         /// two runs.
         /// </summary>
-        public bool InsertOrUpdate(GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public bool InsertOrUpdate(GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             GroupAsn internalGroupAsn = new GroupAsn();
             // The values are taken into a separate GroupAsn before Exists runs. Exists replaces or
@@ -530,7 +531,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>BtrStatus</returns>
         /// <exception cref="ArgumentOutOfRangeException"/>
         /// <exception cref = "RecordLockedException" />
-        public BtrStatus SaveAndLockMulti(GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus SaveAndLockMulti(GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             // Updates or inserts, then takes a multiple-record lock. RecordLockedException comes
             // from LockMultiRecord.
@@ -545,7 +546,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>BtrStatus</returns>
         /// <exception cref="ArgumentOutOfRangeException"/>
         /// <exception cref = "RecordLockedException" />
-        public BtrStatus SaveAndLockSingle(GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID)
+        public BtrStatus SaveAndLockSingle(GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID)
         {
             // Same as SaveAndLockMulti, but with a single-record lock.
             return Save(commonObject, keyNumber, BtrOpCode.LockSingle);
@@ -573,7 +574,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #endregion Update
 
         #region Save
-        private BtrStatus Save(GroupAsn commonObject, short keyNumber = (short)GroupAsn.enuGroupAsnKeys.AssignmentID, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(GroupAsn commonObject, short keyNumber = (short)enuGroupAsnKeys.AssignmentID, BtrOpCode lockType = BtrOpCode.None)
         {
             // Don't allow ANY other values than NONE(-1), Single, or Multi.
             if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMultiple)

@@ -18,6 +18,7 @@ using QuaveVik.Zalvero.Common.Objects;
 /// </summary>
 public class HazmatMEDALC : _BaseDALC
     {
+        private enum Keys : short { k0_HazmatNumber, k1_Description, k2_ModifiedDateAndTime }
         #region Constructors
         
         /// <summary>
@@ -75,7 +76,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <param name="commonObject">The common object that contains the information that you wish to evaluate.</param>
         /// <param name="keyNumber">The key number that you wish to evaluate.</param>
         /// <returns>True if a record exists.  False if a record does not exist.</returns>
-        public bool Exists(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public bool Exists(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             // This is a Get, so the object passed by ref is overwritten with the found record, or
             // cleared when no record is found.
@@ -89,7 +90,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <param name="commonObject">The common object that contains the information that you wish to evaluate.</param>
         /// <param name="keyNumber">The key number that you wish to evaluate.</param>
         /// <returns>True if a record exists.  False if a record does not exist.</returns>
-        public bool Get(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public bool Get(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             // Any status other than Ok gives false, so a not-found result and an I/O error look
             // the same here. The status stays in _btrStatus for callers that need to tell them
@@ -100,7 +101,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Retrieves the record based on the provided key.
         /// </summary>
-        public BtrStatus GetEqual(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetEqual(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
@@ -108,7 +109,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Retrieves the first available record based on the provided key.
         /// </summary>
-        public BtrStatus GetFirst(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetFirst(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
@@ -116,7 +117,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Retrieves the record with a key greater than the requested key value.
         /// </summary>
-        public BtrStatus GetGreater(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetGreater(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
@@ -124,7 +125,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Returns a record with a key greated than or equal to the requested key value.
         /// </summary>
-        public BtrStatus GetGreaterOrEqual(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetGreaterOrEqual(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
@@ -132,7 +133,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Returns the last record according to the key provided.
         /// </summary>
-        public BtrStatus GetLast(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetLast(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
@@ -140,7 +141,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Returns the record with a key less than the requested key value.
         /// </summary>
-        public BtrStatus GetLess(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetLess(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
@@ -148,7 +149,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Returns the record with a key less than or equal to the requested key value.
         /// </summary>
-        public BtrStatus GetLessOrEqual(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetLessOrEqual(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -212,7 +213,7 @@ public class HazmatMEDALC : _BaseDALC
                             }
                             break;
 
-                        case (short)HazmatME.Keys.k0_HazmatNumber:
+                        case (short)Keys.k0_HazmatNumber:
                             // The scan stops at the first record whose field differs. This relies
                             // on matching records lying together in key order from the
                             // GetGreaterOrEqual start. The comparison trims and upper-cases both
@@ -230,7 +231,7 @@ public class HazmatMEDALC : _BaseDALC
                             }
                             break;
 
-                        case (short)HazmatME.Keys.k1_Description:
+                        case (short)Keys.k1_Description:
                             if (tempRecordData.Description.Trim().ToUpper() == commonObject.Description.Trim().ToUpper())
                             {
                                 using (HazmatME dalcObject_0 = GetRecordData())
@@ -244,7 +245,7 @@ public class HazmatMEDALC : _BaseDALC
                             }
                             break;
 
-                        case (short)HazmatME.Keys.k2_ModifiedDateAndTime:
+                        case (short)Keys.k2_ModifiedDateAndTime:
                             if (tempRecordData.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper())
                             {
                                 // The date must match. The time is compared only when the filter's
@@ -290,7 +291,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Retrieves the next available record based on the provided key.
         /// </summary>
-        public BtrStatus GetNext(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetNext(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
@@ -298,7 +299,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <summary>
         /// Retrieves the previous available record according to the provided key.
         /// </summary>
-        public BtrStatus GetPrevious(ref HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus GetPrevious(ref HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -457,7 +458,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <param name="commonObject">The common object with the data value to search for and delete.</param>
         /// <param name="keyNumber">The key number that you wish to evaluate in the "does exist" search.</param>
         /// <returns>True if deleted successful.  False if deletion failed.</returns>
-        public bool Delete(HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public bool Delete(HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             // Exists positions the file on the matching record before DeleteLast runs. It also
             // loads the stored record into commonObject, or runs tClearRec on it, so the caller's
@@ -511,7 +512,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <param name="commonObject">The common object with the data value to search for and update.</param>
         /// <param name="keyNumber">The key number that you wish to evaluate in the "does exist" search.</param>
         /// <returns>True if record is successfully inserted or updated.  False if record cannot be inserted or updated.</returns>
-        public bool InsertOrUpdate(HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public bool InsertOrUpdate(HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             //Need a copy of the object so existing is not overwritten if it is present.
             HazmatME tempObject = new HazmatME();
@@ -539,7 +540,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <param name="commonObject">The common object with the data value to search for and update.</param>
         /// <param name="keyNumber">The key number that you wish to evaluate in the "does exist" search.</param>
         /// <returns>The BtrStatus for the operation.</returns>
-        public BtrStatus SaveAndLockMulti(HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus SaveAndLockMulti(HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return (Save(commonObject, keyNumber, BtrOpCode.MultipleLock));
         }
@@ -550,7 +551,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <param name="commonObject">The common object with the data value to search for and update.</param>
         /// <param name="keyNumber">The key number that you wish to evaluate in the "does exist" search.</param>
         /// <returns>The BtrStatus for the operation.</returns>
-        public BtrStatus SaveAndLockSingle(HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber)
+        public BtrStatus SaveAndLockSingle(HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber)
         {
             return (Save(commonObject, keyNumber, BtrOpCode.SingleLock));
         }
@@ -588,7 +589,7 @@ public class HazmatMEDALC : _BaseDALC
         /// <param name="lockType">The type of lock to use when retrieve the object being saved.  Specify -1 for no lock.  Specify 200 for single lock.  
         /// Specify 400 for multiple lock.</param>
         /// <returns>The status of the save operation.</returns>
-        private BtrStatus Save(HazmatME commonObject, short keyNumber = (short)HazmatME.Keys.k0_HazmatNumber, 
+        private BtrStatus Save(HazmatME commonObject, short keyNumber = (short)Keys.k0_HazmatNumber, 
             BtrOpCode lockType = BtrOpCode.Undefined)
         {
             // Undefined means no lock. Any lock code other than SingleLock or MultipleLock is

@@ -266,12 +266,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// Step operations ignore the key number and follow physical record order, not key
 			// order.
-			return ExecuteBtrieveGetOperation(BtrOpCode.FirstRecord, ref commonObject, 0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
 		}
 
 		public BtrStatus StepLast(ref IbrErExp commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.LastRecord, ref commonObject, 0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
 		}
 
 		public BtrStatus StepNext(ref IbrErExp commonObject)
@@ -329,10 +329,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				case BtrOpCode.GetPrevious:
 					_btrStatus = _datFile.GetPrevious(keyNumber);
 					break;
-				case BtrOpCode.FirstRecord:
+				case BtrOpCode.StepFirst:
 					_btrStatus = _datFile.StepFirst();
 					break;
-				case BtrOpCode.LastRecord:
+				case BtrOpCode.StepLast:
 					_btrStatus = _datFile.StepLast();
 					break;
 				case BtrOpCode.StepNext:

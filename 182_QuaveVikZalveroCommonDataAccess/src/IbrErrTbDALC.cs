@@ -6,6 +6,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
     using System.IO;
 
     public class IbrErrTbDALC : _BaseDALC {
+        private const short CONST_DAT_KEY_0 = (short)DatabaseKeyNumbers.Key0;
+        private enum DatabaseKeyNumbers : short { Key0 }
         public IbrErrTbDALC() { }
 
         public IbrErrTbDALC(string datFileName, string userId = " ", bool enableTimestamp = true, Common.Enumerations.BtrFileMode accessMode = QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ") {
@@ -24,7 +26,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") {
             // Every sizing and handle option is passed as -1. Only the options in this signature
             // can be set by the caller.
-            _btrStatus = OpenFile(datFileName: datFileName, accessMode: accessMode, cacheTimeout: cacheTimeout, enableTimestamp: enableTimestamp, userId: userId, systemId: systemId, pageSize: -1, maxRecordLength: -1, numberOfIndexes: -1, maxOpenHandles: -1, preModifyFileSize: -1, postModifyFileSize: -1, preModifyByteSize: -1, postModifyByteSize: -1);
+            _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);
             return _btrStatus;
         }
 
@@ -223,9 +225,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             }
         }
 
-        public BtrStatus SaveAndLockMulti(IbrErrTb commonObject, short keyNumber = (short)BtrIndexNumbers.Key0) { return Save(commonObject: commonObject, keyNumber: keyNumber, lockType: BtrOpCode.LockMulti); }
+        public BtrStatus SaveAndLockMulti(IbrErrTb commonObject, short keyNumber = (short)DatabaseKeyNumbers.Key0) { return Save(commonObject: commonObject, keyNumber: keyNumber, lockType: BtrOpCode.LockMulti); }
 
-        public BtrStatus SaveAndLockSingle(IbrErrTb commonObject, short keyNumber = (short)BtrIndexNumbers.Key0) { return Save(commonObject: commonObject, keyNumber: keyNumber, lockType: BtrOpCode.LockSingle); }
+        public BtrStatus SaveAndLockSingle(IbrErrTb commonObject, short keyNumber = (short)DatabaseKeyNumbers.Key0) { return Save(commonObject: commonObject, keyNumber: keyNumber, lockType: BtrOpCode.LockSingle); }
 
         public BtrStatus Update(ref IbrErrTb commonObject) {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
@@ -236,7 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             return _btrStatus;
         }
 
-        private BtrStatus Save(IbrErrTb commonObject, short keyNumber = (short)BtrIndexNumbers.Key0, BtrOpCode lockType = BtrOpCode.Unknown) {
+        private BtrStatus Save(IbrErrTb commonObject, short keyNumber = (short)DatabaseKeyNumbers.Key0, BtrOpCode lockType = BtrOpCode.Unknown) {
             // Only Unknown (no lock), LockSingle and LockMulti are accepted.
             if ((lockType != BtrOpCode.Unknown) && (lockType != BtrOpCode.LockSingle) && (lockType != BtrOpCode.LockMulti)) { throw new ArgumentOutOfRangeException("lockType"); }
 

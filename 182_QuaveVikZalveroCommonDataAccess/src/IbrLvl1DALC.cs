@@ -8,6 +8,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class IbrLvl1DALC : _BaseDALC
     {
+        private enum IbrLvl1Keys : short { ORI_Inc, IncidentDateHour, ORI_IncidentDateHour }
         // ******************************************************************
         // Constructors
 

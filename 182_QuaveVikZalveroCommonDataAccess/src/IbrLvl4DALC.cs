@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using QuaveVik.Zalvero.Common.Diagnostics;
 using QuaveVik.Zalvero.Database;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;

@@ -5,7 +5,6 @@ using System.Linq;
 
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.Enumerations;
-using QuaveVik.Zalvero.Common.BaseObjects;
 using QuaveVik.Zalvero.Database;
 
 namespace QuaveVik.Zalvero.Common.DataAccess {

@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class IbrRwCtlDALC : _BaseDALC
     {
+        private static class _Constants { internal const short BTR_KEY_NUMBER_ALL = -1, BTR_KEY_NUMBER_0 = 0, BTR_KEY_NUMBER_1 = 1, BTR_KEY_NUMBER_2 = 2, BTR_KEY_NUMBER_3 = 3; }
         /// <summary>
         /// Initializes a new instance of the <see cref="IbrRwCtlDALC"/> class.
         /// </summary>

@@ -10,6 +10,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
     /// The Data Access Layer Class for the "Ibr" Table.
     /// </summary>
     public class IbrSgTblDALC : _BaseDALC {
+        private const short KEY_ALL = -1, KEY0 = 0, _KEY0 = KEY0;
 
 
         #region Public Methods

@@ -220,7 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     // tmp is only used for comparing fields. The record added to the list is built
                     // separately from the same buffer.
-                    tmp.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                    tmp.tRecBuffer = _datFile.Record.ValueRaw;
                     switch (keyNumber)
                     {
                         // Key -1 applies no filter and keeps every record it reaches.
@@ -421,7 +421,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             using (ImageExt tmp = new ImageExt())
             {
-                tmp.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                tmp.tRecBuffer = _datFile.Record.ValueRaw;
                 return tmp;
             }
         }

@@ -10,6 +10,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public partial class InjHistDALC : _BaseDALC
     {
+        private enum InjHistKeys : short { PrimaryKey, SSN, StartDate, Troop }
         #region Properties
         #endregion
 

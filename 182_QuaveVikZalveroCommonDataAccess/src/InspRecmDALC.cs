@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 /// <seealso cref="QuaveVik.Zalvero.Common.Objects.InspRecm"/>
     public class InspRecmDALC : _BaseDALC
     {
+    	private enum shortKeyNumber : short { Zero }
 		/// <summary>
 		/// Unlike the other constructor, this opens no file, so OpenFile has to succeed before the
 		/// other members have a file to work on.

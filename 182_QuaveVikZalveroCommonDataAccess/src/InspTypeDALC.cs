@@ -15,6 +15,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class InspTypeDALC : _BaseDALC
     {
+        private enum KeyNumber : short { AllKeys = -1, Primary, ModifiedDate }
         #region Constructors
 
         /// <summary>

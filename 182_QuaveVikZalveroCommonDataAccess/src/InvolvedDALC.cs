@@ -10,6 +10,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 /// depends on whatever status the previous operation left behind.
 /// </summary>
 public class InvolvedDALC : _BaseDALC {
+    private enum IndexKeys : short { KeyAll = -1, Key01_NoDuplicates_IncidentNum_ExposureNum_Seq }
     #region Constructors & Destructors
 
     /// <summary>
@@ -174,7 +175,7 @@ public class InvolvedDALC : _BaseDALC {
                 throw new ArgumentNullException("commonObject");
             }
 
-            Byte[] sBuf = commonObject.tRecBuffer;
+            String sBuf = commonObject.tRecBuffer;
             _datFile.Record.ValueRaw = sBuf;
             // The caller's buffer supplies the starting key, so the scan begins at the first
             // record whose key is equal to or greater than it.

@@ -14,6 +14,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class IssueLstDALC : _BaseDALC
     {
+        private static class DatKeys { internal const short KeyNone = -1, KeyAll = KeyNone, Key0 = 0, Key1 = 1, Key2 = 2; }
         #region Constructor(s)
 
         public IssueLstDALC()

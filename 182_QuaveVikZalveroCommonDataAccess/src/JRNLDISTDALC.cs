@@ -478,13 +478,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="keyNumber">The key number used for index specification and searching (default = 0).</param>
 		/// <param name="lockType">Values indicating lock and wait status (default = -1/NONE).</param>
 		/// <returns>The last Btrieve return status.</returns>
-		private BtrStatus Save(JRNLDIST commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)BtrLockBias.NONE)
+		private BtrStatus Save(JRNLDIST commonObject, short keyNumber = 0, BtrOpCode lockType = BtrConstants.DefaultLockType)
 		{
 			// Only LockMultiRecord, LockSingleRecord or the NONE value (the default) are accepted.
 			// Anything else throws before the buffer is touched.
 			if ((lockType != BtrOpCode.LockMultiRecord) && 
 				(lockType != BtrOpCode.LockSingleRecord) && 
-				((int)lockType != (int)BtrLockBias.NONE)) 
+				((int)lockType != (int)BtrConstants.DefaultLockType)) 
 				throw new ArgumentOutOfRangeException("lockType");
 
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;

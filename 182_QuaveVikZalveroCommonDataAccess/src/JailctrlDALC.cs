@@ -15,6 +15,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class JailctrlDALC : _BaseDALC
     {
+        private enum JailctrlKeyNum : short { JailNum, Troop, ArriveDate, SSN, InmateID, ReleaseDate, ReleaseType }
         #region Constructors
 
         /// <summary>

@@ -11,6 +11,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 	/// reads it, so the order of calls on one instance matters.
 	/// </summary>
 	public class LOGONDALC : _BaseDALC {
+		private enum Indexes : short { LogonId, ModifiedTime }
 		/// <summary>
 		/// Opens nothing, so OpenFile must be called before any get, insert or lock.
 		/// </summary>

@@ -214,7 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // key fields in commonObject's buffer, so those fields must be filled in before
                 // the call.
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber: keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
             
             // The loop stops at the first record that fails the criteria, so matching records must
@@ -345,7 +345,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 // The record is fetched with the key stored alongside the bookmark, not a key
                 // chosen by the caller.
-                _btrStatus = _datFile.GetDirect(bookmark: _datFile.Bookmark, keyNumber: _datFile.BookmarkKey);
+                _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
 
                 // Always ensure that we don't hold any existing values
                 if (_btrStatus == BtrStatus.Success)
@@ -439,39 +439,39 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             switch (operation)
             {
                 case BtrOpCode.GetEqual:
-                    _btrStatus = _datFile.GetEqual(key: keyNumber);
+                    _btrStatus = _datFile.GetEqual(keyNumber);
                     break;
 
                 case BtrOpCode.GetFirst:
-                    _btrStatus = _datFile.GetFirst(key: keyNumber);
+                    _btrStatus = _datFile.GetFirst(keyNumber);
                     break;
 
                 case BtrOpCode.GetGreater:
-                    _btrStatus = _datFile.GetGreater(key: keyNumber);
+                    _btrStatus = _datFile.GetGreater(keyNumber);
                     break;
 
                 case BtrOpCode.GetGreaterOrEqual:
-                    _btrStatus = _datFile.GetGreaterOrEqual(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
                     break;
 
                 case BtrOpCode.GetLast:
-                    _btrStatus = _datFile.GetLast(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetLast(keyNumber);
                     break;
 
                 case BtrOpCode.GetLess:
-                    _btrStatus = _datFile.GetLess(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetLess(keyNumber);
                     break;
 
                 case BtrOpCode.GetLessOrEqual:
-                    _btrStatus = _datFile.GetLessOrEqual(key: keyNumber);
+                    _btrStatus = _datFile.GetLessOrEqual(keyNumber);
                     break;
 
                 case BtrOpCode.GetNext:
-                    _btrStatus = _datFile.GetNext(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                     break;
 
                 case BtrOpCode.GetPrevious:
-                    _btrStatus = _datFile.GetPrevious(keyNumber: keyNumber);
+                    _btrStatus = _datFile.GetPrevious(keyNumber);
                     break;
 
                 case BtrOpCode.StepFirst:
@@ -719,7 +719,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // values.
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
-            _btrStatus = _datFile.LockMultiRecord(keyNumber: keyNumber);
+            _btrStatus = _datFile.LockMultiRecord(keyNumber);
 
             // The buffer is copied back whatever the status, unlike the Get methods, which clear
             // it on failure.
@@ -752,7 +752,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
-            _btrStatus = _datFile.LockSingleRecord(keyNumber: keyNumber);
+            _btrStatus = _datFile.LockSingleRecord(keyNumber);
 
             // The buffer is copied back whatever the status, so on failure the caller's object
             // holds whatever the file's record buffer contains.

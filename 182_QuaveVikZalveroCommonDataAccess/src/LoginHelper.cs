@@ -499,7 +499,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			eOfficer = LastLogonError;
 
 			//  If enabled, try Fire.
-			if(checkFireID && _quasaLin.FmsInstalled && _quasaLin.CurrentSystem != ZalveroSystem.DESKTOP)
+			if(checkFireID && _quasaLin.FmsInstalled && _quasaLin.CurrentSystem != ZalveroSystem.Fms)
 			{
 				// Close the files, set new paths to the new live disk to find the FIRE version.
 				if (rFFCodes != null)
@@ -532,7 +532,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// Get the new file paths.
 				string fireffcodes = string.Empty;
 				string firesecurity = string.Empty;
-				if(_quasaLin.CurrentSystem == ZalveroSystem.CAD1)
+				if(_quasaLin.CurrentSystem == ZalveroSystem.Mps)
 				{
 					// if the file exists on the new OnLine Disk use it
 					if(File.Exists(_quasaLin.Disk(7) + "FFCODES.ZUR"))
@@ -557,7 +557,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					}
 
 				}
-				else if( _quasaLin.CurrentSystem == ZalveroSystem.DESKTOP )
+				else if( _quasaLin.CurrentSystem == ZalveroSystem.Fms )
 				{
 					fireffcodes = _quasaLin.Disk(1) + "FFCODES.ZUR";	// this data file is always on the installed hard drive not a mounted CD
 					firesecurity = _quasaLin.Disk(1) + "SECURITY.ZUR";// this data file is always on the installed hard drive not a mounted CD

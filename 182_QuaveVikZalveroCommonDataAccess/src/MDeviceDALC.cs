@@ -680,12 +680,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Up-To-Date info to be written</param>
         /// <param name="keyNumber">Key number to use for the lock</param>
         /// <param name="lockType">Type of lock to use - SINGLE or MULTI</param>
-        private BtrStatus Save(MDevice commonObject, short keyNumber = 0, BtrOpCode lockType = MISC_BTRIEVE_CONSTANTS.BTR_CONST_DEFAULT_LOCK_TYPE)
+        private BtrStatus Save(MDevice commonObject, short keyNumber = 0, BtrOpCode lockType = BtrConstants.DefaultLockType)
         {
             // Only the default lock type and the single or multi lock types are accepted. The
             // default passes this check but matches no case in the switch below, so the record is
             // inserted without a lock.
-            if (lockType != MISC_BTRIEVE_CONSTANTS.BTR_CONST_DEFAULT_LOCK_TYPE &&
+            if (lockType != BtrConstants.DefaultLockType &&
                 lockType != BtrOpCode.CreateSupplementalWithSingleLock &&
                 lockType != BtrOpCode.CreateSupplementalWithMultiLock)
             {

@@ -587,7 +587,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (RecordWasLocked)
             {
                 // Give record locked error.
-                throw new QuaveVik.Zalvero.Database.RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
+                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
 
             return (_btrStatus == BtrStatus.Ok);
@@ -604,7 +604,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (RecordWasLocked)
             {
                 // Give record locked error.
-                throw new QuaveVik.Zalvero.Database.RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
+                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
 
             return (_btrStatus == BtrStatus.Ok);

@@ -18,6 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class MbFolderDALC : _BaseDALC
     {
+        private enum Indexes : short { All = -1, ByPrimaryIndex, BySecondaryIndex, ByThirdIndex, BySearchKey01, ByFifthIndex }
         #region    Constructors
 
         public MbFolderDALC()

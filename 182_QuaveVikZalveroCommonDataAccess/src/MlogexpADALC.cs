@@ -710,9 +710,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Only the default lock type and the single or multiple read locks are accepted. Anything
         /// else throws before the file is touched.
         /// </summary>
-        private BtrStatus Save(MlogexpA commonObject, short keyNumber = 0, BtrOpCode lockType = BtrFileDefaults.lockType)
+        private BtrStatus Save(MlogexpA commonObject, short keyNumber = 0, BtrOpCode lockType = BtrConstants.DefaultLockType)
         {
-            if (lockType != BtrFileDefaults.lockType && lockType != BtrOpCode.Lock_Read_Single && lockType != BtrOpCode.Lock_Read_Multiple)
+            if (lockType != BtrConstants.DefaultLockType && lockType != BtrOpCode.Lock_Read_Single && lockType != BtrOpCode.Lock_Read_Multiple)
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

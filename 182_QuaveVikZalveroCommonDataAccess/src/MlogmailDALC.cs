@@ -79,7 +79,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// Any status other than Success, including errors other than "not found", is reported
 			// as false.
-			return base.GetEqual(ref commonObject, keyNumber) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success;
+			return this.GetEqual(ref commonObject, keyNumber) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success;
 		}
 
 

@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class MlogsysDALC : _BaseDALC
     {
+        private const short _FIRST_KEY_NUMBER = 0;
         #region Constructors and Destructor
 
         /// <summary>

@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class MsgCntctDALC : _BaseDALC
     {
+        private static class ConstantManager { internal const short KeyNumNegativeOne = -1, PrimaryKeyNumZero = 0; }
         #region Constructors
 
         public MsgCntctDALC()

@@ -749,7 +749,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // status.
             if (this.RecordWasLocked)
             {
-                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", string.Empty, string.Empty);
+                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", string.Empty, string.Empty, 0);
             }
             else
             {
@@ -780,7 +780,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // status.
             if (this.RecordWasLocked)
             {
-                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", string.Empty, string.Empty);
+                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", string.Empty, string.Empty, 0);
             }
             else
             {

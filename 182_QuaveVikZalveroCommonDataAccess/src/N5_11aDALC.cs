@@ -706,7 +706,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             if (RecordWasLocked)
             {
-                throw new Common.RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
+                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
             else
             {
@@ -730,7 +730,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             if (RecordWasLocked)
             {
-                throw new Common.RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
+                throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
             else
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Common.VSWrappers;
 using QuaveVik.Zalvero.Database;
 
 namespace QuaveVik.Zalvero.Common.DataAccess

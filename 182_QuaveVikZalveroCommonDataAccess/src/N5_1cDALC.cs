@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				_btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
 				if (_btrStatus == BtrStatus.Ok)
 				{
-					commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+					commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 				}
 				else
 				{
@@ -294,7 +294,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// from GetRecordData.
 				using (N5_1c currentObject = new N5_1c())
 				{
-					currentObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+					currentObject.tRecBuffer = _datFile.Record.ValueRaw;
 
 					switch (keyNumber)
 					{
@@ -379,7 +379,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// the caller passed in.
 			using (N5_1c returnObject = new N5_1c())
 			{
-				returnObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+				returnObject.tRecBuffer = _datFile.Record.ValueRaw;
 				return returnObject;
 			}
 		}
@@ -448,7 +448,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// buffer first if it is still needed, as InsertOrUpdate does.
 			if (_btrStatus == BtrStatus.Ok)
 			{
-				commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 			}
 			else
 			{
@@ -501,7 +501,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			if (_btrStatus == BtrStatus.Ok)
 			{
-				commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 			}
 
 			return _btrStatus;
@@ -562,7 +562,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			if (_btrStatus == BtrStatus.Ok)
 			{
-				commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 			}
 			return _btrStatus;
 		}
@@ -619,7 +619,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// clear it on failure.
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			_btrStatus = _datFile.LockMultiRecord(keyNumber);
-			commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
 			// A record held elsewhere throws instead of returning false. Other failures return
 			// false with the status in _btrStatus.
@@ -640,7 +640,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			_btrStatus = _datFile.LockSingleRecord(keyNumber);
-			commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
 			// Same rule as LockMultiRecord: a held record throws, and any other failure returns
 			// false.

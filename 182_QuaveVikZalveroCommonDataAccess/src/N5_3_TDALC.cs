@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class N5_3_TDALC : _BaseDALC
     {
+        private enum Key : short { KeyNone = -1, Key0 = 0, Key1 = 1 }
         /// <summary>
         /// Initializes a new instance of the Common.DataAccess.N5_3_TDALC class
         /// </summary>

@@ -10,6 +10,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     ///</summary>
     public class N5_7aDALC : _BaseDALC
     {
+        private const short KeyNumber_0 = 0;
         ///<summary>
         /// Main Constructor for this object
         ///</summary>

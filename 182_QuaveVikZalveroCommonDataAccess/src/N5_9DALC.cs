@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public partial class N5_9DALC : _BaseDALC
     {
+        private enum BtrIndex : short { All = -1, Primary = 0 }
         /// <summary>
         /// Initializes a new instance of the <see cref="N5_9DALC"/> class.
         /// </summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Common.Utilities;
 using QuaveVik.Zalvero.Database;
 
 namespace QuaveVik.Zalvero.Common.DataAccess

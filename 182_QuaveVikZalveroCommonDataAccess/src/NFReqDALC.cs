@@ -198,7 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				{
 					// This object is used only for the NFReqID comparison. Each result gets its
 					// own object from GetRecordData.
-					record.tRecBuffer = (byte[])this._datFile.Record.ValueRaw;
+					record.tRecBuffer = this._datFile.Record.ValueRaw;
 
 					switch (keyNumber)
 					{
@@ -279,7 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				this._btrStatus = this._datFile.GetDirect(this._datFile.Bookmark, this._datFile.BookmarkKey);
 				if (this._btrStatus == BtrStatus.Success)
 				{
-					commonObject.tRecBuffer = (byte[])this._datFile.Record.ValueRaw;
+					commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 				}
 				else
 				{
@@ -351,7 +351,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			using (NFReq commonObject = new NFReq())
 			{
-				commonObject.tRecBuffer = (byte[])this._datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 				return commonObject;
 			}
 		}
@@ -412,7 +412,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			if (this._btrStatus == BtrStatus.Success)
 			{
-				commonObject.tRecBuffer = (byte[])this._datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 			}
 			else
 			{
@@ -471,7 +471,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			if (this._btrStatus == BtrStatus.Success)
 			{
-				commonObject.tRecBuffer = (byte[])this._datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 			}
 
 			return this._btrStatus;
@@ -548,7 +548,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			if (this._btrStatus == BtrStatus.Success)
 			{
-				commonObject.tRecBuffer = (byte[])this._datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 			}
 
 			return this._btrStatus;
@@ -626,7 +626,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			this._btrStatus = this._datFile.LockMultiRecord(keyNumber);
-			commonObject.tRecBuffer = (byte[])this._datFile.Record.ValueRaw;
+			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
 			// The buffer is copied back before this check, so on a lock conflict the caller's
 			// object already holds whatever the file returned when the exception is thrown.
@@ -647,7 +647,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			this._btrStatus = this._datFile.LockSingleRecord(keyNumber);
-			commonObject.tRecBuffer = (byte[])this._datFile.Record.ValueRaw;
+			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
 			if (this.RecordWasLocked)
 			{

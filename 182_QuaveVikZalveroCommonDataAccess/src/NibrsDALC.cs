@@ -16,6 +16,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class NibrsDALC : _BaseDALC
     {
+        private const short _keyNumberDefault = 0, KeyNumberAllValue = -1;
+        private const BtrOpCode LockTypeDefault = BtrOpCode.None;
         #region - Constructors -
         /// <summary>
         /// Initializes a new instance of the NibrsDALC class. 

@@ -10,6 +10,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class NmsCautnDALC : _BaseDALC
     {
+        private enum NmsCautnKey : short { CAUT_KEY_NORM, CAUT_KEY_SSN, CAUT_KEY_TYPE, CAUT_KEY_GUID }
         /// <summary>
         /// Default Constructor.
         /// </summary>

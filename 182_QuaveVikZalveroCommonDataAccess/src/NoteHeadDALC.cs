@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Database;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Database.ErrorHandling;
 
 
 

@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class NotesDALC : _BaseDALC
     {
+        private const short Key0KeyNum = 0, Key1KeyNum = 1;
         #region Constructors
         public NotesDALC()
             : base()
@@ -91,7 +92,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">The Notes to check for existence.</param>
         /// <returns>True if the Notes exists, false otherwise.</returns>
-        public bool Exists(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public bool Exists(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             // This is a full read, so commonObject is overwritten with the stored record, or
             // cleared when there is no match.
@@ -104,44 +105,44 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The Notes to retrieve</param>
         /// <param name="keyNumber">(Optional) The key to retrieve using (defaults to key 0 if blank)</param>
         /// <returns>True if the Notes was found, false otherwise.</returns>
-        public bool Get(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public bool Get(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             // Any status other than Success gives false, so errors other than a missing record
             // also read as "not found".
             return GetEqual(ref commonObject, keyNumber) == BtrStatus.Success;
         }
 
-        public BtrStatus GetEqual(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetEqual(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetFirst(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetFirst(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreater(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetGreater(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreaterOrEqual(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetGreaterOrEqual(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLast(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetLast(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLess(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetLess(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLessOrEqual(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetLessOrEqual(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -207,7 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 tempRecords.Add(tempCurrentRecord);
                             }
                             break;
-                        case Notes.Key0KeyNum: // Key0 - ID + LocationNum + ContactNum + NoteDate + Reason + Seq
+                        case Key0KeyNum: // Key0 - ID + LocationNum + ContactNum + NoteDate + Reason + Seq
                             // Key 0 listing stops at the first record whose ID differs, or whose
                             // LocationNum, ContactNum, NoteDate, Reason or Seq differs from a
                             // non-blank search value. Blank search fields match anything, but
@@ -254,7 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 tempValid = false;
                             }
                             break;
-                        case Notes.Key1KeyNum: // Key1 - FollowUpDate
+                        case Key1KeyNum: // Key1 - FollowUpDate
                             // Matching is trimmed and case-insensitive, and a blank search value
                             // matches only blank follow-up dates.
                             if (tempCandidateRecord.FollowUpDate.Trim().ToUpper() == commonObject.FollowUpDate.Trim().ToUpper())
@@ -293,12 +294,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return tempRecords;
         }
 
-        public BtrStatus GetNext(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetNext(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetPrevious(ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus GetPrevious(ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -371,7 +372,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="operation"></param>
         /// <param name="commonObject"></param>
         /// <returns></returns>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Notes commonObject, short keyNumber = Key0KeyNum)
         {
             // The caller's buffer is loaded first because the Get operations use it as the key
             // value. The Step operations move in physical order and ignore keyNumber.
@@ -452,7 +453,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject"></param>
         /// <returns>True if deleted, false if not</returns>
-        public bool Delete(Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public bool Delete(Notes commonObject, short keyNumber = Key0KeyNum)
         {
             bool tempReturn = false;
 
@@ -495,7 +496,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject"></param>
         /// <param name="keyNumber"></param>
         /// <returns>True if successful, false otherwise.</returns>
-        public bool InsertOrUpdate(Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public bool InsertOrUpdate(Notes commonObject, short keyNumber = Key0KeyNum)
         {
             // First, copy the Notes to use for the insert or update, since the existence check overwrites it.
             Notes tempTemp = new Notes();
@@ -519,7 +520,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject"></param>
         /// <returns>BtrStatus indicating success or failure</returns>
-        public BtrStatus SaveAndLockMulti(Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus SaveAndLockMulti(Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return Save(commonObject, keyNumber, BtrOpCode.StatMultiLockSet);
         }
@@ -530,7 +531,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject"></param>
         /// <returns>BtrStatus indicating success or failure</returns>
-        public BtrStatus SaveAndLockSingle(Notes commonObject, short keyNumber = Notes.Key0KeyNum)
+        public BtrStatus SaveAndLockSingle(Notes commonObject, short keyNumber = Key0KeyNum)
         {
             return Save(commonObject, keyNumber, BtrOpCode.StatLockSet);
         } 
@@ -562,7 +563,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="lockType"></param>
         /// <returns></returns>
         private BtrStatus Save(Notes commonObject, 
-                               short keyNumber = Notes.Key0KeyNum,
+                               short keyNumber = Key0KeyNum,
                                BtrOpCode lockType = BtrOpCode.NoOp)
         {
             // Only NoOp, StatLockSet and StatMultiLockSet are accepted. With NoOp the record is

@@ -8,6 +8,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class OfficerDALC : _BaseDALC
     {
+        /// <summary>The key numbers of the OFFICER file as this class names them; NonKeyed is no key (-1).</summary>
+        private static class BtrKey { public const short NonKeyed = -1, KeyZero = 0, KeyOne = 1, KeyTwo = 2, KeyThree = 3; }
+
         #region Constructors
 
         /// <summary>

@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	/// </summary>
 	public class OlddispDALC : _BaseDALC
 	{
+		private static class GlobalKeys { internal const short ListKeyForPhysicalSequence = -1; }
 		#region Constructors
 
 		/// <summary>

@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			{
 				using (Oldrep _frhmast = new Oldrep())
 				{
-					_frhmast.tRecBuffer = (byte[])base._datFile.Record.ValueRaw;
+					_frhmast.tRecBuffer = base._datFile.Record.ValueRaw;
 
 					// Only key 0 and ALL_RECORDS are handled. Any other non-negative key throws
 					// here, but only once a first record has been read; if GetGreaterOrEqual finds
@@ -243,7 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				_btrStatus = base._datFile.GetDirect(base._datFile.Bookmark, base._datFile.BookmarkKey);
 
 				if (_btrStatus == BtrStatus.NoError)
-					commonObject.tRecBuffer = (byte[])base._datFile.Record.ValueRaw;
+					commonObject.tRecBuffer = base._datFile.Record.ValueRaw;
 				else
 					commonObject.tClearRec();
 			}
@@ -289,7 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			using (Oldrep frhmast = new Oldrep())
 			{
-				frhmast.tRecBuffer = (System.Byte[])base._datFile.Record.ValueRaw;
+				frhmast.tRecBuffer = base._datFile.Record.ValueRaw;
 				return frhmast;
 			}
 		}
@@ -360,7 +360,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			// populate the class with the new field values
 			if (_btrStatus == BtrStatus.NoError)
-				commonObject.tRecBuffer = (System.Byte[])base._datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = base._datFile.Record.ValueRaw;
 			else
 				commonObject.tClearRec();
 
@@ -399,7 +399,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			//Perform an unlocked record insert
 			_btrStatus = base._datFile.InsertRecord();
 			if (_btrStatus == BtrStatus.NoError)
-				commonObject.tRecBuffer = (System.Byte[])base._datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = base._datFile.Record.ValueRaw;
 
 			return _btrStatus;
 		}
@@ -443,7 +443,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			//Perform an unlocked update record
 			_btrStatus = base._datFile.UpdateRecord((short)-1);
 			if (_btrStatus == BtrStatus.NoError)
-				commonObject.tRecBuffer = (System.Byte[])base._datFile.Record.ValueRaw;
+				commonObject.tRecBuffer = base._datFile.Record.ValueRaw;
 
 			return _btrStatus;
 		}
@@ -508,7 +508,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// Unlike the Get operations, the buffer is copied back whatever the status, so
 			// commonObject is not cleared on failure.
 			_btrStatus = base._datFile.LockMultiRecord(keyNumber);
-			commonObject.tRecBuffer = (byte[])base._datFile.Record.ValueRaw;
+			commonObject.tRecBuffer = base._datFile.Record.ValueRaw;
 
 			// A record locked elsewhere throws rather than returning false; false means some other
 			// status, which stays in _btrStatus.
@@ -528,7 +528,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// If you need to determine the cause for the failure use the LastStatus property
 			base._datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			_btrStatus = base._datFile.LockSingleRecord(keyNumber);
-			commonObject.tRecBuffer = (System.Byte[])base._datFile.Record.ValueRaw;
+			commonObject.tRecBuffer = base._datFile.Record.ValueRaw;
 
 			// A record locked elsewhere throws rather than returning false; false means some other
 			// status, which stays in _btrStatus.

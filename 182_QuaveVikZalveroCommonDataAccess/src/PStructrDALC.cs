@@ -74,14 +74,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                        enableTimestamp: enableTimestamp,
                                        userId: userId,
                                        systemId: systemId,
-                                       pos: -1,
-                                       length: -1,
-                                       indexOptions: -1,
-                                       moveToNextLink: -1,
-                                       moveToPreviousLink: -1,
-                                       sortKeyNumber: -1,
-                                       dataBufferMode: -1,
-                                       masterRecordOnly: -1);
+                                       createdDatePosition: -1,
+                                       createdTimePosition: -1,
+                                       createdIdPosition: -1,
+                                       createdInSystemPosition: -1,
+                                       modifiedDatePosition: -1,
+                                       modifiedTimePosition: -1,
+                                       modifiedIdPosition: -1,
+                                       modifiedInSystemPosition: -1);
             return this._btrStatus;
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Common.Trace;
 using QuaveVik.Zalvero.Database;
 
 namespace QuaveVik.Zalvero.Common.DataAccess
@@ -13,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class PcrCtrlDALC:_BaseDALC
     {
+        private static class DefaultFieldValues { internal const int BtrCallPtrLockNone = -1; }
         #region Unique Constructor
         public PcrCtrlDALC()
         {

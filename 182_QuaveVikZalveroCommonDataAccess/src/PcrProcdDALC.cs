@@ -57,14 +57,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // and modify stamps are written at these positions. Both system ID field numbers are
             // passed as -1, even though systemId is still forwarded.
             _btrStatus = this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
-                                       addDateFieldNumber: 210,
-                                       addTimeFieldNumber: 218,
-                                       addUserIdFieldNumber: 222,
-                                       addSystemIdFieldNumber: -1,
-                                       modifyDateFieldNumber: 229,
-                                       modifyTimeFieldNumber: 237,
-                                       modifyUserIdFieldNumber: 241,
-                                       modifySystemIdFieldNumber: -1);
+                                       createdDatePosition: 210,
+                                       createdTimePosition: 218,
+                                       createdIdPosition: 222,
+                                       createdInSystemPosition: -1,
+                                       modifiedDatePosition: 229,
+                                       modifiedTimePosition: 237,
+                                       modifiedIdPosition: 241,
+                                       modifiedInSystemPosition: -1);
             return _btrStatus;
         }
 

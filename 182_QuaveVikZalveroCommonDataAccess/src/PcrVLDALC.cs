@@ -16,6 +16,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class PcrVLDALC : _BaseDALC
     {
+        private static class ConstDat { internal const short KeyZero = 0, KeyNegativeOne = -1; }
         #region Public Constructors
 
         /// <summary>

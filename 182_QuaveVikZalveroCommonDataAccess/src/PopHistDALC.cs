@@ -14,6 +14,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class PopHistDALC : _BaseDALC
     {
+        private static class DAL { internal const short Key_Serial = -1, Key0 = 0, Key1 = 1, Key2 = 2; }
         #region Constructor(s) 
 
         /// <summary>

@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class PrCtrlDALC : _BaseDALC
     {
+        private enum eTableIndex : short { GetFirst = -1, PropertyNumber, Troop, TypeOfPropertyDetail, ItemStatus, PartialPieceFlag, FinalAction, DepartmentClassification, CurrentStorageID, FollowUpDate }
         /// <summary>
         /// Initializes a new instance of this
         /// </summary>
@@ -90,7 +91,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public bool Exists(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public bool Exists(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             return this.Get(ref commonObject, keyNumber);
         }
@@ -105,7 +106,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public bool Get(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public bool Get(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             return (this.GetEqual(ref commonObject, keyNumber) == BtrStatus.NormalCompletion);
         }
@@ -115,7 +116,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetEqual(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetEqual(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -126,7 +127,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetFirst(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetFirst(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -137,7 +138,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetGreater(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetGreater(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -148,7 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetGreaterOrEqual(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetGreaterOrEqual(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -159,7 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetLast(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetLast(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -170,7 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetLess(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetLess(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -181,7 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetLessOrEqual(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetLessOrEqual(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -195,7 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>List of PrCtrl objects</returns>
         public List<PrCtrl> GetList(PrCtrl commonObject, short keyNumber)
         {
-            if (keyNumber < (short)PrCtrl.eTableIndex.GetFirst)
+            if (keyNumber < (short)eTableIndex.GetFirst)
             {
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
@@ -205,9 +206,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             bool validValue = true;
 
             // Position for a Get Record operation (all records using key 0)
-            if (keyNumber == (short)PrCtrl.eTableIndex.GetFirst)
+            if (keyNumber == (short)eTableIndex.GetFirst)
             {
-                this._btrStatus = this._datFile.GetFirst((short)PrCtrl.eTableIndex.PropertyNumber);
+                this._btrStatus = this._datFile.GetFirst((short)eTableIndex.PropertyNumber);
             }
             else
             {
@@ -233,7 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         // Get records based on all values
-                        case (short)PrCtrl.eTableIndex.GetFirst:
+                        case (short)eTableIndex.GetFirst:
                             using (PrCtrl gtLtCommonObject = (PrCtrl)this.GetRecordData())
                             {
                                 returnObjects.Add(gtLtCommonObject);
@@ -241,7 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // Get records based on PropertyNumber
-                        case (short)PrCtrl.eTableIndex.PropertyNumber:
+                        case (short)eTableIndex.PropertyNumber:
                             if (tempObject.PropertyNumber.Trim().ToUpper() != commonObject.PropertyNumber.Trim().ToUpper())
                             {
                                 validValue = false;
@@ -255,7 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // Get records based on TroopBarracks
-                        case (short)PrCtrl.eTableIndex.Troop:
+                        case (short)eTableIndex.Troop:
                             if (tempObject.Troop.Trim().ToUpper() != commonObject.Troop.Trim().ToUpper())
                             {
 								validValue = false;
@@ -274,7 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							break;
 
                         // Get records based on TypeOfPropertyDetail
-                        case (short)PrCtrl.eTableIndex.TypeOfPropertyDetail:
+                        case (short)eTableIndex.TypeOfPropertyDetail:
                             if (tempObject.TypeOfPropertyDetail.Trim().ToUpper() != commonObject.TypeOfPropertyDetail.Trim().ToUpper())
                             {
                                 validValue = false;
@@ -288,7 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // Get records based on ItemStatus
-                        case (short)PrCtrl.eTableIndex.ItemStatus:
+                        case (short)eTableIndex.ItemStatus:
                             if (tempObject.ItemStatus.Trim().ToUpper() != commonObject.ItemStatus.Trim().ToUpper())
                             {
                                 validValue = false;
@@ -302,7 +303,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // Get records based on PartialPieceFlag
-                        case (short)PrCtrl.eTableIndex.PartialPieceFlag:
+                        case (short)eTableIndex.PartialPieceFlag:
                             if (tempObject.PartialPieceFlag.Trim().ToUpper() != commonObject.PartialPieceFlag.Trim().ToUpper())
                             {
                                 validValue = false;
@@ -316,7 +317,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // Get records based on FinalAction
-                        case (short)PrCtrl.eTableIndex.FinalAction:
+                        case (short)eTableIndex.FinalAction:
                             if (tempObject.FinalAction.Trim().ToUpper() != commonObject.FinalAction.Trim().ToUpper())
                             {
                                 validValue = false;
@@ -330,7 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // Get records based on DepartmentClassification
-                        case (short)PrCtrl.eTableIndex.DepartmentClassification:
+                        case (short)eTableIndex.DepartmentClassification:
                             if (tempObject.DepartmentClassification.Trim().ToUpper() != commonObject.DepartmentClassification.Trim().ToUpper())
                             {
                                 validValue = false;
@@ -344,7 +345,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // Get records based on CurrentStorageID
-                        case (short)PrCtrl.eTableIndex.CurrentStorageID:
+                        case (short)eTableIndex.CurrentStorageID:
                             if (tempObject.CurrentStorageID.Trim().ToUpper() != commonObject.CurrentStorageID.Trim().ToUpper())
                             {
                                 validValue = false;
@@ -358,7 +359,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // Get records based on FollowUpDate
-                        case (short)PrCtrl.eTableIndex.FollowUpDate:
+                        case (short)eTableIndex.FollowUpDate:
                             if (tempObject.FollowUpDate.Trim().ToUpper() != commonObject.FollowUpDate.Trim().ToUpper())
                             {
                                 validValue = false;
@@ -376,9 +377,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
 
                 // Get next record
-                if (keyNumber == (short)PrCtrl.eTableIndex.GetFirst)
+                if (keyNumber == (short)eTableIndex.GetFirst)
                 {
-                    this._btrStatus = this._datFile.GetNext((short)PrCtrl.eTableIndex.PropertyNumber);
+                    this._btrStatus = this._datFile.GetNext((short)eTableIndex.PropertyNumber);
                 }
                 else
                 {
@@ -394,7 +395,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetNext(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetNext(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -405,7 +406,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public BtrStatus GetPrevious(ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus GetPrevious(ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._btrStatus = this.ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
             return this._btrStatus;
@@ -498,7 +499,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="operation">The type of operation that needs to be performed.  Serves as the Btrieve operation code</param>
         /// <param name="commonObject">Upon success, populates fields with data</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
@@ -577,7 +578,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Populated object to be deleted</param>
         /// <param name="keyNumber">Key to use for searching the Data File</param>
-        public bool Delete(PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public bool Delete(PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             if (this.Exists(ref commonObject, keyNumber))
             {
@@ -623,7 +624,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// record into the database.
         /// </summary>
         /// <param name="commonObject">Populated object to save</param>
-        public bool InsertOrUpdate(PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public bool InsertOrUpdate(PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             PrCtrl tempObject = new PrCtrl();
             tempObject.tRecBuffer = commonObject.tRecBuffer;
@@ -642,7 +643,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Populated object to save</param>
         /// <param name="keyNumber">Key to use when loading the record for editing</param>
-        public BtrStatus SaveAndLockMulti(PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus SaveAndLockMulti(PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             return this.Save(commonObject, keyNumber, BtrOpCode.LockMulti);
         }
@@ -652,7 +653,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Populated object to save</param>
         /// <param name="keyNumber">Key to use when loading the record for editing</param>
-        public BtrStatus SaveAndLockSingle(PrCtrl commonObject, short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber)
+        public BtrStatus SaveAndLockSingle(PrCtrl commonObject, short keyNumber = (short)eTableIndex.PropertyNumber)
         {
             return this.Save(commonObject, keyNumber, BtrOpCode.LockSingle);
         }
@@ -690,7 +691,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Populated object to save</param>
         /// <param name="keyNumber">Key to use when loading the record for editing</param>
         private BtrStatus Save(PrCtrl commonObject, 
-                            short keyNumber = (short)PrCtrl.eTableIndex.PropertyNumber, 
+                            short keyNumber = (short)eTableIndex.PropertyNumber, 
                             BtrOpCode lockType = (BtrOpCode)(-1))
         {
             if (lockType != (BtrOpCode)(-1) &&

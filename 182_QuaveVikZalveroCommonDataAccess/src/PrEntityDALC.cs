@@ -10,6 +10,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
 	public class PrEntityDALC : _BaseDALC
 	{
+		private enum IndexKeys : short { AllNonDuplicates = -1, PropertyNumber, EntityType, SSN, DOB, BorI, Business, LastName, CreatedID, ModifiedID }
 		public PrEntityDALC()
 		{}
 
@@ -104,7 +105,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Key numbers below AllNonDuplicates are rejected. Any other unknown key is rejected
             // only once a first record has been read, in the default branch.
-            if (keyNumber < (short)PrEntity.IndexKeys.AllNonDuplicates)
+            if (keyNumber < (short)IndexKeys.AllNonDuplicates)
             {
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
@@ -115,7 +116,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // AllNonDuplicates walks the whole file on key 0 with no filtering, so commonObject
             // may be null only here.
-            if (keyNumber == (short) PrEntity.IndexKeys.AllNonDuplicates)
+            if (keyNumber == (short) IndexKeys.AllNonDuplicates)
             {
                 _btrStatus = _datFile.GetFirst((short)0);
             }
@@ -126,7 +127,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     throw new ArgumentNullException("commonObject");
                 }
                 // The caller's buffer supplies the key value that GetGreaterOrEqual positions on.
-                _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+                _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
@@ -141,14 +142,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 using (PrEntity oTempCommon = new PrEntity())
                 {
                     oTempCommon.tRecBuffer = _datFile.Record.ValueRaw;
-                    switch ((PrEntity.IndexKeys)keyNumber)
+                    switch ((IndexKeys)keyNumber)
                     {
 
-						case PrEntity.IndexKeys.AllNonDuplicates:
+						case IndexKeys.AllNonDuplicates:
                             using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
                             break;
 
-                        case PrEntity.IndexKeys.PropertyNumber:
+                        case IndexKeys.PropertyNumber:
                             // Matching trims and upper-cases both sides, so "p1" matches a stored
                             // "P1 ".
                             if (oTempCommon.PropertyNumber.Trim().ToUpper() == commonObject.PropertyNumber.Trim().ToUpper())
@@ -168,7 +169,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                        case PrEntity.IndexKeys.EntityType:
+                        case IndexKeys.EntityType:
                             if (oTempCommon.EntityType.Trim().ToUpper() == commonObject.EntityType.Trim().ToUpper())
                             {
                                 using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
@@ -180,7 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                        case PrEntity.IndexKeys.SSN:
+                        case IndexKeys.SSN:
                             if (oTempCommon.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
                                 using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
@@ -192,7 +193,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                        case PrEntity.IndexKeys.DOB:
+                        case IndexKeys.DOB:
                             if (oTempCommon.DOB.Trim().ToUpper() == commonObject.DOB.Trim().ToUpper())
                             {
                                 using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
@@ -204,7 +205,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                        case PrEntity.IndexKeys.BorI:
+                        case IndexKeys.BorI:
                             if (oTempCommon.BorI.Trim().ToUpper() == commonObject.BorI.Trim().ToUpper())
                             {
                                 using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
@@ -216,7 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                        case PrEntity.IndexKeys.Business:
+                        case IndexKeys.Business:
                             if (oTempCommon.Business.Trim().ToUpper() == commonObject.Business.Trim().ToUpper())
                             {
                                 using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
@@ -228,7 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                        case PrEntity.IndexKeys.LastName:
+                        case IndexKeys.LastName:
                             if (oTempCommon.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
                                 using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
@@ -240,7 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                        case PrEntity.IndexKeys.CreatedID:
+                        case IndexKeys.CreatedID:
                             if (oTempCommon.CreatedID.Trim().ToUpper() == commonObject.CreatedID.Trim().ToUpper())
                             {
 								// The created date and time narrow the match the same way, each
@@ -257,7 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                        case PrEntity.IndexKeys.ModifiedID:
+                        case IndexKeys.ModifiedID:
                             if (oTempCommon.ModifiedID.Trim().ToUpper() == commonObject.ModifiedID.Trim().ToUpper())
                             {
 								// The modified date and time narrow the match like the created
@@ -279,7 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
                 // The next read uses the same key as the first read, so records continue in that
                 // key's order.
-                if (keyNumber == (short) PrEntity.IndexKeys.AllNonDuplicates)
+                if (keyNumber == (short) IndexKeys.AllNonDuplicates)
                 {
                     _btrStatus = _datFile.GetNext((short)0);
                 } 
@@ -375,7 +376,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // Get operations take their key value from the record buffer, so the object's buffer
             // is loaded before the call. Step operations move by physical position and ignore
             // keyNumber.
-            _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
             switch (operation)
             {
@@ -431,7 +432,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public BtrStatus Insert(ref PrEntity commonObject)
         {   //  Pass Object protected recordbuffer to _datFile record and write
-            _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.InsertRecord();
             // The object is refreshed from the file buffer only on success. On failure it keeps
             // what the caller passed in.
@@ -475,7 +476,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref PrEntity commonObject)
         {
             
-            _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.UpdateRecord();
             // The object is refreshed from the file buffer only on success. On failure it keeps
             // what the caller passed in.
@@ -495,7 +496,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("lockType");
             }
             
-            _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
             // The branch depends on the status left by whatever this instance did last, not on a
             // fresh read. After a successful read it updates; after any failure, or a fresh open,
@@ -529,7 +530,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool LockMultiRecord(ref PrEntity commonObject, short keyNumber)
         {
             // Pass Object protected recordbuffer to TempFile record and lock
-            _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.LockMultiRecord(keyNumber);
             // The buffer is copied back whatever the status, so the object reflects the file
             // buffer even when the lock fails.
@@ -551,7 +552,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool LockSingleRecord(ref PrEntity commonObject, short keyNumber)
         {
             // Pass Object protected recordbuffer to TempFile record and lock
-            _datFile.Record.ValueRaw = (byte[])commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.LockSingleRecord(keyNumber);
             // The buffer is copied back whatever the status, so the object reflects the file
             // buffer even when the lock fails.

@@ -8,6 +8,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
 	public class PriorNmsDALC : _BaseDALC
 	{
+		private static class _DATIndexes { internal enum IndexKeyType : short { AllRecords = -1, PriorNmsGuid, PriorSSN, PriorLastname, PriorAliasSSN } }
 		public PriorNmsDALC()
 		{
 			// do nothing
@@ -40,47 +41,47 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// This behaves the same as Get, including filling or clearing commonObject.
 		/// </summary>
-		public bool Exists(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public bool Exists(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return Get(ref commonObject, keyNumber);
 		}
 
-		public bool Get(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public bool Get(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return GetEqual(ref commonObject, keyNumber) == BtrStatus.Success;
 		}
 
-		public BtrStatus GetEqual(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetEqual(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetFirst(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetFirst(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetGreater(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetGreater(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetGreaterOrEqual(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetGreaterOrEqual(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLast(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetLast(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLess(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetLess(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLessOrEqual(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetLessOrEqual(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
 		}
@@ -201,12 +202,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return list;
 		}
 
-		public BtrStatus GetNext(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetNext(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetPrevious(ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus GetPrevious(ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
 		}
@@ -261,7 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			}
 		}
 
-		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			// The object's buffer is loaded first because it supplies the key value for the
 			// searching operations.
@@ -327,7 +328,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return _btrStatus;
 		}
 
-		public bool Delete(PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public bool Delete(PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			// DeleteLast removes the record that this read positioned on, so the read must come
 			// first. As a side effect, the caller's object is filled with the stored record, or
@@ -358,7 +359,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return _btrStatus;
 		}
 
-		public bool InsertOrUpdate(PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public bool InsertOrUpdate(PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			// The copy must be taken before Exists, because Exists overwrites commonObject with
 			// the stored record on a hit and clears it on a miss. The caller's new values survive
@@ -376,12 +377,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return Insert(ref tempCommonObject) == BtrStatus.Success;
 		}
 
-		public BtrStatus SaveAndLockMulti(PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus SaveAndLockMulti(PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return Save(commonObject, keyNumber, BtrOpCode.UpdateMultiKey);
 		}
 
-		public BtrStatus SaveAndLockSingle(PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid)
+		public BtrStatus SaveAndLockSingle(PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
 		{
 			return Save(commonObject, keyNumber, BtrOpCode.UpdateSingleKey);
 		}
@@ -404,7 +405,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// updates the record just read, and any other status inserts. A lock type of -1 means no
 		/// lock. The lock is taken only after an insert. The update path never locks.
 		/// </summary>
-		private BtrStatus Save(PriorNms commonObject, short keyNumber = (short)PriorNms.Keys.PriorNmsGuid, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid, BtrOpCode lockType = (BtrOpCode)(-1))
 		{
 			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.UpdateSingleKey && lockType != BtrOpCode.UpdateMultiKey)
 			{

@@ -6,7 +6,6 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     using System.IO;
 
     using QuaveVik.Zalvero.Common.Enumerations;
-    using QuaveVik.Zalvero.Common.Exceptions;
     using QuaveVik.Zalvero.Common.Objects;
 
     /// <summary>

@@ -48,13 +48,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 ,cacheTimeout
                 ,enableTimestamp
                 ,userId,systemId
-                ,(int)PropTake.FileSize
-                ,PropTake.PropTakeDAT_RecSize
-                ,PropTake.BUFFERSIZE
-                ,PropTake.EnforceBtrieveKeyOrder.GetHashCode()
-                ,PropTake.Key_Count
-                ,PropTake.PropTakeDAT_KeySize
-                ,PropTake.PropTakeDAT_KeyFlags);
+                ,166, 174, 178, -1 // CreatedDate, CreatedTime, CreatedID stamp positions (1-based)
+                ,185, 193, 159, -1); // ModifiedDate, ModifiedTime, ModifiedID
             return _btrStatus;
         }
         #endregion // Database Access methods

@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 /// </summary>
 public class LapSetsDALC : _BaseDALC
 {
+	private enum KeyNumber : short { Key00 = 0 }
 	#region Constructors
 		public LapSetsDALC()
     {

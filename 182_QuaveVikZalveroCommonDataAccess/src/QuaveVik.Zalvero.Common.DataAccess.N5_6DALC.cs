@@ -3,11 +3,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 	using System.Collections.Generic;
 	using System.IO;
 	using QuaveVik.Zalvero.Common.Enumerations;
-	using QuaveVik.Zalvero.Common.Exceptions;
 	using QuaveVik.Zalvero.Common.Objects;
 
 
 	public class N5_6DALC : _BaseDALC {
+		private const short PRIMARY_KEY = 0;
+		private const string INITIALIZE_USERID_TO_HEX_20 = " ", INITIALIZE_SYSTEM_ID_TO_HEX_20 = " ";
 
 		public N5_6DALC() : base() {
 		}

@@ -9,6 +9,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public partial class UCRCLASADALC : _BaseDALC
     {
+        private static class BtrKeyNumbers { internal const short Key0 = 0, Key1 = 1; }
         public UCRCLASADALC()
             : base()
         {

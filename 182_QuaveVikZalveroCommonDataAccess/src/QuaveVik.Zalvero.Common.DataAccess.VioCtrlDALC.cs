@@ -13,6 +13,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 /// </summary>
 public class VioCtrlDALC : _BaseDALC
 {
+	private static class VioCtrlConstants { internal const short Key_1 = -1, Key0 = 0, Key1 = 1, Key2 = 2, Key3 = 3, Key4 = 4, Key5 = 5, Key6 = 6, Key7 = 7, Key8 = 8, Key9 = 9,
+		Key10 = 10, Key11 = 11, Key12 = 12, Key13 = 13, Key14 = 14, Key15 = 15, Key16 = 16, Key17 = 17, Key18 = 18, Key19 = 19; }
 	/// <summary>
 	/// Opens no file; OpenFile must succeed before any read or write.
 	/// </summary>

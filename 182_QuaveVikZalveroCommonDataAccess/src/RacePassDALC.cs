@@ -9,6 +9,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class RacePassDALC : _BaseDALC
     {
+        private static class StringLiterals { internal const string Space = " ", Empty = ""; }
         public RacePassDALC()
         {
         }
@@ -35,13 +36,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = StringLiterals.Space, string systemId = StringLiterals.Space)
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
-                                  dataBufferLength: 29,
-                                  operationTimestampOffset: 37,
-                                  userIdOffset: 41,
-                                  historyOffset: -1,
-                                  systemTimestampOffset: 48,
-                                  systemUserIdOffset: 56,
-                                  systemSystemIdOffset: 60
+                                  createdDatePosition: 29,
+                                  createdTimePosition: 37,
+                                  createdIdPosition: 41,
+                                  createdInSystemPosition: -1,
+                                  modifiedDatePosition: 48,
+                                  modifiedTimePosition: 56,
+                                  modifiedIdPosition: 60
                                  );
 
             return _btrStatus;

@@ -574,7 +574,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// failures return false.
 			if (RecordWasLocked)
 			{
-				throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "");
+				throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
 			}
 
 			return _btrStatus == BtrStatus.NoError;
@@ -588,7 +588,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			if (RecordWasLocked)
 			{
-				throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "");
+				throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
 			}
 
 			return _btrStatus == BtrStatus.NoError;

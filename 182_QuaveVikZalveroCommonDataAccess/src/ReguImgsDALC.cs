@@ -12,6 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class ReguImgsDALC : _BaseDALC
     {
+        private static class ReguImgsDefs { internal enum Keys : short { All = -1, RegBook_RefNum_Seq, ModifiedDate_ModifiedTime } }
         /// <summary>
         /// Opens no file. Call OpenFile before any record operation.
         /// </summary>

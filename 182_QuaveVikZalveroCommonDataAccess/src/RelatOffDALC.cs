@@ -14,6 +14,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class RelatOffDALC : _BaseDALC
     {
+        private enum RelatOffKeyNumbers : short { Idx_AllKeys = -1, Idx_RelatOff, Idx_OffTieIn, Idx_CourtCodeSmartCode }
+        private enum GenericDatFileKeyNumbers : short { Idx_RecordPosition = -1 }
+        private const short KeyZero = (short)RelatOffKeyNumbers.Idx_RelatOff;
         /// <summary>
         /// Creates an instance of this DALC
         /// </summary>

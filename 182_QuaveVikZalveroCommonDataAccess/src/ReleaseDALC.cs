@@ -12,6 +12,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class ReleaseDALC : _BaseDALC
     {
+        private enum ReleaseDalcIndex : short { keyAllRecords = -1, keyJailNum, keyProjectedReleaseDate, keyParolEligibleDate, keyEarlyReleaseEligibleDate, keyParoleGrantedDate, keyParoleEndDate,
+            keyNextParoleHearingDate, keyActiveWorkReleaseY, keyActiveTempCustodyY, keyActiveTrusteeAllowedToLeaveY, keyActiveAnkleBraceletY, keyActivePrisonAssignedHousingY }
         /// <summary>
         /// Default Constructor
         /// </summary>

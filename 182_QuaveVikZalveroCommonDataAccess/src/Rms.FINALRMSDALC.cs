@@ -81,14 +81,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				enableTimestamp:enableTimestamp,
 				userId:userId,
 				systemId:systemId,
-				structIndex:21, 
-				structLengthIndex:29, 
-				structStatusIndex:33,
-				structPermissionIndex:-1,
-				structUserIdIndex:40, 
-				structSystemIdIndex:48, 
-				structTimestampIndex:52, 
-				structTimeoutIndex:-1);
+				createdDatePosition:21, 
+				createdTimePosition:29, 
+				createdIdPosition:33,
+				createdInSystemPosition:-1,
+				modifiedDatePosition:40, 
+				modifiedTimePosition:48, 
+				modifiedIdPosition:52, 
+				modifiedInSystemPosition:-1);
 			
 			// The status is also kept in _btrStatus for later checks.
 			return _btrStatus;

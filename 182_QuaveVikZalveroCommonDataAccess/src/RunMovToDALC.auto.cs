@@ -19,6 +19,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class RunMovToDALC: _BaseDALC
     {
+        private enum BtrRecordChangeOperations : short { Update = -1 }
         /// <summary>
         /// Opens nothing. OpenFile must succeed before any record is read or written.
         /// </summary>

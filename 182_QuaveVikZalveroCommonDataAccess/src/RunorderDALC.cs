@@ -214,12 +214,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public BtrStatus StepNext(ref QuaveVik.Zalvero.Common.Objects.Runorder commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.GetEqualRecord, ref commonObject);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject);
         }
 
         public BtrStatus StepPrevious(ref QuaveVik.Zalvero.Common.Objects.Runorder commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.GetPreviousRecord, ref commonObject);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject);
         }
 
 
@@ -278,10 +278,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 case BtrOpCode.EndOfFile:
                     _btrStatus = _datFile.StepLast();
                     break;
-                case BtrOpCode.GetEqualRecord:
+                case BtrOpCode.StepNext:
                     _btrStatus = this._datFile.StepNext();
                     break;
-                case BtrOpCode.GetPreviousRecord:
+                case BtrOpCode.StepPrevious:
                     _btrStatus = this._datFile.StepPrevious();
                     break;
             }

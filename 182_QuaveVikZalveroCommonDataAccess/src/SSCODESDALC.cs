@@ -45,7 +45,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // Field positions for this file's record layout are passed to the base here. They must
             // match the layout stored in the file.
             this._btrStatus = base.OpenFile(datFileName, accessMode: accessMode, cacheTimeout: cacheTimeout,
-                enableTimestamp: enableTimestamp, userId: userId, systemId: systemId, posStudyCode: 88, posCodeID: 96, posDescription: 100, posResourceHover: -1, posText: 107, posModifiedDateTime: 115, posSystem: 119, posModifiedSystem: -1);
+                enableTimestamp: enableTimestamp, userId: userId, systemId: systemId, createdDatePosition: 88, createdTimePosition: 96, createdIdPosition: 100, createdInSystemPosition: -1, modifiedDatePosition: 107, modifiedTimePosition: 115, modifiedIdPosition: 119, modifiedInSystemPosition: -1);
 
             return this._btrStatus;
         }

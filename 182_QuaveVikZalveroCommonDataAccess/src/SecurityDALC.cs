@@ -3,7 +3,6 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
-    using QuaveVik.Zalvero.Common.Classes;
     using QuaveVik.Zalvero.Common.Enumerations;
     using QuaveVik.Zalvero.Common.Objects;
     using QuaveVik.Zalvero.Database;

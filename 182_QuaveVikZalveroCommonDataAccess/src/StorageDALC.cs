@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	/// </summary>
 	public class StorageDALC : _BaseDALC
 	{
+		private enum Index : short { All = -1, Key, ParentKey, StorageType, ActiveInactive, CreatedID, ModifiedID, Troop }
 		//default .ctor init's the _datFile
 		#region CTOR
 		/// <summary>

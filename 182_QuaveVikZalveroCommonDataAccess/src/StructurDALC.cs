@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace QuaveVik.Zalvero.Common.DataAccess
 {
-    public class StructurDALC : QuaveVik.Zalvero.Database._BaseDALC
+    public class StructurDALC : _BaseDALC
     {
         /// <summary>
         /// Default constructor
@@ -65,9 +65,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The status is kept in _btrStatus as well as returned, so a Save right after a
-            // successful open sees Ok and takes the update path. Every cache and buffer setting
-            // this overload does not expose is passed as -1.
-            _btrStatus = OpenFile(datFileName: datFileName, accessMode: accessMode, cacheTimeout: cacheTimeout, enableTimestamp: enableTimestamp, userId: userId, systemId: systemId, updateFrequency: -1, initialCacheSizeInKb: -1, maxCacheSizeInKb: -1, bufferLengthInMb: -1, maxRecordLengthInKb: -1, tempBufferLengthInKb: -1, cacheHousekeepingInterval: -1, minimumCacheSize: -1);
+            // successful open sees Ok and takes the update path. The record has no stamp fields,
+            // so every stamp position is passed as -1.
+            _btrStatus = OpenFile(datFileName: datFileName, accessMode: accessMode, cacheTimeout: cacheTimeout, enableTimestamp: enableTimestamp, userId: userId, systemId: systemId, createdDatePosition: -1, createdTimePosition: -1, createdIdPosition: -1, createdInSystemPosition: -1, modifiedDatePosition: -1, modifiedTimePosition: -1, modifiedIdPosition: -1, modifiedInSystemPosition: -1);
             return _btrStatus;
         }
 

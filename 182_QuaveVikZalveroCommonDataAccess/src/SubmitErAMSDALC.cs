@@ -11,6 +11,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class SubmitErAMSDALC : _BaseDALC
     {
+        private enum KeyNumbers : short { Invalid = -1, PrimaryKey = 0, Key1 = 1 }
         #region Constructor
 
         /// <summary>
@@ -93,7 +94,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// True if found. False otherwise.
         /// </returns>
-        public bool Exists(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey)
+        public bool Exists(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey)
         {
             // This behaves the same as Get: commonObject is overwritten with the found record, or
             // cleared when none matches.
@@ -116,7 +117,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// True if a record was successfully found and the commonObject was populated; otherwise false.
         /// </returns>
-        public bool Get(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public bool Get(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // Only NoError counts as found. Any other status, including errors, returns false, and
             // the object is cleared.
@@ -139,7 +140,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetEqual(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetEqual(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             return this.ExecuteBtrieveGetOperation( BtrOpCode.GetEqual, ref commonObject, keyNumber );
         }
@@ -160,7 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetFirst(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetFirst(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             return this.ExecuteBtrieveGetOperation( BtrOpCode.GetFirst, ref commonObject, keyNumber );
         }
@@ -183,7 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetGreater(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetGreater(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // The search starts from the key values in commonObject and returns the next record in
             // key order after them.
@@ -208,7 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetGreaterOrEqual(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetGreaterOrEqual(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // The search starts from the key values in commonObject and returns the first record
             // in key order at or after them.
@@ -231,7 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetLast(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetLast(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             return this.ExecuteBtrieveGetOperation( BtrOpCode.GetLast, ref commonObject, keyNumber );
         }
@@ -254,7 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetLess(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetLess(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // The search starts from the key values in commonObject and returns the nearest record
             // in key order before them.
@@ -279,7 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetLessOrEqual(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetLessOrEqual(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // The search starts from the key values in commonObject and returns the nearest record
             // in key order at or before them.
@@ -306,7 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Key numbers below Invalid are rejected. Invalid itself means list every record in
             // primary key order. The valid key numbers are checked further down.
-            if ( keyNumber < (short) SubmitErAMS.KeyNumbers.Invalid )
+            if ( keyNumber < (short) KeyNumbers.Invalid )
             {
                 throw new ArgumentOutOfRangeException( "keyNumber" );
             }
@@ -317,10 +318,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             bool addItemToList = true;
 
             // were we asked for all the items?
-            if ( keyNumber == (short) SubmitErAMS.KeyNumbers.Invalid )
+            if ( keyNumber == (short) KeyNumbers.Invalid )
             {
                 // get the first one
-                this._btrStatus = this._datFile.GetFirst( (short)SubmitErAMS.KeyNumbers.PrimaryKey );
+                this._btrStatus = this._datFile.GetFirst( (short)KeyNumbers.PrimaryKey );
             }
             else
             {
@@ -349,16 +350,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     curCommonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                    switch ((SubmitErAMS.KeyNumbers)keyNumber)
+                    switch ((KeyNumbers)keyNumber)
                     {
-                        case SubmitErAMS.KeyNumbers.Invalid:
+                        case KeyNumbers.Invalid:
                             using (var addItem = this.GetRecordData())
                             {
                                 list.Add(addItem);
                             }
                             break;
 
-                        case SubmitErAMS.KeyNumbers.PrimaryKey:
+                        case KeyNumbers.PrimaryKey:
                             // The match is made on trimmed, upper-cased values, so "a1 " and "A1"
                             // count as the same submission.
                             if (curCommonObject.SubmissionId.Trim().ToUpper() == commonObject.SubmissionId.Trim().ToUpper()) // SUBMISSION_ID
@@ -374,7 +375,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             break;
 
-                        case SubmitErAMS.KeyNumbers.Key1:
+                        case KeyNumbers.Key1:
                             if (curCommonObject.SubmissionId.Trim().ToUpper() == commonObject.SubmissionId.Trim().ToUpper()) // SUBMISSION_ID, ERROR_TYPE
                             {
                                 if (curCommonObject.ErrorType.Trim().ToUpper() != commonObject.ErrorType.Trim().ToUpper())
@@ -412,9 +413,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
 
                 // get the next record
-                if ( keyNumber == (short) SubmitErAMS.KeyNumbers.Invalid )
+                if ( keyNumber == (short) KeyNumbers.Invalid )
                 {
-                    this._btrStatus = this._datFile.GetNext( (short)SubmitErAMS.KeyNumbers.PrimaryKey );
+                    this._btrStatus = this._datFile.GetNext( (short)KeyNumbers.PrimaryKey );
                 }
                 else
                 {
@@ -454,7 +455,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetNext(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetNext(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // This moves from the current position, so an earlier Get on the same key must have
             // set that position.
@@ -477,7 +478,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus GetPrevious(ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus GetPrevious(ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // This moves from the current position, so an earlier Get on the same key must have
             // set that position.
@@ -636,7 +637,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// The index to use in executing the get
         /// </param>
         /// <returns>The Btrieve status of the operation.</returns>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // pass in the parameters through current instance of the common object
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
@@ -741,7 +742,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// true if it succeeds; false if it fails.
         /// </returns>
-        public bool Delete(SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public bool Delete(SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // Exists loads the match into commonObject and leaves the file on that record.
             // DeleteLast runs only after that succeeds, so a missing record returns false without
@@ -807,7 +808,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// true if it succeeds; false if it fails.
         /// </returns>
-        public bool InsertOrUpdate(SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public bool InsertOrUpdate(SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             // This snapshot of the caller's buffer must be taken before Exists runs, because
             // Exists replaces or clears commonObject.
@@ -843,7 +844,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus SaveAndLockMulti(SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus SaveAndLockMulti(SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             return this.Save( commonObject, keyNumber, BtrOpCode.KeyPositionalLockMultiple );
         }
@@ -864,7 +865,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// The Btrieve status of the operation.
         /// </returns>
-        public BtrStatus SaveAndLockSingle(SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey )
+        public BtrStatus SaveAndLockSingle(SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey )
         {
             return this.Save( commonObject, keyNumber, BtrOpCode.KeyPositionalLockSingle );
         }
@@ -918,7 +919,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// The Btrieve status of the operation.
         /// </returns>
         /// <exception cref="ArgumentOutOfRangeException"></exception>
-        private BtrStatus Save(SubmitErAMS commonObject, short keyNumber = (short)SubmitErAMS.KeyNumbers.PrimaryKey, BtrOpCode lockType = BtrOpCode.NoLock )
+        private BtrStatus Save(SubmitErAMS commonObject, short keyNumber = (short)KeyNumbers.PrimaryKey, BtrOpCode lockType = BtrOpCode.NoLock )
         {
             // validate the parameters
             if ( lockType != BtrOpCode.NoLock

@@ -81,19 +81,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             int cacheTimeout = -1, bool enableTimestamp = true, 
             string userId = " ", string systemId = " ")
         {
-            // These are byte offsets of the amend and create stamp fields within the Suspect1
+            // These are byte offsets of the create and amend stamp fields within the Suspect1
             // record, and they must follow its layout. Both groups use the same spacing: time is 8
             // bytes after the stamp (435 to 443, 454 to 462), and user is 4 bytes after the time
             // (443 to 447, 462 to 466).
             this._btrStatus = this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
-                offTimestampAmend: 435,
-                offAmendTime: 443,
-                offAmendUser: 447,
-                offAmendTerminal: -1,
-                offTimestampCreate: 454,
-                offCreateTime: 462,
-                offCreateUser: 466,
-                offCreateTerminal: -1);
+                createdDatePosition: 435,
+                createdTimePosition: 443,
+                createdIdPosition: 447,
+                createdInSystemPosition: -1,
+                modifiedDatePosition: 454,
+                modifiedTimePosition: 462,
+                modifiedIdPosition: 466,
+                modifiedInSystemPosition: -1);
 
             // The status is also kept in _btrStatus because the constructor checks that field and
             // not the return value.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using QuaveVik.Zalvero.Common.ExceptionHandling;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Database;

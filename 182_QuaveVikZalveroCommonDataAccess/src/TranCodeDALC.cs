@@ -18,6 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class TranCodeDALC : _BaseDALC
     {
+        private const short LIST_ALL_INDEX = -1;
         #region CONSTRUCTORS
 
         #region TranCodeDALC()

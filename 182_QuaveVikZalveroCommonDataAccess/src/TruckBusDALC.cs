@@ -201,7 +201,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			if (keyNumber == -1)
 			{
 				// With -1, commonObject is not used, so it may be null here.
-				_btrStatus = _datFile.GetFirst(keyNumber: 0);
+				_btrStatus = _datFile.GetFirst(0);
 			}
 			else
 			{
@@ -264,7 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// The walk keeps following the key used for the first read, and -1 maps to key 0.
 				if (keyNumber == -1)
 				{
-					_btrStatus = _datFile.GetNext(keyNumber: 0);
+					_btrStatus = _datFile.GetNext(0);
 				}
 				else
 				{

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using QuaveVik.Zalvero.Common.Enumerations;
-using QuaveVik.Zalvero.Common.Exceptions;
 using QuaveVik.Zalvero.Common.Objects;
 
 namespace QuaveVik.Zalvero.Common.DataAccess

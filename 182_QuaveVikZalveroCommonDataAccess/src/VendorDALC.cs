@@ -529,7 +529,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref Vendor commonObject)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.UpdateRecord(keyNumber: -1);
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -557,7 +557,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             if (_btrStatus == BtrStatus.Success)
             {
-                _btrStatus = _datFile.UpdateRecord(keyNumber: -1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

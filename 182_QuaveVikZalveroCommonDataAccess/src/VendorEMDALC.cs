@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using QuaveVik.Zalvero.Common.Constants;
-using QuaveVik.Zalvero.Common.Context;
 using QuaveVik.Zalvero.Common.Enumerations;
-using QuaveVik.Zalvero.Common.ExceptionHandling;
-using QuaveVik.Zalvero.Common.Logging;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Database;
 

@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	/// </summary>
 	public class VendorLcDALC : _BaseDALC
 	{
+		private static class BtrKeyNumbers { internal const short GetAllRecords = -1, NoAutoUpdate = -1, VendorLc_vk_VendorID = 0, VendorLc_vk_LicenseNum = 1, VendorLc_vk_ModifiedDate = 2; }
 		#region Constructors and OpenFile()/CloseFile()
 
 		public VendorLcDALC()

@@ -18,6 +18,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
     public class VioCodeDALC : _BaseDALC
     {
+        private static class BaseDatFile { internal const short NoIndex = -1, PrimaryKey = 0; }
+        private static class VioCodeIndex { internal const short ViolationSeq = 0, RegRefNum = 1; }
         #region Constructors and Destructors 
 
         /// <summary>

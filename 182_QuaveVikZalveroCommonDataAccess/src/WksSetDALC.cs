@@ -16,6 +16,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class WksSetDALC : _BaseDALC
     {
+        private const short _GET_ALL = -1, _KEY0 = 0, _KEY1 = 1;
         /// <summary>
         /// Constructor for instantiating new class.
         /// </summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using RecordLockedException = QuaveVik.Zalvero.Database.RecordLockedException;
+using RecordLockedException = QuaveVik.Zalvero.Common.DataAccess.RecordLockedException;
 
 namespace QuaveVik.Zalvero.Common.DataAccess
 {

@@ -11,12 +11,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// Base for the typed data-access classes. It owns one GenericDATFile and stores each call's
     /// result in _btrStatus, which LastStatus and RecordWasLocked read back.
     /// </summary>
-    public abstract class _BaseDALC : IDisposable
+    public abstract partial class _BaseDALC : IDisposable
     {
         private bool _disposed = false; // To detect redundant calls
 
         // Data Members that should be allowed to update access from descendant classes.
-        protected BtrStatus _btrStatus;
         /// <summary>
         /// Created with the object, so a new instance has a file object that is not yet open.
         /// </summary>
@@ -94,7 +93,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">User id if the file contains modified-by fields.</param>
         /// <param name="systemId">System id if the file contains modified-at fields.</param>
         /// <returns>A BtrStatus indicating the operation result.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode, int cacheTimeout, bool enableTimestamp, string userId, string systemId, int createdDatePosition, int createdTimePosition, int createdIdPosition, int createdInSystemPosition, int modifiedDatePosition, int modifiedTimePosition, int modifiedIdPosition, int modifiedInSystemPosition)
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ", int createdDatePosition = -1, int createdTimePosition = -1, int createdIdPosition = -1, int createdInSystemPosition = -1, int modifiedDatePosition = -1, int modifiedTimePosition = -1, int modifiedIdPosition = -1, int modifiedInSystemPosition = -1)
         {
             // A missing file is reported as ReachedEndOfFile without calling the engine; derived
             // constructors turn that status into FileNotFoundException.

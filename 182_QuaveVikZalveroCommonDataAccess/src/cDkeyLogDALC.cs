@@ -20,6 +20,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class CDkeyLogDALC : _BaseDALC
     {
+        private const short BTRV_KEY_0 = 0;
         #region Constructors and Destructors
         /// <summary>
         /// Object Constructor

@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     ///	</summary>
     public class fctrlDALC : _BaseDALC
     {
+        private const short KEY_ZERO = 0;
         #region constructors
 
         /// <summary>

@@ -247,7 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     // tempClass decodes the current record only for the tests below, and it is
                     // disposed when the using block ends.
-                    tempClass.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                    tempClass.tRecBuffer = _datFile.Record.ValueRaw;
 
                     switch (keyNumber)
                     {
@@ -555,7 +555,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
                 if (_btrStatus == BtrStatus.Success)
                 {
-                    commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                    commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
                 else
                 {
@@ -625,7 +625,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             using (geocode result = new geocode())
             {
-                result.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                result.tRecBuffer = _datFile.Record.ValueRaw;
                 return result;
             }
         }
@@ -690,7 +690,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // that retries with the same key must set them again.
             if (_btrStatus == BtrStatus.Success)
             {
-                commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
             else
             {
@@ -740,7 +740,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _btrStatus = _datFile.InsertRecord();
             if (_btrStatus == BtrStatus.Success)
             {
-                commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
 
             return _btrStatus;
@@ -802,7 +802,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.Success)
             {
-                commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
 
             return _btrStatus;
@@ -881,7 +881,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _btrStatus = _datFile.LockMultiRecord(keyNumber);
             // Unlike the read methods, the buffer is copied back whatever the status, so a failed
             // lock does not clear commonObject.
-            commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             // A record already held surfaces as RecordLockedException, not as false, so callers
             // must catch it. Only other failures return false.
             if (this.RecordWasLocked)
@@ -908,7 +908,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.LockSingleRecord(keyNumber);
-            commonObject.tRecBuffer = (byte[])_datFile.Record.ValueRaw;
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             // Same rule as the shared lock: a held record throws, and other failures return false.
             if (this.RecordWasLocked)
             {
