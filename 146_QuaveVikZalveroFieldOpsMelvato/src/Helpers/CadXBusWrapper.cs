@@ -20,7 +20,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             // first call, then returned as is until Dispose clears it.
             if (cadxbus == null)
             {
-                cadxbus = (CadXBus)System.Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID((new System.Guid("86F07CC7-C2DD-4C54-A7B0-D4D4189C08A0"))));
+                cadxbus = new CadXBus();
                 cadxbus.Initialize(5000, "ZALVERO", "FO", 20);
                 cadxbus.StartProcessing();
                 return cadxbus;

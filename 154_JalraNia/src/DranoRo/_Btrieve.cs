@@ -9,7 +9,6 @@ namespace DranoRo
     /// numbers.
     /// </summary>
     [Guid("A53D45FF-3720-4C3A-981A-01FC8AD2EC2E")]
-    [TypeIdentifier]
     [ComImport]
     public interface _Btrieve
     {

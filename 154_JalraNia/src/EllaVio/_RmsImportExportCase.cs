@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 namespace EllaVio
 {
     [Guid("56088617-4ED2-4FFE-B4F8-AA4762DFD00D")]
-    [TypeIdentifier]
     [ComImport]
     public interface _RmsImportExportCase
     {

@@ -182,7 +182,7 @@ namespace JalraNia
                 }
 
                 // CAD_Params is passed by ref and must be initialised before the export call.
-                ZALVEROExport.InitilizeAppSettings(ref CAD_Params, "RMS");
+                ZALVEROExport.InitilizeAppSettings(ref CAD_Params, "RMS", false, false, false, "", true);
 
                 // The export fills exportData, retCode and errMsg through ref. A false return
                 // turns errMsg into the exception handled below.

@@ -404,10 +404,10 @@ namespace JalraNia.ZALVEROConvertToXML
         private string GetLookupData(string fileName, string tableField, string keyField, string fieldName, string agencyCodeToUse)
         {
             string result = "";
-            // The record manager and the record objects are created through COM by class ID. Their
-            // fields are reached by late binding, so a misspelt member name fails only at run
-            // time.
-            Btrieve btrieve = (Btrieve)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("A27BC342-9EC7-4762-B807-C6B8D66274A3")));
+            // The record manager is the managed BtrieveClass; the record objects are created through
+            // COM by class ID. Their fields are reached by late binding, so a misspelt member name
+            // fails only at run time.
+            Btrieve btrieve = new Btrieve();
             object recObject = new object();
             string text = fileName;
             switch (fileName)
