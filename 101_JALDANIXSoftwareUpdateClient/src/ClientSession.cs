@@ -327,11 +327,11 @@ namespace JALDANIX.SoftwareUpdate.Client
 				m_bAllDoneSent = true;
 				return;
 			}
-			if(s == Connection.Status.Broken)
+			if(s == Connection.Status.DISCONNECTED)
 			{
 				WrapUp(false);
 			}
-			else if(s == Connection.Status.Up)
+			else if(s == Connection.Status.CONNECTED)
 			{
 				if(State != States.WAITING_FOR_CONNECT)
 				{
@@ -351,7 +351,7 @@ namespace JALDANIX.SoftwareUpdate.Client
 				m_connection.Send(buff,new Connection.SendCallbackDelegate(SendCallback),null);
 				State = States.WAITING_FOR_TIMESTAMP;
 			}
-			else if(s == Connection.Status.ConnectionAttemptFailed)
+			else if(s == Connection.Status.NOT_CONNECTED)
 			{
 				// The first failed attempt is silent. From the second one on, the user is told and
 				// the launcher is no longer flagged busy.
@@ -563,7 +563,7 @@ namespace JALDANIX.SoftwareUpdate.Client
 					return;
 				}
 
-				string Decrypted = m_crypto.DecryptPlusBinary(buff, ref BinaryData);
+				string Decrypted = m_crypto.DecryptPlusBinary(buff, out BinaryData);
 				string Temp2="";
 				// Only the text before the first "|" is logged, capped at 100 characters, so file
 				// data and long lists stay out of the log.

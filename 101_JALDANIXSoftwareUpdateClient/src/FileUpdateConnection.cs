@@ -37,7 +37,7 @@ namespace JALDANIX.SoftwareUpdate.Client
 		{
 			// Recovery is reported as Broken, so the owning session ends as failed. The connection
 			// is then released, and no reconnect happens here.
-			ConnectionCallback(QuaveVik.Zalvero.MobileUpdate.Library.Connection.Status.Broken, ReceiveAndStatusObject);
+			ConnectionCallback(QuaveVik.Zalvero.MobileUpdate.Library.Connection.Status.DISCONNECTED, ReceiveAndStatusObject);
 			// release the connection
 			base.Release();
 		}

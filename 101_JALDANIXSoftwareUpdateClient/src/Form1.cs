@@ -75,7 +75,7 @@ namespace JALDANIX.SoftwareUpdate.Client
         public System.Windows.Forms.Timer timerInstallSnooze;
         private Button ButtonRollBack;
 
-        private Log.Level minimralneRel = Log.Level.critical;
+        private Log.Level minimralneRel = Log.Level.CRITICAL;
         #endregion
         #endregion
         #endregion
@@ -552,7 +552,7 @@ namespace JALDANIX.SoftwareUpdate.Client
                 string installOrderFileName = Path.GetFileName(InstallOrderFilePath);
                 if (!File.Exists(InstallOrderFilePath))
                 {
-                    Logging.Send(Log.Level.medium, "missing File = " + InstallOrderFilePath);
+                    Logging.Send(Log.Level.MEDIUM, "missing File = " + InstallOrderFilePath);
                 }
                 else
                 {
@@ -570,7 +570,7 @@ namespace JALDANIX.SoftwareUpdate.Client
                     {
                         string error = "Error Loading " + InstallOrderFilePath;
                         error += "\n" + ex.Message;
-                        Logging.Send(Log.Level.critical, error);
+                        Logging.Send(Log.Level.CRITICAL, error);
                         MessageBox.Show(error);
                         continue;
                     }
@@ -587,7 +587,7 @@ namespace JALDANIX.SoftwareUpdate.Client
                     if (serviceNode == null)
                     {
                         string error = "Package file .tri does not contain a ProcessExecutable\n" + InstallOrderFilePath;
-                        Logging.Send(Log.Level.critical, error);
+                        Logging.Send(Log.Level.CRITICAL, error);
                         MessageBox.Show(error);     // XML messed up for this install
                         return;
                     }
@@ -622,7 +622,7 @@ namespace JALDANIX.SoftwareUpdate.Client
                     }
                     catch (Exception ex)
                     {
-                        Logging.Send(Log.Level.critical, ex.Message);
+                        Logging.Send(Log.Level.CRITICAL, ex.Message);
                         MessageBox.Show(ex.Message);
                         continue;
                     }
@@ -647,7 +647,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             }
             if (!File.Exists(installOrderFileName))
             {
-                Logging.Send(Log.Level.critical, "GetNextInstall could not find order manifest file");
+                Logging.Send(Log.Level.CRITICAL, "GetNextInstall could not find order manifest file");
                 return null;
             }
             string[] fileNames = File.ReadAllLines(installOrderFileName);
@@ -691,7 +691,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             catch (SystemException ex)
             {
                 string error = "GetNextInstall failed " + ex.Message;
-                Logging.Send(Log.Level.critical, error);
+                Logging.Send(Log.Level.CRITICAL, error);
             }
             return null; // no installs left! our cue to delete the whole directory!
         }
@@ -725,7 +725,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             }
             catch (Exception ex)
             {
-                Logging.Send(Log.Level.critical, ex.Message);
+                Logging.Send(Log.Level.CRITICAL, ex.Message);
                 MessageBox.Show(ex.Message);
                 return false;
             }
@@ -734,7 +734,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             if (node == null)
             {
                 string error = "Missing Magic in " + packageXMLpath;
-                Logging.Send(Log.Level.critical, error);
+                Logging.Send(Log.Level.CRITICAL, error);
                 MessageBox.Show(error);
                 return false;
             }
@@ -746,7 +746,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             if (node == null)
             {
                 string error = "Missing Entry in " + packageXMLpath;
-                Logging.Send(Log.Level.critical, error);
+                Logging.Send(Log.Level.CRITICAL, error);
                 MessageBox.Show(error);
                 return false;
             }
@@ -757,7 +757,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             if (node == null)
             {
                 string error = "Missing Handle in " + packageXMLpath;
-                Logging.Send(Log.Level.critical, error);
+                Logging.Send(Log.Level.CRITICAL, error);
                 MessageBox.Show(error);
                 return false;
             }
@@ -775,7 +775,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             catch (Exception ex)
             {
                 error += "\n" + ex.Message;
-                Logging.Send(Log.Level.critical, error);
+                Logging.Send(Log.Level.CRITICAL, error);
 
             }
         }
@@ -791,7 +791,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             catch (Exception ex)
             {
                 result = false;
-                Logging.Send(Log.Level.critical, ex.Message);
+                Logging.Send(Log.Level.CRITICAL, ex.Message);
             }
 
             return result;
@@ -901,13 +901,13 @@ namespace JALDANIX.SoftwareUpdate.Client
                         if (Path.GetExtension(strDestPath) == ".delete")
                         {
                             strDestPath = Path.Combine(Path.GetDirectoryName(strDestPath), Path.GetFileNameWithoutExtension(strDestPath));
-                            Logging.Send(Log.Level.medium, "Deleteing File=" + strDestPath);
+                            Logging.Send(Log.Level.MEDIUM, "Deleteing File=" + strDestPath);
                             Display("Deleteing File=" + strDestPath);
                             DeleteFile(strDestPath);		// de-lock files first
                             DeleteFile(fileInfo.FullName);
                             continue;
                         }
-                        Logging.Send(Log.Level.low, "Extracting File=" + strDestPath);
+                        Logging.Send(Log.Level.LOW, "Extracting File=" + strDestPath);
                         Display("Extracting File=" + strDestPath);
 
                         string destinationModuleFilePath = Path.Combine(Path.GetDirectoryName(strDestPath), Path.GetFileName(strDestPath));
@@ -950,7 +950,7 @@ namespace JALDANIX.SoftwareUpdate.Client
 
                 #endregion
 
-                Logging.Send(Log.Level.medium, "Atchive option is set to false. Cleaning up .olds");
+                Logging.Send(Log.Level.MEDIUM, "Atchive option is set to false. Cleaning up .olds");
                 Display("Performing extraction clean up");
 
                 if (!ArchivePrevInstall)
@@ -1293,15 +1293,15 @@ namespace JALDANIX.SoftwareUpdate.Client
                             Logging.Enabled = true;
                             if (xmlRd.Value.Trim() == "low")
                             {
-                                this.minimralneRel = Log.Level.low;
+                                this.minimralneRel = Log.Level.LOW;
                             }
                             else if (xmlRd.Value.Trim() == "medium")
                             {
-                                this.minimralneRel = Log.Level.medium;
+                                this.minimralneRel = Log.Level.MEDIUM;
                             }
                             else if (xmlRd.Value.Trim() == "critical")
                             {
-                                this.minimralneRel = Log.Level.critical;
+                                this.minimralneRel = Log.Level.CRITICAL;
                             }
                         }
                         else
@@ -1498,7 +1498,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             {
 
                 Logging.Send(
-                    Log.Level.critical,
+                    Log.Level.CRITICAL,
                     string.Format(
                                     @"Can't open FileListDupInfo,cfg {0} {1}",
                                     ClientSession.FileNameDupInfo,
@@ -1517,7 +1517,7 @@ namespace JALDANIX.SoftwareUpdate.Client
                 {
                     if (file3 != "")
                     {
-                        Logging.Send(Log.Level.medium, "Extracting Common File=" + file3);
+                        Logging.Send(Log.Level.MEDIUM, "Extracting Common File=" + file3);
                         Display("Extracting Common File=" + file3);
                     }
 
@@ -1553,7 +1553,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             }
             catch (Exception ex)
             {
-                Logging.Send(Log.Level.critical, string.Format("Problem identified while processing FileNameDupInfo.cfg ({0}): {1}", ClientSession.FileNameDupInfo, ex.Message));
+                Logging.Send(Log.Level.CRITICAL, string.Format("Problem identified while processing FileNameDupInfo.cfg ({0}): {1}", ClientSession.FileNameDupInfo, ex.Message));
                 Display("Error during extraction process: " + ex.Message.ToString());
             }
             sr.Close();
@@ -1927,7 +1927,7 @@ namespace JALDANIX.SoftwareUpdate.Client
                     // Need to check if .old file belongs to MobileUpdater or not
                     if (PartOfMobileUpdater(strDestPath) == false && strDestPath.IndexOf("ZSchedule.txt") == -1)
                     {
-                        Logging.Send(Log.Level.medium, "Rolling Back File=" + strDestPath);
+                        Logging.Send(Log.Level.MEDIUM, "Rolling Back File=" + strDestPath);
                         Display("Rolling Back File=" + strDestPath);
                         string destinationModuleFilePath = Path.Combine(Path.GetDirectoryName(strDestPath), Path.GetFileName(strDestPath));
                         // Copy any existing file to .new for last version restoration.
@@ -1985,7 +1985,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             if (buttonLogging.Text == "Start Logging")
             {
                 Logging.Enabled = true;
-                this.minimralneRel = Log.Level.low;
+                this.minimralneRel = Log.Level.LOW;
                 buttonLogging.Text = "Stop Logging";
             }
             else

@@ -93,7 +93,7 @@ namespace JALDANIX.SoftwarUpdate.Server
             InitializeComponent();
             Connection.InitializeThread();
             Logging = new Log();
-            Logging.Initialize("Server.log", Log.Level.Normal);
+            Logging.Initialize("Server.log", Log.Level.LOW);
             Logging.Enabled = false;
             LoadConfiguration();
             textBoxFolder.Text = m_softwareUpdatesFolderName;				//set base folder
@@ -104,7 +104,9 @@ namespace JALDANIX.SoftwarUpdate.Server
             CreateSchedTextBox();
             GetStartingCount();
             GetScheduler();
-            Logging.Send(Log.Level.Normal, "Starting the listener...");
+            Logging.Send(Log.Level.LOW, "Starting the listener...");
+            // Accepted connections are posted to the form (ListenCallback), which needs its handle by then.
+            CreateHandle();
             StartListening();
             SetFormMaxWidth();
             FileWatcherServerStop = new Watcher(Path.GetDirectoryName(Application.ExecutablePath) + "\\config\\UpdateServer.stp");
@@ -624,7 +626,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 				Exception e = (Exception) args.ExceptionObject;
 				// The handler swallows its own failures so that logging trouble can never throw
 				// from here.
-				Logging.Send(Log.Level.Error, e.ToString());
+				Logging.Send(Log.Level.CRITICAL, e.ToString());
 			} catch {}
 		}
 
@@ -651,7 +653,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			}
 			catch(Exception e)
 			{
-				Logging.Send(Log.Level.Error, e.ToString());
+				Logging.Send(Log.Level.CRITICAL, e.ToString());
 				throw e;
 			}
 		}
@@ -728,7 +730,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 				{
 					// A refused connection is closed at once; it is never added to Sessions.
 					clientSock.Close();
-					Logging.Send(Log.Level.High, "Exceeded MaxCount requests!");
+					Logging.Send(Log.Level.MEDIUM, "Exceeded MaxCount requests!");
 				}
 				ArrayMutex.ReleaseMutex();
         // Accept is re-armed after every connection, accepted or refused, so exactly one accept is
@@ -738,7 +740,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			}
 			catch(Exception e)
 			{
-                Logging.Send(Log.Level.Error, "Accept Exception:" + e.ToString());
+                Logging.Send(Log.Level.CRITICAL, "Accept Exception:" + e.ToString());
 				throw e;
 			}
 
@@ -776,7 +778,7 @@ namespace JALDANIX.SoftwarUpdate.Server
                     if (ls.m_RegID != null)
 					if (ls.m_RegID == val)	// this is a match
                     {
-						Logging.Send(Log.Level.High, "Checksum fail on file with regid=" + val);
+						Logging.Send(Log.Level.MEDIUM, "Checksum fail on file with regid=" + val);
                         ListenSession.ListUpdateDelegate del2 = new ListenSession.ListUpdateDelegate(this.ListUpdate);
 						this.BeginInvoke(del2, new object[] { ls.ListItem, 4, "Checksum fail", ls });
 						this.BeginInvoke(del2, new object[] { ls.ListItem, 0, "COMPLETE", ls });
@@ -1002,7 +1004,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 		private void Form1_Closed(object sender, System.EventArgs e)
 
 		{
-		    Logging.Send(Log.Level.High, "Application closing.");			
+		    Logging.Send(Log.Level.MEDIUM, "Application closing.");			
 		}
 
 		/// method to force garbage collection to clean up memory - hack to stop memory leaks
@@ -1024,7 +1026,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			} 
 			catch (Exception ex) 
 			{
-				Logging.Send(Log.Level.Error, ex.ToString());
+				Logging.Send(Log.Level.CRITICAL, ex.ToString());
 			}
 		}
 
