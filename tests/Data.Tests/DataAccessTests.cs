@@ -1,0 +1,56 @@
+using System.IO;
+using QuaveVik.Zalvero.Common;
+using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Enumerations;
+using QuaveVik.Zalvero.Common.Objects;
+using Xunit;
+
+namespace Data.Tests
+{
+    public class DataAccessTests
+    {
+        private static Settings Setting(string seqOrCode, string varPortion = "")
+        {
+            return new Settings { AgencyCode = "SAMPLE", System = "RMS", SettingID = "ROUNDTRIP", SeqOrCode = seqOrCode, VarPortion = varPortion };
+        }
+
+        [Fact]
+        public void SettingsRoundTripThroughTheDalc()
+        {
+            using (var sample = new TempSample())
+            {
+                string fileName = new QuasaLin(sample.Folder).DataFilePath("SETTINGS");
+                using (var dalc = new SettingsDALC(fileName, "TESTER"))
+                {
+                    Settings first = Setting("1", "first"), second = Setting("2", "second"), again = Setting("1");
+                    Assert.Equal(BtrStatus.OK, dalc.Insert(ref first));
+                    Assert.Equal(BtrStatus.OK, dalc.Insert(ref second));
+                    Assert.Equal("TESTER", first.ModifiedID.Trim());
+                    Assert.Equal(BtrStatus.DuplicateKey, dalc.Insert(ref again));
+
+                    Settings found = Setting("1");
+                    Assert.Equal(BtrStatus.OK, dalc.GetEqual(ref found));
+                    Assert.Equal("first", found.VarPortion);
+                    Assert.Equal(BtrStatus.OK, dalc.GetNext(ref found));
+                    Assert.Equal("second", found.VarPortion);
+                    found.VarPortion = "second, changed";
+                    Assert.Equal(BtrStatus.OK, dalc.Update(ref found));
+
+                    Settings changed = Setting("2");
+                    Assert.Equal(BtrStatus.OK, dalc.GetEqual(ref changed));
+                    Assert.Equal("second, changed", changed.VarPortion);
+                    Assert.True(dalc.Delete(Setting("2")));
+
+                    Settings missing = Setting("2");
+                    Assert.Equal(BtrStatus.BadKeyValue, dalc.GetEqual(ref missing));
+                    Assert.Equal("", missing.SettingID.Trim());
+                    Assert.Single(dalc.GetList(Setting(""), 0));
+                }
+
+                string noFile = Path.Combine(sample.Folder, "NOFILE.ZUR");
+                Assert.Equal(BtrStatus.FileNotFound, new SettingsDALC().OpenFile(noFile));
+                Assert.Throws<FileNotFoundException>(() => new SettingsDALC(noFile));
+            }
+        }
+    }
+}
