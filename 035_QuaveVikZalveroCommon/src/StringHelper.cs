@@ -50,11 +50,12 @@ namespace QuaveVik.Zalvero.Common
     }
 
     /// <summary>
-    /// A new key such as "3f2504e0-4f89-11d3-9a0c-0305e82c3301"; upper case when asked.
+    /// A new key of 32 hex digits such as "3f2504e04f8911d39a0c0305e82c3301", the width of the
+    /// SUBMIT and SUBMTMPS SubmissionId it is stored in; upper case when asked.
     /// </summary>
     public static string GetGUID(bool upperCase = false)
     {
-      string guid = Guid.NewGuid().ToString();
+      string guid = Guid.NewGuid().ToString("N");
       return upperCase ? guid.ToUpperInvariant() : guid;
     }
 

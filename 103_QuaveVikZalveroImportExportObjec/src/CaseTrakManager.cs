@@ -78,14 +78,14 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
             {
                 Casetrak casetrak = new Casetrak();
                 casetrak.ControlNum = casenumber;
-                casetrak.CaseSuffix = ctype.GetAttribute<CaseType>();
-                casetrak.Action = atype.GetAttribute<CasetrakActionType>();
+                casetrak.CaseSuffix = EnumExtensions.GetAttribute<CaseType>(PerformEnumerationAttributeField.Code, ctype);
+                casetrak.Action = EnumExtensions.GetAttribute<CasetrakActionType>(PerformEnumerationAttributeField.Code, atype);
                 casetrak.ActionID = _quasaLin.LoggedInID;
                 casetrak.ActionDate = DateTimeHelper.ConvertToZalveroDate(DateTime.Now);
                 casetrak.ActionTime = DateTimeHelper.ConvertToZalveroTime(DateTime.Now);
                 if(dalc.InsertOrUpdate(casetrak, 0))
                 {
-                    dalc.LockSingleRecord(ref casetrak);
+                    dalc.LockSingleRecord(ref casetrak, 0);
                     CaseTrakRecord record = new CaseTrakRecord(casenumber, ctype, atype);
                     
                     // The list is recreated if it is null, so the record is still tracked.
@@ -117,8 +117,8 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
             {
                 Casetrak casetrak = new Casetrak();
                 casetrak.ControlNum = casenumber;
-                casetrak.CaseSuffix = ctype.GetAttribute<CaseType>();
-                casetrak.Action = atype.GetAttribute<CasetrakActionType>();
+                casetrak.CaseSuffix = EnumExtensions.GetAttribute<CaseType>(PerformEnumerationAttributeField.Code, ctype);
+                casetrak.Action = EnumExtensions.GetAttribute<CasetrakActionType>(PerformEnumerationAttributeField.Code, atype);
 
                 // The lock is released before the record is deleted.
                 dalc.UnlockSingleRecord();
@@ -161,7 +161,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         private string _casesequence = string.Empty;
 
         private CaseType _casesuffix;
-        private CasetrakActionType _casetrakaction = CasetrakActionType.Checkin;
+        private CasetrakActionType _casetrakaction = CasetrakActionType.Closed;
 
         public string CaseNumber { get { return _casenumber; } set { _casenumber = value; } }
         public CaseType Casesuffix { get { return _casesuffix; } set { _casesuffix = value; } }
@@ -170,8 +170,8 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         /// <summary>
         /// These text forms are the values written into the stored record.
         /// </summary>
-        public string CasetrakActionString { get { return _casetrakaction.GetAttribute<CasetrakActionType>(); } }
-        public string CaseSuffixString { get { return _casesuffix.GetAttribute<CaseType>(); } }
+        public string CasetrakActionString { get { return EnumExtensions.GetAttribute<CasetrakActionType>(PerformEnumerationAttributeField.Code, _casetrakaction); } }
+        public string CaseSuffixString { get { return EnumExtensions.GetAttribute<CaseType>(PerformEnumerationAttributeField.Code, _casesuffix); } }
 
         public string CaseID { get { return _caseid; } set { _caseid = value; } }
         public string CaseSeq { get { return _casesequence; } set { _casesequence = value; } }

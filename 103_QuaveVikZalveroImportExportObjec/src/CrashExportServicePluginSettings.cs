@@ -148,7 +148,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         /// </summary>
         public void SetDictionarySetting(string name, Object input)
         {
-            string val = input.Convert2String();
+            string val = ConvertHelper.Convert2String(input);
             if (val == null)
                 val = string.Empty;
 

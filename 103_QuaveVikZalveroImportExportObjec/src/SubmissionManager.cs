@@ -40,7 +40,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         }
 
         // Default success status (can be overridden by calling class.
-        private SubmissionStatus _successStatus = SubmissionStatus.Complete;
+        private SubmissionStatus _successStatus = SubmissionStatus.Success;
         public SubmissionStatus SuccessStatus
         {
             get { return _successStatus; }
@@ -125,7 +125,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                 {
                     // The result of the update is ignored. If it fails, the record is still
                     // returned here but stays ReadyToSend.
-                    UpdateSubmissionStatus(submit.SubmissionId, ((int)SubmissionStatus.Retrying).ToString());
+                    UpdateSubmissionStatus(submit.SubmissionId, ((int)SubmissionStatus.Processing).ToString());
                 }
             }
             return submitList;
@@ -141,7 +141,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public bool FailSubmission(string submissionId, string errorMessage, SubmissionError errorType)
         {
             bool retval = false;
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionId;
@@ -163,7 +163,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
             if (retval)
             {
                 using (SubmitErDALC submitErrorDALC = new SubmitErDALC(_quasaLin.DataFilePath(TableA.SUBMITER), _quasaLin.LoggedInID, true,
-                    QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ReadWaitLock, -1, " "))
+                    QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.Normal, -1, " "))
                 {
                     SubmitEr aSubmitEr = new SubmitEr();
                     aSubmitEr.SubmissionId = submissionId;
@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public bool SucceedSubmission(string submissionId, string stateTransactionId = "")
         {
             bool retval = false;
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionId;
@@ -202,7 +202,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                 // If we are able to find the Submission Record, then update it to complete.
                 if (submitDALC.Get(ref aSubmission, QuaveVik.Zalvero.Common.DataAccess.BtrSelector.Key0Value))
                 {
-                    aSubmission.TransactionStatus = ((int)SubmissionStatus.Complete).ToString();
+                    aSubmission.TransactionStatus = ((int)SubmissionStatus.Success).ToString();
                     aSubmission.SubmissionDate = DateTimeHelper.ConvertToZalveroDate(DateTime.Now);
                     aSubmission.SubmissionTime = DateTimeHelper.ConvertToZalveroTime(DateTime.Now);
                     aSubmission.SubmissionSec = DateTimeHelper.ConvertToZalveroSeconds(DateTime.Now);
@@ -222,7 +222,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         {
             bool retval = false;
 
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionId;
@@ -253,7 +253,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         {
             bool retval = false;
 
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionId;
@@ -268,7 +268,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                         // For an int-based enum GetHashCode gives the underlying value, so this is
                         // the same string as the int cast used elsewhere. GetWaitingSubmissions
                         // matches on that string.
-                        aSubmission.TransactionStatus = SubmissionStatus.ReadyToSend.GetHashCode().ToString();
+                        aSubmission.TransactionStatus = SubmissionStatus.WaitingResubmit.GetHashCode().ToString();
                         // readyDate and readyTime must use the same format as
                         // ConvertToZalveroDate and ConvertToZalveroTime. GetWaitingSubmissions
                         // compares their concatenation as a string against the current date and
@@ -291,7 +291,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public bool UpdateSubmissionStatus(string submissionId, string status)
         {
             bool retval = false;
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionId;
@@ -309,7 +309,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public bool UpdateSubmissionCaseNumber(string submissionId, string casenumber)
         {
             bool retval = false;
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionId;
@@ -325,7 +325,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public bool UpdateSubmissionCaseNumberAndType(string submissionId, string casenumber, CaseType caseType)
         {
             bool retval = false;
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionId;
@@ -343,7 +343,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         {
             bool retVal = false;
 
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionID;
@@ -398,7 +398,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public bool CreateSubmission(string submissionid, SubmissionStatus status, SubmissionType type, TransactionType ttype, string casenum, CaseType casetype)
         {
             bool retval = false;
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.SubmissionId = submissionid;
@@ -430,7 +430,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         {
             Submit aSubmission = new Submit();
             // Opens the file with " " as the user rather than LoggedInID.
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), " ", true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), " ", true, BtrFileMode.Normal, -1, " "))
             {
                 aSubmission.AutoTrimFields = true;
                 aSubmission.SubmissionId = submissionId;
@@ -447,7 +447,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public Submit GetPendingSubmissionRecord(string caseNumber, CaseType caseType, SubmissionType submissionType)
         {
             int pending = ((int)SubmissionStatus.Pending);
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.tClearRec();
@@ -472,7 +472,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public List<Submit> GetCaseSubmissionRecords(string caseNumber, CaseType caseType)
         {
             List<Submit> retval = new List<Submit>();
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.tClearRec();
@@ -493,7 +493,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         public List<Submit> GetCaseStatusSubmissionRecords(string caseNumber, CaseType caseType, SubmissionType submissionType, TransactionType transactionType, SubmissionStatus submissionStatus)
         {
             List<Submit> retval = new List<Submit>();
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 aSubmission.tClearRec();
@@ -527,14 +527,14 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                 return null;
 
             List<Submit> retval = new List<Submit>();
-            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.ReadWaitLock, -1, " "))
+            using (SubmitDALC submitDALC = new SubmitDALC(_quasaLin.DataFilePath(TableA.SUBMIT), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Submit aSubmission = new Submit();
                 foreach (SubmissionType type in list)
                 {
                     aSubmission.tClearRec();
                     aSubmission.SubmissionType = ((int)type).ToString();
-                    aSubmission.TransactionStatus = SubmissionStatus.ReadyToSend.GetHashCode().ToString();
+                    aSubmission.TransactionStatus = SubmissionStatus.WaitingResubmit.GetHashCode().ToString();
 
                     // Now is taken again for each type, so the cutoff can move forward slightly
                     // between types.

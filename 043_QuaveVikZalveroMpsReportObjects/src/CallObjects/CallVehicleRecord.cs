@@ -911,4 +911,781 @@ namespace QuaveVik.Zalvero.Mps.ReportObjects.CallObjects
 		private string _value = string.Empty;
 	}
 	#endregion
+
+	#region CallVehicleRecord
+	/// <summary>
+	/// One vehicle (CALLVEH) row of the call, written as recCallveh. Properties are named as on the
+	/// Callveh record so CallReportMapper pairs them by name.
+	/// </summary>
+	public class CallVehicleRecord
+	{
+		public CallVehicleRecord()
+		{
+			CallNum = new CallVehicleRecordCallNumber();
+			CreatedDate = new CallVehicleRecordCreatedDate();
+			CreatedTime = new CallVehicleRecordCreatedTime();
+			CreatedSec = new CallVehicleRecordCreatedSecond();
+			CreatedID = new CallVehicleRecordCreatedID();
+			Year = new CallVehicleRecordYear();
+			Make = new CallVehicleRecordMake();
+			Style = new CallVehicleRecordStyle();
+			Color1 = new CallVehicleRecordColor1();
+			Color2 = new CallVehicleRecordColor2();
+			Model = new CallVehicleRecordModel();
+			RegState = new CallVehicleRecordRegState();
+			RegNumber = new CallVehicleRecordRegNumber();
+			PlateType = new CallVehicleRecordPlateType();
+			VIN = new CallVehicleRecordVin();
+			TowedYN = new CallVehicleRecordTowedYN();
+			OperatorLast = new CallVehicleRecordOperatorLastName();
+			OperatorFirst = new CallVehicleRecordOperatorFirstName();
+			OperatorMiddle = new CallVehicleRecordOperatorMiddleName();
+			OperatorQual = new CallVehicleRecordOperatorQual();
+			OperatorJur = new CallVehicleRecordOperatorJurisdiction();
+			OperatorCity = new CallVehicleRecordOperatorCity();
+			OperatorState = new CallVehicleRecordOperatorState();
+			OperatorZip = new CallVehicleRecordOperatorZip();
+			OperatorStreetNum = new CallVehicleRecordOperatorStreetNumber();
+			OperatorStreetName = new CallVehicleRecordOperatorStreetName();
+			OperatorStreetSuf = new CallVehicleRecordOperatorStreetSuffix();
+			OperatorStreetApt = new CallVehicleRecordOperatorStreetApartment();
+			OperatorLicenseState = new CallVehicleRecordOperatorLicenseState();
+			OperatorLicenseNum = new CallVehicleRecordOperatorLicenseNumber();
+			OperatorSSN = new CallVehicleRecordOperatorSsn();
+			OperatorDOB = new CallVehicleRecordOperatorDob();
+			OperatorSex = new CallVehicleRecordOperatorSex();
+			OperatorRace = new CallVehicleRecordOperatorRace();
+			OperatorEthnicity = new CallVehicleRecordOperatorEthnicity();
+			BorI = new CallVehicleRecordBORI();
+			BusinessName = new CallVehicleRecordBusinessName();
+			OwnerLast = new CallVehicleRecordOwnerLastName();
+			OwnerFirst = new CallVehicleRecordOwnerFirstName();
+			OwnerMiddle = new CallVehicleRecordOwnerMiddleName();
+			OwnerQual = new CallVehicleRecordOwnerQual();
+			OwnerJur = new CallVehicleRecordOwnerJurisdiction();
+			OwnerCity = new CallVehicleRecordOwnerCity();
+			OwnerState = new CallVehicleRecordOwnerState();
+			OwnerZip = new CallVehicleRecordOwnerZip();
+			OwnerStreetNum = new CallVehicleRecordOwnerStreetNumber();
+			OwnerStreetName = new CallVehicleRecordOwnerStreetName();
+			OwnerStreetSuf = new CallVehicleRecordOwnerStreetSuffix();
+			OwnerStreetApt = new CallVehicleRecordOwnerStreetApartment();
+			OwnerSSN = new CallVehicleRecordOwnerSsn();
+			OwnerDOB = new CallVehicleRecordOwnerDob();
+			OwnerSex = new CallVehicleRecordOwnerSex();
+			OwnerRace = new CallVehicleRecordOwnerRace();
+			OwnerEthnicity = new CallVehicleRecordOwnerEthnicity();
+			TowedByCode = new CallVehicleRecordTowedByCode();
+			TowedByDesc = new CallVehicleRecordTowedByDescription();
+			TowedToCode = new CallVehicleRecordTowedToCode();
+			TowedToDesc = new CallVehicleRecordTowedToDescription();
+			TowReasonCode = new CallVehicleRecordTowReasonCode();
+			TowReasonDesc = new CallVehicleRecordTowReasonDescription();
+			Leins = new CallVehicleRecordLeins();
+			ReleasedTo = new CallVehicleRecordReleasedTo();
+			DateReleased = new CallVehicleRecordDateReleased();
+			TimeReleased = new CallVehicleRecordTimeReleased();
+			ModifiedDate = new CallVehicleRecordModifiedDate();
+			ModifiedTime = new CallVehicleRecordModifiedTime();
+			ModifiedID = new CallVehicleRecordModifiedID();
+			HullSN = new CallVehicleRecordHullSerialNumber();
+			CoastGuardDocNum = new CallVehicleRecordCoastGuardDocNumber();
+			OwnerAppliedNum = new CallVehicleRecordOwnerAppliedNumber();
+			BoatBrand = new CallVehicleRecordBoatBrand();
+			BoatType = new CallVehicleRecordBoatType();
+			HullMaterial = new CallVehicleRecordHullMaterial();
+			HullShape = new CallVehicleRecordHullShape();
+			EPD = new CallVehicleRecordEPD();
+			Propulsion = new CallVehicleRecordPropulsion();
+			BoatCategory = new CallVehicleRecordBoatCategory();
+			BoatMake = new CallVehicleRecordBoatMake();
+			BoatLength = new CallVehicleRecordBoatLength();
+			EPDAmount = new CallVehicleRecordEPDAmount();
+			ReleasedFirst = new CallVehicleRecordReleasedFirst();
+			ReleasedMiddle = new CallVehicleRecordReleasedMiddle();
+			ReleasedQual = new CallVehicleRecordReleasedQual();
+			LockedByID = new CallVehicleRecordLockedByID();
+			OwnerLastSoundex = new CallVehicleRecordOwnerLastSoundEx();
+			OperatorLastSoundex = new CallVehicleRecordOperatorLastSoundEx();
+			OwnerInsuranceCo = new CallVehicleRecordOwnerInsuranceCompany();
+			OwnerInsurancePolicy = new CallVehicleRecordOwnerInsurancePolicy();
+			RegExpDate = new CallVehicleRecordRegExpirationDate();
+			OwnerStreetPreDir = new CallVehicleRecordOwnerStreetPreDir();
+			OwnerStreetPostDir = new CallVehicleRecordOwnerStreetPostDir();
+			OperatorStreetPreDir = new CallVehicleRecordOperatorStreetPreDir();
+			OperatorStreetPostDir = new CallVehicleRecordOperatorStreetPostDir();
+			OwnerLicenseState = new CallVehicleRecordOwnerLicenseState();
+			OwnerLicenseNum = new CallVehicleRecordOwnerLicenseNumber();
+			OwnerNmsSearchYN = new CallVehicleRecordOwnerNameSearchYN();
+			OperatorNmsSearchYN = new CallVehicleRecordOperatorNameSearchYN();
+			Guid = new CallVehicleRecordGuid();
+		}
+
+		[XmlElement("CALLNUM")]
+		public CallVehicleRecordCallNumber CallNum { get; set; }
+
+		[XmlElement("CREATEDDATE")]
+		public CallVehicleRecordCreatedDate CreatedDate { get; set; }
+
+		[XmlElement("CREATEDTIME")]
+		public CallVehicleRecordCreatedTime CreatedTime { get; set; }
+
+		[XmlElement("CREATEDSEC")]
+		public CallVehicleRecordCreatedSecond CreatedSec { get; set; }
+
+		[XmlElement("CREATEDID")]
+		public CallVehicleRecordCreatedID CreatedID { get; set; }
+
+		[XmlElement("YEAR")]
+		public CallVehicleRecordYear Year { get; set; }
+
+		[XmlElement("MAKE")]
+		public CallVehicleRecordMake Make { get; set; }
+
+		[XmlElement("STYLE")]
+		public CallVehicleRecordStyle Style { get; set; }
+
+		[XmlElement("COLOR1")]
+		public CallVehicleRecordColor1 Color1 { get; set; }
+
+		[XmlElement("COLOR2")]
+		public CallVehicleRecordColor2 Color2 { get; set; }
+
+		[XmlElement("MODEL")]
+		public CallVehicleRecordModel Model { get; set; }
+
+		[XmlElement("REGSTATE")]
+		public CallVehicleRecordRegState RegState { get; set; }
+
+		[XmlElement("REGNUMBER")]
+		public CallVehicleRecordRegNumber RegNumber { get; set; }
+
+		[XmlElement("PLATETYPE")]
+		public CallVehicleRecordPlateType PlateType { get; set; }
+
+		[XmlElement("VIN")]
+		public CallVehicleRecordVin VIN { get; set; }
+
+		[XmlElement("TOWEDYN")]
+		public CallVehicleRecordTowedYN TowedYN { get; set; }
+
+		[XmlElement("OPERATORLAST")]
+		public CallVehicleRecordOperatorLastName OperatorLast { get; set; }
+
+		[XmlElement("OPERATORFIRST")]
+		public CallVehicleRecordOperatorFirstName OperatorFirst { get; set; }
+
+		[XmlElement("OPERATORMIDDLE")]
+		public CallVehicleRecordOperatorMiddleName OperatorMiddle { get; set; }
+
+		[XmlElement("OPERATORQUAL")]
+		public CallVehicleRecordOperatorQual OperatorQual { get; set; }
+
+		[XmlElement("OPERATORJUR")]
+		public CallVehicleRecordOperatorJurisdiction OperatorJur { get; set; }
+
+		[XmlElement("OPERATORCITY")]
+		public CallVehicleRecordOperatorCity OperatorCity { get; set; }
+
+		[XmlElement("OPERATORSTATE")]
+		public CallVehicleRecordOperatorState OperatorState { get; set; }
+
+		[XmlElement("OPERATORZIP")]
+		public CallVehicleRecordOperatorZip OperatorZip { get; set; }
+
+		[XmlElement("OPERATORSTREETNUM")]
+		public CallVehicleRecordOperatorStreetNumber OperatorStreetNum { get; set; }
+
+		[XmlElement("OPERATORSTREETNAME")]
+		public CallVehicleRecordOperatorStreetName OperatorStreetName { get; set; }
+
+		[XmlElement("OPERATORSTREETSUF")]
+		public CallVehicleRecordOperatorStreetSuffix OperatorStreetSuf { get; set; }
+
+		[XmlElement("OPERATORSTREETAPT")]
+		public CallVehicleRecordOperatorStreetApartment OperatorStreetApt { get; set; }
+
+		[XmlElement("OPERATORLICENSESTATE")]
+		public CallVehicleRecordOperatorLicenseState OperatorLicenseState { get; set; }
+
+		[XmlElement("OPERATORLICENSENUM")]
+		public CallVehicleRecordOperatorLicenseNumber OperatorLicenseNum { get; set; }
+
+		[XmlElement("OPERATORSSN")]
+		public CallVehicleRecordOperatorSsn OperatorSSN { get; set; }
+
+		[XmlElement("OPERATORDOB")]
+		public CallVehicleRecordOperatorDob OperatorDOB { get; set; }
+
+		[XmlElement("OPERATORSEX")]
+		public CallVehicleRecordOperatorSex OperatorSex { get; set; }
+
+		[XmlElement("OPERATORRACE")]
+		public CallVehicleRecordOperatorRace OperatorRace { get; set; }
+
+		[XmlElement("OPERATORETHNICITY")]
+		public CallVehicleRecordOperatorEthnicity OperatorEthnicity { get; set; }
+
+		[XmlElement("BORI")]
+		public CallVehicleRecordBORI BorI { get; set; }
+
+		[XmlElement("BUSINESSNAME")]
+		public CallVehicleRecordBusinessName BusinessName { get; set; }
+
+		[XmlElement("OWNERLAST")]
+		public CallVehicleRecordOwnerLastName OwnerLast { get; set; }
+
+		[XmlElement("OWNERFIRST")]
+		public CallVehicleRecordOwnerFirstName OwnerFirst { get; set; }
+
+		[XmlElement("OWNERMIDDLE")]
+		public CallVehicleRecordOwnerMiddleName OwnerMiddle { get; set; }
+
+		[XmlElement("OWNERQUAL")]
+		public CallVehicleRecordOwnerQual OwnerQual { get; set; }
+
+		[XmlElement("OWNERJUR")]
+		public CallVehicleRecordOwnerJurisdiction OwnerJur { get; set; }
+
+		[XmlElement("OWNERCITY")]
+		public CallVehicleRecordOwnerCity OwnerCity { get; set; }
+
+		[XmlElement("OWNERSTATE")]
+		public CallVehicleRecordOwnerState OwnerState { get; set; }
+
+		[XmlElement("OWNERZIP")]
+		public CallVehicleRecordOwnerZip OwnerZip { get; set; }
+
+		[XmlElement("OWNERSTREETNUM")]
+		public CallVehicleRecordOwnerStreetNumber OwnerStreetNum { get; set; }
+
+		[XmlElement("OWNERSTREETNAME")]
+		public CallVehicleRecordOwnerStreetName OwnerStreetName { get; set; }
+
+		[XmlElement("OWNERSTREETSUF")]
+		public CallVehicleRecordOwnerStreetSuffix OwnerStreetSuf { get; set; }
+
+		[XmlElement("OWNERSTREETAPT")]
+		public CallVehicleRecordOwnerStreetApartment OwnerStreetApt { get; set; }
+
+		[XmlElement("OWNERSSN")]
+		public CallVehicleRecordOwnerSsn OwnerSSN { get; set; }
+
+		[XmlElement("OWNERDOB")]
+		public CallVehicleRecordOwnerDob OwnerDOB { get; set; }
+
+		[XmlElement("OWNERSEX")]
+		public CallVehicleRecordOwnerSex OwnerSex { get; set; }
+
+		[XmlElement("OWNERRACE")]
+		public CallVehicleRecordOwnerRace OwnerRace { get; set; }
+
+		[XmlElement("OWNERETHNICITY")]
+		public CallVehicleRecordOwnerEthnicity OwnerEthnicity { get; set; }
+
+		[XmlElement("TOWEDBYCODE")]
+		public CallVehicleRecordTowedByCode TowedByCode { get; set; }
+
+		[XmlElement("TOWEDBYDESC")]
+		public CallVehicleRecordTowedByDescription TowedByDesc { get; set; }
+
+		[XmlElement("TOWEDTOCODE")]
+		public CallVehicleRecordTowedToCode TowedToCode { get; set; }
+
+		[XmlElement("TOWEDTODESC")]
+		public CallVehicleRecordTowedToDescription TowedToDesc { get; set; }
+
+		[XmlElement("TOWREASONCODE")]
+		public CallVehicleRecordTowReasonCode TowReasonCode { get; set; }
+
+		[XmlElement("TOWREASONDESC")]
+		public CallVehicleRecordTowReasonDescription TowReasonDesc { get; set; }
+
+		[XmlElement("LEINS")]
+		public CallVehicleRecordLeins Leins { get; set; }
+
+		[XmlElement("RELEASEDTO")]
+		public CallVehicleRecordReleasedTo ReleasedTo { get; set; }
+
+		[XmlElement("DATERELEASED")]
+		public CallVehicleRecordDateReleased DateReleased { get; set; }
+
+		[XmlElement("TIMERELEASED")]
+		public CallVehicleRecordTimeReleased TimeReleased { get; set; }
+
+		[XmlElement("MODIFIEDDATE")]
+		public CallVehicleRecordModifiedDate ModifiedDate { get; set; }
+
+		[XmlElement("MODIFIEDTIME")]
+		public CallVehicleRecordModifiedTime ModifiedTime { get; set; }
+
+		[XmlElement("MODIFIEDID")]
+		public CallVehicleRecordModifiedID ModifiedID { get; set; }
+
+		[XmlElement("HULLSN")]
+		public CallVehicleRecordHullSerialNumber HullSN { get; set; }
+
+		[XmlElement("COASTGUARDDOCNUM")]
+		public CallVehicleRecordCoastGuardDocNumber CoastGuardDocNum { get; set; }
+
+		[XmlElement("OWNERAPPLIEDNUM")]
+		public CallVehicleRecordOwnerAppliedNumber OwnerAppliedNum { get; set; }
+
+		[XmlElement("BOATBRAND")]
+		public CallVehicleRecordBoatBrand BoatBrand { get; set; }
+
+		[XmlElement("BOATTYPE")]
+		public CallVehicleRecordBoatType BoatType { get; set; }
+
+		[XmlElement("HULLMATERIAL")]
+		public CallVehicleRecordHullMaterial HullMaterial { get; set; }
+
+		[XmlElement("HULLSHAPE")]
+		public CallVehicleRecordHullShape HullShape { get; set; }
+
+		[XmlElement("EPD")]
+		public CallVehicleRecordEPD EPD { get; set; }
+
+		[XmlElement("PROPULSION")]
+		public CallVehicleRecordPropulsion Propulsion { get; set; }
+
+		[XmlElement("BOATCATEGORY")]
+		public CallVehicleRecordBoatCategory BoatCategory { get; set; }
+
+		[XmlElement("BOATMAKE")]
+		public CallVehicleRecordBoatMake BoatMake { get; set; }
+
+		[XmlElement("BOATLENGTH")]
+		public CallVehicleRecordBoatLength BoatLength { get; set; }
+
+		[XmlElement("EPDAMOUNT")]
+		public CallVehicleRecordEPDAmount EPDAmount { get; set; }
+
+		[XmlElement("RELEASEDFIRST")]
+		public CallVehicleRecordReleasedFirst ReleasedFirst { get; set; }
+
+		[XmlElement("RELEASEDMIDDLE")]
+		public CallVehicleRecordReleasedMiddle ReleasedMiddle { get; set; }
+
+		[XmlElement("RELEASEDQUAL")]
+		public CallVehicleRecordReleasedQual ReleasedQual { get; set; }
+
+		[XmlElement("LOCKEDBYID")]
+		public CallVehicleRecordLockedByID LockedByID { get; set; }
+
+		[XmlElement("OWNERLASTSOUNDEX")]
+		public CallVehicleRecordOwnerLastSoundEx OwnerLastSoundex { get; set; }
+
+		[XmlElement("OPERATORLASTSOUNDEX")]
+		public CallVehicleRecordOperatorLastSoundEx OperatorLastSoundex { get; set; }
+
+		[XmlElement("OWNERINSURANCECO")]
+		public CallVehicleRecordOwnerInsuranceCompany OwnerInsuranceCo { get; set; }
+
+		[XmlElement("OWNERINSURANCEPOLICY")]
+		public CallVehicleRecordOwnerInsurancePolicy OwnerInsurancePolicy { get; set; }
+
+		[XmlElement("REGEXPDATE")]
+		public CallVehicleRecordRegExpirationDate RegExpDate { get; set; }
+
+		[XmlElement("OWNERSTREETPREDIR")]
+		public CallVehicleRecordOwnerStreetPreDir OwnerStreetPreDir { get; set; }
+
+		[XmlElement("OWNERSTREETPOSTDIR")]
+		public CallVehicleRecordOwnerStreetPostDir OwnerStreetPostDir { get; set; }
+
+		[XmlElement("OPERATORSTREETPREDIR")]
+		public CallVehicleRecordOperatorStreetPreDir OperatorStreetPreDir { get; set; }
+
+		[XmlElement("OPERATORSTREETPOSTDIR")]
+		public CallVehicleRecordOperatorStreetPostDir OperatorStreetPostDir { get; set; }
+
+		[XmlElement("OWNERLICENSESTATE")]
+		public CallVehicleRecordOwnerLicenseState OwnerLicenseState { get; set; }
+
+		[XmlElement("OWNERLICENSENUM")]
+		public CallVehicleRecordOwnerLicenseNumber OwnerLicenseNum { get; set; }
+
+		[XmlElement("OWNERNMSSEARCHYN")]
+		public CallVehicleRecordOwnerNameSearchYN OwnerNmsSearchYN { get; set; }
+
+		[XmlElement("OPERATORNMSSEARCHYN")]
+		public CallVehicleRecordOperatorNameSearchYN OperatorNmsSearchYN { get; set; }
+
+		[XmlElement("GUID")]
+		public CallVehicleRecordGuid Guid { get; set; }
+	}
+	#endregion
+
+	#region CallVehicleRecordCallNumber
+	public class CallVehicleRecordCallNumber
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordCreatedDate
+	public class CallVehicleRecordCreatedDate
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordCreatedTime
+	public class CallVehicleRecordCreatedTime
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordCreatedSecond
+	public class CallVehicleRecordCreatedSecond
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordCreatedID
+	public class CallVehicleRecordCreatedID
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordYear
+	public class CallVehicleRecordYear
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordMake
+	public class CallVehicleRecordMake
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordStyle
+	public class CallVehicleRecordStyle
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordColor1
+	public class CallVehicleRecordColor1
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordColor2
+	public class CallVehicleRecordColor2
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordModel
+	public class CallVehicleRecordModel
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordRegState
+	public class CallVehicleRecordRegState
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordRegNumber
+	public class CallVehicleRecordRegNumber
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordPlateType
+	public class CallVehicleRecordPlateType
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordVin
+	public class CallVehicleRecordVin
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordTowedYN
+	public class CallVehicleRecordTowedYN
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorLastName
+	public class CallVehicleRecordOperatorLastName
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorFirstName
+	public class CallVehicleRecordOperatorFirstName
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorMiddleName
+	public class CallVehicleRecordOperatorMiddleName
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorQual
+	public class CallVehicleRecordOperatorQual
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorJurisdiction
+	public class CallVehicleRecordOperatorJurisdiction
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorCity
+	public class CallVehicleRecordOperatorCity
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorState
+	public class CallVehicleRecordOperatorState
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorZip
+	public class CallVehicleRecordOperatorZip
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorStreetNumber
+	public class CallVehicleRecordOperatorStreetNumber
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorStreetName
+	public class CallVehicleRecordOperatorStreetName
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorStreetSuffix
+	public class CallVehicleRecordOperatorStreetSuffix
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorStreetApartment
+	public class CallVehicleRecordOperatorStreetApartment
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorLicenseState
+	public class CallVehicleRecordOperatorLicenseState
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorLicenseNumber
+	public class CallVehicleRecordOperatorLicenseNumber
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
+
+	#region CallVehicleRecordOperatorSsn
+	public class CallVehicleRecordOperatorSsn
+	{
+		[XmlAttribute("Value")]
+		public string Value {
+			get { return _value; }
+			set { _value = value; }
+		}
+		private string _value = string.Empty;
+	}
+	#endregion
 }

@@ -633,4 +633,1009 @@ namespace QuaveVik.Zalvero.Mps.ReportObjects.UnitObjects
             }
         }
     }
+
+    public class CurInfoRecordOnCallSeq {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordSinceOrCheckedDate {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordSinceOrCheckedTime {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordSinceOrCheckedSec {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordMinToWarn {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordTroop {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordBarracks {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordShiftCode {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordRadioModemYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordUnassignOnClearYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordPanicSounded {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordPanicDate {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordPanicTime {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordComments {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordOnSceneDate {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordOnSceneTime {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordOnSceneSec {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordFiller2 {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordQueryCorrelationID {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordMobileConnectedYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordCreatedDate {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordCreatedTime {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordCreatedSec {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordCreatedID {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordModifiedDate {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordModifiedTime {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordModifiedID {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordOdometer {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordGasPumped {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordCaseNumber {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordEquipment1 {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordEquipment2 {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordAltLocationSetYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordCurrentJurisdiction {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordStreetNumber {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordStreetName {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordStreetSuffix {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordStreetApartment {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordIStreetNumber {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordIStreetName {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordIStreetSuffix {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordIStreetApartment {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordLocation {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordSiteNumber {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordDistrict {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordZone {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordSra {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordCurComments {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordQueryHitDescription {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordChaseType {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordLocCreatedDate {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordLocCreatedTime {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordLocCreatedSec {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordLocCreatedID {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordPreviousCallNumber {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordInFrontYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordMobileInitYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordInOutOfVehicleYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordUnassignedPanicYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordQueryHitCriticalYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordUnassignedQueryYN {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordSubDivision {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordIStreetPreDir {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordIStreetPostDir {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordStreetPreDir {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordStreetPostDir {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+
+    public class CurInfoRecordVarPortion {
+    
+        private string valueField = string.Empty;
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
 }
