@@ -115,13 +115,13 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent
                                 // When the system is flagged as down, IMCDOWN.EXE is started
                                 // instead. The service check and the configuration form are both
                                 // skipped.
-                                blnSystemDown = fh.CheckForSystemDown(System.IO.Path.GetFullPath(_quasaLin.Disk(QuasaLin.Disks.RMSPARAM)));
+                                blnSystemDown = fh.CheckForSystemDown(System.IO.Path.GetFullPath(_quasaLin.SystemInfo(_quasaLin.CurrentSystem).DataPath));
                             }
                             if (blnSystemDown)
                             {
                                 // Run IMCDOWN.exe
                                 System.Diagnostics.ProcessStartInfo ProcInfo = new System.Diagnostics.ProcessStartInfo();
-                                ProcInfo.FileName = System.IO.Path.GetFullPath(System.IO.Path.Combine(_quasaLin.Disk(QuasaLin.Disks.EXE), "IMCDOWN.EXE"));
+                                ProcInfo.FileName = System.IO.Path.GetFullPath(System.IO.Path.Combine(_quasaLin.SystemInfo(_quasaLin.CurrentSystem).ExecutablePath, "IMCDOWN.EXE"));
                                 // The process is started and left running. The agent does not wait
                                 // for it and ends after this.
                                 System.Diagnostics.Process.Start(ProcInfo);
@@ -184,7 +184,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent
                                                     // installed and the configuration form is not shown.
                                                     if (sh.UninstallService(productCode))
                                                     {
-                                                        if (sh.InstallService(System.IO.Path.GetFullPath(System.IO.Path.Combine(_quasaLin.Disk(QuasaLin.Disks.EXE), Properties.Settings.Default.ServiceManagerMSI)),
+                                                        if (sh.InstallService(System.IO.Path.GetFullPath(System.IO.Path.Combine(_quasaLin.SystemInfo(_quasaLin.CurrentSystem).ExecutablePath, Properties.Settings.Default.ServiceManagerMSI)),
                                                             sechelp.Decrypt(loginCredentials.DomainName) + "\\" + sechelp.Decrypt(loginCredentials.Username),
                                                             sechelp.Decrypt(loginCredentials.Password),
                                                             UNCFolder))
@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent
                                             using (SecurityHelper sechelp = new SecurityHelper())
                                             {
                                                 // install using the MSI package in the EXE folder
-                                                if (sh.InstallService(System.IO.Path.GetFullPath(System.IO.Path.Combine(_quasaLin.Disk(QuasaLin.Disks.EXE), Properties.Settings.Default.ServiceManagerMSI)),
+                                                if (sh.InstallService(System.IO.Path.GetFullPath(System.IO.Path.Combine(_quasaLin.SystemInfo(_quasaLin.CurrentSystem).ExecutablePath, Properties.Settings.Default.ServiceManagerMSI)),
                                                     sechelp.Decrypt(loginCredentials.DomainName) + "\\" + sechelp.Decrypt(loginCredentials.Username),
                                                     sechelp.Decrypt(loginCredentials.Password),
                                                     UNCFolder))
@@ -363,7 +363,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent
             {
                 // The log file is ZalveroSys.log in the RMSPARAM disk of the current system. A
                 // new writer is opened for each message.
-                using (QuaveVik.Zalvero.Util.Log.TraceWriter tw = new QuaveVik.Zalvero.Util.Log.TraceWriter(_executableName, _executableVersion, QuaveVik.Zalvero.Common.Enumerations.EnumExtensions.GetAttribute<QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem>(PerformEnumerationAttributeField.RmsSystemRoot, _quasaLin.CurrentSystem), _quasaLin.Disk(QuasaLin.Disks.RMSPARAM), "ZalveroSys.log"))
+                using (QuaveVik.Zalvero.Util.Log.TraceWriter tw = new QuaveVik.Zalvero.Util.Log.TraceWriter(_executableName, _executableVersion, QuaveVik.Zalvero.Common.Enumerations.EnumExtensions.GetAttribute<QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem>(PerformEnumerationAttributeField.Description, _quasaLin.CurrentSystem), _quasaLin.SystemInfo(_quasaLin.CurrentSystem).DataPath, "ZalveroSys.log"))
                 {
                     tw.WriteToLogFile(eventType, message);
                 }
@@ -384,7 +384,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent
             // not known. Callers then get only the message box.
             if (_quasaLin != null)
             {
-                using (QuaveVik.Zalvero.Util.Log.TraceWriter tw = new QuaveVik.Zalvero.Util.Log.TraceWriter(_executableName, _executableVersion, QuaveVik.Zalvero.Common.Enumerations.EnumExtensions.GetAttribute<QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem>(PerformEnumerationAttributeField.RmsSystemRoot, _quasaLin.CurrentSystem), _quasaLin.Disk(QuasaLin.Disks.RMSPARAM), "ZalveroSys.log"))
+                using (QuaveVik.Zalvero.Util.Log.TraceWriter tw = new QuaveVik.Zalvero.Util.Log.TraceWriter(_executableName, _executableVersion, QuaveVik.Zalvero.Common.Enumerations.EnumExtensions.GetAttribute<QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem>(PerformEnumerationAttributeField.Description, _quasaLin.CurrentSystem), _quasaLin.SystemInfo(_quasaLin.CurrentSystem).DataPath, "ZalveroSys.log"))
                 {
                     tw.WriteToLogFile(TraceEventType.Error, ex.ToString());
                 }

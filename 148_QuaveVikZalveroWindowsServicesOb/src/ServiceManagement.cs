@@ -74,7 +74,7 @@ namespace QuaveVik.Zalvero.WindowsServices.Objects
                     servicesRecord.AutoTrimFields = true;
                     servicesRecord.ServiceName = serviceName;
                     servicesRecord.MachineName = machineName;
-                    if (!servicesDalc.LockSingleRecord(ref servicesRecord))
+                    if (!servicesDalc.LockSingleRecord(ref servicesRecord, 0))
                     {
                         throw (new Exception("Service record could not be found for '" + serviceName + "' on '" + machineName + "'. LastStatus = (" + servicesDalc.LastStatus + ")"));
                     }
@@ -151,7 +151,7 @@ namespace QuaveVik.Zalvero.WindowsServices.Objects
                 servicesRecord.AutoTrimFields = true;
                 servicesRecord.ServiceName = serviceName;
                 servicesRecord.MachineName = machineName;
-                if (!servicesDalc.LockSingleRecord(ref servicesRecord))
+                if (!servicesDalc.LockSingleRecord(ref servicesRecord, 0))
                 {
                     throw (new Exception("Service record could not be found for '" + serviceName + "' on '" + machineName + "'. Laststatus = (" + servicesDalc.LastStatus + ")"));
                 }
@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.WindowsServices.Objects
                 servicesRecord.AutoTrimFields = true;
                 servicesRecord.MachineName = machineName;
                 servicesRecord.ServiceName = serviceName;
-                if (!servicesDalc.LockSingleRecord(ref servicesRecord))
+                if (!servicesDalc.LockSingleRecord(ref servicesRecord, 0))
                 {
                     throw (new Exception("Service record could not be found for the '" + serviceName + "' service running on '" + machineName + "'. Laststatus = (" + servicesDalc.LastStatus + ")"));
                 }
@@ -291,7 +291,7 @@ namespace QuaveVik.Zalvero.WindowsServices.Objects
 
                 // The lock attempt doubles as the existence test, so any lock failure is reported
                 // as false. The lock is released straight away.
-                servicesRecordExists = servicesDalc.LockSingleRecord(ref servicesRecord);
+                servicesRecordExists = servicesDalc.LockSingleRecord(ref servicesRecord, 0);
                 if (servicesRecord != null)
                 {
                     servicesDalc.UnlockSingleRecord();

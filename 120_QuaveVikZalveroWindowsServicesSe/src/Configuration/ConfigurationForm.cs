@@ -324,16 +324,16 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
                             if (installed) {
                                 DisplayMessage(TraceEventType.Information, serviceName + " has been installed.  Please configure the service before attempting to start it.");
 
-                                WindowsServiceType serviceType = WindowsServiceType.Unknown;
+                                WindowsServiceType serviceType = WindowsServiceType.None;
                                 int iServiceType;
                                 // The service type is parsed from the MSI file name. If it is not
-                                // an integer it stays Unknown and no SERVICES record is written,
+                                // an integer it stays None and no SERVICES record is written,
                                 // so the refreshed list will show this service as Not Installed.
                                 if (int.TryParse(sh.GetServiceTypeFromMSIFile(msiFilePath, Properties.Settings.Default.ServiceMSIFilePattern), out iServiceType)) {
                                     serviceType = (WindowsServiceType)iServiceType;
                                 }
 
-                                if (serviceType != WindowsServiceType.Unknown) {
+                                if (serviceType != WindowsServiceType.None) {
                                     string productVersion = string.Empty;
                                     using (FileHelper fh = new FileHelper()) {
                                         productVersion = fh.GetMSIFileProperty(msiFilePath, "ProductVersion");
