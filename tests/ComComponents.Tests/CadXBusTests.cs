@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Xml.Linq;
 using QuaveVik.Zalvero.Common.Objects;
 using ZalvaLia;
 using Xunit;
@@ -98,6 +100,58 @@ public class CadXBusTests
             bus.ShutDown();
 
             Assert.Equal("N", files.Read("CURINFO", new Curinfo { CODETYPE = "U", KeyCode = "P12" }).PanicSounded.Trim());
+        }
+    }
+
+    // 076's closed call for service: the header read, the packet's parties and vehicle built and added to the call, the
+    // call put on the board, hung with the close action code and hung up; the queries read back what was written.
+    [Fact]
+    public void ClosedCall_BuiltAddedAndHungUp_QueriesReadItBack()
+    {
+        using (var files = MpsFiles())
+        {
+            files.Create("CALLPRTY", new Callprty(), "CallNum+CreatedDate+CreatedTime+CreatedSec");
+            files.Create("CALLVEH", new Callveh(), "CallNum+CreatedDate+CreatedTime+CreatedSec");
+            files.Create("OPENCALL", new OpenCall(), "CallNum");
+            files.Insert("DISPATCH", new Dispatch { CallNum = "C300", StreetNum = "12", StreetName = "MAIN", Jurisdiction = "J1" });
+            const string packet = "<Packet xmlns:x='urn:x' xmlns:c='urn:c'><Body><x:ClosedCallForService>"
+                + "<x:CallForServiceCaller><x:Caller><c:PersonName><c:PersonGivenName>ANN</c:PersonGivenName><c:PersonSurName>LEE</c:PersonSurName></c:PersonName>"
+                + "<c:PersonBirthDate><c:Date>1980-02-03</c:Date></c:PersonBirthDate></x:Caller></x:CallForServiceCaller>"
+                + "<x:CallForServiceVictim><x:Victim><c:PersonName><c:PersonSurName>LEE</c:PersonSurName></c:PersonName></x:Victim></x:CallForServiceVictim>"
+                + "<x:InvolvedVehicle><c:ConveyanceRegistrationPlateIdentification><c:IdentificationID>ABC123</c:IdentificationID>"
+                + "</c:ConveyanceRegistrationPlateIdentification></x:InvolvedVehicle></x:ClosedCallForService></Body></Packet>";
+
+            CadXBus bus = new CadXBus();
+            bus.Initialize(3000, "CADEX", "IN", 20);
+            bus.CTSetUpCallTools();
+            Assert.True(bus.CTBuildCallHeader(bus.CTGetDispatchRecord("OPER", "C300")));
+            Assert.False(bus.CTBuildCallPrty());
+            Assert.True(bus.CTBuildCallPrtyList(packet));
+            bus.CTAddToCallPrtyTable();
+            Assert.True(bus.CTBuildCallVehList(packet));
+            bus.CTAddToCallVehTable();
+            bus.CTAddToOpenCallTable();
+            Assert.Equal("", bus.CTErrorMsg);
+            Assert.True(bus.CTCanHangCall("C300", "XW"));
+            bus.CTHangCall("C300", "XW");
+            Assert.Equal(1, bus.CTHangUpCall("OPER", "C300", false));
+            Assert.False(bus.CTCanHangCall("C300", "XW"));
+            Assert.Equal("Call C300 is closed.", bus.CTReasonCannot);
+            Assert.True(bus.CTGetClosedDispatchRecord("OPER", "C300"));
+            Assert.Equal("", bus.CTErrorMsg);
+            Assert.Equal("XW", bus.CTrDISPATCH.ActionCode.Trim());
+
+            // Both parties, made in the same second, were added (the victim a second on).
+            XElement parties = XElement.Parse(bus.QueryPerson("", "", "LEE", "", "", "", 0));
+            Assert.Equal(new[] { "1", "3" }, parties.Elements("CallPrtyRec").Select(p => p.Element("PERSONTYPE").Attribute("Value").Value));
+            Assert.Single(XElement.Parse(bus.QueryPerson("ANN", "", "LEE", "", "1980-02-03", "", 0)).Elements());
+            XElement vehicles = XElement.Parse(bus.QueryVehicle("ABC123", "", "", "", "", "", "", "", "", "", "", "", "", "", 0));
+            Assert.Equal("C300", vehicles.Element("CallVehRec").Element("CALLNUM").Attribute("Value").Value);
+            XElement premise = XElement.Parse(bus.QueryPremise("MAIN", "12", "", "", "", "", "", "", "", "", 0));
+            Assert.Equal("Y", premise.Element("DispatchRec").Element("COMPLETEYN").Attribute("Value").Value);
+            XElement call = XElement.Parse(bus.QueryCallForService("C300", "", ""));
+            Assert.Equal("J1", call.Element("DispatchRec").Element("JURISDICTION").Attribute("Value").Value);
+            bus.ShutDown();
         }
     }
 }

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
+using ZalveroRecordObjectsMps;
 using BtrieveFile = QuaveVik.Zalvero.Database.Btrieve;
 
 namespace ZalvaLia
@@ -11,12 +15,13 @@ namespace ZalvaLia
     /// active responder (a CURINFO record, found by its KeyCode) through the unit statuses on the
     /// active call, and stamp each step on the responder's POUDISP record of that call (key 0
     /// CallNum + Seq; CURINFO keeps the call in ONCALLNUM and OnCallSeq). Its call tools find the
-    /// call in DISPATCH. The files are the MPS data files in the folder that the host's QuasaLin
-    /// names in ZalveroDataPath, reached through 044's Btrieve. Statuses (as the dispatch screens
-    /// name them): P available, D dispatched, E enroute, A arrived, 1 at hospital, 2 clear
-    /// hospital, C cleared, 3 in quarters, 4 in service. An RTCan* member says whether the step
-    /// may be taken and leaves the reason in RTReasonCannot; the step itself is taken only then.
-    /// Dates are yyyyMMdd, times HHmm with the seconds apart.
+    /// call in DISPATCH, add its detail records (CALLLOC, CALLNARR, CALLPRTY, CALLVEH, OPENCALL,
+    /// POUDISP) and close it; its queries search those files. The files are the MPS data files in
+    /// the folder that the host's QuasaLin names in ZalveroDataPath, reached through 044's Btrieve.
+    /// Statuses (as the dispatch screens name them): P available, D dispatched, E enroute, A
+    /// arrived, 1 at hospital, 2 clear hospital, C cleared, 3 in quarters, 4 in service. An RTCan*
+    /// member says whether the step may be taken and leaves the reason in RTReasonCannot; the step
+    /// itself is taken only then. Dates are yyyyMMdd, times HHmm with the seconds apart.
     /// </summary>
     [System.Runtime.InteropServices.Guid("86F07CC7-C2DD-4C54-A7B0-D4D4189C08A0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -36,6 +41,18 @@ namespace ZalvaLia
         public virtual string RTUnitType { get; set; }
         public virtual string RTOfficerID { get; set; }
         public virtual string RTReasonCannot { get; set; }
+        public virtual string CTReasonCannot { get; set; }
+
+        public virtual recDispatch CTrDISPATCH { get; } = new recDispatch();
+        public virtual recCallloc CTrCallLoc { get; } = new recCallloc();
+        public virtual recCallnarr CTrCALLNARR { get; } = new recCallnarr();
+        public virtual recCallprty CTrCALLPRTY { get; } = new recCallprty();
+        public virtual recCallveh CTrCALLVEH { get; } = new recCallveh();
+        public virtual recOpenCall CTrOpenCall { get; } = new recOpenCall();
+        public virtual recPoudisp CTrPouDisp { get; } = new recPoudisp();
+
+        // The records built for each file (by name), which CTAddTo* writes.
+        private readonly Dictionary<string, List<IZalveroCommonObject>> _built = new Dictionary<string, List<IZalveroCommonObject>>();
 
         /// <summary>
         /// UserID stamps the steps when no RTOfficerID is given. The tools read and write the
@@ -56,6 +73,49 @@ namespace ZalvaLia
             RTDisposeResponderTools();
         }
 
+        #region Queries
+
+        /// <summary>
+        /// The number finds the call; the reason and dispatch time sent with it are not needed for that.
+        /// </summary>
+        public virtual string QueryCallForService(string callNum, string ReasonText, string DispatchedDateTime)
+        {
+            recDispatch call = ReadCall(callNum);
+            return call == null ? string.Empty : new XElement("MDBCall", RecordXml("DispatchRec", call)).ToString();
+        }
+
+        /// <summary>
+        /// The parties (CALLPRTY) by name, age or DOB (yyyyMMdd, dashes dropped) and sex.
+        /// </summary>
+        public virtual string QueryPerson(string FirstName, string MiddleName, string LastName, string Age, string BirthDate, string Sex, short ListLimit)
+        {
+            return Query("CALLPRTY", new recCallprty(), "PersonQuery", "CallPrtyRec", ListLimit, r => IsAge(((Callprty)r).DOB, Age),
+                         "FirstName", FirstName, "MiddleName", MiddleName, "LastName", LastName, "DOB", (BirthDate ?? string.Empty).Replace("-", ""), "Sex", Sex);
+        }
+
+        /// <summary>
+        /// The calls (DISPATCH) at the address. A call's address holds no city, state or zip, and a
+        /// radius needs map coordinates of the address asked for, so those are not matched.
+        /// </summary>
+        public virtual string QueryPremise(string StreetName, string StreetNum, string StreetPreDir, string StreetPostDir, string StreetCategory, string City, string State, string Zip, string AptNum, string AddressRadius, short ListLimit)
+        {
+            return Query("DISPATCH", new recDispatch(), "PremiseQuery", "DispatchRec", ListLimit, r => true,
+                         "StreetName", StreetName, "StreetNum", StreetNum, "StreetPreDir", StreetPreDir, "StreetPostDir", StreetPostDir, "StreetSuf", StreetCategory, "StreetApt", AptNum);
+        }
+
+        /// <summary>
+        /// The call vehicles (CALLVEH). Registration effective date, county and town are not kept
+        /// there, so they are not matched.
+        /// </summary>
+        public virtual string QueryVehicle(string RegNumber, string RegState, string RegCategory, string Make, string Model, string Year, string VIN, string Color, string SecondaryColor, string RegEffectiveDate, string RegExpirationDate, string RegCounty, string RegTownCode, string ItemCategory, short ListLimit)
+        {
+            return Query("CALLVEH", new recCallveh(), "VehicleQuery", "CallVehRec", ListLimit, r => true,
+                         "RegNumber", RegNumber, "RegState", RegState, "PlateType", RegCategory, "Make", Make, "Model", Model, "Year", Year, "VIN", VIN,
+                         "Color1", Color, "Color2", SecondaryColor, "RegExpDate", (RegExpirationDate ?? string.Empty).Replace("-", ""), "Style", ItemCategory);
+        }
+
+        #endregion
+
         #region Call tools
 
         public virtual void CTSetUpCallTools()
@@ -70,6 +130,7 @@ namespace ZalvaLia
             Close(ref _dispatchFile);
             _call = null;
             _callNumber = string.Empty;
+            _built.Clear();
         }
 
         /// <summary>
@@ -95,6 +156,185 @@ namespace ZalvaLia
                 CTErrorMsg = "Call " + _callNumber + " was not found.";
                 _callNumber = string.Empty;
             }
+        }
+
+        public virtual string CTGetDispatchRecord(string UserID, string callNum)
+        {
+            CTErrorMsg = string.Empty;
+            recDispatch call = ReadCall(callNum);
+            if (call == null)
+            {
+                CTErrorMsg = "Call " + callNum + " was not found.";
+                return string.Empty;
+            }
+            return call.tRecBuffer;
+        }
+
+        /// <summary>
+        /// The header (CTrDISPATCH) of the call whose details are built next.
+        /// </summary>
+        public virtual bool CTBuildCallHeader(string DispatchRecord)
+        {
+            _built.Clear();
+            CTrDISPATCH.tRecBuffer = DispatchRecord ?? string.Empty;
+            return CTrDISPATCH.CallNum.Trim().Length > 0;
+        }
+
+        public virtual bool CTBuildCallLoc()
+        {
+            return Build("CALLLOC", CTrCallLoc);
+        }
+
+        public virtual void CTAddToCallLocTable()
+        {
+            AddToTable("CALLLOC");
+        }
+
+        public virtual bool CTBuildCallNarr()
+        {
+            return Build("CALLNARR", CTrCALLNARR);
+        }
+
+        public virtual void CTAddToCallNarrTable()
+        {
+            AddToTable("CALLNARR");
+        }
+
+        public virtual bool CTBuildCallPrty()
+        {
+            return Build("CALLPRTY", CTrCALLPRTY);
+        }
+
+        /// <summary>
+        /// A party for each caller, subject, victim and witness of the packet (PersonType 1 to 4).
+        /// </summary>
+        public virtual bool CTBuildCallPrtyList(string CallData)
+        {
+            bool built = false;
+            string[] kinds = { "Caller", "Subject", "Victim", "Witness" };
+            for (int kind = 0; kind < kinds.Length; kind++)
+            {
+                foreach (XElement party in XDocument.Parse(CallData).Descendants().Where(e => e.Name.LocalName == "CallForService" + kinds[kind]))
+                {
+                    var record = new recCallprty();
+                    record.PersonType = (kind + 1).ToString();
+                    record.VictimYN = kind == 2 ? "Y" : "N";
+                    record.HomePhone = string.Join("-", new[] { "TelephoneAreaCodeID", "TelephoneExchangeID", "TelephoneLineID" }.Select(id => Text(party, "PhoneNumber/" + id)).Where(t => t.Length > 0));
+                    Fill(record, party.Elements().FirstOrDefault(e => e.Name.LocalName == kinds[kind]), PartyFields);
+                    built |= Build("CALLPRTY", record);
+                }
+            }
+            return built;
+        }
+
+        public virtual void CTAddToCallPrtyTable()
+        {
+            AddToTable("CALLPRTY");
+        }
+
+        public virtual bool CTBuildCallVeh()
+        {
+            return Build("CALLVEH", CTrCALLVEH);
+        }
+
+        /// <summary>
+        /// A call vehicle for each involved vehicle of the packet.
+        /// </summary>
+        public virtual bool CTBuildCallVehList(string CallData)
+        {
+            bool built = false;
+            foreach (XElement vehicle in XDocument.Parse(CallData).Descendants().Where(e => e.Name.LocalName == "InvolvedVehicle"))
+            {
+                var record = new recCallveh();
+                Fill(record, vehicle, VehicleFields);
+                built |= Build("CALLVEH", record);
+            }
+            return built;
+        }
+
+        public virtual void CTAddToCallVehTable()
+        {
+            AddToTable("CALLVEH");
+        }
+
+        /// <summary>
+        /// Puts the header's call on the open call board (OPENCALL).
+        /// </summary>
+        public virtual void CTAddToOpenCallTable()
+        {
+            recDispatch call = CTrDISPATCH;
+            CTrOpenCall.tClearRec();
+            SetFields(CTrOpenCall, "Troop", call.Troop, "Barracks", call.Barracks, "CallNum", call.CallNum, "NumDupCalls", call.DuplicateCalls,
+                      "CallModifiedDate", call.ModifiedDate, "CallModifiedTime", call.ModifiedTime, "CallModifiedID", call.ModifiedID,
+                      "PoliceCallYN", call.PoliceYN, "FireCallYN", call.FireYN, "EmsCallYN", call.EMSYN);
+            if (call.CallNum.Trim().Length > 0)
+            {
+                Built("OPENCALL").Add(CTrOpenCall);
+                AddToTable("OPENCALL");
+            }
+        }
+
+        public virtual bool CTBuildPouDisp()
+        {
+            return Build("POUDISP", CTrPouDisp);
+        }
+
+        public virtual void CTAddToPouDispTable()
+        {
+            AddToTable("POUDISP");
+        }
+
+        /// <summary>
+        /// An open call may be hung with an action code (the disposition it is closed with).
+        /// </summary>
+        public virtual bool CTCanHangCall(string callNum, string ActionCode)
+        {
+            recDispatch call = ReadCall(callNum);
+            CTReasonCannot = call == null ? "Call " + callNum + " was not found."
+                : call.CompleteYN.Trim() == "Y" ? "Call " + callNum + " is closed."
+                : string.IsNullOrWhiteSpace(ActionCode) ? "No action code was given." : string.Empty;
+            return CTReasonCannot.Length == 0;
+        }
+
+        public virtual void CTHangCall(string callNum, string ActionCode)
+        {
+            if (CTCanHangCall(callNum, ActionCode))
+            {
+                SaveCall(callNum, c => { c.ActionCode = ActionCode; c.ActionByID = StampID(); });
+            }
+        }
+
+        /// <summary>
+        /// Marks the call complete, closed now by UserID (or the bus's user), and takes it off the
+        /// open call board. The bus has no window, so Confirm asks no one.
+        /// </summary>
+        public virtual int CTHangUpCall(string UserID, string callNum, bool Confirm = false)
+        {
+            recDispatch call = ReadCall(callNum);
+            CTReasonCannot = call != null && call.CompleteYN.Trim() == "Y" ? "Call " + callNum + " is already closed." : string.Empty;
+            if (CTReasonCannot.Length > 0
+                || !SaveCall(callNum, c => { c.CompleteYN = "Y"; c.ClosedDate = Now("yyyyMMdd"); c.ClosedTime = Now("HHmm"); c.ClosedByID = string.IsNullOrEmpty(UserID) ? StampID() : UserID; }))
+            {
+                return 0;
+            }
+            RemoveOpenCall(callNum.Trim());
+            return 1;
+        }
+
+        /// <summary>
+        /// The closed call's record into CTrDISPATCH.
+        /// </summary>
+        public virtual bool CTGetClosedDispatchRecord(string UserID, string callNum)
+        {
+            CTErrorMsg = string.Empty;
+            recDispatch call = ReadCall(callNum);
+            if (call == null || call.CompleteYN.Trim() != "Y")
+            {
+                CTErrorMsg = "Call " + callNum + (call == null ? " was not found." : " is not closed.");
+                return false;
+            }
+            CTrDISPATCH.tRecBuffer = call.tRecBuffer;
+            return true;
         }
 
         #endregion
@@ -332,6 +572,51 @@ namespace ZalvaLia
             return CanFlag(_responder != null, string.Empty);
         }
 
+        /// <summary>
+        /// A duty change is for a responder on no call, dated no earlier than its present status.
+        /// </summary>
+        public virtual bool RTCanChangeDuty(string ChangeDate, string ChangeTime)
+        {
+            if (CanChange("changed to another duty", "PC34OXYSZ", false)
+                && string.CompareOrdinal(ChangeDate + ChangeTime, _responder.SinceorCheckedDate.Trim() + _responder.SinceorCheckedTime.Trim()) < 0)
+            {
+                RTReasonCannot = "The responder cannot be changed to another duty because its status is of a later time.";
+            }
+            return RTReasonCannot.Length == 0;
+        }
+
+        /// <summary>
+        /// The status DutyCode since the date and time given, with where and why (blank clears them).
+        /// </summary>
+        public virtual void RTChangeDuty(string DutyCode, string ChangeDate, string ChangeTime, string ChangeSecond, string Location = "", string Comments = "", string Casenum = "", string CurJurisdiction = "")
+        {
+            if (RTCanChangeDuty(ChangeDate, ChangeTime))
+            {
+                SaveResponder(r =>
+                {
+                    r.CurrentUnitStatus = DutyCode;
+                    SetFields(r, "SinceorCheckedDate", ChangeDate, "SinceorCheckedTime", ChangeTime, "SinceorCheckedSec", ChangeSecond,
+                              "Location", Location, "CurComments", Comments, "Casenum", Casenum, "CurJurisdiction", CurJurisdiction);
+                });
+            }
+        }
+
+        public virtual void RTSetOutOfVehicle()
+        {
+            if (CanFlag(_responder != null, string.Empty))
+            {
+                SaveResponder(r => r.InOutOfVehicleYN = "Y");
+            }
+        }
+
+        public virtual void RTSetBackInVehicle()
+        {
+            if (CanFlag(_responder != null, string.Empty))
+            {
+                SaveResponder(r => r.InOutOfVehicleYN = "N");
+            }
+        }
+
         public virtual bool RTRecordGasOdometer(string Gas, string Odometer)
         {
             return RTCanRecordGas() && SaveResponder(r =>
@@ -414,7 +699,7 @@ namespace ZalvaLia
 
             var record = new Poudisp();
             record.CallNum = callNum;
-            record.Seq = NextSeq(callNum).ToString("00");
+            record.Seq = NextSeq(_poudispFile, new Poudisp(), callNum).ToString("00");
             record.Unit = _responder.KeyCode.Trim();
             record.UnitType = string.IsNullOrEmpty(RTUnitType) ? _responder.UnitType.Trim() : RTUnitType;
             record.Shift = _responder.Shift.Trim();
@@ -543,23 +828,248 @@ namespace ZalvaLia
             return null;
         }
 
-        // One more than the highest Seq of the call.
-        private int NextSeq(string callNum)
+        // One more than the highest Seq of the call in file (key 0 CallNum + Seq; record: an empty one of its layout).
+        private static int NextSeq(BtrieveFile file, IZalveroCommonObject record, string callNum)
         {
             int last = 0;
-            var record = new Poudisp();
-            record.CallNum = callNum;
-            BtrStatus status = Read(_poudispFile, record, BtrOpCode.GetGreaterOrEqual, 0);
-            while (status == BtrStatus.OK && record.CallNum.Trim() == callNum)
+            SetFields(record, "CallNum", callNum);
+            BtrStatus status = Read(file, record, BtrOpCode.GetGreaterOrEqual, 0);
+            while (status == BtrStatus.OK && Field(record, "CallNum") == callNum)
             {
                 int seq;
-                if (int.TryParse(record.Seq.Trim(), out seq) && seq > last)
+                if (int.TryParse(Field(record, "Seq"), out seq) && seq > last)
                 {
                     last = seq;
                 }
-                status = Next(_poudispFile, record);
+                status = Next(file, record);
             }
             return last + 1;
+        }
+
+        // The call's DISPATCH record (the file positioned on it), or null.
+        private recDispatch ReadCall(string callNum)
+        {
+            var call = new recDispatch();
+            call.CallNum = (callNum ?? string.Empty).Trim();
+            return _dispatchFile != null && call.CallNum.Trim().Length > 0 && Read(_dispatchFile, call, BtrOpCode.GetEqual, 0) == BtrStatus.OK ? call : null;
+        }
+
+        // Reads the call again, changes and rewrites it.
+        private bool SaveCall(string callNum, Action<recDispatch> change)
+        {
+            recDispatch call = ReadCall(callNum);
+            if (call == null)
+            {
+                CTErrorMsg = "Call " + callNum + " was not found.";
+                return false;
+            }
+            change(call);
+            call.ModifiedDate = Now("yyyyMMdd");
+            call.ModifiedTime = Now("HHmm");
+            call.ModifiedID = StampID();
+            if (Write(_dispatchFile, call, BtrOpCode.Update) != BtrStatus.OK)
+            {
+                CTErrorMsg = "Call " + callNum + " could not be updated: DISPATCH status " + (int)_dispatchFile.LastStatus + ".";
+                return false;
+            }
+            return true;
+        }
+
+        // Takes the call off the open call board, where it is.
+        private void RemoveOpenCall(string callNum)
+        {
+            BtrieveFile file = OpenDataFile("OPENCALL");
+            var record = new recOpenCall();
+            BtrStatus status = file == null ? BtrStatus.FileNotFound : Read(file, record, BtrOpCode.GetFirst, 0);
+            while (status == BtrStatus.OK && record.CallNum.Trim() != callNum)
+            {
+                status = Next(file, record);
+            }
+            if (status == BtrStatus.OK)
+            {
+                file.InsertUpdateFile(BtrOpCode.Delete);
+            }
+            Close(ref file);
+        }
+
+        // Fields that say which call a record is of and when it was made, not what it holds.
+        private static readonly string[] Stamps = { "CallNum", "Seq", "CreatedDate", "CreatedTime", "CreatedSec", "CreatedID", "ModifiedDate", "ModifiedTime", "ModifiedID", "Filler" };
+
+        // Where a ClosedCallForService packet keeps a party's fields (from the person) and a vehicle's.
+        private const string Address = "PersonAddress/StructuredAddress/";
+        private static readonly string[] PartyFields =
+        {
+            "LastName", "PersonName/PersonSurName", "FirstName", "PersonName/PersonGivenName", "MiddleName", "PersonName/PersonMiddleName",
+            "DOB", "PersonBirthDate/Date", "Race", "PersonRaceCode", "Sex", "PersonSexCode", "Guid", "Guid",
+            "StreetNum", Address + "LocationStreet/StreetNumberText", "StreetPreDir", Address + "LocationStreet/StreetPredirectionalText",
+            "StreetName", Address + "LocationStreet/StreetName", "StreetSuf", Address + "LocationStreet/StreetCategoryText",
+            "StreetPostDir", Address + "LocationStreet/StreetPostdirectionalText", "StreetApt", Address + "AddressSecondaryUnitText",
+            "CITY", Address + "LocationCityName", "State", Address + "LocationStateUSPostalServiceCode", "ZIP", Address + "LocationPostalCode"
+        };
+        private static readonly string[] VehicleFields =
+        {
+            "Style", "ItemCategoryText", "Color1", "ConveyanceColorPrimaryText", "Color2", "ConveyanceColorSecondaryText", "Make", "ItemMakeName",
+            "Model", "ItemModelName", "Year", "ItemModelYearDate", "RegNumber", "ConveyanceRegistrationPlateIdentification/IdentificationID",
+            "VIN", "VehicleIdentification/IdentificationID", "RegExpDate", "ConveyanceRegistration/RegistrationExpirationDate/Date",
+            "PlateType", "ConveyanceRegistration/ConveyanceRegistrationPlateCategoryText", "RegState", "ConveyanceRegistration/RegistrationJurisdictionNCICLISCode",
+            "Guid", "Guid"
+        };
+
+        // Readies record for the header's call (its number, the user as maker) and keeps a copy to add,
+        // when it holds more than its stamps.
+        private bool Build(string name, IZalveroCommonObject record)
+        {
+            bool holdsData = false;
+            for (short i = 0; i < record.tFieldCount; i++)
+            {
+                holdsData |= Array.IndexOf(Stamps, record.tFieldName(i)) < 0 && record.tGetFieldValue(i).Trim().Length > 0;
+            }
+            string callNum = CTrDISPATCH.CallNum.Trim();
+            if (!holdsData || callNum.Length == 0)
+            {
+                return false;
+            }
+            SetFields(record, "CallNum", callNum, "CreatedID", StampID(), "ModifiedID", StampID());
+            var copy = (IZalveroCommonObject)Activator.CreateInstance(record.GetType());
+            copy.tRecBuffer = record.tRecBuffer;
+            Built(name).Add(copy);
+            return true;
+        }
+
+        private List<IZalveroCommonObject> Built(string name)
+        {
+            List<IZalveroCommonObject> records;
+            if (!_built.TryGetValue(name, out records))
+            {
+                _built[name] = records = new List<IZalveroCommonObject>();
+            }
+            return records;
+        }
+
+        // Inserts the records built for the file, each with the next Seq of its call where it has one, made
+        // now (a second on while one of that time and key is there), and forgets them.
+        private void AddToTable(string name)
+        {
+            List<IZalveroCommonObject> records = Built(name);
+            BtrieveFile file = records.Count == 0 ? null : OpenDataFile(name);
+            foreach (IZalveroCommonObject record in file == null ? new List<IZalveroCommonObject>() : records)
+            {
+                string callNum = Field(record, "CallNum");
+                if (record.tFieldByName("Seq") >= 0)
+                {
+                    SetFields(record, "Seq", NextSeq(file, (IZalveroCommonObject)Activator.CreateInstance(record.GetType()), callNum).ToString("00"));
+                }
+                DateTime made = DateTime.Now;
+                BtrStatus status;
+                int tries = 0;
+                do
+                {
+                    SetFields(record, "CreatedDate", made.ToString("yyyyMMdd"), "CreatedTime", made.ToString("HHmm"), "CreatedSec", made.ToString("ss"),
+                              "ModifiedDate", made.ToString("yyyyMMdd"), "ModifiedTime", made.ToString("HHmm"));
+                    made = made.AddSeconds(1);
+                    status = Write(file, record, BtrOpCode.Insert);
+                }
+                while (status == BtrStatus.DuplicateKey && record.tFieldByName("CreatedSec") >= 0 && ++tries < 60);
+                if (status != BtrStatus.OK)
+                {
+                    CTErrorMsg = "A record of call " + callNum + " could not be added to " + name + ": status " + (int)status + ".";
+                }
+            }
+            records.Clear();
+            Close(ref file);
+        }
+
+        // The records of the file that hold each value given (field name and value pairs; blank matches any)
+        // and pass match, under root, at most listLimit of them (0: all).
+        private string Query(string name, IZalveroCommonObject record, string root, string element, short listLimit, Func<IZalveroCommonObject, bool> match, params string[] criteria)
+        {
+            var result = new XElement(root);
+            BtrieveFile file = OpenDataFile(name);
+            BtrStatus status = file == null ? BtrStatus.FileNotFound : Read(file, record, BtrOpCode.GetFirst, 0);
+            for (; status == BtrStatus.OK && (listLimit <= 0 || result.Elements().Count() < listLimit); status = Next(file, record))
+            {
+                if (Matches(record, criteria) && match(record))
+                {
+                    result.Add(RecordXml(element, record));
+                }
+            }
+            Close(ref file);
+            return result.ToString();
+        }
+
+        // Each value as the field would keep it (cut to its length), compared without case.
+        private static bool Matches(IZalveroCommonObject record, string[] criteria)
+        {
+            for (int i = 0; i < criteria.Length; i += 2)
+            {
+                short field = record.tFieldByName(criteria[i]);
+                string value = (criteria[i + 1] ?? string.Empty).Trim();
+                value = value.Substring(0, Math.Min(value.Length, record.tFieldLength(field))).Trim();
+                if (value.Length > 0 && !string.Equals(record.tGetFieldValue(field).Trim(), value, StringComparison.OrdinalIgnoreCase))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        // Whether a DOB (yyyyMMdd) is age years ago today; any DOB when no age is asked.
+        private static bool IsAge(string dob, string age)
+        {
+            int years;
+            DateTime born;
+            return string.IsNullOrWhiteSpace(age)
+                || int.TryParse(age, out years) && DateTime.TryParseExact(dob.Trim(), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out born)
+                   && born.AddYears(years) <= DateTime.Today && DateTime.Today < born.AddYears(years + 1);
+        }
+
+        // A record as the MDB records are written: an element per field, named in capitals, its text in Value.
+        private static XElement RecordXml(string name, IZalveroCommonObject record)
+        {
+            var element = new XElement(name);
+            for (short i = 0; i < record.tFieldCount; i++)
+            {
+                element.Add(new XElement(record.tFieldName(i).ToUpper(), new XAttribute("Value", record.tGetFieldValue(i).Trim())));
+            }
+            return element;
+        }
+
+        // Sets each field of record (field name and path pairs) from the child of element at the path (local
+        // names); dates lose their dashes.
+        private static void Fill(IZalveroCommonObject record, XElement element, string[] fieldPaths)
+        {
+            for (int i = 0; i < fieldPaths.Length; i += 2)
+            {
+                string value = Text(element, fieldPaths[i + 1]);
+                SetFields(record, fieldPaths[i], fieldPaths[i + 1].EndsWith("Date") ? value.Replace("-", "") : value);
+            }
+        }
+
+        private static string Text(XElement element, string path)
+        {
+            foreach (string name in path.Split('/'))
+            {
+                element = element == null ? null : element.Elements().FirstOrDefault(e => e.Name.LocalName == name);
+            }
+            return element == null ? string.Empty : element.Value.Trim();
+        }
+
+        // Sets the fields that record has (field name and value pairs).
+        private static void SetFields(IZalveroCommonObject record, params string[] nameValues)
+        {
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                short field = record.tFieldByName(nameValues[i]);
+                if (field >= 0)
+                {
+                    record.tSetFieldValue(field, (nameValues[i + 1] ?? string.Empty).Trim());
+                }
+            }
+        }
+
+        private static string Field(IZalveroCommonObject record, string name)
+        {
+            return record.tGetFieldValue(record.tFieldByName(name)).Trim();
         }
 
         private string StampID()
