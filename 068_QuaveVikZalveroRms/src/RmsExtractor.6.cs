@@ -7,6 +7,7 @@ using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.DataObjects;
+using Relation = QuaveVik.Zalvero.Common.Objects.Relation;
 
 namespace QuaveVik.Zalvero.Rms
 {

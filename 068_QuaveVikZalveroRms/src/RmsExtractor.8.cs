@@ -129,7 +129,7 @@ namespace QuaveVik.Zalvero.Rms
 
       if (!excludeOfficerInformation)
       {
-        using (Business.Common.CommonExtractor commonExtractor = new Business.Common.CommonExtractor(_quasaLin))
+        using (QuaveVik.Zalvero.Business.Common.CommonExtractor commonExtractor = new QuaveVik.Zalvero.Business.Common.CommonExtractor(_quasaLin))
         {
           //Arresting
           using (Officer interviewingOfficer = commonExtractor.GetOfficer(docket.ArrestingID, ZalveroEnumerations.OfficerType.Arresting, "1"))

@@ -17,17 +17,8 @@ namespace QuaveVik.Zalvero.Rms
     /// <summary>
     /// Provides a class object for extracting RMS data from the source system into a form that can be transmitted to RMS.
     /// </summary>
-    public class RmsExtractor : IDisposable
+    public partial class RmsExtractor : IDisposable
     {
-        #region Class Attributes
-
-        private QuasaLin          _quasaLin;
-        private LookupDataManager       _lookupDataManager;
-        private Boolean                 _debugRMSExtractorFiles;      
-        private RmsAddr                 rmsAddrDto;
-        private String                  _debugLogFolder;
-
-        #endregion
      
         #region Public Methods      
         /// <summary>

@@ -9,6 +9,7 @@ using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.Objects.Adapters;
 using QuaveVik.Zalvero.DataObjects;
+using Offense = QuaveVik.Zalvero.Common.Objects.Offense;
 
 namespace QuaveVik.Zalvero.Rms
 {

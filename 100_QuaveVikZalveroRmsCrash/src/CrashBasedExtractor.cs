@@ -7,6 +7,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
     using QuaveVik.Zalvero.Common.Enumerations;
     using QuaveVik.Zalvero.Common.Objects;
     using QuaveVik.Zalvero.DataObjects;
+    using Officer = QuaveVik.Zalvero.DataObjects.Officer;
     using QuaveVik.Zalvero.Rms.Crash.Objects;
     using QuaveVik.Zalvero.Business.Common;
     using QuaveVik.Zalvero.Common.Enumerations.Submissions;

@@ -10,6 +10,7 @@ using QuaveVik.Zalvero.Rms.Crash.Objects;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.DataObjects;
+using Officer = QuaveVik.Zalvero.DataObjects.Officer;
 
 namespace QuaveVik.Zalvero.Rms.Crash
 {

@@ -9,6 +9,8 @@ using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.DataObjects;
+using Officer = QuaveVik.Zalvero.DataObjects.Officer;
+using Offense = QuaveVik.Zalvero.DataObjects.Offense;
 using QuaveVik.Zalvero.Rms;
 using QuaveVik.Zalvero.Rms.Citation.Objects;
 

@@ -7,6 +7,7 @@ using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.DataObjects;
+using Officer = QuaveVik.Zalvero.DataObjects.Officer;
 using QuaveVik.Zalvero.Rms.FieldInterview.Objects;
 
 namespace QuaveVik.Zalvero.Rms.FieldInterview
