@@ -228,7 +228,7 @@ class DComSettings
     }
 
     /// <summary>
-    /// Returns 0 on success, 1 when the file is not found, and 2 for any other failure, including
+    /// Returns 0 on success, 2 when the file is not found, and 5 for any other failure, including
     /// malformed XML or a non-numeric port number. Settings read before a failure stay in the
     /// lists.
     /// </summary>
@@ -343,7 +343,7 @@ class DComSettings
 										    break;
 									    case "Number":
 										    // Convert.ToInt32 throws on non-numeric text, which
-										    // ends the whole read with return value 2.
+										    // ends the whole read with return value 5.
 										    Port = Convert.ToInt32(xmlReader.Value);
 										    if(debugMode == true)
 										    {
@@ -455,7 +455,7 @@ class DComSettings
 			    Console.WriteLine(fnfe.Message);
 		    }
 
-		    returnValue = 1;
+		    returnValue = 2;
 	    }
 	    catch(Exception e)
 	    {
@@ -465,7 +465,7 @@ class DComSettings
 			    Console.WriteLine(e.Message);
 		    }
 
-		    returnValue = 2;
+		    returnValue = 5;
 	    }
 
 	    return returnValue;

@@ -14,6 +14,7 @@ using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Util.Log;
 using QuaveVik.Zalvero.WindowsServices.ServiceManager.Service.Properties;
+using Settings = QuaveVik.Zalvero.WindowsServices.ServiceManager.Service.Properties.Settings;
 
 namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
 {
@@ -69,12 +70,12 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
         }
 
         /// <summary>
-        /// Returns NotSet when the helper's value is not an integer. Exceptions from the helper
+        /// Returns None when the helper's value is not an integer. Exceptions from the helper
         /// reach the caller unchanged.
         /// </summary>
         private WindowsServiceType GetMSIServiceType(string installPackage)
         {
-            WindowsServiceType serviceType = WindowsServiceType.NotSet;
+            WindowsServiceType serviceType = WindowsServiceType.None;
             string serviceTypeString = string.Empty;
             int serviceTypeInt;
 
@@ -159,7 +160,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
                             // Only rows for this machine's host name are returned.
                             serviceFilter.MachineName = _hostName;
 
-                            System.Collections.Generic.List<Services> services = servicesDALC.GetList(serviceFilter, (short)BtrLockType.NoLock);
+                            System.Collections.Generic.List<Services> services = servicesDALC.GetList(serviceFilter, (short)0);
                             if (services.Count > 0)
                             {
                                 foreach (Services service in services)
@@ -199,7 +200,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
                                             // A package whose service type cannot be read is
                                             // skipped before anything is stopped or uninstalled,
                                             // so the installed service keeps running as it is.
-                                            if (newServiceType == WindowsServiceType.NotSet)
+                                            if (newServiceType == WindowsServiceType.None)
                                             {
                                                 LogMessage(TraceEventType.Error, "Invalid service type specified in " + service.ServiceMSI + ".  " + service.ServiceName + " could not be installed.");
                                                 continue;
@@ -408,23 +409,23 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
         }
 
         /// <summary>
-        /// The trimmed, upper-cased name is compared with each flag type's ZALVEROFileName attribute.
-        /// Any other file passing the ZALVERO*.FLG filter leaves fileType Unknown and does nothing.
+        /// The trimmed, upper-cased name is compared with each flag type's FileName attribute.
+        /// Any other file passing the IMC*.FLG filter leaves fileType Unknown and does nothing.
         /// </summary>
         private void ShutdownRunningServices(string fileName)
         {
             FlagFileType fileType = FlagFileType.Unknown;
 
             
-            if (fileName.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.ZALVEROFileName, FlagFileType.SystemDown))
+            if (fileName.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.FileName, FlagFileType.SystemDown))
             {
                 fileType = FlagFileType.SystemDown;
             }
-            else if (fileName.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.ZALVEROFileName, FlagFileType.UpdateInProgress))
+            else if (fileName.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.FileName, FlagFileType.UpdateInProgress))
             {
                 fileType = FlagFileType.UpdateInProgress;
             }
-            else if (fileName.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.ZALVEROFileName, FlagFileType.ShutdownInProgress))
+            else if (fileName.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.FileName, FlagFileType.ShutdownInProgress))
             {
                 fileType = FlagFileType.ShutdownInProgress;
             }
@@ -535,9 +536,9 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
         /// </summary>
         private void OnFileSystemWatcherDeleted(object sender, FileSystemEventArgs e)
         {
-            if ((e.Name.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.ZALVEROFileName, FlagFileType.SystemDown)) ||
-                (e.Name.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.ZALVEROFileName, FlagFileType.UpdateInProgress)) ||
-                (e.Name.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.ZALVEROFileName, FlagFileType.ShutdownInProgress)))
+            if ((e.Name.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.FileName, FlagFileType.SystemDown)) ||
+                (e.Name.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.FileName, FlagFileType.UpdateInProgress)) ||
+                (e.Name.Trim().ToUpper() == EnumExtensions.GetAttribute<FlagFileType>(PerformEnumerationAttributeField.FileName, FlagFileType.ShutdownInProgress)))
             {
                 using (FileHelper fileMaker = new FileHelper())
                 {
@@ -577,16 +578,16 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
                 _cmnDataPath = _quasaLin.Disk((int)FileSystemType.Data);
 
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.WindowsServiceUpdateInstaller;
+                _interfacePoller.InterfaceType = enInterfaceType.enitServiceManager;
                 _interfacePoller.InterfaceVersion = _productVersion;
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Normal);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
 
                 LogMessage(TraceEventType.Start, _productName + " started.");
 
                 _fsw = new FileSystemWatcher();
                 _fsw.Path = _cmnDataPath;
-                _fsw.Filter = "ZALVERO*.FLG";
+                _fsw.Filter = "IMC*.FLG";
                 _fsw.EnableRaisingEvents = true;
                 _fsw.Created += new FileSystemEventHandler(OnFileSystemWatcherCreated);
                 _fsw.Renamed += new RenamedEventHandler(OnFileSystemWatcherRenamed);
@@ -618,7 +619,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
                                 }
                             }
 
-                            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Updating);
+                            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISStopping);
                             UpdateLocalWorkstation();
                             return;
                         }
@@ -717,8 +718,8 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
             
             if (_interfacePoller != null)
             {
-                // Offline is reported while the poller still exists, before it is disposed.
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Offline);
+                // Shutdown is reported while the poller still exists, before it is disposed.
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISShutdown);
                 _interfacePoller.Dispose();
                 _interfacePoller = null;
             }
