@@ -709,7 +709,7 @@ namespace QuaveVik.Zalvero.Business.Common
         {
             if ((CaseType == CaseType.Incident) && (_caseStatus == "N"))
                 return true;
-            if (CaseType == CaseType.Investigative)
+            if (CaseType == CaseType.FieldInterview)
                 return true;
             return false;
         }
@@ -724,7 +724,7 @@ namespace QuaveVik.Zalvero.Business.Common
             }
             // Citizen cases close only on "C". InternalCase, Warrant, Restrain, Jail and the other
             // types never return true here.
-            if ((_caseType == CaseType.Citizen) && (_caseStatus == "C"))
+            if ((_caseType == CaseType.InvestIncident) && (_caseStatus == "C"))
             {
                 return true;
             }
@@ -756,7 +756,7 @@ namespace QuaveVik.Zalvero.Business.Common
             // An unrecognised suffix is looked up by the full number in CITHEAD. If a record is
             // found, the result is ECitation or TrafficCitation depending on whether ECitationYN
             // is exactly "Y". If no record is found, the result stays Unknown.
-            if (caseType == CaseType.Unknown)
+            if (caseType == CaseType.None)
             {
                 // The using block disposes the DALC after the single Get, whether or not a record
                 // is found.
@@ -791,7 +791,7 @@ namespace QuaveVik.Zalvero.Business.Common
             // Null or empty returns Unknown without consulting the enumeration attributes.
             if (string.IsNullOrEmpty(caseSuffix))
             {
-                return CaseType.Unknown;
+                return CaseType.None;
             }
 
             // Upper-casing makes the match case-insensitive for the caller. It is compared against
@@ -814,7 +814,7 @@ namespace QuaveVik.Zalvero.Business.Common
             // Like every setter below, this assigns only the fields it names. Status, flags,
             // person name and the rest keep whatever an earlier call on the same instance left in
             // them.
-            _caseType = CaseType.Investigative;
+            _caseType = CaseType.FieldInterview;
             _caseNumber = fieldInterview.FieldNum;
             _caseDate = fieldInterview.ReportedDate;
             _caseTime = fieldInterview.ReportedTime;
@@ -988,7 +988,7 @@ namespace QuaveVik.Zalvero.Business.Common
         /// </param>
         public void SetCaseInformationForRestrain(Restrain restrain)
         {
-            _caseType = CaseType.Restrain;
+            _caseType = CaseType.Restraint;
             _caseNumber = restrain.RestraintNum;
             _caseDate = restrain.OrderEffectiveDate;
             _troop = restrain.Troop;
@@ -1299,7 +1299,7 @@ namespace QuaveVik.Zalvero.Business.Common
         public void SetCaseInformationForDVSA(DVSA dvsa)
         {
             // Fills only the basic fields. DVSA cases have no person, flags or related numbers.
-            _caseType = CaseType.DrunkDriving;
+            _caseType = CaseType.DVSA;
             _caseNumber = dvsa.DVSANumber;
             _caseDate = dvsa.ReportDate;
             _caseTime = dvsa.ReportTime;
@@ -1359,10 +1359,10 @@ namespace QuaveVik.Zalvero.Business.Common
         {
             // Citizen unless internalInvestigation is true. Neither value is Investigative, so
             // NoCrime returns false for these cases.
-            _caseType = CaseType.Citizen;
+            _caseType = CaseType.InvestIncident;
             if (internalInvestigation)
             {
-                _caseType = CaseType.InternalCase;
+                _caseType = CaseType.InternalAffairs;
             }
             _caseNumber = invctrl.InvestigativeNum;
             // A non-empty FromDate and FromTime are preferred over the reported date and time.

@@ -140,13 +140,13 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (caseLockDALC != null)
                 {
                     rCaseLock.tClearRec();
-                    rCaseLock.CaseType = Convert.ToString(caseTypeValue);
+                    rCaseLock.CaseType = ((int)caseTypeValue).ToString();
                     rCaseLock.CaseNumber = caseNumber;
-                    // Convert.ToString on the enum yields the member name, so enlbtDivision is
-                    // stored as "enlbtDivision", not the "Division" text that
-                    // GetLockedByTypeDescription returns. Every lookup in this class builds the
-                    // key the same way, so stored and searched values match.
-                    rCaseLock.LockedByType = Convert.ToString(lockedByTypeValue);
+                    // The two-character type fields hold each enum's number, so enlbtDivision is
+                    // stored as "1", not the "Division" text that GetLockedByTypeDescription
+                    // returns. Every lookup in this class builds the key the same way, so stored
+                    // and searched values match.
+                    rCaseLock.LockedByType = ((int)lockedByTypeValue).ToString();
                     rCaseLock.LockedByCode = lockedByCode;
                     // This loads any existing record with the same four key values so that
                     // InsertOrUpdate works on it. Its status is ignored, because a miss simply
@@ -154,9 +154,9 @@ namespace QuaveVik.Zalvero.Business.Common
                     caseLockDALC.GetEqual(ref rCaseLock);
                     // The key fields are set again after the lookup, so the record written always
                     // carries the requested key whether or not the lookup found a match.
-                    rCaseLock.CaseType = Convert.ToString(caseTypeValue);
+                    rCaseLock.CaseType = ((int)caseTypeValue).ToString();
                     rCaseLock.CaseNumber = caseNumber;
-                    rCaseLock.LockedByType = Convert.ToString(lockedByTypeValue);
+                    rCaseLock.LockedByType = ((int)lockedByTypeValue).ToString();
                     rCaseLock.LockedByCode = lockedByCode;
 
                     if (caseLockDALC.InsertOrUpdate(rCaseLock))
@@ -195,9 +195,9 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (caseLockDALC != null)
                 {
                     rCaseLock.tClearRec();
-                    rCaseLock.CaseType = Convert.ToString(caseTypeValue);
+                    rCaseLock.CaseType = ((int)caseTypeValue).ToString();
                     rCaseLock.CaseNumber = caseNumber;
-                    rCaseLock.LockedByType = Convert.ToString(lockedByTypeValue);
+                    rCaseLock.LockedByType = ((int)lockedByTypeValue).ToString();
                     rCaseLock.LockedByCode = lockedByCode;
 
                     // When no lock matches, the method returns false without setting
@@ -240,7 +240,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (caseLockDALC != null)
                 {
                     rCaseLock.tClearRec();
-                    rCaseLock.CaseType = Convert.ToString(caseTypeValue); 
+                    rCaseLock.CaseType = ((int)caseTypeValue).ToString(); 
                     rCaseLock.CaseNumber = caseNumber;
 
                     // This positions at the first record whose key is at or after this case type
@@ -250,7 +250,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     // Fields read back are trimmed (AutoTrimFields), so the argument is trimmed
                     // before comparing. A null caseNumber throws here, is caught, and returns the
                     // list built so far.
-                    while (caseLockDALC.LastStatus == BtrStatus.Success && rCaseLock.CaseNumber == caseNumber.Trim() && rCaseLock.CaseType == caseTypeValue.ToString())
+                    while (caseLockDALC.LastStatus == BtrStatus.Success && rCaseLock.CaseNumber == caseNumber.Trim() && rCaseLock.CaseType == ((int)caseTypeValue).ToString())
                     {
                         CaseLockListItem lockItem = new CaseLockListItem();
                         lockItem.Description = rCaseLock.CaseNumber;                        
@@ -288,7 +288,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (caseLockDALC != null)
                 {
                     rCaseLock.tClearRec();
-                    rCaseLock.CaseType = Convert.ToString(caseTypeValue); 
+                    rCaseLock.CaseType = ((int)caseTypeValue).ToString(); 
                     rCaseLock.CaseNumber = caseNumber;
                     
                     //check if after a get, the case number and type
@@ -296,9 +296,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     //there is no lock
                     if (caseLockDALC.GetGreaterOrEqual(ref rCaseLock) == BtrStatus.Success)
                     {
-                        // The type is trimmed here but not in the list and count loops. Trimming
-                        // an enum name that has no spaces changes nothing.
-                        if (rCaseLock.CaseNumber == caseNumber.Trim() && rCaseLock.CaseType == caseTypeValue.ToString().Trim())
+                        if (rCaseLock.CaseNumber == caseNumber.Trim() && rCaseLock.CaseType == ((int)caseTypeValue).ToString())
                         {
                             isLocked = true;
                         }
@@ -330,7 +328,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (caseLockDALC != null)
                 {
                     rCaseLock.tClearRec();
-                    rCaseLock.CaseType = Convert.ToString(caseTypeValue); 
+                    rCaseLock.CaseType = ((int)caseTypeValue).ToString(); 
                     rCaseLock.CaseNumber = caseNumber;
 
                     caseLockDALC.GetGreaterOrEqual(ref rCaseLock);
@@ -338,7 +336,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     // This uses the same forward walk and stop test as GetListOfLocks, so the
                     // count equals the number of items that method returns. A failed or missing
                     // file gives 0.
-                    while (caseLockDALC.LastStatus == BtrStatus.Success && rCaseLock.CaseNumber == caseNumber.Trim() && rCaseLock.CaseType == caseTypeValue.ToString())
+                    while (caseLockDALC.LastStatus == BtrStatus.Success && rCaseLock.CaseNumber == caseNumber.Trim() && rCaseLock.CaseType == ((int)caseTypeValue).ToString())
                     {
                         caseLockCount++;
                         caseLockDALC.GetNext(ref rCaseLock);
@@ -366,7 +364,7 @@ namespace QuaveVik.Zalvero.Business.Common
             bool result = false;
             // Only Dispatch grants editing. The same flag under any other system, Mobile included,
             // returns false. The flag must be exactly "1".
-            if (_quasaLin.CurrentSystem == ZalveroSystem.Dispatch && secRms.EditLocking == "1")
+            if (_quasaLin.CurrentSystem == ZalveroSystem.Mps && secRms.EditLocking == "1")
             {
                 result = true;
             }
@@ -383,7 +381,7 @@ namespace QuaveVik.Zalvero.Business.Common
             bool result = false;
 
             // Only Dispatch grants viewing, and the flag must be exactly "1".
-            if (_quasaLin.CurrentSystem == ZalveroSystem.Dispatch && secRms.ViewLocking == "1")
+            if (_quasaLin.CurrentSystem == ZalveroSystem.Mps && secRms.ViewLocking == "1")
             {
                 result = true;
             }
@@ -486,9 +484,9 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (caseLockDALC != null)
                 {
                     rCaseLock.tClearRec();
-                    rCaseLock.CaseType = Convert.ToString(caseTypeValue); 
+                    rCaseLock.CaseType = ((int)caseTypeValue).ToString(); 
                     rCaseLock.CaseNumber = caseNumber;
-                    rCaseLock.LockedByType = Convert.ToString(CaseLockManager.enLockedByType.enlbtIndividual);
+                    rCaseLock.LockedByType = ((int)CaseLockManager.enLockedByType.enlbtIndividual).ToString();
                     rCaseLock.LockedByCode = personnelID;
 
                     if (caseLockDALC.GetEqual(ref rCaseLock) == BtrStatus.Success)
@@ -526,9 +524,9 @@ namespace QuaveVik.Zalvero.Business.Common
                     if (caseLockDALC != null)
                     {
                         rCaseLock.tClearRec();
-                        rCaseLock.CaseType = Convert.ToString(caseTypeValue); 
+                        rCaseLock.CaseType = ((int)caseTypeValue).ToString(); 
                         rCaseLock.CaseNumber = caseNumber;
-                        rCaseLock.LockedByType = Convert.ToString(CaseLockManager.enLockedByType.enlbtSubdivision);
+                        rCaseLock.LockedByType = ((int)CaseLockManager.enLockedByType.enlbtSubdivision).ToString();
                         rCaseLock.LockedByCode = subDivisionID;
 
                        if (caseLockDALC.GetEqual(ref rCaseLock) == BtrStatus.Success)
@@ -567,9 +565,9 @@ namespace QuaveVik.Zalvero.Business.Common
                     if (caseLockDALC != null)
                     {
                         rCaseLock.tClearRec();
-                        rCaseLock.CaseType = Convert.ToString(caseTypeValue);
+                        rCaseLock.CaseType = ((int)caseTypeValue).ToString();
                         rCaseLock.CaseNumber = caseNumber;
-                        rCaseLock.LockedByType = Convert.ToString(CaseLockManager.enLockedByType.enlbtDivision);
+                        rCaseLock.LockedByType = ((int)CaseLockManager.enLockedByType.enlbtDivision).ToString();
                         rCaseLock.LockedByCode = divisionID;
 
                         if (caseLockDALC.GetEqual(ref rCaseLock) == BtrStatus.Success)
@@ -597,7 +595,7 @@ namespace QuaveVik.Zalvero.Business.Common
             bool usesSubdivisions = false;
 
             // Any other system never uses subdivision locks, whatever the department setting.
-            if (_quasaLin.CurrentSystem == ZalveroSystem.Dispatch || _quasaLin.CurrentSystem == ZalveroSystem.Mobile)
+            if (_quasaLin.CurrentSystem == ZalveroSystem.Mps || _quasaLin.CurrentSystem == ZalveroSystem.Qst)
             {
                 // Only an exact "Y" enables subdivisions. Lowercase, blank or null counts as no.
                 usesSubdivisions = _quasaLin.Depart.UseSubdivisionsYN == "Y";   
@@ -609,7 +607,7 @@ namespace QuaveVik.Zalvero.Business.Common
         {
             bool usesDivisions = false;
 
-            if (_quasaLin.CurrentSystem == ZalveroSystem.Dispatch || _quasaLin.CurrentSystem == ZalveroSystem.Mobile)
+            if (_quasaLin.CurrentSystem == ZalveroSystem.Mps || _quasaLin.CurrentSystem == ZalveroSystem.Qst)
             {
                 // Only an exact "Y" enables divisions. Lowercase, blank or null counts as no.
                 usesDivisions = _quasaLin.Depart.UseDivisionsYN == "Y";

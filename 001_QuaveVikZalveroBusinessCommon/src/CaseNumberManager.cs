@@ -159,7 +159,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                 case CaseType.FieldInterview:
                     return FieldInterviewExists(caseNumber, forSystem);
 
-                case CaseType.Order:
+                case CaseType.Restraint:
                     return OrderExists(caseNumber, forSystem);
 
                 case CaseType.Accident:
@@ -171,10 +171,10 @@ namespace QuaveVik.Zalvero.Business.Common {
                 case CaseType.Gang:
                     return GangExists(caseNumber, forSystem);
 
-                case CaseType.DvSa:
+                case CaseType.DVSA:
                     return DVSAExists(caseNumber, forSystem);
 
-                case CaseType.Master:
+                case CaseType.MasterNames:
                     return MasternamesExists(caseNumber, forSystem);
 
                 case CaseType.Registration:
@@ -183,11 +183,11 @@ namespace QuaveVik.Zalvero.Business.Common {
                 case CaseType.Lineup:
                     return LineupExists(caseNumber, forSystem);
 
-                case CaseType.Photos:
+                case CaseType.Image:
                 case CaseType.Evidence:
                     return ImageExists(caseNumber, forSystem, fileExtension);
 
-                case CaseType.FireDepartment:
+                case CaseType.FireIncident:
                     return FireIncidentExists(caseNumber, forSystem);
 
                 case CaseType.StateOBTN:
@@ -476,7 +476,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                 } else {
                     // Without a category, each registration type from the lookup table is tried in
                     // turn. The first one holding the number ends the search.
-                    var list = _lookupDataManager.GetLookupTable(LookupTableType.RegistrationType,
+                    var list = _lookupDataManager.GetLookupTable(LookupTableType.RMTables,
                         "4300", CurrentAgencyCode);
 
                     foreach (KeyValuePair<string, string> kvp in list) {
@@ -509,7 +509,7 @@ namespace QuaveVik.Zalvero.Business.Common {
 
             using (var N5_1aDALC = new N5_1aDALC(_quasaLin.DataFilePath("N5_1A", forSystem), " ")) {
                 // Several records can share an incident number, and any match counts.
-                returnValue = N5_1aDALC.GetList(N5_1a).Count > 0;
+                returnValue = N5_1aDALC.GetList(N5_1a, 0).Count > 0;
             }
 
             N5_1a.Dispose();
@@ -692,13 +692,13 @@ namespace QuaveVik.Zalvero.Business.Common {
             // reset only without LapPak. DvSa resets only in RI with UseDVSAYN "Y". Types not
             // listed reset unless LapPak is installed or they use an upper bound.
             switch (caseType) {
-                case CaseType.Master:
+                case CaseType.MasterNames:
                 case CaseType.Registration:
                 case CaseType.StateOBTN:
                 case CaseType.NumIbrExecResp:
                 case CaseType.Gang:
                 case CaseType.Lineup:
-                case CaseType.Photos:
+                case CaseType.Image:
                 case CaseType.Evidence:
                     return false;
 
@@ -708,14 +708,14 @@ namespace QuaveVik.Zalvero.Business.Common {
                 case CaseType.Incident:
                 case CaseType.Warrant:
                 case CaseType.Arrest:
-                case CaseType.Order:
+                case CaseType.Restraint:
                 case CaseType.FieldInterview:
                 case CaseType.Accident:
-                case CaseType.Booking:
+                case CaseType.Jail:
                 case CaseType.Call:
                     return true;
 
-                case CaseType.DvSa:
+                case CaseType.DVSA:
                     if (_quasaLin.Depart.State == "RI" && _quasaLin.Depart.UseDVSAYN == "Y") {
                         return true;
                     }
@@ -1014,9 +1014,9 @@ namespace QuaveVik.Zalvero.Business.Common {
             // Only these types are formatted. Any other type gets "NOT SUPPORTED TYPE" in both the
             // value and errorText.
             if (numberType != CaseType.Incident && numberType != CaseType.Warrant && numberType != CaseType.Arrest &&
-                numberType != CaseType.Order && numberType != CaseType.FieldInterview &&
+                numberType != CaseType.Restraint && numberType != CaseType.FieldInterview &&
                 numberType != CaseType.Accident
-                && numberType != CaseType.Booking && numberType != CaseType.Goodwill && numberType != CaseType.DvSa) {
+                && numberType != CaseType.Jail && numberType != CaseType.Goodwill && numberType != CaseType.DVSA) {
                 numberValue = "NOT SUPPORTED TYPE";
                 errorFlag = -1;
                 errorText = numberValue;
@@ -1086,9 +1086,9 @@ namespace QuaveVik.Zalvero.Business.Common {
                     }
                     break;
 
-                case CaseType.Master:
+                case CaseType.MasterNames:
                 case CaseType.Lineup:
-                case CaseType.Photos:
+                case CaseType.Image:
                 case CaseType.Evidence:
                     agencyCode = string.Empty;
                     break;
@@ -1307,8 +1307,8 @@ namespace QuaveVik.Zalvero.Business.Common {
 
             // Types that never reset always report "N" without reading NEXTNUM. A record that does
             // not exist reports "Y".
-            if (caseType == CaseType.Master || caseType == CaseType.Registration || caseType == CaseType.Gang ||
-                caseType == CaseType.Lineup || caseType == CaseType.Photos || caseType == CaseType.Evidence) {
+            if (caseType == CaseType.MasterNames || caseType == CaseType.Registration || caseType == CaseType.Gang ||
+                caseType == CaseType.Lineup || caseType == CaseType.Image || caseType == CaseType.Evidence) {
                 allowResetValue = "N";
             } else {
                 using (var nextNumDALC = new NextNumDALC(_quasaLin.DataFilePath("NEXTNUM"), " ")) {
@@ -1358,7 +1358,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                 caseSuffix = caseNumber.Substring(caseNumber.Length - 2, 2);
             }
             var returnvalue = GetCaseTypeFromSuffix(caseSuffix);
-            if (returnvalue == CaseType.NotSpecified) {
+            if (returnvalue == CaseType.None) {
                 using (var citheadDALC = new CitheadDALC(_quasaLin.DataFilePath("CITHEAD"), " ")) {
                     var citheadObject = new Cithead {
                         CitationNum = caseNumber
@@ -1388,10 +1388,10 @@ namespace QuaveVik.Zalvero.Business.Common {
         /// Converts the suffix of a case number into an CaseType enumeration type.
         /// </summary>
         /// <param name="caseSuffix">The suffix to convert to a CaseType value.</param>
-        /// <returns>The CaseType value; Otherwise CaseType.NotSpecified.</returns>
+        /// <returns>The CaseType value; Otherwise CaseType.None.</returns>
         public CaseType GetCaseTypeFromSuffix(string caseSuffix) {
             return string.IsNullOrEmpty(caseSuffix)
-                    ? CaseType.NotSpecified
+                    ? CaseType.None
                     : EnumExtensions.GetValue<CaseType>(PerformEnumerationAttributeField.AbbreviatedFourCharacterText, caseSuffix.ToUpper());
         }
 
@@ -1541,7 +1541,7 @@ namespace QuaveVik.Zalvero.Business.Common {
         }
 
         public string GetNewSSN() {
-            return GetNextControlNumber(CaseType.Master);
+            return GetNextControlNumber(CaseType.MasterNames);
         }
 
         /// <summary>
@@ -1580,7 +1580,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                             nextNum.NumTypeKey = numTypeKey;
                             nextNum.numSubType = numberSubType;
                             // Locking Call By Reference since lockSingleRecord is impacted by other lockings
-                            if (nextNumDALC.LockSingleRecord(ref nextNum)) {
+                            if (nextNumDALC.LockSingleRecord(ref nextNum, 0)) {
                                 break;
                             }
                         } catch (RecordLockedException) {
@@ -1665,12 +1665,12 @@ namespace QuaveVik.Zalvero.Business.Common {
                                 // These types get the message without the "Cannot start a new
                                 // case." line.
                                 switch (caseType) {
-                                    case CaseType.Booking:
+                                    case CaseType.Jail:
                                     case CaseType.Registration:
                                     case CaseType.StateOBTN:
                                     case CaseType.Gang:
                                     case CaseType.Lineup:
-                                    case CaseType.Photos:
+                                    case CaseType.Image:
                                     case CaseType.Evidence:
                                         break;
 
@@ -1770,8 +1770,8 @@ namespace QuaveVik.Zalvero.Business.Common {
                     if (!fileDALC.Exists(ref fileObject)) {
                         // For these types a free key is not enough. The number must also have no
                         // FIRELINK or PCRCTRL links, as checked by CheckForLinks.
-                        if (caseType == CaseType.Obtn || caseType == CaseType.OccurrenceIBR || caseType == CaseType.CrimeIBR ||
-                            caseType == CaseType.OffenseIBR || caseType == CaseType.PostCrashReview) {
+                        if (caseType == CaseType.StateOBTN || caseType == CaseType.OccurrenceIBR || caseType == CaseType.CrimeIBR ||
+                            caseType == CaseType.OffenseIBR || caseType == CaseType.EMS) {
                             if (!CheckForLinks(caseType, tempNum)) {
                                 keyNonUnique = true;
                             }
@@ -1788,8 +1788,8 @@ namespace QuaveVik.Zalvero.Business.Common {
             } else {
                 retVal = tempNum;
             }
-            if (caseType == CaseType.Obtn || caseType == CaseType.OccurrenceIBR || caseType == CaseType.CrimeIBR ||
-                caseType == CaseType.OffenseIBR || caseType == CaseType.PostCrashReview) {
+            if (caseType == CaseType.StateOBTN || caseType == CaseType.OccurrenceIBR || caseType == CaseType.CrimeIBR ||
+                caseType == CaseType.OffenseIBR || caseType == CaseType.EMS) {
                 // For link types, the chosen number is reserved in TMPCTRL under a new GUID.
                 using (var tmpCtrlDALC = new TmpCtrlDALC(_quasaLin.DataFilePath("TMPCTRL"), " ")) {
                     var tmpCtrl = new TmpCtrl();
@@ -1817,12 +1817,12 @@ namespace QuaveVik.Zalvero.Business.Common {
         public string GetNumberPrefix(CaseType caseType, string numberSubType = "") {
             numberSubType = numberSubType.Trim();
             switch (caseType) {
-                case CaseType.Master:
+                case CaseType.MasterNames:
                 case CaseType.Registration:
                 case CaseType.NumIbrExecResp:
                 case CaseType.Gang:
                 case CaseType.Lineup:
-                case CaseType.Photos:
+                case CaseType.Image:
                 case CaseType.Evidence:
                     return string.Empty;
 
@@ -2122,7 +2122,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                 }
             } else {
                 // Justice systems format arrest numbers with "JA", and all others with "AR".
-                if (_quasaLin.CurrentSystem == ZalveroSystem.Justice) {
+                if (_quasaLin.CurrentSystem == ZalveroSystem.Jms) {
                     suffix = "JA";
                 } else {
                     suffix = "AR";
@@ -2158,7 +2158,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                     NumTypeKey = GetNumTypeKey(caseType),
                     numSubType = numberSubType
                 };
-                nextnumDALC.LockSingleRecord(ref nextNum);
+                nextnumDALC.LockSingleRecord(ref nextNum, 0);
                 // RecordWasLocked means another user holds the record, and nothing is written.
                 if (nextnumDALC.RecordWasLocked) {
                     resultMessage = "Someone else is assigning new numbers, please try again later.";
@@ -2170,11 +2170,11 @@ namespace QuaveVik.Zalvero.Business.Common {
                     // registration, gang and image types are exempt.
                     if (StringHelper.Right(DateTimeHelper.GetCurrentDate(), 2) != StringHelper.Left(GetPrefix(nextNum.Prefix), 2)
                         && nextnumDALC.LastStatus == BtrStatus.Success && nextNum.AllowResetYN != "Y") {
-                        if (caseType != CaseType.Master  &&
+                        if (caseType != CaseType.MasterNames  &&
                             caseType != CaseType.Registration &&
                             caseType != CaseType.Gang &&
                             caseType != CaseType.Lineup &&
-                            caseType != CaseType.Photos &&
+                            caseType != CaseType.Image &&
                             caseType != CaseType.Evidence) {
                             if (caseType == CaseType.ECitation) {
                                 nextNum.Prefix = StringHelper.Right(DateTimeHelper.GetCurrentDate(), 2);
@@ -2212,11 +2212,11 @@ namespace QuaveVik.Zalvero.Business.Common {
                                 }
                                 break;
 
-                            case CaseType.Master:
+                            case CaseType.MasterNames:
                             case CaseType.Registration:
                             case CaseType.Gang:
                             case CaseType.Lineup:
-                            case CaseType.Photos:
+                            case CaseType.Image:
                             case CaseType.Evidence:
                                 break;
 
@@ -2358,17 +2358,17 @@ namespace QuaveVik.Zalvero.Business.Common {
                 }
 
                 if (passed) {
-                    passed = ResetNextNumber(CaseType.Order);
+                    passed = ResetNextNumber(CaseType.Restraint);
                     resultMessage += _errorMessage;
                 }
 
                 if (passed) {
-                    passed = ResetNextNumber(CaseType.Booking);
+                    passed = ResetNextNumber(CaseType.Jail);
                     resultMessage += _errorMessage;
                 }
 
                 if (passed) {
-                    passed = ResetNextNumber(CaseType.DvSa);
+                    passed = ResetNextNumber(CaseType.DVSA);
                     resultMessage += _errorMessage;
                 }
 
@@ -2429,9 +2429,10 @@ namespace QuaveVik.Zalvero.Business.Common {
                         }
                         // The record is written through a separate connection. When
                         // GetNextControlNumber is the caller, it saves the same object again after
-                        // the increment.
+                        // the increment. A copy is handed over, since InsertOrUpdate reads the
+                        // stored record back into the object it is given.
                         using (var nextNumDALC = new NextNumDALC(_quasaLin.DataFilePath("NEXTNUM"), _quasaLin.LoggedInID)) {
-                            nextNumDALC.InsertOrUpdate(recordObject);
+                            nextNumDALC.InsertOrUpdate(new NextNum { tRecBuffer = recordObject.tRecBuffer });
                         }
                     } else {
                         _errorMessage = EnumExtensions.GetAttribute<CaseType>(PerformEnumerationAttributeField.CaseTypeDescription, caseType) +
@@ -2452,7 +2453,7 @@ namespace QuaveVik.Zalvero.Business.Common {
             var fileName = string.Empty;
             var fileKey = string.Empty;
             switch (caseType) {
-                case CaseType.Obtn:
+                case CaseType.StateOBTN:
                 case CaseType.OccurrenceIBR:
                 case CaseType.CrimeIBR:
                 case CaseType.OffenseIBR:
@@ -2468,7 +2469,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                     }
                     break;
 
-                case CaseType.PostCrashReview:
+                case CaseType.EMS:
                     fileName = "PCRCTRL";
                     // Post crash reviews match on key 4, with the number padded to 25 characters
                     // but compared only over its own length.
@@ -2540,7 +2541,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                     if (casEventDALC.InsertOrUpdate(casEventObject)) {
                         //get caseeventidreal
 
-                        foreach (CasEvent item in casEventDALC.GetList(casEventObject)) {
+                        foreach (CasEvent item in casEventDALC.GetList(casEventObject, 0)) {
                             if ((item.CaseNumber == caseNumber && item.CaseActionTaken == "CD" &&
                                 item.InvolvementType == "D" && item.CreatedID == callInfo.CallTakerID)) {
                                 item.CaseEventIDReal = item.AutoCaseEventID;
@@ -2581,11 +2582,11 @@ namespace QuaveVik.Zalvero.Business.Common {
                     }
                     aCtrlObject.Jur = callInfo.Jurisdiction;
 
-                    aCtrlObject.City = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup, "JUR",
+                    aCtrlObject.City = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JUR",
                                                                        callInfo.Jurisdiction, "Desc", CurrentAgencyCode);
-                    aCtrlObject.State = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup, "JUR",
+                    aCtrlObject.State = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JUR",
                                                                         callInfo.Jurisdiction, "A2", CurrentAgencyCode);
-                    aCtrlObject.Zip = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup, "JUR",
+                    aCtrlObject.Zip = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JUR",
                                                                       callInfo.Jurisdiction, "A10", CurrentAgencyCode);
 
                     aCtrlObject.Location = callInfo.Location;
@@ -2714,11 +2715,11 @@ namespace QuaveVik.Zalvero.Business.Common {
 
                             crLocObject.Jur = callInfo.Jurisdiction;
 
-                            crLocObject.City = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup, "JUR",
+                            crLocObject.City = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JUR",
                                                                                callInfo.Jurisdiction, "Desc", CurrentAgencyCode);
-                            crLocObject.State = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup, "JUR",
+                            crLocObject.State = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JUR",
                                                                                 callInfo.Jurisdiction, "A2", CurrentAgencyCode);
-                            crLocObject.Zip = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup, "JUR",
+                            crLocObject.Zip = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JUR",
                                                                               callInfo.Jurisdiction, "A10", CurrentAgencyCode);
 
                             crLocObject.LocationName = callInfo.Location;
@@ -2763,11 +2764,11 @@ namespace QuaveVik.Zalvero.Business.Common {
                                 if (callInfo.iStreetName != "") {
                                     crLocObject.Jur = callInfo.Jurisdiction;
 
-                                    crLocObject.City = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup,
+                                    crLocObject.City = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes,
                                         "JUR", callInfo.Jurisdiction, "Desc", CurrentAgencyCode);
-                                    crLocObject.State = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup, "JUR",
+                                    crLocObject.State = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JUR",
                                         callInfo.Jurisdiction, "A2", CurrentAgencyCode);
-                                    crLocObject.Zip = _lookupDataManager.GetLookupData(LookupTableType.HdrLookup, "JUR",
+                                    crLocObject.Zip = _lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JUR",
                                         callInfo.Jurisdiction, "A10", CurrentAgencyCode);
 
                                     crLocObject.LocationName = callInfo.Location;
@@ -3169,11 +3170,11 @@ namespace QuaveVik.Zalvero.Business.Common {
                 case CaseType.Lineup: // "L" + Lead 0's + Next Num (7 character total)
                     returnValue = "L" + nextNumberValue.PadLeft(7, '0');
                     break;
-                case CaseType.Photos: // IMAGES - Next num       (8 character total)
+                case CaseType.Image: // IMAGES - Next num       (8 character total)
                 case CaseType.Evidence: // 
                     returnValue = nextNumberValue.PadLeft(8, '0');
                     break;
-                case CaseType.Master: // Next Num        (9 characters)
+                case CaseType.MasterNames: // Next Num        (9 characters)
                     returnValue = nextNumberValue.PadLeft(9, '0');
                     break;
                 default:
@@ -3292,8 +3293,8 @@ namespace QuaveVik.Zalvero.Business.Common {
                 case CaseType.FireCallNarrative:
                 case CaseType.DispatchNarrative:
                     switch (_quasaLin.CurrentSystem) {
-                        case ZalveroSystem.Gold:
-                        case ZalveroSystem.Silver:
+                        // Gold and Silver are the dispatch (MPS) system.
+                        case ZalveroSystem.Mps:
                             if (_quasaLin.Depart.DispatchFireYN == "O") {
                                 returnValue = returnValue + "F";
                             } else {
@@ -3301,14 +3302,14 @@ namespace QuaveVik.Zalvero.Business.Common {
                             }
                             break;
 
-                        case ZalveroSystem.Fire:
+                        case ZalveroSystem.Fms:
                             returnValue = returnValue + "F";
                             break;
 
-                        case ZalveroSystem.Justice:
+                        case ZalveroSystem.Jms:
                             returnValue = returnValue + "J";
                             break;
-                        case ZalveroSystem.CISCAD:
+                        case ZalveroSystem.Civ:
                             returnValue = returnValue + "C";
                             break;
                     }
@@ -3318,16 +3319,16 @@ namespace QuaveVik.Zalvero.Business.Common {
                 case CaseType.Arrest:
                 case CaseType.Warrant:
                 case CaseType.FieldInterview:
-                case CaseType.Order:
+                case CaseType.Restraint:
                 case CaseType.Accident:
-                case CaseType.Master:
+                case CaseType.MasterNames:
                 case CaseType.Registration:
                 case CaseType.Call:
                 case CaseType.ECitation:
-                case CaseType.DvSa:
+                case CaseType.DVSA:
                 case CaseType.Division:
                 case CaseType.Lineup:
-                case CaseType.Photos:
+                case CaseType.Image:
                 case CaseType.Evidence:
                     returnValue = ((int)caseType).ToString();
                     break;

@@ -81,7 +81,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 string executableName = assemblyInfo.ExecutableName;
                 string executablePath = assemblyInfo.ExecutablePath;
                 // The trace log goes to Disk(15), the same folder LogDetails writes to.
-                _traceWriter = new TraceWriter(executableName, version, _quasaLin.CurrentSystem.GetAttribute<ZalveroSystem>(), _quasaLin.Disk(15), "ZalveroSys.log");
+                _traceWriter = new TraceWriter(executableName, version, EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.ToDescription, _quasaLin.CurrentSystem), _quasaLin.Disk(15), "ZalveroSys.log");
             }
         }
 
@@ -152,12 +152,12 @@ namespace QuaveVik.Zalvero.Business.Common
 
             switch (caseType)
             {
-                case CaseType.DEPARTMENTINCIDENT:
-                case CaseType.CALL:
-                case CaseType.FIELDINTERVIEW:
-                case CaseType.INVESTIGATION:
+                case CaseType.Incident:
+                case CaseType.Call:
+                case CaseType.FieldInterview:
+                case CaseType.InvestIncident:
                 case CaseType.JUVENILE:
-                case CaseType.ACCIDENT:
+                case CaseType.Accident:
 
                     // Narrative
                     NarrHead narrheadDto;
@@ -307,7 +307,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     }
 
                     // For accidents, also get the NARR records where ID is blank.
-                    if (caseType == CaseType.ACCIDENT)
+                    if (caseType == CaseType.Accident)
                     {
                         WriteDebugFilesToDisk(_debugPluginId, caseNumber, "CommonExtractor.GetNarratives", "// For accidents, also get the NARR records where ID is blank.");
 
@@ -376,7 +376,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     }
 
                     break;
-                case CaseType.JAIL:
+                case CaseType.Jail:
                 case CaseType.JAILCITATIONNUMBER:
                     List<Narr> narrRecords = new List<Narr>();
 
@@ -475,7 +475,7 @@ namespace QuaveVik.Zalvero.Business.Common
                         {
                             using (ContactInformation ci = new ContactInformation())
                             {
-                                ci.InfoType = ContactInfoType.PHONE;
+                                ci.InfoType = ContactInfoType.WorkPhone;
                                 ci.ContactInfo = codeDTO.WorkPhone;
                                 ci.PhoneExt = codeDTO.Extension;
                                 ci.PrimaryIndicator = true;
@@ -487,7 +487,7 @@ namespace QuaveVik.Zalvero.Business.Common
                         {
                             using (ContactInformation ci = new ContactInformation())
                             {
-                                ci.InfoType = ContactInfoType.MAIL;
+                                ci.InfoType = ContactInfoType.Email;
                                 ci.ContactInfo = codeDTO.EmailAddress;
                                 ci.PrimaryIndicator = true;
                                 ofDTO.ContactInformationList.Add(ci);
@@ -599,40 +599,40 @@ namespace QuaveVik.Zalvero.Business.Common
             // listed leave both values empty.
             switch (_quasaLin.CurrentSystem)
             {
-                case ZalveroSystem.CAD911:
+                case ZalveroSystem.Ams:
                     agencyOri = string.Empty;
                     agencyName = _quasaLin.AControl.DeptName.Trim();
                     break;
-                case ZalveroSystem.Covert:
+                case ZalveroSystem.Civ:
                     agencyOri = _quasaLin.CDepart.ORI.Trim();
                     agencyName = _quasaLin.CDepart.DeptName.Trim();
                     break;
-                case ZalveroSystem.Employees:
+                case ZalveroSystem.Ems:
                     agencyOri = string.Empty;
                     agencyName = _quasaLin.EDepart.AgencyName.Trim();
                     break;
-                case ZalveroSystem.FireRMS:
+                case ZalveroSystem.Fms:
                     agencyOri = string.Empty;
                     agencyName = _quasaLin.FDepart.DeptName.Trim();
                     break;
-                case ZalveroSystem.ZALVERO:
+                case ZalveroSystem.Inv:
                     agencyOri = string.Empty;
                     agencyName = _quasaLin.IDepart.DeptName.Trim();
                     break;
-                case ZalveroSystem.Jail:
+                case ZalveroSystem.Jms:
                     agencyOri = _quasaLin.JDepart.ORI.Trim();
                     agencyName = _quasaLin.JDepart.DeptName.Trim();
                     break;
-                case ZalveroSystem.LRMS:
-                case ZalveroSystem.LRecords:
+                case ZalveroSystem.Rms:
+                case ZalveroSystem.Mps:
                     agencyOri = _quasaLin.Depart.ORI.Trim();
                     agencyName = _quasaLin.Depart.DeptName.Trim();
                     break;
-                case ZalveroSystem.MDT:
+                case ZalveroSystem.Qst:
                     agencyOri = string.Empty;
                     agencyName = _quasaLin.Company.DeptName.Trim();
                     break;
-                case ZalveroSystem.Resources:
+                case ZalveroSystem.Rep:
                     agencyOri = _quasaLin.RDepart.ORI.Trim();
                     agencyName = _quasaLin.RDepart.DeptName.Trim();
                     break;
@@ -757,7 +757,7 @@ namespace QuaveVik.Zalvero.Business.Common
                                         img.Compression = iH.GetImageCompressionType(imageImage).ToString();
                                         img.BitDepth = iH.GetBitDepth(imageImage);
                                     }
-                                    img.ImageData = StringHelper.ImageToBase64(imageImage);
+                                    img.ImageData = StringHelper.ImageToBase64(_quasaLin.Disk(9) + sMaskedFilename);
                                     img.MimeType = GetMimeType(imageImage);
                                 }
 
@@ -775,7 +775,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 ccType = caseMgr.GetCaseType(caseNumber);
             }
 
-            if (ccType == CaseType.ACCIDENT && this.DiagramExists(caseNumber))
+            if (ccType == CaseType.Accident && this.DiagramExists(caseNumber))
             {
                 // When the diagram is not requested, the entry is still added with this non-empty
                 // marker as ImageData and no size or format fields. Callers can tell a diagram
@@ -886,7 +886,7 @@ namespace QuaveVik.Zalvero.Business.Common
                             attachment.Sensitive = StringHelper.GetBooleanValue(attDTO.SensitiveYN);
 
                             attachment.AttachmentType.Code = attDTO.AttachmentType;
-                            attachment.AttachmentType.Description = this._lookupDataManager.GetDescriptionFromCode(LookupTableType.CITATION, "9550", attDTO.AttachmentType, agencyCodeToUse);
+                            attachment.AttachmentType.Description = this._lookupDataManager.GetDescriptionFromCode(LookupTableType.RMTables, "9550", attDTO.AttachmentType, agencyCodeToUse);
 
                             // This is the extension with its dot, such as ".pdf"; FileExtension
                             // then holds "pdf".
@@ -931,7 +931,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 // Master-name links store the SSN in the case number field under the MASTERNAME
                 // case type. No complaint filter applies here.
                 attLinksDTO.CaseNumber = ssn;
-                attLinksDTO.CaseType = ((int)CaseType.MASTERNAME).ToString();
+                attLinksDTO.CaseType = ((int)CaseType.MasterNames).ToString();
 
                 List<AttLinks> attachmentLinks = attachmentLinksDAL.GetList(attLinksDTO, 0);
                 attLinksDTO.Dispose();
@@ -963,7 +963,7 @@ namespace QuaveVik.Zalvero.Business.Common
                             attachment.Sensitive = StringHelper.GetBooleanValue(attDTO.SensitiveYN);
 
                             attachment.AttachmentType.Code = attDTO.AttachmentType;
-                            attachment.AttachmentType.Description = this._lookupDataManager.GetDescriptionFromCode(LookupTableType.CITATION, "9550", attDTO.AttachmentType, agencyCodeToUse);
+                            attachment.AttachmentType.Description = this._lookupDataManager.GetDescriptionFromCode(LookupTableType.RMTables, "9550", attDTO.AttachmentType, agencyCodeToUse);
 
                             string sFilename = System.IO.Path.GetExtension(attachment.OriginalFileName);
 

@@ -236,10 +236,10 @@ public class LicenseManager : IDisposable
       case LicenseModuleType.ComputerIntegration:
         strRetVal = "CI";
         break;
-      case LicenseModuleType.EmergencyMedical:
+      case LicenseModuleType.EmsModule:
         strRetVal = "EM";
         break;
-      case LicenseModuleType.FireDepartment:
+      case LicenseModuleType.FmsModule:
         strRetVal = "FM";
         break;
       case LicenseModuleType.GuardTourReports:
@@ -300,7 +300,7 @@ public class LicenseManager : IDisposable
         tLicense.SystemCode = _systemCode;
         tLicense.SerialNum = _serialNumber;
 
-        List<License> wrkList = (List<License>)wrkLicense.GetList(tLicense, (short)ZalveroBTGetEnum.GTEQ);
+        List<License> wrkList = (List<License>)wrkLicense.GetList(tLicense, 1); // key 1, the licence type, read greater or equal
         if(wrkList.Count > 0)
         {
           // A blank inactive date means no expiry. yyyyMMdd strings sort like dates, so the
@@ -356,7 +356,7 @@ public class LicenseManager : IDisposable
     using(LicenseDALC licFile = new LicenseDALC(this._quasaLin.DataFilePath("LICENSE"), " ", true, BtrFileMode.Normal, -1, " "))
     {
       busversion.LicenseType = busversion.LicenseType = EnumExtensions.GetAttribute<LicenseType>(PerformEnumerationAttributeField.None, LicenseType.BusDlg);
-      if(!licFile.Get(ref busversion, (short)BtrConstants.AccessType.EqualTo))
+      if(!licFile.Get(ref busversion, 1))
       {
         busVersionLicense = "00";
         licenseBuild = "000";
@@ -369,7 +369,7 @@ public class LicenseManager : IDisposable
       }
     }
 
-    currentAssemblyVersionSplitArray = this._quasaLin.CurrentAssemblyInfo.FileVersion.Split(".".ToCharArray());
+    currentAssemblyVersionSplitArray = new AssemblyInfo(Assembly.GetEntryAssembly()).FileVersion.Split(".".ToCharArray());
 
     busMajorVersion = currentAssemblyVersionSplitArray[0];
     busMinorVersion = currentAssemblyVersionSplitArray[1];

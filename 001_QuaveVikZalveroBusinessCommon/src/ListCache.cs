@@ -63,7 +63,7 @@ public class ListCache : IDisposable
 
   public ListCacheItem GetList(LookupTableType tableType, string tableNumber, string agencyCodeToUse)
   {
-    return this.GetList(tableType, tableNumber,  LookupTableListSourceType.Inside, LookupTableSortFieldType.Code, agencyCodeToUse);
+    return this.GetList(tableType, tableNumber,  LookupTableListSourceType.Cache, LookupTableSortFieldType.Code, agencyCodeToUse);
   }
 
   /// <summary>
@@ -80,7 +80,7 @@ public class ListCache : IDisposable
 
     listCacheItem.ListId = tableNumber;
 
-    if(listSource == LookupTableListSourceType.Outside)
+    if(listSource == LookupTableListSourceType.Disk)
     {
       this.GetListFromDisk(tableType, tableNumber, ref listCacheItem, agencyCodeToUse);
       string TablesHeaderFile = System.IO.Path.Combine(_quasaLin.StartingPath, "TABLES." + _quasaLin.CurrentSystem.ToString());
@@ -108,7 +108,7 @@ public class ListCache : IDisposable
 
     // Only lists read from disk are cached. A cache hit has ListSource reset to Inside, so it is
     // not added again.
-    if((listCacheItem.ListSource == LookupTableListSourceType.Outside) && (listCacheItem.ListData.Count > 0))
+    if((listCacheItem.ListSource == LookupTableListSourceType.Disk) && (listCacheItem.ListData.Count > 0))
     {
       if(_cacheList.Exists(item => item.ListId == tableNumber))
         _cacheList.RemoveAll(item => item.ListId == tableNumber);
@@ -176,12 +176,12 @@ public class ListCache : IDisposable
     // Hands back the cached instance itself, so setting ListSource or ListData on it changes the
     // cache.
     cachedItem = this._cacheList.Find(item => item.ListId == tableNumber);
-    cachedItem.ListSource = LookupTableListSourceType.Inside;
+    cachedItem.ListSource = LookupTableListSourceType.Cache;
   }
 
   private void GetListFromDisk(LookupTableType tableType, string tableNumber, ref ListCacheItem cachedItem, string agencyCodeToUse)
   {
-    cachedItem.ListSource = LookupTableListSourceType.Outside;
+    cachedItem.ListSource = LookupTableListSourceType.Disk;
     //Start with an empty top row.
     cachedItem.ListData = new Dictionary<string, string>();
     // Add throws on a key already present, so a lookup table containing this same key fails in the

@@ -1696,7 +1696,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					// buffer is therefore caught and reported through ErrorMessage instead of
 					// surfacing later when the caller enumerates. The ConvertAll that follows is
 					// an identity copy that only fixes the element type of the list.
-					return _codesfmsDALC.GetList(record)
+					return _codesfmsDALC.GetList(record, 0)
 							.Select(x => new QuaveVik.Zalvero.Common.Objects.FmTables { tRecBuffer = x.tRecBuffer.Substring(10) })
 							.ToList().ConvertAll<QuaveVik.Zalvero.Common.Objects.FmTables>(x1 => x1);
 				}
@@ -1743,7 +1743,7 @@ namespace QuaveVik.Zalvero.Business.Common
 
 
 					// Same projection as GetCodesFMSRecords, into the Mpscodes layout.
-					return _codesmpsDALC.GetList(record)
+					return _codesmpsDALC.GetList(record, 0)
 							.Select(x => new QuaveVik.Zalvero.Common.Objects.Mpscodes { tRecBuffer = x.tRecBuffer.Substring(10) })
 							.ToList().ConvertAll<QuaveVik.Zalvero.Common.Objects.Mpscodes>(x1 => x1);
 				}
@@ -1789,7 +1789,7 @@ namespace QuaveVik.Zalvero.Business.Common
 
 
 					// Same projection as GetCodesFMSRecords, into the Rmtables layout.
-					return _codesrmsDALC.GetList(record)
+					return _codesrmsDALC.GetList(record, 0)
 							.Select(x => new QuaveVik.Zalvero.Common.Objects.Rmtables { tRecBuffer = x.tRecBuffer.Substring(10) })
 							.ToList().ConvertAll<QuaveVik.Zalvero.Common.Objects.Rmtables>(x1 => x1);
 				}
@@ -1828,7 +1828,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.table = tableValue;
 
 
-					return _emtablesDALC.GetList(record);
+					return _emtablesDALC.GetList(record, 0);
 				}
 			}
 			catch (Exception exc)
@@ -1863,7 +1863,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					return _fmtablesDALC.GetList(record);
+					return _fmtablesDALC.GetList(record, 0);
 				}
 			}
 			catch (Exception exc)
@@ -1899,7 +1899,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					return _jmtablesDALC.GetList(record);
+					return _jmtablesDALC.GetList(record, 0);
 				}
 			}
 			catch (Exception exc)
@@ -1935,7 +1935,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					return _mpscodesDALC.GetList(record);
+					return _mpscodesDALC.GetList(record, 0);
 				}
 			}
 			catch (Exception exc)
@@ -1971,7 +1971,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.TableId = tableValue;
 
 
-					return _nibrsDALC.GetList(record);
+					return _nibrsDALC.GetList(record, 0);
 				}
 			}
 			catch (Exception exc)
@@ -2007,7 +2007,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					return _qstablesDALC.GetList(record);
+					return _qstablesDALC.GetList(record, 0);
 				}
 			}
 			catch (Exception exc)
@@ -2043,7 +2043,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					return _rmtablesDALC.GetList(record);
+					return _rmtablesDALC.GetList(record, 0);
 				}
 			}
 			catch (Exception exc)
@@ -2812,7 +2812,7 @@ namespace QuaveVik.Zalvero.Business.Common
 				record.Table = tableNumber;
 				record.AgencyCode = agencyCodeToUse;
 
-				var codesfmsRecords = _codesfmsDALC.GetList(record);
+				var codesfmsRecords = _codesfmsDALC.GetList(record, 0);
 				foreach (QuaveVik.Zalvero.Common.Objects.CodesFMS record2 in codesfmsRecords)
 				{
 					record2.AutoTrimFields = true;
@@ -2872,7 +2872,7 @@ namespace QuaveVik.Zalvero.Business.Common
 			record.Table = tableNumber;
 			record.AgencyCode = agencyCodeToUse;
 
-			var codesmpsRecords = _codesmpsDALC.GetList(record);
+			var codesmpsRecords = _codesmpsDALC.GetList(record, 0);
 			foreach (QuaveVik.Zalvero.Common.Objects.CodesMPS record2 in codesmpsRecords)
 			{
 				record2.AutoTrimFields = true;
@@ -2913,7 +2913,7 @@ namespace QuaveVik.Zalvero.Business.Common
 			record.Table = tableNumber;
 			record.AgencyCode = agencyCodeToUse;
 
-			var codesrmsRecords = _codesrmsDALC.GetList(record);
+			var codesrmsRecords = _codesrmsDALC.GetList(record, 0);
 			// Same filter as CODESFMS: active records with non-blank code and description.
 			foreach (QuaveVik.Zalvero.Common.Objects.CodesRMS record2 in codesrmsRecords)
 			{
@@ -2953,7 +2953,7 @@ namespace QuaveVik.Zalvero.Business.Common
 				QuaveVik.Zalvero.Common.Objects.emtables record = new QuaveVik.Zalvero.Common.Objects.emtables();
 				record.table = tableNumber;
 
-				var emtablesRecords = _emtablesDALC.GetList(record);
+				var emtablesRecords = _emtablesDALC.GetList(record, 0);
 				foreach (QuaveVik.Zalvero.Common.Objects.emtables record2 in emtablesRecords)
 				{
 					record2.AutoTrimFields = true;
@@ -3000,7 +3000,7 @@ namespace QuaveVik.Zalvero.Business.Common
 				QuaveVik.Zalvero.Common.Objects.FmTables record = new QuaveVik.Zalvero.Common.Objects.FmTables();
 				record.Table = tableNumber;
 
-				var fmtablesRecords = _fmtablesDALC.GetList(record);
+				var fmtablesRecords = _fmtablesDALC.GetList(record, 0);
 				foreach (QuaveVik.Zalvero.Common.Objects.FmTables record2 in fmtablesRecords)
 				{
 					record2.AutoTrimFields = true;
@@ -3041,7 +3041,7 @@ namespace QuaveVik.Zalvero.Business.Common
 			QuaveVik.Zalvero.Common.Objects.JmTables record = new QuaveVik.Zalvero.Common.Objects.JmTables();
 			record.Table = tableNumber;
 
-			var jmtablesRecords = _jmtablesDALC.GetList(record);
+			var jmtablesRecords = _jmtablesDALC.GetList(record, 0);
 			foreach (QuaveVik.Zalvero.Common.Objects.JmTables record2 in jmtablesRecords)
 			{
 				record2.AutoTrimFields = true;
@@ -3075,7 +3075,7 @@ namespace QuaveVik.Zalvero.Business.Common
 			QuaveVik.Zalvero.Common.Objects.QsTables record = new QuaveVik.Zalvero.Common.Objects.QsTables();
 			record.Table = tableNumber;
 
-			var qstablesRecords = _qstablesDALC.GetList(record);
+			var qstablesRecords = _qstablesDALC.GetList(record, 0);
 			foreach (QuaveVik.Zalvero.Common.Objects.QsTables record2 in qstablesRecords)
 			{
 				record2.AutoTrimFields = true;
@@ -3110,7 +3110,7 @@ namespace QuaveVik.Zalvero.Business.Common
 			QuaveVik.Zalvero.Common.Objects.Mpscodes record = new QuaveVik.Zalvero.Common.Objects.Mpscodes();
 			record.Table = tableNumber;
 
-			var mpscodesRecords = _mpscodesDALC.GetList(record);
+			var mpscodesRecords = _mpscodesDALC.GetList(record, 0);
 			foreach (QuaveVik.Zalvero.Common.Objects.Mpscodes record2 in mpscodesRecords)
 			{
 				record2.AutoTrimFields = true;
@@ -3144,7 +3144,7 @@ namespace QuaveVik.Zalvero.Business.Common
 			QuaveVik.Zalvero.Common.Objects.Nibrs record = new QuaveVik.Zalvero.Common.Objects.Nibrs();
 			record.TableId = tableNumber;
 
-			var nibrsRecords = _nibrsDALC.GetList(record);
+			var nibrsRecords = _nibrsDALC.GetList(record, 0);
 			foreach (QuaveVik.Zalvero.Common.Objects.Nibrs record2 in nibrsRecords)
 			{
 				record2.AutoTrimFields = true;
@@ -3180,7 +3180,7 @@ namespace QuaveVik.Zalvero.Business.Common
 			QuaveVik.Zalvero.Common.Objects.Rmtables record = new QuaveVik.Zalvero.Common.Objects.Rmtables();
 			record.Table = tableNumber;
 
-			var rmtablesRecords = _rmtablesDALC.GetList(record);
+			var rmtablesRecords = _rmtablesDALC.GetList(record, 0);
 			foreach (QuaveVik.Zalvero.Common.Objects.Rmtables record2 in rmtablesRecords)
 			{
 				record2.AutoTrimFields = true;
@@ -3332,7 +3332,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.AgencyCode = agencyCodeToUse;
 
 
-					codeValues = _codesfmsDALC.GetList(record);
+					codeValues = _codesfmsDALC.GetList(record, 0);
 				}
 
 
@@ -3404,7 +3404,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.AgencyCode = agencyCodeToUse;
 
 
-					codeValues = _codesmpsDALC.GetList(record);
+					codeValues = _codesmpsDALC.GetList(record, 0);
 				}
 
 
@@ -3471,7 +3471,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.AgencyCode = agencyCodeToUse;
 
 
-					codeValues = _codesrmsDALC.GetList(record);
+					codeValues = _codesrmsDALC.GetList(record, 0);
 				}
 
 
@@ -3532,7 +3532,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.table = tableValue;
 
 
-					codeValues = _emtablesDALC.GetList(record);
+					codeValues = _emtablesDALC.GetList(record, 0);
 				}
 
 
@@ -3591,7 +3591,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					codeValues = _fmtablesDALC.GetList(record);
+					codeValues = _fmtablesDALC.GetList(record, 0);
 				}
 
 
@@ -3650,7 +3650,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					codeValues = _jmtablesDALC.GetList(record);
+					codeValues = _jmtablesDALC.GetList(record, 0);
 				}
 
 
@@ -3709,7 +3709,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					codeValues = _mpscodesDALC.GetList(record);
+					codeValues = _mpscodesDALC.GetList(record, 0);
 				}
 
 
@@ -3768,7 +3768,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.TableId = tableValue;
 
 
-					codeValues = _nibrsDALC.GetList(record);
+					codeValues = _nibrsDALC.GetList(record, 0);
 				}
 
 
@@ -3827,7 +3827,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					codeValues = _qstablesDALC.GetList(record);
+					codeValues = _qstablesDALC.GetList(record, 0);
 				}
 
 
@@ -3886,7 +3886,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					record.Table = tableValue;
 
 
-					codeValues = _rmtablesDALC.GetList(record);
+					codeValues = _rmtablesDALC.GetList(record, 0);
 				}
 
 
@@ -4102,7 +4102,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					// in memory.
 					dalcSpecifyingRecord2.Table = tableValue;
 
-					codeValues = _mpscodesDALC.GetList(dalcSpecifyingRecord2);
+					codeValues = _mpscodesDALC.GetList(dalcSpecifyingRecord2, 0);
 				}
 
 
@@ -4203,7 +4203,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					dalcSpecifyingRecord2.AgencyCode = agencyCodeToUse;
 					dalcSpecifyingRecord2.Table = tableValue;
 
-					codeValues = _codesmpsDALC.GetList(dalcSpecifyingRecord2);
+					codeValues = _codesmpsDALC.GetList(dalcSpecifyingRecord2, 0);
 				}
 
 
@@ -4324,7 +4324,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					dalcSpecifyingRecord2.AgencyCode = agencyCodeToUse;
 					dalcSpecifyingRecord2.Table = tableValue;
 
-					codeValues = _codesrmsDALC.GetList(dalcSpecifyingRecord2);
+					codeValues = _codesrmsDALC.GetList(dalcSpecifyingRecord2, 0);
 				}
 
 
@@ -4384,7 +4384,7 @@ namespace QuaveVik.Zalvero.Business.Common
 				{
 					dalcSpecifyingRecord2.Table = tableValue;
 
-					codeValues = _rmtablesDALC.GetList(dalcSpecifyingRecord2);
+					codeValues = _rmtablesDALC.GetList(dalcSpecifyingRecord2, 0);
 				}
 
 
@@ -5850,8 +5850,9 @@ namespace QuaveVik.Zalvero.Business.Common
 		private void OpenFileFFCodesFire()
 		{
 			//This file is used from 2 different apis, so we can't use the namespace like usual.  Use the
-			//path that works for both, and are guranteed to exist in all cases
-			string localFileName = System.IO.File.Exists(Path.Combine(_quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.ZalveroDiskFriendlyName.NetworkShare).ToString(), "FFCODES.ZUR")) ? Path.Combine(_quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.ZalveroDiskFriendlyName.NetworkShare).ToString(), "FFCODES.ZUR") : _quasaLin.DataFilePath(@"FFFCODES");
+			//path that works for both, and are guranteed to exist in all cases: Disk(7), the fire data folder, where
+			//OfficerManager reads FFCODES.ZUR too
+			string localFileName = System.IO.File.Exists(Path.Combine(_quasaLin.Disk(7), "FFCODES.ZUR")) ? Path.Combine(_quasaLin.Disk(7), "FFCODES.ZUR") : _quasaLin.DataFilePath(@"FFFCODES");
 
 
 			// localFileName is worked out on every call but only used when the DALC is first built

@@ -746,7 +746,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     nmsDalc.LockMultiRecord(ref tempnms, 0);
                     // A record locked elsewhere is reported through LastError and a false return,
                     // not an exception.
-                    if (nmsDalc.LastStatus == BtrStatus.RecordHeldByAnotherUser || nmsDalc.LastStatus == BtrStatus.RecordHeldByAnotherProcess) {
+                    if (nmsDalc.LastStatus == BtrStatus.RecordOrPageLocked || nmsDalc.LastStatus == BtrStatus.FileLocked) {
                         _lastError = victim.SSN.Trim() + " Master Names record cannot be updated, someone is editing this person.";
                         return updated;
                     }
@@ -1799,6 +1799,8 @@ namespace QuaveVik.Zalvero.Business.Common
                                     List<PriorNms> pNms = priorNmsDALC.GetList(tempPriorNms, 1);
                                     foreach (PriorNms nms in pNms) {
                                         tempPriorNms.tRecBuffer = nms.tRecBuffer;
+                                        // Update writes the current record: read this row again by its GUID first.
+                                        priorNmsDALC.GetEqual(ref tempPriorNms);
                                         tempPriorNms.PriorSSN = tempssn;
                                         priorNmsDALC.Update(ref tempPriorNms);
                                     }

@@ -234,7 +234,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     CrPerInv crPerInv = new CrPerInv();                    
                     //Set criteria to search CrPerInv
                     crPerInv.CrUnitGUID = crveh.CrUnitGUID;
-                    crPerInv.PersonInvolvementTypeCode = CrashPersonInvolvementType.DRIVER.ToString();
+                    crPerInv.PersonInvolvementTypeCode = CrashPersonInvolvementType.Driver.ToString();
                     //Get CrPerInv List using the above criteria 
                     List<CrPerInv> crPerInvList = new List<CrPerInv>();
                     // CrPersonGUID is read from crPerInv once the search returns at least one row.

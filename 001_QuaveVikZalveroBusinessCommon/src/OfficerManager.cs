@@ -149,7 +149,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 // FFCODES data file path.
                 if (firePersonnel)
                 {
-                    if (_quasaLin.CurrentSystem == ZalveroSystem.EmsBilling)
+                    if (_quasaLin.CurrentSystem == ZalveroSystem.Ems)
                     {
                         ffcodesFilePath = Path.Combine(_quasaLin.Disk(1), "FFCODES.ZUR");
                     }
@@ -249,7 +249,7 @@ namespace QuaveVik.Zalvero.Business.Common
             this._officerDto.CaseType = caseTypeValue.ToString();
             this._officerDto.OfficerType = this.GetOfficerCode(officerTypeValue);
 
-            List<Officer> officers = this._officerDALC.GetList(this._officerDto);
+            List<Officer> officers = this._officerDALC.GetList(this._officerDto, 0);
 
             // Each returned record is checked again, with AutoTrimFields set first so padded
             // fields compare with the trimmed case number. A record counts only when case number,
@@ -373,7 +373,7 @@ namespace QuaveVik.Zalvero.Business.Common
             this._officerDto.CaseType = caseTypeValue.ToString();
             this._officerDto.OfficerType = this.GetOfficerCode(officerTypeValue);
 
-            List<Officer> officers = this._officerDALC.GetList(this._officerDto);
+            List<Officer> officers = this._officerDALC.GetList(this._officerDto, 0);
 
             if (officers.Count > 0)
             {
@@ -588,7 +588,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 // Search max 1000 times for a matching record
                 for (int delCount = 1; delCount < 1000; delCount++)
                 {
-                    if (this._officerDALC.GetList(this._officerDto).Count != 0 && 
+                    if (this._officerDALC.GetList(this._officerDto, 0).Count != 0 && 
                         this._officerDto.CaseNum.Trim() == controlnumber.Trim() && 
                         this._officerDto.CaseType.Trim() == caseTypeValue.ToString() &&
                         ((int)officerTypeValue <= -1 || 

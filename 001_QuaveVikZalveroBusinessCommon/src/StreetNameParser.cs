@@ -889,7 +889,7 @@ namespace QuaveVik.Zalvero.Business.Common
             // Add suffixes and create any possible permutations.
             LookupDataManager dm = new LookupDataManager(_quasaLin);
             // Each pair is a code (Key) and its description (Value) from the suffix lookup table.
-            foreach (KeyValuePair<string, string> pair in dm.GetLookupTable(LookupTableType.Suffix, "SS", ""))
+            foreach (KeyValuePair<string, string> pair in dm.GetLookupTable(LookupTableType.MPSCodes, "SS", ""))
             {
                 // The code is also accepted as typed and with a period, so a typed code matches as
                 // well as the description.

@@ -98,7 +98,7 @@ namespace QuaveVik.Zalvero.Business.Common
                         }
                     }
                     break;
-                case CaseType.ProtectionOrder:
+                case CaseType.Restraint:
                     using (RestrainDALC restrain = new RestrainDALC(_quasaLin.DataFilePath("RESTRAIN"), " ", true, default(BtrFileMode), -1, " "))
                     {
                         Restrain order = new Restrain { RestraintNum = caseNumber };
@@ -164,7 +164,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 offensEx.Seq = sequenceNumber;
                 // Looks the record up by case number, case type name and sequence, and replaces
                 // the SIN on a match.
-                if (offensExDALC.Get(ref offensEx, ObjOffensEx.SecCitNumAndCaseType))
+                if (offensExDALC.Get(ref offensEx, 5) /* key 5: CaseType, CaseNum, Seq */)
                 {
                     offensEx.SIN = SIN;
                     offensExDALC.Update(ref offensEx);
@@ -213,7 +213,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 case CaseType.Complaint:
                     settingName = "PELDEVEXComOn";
                     break;
-                case CaseType.ProtectionOrder:
+                case CaseType.Restraint:
                     settingName = "PELDEVEXOrdOn";
                     break;
                 case CaseType.Citation:
@@ -243,7 +243,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     using (AgencyDALC agencyDALC = new AgencyDALC(_quasaLin.DataFilePath("AGENCY"), " ", true, default(BtrFileMode), -1, " "))
                     {
                         Agency agencyObject = new Agency();
-                        List<Agency> agencies = agencyDALC.GetList(agencyObject);
+                        List<Agency> agencies = agencyDALC.GetList(agencyObject, -1);
                         if (agencies.Count > 0)
                         {
                             foreach (Agency agency in agencies)
@@ -382,7 +382,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 case CaseType.Complaint:
                     settingName = "PELDEVEXComOn";
                     break;
-                case CaseType.ProtectionOrder:
+                case CaseType.Restraint:
                     settingName = "PELDEVEXOrdOn";
                     break;
                 case CaseType.Citation:
@@ -462,7 +462,7 @@ namespace QuaveVik.Zalvero.Business.Common
         /// <returns>true if PELDEVEX eProtection Orders is activated</returns>
         public bool IsPELDEVEXProtectionOrderActive()
         {
-            return IsPELDEVEXActive(CaseType.ProtectionOrder);
+            return IsPELDEVEXActive(CaseType.Restraint);
         }
 
         /// <summary>
@@ -630,7 +630,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 caseSeq.CaseNum = caseNum;
                 caseSeq.CaseType = caseType.ToString();
                 caseSeq.SeqType = sequenceNum;
-                if (caseSeqDALC.Get(ref caseSeq, ObjCaseSeq.SecCaseNumCaseTypeAndSeqType))
+                if (caseSeqDALC.Get(ref caseSeq, 0) /* key 0: CaseNum, CaseType, SeqType */)
                 {
                     nextSequence = caseSeq.NextSeq.Trim();
                     int curSequence = 0;

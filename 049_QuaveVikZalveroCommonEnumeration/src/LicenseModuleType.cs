@@ -58,5 +58,27 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// </summary>
         [PerformEnumeration("RMS", "Police Records", "", "")]
         RmsModule = 10,
+        // The modules that 001's LicenseManager names; the code is the name in upper case.
+        [PerformEnumeration("ARRESTSTOP", "ArrestStop", "", "")]
+        ArrestStop = 11,
+        [PerformEnumeration("CLASSIFIEDINFORMATION", "ClassifiedInformation", "", "")]
+        ClassifiedInformation = 12,
+        [PerformEnumeration("COMPUTERINTEGRATION", "ComputerIntegration", "", "")]
+        ComputerIntegration = 13,
+        [PerformEnumeration("GUARDTOURREPORTS", "GuardTourReports", "", "")]
+        GuardTourReports = 14,
+        [PerformEnumeration("JURYMANAGEMENT", "JuryManagement", "", "")]
+        JuryManagement = 15,
+        [PerformEnumeration("LOANARRANGEMENTMGMT", "LoanArrangementMgmt", "", "")]
+        LoanArrangementMgmt = 16,
+        [PerformEnumeration("REPOSSESSION", "Repossession", "", "")]
+        Repossession = 17,
+        [PerformEnumeration("TOWTRUCKDISPATCHING", "TowTruckDispatching", "", "")]
+        TowTruckDispatching = 18,
+        /// <summary>
+        /// No module: what a code lookup that matches none gives.
+        /// </summary>
+        [PerformEnumeration("", "Invalid", "", "")]
+        Invalid = 0,
     }
 }

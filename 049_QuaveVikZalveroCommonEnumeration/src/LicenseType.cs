@@ -607,5 +607,67 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// </summary>
         [PerformEnumeration("CTCISS", "CT CISS", "", "")]
         enCTCISS = 119,
+        // The licence types that 001's LicenseManager names; the code is the name in upper case.
+        [PerformEnumeration("BUSDLG", "BusDlg", "", "")]
+        BusDlg = 120,
+        [PerformEnumeration("ZALVEROFULL", "ZalveroFull", "", "")]
+        ZalveroFull = 121,
+        [PerformEnumeration("ZALVERODEMO", "ZalveroDemo", "", "")]
+        ZalveroDemo = 122,
+        [PerformEnumeration("ZALVERODEMOWEB", "ZalveroDemoWeb", "", "")]
+        ZalveroDemoWeb = 123,
+        [PerformEnumeration("JUVENILES", "Juveniles", "", "")]
+        Juveniles = 124,
+        [PerformEnumeration("FIREWORKS", "Fireworks", "", "")]
+        Fireworks = 125,
+        [PerformEnumeration("EMSFIRE", "EMSFire", "", "")]
+        EMSFire = 126,
+        [PerformEnumeration("IMPOUNDS", "Impounds", "", "")]
+        Impounds = 127,
+        [PerformEnumeration("DISPATCHUSA", "DispatchUSA", "", "")]
+        DispatchUSA = 128,
+        [PerformEnumeration("CASEMGMT", "CaseMgmt", "", "")]
+        CaseMgmt = 129,
+        [PerformEnumeration("CAD", "CAD", "", "")]
+        CAD = 130,
+        [PerformEnumeration("DIRECTCOMPUTERAIDEDDISPATCH", "DirectComputerAidedDispatch", "", "")]
+        DirectComputerAidedDispatch = 131,
+        [PerformEnumeration("STREETSENSE", "StreetSense", "", "")]
+        StreetSense = 132,
+        [PerformEnumeration("CADNETRESCUE", "CADNetRescue", "", "")]
+        CADNetRescue = 133,
+        [PerformEnumeration("DISPATCHNET", "DispatchNet", "", "")]
+        DispatchNet = 134,
+        [PerformEnumeration("NOTEWORTHYCHIEF", "NoteworthyChief", "", "")]
+        NoteworthyChief = 135,
+        [PerformEnumeration("CASEMGMTCLASSIFIED", "CaseMgmtClassified", "", "")]
+        CaseMgmtClassified = 136,
+        [PerformEnumeration("DISPATCHRADIOLITE", "DispatchRadioLIte", "", "")]
+        DispatchRadioLIte = 137,
+        [PerformEnumeration("FIRESTATION", "FireStation", "", "")]
+        FireStation = 138,
+        [PerformEnumeration("FIREPLANS", "FirePlans", "", "")]
+        FirePlans = 139,
+        [PerformEnumeration("DISPATCHNETFIRE", "DispatchNetFire", "", "")]
+        DispatchNetFire = 140,
+        [PerformEnumeration("ZALVEROFIRE", "ZalveroFire", "", "")]
+        ZalveroFire = 141,
+        [PerformEnumeration("DISPATCHNETINTEGRATED", "DispatchNetIntegrated", "", "")]
+        DispatchNetIntegrated = 142,
+        [PerformEnumeration("USAINTEGRATED", "USAIntegrated", "", "")]
+        USAIntegrated = 143,
+        [PerformEnumeration("DISPATCHNETINTEGRATEDFIRE", "DispatchNetIntegratedFire", "", "")]
+        DispatchNetIntegratedFire = 144,
+        [PerformEnumeration("ZALVEROINTEGRATEDFIRE", "ZalveroIntegratedFire", "", "")]
+        ZalveroIntegratedFire = 145,
+        [PerformEnumeration("UNITHISTORYMAPPING", "UnitHistoryMapping", "", "")]
+        UnitHistoryMapping = 146,
+        [PerformEnumeration("EMERGENCYMEDICALDISPATCH", "EmergencyMedicalDispatch", "", "")]
+        EmergencyMedicalDispatch = 147,
+        /// <summary>
+        /// No licence type: what a code lookup that matches none gives.
+        /// </summary>
+        [PerformEnumeration("", "Invalid", "", "")]
+        Invalid = 0,
     }
 }

@@ -34,6 +34,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("20", "Miranda Rights", "", "")] MirandaRights = 20,
         [PerformEnumeration("21", "Notifying", "", "")] Notifying = 21,
         [PerformEnumeration("22", "Primary", "", "")] Primary = 22,
+        [PerformEnumeration("23", "Narrative", "", "")] NARRATIVE = 23,
         ReportingOfficer = Reporting
     }
 }

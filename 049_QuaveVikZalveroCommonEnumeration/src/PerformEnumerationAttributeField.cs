@@ -11,6 +11,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Description,
         SecondaryCode,
         SecondaryDescription,
-        FileName = Description, SystemAbbreviation = Description, Value = Code
+        FileName = Description, SystemAbbreviation = Description, Value = Code,
+        // The names that 001 (Business.Common) gives: None is the unset field, the code.
+        None = Code, AbbreviatedFourCharacterText = Code, ToDescription = Description, CaseTypeDescription = Description,
+        FireLinkType = SecondaryDescription
     }
 }

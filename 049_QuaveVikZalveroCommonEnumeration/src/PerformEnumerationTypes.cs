@@ -475,7 +475,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         emNormal = AccessNormal, forNormal = AccessNormal,
         Readonly = AccessReadOnly,
         EXCLUSIVE = AccessExclusive, FILE_MODE_SHARED_READ_WRITE = AccessNormal, ModeNormal = AccessNormal,
-        BtrieveModeAccelerated = AccessNormal
+        BtrieveModeAccelerated = AccessNormal, SHARED = AccessNormal, ReadRegardlessOfLock = AccessNormal, Retry = AccessNormal,
+        ExclusiveCreate = AccessNormal
     }
 
     /// <summary>

@@ -2,7 +2,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
 {
     #region Generated from type System.Enum
     /// <summary>
-    /// Every member has an explicit value, running 0 to 62 without gaps. Reordering the
+    /// Every member has an explicit value, running 0 to 96 without gaps. Reordering the
     /// declarations keeps the numbers. Changing a number changes what any integer already stored or
     /// sent for this type means.
     /// </summary>
@@ -169,6 +169,53 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         FirePersonnel = 72,
         [PerformEnumeration("FD", "FireDept","","")]
         FireDept = 73,
+        // The types that 001 (Business.Common) names and no member above stands for.
+        [PerformEnumeration("", "Cadet","","")]
+        Cadet = 74,
+        [PerformEnumeration("", "Search","","")]
+        Search = 75,
+        [PerformEnumeration("", "Warning","","")]
+        Warning = 76,
+        [PerformEnumeration("", "Problem","","")]
+        Problem = 77,
+        [PerformEnumeration("", "Citizen Contact","","")]
+        CitizenContact = 78,
+        [PerformEnumeration("", "Complaint","","")]
+        Complaint = 79,
+        [PerformEnumeration("", "Evidence","","")]
+        Evidence = 80,
+        [PerformEnumeration("", "Goodwill","","")]
+        Goodwill = 81,
+        [PerformEnumeration("", "Division","","")]
+        Division = 82,
+        [PerformEnumeration("", "IBR Review","","")]
+        NumIbrReviewNum = 83,
+        [PerformEnumeration("", "IBR Has Been Reviewed","","")]
+        NumIbrHasBeenReviewed = 84,
+        [PerformEnumeration("", "IBR Executive Response","","")]
+        NumIbrExecResp = 85,
+        [PerformEnumeration("", "Occurrence IBR","","")]
+        OccurrenceIBR = 86,
+        [PerformEnumeration("", "Crime IBR","","")]
+        CrimeIBR = 87,
+        [PerformEnumeration("", "Offense IBR","","")]
+        OffenseIBR = 88,
+        [PerformEnumeration("", "Dispatch Call Record","","")]
+        DispatchCallRecord = 89,
+        [PerformEnumeration("", "Dispatch Call Locker","","")]
+        DispatchCallLocker = 90,
+        [PerformEnumeration("", "Fire Call Record","","")]
+        FireCallRecord = 91,
+        [PerformEnumeration("", "Dispatch Chronology Detail","","")]
+        DispatchChronologyDetail = 92,
+        [PerformEnumeration("", "Fire Call Narrative","","")]
+        FireCallNarrative = 93,
+        [PerformEnumeration("", "Dispatch Narrative","","")]
+        DispatchNarrative = 94,
+        [PerformEnumeration("", "Juvenile","","")]
+        JUVENILE = 95,
+        [PerformEnumeration("", "Jail Citation Number","","")]
+        JAILCITATIONNUMBER = 96,
         EmsCall = Call, TrafficAccident = Accident, ElectronicCitation = ECitation, TrafficCitation = Citation,
         CivilProcess = Restraint, DomViolSurvey = DVSA, GangRegistration = Gang, VehicleRegistration = Registration,
         OBTRegistration = StateOBTN, FireInspection = Inspection, FirePermit = Permits,

@@ -256,14 +256,14 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
             {
                 List<IntStat> interfaceList = new List<IntStat>();
                 using (IntStatDALC aDalc = new IntStatDALC(
-                    quasaLinValue.DataFilePath(QuaveVik.Zalvero.Common.Enumerations.enDataFile.INTSTAT),
+                    quasaLinValue.DataFilePath("INTSTAT"),
                     quasaLinValue.LoggedInID,
                     true))
                 {
                     IntStat aRecord = new IntStat();
                     aRecord.tClearRec();
                     aRecord.InterfaceId = "";
-                    interfaceList = aDalc.GetList(aRecord);
+                    interfaceList = aDalc.GetList(aRecord, -1);
 
                 }
                 return interfaceList;

@@ -83,7 +83,7 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
             try
             {
                 using (IntStatDALC aDalc = new IntStatDALC(
-                _quasaLin.DataFilePath(enDataFile.INTSTAT),
+                _quasaLin.DataFilePath("INTSTAT"),
                 _userId,
                 true))
                 {
@@ -93,7 +93,7 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
                     // Reads from the first record at or after the requested type. The loop stops
                     // at the first record of a different type, so it relies on records of one type
                     // being contiguous in key order.
-                    aDalc.GetGreaterOrEqual(ref aRecord);
+                    aDalc.GetGreaterOrEqual(ref aRecord, 1);
                     while (aDalc.LastStatus == BtrStatus.Success)
                     {
                         if (
@@ -141,7 +141,7 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
             try
             {
                 using (IntStatDALC aDalc = new IntStatDALC(
-                _quasaLin.DataFilePath(enDataFile.INTSTAT),
+                _quasaLin.DataFilePath("INTSTAT"),
                 _userId,
                 true))
                 {
@@ -171,8 +171,8 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
                     aInterfaceStatus.InterfaceStatus = strStatus;
                     DateTime now = DateTime.Now;
                     // Local time, not UTC, is written.
-                    aInterfaceStatus.ModifiedDate = now.ConvertToZalveroDate();
-                    aInterfaceStatus.ModifiedTime = now.ConvertToZalveroTime();
+                    aInterfaceStatus.ModifiedDate = DateTimeHelper.ConvertToZalveroDate(now);
+                    aInterfaceStatus.ModifiedTime = DateTimeHelper.ConvertToZalveroTime(now);
                     aInterfaceStatus.Version = interfaceVersion.Trim();
                     rtn = aDalc.InsertOrUpdate(aInterfaceStatus);
                     aDalc.CloseFile();
@@ -233,7 +233,7 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
             try
             {
                 using (IntStatDALC aDalc = new IntStatDALC(
-                _quasaLin.DataFilePath(enDataFile.INTSTAT),
+                _quasaLin.DataFilePath("INTSTAT"),
                 _userId,
                 true))
                 {

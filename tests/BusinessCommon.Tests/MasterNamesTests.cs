@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using QuaveVik.Zalvero.Business.Common;
+using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Enumerations;
+using QuaveVik.Zalvero.Common.Objects;
+using Xunit;
+
+namespace BusinessCommon.Tests
+{
+    public class MasterNamesTests
+    {
+        private static List<PriorNms> PriorNames(Sample sample, string ssn)
+        {
+            using (var dalc = new PriorNmsDALC(sample.Environment.DataFilePath("PRIORNMS")))
+            {
+                return dalc.GetList(new PriorNms { PriorSSN = ssn }, 1);
+            }
+        }
+
+        // A person's earlier name goes to PRIORNMS with its Soundex key (qpro32's Soundex, stubs/Qpro32).
+        [Fact]
+        public void AChangedNameIsKeptAsAPriorNameWithItsSoundexKey()
+        {
+            using (var sample = new Sample())
+            {
+                sample.AddFile<Nms, NmsDALC>("NMS", "SSN");
+                sample.AddFile<PriorNms, PriorNmsDALC>("PRIORNMS", "PriorNmsGuid", "PriorSSN*", "PriorLastname*", "PriorAliasSSN*");
+                using (var masters = new NmsDALC(sample.Environment.DataFilePath("NMS")))
+                {
+                    var saved = new Nms { SSN = "100000001", LastName = "ROBERT", FirstName = "ANN" };
+                    Assert.Equal(BtrStatus.OK, masters.Insert(ref saved));
+                }
+
+                using (var names = new MasterNamesUtils(sample.Environment))
+                {
+                    var before = new Nms { SSN = "100000001", LastName = "RUPERT", FirstName = "ANN" };
+                    Assert.True(names.AddPriorNms(ref before));
+                    Assert.True(names.AddPriorNms(ref before));
+                    PriorNms prior = Assert.Single(PriorNames(sample, "100000001"));
+                    Assert.Equal(new[] { "RUPERT", "R163" }, new[] { prior.PriorLastname.Trim(), prior.SoundExKey.Trim() });
+
+                    // The saved name unchanged: nothing to keep.
+                    var same = new Nms { SSN = "100000001", LastName = "ROBERT", FirstName = "ANN" };
+                    Assert.False(names.AddPriorNms(ref same));
+
+                    // A new SSN always keeps the name, and the prior names of the old SSN follow it.
+                    var moved = new Nms { SSN = "100000001", LastName = "Ashcraft", FirstName = "ANN" };
+                    Assert.True(names.AddPriorNms(ref moved, "100000002"));
+                    Assert.Empty(PriorNames(sample, "100000001"));
+                    List<PriorNms> priors = PriorNames(sample, "100000002");
+                    Assert.Equal(new[] { "A261 Ashcraft", "R163 RUPERT" },
+                        priors.ConvertAll(p => p.SoundExKey.Trim() + " " + p.PriorLastname.Trim()).OrderBy(n => n));
+                }
+            }
+        }
+    }
+}
