@@ -701,8 +701,8 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
         protected override void OnStop()
         {
             // This only requests cancellation. DoWork does not read CancellationPending, so work
-            // already running continues.
-            _backgroundWorker.CancelAsync();
+            // already running continues. A start that failed early has no worker yet.
+            if (_backgroundWorker != null) _backgroundWorker.CancelAsync();
 
             if(_fsw != null)
             {
