@@ -57,5 +57,15 @@ namespace ServiceManager.Tests
             var ex = Assert.Throws<InstallException>(() => action.Install(new Hashtable()));
             Assert.Equal("IIS Site Name Not Specified!", ex.Message);
         }
+
+        [Fact]
+        public void ClqCustomAction_UninstallGoesOnWhenTheIisSiteCannotBeRead()
+        {
+            // No IIS here: the IIS:// lookup of the target site fails, is logged, and the base uninstall still runs.
+            var action = new CLQCustomAction.SetupAction { Context = new InstallContext() };
+            action.Context.Parameters["targetsite"] = "/LM/W3SVC/1";
+
+            action.Uninstall(new Hashtable());
+        }
     }
 }
