@@ -590,7 +590,7 @@ namespace QuaveVik.Zalvero.Business.Common
         /// <summary>
         /// Gets the agency information matching the passed agency code.
         /// </summary>
-        public void GetAgencyInformation(String agencyCode, out string agencyOri, out string agencyName)
+        public void GetAgencyInformation(String agencyCode, ref string agencyOri, ref string agencyName)
         {
             // Set the default values based on system and environment
             agencyOri = string.Empty;
@@ -660,10 +660,10 @@ namespace QuaveVik.Zalvero.Business.Common
         /// <summary>
         /// Wrapper for GetAgencyInformation that takes the values from the agency depart string.
         /// </summary>
-        public void GetAgencyInformationFromAgencyDepart(String agencyCode, out string agencyOri, out string agencyName)
+        public void GetAgencyInformationFromAgencyDepart(String agencyCode, ref string agencyOri, ref string agencyName)
         {
-            // Both out values are then replaced by the depart string looked up for the same code.
-            GetAgencyInformation(agencyCode, out agencyOri, out agencyName);
+            // Both values are then replaced by the depart string looked up for the same code.
+            GetAgencyInformation(agencyCode, ref agencyOri, ref agencyName);
 
             using (LookupDataManager ldm = new LookupDataManager(_quasaLin))
             {

@@ -14,14 +14,14 @@ namespace QuaveVik.Zalvero.Common
   /// ValidationType list (whose notes give each rule). The checks trim the value and are false
   /// for null or empty.
   /// </summary>
-  public class StringHelper
+  public static class StringHelper
   {
     #region Flags and keys
 
     /// <summary>
     /// True for Y, YES, T, TRUE and 1 in any case (so for bool.ToString() too); false otherwise.
     /// </summary>
-    public static bool GetBooleanValue(string value)
+    public static bool GetBooleanValue(this string value)
     {
       switch ((value ?? string.Empty).Trim().ToUpperInvariant())
       {
@@ -321,6 +321,15 @@ namespace QuaveVik.Zalvero.Common
     public static string ImageToBase64(string imageFile)
     {
       return Convert.ToBase64String(File.ReadAllBytes(imageFile));
+    }
+
+    public static string ImageToBase64(Image image)
+    {
+      using (var stream = new MemoryStream())
+      {
+        image.Save(stream, image.RawFormat);
+        return Convert.ToBase64String(stream.ToArray());
+      }
     }
 
     public static Image Base64ToImage(string base64)

@@ -15,6 +15,12 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("", "JMTables", "", "")] JMTables,
         [PerformEnumeration("", "EMTables", "", "")] EMTables,
         MpsCodes = MPSCodes, RmTables = RMTables, NibrsTables = NIBRS, FireTable = FMTables, OtherTable = QSTables,
-        JailTable = JMTables, EmsTable = EMTables
+        JailTable = JMTables, EmsTable = EMTables,
+        UCR = NIBRS, NibrsInformation = NIBRS, Arrest = NIBRS, Involvements = NIBRS, Mix = NIBRS, VehicleLoss = NIBRS,
+        Location = NIBRS, Clearing = NIBRS, KnownOffender = NIBRS,
+        Rms = RMTables, VehicleInfo = RMTables, SingleOccurance = RMTables, AgencySpecific = RMTables, Agency = RMTables,
+        CountryAttribute = RMTables, Document = RMTables, Standard = RMTables, State = RMTables, MobileLookupData = RMTables,
+        Jurisdiction = MPSCodes, Countries = MPSCodes, Address = MPSCodes, GeneralLookup = MPSCodes, Zone = MPSCodes,
+        QuaveVik = MPSCodes, CommonLookupData = MPSCodes
     }
 }

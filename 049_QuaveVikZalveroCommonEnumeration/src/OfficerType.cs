@@ -35,6 +35,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("21", "Notifying", "", "")] Notifying = 21,
         [PerformEnumeration("22", "Primary", "", "")] Primary = 22,
         [PerformEnumeration("23", "Narrative", "", "")] NARRATIVE = 23,
-        ReportingOfficer = Reporting
+        ReportingOfficer = Reporting, Complaint = Complaining, BookingOfficer = Booking, Miranda = MirandaRights,
+        VoidCitation = Voiding, VoidCitationAuthorization = VoidAuthorizing, Principal = Primary
     }
 }

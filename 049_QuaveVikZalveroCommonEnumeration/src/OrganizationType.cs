@@ -11,6 +11,10 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("P", "Police", "", "")] Police,
         [PerformEnumeration("R", "Religious Organization", "", "")] ReligiousOrganization,
         [PerformEnumeration("S", "Society", "", "")] Society,
-        [PerformEnumeration("O", "Other", "", "")] Other
+        [PerformEnumeration("O", "Other", "", "")] Other,
+        [PerformEnumeration("", "Court House", "", "")] CourtHouse,
+        [PerformEnumeration("", "RMS Organization", "", "")] RmsOrganization,
+        [PerformEnumeration("", "Non-Institution", "", "")] Non_Institution,
+        Institution = FinancialInstitution
     }
 }

@@ -15,7 +15,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("", "Paper-entry")]
         FormBased = 2,
         [PerformEnumeration("", "Crash system")]
-        CrashBased = 3
+        CrashBased = 3,
+        None = NotAvailable, ACTRL = Traditional, DUAL = FormBased, Interfaced = FormBased, CRASH = CrashBased, Crash = CrashBased
     }
 
     /// <summary>
@@ -473,6 +474,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         UseFileFlags = AccessNormal, VariableLength = AccessNormal, WaitIfLocked = AccessNormal,
         WaitLock = AccessNormal, __Era = AccessNormal, btrfileModeNormal = AccessNormal, dfltmode = AccessNormal,
         emNormal = AccessNormal, forNormal = AccessNormal,
+        BM_READONLY = AccessReadOnly, FileIsReadOnly = AccessReadOnly,
         Readonly = AccessReadOnly,
         EXCLUSIVE = AccessExclusive, FILE_MODE_SHARED_READ_WRITE = AccessNormal, ModeNormal = AccessNormal,
         BtrieveModeAccelerated = AccessNormal, SHARED = AccessNormal, ReadRegardlessOfLock = AccessNormal, Retry = AccessNormal,

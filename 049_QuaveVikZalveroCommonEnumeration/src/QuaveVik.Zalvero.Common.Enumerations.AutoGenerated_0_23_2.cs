@@ -216,9 +216,15 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         JUVENILE = 95,
         [PerformEnumeration("", "Jail Citation Number","","")]
         JAILCITATIONNUMBER = 96,
+        [PerformEnumeration("", "Judicial","","")]
+        Judicial = 97,
+        [PerformEnumeration("", "Criminal","","")]
+        Criminal = 98,
         EmsCall = Call, TrafficAccident = Accident, ElectronicCitation = ECitation, TrafficCitation = Citation,
         CivilProcess = Restraint, DomViolSurvey = DVSA, GangRegistration = Gang, VehicleRegistration = Registration,
         OBTRegistration = StateOBTN, FireInspection = Inspection, FirePermit = Permits,
+        Report = Incident, AccidentReport = Accident, Crash = Accident, Crsh = Accident, CaseTypeWarrants = Warrant,
+        Restrain = Restraint, RegularCitation = Citation,
     }
     #endregion
 
@@ -493,6 +499,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         IMAddress = 9,
         [PerformEnumeration("CB", "Callback Number","","")]
         CallbackNumber = 10,
+        Home = HomePhone, TelephoneResidence = HomePhone, Telephone = HomePhone, Phone = HomePhone, PhoneNumber = HomePhone,
+        Work = WorkPhone, WorkTelephone = WorkPhone, TelephoneWork = WorkPhone, Cell = CellPhone, Cellular = CellPhone,
+        Mobile = CellPhone,
     }
     #endregion
 

@@ -58,7 +58,7 @@ namespace QuaveVik.Zalvero.Rms
                 offense.Casenum = caseNumber;
 
                 //Get the list of RMS Offenses for the Case Number provided
-                List<QuaveVik.Zalvero.Common.Objects.Offense> offensRecords = offenseTable.GetList(offense);
+                List<QuaveVik.Zalvero.Common.Objects.Offense> offensRecords = offenseTable.GetList(offense, 0);
                 foreach (QuaveVik.Zalvero.Common.Objects.Offense localOffenseRecord in offensRecords)
                 {
                     //Look to see if this has been expunged.
@@ -427,7 +427,7 @@ namespace QuaveVik.Zalvero.Rms
                             // Descriptor rows are matched on case number and offense sequence.
                             // When none match, OffenseDescriptors is set to an empty list, not
                             // null.
-                            var results = table.GetList(offenQstParameters);
+                            var results = table.GetList(offenQstParameters, 0);
 
                             //Create the list for offense descriptors
                             List<OffenseDescriptor> offenseDescriptorList = new List<OffenseDescriptor>();

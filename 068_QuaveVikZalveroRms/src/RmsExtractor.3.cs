@@ -456,7 +456,7 @@ namespace QuaveVik.Zalvero.Rms
                 {
                     persons.AutoTrimFields = true;
                     persons.Casenum = caseNumber;
-                    personsList = personsDALC.GetList(persons);
+                    personsList = personsDALC.GetList(persons, 0);
                 }
 
                 foreach (Common.Objects.Persons persons in personsList)

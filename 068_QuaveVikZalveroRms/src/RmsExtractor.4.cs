@@ -4,6 +4,7 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.Common.Objects.Adapters;
 using QuaveVik.Zalvero.DataObjects;
 using QuaveVik.Zalvero.Business.Common;
 

@@ -529,7 +529,7 @@ namespace QuaveVik.Zalvero.Rms
                     victim.IncidentNum = caseNumber;
                     // The search record carries only the case number, so every victim sequence on
                     // the case is returned.
-                    victimList = victimDalc.GetList(victim);
+                    victimList = victimDalc.GetList(victim, 0);
                     WriteToDebugFile("Number of Victims found: " + victimList.Count.ToString() + " For Case: " + caseNumber);
                 }
             

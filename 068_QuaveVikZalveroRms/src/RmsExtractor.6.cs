@@ -6,6 +6,7 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.Common.Objects.Adapters;
 using QuaveVik.Zalvero.DataObjects;
 using Relation = QuaveVik.Zalvero.Common.Objects.Relation;
 
@@ -480,7 +481,7 @@ namespace QuaveVik.Zalvero.Rms
 
                         alias1.SSN = nonSharedSSN;
 
-                        List<Alias1> aliases = alias1Dalc.GetList(alias1);
+                        List<Alias1> aliases = alias1Dalc.GetList(alias1, 0);
 
                         alias1.Dispose();
 
@@ -534,7 +535,7 @@ namespace QuaveVik.Zalvero.Rms
 
                         relation.SuspectSeq = suspect1.Seq;
 
-                        List<Relation> relations = relationDALC.GetList(relation);
+                        List<Relation> relations = relationDALC.GetList(relation, 0);
 
                         relation.Dispose();
 
@@ -575,7 +576,7 @@ namespace QuaveVik.Zalvero.Rms
 
                         suspect2.SuspectSeq = suspect1.Seq;
 
-                        List<Suspect2> suspect2Many = suspect2Dalc.GetList(suspect2);
+                        List<Suspect2> suspect2Many = suspect2Dalc.GetList(suspect2, 0);
 
                         suspect2.Dispose();
 

@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Rms
                 {
                     suspect1Criteria.AutoTrimFields = true;
                     suspect1Criteria.IncidentNum = caseNumber;
-                    suspect1List = suspect1DALC.GetList(suspect1Criteria);
+                    suspect1List = suspect1DALC.GetList(suspect1Criteria, 0);
                 }
 
                 foreach (Suspect1 suspect1 in suspect1List)
@@ -320,7 +320,7 @@ namespace QuaveVik.Zalvero.Rms
                         criteria.AutoTrimFields = true;
                         criteria.SSN = oldSSN;
 
-                        IEnumerable<Alias1> results = alias1DALC.GetList(criteria);
+                        IEnumerable<Alias1> results = alias1DALC.GetList(criteria, 0);
                         // The criteria object is released right after the query because only the
                         // returned rows are used afterward.
                         criteria.Dispose();
@@ -361,7 +361,7 @@ namespace QuaveVik.Zalvero.Rms
                         criteria.AutoTrimFields = true;
                         criteria.SSN = oldSSN;
 
-                        IEnumerable<Nms2a> results = nms2aDALC.GetList(criteria);
+                        IEnumerable<Nms2a> results = nms2aDALC.GetList(criteria, 0);
                         criteria.Dispose();
                         criteria = null;
 
@@ -604,7 +604,7 @@ namespace QuaveVik.Zalvero.Rms
                         Nms3 criteria = new Nms3();
                         criteria.SSN = oldSSN;
 
-                        IEnumerable<Nms3> results = nms3DALC.GetList(criteria);
+                        IEnumerable<Nms3> results = nms3DALC.GetList(criteria, 0);
                         criteria.Dispose();
                         criteria = null;
 
@@ -684,7 +684,7 @@ namespace QuaveVik.Zalvero.Rms
                         criteria.AutoTrimFields = true;
                         criteria.SSN = oldSSN;
 
-                        IEnumerable<Nms1> results = nms1DALC.GetList(criteria);
+                        IEnumerable<Nms1> results = nms1DALC.GetList(criteria, 0);
                         criteria.Dispose();
                         criteria = null;
 
@@ -856,7 +856,7 @@ namespace QuaveVik.Zalvero.Rms
                     if (string.IsNullOrWhiteSpace(nms.PersonId))
                     {
                             // Try to get a record lock to keep others from initializing it, and to assure it could be initialized if we did a get without a lock.
-                            if (nmsDALC.LockSingleRecord(ref nms))
+                            if (nmsDALC.LockSingleRecord(ref nms, 0))
                             {
                                 // It still needs to be initialized, so go ahead and do it.
                                 if (string.IsNullOrWhiteSpace(nms.PersonId))

@@ -8,6 +8,7 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.Common.Objects.Adapters;
 using QuaveVik.Zalvero.DataObjects;
 
 namespace QuaveVik.Zalvero.Rms

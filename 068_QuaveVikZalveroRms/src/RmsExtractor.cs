@@ -156,7 +156,7 @@ namespace QuaveVik.Zalvero.Rms
                     var nmsCont = new Common.Objects.NMSCont();
                     nmsCont.AutoTrimFields = true;
                     nmsCont.SSN = ssnValue;
-                    var contList = dalc.GetList(nmsCont);
+                    var contList = dalc.GetList(nmsCont, 0);
                     foreach (var record in contList)
                     {
                         record.AutoTrimFields = true;
@@ -202,7 +202,7 @@ namespace QuaveVik.Zalvero.Rms
                     cont.CaseNumber = caseNumber;
                     cont.CaseType = caseType;
                     cont.SSN = ssnValue;
-                    var contList = dalc.GetList(cont);
+                    var contList = dalc.GetList(cont, 0);
                     foreach (var record in contList)
                     {
                         record.AutoTrimFields = true;

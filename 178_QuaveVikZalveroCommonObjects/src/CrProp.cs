@@ -6,6 +6,9 @@ namespace QuaveVik.Zalvero.Common.Objects {
     /// </summary>
     public partial class CrProp
     {
+        /// <summary>Key numbers of CRPROP.</summary>
+        public enum KeyNameEnum : short { kCaseNum = 0 }
+
         #region Methods
 
         /// <summary>
