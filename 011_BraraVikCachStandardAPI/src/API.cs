@@ -477,6 +477,7 @@ namespace BraraVik.CachStandard.API {
                     {
                         case TRMessageTypeEnum.TR_DISPATCH:
                             // Set whether or not the BCC check below passes.
+                            _DispatchReCom = message.DispatchRecommendation;
                             _bDispatchRecomReceived = true;
                             byte bCC= TRMessage.CreateBCC(message.Body);
                             // The acknowledgement is sent only when the BCC computed over the body
@@ -501,6 +502,7 @@ namespace BraraVik.CachStandard.API {
                             break;
 
                         case TRMessageTypeEnum.TR_ANIALI:
+                            _AniAli = message.AniAli;
                             _bAniAliReceived = true;
                             AniAli_Received.BeginInvoke(message.AniAliEvtArg, null, null);
                             break;
@@ -536,7 +538,7 @@ namespace BraraVik.CachStandard.API {
                                 NetworkStream stream = _Connection.GetStream();
                                 if ((stream != null) && stream.CanWrite)
                                 {
-                                    // Resends the last record stored by SetAniAli, with an empty
+                                    // Resends the last record stored by SetAniAli or TR_ANIALI, with an empty
                                     // call ID and an empty incident type code, even if the
                                     // rejected message carried a code.
                                     TRANIALIEventArgs arg = new TRANIALIEventArgs(System.Guid.Empty, _AniAli, "");
@@ -582,7 +584,7 @@ namespace BraraVik.CachStandard.API {
                         byte[] msgAniAli = TRMessage.CreateAniAliMessage(arg);
                         stream.BeginWrite(msgAniAli, 0, msgAniAli.Length, null,null);
                         // Stored only after the write has started. This is the record a NAK
-                        // resends and GetAniAli returns.
+                        // resends.
                         _AniAli = new TRAniAliClass(obj);
                         return (int)TRErrorCodeEnum.TR_OK;
                     }
@@ -681,8 +683,7 @@ namespace BraraVik.CachStandard.API {
             {
                 _Mutex.ReleaseMutex();
             }
-            // In this class _AniAli is assigned only by SetAniAli. The TR_ANIALI handler only sets
-            // the flag and raises the event.
+            // The TR_ANIALI handler stores the record it received here before setting the flag.
             return _AniAli;
         }
 
