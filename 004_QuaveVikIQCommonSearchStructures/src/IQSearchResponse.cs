@@ -123,6 +123,14 @@ namespace QuaveVik.IQ.Common.Search.Structures
             get;
             set;
         }
+
+        /// <summary>
+        /// The object form of the hit, as set in SearchDocument; the caller casts it.
+        /// </summary>
+        public object AsTyped()
+        {
+            return SearchDocument;
+        }
     }
 
     #endregion

@@ -95,7 +95,7 @@ namespace QuaveVik.IQ.Common.Search.Structures
                 int start = 0;
                 int end;
 
-                for (var i = 0; i < searchTerm.Length - 1; i++)
+                for (var i = 0; i < searchTerm.Length; i++)
                 {
                     if (searchTerm[i].Equals(' '))
                     {

@@ -46,7 +46,7 @@ namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types
         }
 
         [JsonProperty(PropertyName = "_osmts")]
-        public System.Collections.Generic.ICollection<QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Complex.BodyMark> SMTs { get; set; }
+        public System.Collections.Generic.ICollection<QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.BodyMark> SMTs { get; set; }
 
         [JsonProperty(PropertyName = "age")]
         public string Age { get; set; }
@@ -114,7 +114,7 @@ namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types
         {
             get
             {
-                var generator = new Complex.ExactMatchPersonDemographicsGenerator(this);
+                var generator = new ExactMatchPersonDemographicsGenerator(this);
                 return generator.GeneratePersonDemographicsOne();
             }
         }
@@ -128,7 +128,7 @@ namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types
         {
             get
             {
-                var generator = new Complex.ExactMatchPersonDemographicsGenerator(this);
+                var generator = new ExactMatchPersonDemographicsGenerator(this);
                 return generator.GeneratePersonDemographicsTwo();
             }
         }
@@ -138,7 +138,7 @@ namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types
         {
             get
             {
-                var generator = new Complex.ExactMatchPersonDemographicsGenerator(this);
+                var generator = new ExactMatchPersonDemographicsGenerator(this);
                 return generator.GeneratePersonDemographicsThree();
             }
         }
@@ -148,7 +148,7 @@ namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types
         {
             get
             {
-                var generator = new Complex.ExactMatchPersonDemographicsGenerator(this);
+                var generator = new ExactMatchPersonDemographicsGenerator(this);
                 return generator.GeneratePersonDemographicsFour();
             }
         }

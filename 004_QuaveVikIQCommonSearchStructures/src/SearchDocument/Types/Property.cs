@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuaveVik.IQ.Common.Extensions;
 using QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types;
 using QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Associations;
 

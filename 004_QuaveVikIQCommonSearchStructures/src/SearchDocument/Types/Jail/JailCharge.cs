@@ -6,7 +6,7 @@ namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Jail
   /// <summary>
   /// Jail charge document that adds arrest, bond, court and sentence fields to those of Charge.
   /// </summary>
-  public class JailCharge : Types.Jail.Charge
+  public class JailCharge : Types.Charge
   {
     [JsonProperty("agencycode")]
     public string AgencyCode { get; set; }

@@ -4,6 +4,7 @@ using System.Text;
 using Newtonsoft.Json;
 using QuaveVik.IQ.Common.Mapping.Structures;
 using QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Complex;
+using DocumentReference = QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Complex.DocumentReference;
 
 namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Master
 {

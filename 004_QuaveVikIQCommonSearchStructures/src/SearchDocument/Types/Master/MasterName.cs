@@ -4,6 +4,7 @@ using System.Linq;
 using QuaveVik.IQ.Common.Mapping.Structures;
 using Newtonsoft.Json;
 using QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Complex;
+using DocumentReference = QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Complex.DocumentReference;
 
 namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types.Master
 {
