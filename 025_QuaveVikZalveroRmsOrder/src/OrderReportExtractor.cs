@@ -127,7 +127,7 @@ namespace QuaveVik.Zalvero.Rms.Order
         _report.CaseType = CaseType.Restrain;
         // The transaction type is the string held in the attribute on TransactionType.Delete, not
         // the enum member name.
-        _report.TransactionType = EnumExtensions.GetAttribute<TransactionType, PerformEnumerationAttributeField, string>(TransactionType.Delete);
+        _report.TransactionType = EnumExtensions.GetAttribute<TransactionType>(PerformEnumerationAttributeField.Description, TransactionType.Delete);
 
         using (var commonExtractor = new CommonExtractor(_quasaLin))
         {

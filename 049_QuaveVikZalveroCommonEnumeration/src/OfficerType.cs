@@ -35,7 +35,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("21", "Notifying", "", "")] Notifying = 21,
         [PerformEnumeration("22", "Primary", "", "")] Primary = 22,
         [PerformEnumeration("23", "Narrative", "", "")] NARRATIVE = 23,
+        [PerformEnumeration("24", "Serving", "", "")] ServingOfficer = 24,
         ReportingOfficer = Reporting, Complaint = Complaining, BookingOfficer = Booking, Miranda = MirandaRights,
-        VoidCitation = Voiding, VoidCitationAuthorization = VoidAuthorizing, Principal = Primary
+        VoidCitation = Voiding, VoidCitationAuthorization = VoidAuthorizing, Principal = Primary,
+        Trained = Primary, Officer = Primary, Common = Complaining
     }
 }

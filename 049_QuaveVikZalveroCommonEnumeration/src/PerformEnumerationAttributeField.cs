@@ -14,6 +14,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         FileName = Description, SystemAbbreviation = Description, Value = Code,
         // The names that 001 (Business.Common) gives: None is the unset field, the code.
         None = Code, AbbreviatedFourCharacterText = Code, ToDescription = Description, CaseTypeDescription = Description,
-        FireLinkType = SecondaryDescription, XDriveCode = Code
+        FireLinkType = SecondaryDescription, XDriveCode = Code,
+        DataExchangeValue = Description, NIBRSCode = Description
     }
 }

@@ -363,7 +363,7 @@ namespace QuaveVik.Zalvero.Rms.Warrant
             using (var commonExtractor = new CommonExtractor(_quasaLin))
             {
                 //get requester in warrant
-                var requesterOfficer = commonExtractor.GetOfficer(warrant.RequestingID, OfficerType.ServingOfficer);
+                var requesterOfficer = commonExtractor.GetOfficer(warrant.RequestingID, OfficerType.ServingOfficer, "1");
                 if (!string.IsNullOrEmpty(requesterOfficer.OfficerId))
                 {
                     officerList.Add(requesterOfficer);
@@ -376,14 +376,14 @@ namespace QuaveVik.Zalvero.Rms.Warrant
                     if (docketDALC.Get(ref docket, 0))
                     {
                         // court officer
-                        var courtOfficer = commonExtractor.GetOfficer(docket.CourtOfficerID, OfficerType.BookingOfficer);
+                        var courtOfficer = commonExtractor.GetOfficer(docket.CourtOfficerID, OfficerType.BookingOfficer, "1");
                         if (!string.IsNullOrEmpty(courtOfficer.OfficerId))
                         {
                             officerList.Add(courtOfficer);
                         }
 
                         // get the first complaining officer
-                        var commonOfficer = commonExtractor.GetOfficer(docket.ComplainingID, OfficerType.Common);
+                        var commonOfficer = commonExtractor.GetOfficer(docket.ComplainingID, OfficerType.Common, "1");
                         if (!string.IsNullOrEmpty(commonOfficer.OfficerId))
                         {
                             officerList.Add(commonOfficer);
@@ -400,7 +400,7 @@ namespace QuaveVik.Zalvero.Rms.Warrant
                         // under different officer types.
                         if (_quasaLin.Depart.DefaultCourtOfficer.Trim() == "Y" || (_quasaLin.Depart.DefaultCourtOfficer.Trim() == "N" && string.IsNullOrEmpty(warrant.RequestingID)))
                         {
-                            var supervisorOfficer = commonExtractor.GetOfficer(_quasaLin.Depart.CourtOfficer, OfficerType.Common);
+                            var supervisorOfficer = commonExtractor.GetOfficer(_quasaLin.Depart.CourtOfficer, OfficerType.Common, "1");
                             if (!string.IsNullOrEmpty(supervisorOfficer.OfficerId))
                             {
                                 officerList.Add(supervisorOfficer);
@@ -410,7 +410,7 @@ namespace QuaveVik.Zalvero.Rms.Warrant
                         else
                         {
                             // get the requester in warrant
-                            var commonOfficer = commonExtractor.GetOfficer(warrant.RequestingID, OfficerType.Common);
+                            var commonOfficer = commonExtractor.GetOfficer(warrant.RequestingID, OfficerType.Common, "1");
                             if (!string.IsNullOrEmpty(commonOfficer.OfficerId))
                             {
                                 officerList.Add(commonOfficer);

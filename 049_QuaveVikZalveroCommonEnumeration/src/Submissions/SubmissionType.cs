@@ -244,5 +244,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         /// </summary>
         [PerformEnumeration(Value = "", Caption = "Unknown")]
         Unknown = 99,
+        None = Unknown, SubmissionTypeNone = Unknown
     }
 }
