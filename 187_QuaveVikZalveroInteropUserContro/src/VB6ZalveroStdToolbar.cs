@@ -912,7 +912,8 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 		}
 		/// <summary>
-		/// The item is written only when the value read back differs from the one requested.
+		/// The item is written only when its own state (Available: Visible also reads false while the
+		/// host form is not yet shown) differs from the one requested.
 		/// </summary>
 		public bool DeleteVisible
 		{
@@ -922,7 +923,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (DeleteToolStripButton.Visible !=  value)
+				if (DeleteToolStripButton.Available !=  value)
 				{
 					DeleteToolStripButton.Visible =  value;
 				}
@@ -936,7 +937,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (ClearFieldToolStripButton.Visible !=  value)
+				if (ClearFieldToolStripButton.Available !=  value)
 				{
 					ClearFieldToolStripButton.Visible =  value;
 				}
@@ -950,7 +951,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (CancelToolStripButton.Visible !=  value)
+				if (CancelToolStripButton.Available !=  value)
 				{
 					CancelToolStripButton.Visible =  value;
 				}
@@ -964,7 +965,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (SaveToolStripButton.Visible !=  value)
+				if (SaveToolStripButton.Available !=  value)
 				{
 					SaveToolStripButton.Visible =  value;
 				}
@@ -978,7 +979,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (FieldHelpToolStripButton.Visible !=  value)
+				if (FieldHelpToolStripButton.Available !=  value)
 				{
 					FieldHelpToolStripButton.Visible =  value;
 				}
@@ -992,7 +993,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (ManualHelpToolStripButton.Visible !=  value)
+				if (ManualHelpToolStripButton.Available !=  value)
 				{
 					ManualHelpToolStripButton.Visible =  value;
 				}
@@ -1010,7 +1011,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (ListByCodeToolStripButton.Visible !=  value)
+				if (ListByCodeToolStripButton.Available !=  value)
 				{
 					ListByCodeToolStripButton.Visible =  value;
 					ListByDescriptionToolStripButton.Visible =  value;
@@ -1025,7 +1026,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (TypingModeToolStripButton.Visible !=  value)
+				if (TypingModeToolStripButton.Available !=  value)
 				{
 					TypingModeToolStripButton.Visible =  value;
 				}
@@ -1039,7 +1040,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (CreateNewFormToolStripButton.Visible !=  value)
+				if (CreateNewFormToolStripButton.Available !=  value)
 				{
 					CreateNewFormToolStripButton.Visible =  value;
 				}
@@ -1053,7 +1054,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (ListExistingFormsToolStripButton.Visible !=  value)
+				if (ListExistingFormsToolStripButton.Available !=  value)
 				{
 					ListExistingFormsToolStripButton.Visible =  value;
 				}
@@ -1067,7 +1068,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (SpellCheckToolStripButton.Visible !=  value)
+				if (SpellCheckToolStripButton.Available !=  value)
 				{
 					SpellCheckToolStripButton.Visible =  value;
 				}
@@ -1081,7 +1082,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (ClearFormToolStripButton.Visible !=  value)
+				if (ClearFormToolStripButton.Available !=  value)
 				{
 					ClearFormToolStripButton.Visible =  value;
 				}
@@ -1095,7 +1096,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (DateTimeToolStripButton.Visible !=  value)
+				if (DateTimeToolStripButton.Available !=  value)
 				{
 					DateTimeToolStripButton.Visible =  value;
 				}
@@ -1109,7 +1110,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (MailToolStripButton.Visible !=  value)
+				if (MailToolStripButton.Available !=  value)
 				{
 					MailToolStripButton.Visible =  value;
 				}
@@ -1123,7 +1124,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (CaseManagementToolStripButton.Visible !=  value)
+				if (CaseManagementToolStripButton.Available !=  value)
 				{
 					CaseManagementToolStripButton.Visible =  value;
 				}
@@ -1137,7 +1138,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (ChecksToolStripButton.Visible !=  value)
+				if (ChecksToolStripButton.Available !=  value)
 				{
 					ChecksToolStripButton.Visible =  value;
 				}
@@ -1151,7 +1152,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (CalendarToolStripButton.Visible !=  value)
+				if (CalendarToolStripButton.Available !=  value)
 				{
 					CalendarToolStripButton.Visible =  value;
 				}
@@ -1165,7 +1166,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (MapItToolStripButton.Visible !=  value)
+				if (MapItToolStripButton.Available !=  value)
 				{
 					MapItToolStripButton.Visible =  value;
 				}
@@ -1179,7 +1180,7 @@ namespace QuaveVik.Zalvero.InteropUserControlLibrary
 			}
 			set
 			{
-				if (RouteItToolStripButton.Visible !=  value)
+				if (RouteItToolStripButton.Available !=  value)
 				{
 					RouteItToolStripButton.Visible =  value;
 				}
