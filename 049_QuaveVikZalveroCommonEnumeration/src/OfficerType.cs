@@ -36,6 +36,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("22", "Primary", "", "")] Primary = 22,
         [PerformEnumeration("23", "Narrative", "", "")] NARRATIVE = 23,
         [PerformEnumeration("24", "Serving", "", "")] ServingOfficer = 24,
+        [PerformEnumeration("25", "Contact", "", "")] Contact = 25,
         ReportingOfficer = Reporting, Complaint = Complaining, BookingOfficer = Booking, Miranda = MirandaRights,
         VoidCitation = Voiding, VoidCitationAuthorization = VoidAuthorizing, Principal = Primary,
         Trained = Primary, Officer = Primary, Common = Complaining

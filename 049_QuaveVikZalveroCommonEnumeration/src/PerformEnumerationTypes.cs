@@ -123,6 +123,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         SummonedOrCited,
         [PerformEnumeration("T", "Taken into Custody")]
         TakenIntoCustody,
+        [PerformEnumeration("", "Undefined")]
+        Undefined,
     }
 
     /// <summary>

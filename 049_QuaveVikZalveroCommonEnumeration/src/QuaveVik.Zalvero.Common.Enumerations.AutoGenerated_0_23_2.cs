@@ -307,6 +307,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         MunicipalCitation = 6,
         [PerformEnumeration("N", "Notice and Demand","","")]
         NoticeAndDemand = 7,
+        [PerformEnumeration("", "RI DUI Crash","","")]
+        RIDuiCrash = 8,
     }
     #endregion
 

@@ -22,6 +22,15 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Vascar,
 
         [PerformEnumeration(Value = "A", Caption = "Aircraft")]
-        Aircraft
+        Aircraft,
+
+        [PerformEnumeration(Value = "", Caption = "NH Lidar")]
+        NHLidar,
+
+        [PerformEnumeration(Value = "", Caption = "NH SR Type 2")]
+        NHSRType2,
+
+        [PerformEnumeration(Value = "", Caption = "Legacy")]
+        Legacy
     }
 }

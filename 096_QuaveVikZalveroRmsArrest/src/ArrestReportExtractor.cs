@@ -41,7 +41,7 @@ namespace QuaveVik.Zalvero.Rms.Arrest
 
         private string _incidentOccurredFromTime = string.Empty;
 
-        private QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType _submissionType = QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.Undefined;
+        private QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType _submissionType = QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.None;
 
         /// <summary>
         /// ignoreExclusions applies to the case-level flags here and is passed to every
@@ -403,7 +403,7 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                                         ssns.Add(involvedParty.PersonInformation.NonSharedSSN);
                                     }
                                 }
-                                _report.MasternamesList = rmsExtractor.GetMasterPersons(ssns, includeAttachments);
+                                _report.MasternamesList = rmsExtractor.GetMasterPersons(ssns, troop, includeAttachments);
                             }
 
                         }
@@ -550,7 +550,7 @@ namespace QuaveVik.Zalvero.Rms.Arrest
 
                                 _report.Search.Transferred = QuaveVik.Zalvero.Common.StringHelper.GetBooleanValue(search.TransferredOtherFacilityYN);
                                 _report.Search.TransferFacility.Code = search.OtherFacilityCode;
-                                _report.Search.TransferFacility.Description = _lookupDataManager.GetDescriptionFromCode(QuaveVik.Zalvero.Common.Enumerations.LookupTableType.Agency, "6400", search.OtherFacilityCode);
+                                _report.Search.TransferFacility.Description = _lookupDataManager.GetDescriptionFromCode(QuaveVik.Zalvero.Common.Enumerations.LookupTableType.Agency, "6400", search.OtherFacilityCode, troop);
 
                                 _report.Search.PersonNotified.LastName = search.NotifiedLastName;
                                 _report.Search.PersonNotified.FirstName = search.NotifiedFirstName;
@@ -565,7 +565,7 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                                     location.StreetPostDir = search.NotifiedStreetPostDir;
                                     location.StreetApt = search.NotifiedStreetApt;
                                     location.Jurisdiction.Code = search.NotifiedJur;
-                                    location.Jurisdiction.Description = _lookupDataManager.GetDescriptionFromCode(QuaveVik.Zalvero.Common.Enumerations.LookupTableType.Jurisdiction, "JR", search.NotifiedJur);
+                                    location.Jurisdiction.Description = _lookupDataManager.GetDescriptionFromCode(QuaveVik.Zalvero.Common.Enumerations.LookupTableType.Jurisdiction, "JR", search.NotifiedJur, troop);
                                     location.City = search.NotifiedCity;
                                     location.State = search.NotifiedState;
                                     location.Zip = search.NotifiedZip;
@@ -587,7 +587,7 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                                     using (var relationship = new QuaveVik.Zalvero.DataObjects.Relation())
                                     {
                                         relationship.RelatedTo = search.NotifiedCode;
-                                        relationship.Relationship =  _lookupDataManager.GetDescriptionFromCode(QuaveVik.Zalvero.Common.Enumerations.LookupTableType.KnownOffender, "13", search.NotifiedCode);
+                                        relationship.Relationship =  _lookupDataManager.GetDescriptionFromCode(QuaveVik.Zalvero.Common.Enumerations.LookupTableType.KnownOffender, "13", search.NotifiedCode, troop);
                                         _report.Search.PersonNotified.RelationshipList.Add(relationship);
                                     }
                                 }

@@ -1432,7 +1432,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                         {
                             // RegExpDate is normalized to yyyyMMdd. A value that is not empty but
                             // does not convert will fail inside ConvertZalveroDate.
-                            vehicle.RegExpDate = key.RegExpDate.ConvertZalveroDate().ToString("yyyyMMdd"); // date fields cannot be empty, so don't try to convert them if they are.
+                            vehicle.RegExpDate = DateTimeHelper.ConvertZalveroDate(key.RegExpDate).ToString("yyyyMMdd"); // date fields cannot be empty, so don't try to convert them if they are.
                         }
                         vehicle.RegStatus = key.RegStatus.Trim();
                         vehicle.RegStatusDate = key.RegStatusDate.Trim();

@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 		private CaseNumberManager             _caseNumberManager;
 		private bool                          _debugMode;
 		
-		private   SubmissionType              _submissionType    = SubmissionType.NotSet;
+		private   SubmissionType              _submissionType    = SubmissionType.None;
 
 		/// <summary>
 		/// Always set to True for now

@@ -178,7 +178,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 			{
 				using (CommonExtractor commonExtractor = new CommonExtractor(_quasaLin))
 				{
-					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.OfficerID, OfficerType.Principal))
+					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.OfficerID, OfficerType.Principal, "1"))
 					{
 						if (!string.IsNullOrEmpty(officer.OfficerId)) { m_principalOfficer.Add(officer); }
 					}
@@ -195,7 +195,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 						}
 					}
 
-					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving))
+					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1"))
 					{
 						if (!string.IsNullOrEmpty(officer.OfficerId)) { m_principalOfficer.Add(officer); }
 					}

@@ -291,7 +291,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 
             using (var commonExtractor = new CommonExtractor(_quasaLin))
             {
-                using (Officer officer = commonExtractor.GetOfficer(controlRecord.OfficerID, OfficerType.Officer))
+                using (Officer officer = commonExtractor.GetOfficer(controlRecord.OfficerID, OfficerType.Officer, "1"))
                 {
                     if (!string.IsNullOrWhiteSpace(officer.OfficerId))
                     {
@@ -299,7 +299,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                     }
                 }
 
-                using (Officer officer = commonExtractor.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting))
+                using (Officer officer = commonExtractor.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1"))
                 {
                     if (!string.IsNullOrWhiteSpace(officer.OfficerId))
                     {
@@ -310,7 +310,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                     }
                 }
 
-                using (Officer officer = commonExtractor.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving))
+                using (Officer officer = commonExtractor.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1"))
                 {
                     if (!string.IsNullOrWhiteSpace(officer.OfficerId))
                     {

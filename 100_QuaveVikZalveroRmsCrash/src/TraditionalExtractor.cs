@@ -29,7 +29,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
         private readonly CrashReport _report = new CrashReport();
         private bool _excludeOfficerInformation;
 
-        private SubmissionType _submissionType = SubmissionType.NotSet;
+        private SubmissionType _submissionType = SubmissionType.None;
 
         #endregion
 
@@ -138,7 +138,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
             {
                 using (var dalc = new CommonExtractor(_quasaLin))
                 {
-                    using (var officer = dalc.GetOfficer(controlRecord.OfficerID, OfficerType.Primary))
+                    using (var officer = dalc.GetOfficer(controlRecord.OfficerID, OfficerType.Primary, "1"))
                     {
                         if (!string.IsNullOrEmpty(officer.OfficerId))
                         {
@@ -146,7 +146,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                         }
                     }
 
-                    using (var officer = dalc.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting))
+                    using (var officer = dalc.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1"))
                     {
                         if (!string.IsNullOrEmpty(officer.OfficerId))
                         {
@@ -158,7 +158,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                         }
                     }
 
-                    using (var officer = dalc.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving))
+                    using (var officer = dalc.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1"))
                     {
                         if (!string.IsNullOrEmpty(officer.OfficerId))
                         {

@@ -44,7 +44,7 @@ namespace QuaveVik.Zalvero.Rms.Citation
         /// Placeholder only; the constructor always overwrites it with the caller's submission
         /// type.
         /// </summary>
-        private SubmissionType _submissionType = SubmissionType.Off;
+        private SubmissionType _submissionType = SubmissionType.None;
 
         #endregion
 
@@ -552,7 +552,7 @@ namespace QuaveVik.Zalvero.Rms.Citation
 
 
                 CitDet inRecord = new CitDet { AutoTrimFields = true, CitationNum = citeadRecord.CitationNum };
-                List<CitDet> listResult = citDetDALC.GetList(inRecord);
+                List<CitDet> listResult = citDetDALC.GetList(inRecord, 0);
 
                 // Trimmed before concatenation, unlike the key built in GetCitationData.
                 string troopBarracks = citeadRecord.Troop.Trim() + citeadRecord.Barracks.Trim();
@@ -645,7 +645,7 @@ namespace QuaveVik.Zalvero.Rms.Citation
                     // citation number plus the detail row's Seq.
                     using (RmsExtractor rmsExtractor = new RmsExtractor(_quasaLin))
                     {
-                        offense.Docket = rmsExtractor.GetDocketInformation(citeadRecord.CitationNum, offense.SequenceNumber);
+                        offense.Docket = rmsExtractor.GetDocketInformation(citeadRecord.CitationNum, offense.SequenceNumber, false);
                         offense.VehiclePropertyList = rmsExtractor.GetPropertyVehicle(citeadRecord.CitationNum, true, citeadDetRecord.Seq);
                         offense.DrugPropertyList = rmsExtractor.GetPropertyDrug(citeadRecord.CitationNum, true, citeadDetRecord.Seq);
                         offense.OtherPropertyList = rmsExtractor.GetPropertyOther(citeadRecord.CitationNum, true, citeadDetRecord.Seq);

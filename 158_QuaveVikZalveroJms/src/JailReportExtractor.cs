@@ -10,6 +10,7 @@ using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.DataObjects;
 using Officer = QuaveVik.Zalvero.DataObjects.Officer;
+using Offense = QuaveVik.Zalvero.DataObjects.Offense;
 using QuaveVik.Zalvero.Jms.Objects;
 using QuaveVik.Zalvero.Rms;
 
@@ -107,7 +108,7 @@ namespace QuaveVik.Zalvero.Jms
 				if (jailctrlDALC.Get(ref jailControl))
 				{
 					_report.CaseNumber = jailControl.JailNum;
-					_report.CaseType = CaseType.Booking;
+					_report.CaseType = CaseType.Jail;
 					_report.CreatedDate = jailControl.CreatedDate;
 					_report.CreatedTime = jailControl.CreatedTime;
 					_report.CreatedID = jailControl.CreatedID;
@@ -242,7 +243,7 @@ namespace QuaveVik.Zalvero.Jms
 
 			using (CommonExtractor commonExtractor = new CommonExtractor(_quasaLin))
 			{
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.ReceivedById, OfficerType.ReceivedBy, "1"))
+				using (Officer officer = commonExtractor.GetOfficer(jailControl.ReceivedById, OfficerType.Receiving, "1"))
 				{
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
@@ -254,25 +255,25 @@ namespace QuaveVik.Zalvero.Jms
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.AssitantBookingID, OfficerType.AssistantBooking, "1"))
+				using (Officer officer = commonExtractor.GetOfficer(jailControl.AssitantBookingID, OfficerType.Assisting, "1"))
 				{
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.PrintedByID, OfficerType.PrintedBy, "1"))
+				using (Officer officer = commonExtractor.GetOfficer(jailControl.PrintedByID, OfficerType.Printing, "1"))
 				{
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.PhotoByID, OfficerType.Photo, "1"))
+				using (Officer officer = commonExtractor.GetOfficer(jailControl.PhotoByID, OfficerType.Photographing, "1"))
 				{
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.ApprovalID, OfficerType.Approval, "1"))
+				using (Officer officer = commonExtractor.GetOfficer(jailControl.ApprovalID, OfficerType.Approving, "1"))
 				{
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);

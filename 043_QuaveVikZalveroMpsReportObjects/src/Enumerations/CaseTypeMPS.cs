@@ -16,6 +16,8 @@ namespace QuaveVik.Zalvero.Mps.ReportObjects.Enumerations
         Unit = 2,
         [PerformEnumeration("", "Assign", "", "")]
         Assign = 3,
+        [PerformEnumeration("", "CaseNo", "", "")]
+        CaseNo = 4,
         [PerformEnumeration("", "Unknown", "", "")]
         Unknown = 99
     }

@@ -18,6 +18,8 @@ namespace QuaveVik.Zalvero.Mps.ReportObjects.Enumerations
         InformIQ = 3,
         [PerformEnumeration("", "FieldOps", "", "")]
         FieldOps = 4,
+        [PerformEnumeration("", "Assign", "", "")]
+        Assign = 5,
         [PerformEnumeration("", "Unknown", "", "")]
         Unknown = 99
     }

@@ -31,6 +31,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         /// Submission was halted.  No changes will take place on data provided by submission agent.  Review reason.
         /// </summary>
         [PerformEnumeration(Value = "", Caption = "Submission Halted")]
-        SubmissionHalted
+        SubmissionHalted,
+        [PerformEnumeration(Value = "", Caption = "Not Configured")]
+        NotConfigured
     }
 }

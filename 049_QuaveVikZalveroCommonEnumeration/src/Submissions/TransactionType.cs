@@ -20,5 +20,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         Resubmit,
         [PerformEnumeration(Value = "", Caption = "Import")]
         Import,
+        [PerformEnumeration(Value = "", Caption = "Submission")]
+        Submission,
     }
 }
