@@ -88,7 +88,7 @@ namespace QuaveVik.Zalvero.Sample
             }
         }
 
-        private static void CreateFile(string path, Type recordType, Type dalcType, string[] keys)
+        public static void CreateFile(string path, Type recordType, Type dalcType, string[] keys)
         {
             using (var record = (IZalveroCommonObject)Activator.CreateInstance(recordType))
             using (var dalc = (_BaseDALC)Activator.CreateInstance(dalcType))

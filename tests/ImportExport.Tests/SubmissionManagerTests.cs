@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
@@ -25,13 +24,12 @@ namespace ImportExport.Tests
         {
             SampleBuilder.Build(Folder);
             QuasaLin = new QuasaLin(Folder);
-            MethodInfo create = typeof(SampleBuilder).GetMethod("CreateFile", BindingFlags.NonPublic | BindingFlags.Static);
-            create.Invoke(null, new object[] { QuasaLin.DataFilePath("SUBMIT"), typeof(Submit), typeof(SubmitDALC), new[] { "SubmissionId",
+            SampleBuilder.CreateFile(QuasaLin.DataFilePath("SUBMIT"), typeof(Submit), typeof(SubmitDALC), new[] { "SubmissionId",
                 "SubmissionType+TransactionStatus+ReadyDate+ReadyTime*", "SubmissionDate+SubmissionTime*", "CreatedDate+CreatedTime*",
                 "Casenumber+CaseType+SubmissionType+TransactionType*", "Troop+Barracks+SubmissionType+TransactionStatus*",
-                "Troop+Barracks+CreatedDate+CreatedTime*", "StateTransactionID*", "ModifiedDate+ModifiedTime*" } });
-            create.Invoke(null, new object[] { QuasaLin.DataFilePath("SUBMITER"), typeof(SubmitEr), typeof(SubmitErDALC),
-                new[] { "SubmissionId*", "SubmissionId+ErrorType*" } });
+                "Troop+Barracks+CreatedDate+CreatedTime*", "StateTransactionID*", "ModifiedDate+ModifiedTime*" });
+            SampleBuilder.CreateFile(QuasaLin.DataFilePath("SUBMITER"), typeof(SubmitEr), typeof(SubmitErDALC),
+                new[] { "SubmissionId*", "SubmissionId+ErrorType*" });
         }
 
         public void Dispose()
