@@ -59,7 +59,11 @@ namespace QuaveVik.Zalvero.Rms.Crash.Objects
         Pedestrian,
         PedestrianConveyance,
         Bicyclist,
-        OtherCyclist
+        OtherCyclist,
+        Passenger,
+        ParkedVehicle,
+        NonVehicleCollision,
+        Property
     }
 
     /// <summary>

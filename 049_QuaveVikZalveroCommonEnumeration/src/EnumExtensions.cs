@@ -31,6 +31,11 @@ namespace QuaveVik.Zalvero.Common.Enumerations
             }
         }
 
+        public static string GetAttribute<TEnum>(this Enum value, PerformEnumerationAttributeField attributeField = PerformEnumerationAttributeField.Code)
+        {
+            return GetAttribute<TEnum>(attributeField, value);
+        }
+
         /// <summary>
         /// Fields are checked in declaration order and the first exact, case-sensitive match wins,
         /// so with several empty codes a search for "" returns the first of them. Members without

@@ -317,7 +317,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                     {
                         var key = new QuaveVik.Zalvero.Common.Objects.Officer { AutoTrimFields = true, CaseNum = caseNumber, CaseType = ((int)CaseType.Crsh).ToString() };
 
-                        var officerList = officerDalc.GetList(key);
+                        var officerList = officerDalc.GetList(key, 0);
 
                         foreach (var officer in officerList)
                         {
@@ -356,7 +356,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
             using (var dalc = new RMSContDALC(_quasaLin.DataFilePath("RMSCONT")))
             {
                 var key = new RMSCont { AutoTrimFields = true, CaseNumber = caseNumber, SSN = ssn, CaseType = "8" };
-                return dalc.GetList(key);
+                return dalc.GetList(key, 0);
             }
         }
 
@@ -369,7 +369,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
             using (var crSteDatDalc = new CrSteDatDALC(_quasaLin.DataFilePath("CRSTEDAT")))
             {
                 var key = new CrSteDat { AutoTrimFields = true, CaseNum = CaseNum, State = State, StateVersionID = StateVersionId };
-                var items = crSteDatDalc.GetList(key);
+                var items = crSteDatDalc.GetList(key, 0);
 
                 // With no rows, no state data is loaded and every state item list for the case
                 // stays empty.
@@ -529,7 +529,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
             var caseGuid = GetCaseGuid(CaseNum);
             if (StringHelper.IsGuid(caseGuid))
             {
-                crashLocation = GetLocation(new Guid(caseGuid), CrashLocationReferenceType.Case);
+                crashLocation = GetLocation(new Guid(caseGuid), CrashLocationReferenceType.Crash);
             }
             return crashLocation;
         }
@@ -772,10 +772,10 @@ namespace QuaveVik.Zalvero.Rms.Crash
                     // Get state specific information
                     crashUnit.CrashStateSpecificItems.AddRange(FindObjectStateSpecificItems(crashUnit.CrUnitGUID, unitNodeConstant));
 
-                    // Driver, NonMotorist and Passenger units carry a person. Every other unit
+                    // Pedestrian, Bicyclist and Passenger units carry a person. Every other unit
                     // type, including an unparsed one, is loaded as a vehicle.
-                    if (crashUnit.UnitType == enCrashUnitType.Driver |
-                        crashUnit.UnitType == enCrashUnitType.NonMotorist |
+                    if (crashUnit.UnitType == enCrashUnitType.Pedestrian |
+                        crashUnit.UnitType == enCrashUnitType.Bicyclist |
                         crashUnit.UnitType == enCrashUnitType.Passenger)
                     {
                         crashUnit.Person = GetCrashPerson(unit);
@@ -968,7 +968,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
             // without an ObjectGUID.
             if (ownerPerson.PersonAddress == null || ownerPerson.PersonAddress.ObjectGUID == Guid.Empty)
             {
-                ownerPerson.PersonAddress = GetLocation(ownerPerson.CrEntityGUID, CrashLocationReferenceType.Home);
+                ownerPerson.PersonAddress = GetLocation(ownerPerson.CrEntityGUID, CrashLocationReferenceType.OwnerRegistrationAddress);
             }
             ownerPerson.CrashStateSpecificItems.AddRange(FindObjectStateSpecificItems(ownerPerson.CrEntityGUID, ownerNodeConstant));
             return ownerPerson;
@@ -1064,10 +1064,10 @@ namespace QuaveVik.Zalvero.Rms.Crash
                         CrashLocation personAddress = null;
                         // The Employer address is preferred, with Home as fallback. Address is
                         // replaced only when one of them has an ObjectGUID.
-                        personAddress = GetLocation(organization.CrEntityGUID, CrashLocationReferenceType.Employer);
+                        personAddress = GetLocation(organization.CrEntityGUID, CrashLocationReferenceType.CommercialCarrierAddress);
                         if (personAddress.ObjectGUID == Guid.Empty)
                         {
-                            personAddress = GetLocation(organization.CrEntityGUID, CrashLocationReferenceType.Home);
+                            personAddress = GetLocation(organization.CrEntityGUID, CrashLocationReferenceType.OwnerRegistrationAddress);
                         }
                         if (personAddress.ObjectGUID != Guid.Empty)
                         {
@@ -1294,7 +1294,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                         person.ModifiedID = key.ModifiedID.Trim();
 
                         // Address Captured
-                        person.PersonAddress = GetLocation(person.CrEntityGUID, CrashLocationReferenceType.Home);
+                        person.PersonAddress = GetLocation(person.CrEntityGUID, CrashLocationReferenceType.DriverLicenseOrNonMotoristAddress);
 
                         // Get state specific items
                         person.CrashStateSpecificItems.AddRange(FindObjectStateSpecificItems(person.CrEntityGUID, personNodeConstant));

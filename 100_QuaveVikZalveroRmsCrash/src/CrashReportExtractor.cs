@@ -108,7 +108,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 				var crashReport = new CrashReport();
 				crashReport.CaseNumber = caseNumber;
 				crashReport.CaseType = CaseType.Crash;
-				crashReport.TransactionType = EnumExtensions.GetAttribute<TransactionType>(PerformEnumerationAttributeField.XmlTag, TransactionType.Delete);
+				crashReport.TransactionType = EnumExtensions.GetAttribute<TransactionType>(PerformEnumerationAttributeField.Description, TransactionType.Delete);
 				// get agency ORI
 				using (CommonExtractor commonExtractor = new CommonExtractor(_quasaLin))
 				{

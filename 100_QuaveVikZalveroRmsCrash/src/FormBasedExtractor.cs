@@ -183,7 +183,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 						if (!string.IsNullOrEmpty(officer.OfficerId)) { m_principalOfficer.Add(officer); }
 					}
 
-					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.AssistingID, OfficerType.PrincipalBackup))
+					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1"))
 					{
 						if (!string.IsNullOrEmpty(officer.OfficerId))
 						{
@@ -191,7 +191,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 							// Additional backup officers are only fetched when an assisting
 							// officer was found. They are appended to the same list by reference,
 							// ahead of the approving officer.
-							commonExtractor.GetAdditionalOfficers(controlRecord.AccidentNum, OfficerType.PrincipalBackup, ref m_principalOfficer);
+							commonExtractor.GetAdditionalOfficers(controlRecord.AccidentNum, OfficerType.Assisting, ref m_principalOfficer);
 						}
 					}
 
@@ -293,7 +293,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 					crashUnit.ModifiedDate = acVehLoopRec.ModifiedDate;
 					crashUnit.ModifiedTime = acVehLoopRec.ModifiedTime;
 					crashUnit.ModifiedID = acVehLoopRec.ModifiedID;
-					crashUnit.UnitType = enCrashUnitType.Vehicle;
+					crashUnit.UnitType = enCrashUnitType.MotorVehicle;
 					crashUnit.StateFormUnitNumber = acVehLoopRec.UnitNum;
 
 					CrashVehicle crashVehicle = new CrashVehicle();
@@ -375,9 +375,9 @@ namespace QuaveVik.Zalvero.Rms.Crash
 						&& acLinkLoopRec.EntityType != "R"
 						&& acLinkLoopRec.EntityType != "W")
 					{
-						// Unknown is only a starting value. Any row that keeps it is dropped by
+						// The default is only a starting value. Any row that keeps it is dropped by
 						// the flag check below.
-						CrashPersonInvolvementType involvementType = CrashPersonInvolvementType.Unknown;
+						CrashPersonInvolvementType involvementType = default(CrashPersonInvolvementType);
 
 						switch (acLinkLoopRec.EntityType)
 						{
@@ -394,7 +394,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 								isPersonInvolved = true;
 								break;
 							case "E": // operator equipment
-								involvementType = CrashPersonInvolvementType.OperatorEquipment;
+								involvementType = CrashPersonInvolvementType.OtherNonMotoristSuchAsWheelchair;
 								isPersonInvolved = true;
 								break;
 							case "B": // bicyclist

@@ -164,7 +164,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 
                 // The common extractor receives the report by ref, so it may fill or replace
                 // _report. It is disposed as soon as the call returns.
-                using (var crashReportExtractor = new CrashReportExtractor(_quasaLin, SubmissionType.StateFormsMA))
+                using (var crashReportExtractor = new CrashReportExtractor(_quasaLin, SubmissionType.CrashReport))
                 {
                     crashReportExtractor.GetCommonCrashData(caseNumber, true, false, ref _report);
                 }
@@ -590,7 +590,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                 acmaunitDto.AutoTrimFields = true;
                 acmaunitDto.AccidentNum = caseNumber;
                 // Key = ACMAUNIT_ACCIDENTNUM 
-                acmaunitList = _acmaunitDALC.GetList(acmaunitDto);
+                acmaunitList = _acmaunitDALC.GetList(acmaunitDto, 0);
             }
 
             foreach (var acmaunit in acmaunitList)
@@ -817,10 +817,10 @@ namespace QuaveVik.Zalvero.Rms.Crash
                                 unit.UnitType = enCrashUnitType.Pedestrian;
                                 break;
                             case "2":
-                                unit.UnitType = enCrashUnitType.Pedalcyclist;
+                                unit.UnitType = enCrashUnitType.Bicyclist;
                                 break;
                             case "3":
-                                unit.UnitType = enCrashUnitType.OtherRider;
+                                unit.UnitType = enCrashUnitType.OtherCyclist;
                                 break;
                             case "4":
                                 unit.UnitType = enCrashUnitType.ParkedVehicle;
@@ -1084,28 +1084,28 @@ namespace QuaveVik.Zalvero.Rms.Crash
                 // Skip Owners and Witnesses
                 if (!string.IsNullOrWhiteSpace(link.EntityNum) && link.EntityType != "N" && link.EntityType != "R" && link.EntityType != "W")
                 {
-                    CrashPersonInvolvementType type = CrashPersonInvolvementType.Unknown;
+                    CrashPersonInvolvementType type = default(CrashPersonInvolvementType);
 
                     switch (link.EntityType)
                     {
                         case "O":
-                            type = CrashPersonInvolvementType.Occupant;
+                            type = CrashPersonInvolvementType.Driver;
                             processEntityAndUnit = true;
                             break;
                         case "L":
-                            type = CrashPersonInvolvementType.OwnerLessee;
+                            type = CrashPersonInvolvementType.LastOperator;
                             processEntityAndUnit = true;
                             break;
                         case "P":
-                            type = CrashPersonInvolvementType.PassengerOnVehicle;
+                            type = CrashPersonInvolvementType.Passenger;
                             processEntityAndUnit = true;
                             break;
                         case "E":
-                            type = CrashPersonInvolvementType.ExtricatedPerson;
+                            type = CrashPersonInvolvementType.OtherNonMotoristSuchAsWheelchair;
                             processEntityAndUnit = true;
                             break;
                         case "B":
-                            type = CrashPersonInvolvementType.BicyclistInvolved;
+                            type = CrashPersonInvolvementType.Bicyclist;
                             processEntityAndUnit = true;
                             break;
                     }
@@ -1124,9 +1124,9 @@ namespace QuaveVik.Zalvero.Rms.Crash
                             // Driver and non-motorist data come from the unit's ACMAUNIT record,
                             // not from the person. Every qualifying person linked to the same unit
                             // gets the same alcohol, drug, licence and violation values.
-                            // PassengerOnVehicle is not in this list, so passengers get none of
+                            // Passenger is not in this list, so passengers get none of
                             // them.
-                            if (type == CrashPersonInvolvementType.Occupant || type == CrashPersonInvolvementType.OwnerLessee || type == CrashPersonInvolvementType.BicyclistInvolved || type == CrashPersonInvolvementType.ExtricatedPerson)
+                            if (type == CrashPersonInvolvementType.Driver || type == CrashPersonInvolvementType.LastOperator || type == CrashPersonInvolvementType.Bicyclist || type == CrashPersonInvolvementType.OtherNonMotoristSuchAsWheelchair)
                             {
                                 person.SuspectedAlcoholUseCode = acmaunitDto.AlcoholSuspected;
                                 person.SuspectedDrugUseCode = acmaunitDto.DrugSuspected;
@@ -1147,10 +1147,10 @@ namespace QuaveVik.Zalvero.Rms.Crash
                                     person.CrashStateSpecificItems.Add(new CrashStateSpecificItem() { FieldName = "OperatorCDL", FieldData = acmaunitDto.OperatorCDL });
                                 }
 
-                                // Occupant and OwnerLessee links get a Driver block.
-                                // BicyclistInvolved and ExtricatedPerson links get a NonMotorist
+                                // Driver and LastOperator links get a Driver block.
+                                // Bicyclist and OtherNonMotoristSuchAsWheelchair links get a NonMotorist
                                 // block instead. No person gets both.
-                                if (type == CrashPersonInvolvementType.Occupant || type == CrashPersonInvolvementType.OwnerLessee)
+                                if (type == CrashPersonInvolvementType.Driver || type == CrashPersonInvolvementType.LastOperator)
                                 {
                                     // Driver contributing action 1 is typed here. Contributing
                                     // action 2 only goes into a state-specific item further down.
@@ -1201,7 +1201,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                                         person.Driver.CrashStateSpecificItems.Add(new CrashStateSpecificItem() { FieldName = "DriverContrib2", FieldData = acmaunitDto.DriverContrib2 });
                                     }
                                 }
-                                else if (type == CrashPersonInvolvementType.BicyclistInvolved || type == CrashPersonInvolvementType.ExtricatedPerson)
+                                else if (type == CrashPersonInvolvementType.Bicyclist || type == CrashPersonInvolvementType.OtherNonMotoristSuchAsWheelchair)
                                 {
                                     // For non-motorists, both DriverContrib fields of the unit are
                                     // reused as contributing circumstance codes, and TravelDir as

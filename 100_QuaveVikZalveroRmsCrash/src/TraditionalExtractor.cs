@@ -228,7 +228,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
             using (var accinvldDALC = new AccInvldDALC(_quasaLin.DataFilePath(ConstantCtree.ACCINVLD)))
             {
                 var involvementRecord = new AccInvld() { AutoTrimFields = true, AccidentNum = caseNumber };
-                var accinvldRecords = accinvldDALC.GetList(involvementRecord);
+                var accinvldRecords = accinvldDALC.GetList(involvementRecord, 0);
 
                 // Only the query record is disposed; the returned rows are still read below.
                 involvementRecord.Dispose();
@@ -250,7 +250,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                         {
                             case "O":
                             case "I": //this is an owned thing for a person
-                                unitTypeValue = ((int)enCrashUnitType.Vehicle).ToString();
+                                unitTypeValue = ((int)enCrashUnitType.MotorVehicle).ToString();
                                 break;
 
                             case "E":
@@ -292,7 +292,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
 
                     switch (crashUnit.UnitType)
                     {
-                        case enCrashUnitType.Vehicle:
+                        case enCrashUnitType.MotorVehicle:
                             var crashVehicle = new CrashVehicle();
 
                             // Every "O" or "I" row on this unit overwrites the insurance fields,
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
             using (var accinvldDALC = new AccInvldDALC(_quasaLin.DataFilePath(ConstantCtree.ACCINVLD)))
             {
                 var involvementRecord = new AccInvld() { AutoTrimFields = true, AccidentNum = caseNumber };
-                var accinvldRecords = accinvldDALC.GetList(involvementRecord);
+                var accinvldRecords = accinvldDALC.GetList(involvementRecord, 0);
 
                 involvementRecord.Dispose();
                 involvementRecord = null;
@@ -409,23 +409,23 @@ namespace QuaveVik.Zalvero.Rms.Crash
             switch (involvementRecord.InvolvedType)
             {
                 case "O":
-                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvedType.Owner).ToString(); //Owner
+                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvementType.VehicleOwner).ToString(); //Owner
                     break;
 
                 case "P":
-                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvedType.Driver).ToString(); //Driver
+                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvementType.Driver).ToString(); //Driver
                     break;
                 case "B":
-                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvedType.Organization).ToString(); //Business
+                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvementType.PropertyOwner).ToString(); //Business
                     break;
                 case "E":
-                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvedType.Pedestrian).ToString(); //Pedestrian
+                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvementType.Pedestrian).ToString(); //Pedestrian
                     break;
                 case "W":
-                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvedType.Witness).ToString(); //Witness
+                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvementType.Witness).ToString(); //Witness
                     break;
                 case "I":
-                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvedType.Insured).ToString(); //Insured
+                    personInvolved.PersonInvolvementTypeCode = ((int)CrashPersonInvolvementType.VehicleOwner).ToString(); //Insured
                     break;
             }
 
@@ -484,7 +484,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                     contactRecord.CaseType = ((int)CaseType.Crash).ToString();
                     contactRecord.SSN = rawSSN; //I want the first three characters to be included
 
-                    var contactRecords = rmsContDALC.GetList(contactRecord);
+                    var contactRecords = rmsContDALC.GetList(contactRecord, 0);
                     foreach (RMSCont rmsCont in contactRecords)
                     {
                         rmsCont.AutoTrimFields = true;
@@ -644,7 +644,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                     // the row.
                     var contactRecord = new RMSCont { AutoTrimFields = true, CaseNumber = involvementRecord.AccidentNum, CaseType = ((int)CaseType.Crash).ToString(), SSN = rawSSN };
 
-                    var contactRecords = rmsContDALC.GetList(contactRecord);
+                    var contactRecords = rmsContDALC.GetList(contactRecord, 0);
                     foreach (RMSCont rmsCont in contactRecords)
                     {
                         rmsCont.AutoTrimFields = true;
@@ -743,7 +743,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                 using (var rmsContDALC = new RMSContDALC(_quasaLin.DataFilePath(ConstantRms.RMSCONT)))
                 {
                     var contactRecord = new RMSCont { AutoTrimFields = true, CaseNumber = involvementRecord.AccidentNum, CaseType = ((int)CaseType.Crash).ToString(), SSN = rawSSN };
-                    var contactRecords = rmsContDALC.GetList(contactRecord);
+                    var contactRecords = rmsContDALC.GetList(contactRecord, 0);
                     foreach (RMSCont rmsCont in contactRecords)
                     {
                         rmsCont.AutoTrimFields = true;

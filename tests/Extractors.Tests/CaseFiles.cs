@@ -15,5 +15,19 @@ namespace Extractors.Tests
             sample.AddFile<Victim, VictimDALC>("VICTIM", "IncidentNum+Seq", "LastName*", "SSN*", "BusinessName*");
             sample.AddFile<Persons, PersonsDALC>("PERSONS", "Casenum+Seq", "SSN*", "LastName*");
         }
+
+        /// <summary>Adds the files that the same extractors open for a case's offenses, narratives, images, attachments and property.</summary>
+        public static void AddReportFiles(this Sample sample)
+        {
+            sample.AddFile<Offense, OffenseDALC>("OFFENSE", "Casenum+Seq", "CitationRefNum*", "OffenseOccurDate+OffenseOccurTime*", "ReferToCase+ReferToSeq*", "ExpungedDate+ExpungedYN*");
+            sample.AddFile<NarrHead, NarrHeadDALC>("NARRHEAD", "CaseNum+ID+Seq");
+            sample.AddFile<Narr, NarrDALC>("NARR", "CaseNum+ID+Seq");
+            sample.AddFile<Images, ImagesDALC>("IMAGES", "Number+ORI+FileName", "Number*", "RecType*", "ImageType*", "FileName*", "ImageType+ActiveYN*", "ImageID*");
+            sample.AddFile<AttLinks, AttLinksDALC>("ATTLINKS", "CaseType+CaseNumber+AttachmentGUID", "AttachmentGUID*");
+            sample.AddFile<Attachmt, AttachmtDALC>("ATTACHMT", "AttachmentGUID");
+            sample.AddFile<Veh, VehDALC>("VEH", "Casenum+Seq", "NIBRSPropertyCode*", "OriginalCaseNum+OriginalCaseSeq*", "Casenum+LinkedToOffense*", "Casenum+LinkedToPersonType+LinkedToPerson*", "Troop+Barracks+EnteredDate*", "RegState+RegNum+PlateType*", "VehYr+Make+Style*");
+            sample.AddFile<Drug, DrugDALC>("DRUG", "Casenum+Seq", "PropertyCode*", "OriginalCaseNum+OriginalCaseSeq*", "Casenum+LinkedToOffenseNum*", "Casenum+LinkedToPersonType+LinkedToPersonNum*", "Troop+Barracks+EnteredDate*", "PropertyNum*");
+            sample.AddFile<Other, OtherDALC>("OTHER", "Casenum+Seq", "PropertyCode*", "OrgCaseNum+OrgCaseSeq*", "Casenum+LinkedToOffenseNum*", "Casenum+LinkedToPersonType+LinkedToPersonNum*", "Troop+Barracks+EnteredDate*");
+        }
     }
 }
