@@ -39,6 +39,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
 namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
     
     
+#if false // IAddressBookServiceContract is built from IAddressBookServiceContract.cs (AsyncPattern Begin/End, SessionMode.Required)
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="AddressBookServiceProxy.IAddressBookServiceContract")]
@@ -172,8 +173,8 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.OrgGroupContactListItem> EndGetContactByOrgGroupContacts(System.IAsyncResult result);
     }
+#endif
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface IAddressBookServiceContractChannel : QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy.IAddressBookServiceContract, System.ServiceModel.IClientChannel {
     }

@@ -53,9 +53,9 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business {
         private void CreateProxy() {
             _proxy = _proxyFactory.newAddressBookProxy();
 
-            _proxy.Faulted += OnProxyFaulted;
-            _proxy.Opened += OnProxyOpened;
-            _proxy.Closed += OnProxyClosed;
+            ((ICommunicationObject)_proxy).Faulted += OnProxyFaulted;
+            ((ICommunicationObject)_proxy).Opened += OnProxyOpened;
+            ((ICommunicationObject)_proxy).Closed += OnProxyClosed;
         }
 
         /// <summary>
@@ -73,9 +73,9 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business {
 
         private void CloseProxy() {
             if (_proxy != null) {
-                _proxy.Faulted -= OnProxyFaulted;
-                _proxy.Opened -= OnProxyOpened;
-                _proxy.Closed += OnProxyClosed;
+                ((ICommunicationObject)_proxy).Faulted -= OnProxyFaulted;
+                ((ICommunicationObject)_proxy).Opened -= OnProxyOpened;
+                ((ICommunicationObject)_proxy).Closed -= OnProxyClosed;
 
                 // Abort is used rather than Close because Close on a faulted channel throws, and
                 // this path runs exactly when the channel has faulted.

@@ -17,6 +17,7 @@ using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
 using QuaveVik.Zalvero.Mail.MailBLClient.Business.Enums;
 using QuaveVik.Zalvero.WinF.Drawing;
 using System.Drawing;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
 
 namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
 {
@@ -826,7 +827,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
             {
                 if (_proxy.State == CommunicationState.Opened || _proxy.State == System.ServiceModel.CommunicationState.Created)
                 {
-                    return _proxy.UpdateMbMessageStatus(mbMessageID, status, client, _credential.UIModelToDto());
+                    return _proxy.UpdateMbMessageStatus(mbMessageID, (MailboxMessageStatusType)status, (MailClientType)client, _credential.UIModelToDto());
                 }
 
             }
@@ -842,7 +843,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
             {
                 if (_proxy.State == CommunicationState.Opened || _proxy.State == System.ServiceModel.CommunicationState.Created)
                 {
-                    _proxy.BeginUpdateMbMessageStatus(mbMessageID, status, client, _credential.UIModelToDto(), new AsyncCallback(OnUpdateMbMessageStatus), null);
+                    _proxy.BeginUpdateMbMessageStatus(mbMessageID, (MailboxMessageStatusType)status, (MailClientType)client, _credential.UIModelToDto(), new AsyncCallback(OnUpdateMbMessageStatus), null);
                 }
 
             }

@@ -190,9 +190,9 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.LegacyBusiness
                     }
 
                     _mailSubscription.NewMailStatusChanged = true;
-                    // Only the NewMailStatus event is requested. Publish ignores any other event
+                    // Only the NewMailStatusChanged event is requested. Publish ignores any other event
                     // ID.
-                    _callBackProxy.Subscribe(PubSubMail.EventIDType.NewMailStatus, _mailSubscription);
+                    _callBackProxy.Subscribe(PubSubMail.EventIDType.NewMailStatusChanged, _mailSubscription);
                     e.Result = true;
                 }
                 else
@@ -1612,7 +1612,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.LegacyBusiness
 
                 switch (idEventType)
                 {
-                    case PubSubMail.EventIDType.NewMailStatus:
+                    case PubSubMail.EventIDType.NewMailStatusChanged:
                         if (MailStatusChanged != null)
                         {
                             MailStatusChangedEventArgs mcea = new MailStatusChangedEventArgs();

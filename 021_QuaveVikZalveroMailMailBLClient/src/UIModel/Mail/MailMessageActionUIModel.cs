@@ -1,6 +1,7 @@
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Security;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
 
 namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
 {
@@ -40,7 +41,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
         public override void DtoToUIModel(MailMessageAction dto)
         {
             _dto = dto;
-            _actionType = dto.ActionType;
+            _actionType = (MailMessageActionTypeUIModel)dto.ActionType;
             _actionTimeUTC = dto.ActionTimeUTC;
             // The user is wrapped in a new UserUIModel on every load, so a User object taken
             // before a reload no longer belongs to this action.
@@ -50,7 +51,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
 
         public override MailMessageAction UIModelToDto()
         {
-            _dto.ActionType = _actionType;
+            _dto.ActionType = (MailMessageActionType)_actionType;
             _dto.ActionTimeUTC = _actionTimeUTC;
             // User must be non-null when this runs, since its UIModelToDto is called directly.
             _dto.User = _user.UIModelToDto();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
 
 
 namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
@@ -72,7 +73,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             {
                 dto.Recipients.ForEach(r => _recipients.Add(new RecipientUIModel(r)));
             }
-            _messageStatus = dto.MessageStatus;
+            _messageStatus = (MailboxMessageStatusTypeUIModel)dto.MessageStatus;
         }
 
         public override MailMessageListItem UIModelToDto()
@@ -91,7 +92,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             // the current order of _recipients.
             _dto.Recipients = new List<Recipient>();
             _recipients.ForEach(recipient => _dto.Recipients.Add(recipient.UIModelToDto()));
-            _dto.MessageStatus = _messageStatus;
+            _dto.MessageStatus = (MailboxMessageStatusType)_messageStatus;
 
             return _dto;
         }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
 
 namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
 {
@@ -74,11 +75,11 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             _originatingMessageId = dto.OriginatingMessageId;
             // The DTO's MailboxMessageStatus is exposed as MbMessageStatus. It is a separate
             // field, with a separate type, from MessageStatus.
-            _mbMessageStatus = dto.MailboxMessageStatus;
-            _messageStatus = dto.MessageStatus;
-            _bodyFormatCode = dto.BodyFormatCode;
-            _priorityCode = dto.PriorityCode;
-            _sendAction = dto.SendAction;
+            _mbMessageStatus = (MailboxMessageStatusTypeUIModel)dto.MailboxMessageStatus;
+            _messageStatus = (MailMessageStatusTypeUIModel)dto.MessageStatus;
+            _bodyFormatCode = (BodyFormatTypeUIModel)dto.BodyFormatCode;
+            _priorityCode = (MessagePriorityTypeUIModel)dto.PriorityCode;
+            _sendAction = (SendActionTypeUIModel)dto.SendAction;
             // Sender is always rewrapped, so a Sender object taken before a reload is detached
             // from this message.
             _sender = new SenderUIModel(dto.Sender);
@@ -124,11 +125,11 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             _dto.CanPrint = _canPrint;
             _dto.RecalledTimeUTC = _recalledTimeUTC;
             _dto.OriginatingMessageId = _originatingMessageId;
-            _dto.MailboxMessageStatus = _mbMessageStatus;
-            _dto.MessageStatus = _messageStatus;
-            _dto.BodyFormatCode = _bodyFormatCode;
-            _dto.PriorityCode = _priorityCode;
-            _dto.SendAction = _sendAction;
+            _dto.MailboxMessageStatus = (MailboxMessageStatusType)_mbMessageStatus;
+            _dto.MessageStatus = (MailMessageStatus)_messageStatus;
+            _dto.BodyFormatCode = (BodyFormatType)_bodyFormatCode;
+            _dto.PriorityCode = (MessagePriorityType)_priorityCode;
+            _dto.SendAction = (SendActionType)_sendAction;
             // Sender must be non-null here, since its UIModelToDto is called directly.
             _dto.Sender = _sender.UIModelToDto();
             // The DTO's child lists are rebuilt from the wrappers every time. An empty wrapper

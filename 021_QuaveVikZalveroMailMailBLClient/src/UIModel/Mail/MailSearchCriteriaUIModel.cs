@@ -49,14 +49,14 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             _startDate = dto.StartDate;
             _endDate = dto.EndDate;
             _searchText = dto.SearchText;
-            _searchIn = dto.SearchIn;
+            _searchIn = (SearchInUIModel)dto.SearchIn;
             // SendActionTypes is copied item by item into a new list, so editing it leaves the DTO
             // untouched until UIModelToDto.
             _sendActionTypes = new List<SendActionTypeUIModel>();
 
             if (dto.SendActionTypes != null)
             {
-                dto.SendActionTypes.ForEach(type => _sendActionTypes.Add(type));
+                dto.SendActionTypes.ForEach(type => _sendActionTypes.Add((SendActionTypeUIModel)type));
             }
 
             // These three lists are shared with the DTO by reference. Edits to them change the
@@ -71,7 +71,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             _dto.StartDate = _startDate;
             _dto.EndDate = _endDate;
             _dto.SearchText = _searchText;
-            _dto.SearchIn = _searchIn;
+            _dto.SearchIn = (SearchIn)_searchIn;
 
             // The DTO list is kept and refilled in place rather than replaced, so any holder of
             // that list reference sees the new contents.
@@ -86,7 +86,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             }
 
             // SendActionTypes must be non-null here, or this line throws.
-            _sendActionTypes.ForEach(type => _dto.SendActionTypes.Add(type));
+            _sendActionTypes.ForEach(type => _dto.SendActionTypes.Add((SendActionType)type));
             
             // Assigned back by reference. If one of these properties was set to a new list, the
             // DTO now points at that same list.

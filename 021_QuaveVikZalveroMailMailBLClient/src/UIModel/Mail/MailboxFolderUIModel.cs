@@ -1,5 +1,6 @@
 using DtoModel = QuaveVik.Zalvero.Dto.Mail;
 using System;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
 
 namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
 {
@@ -209,19 +210,19 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
         }
 
         /// <summary>
-        /// The dto property already holds the UI enum type, so no conversion happens here.
+        /// The dto holds the Dto enum, whose members have the same values; the casts convert by value.
         /// </summary>
         public Enums.MailFolderTypeUIModel FolderType
         {
             get
             {
-                return _dto.FolderType;
+                return (Enums.MailFolderTypeUIModel)_dto.FolderType;
             }
             set
             {
-                if (_dto.FolderType != value)
+                if (_dto.FolderType != (MailFolderType)value)
                 {
-                    _dto.FolderType = value;
+                    _dto.FolderType = (MailFolderType)value;
                     notifyPropertyChanged("FolderType");
                 }
             }

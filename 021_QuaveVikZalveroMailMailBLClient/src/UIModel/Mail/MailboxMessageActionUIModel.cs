@@ -1,6 +1,7 @@
 using DtoModel = QuaveVik.Zalvero.Dto.Mail;
 using Enums = QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
 using System;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
 
 namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
 {
@@ -36,7 +37,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
         public override void DtoToUIModel(DtoModel::MailboxMessageAction dto)
         {
             _dto = dto;
-            _actionType = dto.ActionType;
+            _actionType = (Enums::MailboxMessageActionTypeUIModel)dto.ActionType;
             _actionTimeUTC = dto.ActionTimeUTC;
             _userName = dto.UserName;
             _description = dto.Description;
@@ -47,7 +48,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
         /// </summary>
         public override DtoModel::MailboxMessageAction UIModelToDto()
         {
-            _dto.ActionType = _actionType;
+            _dto.ActionType = (MailboxMessageActionType)_actionType;
             _dto.ActionTimeUTC = _actionTimeUTC;
             _dto.UserName = _userName;
             _dto.Description = _description;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
 
 namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
 {
@@ -50,8 +51,8 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             _mailboxId = dto.MailboxId;
             _address = dto.Address;
             _addressDescription = dto.AddressDescription;
-            _status = dto.Status;
-            _recipientType = dto.RecipientType;
+            _status = (MailboxMessageStatusTypeUIModel)dto.Status;
+            _recipientType = (RecipientTypeUIModel)dto.RecipientType;
             // Fresh lists are built on every load. A null DTO collection becomes an empty list, so
             // after loading these lists are never null.
             _actions = new List<MailboxMessageActionUIModel>();
@@ -77,8 +78,8 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             _dto.MailboxId = _mailboxId;
             _dto.Address = _address;
             _dto.AddressDescription = _addressDescription;
-            _dto.Status = _status;
-            _dto.RecipientType = _recipientType;
+            _dto.Status = (MailboxMessageStatusType)_status;
+            _dto.RecipientType = (RecipientType)_recipientType;
             // DTO lists are replaced, never merged. An empty UI list gives an empty, non-null DTO
             // list.
             _dto.Actions = new List<MailboxMessageAction>();

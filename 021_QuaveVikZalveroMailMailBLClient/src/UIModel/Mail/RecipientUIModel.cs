@@ -1,5 +1,6 @@
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
 
 
 namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
@@ -46,16 +47,16 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
         }
         
         /// <summary>
-        /// The DTO stores the UI enum type itself, so no conversion happens here.
+        /// The DTO holds the Dto enum, whose members have the same values; the casts convert by value.
         /// </summary>
         public RecipientTypeUIModel RecipientType
         {
-            get { return _dto.RecipientType; }
+            get { return (RecipientTypeUIModel)_dto.RecipientType; }
             set
             {
-                if (value != _dto.RecipientType)
+                if (value != (RecipientTypeUIModel)_dto.RecipientType)
                 {
-                    _dto.RecipientType = value;
+                    _dto.RecipientType = (RecipientType)value;
                     notifyPropertyChanged("RecipientType");
                 }
             }
