@@ -252,7 +252,7 @@ namespace BtrieveConnection
             get{ return mpsExePath;}
             set
             {
-                mpsExePath = value.Trim().ToUpper();
+                mpsExePath = value.Trim();
                 _quasaLin = new QuasaLin(mpsExePath, true);
                 _dbHelper = new DBHelper(_quasaLin);
             }
@@ -360,6 +360,18 @@ namespace BtrieveConnection
                 guids.Add("ForwardingGuid", "");
             }
 
+            return guids;
+        }
+
+        /// <summary>
+        /// Stores one incoming call as a new active row when rebid handling is off, and returns the
+        /// same two keys as Save911CallRecordReBid: forwarding on, with the new row's guid.
+        /// </summary>
+        public Dictionary<string, string> Save911Record(E911CallRecord tmpRecord, string tmpMessage)
+        {
+            Dictionary<string, string> guids = new Dictionary<string, string>();
+            guids.Add("EnableForwarding", "Y");
+            guids.Add("ForwardingGuid", InsertE911CallRecord(tmpRecord, tmpMessage, false, false));
             return guids;
         }
 

@@ -309,7 +309,7 @@ namespace BtrieveConnection
 
                     // Table values are compared exactly with the trimmed, upper-cased reason text,
                     // so only upper-case table values can match.
-                    lookupTable = lookupDataManager.GetLookupTable(LookupTableType.Mpscodes, "DS", _quasaLin.GetDepartmentAgency());
+                    lookupTable = lookupDataManager.GetLookupTable(LookupTableType.MPSCodes, "DS", _quasaLin.GetDepartmentAgency());
 
                     if (lookupTable != null && lookupTable.Count > 0)
                     {
@@ -327,7 +327,7 @@ namespace BtrieveConnection
 
                     // If no code record comes back, the reason code, priority and police, fire and
                     // EMS flags keep their cleared values and no zone is looked up.
-                    Mpscodes mpsCodes = (Mpscodes)lookupDataManager.GetLookupRecord(LookupTableType.Mpscodes, "DS", reasonCode, _quasaLin.GetDepartmentAgency());
+                    Mpscodes mpsCodes = (Mpscodes)lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "DS", reasonCode, _quasaLin.GetDepartmentAgency());
                     if (mpsCodes != null)
                     {
                         objDispatch.ReasonCode = mpsCodes.KeyCode;
@@ -347,17 +347,17 @@ namespace BtrieveConnection
                         // from the jurisdiction's ZoneorDistrict entry.
                         if (objDispatch.PoliceYN == "Y")
                         {
-                            objDispatch.Zone = lookupDataManager.GetLookupData(LookupTableType.Mpscodes, "JR", objDispatch.Jurisdiction, "ZoneorDistrict", _quasaLin.GetDepartmentAgency());
+                            objDispatch.Zone = lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JR", objDispatch.Jurisdiction, "ZoneorDistrict", _quasaLin.GetDepartmentAgency());
 
-                            objDispatch.SRA = lookupDataManager.GetLookupData(LookupTableType.Mpscodes, "SA", objDispatch.SRA, "SRA", _quasaLin.GetDepartmentAgency());
+                            objDispatch.SRA = lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "SA", objDispatch.SRA, "SRA", _quasaLin.GetDepartmentAgency());
                         }
                         else if (objDispatch.FireYN == "Y")
                         {
-                            objDispatch.Zone = lookupDataManager.GetLookupData(LookupTableType.Mpscodes, "JR", objDispatch.Jurisdiction, "ZoneorDistrict", _quasaLin.GetDepartmentAgency());
+                            objDispatch.Zone = lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JR", objDispatch.Jurisdiction, "ZoneorDistrict", _quasaLin.GetDepartmentAgency());
                         }
                         else if (objDispatch.EMSYN == "Y")
                         {
-                            objDispatch.Zone = lookupDataManager.GetLookupData(LookupTableType.Mpscodes, "JR", objDispatch.Jurisdiction, "ZoneorDistrict", _quasaLin.GetDepartmentAgency());
+                            objDispatch.Zone = lookupDataManager.GetLookupData(LookupTableType.MPSCodes, "JR", objDispatch.Jurisdiction, "ZoneorDistrict", _quasaLin.GetDepartmentAgency());
                         }
                     }
 
@@ -374,7 +374,7 @@ namespace BtrieveConnection
                     // Dispatch is written before the other records. Each failed insert throws, and
                     // records already written for this call number stay in place when a later step
                     // throws.
-                    using (DispatchDALC dispatchDalc = new DispatchDALC(this._dbHelper.QuasaLin.DataFilePath("DISPATCH"), " ", true, BtrFileMode.btrfmNORMAL, -1, " "))
+                    using (DispatchDALC dispatchDalc = new DispatchDALC(this._dbHelper.QuasaLin.DataFilePath("DISPATCH"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
                         if (!dispatchDalc.InsertOrUpdate(objDispatch, 0))
                         {
@@ -415,7 +415,7 @@ namespace BtrieveConnection
                     objOpenCall.TowMinToWarn = "0";
                     objOpenCall.TowStatus = "P";
 
-                    using (OpenCallDALC openCallDalc = new OpenCallDALC(this._dbHelper.QuasaLin.DataFilePath("OPENCALL"), " ", true, BtrFileMode.btrfmNORMAL, -1, " "))
+                    using (OpenCallDALC openCallDalc = new OpenCallDALC(this._dbHelper.QuasaLin.DataFilePath("OPENCALL"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
 
                         if (!openCallDalc.InsertOrUpdate(objOpenCall, 0))
@@ -481,7 +481,7 @@ namespace BtrieveConnection
 
                     // Party and narrative files are opened under the logged-in ID, while the
                     // dispatch and open-call files are opened with a blank one.
-                    using (CallprtyDALC callpartyDalc = new CallprtyDALC(this._dbHelper.QuasaLin.DataFilePath("CALLPRTY"), _quasaLin.LoggedInID, false, BtrFileMode.btrfmNORMAL, -1, " "))
+                    using (CallprtyDALC callpartyDalc = new CallprtyDALC(this._dbHelper.QuasaLin.DataFilePath("CALLPRTY"), _quasaLin.LoggedInID, false, BtrFileMode.AccessNormal, -1, " "))
                     {
                         if (!callpartyDalc.InsertOrUpdate(objCallprty, 0))
                         {
@@ -504,7 +504,7 @@ namespace BtrieveConnection
                         objCallnarr.ModifiedTime = DateTime.Now.ToString("HHmm");
                         objCallnarr.VarPortion = tmpRecord.Narrative;
 
-                        using (CallnarrDALC callnarrDalc = new CallnarrDALC(this._dbHelper.QuasaLin.DataFilePath("CALLNARR"), _quasaLin.LoggedInID, false, BtrFileMode.btrfmNORMAL, -1, " "))
+                        using (CallnarrDALC callnarrDalc = new CallnarrDALC(this._dbHelper.QuasaLin.DataFilePath("CALLNARR"), _quasaLin.LoggedInID, false, BtrFileMode.AccessNormal, -1, " "))
                         {
                             if (!callnarrDalc.InsertOrUpdate(objCallnarr, 0))
                             {
@@ -624,7 +624,7 @@ namespace BtrieveConnection
                     objCallnarr.ModifiedTime = DateTime.Now.ToString("HHmm");
                     objCallnarr.VarPortion = sbBuilder.ToString();
 
-                    using (CallnarrDALC callnarrDalc = new CallnarrDALC(this._dbHelper.QuasaLin.DataFilePath("CALLNARR"), _quasaLin.LoggedInID, false, BtrFileMode.btrfmNORMAL, -1, " "))
+                    using (CallnarrDALC callnarrDalc = new CallnarrDALC(this._dbHelper.QuasaLin.DataFilePath("CALLNARR"), _quasaLin.LoggedInID, false, BtrFileMode.AccessNormal, -1, " "))
                     {
                         if (!callnarrDalc.InsertOrUpdate(objCallnarr, 0))
                         {

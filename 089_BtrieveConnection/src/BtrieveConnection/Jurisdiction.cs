@@ -113,9 +113,9 @@ namespace BtrieveConnection
             }
             set
             {
-                // The stored path is trimmed and upper-cased; a null value throws before anything
-                // is logged.
-                mpsExePath = value.Trim().ToUpper();
+                // The stored path is trimmed (not upper-cased: a path is case-sensitive off Windows);
+                // a null value throws before anything is logged.
+                mpsExePath = value.Trim();
 
                 // Logging is opt-in. Lines are appended only when PathLog.txt already exists in
                 // the application base directory, and this code never creates the file.
@@ -184,7 +184,7 @@ namespace BtrieveConnection
 
             try
             {
-                lookupTable = lookupDataManager.GetLookupTable(LookupTableType.Mpscodes, "JR", _quasaLin.GetDepartmentAgency());
+                lookupTable = lookupDataManager.GetLookupTable(LookupTableType.MPSCodes, "JR", _quasaLin.GetDepartmentAgency());
 
                 // Towns is replaced only when the table has entries, so an empty or missing table
                 // leaves the previous value. If no entry is active, Towns becomes an empty string.
@@ -192,7 +192,7 @@ namespace BtrieveConnection
                 {
                     foreach (KeyValuePair<string, string> kvp in lookupTable)
                     {
-                        mpsCodes = (Mpscodes)lookupDataManager.GetLookupRecord(LookupTableType.Mpscodes, "JR", kvp.Key, _quasaLin.GetDepartmentAgency());
+                        mpsCodes = (Mpscodes)lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "JR", kvp.Key, _quasaLin.GetDepartmentAgency());
 
                         if (mpsCodes != null)
                         {

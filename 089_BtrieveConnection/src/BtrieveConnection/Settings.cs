@@ -173,7 +173,7 @@ namespace BtrieveConnection
             get { return this.mpsExePath; }
             set
             {
-                mpsExePath = value.Trim().ToUpper();
+                mpsExePath = value.Trim();
 
                 if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"PathLog.txt"))
                 {

@@ -89,7 +89,7 @@ namespace BtrieveConnection
             get { return this.mpsExePath; }
             set
             {
-                mpsExePath = value.Trim().ToUpper();
+                mpsExePath = value.Trim();
 
                 if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"PathLog.txt"))
                 {
@@ -143,7 +143,7 @@ namespace BtrieveConnection
 
             try
             {
-                lookupTable = _lookupDataManager.GetLookupTable(LookupTableType.GLOBALDATA, "SS", _quasaLin.GetDepartmentAgency());
+                lookupTable = _lookupDataManager.GetLookupTable(LookupTableType.MPSCodes, "SS", _quasaLin.GetDepartmentAgency());
 
                 // Suffixes is reset only when the table has entries. A null or empty table leaves
                 // the previous value in place.
@@ -153,7 +153,7 @@ namespace BtrieveConnection
 
                     foreach (KeyValuePair<string, string> kpSuff in lookupTable)
                     {
-                        item = (Mpscodes)_lookupDataManager.GetLookupRecord(LookupTableType.GLOBALDATA, "SS", kpSuff.Key, _quasaLin.GetDepartmentAgency());
+                        item = (Mpscodes)_lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "SS", kpSuff.Key, _quasaLin.GetDepartmentAgency());
 
                         // Missing records and records marked "I" are left out entirely.
                         if (item != null && item.AorI != "I")

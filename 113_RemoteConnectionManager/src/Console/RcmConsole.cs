@@ -17,7 +17,6 @@ using RemoteConnectionManager.DatabaseManagers.Btrieve;
 using RemoteConnectionManager.EventArgs;
 using RemoteConnectionManager.Helpers;
 using RemoteConnectionManager.Properties;
-using RemoteConnectionManager.ScreenFactory;
 using RemoteConnectionManager.Screens.Manager;
 using RemoteConnectionManager.TraceConsole;
 using RemoteConnectionManager.WeakEvents;
@@ -160,13 +159,13 @@ namespace RemoteConnectionManager.Console {
             Text = Text + " " + diskdatPath;
             _quasaLin = new QuasaLin(diskdatPath);
             _interfacePoller = new InterfacePoller(_quasaLin);
-            _interfacePoller.InterfaceType = enInterfaceType.RCMConsole;
+            _interfacePoller.InterfaceType = enInterfaceType.enit911;
             using (var assemblyInfo = new AssemblyInfo(Assembly.GetExecutingAssembly())) {
                 _interfacePoller.InterfaceVersion = assemblyInfo.FileVersion;
             }
 
             // The status is set once directly, before the timer takes over polling.
-            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Initializing);
+            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISStarting);
             _interfacePoller.StartTimer();
 
             /* need to instantiate path manager to see if custom file already exists */
@@ -715,7 +714,7 @@ namespace RemoteConnectionManager.Console {
         /// Reports the interface as down before the process exits.
         /// </summary>
         protected void OnCloseClick(object sender, System.EventArgs e) {
-            if (_interfacePoller != null) { _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Down); }
+            if (_interfacePoller != null) { _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enDown); }
 
             // Disposing the icon takes it out of the tray straight away.
             notifyIcon.Dispose();

@@ -12,7 +12,7 @@ namespace RemoteConnectionManager.CustomControls
     /// <summary>
     /// Identifies one cell being edited: the row Item and the column index SubItem.
     /// </summary>
-    public class SubItemEventArgs : EventArgs
+    public class SubItemEventArgs : System.EventArgs
     {
         private ListViewItem _item = null;
         private int _itemIndex = -1;
@@ -139,7 +139,7 @@ namespace RemoteConnectionManager.CustomControls
         /// IsUsingComputerName is set (by the COMPUTERNAME case) is the picked name kept in
         /// localComputerName. The IP address cases use it later to list that machine's addresses.
         /// </summary>
-        protected static void OnSelectedValueChanged(object sender, EventArgs e)
+        protected static void OnSelectedValueChanged(object sender, System.EventArgs e)
         {
             if (extendedListView != null)
             {
@@ -161,7 +161,7 @@ namespace RemoteConnectionManager.CustomControls
 
             ListViewItem listViewItem = null;
 
-            ourListView.GetSubItemAt(e.X, e.Y, ref listViewItem);
+            ourListView.GetSubItemAt(e.X, e.Y, out listViewItem);
 
             if (listViewItem != null)
             {

@@ -10,7 +10,7 @@ namespace RemoteConnectionManager.EventArgs
    /// Bundles every type choice a screen makes with the pressed button. Unset fields take each
    /// enum's first member: None, except the DeviceType fields, which default to Empty.
    /// </summary>
-   public class ButtonClickedEventArgs : System.EventArgs
+   public partial class ButtonClickedEventArgs : System.EventArgs
    {
       #region Constructors
 

@@ -9,7 +9,7 @@ namespace RemoteConnectionManager.Helpers
     static class IPBrowser
     {
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public static string[] GetAllIP(string[] args)
+        public static string[] GetAllIP(params string[] args)
         {
             string strHostName = string.Empty;
 

@@ -56,7 +56,7 @@ namespace RemoteConnectionManager.TraceConsole
             callStackChkbox.Checked = true;
         }
 
-        private void OnLoadTemplateClick(object sender, EventArgs e)
+        private void OnLoadTemplateClick(object sender, System.EventArgs e)
         {
             OpenFileDialog ofd = null;
             try
@@ -95,7 +95,7 @@ namespace RemoteConnectionManager.TraceConsole
             }
         }
 
-        private void OnSetDefaultTemplateClick(object sender, EventArgs e)
+        private void OnSetDefaultTemplateClick(object sender, System.EventArgs e)
         {
             // Null drops the loaded template. The menu labels this as going back to the default.
             traceBrowser.EmptyDocument = null;

@@ -587,10 +587,11 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
                 if (bytesReceived > 0)
                 {
                     // The packet is new for each receive, so sb holds only this chunk and no byte
-                    // is queued twice.
-                    socketData.sb.Append(Encoding.Default.GetString(socketData.dataBuffer, 0, bytesReceived));
+                    // is queued twice. Latin-1 keeps every byte as it came (Encoding.Default is UTF-8
+                    // under Mono and turns bytes above 0x7F, such as checksums, into U+FFFD).
+                    socketData.sb.Append(Encoding.GetEncoding(28591).GetString(socketData.dataBuffer, 0, bytesReceived));
 
-                    Encoding.Default.GetBytes(socketData.sb.ToString()).ToList().ForEach((b) => _socketQueue.Enqueue(b));
+                    Encoding.GetEncoding(28591).GetBytes(socketData.sb.ToString()).ToList().ForEach((b) => _socketQueue.Enqueue(b));
 
                     OnStatus(null, ActivityType.Information, socketData.CurrentSocket.RemoteEndPoint.ToString(), string.Format("bytes currently in socket received queue {0}", _socketQueue.ToArray().ByteArrayToHex(true)));
 
@@ -635,7 +636,7 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
                         connectedClientsList.Remove(client);
                     }
 
-                    var disconnectedSocket = workerSocketList.Where((s) => s.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint).First();
+                    var disconnectedSocket = workerSocketList.Where((s) => s.RemoteEndPoint.Equals(tmpSocketPacket.CurrentSocket.RemoteEndPoint)).First();
 
                     if (disconnectedSocket != null)
                     {

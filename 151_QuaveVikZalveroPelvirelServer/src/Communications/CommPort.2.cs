@@ -350,13 +350,16 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
                 _comPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), stopBits);
                 _comPort.Parity = (Parity)Enum.Parse(typeof(Parity), parity);
                 _comPort.PortName = portName;
-                _comPort.DiscardNull = bool.Parse(discardNull);
+                // Mono's SerialPort does not implement DiscardNull, ParityReplace or ReceivedBytesThreshold
+                // (their setters throw), so there they keep their defaults.
+                bool onMono = Type.GetType("Mono.Runtime") != null;
+                if (!onMono) _comPort.DiscardNull = bool.Parse(discardNull);
                 _comPort.DtrEnable = bool.Parse(dtrEnable);
                 _comPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), handshake);
-                _comPort.ParityReplace = byte.Parse(parityReplace);
+                if (!onMono) _comPort.ParityReplace = byte.Parse(parityReplace);
                 _comPort.ReadBufferSize = int.Parse(readBufferSize);
                 _comPort.ReadTimeout = int.Parse(readTimeout);
-                _comPort.ReceivedBytesThreshold = int.Parse(receivedBytesThreshold);
+                if (!onMono) _comPort.ReceivedBytesThreshold = int.Parse(receivedBytesThreshold);
                 _comPort.RtsEnable = bool.Parse(rtsEnable);
                 _comPort.WriteBufferSize = int.Parse(writeBufferSize);
                 _comPort.WriteTimeout = int.Parse(writeTimeout);
@@ -371,6 +374,9 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
                     // Closing the port disposes its stream, so this reference must be refreshed on
                     // every open.
                     _stream = _comPort.BaseStream;
+                    // Mono's SerialPort never raises DataReceived, so there a thread polls for bytes.
+                    if (Type.GetType("Mono.Runtime") != null)
+                        new System.Threading.Thread(PollReceived) { IsBackground = true }.Start(++_pollGeneration);
                     OnConnected(null, ActivityType.Information, _comPort.PortName, true); //'true = connected, false = disconnected
                 }
                 else
@@ -384,6 +390,26 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
                 // Any failure, including a port already in use, is reported as disconnected.
                 OnConnected(null, ActivityType.Information, _comPort.PortName, false);
                 OnError(null, ActivityType.Error, _comPort.PortName, string.Format("error {0}", ex.Message));
+            }
+        }
+
+        private int _pollGeneration;
+
+        private void PollReceived(object generation)
+        {
+            try
+            {
+                while (_comPort.IsOpen && (int)generation == _pollGeneration)
+                {
+                    if (_comPort.BytesToRead > 0)
+                        OnDataReceived(_comPort, null);
+                    else
+                        System.Threading.Thread.Sleep(20);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed while polling.
             }
         }
 

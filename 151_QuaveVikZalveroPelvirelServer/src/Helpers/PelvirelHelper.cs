@@ -5,13 +5,13 @@ using System.Runtime.CompilerServices;
 
 namespace QuaveVik.Zalvero.PelvirelServer.Helpers
 {
-	public class PelvirelHelper
+	public static class PelvirelHelper
 	{
 		/// <summary>
 		/// Sums every byte between STX and the last two bytes (ETX, CKSUM), then compares the last
 		/// byte with the negated sum.
 		/// </summary>
-		public static bool ValidateCheckSum(byte[] packet)
+		public static bool ValidateCheckSum(this byte[] packet)
 		{
 			int sum = 0;
 
@@ -69,7 +69,7 @@ namespace QuaveVik.Zalvero.PelvirelServer.Helpers
 			return Enumerable.Range(0, hex.Length).Where(x => x % 2 == 0).Select(x => Convert.ToByte(hex.Substring(x, 2), 16)).ToArray();
 		}
 
-		public static string ByteArrayToHex(byte[] packet, bool removeBreaks)
+		public static string ByteArrayToHex(this byte[] packet, bool removeBreaks)
 		{
 			string returnValue = BitConverter.ToString(packet);
 			if (removeBreaks)

@@ -9,10 +9,7 @@ using System.Threading;
 using System.IO;
 
 using QuaveVik.Zalvero.Business.Common;
-using QuaveVik.Zalvero.Common.Security;
 
-using RemoteConnectionManager.Interfaces;
-using RemoteConnectionManager.Data;
 using RemoteConnectionManager.DatabaseManagers.Btrieve;
 using RemoteConnectionManager.Helpers;
 using RemoteConnectionManager.Connections.EventArgs;
@@ -517,13 +514,16 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
                 comPort.Parity = (Parity)Enum.Parse(typeof(Parity), this.parity);
 
                 comPort.PortName = portName;
-                comPort.DiscardNull = Boolean.Parse(discardNull);
+                // Mono's SerialPort does not implement DiscardNull, ParityReplace or ReceivedBytesThreshold
+                // (their setters throw), so there they keep their defaults.
+                bool onMono = Type.GetType("Mono.Runtime") != null;
+                if (!onMono) comPort.DiscardNull = Boolean.Parse(discardNull);
                 comPort.DtrEnable = Boolean.Parse(dtrEnable);
                 comPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), handshake);
-                comPort.ParityReplace = byte.Parse(parityReplace);
+                if (!onMono) comPort.ParityReplace = byte.Parse(parityReplace);
                 comPort.ReadBufferSize = Int32.Parse(readBufferSize);
                 comPort.ReadTimeout = Int32.Parse(readTimeout);
-                comPort.ReceivedBytesThreshold = Int32.Parse(receivedBytesThreshold);
+                if (!onMono) comPort.ReceivedBytesThreshold = Int32.Parse(receivedBytesThreshold);
                 comPort.RtsEnable = Boolean.Parse(rtsEnable);
                 comPort.WriteBufferSize = Int32.Parse(writeBufferSize);
                 comPort.WriteTimeout = Int32.Parse(writeTimeout);
@@ -531,6 +531,9 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
                 // The configuration is read only after Open succeeds, so a failed open leaves
                 // DeviceID, framing characters and heartbeat settings unchanged.
                 comPort.Open();
+                // Mono's SerialPort never raises DataReceived, so there a thread polls for bytes.
+                if (Type.GetType("Mono.Runtime") != null)
+                    new Thread(PollReceived) { IsBackground = true }.Start(++_pollGeneration);
 
                 SetDeviceAndConnectionID();
                 SetDeviceAndConnectionProperties();
@@ -544,6 +547,26 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
                 //Error
                 OnDisplayData(this.comPort, TraceOptionType.Outgoing, TraceLevelType.Error, "Error opening " + DeviceID + "\n" + ex.Message);
                 return false;
+            }
+        }
+
+        private int _pollGeneration;
+
+        private void PollReceived(object generation)
+        {
+            try
+            {
+                while (comPort.IsOpen && (int)generation == _pollGeneration)
+                {
+                    if (comPort.BytesToRead > 0)
+                        DataReceived(comPort, null);
+                    else
+                        Thread.Sleep(20);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed while polling.
             }
         }
 

@@ -4,10 +4,8 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Reflection;
 
-using RemoteConnectionManager.ComponentClasses.Incoming;
 using RemoteConnectionManager.WeakEvents;
 using RemoteConnectionManager.WeakEvents.Interfaces;
-using RemoteConnectionManager.Utilities;
 using RemoteConnectionManager.Connections.EventArgs;
 using RemoteConnectionManager.Connections.Enums;
 using RemoteConnectionManager.Helpers;

@@ -59,7 +59,7 @@ namespace RemoteConnectionManager.Connections.Screens
             InitializeComponent();
         }
 
-        protected void OnClick(object sender, EventArgs e)
+        protected void OnClick(object sender, System.EventArgs e)
         {
             if (((Button)sender).Tag != null)
             {
@@ -87,7 +87,7 @@ namespace RemoteConnectionManager.Connections.Screens
             }
         }
 
-        protected void OnChange(object sender, EventArgs e)
+        protected void OnChange(object sender, System.EventArgs e)
         {
             // Resetting SelectedIndex to 0 below raises this event again with the blank entry, and
             // the empty-text test here stops that second call from doing anything.

@@ -3,6 +3,7 @@ using RemoteConnectionManager.Enums;
 using RemoteConnectionManager.EventArgs;
 using RemoteConnectionManager.Helpers;
 using RemoteConnectionManager.Screens.Interfaces;
+using MenuItem = RemoteConnectionManager.Enums.MenuItem;
 
 namespace RemoteConnectionManager.Screens.AbstractClasses
 {

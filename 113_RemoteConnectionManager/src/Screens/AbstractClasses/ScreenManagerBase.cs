@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using RemoteConnectionManager.Enums;
 using RemoteConnectionManager.EventArgs;
 using RemoteConnectionManager.Screens.Interfaces;
+using MenuItem = RemoteConnectionManager.Enums.MenuItem;
 
 namespace RemoteConnectionManager.Screens.AbstractClasses
 {

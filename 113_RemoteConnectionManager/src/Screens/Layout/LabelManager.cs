@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Drawing;
 using RemoteConnectionManager.Enums;
+using MenuItem = RemoteConnectionManager.Enums.MenuItem;
 
 namespace RemoteConnectionManager.Screens.Layout
 {

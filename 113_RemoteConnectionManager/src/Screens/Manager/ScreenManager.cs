@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using RemoteConnectionManager.Screens.AbstractClasses;
 using RemoteConnectionManager.Screens.Screen;
 using RemoteConnectionManager.Enums;
-using RemoteConnectionManager.ConnectionCaching.Containers;
-using RemoteConnectionManager.InfoCaching.Containers;
-using RemoteConnectionManager.Setting.Containers;
 
 using RemoteConnectionManager.Helpers;
 

@@ -1,0 +1,100 @@
+using System;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using QuaveVik.Zalvero.PelvirelServer.Data;
+using QuaveVik.Zalvero.PelvirelServer.Managers;
+using Xunit;
+
+namespace RemoteConnection.Tests
+{
+    public class PelvirelServerTests
+    {
+        private const int Port = 18470;
+
+        /// <summary>
+        /// As PelvirelConsole joins the managers and starts the server and the serial link: a CAD
+        /// client's station status request reaches the controller (the test) with the link's
+        /// sequences and checksum, and the controller's high-level ACK comes back to the client.
+        /// </summary>
+        private static void WithRunningServer(Action<Socat> test)
+        {
+            using (var line = new Socat("/tmp/ttyPELVtest0"))
+            {
+                var configuration = new ConfigurationManager();
+                var communication = new CommunicationManager(new DisplayManager(), new QueueManager(new CommandQueue(), new ResponseQueue()), configuration);
+                configuration.ListenIP = "127.0.0.1";
+                configuration.ListenPort = Port.ToString();
+                configuration.PortName = "/tmp/ttyPELVtest0";
+                configuration.LLRetryInterval = "5";
+                configuration.HLRetryInterval = "10";
+                communication.OpenServer();
+                communication.OpenCommPort();
+                try
+                {
+                    // The link opens with a null packet (STX, LL sequence 0, ETX, checksum); the
+                    // controller acknowledges it at the low level.
+                    Assert.Equal(new byte[] { 0x02, 0x00, 0x03, 0x00 }, line.Read(4));
+                    line.Write(new byte[] { 0x06, 0x00 });
+                    test(line);
+                }
+                finally
+                {
+                    communication.CloseCommPort();
+                    communication.CloseServer();
+                }
+            }
+        }
+
+        [Fact]
+        public void CadCommandIsRelayedToTheControllerAndItsAckRoutedBack()
+        {
+            WithRunningServer(line =>
+            {
+
+                    using (var cad = new TcpClient("127.0.0.1", Port))
+                    {
+                        // Station full status request (command 2) for station 00 01, checksum over
+                        // the bytes between STX and ETX.
+                        cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x01, 0x03, 0xFD }, 0, 8);
+
+                        // Relayed with LL sequence 0, HL sequence 1 and the checksum recomputed.
+                        Assert.Equal(new byte[] { 0x02, 0x00, 0x01, 0x02, 0x00, 0x01, 0x03, 0xFC }, line.Read(8));
+                        line.Write(new byte[] { 0x06, 0x00 });
+                        // The controller answers once it has acted on the command (the link takes
+                        // each read of the port as one frame and what follows it as the next).
+                        Thread.Sleep(500);
+                        // Response 9, high-level ACK for HL sequence 1.
+                        line.Write(new byte[] { 0x02, 0x00, 0x01, 0x09, 0x06, 0x03, 0xF0 });
+
+                        // The server acknowledges the response at the low level and tells the client.
+                        Assert.Equal(new byte[] { 0x06, 0x00 }, line.Read(2));
+                        cad.ReceiveTimeout = 15000;
+                        byte[] reply = new byte[64];
+                        int length = cad.GetStream().Read(reply, 0, reply.Length);
+                        Assert.Equal("PelvirelACK", Encoding.Default.GetString(reply, 0, length));
+                    }
+            });
+        }
+
+        /// <summary>
+        /// A packet whose checksum does not add up is dropped: the next client's command is the
+        /// first thing the controller sees.
+        /// </summary>
+        [Fact]
+        public void PacketWithABadChecksumIsNotRelayed()
+        {
+            WithRunningServer(line =>
+            {
+                using (var cad = new TcpClient("127.0.0.1", Port))
+                    cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x01, 0x03, 0xFE }, 0, 8);
+                Thread.Sleep(500);
+                using (var cad = new TcpClient("127.0.0.1", Port))
+                {
+                    cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x07, 0x03, 0xF7 }, 0, 8);
+                    Assert.Equal(new byte[] { 0x02, 0x00, 0x01, 0x02, 0x00, 0x07, 0x03, 0xF6 }, line.Read(8));
+                }
+            });
+        }
+    }
+}
