@@ -472,6 +472,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// </summary>
         [PerformEnumeration("CADXCHANGE", "CAD Exchange Interface", "", "")]
         enCadXchange = 92,
+        CADExechange = enCadXchange, Cad_Exchg_Int = enCadXchange,
         /// <summary>
         /// AVL Client/Google Mobile Mapping
         /// </summary>
@@ -546,7 +547,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// Inform IQ Data Feeder
         /// </summary>
         [PerformEnumeration("INFORMIQ", "Inform IQ Data Feeder", "", "")]
-        enInformIQ = 107,
+        enInformIQ = 107, InformIQ_Historical = enInformIQ,
         /// <summary>
         /// DMV Response, CAD Status - Raw Data Mobile Export
         /// </summary>
@@ -669,5 +670,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// </summary>
         [PerformEnumeration("", "Invalid", "", "")]
         Invalid = 0,
+        ExternalSupervisory = enGenExportRMS,
     }
 }

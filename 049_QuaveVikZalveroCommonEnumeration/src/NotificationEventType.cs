@@ -23,6 +23,10 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// <summary>
         /// The 'inprogress' warning showing up at the top of the scrolling bar.
         /// </summary>
-        [PerformEnumeration("", "Record Locked Error Message", "", "")] RecordLockedError
+        [PerformEnumeration("", "Record Locked Error Message", "", "")] RecordLockedError,
+        [PerformEnumeration("", "Warning Message", "", "")] Warning,
+        [PerformEnumeration("", "Failure Message", "", "")] Failure,
+        [PerformEnumeration("", "Heartbeat Message", "", "")] AutoDispatcherHeartbeat,
+        Success = Information, Denial = Error
     }
 }

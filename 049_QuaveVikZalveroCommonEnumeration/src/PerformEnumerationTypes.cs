@@ -438,8 +438,10 @@ namespace QuaveVik.Zalvero.Common.Enumerations
     public enum BtrFileMode : int
     {
         AccessNormal = 0,
+        NoCache = AccessNormal,
         AccessReadOnly = -2,
         AccessExclusive = -4,
+        AutoLockingNowaitReadOnly = AccessReadOnly,
         // The same members under the other names that the data access classes use.
         ANY_MODE = AccessNormal, Absolute_Normal = AccessNormal, AccelCreateOrOpen = AccessNormal,
         AccelNormal = AccessNormal, AccelOrNormal = AccessNormal, AccelReadWrite = AccessNormal,

@@ -16,6 +16,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         ///   The responding agency (fireunit) table.
         /// </summary>
         [PerformEnumeration(Value = "", Caption = "enrrtFireInfo")]
-        FireInfo = 0x02
+        FireInfo = 0x02,
+        // The same members under the names that the CAD poller (023) and exchange host (020) use.
+        Police = CurInfo, Fire = FireInfo, CurInfoRec = CurInfo, FireInfoRec = FireInfo, enrrtCurInfo = CurInfo, enrrtFireInfo = FireInfo
     }
 }

@@ -26,6 +26,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Ems = 0x04,
 
         [PerformEnumeration(Value = "", Caption = "enstTow")]
-        Tow = 0x08
+        Tow = 0x08,
+        // The 911 and workstation sources of a CAD call's units (020's transform manager).
+        Enh911 = 0x10, WorkStation = 0x20
     }
 }

@@ -16,7 +16,8 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         [Description("Export")]
         Export = 1,
         [Description("ImportExport")]
-        ImportExport = 2
+        ImportExport = 2,
+        Outbound = Export
     }
 
     /// <summary>
@@ -37,7 +38,10 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         [PerformEnumerationAttribute("", "Web Service", "", "")]
         WebServiceDelivery = 3,
         [PerformEnumerationAttribute("", "SFTP", "", "")]
-        SftpDelivery = 4
+        SftpDelivery = 4,
+        File = FileDelivery, Email = EmailDelivery, Ftp = FtpDelivery, FTP = FtpDelivery, WebService = WebServiceDelivery,
+        SFTP = SftpDelivery, Sftp = SftpDelivery, SecureFileTransferProtocol = SftpDelivery, FileTransferProtocol = FtpDelivery,
+        Smtp = EmailDelivery, EmailWithAttachment = EmailDelivery, WebPost = WebServiceDelivery, Upload = WebServiceDelivery
     }
 
 }

@@ -12,6 +12,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 	[Serializable()]
 	public class ChapSec : System.IDisposable, IZalveroCommonObject
 	{
+		/// <summary>ChapSecDALC key numbers.</summary>
+		public enum Keys : short { ChapSec_SmartCode = 4 }
+
 		#region "Member variables"
 
 		/// <summary>

@@ -10,6 +10,9 @@ namespace QuaveVik.Zalvero.Common.Objects
     [Serializable]
     public class ETRACK : IDisposable, IZalveroCommonObject
     {
+        /// <summary>ETRACKDALC key numbers.</summary>
+        public enum Keys : short { ETRACK_CitationNum_AgencyCode = 0 }
+
         #region Field Members
         // Propertied Variables - Private Copies
         private short _fixedRecordLength = 221;

@@ -51,6 +51,18 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
         /// Error status.
         /// </summary>
         [PerformEnumeration("", "Error", "", "")]
-        enISError = 6
+        enISError = 6,
+
+        /// <summary>
+        /// Down, slow and application-down statuses, shown by the Interface Monitor as stopped.
+        /// </summary>
+        [PerformEnumeration("", "Down", "", "")]
+        enDown = 7,
+        [PerformEnumeration("", "Slow", "", "")]
+        enSlow = 8,
+        [PerformEnumeration("", "Application Down", "", "")]
+        enAppDown = 9,
+        Running = enISActive, IFACE_NOT_OPERATIONAL = enISInActive, IFACE_EXIT = enISShutdown,
+        RUNNING = enISActive, PendingExternal = enISStarting, Paused = enISIdle, Closed = enISShutdown, Disconnected = enDown, NotLoggedIn = enISInActive
     }
 }

@@ -377,6 +377,7 @@
          /// </summary>
          [QuaveVik.Zalvero.Common.Enumerations.PerformEnumerationAttribute("", "MA CCS Citation Import", "", "")]
          enitMACCSCitationImport,
+         IMPEXP = enitExportService, RMSExport = enitAuditReport, CadExchange = enitCADExchange,
 
      }
 

@@ -33,6 +33,11 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         [PerformEnumeration(Value = "", Caption = "Submission Halted")]
         SubmissionHalted,
         [PerformEnumeration(Value = "", Caption = "Not Configured")]
-        NotConfigured
+        NotConfigured,
+        [PerformEnumeration(Value = "", Caption = "Export Plugin Error")]
+        ExportPluginError,
+        [PerformEnumeration(Value = "", Caption = "Export Delivery Error")]
+        ExportDeliveryError,
+        Export = ExportPluginError, Delivery = ExportDeliveryError
     }
 }
