@@ -62,6 +62,11 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
             }
         }
         public string XsltFolder { set { _xsltFolder = value; } }
+        public List<ExportDeliveryMethod> DeliveryMethodsAvailable { get { return new List<ExportDeliveryMethod> { _deliveryMethod }; } }
+        public CrashExportServicePluginSettings PluginSettings { get { return null; } }
+        public SortedDictionary<string, ImportExportSetting> Settings { get { return new SortedDictionary<string, ImportExportSetting>(); } }
+        public List<string> EditableSettings { get { return new List<string>(); } }
+        public bool DeliverPackageInternally { get { return true; } }
         #endregion
 
         #region Constructors
@@ -95,14 +100,14 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.Export;
+                _interfacePoller.InterfaceType = enInterfaceType.enitCrash;
                 // The poller reports this plug-in assembly's file version.
                 using (AssemblyInfo ainfo = new AssemblyInfo(global::System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = ainfo.FileVersion;
                 }
 
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.ExportDebug); //need timer to process export polling requests
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive); //need timer to process export polling requests
                 _interfacePoller.StartTimer();
             }
             // This must run after _dbHelper is created, because it reads and saves settings
@@ -242,7 +247,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
 
         private CrashReport GetCrashReport(string caseNumber, bool includeDiagram)
         {
-            using (CrashReportExtractor extractor = new CrashReportExtractor(_quasaLin, SubmissionType.StateFormat))
+            using (CrashReportExtractor extractor = new CrashReportExtractor(_quasaLin, SubmissionType.CrashReport))
             {
                 return extractor.GetCrashData(caseNumber, includeDiagram);
             }
@@ -377,7 +382,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
                 {
                     webDelivery = (WebServiceSettings)_deliveryMethod.Settings;
                     var webserviceUrl = new Uri(webDelivery.WebServiceURL);
-                    var url = string.Format("{0}://{1}{2}{3}", webserviceUrl.Scheme, webserviceUrl.Host, webserviceUrl.Segments[0], webserviceUrl.Segments[1]);
+                    var url = string.Format("{0}://{1}{2}{3}", webserviceUrl.Scheme, webserviceUrl.Authority, webserviceUrl.Segments[0], webserviceUrl.Segments[1]);
                     var routePath = string.Format("{0}{1}{2}", webserviceUrl.Segments[2], webserviceUrl.Segments[3], webserviceUrl.Segments[4]);
 
                     using (var apiClient = new APIClient(url, webDelivery.VendorKey))
@@ -650,7 +655,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
             {
                 if (highwayId.Length >= 3)
                 {
-                    if (!highwayId.Substring(0, 2).IsNumeric())
+                    if (!StringHelper.IsNumeric(highwayId.Substring(0, 2)))
                     {
                         routeType = highwayId.Substring(0, 2);
                         routeNum = highwayId.Substring(2);
@@ -660,7 +665,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
                         routeNum = highwayId;
                     }
                 }
-                else if (highwayId.IsNumeric())
+                else if (StringHelper.IsNumeric(highwayId))
                 {
                     routeNum = highwayId;
                 }
@@ -690,7 +695,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
 
             if (inputValue != "00000000")
             {
-                string ansiDate = inputValue.ConvertToANSIDate("yyyyMMdd");
+                string ansiDate = DateTimeHelper.ConvertToANSIDate(inputValue, "yyyyMMdd");
 
                 if(!string.IsNullOrWhiteSpace(ansiDate))
                 {
@@ -1153,13 +1158,13 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
                         // Table "9515" is keyed "county|place" from the raw strings, not the
                         // parsed numbers, so "04|..." and "4|..." are different keys. Column A1
                         // feeds InCityVillageTownship and Desc feeds the name.
-                        string inCityVillageTownship = _dbHelper.GetLookupData(LookupTableType.Lookup, "9515", $"{county}|{cityVillageOrTownship}", "A1");
+                        string inCityVillageTownship = _dbHelper.GetLookupData(LookupTableType.RMTables, "9515", $"{county}|{cityVillageOrTownship}", "A1");
                         if (!string.IsNullOrWhiteSpace(inCityVillageTownship))
                         {
                             data.Crash.InCityVillageTownship = ConvertStringToInt(inCityVillageTownship);
                         }
 
-                        string cityVillageTownshipName = _dbHelper.GetLookupData(LookupTableType.Lookup, "9515", $"{county}|{cityVillageOrTownship}", "Desc");
+                        string cityVillageTownshipName = _dbHelper.GetLookupData(LookupTableType.RMTables, "9515", $"{county}|{cityVillageOrTownship}", "Desc");
                         if (!string.IsNullOrWhiteSpace(cityVillageTownshipName))
                         {
                             data.Crash.CityVillageTownshipName = cityVillageTownshipName;
@@ -1431,14 +1436,14 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
                     data.Crash.TotalTimeRoadwayClosed = ConvertStringToInt(totalTimeRoadwayClosed);
                 }
 
-                var officer = export.CrashReport.Officers.FirstOrDefault(o => o.OfficerType == OfficerType.Unit);
+                var officer = export.CrashReport.Officers.FirstOrDefault(o => o.OfficerType == OfficerType.Primary);
                 if (officer != null)
                 {
                     data.Crash.OfficerName = StringHelper.GetPersonFullNameString(officer.LastName, officer.FirstName, officer.MiddleName, officer.NameSuffix);
                     data.Crash.OfficerBadgeNumber = officer.OfficerBadgeNumber;
                 }
 
-                var checkedBy = export.CrashReport.Officers.FirstOrDefault(o => o.OfficerType == OfficerType.Checked);
+                var checkedBy = export.CrashReport.Officers.FirstOrDefault(o => o.OfficerType == OfficerType.Approving);
                 if (checkedBy != null)
                 {
                     data.Crash.CheckedBy = StringHelper.GetPersonFullNameString(checkedBy.LastName, checkedBy.FirstName, checkedBy.MiddleName, checkedBy.NameSuffix);
@@ -1514,15 +1519,15 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
             {
                 switch (unit.UnitType)
                 {
-                    case enCrashUnitType.Driver:
-                    case enCrashUnitType.Parked:
+                    case enCrashUnitType.MotorVehicle:
+                    case enCrashUnitType.ParkedVehicle:
                         {
                             outputList.Add(GetMotoristUnit(unit.StateFormUnitNumber, unit));
                         }
 
                         break;
 
-                    case enCrashUnitType.Witness:
+                    case enCrashUnitType.Passenger:
                         {
                             // Expects a vehicle person with involvement code "3". Without one, cpi
                             // is null and GetNonMotoristUnit throws on cpi.NonMotorist.
@@ -1532,14 +1537,14 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
                         break;
 
                     case enCrashUnitType.Pedestrian:
-                    case enCrashUnitType.Pedalcyclist:
+                    case enCrashUnitType.Bicyclist:
                         {
-                            outputList.Add(GetNonMotoristUnit(unit.StateFormUnitNumber, unit, unit.Person));
+                            outputList.Add(GetNonMotoristUnit(unit.StateFormUnitNumber, unit, unit.Person as CrashPersonInvolved));
                         }
 
                         break;
 
-                    case enCrashUnitType.NonMotorist:
+                    case enCrashUnitType.PedestrianConveyance:
                         {
                             // Expects a vehicle person with involvement code "14". The same null
                             // rule applies as for witnesses.
@@ -1732,7 +1737,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
                 // Splits one code list in two. Codes that IsNumeric rejects become Endorsements as
                 // text, and the others become Restriction as integers. For example ["B", "3"]
                 // gives Endorsements ["B"] and Restriction [3].
-                cpi.DrivingRestrictionCodes.Where(x => !x.IsNumeric()).ToList().ForEach(x =>
+                cpi.DrivingRestrictionCodes.Where(x => !StringHelper.IsNumeric(x)).ToList().ForEach(x =>
                 {
                     codeList.Add(x);
                 });
@@ -1746,7 +1751,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
             if (cpi.DrivingRestrictionCodes.Count > 0)
             {
                 List<int?> codeList = new List<int?>();
-                cpi.DrivingRestrictionCodes.Where(x => x.IsNumeric()).ToList().ForEach(x =>
+                cpi.DrivingRestrictionCodes.Where(x => StringHelper.IsNumeric(x)).ToList().ForEach(x =>
                 {
                     codeList.Add(ConvertStringToInt(x));
                 });
@@ -2395,7 +2400,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
                 {
                     // Table "1800" maps the stored make to its description. Table "9510" below is
                     // keyed "make|bodytype" with the raw make, not the description.
-                    var vehicleMake = _dbHelper.GetLookupData(LookupTableType.Lookup, "1800", cu.Vehicle.Make, "Desc");
+                    var vehicleMake = _dbHelper.GetLookupData(LookupTableType.RMTables, "1800", cu.Vehicle.Make, "Desc");
                     if (!string.IsNullOrWhiteSpace(vehicleMake))
                     {
                         unit.VehicleMake = vehicleMake;
@@ -2411,7 +2416,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
                         }
                         else
                         {
-                            var vehicleModel = _dbHelper.GetLookupData(LookupTableType.Lookup, "9510", $"{cu.Vehicle.Make}|{cu.Vehicle.VehicleBodyTypeCode}", "Desc");
+                            var vehicleModel = _dbHelper.GetLookupData(LookupTableType.RMTables, "9510", $"{cu.Vehicle.Make}|{cu.Vehicle.VehicleBodyTypeCode}", "Desc");
                             if (!string.IsNullOrWhiteSpace(vehicleModel))
                             {
                                 unit.VehicleModel = vehicleModel;
@@ -2434,7 +2439,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2
 
                 // Derived only from whether a policy ID is present. The boolean is turned into its
                 // string form and passed back through GetBooleanValue.
-                unit.ProofOfInsuranceShown = QuaveVik.Zalvero.Common.StringHelper.GetBooleanValue(!string.IsNullOrWhiteSpace(cu.Vehicle.InsurancePolicyID).ToString());
+                unit.ProofOfInsuranceShown = QuaveVik.Zalvero.Common.StringHelper.GetBooleanValue((!string.IsNullOrWhiteSpace(cu.Vehicle.InsurancePolicyID)).ToString());
 
                 string insuranceCompany = cu.Vehicle.InsuranceCompanyName;
                 if (!string.IsNullOrWhiteSpace(insuranceCompany))

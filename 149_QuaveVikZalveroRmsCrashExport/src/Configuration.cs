@@ -100,6 +100,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
 				this.PasswordTextBox.Text = _ieSettings.Password;
 				this.WriteToLogFileCheckBox.Checked = _ieSettings.WriteToLogFile;
 
+				// Set before the columns are added: Mono sizes the columns over every row, the new row too.
+				this.PluginDataGridView.AllowUserToAddRows = false;
 				// custom column for the name of the plugin
 				DataGridViewTextBoxColumn nameColumn = new DataGridViewTextBoxColumn();
 				{
@@ -544,7 +546,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
 						throw new Exception("Invalid RMS Folder specified. RMS folder '" + fileHelper.GetUNCPath(settings.ExeFolder) + "' does not exist.");
 					}
 
-                	QuasaLin env = new QuasaLin(settings.ExeFolder, provideDefaults : true);
+                	QuasaLin env = new QuasaLin(settings.ExeFolder, true);
 					// Both GetPluginDeliveryMethod and SavePluginDeliverySettings use _dbHelper,
 					// so it must be set here before either is called.
 					_dbHelper = new DBHelper(env, this.UsernameTextBox.Text);

@@ -6,6 +6,7 @@ using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.ImportExport.Objects;
+using PackageDeliveryOptions = QuaveVik.Zalvero.ImportExport.Objects.PackageDeliveryOptions;
 using System;
 using System.Collections;
 using System.Diagnostics;
@@ -516,11 +517,11 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
             _quasaLin = new QuasaLin(_ieSettings.ExeFolder, true);
 
             _interfacePoller = new QuaveVik.Zalvero.Business.Common.InterfaceStatus.InterfacePoller(_quasaLin);
-            _interfacePoller.InterfaceType = QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceType.eCrashExportService;
+            _interfacePoller.InterfaceType = QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceType.enitCrashExportService;
             _interfacePoller.InterfaceVersion = _productVersion;
             // The interface is reported as running before login. If login fails, the stop path
             // sets it back to not running through DeInitialize.
-            _interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.eInterfaceRunning);
+            _interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.enISActive);
 
             _interfacePoller.StartTimer();
 
@@ -560,7 +561,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
             }
             if (_interfacePoller != null)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.eInterfaceNotRunning);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.enISInActive);
                 _interfacePoller = null;
             }
             if (_quasaLin != null)
@@ -1001,7 +1002,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
 
                     // The state id is stored only for Add transactions with a non-blank id. It is
                     // also copied to the Crash record with the same case number.
-                    if (_submit.TransactionType == ((int)TransactionType.Add).ToString() && !string.IsNullOrWhiteSpace(stateId))
+                    if (_submit.TransactionType == ((int)TransactionType.Insert).ToString() && !string.IsNullOrWhiteSpace(stateId))
                     {
                         _submit.StateTransactionID = stateId;
 
@@ -1119,7 +1120,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
         private List<QuaveVik.Zalvero.Common.Objects.Submit> GetProcessingSubmissions()
         {
             _submit.tClearRec();
-            _submit.SubmissionType = ((int)SubmissionType.CrashExport).ToString();
+            _submit.SubmissionType = ((int)SubmissionType.CrashReport).ToString();
             _submit.TransactionStatus = ((int)SubmissionStatus.Processing).ToString();
 
             return _submitDal.GetList(_submit, 1);
@@ -1132,7 +1133,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
         private List<QuaveVik.Zalvero.Common.Objects.Submit> GetWaitingSubmissions()
         {
             _submit.tClearRec();
-            _submit.SubmissionType = ((int)SubmissionType.CrashExport).ToString();
+            _submit.SubmissionType = ((int)SubmissionType.CrashReport).ToString();
             _submit.TransactionStatus = ((int)SubmissionStatus.Waiting).ToString();
 
             return _submitDal.GetList(_submit, 1);

@@ -69,7 +69,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
       // The combo column must list every description a cell may hold, because a combo cell whose
       // value is not among its items fails to display.
       foreach (int foo in System.Enum.GetValues(typeof(SubmissionType)))
-        subm.Items.Add(PerformEnumerationAttributeField.Description.GetAttribute<SubmissionType>((SubmissionType)foo));
+        subm.Items.Add(EnumExtensions.GetAttribute<SubmissionType>(PerformEnumerationAttributeField.Description, (SubmissionType)foo));
 
       this.PluginDataGridView.Columns.Add(subm);
 
@@ -112,7 +112,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
               this.PluginDataGridView.Rows[i-1].Cells[0].Value = f.Name;
               this.PluginDataGridView.Rows[i-1].Cells[1].Value = info.Description;
               this.PluginDataGridView.Rows[i-1].Cells[2].Value = info.FileVersion;
-              this.PluginDataGridView.Rows[i-1].Cells[3].Value = PerformEnumerationAttributeField.Description.GetAttribute<SubmissionType>(SubmissionType.ReportingSvcs);
+              this.PluginDataGridView.Rows[i-1].Cells[3].Value = EnumExtensions.GetAttribute<SubmissionType>(PerformEnumerationAttributeField.Description, SubmissionType.CrashReport);
             }
           }
         }

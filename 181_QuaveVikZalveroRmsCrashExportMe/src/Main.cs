@@ -9,6 +9,7 @@ using QuaveVik.Zalvero.Business.Common.InterfaceStatus;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.DataObjects;
 using QuaveVik.Zalvero.ImportExport.Objects;
+using PackageDeliveryOptions = QuaveVik.Zalvero.ImportExport.Objects.PackageDeliveryOptions;
 using QuaveVik.Zalvero.Rms.Crash;
 using QuaveVik.Zalvero.Rms.Crash.Objects;
 using QuaveVik.Zalvero.Xslt;
@@ -626,12 +627,12 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Me
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.enInterfaceTypeExport;
+                _interfacePoller.InterfaceType = enInterfaceType.enitCrash;
                 using (AssemblyInfo ainfo = new AssemblyInfo(Assembly.GetExecutingAssembly()))
                 { 
                     _interfacePoller.InterfaceVersion = ainfo.FileVersion;
                 }
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enInterfaceStatusOn);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
             #endregion
@@ -835,7 +836,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Me
         }
         private CrashReport GetCrashReport(string caseNumber, bool includeDiagram)
         {
-            CrashReportExtractor engine = new CrashReportExtractor(_quasaLin, SubmissionType.En_CrashReport);
+            CrashReportExtractor engine = new CrashReportExtractor(_quasaLin, SubmissionType.CrashReport);
             return engine.GetCrashData(caseNumber, includeDiagram);
         }
 
@@ -860,7 +861,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Me
             using (ObjectSerializer os = new ObjectSerializer())
             {
                 string strErr = string.Empty;
-                o = os.DeserializeXMLToObject<CrashReportAudit>(xml, ref strErr);
+                o = os.DeserializeXMLToObject<CrashReportAudit>(xml, out strErr);
             }
 
             CrashReportAudit crashReportAudit = (CrashReportAudit)o;

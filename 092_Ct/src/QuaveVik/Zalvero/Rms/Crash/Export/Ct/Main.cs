@@ -167,12 +167,12 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Ct
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.CrashExport;
+                _interfacePoller.InterfaceType = enInterfaceType.enitCrash;
                 using (AssemblyInfo assemblyInfo = new AssemblyInfo(Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = assemblyInfo.FileVersion;
                 }
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Running);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
             // Delivery settings are checked before any files are read, so a bad configuration
@@ -287,7 +287,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Ct
                 using (ObjectSerializer encoder = new ObjectSerializer())
                 {
                     string deserializeError = string.Empty;
-                    audit = (CTCrashExportValidationAudit)encoder.DeserializeXMLToObject<CTCrashExportValidationAudit>(xml, ref deserializeError);
+                    audit = (CTCrashExportValidationAudit)encoder.DeserializeXMLToObject<CTCrashExportValidationAudit>(xml, out deserializeError);
                 }
             }
             if (audit != null && audit.Items != null)
@@ -688,7 +688,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Ct
         /// </summary>
         private CrashReport GetCrashReport(string caseNumber, bool includeDiagram)
         {
-            return new Extraction.CrashReportExtractor(_quasaLin, SubmissionType.State).GetCrashData(caseNumber, includeDiagram);
+            return new CrashReportExtractor(_quasaLin, SubmissionType.CrashReport).GetCrashData(caseNumber, includeDiagram);
         }
         public string ReplaceEscapedCharacters(string inputValue)
         {
