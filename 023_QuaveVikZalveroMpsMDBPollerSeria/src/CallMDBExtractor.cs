@@ -11,6 +11,7 @@ using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 
 using QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects;
+using QuaveVik.Zalvero.Mps.ReportObjects.CallObjects;
 
 namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
 {

@@ -7,6 +7,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
     using System.Xml.Serialization;
     using QuaveVik.Zalvero.Common.Objects;
     using QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects;
+    using QuaveVik.Zalvero.Mps.ReportObjects.CallObjects;
 
     #region CallReportHelper
     /// <summary>

@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
         /// <param name="sender"></param>
         /// <param name="e"></param>
         public void EventBoard_EventPosted(object sender,
-                                           EventArgs e)
+                                           System.EventArgs e)
         {
             // Only trace switch events are handled; every other event posted on the board is
             // ignored.

@@ -47,7 +47,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
         /// <param name="sender"></param>
         /// <param name="e"></param>
         public void EventBoard_EventPosted(object sender,
-                                           EventArgs e)
+                                           System.EventArgs e)
         {
             // Only trace switch events are handled; all other board events are ignored.
             if (e is TraceOnEventArgs)

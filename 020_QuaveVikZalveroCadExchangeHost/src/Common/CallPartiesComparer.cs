@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		public void EventBoard_EventPosted( object sender, EventArgs e )
+		public void EventBoard_EventPosted( object sender, System.EventArgs e )
 		{
 			if ( e is TraceOnEventArgs )
 			{

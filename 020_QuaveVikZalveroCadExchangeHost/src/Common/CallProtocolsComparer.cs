@@ -25,7 +25,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
         }
 
         #region IEventBoardSubscriber interface implementation
-        public void EventBoard_EventPosted(Object sender, EventArgs e)
+        public void EventBoard_EventPosted(Object sender, System.EventArgs e)
         {
             if (e is TlogListener.EventArgs.TraceOnEventArgs)
             {

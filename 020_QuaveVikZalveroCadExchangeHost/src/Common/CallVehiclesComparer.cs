@@ -26,7 +26,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
             _eventBoard.AddSubscriber(this);
         }
 
-        public void EventBoard_EventPosted(object sender, EventArgs e)
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             if (e is TraceOnEventArgs)
             {

@@ -73,7 +73,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
         /// </summary>
         /// <param name="sender">Object posting the event</param>
         /// <param name="e">The posted event instance</param>
-        public void EventBoard_EventPosted(Object sender, EventArgs e)
+        public void EventBoard_EventPosted(Object sender, System.EventArgs e)
         {
             if (e is TcpListener.EventArgs.TraceOnEventArgs)
             {

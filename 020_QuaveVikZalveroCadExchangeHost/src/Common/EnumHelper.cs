@@ -43,7 +43,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
         /// <param name="sender">Object that posted the event.</param>
         /// <param name="e">EventArgs passed to subscribers.</param>
         //===========================================================================
-        public void EventBoard_EventPosted(object sender, EventArgs e)
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             if (e is TraceOnEventArgs)
             {

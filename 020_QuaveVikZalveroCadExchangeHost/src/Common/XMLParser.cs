@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
             _eventBoard.AddSubscriber(this);
         }
 
-        public void EventBoard_EventPosted(object sender, EventArgs e)
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             // Every other event type posted on the board is ignored.
             if (e is TraceOnEventArgs)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using QuaveVik.Zalvero.CadExchange.Host.Common.Enums;
+using QuaveVik.Zalvero.Mps.MDBPoller.Enums;
 using QuaveVik.Zalvero.CadExchange.Host.MessageSerializers;
 using QuaveVik.Zalvero.Common.Enumerations;
 

@@ -22,6 +22,7 @@ using QuaveVik.Zalvero.State.Generic.TraceListener.Enums;
 using QuaveVik.Zalvero.CadExchange.Host.Common;
 using QuaveVik.Zalvero.CadExchange.Host;
 using QuaveVik.Zalvero.CadExchange.Host.Common.Enums;
+using QuaveVik.Zalvero.Mps.MDBPoller.Enums;
 using QuaveVik.Zalvero.CadExchange.Host.Common.EventArgs;
 using QuaveVik.Zalvero.CadExchange.Host.MessageSerializers.Enums;
 using QuaveVik.Zalvero.Business.Common;
@@ -1938,7 +1939,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
             {
                 xmlDocCallData.LoadXml(callData);
                 string caseNum = string.Empty;
-                CaseType caseType = CaseType.NONE;
+                CaseType caseType = CaseType.None;
                 XmlNode Node = xmlDocCallData.SelectSingleNode("MDBCall");
                 if (Node != null)
                 {
@@ -1965,7 +1966,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                                 caseNumNode.InnerText = caseNum;
 
                                 // FDIDNumber stays empty unless the case type is FIRE.
-                                if (caseType == CaseType.FIRE)
+                                if (caseType == CaseType.FireIncident)
                                     fdidNode.InnerText = _dBHelpersOutgoing.GetFDIDFromFireIncidentNumber(caseNum);
 
                                 callCaseNode.AppendChild(casetypeNode);
@@ -2008,7 +2009,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                                     casetypeNode.InnerText = caseType.ToString();
                                     caseNumNode.InnerText = caseNum.Trim();
 
-                                    if (caseType == CaseType.FIRE)
+                                    if (caseType == CaseType.FireIncident)
                                         fdidNode.InnerText = _dBHelpersOutgoing.GetFDIDFromFireIncidentNumber(caseNum);
 
                                     callCaseNode.AppendChild(casetypeNode);

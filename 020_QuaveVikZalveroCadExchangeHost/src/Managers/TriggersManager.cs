@@ -15,6 +15,7 @@ using QuaveVik.Zalvero.Mps.MDBPoller;
 using QuaveVik.Zalvero.Mps.MDBPoller.Triggers;
 using QuaveVik.Zalvero.CadExchange.Host.Common;
 using QuaveVik.Zalvero.CadExchange.Host.Common.Enums;
+using QuaveVik.Zalvero.Mps.MDBPoller.Enums;
 using QuaveVik.Zalvero.CadExchange.Host.Common.Queues;
 using QuaveVik.Zalvero.CadExchange.Host.Common.EventArgs;
 using QuaveVik.Zalvero.CadExchange.Host.MessageSerializers;
@@ -2039,7 +2040,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                     // For CurInfo records, only POLICE units are checked, and only when
                     // ResponderPOLICE is enabled for this export.
                     if ((_configManager.SettingValueExists("ResponderTrigger", "ResponderPOLICE", "True", "Y",
-                        exportID)) && (responder.ResponderService == ServiceTypes.POLICE)) //Only service that uses it is POLICE
+                        exportID)) && (responder.ResponderService == ServiceTypes.Police)) //Only service that uses it is POLICE
                     {
                         exportTrigger = CheckResponderStatusTriggers(responder.CurInfoRec.CurrentUnitStatus, exportElement);
                     }
@@ -2060,10 +2061,10 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                     {
                         switch (responder.ResponderService)
                         {
-                            case ServiceTypes.FIRE:
+                            case ServiceTypes.Fire:
                                 exportTrigger = CheckResponderStatusTriggers(responder.FireInfoRec.CurrentUnitStatus, exportElement);
                                 break;
-                            case ServiceTypes.EMS:
+                            case ServiceTypes.Ems:
                                 exportTrigger = CheckResponderStatusTriggers(responder.FireInfoRec.CurrentUnitStatus, exportElement);
                                 break;
                         }
@@ -2071,7 +2072,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                     else if (_configManager.SettingValueExists("ResponderTrigger", "ResponderEMS", "True", "Y",
                                 exportID))
                     {
-                        if (responder.ResponderService == ServiceTypes.EMS)
+                        if (responder.ResponderService == ServiceTypes.Ems)
                         {
                             exportTrigger = CheckResponderStatusTriggers(responder.FireInfoRec.CurrentUnitStatus, exportElement);
                         }
@@ -2079,7 +2080,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                     else if(_configManager.SettingValueExists("ResponderTrigger", "ResponderFIRE", "True", "Y",
                                 exportID))
                     {
-                        if (responder.ResponderService == ServiceTypes.FIRE)
+                        if (responder.ResponderService == ServiceTypes.Fire)
                         {
                             exportTrigger = CheckResponderStatusTriggers(responder.FireInfoRec.CurrentUnitStatus, exportElement);
                         }
@@ -2243,7 +2244,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                     if (_configManager.SettingValueExists("ResponderTrigger", "ResponderPOLICE", "True", "Y",
                                     exportID))
                     {
-                        if (responder.ResponderService == ServiceTypes.POLICE)
+                        if (responder.ResponderService == ServiceTypes.Police)
                         {
                             responderName = "POLICE";
                             callNumber = responder.CurInfoRec.ONCALLNUM.ToString().Trim();
@@ -2283,13 +2284,13 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
 
                         switch (responder.ResponderService)
                         {
-                            case ServiceTypes.FIRE:
+                            case ServiceTypes.Fire:
 
                                 responderName = "FIRE";
                                 callNumber = responder.FireInfoRec.ONCALLNUM.ToString().Trim();
                                 break;
 
-                            case ServiceTypes.EMS:
+                            case ServiceTypes.Ems:
 
                                 responderName = "EMS";
                                 callNumber = responder.FireInfoRec.ONCALLNUM.ToString().Trim();
@@ -2315,7 +2316,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                                 exportID))
                     {
 
-                        if(responder.ResponderService == ServiceTypes.EMS)
+                        if(responder.ResponderService == ServiceTypes.Ems)
                         {
                             responderName = "EMS";
                             callNumber = responder.FireInfoRec.ONCALLNUM.ToString().Trim();
@@ -2339,7 +2340,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                                 exportID))
                     {
 
-                        if (responder.ResponderService == ServiceTypes.FIRE)
+                        if (responder.ResponderService == ServiceTypes.Fire)
                         {
                             responderName = "FIRE";
                             callNumber = responder.FireInfoRec.ONCALLNUM.ToString().Trim();

@@ -993,16 +993,16 @@ namespace QuaveVik.Zalvero.CadExchange.Host.MessageSerializers
                             switch (node.Attributes.GetNamedItem("Value").Value)
                             {
                                 case "1":
-                                    obj.GetType().GetProperty(memberName).SetValue(obj, ServiceTypes.enstPolice, null);
+                                    obj.GetType().GetProperty(memberName).SetValue(obj, ServiceTypes.Police, null);
                                     break;
                                 case "2":
-                                    obj.GetType().GetProperty(memberName).SetValue(obj, ServiceTypes.enstFire, null);
+                                    obj.GetType().GetProperty(memberName).SetValue(obj, ServiceTypes.Fire, null);
                                     break;
                                 case "4":
-                                    obj.GetType().GetProperty(memberName).SetValue(obj, ServiceTypes.enstEms, null);
+                                    obj.GetType().GetProperty(memberName).SetValue(obj, ServiceTypes.Ems, null);
                                     break;
                                 case "8":
-                                    obj.GetType().GetProperty(memberName).SetValue(obj, ServiceTypes.enstTow, null);
+                                    obj.GetType().GetProperty(memberName).SetValue(obj, ServiceTypes.Tow, null);
                                     break;
                             }
                             break;

@@ -401,7 +401,6 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
             this.ResumeLayout(false);
 
         }
-        private delegate void DisplayInitializeDelegate(string initializeMessage);
 
 
         #endregion

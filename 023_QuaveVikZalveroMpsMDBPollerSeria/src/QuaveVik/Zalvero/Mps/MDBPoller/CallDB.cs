@@ -98,7 +98,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
             {
                 // This is the only file not opened read-only, because GetAllOpenCalls writes the
                 // future-call flag back to it.
-                clsOpenCallBtr = new OpenCallDALC(mpsDataPath + "\\\\OPENCALL.ZUR", "", false, BtrFileMode.INormal, -1, " ");
+                clsOpenCallBtr = new OpenCallDALC(mpsDataPath + "\\\\OPENCALL.ZUR", "", false, BtrFileMode.Normal, -1, " ");
                 rOpenCall = new OpenCall();
                 rOpenCall.AutoTrimFields = true;
 
@@ -521,7 +521,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
                             // The flag is only changed under a record lock. If the lock is
                             // refused, the record stays a future call for this pass and is tried
                             // again on the next poll.
-                            if (clsOpenCallBtr.LockMultiRecord(ref rOpenCall))
+                            if (clsOpenCallBtr.LockMultiRecord(ref rOpenCall, 0))
                             {
                                 rOpenCall.FutureCallYN = "N";
                                 clsOpenCallBtr.Update(ref rOpenCall);

@@ -6,6 +6,7 @@ using System.Diagnostics;
 using QuaveVik.Zalvero.Common.CommonTypes;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Mps.MDBPoller.Serializer;
+using UnitReportDTO = QuaveVik.Zalvero.Mps.ReportObjects.UnitReportDTO;
 using System.Diagnostics.CodeAnalysis;
 using QuaveVik.Zalvero.Mps.MDBPoller.Triggers;
 using QuaveVik.Zalvero.State.Generic.TraceListener;

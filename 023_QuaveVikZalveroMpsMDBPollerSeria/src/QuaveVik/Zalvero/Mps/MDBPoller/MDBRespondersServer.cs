@@ -5,6 +5,7 @@ using System.Threading;
 using QuaveVik.Zalvero.Common.CommonTypes;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Mps.MDBPoller.Serializer;
+using UnitReportDTO = QuaveVik.Zalvero.Mps.ReportObjects.UnitReportDTO;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Concurrent;
 using QuaveVik.Zalvero.Mps.MDBPoller.Triggers;
