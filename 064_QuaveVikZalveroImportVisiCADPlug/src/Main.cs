@@ -121,7 +121,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.PluginIMPORT_VisiCadImport;
+                _interfacePoller.InterfaceType = enInterfaceType.enitVisiCad;
 
                 Assembly assemblyInformation = System.Reflection.Assembly.GetExecutingAssembly();
                 using (AssemblyInfo applicationInfo = new AssemblyInfo(assemblyInformation))
@@ -214,7 +214,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
             // The poller is marked Idle before its timer starts.
             if (_interfacePoller != null)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Idle);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISIdle);
                 _interfacePoller.StartTimer();
             }
 
@@ -591,7 +591,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                         case "INC01":
                             // Deserialization uses the original text, not the upper-cased copy, so
                             // element names and values keep their case.
-                            DOC doc01 = serializer.DeserializeXMLToObject<DOC>(pushedData, ref uuid);
+                            DOC doc01 = serializer.DeserializeXMLToObject<DOC>(pushedData, out uuid);
                             object[] items01 = doc01.Items;
                             // Call data is taken from the second entry of Items. A shorter array
                             // or an entry of another type throws here, and the catch below moves
@@ -600,7 +600,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                             ImportINC01PackageData(callDataRow);
                             break;
                         case "INC02":
-                            QuaveVik.Zalvero.Import.VisiCAD.Plugin.Packages.INC02.DOC doc02 = serializer.DeserializeXMLToObject<QuaveVik.Zalvero.Import.VisiCAD.Plugin.Packages.INC02.DOC>(pushedData, ref uuid);
+                            QuaveVik.Zalvero.Import.VisiCAD.Plugin.Packages.INC02.DOC doc02 = serializer.DeserializeXMLToObject<QuaveVik.Zalvero.Import.VisiCAD.Plugin.Packages.INC02.DOC>(pushedData, out uuid);
                             object[] items02 = doc02.Items;
                             QuaveVik.Zalvero.Import.VisiCAD.Plugin.Packages.INC02.DOCROW unitStatusDataRow = (QuaveVik.Zalvero.Import.VisiCAD.Plugin.Packages.INC02.DOCROW)items02[1];
                             ImportINC02PackageData(unitStatusDataRow);
@@ -614,7 +614,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                 // MoveFile gets the bare file name, combines it with the work and target folders,
                 // and replaces any file of the same name already in the target.
                 MoveFile(currentFileName, _workFolder, _completedFolder);
-                SendNotification(NotificationEventType.Info, msg1, NotificationCaseType.NoAction, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Information, msg1, NotificationCaseType.NoAction, string.Empty, string.Empty);
 
             }
             catch (Exception ex)
@@ -650,7 +650,9 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                     fileName = _dbHelper.QuasaLin.DataFilePath("DISPATCH");
                     using (DispatchDALC dispatchDALC = new DispatchDALC(fileName, " ", true, BtrFileMode.Normal, -1, " "))
                     {
-                        if (!dispatchDALC.InsertOrUpdate(dispatchRecord, 0))
+                        // A copy is saved: InsertOrUpdate's lookup overwrites the object it is given, and the
+                        // call number and call taker are read from dispatchRecord below.
+                        if (!dispatchDALC.InsertOrUpdate(new Dispatch { tRecBuffer = dispatchRecord.tRecBuffer }, 0))
                         {
                             throw new Exception("Failed to save the Dispatch record for '" + dispatchRecord.CallNum + "'");
                         }
@@ -709,7 +711,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                     if (!string.IsNullOrEmpty(dataRow.caseNumbers.Trim()))
                     {
                         // Create the Case record and link it to the call number
-                        _dbHelper.CreateCaseFromCallInformation(CaseType.Record, dispatchRecord, dataRow.caseNumbers.Trim());
+                        _dbHelper.CreateCaseFromCallInformation(CaseType.Incident, dispatchRecord, dataRow.caseNumbers.Trim());
                     }
                 }
                 else

@@ -107,6 +107,8 @@ namespace QuaveVik.Zalvero.Import.Service
 
                 // Cells are addressed by position throughout this form: 0 Name, 1 Assembly Name, 2
                 // Import Folder, 3 Enabled. Adding or reordering columns shifts every index.
+                // Set before the columns are added: Mono sizes the columns over every row, the new row too.
+                PluginDataGridView.AllowUserToAddRows = false;
                 DataGridViewTextBoxColumn name = new DataGridViewTextBoxColumn();
                 name.Name = "Name";
                 name.ReadOnly = true;
@@ -127,7 +129,6 @@ namespace QuaveVik.Zalvero.Import.Service
 
 
                 PluginDataGridView.AutoSize = false;
-                PluginDataGridView.AllowUserToAddRows = false;
                 PluginDataGridView.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 
                 // On first run an empty <Settings /> document is written so that XPathDocument

@@ -171,7 +171,7 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
                 _interfacePoller = new InterfacePoller(_quasaLin);
 
                 // Send an indication that we are running so the programs manager shows us in the interfaces
-                _interfacePoller.InterfaceType = enInterfaceType.enZenlavelPassThroughInterface;
+                _interfacePoller.InterfaceType = enInterfaceType.enitZenlaVel;
                 using (AssemblyInfo zalveroAssemblyInfo = new AssemblyInfo(Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = zalveroAssemblyInfo.FileVersion;
@@ -253,7 +253,7 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
             // The first parameter can be enDisabled, enError, enWarning, enNA
             if (_interfacePoller != null)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enUp);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
 
                 // So now that your interface has run, you can tell interface status to start polling your interface status.
                 _interfacePoller.StartTimer();
@@ -730,7 +730,7 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
                 zalveroDispatch.ActionCode = GetTranslationValue(Enums.TranslationType.Disposition.GetEnumItemDescription(), call.CallDisposition);
                 // ReasonText is looked up with the already translated ReasonCode, so ReasonCode
                 // must be set before this line.
-                zalveroDispatch.ReasonText = _dbHelper.GetLookupData(LookupTableType.Premier, cCallReasons, zalveroDispatch.ReasonCode, "Desc");
+                zalveroDispatch.ReasonText = _dbHelper.GetLookupData(LookupTableType.MPSCodes, cCallReasons, zalveroDispatch.ReasonCode, "Desc");
                 // Officer1 and PrimaryOfficer both come from the primary unit through the UserID
                 // translation.
                 zalveroDispatch.Officer1 = GetTranslationValue(Enums.TranslationType.UserID.GetEnumItemDescription(), call.PrimaryUnit);
@@ -1181,7 +1181,7 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
                 // number 75 on a 1430 start gives time 1431 and seconds 15.
                 int iSeconds = int.Parse(SecondsToUse);
                 DateTime date = DateTimeHelper.ConvertZalveroDate(DateToUse, TimeToUse.Substring(0, 4)).AddSeconds(iSeconds);
-                DateField = string.Format("{0:yyyyddMM}", date);
+                DateField = string.Format("{0:yyyyMMdd}", date);
                 TimeField = string.Format("{0:HHmm}", date);
                 SecField = string.Format("{0:ss}", date);
             }

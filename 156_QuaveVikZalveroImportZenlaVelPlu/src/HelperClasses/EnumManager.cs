@@ -19,7 +19,7 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin.HelperClasses
         /// <param name="value">The enum instance from whose attributes we want the Description.</param>
         /// <returns>If found, the text got from the Description attribute, otherwise it tries to get enum item as string.</returns>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal static string GetEnumItemDescription(Enum value)
+        internal static string GetEnumItemDescription(this Enum value)
         {
             // The value must be a named member of its enum. For an undefined or combined value,
             // ToString yields a number or a list, GetField returns null and this line throws

@@ -13,6 +13,7 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
+using Submissions = QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.ImportExport.Objects;
 using QuaveVik.Zalvero.Business.Common;
 using QuaveVik.Zalvero.Business.Common.InterfaceStatus;
@@ -157,7 +158,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.ELVETRO;
+                _interfacePoller.InterfaceType = enInterfaceType.enitCourtComplaintUpdate;
 
                 // GetExecutingAssembly returns the assembly that holds this code, so the version
                 // reported to the interface poller is the plugin's own file version.
@@ -303,7 +304,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
             catch (Exception ex)
             {
                 _errorMessage = ex.ToString();
-                SendNotification(NotificationEventType.Exception, ex.ToString(), NotificationCaseType.BusinessCase, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Error, ex.ToString(), NotificationCaseType.Arrest, string.Empty, string.Empty);
             }
         }
 
@@ -380,13 +381,13 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         WriteToDebugFile(errorMessage, "ERROR", "");
 
                         MoveFile(Path.GetFileName(filename), _workFolder, _errorsFolder, string.Empty);
-                        SendNotification(NotificationEventType.Exception, errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
+                        SendNotification(NotificationEventType.Error, errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
                         return;
                     }
                 }
                 catch (Exception ex)
                 {
-                    SendNotification(NotificationEventType.Exception, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile("Error in Process File- " + ex.ToString(), "ERROR", "");
                 }
             }
@@ -459,15 +460,15 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                     {
                         //fail submission if passed in
                         string failMessage = "Could not move file " + filename + " from " + sourceFolder + " to " + destinationFolder + " Reason - " + exceptionMessage;
-                        _submissionManager.FailSubmission(submissionId, failMessage, Submissions.SubmissionError.Default);
-                        SendNotification(NotificationEventType.Exception, failMessage, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                        _submissionManager.FailSubmission(submissionId, failMessage, Submissions.SubmissionError.General);
+                        SendNotification(NotificationEventType.Error, failMessage, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                         WriteToDebugFile("MoveFile Error - " + failMessage, "ERROR", "");
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    SendNotification(NotificationEventType.Exception, ex.ToString(), Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, ex.ToString(), Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile("MoveFile Error - " + ex.ToString(), "ERROR", "");
                     return false;
                 }
@@ -536,15 +537,15 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                     {
                         //fail submission if passed in
                         string failMessage = "Could not Rename file " + originalFileName + " to " + newFileName + " Reason - " + exceptionMessage;
-                        _submissionManager.FailSubmission(submissionId, failMessage, Submissions.SubmissionError.Default);
-                        SendNotification(NotificationEventType.Exception, failMessage, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                        _submissionManager.FailSubmission(submissionId, failMessage, Submissions.SubmissionError.General);
+                        SendNotification(NotificationEventType.Error, failMessage, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                         WriteToDebugFile("MoveFile Error - " + failMessage, "ERROR", "");
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    SendNotification(NotificationEventType.Exception, ex.ToString(), Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, ex.ToString(), Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile("RenameFile Error - " + ex.ToString(), "ERROR", "");
                     return false;
                 }
@@ -673,7 +674,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
             catch (Exception ex)
             {
                 _errorMessage = ex.ToString();
-                SendNotification(NotificationEventType.Exception, _errorMessage, NotificationCaseType.BusinessCase, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Error, _errorMessage, NotificationCaseType.Arrest, string.Empty, string.Empty);
             }
         }
 
@@ -684,7 +685,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
         private void CustomInitialization()
         {
             List<Submissions.SubmissionType> myList = new List<Submissions.SubmissionType>();
-            myList.Add(Submissions.SubmissionType.RecordsManagementEACCCourts);
+            myList.Add(Submissions.SubmissionType.EACCImport);
             _submissionManager = new SubmissionManager(_quasaLin, myList);
 
             _caseTrakManager = new CaseTrakManager(_quasaLin);
@@ -714,12 +715,12 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         }
                         else
                         {
-                            SendNotification(NotificationEventType.Exception, "ELVETRO Debug file contains non-existant folder-" + folder, NotificationCaseType.None, string.Empty, string.Empty);
+                            SendNotification(NotificationEventType.Error, "ELVETRO Debug file contains non-existant folder-" + folder, NotificationCaseType.None, string.Empty, string.Empty);
                         }
                     }
                     catch (Exception ex)
                     {
-                        SendNotification(NotificationEventType.Exception, "Unable to read ELVETRO Debug file. Error-" + ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+                        SendNotification(NotificationEventType.Error, "Unable to read ELVETRO Debug file. Error-" + ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                     }
                 }
             }
@@ -741,7 +742,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
             try
             {
                 //create submission for this file
-                submissionId = _submissionManager.CreateSubmission(Submissions.SubmissionStatus.Succeeded, Submissions.SubmissionType.RecordsManagementEACCCourts, Submissions.TransactionType.Imported, string.Empty, CaseType.UNKNOWN);
+                submissionId = _submissionManager.CreateSubmission(Submissions.SubmissionStatus.Success, Submissions.SubmissionType.EACCImport, Submissions.TransactionType.Import, string.Empty, CaseType.None);
                 WriteToDebugFile("Import File- " + fullFileName + " assigned SubmissionID- " + submissionId, "INFO", "");
 
                 // Rename the import file to include the submission id in the filename
@@ -894,9 +895,9 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                             // the errors folder without changing any case record.
                             default:
                                 string statusReceived = "StatusNode value not currently implemented--" + statusNode.InnerText.ToString() + " in file--" + fullFileName;
-                                _submissionManager.FailSubmission(submissionId, statusReceived, Submissions.SubmissionError.Default);
+                                _submissionManager.FailSubmission(submissionId, statusReceived, Submissions.SubmissionError.General);
                                 MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionId);
-                                SendNotification(NotificationEventType.Exception, statusReceived, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                                SendNotification(NotificationEventType.Error, statusReceived, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                                 WriteToDebugFile(statusReceived, "ERROR", "");
                                 break;
                         }
@@ -910,9 +911,9 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         else
                         {
                             string unknown = "Unable to determine the type of response received.";
-                            _submissionManager.FailSubmission(submissionId, unknown, Submissions.SubmissionError.Default);
+                            _submissionManager.FailSubmission(submissionId, unknown, Submissions.SubmissionError.General);
                             MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionId);
-                            SendNotification(NotificationEventType.Exception, unknown, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                            SendNotification(NotificationEventType.Error, unknown, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                             WriteToDebugFile(unknown, "ERROR", "");
                         }
                     }
@@ -922,17 +923,17 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                     // An empty file cannot be parsed, so it fails at once. Malformed XML instead
                     // makes LoadXml throw and ends in the catch below.
                     string unableToRead = "Unable to read file received from the court for processing.";
-                    _submissionManager.FailSubmission(submissionId, unableToRead, Submissions.SubmissionError.Default);
+                    _submissionManager.FailSubmission(submissionId, unableToRead, Submissions.SubmissionError.General);
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionId);
-                    SendNotification(NotificationEventType.Exception, unableToRead, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, unableToRead, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile(unableToRead, "ERROR", "");
                 }
             }
             catch (Exception ex)
             {
-                _submissionManager.FailSubmission(submissionId, ex.ToString(), Submissions.SubmissionError.Default);
+                _submissionManager.FailSubmission(submissionId, ex.ToString(), Submissions.SubmissionError.General);
                 MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionId);
-                SendNotification(NotificationEventType.Exception, ex.ToString(), Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Error, ex.ToString(), Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                 WriteToDebugFile(ex.ToString(), "ERROR", "");
             }
         }
@@ -970,7 +971,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
 
                 if (!String.IsNullOrEmpty(caseNumber))
                 {
-                    CaseType caseNumType = CaseType.UNKNOWN;
+                    CaseType caseNumType = CaseType.None;
                     using (CaseNumberManager mgr = new CaseNumberManager(_quasaLin))
                     {
                         caseNumType = mgr.GetCaseType(caseNumber);
@@ -978,7 +979,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                     // Only export submissions of type RecordsManagementEACC in the Submitted state
                     // are considered. The case type used for the lookup comes from
                     // CaseNumberManager, not from the AR or WA suffix.
-                    List<Submit> submits = _submissionManager.GetCaseStatusSubmissionRecords(caseNumber, caseNumType, Submissions.SubmissionType.RecordsManagementEACC, Submissions.TransactionType.Export, Submissions.SubmissionStatus.Submitted);
+                    List<Submit> submits = _submissionManager.GetCaseStatusSubmissionRecords(caseNumber, caseNumType, Submissions.SubmissionType.EACCComplaint, Submissions.TransactionType.Submission, Submissions.SubmissionStatus.Submitted);
 
                     if (submits.Count >= 1)
                     {
@@ -988,7 +989,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         //for any resultcode greater than zero, the transaction failed, so mark it in the submission
                         if (resultCode == "0")
                         {
-                            _submissionManager.SetSubmissionStatus(exportSubmissionID, Submissions.SubmissionStatus.Received);
+                            _submissionManager.SetSubmissionStatus(exportSubmissionID, Submissions.SubmissionStatus.Committed);
                             WriteToDebugFile("ReceivedTransaction succeeded for " + caseNumber, "INFO", "");
                         }
                         else
@@ -1004,9 +1005,9 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                             }
 
                             // The failure is recorded on the export submission with
-                            // SubmissionError.UnsupportedValues. The import submission for this
+                            // SubmissionError.InvalidFieldValue. The import submission for this
                             // file is still marked succeeded below.
-                            _submissionManager.FailSubmission(exportSubmissionID, errorMessage, Submissions.SubmissionError.UnsupportedValues);
+                            _submissionManager.FailSubmission(exportSubmissionID, errorMessage, Submissions.SubmissionError.InvalidFieldValue);
                             WriteToDebugFile("ReceivedTransaction failed - Error - " + errorMessage, "ERROR", "");
                         }
 
@@ -1023,27 +1024,27 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         // cannot be matched. The import submission fails and the file goes to the
                         // errors folder.
                         string errorMessage = "Unable to find the submitted export submission record for case: " + caseNumber;
-                        _submissionManager.FailSubmission(submissionID, errorMessage, Submissions.SubmissionError.Default);
+                        _submissionManager.FailSubmission(submissionID, errorMessage, Submissions.SubmissionError.General);
                         MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                        SendNotification(NotificationEventType.Exception, errorMessage, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                        SendNotification(NotificationEventType.Error, errorMessage, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                         WriteToDebugFile("ReceivedTransaction failed - Error - " + errorMessage, "ERROR", "");
                     }
                 }
                 else
                 {
                     string unableToRead = "Unable to find a Case Number in the response sent back from the State Court System in file: " + fullFileName;
-                    _submissionManager.FailSubmission(submissionID, unableToRead, Submissions.SubmissionError.Default);
+                    _submissionManager.FailSubmission(submissionID, unableToRead, Submissions.SubmissionError.General);
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                    SendNotification(NotificationEventType.Exception, unableToRead, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, unableToRead, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile("ReceivedTransaction failed - Error - " + unableToRead, "ERROR", "");
                 }
             }
             else
             {
                 string unableDetermine = "Unable to determine the type of received transaction returned from the court.";
-                _submissionManager.FailSubmission(submissionID, unableDetermine, Submissions.SubmissionError.Default);
+                _submissionManager.FailSubmission(submissionID, unableDetermine, Submissions.SubmissionError.General);
                 MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                SendNotification(NotificationEventType.Exception, unableDetermine, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Error, unableDetermine, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                 WriteToDebugFile("ReceivedTransaction failed - Error - " + unableDetermine, "ERROR", "");
             }
         }
@@ -1064,9 +1065,9 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 else
                 {
                     string unableToFind = "Unable to find CaseID-Source node for Case Number in file--" + fullFileName;
-                    _submissionManager.FailSubmission(submissionID, unableToFind, Submissions.SubmissionError.Default);
+                    _submissionManager.FailSubmission(submissionID, unableToFind, Submissions.SubmissionError.General);
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                    SendNotification(NotificationEventType.Exception, unableToFind, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, unableToFind, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile("ProcessRejectedTransaction - Error- " + unableToFind, "ERROR", "");
                     return;
                 }
@@ -1082,9 +1083,9 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 else
                 {
                     string wrongCase = "Case Type not supported for Case Number--" + caseNumber;
-                    _submissionManager.FailSubmission(submissionID, wrongCase, Submissions.SubmissionError.Default);
+                    _submissionManager.FailSubmission(submissionID, wrongCase, Submissions.SubmissionError.General);
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                    SendNotification(NotificationEventType.Exception, wrongCase, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, wrongCase, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile("ProcessRejectedTransaction - Error- " + wrongCase + " in file " + fullFileName, "ERROR", "");
                 }
             }
@@ -1117,26 +1118,26 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                     // pollerTimer_Elapsed looks for exactly that name.
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _retryFolder, submissionID);
 
-                    SendNotification(NotificationEventType.RetryProcessing, retryExceptionMessage, NotificationCaseType.BusinessCase, caseNumber, string.Empty);
+                    SendNotification(NotificationEventType.Warning, retryExceptionMessage, NotificationCaseType.Arrest, caseNumber, string.Empty);
                 }
                 else
                 {
                     // LockedByID is added to the message so operators can see who holds the
                     // record.
                     string retryFailMessage = "Error while importing file: " + fullFileName + " Failed to proceed with retry attempt. " + rlex.ToString() + " by user : " + rlex.LockedByID;
-                    _submissionManager.FailSubmission(submissionID, retryFailMessage, Submissions.SubmissionError.Default);
+                    _submissionManager.FailSubmission(submissionID, retryFailMessage, Submissions.SubmissionError.General);
 
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
 
-                    SendNotification(NotificationEventType.Exception, retryFailMessage, NotificationCaseType.BusinessCase, caseNumber, string.Empty);
+                    SendNotification(NotificationEventType.Error, retryFailMessage, NotificationCaseType.Arrest, caseNumber, string.Empty);
                 }
             }
             catch (Exception ex)
             {
                 string errorMsg = "Exception raised in ProcessRejectedTransaction--" + ex.ToString();
-                _submissionManager.FailSubmission(submissionID, errorMsg, Submissions.SubmissionError.Default);
+                _submissionManager.FailSubmission(submissionID, errorMsg, Submissions.SubmissionError.General);
                 MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                SendNotification(NotificationEventType.Exception, errorMsg, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Error, errorMsg, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                 WriteToDebugFile("ProcessRejectedTransaction - Error- " + errorMsg + " in file " + fullFileName, "ERROR", "");
             }
         }
@@ -1157,9 +1158,9 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 else
                 {
                     string unableToFind = "Unable to find CaseID-Source node for Case Number in file--" + fullFileName;
-                    _submissionManager.FailSubmission(submissionID, unableToFind, Submissions.SubmissionError.Default);
+                    _submissionManager.FailSubmission(submissionID, unableToFind, Submissions.SubmissionError.General);
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                    SendNotification(NotificationEventType.Exception, unableToFind, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, unableToFind, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile("ProcessAcceptedTransaction error - " + unableToFind, "ERROR", "");
                     return;
                 }
@@ -1175,9 +1176,9 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 else
                 {
                     string cType = "Case Type not supported for Case Number--" + caseNumber;
-                    _submissionManager.FailSubmission(submissionID, cType, Submissions.SubmissionError.Default);
+                    _submissionManager.FailSubmission(submissionID, cType, Submissions.SubmissionError.General);
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                    SendNotification(NotificationEventType.Exception, cType, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, cType, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                     WriteToDebugFile("ProcessAcceptedTransaction error - " + cType + " in file- " + fullFileName, "ERROR", "");
                 }
             }
@@ -1205,24 +1206,24 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
 
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _retryFolder, submissionID);
 
-                    SendNotification(NotificationEventType.RetryProcessing, retryExceptionMessage, NotificationCaseType.BusinessCase, caseNumber, string.Empty);
+                    SendNotification(NotificationEventType.Warning, retryExceptionMessage, NotificationCaseType.Arrest, caseNumber, string.Empty);
                 }
                 else
                 {
                     string retryFailMessage = "Error while importing file: " + fullFileName + " Failed to proceed with retry attempt. " + rlex.ToString() + " by user : " + rlex.LockedByID;
-                    _submissionManager.FailSubmission(submissionID, retryFailMessage, Submissions.SubmissionError.Default);
+                    _submissionManager.FailSubmission(submissionID, retryFailMessage, Submissions.SubmissionError.General);
 
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
 
-                    SendNotification(NotificationEventType.Exception, retryFailMessage, NotificationCaseType.BusinessCase, caseNumber, string.Empty);
+                    SendNotification(NotificationEventType.Error, retryFailMessage, NotificationCaseType.Arrest, caseNumber, string.Empty);
                 }
             }
             catch (Exception ex)
             {
                 string errorMsg = "Exception raised in ProcessAcceptedTransaction--" + ex.ToString();
-                _submissionManager.FailSubmission(submissionID, errorMsg, Submissions.SubmissionError.Default);
+                _submissionManager.FailSubmission(submissionID, errorMsg, Submissions.SubmissionError.General);
                 MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder, submissionID);
-                SendNotification(NotificationEventType.Exception, errorMsg, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Error, errorMsg, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                 WriteToDebugFile("ProcessAcceptedTransaction error - " + errorMsg + " in file- " + fullFileName, "ERROR", "");
             }
         }
@@ -1285,7 +1286,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         // The docket row is locked by case number and offense "1" before the "D"
                         // check. The case number is attached to a lock failure so the retry
                         // message can name it.
-                        docDalc.LockSingleRecord(ref tmpDocket);
+                        docDalc.LockSingleRecord(ref tmpDocket, 0);
                     }
                     catch (RecordLockedException rle)
                     {
@@ -1328,11 +1329,11 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
             }
             // Moves the matching export submission from Received to Complete. If none is in the
             // Received state, nothing changes and the import still succeeds.
-            UpdateExportSubmissionRecord(caseNumber, Submissions.SubmissionStatus.Received, Submissions.SubmissionStatus.Complete);
+            UpdateExportSubmissionRecord(caseNumber, Submissions.SubmissionStatus.Committed, Submissions.SubmissionStatus.Success);
             string completedMessage = "Successfully imported ELVETRO Rejected Arrest information from file--" + fullFileName;
             _submissionManager.SucceedSubmission(submissionID);
             MoveFile(Path.GetFileName(fullFileName), _workFolder, _completedFolder, submissionID);
-            SendNotification(NotificationEventType.Information, completedMessage, Common.Enumerations.NotificationCaseType.BusinessCase, caseNumber, string.Empty);
+            SendNotification(NotificationEventType.Information, completedMessage, Common.Enumerations.NotificationCaseType.Arrest, caseNumber, string.Empty);
             WriteToDebugFile("ProcessRejectedArrest - " + completedMessage, "INFO", "");
         }
 
@@ -1351,7 +1352,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                     // Unlike the arrest paths, the warrant is locked before the "C" CaseTrak
                     // check. It stays locked while the docket is updated, and is saved and
                     // unlocked only at the end.
-                    warDalc.LockSingleRecord(ref tmpWarrant);
+                    warDalc.LockSingleRecord(ref tmpWarrant, 0);
                 }
                 catch (RecordLockedException rle)
                 {
@@ -1404,7 +1405,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         tmpDocket.OffenseNum = offenseID;
                         try
                         {
-                            docDalc.LockSingleRecord(ref tmpDocket);
+                            docDalc.LockSingleRecord(ref tmpDocket, 0);
                         }
                         catch (RecordLockedException rle)
                         {
@@ -1460,11 +1461,11 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 }
                 warDalc.UnlockSingleRecord();
 
-                UpdateExportSubmissionRecord(caseNumber, Submissions.SubmissionStatus.Received, Submissions.SubmissionStatus.Complete);
+                UpdateExportSubmissionRecord(caseNumber, Submissions.SubmissionStatus.Committed, Submissions.SubmissionStatus.Success);
                 string completeMessage = "Successfully imported ELVETRO Rejected Warrant information from file--" + fullFileName;
                 _submissionManager.SucceedSubmission(submissionID);
                 MoveFile(Path.GetFileName(fullFileName), _workFolder, _completedFolder, submissionID);
-                SendNotification(NotificationEventType.Information, completeMessage, Common.Enumerations.NotificationCaseType.WarrantCases, caseNumber, string.Empty);
+                SendNotification(NotificationEventType.Information, completeMessage, Common.Enumerations.NotificationCaseType.Warrant, caseNumber, string.Empty);
                 WriteToDebugFile("ProcessRejectedWarrant - " + completeMessage, "INFO", "");
             }
         }
@@ -1483,7 +1484,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
 
                 try
                 {
-                    arrDlc.LockSingleRecord(ref tmpArrest);
+                    arrDlc.LockSingleRecord(ref tmpArrest, 0);
                 }
                 catch (RecordLockedException rle)
                 {
@@ -1538,7 +1539,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         tmpDocket.OffenseNum = offenseID;
                         try
                         {
-                            docDalc.LockSingleRecord(ref tmpDocket);
+                            docDalc.LockSingleRecord(ref tmpDocket, 0);
                         }
                         catch (RecordLockedException rle)
                         {
@@ -1590,12 +1591,12 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 }
                 arrDlc.UnlockSingleRecord();
 
-                UpdateExportSubmissionRecord(caseNumber, Submissions.SubmissionStatus.Received, Submissions.SubmissionStatus.Complete);
+                UpdateExportSubmissionRecord(caseNumber, Submissions.SubmissionStatus.Committed, Submissions.SubmissionStatus.Success);
 
                 string completeMessage = "Successfully imported ELVETRO Processed Arrest information from file--" + fullFileName;
                 _submissionManager.SucceedSubmission(submissionID);
                 MoveFile(Path.GetFileName(fullFileName), _workFolder, _completedFolder, submissionID);
-                SendNotification(NotificationEventType.Information, completeMessage, Common.Enumerations.NotificationCaseType.BusinessCase, caseNumber, string.Empty);
+                SendNotification(NotificationEventType.Information, completeMessage, Common.Enumerations.NotificationCaseType.Arrest, caseNumber, string.Empty);
                 WriteToDebugFile("ProcessAcceptedArrest - " + completeMessage, "INFO", "");
             }
         }
@@ -1606,13 +1607,13 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
         /// </summary>
         private void UpdateExportSubmissionRecord(string caseNumber, Submissions.SubmissionStatus existingSubmissionStatus, Submissions.SubmissionStatus newSubmissionStatus)
         {
-            CaseType caseNumType = CaseType.UNKNOWN;
+            CaseType caseNumType = CaseType.None;
             string exportSubmissionID = string.Empty;
             using (CaseNumberManager mgr = new CaseNumberManager(_quasaLin))
             {
                 caseNumType = mgr.GetCaseType(caseNumber);
             }
-            List<Submit> submits = _submissionManager.GetCaseStatusSubmissionRecords(caseNumber, caseNumType, Submissions.SubmissionType.RecordsManagementEACC, Submissions.TransactionType.Export, existingSubmissionStatus);
+            List<Submit> submits = _submissionManager.GetCaseStatusSubmissionRecords(caseNumber, caseNumType, Submissions.SubmissionType.EACCComplaint, Submissions.TransactionType.Submission, existingSubmissionStatus);
 
             if (submits.Count >= 1)
             {
@@ -1636,7 +1637,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
 
                 try
                 {
-                    warDalc.LockSingleRecord(ref tmpWarrant);
+                    warDalc.LockSingleRecord(ref tmpWarrant, 0);
                 }
                 catch (RecordLockedException rle)
                 {
@@ -1692,7 +1693,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         tmpDocket.OffenseNum = offenseID;
                         try
                         {
-                            docDalc.LockSingleRecord(ref tmpDocket);
+                            docDalc.LockSingleRecord(ref tmpDocket, 0);
                         }
                         catch (RecordLockedException rle)
                         {
@@ -1714,8 +1715,8 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         // GetEqual finds an existing docket for the case and offense "1". When
                         // none exists, the key is set again so InsertOrUpdate creates a new docket
                         // row with the court docket number.
-                        DALCReturnCode dalcRtnCode = docDalc.GetEqual(ref tmpDocket);
-                        if (dalcRtnCode != DALCReturnCode.StatusCodeOk)
+                        BtrStatus dalcRtnCode = docDalc.GetEqual(ref tmpDocket);
+                        if (dalcRtnCode != BtrStatus.NoError)
                         {
                             tmpDocket.Casenum = caseNumber;
                             tmpDocket.OffenseNum = offenseID;
@@ -1761,12 +1762,12 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 }
                 warDalc.UnlockSingleRecord();
 
-                UpdateExportSubmissionRecord(caseNumber, Submissions.SubmissionStatus.Received, Submissions.SubmissionStatus.Complete);
+                UpdateExportSubmissionRecord(caseNumber, Submissions.SubmissionStatus.Committed, Submissions.SubmissionStatus.Success);
 
                 string completeMessage = "Successfully imported ELVETRO Accepted/Modified Warrant information from file--" + fullFileName;
                 _submissionManager.SucceedSubmission(submissionID);
                 MoveFile(Path.GetFileName(fullFileName), _workFolder, _completedFolder, submissionID);
-                SendNotification(NotificationEventType.Information, completeMessage, Common.Enumerations.NotificationCaseType.WarrantCases, caseNumber, string.Empty);
+                SendNotification(NotificationEventType.Information, completeMessage, Common.Enumerations.NotificationCaseType.Warrant, caseNumber, string.Empty);
                 WriteToDebugFile("ProcessAcceptedWarrant - " + completeMessage, "INFO", "");
             }
         }
@@ -1795,7 +1796,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                     rmtables.tClearRec();
                     rmtables.Table = "1900";
 
-                    List<Rmtables> tempList = rmtablesDalc.GetList(rmtables);
+                    List<Rmtables> tempList = rmtablesDalc.GetList(rmtables, 0);
 
                     foreach (Rmtables curRmtable in tempList)
                     {
@@ -1853,8 +1854,8 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         tmpNarr.CaseNum = casenum;
                         tmpNarr.ID = "<" + offensenum;
                         tmpNarr.Seq = seq.ToString();
-                        DALCReturnCode dalcRtnCode = narrDalc.GetEqual(ref tmpNarr);
-                        if (dalcRtnCode != DALCReturnCode.StatusCodeOk)
+                        BtrStatus dalcRtnCode = narrDalc.GetEqual(ref tmpNarr);
+                        if (dalcRtnCode != BtrStatus.NoError)
                             break;
 
                         narrDalc.DeleteLast();
@@ -1914,7 +1915,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
             catch (Exception ex)
             {
                 _errorMessage = "Failed while attempting to save disposition information : " + ex.ToString();
-                SendNotification(NotificationEventType.Exception, _errorMessage, NotificationCaseType.BusinessCase, casenum, offensenum);
+                SendNotification(NotificationEventType.Error, _errorMessage, NotificationCaseType.Arrest, casenum, offensenum);
                 WriteToDebugFile("StoreDispositionInformationInNarr - Error - " + _errorMessage, "ERROR", "");
             }
         }
@@ -2183,7 +2184,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                             " ", true, QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.Normal, -1, " "))
                 {
                     Agency agency = new Agency();
-                    List<Agency> agencies = agencyDalc.GetList(agency);
+                    List<Agency> agencies = agencyDalc.GetList(agency, 0);
                     if (agencies.Count > 0)
                     {
                         foreach (Agency ag in agencies)
@@ -2307,8 +2308,8 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                             string failMessage = "Failed importing file " + onlyFileName + ": Could not find file in the Retry folder.";
                             WriteToDebugFile("pollerTimer_Elapsed - Error - " + failMessage, "ERROR", "");
 
-                            _submissionManager.FailSubmission(curSubmit.SubmissionId, failMessage, Submissions.SubmissionError.Default);
-                            SendNotification(NotificationEventType.Exception, failMessage, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
+                            _submissionManager.FailSubmission(curSubmit.SubmissionId, failMessage, Submissions.SubmissionError.General);
+                            SendNotification(NotificationEventType.Error, failMessage, Common.Enumerations.NotificationCaseType.None, string.Empty, string.Empty);
                         }
                     }
                 }
@@ -2381,7 +2382,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
 
                     try
                     {
-                        casedalc.LockSingleRecord(ref ct);
+                        casedalc.LockSingleRecord(ref ct, 0);
                         locked = true;
                     }
                     catch (Exception ex)
@@ -2416,7 +2417,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 ct.ActionTime = DateTimeHelper.ConvertToZalveroTime(DateTime.Now);
                 created = casedalc.InsertOrUpdate(ct);
                 if (created)
-                    casedalc.LockSingleRecord(ref ct);
+                    casedalc.LockSingleRecord(ref ct, 0);
             }
 
             return created;
@@ -2523,7 +2524,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 }
                 catch (Exception ex)
                 {
-                    SendNotification(NotificationEventType.Exception, "Error Writing Debug File- " + ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Error, "Error Writing Debug File- " + ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                 }
             }
         }
