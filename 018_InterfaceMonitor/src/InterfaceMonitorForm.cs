@@ -53,7 +53,7 @@ namespace InterfaceMonitor
         private const string _zalveroUpdateFile = "imcupdat.flg";
         private const string _zalveroShutFile = "imcshut.flg";       
         private const string _zalveroSQLStopFile = "imcsqldb.flg";
-        private const string _zalveroFlagFile = "zalvero*.flg";
+        private const string _zalveroFlagFile = "imc*.flg";
 
         private System.IO.FileSystemWatcher _shutdownWatcher = null;
         private QuaveVik.Zalvero.Business.Common.SecurityManager _securityManager;
