@@ -15,6 +15,13 @@ using ZalveroRMsg;
         public readonly strMsgZALVEROMessageV2 ZALVEROMessageHeader;
         public readonly string messageBody;
         public readonly enMessageType messageType;
+
+        public ZALVEROReadyToSendZALVEROMessageEventArgs(strMsgZALVEROMessageV2 zalveroMessageHeader, string body, enMessageType type)
+        {
+            ZALVEROMessageHeader = zalveroMessageHeader;
+            messageBody = body;
+            messageType = type;
+        }
     }
 
     //----------------------------------

@@ -33,5 +33,16 @@ namespace QuaveVik.TorriRex.HelperClasses
             }
             return strTemp.Trim();
         }
+
+        /// <summary>
+        /// A new column with this caption. DOColumn holds no width, so the width is the caller's
+        /// note of the screen column only.
+        /// </summary>
+        public static JalvoLix.DOColumn buildDOColumn(string caption, int width)
+        {
+            JalvoLix.DOColumn column = new JalvoLix.DOColumnClass();
+            column.set_Caption(ref caption);
+            return column;
+        }
     }
 }

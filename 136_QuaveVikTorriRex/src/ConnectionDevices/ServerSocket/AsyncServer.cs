@@ -29,28 +29,28 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
         }
     }
 
-    public class ClientConnectedEventArgs : EventArgs
+    public class ClientConnectedEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
         public string RemoteEndPoint { get; set; }
         public string ServerName { get; set; }
     }
 
-    public class ClientDisConnectedEventArgs : EventArgs
+    public class ClientDisConnectedEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
         public string RemoteEndPoint { get; set; }
         public string ServerName { get; set; }
     }
 
-    public class ServerListeningEventArgs : EventArgs
+    public class ServerListeningEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
         public string ServerName { get; set; }
         public bool IsListening { get; set; }
     }
 
-    public class ServerDataReceivedEventArgs : EventArgs
+    public class ServerDataReceivedEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
         public string RemoteEndPoint { get; set; }
@@ -58,7 +58,7 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
         public string ServerName { get; set; }
     }
 
-    public class ServerStatusEventArgs : EventArgs
+    public class ServerStatusEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
         public string ServerName { get; set; }
@@ -66,7 +66,7 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
         public string RemoteEndPoint { get; set; }
     }
 
-    public class ServerErrorEventArgs : EventArgs
+    public class ServerErrorEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
         public string ServerName { get; set; }
@@ -74,7 +74,7 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
         public string RemoteEndPoint { get; set; }
     }
 
-    public class ServerDataSentEventArgs : EventArgs
+    public class ServerDataSentEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
         public string RemoteEndPoint { get; set; }

@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+using QuaveVik.Zalvero.MessageSwitch;
+using Xunit;
+
+// 136 started as its README says (QuaveVik.TorriRex.exe with its settings), between the message switch stand-in
+// and an XML peer on its endpoint: a workstation on the switch and the XML peer exchange a query and its reply.
+public class TorriRexTests
+{
+    static readonly string Program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaveVik.TorriRex.exe");
+    static readonly Encoding Unicode = new UnicodeEncoding(false, false);
+
+    static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    static void WriteSettings(params string[] nameValues)
+    {
+        var settings = new XElement("QuaveVik.TorriRex.Properties.Settings");
+        for (int i = 0; i < nameValues.Length; i += 2)
+            settings.Add(new XElement("setting", new XAttribute("name", nameValues[i]), new XAttribute("serializeAs", "String"), new XElement("value", nameValues[i + 1])));
+        new XElement("configuration",
+            new XElement("configSections", new XElement("sectionGroup", new XAttribute("name", "applicationSettings"), new XAttribute("type", "System.Configuration.ApplicationSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"),
+                new XElement("section", new XAttribute("name", settings.Name.LocalName), new XAttribute("type", "System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089")))),
+            new XElement("applicationSettings", settings)).Save(Program + ".config");
+    }
+
+    static string ReadXml(NetworkStream stream)
+    {
+        var text = new StringBuilder();
+        var buffer = new byte[65536];
+        while (text.ToString().IndexOf('\u0003') < 0)
+        {
+            int count = stream.Read(buffer, 0, buffer.Length);
+            Assert.True(count > 0);
+            text.Append(Unicode.GetString(buffer, 0, count));
+        }
+        return text.ToString().Trim('\u0002', '\u0003');
+    }
+
+    [Fact]
+    public void RelaysAnXmlQueryToTheSwitchAndTheSwitchReplyBackAsXml()
+    {
+        int switchPort = FreePort(), xmlPort = FreePort();
+        using (var sample = new Sample())
+        using (var zalveroSwitch = new SwitchServer(switchPort))
+        {
+            zalveroSwitch.Start();
+            WriteSettings("SwitchPort", switchPort.ToString(), "XMLListenPort", xmlPort.ToString(), "RmsPath", sample.Folder + "/", "HubName", "XAHUB", "AgencyID", "PA0000001", "AgencyName", "NEIGHBOR PD");
+            using (Process relay = Process.Start(new ProcessStartInfo("mono", "\"" + Program + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+            using (var workstation = new Workstation("127.0.0.1", switchPort, "WS1"))
+            {
+                try
+                {
+                    Assert.StartsWith("TorriRex:", relay.StandardOutput.ReadLine());
+                    workstation.LogOn();
+                    workstation.Receive();
+                    using (var peer = new TcpClient("127.0.0.1", xmlPort))
+                    {
+                        string query = "<ZalveroCrossAgencyExchangeSearchPersonQuery><RoutingInformation><EndPointFrom><EndPointID>PA0000001</EndPointID></EndPointFrom>"
+                            + "<EndPointTo><EndPointID>WS1</EndPointID></EndPointTo><MessageID>77</MessageID></RoutingInformation><MessageBody>LAST=SMITH</MessageBody></ZalveroCrossAgencyExchangeSearchPersonQuery>";
+                        byte[] frame = Unicode.GetBytes("\u0002" + query + "\u0003");
+                        peer.GetStream().Write(frame, 0, frame.Length);
+
+                        SwitchMessage atWorkstation = workstation.Receive();
+                        Assert.Equal(new[] { "8001", "XAHUB", "77", "PA0000001" }, new[] { atWorkstation["mhMsgType"], atWorkstation["mhDeviceIDFrom"], atWorkstation["mhMsgID"], atWorkstation["mhZALVERORoutingAgencyFrom"] });
+                        Assert.Equal("LAST=SMITH", atWorkstation.Body.Trim());
+
+                        workstation.Send(8301, "XAHUB", "SMITH JOHN 19700101");
+                        XElement reply = XDocument.Parse(ReadXml(peer.GetStream())).Root;
+                        Assert.Equal("ZalveroCrossAgencyExchangeSearchPersonReply", reply.Name.LocalName);
+                        Assert.Equal("SMITH JOHN 19700101", reply.Element("MessageBody").Value);
+                        Assert.Equal("PA0000001", reply.Element("RoutingInformation").Element("EndPointTo").Element("EndPointID").Value);
+                        Assert.Equal("NEIGHBOR PD", reply.Element("RoutingInformation").Element("EndPointTo").Element("EndPointName").Value);
+                    }
+                }
+                finally
+                {
+                    relay.Kill();
+                }
+            }
+        }
+    }
+}
