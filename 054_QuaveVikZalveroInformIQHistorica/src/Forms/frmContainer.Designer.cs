@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
             this.lblDescStartImages = new System.Windows.Forms.Label();
             this.lblDescImagesControl = new System.Windows.Forms.Label();
             this.usrConfiguration2 = new usrConfiguration();
-            this.usrActivityMessages2 = new usrActivityMessages();
+            this.usrActivityMessages2 = new Coplink_Interface.CustomControls.usrActivityMessages();
             this.pnlOptions.SuspendLayout();
             this.FlagAttachmentsGroupBox.SuspendLayout();
             this.ServiceControlGroupBox.SuspendLayout();
@@ -565,7 +565,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
         private Label lblDescConfiguration;
         private Label lblDescActivityMessages;
         internal ToolTip ToolTip;
-        private QuaveVik.Zalvero.InformIQ.Historical.CustomControls.usrActivityMessages usrActivityMessages2;
+        private Coplink_Interface.CustomControls.usrActivityMessages usrActivityMessages2;
         private QuaveVik.Zalvero.InformIQ.Historical.CustomControls.usrConfiguration usrConfiguration2;
         private Label lblDescServiceControl;
         internal Timer loginTimer;

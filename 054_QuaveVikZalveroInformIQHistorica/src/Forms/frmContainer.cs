@@ -17,6 +17,9 @@ using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.InformIQ.Historical.CustomControls;
 using QuaveVik.Zalvero.InformIQ.Historical.Properties;
 using QuaveVik.Zalvero.InformIQ.Historical.Utility;
+using LicenseManager = QuaveVik.Zalvero.Business.Common.LicenseManager;
+using Settings = QuaveVik.Zalvero.InformIQ.Historical.Properties.Settings;
+using TransactionStatus = QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionStatus;
 
 namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
 {
@@ -1683,7 +1686,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
                                 pendingSubmissionCreated = true;
                                 if (!SubmissionExists(objIncident.IncidentNum, CaseType.Incident))
                                 {
-                                    pendingSubmissionCreated = CreatePendingSubmission(objIncident.IncidentNum, CaseType.Incident, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.InsertCase);
+                                    pendingSubmissionCreated = CreatePendingSubmission(objIncident.IncidentNum, CaseType.Incident, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Insert);
                                     if (pendingSubmissionCreated)
                                     {
                                         countPendingSubmissionCreated++;
@@ -1768,7 +1771,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
                                 pendingSubmissionCreated = true;
                                 if (!SubmissionExists(objArrest.ArrestNum, CaseType.Arrest))
                                 {
-                                    pendingSubmissionCreated = CreatePendingSubmission(objArrest.ArrestNum, CaseType.Arrest, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.InsertCase);
+                                    pendingSubmissionCreated = CreatePendingSubmission(objArrest.ArrestNum, CaseType.Arrest, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Insert);
                                     if (pendingSubmissionCreated)
                                     {
                                         countPendingSubmissionCreated++;
@@ -1850,7 +1853,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
                                 pendingSubmissionCreated = true;
                                 if (!SubmissionExists(objWarrant.WarrantNum, CaseType.Warrant))
                                 {
-                                    pendingSubmissionCreated = CreatePendingSubmission(objWarrant.WarrantNum, CaseType.Warrant, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.InsertCase);
+                                    pendingSubmissionCreated = CreatePendingSubmission(objWarrant.WarrantNum, CaseType.Warrant, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Insert);
                                     if (pendingSubmissionCreated)
                                     {
                                         countPendingSubmissionCreated++;
@@ -1930,19 +1933,19 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
                             if (!IsCitationRecordExcluded(objCithead))
                             {
                                 pendingSubmissionCreated = true;
-                                if (!SubmissionExists(objCithead.CitationNum, CaseType.CithdMobile))
+                                if (!SubmissionExists(objCithead.CitationNum, CaseType.Citation))
                                 {
-                                    pendingSubmissionCreated = CreatePendingSubmission(objCithead.CitationNum, CaseType.CithdMobile, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.InsertCase);
+                                    pendingSubmissionCreated = CreatePendingSubmission(objCithead.CitationNum, CaseType.Citation, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Insert);
                                     if (pendingSubmissionCreated)
                                     {
                                         countPendingSubmissionCreated++;
                                         if (_zalveroSettings.ExportAttachments)
                                         {
-                                            CreateAttachmentSubmitIQRecords(objCithead.CitationNum, CaseType.CithdMobile);
+                                            CreateAttachmentSubmitIQRecords(objCithead.CitationNum, CaseType.Citation);
                                         }
                                         if (_zalveroSettings.ExportImages)
                                         {
-                                            CreateImageSubmitIQRecords(objCithead.CitationNum, CaseType.CithdMobile);
+                                            CreateImageSubmitIQRecords(objCithead.CitationNum, CaseType.Citation);
                                         }
                                     }
                                 }
@@ -1980,7 +1983,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
         {
             bool isSubmissionExists = false;
             short index = 4; // the index
-            string transactionTypeS = ((Int32)(TransactionType.InsertCase)).ToString();
+            string transactionTypeS = ((Int32)(TransactionType.Insert)).ToString();
             string caseTypeS = "1";
             string submissionTypeS = "3";
             string submissionSubType = string.Empty;
@@ -2016,7 +2019,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
         {
             bool isSubmissionExists = false;
             short index = 4; // the index
-            string transactionTypeS = ((Int32)(TransactionType.InsertCase)).ToString();
+            string transactionTypeS = ((Int32)(TransactionType.Insert)).ToString();
             string caseTypeS = ((Int32)(caseTypeValue)).ToString();
 
             using (SubmitDALC objDALC = new SubmitDALC(_quasaLin.DataFilePath(FilesEnum.SUBMIT), " ", true, BtrFileMode.Normal, -1, " "))
@@ -2047,7 +2050,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
             string rightNow = now.ToString("yyyyMMdd");
             string currentTime = now.ToString("HHmm");
             string mySubmissionId = StringHelper.GetGUID(true);
-            string transactionTypeS = ((Int32) (TransactionType.InsertCase)).ToString();
+            string transactionTypeS = ((Int32) (TransactionType.Insert)).ToString();
             string transactionStatusS = ((Int32) (TransactionStatus.Pending)).ToString();
             string caseTypeS = "1";
             string createdId = "ZALVERO";
@@ -2166,8 +2169,8 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
         {
             short typeAndStatusIndex = 1;
             string IQStatus = "2";
-            string insertTransaction = ((Int32)QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.InsertCase).ToString();
-            string deleteTransaction = ((Int32)QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.DeleteCase).ToString();
+            string insertTransaction = ((Int32)QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Insert).ToString();
+            string deleteTransaction = ((Int32)QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Delete).ToString();
 
             List<Submit> submissions = null;
 
@@ -2431,7 +2434,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
                                     dataProcessed = true;
                                     // An UpdateCase SUBMIT record is queued only when at least one
                                     // new attachment row was written for the case.
-                                    CreatePendingSubmission(iqCase.Casenumber, (CaseType) Enum.Parse(typeof (CaseType), iqCase.CaseType), TransactionType.UpdateCase);
+                                    CreatePendingSubmission(iqCase.Casenumber, (CaseType) Enum.Parse(typeof (CaseType), iqCase.CaseType), TransactionType.Update);
                                 }
                             }
                             if (!dataProcessed)
@@ -2675,7 +2678,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
                                     dataProcessed = true;
                                     // An UpdateCase SUBMIT record is queued only when at least one
                                     // new image row was written.
-                                    CreatePendingSubmission(iqCase.Casenumber, (CaseType)Enum.Parse(typeof(CaseType), iqCase.CaseType), TransactionType.UpdateCase);
+                                    CreatePendingSubmission(iqCase.Casenumber, (CaseType)Enum.Parse(typeof(CaseType), iqCase.CaseType), TransactionType.Update);
                                 }
                             }
                             if (!dataProcessed)
