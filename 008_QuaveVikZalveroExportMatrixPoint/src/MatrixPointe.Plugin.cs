@@ -15,6 +15,7 @@ using QuaveVik.Zalvero.ImportExport.Objects;
 using QuaveVik.Zalvero.Rms.Arrest;
 using QuaveVik.Zalvero.Rms.Arrest.Objects;
 using QuaveVik.Zalvero.Xslt;
+using InterfaceStatus = QuaveVik.Zalvero.Business.Common.InterfaceStatus;
 
 namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
 {
@@ -206,7 +207,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
 
             if (startInterfacePoller)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(InterfaceStatus.enInterfaceStatus.NotStarted);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(InterfaceStatus.enInterfaceStatus.enISInActive);
                 _interfacePoller.StartTimer();
 
             }
@@ -440,7 +441,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
             = new SortedDictionary<string, ImportExportSetting>(dict);
         private string _exportFolder = string.Empty;
         private string _xsltFolder = string.Empty;
-        private InterfaceStatus.enInterfaceType _interfaceType = InterfaceStatus.enInterfaceType.MatrixPointe_ExportPlugin;
+        private InterfaceStatus.enInterfaceType _interfaceType = InterfaceStatus.enInterfaceType.enitMatrixPointe;
 
         public Main()
         {
@@ -451,7 +452,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
             _exportPluginId = "MATRIXPTE";
             _pluginDescription = "Export of arrest data to MatrixCrime";
             _dataDirection = DataDirectionType.Export;
-            _submissionType = SubmissionType.EstablishedCasesExports;
+            _submissionType = SubmissionType.MatrixPointe;
             _submissionSuccessStatus = SubmissionStatus.Success;
 
             // True means the service hands each package back to DeliverPackage rather than
@@ -500,14 +501,14 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
 
             using (QuaveVik.Zalvero.Business.Common.LicenseManager license = new QuaveVik.Zalvero.Business.Common.LicenseManager(_quasaLin))
             {
-                license.SystemCode = QuaveVik.Zalvero.Common.Enumerations.EnumExtensions.GetAttribute<QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem>(QuaveVik.Zalvero.Common.Enumerations.PerformEnumerationAttributeField.ShortName, _quasaLin.CurrentSystem);
+                license.SystemCode = QuaveVik.Zalvero.Common.Enumerations.EnumExtensions.GetAttribute<QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem>(QuaveVik.Zalvero.Common.Enumerations.PerformEnumerationAttributeField.SystemAbbreviation, _quasaLin.CurrentSystem);
                 using (ZALVERORegistration reg = new ZALVERORegistration(_quasaLin.Depart.ZALVERORegString))
                 {
                     license.SerialNumber = reg.RegistrationNumber;
                 }
                 // The license is checked before any plugin settings are read, so an unlicensed
                 // install fails before configuration is validated.
-                if (!license.ProcessLicense(LicenseType.MatrixPointeExportPlugin))
+                if (!license.ProcessLicense(LicenseType.enMatrixPointe))
                 {
                     throw new Exception(license.ErrorMsg);
                 }
@@ -675,7 +676,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
                                 package.PerformCaseNumber, 
                                 Environment.NewLine, 
                                 ex.ToString()),
-                            NotificationCaseType.Submission, 
+                            NotificationCaseType.Arrest, 
                             package.PerformCaseNumber, 
                             string.Empty);
                     }
@@ -720,7 +721,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
                                             RaiseSendNotification(NotificationEventType.Failure,
                                                 string.Format("Could not upload attachment {0} for case {1}.  {2}{3}",
                                                 attachmentRecord.FileDescription, package.PerformCaseNumber, Environment.NewLine, ex.ToString()),
-                                                NotificationCaseType.Submission, package.PerformCaseNumber, string.Empty);
+                                                NotificationCaseType.Arrest, package.PerformCaseNumber, string.Empty);
                                             break;
                                         }
                                     }
@@ -767,7 +768,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
                                             RaiseSendNotification(NotificationEventType.Failure,
                                                 string.Format("Could not upload {0} image {1} for case {2}.  {3}{4}",
                                                 imageRecord.ImageType, imageRecord.FileName, package.PerformCaseNumber, Environment.NewLine, ex.ToString()),
-                                                NotificationCaseType.Submission, package.PerformCaseNumber, string.Empty);
+                                                NotificationCaseType.Arrest, package.PerformCaseNumber, string.Empty);
                                             break;
                                         }
                                     }
@@ -785,7 +786,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
                             RaiseSendNotification(NotificationEventType.Failure,
                                 string.Format("Image/attachment upload skipped for {0}.  No supported file extensions configured on Matrix.",
                                 package.PerformCaseNumber),
-                                NotificationCaseType.Submission, package.PerformCaseNumber, string.Empty);
+                                NotificationCaseType.Arrest, package.PerformCaseNumber, string.Empty);
                             return success;
                         }
                     }
@@ -885,7 +886,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
                     if (package.Errors.Count > 0)
                         _errorMessage = string.Format("Validation errors exist for {0}", caseNumber);
 
-                    RaiseSendNotification(NotificationEventType.Failure, string.Format("Export of case {0} failed.  {1}", caseNumber, _errorMessage), NotificationCaseType.Submission, caseNumber, string.Empty);
+                    RaiseSendNotification(NotificationEventType.Failure, string.Format("Export of case {0} failed.  {1}", caseNumber, _errorMessage), NotificationCaseType.Arrest, caseNumber, string.Empty);
                 }
             }
             catch (Exception ex)
@@ -901,7 +902,7 @@ namespace QuaveVik.Zalvero.Export.MatrixPointe.Plugin
                 RaiseSendNotification(NotificationEventType.Failure,
                     string.Format("Export of case {0} failed.  {1}{2}{3}{4}",
                         caseNumber, ex.ToString(), Environment.NewLine, errorLocation, previousMessageStatus),
-                    NotificationCaseType.Submission, caseNumber, string.Empty);
+                    NotificationCaseType.Arrest, caseNumber, string.Empty);
             }
 
             // Returned even after an exception, with whatever fields were filled before the

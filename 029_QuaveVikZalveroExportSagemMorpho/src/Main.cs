@@ -230,10 +230,10 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
             _quasaLin = environment;
             switch (_quasaLin.CurrentSystem)
             {
-                case QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem.Case:
+                case QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem.Rms:
                     _systemId = "RMS";
                     break;
-                case QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem.Jail:
+                case QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem.Jms:
                     _systemId = "JMS";
                     break;
                 default:
@@ -243,7 +243,7 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceType.ExportService;
+                _interfacePoller.InterfaceType = QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceType.enitExportService;
                 using (AssemblyInfo ass = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = ass.FileVersion;
@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
             {
                 // The poller reports Enabled only after the stylesheets have compiled, so a load
                 // failure throws before the timer starts.
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Enabled);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
         }
@@ -434,7 +434,8 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
         /// <returns>A delivery package.</returns>
         public DeliveryPackage Export(string caseNumber, string submissionId, ref SubmissionStatus submissionStatus)
         {
-            submissionStatus = SubmissionStatus.Error;
+            // Processing: the export service then delivers the package itself (its MORPHO file/FTP delivery).
+            submissionStatus = SubmissionStatus.Processing;
             return this.Export(caseNumber);
         }
 
@@ -488,7 +489,7 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
             _pluginDescription = "Export of demographics to Sagem Morpho";
             _dataDirection = DataDirectionType.Export;
 
-            _submissionType = QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.Morpho;
+            _submissionType = QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.Fingerprint;
             _submissionSuccessStatus = SubmissionStatus.Success;
             _deliverPackageInternally = false;
 
@@ -511,13 +512,13 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
 
             _deliveryMethodList = new List<ExportDeliveryMethod>();
             ExportDeliveryMethod tempMethod = new ExportDeliveryMethod();
-            tempMethod.Type = ExportDeliveryType.FileExport;
+            tempMethod.Type = ExportDeliveryType.FileDelivery;
             tempMethod.Settings = new FileSettings();
             _deliveryMethodList.Add(tempMethod);
             tempMethod = null;
 
             tempMethod = new ExportDeliveryMethod();
-            tempMethod.Type = ExportDeliveryType.FTPUpload;
+            tempMethod.Type = ExportDeliveryType.FtpDelivery;
             tempMethod.Settings = new FtpSettings();
             _deliveryMethodList.Add(tempMethod);
             tempMethod = null;
@@ -535,12 +536,12 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
 
             switch (_quasaLin.CurrentSystem)
             {
-                case QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem.Case:
+                case QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem.Rms:
                     zalveroRegString = _quasaLin.Depart.ZALVERORegString;
                     // The XSLT folder is chosen by plugin id and agency state.
                     _xsltSubFolder = _exportPluginId + @"\" + _quasaLin.Depart.State + @"\";
                     break;
-                case QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem.Jail:
+                case QuaveVik.Zalvero.Common.Enumerations.ZalveroSystem.Jms:
                     zalveroRegString = _quasaLin.JDepart.ZALVERORegString;
                     _xsltSubFolder = _exportPluginId + @"\" + _quasaLin.JDepart.State + @"\";
                     break;
@@ -560,7 +561,7 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
 
                 // A licence failure throws with the licence manager's message and stops
                 // initialization.
-                if (!lic.ProcessLicense(LicenseType.Sagem_Morpho))
+                if (!lic.ProcessLicense(LicenseType.enSagentLic))
                 {
                     throw new System.Exception(lic.ErrorMsg);
                 };
@@ -601,12 +602,12 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
             _deliveryMethod.Type = _pluginSettings.CommonSettings.DeliveryType;
             switch (_deliveryMethod.Type)
             {
-                case ExportDeliveryType.FileExport:
+                case ExportDeliveryType.FileDelivery:
                     FileSettings fileSettings = new FileSettings();
                     fileSettings.ServerFolder = _pluginSettings.GetDictionarySetting<string>("UncExportPath");
                     _deliveryMethod.Settings = fileSettings;
                     break;
-                case ExportDeliveryType.FTPUpload:
+                case ExportDeliveryType.FtpDelivery:
                     FtpSettings ftpSettings = new FtpSettings();
                     ftpSettings.ServerIP = _pluginSettings.GetDictionarySetting<string>("FtpServerAddress");
                     ftpSettings.User = _pluginSettings.GetDictionarySetting<string>("FtpUsername");
@@ -715,7 +716,7 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
 
                     // SendNotification is raised without a null check, so the host must subscribe
                     // before exporting.
-                    SendNotification(NotificationEventType.FrameworkError, "Export of case " + caseNumber + " failed.  " + this._errorMessage, NotificationCaseType.CaseNumber, caseNumber, string.Empty);
+                    SendNotification(NotificationEventType.Error, "Export of case " + caseNumber + " failed.  " + this._errorMessage, NotificationCaseType.System, caseNumber, string.Empty);
                 }
             }
             catch (Exception ex)
@@ -723,7 +724,7 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
                 _errorMessage = ex.Message;
                 // The notification carries the full exception text, but ErrorMessage keeps only
                 // the message.
-                SendNotification(NotificationEventType.FrameworkError, "Export of case " + caseNumber + " failed.  " + ex.ToString(), NotificationCaseType.CaseNumber, caseNumber, string.Empty);
+                SendNotification(NotificationEventType.Error, "Export of case " + caseNumber + " failed.  " + ex.ToString(), NotificationCaseType.System, caseNumber, string.Empty);
             }
 
             return package;
@@ -1067,13 +1068,13 @@ namespace QuaveVik.Zalvero.Export.SagemMorpho.Plugin
                 string imageFilename = imageContentTag.Replace(_imageContentStartTag, "").Replace(_imageContentEndTag, "");
                 // The name is resolved against the hpBINS disk. An empty result leaves the image
                 // field empty, and the tag is simply removed.
-                string maskedImageFilename = Business.Common.MaskedImageNames.ReturnMaskedImageName(_quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.ZalveroDisk.hpBINS), imageFilename);
+                string maskedImageFilename = Business.Common.MaskedImageNames.ReturnMaskedImageName(_quasaLin.Disk(9), imageFilename);
                 byte[] imageBytes;
                 if (!string.IsNullOrEmpty(maskedImageFilename))
                 {
                     using (FileHelper fileHelper = new FileHelper())
                     {
-                        imageBytes = fileHelper.ReadBinaryFile(System.IO.Path.Combine(_quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.ZalveroDisk.hpBINS), maskedImageFilename));
+                        imageBytes = fileHelper.ReadBinaryFile(System.IO.Path.Combine(_quasaLin.Disk(9), maskedImageFilename));
                     }
                 }
                 else

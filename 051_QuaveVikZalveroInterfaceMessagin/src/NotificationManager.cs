@@ -403,7 +403,7 @@ namespace QuaveVik.Zalvero.Interface.Messaging
         private void SendCitationNotification(NotificationEventType eventType, string interfaceMessage, string caseNumber, string offenseNumber)
         {
             // Check triggers for sending notifications.
-            List<string> roleRecipients = GetRoleBasedRecipientList(CaseType.TicketCitation, caseNumber, offenseNumber);
+            List<string> roleRecipients = GetRoleBasedRecipientList(CaseType.Citation, caseNumber, offenseNumber);
             string subject = string.Empty;
             string body = string.Empty;
             
@@ -544,7 +544,7 @@ namespace QuaveVik.Zalvero.Interface.Messaging
                         }
                         break;
                     }
-                case CaseType.TicketCitation:
+                case CaseType.Citation:
                     {
                         if (!string.IsNullOrEmpty(caseNumber) && !string.IsNullOrEmpty(offenseNumber))
                         {

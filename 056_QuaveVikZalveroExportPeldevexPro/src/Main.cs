@@ -53,9 +53,9 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
         #endregion Private Member Variables
         #region Private Constants
         private string _ExportPluginId = "NHJ1POEXP";
-        private DataDirectionType _dataDirection = DataDirectionType.ExportOnly;
-        private SubmissionType _submissionType = SubmissionType.PeldevexProtection;
-        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.TransferSuccessful;
+        private DataDirectionType _dataDirection = DataDirectionType.Export;
+        private SubmissionType _submissionType = SubmissionType.PELDEVEXProtectionOrder;
+        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.Success;
         /// <summary>
         /// This is appended directly to CmnFilesPath. The trailing backslash lets file names be
         /// appended to it directly.
@@ -201,16 +201,16 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
             {
                 // The pending record's SubmissionId links this export to its submission. The
                 // status from the overload below is thrown away.
-                linkSubmissionId = subMgr.GetPendingSubmissionRecord(caseNumber, CaseType.ProtectionOrder, _submissionType).SubmissionId;
+                linkSubmissionId = subMgr.GetPendingSubmissionRecord(caseNumber, CaseType.Restraint, _submissionType).SubmissionId;
             }
-            SubmissionStatus dummyStatus = SubmissionStatus.ExportNotTransferred;
+            SubmissionStatus dummyStatus = SubmissionStatus.Processing;
             return Export(caseNumber, linkSubmissionId, ref dummyStatus);
         }
 
         public DeliveryPackage Export(string caseNumber, string submissionId, ref SubmissionStatus submissionStatus)
         {
-            // This overload always reports ExportNotTransferred; it only builds the package.
-            submissionStatus = SubmissionStatus.ExportNotTransferred;
+            // This overload always reports Processing (not yet transferred), so the export service delivers the package.
+            submissionStatus = SubmissionStatus.Processing;
             return GetPackage(caseNumber, submissionId);
         }
 
@@ -229,6 +229,14 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
             // done in GetPackage.
             ExportCase(sinNumber, out packageData, out errors);
             return errors;
+        }
+
+        /// <summary>
+        /// Not supported by this plug-in: the package is delivered by the export service (File).
+        /// </summary>
+        public bool DeliverPackage(DeliveryPackage package, ExportDeliveryMethod method, ref string errorMessage)
+        {
+            throw new NotSupportedException();
         }
 
         public event SendNotificationEventHandler SendNotification;
@@ -299,7 +307,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
                 // The poller is created only when requested. Initialize(environment) never starts
                 // it.
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.PELDEVEXProtOrderExport;
+                _interfacePoller.InterfaceType = enInterfaceType.enitPELDEVEXProtection;
                 using (QuaveVik.Zalvero.Common.AssemblyInfo assemInfo = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = assemInfo.FileVersion;
@@ -487,7 +495,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
             {
                 // The empty agency asks whether PELDEVEX is active for protection orders in general;
                 // the per-troop check comes in GetPackage.
-                if (!utilities.IsPELDEVEXActive(CaseType.ProtectionOrder, ""))
+                if (!utilities.IsPELDEVEXActive(CaseType.Restraint, ""))
                 {
                     // Trim drops the trailing spaces when ErrorMessage is empty.
                     throw new Exception(string.Format("PELDEVEX has not been activated for Protection Orders.  {0}", utilities.ErrorMessage).Trim());
@@ -523,7 +531,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
             string validOrderTypePeldevex = string.Empty;
             using (QuaveVik.Zalvero.Business.Common.LookupDataManager lookupManager = new QuaveVik.Zalvero.Business.Common.LookupDataManager(_quasaLin))
             {
-                validOrderTypePeldevex = lookupManager.GetLookupData(LookupTableType.OrderTypes, "6960", export.OrderReport.OrderType.Code, "A1", lookupAgency);
+                validOrderTypePeldevex = lookupManager.GetLookupData(LookupTableType.RMTables, "6960", export.OrderReport.OrderType.Code, "A1", lookupAgency);
             }
 
             // Only an exact "Y" passes, so an empty or missing lookup result also counts as not
@@ -698,7 +706,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
                 {
                     // Activation is checked here by troop alone, while the order-type lookup in
                     // ExportCase uses troop plus barracks.
-                    if (!utility.IsPELDEVEXActive(CaseType.ProtectionOrder, patronSubmission.Troop))
+                    if (!utility.IsPELDEVEXActive(CaseType.Restraint, patronSubmission.Troop))
                     {
                         // With a blank troop the " for agency " part is left out. Example: troop
                         // "A" gives "...Protection Orders for agency A.  " followed by the utility
@@ -709,8 +717,8 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
                     {
                         // The case date is only checked when the troop is active, so at most one
                         // activation error is added per export.
-                        string caseDate = utility.GetCaseDate(patronSubmission.Casenumber, CaseType.ProtectionOrder);
-                        bool validForDates = utility.IsPELDEVEXActiveForThisCaseDate(CaseType.ProtectionOrder, caseDate, patronSubmission.Troop);
+                        string caseDate = utility.GetCaseDate(patronSubmission.Casenumber, CaseType.Restraint);
+                        bool validForDates = utility.IsPELDEVEXActiveForThisCaseDate(CaseType.Restraint, caseDate, patronSubmission.Troop);
                         if (!validForDates)
                         {
                             // The converted date is used only in the message text.
@@ -774,14 +782,14 @@ namespace QuaveVik.Zalvero.Export.PeldevexProtection.Plugin
                         _errorMessage = "Validation errors exist for " + _caseNumber;
                     }
 
-                    SendNotification(NotificationEventType.Error, "Export of case " + _caseNumber + " failed.  " + _errorMessage, NotificationCaseType.OTHER, _caseNumber, _sequenceNumber);
+                    SendNotification(NotificationEventType.Error, "Export of case " + _caseNumber + " failed.  " + _errorMessage, NotificationCaseType.System, _caseNumber, _sequenceNumber);
                 }
             }
             catch (Exception ex)
             {
                 // Catch any exception errors
                 _errorMessage = ex.Message;
-                SendNotification(NotificationEventType.Error, "Export of case " + _caseNumber + " failed.  " + ex.ToString(), NotificationCaseType.OTHER, _caseNumber, _sequenceNumber);
+                SendNotification(NotificationEventType.Error, "Export of case " + _caseNumber + " failed.  " + ex.ToString(), NotificationCaseType.System, _caseNumber, _sequenceNumber);
             }
 
             return ret;

@@ -69,10 +69,10 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
         private DataDirectionType _dataDirection = DataDirectionType.Export;
 
         //Defines the submission type for the available cases - Jail Booking (Arrest Service)
-        private SubmissionType _submissionType = SubmissionType.JailBooking;
+        private SubmissionType _submissionType = SubmissionType.Syvonia;
 
         //Defines the submission status set by the submission code upon a successful export
-        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.Sent;
+        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.Submitted;
 
         //Define the path to the xsl and xsd files
         private const string _XsltFolderPath = @"DotNet\Exporter\Syvonia\";
@@ -322,15 +322,15 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
                 //get the case data and validation
                 ExportCase(caseNumber, out resultData, out errorList, out fileName, ref submissionStatus, out troop);
                 // ExportCase may change the status through the extractor; data is streamed only
-                // while the case is still PendingSend and text came back.
-                if (submissionStatus == SubmissionStatus.PendingSend && !string.IsNullOrEmpty(resultData))
+                // while the case is still Processing and text came back.
+                if (submissionStatus == SubmissionStatus.Processing && !string.IsNullOrEmpty(resultData))
                 {
                     using (FileHelper fh = new FileHelper())
                     {
                         deliveryPackage.Data = fh.WriteStringToStream(resultData);
                     }
                 }
-                else if (submissionStatus != SubmissionStatus.PendingSend)
+                else if (submissionStatus != SubmissionStatus.Processing)
                 {
                     deliveryPackage.Data = null;
                 }
@@ -340,7 +340,7 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
                 deliveryPackage.ContentType = _ExportContentType;
                 deliveryPackage.Errors = errorList;
 
-                if (submissionStatus == SubmissionStatus.PendingSend && _saveExportFiles && !string.IsNullOrEmpty(_exportFolder))
+                if (submissionStatus == SubmissionStatus.Processing && _saveExportFiles && !string.IsNullOrEmpty(_exportFolder))
                 {
                     // The old errors file is removed first, so a file from an earlier run is not
                     // left behind when this run has no errors. A failed delete is ignored so that
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
                         }
                     }
                 }
-                if (submissionStatus == SubmissionStatus.PendingSend)
+                if (submissionStatus == SubmissionStatus.Processing)
                 {
                     // Errors is never null here, because ExportCase always returns a list.
                     if (deliveryPackage.Data == null || deliveryPackage.Errors.Count > 0)
@@ -386,9 +386,9 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
                             _errorMessage = "Validation errors exist for " + caseNumber;
                         }
                         // Only a notification is sent. The status is not changed, so the update
-                        // below still writes PendingSend.
+                        // below still writes Processing.
                         SendNotification(QuaveVik.Zalvero.Common.Enumerations.NotificationEventType.Error, "Export of case " + caseNumber + " failed.  "
-                            + _errorMessage, NotificationCaseType.Case, caseNumber, string.Empty);
+                            + _errorMessage, NotificationCaseType.System, caseNumber, string.Empty);
                     }
                 }
             }
@@ -397,7 +397,7 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
                 // The status keeps whatever value ExportCase last set, so the submission record is
                 // still updated below. ex.ToString() puts the stack trace in the notification.
                 _errorMessage = ex.Message;
-                SendNotification(QuaveVik.Zalvero.Common.Enumerations.NotificationEventType.Error, "Export of case " + caseNumber + " failed.  " + ex.ToString(), NotificationCaseType.Case, caseNumber, string.Empty);
+                SendNotification(QuaveVik.Zalvero.Common.Enumerations.NotificationEventType.Error, "Export of case " + caseNumber + " failed.  " + ex.ToString(), NotificationCaseType.System, caseNumber, string.Empty);
             }
 
             // This runs after both success and a caught failure. The same status also goes back to
@@ -428,10 +428,10 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
                 {
                     // The status is stored as the text form of its short enum value.
                     submitRec.TransactionStatus = ((short)status).ToString();
-                    // Date, time, seconds and troop are written only for Sent. Other statuses keep
+                    // Date, time, seconds and troop are written only for Submitted. Other statuses keep
                     // the values already on the record. DateTime.Now is read separately for each
                     // field.
-                    if (status == SubmissionStatus.Sent)
+                    if (status == SubmissionStatus.Submitted)
                     {
                         submitRec.SubmissionDate = DateTimeHelper.ConvertToZalveroDate(DateTime.Now);
                         submitRec.SubmissionTime = DateTimeHelper.ConvertToZalveroTime(DateTime.Now);
@@ -462,9 +462,9 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
         /// <returns>A Delivery Package containing the converted case data and errors that occurred during the process</returns>
         public DeliveryPackage Export(string caseNumber)
         {
-            // Starts as PendingSend with an empty submission id, so the status update in Export
+            // Starts as Processing with an empty submission id, so the status update in Export
             // has no id to look up.
-            SubmissionStatus submissionStatus = SubmissionStatus.PendingSend;
+            SubmissionStatus submissionStatus = SubmissionStatus.Processing;
             return Export(caseNumber, string.Empty, ref submissionStatus);
         }
 
@@ -594,7 +594,7 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.SyvoniaExport;
+                _interfacePoller.InterfaceType = enInterfaceType.enitSyvonia;
                 using (var ai = new AssemblyInfo(Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = ai.FileVersion;
@@ -621,7 +621,7 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
             }
             if (startInterfacePoller)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Up);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
 
             }
@@ -791,7 +791,7 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
             InmateRecord arrestToJail = this.GetExport(_caseNumber, ref submissionStatus);
 
             // The troop is read whatever the status is, but UpdateSubmissionStatus writes it only
-            // for Sent.
+            // for Submitted.
             using (JailReportExtractor jailExtractor = new JailReportExtractor(_quasaLin, _submissionType, true))
             {
                 JailReport jailCaseData = jailExtractor.GetJailData(caseNumber);
@@ -799,8 +799,8 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
             }
 
 
-            // Only a case still PendingSend is transformed; any other status yields null data.
-            if (submissionStatus == SubmissionStatus.PendingSend)
+            // Only a case still Processing is transformed; any other status yields null data.
+            if (submissionStatus == SubmissionStatus.Processing)
             {
                 resultData = GetTransformedCase(arrestToJail);
             }

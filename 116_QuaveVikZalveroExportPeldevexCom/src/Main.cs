@@ -52,8 +52,8 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
         private string _sequenceNumber = string.Empty;
         private string _ExportPluginId = "NHJ1CMPEXP";
         private DataDirectionType _dataDirection = DataDirectionType.Export;
-        private SubmissionType _submissionType = SubmissionType.PELDEVEX1CMPExport;
-        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.ExportComplete;
+        private SubmissionType _submissionType = SubmissionType.PELDEVEXComplaint;
+        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.Success;
 
         /// <summary>
         /// Relative to the common-files path and ends with a backslash, because file names are
@@ -208,7 +208,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
                 submitId = subMan.GetPendingSubmissionRecord(caseNumber, CaseType.Arrest, _submissionType).SubmissionId;
             }
             // Preset only because the overload takes it by ref. That overload overwrites it.
-            submStatus = SubmissionStatus.ExportPosted;
+            submStatus = SubmissionStatus.Processing;
             return Export(caseNumber, submitId, ref submStatus);
         }
 
@@ -217,17 +217,17 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
         /// </summary>
         /// <param name="caseNumber">The full case number of the case to be transferred in the submission's data delivery package and delivered via the assigned delivery method.</param>
         /// <param name="submissionId">The submission id of the submission record to be used in this export.  If not passed or invalid, results are undefined.</param>
-        /// <param name="submissionStatus">The status of the export after this function returns.  (SubmissionStatus.ExportPosted (4) if the function is successful.  SubmissionStatus.ExportPosted(4) data is transformed and delivered.  Errors occurred during the transform.</param>
+        /// <param name="submissionStatus">The status of the export after this function returns.  (SubmissionStatus.Processing (4) if the function is successful.  SubmissionStatus.Processing(4) data is transformed and delivered.  Errors occurred during the transform.</param>
         /// <returns>A DeliveryPackage object containing the transformed data as a stream and/or a list of any errors encountered in the process.</returns>
         public DeliveryPackage Export(string caseNumber, string submissionId, ref SubmissionStatus submissionStatus)
         {
-            // The status is set to ExportPosted on every call, even when the package comes back
+            // The status is set to Processing on every call, even when the package comes back
             // with errors. Failures are reported only through the package's error list and the
             // notification.
             WriteDebugFilesToDisk(PluginId, @"--------------------", "public Export(" + caseNumber + ")", "Processing...");
 
             // create default status
-            submissionStatus = SubmissionStatus.ExportPosted;
+            submissionStatus = SubmissionStatus.Processing;
 
             // create the delivery package
             DeliveryPackage package = GetPackage(caseNumber, submissionId);
@@ -341,7 +341,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.Export;
+                _interfacePoller.InterfaceType = enInterfaceType.enitExportService;
 
                 // This assembly's file version is reported as the interface version.
                 using (AssemblyInfo aInfo = new AssemblyInfo(Assembly.GetExecutingAssembly()))
@@ -371,7 +371,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
 
             if (startInterfacePoller)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Ok);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
         }
@@ -504,7 +504,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
             //get the folder path for debug files from the file in the data folder
             try
             {
-                string debugFilePath = Path.Combine(_quasaLin.Disk(QuasaLin.FilePaths.Data), "PeldevexComplaint.Debug.on");
+                string debugFilePath = Path.Combine(_quasaLin.Disk(1), "PeldevexComplaint.Debug.on");
                 if (File.Exists(debugFilePath))
                 {
                     string debugFolder = string.Empty;
@@ -529,7 +529,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
                             logFile.WriteEntry("PeldevexComplaint Debug file contains non-existant folder-" + debugFolder);
                             logFile.Dispose();
 
-                            SendNotification(NotificationEventType.Debug, "PeldevexComplaint Debug file contains non-existant folder-" + debugFolder, NotificationCaseType.None, string.Empty, string.Empty);
+                            SendNotification(NotificationEventType.Information, "PeldevexComplaint Debug file contains non-existant folder-" + debugFolder, NotificationCaseType.None, string.Empty, string.Empty);
                         }
                     }
                     catch (Exception debugErr)
@@ -539,7 +539,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
                         logFile.WriteEntry("Error reading debug file-" + debugErr.ToString());
                         logFile.Dispose();
 
-                        SendNotification(NotificationEventType.Debug, "Error reading debug file-" + debugErr.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+                        SendNotification(NotificationEventType.Information, "Error reading debug file-" + debugErr.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                     }
                 }
             }
@@ -564,7 +564,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
         {
             bool retVal = false;
 
-            using (OffensExDALC jObj = new OffensExDALC(_quasaLin.DataFilePath(BaseFileName.OFFENSEX), DBHelper.COLLECTION_CHAR, true, BtrFileMode.NormalTimed, -1, DBHelper.EMPTY_KEY))
+            using (OffensExDALC jObj = new OffensExDALC(_quasaLin.DataFilePath(BaseFileName.OFFENSEX), " ", true, BtrFileMode.Normal, -1, " "))
             {
                 OffensEx searchObj = new OffensEx { AutoTrimFields = true, SIN = sinNumber };
                 List<OffensEx> oList = jObj.GetList(searchObj, 3);
@@ -587,7 +587,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
 
         private QuaveVik.Zalvero.Rms.Arrest.ArrestExportReport GetExport(string caseNumber)
         {
-            QuaveVik.Zalvero.Rms.Arrest.ArrestReportExtractor extractor = new QuaveVik.Zalvero.Rms.Arrest.ArrestReportExtractor(_quasaLin, SubmissionType.PELDEVEX1CMPExport, true);
+            QuaveVik.Zalvero.Rms.Arrest.ArrestReportExtractor extractor = new QuaveVik.Zalvero.Rms.Arrest.ArrestReportExtractor(_quasaLin, SubmissionType.PELDEVEXComplaint, true);
             QuaveVik.Zalvero.Rms.Arrest.Objects.ArrestReport report = extractor.GetArrestData(caseNumber, false, "", "|IMAGES|NARRATIVES|MASTERNAMES|", false, true);
 
             ArrestExportReport export = new ArrestExportReport(report);
@@ -597,7 +597,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
 
         private QuaveVik.Zalvero.Rms.Arrest.Objects.ArrestReport GetArrestReport(string caseNumber)
         {
-            QuaveVik.Zalvero.Rms.Arrest.ArrestReportExtractor extractor = new QuaveVik.Zalvero.Rms.Arrest.ArrestReportExtractor(_quasaLin, SubmissionType.PELDEVEX1CMPExport, true);
+            QuaveVik.Zalvero.Rms.Arrest.ArrestReportExtractor extractor = new QuaveVik.Zalvero.Rms.Arrest.ArrestReportExtractor(_quasaLin, SubmissionType.PELDEVEXComplaint, true);
             QuaveVik.Zalvero.Rms.Arrest.Objects.ArrestReport report = extractor.GetArrestData(caseNumber, false, "", "|IMAGES|NARRATIVES|MASTERNAMES|", false, true);
 
             return report;
@@ -745,7 +745,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
             // must survive the SIN filter. The three checks are independent: one offense can add
             // an error for a blank code, one for no matching record, and one for any matching
             // record with Visibility "X".
-            using (ChapSecDALC csObj = new ChapSecDALC(_quasaLin.DataFilePath(BaseFileName.CHAPSEC), DBHelper.COLLECTION_CHAR, true, BtrFileMode.NormalTimed, -1, DBHelper.EMPTY_KEY))
+            using (ChapSecDALC csObj = new ChapSecDALC(_quasaLin.DataFilePath(BaseFileName.CHAPSEC), " ", true, BtrFileMode.Normal, -1, " "))
             {
                 bool isNotVisible = false;
                 QuaveVik.Zalvero.DataObjects.Offense aOffense = export.ArrestReport.Offenses[0];
@@ -902,7 +902,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
             try
             {
                 WriteDebugFilesToDisk(PluginId, caseNumber, "GetPackage", "top");
-                using (SubmitDALC sObj = new SubmitDALC(_quasaLin.DataFilePath(BaseFileName.SUBMIT), DBHelper.COLLECTION_CHAR, true, BtrFileMode.NormalTimed, -1, DBHelper.EMPTY_KEY))
+                using (SubmitDALC sObj = new SubmitDALC(_quasaLin.DataFilePath(BaseFileName.SUBMIT), " ", true, BtrFileMode.Normal, -1, " "))
                 {
                     Submit searchObj = new Submit { SubmissionId = submissionId };
                     if (sObj.Get(ref searchObj, 0))
@@ -954,8 +954,9 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
                         WriteDebugFilesToDisk(PluginId, caseNumber, "GetPackage", "Utilities.GetCaseDate and Utilities.IsPELDEVEXActiveForThisCaseDate");
                         // _caseNumber is only filled by ExportCase, so this date lookup must stay
                         // after the ExportCase call. Moving it earlier would query with the value
-                        // from the previous export or an empty string.
-                        string caseDate = bUtil.GetCaseDate(_caseNumber, CaseType.Complaint);
+                        // from the previous export or an empty string. _caseNumber is the arrest that
+                        // holds the SIN's offense, so the date is the arrest's.
+                        string caseDate = bUtil.GetCaseDate(_caseNumber, CaseType.Arrest);
                         if (!bUtil.IsPELDEVEXActiveForThisCaseDate(CaseType.Complaint, caseDate, sRecord.Troop))
                         {
                             string dtString = DateTimeHelper.ConvertToANSIDate(caseDate, "yyyyMMdd");
@@ -1019,7 +1020,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
                     {
                         _errorMessage = "Validation errors exist for " + _caseNumber;
                     }
-                    SendNotification(NotificationEventType.Error, "Export of case " + _caseNumber + " failed.  " + _errorMessage, NotificationCaseType.I1, _caseNumber, _sequenceNumber);
+                    SendNotification(NotificationEventType.Error, "Export of case " + _caseNumber + " failed.  " + _errorMessage, NotificationCaseType.Arrest, _caseNumber, _sequenceNumber);
                     WriteDebugFilesToDisk(PluginId, caseNumber, "GetPackage", _errorMessage);
                 }
             }
@@ -1031,7 +1032,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexComplaint.Plugin
                 _errorMessage = ex.Message;
                 WriteDebugFilesToDisk(PluginId, caseNumber, "GetPackage", _errorMessage);
                 package.Errors.Add(new ImportExportError("Exception caught: " + _errorMessage));
-                SendNotification(NotificationEventType.Error, "Export of case " + _caseNumber + " failed.  " + ex.ToString(), NotificationCaseType.I1, _caseNumber, _sequenceNumber);
+                SendNotification(NotificationEventType.Error, "Export of case " + _caseNumber + " failed.  " + ex.ToString(), NotificationCaseType.Arrest, _caseNumber, _sequenceNumber);
             }
 
             return package;

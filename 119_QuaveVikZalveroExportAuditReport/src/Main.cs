@@ -86,8 +86,8 @@ namespace QuaveVik.Zalvero.Export.AuditReport.Plugin
             _pluginDescription = "Audit Report export";
 
             _dataDirection = DataDirectionType.Outbound;
-            _submissionType = SubmissionType.Report;
-            _submissionSuccessStatus = SubmissionStatus.ExportedTransferred;
+            _submissionType = SubmissionType.AuditReport;
+            _submissionSuccessStatus = SubmissionStatus.Success;
 
             _deliverPackageInternally = true;
 
@@ -319,8 +319,8 @@ namespace QuaveVik.Zalvero.Export.AuditReport.Plugin
         public DeliveryPackage Export(string caseNumber)
             {
             // The case number is not used. Every call builds the full report for the current
-            // window with Approved status.
-            SubmissionStatus submissionStatus = SubmissionStatus.Approved;
+            // window with Processing status, the status the export service hands in.
+            SubmissionStatus submissionStatus = SubmissionStatus.Processing;
             return Export(string.Empty, string.Empty, ref submissionStatus);
             }
 
@@ -733,8 +733,8 @@ namespace QuaveVik.Zalvero.Export.AuditReport.Plugin
                         }
                     break;
                     }
-                case CaseType.IBR:
-                case CaseType.NIBR:
+                case CaseType.Incident:
+                case CaseType.CrimeIBR:
                     {
                     using (Suspect1DALC suspect1Dalc = new Suspect1DALC(_quasaLin.DataFilePath("SUSPECT1"), " ", true, BtrFileMode.Open, -1, " "))
                         {
@@ -752,8 +752,8 @@ namespace QuaveVik.Zalvero.Export.AuditReport.Plugin
                         }
                     break;
                     }
-                case CaseType.LegacyIBR:
-                case CaseType.LegacyNIBR:
+                case CaseType.OccurrenceIBR:
+                case CaseType.OffenseIBR:
                     {
                     string incidentNum = string.Empty;
                     using (OffensExDALC offensExDalc = new OffensExDALC(_quasaLin.DataFilePath("OFFENSEX"), " ", true, BtrFileMode.Open, -1, " "))
@@ -788,7 +788,7 @@ namespace QuaveVik.Zalvero.Export.AuditReport.Plugin
                         }
                     break;
                     }
-                case CaseType.PTA:
+                case CaseType.ECitation:
                 case CaseType.Citation:
                     {
                     using (CitheadDALC citheadDalc = new CitheadDALC(_quasaLin.DataFilePath("CITHEAD"), " ", true, BtrFileMode.Open, -1, " "))
@@ -991,16 +991,16 @@ namespace QuaveVik.Zalvero.Export.AuditReport.Plugin
                 package.ContentType = _ExportContentType;
                 ExportReport(out resultXml, out errorList);
 
-                // Data is set only for the Approved status with non-empty XML. Any other status
+                // Data is set only for the Processing status with non-empty XML. Any other status
                 // clears it, and DeliverPackageData then skips delivery.
-                if (submissionStatus == SubmissionStatus.Approved && !string.IsNullOrWhiteSpace(resultXml))
+                if (submissionStatus == SubmissionStatus.Processing && !string.IsNullOrWhiteSpace(resultXml))
                     {
                     using (FileHelper helper = new FileHelper())
                         {
                         package.Data = helper.WriteStringToStream(resultXml);
                         }
                     }
-                else if (submissionStatus != SubmissionStatus.Approved)
+                else if (submissionStatus != SubmissionStatus.Processing)
                     package.Data = null;
 
                 package.Errors = errorList;

@@ -165,7 +165,7 @@ namespace QuaveVik.Zalvero.Exporter
                 case "NH":
                     switch (submissionType)
                     {
-                        case SubmissionType.AmendMaster:
+                        case SubmissionType.ECitation:
                             _exportInterface = new Export.PeldevexCitation.Plugin.Main();
                             // The debug settings reach the plug-in only when DebugMode is on and
                             // DebugFolder is non-empty, and only if both are set before
@@ -178,7 +178,7 @@ namespace QuaveVik.Zalvero.Exporter
                             }
                             _stateValidationImplemented = true;
                             break;
-                        case SubmissionType.NewMaster:
+                        case SubmissionType.PELDEVEXComplaint:
                             _exportInterface = new Export.PeldevexComplaint.Plugin.Main();
                             if ((DebugMode == true) && (!String.IsNullOrEmpty(DebugFolder)))
                             {
@@ -193,7 +193,7 @@ namespace QuaveVik.Zalvero.Exporter
                 case "OH":
                     switch (submissionType)
                     {
-                        case SubmissionType.Watch:
+                        case SubmissionType.MatrixPointe:
                             _exportInterface = new Export.MatrixPointe.Plugin.Main();
                             _stateValidationImplemented = true;
                             break;

@@ -987,6 +987,7 @@ namespace QuaveVik.Zalvero.Export.Service
             // 
             // PluginDataGridView
             // 
+            this.PluginDataGridView.AllowUserToAddRows = false;
             this.PluginDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.PluginDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.PluginDataGridView.Location = new System.Drawing.Point(154, 131);

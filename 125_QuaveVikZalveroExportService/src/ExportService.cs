@@ -26,6 +26,7 @@ using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.ImportExport.Objects;
+using PackageDeliveryOptions = QuaveVik.Zalvero.ImportExport.Objects.PackageDeliveryOptions;
 using QuaveVik.Zalvero.Interface.Messaging;
 using QuaveVik.Zalvero.SendMail;
 using QuaveVik.Zalvero.WindowsServices.Objects;
@@ -627,7 +628,7 @@ namespace QuaveVik.Zalvero.Export.Service
 								{
 									if (_export.DeliverPackage(_package, _export.DeliveryMethod, ref _errorMessage))
 									{
-										if (_export.SuccessStatus == SubmissionStatus.Succeeded)
+										if (_export.SuccessStatus == SubmissionStatus.Success)
 										{
 											this._notificationManager.LogMessageToLogFileIfDebugModeOn(NotificationEventType.Information, _export.PluginId + " successfully submitted (exported) case " + _submit.Casenumber.Trim() + " to webservice.");
 										}
@@ -656,7 +657,7 @@ namespace QuaveVik.Zalvero.Export.Service
 										this._notificationManager.LogMessageToLogFileIfDebugModeOn(NotificationEventType.Information, _export.PluginId + " successfully delivered case " + _submit.Casenumber.Trim() + ".");
 										// Internal delivery always records Exported, not the
 										// plugin's SuccessStatus.
-										this.UpdateSubmissionStatus(_submit.SubmissionId, SubmissionStatus.Exported);
+										this.UpdateSubmissionStatus(_submit.SubmissionId, SubmissionStatus.Submitted);
 									}
 									else
 									{
@@ -666,7 +667,7 @@ namespace QuaveVik.Zalvero.Export.Service
 								//MorphoPassUpdate
 								else if (this.DeliverPackage(_package, _export, ref _errorMessage))
 								{
-									if (_export.SuccessStatus == SubmissionStatus.Succeeded)
+									if (_export.SuccessStatus == SubmissionStatus.Success)
 									{
 										this._notificationManager.LogMessageToLogFileIfDebugModeOn(NotificationEventType.Information, _export.PluginId + " successfully committed (exported) case " + _submit.Casenumber.Trim() + " for delivery.");
 									}
@@ -689,7 +690,7 @@ namespace QuaveVik.Zalvero.Export.Service
 						{
 							// A plugin that reports Exported itself has already delivered, so the
 							// submission is only marked succeeded.
-							if (_status == SubmissionStatus.Exported)
+							if (_status == SubmissionStatus.Submitted)
 							{
 								// The exported succeed (like MorphoPass).
 								this._notificationManager.LogMessageToLogFileIfDebugModeOn(NotificationEventType.Information, _export.PluginId + " successfully processed case " + _submit.Casenumber.Trim() + ".");
@@ -1145,7 +1146,7 @@ namespace QuaveVik.Zalvero.Export.Service
 				this._submit.TransactionStatus = ((int)status).ToString();
 
 				// When the submission has been exported, set the submission date/time in the body
-				if (status == SubmissionStatus.Exported)
+				if (status == SubmissionStatus.Submitted)
 				{
 					this._submit.SubmissionDate = DateTimeHelper.ConvertToZalveroDate(DateTime.Now);
 					this._submit.SubmissionTime = DateTimeHelper.ConvertToZalveroTime(DateTime.Now);

@@ -500,7 +500,7 @@ namespace QuaveVik.Zalvero.Export.Service
 
       using (var objectSerializer = new ObjectSerializer())
       {
-        licenseData = objectSerializer.DeserializeXMLToObject<List<string>>(pluginSpecificSettings, ref error);
+        licenseData = objectSerializer.DeserializeXMLToObject<List<string>>(pluginSpecificSettings, out error);
       }
 
       // A deserialization error leaves the grid with columns but no rows.
@@ -639,7 +639,7 @@ namespace QuaveVik.Zalvero.Export.Service
       {
         using (var objectSerializer = new ObjectSerializer())
         {
-          licenseData = objectSerializer.DeserializeXMLToObject<List<string>>(settings, ref pluginSettingsXml);
+          licenseData = objectSerializer.DeserializeXMLToObject<List<string>>(settings, out pluginSettingsXml);
         }
       }
 
@@ -1145,7 +1145,7 @@ namespace QuaveVik.Zalvero.Export.Service
             ExportPluginCommonSettings commonSettings = null;
             using (var objectSerializer = new ObjectSerializer())
             {
-              commonSettings = objectSerializer.DeserializeXMLToObject<ExportPluginCommonSettings>(commonXml, ref errorMessage);
+              commonSettings = objectSerializer.DeserializeXMLToObject<ExportPluginCommonSettings>(commonXml, out errorMessage);
             }
 
             if (commonSettings != null && string.IsNullOrWhiteSpace(errorMessage))
@@ -1208,7 +1208,7 @@ namespace QuaveVik.Zalvero.Export.Service
 
         using (var objectSerializer = new ObjectSerializer())
         {
-          commonSettings = objectSerializer.DeserializeXMLToObject<ExportPluginCommonSettings>(commonXml.Value, ref tmpErrorMsg);
+          commonSettings = objectSerializer.DeserializeXMLToObject<ExportPluginCommonSettings>(commonXml.Value, out tmpErrorMsg);
         }
       }
 

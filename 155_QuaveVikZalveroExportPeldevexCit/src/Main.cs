@@ -155,8 +155,8 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                     submission.AutoTrimFields = true ;
                     submission.Casenumber = caseNumber;
                     submission.CaseType = ((int)CaseType.ECitation).ToString();
-                    submission.SubmissionType = ((int)SubmissionType.Export).ToString();
-                    submission.TransactionType = ((int)TransactionType.NotApplicable).ToString();
+                    submission.SubmissionType = ((int)SubmissionType.ECitation).ToString();
+                    submission.TransactionType = ((int)TransactionType.Submission).ToString();
 
                     if (submitDALC.GetEqual(ref submission, (short)Submit.Keys.Submit_Casenumber_CaseType_SubmissionType_TransactionType_AgencyID) == BtrStatus.Success)
                     {
@@ -205,7 +205,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
              
                 // Check to see if the case is ready...
                 //2.  Is it a case type (49) ?
-                CaseType caseType = CaseType.Unknown;
+                CaseType caseType = CaseType.None;
                 // The case type is read up front because the tracking update below runs only for
                 // e-citation cases.
                 using (QuaveVik.Zalvero.Business.Common.CaseNumberManager caseNumberManager = new QuaveVik.Zalvero.Business.Common.CaseNumberManager(_quasaLin))
@@ -288,7 +288,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                 {
                     WriteDebugFilesToDisk(PluginId, submission.Casenumber, MethodBase.GetCurrentMethod().Name, "Utilities.IsPELDEVEXActive",
                        NotificationEventType.Information);
-                    if (!utilities.IsPELDEVEXActive(CaseType.ECitation
+                    if (!utilities.IsPELDEVEXActive(CaseType.Citation
                                                           , submission.Troop
                                                           ))
                     {
@@ -304,10 +304,10 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                     {
                         WriteDebugFilesToDisk(PluginId, submission.Casenumber, MethodBase.GetCurrentMethod().Name, "Utilities.GetCaseDate and Utilities.IsPELDEVEXActiveForThisCaseDate",
                       NotificationEventType.Information);
-                        string caseDate = utilities.GetCaseDate(submission.Casenumber, CaseType.ECitation);
+                        string caseDate = utilities.GetCaseDate(submission.Casenumber, CaseType.Citation);
                         // This error is for cases dated before the state system was activated for
                         // that agency.
-                        if (!utilities.IsPELDEVEXActiveForThisCaseDate(CaseType.ECitation, caseDate, submission.Troop))
+                        if (!utilities.IsPELDEVEXActiveForThisCaseDate(CaseType.Citation, caseDate, submission.Troop))
                         {
                             string date = QuaveVik.Zalvero.Common.DateTimeHelper.ConvertToANSIDate(caseDate, "yyyyMMdd");
                             errorList.Add(new ImportExportError(string.Format(
@@ -413,7 +413,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                         this._errorMessage ="Validation errors exist for " + submission.Casenumber;
                     }
                     SendNotification(NotificationEventType.Error, "Export of case " + submission.Casenumber +
-                                                                        " failed.  " + _errorMessage, NotificationCaseType.Submission,
+                                                                        " failed.  " + _errorMessage, NotificationCaseType.Citation,
                                                                         submission.Casenumber, submission.SubmissionType);
                     WriteDebugFilesToDisk(PluginId, submission.Casenumber, MethodBase.GetCurrentMethod().Name,
                            "errors=" + _errorMessage, NotificationEventType.Error);
@@ -426,7 +426,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                     + " ExportWithSubmit)";
 
                 SendNotification(NotificationEventType.Error, "Export of case " + submission.Casenumber +
-                                                                    " failed.  " + fne.ToString()+ " " + fne.FileName, NotificationCaseType.Submission,
+                                                                    " failed.  " + fne.ToString()+ " " + fne.FileName, NotificationCaseType.Citation,
                                                                     submission.Casenumber, submission.SubmissionType);
                 WriteDebugFilesToDisk(PluginId, submission.Casenumber, MethodBase.GetCurrentMethod().Name,
                                  _errorMessage, NotificationEventType.Error);
@@ -438,7 +438,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
 
 
                 SendNotification(NotificationEventType.Error, "Export of case " + submission.Casenumber +
-                                                                    " failed.  " + ex.ToString(), NotificationCaseType.Submission,
+                                                                    " failed.  " + ex.ToString(), NotificationCaseType.Citation,
                                                                     submission.Casenumber, submission.SubmissionType);
                 WriteDebugFilesToDisk(PluginId, submission.Casenumber, MethodBase.GetCurrentMethod().Name,
                                  _errorMessage, NotificationEventType.Error);
@@ -611,8 +611,8 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
         private const string _ExportFileExtension = ".xml";
         private const string _XsltSubFolder = "ECitation\\";
         //Default to an outbound submission type
-        private SubmissionType _submissionType = SubmissionType.Export;
-        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.Sent;
+        private SubmissionType _submissionType = SubmissionType.ECitation;
+        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.Submitted;
 
         /// <summary>
         /// The keys in defaultSettings and in _editableSettings must stay in step.
@@ -666,7 +666,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.PeldevexCitation;
+                _interfacePoller.InterfaceType = enInterfaceType.enitPELDEVEXCitation;
                 using (AssemblyInfo assemblyInfo = new AssemblyInfo(Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = assemblyInfo.FileVersion;
@@ -717,7 +717,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
             {
                 // The empty agency asks whether citations are active at all. Failure throws out of
                 // Initialize.
-                if (!utilities.IsPELDEVEXActive(CaseType.ECitation, ""))
+                if (!utilities.IsPELDEVEXActive(CaseType.Citation, ""))
                 {
                     throw new Exception(string.Format(
                     "PELDEVEX has not been activated for Citations.  {0}",
@@ -830,7 +830,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                             {
                                 WriteMessageToEventLog("PeldevexCitation PlugIn", "PeldevexCitation Debug file contains non-existant folder-" + DownloadFolder);
                                 SendNotification(NotificationEventType.Error, "PeldevexCitation Debug file contains non-existant folder-" + DownloadFolder
-                                                                        , NotificationCaseType.Other, string.Empty, string.Empty);
+                                                                        , NotificationCaseType.System, string.Empty, string.Empty);
                             }
                         }
 
@@ -840,7 +840,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                     {
                         WriteMessageToEventLog("PeldevexCitation PlugIn", "Error reading debug file-" + ex.ToString());
                         SendNotification(NotificationEventType.Error, "Error reading debug file-" + ex.ToString()
-                                                                , NotificationCaseType.Other, string.Empty, string.Empty);
+                                                                , NotificationCaseType.System, string.Empty, string.Empty);
                     }
                 }
 
@@ -991,7 +991,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
 
                                 // Only the first offense goes through the law checks. Later
                                 // offenses are not looked up in the law table.
-                                Offense offense = exportReport.CitationReport.Offenses[0];
+                                QuaveVik.Zalvero.DataObjects.Offense offense = exportReport.CitationReport.Offenses[0];
 
                                 locationFlags = "(6. using (ChapSec ...)";
                                 using (QuaveVik.Zalvero.Common.Objects.ChapSec cs = new ChapSec())
@@ -1098,7 +1098,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                         _errorMessage = "5> " + fne.Message + " " + fne.FileName + "(PeldevexCitation.Plugin ExportCase)" + locationFlags;
 
                         SendNotification(NotificationEventType.Error, "PeldeVex ECitation Export - Unable to read Submission record for "
-                            + caseNumber + " " + fne.ToString() + " " + fne.FileName, NotificationCaseType.Submission,
+                            + caseNumber + " " + fne.ToString() + " " + fne.FileName, NotificationCaseType.Citation,
                                                                         caseNumber, "1");
                         WriteDebugFilesToDisk(PluginId, caseNumber, MethodBase.GetCurrentMethod().Name,
                                       _errorMessage, NotificationEventType.Error);
@@ -1108,7 +1108,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                         _errorMessage = "6> " + ex.Message + locationFlags;
 
                         SendNotification(NotificationEventType.Error, "PeldeVex ECitation Export - Unable to extra data for " + caseNumber + " " +
-                            ex.ToString(), NotificationCaseType.Submission, caseNumber, "1");
+                            ex.ToString(), NotificationCaseType.Citation, caseNumber, "1");
                         // The message is overwritten with the "6a>" prefix only after
                         // SendNotification returns. A wrapped exception that still carries "6>"
                         // means the notification call itself threw.

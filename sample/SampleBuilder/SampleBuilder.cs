@@ -149,7 +149,8 @@ namespace QuaveVik.Zalvero.Sample
                 {
                     throw new InvalidDataException(record.GetType().Name + " has no field " + nameValue[0]);
                 }
-                record.tSetFieldValue(field, nameValue[1].Trim());
+                // $HOST stands for this machine's name, as services look themselves up by it.
+                record.tSetFieldValue(field, nameValue[1].Trim().Replace("$HOST", System.Net.Dns.GetHostName()));
             }
             return record;
         }
