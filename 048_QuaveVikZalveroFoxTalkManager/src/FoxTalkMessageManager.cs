@@ -153,11 +153,13 @@ namespace QuaveVik.Zalvero.FoxTalkManager
         {
             bool finishedConnecting = false;
 
-            // Any ConfigFileType other than Settings or Xml skips both cases and returns false
-            // without trying to connect.
+            // Any ConfigFileType other than Settings, GlobalProfile (the settings profile that
+            // the COM entry passes) or Xml skips both cases and returns false without trying to
+            // connect.
             switch (_configFileType)
             {
                 case ConfigFileType.Settings:
+                case ConfigFileType.GlobalProfile:
                     // Address and port are read again on every connect, so changed settings apply
                     // at the next call. A null port string converts to 0, and a non-numeric port
                     // throws FormatException before Connect runs.
@@ -182,6 +184,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager
             switch (_configFileType)
             {
                 case ConfigFileType.Settings:
+                case ConfigFileType.GlobalProfile:
                     finishedConnecting = _foxTalkMessageQueue.Connect(_settingsConfig.GetSetting("FOXTALKCON", "RemoteIPAddress", QuaveVik.Zalvero.ConfigProfilerExt.Helpers.SettingClassType.UserSetting), Convert.ToInt32(_settingsConfig.GetSetting("FOXTALKCON", "RemotePort", QuaveVik.Zalvero.ConfigProfilerExt.Helpers.SettingClassType.UserSetting)), _majorVersion, _minorVersion);
                     break;
                 case ConfigFileType.Xml:

@@ -888,7 +888,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager
 
             try
             {
-                _socketClient = new SocketClient(tracelistener, traceOn, DataFormatType.Ascii);
+                _socketClient = new SocketClient(tracelistener, traceOn, DataFormatType.ASCII);
                 _socketClient.SocketConnected += new SocketConnectedEventHandler(OnSocketConnected);
                 _socketClient.SocketError += new SocketErrorEventHandler(OnSocketError);
                 _socketClient.SocketSentMessage += new SocketSentEventHandler(OnSocketSentMessage);

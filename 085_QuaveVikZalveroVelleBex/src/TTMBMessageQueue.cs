@@ -681,7 +681,7 @@ namespace QuaveVik.Zalvero.VelleBex
                         // "FL". The first is skipped because it has no '/', the second sets the
                         // plate, and "FL" becomes the state.
                         if (!string.IsNullOrEmpty(ttmbQueryPerson.Body.Person.LicensePlateNumber) && 
-                            string.IsNullOrEmpty(ttmbQueryPerson.Body.Person.LicensePlateStateText) && ttmbQueryPerson.Body.Person.LicensePlateState == NCICStateType.Undefined)
+                            string.IsNullOrEmpty(ttmbQueryPerson.Body.Person.LicensePlateStateText) && ttmbQueryPerson.Body.Person.LicensePlateState == null)
                         {
                         
                             if (parsedQuery.Count() > 2)
@@ -695,7 +695,7 @@ namespace QuaveVik.Zalvero.VelleBex
                         // OperatorLicenseState to FL even without an OLN token.
                         if (string.IsNullOrEmpty(ttmbQueryPerson.Body.Person.LicensePlateNumber) || !string.IsNullOrEmpty(ttmbQueryPerson.Body.Person.OperatorLicenseNumber))
                         {
-                            if (string.IsNullOrEmpty(ttmbQueryPerson.Body.Person.OperatorLicenseStateText) && ttmbQueryPerson.Body.Person.OperatorLicenseState == NCICStateType.Undefined)
+                            if (string.IsNullOrEmpty(ttmbQueryPerson.Body.Person.OperatorLicenseStateText) && ttmbQueryPerson.Body.Person.OperatorLicenseState == null)
                             {
                                 if (parsedQuery.Count() > 2)
                                 {
@@ -847,7 +847,7 @@ namespace QuaveVik.Zalvero.VelleBex
                                 break;
 
                             case "VMA":
-                                ttmbQueryVehicle.Body.Vehicle.VehicleMake = (NIEMVMAType)Enum.Parse(typeof(Helpers.NIEMVMAType), parsedItem[1], true);
+                                ttmbQueryVehicle.Body.Vehicle.VehicleMake = (NIEMVMAType)Enum.Parse(typeof(NIEMVMAType), parsedItem[1], true);
                                 break;
 
                             //The following are new for version 2.0.4 
@@ -856,11 +856,11 @@ namespace QuaveVik.Zalvero.VelleBex
                                 break;
 
                             case "IND":
-                                ttmbQueryVehicle.Body.Vehicle.ImageIndicator = (NCICYesNoType)Enum.Parse(typeof(Helpers.NCICYesNoType), parsedItem[1], true);
+                                ttmbQueryVehicle.Body.Vehicle.ImageIndicator = (NCICYesNoType)Enum.Parse(typeof(NCICYesNoType), parsedItem[1], true);
                                 break;
 
                             case "RSH":
-                                ttmbQueryVehicle.Body.Vehicle.RelatedSearchHit = (NCICYesNoType)Enum.Parse(typeof(Helpers.NCICYesNoType), parsedItem[1], true);
+                                ttmbQueryVehicle.Body.Vehicle.RelatedSearchHit = (NCICYesNoType)Enum.Parse(typeof(NCICYesNoType), parsedItem[1], true);
                                 break;
 
                             default:
@@ -874,7 +874,7 @@ namespace QuaveVik.Zalvero.VelleBex
                         // Unlike the person query, this does not require a plate number first. Any
                         // vehicle message with three or more segments tries to read a state from
                         // the third one.
-                        if (string.IsNullOrEmpty(ttmbQueryVehicle.Body.Vehicle.LicensePlateStateText) && ttmbQueryVehicle.Body.Vehicle.LicensePlateState == NCICStateType.Undefined)
+                        if (string.IsNullOrEmpty(ttmbQueryVehicle.Body.Vehicle.LicensePlateStateText) && ttmbQueryVehicle.Body.Vehicle.LicensePlateState == null)
                         {
                             if (parsedQuery.Count() > 2)
                             {
@@ -1137,7 +1137,7 @@ namespace QuaveVik.Zalvero.VelleBex
 
                         // As with vehicles, a state is read from the third segment whenever none
                         // is known, even without a plate number.
-                        if (string.IsNullOrEmpty(ttmbQueryCriminalHistory.Body.CriminalHistory.LicensePlateStateText) && ttmbQueryCriminalHistory.Body.CriminalHistory.LicensePlateState == NCICStateType.Undefined)
+                        if (string.IsNullOrEmpty(ttmbQueryCriminalHistory.Body.CriminalHistory.LicensePlateStateText) && ttmbQueryCriminalHistory.Body.CriminalHistory.LicensePlateState == null)
                         {
                             if (parsedQuery.Count() > 2)
                             {

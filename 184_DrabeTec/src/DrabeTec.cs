@@ -42,11 +42,6 @@ namespace DrabeTec
 
     namespace ZalveroSocket
     {
-        public delegate void ZALVEROSocketClosedEventHandler(object sender, ZALVEROSocketClosedEventArgs e);
-        public delegate void ZALVEROSocketConnectionRequestedEventHandler(Object sender, ZALVEROSocketConnectionRequestedEventArgs e);
-        public delegate void ZALVEROSocketDataReceivedEventHandler(Object sender, ZALVEROSocketDataReceivedEventArgs e);
-        public delegate void ZALVEROSocketErrorEventHandler(Object sender, ZALVEROSocketErrorEventArgs e);
-        public delegate void ZALVEROSocketSendCompletedEventHandler(object sender, ZALVEROSocketSendCompletedEventArgs e);
         public enum ZALVEROSocketState
         {
             Closed,

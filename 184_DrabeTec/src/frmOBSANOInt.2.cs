@@ -373,7 +373,7 @@ namespace DrabeTec
 
                     //Create DALC
                     // C:\QuaveVik\ZALVERO\DATA\CHSBUSRCTX.DAT
-                    oOBSANOUsrCtxDALC = new QuaveVik.Zalvero.Common.DataAccess.OBSANOUsrCtxDALC(_quasaLin.DataFilePath("CHSBUSRCTX"), string.Empty, true, BtrFileMode.BoundToAgencyCode, -1, " ");
+                    oOBSANOUsrCtxDALC = new QuaveVik.Zalvero.Common.DataAccess.OBSANOUsrCtxDALC(_quasaLin.DataFilePath("CHSBUSRCTX"), string.Empty, true, BtrFileMode.AccessNormal, -1, " ");
 
                     if (oOBSANOUsrCtxDALC != null)
                     {
@@ -899,7 +899,7 @@ namespace DrabeTec
 
                     //Create DALC
                     // C:\QuaveVik\ZALVERO\DATA\CHSBUSRCTX.DAT
-                    oOBSANOUsrCtxDALC = new QuaveVik.Zalvero.Common.DataAccess.OBSANOUsrCtxDALC(_quasaLin.DataFilePath("CHSBUSRCTX"), string.Empty, true, BtrFileMode.BoundToAgencyCode, -1, " ");
+                    oOBSANOUsrCtxDALC = new QuaveVik.Zalvero.Common.DataAccess.OBSANOUsrCtxDALC(_quasaLin.DataFilePath("CHSBUSRCTX"), string.Empty, true, BtrFileMode.AccessNormal, -1, " ");
 
                     if (oOBSANOUsrCtxDALC != null)
                     {

@@ -16,6 +16,7 @@ using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Objects;
 using Timer = System.Timers.Timer;
+using Settings = DrabeTec.Properties.Settings;
 
 #endregion
 

@@ -310,7 +310,7 @@ namespace DrabeTec
             try
             {
                 SettingsData = new QuaveVik.Zalvero.Common.Objects.Settings();
-                SettingsDataDALC = new QuaveVik.Zalvero.Common.DataAccess.SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), string.Empty, true, QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.IsolatedName);
+                SettingsDataDALC = new QuaveVik.Zalvero.Common.DataAccess.SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), string.Empty, true, QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.AccessNormal);
                 if (SettingsDataDALC != null)
                 {
                     SettingsData.tClearRec();
@@ -414,12 +414,12 @@ namespace DrabeTec
             CreateWebServiceConnection();
 
             _interfacePoller = new InterfacePoller(_quasaLin);
-            _interfacePoller.InterfaceType = enInterfaceType.OBSANOWebService;
+            _interfacePoller.InterfaceType = enInterfaceType.enitStatePlug;
             using (var assemblyInfo = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
             {
                 _interfacePoller.InterfaceVersion = assemblyInfo.FileVersion;
             }
-            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Connected);
+            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
             _interfacePoller.StartTimer();
             this.ShowInTaskbar = false;
             sendToSysTray();
@@ -451,7 +451,7 @@ namespace DrabeTec
 
             if (_interfacePoller != null)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.ShutDown);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISShutdown);
             }
             
             if (!_performExit)

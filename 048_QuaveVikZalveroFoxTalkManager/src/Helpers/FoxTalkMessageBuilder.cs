@@ -879,6 +879,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager.Helpers
                 {
                     //IF INI CONFIGPROFILER
                     case ConfigFileType.INI:
+                    case ConfigFileType.GlobalProfile:
                         holdValue = _settingsConfig.GetSetting("FOXTALKCON", "NextCorrelationID", SettingClassType.STRING);
                         break;
 
@@ -906,6 +907,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager.Helpers
                 {
                     //IF INI CONFIGPROFILER
                     case ConfigFileType.INI:
+                    case ConfigFileType.GlobalProfile:
                         _settingsConfig.SaveSetting("FOXTALKCON", "NextCorrelationID", Convert.ToString(value), SettingClassType.STRING);
                         break;
 

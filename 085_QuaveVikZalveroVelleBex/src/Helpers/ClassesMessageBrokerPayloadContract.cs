@@ -1,5 +1,6 @@
 namespace QuaveVik.Zalvero.VelleBex.Helpers {
     using System.Xml.Serialization;
+    using QuaveVik.Zalvero.ProxyEndPointReader.Proxy;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]

@@ -18,6 +18,8 @@ namespace QuaveVik.Zalvero.VelleBex.Helpers
         }
     }
 
+    public delegate void StopWatchElapsedEventHandler(object sender, StopWatchElapsedEventArgs e);
+
     /// <summary>
     /// Time advances only by the gaps between timer signals, not by reading the clock, so
     /// ElapsedTime stands still while stopped. With a Start at t = 0 s and ticks at 0.1 s and 0.2

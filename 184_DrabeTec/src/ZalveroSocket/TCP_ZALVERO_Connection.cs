@@ -286,7 +286,7 @@ namespace DrabeTec.ZalveroSocket {
 				ZALVEROSocketClosedEventArgs args = new ZALVEROSocketClosedEventArgs( this.ZALVEROClientNumber );
 				this.ZALVEROSocketClosed( this, args );
 			}
-			this.m_SocketState = QuaveVik.Zalvero.Common.ZALVEROSocketState.Closed;
+			this.m_SocketState = ZALVEROSocketState.Closed;
 		}
 
 		private bool ProcessReceivedBytesQueue( ref System.Text.StringBuilder thisSocketData ) {

@@ -470,8 +470,8 @@ namespace QuaveVik.Zalvero.State.Interfaces.API.Entry
                 if (traceOn == true)
                     WriteTrace("ProtocolFoxTalk", "PutRequestOnQueue", string.Format("{0} : {1}-{2}, {3}-{4}, {5}-{6} : {7}-{8}, {9}-{10}, {11}-{12}", "MessageReceivedFromSwitch", "ClientORI", message.ClientOri, "ClientMnemonic", message.ClientMnemonic, "CorrelationID", message.CorrelationID, "MessageType", message.MessageType, "MessageKey", message.MessageKey, "Message", message.Message), "Information");
 
-                // Every query is sent as Response unless the AR rule below changes it.
-                OFMLType oftmType = OFMLType.Response;
+                // Every query is sent as free form unless the AR rule below changes it.
+                OFMLType oftmType = OFMLType.FREEFORM;
 
                 #region Arkansas Logon/Logoff Specific
                 // For AR only, the text before the first '.' picks the type, ignoring case and
@@ -484,14 +484,14 @@ namespace QuaveVik.Zalvero.State.Interfaces.API.Entry
                     {
                         if (values[0].Trim().ToUpper() == "LOGON")
                         {
-                            oftmType = OFMLType.Logon;
+                            oftmType = OFMLType.ARLOGON;
 
                             if (traceOn == true)
                                 WriteTrace("ProtocolFoxTalk", "PutRequestOnQueue", string.Format("{0}", "Placing an Arkansas LOGON message on the queue"), "Information");
                         }
                         else if (values[0].Trim().ToUpper() == "LOGOFF")
                         {
-                            oftmType = OFMLType.Logoff;
+                            oftmType = OFMLType.ARLOGOFF;
 
                             if (traceOn == true)
                                 WriteTrace("ProtocolFoxTalk", "PutRequestOnQueue", string.Format("{0}", "Placing an Arkansas LOGOFF message on the queue"), "Information");

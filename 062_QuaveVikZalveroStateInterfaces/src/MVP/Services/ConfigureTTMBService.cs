@@ -48,6 +48,15 @@ namespace QuaveVik.Zalvero.State.Interfaces.MVP.Services
 
         #region IConfigureTTMBService Members
 
+        /// <summary>
+        /// The agencies offered for the subscription: the depart agency given by the client, ';'
+        /// separating several.
+        /// </summary>
+        public List<string> LoadInitialAgencyNames()
+        {
+            return new List<string>((_departAgency ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
         public string CmnDataDirectory
         {
             get
