@@ -139,12 +139,12 @@ namespace QuaveVik.Zalvero.AVL.Server
 
             //Interface Poller
             _interfacePoller = new InterfacePoller(_quasaLin);
-            _interfacePoller.InterfaceType = enInterfaceType.AVLServer;
+            _interfacePoller.InterfaceType = enInterfaceType.enitAVLServer;
             using (AssemblyInfo assemblyInfo = new AssemblyInfo(Assembly.GetExecutingAssembly()))
             {
                 _interfacePoller.InterfaceVersion = assemblyInfo.FileVersion;
             }
-            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.DOWN);
+            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enDown);
             _interfacePoller.StartTimer();
         }
 
@@ -568,7 +568,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             SetLabelText(lblClientStatus, "Stopped");
             if (_interfacePoller != null)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.NotActive);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISInActive);
             }
             if (!bUseSQLConnection && AVLHistAccess != null)
             {
@@ -594,7 +594,7 @@ namespace QuaveVik.Zalvero.AVL.Server
         private void StartServer(bool bStartAVLSvr, bool bStartClientSvr)
         {
             SetLabelText(lblStatus, "");
-            string wksSettingTxt = AVLWksSetAccess.LoadSetting(QuaveVik.Zalvero.AVL.Tools.Utility.WorkStation.getID(_quasaLin.Disk((int)QuasaLin.enumZalveroEnv.Active).Trim()), AVLSettingConstants.AVLCurrentClientServerID);
+            string wksSettingTxt = AVLWksSetAccess.LoadSetting(QuaveVik.Zalvero.AVL.Tools.Utility.WorkStation.getID(_quasaLin.Disk(2).Trim()), AVLSettingConstants.AVLCurrentClientServerID);
             if (wksSettingTxt != "")
             {
                 if (bStartAVLSvr)
@@ -671,7 +671,7 @@ namespace QuaveVik.Zalvero.AVL.Server
                     }
                     if (_interfacePoller != null)
                     {
-                        _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Active);	//Active
+                        _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);	//Active
                     }
                 }
 
@@ -716,7 +716,7 @@ namespace QuaveVik.Zalvero.AVL.Server
                 {	//At Least one of theses needs to be active 
                     if (bStartAVLSvr)
                     {	//Need to know if we save to DB
-                        string wksSettingSentSQLConnTxt = AVLWksSetAccess.LoadSetting(QuaveVik.Zalvero.AVL.Tools.Utility.WorkStation.getID(_quasaLin.Disk((int)QuasaLin.enumZalveroEnv.Active).Trim()), wksSettingTxt, AVLSettingConstants.AVLSvrDBConnection);
+                        string wksSettingSentSQLConnTxt = AVLWksSetAccess.LoadSetting(QuaveVik.Zalvero.AVL.Tools.Utility.WorkStation.getID(_quasaLin.Disk(2).Trim()), wksSettingTxt, AVLSettingConstants.AVLSvrDBConnection);
                         AVLDBConfig AVLSvrDBConnectionSetting;
                         if (wksSettingSentSQLConnTxt == "")
                         {
@@ -1001,7 +1001,7 @@ namespace QuaveVik.Zalvero.AVL.Server
 
         private void configSettingsMenuItem_Click(object sender, EventArgs e)
         {
-            AVLServerConfig avlSvrCfg = new AVLServerConfig(_quasaLin.Disk((int)QuasaLin.enumZalveroEnv.Active).Trim());
+            AVLServerConfig avlSvrCfg = new AVLServerConfig(_quasaLin.Disk(2).Trim());
             avlSvrCfg.Show();
         }
 

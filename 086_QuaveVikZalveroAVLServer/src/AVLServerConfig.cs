@@ -11,6 +11,8 @@ using QuaveVik.Zalvero.AVL.Server;
 using QuaveVik.Zalvero.AVL.Tools;
 using QuaveVik.Zalvero.AVL.Tools.DBHelper;
 using QuaveVik.Zalvero.AVL.Tools.DTO.Settings;
+using BtrieveAccess = QuaveVik.Zalvero.AVL.Tools.BtrieveAccess;
+using Utility = QuaveVik.Zalvero.AVL.Tools.Utility;
 
 namespace QuaveVik.Zalvero.AVL.Server
 {

@@ -8,6 +8,7 @@ using QuaveVik.Zalvero.AVL.Tools.Utility;
 using System.Diagnostics;
 using QuaveVik.Zalvero.AVL.Tools.DBHelper;
 using System.Runtime.InteropServices;
+using Coplink_Interface.Utility;
 
 namespace QuaveVik.Zalvero.AVL.Client
 {

@@ -12,6 +12,9 @@ namespace Chilkat
 
         public string LastErrorXml { get; private set; } = "<ChilkatLog><stack /></ChilkatLog>";
 
+        /// <summary>The last error as text: the message that LastErrorXml carries.</summary>
+        public string LastErrorText { get; private set; } = string.Empty;
+
         public bool VerboseLogging { get; set; }
 
         public bool UnlockComponent(string unlockCode)
@@ -39,6 +42,7 @@ namespace Chilkat
 
         protected bool Fail(string message)
         {
+            LastErrorText = message;
             LastErrorXml = "<ChilkatLog><stack><error>" + SecurityElement.Escape(message) + "</error></stack></ChilkatLog>";
             return false;
         }

@@ -1,4 +1,4 @@
-// Stand-in for Chilkat.Zip: a new archive of appended files, written by System.IO.Compression.
+// Stand-in for Chilkat.Zip: a new archive of appended files, or an opened archive unzipped, by System.IO.Compression.
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
@@ -30,6 +30,43 @@ namespace Chilkat
         public void SetCompressionLevel(int level)
         {
             _level = level == 0 ? CompressionLevel.NoCompression : level < 5 ? CompressionLevel.Fastest : CompressionLevel.Optimal;
+        }
+
+        public bool OpenZip(string zipPath)
+        {
+            return Run(() =>
+            {
+                using (ZipFile.OpenRead(zipPath))
+                {
+                }
+                _fileName = zipPath;
+                return true;
+            });
+        }
+
+        /// <summary>Extracts the opened archive under dirPath; returns the number of files, or -1 on failure.</summary>
+        public int Unzip(string dirPath)
+        {
+            int count = -1;
+            Run(() =>
+            {
+                using (ZipArchive archive = ZipFile.OpenRead(_fileName))
+                {
+                    count = 0;
+                    foreach (ZipArchiveEntry entry in archive.Entries)
+                    {
+                        string target = Path.Combine(dirPath, entry.FullName);
+                        Directory.CreateDirectory(Path.GetDirectoryName(target));
+                        if (entry.Name.Length > 0)
+                        {
+                            entry.ExtractToFile(target, true);
+                            count++;
+                        }
+                    }
+                }
+                return true;
+            });
+            return count;
         }
 
         public bool WriteZipAndClose()

@@ -19,6 +19,51 @@ namespace QuaveVik.Zalvero.AVL.Tools.BtrieveAccess
         private string AVLSystem = "Manager";
 
         /// <summary>
+        /// Opens the workstation settings file on first use and keys the record: agency blank, the
+        /// workstation, AVLSystem, the setting ID and its sequence or code (key 0).
+        /// </summary>
+        private void SetKey(string workstation, string settingID, string seqOrCode)
+        {
+            if (clsWksSetBtr == null)
+            {
+                clsWksSetBtr = new DranoRo.BtrieveClass();
+                rWksSet = new ZalveroRecordObjectsCmn.recWksSet();
+                WksSetRec = rWksSet;
+                OpenMode = DranoRo.ENUM_FILE_MODE.Normal;
+                clsWksSetBtr.OpenFile(ref WksSetRec, ref OpenMode, ref OpenOnFirstUse, ref CacheTimeOut);
+                fileIsOpen = true;
+            }
+            rWksSet.tClearRec();
+            rWksSet.AgencyCode = "";
+            rWksSet.WorkstationName = workstation;
+            rWksSet.System = AVLSystem;
+            rWksSet.SettingID = settingID;
+            rWksSet.SeqOrCode = seqOrCode;
+        }
+
+        /// <summary>
+        /// The stored value of one workstation setting, or "" when there is none.
+        /// </summary>
+        public string LoadSetting(string workstation, string settingID, string seqOrCode = "")
+        {
+            SetKey(workstation, settingID, seqOrCode);
+            return clsWksSetBtr.GetEqual(ref KeyNum) == 0 ? rWksSet.VarPortion.Trim() : "";
+        }
+
+        /// <summary>
+        /// Writes one workstation setting, replacing the value it had. Returns the engine status (0 when saved).
+        /// </summary>
+        public short SaveSetting(string workstation, string settingID, string seqOrCode, string value)
+        {
+            SetKey(workstation, settingID, seqOrCode);
+            rWksSet.VarPortion = value;
+            rWksSet.ModifiedDate = DateTime.Now.ToString("yyyyMMdd");
+            rWksSet.ModifiedTime = DateTime.Now.ToString("HHmmss");
+            rWksSet.ModifiedID = AVLSystem;
+            return clsWksSetBtr.Save();
+        }
+
+        /// <summary>
         /// Call this once per open. The handle is cleared here, so calling again throws.
         /// </summary>
         public void CloseSetting()

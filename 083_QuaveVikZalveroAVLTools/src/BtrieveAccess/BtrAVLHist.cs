@@ -21,6 +21,41 @@ namespace QuaveVik.Zalvero.AVL.Tools.BtrieveAccess
         private ENUM_FILE_MODE OpenMode = ENUM_FILE_MODE.Normal;
 
         /// <summary>
+        /// Adds one GPS reading to AVLHIST (the file is opened on first use). Returns the engine status (0 when stored).
+        /// </summary>
+        public short SaveRecord(string agencyCode, string gisDate, string gisTime, string unitID, string decimalLat, string decimalLong,
+            string bearing, string speed, string unitIP, string hdop, string vdop, string pdop, string altitude, string callNum, string unitStatus)
+        {
+            if (clsAVLHistBtr == null)
+            {
+                clsAVLHistBtr = new BtrieveClass();
+                rAVLHist = new recAVLHISTClass();
+                AVLHistRec = rAVLHist;
+                clsAVLHistBtr.OpenFile(ref AVLHistRec, ref OpenMode, ref OpenOnFirstUse, ref CacheTimeOut);
+                fileIsOpen = true;
+            }
+            rAVLHist.tClearRec();
+            rAVLHist.AgencyCode = agencyCode;
+            rAVLHist.GISDate = gisDate;
+            rAVLHist.GISTime = gisTime;
+            rAVLHist.UnitID = unitID;
+            rAVLHist.UnitIP = unitIP;
+            rAVLHist.DecimalLat = decimalLat;
+            rAVLHist.DecimalLong = decimalLong;
+            rAVLHist.Bearing = bearing;
+            rAVLHist.Speed = speed;
+            rAVLHist.HDOP = hdop;
+            rAVLHist.VDOP = vdop;
+            rAVLHist.PDOP = pdop;
+            rAVLHist.Altitude = altitude;
+            rAVLHist.CallNum = callNum;
+            rAVLHist.UnitStatus = unitStatus;
+            rAVLHist.ModifiedDate = DateTime.Now.ToString("yyyyMMdd");
+            rAVLHist.ModifiedTime = DateTime.Now.ToString("HHmmss");
+            return clsAVLHistBtr.Insert();
+        }
+
+        /// <summary>
         /// Any error here, including a second call after the handle is cleared, is logged and not
         /// thrown.
         /// </summary>

@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.DBHelper
             {
                 _connectString = "Host=" + server + ";ServerDSN=" + database + ";User ID=Master;Password=YOUR_PASSWORD;";
                 RepositoryFactory repositoryFactory = new RepositoryFactory();
-                _pervasiveSQLRepository = repositoryFactory.GetDataRepository(_connectString, RepositoryType.PervasiveSQL);
+                _pervasiveSQLRepository = repositoryFactory.GetDataRepository(_connectString, RepositoryType.Pervasive);
                 return true;
             }
             catch

@@ -1,4 +1,5 @@
 using System;
+using Coplink_Interface.Utility;
 using QuaveVik.Zalvero.AVL.Tools.Enums;
 using System.IO;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Timers;
 using System.Net.Sockets;
 
-using QuaveVik.Zalvero.Common.Objects.Distribution;
 using QuaveVik.Zalvero.AVL.Tools.DBHelper;
 using QuaveVik.Zalvero.AVL.Tools.DTO;
 using QuaveVik.Zalvero.AVL.Client.ClientEventArgs;

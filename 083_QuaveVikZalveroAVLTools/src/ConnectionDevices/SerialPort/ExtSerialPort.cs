@@ -311,6 +311,9 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.SerialPort
                 // Open comes after every setting has been assigned, so the port starts with the
                 // new settings.
                 comPort.Open();
+                // Mono's SerialPort never raises DataReceived, so there a thread polls for bytes.
+                if (Type.GetType("Mono.Runtime") != null)
+                    new System.Threading.Thread(PollReceived) { IsBackground = true }.Start(++_pollGeneration);
                 OnDisplayData(comPort, MessageType.Open, "Port opened at " + System.DateTime.Now.ToString() + "\n");
                 
                 return true;
@@ -344,6 +347,26 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.SerialPort
             }
         }
         #endregion
+
+        private int _pollGeneration;
+
+        private void PollReceived(object generation)
+        {
+            try
+            {
+                while (comPort.IsOpen && (int)generation == _pollGeneration)
+                {
+                    if (comPort.BytesToRead > 0)
+                        DataReceived(comPort, null);
+                    else
+                        System.Threading.Thread.Sleep(20);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed while polling.
+            }
+        }
 
         #region DataReceived
         /// <summary>

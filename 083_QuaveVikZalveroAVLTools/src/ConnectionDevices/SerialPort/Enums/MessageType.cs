@@ -14,7 +14,9 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.SerialPort.Enums
         Warning,
         Error,
         Open,
-        Close
+        Close,
+        Opened = Open,
+        Closed = Close
     }
 
     #endregion //MessageType
