@@ -7,7 +7,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.ServiceLibrary
     /// The namespace is part of every message's identity on the wire, and changing it breaks
     /// existing clients. Parameter names here, not those in Cad2CadExchange, are the wire names.
     /// </summary>
-    [ServiceContract(Namespace = "http://www.contracts.example/PublicSafety/contract/CadExchangePacket")]
+    [ServiceContract(Namespace = "http://www.carrier.example/PublicSafety/contract/CadExchangePacket")]
     public interface ICad2CadExchange
     {
         /// <summary>

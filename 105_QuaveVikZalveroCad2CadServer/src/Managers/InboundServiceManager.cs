@@ -114,7 +114,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                 }
 
                 _cad2CadServiceHost = new Cad2CadServiceHost<Cad2CadExchange>(
-                    instance: new Cad2CadExchange());
+                    service: new Cad2CadExchange());
                 // Subscribe before opening so no property change raised after Open is missed.
                 _cad2CadServiceHost.PropertyChanged += OnHostPropertyChanged;
                 _cad2CadServiceHost.CommunicationStateChanged += OnServiceCommunicationStateChanged;
@@ -738,7 +738,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                 switch (messageType)
                 {
                     case "PremiseInvolvementQueryRequest":
-                        field = _xmlHelper.GetFieldsFromPremiseQuery(packet: transactionData);
+                        field = _xmlHelper.GetFieldsFromPremiseQuery(cadPacket: transactionData);
                         cadHeader = _xmlHelper.GetHeaderFromCadPacket(cadPacket: transactionData);
 
                         // The query handlers run only when both the field map and the header are
@@ -746,54 +746,54 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         // silently.
                         if (field != null && cadHeader != null)
                         {
-                            _cadPacketManagerInbound.QueryPremise(field: field, cadHeader: cadHeader);
+                            _cadPacketManagerInbound.QueryPremise(fields: field, header: cadHeader);
                         }
 
                         break;
 
                     case "PersonInvolvementQueryRequest":
-                        field = _xmlHelper.GetFieldsFromPersonQuery(packet: transactionData);
+                        field = _xmlHelper.GetFieldsFromPersonQuery(cadPacket: transactionData);
                         cadHeader = _xmlHelper.GetHeaderFromCadPacket(cadPacket: transactionData);
 
                         if (field != null && cadHeader != null)
                         {
-                            _cadPacketManagerInbound.QueryPerson(field: field, cadHeader: cadHeader);
+                            _cadPacketManagerInbound.QueryPerson(fields: field, header: cadHeader);
                         }
 
                         break;
 
                     case "VehicleInvolvementQueryRequest":
-                        field = _xmlHelper.GetFieldsFromVehicleQuery(packet: transactionData);
+                        field = _xmlHelper.GetFieldsFromVehicleQuery(cadPacket: transactionData);
                         cadHeader = _xmlHelper.GetHeaderFromCadPacket(cadPacket: transactionData);
 
                         if (field != null && cadHeader != null)
                         {
-                            _cadPacketManagerInbound.QueryVehicle(field: field, cadHeader: cadHeader);
+                            _cadPacketManagerInbound.QueryVehicle(fields: field, header: cadHeader);
                         }
 
                         break;
 
                     case "CallForServiceQueryRequest":
-                        field = _xmlHelper.GetFieldsFromCallForServiceQuery(packet: transactionData);
+                        field = _xmlHelper.GetFieldsFromCallForServiceQuery(cadPacket: transactionData);
                         cadHeader = _xmlHelper.GetHeaderFromCadPacket(cadPacket: transactionData);
 
                         if (field != null && cadHeader != null)
                         {
-                            _cadPacketManagerInbound.QueryCallForService(field: field, cadHeader: cadHeader);
+                            _cadPacketManagerInbound.QueryCallForService(fields: field, header: cadHeader);
                         }
 
                         break;
                     //**********  UnitStatusUpdate
                     case "UnitStatusUpdate":
-                        field = _xmlHelper.GetFieldsFromUnitStatusUpdate(packet: transactionData);
+                        field = _xmlHelper.GetFieldsFromUnitStatusUpdate(cadPacket: transactionData);
                         cadHeader = _xmlHelper.GetHeaderFromCadPacket(cadPacket: transactionData);
 
                         // isResync false marks a live status change, as opposed to the responder
                         // resync path below.
                         if (field != null && cadHeader != null)
                         {
-                            _cadPacketManagerInbound.DoUnitStatusUpdate(field: field, cadHeader: cadHeader,
-                                isResync: false);
+                            _cadPacketManagerInbound.DoUnitStatusUpdate(fields: field, header: cadHeader,
+                                isResponderReSync: false);
                         }
 
                         break;
@@ -805,8 +805,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                         if (cadHeader != null)
                         {
-                            _cadPacketManagerInbound.DoClosedCallForServiceUpdate(cadPacket: transactionData,
-                                cadHeader: cadHeader, isResync: false);
+                            _cadPacketManagerInbound.DoClosedCallForServiceUpdate(callDataAsXml: transactionData,
+                                header: cadHeader, isCallReSync: false);
                         }
 
                         break;
@@ -817,7 +817,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         cadHeader = _xmlHelper.GetHeaderFromCadPacket(cadPacket: transactionData);
                         if (cadHeader != null)
                         {
-                            _cadPacketManagerInbound.DoSendMessage(measuredCall: transactionData, cadHeader: cadHeader);
+                            _cadPacketManagerInbound.DoSendMessage(callDataAsXml: transactionData, header: cadHeader);
                         }
 
                         break;
@@ -826,12 +826,12 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         // AssignUpdate and HistoryUpdate take their header from the
                         // assign-specific reader, not the generic CAD header reader used
                         // elsewhere.
-                        cadHeader = _xmlHelper.GetHeaderFromAssignPacket(packet: transactionData);
+                        cadHeader = _xmlHelper.GetHeaderFromAssignPacket(assignPacket: transactionData);
 
                         if (cadHeader != null)
                         {
-                            _cadPacketManagerInbound.DoAssignUpdate(transactionData: transactionData,
-                                cadHeader: cadHeader);
+                            _cadPacketManagerInbound.DoAssignUpdate(assignDataAsXml: transactionData,
+                                header: cadHeader);
                         }
 
                         break;
@@ -841,19 +841,19 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                         if (cadHeader != null)
                         {
-                            _cadPacketManagerInbound.DoClosedCallForServiceUpdate(cadPacket: transactionData,
-                                cadHeader: cadHeader, isResync: false);
+                            _cadPacketManagerInbound.DoClosedCallForServiceUpdate(callDataAsXml: transactionData,
+                                header: cadHeader, isCallReSync: false);
                         }
 
                         break;
                     //**********  HistoryUpdate
                     case "HistoryUpdate":
-                        cadHeader = _xmlHelper.GetHeaderFromAssignPacket(packet: transactionData);
+                        cadHeader = _xmlHelper.GetHeaderFromAssignPacket(assignPacket: transactionData);
 
                         if (cadHeader != null)
                         {
-                            _cadPacketManagerInbound.DoAssignUpdate(transactionData: transactionData,
-                                cadHeader: cadHeader);
+                            _cadPacketManagerInbound.DoAssignUpdate(assignDataAsXml: transactionData,
+                                header: cadHeader);
                         }
 
                         break;
@@ -861,13 +861,13 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                     case "ResponderReSyncUpdate":
                         // Responder resyncs reuse the unit status field extraction. They differ
                         // from UnitStatusUpdate only by isResync being true.
-                        field = _xmlHelper.GetFieldsFromUnitStatusUpdate(packet: transactionData);
+                        field = _xmlHelper.GetFieldsFromUnitStatusUpdate(cadPacket: transactionData);
                         cadHeader = _xmlHelper.GetHeaderFromCadPacket(cadPacket: transactionData);
 
                         if (field != null && cadHeader != null)
                         {
-                            _cadPacketManagerInbound.DoUnitStatusUpdate(field: field, cadHeader: cadHeader,
-                                isResync: true);
+                            _cadPacketManagerInbound.DoUnitStatusUpdate(fields: field, header: cadHeader,
+                                isResponderReSync: true);
                         }
 
                         break;
@@ -877,8 +877,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                         if (cadHeader != null)
                         {
-                            _cadPacketManagerInbound.DoClosedCallForServiceUpdate(cadPacket: transactionData,
-                                cadHeader: cadHeader, isResync: true);
+                            _cadPacketManagerInbound.DoClosedCallForServiceUpdate(callDataAsXml: transactionData,
+                                header: cadHeader, isCallReSync: true);
                         }
 
                         break;
@@ -926,7 +926,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         cadPacket: xmlFile);
                     if (cadHeader != null)
                     {
-                        _cadPacketManagerInbound.DoAssignUpdate(transactionData: xmlFile, cadHeader: cadHeader);
+                        _cadPacketManagerInbound.DoAssignUpdate(assignDataAsXml: xmlFile, header: cadHeader);
                     }
 
                     break;
@@ -935,8 +935,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                     if (cadHeader != null)
                     {
-                        _cadPacketManagerInbound.DoClosedCallForServiceUpdate(cadPacket: xmlFile,
-                            cadHeader: cadHeader, isResync: false);
+                        _cadPacketManagerInbound.DoClosedCallForServiceUpdate(callDataAsXml: xmlFile,
+                            header: cadHeader, isCallReSync: false);
                     }
 
                     break;

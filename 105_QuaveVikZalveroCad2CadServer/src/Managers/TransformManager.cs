@@ -15,6 +15,7 @@ using QuaveVik.Zalvero.Cad2Cad.Server.Models.Cad2Cad;
 using QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers;
 using QuaveVik.Zalvero.Cad2Cad.Server.MessageSerializer;
 using QuaveVik.Zalvero.Common.DataAccess;
+using DBHelper = QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.DBHelper;
 
 namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 {
