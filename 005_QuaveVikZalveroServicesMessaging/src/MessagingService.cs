@@ -1083,9 +1083,9 @@ namespace QuaveVik.Zalvero.Services.Messaging
       //  Null GUID represents all other defined mailboxes
       wireSubscribe.MailboxId = Guid.Empty;
 
-      // A purge of all mailboxes is published as the per-mailbox MailboxPurged event, with
+      // A purge of all mailboxes is published as the per-mailbox FlushCache event, with
       // Guid.Empty in place of a mailbox.
-      wireSubscribe.EventID = EventIDType.MailboxPurged;
+      wireSubscribe.EventID = EventIDType.FlushCache;
       _proxy.Publish(wireSubscribe, wireSubscribe.EventID);
 
       //Abort the publishing client connection
@@ -1100,7 +1100,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
 
       wireSubscribe.MailboxId = e.MailboxId;
 
-      wireSubscribe.EventID = EventIDType.MailboxPurged;
+      wireSubscribe.EventID = EventIDType.FlushCache;
       _proxy.Publish(wireSubscribe, wireSubscribe.EventID);
 
       //Abort the publishing client connection
@@ -1116,7 +1116,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       //  Null GUID represents all other defined mailboxes
       wireSubscribe.MailboxId = Guid.Empty;
 
-      wireSubscribe.EventID = EventIDType.MailboxPurged;
+      wireSubscribe.EventID = EventIDType.FlushCache;
       _proxy.Publish(wireSubscribe, wireSubscribe.EventID);
 
       //Abort the publishing client connection

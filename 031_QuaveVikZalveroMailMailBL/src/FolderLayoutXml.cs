@@ -89,7 +89,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             // System folders come first in a fixed order, INBOX, DRAFTS, SENT, TRASH, whatever
             // their position in the list. Only the first folder of each type is written, so a
             // second INBOX is left out. A missing type is skipped.
-            int index = GetIndexForFolderType(MailFolderType.INBOX);
+            int index = GetIndexForFolderType(MailFolderType.Inbox);
             if (index >= 0)
             {
                 _FolderLayoutXml.WriteStartElement(cFolder);
@@ -109,7 +109,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                 }
                 _FolderLayoutXml.WriteEndElement(); // </folder>
             }
-            index = GetIndexForFolderType(MailFolderType.DRAFTS);
+            index = GetIndexForFolderType(MailFolderType.Drafts);
             if (index >= 0)
             {
                 _FolderLayoutXml.WriteStartElement(cFolder);
@@ -126,7 +126,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                 }
                 _FolderLayoutXml.WriteEndElement(); // </folder>
             }
-            index = GetIndexForFolderType(MailFolderType.SENT);
+            index = GetIndexForFolderType(MailFolderType.Outbox);
             if (index >= 0)
             {
                 _FolderLayoutXml.WriteStartElement(cFolder);
@@ -143,7 +143,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                 }
                 _FolderLayoutXml.WriteEndElement(); // </folder>
             }
-            index = GetIndexForFolderType(MailFolderType.TRASH);
+            index = GetIndexForFolderType(MailFolderType.Trash);
             if (index >= 0)
             {
                 _FolderLayoutXml.WriteStartElement(cFolder);
@@ -167,7 +167,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             List<int> aryChildren = new List<int>();
             for (int i=0; i < _UserFolderList.Count; i++)
             {
-                if (_UserFolderList[i].FolderType == MailFolderType.USER || _UserFolderList[i].FolderType == MailFolderType.AGENCY)
+                if (_UserFolderList[i].FolderType == MailFolderType.UserDefined || _UserFolderList[i].FolderType == MailFolderType.AgencyDefined)
                 {
                     if (_UserFolderList[i].ParentMailboxFolderId == System.Guid.Empty)
                     {
@@ -200,7 +200,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             _FolderLayoutXml.WriteAttributeString(cName, _UserFolderList[thisFolderIndex].LongName);
             // Any type other than AGENCY is written as USER, including a system type reached as a
             // child.
-            if (_UserFolderList[thisFolderIndex].FolderType == MailFolderType.AGENCY)
+            if (_UserFolderList[thisFolderIndex].FolderType == MailFolderType.AgencyDefined)
             {
                 _FolderLayoutXml.WriteAttributeString(cType, "AGENCY");
             }

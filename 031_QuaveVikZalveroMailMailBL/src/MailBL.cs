@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
-using QuaveVik.Zalvero.Mail.Data.AddressAccess;
+using QuaveVik.Zalvero.Mail.Data.ContactAccess;
 using QuaveVik.Zalvero.Mail.Data.Interfaces;
 using QuaveVik.Zalvero.Dto.AddressBook;
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Dto.Mail.Enums;
 using QuaveVik.Zalvero.Dto.Security;
 using QuaveVik.Zalvero.Mail.Data;
-using QuaveVik.Zalvero.Mail.Data.SearchCriteria;
-using QuaveVik.Zalvero.Mail.Data.MailAccess;
+using QuaveVik.Zalvero.Mail.Data.MailboxAccess;
+using QuaveVik.Zalvero.Mail.Data.MailMessageAccess;
 using QuaveVik.Zalvero.Mail.MailBL.HelperClasses;
 using QuaveVik.Zalvero.InstallationConfig;
 using QuaveVik.Zalvero.Mail.MailBL.Events;
@@ -177,7 +177,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             {
                 if (_security.ValidateUser(userCredential))
                 {
-                    if (folder.FolderType != MailFolderType.MasterFolder)
+                    if (folder.FolderType != MailFolderType.AgencyDefined)
                         //only Master Folders can be added
                         return false;
 
@@ -245,7 +245,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                     if (folderToBeMoved.Id == Guid.Empty)
                         return false;
 
-                    if (folderToBeMoved.FolderType != MailFolderType.MasterFolder)
+                    if (folderToBeMoved.FolderType != MailFolderType.AgencyDefined)
                     {
                         return false;
                     }
@@ -332,7 +332,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                     if (folderToRename.Id == Guid.Empty)
                         return false;
 
-                    if (folderToRename.FolderType != MailFolderType.MasterFolder)
+                    if (folderToRename.FolderType != MailFolderType.AgencyDefined)
                         return false;
 
                     MailFolder currentFolder = _folderRepository.GetMasterFolder(folderToRename.MasterMailboxFolderId, userCredential.User.Id);
@@ -379,7 +379,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             {
                 if (_security.ValidateUser(userCredential))
                 {
-                    if (thisFolder.FolderType == MailFolderType.MasterFolder)
+                    if (thisFolder.FolderType == MailFolderType.AgencyDefined)
                     {
                         return AddMasterFolder(thisFolder, userCredential);
                     }
@@ -463,7 +463,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                     }
 
                     // handle master folders differently then other types of folders
-                    if (mbf.FolderType == MailFolderType.MasterFolder)
+                    if (mbf.FolderType == MailFolderType.AgencyDefined)
                     {
                         return MoveMasterFolder(mbf, pMbf, userCredential);
                     }
@@ -472,7 +472,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                         bool success = false;
 
                         // only allow the move if the folder being moved is a standard mailbox folder
-                        if (mbf.FolderType == MailFolderType.Folder)
+                        if (mbf.FolderType == MailFolderType.UserDefined)
                         {
                             // we don't care where the folder is being moved to
                             success = _mailboxRepository.MoveFolder(thisFolderID, parentFolderID, userCredential.User.Id);
@@ -524,7 +524,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                         }
 
                         // handle master folders differently then other types of folders
-                        if (mbf.FolderType == MailFolderType.MasterFolder)
+                        if (mbf.FolderType == MailFolderType.AgencyDefined)
                         {
                             return RenameMasterFolder(mbf, newFolderName, userCredential);
                         }
@@ -744,13 +744,13 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                     if (!mailMessageSaved)
                         return false;
 
-                    MailboxFolder mbf = _mailboxRepository.GetMailboxFolder(mb.Id, MailFolderType.Sent, userCredential.User.Id);
+                    MailboxFolder mbf = _mailboxRepository.GetMailboxFolder(mb.Id, MailFolderType.Outbox, userCredential.User.Id);
                     if (mbf == null)
                         return false;
 
                     Guid mbMessageID = Guid.NewGuid();
                     bool deliveredToUsersDraftsFolder = _messageRepository.DeliverMailboxMessage(mb.Id, message.MessageId, mbMessageID, mbf.Id,
-                        MailboxMessageStatusType.New, RecipientType.Sender, message.Sender.Url, userCredential.User.Id, message.SentTimeUTC);
+                        MailboxMessageStatusType.Created, RecipientType.Sender, message.Sender.Url, userCredential.User.Id, message.SentTimeUTC);
                     if (!deliveredToUsersDraftsFolder)
                         return false;
 
@@ -839,7 +839,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                     }
 
                     //Does this mailbox have a sent items folder?
-                    MailboxFolder mailboxFolder = _mailboxRepository.GetMailboxFolder(mailbox.Id, MailFolderType.Sent, userCredential.User.Id);
+                    MailboxFolder mailboxFolder = _mailboxRepository.GetMailboxFolder(mailbox.Id, MailFolderType.Outbox, userCredential.User.Id);
                     if (mailboxFolder.Id == Guid.Empty)
                     {
                         TS.TraceEvent(TraceEventType.Error, 1, "{0}:{1}  {2}:{3}  {4}:{5}", "Method", "SendMessage", "sender", message.Sender.Url, "GetMailboxFolder-Sent", "FolderID is null(not found)");
@@ -847,7 +847,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                     }
 
 
-                    message.MessageStatus = MailMessageStatus.Transmitted;
+                    message.MessageStatus = MailMessageStatus.Sent;
                     if (message.SentTimeUTC == default(System.DateTime))
                     {
                         message.SentTimeUTC = DateTime.UtcNow;
@@ -899,7 +899,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                         MailMessageActionType actionType;
                         if (message.SendAction == SendActionType.Forward)
                         {
-                            actionType = MailMessageActionType.Forwarded;
+                            actionType = MailMessageActionType.Forward;
                         }
                         else
                         {
@@ -949,7 +949,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                             continue;
                         }
                         Guid recipientMessageId = Guid.NewGuid();
-                        bool deliveredToRecipientInbox = _messageRepository.DeliverMailboxMessage(recipientMailbox.Id, message.MessageId, recipientMessageId, recipientInbox.Id, MailboxMessageStatusType.NotRead, recipient.RecipientType, recipient.Url, userCredential.User.Id, message.SentTimeUTC);
+                        bool deliveredToRecipientInbox = _messageRepository.DeliverMailboxMessage(recipientMailbox.Id, message.MessageId, recipientMessageId, recipientInbox.Id, MailboxMessageStatusType.Delivered, recipient.RecipientType, recipient.Url, userCredential.User.Id, message.SentTimeUTC);
                         if (!deliveredToRecipientInbox)
                         {
                             lstBadRecords.Add(recipient.Url.ToString());
@@ -1304,9 +1304,9 @@ namespace QuaveVik.Zalvero.Mail.MailBL
 
                             switch (mailMessage.MailboxMessageStatus)
                             {
-                                case MailboxMessageStatusType.NotRead:
+                                case MailboxMessageStatusType.Delivered:
                                 case MailboxMessageStatusType.Recalled:
-                                case MailboxMessageStatusType.SentByUser:
+                                case MailboxMessageStatusType.Created:
                                     {
                                         //cant move these messages to trash
                                         return false;
@@ -1421,7 +1421,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             {
                 if (_security.ValidateUser(userCredential))
                 {
-                    bool success = _messageRepository.PurgeMail(throughDate, userCredential.User.Id, MailPurgeType.AllMailByDate);
+                    bool success = _messageRepository.PurgeMail(throughDate, userCredential.User.Id, MailPurgeType.AllUsersThroughDate);
                     if (success)
                     {
                         if (AllMailboxesPurged != null)
@@ -1459,7 +1459,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             {
                 if (_security.ValidateUser(userCredential))
                 {
-                    bool success = _messageRepository.PurgeDeletedMail(userCredential.User.Id, MailPurgeType.TrashedMail);
+                    bool success = _messageRepository.PurgeDeletedMail(userCredential.User.Id, MailPurgeType.AllUsersDeleted);
                     if (success)
                     {
                         return success;
@@ -1494,7 +1494,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             {
                 if (_security.ValidateUser(userCredential))
                 {
-                    return _messageRepository.PurgeDeletedMail(throughDate, userCredential.User.Id, MailPurgeType.TrashedMailByDate);
+                    return _messageRepository.PurgeDeletedMail(throughDate, userCredential.User.Id, MailPurgeType.AllUsersDeletedThroughDate);
                 }
                 else
                 {
@@ -1530,7 +1530,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                         if (!logPurgeEvent)
                             success = _mailboxRepository.PurgeMailbox(mailBoxInfo, userCredential.User.Id);
                         else
-                            success = _mailboxRepository.PurgeMailbox(mailBoxInfo, userCredential.User.Id, MailPurgeType.MailboxPurge);
+                            success = _mailboxRepository.PurgeMailbox(mailBoxInfo, userCredential.User.Id, MailPurgeType.MailBoxUser);
 
                         if (success)
                         {
@@ -1602,7 +1602,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                                 purgedmailboxids.Add(mailboxId);
                             }
                         }
-                        LogMailBoxPurge(purgedmailboxids, userCredential.User.Id, MailPurgeType.TerminatedMailbox);
+                        LogMailBoxPurge(purgedmailboxids, userCredential.User.Id, MailPurgeType.InactiveUsers);
                         return true;
                     }
                     else
@@ -1961,7 +1961,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
 
                     MailMessage message = new MailMessage();
                     message.Body = body;
-                    message.BodyFormatCode = BodyFormatType.Text;
+                    message.BodyFormatCode = BodyFormatType.PlainText;
                     message.PriorityCode = MessagePriorityType.Normal;
                     message.Recipients.Add(recipientUser);
                     message.SendAction = SendActionType.New;
@@ -2015,7 +2015,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
 
                     MailMessage message = new MailMessage();
                     message.Body = body;
-                    message.BodyFormatCode = BodyFormatType.Text;
+                    message.BodyFormatCode = BodyFormatType.PlainText;
                     message.PriorityCode = MessagePriorityType.Normal;
                     message.SendAction = SendActionType.New;
                     message.SubjectText = subject;
@@ -2102,7 +2102,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             {
                 if (_security.ValidateUser(userCredential))
                 {
-                    _messageRepository.UpdateMbMessageStatus(mbMessageId, MailboxMessageStatusType.Read, MailClientType.MessageManager, QuaveVik.Zalvero.Mail.MailBL.HelperClasses.ZalveroDateFunctions.ConvertZalveroDate(ReadDate, ReadTime), userCredential.User.Id);
+                    _messageRepository.UpdateMbMessageStatus(mbMessageId, MailboxMessageStatusType.Read, MailClientType.MailClient, QuaveVik.Zalvero.Mail.MailBL.HelperClasses.ZalveroDateFunctions.ConvertZalveroDate(ReadDate, ReadTime), userCredential.User.Id);
                     return _messageRepository.MarkMailReadFlag(mbMessageId, QuaveVik.Zalvero.Mail.MailBL.HelperClasses.ZalveroDateFunctions.ConvertZalveroDate(ReadDate, ReadTime), userCredential.User.Id);
                 }
                 else

@@ -28,25 +28,25 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             MailMessage messageToSend = new MailMessage();
             messageToSend.MessageId = System.Guid.NewGuid();
             messageToSend.MailboxMessageId = System.Guid.NewGuid();
-            messageToSend.SendAction = SendActionType.NotifySender;
+            messageToSend.SendAction = SendActionType.New;
             messageToSend.OriginatingMessageId = System.Guid.Empty;
             messageToSend.SubjectText = "Undeliverable Mail";
             messageToSend.Body = BuildMessageBody(undeliverableRecipient, originalMessage, reason);
-            messageToSend.BodyFormatCode = BodyFormatType.RTF;
-            messageToSend.PriorityCode = MessagePriorityType.NORMAL;
+            messageToSend.BodyFormatCode = BodyFormatType.RichText;
+            messageToSend.PriorityCode = MessagePriorityType.Normal;
             // The notice is both from and to the original sender's URL, so it lands in that
             // sender's own inbox.
             messageToSend.Sender.Url = originalMessage.Sender.Url;
 
             Recipient recipient = new Recipient();
-            recipient.RecipientType = RecipientType.DISPATCH_OFFICE;
+            recipient.RecipientType = RecipientType.To;
             recipient.Description = originalMessage.Sender.Description;
             recipient.Url = originalMessage.Sender.Url;
 
             messageToSend.Recipients.Add(recipient);
 
             //For now we are immedietly taking all messages to READY state. Later on we may want some mechanism to introduce delays into the process
-            messageToSend.MessageStatus = MailMessageStatus.READY;
+            messageToSend.MessageStatus = MailMessageStatus.Sent;
             // Stamped once, so the pending action and the delivery record below share one
             // timestamp.
             if (messageToSend.SentTimeUTC == DateTime.MinValue)
@@ -54,19 +54,19 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             // The message must be saved before its action and delivery rows are written, since
             // those rows refer to its MessageId.
             messageRepository.SaveMailMessage(messageToSend, userCredential.User.Id);
-            messageRepository.SaveMailMessageAction(messageToSend.MessageId, null, MailMessageActionType.PENDING, userCredential.User.Id, messageToSend.SentTimeUTC);
+            messageRepository.SaveMailMessageAction(messageToSend.MessageId, null, MailMessageActionType.Sent, userCredential.User.Id, messageToSend.SentTimeUTC);
 
             foreach (Recipient recprec in messageToSend.Recipients)
             {
                 Mailbox recipientMailbox = null;
                 MailboxFolder recipientInbox = null;
                 recipientMailbox = mailboxRepository.GetMailbox(recipient.Url, userCredential.User.Id);
-                recipientInbox = mailboxRepository.GetMailboxFolder(recipientMailbox.Id, MailFolderType.INBOX, userCredential.User.Id);
+                recipientInbox = mailboxRepository.GetMailboxFolder(recipientMailbox.Id, MailFolderType.Inbox, userCredential.User.Id);
 
                 // Separate id for the inbox copy, which is what the event listener receives, not
                 // MessageId.
                 Guid messageId = System.Guid.NewGuid();
-                if (messageRepository.DeliverMailboxMessage(recipientMailbox.Id, messageToSend.MessageId, messageId, recipientInbox.Id, MailboxMessageStatusType.DELIVERED, recipientType : recipient.RecipientType, recipientUrl : recipient.Url, createUser: userCredential.User.Id, createDateTimeUTC: messageToSend.SentTimeUTC)) //Set the message status to delivered so it wont appear as unread
+                if (messageRepository.DeliverMailboxMessage(recipientMailbox.Id, messageToSend.MessageId, messageId, recipientInbox.Id, MailboxMessageStatusType.Delivered, recipient.RecipientType, recipient.Url, userCredential.User.Id, messageToSend.SentTimeUTC)) //Set the message status to delivered so it wont appear as unread
                 {
                     //If there is a listener (a window listening for this event to inform the person their mailbox has a new message) then tell them there is a new message
                     //they may not have looked in the inbox however

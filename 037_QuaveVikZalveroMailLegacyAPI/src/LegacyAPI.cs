@@ -274,9 +274,9 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
             try
             {
                 var rf = new DatabaseHelperFactory();
-                _systemRepository = rf.GetDataRepository(_systemConnectString, RepositoryType.Ole);
-                _commonRepository = rf.GetDataRepository(_cmnConnectString, RepositoryType.Ole);
-                _netMailRepository = rf.GetDataRepository(_mailConnectString, RepositoryType.Ole);
+                _systemRepository = rf.GetDataRepository(_systemConnectString, RepositoryType.Pervasive);
+                _commonRepository = rf.GetDataRepository(_cmnConnectString, RepositoryType.Pervasive);
+                _netMailRepository = rf.GetDataRepository(_mailConnectString, RepositoryType.Pervasive);
                 _legacyMailRepository = CreateLogicalRepository(_legacyMailConnectString, rf);
                 _personnelRepository = CreateLogicalRepository(_personnelConnectString, rf);
                 _securityRepository = CreateLogicalRepository(_securityConnectString, rf);
@@ -300,7 +300,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
             {
                 return _commonRepository;
             }
-            return rf.GetDataRepository(connectString, RepositoryType.Ole);
+            return rf.GetDataRepository(connectString, RepositoryType.Pervasive);
         }
         #endregion Initialize
 

@@ -87,11 +87,11 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
                 switch (this._deliveryType)
                 {
                     case "F":
-                        return SendActionType.Forwarded;
+                        return SendActionType.Forward;
                     case "R":
                         return SendActionType.Reply;
                     default:
-                        return SendActionType.NewMessage;
+                        return SendActionType.New;
                 }
             }
         }

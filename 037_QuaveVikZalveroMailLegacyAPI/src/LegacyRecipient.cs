@@ -156,11 +156,11 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
             {
                 if (_deliveryType == "C")
                 {
-                    return RecipientType.Carbon;
+                    return RecipientType.Cc;
                 }
                 else
                 {
-                    return RecipientType.Normal;
+                    return RecipientType.To;
                 }
             }
         }

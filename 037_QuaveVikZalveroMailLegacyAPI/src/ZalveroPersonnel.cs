@@ -20,7 +20,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
             {
                 _connectString = "Host=" + serverName + ";ServerDSN=" + databaseName + ";User ID=software;Password=PASSWORD_PLACEHOLDER;";
                 DatabaseHelperFactory repositoryFactory = new DatabaseHelperFactory();
-                _dataRepository = repositoryFactory.GetDataRepository(_connectString, RepositoryType.Personnel);
+                _dataRepository = repositoryFactory.GetDataRepository(_connectString, RepositoryType.Pervasive);
             }
             catch (Exception ex)
             {

@@ -210,7 +210,8 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
                 consoleHandler = new ConsoleEventHandlerDelegate(ConsoleEventHandler);
                 // Registered before the ON file is created, so Ctrl+C or closing the window runs
                 // OnStop and removes the file.
-                SetConsoleCtrlHandler(consoleHandler, true);
+                // kernel32 has no console control handler under Mono: there the down-flag file or Q stops the host.
+                try { SetConsoleCtrlHandler(consoleHandler, true); } catch (EntryPointNotFoundException) { } catch (DllNotFoundException) { }
 
                 #endregion
 
@@ -270,11 +271,11 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
                 // Try to set up Zalvero.*.flg file watcher
                 setOnFilePath();
                 // setOnFilePath must run first: it sets _watcherPath to CmnDataPath, and it
-                // throws, ending Main, if that fails. The backslash is appended because
+                // throws, ending Main, if that fails. The separator is appended because
                 // checkForZalveroDown concatenates file names directly, e.g.
                 // <CmnDataPath>\ZalveroDown.flg. If a stop flag already exists, OnStop exits the
                 // process here and OnStart never runs.
-                checkForZalveroDown(_watcherPath + "\\", _zalveroFlagFile);
+                checkForZalveroDown(_watcherPath + Path.DirectorySeparatorChar, _zalveroFlagFile);
 
                 // Open is synchronous, so this returns once every host has been started or has
                 // failed. Retries then proceed on timer threads while this thread waits on the

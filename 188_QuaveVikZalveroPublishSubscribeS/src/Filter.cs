@@ -5,6 +5,7 @@ using System.Linq;
 using System.ServiceModel.Channels;
 using System.ServiceModel;
 using QuaveVik.Zalvero.PublishSubscribe.CommonContracts;
+using Mail = QuaveVik.Zalvero.PublishSubscribe.CommonContracts.Mail;
 
 namespace QuaveVik.Zalvero.PublishSubscribe.Service
 {

@@ -4,6 +4,7 @@ using System.ServiceModel;
 using System.Reflection;
 
 using QuaveVik.Zalvero.PublishSubscribe.CommonContracts;
+using Mail = QuaveVik.Zalvero.PublishSubscribe.CommonContracts.Mail;
 using QuaveVik.Zalvero.PublishSubscribe.CommonContracts.Mail;
 
 namespace QuaveVik.Zalvero.PublishSubscribe.Service
@@ -36,12 +37,12 @@ namespace QuaveVik.Zalvero.PublishSubscribe.Service
 
                         switch (eventIDType)
                         {
-                            case EventIDType.MbFolderStructureChangedEvent:
+                            case EventIDType.MailboxFolderStructureChanged:
                                 if (subscriber.MailboxFolderStructureChanged == true)
                                     publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                 break;
 
-                            case EventIDType.FlushCacheEvent:
+                            case EventIDType.FlushCache:
                                 if (subscriber.FlushCache == true)
                                     publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                 break;
@@ -54,49 +55,49 @@ namespace QuaveVik.Zalvero.PublishSubscribe.Service
 
                             switch (eventIDType)
                             {
-                                case EventIDType.FlushCacheEvent:
+                                case EventIDType.FlushCache:
                                     if (subscriber.FlushCache == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
-                                case EventIDType.FolderConversionCompletedEvent:
+                                case EventIDType.FolderConversionCompleted:
                                     if (subscriber.FolderConversionCompleted == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
-                                case EventIDType.FolderConvertedEvent:
+                                case EventIDType.FolderConverted:
                                     if (subscriber.FolderConverted == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
-                                case EventIDType.MbFolderStructureChangedEvent:
+                                case EventIDType.MailboxFolderStructureChanged:
                                     if (subscriber.MailboxFolderStructureChanged == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
 
-                                case EventIDType.MbMessageDeletedEvent:
+                                case EventIDType.MbMessageDeleted:
                                     if (subscriber.MbMessageDeleted == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
 
-                                case EventIDType.MbMessageModifiedEvent:
+                                case EventIDType.MbMessageModified:
                                     if (subscriber.MbMessageModified == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
 
-                                case EventIDType.MbMessageMovedEvent:
+                                case EventIDType.MbMessageMoved:
                                     if (subscriber.MbMessageMoved == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
 
-                                case EventIDType.NewMailStatusChangedEvent:
+                                case EventIDType.NewMailStatusChanged:
                                     if (subscriber.NewMailStatusChanged == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
 
-                                case EventIDType.NewMbMessageAddedEvent:
+                                case EventIDType.NewMbMessageAdded:
                                     if (subscriber.NewMbMessageAdded == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;
 
-                                case EventIDType.TrashEmptiedEvent:
+                                case EventIDType.TrashEmptied:
                                     if (subscriber.TrashEmptied == true)
                                         publishMethod.Invoke(subscriber.CallbackChannel, new object[] { subscriptionDTO, eventIDType });
                                     break;

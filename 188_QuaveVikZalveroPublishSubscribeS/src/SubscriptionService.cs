@@ -3,6 +3,7 @@ using System.Linq;
 using System.ServiceModel;
 
 using QuaveVik.Zalvero.PublishSubscribe.CommonContracts;
+using Mail = QuaveVik.Zalvero.PublishSubscribe.CommonContracts.Mail;
 using QuaveVik.Zalvero.PublishSubscribe.CommonContracts.Mail;
 
 namespace QuaveVik.Zalvero.PublishSubscribe.Service

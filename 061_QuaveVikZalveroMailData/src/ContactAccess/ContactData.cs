@@ -26,7 +26,7 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
         {
             DatabaseHelperFactory helperFactory = new DatabaseHelperFactory();
 
-            this._mailRepository = helperFactory.GetDataRepository(connectionString, RepositoryType.Text);
+            this._mailRepository = helperFactory.GetDataRepository(connectionString, RepositoryType.Pervasive);
             this._mailUserRep = new MailUserRepository(connectionString);
         }
 
@@ -49,9 +49,9 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
             foreach (DataRow row in resultTable.Rows)
             {
                 GroupListItem groupItem = new GroupListItem();
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["MailGroupID"]))
+                if (!DBNullHelper.IsDBNull(row["MailGroupID"]))
                     groupItem.Id = (Guid)row["MailGroupID"];
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayName"]))
+                if (!DBNullHelper.IsDBNull(row["DisplayName"]))
                     groupItem.DisplayName = row["DisplayName"].ToString();
                 groupCollection.Add(groupItem);
             }
@@ -76,9 +76,9 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
             foreach (DataRow row in resultTable.Rows)
             {
                 GroupListItem groupItem = new GroupListItem();
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["MailGroupID"]))
+                if (!DBNullHelper.IsDBNull(row["MailGroupID"]))
                     groupItem.Id = (Guid)row["MailGroupID"];
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["Description"]))
+                if (!DBNullHelper.IsDBNull(row["Description"]))
                     groupItem.DisplayName = row["Description"].ToString();
                 groupCollection.Add(groupItem);
             }
@@ -118,20 +118,20 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
             foreach (DataRow row in resultTable.Rows)
             {
                 ContactListItem contact = new ContactListItem();
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactID"]))
+                if (!DBNullHelper.IsDBNull(row["ContactID"]))
                     contact.Id = (Guid)row["ContactID"];
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayName"]))
+                if (!DBNullHelper.IsDBNull(row["DisplayName"]))
                     contact.DisplayName = row["DisplayName"].ToString();
 
                 // A PrimaryAddress is created only when the row carries an address ID. The URL and
                 // description below are written into it.
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactAddressID"]))
+                if (!DBNullHelper.IsDBNull(row["ContactAddressID"]))
                 {
                     contact.PrimaryAddress = new Address((Guid)row["ContactAddressID"]);
                 }
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["AddressURL"]))
+                if (!DBNullHelper.IsDBNull(row["AddressURL"]))
                     contact.PrimaryAddress.Url = row["AddressURL"].ToString();
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["AddressURLDescription"]))
+                if (!DBNullHelper.IsDBNull(row["AddressURLDescription"]))
                     contact.PrimaryAddress.Description = row["AddressURLDescription"].ToString();
 
                 mailContactCollection.Add(contact);
@@ -156,11 +156,11 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
                 foreach (DataRow row in resultTable.Rows)
                 {
                     AddressList contact = new AddressList();
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactID"]))
+                    if (!DBNullHelper.IsDBNull(row["ContactID"]))
                         contact.ContactId = (Guid)row["ContactID"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["Description"]))
+                    if (!DBNullHelper.IsDBNull(row["Description"]))
                         contact.Description = (string)row["Description"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["AddressURL"]))
+                    if (!DBNullHelper.IsDBNull(row["AddressURL"]))
                         contact.Url = (string)row["AddressURL"];
                     mailContactCollection.Add(contact);
                 }
@@ -199,19 +199,19 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
             {
                 DataRow row = null;
 
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(results.Rows[0]))
+                if (!DBNullHelper.IsDBNull(results.Rows[0]))
                     row = results.Rows[0];
 
                 if (row != null)
                 {
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["MailGroupID"]))
+                    if (!DBNullHelper.IsDBNull(row["MailGroupID"]))
                         mailGroupReturn.Id = (Guid)row["MailGroupID"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["Description"]))
+                    if (!DBNullHelper.IsDBNull(row["Description"]))
                         mailGroupReturn.Name = row["Description"].ToString();
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["OrganizationId"]))
+                    if (!DBNullHelper.IsDBNull(row["OrganizationId"]))
                         mailGroupReturn.Organization = (Guid)row["OrganizationId"];
                     // A direct cast, so the Status column must come back as int.
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["Status"]))
+                    if (!DBNullHelper.IsDBNull(row["Status"]))
                         mailGroupReturn.Status = (int)row["Status"];
                 }
             }
@@ -338,21 +338,21 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
             {
                 foreach (DataRow row in results.Rows)
                 {
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactID"]))
+                    if (!DBNullHelper.IsDBNull(row["ContactID"]))
                         mailContactReturn.Id = (Guid)row["ContactID"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["NamePrefix"]))
+                    if (!DBNullHelper.IsDBNull(row["NamePrefix"]))
                         mailContactReturn.PrefixName = (string)row["NamePrefix"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["LastName"]))
+                    if (!DBNullHelper.IsDBNull(row["LastName"]))
                         mailContactReturn.LastName = (string)row["LastName"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["FirstName"]))
+                    if (!DBNullHelper.IsDBNull(row["FirstName"]))
                         mailContactReturn.FirstName = (string)row["FirstName"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["MiddleName"]))
+                    if (!DBNullHelper.IsDBNull(row["MiddleName"]))
                         mailContactReturn.MiddleName = (string)row["MiddleName"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["NameSuffix"]))
+                    if (!DBNullHelper.IsDBNull(row["NameSuffix"]))
                         mailContactReturn.SuffixName = (string)row["NameSuffix"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayName"]))
+                    if (!DBNullHelper.IsDBNull(row["DisplayName"]))
                         mailContactReturn.DisplayName = (string)row["DisplayName"];
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["Status"]))
+                    if (!DBNullHelper.IsDBNull(row["Status"]))
                         mailContactReturn.Status = (int)row["Status"];
 
                     mailContactReturn.Addresses = new List<Address>();
@@ -370,19 +370,19 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
                         {
                             Address contactAddress = null;
 
-                            if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["ContactAddressID"]))
+                            if (!DBNullHelper.IsDBNull(contactRow["ContactAddressID"]))
                                 contactAddress = new Address((Guid)contactRow["ContactAddressID"]);
                             // Address rows without a ContactAddressID are skipped entirely.
                             if (contactAddress != null)
                             {
                                 mailContactReturn.Addresses.Add(contactAddress);
-                                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["AddressURL"]))
+                                if (!DBNullHelper.IsDBNull(contactRow["AddressURL"]))
                                     contactAddress.Url = (string)contactRow["AddressURL"];
-                                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["Description"]))
+                                if (!DBNullHelper.IsDBNull(contactRow["Description"]))
                                     contactAddress.Description = (string)contactRow["Description"];
-                                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["ContactID"]))
+                                if (!DBNullHelper.IsDBNull(contactRow["ContactID"]))
                                     contactAddress.ContactId = (Guid)contactRow["ContactID"];
-                                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["IsPrimaryAddress"]))
+                                if (!DBNullHelper.IsDBNull(contactRow["IsPrimaryAddress"]))
                                     contactAddress.IsPrimary = (bool)contactRow["IsPrimaryAddress"];
                                 // This cast has no DBNull check, so every address row must carry
                                 // IsPrimaryAddress. PrimaryAddress is built as a separate Address,
@@ -391,13 +391,13 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
                                 // one wins.
                                 if ((bool)contactRow["IsPrimaryAddress"]) // If it is the primary
                                 {
-                                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["ContactAddressID"]))
+                                    if (!DBNullHelper.IsDBNull(contactRow["ContactAddressID"]))
                                         mailContactReturn.PrimaryAddress = new Address((Guid)contactRow["ContactAddressID"]);
-                                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["AddressURL"]))
+                                    if (!DBNullHelper.IsDBNull(contactRow["AddressURL"]))
                                         mailContactReturn.PrimaryAddress.Url = (string)contactRow["AddressURL"];
-                                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["Description"]))
+                                    if (!DBNullHelper.IsDBNull(contactRow["Description"]))
                                         mailContactReturn.PrimaryAddress.Description = (string)contactRow["Description"];
-                                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(contactRow["ContactID"]))
+                                    if (!DBNullHelper.IsDBNull(contactRow["ContactID"]))
                                         mailContactReturn.PrimaryAddress.ContactId = (Guid)contactRow["ContactID"];
                                     mailContactReturn.PrimaryAddress.IsPrimary = true;
                                 }
@@ -406,7 +406,7 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
                     }
                     // The user is loaded through the second repository, using the caller's access
                     // user ID.
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["UserID"]))
+                    if (!DBNullHelper.IsDBNull(row["UserID"]))
                         mailContactReturn.User = this._mailUserRep.GetUser((Guid)row["UserID"], accessUserId);
 
                     // on first encounter break!, THERE SHOULD BE ONLY ONE!!!
@@ -445,7 +445,7 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
             {
                 foreach (DataRow row in resultManager.Rows)
                 {
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactID"]))
+                    if (!DBNullHelper.IsDBNull(row["ContactID"]))
                         mailContactReturn = GetContact((Guid)row["ContactID"], accessUserId);
                     break; //Should only be one
                 }
@@ -495,25 +495,25 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
             {
                 OrgGroupContactListItem orgGroupContact = new OrgGroupContactListItem();
 
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["OrganizationID"]))
+                if (!DBNullHelper.IsDBNull(row["OrganizationID"]))
                     orgGroupContact.OrganizationID = row["OrganizationID"].ToString() != String.Empty ? (Guid)row["OrganizationID"] : Guid.Empty;
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayNameShort"]))
+                if (!DBNullHelper.IsDBNull(row["DisplayNameShort"]))
                     orgGroupContact.OrgNameShort = row["DisplayNameShort"].ToString() != String.Empty ? (String)row["DisplayNameShort"] : String.Empty;
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayNameLong"]))
+                if (!DBNullHelper.IsDBNull(row["DisplayNameLong"]))
                     orgGroupContact.OrgNameLong = row["DisplayNameLong"].ToString() != String.Empty ? (String)row["DisplayNameLong"] : String.Empty;
                 // Guid.Empty and an empty name mark an entry as organization-level. This is how
                 // these rows differ from the group entries added further down.
                 orgGroupContact.MailGroupID = Guid.Empty;
                 orgGroupContact.GroupName = String.Empty;
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactID"]))
+                if (!DBNullHelper.IsDBNull(row["ContactID"]))
                     orgGroupContact.ContactID = row["ContactID"].ToString() != String.Empty ? (Guid)row["ContactID"] : Guid.Empty;
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayName"]))
+                if (!DBNullHelper.IsDBNull(row["DisplayName"]))
                     orgGroupContact.DisplayName = row["DisplayName"].ToString() != String.Empty ? (String)row["DisplayName"] : String.Empty;
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactAddressID"]))
+                if (!DBNullHelper.IsDBNull(row["ContactAddressID"]))
                     orgGroupContact.ContactAddressURLID = row["ContactAddressID"].ToString() != String.Empty ? (Guid)row["ContactAddressID"] : Guid.Empty;
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["AddressURL"]))
+                if (!DBNullHelper.IsDBNull(row["AddressURL"]))
                     orgGroupContact.AddressURL = row["AddressURL"].ToString() != String.Empty ? (String)row["AddressURL"] : String.Empty;
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["Description"]))
+                if (!DBNullHelper.IsDBNull(row["Description"]))
                     orgGroupContact.AddressURLDescription = row["Description"].ToString() != String.Empty ? (String)row["Description"] : String.Empty;
 
                 // Contains uses OrgGroupContactListItem's Equals. Duplicates are dropped only if
@@ -537,9 +537,9 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
                 Guid GroupId = Guid.Empty;
                 String GroupDescription = String.Empty;
 
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["MailGroupID"]))
+                if (!DBNullHelper.IsDBNull(row["MailGroupID"]))
                     GroupId = row["MailGroupID"].ToString() != String.Empty ? (Guid)row["MailGroupID"] : Guid.Empty;
-                if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["Description"]))
+                if (!DBNullHelper.IsDBNull(row["Description"]))
                     GroupDescription = row["Description"].ToString() != String.Empty ? (String)row["Description"] : String.Empty;
 
                 // The group's own ID and description are passed twice: once as the group to
@@ -642,23 +642,23 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
                 {
                     orgGroupContact = new OrgGroupContactListItem();
 
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["OrganizationID"]))
+                    if (!DBNullHelper.IsDBNull(row["OrganizationID"]))
                         orgGroupContact.OrganizationID = row["OrganizationID"].ToString() != String.Empty ? (Guid)row["OrganizationID"] : Guid.Empty;
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayNameShort"]))
+                    if (!DBNullHelper.IsDBNull(row["DisplayNameShort"]))
                         orgGroupContact.OrgNameShort = row["DisplayNameShort"].ToString() != String.Empty ? (String)row["DisplayNameShort"] : String.Empty;
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayNameLong"]))
+                    if (!DBNullHelper.IsDBNull(row["DisplayNameLong"]))
                         orgGroupContact.OrgNameLong = row["DisplayNameLong"].ToString() != String.Empty ? (String)row["DisplayNameLong"] : String.Empty;
                     orgGroupContact.MailGroupID = useThisGroupGuid;
                     orgGroupContact.GroupName = useThisGroupDescription;
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactID"]))
+                    if (!DBNullHelper.IsDBNull(row["ContactID"]))
                         orgGroupContact.ContactID = row["ContactID"].ToString() != String.Empty ? (Guid)row["ContactID"] : Guid.Empty;
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["DisplayName"]))
+                    if (!DBNullHelper.IsDBNull(row["DisplayName"]))
                         orgGroupContact.DisplayName = row["DisplayName"].ToString() != String.Empty ? (String)row["DisplayName"] : String.Empty;
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactAddressID"]))
+                    if (!DBNullHelper.IsDBNull(row["ContactAddressID"]))
                         orgGroupContact.ContactAddressURLID = row["ContactAddressID"].ToString() != String.Empty ? (Guid)row["ContactAddressID"] : Guid.Empty;
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["AddressURL"]))
+                    if (!DBNullHelper.IsDBNull(row["AddressURL"]))
                         orgGroupContact.AddressURL = row["AddressURL"].ToString() != String.Empty ? (String)row["AddressURL"] : String.Empty;
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["Description"]))
+                    if (!DBNullHelper.IsDBNull(row["Description"]))
                         orgGroupContact.AddressURLDescription = row["Description"].ToString() != String.Empty ? (String)row["Description"] : String.Empty;
                 }
             }
@@ -686,7 +686,7 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
             {
                 foreach (DataRow row in resultManager.Rows)
                 {
-                    if (!QuaveVik.Zalvero.Common.Data.DBNullHelper.IsDBNull(row["ContactID"]))
+                    if (!DBNullHelper.IsDBNull(row["ContactID"]))
                     {
                         if ((Guid)row["ContactID"] == ContactId)
                             bEmailAddressAvailable = true;

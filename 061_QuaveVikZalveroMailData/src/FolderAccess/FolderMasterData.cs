@@ -32,7 +32,7 @@ namespace QuaveVik.Zalvero.Mail.Data.FolderAccess
         internal FolderMasterData(string connectString)
         {
             DatabaseHelperFactory helperFactory = new DatabaseHelperFactory();
-            _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.StoredProcedures);
+            _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
             _userData = new UserData(connectString);
             _mbFolderData = new MbFolderData(connectString);
             _moveAgencyFolderToTrash = new MoveAgencyFolderToTrash(connectString);

@@ -6,10 +6,6 @@ using System.Data;
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Dto.Security;
 using QuaveVik.Zalvero.Common.Data;
-using QuaveVik.Zalvero.Mail.Data.AgencyAccess;
-using QuaveVik.Zalvero.Mail.Data.AddressBookAccess;
-using QuaveVik.Zalvero.Mail.Data.AddressURLAccess;
-using QuaveVik.Zalvero.Mail.Data.AddressGroupAccess;
 using QuaveVik.Zalvero.Mail.Data.MailMessageAccess;
 using QuaveVik.Zalvero.Mail.Data.FolderAccess;
 using QuaveVik.Zalvero.Mail.Data.UserAccess;
@@ -87,7 +83,7 @@ namespace QuaveVik.Zalvero.Mail.Data.FolderAccess {
         {
             DatabaseHelperFactory helperFactory = new DatabaseHelperFactory();
 
-            _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.MsSqlDynamic);
+            _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
             _userData = new UserData(connectString);
         }
 

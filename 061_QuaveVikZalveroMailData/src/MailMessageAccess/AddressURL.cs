@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
         public AddressURLData(string connectString)
         {
             DatabaseHelperFactory DataFactory = new DatabaseHelperFactory();
-            _mailRepository = DataFactory.GetDataRepository(connectString, RepositoryType.SqlServer);
+            _mailRepository = DataFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
         public List<AddressURLRecord> AddressURLSelect
             (Nullable<Guid> AddressURLID,
             string AddressURL,
-            Nullable<int> Status
+            Nullable<int> Status = null
             )
         {
             List<AddressURLRecord> AddressURLSelect = new List<AddressURLRecord>();

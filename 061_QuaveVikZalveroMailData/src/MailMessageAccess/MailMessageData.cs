@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
         internal MailMessageData(string connectString)
         {
             DatabaseHelperFactory factory = new DatabaseHelperFactory();
-            _mailRepository = factory.GetDataRepository(connectString, RepositoryType.Sql);
+            _mailRepository = factory.GetDataRepository(connectString, RepositoryType.Pervasive);
             _mbMessageData = new MbMessageData(connectString);
             _msgAddresseeData = new MessageAddresseeData(connectString);
             _addressURLData = new AddressURLData(connectString);
@@ -230,23 +230,23 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
                 String plainText;
                 switch (mailMessage.BodyFormatCode)
                 {
-                    case BodyFormatType.None:
+                    case BodyFormatType.Unknown:
                         plainText = mailMessage.Body;
                         break;
-                    case BodyFormatType.Text:
+                    case BodyFormatType.PlainText:
                         plainText = mailMessage.Body;
                         break;
                     // The RichTextBox is used only to turn RTF into plain text. Its Rtf setter
                     // throws ArgumentException when the body is not valid RTF, so a malformed RTF
                     // body aborts the save before anything is written.
-                    case BodyFormatType.Rtf:
+                    case BodyFormatType.RichText:
                         RichTextBox richTextBox = new RichTextBox();
                         richTextBox.Rtf = mailMessage.Body;
                         plainText = richTextBox.Text;
                         break;
                     // HTML bodies are stored unchanged as their own plain text; no markup is
                     // removed.
-                    case BodyFormatType.Html:
+                    case BodyFormatType.HTML:
                         plainText = mailMessage.Body;
                         break;
                     default:
@@ -256,9 +256,9 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
                 keyList.Add("BodyPlainText", plainText);
 
                 //BodyFormatType was changed to not allow a format of none.
-                if (mailMessage.BodyFormatCode == BodyFormatType.None)
+                if (mailMessage.BodyFormatCode == BodyFormatType.Unknown)
                 {
-                    keyList.Add("BodyFormatType", (int)BodyFormatType.Text);
+                    keyList.Add("BodyFormatType", (int)BodyFormatType.PlainText);
                 }
                 else
                 {
@@ -308,7 +308,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
                             messageAddresseeRecord.MessageID = mailMessage.MessageId;
                             messageAddresseeRecord.AddressURLID = recipientAddressURL.Value;
                             messageAddresseeRecord.AddresseeType = (int)recipient.RecipientType;
-                            messageAddresseeRecord.Status = (int)MailMessageStatus.Active;
+                            messageAddresseeRecord.Status = (int)MailMessageStatus.Sent;
                             messageAddresseeRecord.ModifiedTimeUTC = modifiedTimeUTC;
                             messageAddresseeRecord.ModifiedUserID = modifiedUserId;
                             messageAddresseeRecord.MessageAddresseeID = _msgAddresseeData.MessageAdresseeUpdate(messageAddresseeRecord);
@@ -985,7 +985,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
             mbMessageMbFolderRecord.MbMessageMbFolderID = null;
             mbMessageMbFolderRecord.MbMessageID = mbMessageID;
             mbMessageMbFolderRecord.MbFolderID = mbFolderID;
-            mbMessageMbFolderRecord.Status = (int)MailMessageStatus.Active;
+            mbMessageMbFolderRecord.Status = (int)MailMessageStatus.Sent;
             mbMessageMbFolderRecord.ModifiedTimeUTC = modifiedTimeUTC;
             mbMessageMbFolderRecord.ModifiedUserID = modifiedUserId;
             retVal = _mbMessageMbFolderData.MbMessageMbFolderUpdate(mbMessageMbFolderRecord);

@@ -20,7 +20,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
         public MailboxAddressURLData(string connectString)
         {
             DatabaseHelperFactory DataFactory = new DatabaseHelperFactory();
-            _mailRepository = DataFactory.GetDataRepository(connectString, RepositoryType.SqlServer);
+            _mailRepository = DataFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
             (Nullable<Guid> MailboxAddressURLID,
             Nullable<Guid> AddressURLID,
             Nullable<Guid> MailboxID,
-            Nullable<int> Status
+            Nullable<int> Status = null
             )
         {
             List<MailboxAddressURLRecord> MailboxAddressURLSelect = new List<MailboxAddressURLRecord>();

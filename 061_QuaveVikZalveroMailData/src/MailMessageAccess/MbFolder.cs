@@ -20,7 +20,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
         public MbFolderData(string connectString)
         {
             DatabaseHelperFactory DataFactory = new DatabaseHelperFactory();
-            _mailRepository = DataFactory.GetDataRepository(connectString, RepositoryType.SqlServer);
+            _mailRepository = DataFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
         public MbMessageData(string connectString)
         {
             DatabaseHelperFactory DataFactory = new DatabaseHelperFactory();
-            _mailRepository = DataFactory.GetDataRepository(connectString, RepositoryType.SqlServer);
+            _mailRepository = DataFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using QuaveVik.Zalvero.Common.Data;
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Dto.Mail.Enums;
-using QuaveVik.Zalvero.Mail.Data.Resources;
 
 namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
 {
@@ -23,7 +22,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
             public MbMessageMbFolderData(string connectString)
             {
                 DatabaseHelperFactory helperFactory = new DatabaseHelperFactory();
-                _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.SqlServer);
+                _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
             }
 
             /// <summary>

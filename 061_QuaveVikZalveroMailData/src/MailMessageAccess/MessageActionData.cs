@@ -6,7 +6,6 @@ using System.Diagnostics;
 using QuaveVik.Zalvero.Common.Data;
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Dto.Mail.Enums;
-using QuaveVik.Zalvero.Mail.Data.Resources;
 
 namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
 {
@@ -29,7 +28,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
             public MessageActionData(string connectString)
             {
                 DatabaseHelperFactory helperFactory = new DatabaseHelperFactory();
-                _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.SqlServer);
+                _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
                 _userRepository = new MailUserRepository(connectString);
             }
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using QuaveVik.Zalvero.Common.Data;
-using QuaveVik.Zalvero.Mail.Data.Resources;
 
 namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
 {
@@ -25,7 +24,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
             public MessageAddresseeData(string connectString)
             {
                 DatabaseHelperFactory helperFactory = new DatabaseHelperFactory();
-                _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.SqlServer);
+                _mailRepository = helperFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
             }
 
 

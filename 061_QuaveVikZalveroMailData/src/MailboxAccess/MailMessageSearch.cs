@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailboxAccess
 		public MailMessageSearch(string connectString)
 		{
 			DatabaseHelperFactory factory = new DatabaseHelperFactory();
-			_mailRepository = factory.GetDataRepository(connectString, RepositoryType.Sql);
+			_mailRepository = factory.GetDataRepository(connectString, RepositoryType.Pervasive);
 		}
 
 		private void CreateSearchMessageLink(Guid? linkId, List<Guid> values, Guid modifiedUserId)
@@ -155,13 +155,13 @@ namespace QuaveVik.Zalvero.Mail.Data.MailboxAccess
 			// and a null SearchText.
 			if (search.SearchText != "") {
 				switch (search.SearchIn) {
-					case SearchIn.Subject:
+					case SearchIn.SubjectOnly:
 						// SearchBody tells the procedure where to match the text: 0 is the subject
 						// and 1 is the body.
 						_params.Add("SearchBody", 0); // do search where = 0
 						_params.Add("SearchText", "%" + search.SearchText.ToUpper() + "%");
 						break;
-					case SearchIn.Body:
+					case SearchIn.SubjectAndBody:
 						_params.Add("SearchBody", 1); // do search where = 1
 						_params.Add("SearchText", "%" + search.SearchText.ToUpper() + "%");
 						break;

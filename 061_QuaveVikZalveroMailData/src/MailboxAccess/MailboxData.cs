@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using QuaveVik.Zalvero.Mail.Data.MailMessageAccess;
 using QuaveVik.Zalvero.Common.Data;
-using QuaveVik.Zalvero.Dto.Common;
-using QuaveVik.Zalvero.Common.Utilities;
 using QuaveVik.Zalvero.Dto.Security;
 using QuaveVik.Zalvero.Dto.Mail.Enums;
 using QuaveVik.Zalvero.Dto.Mail;
@@ -32,7 +30,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailboxAccess
         {
             // Only the repository is kept; the factory is not needed after construction.
             DatabaseHelperFactory _databaseHelperFactory = new DatabaseHelperFactory();
-            _mailRepository = _databaseHelperFactory.GetDataRepository(connectString, RepositoryType.SqlRepository);
+            _mailRepository = _databaseHelperFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
             _folderData = new MbFolderData(connectString);
         }
 

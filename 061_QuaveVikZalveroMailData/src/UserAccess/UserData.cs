@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Mail.Data.UserAccess
         internal UserData(string connectString)
         {
             DatabaseHelperFactory dataFactory = new DatabaseHelperFactory();
-            _mailRepository = dataFactory.GetDataRepository(connectString, RepositoryType.PostgreSQL);
+            _mailRepository = dataFactory.GetDataRepository(connectString, RepositoryType.Pervasive);
         }
 
         #endregion
@@ -29,7 +29,7 @@ namespace QuaveVik.Zalvero.Mail.Data.UserAccess
             {
                 parameters.Add("UserID", user.Id);
                 parameters.Add("DisplayName", user.UserName);
-                parameters.Add("Status", (int)User.UserStatus.Use);
+                parameters.Add("Status", (int)UserStatus.Use);
                 parameters.Add("ModifiedTimeUTC", DateTime.UtcNow);
                 parameters.Add("ModifiedUserID", userId);
             }
