@@ -34,7 +34,7 @@ namespace ExportPlugins.Tests
                     sample.Environment.CmnFilesPath + @"DotNet\Exporter\" + folder.Replace('/', '\\') + @"\" + name })
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(file, target);
+                    File.Copy(file, target, true);
                 }
             }
         }
