@@ -713,6 +713,7 @@ namespace QuaveVik.Zalvero.Business.Common
                         // Always exclude
                         if (imageRecord.ImageType.Trim() != "L")
                         {
+                            imageRecord.AutoTrimFields = true;
                             sFilename = MaskedImageNames.ReturnDeMaskedImageName(imageRecord.FileName);
                             sMaskedFilename = MaskedImageNames.ReturnMaskedImageName(_quasaLin.Disk(9), imageRecord.FileName);
 

@@ -101,7 +101,7 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
             _pluginDescription = "Generic export of RMS data";
 
             _dataDirection = DataDirectionType.Export;
-            _submissionType = SubmissionType.RecordsManagementSystemReports;
+            _submissionType = SubmissionType.GenericRMS;
             _submissionSuccessStatus = SubmissionStatus.Success;
             // True means the plugin writes the files itself through DeliverPackage.
             _deliverPackageInternally = true;
@@ -230,7 +230,7 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.ExportGenericRMS;
+                _interfacePoller.InterfaceType = enInterfaceType.enitGenExportRMS;
                 using (AssemblyInfo assemblyInformation = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     // The file version of this plugin assembly is reported as the interface
@@ -386,9 +386,9 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
         /// <returns>Exported package.</returns>
         public DeliveryPackage Export(string caseNumber, string submissionId, ref SubmissionStatus submissionStatus)
         {
-            // The status is set to POF before exporting and is not changed by the result of the
-            // export.
-            submissionStatus = SubmissionStatus.POF;
+            // The status is set to Processing before exporting and is not changed by the result of the
+            // export: the export service then has the plug-in deliver the package.
+            submissionStatus = SubmissionStatus.Processing;
             return Export(caseNumber);
         }
 
@@ -589,7 +589,7 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
                             case CaseType.FieldInterview:
                                 success_folder = code_4;
                                 break;
-                            case CaseType.Order:
+                            case CaseType.Restraint:
                                 success_folder = code_5;
                                 break;
                             case CaseType.Citation:
@@ -723,7 +723,7 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
                     generatedDateTime = DateTimeHelper.ConvertToZalveroDateTime(incidentReport.GeneratedDateTime);
                     break;
 
-                case CaseType.Order:
+                case CaseType.Restraint:
                     OrderExportReport orderReport = GetOrderExport(caseNumber);
                     genericXml = GetGenericOrderXml(orderReport);
                     agency = orderReport.AgencyORI.Substring(4, 3); //grab the ori...
@@ -860,7 +860,7 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
                 case CaseType.Crash:
                     GetAccidentStatistics(caseNumber, out isApproved, out involvesDrugs, out involvesJuveniles, out involvesSexCrimes);
                     break;
-                case CaseType.Order:
+                case CaseType.Restraint:
                     GetOrderStatistics(caseNumber, out isApproved, out involvesDrugs, out involvesJuveniles, out involvesSexCrimes);
                     break;
 
@@ -939,7 +939,7 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
 
                 using (ObjectSerializer serializer = new ObjectSerializer())
                 {
-                    licenseConfiguration = serializer.DeserializeXMLToObject<List<string>>(setting_settings, ref exceptionMessage);
+                    licenseConfiguration = serializer.DeserializeXMLToObject<List<string>>(setting_settings, out exceptionMessage);
                 }
             }
 
@@ -1076,9 +1076,9 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
                     {
                         _errorMessage = "Validation errors exist for " + caseNumber;
                     }
-                    SendNotification(NotificationEventType.Alert, 
+                    SendNotification(NotificationEventType.Failure, 
                         "Export of case " + caseNumber + " failed.  " + _errorMessage,
-                        NotificationCaseType.Perform,
+                        NotificationCaseType.System,
                         caseNumber,
                         string.Empty);
                 }
@@ -1086,9 +1086,9 @@ namespace QuaveVik.Zalvero.Export.GenericRMS.Plugin
             catch (Exception ex)
             {
                 _errorMessage = ex.Message;
-                SendNotification(NotificationEventType.Alert, 
+                SendNotification(NotificationEventType.Failure, 
                     "Export of case " + caseNumber + " failed.  " + ex.ToString(),
-                    NotificationCaseType.Perform,
+                    NotificationCaseType.System,
                     caseNumber,
                     string.Empty);
             }

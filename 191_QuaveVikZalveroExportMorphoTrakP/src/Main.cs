@@ -51,8 +51,8 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
 
 
         // Export Info
-        private SubmissionType _submissionType = SubmissionType.SubmitMorphotrakTenPrint;
-        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.Completed;
+        private SubmissionType _submissionType = SubmissionType.Fingerprint;
+        private SubmissionStatus _submissionSuccessStatus = SubmissionStatus.Success;
         private string _debugFolder = string.Empty;
 
         #endregion
@@ -353,7 +353,7 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
             {
                 //Set up the OLE Config Checker
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.FPTI;
+                _interfacePoller.InterfaceType = enInterfaceType.enitFingerprint;
                 using (var assemblyInfo = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = assemblyInfo.FileVersion;
@@ -385,7 +385,7 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
             if (startInterfacePoller)
             {
                 //This must be called before starting the timer in order for the EventLogged field to get updated.
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.ok);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 //Start the timer.
                 _interfacePoller.StartTimer();
             }
@@ -418,13 +418,13 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
             using (var licenseMngr = new LicenseManager(_quasaLin))
             {
                 // Check to see if this System is Registered. 
-                licenseMngr.SystemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.sAbbreviation, _quasaLin.CurrentSystem);
+                licenseMngr.SystemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.SystemAbbreviation, _quasaLin.CurrentSystem);
                 using (var reg = new ZALVERORegistration(registrationCode))
                 {
                     licenseMngr.SerialNumber = reg.RegistrationNumber;
                 } //using reg
                 // A failed license check stops initialization with the license manager's message.
-                if (!licenseMngr.ProcessLicense(LicenseType.MorphotrakTenPrint))
+                if (!licenseMngr.ProcessLicense(LicenseType.enPrintrakLic))
                 {
                     throw new Exception(licenseMngr.ErrorMsg);
                 } //if
@@ -505,9 +505,9 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
 
         public DeliveryPackage Export(string caseNumber, string submissionId, ref SubmissionStatus submissionStatus)
         {
-            // The status is set to Claimed before the package is built and is not changed
-            // afterwards.
-            submissionStatus = SubmissionStatus.Claimed;
+            // The status is set to Processing before the package is built and is not changed
+            // afterwards: the export service then has the plug-in deliver it (DeliverPackageInternally).
+            submissionStatus = SubmissionStatus.Processing;
             return this.Export(caseNumber);
         }
 
@@ -752,7 +752,7 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
             DeliveryPackage package = new DeliveryPackage();
             string errorLog = string.Empty;
 
-            CaseType performCaseType = CaseType.NoCaseNumber;
+            CaseType performCaseType = CaseType.None;
 
             // The case type lookup sits outside the try, so its exceptions reach the caller
             // instead of becoming a failure notification.
@@ -833,7 +833,7 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
                         _errorMessage = "Validation errors exist for " + caseNumber;
                     }
 
-                    SendNotification(NotificationEventType.Failure, "Export of case " + caseNumber + " failed.  " + _errorMessage, NotificationCaseType.Perform, caseNumber, string.Empty);
+                    SendNotification(NotificationEventType.Failure, "Export of case " + caseNumber + " failed.  " + _errorMessage, NotificationCaseType.System, caseNumber, string.Empty);
                 }
             } //try
             catch (Exception e)
@@ -841,7 +841,7 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
                 // Any failure inside the try is reported here, and the partial package is still
                 // returned. This method does not rethrow.
                 _errorMessage = e.Message;
-                SendNotification(NotificationEventType.Failure, "Export of case " + caseNumber + " failed.  " + e.ToString(), NotificationCaseType.Perform, caseNumber, string.Empty);
+                SendNotification(NotificationEventType.Failure, "Export of case " + caseNumber + " failed.  " + e.ToString(), NotificationCaseType.System, caseNumber, string.Empty);
             } //catch
 
             return package;
@@ -883,7 +883,7 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
 
                     // Any other case type gets an error and no data, so GetPackage reports it as
                     // failed.
-                    ImportExportError error = new ImportExportError("Export of " + EnumExtensions.GetAttribute<CaseType>(PerformEnumerationAttributeField.sAbbreviation, package.PerformCaseType)
+                    ImportExportError error = new ImportExportError("Export of " + EnumExtensions.GetAttribute<CaseType>(PerformEnumerationAttributeField.Code, package.PerformCaseType)
                         + " has not been implemented.");
                     package.Errors.Add(error);
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using QuaveVik.Zalvero.Common.Enumerations;
-using QuaveVik.Zalvero.Business.Common.Images;
 using QuaveVik.Zalvero.ImportExport.Objects;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Export.Pelvalio.Plugin;
@@ -15,7 +14,7 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
     /// stem.ssN means the request was read and its status written, and stem.rsN means the response
     /// is ready. Transaction data lives in rootPath\stem\subfolder\.
     /// </summary>
-    public class ImportExportFileSystemPelvalio : IImportExportFileSystem, IDisposable
+    public partial class ImportExportFileSystemPelvalio : IImportExportFileSystem, IDisposable
     {
         public event SendNotificationEventHandler SendNotification;
 
@@ -163,7 +162,7 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
             catch (Exception ex)
             {
                 _errorMessage = ex.ToString();
-                SendNotification(NotificationEventType.Severe, ex.ToString(), NotificationCaseType.NotDefined, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Failure, ex.ToString(), NotificationCaseType.System, string.Empty, string.Empty);
             }
         }
 
@@ -406,21 +405,21 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                 string submissionFileName = string.Empty;
                 using (SubmissionManager subMan = new SubmissionManager(_quasaLin))
                 {
-                    // Rms files the contents as an Arrest crime report and AVL as an Incident;
+                    // Rms files the contents as an Arrest request and Mps (AVL) as an Incident;
                     // other systems file nothing.
                     switch (_quasaLin.CurrentSystem)
                     {
                         case ZalveroSystem.Rms:
                             submissionFileName = subMan.CreateSubmission(QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionStatus.Processing,
-                                                                         QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.Imported,
-                                                                         QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.CrimeReport,
+                                                                         QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.Fingerprint,
+                                                                         QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Import,
                                                                          exportFile.Contents.Trim(),
                                                                          CaseType.Arrest);
                             break;
-                        case ZalveroSystem.AVL:
+                        case ZalveroSystem.Mps:
                             submissionFileName = subMan.CreateSubmission(QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionStatus.Processing,
-                                                                         QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.Imported,
-                                                                         QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.CrimeReport,
+                                                                         QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.Fingerprint,
+                                                                         QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Import,
                                                                          exportFile.Contents.Trim(),
                                                                          CaseType.Incident);
                             break;
@@ -552,8 +551,15 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                             {
                                 break;
                             }
+                            // Another case's request is not answered with this case's data.
+                            vendorTransactTnFile = string.Empty;
                         }
                     }
+                }
+                if (string.IsNullOrEmpty(vendorTransactTnFile))
+                {
+                    // No pending request for this case.
+                    return false;
                 }
                 if (exportFile.RequestType == "getbio")
                 {
@@ -738,7 +744,7 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
 
         private void Status(string statusLine)
         {
-            SendNotification(NotificationEventType.Information, statusLine, NotificationCaseType.NotDefined, string.Empty, string.Empty);
+            SendNotification(NotificationEventType.Information, statusLine, NotificationCaseType.System, string.Empty, string.Empty);
         }
 
         public void Dispose()

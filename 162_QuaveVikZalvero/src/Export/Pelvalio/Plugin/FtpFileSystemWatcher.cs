@@ -153,7 +153,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                         }
                         catch (Exception ex)
                         {
-                            SendNotification(NotificationEventType.Severe, ex.ToString(), NotificationCaseType.NotDefined, string.Empty, string.Empty);
+                            SendNotification(NotificationEventType.Failure, ex.ToString(), NotificationCaseType.System, string.Empty, string.Empty);
                         }
                         finally
                         {
@@ -226,7 +226,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                 }
                 catch (Exception ex)
                 {
-                    SendNotification(NotificationEventType.Severe, ex.ToString(), NotificationCaseType.NotDefined, string.Empty, string.Empty);
+                    SendNotification(NotificationEventType.Failure, ex.ToString(), NotificationCaseType.System, string.Empty, string.Empty);
                 }
                 finally
                 {
@@ -244,7 +244,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
             }
             catch (Exception ex)
             {
-                SendNotification(NotificationEventType.Severe, ex.ToString(), NotificationCaseType.NotDefined, string.Empty, string.Empty);
+                SendNotification(NotificationEventType.Failure, ex.ToString(), NotificationCaseType.System, string.Empty, string.Empty);
             }
         }
 

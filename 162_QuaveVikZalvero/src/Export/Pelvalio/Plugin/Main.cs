@@ -166,7 +166,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                 // The StartTimer method is called at the end of the Initialize method
                 //
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.ZALVERO_IMPORTER;
+                _interfacePoller.InterfaceType = enInterfaceType.enitPelvalio;
 
                 Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
 
@@ -204,7 +204,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
             // any exception above leaves the timer stopped.
             if (startInterfacePoller)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.IS_IDLE);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISIdle);
                 _interfacePoller.StartTimer();
             }
         }
@@ -347,7 +347,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
             {
                 // Create the Export Package
                 package.Name = "b.txt";
-                package.PerformCaseType = CaseType.ARREST;
+                package.PerformCaseType = CaseType.Arrest;
                 package.PerformCaseNumber = caseNumber;
 
                 /// Transform the object into a xml string
@@ -411,7 +411,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                     }
 
                     //write a warning your error occurred
-                    SendNotification(NotificationEventType.IMPORTER_WARNING, "Export of case " + caseNumber + " failed.  " + _errorMessage, NotificationCaseType.ARREST, caseNumber, "1");
+                    SendNotification(NotificationEventType.Warning, "Export of case " + caseNumber + " failed.  " + _errorMessage, NotificationCaseType.Arrest, caseNumber, "1");
                 }
             }
             catch (Exception x)
@@ -420,7 +420,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                 // full exception text.
                 _errorMessage = x.Message;
                 //write a warning your error occurred
-                SendNotification(NotificationEventType.IMPORTER_WARNING, "Export of case " + caseNumber + " failed.  " + x.ToString(), NotificationCaseType.ARREST, caseNumber, "1");
+                SendNotification(NotificationEventType.Warning, "Export of case " + caseNumber + " failed.  " + x.ToString(), NotificationCaseType.Arrest, caseNumber, "1");
             }
 
             return package;
@@ -428,9 +428,9 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
 
         public DeliveryPackage Export(string caseNumber, string submissionId, ref SubmissionStatus submissionStatus)
         {
-            // submissionId is not used. The status is set to PROCESSED before the export runs,
-            // whatever its outcome.
-            submissionStatus = SubmissionStatus.PROCESSED;
+            // submissionId is not used. The status is set to Processing before the export runs,
+            // whatever its outcome: the export service then has the plug-in deliver the package.
+            submissionStatus = SubmissionStatus.Processing;
             return this.Export(caseNumber);
         }
 
@@ -521,9 +521,9 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
             //
             using (LicenseManager licenseManager = new LicenseManager(_quasaLin))
             {
-                // The system code is the enumeration's serialization-name attribute, not its
+                // The system code is the enumeration's abbreviation attribute, not its
                 // identifier.
-                licenseManager.SystemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.SerializationName, _quasaLin.CurrentSystem);
+                licenseManager.SystemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.SystemAbbreviation, _quasaLin.CurrentSystem);
 
                 string regString = string.Empty;
 
@@ -544,7 +544,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                 }
 
                 // A refused license throws with the manager's message, which aborts Initialize.
-                if (!licenseManager.ProcessLicense(LicenseType.EXPORTS_PELVALIO    ))
+                if (!licenseManager.ProcessLicense(LicenseType.enPelvalioLic))
                 {
                     throw (new Exception(licenseManager.ErrorMsg));
                 }
@@ -578,7 +578,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
 
                 switch (_deliveryMethod.Type)
                 {
-                    case ExportDeliveryType.FILE:
+                    case ExportDeliveryType.File:
                         _deliveryMethod.Settings = new FileSettings(exportDelivery.Element("FileSettings").ToString());
 
                         // Goes through the ExportFolder setter so the trailing separator is
@@ -622,17 +622,17 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
             // Identity, submission type and the delivery options offered for configuration are set
             // here; _submissionType is also passed to the report extractors.
             _pluginDescription = "Export of Demographics to Pelvalio LSS";
-            _dataDirection = DataDirectionType.PUSH;
+            _dataDirection = DataDirectionType.Export;
 
             // Export settings
-            _submissionType = SubmissionType.RMS_ARREST;
-            _submissionSuccessStatus = SubmissionStatus.FINISHED;
+            _submissionType = SubmissionType.Fingerprint;
+            _submissionSuccessStatus = SubmissionStatus.Success;
             _deliverPackageInternally = true;
             
             _deliveryMethodList = new List<ExportDeliveryMethod>();
 
             ExportDeliveryMethod deliveryMethod = new ExportDeliveryMethod();
-            deliveryMethod.Type = ExportDeliveryType.FILE;
+            deliveryMethod.Type = ExportDeliveryType.File;
             // Both list entries carry empty settings and serve only as the choices available, not
             // as the configured method.
             deliveryMethod.Settings = new FileSettings();
@@ -673,7 +673,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
         {
             resultData = string.Empty;
 
-            CaseType caseType = CaseType.NONE;
+            CaseType caseType = CaseType.None;
             using (CaseNumberManager cnm = new CaseNumberManager(_quasaLin))
             {
                 caseType = cnm.GetCaseType(caseNumber);
@@ -681,12 +681,12 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
 
             switch (caseType)
             {
-                case CaseType.ARREST:
+                case CaseType.Arrest:
                     ArrestExportReport arrest = GetArrestExport(caseNumber);
                     resultData = GetTransformedArrestCase(arrest);
                     break;
 
-                case CaseType.JAIL:
+                case CaseType.Jail:
                     JailExportReport jail = GetJailExport(caseNumber);
                     resultData = GetTransformedJailCase(jail);
                     break;
