@@ -5,7 +5,8 @@
 //   version it accepts (the one asked for up to MaxMajorVersion, else its own), its limits and no encryption.
 // - H (status check) is answered with H; M (query, OFML) is acknowledged with A and answered with an M reply:
 //   the lines of the records file ("key<TAB>text[<TAB>MKE]") whose key the query holds, else "No records found".
-// - SendAdmin sends an N (administrative) message with the given source to every client.
+// - SendAdmin sends an N (administrative) message with the given source to every client; given type M and a
+//   message key, it pushes an unsolicited M message (e.g. a J1 court message, MKE J1DISPO) instead.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -128,11 +129,11 @@ namespace QuaveVik.Zalvero.FoxTalk
                 new XElement("RSP", new XElement("TXT", text))).ToString(SaveOptions.DisableFormatting);
         }
 
-        public void SendAdmin(string source, string text)
+        public void SendAdmin(string source, string text, char type = 'N', string key = "ADM")
         {
             lock (_clients)
                 foreach (NetworkStream client in _clients)
-                    Send(client, NextExchangeID(), 'N', Hex(Ofml(null, source, "ADM", text)));
+                    Send(client, NextExchangeID(), type, Hex(Ofml(null, source, key, text)));
         }
 
         private int NextExchangeID()

@@ -1,7 +1,8 @@
 // Starts the stand-in for the state's FoxTalk server (FoxTalkServer.cs).
 //   FoxTalk.exe [port] [records file]   listens on 127.0.0.1 (default port 7700); records file lines are
 //                                       "key<TAB>reply text[<TAB>MKE]" (records.txt here); each line typed,
-//                                       "<SRC> <text>", goes to every client as an administrative (N) message.
+//                                       "<SRC> <text>", goes to every client as an administrative (N) message;
+//                                       "M <MKE> <file>" sends the file's text as an M message with that key.
 using System;
 using System.IO;
 
@@ -21,7 +22,9 @@ namespace QuaveVik.Zalvero.FoxTalk
                 while ((line = Console.ReadLine()) != null)
                 {
                     int space = line.IndexOf(' ');
-                    if (space > 0) server.SendAdmin(line.Substring(0, space), line.Substring(space + 1));
+                    string[] m = line.Split(new[] { ' ' }, 3);
+                    if (m.Length == 3 && m[0] == "M") server.SendAdmin("STATE", File.ReadAllText(m[2]), 'M', m[1]);
+                    else if (space > 0) server.SendAdmin(line.Substring(0, space), line.Substring(space + 1));
                 }
             }
         }

@@ -166,7 +166,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Common
             {
                 // Any input that deserialises as PELDEVEXMessage counts as J1MESSAGE; a failed
                 // deserialise leaves the type at NONE.
-                PELDEVEXMessage j1Message = serializer.DeserializeXMLToObject<PELDEVEXMessage>(data, ref error);
+                PELDEVEXMessage j1Message = serializer.DeserializeXMLToObject<PELDEVEXMessage>(data, out error);
                 if (j1Message != null)
                 {
                     type = J1XmlType.J1MESSAGE;

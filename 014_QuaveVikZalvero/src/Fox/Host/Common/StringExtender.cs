@@ -25,9 +25,4 @@ namespace QuaveVik.Zalvero.Fox.Host.Common
         /// </summary>
         NONE
     }
-
-    /// <summary>
-    /// Represents the method that handles a StopWatchElapsed event.
-    /// </summary>
-    public delegate void StopWatchElapsedEventHandler(object sender, StopWatchElapsedEventArgs e);
 }

@@ -151,13 +151,13 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
                 }
 
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.Fox_Talk_Host;
+                _interfacePoller.InterfaceType = enInterfaceType.enitFoxHost;
 
                 using (AssemblyInfo info = new AssemblyInfo(Assembly.GetExecutingAssembly()))
                 {
                     this._interfacePoller.InterfaceVersion = info.FileVersion;
                 }
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Initializing);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISStarting);
                 _interfacePoller.StartTimer();
             }
 
@@ -1060,7 +1060,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
 
                 if (this._interfacePoller != null)
                 {
-                    this._interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Shutdown);
+                    this._interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISShutdown);
                 }
             }
             catch
@@ -1164,16 +1164,16 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
             //mapping for message keys to the needed transaction types
             Dictionary<string, int> submitTypeFromMKE = new Dictionary<string, int>()
                 {
-                    {"J1DISPO", (int)SubmissionType.RmsCaseDispositionOriginating},
-                    {"J1CAAFF", (int)SubmissionType.RmsCaseAffirmation},
-                    {"J1UCT", (int)SubmissionType.RmsTrafficCitation},
-                    {"J1NIBRS", (int)SubmissionType.RmsComplaintModificationOriginating}
+                    {"J1DISPO", (int)SubmissionType.PELDEVEXDisposition},
+                    {"J1CAAFF", (int)SubmissionType.JONECAAFF},
+                    {"J1UCT", (int)SubmissionType.JONEUCTExport},
+                    {"J1NIBRS", (int)SubmissionType.JONENIBRSUCTMap}
                 };
 
             //narrow down for the allowable transaction types
             Dictionary<string, int> payloadCanTrigger = new Dictionary<string, int> {
-                {"J1UCT", (int)SubmissionType.RmsTrafficCitation  },
-                {"J1NIBRS", (int)SubmissionType.RmsComplaintModificationOriginating } 
+                {"J1UCT", (int)SubmissionType.JONEUCTExport  },
+                {"J1NIBRS", (int)SubmissionType.JONENIBRSUCTMap } 
             };
 
             strFoxTalkMessage = e.ClientMessage;
@@ -1254,7 +1254,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
                     try
                     {                        
                         // insert into the submit table.
-                        using (SubmitDALC dalSubmit = new SubmitDALC(strRmsDataPath + "\\Submit.ZUR", "FOXHOST", true, BtrFileMode.CreateIfNotFound))
+                        using (SubmitDALC dalSubmit = new SubmitDALC(Path.Combine(strRmsDataPath, "Submit.ZUR"), "FOXHOST", true, BtrFileMode.CreateOrOpen))
                         {
                             Submit submit = new Submit();
 
@@ -1265,7 +1265,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
 
                                 submit.SubmissionId = submissionID;
                                 // UpdateSubmissionStatus later changes only rows whose status
-                                // string equals the PendingSubmission value. The status written
+                                // string equals the Pending value. The status written
                                 // here decides whether a later send can close this row.
                                 submit.TransactionStatus = "0";
                                 submit.SubmissionType = transType.ToString();
@@ -1487,7 +1487,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
                     {
                         _foxTalkMessageManager.DoConnect();
                     }
-                    _foxTalkMessageManager.DoQuery(dst, "RMSCOMP", txn, src, dst, outandoutxmlstring, OFMLType.RmsComplaint);
+                    _foxTalkMessageManager.DoQuery(dst, "RMSCOMP", txn, src, dst, outandoutxmlstring, OFMLType.PELDEVEX);
                     // Appending "SIN>" makes sure Split always returns at least two parts, so
                     // index [1] cannot fail. "<SIN>123</SIN>" plus "SIN>" splits into "<",
                     // "123</", "", "". Part [1] with "</" removed gives "123". Text with no such
@@ -1544,7 +1544,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
 
                         // Success is passed as true as soon as DoQuery returns. No reply from the
                         // server is awaited.
-                        UpdateSubmissionStatus(citationnumber, CaseType.Traffic, true, "");
+                        UpdateSubmissionStatus(citationnumber, CaseType.Citation, true, "");
                     }
                     else
                     {
@@ -1561,7 +1561,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
                         }
 
                         //Update submission status:
-                        UpdateSubmissionStatus(sin, CaseType.Original, true, "");
+                        UpdateSubmissionStatus(sin, CaseType.Incident, true, "");
                     }
 
                     try
@@ -1627,14 +1627,14 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
                 }
                 using (SubmissionManager sm = new SubmissionManager(new QuasaLin(zalveroAppPath, true)))
                 {
-                    // Finds Submit rows for a citation number when caseType is Traffic, and for a
-                    // SIN when it is Original.
+                    // Finds Submit rows for a citation number when caseType is Citation, and for a
+                    // SIN when it is Incident.
                     var recs = sm.GetCaseSubmissionRecords(caseNumberOrSIN, caseType);
 
                     foreach (Submit rec in recs)
                     {
                         //Only update if not already completed successfully or errored out
-                        if (rec.TransactionStatus == ((int)SubmissionStatus.PendingSubmission).ToString())
+                        if (rec.TransactionStatus == ((int)SubmissionStatus.Pending).ToString())
                         {
                             if (success)
                             {
@@ -1642,7 +1642,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
                             }
                             else
                             {
-                                sm.FailSubmission(rec.SubmissionId, errorMessage, SubmissionError.Unknown);
+                                sm.FailSubmission(rec.SubmissionId, errorMessage, SubmissionError.General);
                             }
                         }
                     }
@@ -1820,7 +1820,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
         {
             if (this._interfacePoller != null)
             {
-                this._interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Exit);
+                this._interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISShutdown);
             }
 
             MainWindowView mwv = sender as MainWindowView;
