@@ -136,8 +136,8 @@ namespace RemoteConnection.Tests
         }
 
         /// <summary>
-        /// The TCP server connection of CustomDevice\E911Tcp.xml stores what a device connected to
-        /// its port sends, as the serial connection does.
+        /// The TCP server connection of CustomDevice\E911Tcp.xml acknowledges the heartbeat of a device connected to
+        /// its port and stores what the device sends, as the serial connection does.
         /// </summary>
         [Fact]
         public void AniAliFromATcpDeviceIsStored()
@@ -153,6 +153,12 @@ namespace RemoteConnection.Tests
                 {
                     using (var device = new System.Net.Sockets.TcpClient("127.0.0.1", 8911))
                     {
+                        // The device's heartbeat (Heartbeat 4842, "HB") is acknowledged to the device.
+                        device.GetStream().Write(Encoding.ASCII.GetBytes("HB"), 0, 2);
+                        var ack = new byte[2];
+                        device.ReceiveTimeout = 5000;
+                        Assert.Equal(2, device.GetStream().Read(ack, 0, 2));
+                        Assert.Equal(new byte[] { 0x06, 0x06 }, ack);
                         device.GetStream().Write(AniAli("11:30", "VOIP"), 0, 92);
                         E911Call call = Calls(sample, 1).Single();
                         Assert.Equal("VOIP", call.ClassofService.Trim());

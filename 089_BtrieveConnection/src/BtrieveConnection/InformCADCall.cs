@@ -162,6 +162,7 @@ namespace BtrieveConnection
                 // Every assignment builds a fresh environment from mpsPath, replacing the one that
                 // the lookups and saves use.
                 this._quasaLin = new QuaveVik.Zalvero.Common.QuasaLin(mpsPath, true);
+                this._dbHelper = new DBHelper(this._quasaLin);
             }
         }
 

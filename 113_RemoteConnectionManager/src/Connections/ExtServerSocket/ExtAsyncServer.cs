@@ -789,7 +789,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         {
             if(stopWatch.ElapsedTime.Minutes == heartbeatInterval)
             {
-                if (serverSocket.Connected)
+                if (workerSocketList.Count > 0)
                 {                    
                     OnDisplayData(serverSocket, TraceOptionType.Outgoing, TraceLevelType.Information, "Heartbeat elapsed time = " + stopWatch.ElapsedTime.Minutes.ToString() + " minute... sending heartbeat");
                     string heartbeatReplaceSTX_EXT_CR = string.Empty;
@@ -820,7 +820,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
                         {                            
                             OnDisplayData(serverSocket, TraceOptionType.All, TraceLevelType.Information, "Ascii format is selected");
                             byte[] data = Encoding.ASCII.GetBytes(msg);
-                            serverSocket.Send(data);
+                            ServerSendBroadcast(msg);
                             OnDisplayData(serverSocket, TraceOptionType.Outgoing, TraceLevelType.Information, msg);
                         }
                         catch (Exception ex)
@@ -836,7 +836,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
                         {                            
                             OnDisplayData(serverSocket, TraceOptionType.All, TraceLevelType.Information, "Hex format is selected");
                             byte[] sendData = Encoding.ASCII.GetBytes(msg);                           
-                            serverSocket.Send(sendData);
+                            ServerSendBroadcast(msg);
                             msg = ConvertStringToHex(msg);
                             OnDisplayData(serverSocket, TraceOptionType.Outgoing, TraceLevelType.Information, msg);
                         }
@@ -856,7 +856,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
                         try
                         {
                             Byte[] data = Encoding.ASCII.GetBytes(msg);                                                       
-                            serverSocket.Send(data);
+                            ServerSendBroadcast(msg);
                             OnDisplayData(serverSocket, TraceOptionType.Outgoing, TraceLevelType.Information, msg);
                         }
                         catch (Exception ex)
@@ -1103,6 +1103,8 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         private void ProcessIncomingHeartbeat()
         {            
             OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Information, "Heartbeat received from vendor");
+            //no worker runs for a heartbeat, so the queue is resumed here
+            if (!(_receiveQueue.IsEmpty)) { EnablelockingReceiveQueueTimer(true); }
         }
 
         //This method processes the disconnect messages
