@@ -267,9 +267,9 @@ namespace QuaveVik.Zalvero.State.Generic.TraceListener.MVP.SERVICES
         }
 
         /// <summary>
-        /// Picks the agency field by current system. Visicad, Visifire, Visiweb, unlisted systems
-        /// and any exception give an empty string, so their records are keyed on an empty agency
-        /// code.
+        /// Picks the agency field by current system, as QuasaLin.GetDepartmentAgency does for these
+        /// systems. Unlisted systems and any exception give an empty string, so their records are
+        /// keyed on an empty agency code.
         /// </summary>
         private string GetDepartmentAgency()
         {
@@ -278,21 +278,15 @@ namespace QuaveVik.Zalvero.State.Generic.TraceListener.MVP.SERVICES
             {
                 switch (_quasaLin.CurrentSystem)
                 {
-                    case ZalveroSystem.Cad:
-                    case ZalveroSystem.Mdc:
+                    case ZalveroSystem.MPS:
+                    case ZalveroSystem.RMS:
                         retVal = _quasaLin.Depart.Troop.Trim();
                         break;
-                    case ZalveroSystem.Fire:
+                    case ZalveroSystem.FMS:
                         retVal = _quasaLin.FDepart.RespJur.Trim();
                         break;
-                    case ZalveroSystem.Visinet:
+                    case ZalveroSystem.EMS:
                         retVal = _quasaLin.EDepart.AgencyCode.Trim();
-                        break;
-                    case ZalveroSystem.Visicad:
-                        break;
-                    case ZalveroSystem.Visifire:
-                        break;
-                    case ZalveroSystem.Visiweb:
                         break;
                 }
             }
