@@ -10,6 +10,11 @@ using System.Xml.Serialization;
 using QuaveVik.Zalvero.Business.Common.InterfaceStatus;
 using System.Reflection;
 using QuaveVik.Zalvero.Xslt;
+using QuaveVik.Zalvero.Import.NorbeTec.Plugin;
+using OfficerType = QuaveVik.Zalvero.Import.NorbeTec.Plugin.OfficerType;
+using CleryType = QuaveVik.Zalvero.Import.NorbeTec.Plugin.CleryType;
+using CrimeClassificationType = QuaveVik.Zalvero.Import.NorbeTec.Plugin.CrimeClassificationType;
+using QuaveVik.Zalvero.Import.NorbeTec.Plugin;
 
 
 namespace QuaveVik.Zalvero.Import.eCitation.Plugin
@@ -40,7 +45,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
             {
                 // The system code and the registration serial number must both be set before
                 // ProcessLicense runs.
-                lmgr.SystemCode = this._quasaLin.CurrentSystem.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.StringValue);
+                lmgr.SystemCode = this._quasaLin.CurrentSystem.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.Code);
 
                 using (Business.Common.ZALVERORegistration reg = new Business.Common.ZALVERORegistration(this._quasaLin.Depart.ZALVERORegString))
                 {
@@ -49,7 +54,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                 // Without an ImportExport license, initialization throws here. The
                 // SubmissionManager below is then never created, so no file can be processed.
-                if (!lmgr.ProcessLicense(LicenseType.ImportExport))
+                if (!lmgr.ProcessLicense(LicenseType.enECitationImport))
                 {
                     // No license - error
                     throw new Exception(lmgr.ErrorMsg);
@@ -110,7 +115,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
             if (startInterfacePoller)
             {
                 this._interfacePoller = new Business.Common.InterfaceStatus.InterfacePoller(this._quasaLin);
-                this._interfacePoller.InterfaceType = enInterfaceType.ECitation;
+                this._interfacePoller.InterfaceType = enInterfaceType.enitECitation;
                 // The poller reports the file version of this plug-in's own assembly.
                 using (AssemblyInfo assemblyInfo = new AssemblyInfo(Assembly.GetExecutingAssembly()))
                 {
@@ -226,7 +231,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
             this._settings.TryGetValue(name, out setting);
             // The stored value is converted according to the setting's declared Type before the
             // cast to T.
-            returnValue = setting.Value.GetValueByType(setting.Type);
+            returnValue = StringHelper.GetValueByType(setting.Value, setting.Type);
 
             return (T)returnValue;
         }
@@ -263,7 +268,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
             // The poller exists only when Initialize was asked to start it.
             if (this._interfacePoller != null)
             {
-                this._interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Starting);
+                this._interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISStarting);
 
                 this._interfacePoller.StartTimer();
             }
@@ -295,7 +300,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
             catch (Exception e)
             {
                 this._errorMessage = e.ToString();
-                this.SendNotification(NotificationEventType.EventFailed, this._errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
+                this.SendNotification(NotificationEventType.Error, this._errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
             }
         }
 
@@ -344,7 +349,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
             catch (Exception ex)
             {
                 this._errorMessage = ex.ToString();
-                this.SendNotification(NotificationEventType.EventFailed, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+                this.SendNotification(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
             }
         }
 
@@ -445,17 +450,17 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                         string _tErrorMsg = "Failed importing file " + _tmpFileName + ": Could not move file to Working folder.";
 
                         // Update submission - failed
-                        this._submissionManager.FailSubmission(_submissionId, _tErrorMsg, QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionError.Other);
+                        this._submissionManager.FailSubmission(_submissionId, _tErrorMsg, QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionError.General);
 
                         // Move original file to error folder
                         this.MoveFile(_tmpFileName, Path.GetDirectoryName(filename), this._errorsFolder);
 
-                        this.SendNotification(NotificationEventType.EventFailed, _tErrorMsg, NotificationCaseType.None, string.Empty, string.Empty);
+                        this.SendNotification(NotificationEventType.Error, _tErrorMsg, NotificationCaseType.None, string.Empty, string.Empty);
                     }
                 }
                 catch (Exception e)
                 {
-                    this.SendNotification(NotificationEventType.EventFailed, e.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+                    this.SendNotification(NotificationEventType.Error, e.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                 }
             }
         }
@@ -515,7 +520,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                     {
                         string _tErrorMsg = "Failed moving file " + filename + ": Could not move file from " + sourceFolder + " to " + destinationFolder;
 
-                        this.SendNotification(NotificationEventType.EventFailed, _tErrorMsg, NotificationCaseType.None, string.Empty, string.Empty);
+                        this.SendNotification(NotificationEventType.Error, _tErrorMsg, NotificationCaseType.None, string.Empty, string.Empty);
 
                         return false;
                     }
@@ -526,7 +531,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                 }
                 catch (Exception e)
                 {
-                    this.SendNotification(NotificationEventType.EventFailed, e.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+                    this.SendNotification(NotificationEventType.Error, e.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                     return false;
                 }
             }
@@ -551,9 +556,9 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
             {
                 // Create Submission
                 submissionId = this._submissionManager.CreateSubmission(
-                                        QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionStatus.Recieved,
-                                        QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.Citation,
-                                        QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Add,
+                                        QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionStatus.Submitted,
+                                        QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.ECitationImport,
+                                        QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Insert,
                                         string.Empty,
                                         QuaveVik.Zalvero.Common.Enumerations.CaseType.Citation);
 
@@ -568,7 +573,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                 using (ObjectSerializer os = new ObjectSerializer())
                 {
-                    root = os.DeserializeXMLToObject<PerformRoot>(tmpData, ref tDebugMessage);
+                    root = os.DeserializeXMLToObject<PerformRoot>(tmpData, out tDebugMessage);
                 }
 
                 // A non-empty debug message counts as a failure even when an object was returned.
@@ -596,7 +601,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                 // The submission is already marked as succeeded by this point. If the move to the
                 // completed folder fails, MoveFile reports it, but the submission status does not
                 // change.
-                this.SendNotification(NotificationEventType.EventComplete, _tResults, NotificationCaseType.None, "", "");
+                this.SendNotification(NotificationEventType.Information, _tResults, NotificationCaseType.None, "", "");
             }
             catch (Exception ex)
             {                
@@ -605,7 +610,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                 //
                 
                 // Update submission - errored
-                this._submissionManager.FailSubmission(submissionId, ex.Message, QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionError.Other);
+                this._submissionManager.FailSubmission(submissionId, ex.Message, QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionError.General);
 
                 // Move original file to error folder
                 this.MoveFile(Path.GetFileName(fullFileName), this._workFolder, this._errorsFolder);
@@ -613,7 +618,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                 // If CreateSubmission itself threw, FailSubmission is called with an empty id. The
                 // file is taken from the work folder because ProcessFile passed in the work-folder
                 // path.
-                this.SendNotification(NotificationEventType.EventFailed, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+                this.SendNotification(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
             }
         }
 
@@ -714,7 +719,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                         //  BaseStateChargeType
                         //
 
-                        cithead.ECitationYN = root.Body.Citation.ECitation.SetBooleanValue();
+                        cithead.ECitationYN = StringHelper.SetBooleanValue(root.Body.Citation.ECitation);
 
                         cithead.Troop = root.Body.Citation.Troop;
 
@@ -775,7 +780,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                         cithead.GivenInHandMailAgent = tmpData;
 
-                        cithead.NonMVCitation = root.Body.Citation.NonMotorVehicleCitation.SetBooleanValue();
+                        cithead.NonMVCitation = StringHelper.SetBooleanValue(root.Body.Citation.NonMotorVehicleCitation);
 
                         CitationStatusType citationStatus = root.Body.Citation.CitationStatus;
 
@@ -817,7 +822,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                                 // without error.
                                 tmpData = offense.Location.Address.LocaleJudicialDistrictCodeText;
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "JR", tmpData) == false) // JURIS
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "JR", tmpData, string.Empty) == false) // JURIS
                                 {
                                     throw new Exception("Jurisdiction code " + tmpData + " is not on file.");
                                 }
@@ -828,7 +833,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                                 tmpData = offense.Location.Address.LocationStateCodeNcicLsta;
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "1050", tmpData) == false) // STATES
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "1050", tmpData, string.Empty) == false) // STATES
                                 {
                                     throw new Exception("State code " + tmpData + " is not on file.");
                                 }
@@ -847,7 +852,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                                 tmpData = offense.Location.Address.StreetTypeText;
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData) == false) // SSUFFIX
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData, string.Empty) == false) // SSUFFIX
                                 {
                                     throw new Exception("Street Type code " + tmpData + " is not on file.");
                                 }
@@ -858,7 +863,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                                 cithead.StreetApt = offense.Location.Address.LocationSecondaryUnitText;
 
-                                cithead.AbandonedYN = offense.Location.Address.LocationAbandoned.SetBooleanValue();
+                                cithead.AbandonedYN = StringHelper.SetBooleanValue(offense.Location.Address.LocationAbandoned);
 
                                 CleryType clery = offense.Location.Address.Clery;
 
@@ -893,7 +898,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                                     tmpData = Convert.ToString(offense.Location.Address.IntersectStreet.StreetTypeText);
 
-                                    if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData) == false) // SSUFFIX
+                                    if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData, string.Empty) == false) // SSUFFIX
                                     {
                                         throw new Exception("Intersecting Street Type code " + tmpData + " is not on file.");
                                     }
@@ -918,7 +923,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                                 }
 
                                 // Validate Zone
-                                if (string.IsNullOrEmpty(_localeZoneCode) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "ZO", _localeZoneCode) == false) // ZONES
+                                if (string.IsNullOrEmpty(_localeZoneCode) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "ZO", _localeZoneCode, string.Empty) == false) // ZONES
                                 {
                                     lookupZone = true;
                                 }
@@ -950,7 +955,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                             // An empty offense code is accepted. A code that is present must be on
                             // NCIC table 1100.
-                            if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "1100", tmpData) == false)
+                            if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "1100", tmpData, string.Empty) == false)
                             {
                                 throw new Exception("IBR code " + tmpData + " is not on file.");
                             }
@@ -1029,7 +1034,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             // are still validated.
                             tmpData = root.Body.Citation.Vehicle.GetSubElementValue("VehicleRegistrationPlateTypeCode");
 
-                            if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "4400", tmpData) == false) // NCIC PLT
+                            if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "4400", tmpData, string.Empty) == false) // NCIC PLT
                             {
                                 throw new Exception("Plate Type code " + tmpData + " is not on file.");
                             }
@@ -1044,7 +1049,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             }
                             else
                             {
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "1050", tmpData) == false) // STATES
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "1050", tmpData, string.Empty) == false) // STATES
                                 {
                                     throw new Exception("Registration State code " + tmpData + " is not on file.");
                                 }
@@ -1083,12 +1088,12 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             if (string.IsNullOrEmpty(description) == false)
                             {
                                 // Validate MAKE -- looked up by description, else by code
-                                tmpData = ldMgr.GetCodeFromDescription(LookupTableType.NCIC, "1800", description);
+                                tmpData = ldMgr.GetCodeFromDescription(LookupTableType.RMTables, "1800", description, string.Empty);
 
                                 if (string.IsNullOrEmpty(tmpData))
                                 {
                                     // Not a valid CODE or DESCRIPTION
-                                    if (ldMgr.CodeExists(LookupTableType.NCIC, "1800", description) == false)
+                                    if (ldMgr.CodeExists(LookupTableType.RMTables, "1800", description, string.Empty) == false)
                                     {
                                         throw new Exception("Vehicle make code is not on file for " + description + ".");
                                     }
@@ -1107,12 +1112,12 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             {
                                 // Validate STYLE -- looked up by description, else by code
 
-                                tmpData = ldMgr.GetCodeFromDescription(LookupTableType.NCIC, "1350", description);
+                                tmpData = ldMgr.GetCodeFromDescription(LookupTableType.RMTables, "1350", description, string.Empty);
 
                                 if (string.IsNullOrEmpty(tmpData))
                                 {
                                     // Not a valid CODE or DESCRIPTION
-                                    if (ldMgr.CodeExists(LookupTableType.NCIC, "1350", description) == false)
+                                    if (ldMgr.CodeExists(LookupTableType.RMTables, "1350", description, string.Empty) == false)
                                     {
                                         throw new Exception("Vehicle style code is not on file for " + description + ".");
                                     }
@@ -1137,7 +1142,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             }
                             else
                             {
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "850", tmpData) == false)
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "850", tmpData, string.Empty) == false)
                                 {
                                     throw new Exception("Vehicle primary color code " + tmpData + " is not on file.");
                                 }
@@ -1146,7 +1151,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                             tmpData = root.Body.Citation.Vehicle.GetSubElementValue("VehicleColorSecondaryCode");
 
-                            if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "850", tmpData) == false)
+                            if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "850", tmpData, string.Empty) == false)
                             {
                                 throw new Exception("Vehicle secondary color code " + tmpData + " is not on file.");
                             }
@@ -1192,7 +1197,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                         tmpData = oper.Address.LocaleJudicialDistrictCodeText;
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "JR", tmpData) == false) // JURIS
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "JR", tmpData, string.Empty) == false) // JURIS
                         {
                             throw new Exception("Operator Jurisdiction code " + tmpData + " is not on file.");
                         }
@@ -1217,7 +1222,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             throw new Exception("Operator State is missing.");
                         }
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "1050", tmpData) == false)
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "1050", tmpData, string.Empty) == false)
                         {
                             throw new Exception("Operator State code " + tmpData + " is not on file.");
                         }
@@ -1241,7 +1246,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                         tmpData = oper.Address.StreetTypeText;
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData) == false) // SSUFFIX
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData, string.Empty) == false) // SSUFFIX
                         {
                             throw new Exception("Operator Street Type code " + tmpData + " is not on file.");
                         }
@@ -1263,7 +1268,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                         }
                         else
                         {
-                            if (tmpData.IsValidSSN(ref ssn) == false)
+                            if (StringHelper.IsValidSSN(tmpData, ref ssn) == false)
                             {
                                 tmpData = this._dbHelper.GetNewSSN();
                             }
@@ -1290,7 +1295,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             throw new Exception("Operator Race is missing.");
                         }
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NIBRS, "9", tmpData) == false)
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NIBRS, "9", tmpData, string.Empty) == false)
                         {
                             throw new Exception("Operator Race code " + tmpData + " is not on file.");
                         }
@@ -1304,7 +1309,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             throw new Exception("Operator Sex is missing.");
                         }
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NIBRS, "22", tmpData) == false)
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NIBRS, "22", tmpData, string.Empty) == false)
                         {
                             throw new Exception("Operator Sex code " + tmpData + " is not on file.");
                         }
@@ -1318,7 +1323,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             throw new Exception("Operator Ethnicity is missing.");
                         }
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NIBRS, "28", tmpData) == false)
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NIBRS, "28", tmpData, string.Empty) == false)
                         {
                             throw new Exception("Operator Ethnicity code " + tmpData + " is not on file.");
                         }
@@ -1331,7 +1336,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                         tmpData = oper.PersonEyeColorCode;
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "450", tmpData) == false) // EYES
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "450", tmpData, string.Empty) == false) // EYES
                         {
                             throw new Exception("Operator Eye Color code " + tmpData + " is not on file.");
                         }
@@ -1340,7 +1345,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                         tmpData = oper.PersonHairColorCode;
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "400", tmpData) == false) // HAIR
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "400", tmpData, string.Empty) == false) // HAIR
                         {
                             throw new Exception("Operator Hair Color code " + tmpData + " is not on file.");
                         }
@@ -1349,7 +1354,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                         tmpData = oper.GetSubElementValue("PersonDriversLicense.DriverAuthorizationID.DrivingJurisdictionAuthorityCode");
 
-                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "1050", tmpData) == false) // STATES
+                        if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "1050", tmpData, string.Empty) == false) // STATES
                         {
                             throw new Exception("Operator License State code " + tmpData + " is not on file.");
                         }
@@ -1358,7 +1363,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                         cithead.OperatorLicenseNum = oper.GetSubElementValue("PersonDriversLicense.DriverAuthorizationID.ID");
 
-                        cithead.CDL = oper.CDLLicense.SetBooleanValue();
+                        cithead.CDL = StringHelper.SetBooleanValue(oper.CDLLicense);
 
                         cithead.LicenseClass = oper.GetSubElementValue("PersonDriversLicense.DriverLicenseCommercialClassCode");
 
@@ -1407,7 +1412,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             {
                                 tmpData = owner.GetSubElementValue("Person.Address.LocaleJudicialDistrictCodeText");
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "JR", tmpData) == false) // JURIS
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "JR", tmpData, string.Empty) == false) // JURIS
                                 {
                                     throw new Exception("Owner Jurisdiction code " + tmpData + " is not on file.");
                                 }
@@ -1418,7 +1423,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                                 tmpData = owner.GetSubElementValue("Person.Address.LocationStateCodeNcicLsta");
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "1050", tmpData) == false) // STATES
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "1050", tmpData, string.Empty) == false) // STATES
                                 {
                                     throw new Exception("Owner State code " + tmpData + " is not on file.");
                                 }
@@ -1435,7 +1440,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                                 tmpData = owner.GetSubElementValue("Person.Address.StreetTypeText");
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData) == false) // SSUFFIX
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData, string.Empty) == false) // SSUFFIX
                                 {
                                     throw new Exception("Owner Street Type code " + tmpData + " is not on file.");
                                 }
@@ -1453,7 +1458,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                             // The owner SSN is stored as supplied only when IsValidSSN accepts it.
                             // Otherwise OwnerSSN stays unset.
-                            if (tmpData.IsValidSSN(ref _formattedSSN))
+                            if (StringHelper.IsValidSSN(tmpData, ref _formattedSSN))
                             {
                                 citheadExt.OwnerSSN = tmpData;
                             }
@@ -1472,21 +1477,21 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             // stored. Anything else is left out and the import continues.
                             tmpData = owner.Person.PersonRaceCode;
 
-                            if (string.IsNullOrEmpty(tmpData) || ldMgr.CodeExists(LookupTableType.NIBRS, "9", tmpData)) // RACES
+                            if (string.IsNullOrEmpty(tmpData) || ldMgr.CodeExists(LookupTableType.NIBRS, "9", tmpData, string.Empty)) // RACES
                             {
                                 citheadExt.OwnerRace = tmpData;
                             }
 
                             tmpData = owner.Person.PersonSexCode;
 
-                            if (string.IsNullOrEmpty(tmpData) || ldMgr.CodeExists(LookupTableType.NIBRS, "22", tmpData)) // SEXES
+                            if (string.IsNullOrEmpty(tmpData) || ldMgr.CodeExists(LookupTableType.NIBRS, "22", tmpData, string.Empty)) // SEXES
                             {
                                 citheadExt.OwnerSex = tmpData;
                             }
 
                             tmpData = owner.Person.PersonEthnicityCode;
 
-                            if (string.IsNullOrEmpty(tmpData) || ldMgr.CodeExists(LookupTableType.NIBRS, "28", tmpData)) // NATIONALITY
+                            if (string.IsNullOrEmpty(tmpData) || ldMgr.CodeExists(LookupTableType.NIBRS, "28", tmpData, string.Empty)) // NATIONALITY
                             {
                                 citheadExt.OwnerEthnicity = tmpData;
                             }
@@ -1516,7 +1521,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                             {
                                 tmpData = owner.GetSubElementValue("Organization.Address.LocaleJudicialDistrictCodeText");
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "JR", tmpData) == false) // JURIS
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "JR", tmpData, string.Empty) == false) // JURIS
                                 {
                                     throw new Exception("Owner Jurisdiction code " + tmpData + " is not on file.");
                                 }
@@ -1527,7 +1532,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                                 tmpData = owner.GetSubElementValue("Organization.Address.LocationStateCodeNcicLsta");
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.NCIC, "1050", tmpData) == false) // STATES
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.RMTables, "1050", tmpData, string.Empty) == false) // STATES
                                 {
                                     throw new Exception("Owner State code " + tmpData + " is not on file.");
                                 }
@@ -1544,7 +1549,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
 
                                 tmpData = owner.GetSubElementValue("Organization.Address.StreetTypeText");
 
-                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData) == false) // SSUFFIX
+                                if (string.IsNullOrEmpty(tmpData) == false && ldMgr.CodeExists(LookupTableType.Jurisdiction, "SS", tmpData, string.Empty) == false) // SSUFFIX
                                 {
                                     throw new Exception("Owner Street Type code " + tmpData + " is not on file.");
                                 }
@@ -1623,7 +1628,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                                             // Case type and officer type are stored as the integer
                                             // values of their enums, converted to text.
                                             oOfficer.CaseType = ((int)CaseType.Citation).ToString();
-                                            oOfficer.OfficerType = ((int)QuaveVik.Zalvero.Common.Enumerations.OfficerType.AssistingOfficer).ToString();
+                                            oOfficer.OfficerType = ((int)QuaveVik.Zalvero.Common.Enumerations.OfficerType.Assisting).ToString();
                                             oOfficer.OfficerTypeRankingNumber = _assistingOfficerRankingCounter.ToString();
                                             oOfficer.OfficerID = officer.UserID;
 
@@ -1776,7 +1781,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                                 // flags are "Y" and no CASSCHED record exists for this case
                                 // number. Any GetEqual status other than RecordNotFound skips
                                 // creation.
-                                if (casSchedDALC.GetEqual(ref casSched, (short)CasSchedIndex.Number) == BtrStatus.RecordNotFound)
+                                if (casSchedDALC.GetEqual(ref casSched, 3) == BtrStatus.RecordNotFound)
                                 {
                                     this._dbHelper.AutoCreateCaseManagementRecord(cithead.CitationNum, cithead.OfficerID, cithead.CallNum, string.Empty,
                                                                                     "RMS",

@@ -10,6 +10,8 @@ using QuaveVik.Zalvero.Import.Quavinor.Plugin;
 
 using QuaveVik.Zalvero.ImportExport.Objects;
 using QuaveVik.Zalvero.DataObjects;
+using Offense = QuaveVik.Zalvero.Common.Objects.Offense;
+using Relation = QuaveVik.Zalvero.Common.Objects.Relation;
 
 
 namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
@@ -123,7 +125,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             string arrestFileName = string.Empty;
             arrestFileName = _dbHelper.QuasaLin.DataFilePath("ARREST");
 
-            using (ArrestDALC arrestDALC = new ArrestDALC(arrestFileName, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (ArrestDALC arrestDALC = new ArrestDALC(arrestFileName, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Arrest arrest = new Arrest();
                 arrest.ArrestNum = arrestReport.ARR_CASE_NUM;
@@ -135,7 +137,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                 arrest.ReportedTime = CheckValue(DateTimeHelper.ConvertToZalveroTime(arrestReport.ARR_TIME_START, "HHmm"));
                 // Only the first character of the report type is kept, and only when it is in
                 // table "24". Otherwise TypeOfArrest is left unset.
-                if (!string.IsNullOrEmpty(arrestReport.ARR_REPORT_TYPE) && TableContainsValue(LookupTableType.Standard1, "24", CheckValue(arrestReport.ARR_REPORT_TYPE).Substring(0, 1)))
+                if (!string.IsNullOrEmpty(arrestReport.ARR_REPORT_TYPE) && TableContainsValue(LookupTableType.NIBRS, "24", CheckValue(arrestReport.ARR_REPORT_TYPE).Substring(0, 1)))
                 {
                     arrest.TypeOfArrest = CheckValue(arrestReport.ARR_REPORT_TYPE.Substring(0, 1));
                 }
@@ -157,7 +159,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         if (arrestReport.Defendant[0].DefendantStatus.Length > 1)
                         {
                             //Send notification to the service. 
-                            SendNotification(NotificationEventType.InformationEvent, "Arrest Report: " + arrestReport.ARR_CASE_NUM + " has multiple offenders. Only the first offender will be processed.", NotificationCaseType.Arrest, arrest.ArrestNum, string.Empty);
+                            SendNotification(NotificationEventType.Information, "Arrest Report: " + arrestReport.ARR_CASE_NUM + " has multiple offenders. Only the first offender will be processed.", NotificationCaseType.Arrest, arrest.ArrestNum, string.Empty);
 
 
                         }
@@ -174,7 +176,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     officerID = _dbHelper.GetInternalCode("TST", "THKID", aro.OFFR_BADGE_ID);
                     if (officerID == string.Empty)
                     {
-                        SendNotification(NotificationEventType.InformationEvent, "API Trans: did not find code for" + aro.OFFR_BADGE_ID, NotificationCaseType.Arrest, arrest.ArrestNum, string.Empty);
+                        SendNotification(NotificationEventType.Information, "API Trans: did not find code for" + aro.OFFR_BADGE_ID, NotificationCaseType.Arrest, arrest.ArrestNum, string.Empty);
                         officerID = aro.OFFR_BADGE_ID;
                     }
 
@@ -255,7 +257,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             {
                 string suspect1File = string.Empty;
                 suspect1File = _dbHelper.QuasaLin.DataFilePath("SUSPECT1");
-                using (Suspect1DALC suspect1DALC = new Suspect1DALC(suspect1File, " ", true, BtrFileMode.BTRV_FILE, -1, " "))
+                using (Suspect1DALC suspect1DALC = new Suspect1DALC(suspect1File, " ", true, BtrFileMode.Normal, -1, " "))
                 {
                     Suspect1 suspect1 = new Suspect1();
                     suspect1.IncidentNum = arrestReport.ARR_CASE_NUM;
@@ -298,12 +300,12 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             //Offense
 
             offenseFile = _dbHelper.QuasaLin.DataFilePath("OFFENSE");
-            using (OffenseDALC offenseDALC = new OffenseDALC(offenseFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (OffenseDALC offenseDALC = new OffenseDALC(offenseFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Offense offense = new Offense();
                 offense.Casenum = arrestReport.ARR_CASE_NUM;
-                numOffenses = offenseDALC.GetList(offense).Count;
-                foreach (QuaveVik.Zalvero.ImportExport.Objects.ArrestReportCharge offenseCharge in argOffenses)
+                numOffenses = offenseDALC.GetList(offense, 0).Count;
+                foreach (ArrestReportCharge offenseCharge in argOffenses)
                 {
                     if (offenseCharge.ROLE_TYPE == "OFFENSE" && offenseCharge.OFF_SEQ_NUM != string.Empty) {
                         // This is break, not continue. The first OFFENSE charge without a statute
@@ -317,7 +319,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         offense.Casenum = arrestReport.ARR_CASE_NUM;
                         offense.Seq = CheckValue(offenseCharge.OFF_SEQ_NUM);
 
-                        List<Offense> offenses = offenseDALC.GetList(offense);
+                        List<Offense> offenses = offenseDALC.GetList(offense, 0);
 
                         if (offenses.Count > 0)
                         {
@@ -520,7 +522,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 
             //Suspect1
             QuaveVik.Zalvero.Common.Objects.Suspect1 suspect1;
-            using (Suspect1DALC suspect1DALC = new Suspect1DALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (Suspect1DALC suspect1DALC = new Suspect1DALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 suspect1 = new Suspect1();
                 suspect1.IncidentNum = associatedIncident;
@@ -577,18 +579,18 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                 }
                 // Race and sex are set only when found in their lookup tables and are otherwise
                 // left unset. Persons below get "U" instead.
-                if (TableContainsValue(LookupTableType.Standard1, "9", defendant.PRS_RACE)) { suspect1.Race = CheckValue(defendant.PRS_RACE); }
-                if (TableContainsValue(LookupTableType.Standard1, "22", defendant.PRS_GENDER)) { suspect1.Sex = CheckValue(defendant.PRS_GENDER); }
+                if (TableContainsValue(LookupTableType.NIBRS, "9", defendant.PRS_RACE)) { suspect1.Race = CheckValue(defendant.PRS_RACE); }
+                if (TableContainsValue(LookupTableType.NIBRS, "22", defendant.PRS_GENDER)) { suspect1.Sex = CheckValue(defendant.PRS_GENDER); }
                 suspect1.Ethnicity = GetPersonEthnicity(defendant.PRS_ETHNICITY);
                 suspect1.Height = CheckValue(defendant.PRS_HEIGHT);
                 suspect1.Weight = CheckValue(defendant.PRS_WEIGHT);
                 // Hair, eyes and facial hair are blanked when the code is not in its table.
-                if (TableContainsValue(LookupTableType.Standard2, "400", defendant.PRS_HAIR_COLOR)) { suspect1.Hair = CheckValue(defendant.PRS_HAIR_COLOR); }
+                if (TableContainsValue(LookupTableType.RMTables, "400", defendant.PRS_HAIR_COLOR)) { suspect1.Hair = CheckValue(defendant.PRS_HAIR_COLOR); }
                 else suspect1.Hair = "";
-                if (TableContainsValue(LookupTableType.Standard2, "450", defendant.PRS_EYE_COLOR)) { suspect1.Eyes = CheckValue(defendant.PRS_EYE_COLOR); }
+                if (TableContainsValue(LookupTableType.RMTables, "450", defendant.PRS_EYE_COLOR)) { suspect1.Eyes = CheckValue(defendant.PRS_EYE_COLOR); }
                 else suspect1.Eyes = "";
                 suspect1.Glasses = CheckValue(StringHelper.BoolString2YN(defendant.PRS_GLASSES));
-                if (TableContainsValue(LookupTableType.Standard2, "800", defendant.PRS_FACIAL_HAIR)) { suspect1.FacialHair = CheckValue(defendant.PRS_FACIAL_HAIR); }
+                if (TableContainsValue(LookupTableType.RMTables, "800", defendant.PRS_FACIAL_HAIR)) { suspect1.FacialHair = CheckValue(defendant.PRS_FACIAL_HAIR); }
                 else suspect1.FacialHair = "";
                 suspect1.LicenseState = CheckValue(defendant.PRS_DR_LIC_STA);
                 suspect1.LicenseNum = CheckValue(defendant.PRS_DR_LIC_NUM);
@@ -714,12 +716,12 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     // record stays saved.
                     if (!Utils.CheckNmsNms2UpdateForSuspect1(suspect1, CaseInfo, true, true, false))
                     {
-                        SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import. " + Utils.LastError, NotificationCaseType.Incident, associatedIncident, "");
+                        SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import. " + Utils.LastError, NotificationCaseType.None, associatedIncident, "");
                     }
                 }
                 catch (Exception ex)
                 {
-                    SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import. Error message reported :" + ex.ToString(), NotificationCaseType.Incident, associatedIncident, "");
+                    SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import. Error message reported :" + ex.ToString(), NotificationCaseType.None, associatedIncident, "");
                 }
                 finally
                 {
@@ -730,7 +732,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 
             //Suspect2
             suspectFile = _dbHelper.QuasaLin.DataFilePath("SUSPECT2");
-            using (Suspect2DALC suspect2DALC = new Suspect2DALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (Suspect2DALC suspect2DALC = new Suspect2DALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Suspect2 suspect2 = new Suspect2();
                 int smtSequenceNumber = 1;
@@ -753,7 +755,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                                 suspect2.Seq = smtSequenceNumber.ToString();
                                 suspect2.Desc = CheckValue(arrestDefSMT.SMT_DESC);
                                 suspect2.SCar_MArk_TAttoo_MO = "SC";
-                                if (TableContainsValue(LookupTableType.Standard2, "900", arrestDefSMT.SMT_CJIS_DESC))
+                                if (TableContainsValue(LookupTableType.RMTables, "900", arrestDefSMT.SMT_CJIS_DESC))
                                 {
                                     suspect2.Code = CheckValue(arrestDefSMT.SMT_CJIS_DESC);
                                 }
@@ -771,7 +773,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                                 }
                                 catch (Exception ex)
                                 {
-                                    SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import Suspect2. Error message reported :" + ex.ToString(), NotificationCaseType.Incident, associatedIncident, "");
+                                    SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import Suspect2. Error message reported :" + ex.ToString(), NotificationCaseType.None, associatedIncident, "");
                                 }
                                 finally
                                 {
@@ -787,7 +789,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                                 suspect2.Seq = smtSequenceNumber.ToString();
                                 suspect2.Desc = CheckValue(arrestDefSMT.SMT_DESC);
                                 suspect2.SCar_MArk_TAttoo_MO = "MA";
-                                if (TableContainsValue(LookupTableType.Standard2, "1000", arrestDefSMT.SMT_CJIS_DESC))
+                                if (TableContainsValue(LookupTableType.RMTables, "1000", arrestDefSMT.SMT_CJIS_DESC))
                                 {
                                     suspect2.Code = CheckValue(arrestDefSMT.SMT_CJIS_DESC);
                                 }
@@ -805,7 +807,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                                 }
                                 catch (Exception ex)
                                 {
-                                    SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import Suspect2. Error message reported :" + ex.ToString(), NotificationCaseType.Incident, associatedIncident, "");
+                                    SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import Suspect2. Error message reported :" + ex.ToString(), NotificationCaseType.None, associatedIncident, "");
                                 }
                                 finally
                                 {
@@ -821,7 +823,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                                 suspect2.Seq = smtSequenceNumber.ToString();
                                 suspect2.Desc = CheckValue(arrestDefSMT.SMT_DESC);
                                 suspect2.SCar_MArk_TAttoo_MO = "TA";
-                                if (TableContainsValue(LookupTableType.Standard2, "950", arrestDefSMT.SMT_CJIS_DESC))
+                                if (TableContainsValue(LookupTableType.RMTables, "950", arrestDefSMT.SMT_CJIS_DESC))
                                 {
                                     suspect2.Code = CheckValue(arrestDefSMT.SMT_CJIS_DESC);
                                 }
@@ -839,7 +841,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                                 }
                                 catch (Exception ex)
                                 {
-                                    SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import Suspect2. Error message reported :" + ex.ToString(), NotificationCaseType.Incident, associatedIncident, "");
+                                    SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import Suspect2. Error message reported :" + ex.ToString(), NotificationCaseType.None, associatedIncident, "");
                                 }
                                 finally
                                 {
@@ -858,7 +860,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 
             //Suspect3
             suspectFile = _dbHelper.QuasaLin.DataFilePath("SUSPECT3");
-            using (Suspect3DALC suspect3DALC = new Suspect3DALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (Suspect3DALC suspect3DALC = new Suspect3DALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Suspect3 suspect3 = new Suspect3();
 
@@ -958,12 +960,12 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     // until the end.
                     if (!Utils.CheckNMS2CUpdateForSUSPECT3(suspect1, suspect3, CaseInfo))
                     {
-                        SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import Suspect3. Error message reported :" + Utils.LastError, NotificationCaseType.Incident, associatedIncident, "");
+                        SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import Suspect3. Error message reported :" + Utils.LastError, NotificationCaseType.None, associatedIncident, "");
                     }
                 }
                 catch (Exception ex)
                 {
-                    SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import Suspect3. Error message reported :" + ex.ToString(), NotificationCaseType.Incident, associatedIncident, "");
+                    SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import Suspect3. Error message reported :" + ex.ToString(), NotificationCaseType.None, associatedIncident, "");
                 }
                 finally
                 {
@@ -972,7 +974,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 
             //Victim and Relation
             suspectFile = _dbHelper.QuasaLin.DataFilePath("VICTIM");
-            using (VictimDALC victimDALC = new VictimDALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (VictimDALC victimDALC = new VictimDALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 int victimCount = 0;
                 DateTime victimDOB = DateTime.MinValue;
@@ -1106,11 +1108,11 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         // A relation is saved only for a two-character RLN_TO_DEFENDANT found in
                         // table 13. It links suspect 1 to this victim's sequence. A victim whose
                         // code fails the check is still saved.
-                        if (!string.IsNullOrEmpty(involvedPerson.RLN_TO_DEFENDANT) && involvedPerson.RLN_TO_DEFENDANT.Length == 2 && TableContainsValue(LookupTableType.Standard1, "13", involvedPerson.RLN_TO_DEFENDANT))
+                        if (!string.IsNullOrEmpty(involvedPerson.RLN_TO_DEFENDANT) && involvedPerson.RLN_TO_DEFENDANT.Length == 2 && TableContainsValue(LookupTableType.NIBRS, "13", involvedPerson.RLN_TO_DEFENDANT))
                         {
                             //Relation
                             suspectFile = _dbHelper.QuasaLin.DataFilePath("RELATION");
-                            using (RelationDALC relationDALC = new RelationDALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+                            using (RelationDALC relationDALC = new RelationDALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
                             {
                                 Relation relation = new Relation();
                                 if (!string.IsNullOrEmpty(involvedPerson.RLN_TO_DEFENDANT))
@@ -1134,12 +1136,12 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         {
                             if (!Utils.UpdateVictimNMS(true, victim, CaseInfo, victim.Seq,false))
                             {
-                                SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import Victim. Error message reported :" + Utils.LastError, NotificationCaseType.Incident, associatedIncident, "");
+                                SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import Victim. Error message reported :" + Utils.LastError, NotificationCaseType.None, associatedIncident, "");
                             }
                         }
                         catch (Exception ex)
                         {
-                            SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import Victim. Error message reported :" + ex.ToString(), NotificationCaseType.Incident, associatedIncident, "");
+                            SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import Victim. Error message reported :" + ex.ToString(), NotificationCaseType.None, associatedIncident, "");
                         }
                         finally
                         {
@@ -1150,7 +1152,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 
             //Person - for involved persons who are not victims
             suspectFile = _dbHelper.QuasaLin.DataFilePath("PERSONS");
-            using (PersonsDALC personsDALC = new PersonsDALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (PersonsDALC personsDALC = new PersonsDALC(suspectFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 int personSeq = 0;
                 int addonseq = 0;
@@ -1178,7 +1180,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     else if (string.Equals(CheckValue(involvedPerson.RLN_TO_JUV), "P", StringComparison.InvariantCultureIgnoreCase) ||
                         CheckValue(involvedPerson.ROLE_TYPE) == "PARENT_GUARDIAN_FOSTER_CARE")
                     {
-                        personType = PersonTypes.ParentGaurdian;
+                        personType = PersonTypes.Parent;
                     }
 
                     if (personType != PersonTypes.Victim)
@@ -1197,7 +1199,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                             case PersonTypes.Witness:
                                 person.PersonType = "W";
                                 break;
-                            case PersonTypes.ParentGaurdian:
+                            case PersonTypes.Parent:
                                 person.PersonType = "P";
                                 break;
                             case PersonTypes.Other:
@@ -1213,9 +1215,9 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         person.MiddleName = CheckValue(involvedPerson.PRS_NAME_MIDDLE);
                         person.NameQual = CheckValue(involvedPerson.PRS_NAME_SUFFIX);
                         // An unlisted race or sex is stored as "U".
-                        if (TableContainsValue(LookupTableType.Standard1, "9", involvedPerson.PRS_RACE)) { person.Race = CheckValue(involvedPerson.PRS_RACE); }
+                        if (TableContainsValue(LookupTableType.NIBRS, "9", involvedPerson.PRS_RACE)) { person.Race = CheckValue(involvedPerson.PRS_RACE); }
                         else person.Race = "U";
-                        if (TableContainsValue(LookupTableType.Standard1, "22", involvedPerson.PRS_GENDER)) { person.Sex = CheckValue(involvedPerson.PRS_GENDER); }
+                        if (TableContainsValue(LookupTableType.NIBRS, "22", involvedPerson.PRS_GENDER)) { person.Sex = CheckValue(involvedPerson.PRS_GENDER); }
                         else person.Sex = "U";
                         person.Ethnicity = GetPersonEthnicity(involvedPerson.PRS_ETHNICITY);
                         string strFileCheck = "";
@@ -1325,7 +1327,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         }
                         catch (Exception ex)
                         {
-                            SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Names on Import Persons. Error message reported :" + ex.ToString(), NotificationCaseType.Incident, associatedIncident, "");
+                            SendNotification(NotificationEventType.Error, "Failed to Update Master Names on Import Persons. Error message reported :" + ex.ToString(), NotificationCaseType.None, associatedIncident, "");
                         }
                         finally
                         {
@@ -1392,7 +1394,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             bookingFile = _dbHelper.QuasaLin.DataFilePath("BOOKING");
             if (arrestReport.Defendant != null && arrestReport.Defendant.Length > 0)
             {
-                using (BookingDALC bookingDALC = new BookingDALC(bookingFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+                using (BookingDALC bookingDALC = new BookingDALC(bookingFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
                 {
                     Booking booking = new Booking();
                     if (arrestReport.Defendant[0].DefendantState != null && arrestReport.Defendant[0].DefendantState.Length > 0)
@@ -1424,7 +1426,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
         private void ProcessVehicle(ArrestReport arrestReport, ref int status)
         {
             int numVehicles = 0;
-            List<QuaveVik.Zalvero.ImportExport.Objects.ArrestReportVehicle> vehicles;
+            List<ArrestReportVehicle> vehicles;
             if (arrestReport.Vehicle != null)
             {
                 vehicles = new List<ArrestReportVehicle>(arrestReport.Vehicle);
@@ -1437,12 +1439,12 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             string vehicleFile = string.Empty;
             vehicleFile = _dbHelper.QuasaLin.DataFilePath("VEH");
 
-            using (VehDALC vehicleDALC = new VehDALC(vehicleFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (VehDALC vehicleDALC = new VehDALC(vehicleFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 Veh vehicle = new Veh();
                 // Counted once, before any insert. Each new vehicle then adds 1 locally.
-                numVehicles = vehicleDALC.GetList(vehicle).Count;
-                foreach (QuaveVik.Zalvero.ImportExport.Objects.ArrestReportVehicle arrestVehicle in vehicles)
+                numVehicles = vehicleDALC.GetList(vehicle, -1).Count;
+                foreach (ArrestReportVehicle arrestVehicle in vehicles)
                 {
                     // A vehicle without plate number or plate state ends the loop. Vehicles listed
                     // after it are not saved either.
@@ -1466,10 +1468,10 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         vehicle.tRecBuffer = vehicles2[0].tRecBuffer;
                         vehicle.VIN = CheckValue(arrestVehicle.VEH_VIN);
                         vehicle.VehYr = CheckValue(arrestVehicle.VEH_YEAR);
-                        if (TableContainsValue(LookupTableType.Standard2, "1800", CheckValue(arrestVehicle.VEH_MAKE))) { vehicle.Make = CheckValue(arrestVehicle.VEH_MAKE); }
+                        if (TableContainsValue(LookupTableType.RMTables, "1800", CheckValue(arrestVehicle.VEH_MAKE))) { vehicle.Make = CheckValue(arrestVehicle.VEH_MAKE); }
                         vehicle.Model = CheckValue(arrestVehicle.VEH_MODEL);
-                        if (TableContainsValue(LookupTableType.Standard2, "850", CheckValue(arrestVehicle.VEH_COLOR))) { vehicle.Color1 = CheckValue(arrestVehicle.VEH_COLOR); }
-                        if (TableContainsValue(LookupTableType.Standard2, "1350", CheckValue(arrestVehicle.VEH_STYLE))) { vehicle.Style = CheckValue(arrestVehicle.VEH_STYLE); }
+                        if (TableContainsValue(LookupTableType.RMTables, "850", CheckValue(arrestVehicle.VEH_COLOR))) { vehicle.Color1 = CheckValue(arrestVehicle.VEH_COLOR); }
+                        if (TableContainsValue(LookupTableType.RMTables, "1350", CheckValue(arrestVehicle.VEH_STYLE))) { vehicle.Style = CheckValue(arrestVehicle.VEH_STYLE); }
 
                         if (!vehicleDALC.InsertOrUpdate(vehicle))
                         {
@@ -1490,10 +1492,10 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         vehicle.Seq = numVehicles.ToString();
                         vehicle.VIN = CheckValue(arrestVehicle.VEH_VIN);
                         vehicle.VehYr = CheckValue(arrestVehicle.VEH_YEAR);
-                        if (TableContainsValue(LookupTableType.Standard2, "1800", CheckValue(arrestVehicle.VEH_MAKE))) { vehicle.Make = CheckValue(arrestVehicle.VEH_MAKE); }
+                        if (TableContainsValue(LookupTableType.RMTables, "1800", CheckValue(arrestVehicle.VEH_MAKE))) { vehicle.Make = CheckValue(arrestVehicle.VEH_MAKE); }
                         vehicle.Model = CheckValue(arrestVehicle.VEH_MODEL);
-                        if (TableContainsValue(LookupTableType.Standard2, "850", CheckValue(arrestVehicle.VEH_COLOR))) { vehicle.Color1 = CheckValue(arrestVehicle.VEH_COLOR); }
-                        if (TableContainsValue(LookupTableType.Standard2, "1350", CheckValue(arrestVehicle.VEH_STYLE))) { vehicle.Style = CheckValue(arrestVehicle.VEH_STYLE); }
+                        if (TableContainsValue(LookupTableType.RMTables, "850", CheckValue(arrestVehicle.VEH_COLOR))) { vehicle.Color1 = CheckValue(arrestVehicle.VEH_COLOR); }
+                        if (TableContainsValue(LookupTableType.RMTables, "1350", CheckValue(arrestVehicle.VEH_STYLE))) { vehicle.Style = CheckValue(arrestVehicle.VEH_STYLE); }
 
                         if (!vehicleDALC.InsertOrUpdate(vehicle))
                         {
@@ -1509,7 +1511,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         }
                         catch (Exception ex)
                         {
-                            SendNotification(NotificationEventType.ErrorMessageEvent, "Failed to Update Master Vehicles on Import. Error message reported :" + ex.ToString(), NotificationCaseType.Incident, vehssn, "");
+                            SendNotification(NotificationEventType.Error, "Failed to Update Master Vehicles on Import. Error message reported :" + ex.ToString(), NotificationCaseType.None, vehssn, "");
                         }
                         finally
                         {
@@ -1533,7 +1535,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             narrFile = _dbHelper.QuasaLin.DataFilePath("NARR");
             narrHeadFile = _dbHelper.QuasaLin.DataFilePath("NARRHEAD");
 
-            using (NarrHeadDALC narrHeadDALC = new NarrHeadDALC(narrHeadFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (NarrHeadDALC narrHeadDALC = new NarrHeadDALC(narrHeadFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                 NarrHead narrHead = new NarrHead();
 
@@ -1554,7 +1556,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     throw new Exception("Failed to save the NarrHead record for '" + narrHead.CaseNum + "'");
                 }
 
-                using (NarrDALC narrDALC = new NarrDALC(narrFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+                using (NarrDALC narrDALC = new NarrDALC(narrFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
                 {
                     Narr narr = new Narr();
 
@@ -1613,7 +1615,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             narrFile = _dbHelper.QuasaLin.DataFilePath("NARR");
             narrHeadFile = _dbHelper.QuasaLin.DataFilePath("NARRHEAD");
 
-            using (NarrHeadDALC narrHeadDALC = new NarrHeadDALC(narrHeadFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+            using (NarrHeadDALC narrHeadDALC = new NarrHeadDALC(narrHeadFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
             {
                
                 NarrHead narrHead = new NarrHead();
@@ -1633,7 +1635,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     throw new Exception("Failed to save the NarrHead record for '" + narrHead.CaseNum + "'");
                 }
 
-                using (NarrDALC narrDALC = new NarrDALC(narrFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.BTRV_FILE, -1, " "))
+                using (NarrDALC narrDALC = new NarrDALC(narrFile, _dbHelper.QuasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
                 {
                     Narr narr = new Narr();
 

@@ -67,7 +67,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
         private System.Timers.Timer _webServicePoller = null;
         private bool _initialWebServicePollStarted = false;
         private bool _initialRetryPollStarted = false;
-        private DataDirectionType _dataDirection = DataDirectionType.DataIn;
+        private DataDirectionType _dataDirection = DataDirectionType.Import;
         private SubmissionManager _submissionManager = null;
         private ImportWebServiceSettings _configurationSettings = null;
         private DateTime _initialRetrievalDateTime = new DateTime();
@@ -99,7 +99,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             // WebService is the only delivery method this plugin offers.
             _importDeliveryMethodList = new List<ImportDeliveryMethod>();
             ImportDeliveryMethod idm = new ImportDeliveryMethod();
-            idm.Type = ImportDeliveryType.WebService;
+            idm.Type = ImportDeliveryType.WebServiceImport;
             idm.Settings = new ImportWebServiceSettings(settings, _editableSettings);
             _importDeliveryMethodList.Add(idm);
             idm = null;
@@ -165,7 +165,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.QUAVINOR;
+                _interfacePoller.InterfaceType = enInterfaceType.enitQuaviNor;
                 Assembly currentAssembly = Assembly.GetExecutingAssembly();
                 using (AssemblyInfo currentAssemblyInfo = new AssemblyInfo(currentAssembly))
                 {
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             catch (Exception ex)
             {
                 _errorMessage = ex.ToString();
-                SendNotification.Invoke(NotificationEventType.Error, _errorMessage, NotificationCaseType.NONE, string.Empty, string.Empty);
+                SendNotification.Invoke(NotificationEventType.Error, _errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
             }
         }
 
@@ -445,14 +445,14 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     else
                     {
                         string errorMessage = "Failed importing file " + newFile + ": Could not move file to Working folder.";
-                        _submissionManager.FailSubmission(submissionId, errorMessage, SubmissionError.PluginError);
+                        _submissionManager.FailSubmission(submissionId, errorMessage, SubmissionError.ExportPluginError);
                         MoveFile(filename, _workFolder, _errorsFolder);
-                        SendNotification.Invoke(NotificationEventType.Error, errorMessage, NotificationCaseType.NONE, string.Empty, string.Empty);
+                        SendNotification.Invoke(NotificationEventType.Error, errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
                     }
                 }
                 catch (Exception ex)
                 {
-                    SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.NONE, string.Empty, string.Empty);
+                    SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                 }         
             }
         }
@@ -508,13 +508,13 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 					else
 					{
 						string errorMessage = "Failed moving file " + filename + ": Could not move file from " + sourceFolder + " to " + destinationFolder;
-						SendNotification.Invoke(NotificationEventType.Error, errorMessage, NotificationCaseType.NONE, string.Empty, string.Empty);
+						SendNotification.Invoke(NotificationEventType.Error, errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
 						return false;
 					}
                 }
                 catch (Exception ex)
                 {
-					SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.NONE, string.Empty, string.Empty);
+					SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
 					return false;
                 }
             }
@@ -529,7 +529,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 
             //Initialize submission manager
             List<SubmissionType> submissionTypeList = new List<SubmissionType>();
-            submissionTypeList.Add(SubmissionType.CAD_INCIDENT);
+            submissionTypeList.Add(SubmissionType.QuaviNor);
             _submissionManager = new SubmissionManager(_quasaLin, submissionTypeList);
             // The submission manager must exist before the retry timer starts, because the retry
             // handler uses it.
@@ -552,21 +552,21 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     // type.
                     switch (xmlType)
                     {
-                        case QuavinorXmlType.ArrestReport:
+                        case QuavinorXmlType.ARRESTREPORT:
                             ArrestReport arrestReport = import as ArrestReport;
                             ImportQuaviNorFile(fullFileName, arrestReport);
                             break;
 
-                        case QuavinorXmlType.XmlError:
+                        case QuavinorXmlType.NONE:
                             throw new Exception("Could not deserialize file: " + fileHelper.GetFileNameFromPath(fullFileName) + "; " + error);
                     }
                 }
                 catch (Exception ex)
                 {
 
-                    _submissionManager.FailSubmission(Path.GetFileNameWithoutExtension(fullFileName), ex.Message, SubmissionError.PluginError);
+                    _submissionManager.FailSubmission(Path.GetFileNameWithoutExtension(fullFileName), ex.Message, SubmissionError.ExportPluginError);
                     MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder);
-                    SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.NONE, string.Empty, string.Empty);
+                    SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                     
                 }
             }
@@ -577,7 +577,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 			if (string.IsNullOrEmpty(caseNumber)) return;
 			// for any case submission where the submission has failed we want to remove it and set it's file aside
 			// CYBETO records
-			foreach (Submit submit in _submissionManager.GetCaseSubmissionRecords(caseNumber, CaseType.INCIDENT))
+			foreach (Submit submit in _submissionManager.GetCaseSubmissionRecords(caseNumber, CaseType.Incident))
 			{
 				// Only records in the error state are removed, and never the current submission.
 				if (submit.TransactionStatus == ((int)SubmissionStatus.Error).ToString() && submit.SubmissionId != submissionId)
@@ -614,7 +614,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     caseNumber = arrestReport.ARR_CASE_NUM;
 					// The submission is recorded as queued before processing, so every later
 					// outcome (succeed, retry or fail) has a record to update.
-					_submissionManager.CreateSubmission(submissionId, SubmissionStatus.Queued, SubmissionType.CAD_INCIDENT, TransactionType.New, caseNumber, CaseType.INCIDENT);
+					_submissionManager.CreateSubmission(submissionId, SubmissionStatus.Pending, SubmissionType.QuaviNor, TransactionType.Insert, caseNumber, CaseType.Incident);
 
                     using (CaseProcessing processing = new CaseProcessing(new DBHelper(_quasaLin)))
                     {
@@ -635,7 +635,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         string message = "Successfully imported ArrestReport file " + file + " for " + caseNumber + ".";
                         _submissionManager.SucceedSubmission(submissionId);
                         MoveFile(file, _workFolder, _completedFolder);
-                        SendNotification.Invoke(NotificationEventType.Success, message, NotificationCaseType.ITEM, caseNumber, sequenceNumber);
+                        SendNotification.Invoke(NotificationEventType.Success, message, NotificationCaseType.None, caseNumber, sequenceNumber);
                     }
 					else
 					{
@@ -654,7 +654,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                 {
                     string message = caseNumber + " is locked.  Next retry (attempt # " + retryCount + ") on " + nextRetryDateString + " at " + nextRetryTimeString;
                     MoveFile(file, _workFolder, _retryFolder);
-                    SendNotification.Invoke(NotificationEventType.Retry, message, NotificationCaseType.ITEM, caseNumber, sequenceNumber);
+                    SendNotification.Invoke(NotificationEventType.Warning, message, NotificationCaseType.None, caseNumber, sequenceNumber);
                 }
                 else
                 {
@@ -662,9 +662,9 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 					// Earlier failed submission records for this case are removed before this one
 					// is failed, so only the latest failure stays in the submission tables.
 					RemoveOldFailedSubmissionRecords(caseNumber, submissionId);
-                    _submissionManager.FailSubmission(submissionId, message, SubmissionError.PluginError);
+                    _submissionManager.FailSubmission(submissionId, message, SubmissionError.ExportPluginError);
                     MoveFile(file, _workFolder, _errorsFolder);
-                    SendNotification.Invoke(NotificationEventType.Error, message, NotificationCaseType.ITEM, caseNumber, sequenceNumber);
+                    SendNotification.Invoke(NotificationEventType.Error, message, NotificationCaseType.None, caseNumber, sequenceNumber);
                 }
             }
             catch (Exception ex)
@@ -676,9 +676,9 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                 {
                     _submissionManager.UpdateSubmissionCaseNumber(submissionId, caseNumber);
                 }
-                _submissionManager.FailSubmission(submissionId, ex.ToString(), SubmissionError.PluginError);
+                _submissionManager.FailSubmission(submissionId, ex.ToString(), SubmissionError.ExportPluginError);
                 MoveFile(file, _workFolder, _errorsFolder);
-                SendNotification.Invoke(NotificationEventType.Error, message, NotificationCaseType.ITEM, caseNumber, sequenceNumber);
+                SendNotification.Invoke(NotificationEventType.Error, message, NotificationCaseType.None, caseNumber, sequenceNumber);
             }
         }
         
@@ -786,7 +786,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             catch (Exception ex)
             {
                 _errorMessage = ex.ToString();
-                SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.NONE, string.Empty, string.Empty);
+                SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
             }
             
             _webServicePoller.Start();
@@ -838,15 +838,15 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                                     // A retry whose file is no longer in the retry folder is
                                     // failed instead of being tried again.
                                     string errorMessage = "Failed importing file " + file + ":  Could not find file in the Retry folder.";
-                                    _submissionManager.FailSubmission(submission.SubmissionId, errorMessage, SubmissionError.PluginError);
-                                    SendNotification.Invoke(NotificationEventType.Error, errorMessage, NotificationCaseType.ITEM, string.Empty, string.Empty);
+                                    _submissionManager.FailSubmission(submission.SubmissionId, errorMessage, SubmissionError.ExportPluginError);
+                                    SendNotification.Invoke(NotificationEventType.Error, errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
                                 }
                             }
                         }
                         catch (Exception ex)
                         {
                             _errorMessage = ex.ToString();
-                            SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.NONE, string.Empty, string.Empty);
+                            SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
                         }
                     }
                 }
@@ -939,7 +939,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     }
                     catch (Exception ex)
                     {
-                        SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.NONE, caseNumber, string.Empty);
+                        SendNotification.Invoke(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, caseNumber, string.Empty);
                     }
                 }
             }
@@ -948,7 +948,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
         private bool AlreadySuccessfullyImported(string caseNumber)
         {
             bool retVal = false;
-            foreach (Submit submit in _submissionManager.GetCaseSubmissionRecords(caseNumber, CaseType.INCIDENT))
+            foreach (Submit submit in _submissionManager.GetCaseSubmissionRecords(caseNumber, CaseType.Incident))
             {
                 if (submit.TransactionStatus == ((int)SubmissionStatus.Success).ToString())
                 {
@@ -971,7 +971,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                 // Import arrest report feed
                 using (ObjectSerializer objSerializer = new ObjectSerializer())
                 {
-                    arrestReport = objSerializer.DeserializeXMLToObject<ArrestReport>(xmlData, ref error);
+                    arrestReport = objSerializer.DeserializeXMLToObject<ArrestReport>(xmlData, out error);
                 }
 
                 if (arrestReport != null && string.IsNullOrEmpty(error))
@@ -990,7 +990,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                         {
                             // The generated number is held by inserting an Arrest row with that
                             // number before the report is queued.
-                            caseNumber = _dbHelper.GetNewCaseNumber(CaseType.INCIDENT, string.Empty);
+                            caseNumber = _dbHelper.GetNewCaseNumber(CaseType.Incident, string.Empty);
                             using (ArrestDALC ad = new ArrestDALC(_quasaLin.DataFilePath("ARREST"), _quasaLin.LoggedInID, true, BtrFileMode.NORMAL, -1, " "))
                             {
                                 Arrest arrest = new Arrest();
@@ -1005,7 +1005,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                             // Reformatting applies only to a number that is not already a known
                             // case and has no dash, so numbers already in dashed form or already
                             // on file pass through unchanged.
-                            if (!_dbHelper.CaseExists(CaseType.INCIDENT, caseNumber) && !caseNumber.Contains("-"))
+                            if (!_dbHelper.CaseExists(CaseType.Incident, caseNumber) && !caseNumber.Contains("-"))
                             {
                                 caseNumber = caseNumber.ToUpper();
                                 if (caseNumber.EndsWith("AR"))
@@ -1051,7 +1051,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     // supplies the error text.
                     if (!string.IsNullOrEmpty(error))
                     {
-                        SendNotification.Invoke(NotificationEventType.Error, error, NotificationCaseType.NONE, caseNumber, string.Empty);
+                        SendNotification.Invoke(NotificationEventType.Error, error, NotificationCaseType.None, caseNumber, string.Empty);
                     }
                 }
             }
@@ -1064,7 +1064,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
         private QuavinorXmlType GetXmlType(string fullFileName, ref object import, out string error)
         {
             string xmlData = string.Empty;
-            QuavinorXmlType xmlType = QuavinorXmlType.XmlError;
+            QuavinorXmlType xmlType = QuavinorXmlType.NONE;
             error = string.Empty;
             using (FileHelper fileHelper = new FileHelper())
             {
@@ -1086,13 +1086,13 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     bool exitLoop = false;
                     switch (value)
                     {
-                        case QuavinorXmlType.ArrestReport:
-                            ArrestReport arrestReport = objSerializer.DeserializeXMLToObject<ArrestReport>(xmlData, ref error);
+                        case QuavinorXmlType.ARRESTREPORT:
+                            ArrestReport arrestReport = objSerializer.DeserializeXMLToObject<ArrestReport>(xmlData, out error);
                             // The search stops on a successful parse or on a reported error. A
                             // null result with no error moves on to the next type.
                             if (arrestReport != null)
                             {
-                                xmlType = QuavinorXmlType.ArrestReport;
+                                xmlType = QuavinorXmlType.ARRESTREPORT;
                                 import = arrestReport;
                                 exitLoop = true;
                             }
@@ -1101,7 +1101,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                                 exitLoop = true;
                             }
                             break;
-                        case QuavinorXmlType.XmlError:
+                        case QuavinorXmlType.NONE:
                             exitLoop = true;
                             break;
                         default:

@@ -12,7 +12,6 @@ using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.ImportExport.Objects;
 using System.Xml;
 using System.Text.RegularExpressions;
-using QuaveVik.Zalvero.Common.Enumerations.ZalveroExport;
 using System.Text;
 using System.Linq;
 using System.Threading;
@@ -132,7 +131,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 			if(startInterfacePoller)
 			{
 				_interfacePoller = new InterfacePoller(_quasaLin);
-				_interfacePoller.InterfaceType = enInterfaceType.CAD2CAD;
+				_interfacePoller.InterfaceType = enInterfaceType.enitCad2Cad;
 
 				using(AssemblyInfo ai = new AssemblyInfo(Assembly.GetExecutingAssembly()))
 				{
@@ -382,7 +381,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 			catch(Exception e)
 			{
 				_errorMessage = e.ToString();
-				SendNotification(NotificationEventType.ErrorTypical, _errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
+				SendNotification(NotificationEventType.Error, _errorMessage, NotificationCaseType.None, string.Empty, string.Empty);
 			}
 		}
 
@@ -428,7 +427,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 			catch(Exception ex)
 			{
 				_errorMessage = ex.ToString();
-				SendNotification(NotificationEventType.ErrorTypical, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+				SendNotification(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
 			}
 		}
 
@@ -507,14 +506,14 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 					{
 						string message = "Failed importing file " + sourceNameOnly + ": Could not move file to Working folder.";
 						// REM Create a record of the submission, and link it to a blank case.
-						_submissionManager.FailSubmission(submissionId, message, SubmissionError.InvalidMessageContent);
+						_submissionManager.FailSubmission(submissionId, message, SubmissionError.General);
 						MoveFile(filename, _workFolder, _errorsFolder);
-						SendNotification(NotificationEventType.ErrorTypical, message, NotificationCaseType.None, string.Empty, string.Empty);
+						SendNotification(NotificationEventType.Error, message, NotificationCaseType.None, string.Empty, string.Empty);
 					}
 				}
 				catch(Exception ex)
 				{
-					SendNotification(NotificationEventType.ErrorTypical, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+					SendNotification(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
 				}
 			}
 		}
@@ -572,12 +571,12 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 					}
 					
 					string message = "Failed moving file " + filename + ": Could not move file from " + sourceFolder + " to " + destinationFolder;
-					SendNotification(NotificationEventType.ErrorTypical, message, NotificationCaseType.None, string.Empty, string.Empty);
+					SendNotification(NotificationEventType.Error, message, NotificationCaseType.None, string.Empty, string.Empty);
 					return false;
 				}
 				catch(Exception ex)
 				{
-					SendNotification(NotificationEventType.ErrorTypical, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+					SendNotification(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
 					return false;
 				}
 			}
@@ -615,7 +614,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 					licenseManager.SerialNumber = registration.RegistrationNumber;
 				}
 
-				if(!licenseManager.ProcessLicense(LicenseType.NorbeTecImport))
+				if(!licenseManager.ProcessLicense(LicenseType.enECitationImport))
 				{
 					throw new Exception(licenseManager.ErrorMsg);
 				}
@@ -675,7 +674,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 					// stop the rest. The file still goes to the completed folder even when every
 					// ticket failed; only exceptions outside the per-ticket handling send it to
 					// the errors folder.
-					submissionId = _submissionManager.CreateSubmission(SubmissionStatus.Submitted, SubmissionType.NorbeTec, TransactionType.NorbeTec, string.Empty, CaseType.TicketCitation);
+					submissionId = _submissionManager.CreateSubmission(SubmissionStatus.Submitted, SubmissionType.TRACSECitationImport, QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Import, string.Empty, CaseType.Citation);
 					string caseNumber = "";
 
 					// REM Translate xml ticket to ZALVERO Cithead, Docket and Citdet structures.
@@ -687,21 +686,21 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 						Troubleshoot.LogProgress("   marking submission successful = " + caseNumber + "\n");
 						_submissionManager.SucceedSubmission(submissionId);
 						var notification = "Successfully imported TRACS file " + fileName + " citation '" + caseNumber + "'.";
-						SendNotification(NotificationEventType.InformationTypical, notification, NotificationCaseType.None, "", "");
+						SendNotification(NotificationEventType.Information, notification, NotificationCaseType.None, "", "");
 						citationNumbers.AppendFormat("'{0}'(Imported) ", caseNumber);
 					}
 					else if (message.EndsWith(" already on file."))
 					{
 						Troubleshoot.LogProgress(" Skipping Import of " + message + "\n");
-						_submissionManager.FailSubmission(submissionId, message, SubmissionError.RecordExists);
-						SendNotification(NotificationEventType.InformationTypical, " Skipping Import of " + message, NotificationCaseType.None, "", "");
+						_submissionManager.FailSubmission(submissionId, message, SubmissionError.General);
+						SendNotification(NotificationEventType.Information, " Skipping Import of " + message, NotificationCaseType.None, "", "");
 						citationNumbers.AppendFormat("'{0}'(Pre-existing) ", caseNumber);
 					}
 					else
 					{
 						Troubleshoot.LogProgress("   marking submission failed = " + caseNumber + "\n");
-						_submissionManager.FailSubmission(submissionId, message, SubmissionError.InvalidMessageContent);
-						SendNotification(NotificationEventType.InformationTypical, message, NotificationCaseType.None, "", "");
+						_submissionManager.FailSubmission(submissionId, message, SubmissionError.InvalidFieldValue);
+						SendNotification(NotificationEventType.Information, message, NotificationCaseType.None, "", "");
 						citationNumbers.AppendFormat("'{0}'(Failed) ", caseNumber);
 					}
 					Troubleshoot.LogProgress(" DONE processing ticket = " + caseNumber + "\n");
@@ -711,16 +710,16 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 				MoveFile(fileName, _workFolder, _completedFolder);
 				string notification2 = "Done processing TRACS file " + fileName + " citation(s): " + citationNumbers + ".";
 				Troubleshoot.LogProgress(notification2 + "\n");
-				SendNotification(NotificationEventType.InformationTypical, notification2, NotificationCaseType.None, "", "");
+				SendNotification(NotificationEventType.Information, notification2, NotificationCaseType.None, "", "");
 			}
 			catch (Exception ex)
 			{
 				Troubleshoot.LogProgress(" ImportFile() EXCEPTION!  " + ex.Message + "\n");
 				// submissionId is the last one created, or still its initial value when loading
 				// failed before any ticket.
-				_submissionManager.FailSubmission(submissionId, ex.Message, SubmissionError.InvalidMessageContent);
+				_submissionManager.FailSubmission(submissionId, ex.Message, SubmissionError.General);
 				MoveFile(Path.GetFileName(fullFileName), _workFolder, _errorsFolder);
-				SendNotification(NotificationEventType.ErrorTypical, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
+				SendNotification(NotificationEventType.Error, ex.ToString(), NotificationCaseType.None, string.Empty, string.Empty);
 			}
 			Troubleshoot.LogProgress(" DONE ImportFile()\n");
 		}
@@ -785,13 +784,13 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 				if(!success)
 				{
 					Troubleshoot.LogProgress("XXXXX ImportTracsXml() FAILED: " + message + "\n");
-					SendNotification(NotificationEventType.InformationTypical, ">>>ImportTracsXml()>>>: " + message, NotificationCaseType.None, "", "");
+					SendNotification(NotificationEventType.Information, ">>>ImportTracsXml()>>>: " + message, NotificationCaseType.None, "", "");
 				}
 			}
 			catch(Exception ex)
 			{
 				Troubleshoot.LogProgress("XXXXX ImportTracsXml() EXCEPTION!\n");
-				SendNotification(NotificationEventType.InformationTypical, ">>>ImportTracsXml()>>>: " + ex.Message, NotificationCaseType.None, "", "");
+				SendNotification(NotificationEventType.Information, ">>>ImportTracsXml()>>>: " + ex.Message, NotificationCaseType.None, "", "");
 			}
 			return success;
 		}
@@ -820,7 +819,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 				_submissionManager.UpdateSubmissionCaseNumber(submissionId, caseNum);
 				using (CaseNumberManager formats = new CaseNumberManager(_quasaLin))
 				{
-					if (formats.CaseExists(CaseType.TicketCitation, caseNum, "", "", ""))
+					if (formats.CaseExists(CaseType.Citation, caseNum, "", "", ""))
 					{
 						throw new ImportECitationException("Citation " + caseNum + " already on file.");
 					}
@@ -953,7 +952,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 											offensExFromDataFile.tClearRec();
 											offensExFromDataFile.CaseNum = caseNum;
 											offensExFromDataFile.Seq = seq.ToString();
-											offensExFromDataFile.CaseType = ((int)CaseType.TicketCitation).ToString();
+											offensExFromDataFile.CaseType = ((int)CaseType.Citation).ToString();
 											offensExFromDataFile.OffenseGUID = citDetFromDataFile.OffenseGUID;
 
 											if (citDetDALC.Insert(ref citDetFromDataFile) != BtrStatus.OK)
@@ -1222,7 +1221,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 						// ticket with no Court element gets no court code, date or time.
 						if (!String.IsNullOrEmpty(courtCode.Trim()))
 						{
-							docket.CourtCode = lkpMgr.LookupCourtByORI(courtCode);
+							docket.CourtCode = lkpMgr.LookupCourtByORI(courtCode, string.Empty);
 						}
 						// default from department config by ORI is not found
 

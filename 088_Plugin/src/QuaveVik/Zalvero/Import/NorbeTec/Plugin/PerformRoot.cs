@@ -560,6 +560,11 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
             }
         }
 
+        /// <summary>
+        /// The dispatch call the citation was issued on; the eCitation import copies it to the citation.
+        /// </summary>
+        public string CallNum { get; set; } = string.Empty;
+
 		/// <summary>
 		/// Same layout as Officer: repeated Offense elements with no wrapper, and nil elements
 		/// become null entries.
