@@ -10,7 +10,6 @@ using System.Timers;
 #region using QuaveVik Mobile Dispatch
 using QuaveVik.Zalvero.Messaging.Common.AsyncSockets.Queues;
 using QuaveVik.Zalvero.Messaging.Common.AsyncSockets.Enums;
-using QuaveVik.Zalvero.Messaging.Common.TraceLog.Interfaces;
 using QuaveVik.Zalvero.Messaging.Common.TraceLog.EventArgs;
 
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents;

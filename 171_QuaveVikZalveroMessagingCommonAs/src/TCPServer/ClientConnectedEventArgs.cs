@@ -6,7 +6,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
     /// <summary>
     /// Properties left unset stay null, and ActivityType stays its enum's zero value.
     /// </summary>
-    public class ClientConnectedEventArgs : EventArgs
+    public class ClientConnectedEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
 

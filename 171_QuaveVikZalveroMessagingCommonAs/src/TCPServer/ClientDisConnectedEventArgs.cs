@@ -6,7 +6,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
     /// <summary>
     /// Same shape as the connect event; strings left unset stay null.
     /// </summary>
-    public class ClientDisConnectedEventArgs : EventArgs
+    public class ClientDisConnectedEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
 

@@ -3,7 +3,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
     using System;
     using QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer.Enums;
 
-    public class ServerDataReceivedEventArgs : EventArgs
+    public class ServerDataReceivedEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
 

@@ -3,7 +3,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
     using System;
     using QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer.Enums;
 
-    public class ServerDataSentEventArgs : EventArgs
+    public class ServerDataSentEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
 

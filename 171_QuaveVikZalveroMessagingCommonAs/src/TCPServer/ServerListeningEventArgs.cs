@@ -3,7 +3,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
     using System;
     using QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer.Enums;
 
-    public class ServerListeningEventArgs : EventArgs
+    public class ServerListeningEventArgs : System.EventArgs
     {
         public ActivityType ActivityType { get; set; }
 

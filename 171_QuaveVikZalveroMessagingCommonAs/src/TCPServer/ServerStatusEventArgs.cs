@@ -6,7 +6,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
     /// <summary>
     /// summarizes if the start is succesfull or not.
     /// </summary>
-    public class ServerStatusEventArgs : EventArgs
+    public class ServerStatusEventArgs : System.EventArgs
     {
         /// <summary>
         /// Every property may be left null; ActivityType then defaults to its enum's zero value.

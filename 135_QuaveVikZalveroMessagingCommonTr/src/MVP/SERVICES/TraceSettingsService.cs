@@ -275,32 +275,32 @@ namespace QuaveVik.Zalvero.Messaging.Common.TraceLog.MVP.SERVICES
             {
                 switch (_quasaLin.CurrentSystem)
                 {
-                    case ZalveroSystem.LawPatrol:
-                    case ZalveroSystem.LawInvestigations:
+                    case ZalveroSystem.Mps:
+                    case ZalveroSystem.Rms:
 
                         // Trimmed, so padded values give the same key on save and on load.
                         retVal = _quasaLin.Depart.Troop.Trim();
                         break;
 
-                    case ZalveroSystem.FireParent:
+                    case ZalveroSystem.Fms:
 
                         retVal = _quasaLin.FDepart.RespJur.Trim();
                         break;
 
-                    case ZalveroSystem.EmsParent:
+                    case ZalveroSystem.Ems:
 
                         retVal = _quasaLin.EDepart.AgencyCode.Trim();
                         break;
 
-                    case ZalveroSystem.Corrections:
+                    case ZalveroSystem.Jms:
 
                         break;
 
-                    case ZalveroSystem.CommonValidations:
+                    case ZalveroSystem.Cmn:
 
                         break;
 
-                    case ZalveroSystem.DataClient:
+                    case ZalveroSystem.Qst:
 
                         break;
                 }

@@ -9,7 +9,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer.EventArgs
     /// can't be assigned across.
     /// </summary>
     public delegate void ClientDisConnectedEventHandler(object sender, ClientDisConnectedEventArgs e);
-    public delegate void DataReceivedEventHandler(object sender, DataReceivedEventArgs e);
-    public delegate void ErrorEventHandler(object sender, ErrorEventArgs e);
-    public delegate void ListeningEventHandler(object sender, ListeningEventArgs e);
+    public delegate void DataReceivedEventHandler(object sender, ServerDataReceivedEventArgs e);
+    public delegate void ErrorEventHandler(object sender, ServerErrorEventArgs e);
+    public delegate void ListeningEventHandler(object sender, ServerListeningEventArgs e);
 }
