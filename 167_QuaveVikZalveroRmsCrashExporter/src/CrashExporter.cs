@@ -241,7 +241,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Exporter
             if (export.DeliveryMethod.Type == ExportDeliveryType.FTP)
             {
                 //Deliver...
-                isSuccessful = export.DeliverPackage(package, export.DeliveryMethod, out resultInformation, out stateID);
+                isSuccessful = export.DeliverPackage(package, export.DeliveryMethod, ref resultInformation, ref stateID);
                 if (_stateIdIsReturnedFromDelivery)
                 {
                     string logMessage;

@@ -326,14 +326,14 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                             {
                                 // Each LAN role needs connect type "L" plus its own "Y" flag.
                                 // MobileClient needs only connect type "M".
-                                if (workStationType == WorkStationType.LanUnit)
+                                if (workStationType == WorkStationType.Lan)
                                 {
                                     if (this._msgwksV2.StartLanUnitYN == "Y" && this._msgwksV2.WKSConnectType == "L")
                                     {
                                         found = true;
                                     }
                                 }
-                                else if (workStationType == WorkStationType.Server)
+                                else if (workStationType == WorkStationType.Switch)
                                 {
                                     if (this._msgwksV2.RunServerYN == "Y" && this._msgwksV2.WKSConnectType == "L")
                                     {
@@ -348,7 +348,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                                         this._WorkstationIsHub = true;
                                     }
                                 }
-                                else if (workStationType == WorkStationType.SuperHub)
+                                else if (workStationType == WorkStationType.Hub2Hub)
                                 {
                                     if (this._msgwksV2.StartSuperHub == "Y" && this._msgwksV2.WKSConnectType == "L")
                                     {
@@ -356,14 +356,14 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                                         this._WorkstationIsHub2Hub = true;
                                     }
                                 }
-                                else if (workStationType == WorkStationType.MobileClient)
+                                else if (workStationType == WorkStationType.Mobile)
                                 {
                                     if (this._msgwksV2.WKSConnectType == "M")
                                     {
                                         found = true;
                                     }
                                 }
-                                else if (workStationType == WorkStationType.InterfaceClient)
+                                else if (workStationType == WorkStationType.Interface)
                                 {
                                     // Blank counts become "0" first so Convert.ToInt32 does not
                                     // throw on them. Any positive total qualifies, for example one
@@ -443,14 +443,14 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                                 this._msgwks.WKSConnectType = this.GetConnectionType();
                                 if (this._msgwksDALC.Get(ref this._msgwks))
                                 {
-                                    if (workStationType == WorkStationType.LanUnit)
+                                    if (workStationType == WorkStationType.Lan)
                                     {
                                         if (this._msgwks.StartLanUnitYN == "Y" && this._msgwks.WKSConnectType == "L")
                                         {
                                             found = true;
                                         }
                                     }
-                                    else if (workStationType == WorkStationType.Server)
+                                    else if (workStationType == WorkStationType.Switch)
                                     {
                                         if (this._msgwks.RunServerYN == "Y" && this._msgwks.WKSConnectType == "L")
                                         {
@@ -465,7 +465,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                                             this._WorkstationIsHub = true;
                                         }
                                     }
-                                    else if (workStationType == WorkStationType.SuperHub)
+                                    else if (workStationType == WorkStationType.Hub2Hub)
                                     {
                                         if (this._msgwks.StartSuperHub == "Y" && this._msgwks.WKSConnectType == "L")
                                         {
@@ -473,14 +473,14 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                                             this._WorkstationIsHub2Hub = true;
                                         }
                                     }
-                                    else if (workStationType == WorkStationType.MobileClient)
+                                    else if (workStationType == WorkStationType.Mobile)
                                     {
                                         if (this._msgwks.WKSConnectType == "M")
                                         {
                                             found = true;
                                         }
                                     }
-                                    else if (workStationType == WorkStationType.InterfaceClient)
+                                    else if (workStationType == WorkStationType.Interface)
                                     {
                                         // The MSGWKS record has no NumFieldOpsInt, so only seven
                                         // counts are summed here.
@@ -1196,7 +1196,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                         lm.SerialNumber = sSerialNumber;
                     }
 
-                    if (!lm.Licensed(LicenseType.Hub2HubSuperHub))
+                    if (!lm.Licensed(LicenseType.enHub2Hub))
                     {
                         this._eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroInterfaceSettings", "GetLicenseInfo - Hub To Hub SuperHub not licensed", lm.ErrorMsg, TraceLevel.Warning));
                     }
@@ -1205,7 +1205,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                         this._LicenseHub2HubSetup = true;
                     }
 
-                    if (!lm.Licensed(LicenseType.ConnectToSuperHub))
+                    if (!lm.Licensed(LicenseType.enHub2HubConnection))
                     {
                         this._eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroInterfaceSettings", "GetLicenseInfo - Connect To SuperHub not licensed", lm.ErrorMsg, TraceLevel.Warning));
                     }
@@ -1217,12 +1217,12 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                     // Cross-agency is tried first under the current system's code. If that fails
                     // and RMS is installed, it is tried again under "RMS". The change to
                     // lm.SystemCode stays in effect for anything later in this block.
-                    if (!lm.Licensed(LicenseType.CrossAgency))
+                    if (!lm.Licensed(LicenseType.enXagencyLic))
                     {
                         if (this._utils.QuasaLin.RmsInstalled)
                         {
                             lm.SystemCode = "RMS";
-                            if (!lm.Licensed(LicenseType.CrossAgency))
+                            if (!lm.Licensed(LicenseType.enXagencyLic))
                             {
                                 this._eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroInterfaceSettings", "GetLicenseInfo - Cross Agency not licensed", lm.ErrorMsg, TraceLevel.Warning));
                             }
@@ -1400,7 +1400,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
 
                 RMSZalveroInstalled = new QuaveVik.Zalvero.Common.SystemInformation(ZalveroSystem.RMS, this._quasaLin).Installed;
                 FMSZalveroInstalled = new QuaveVik.Zalvero.Common.SystemInformation(ZalveroSystem.FMS, this._quasaLin).Installed;
-                HospZalveroInstalled = new QuaveVik.Zalvero.Common.SystemInformation(ZalveroSystem.HOSP, this._quasaLin).Installed;
+                HospZalveroInstalled = new QuaveVik.Zalvero.Common.SystemInformation(ZalveroSystem.Ems, this._quasaLin).Installed;
 
                 // && binds tighter than ||. This branch is taken when DispatchFireYN is "O" for
                 // any system, or for FMS when RMS is not installed.

@@ -188,6 +188,48 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
         }
 
         /// <summary>
+        /// ProcessReplyHeaders
+        /// 
+        /// Wraps a reply in the headers of the message it answers, as stored by ProcessMsgHeaders or
+        /// SetMsgHeaderCol: the innermost header gives the reply its routing, and each outer header
+        /// wraps the result with sender and receiver swapped. With no stored headers the reply is
+        /// returned as is.
+        /// 
+        /// </summary>
+        /// <param name="replyMessage"><see cref="MsgZALVEROMessageString"/></param>
+        /// <returns><see cref="MsgZALVEROMessageString"/></returns>
+        public MsgZALVEROMessageString ProcessReplyHeaders(MsgZALVEROMessageString replyMessage)
+        {
+            try
+            {
+                int subItem = 1;
+                for (int i = _msgHeadersCol.ListItems.Count; i >= 1; i--)
+                {
+                    MsgZALVEROMessageString originalMessage = new MsgZALVEROMessageString();
+                    originalMessage.tRecBuffer = _msgHeadersCol.ListItems[i].get_SubItem(ref subItem);
+                    if (i == _msgHeadersCol.ListItems.Count)
+                    {
+                        SwapHeaderInfo(ref replyMessage, ref originalMessage);
+                    }
+                    else
+                    {
+                        MsgZALVEROMessageString outerMessage = new MsgZALVEROMessageString();
+                        outerMessage.tRecBuffer = originalMessage.tRecBuffer;
+                        SwapHeaderInfo(ref outerMessage, ref originalMessage);
+                        outerMessage.VarPortion = replyMessage.tRecBuffer;
+                        replyMessage = outerMessage;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroMsgProcessor", "ProcessReplyHeaders - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+            }
+
+            return replyMessage;
+        }
+
+        /// <summary>
         /// InitReplyMessage
         /// 
         /// Initialized Reply messages
@@ -203,7 +245,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
             {
                 _oZALVEROMessage = new MsgZALVEROMessageString();
                 // Enum values are stored as their integer value in text form.
-                _oZALVEROMessage.mhDeliveryFlag = string.Format("{0}", (int)DeliveryFlag.RequestConfirmOfDelivery);
+                _oZALVEROMessage.mhDeliveryFlag = string.Format("{0}", (int)ZalveroMsgDeliveryFlagType.ReqNotify);
                 _oZALVEROMessage.mhMSGVersion = MSGVERSION;
                 _oZALVEROMessage.mhMsgID = messageID;
                 _oZALVEROMessage.mhMsgType = string.Format("{0}",(int)zalveroMessageType);

@@ -266,7 +266,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                 {
                     // Each reply consumes the next message number, so every send in this method
                     // advances the counter.
-                    zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                    zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                     msgStatusString = new MSGStatusString();
                     if (!validMessageLength)
                     {
@@ -378,7 +378,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
 
                             stateReply.srCorrelationID = srCorrelationId;
 
-                            zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                            zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                             zalveroImsgString.VarPortion = stateReply.tRecBuffer;
 
                             // dispose of unnecessary packets...
@@ -508,7 +508,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                                 stateReply.srCorrelationID = srCorrelationId;
                                 stateReply.VarPortion = requestDescription;
 
-                                zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                                zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                                 zalveroImsgString.VarPortion = stateReply.tRecBuffer;
                                 if (zalveroMMString != null)
                                 {
@@ -572,7 +572,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                                 stateReply.VarPortion = logOnStatus;
                             }
 
-                            zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                            zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                             zalveroImsgString.VarPortion = stateReply.tRecBuffer;
                             if (zalveroMMString != null)
                             {
@@ -612,7 +612,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
 
                         msgStatusString = new MSGStatusString();
                         msgStatusString.VarPortion = messageDescription;
-                        zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                        zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                         zalveroImsgString.VarPortion = msgStatusString.tRecBuffer;
 
                         msgStatusString.Dispose();
@@ -652,7 +652,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
 
                         if (auditQuery != null)
                         {
-                            zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_PREVIOUS_QUERY, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                            zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_PREVIOUS_QUERY, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                             zalveroImsgString.VarPortion = auditQuery.tRecBuffer;
 
                             if (zalveroMMString != null)
@@ -682,7 +682,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                         {
                             // Return information to user that the state interface is incapable of performing this request...
                             msgStatusString = new MSGStatusString();
-                            zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                            zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                             msgStatusString.VarPortion = "State Interface was unable to process this previous query message.";
                             zalveroImsgString.VarPortion = msgStatusString.tRecBuffer;
 
@@ -748,7 +748,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                     // naming the type.
                     default:
                         msgStatusString = new MSGStatusString();
-                        zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                        zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                         // The error text reads mhMsgType from the incoming header, so it is built
                         // before zalveroMMString is disposed below.
                         msgStatusString.VarPortion = "Unable to Process State Interface Message: " + zalveroMMString.mhMsgType + "-" + _msgUtils.GetMessageDescription(zalveroMMString.mhMsgType);
@@ -985,7 +985,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                         responseReturned = true;
 
                         // Repackage the message and send it back to main client
-                        zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_PREVIOUS_QUERY_RESPONSE, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                        zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.STATE_PREVIOUS_QUERY_RESPONSE, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                         zalveroImsgString.VarPortion = msgStateAuditResponseString.tRecBuffer;
                         msgZALVEROMessageString = ZalveroMsgProcessor.ProcessReplyHeaders(zalveroImsgString);
                         ZalveroMsgProcessor.SendMessageToServer(ZalveroInterfaceSettingsStruct.MsgStartDelim, msgZALVEROMessageString.tRecBuffer, ZalveroInterfaceSettingsStruct.MsgEndDelim);
@@ -997,7 +997,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                     if (!responseReturned)
                     {
                         MSGStatusString msgStatusString = new MSGStatusString();
-                        zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.HIGH, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                        zalveroImsgString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), ZalveroMessageType.DEVICE_MESSAGE_RECEIVED, ZalveroMsgPriorityLevelType.High, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                         msgStatusString.VarPortion = "Unable to find a response corresponding to correlation id: " + srCorrelationId;
                         zalveroImsgString.VarPortion = msgStatusString.tRecBuffer;
                         msgZALVEROMessageString = ZalveroMsgProcessor.ProcessReplyHeaders(zalveroImsgString);
@@ -1024,7 +1024,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
 
             using (LookupDataManager lkupdm = new LookupDataManager(_quasaLin))
             {
-                office = lkupdm.GetLookupData(LookupTableType.MOBILE_ASSIGNMENTS, "CR", unitId, "A5", agencyId);
+                office = lkupdm.GetLookupData(LookupTableType.MPSCodes, "CR", unitId, "A5", agencyId);
             }
 
             return office;

@@ -103,7 +103,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
             xMsg = new MSGStatusString();
             xMsg.VarPortion = e.AdminMessage;
             xMsg.tmsStatusCode = "ETHER";
-            this.SendMsgToAll(ZalveroMessageType.mstMDTAdministration, xMsg.tRecBuffer, "", "");
+            this.SendMsgToAll(ZalveroMessageType.AdminMessage, xMsg.tRecBuffer, "", "");
         }
 
 		#endregion
@@ -169,7 +169,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                 userListMsg = new MsgModuleUserListString();
                 userListMsg.tRecBuffer = messageVarPortion;
 
-                _userList.Import( ENUM_DOLIST_IMPORT_METHOD.defDOIMEXMLATTR, userListMsg.VarPortion);
+                _userList.Import( ENUM_DOLIST_IMPORT_METHOD.enimXMLDoc, userListMsg.VarPortion);
 
             }
             catch (Exception e)
@@ -201,7 +201,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
             {
 
                 outMessage = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                   messageType, ZalveroMsgPriorityLevelType.mplNormal, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
+                   messageType, ZalveroMsgPriorityLevelType.Medium, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                    ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
 
                 outMessage.VarPortion = message;
@@ -211,13 +211,13 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                 if (string.IsNullOrEmpty(ID.Trim()) == false)
                 {
                     foundItem = _userList.ListItems.FindItem(ID,
-                        ENUM_DOITEMS_SEARCH_METHOD.defDOITEMSPRMCOLUMN, 1, culID1);
+                        ENUM_DOITEMS_SEARCH_METHOD.ensmColumnData, 1, culID1);
                 }
 
                 if (foundItem == null && string.IsNullOrEmpty(ID.Trim()) == false)
                 {
                     foundItem = _userList.ListItems.FindItem(ID,
-                                    ENUM_DOITEMS_SEARCH_METHOD.defDOITEMSPRMCOLUMN, 1, culID2);
+                                    ENUM_DOITEMS_SEARCH_METHOD.ensmColumnData, 1, culID2);
                 }
 
                 if (foundItem != null)
@@ -261,6 +261,36 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
         }
 
         /// <summary>
+        /// Sends the message to every user in the list, each wrapped in its own stored headers as
+        /// SendMsgToUser does. The admin broadcast passes ID and device ORI empty; they are not read.
+        /// </summary>
+        public bool SendMsgToAll(ZalveroMessageType messageType, string message, string ID, string deviceORI)
+        {
+            bool retVal = true;                           //default to valid message
+            MsgZALVEROMessageString outMessage = null;          //ZALVERO Send Message initilaizer
+
+            try
+            {
+                for (int i = 1; i <= _userList.ListItems.Count; i++)
+                {
+                    outMessage = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
+                       messageType, ZalveroMsgPriorityLevelType.Medium, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
+                       ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                    outMessage.VarPortion = message;
+                    this.ZalveroMsgProcessor.SetMsgHeaderCol(_userList.ListItems[i].get_SubItem(culMsgProcessorCol));
+                    this.ZalveroMsgProcessor.SendMessageToServer(ZalveroInterfaceSettingsStruct.MsgStartDelim,
+                        this.ZalveroMsgProcessor.ProcessReplyHeaders(outMessage).tRecBuffer, ZalveroInterfaceSettingsStruct.MsgEndDelim);
+                }
+            }
+            catch (Exception e)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroUserList", "SendMsgToAll - Exception", e.ToString(), System.Diagnostics.TraceLevel.Error));
+                retVal = false;
+            }
+            return retVal;
+        }
+
+        /// <summary>
         /// Matches on the device ORI column only, with no fallback to the user IDs. A null
         /// deviceORI throws and returns false.
         /// </summary>
@@ -275,7 +305,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
             {
 
                 outMessage = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                   messageType, ZalveroMsgPriorityLevelType.mplNormal, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
+                   messageType, ZalveroMsgPriorityLevelType.Medium, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                    ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
 
                 outMessage.VarPortion = message;
@@ -283,7 +313,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                 if (string.IsNullOrEmpty(deviceORI.Trim()) == false)
                 {
                     foundItem = _userList.ListItems.FindItem(deviceORI,
-                        ENUM_DOITEMS_SEARCH_METHOD.defDOITEMSPRMCOLUMN, 1, culDeviceORI);
+                        ENUM_DOITEMS_SEARCH_METHOD.ensmColumnData, 1, culDeviceORI);
                 }
 
                 if (foundItem != null)
@@ -341,7 +371,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
             {
                                 
                 outMessage = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                   messageType, ZalveroMsgPriorityLevelType.mplNormal, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
+                   messageType, ZalveroMsgPriorityLevelType.Medium, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                    ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
 
                 outMessage.VarPortion = message;
@@ -349,7 +379,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                 if (string.IsNullOrEmpty(deviceID.Trim()) == false)
                 {
                     foundItem = _userList.ListItems.FindItem(deviceID,
-                        ENUM_DOITEMS_SEARCH_METHOD.defDOITEMSPRMCOLUMN, 1, culRoutDevice);
+                        ENUM_DOITEMS_SEARCH_METHOD.ensmColumnData, 1, culRoutDevice);
                     if (foundItem != null)
                     {
                         sentToDeviceID = true;
@@ -361,14 +391,14 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                 if (foundItem == null && string.IsNullOrEmpty(ID) == false)
                 {
                     foundItem = _userList.ListItems.FindItem(ID,
-                                    ENUM_DOITEMS_SEARCH_METHOD.defDOITEMSPRMCOLUMN, 1, culID1);
+                                    ENUM_DOITEMS_SEARCH_METHOD.ensmColumnData, 1, culID1);
                 }
 
                 //if empty id1 try id2
                 if (foundItem == null && string.IsNullOrEmpty(ID) == false)
                 {
                     foundItem = _userList.ListItems.FindItem(ID,
-                                    ENUM_DOITEMS_SEARCH_METHOD.defDOITEMSPRMCOLUMN, 1, culID2);
+                                    ENUM_DOITEMS_SEARCH_METHOD.ensmColumnData, 1, culID2);
                 }
 
                 if (foundItem != null)

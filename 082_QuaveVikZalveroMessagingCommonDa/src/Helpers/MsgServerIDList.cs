@@ -22,7 +22,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON.Helpers
     public static SortedDictionary<string, string> GetMsgServerIDList(
       bool getHubsOnly,
       ZalveroInterfaceSettingsStruct zalveroInterfaceSettingsStruct,
-      Utils utils)
+      Utils.COMMON.Utils utils)
     {
       string cSettingMsgServerConnections = zalveroInterfaceSettingsStruct.ZalveroGlobalConstants.cSettingMsgServerConnections;
       string agencyCode = string.Empty;
@@ -39,7 +39,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON.Helpers
           preferencesTemplate.System = system;
           preferencesTemplate.UserID = userID;
           preferencesTemplate.SettingID = cSettingMsgServerConnections;
-          List<Settings> list = settingsDalc.GetList(preferencesTemplate);
+          List<Settings> list = settingsDalc.GetList(preferencesTemplate, 0);
           if (list != null)
           {
             if (list.Count > 0)
@@ -84,7 +84,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON.Helpers
     public static List<string[]> GetMsgSvrIDList(
       bool getHubsOnly,
       ZalveroInterfaceSettingsStruct zalveroInterfaceSettingsStruct,
-      Utils utils)
+      Utils.COMMON.Utils utils)
     {
       string cSettingMsgServerConnections = zalveroInterfaceSettingsStruct.ZalveroGlobalConstants.cSettingMsgServerConnections;
       string agencyCode = string.Empty;
@@ -101,7 +101,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON.Helpers
           preferencesTemplate.System = system;
           preferencesTemplate.UserID = userID;
           preferencesTemplate.SettingID = cSettingMsgServerConnections;
-          List<Settings> list = settingsDalc.GetList(preferencesTemplate);
+          List<Settings> list = settingsDalc.GetList(preferencesTemplate, 0);
           if (list != null)
           {
             if (list.Count > 0)

@@ -4,7 +4,6 @@ using System.Linq;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents.Interfaces;
 using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;
-using QuaveVik.Zalvero.Messaging.Common.TraceLog.Enumerations;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
@@ -234,259 +233,259 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers
                 // matching member therefore parses and falls to the default case.
                 switch ((ZalveroMessageType)Enum.Parse(typeof(ZalveroMessageType), messageType))
                 {
-                    case ZalveroMessageType.itInitOtherSwitch:
+                    case ZalveroMessageType.InitSwitchConnection:
                         description = "Init Other Switch";
                         break;
-                    case ZalveroMessageType.itInitModuleConnection:
+                    case ZalveroMessageType.InitModuleConnection:
                         description = "Init Module Connection";
                         break;
-                    case ZalveroMessageType.itShutDownInitiated:
+                    case ZalveroMessageType.SwitchShutDown:
                         description = "Switch ShutDown";
                         break;
-                    case ZalveroMessageType.itShutDownWarning:
+                    case ZalveroMessageType.SwitchShutdownWarning:
                         description = "Switch ShutDown Warning";
                         break;
-                    case ZalveroMessageType.itModuleUserList:
+                    case ZalveroMessageType.ModuleUserList:
                         description = "Module User List";
                         break;
-                    case ZalveroMessageType.itLogOnReply:
+                    case ZalveroMessageType.LogONReply:
                         description = "LogON Reply";
                         break;
-                    case ZalveroMessageType.itErrorMessage:
+                    case ZalveroMessageType.ErrorMsg:
                         description = "Error Message";
                         break;
-                    case ZalveroMessageType.itStausMessage:
+                    case ZalveroMessageType.StatusMsg:
                         description = "Status Message";
                         break;
-                    case ZalveroMessageType.itTableSyncCommInit:
+                    case ZalveroMessageType.TableSyncCMNInit:
                         description = "Table Sync CMN Init";
                         break;
-                    case ZalveroMessageType.itTableSyncCommReply:
+                    case ZalveroMessageType.TableSyncCMNReply:
                         description = "Table Sync CMN Reply";
                         break;
-                    case ZalveroMessageType.itUserListRequest:
+                    case ZalveroMessageType.UserListRequest:
                         description = "User List Request";
                         break;
-                    case ZalveroMessageType.itUserListReply:
+                    case ZalveroMessageType.UserListReply:
                         description = "User List Reply";
                         break;
-                    case ZalveroMessageType.itPCStatus:
+                    case ZalveroMessageType.PCStatus:
                         description = "PC Status";
                         break;
-                    case ZalveroMessageType.itTimeSyncRequest:
+                    case ZalveroMessageType.TimeSyncRequest:
                         description = "Time Sync Request";
                         break;
-                    case ZalveroMessageType.itOtherServerHubInit:
+                    case ZalveroMessageType.OSHubInit:
                         description = "Other Server Hub Init";
                         break;
-                    case ZalveroMessageType.itOtherServerHubReply:
+                    case ZalveroMessageType.OSHubReply:
                         description = "Other Server Hub Reply";
                         break;
-                    case ZalveroMessageType.itSwitchInitReply:
+                    case ZalveroMessageType.InitSwitchReply:
                         description = "Switch Init Reply";
                         break;
-                    case ZalveroMessageType.itSyncLogonData:
+                    case ZalveroMessageType.SyncLogOnData:
                         description = "Sync Logon Data";
                         break;
-                    case ZalveroMessageType.itSyncLogonReply:
+                    case ZalveroMessageType.SyncLogOnReply:
                         description = "Sync Logon Reply";
                         break;
-                    case ZalveroMessageType.itSyncMsgWksData:
+                    case ZalveroMessageType.SyncMsgWksData:
                         description = "Sync MsgWks Data";
                         break;
-                    case ZalveroMessageType.itSyncMsgWksReply:
+                    case ZalveroMessageType.SyncMsgWksReply:
                         description = "Sync MsgWksReply";
                         break;
-                    case ZalveroMessageType.itUseDotNetMail:
+                    case ZalveroMessageType.UseNetMail:
                         description = "Use DotNet Mail";
                         break;
-                    case ZalveroMessageType.itOSHub2HubInit:
+                    case ZalveroMessageType.OSHub2HubInit:
                         description = "OS Hub2Hub Init";
                         break;
-                    case ZalveroMessageType.itOSHub2HubReply:
+                    case ZalveroMessageType.OSHub2HubReply:
                         description = "OS Hub2Hub Reply";
                         break;
-                    case ZalveroMessageType.itAllStateQueryRequests:
+                    case ZalveroMessageType.StateRequest:
                         description = "All State Query Requests";
                         break;
-                    case ZalveroMessageType.itAllStateQueryReplies:
+                    case ZalveroMessageType.StateReply:
                         description = "All State Query Replies";
                         break;
-                    case ZalveroMessageType.itAllStateQueryMessages:
+                    case ZalveroMessageType.StateQueryAll:
                         description = "All State Query Messages";
                         break;
-                    case ZalveroMessageType.itSQPrintResult:
+                    case ZalveroMessageType.StatePrintRequest:
                         description = "Print State Query";
                         break;
-                    case ZalveroMessageType.itSQAuditQuery:
+                    case ZalveroMessageType.StateAuditQuery:
                         description = "State Audit Query";
                         break;
-                    case ZalveroMessageType.itSQAuditResponse:
+                    case ZalveroMessageType.StateAuditResponse:
                         description = "State Audit Response";
                         break;
-                    case ZalveroMessageType.itAllMitchellPCData:
+                    case ZalveroMessageType.MPSAll:
                         description = "All MPS";
                         break;
-                    case ZalveroMessageType.itAllMasterName:
+                    case ZalveroMessageType.RMSAll:
                         description = "All RMS";
                         break;
-                    case ZalveroMessageType.itRecordCheckRequest:
+                    case ZalveroMessageType.RecCheckRequest:
                         description = "Record Check Request";
                         break;
-                    case ZalveroMessageType.itRecordCheckRequest2:
+                    case ZalveroMessageType.RecCheckRequestV2:
                         description = "Record Check Request V2";
                         break;
-                    case ZalveroMessageType.itRecordCheckMatchList:
+                    case ZalveroMessageType.RecCheckMatchList:
                         description = "Record Check Match List";
                         break;
-                    case ZalveroMessageType.itRecordCheckMatchList2:
+                    case ZalveroMessageType.RecCheckMatchListV2:
                         description = "Record Check Match List V2";
                         break;
-                    case ZalveroMessageType.itRecordCheckReply:
+                    case ZalveroMessageType.RecCheckReply:
                         description = "Record Check Reply";
                         break;
-                    case ZalveroMessageType.itRecordCheckReply2:
+                    case ZalveroMessageType.RecCheckReplyV2:
                         description = "Record Check Reply V2";
                         break;
                     // Both query types share one description, so the text alone does not tell them
                     // apart.
-                    case ZalveroMessageType.itCrossAgencyMNQueryOld:
-                    case ZalveroMessageType.itCrossAgencyMNQueryOld2:
+                    case ZalveroMessageType.XAQueryAll:
+                    case ZalveroMessageType.XAMNSimpleQryOld:
                         description = "Simple Cross Agency MN Query Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNResponseOld:
+                    case ZalveroMessageType.XAMNSimpleRspOld:
                         description = "Simple Cross Agency MN Response Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNDetailOld:
+                    case ZalveroMessageType.XAMNDetailQryOld:
                         description = "Detail MN Query Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNDetailResponseOld:
+                    case ZalveroMessageType.XAMNDetailRspOld:
                         description = "Detail MN Response Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNExtendOld:
+                    case ZalveroMessageType.XAMNExtendQryOld:
                         description = "Extended Cross Agency MN Query Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNExtendResponseOld:
+                    case ZalveroMessageType.XAMNExtendRspOld:
                         description = "Extended Cross Agency MN Response Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRecordOld:
+                    case ZalveroMessageType.XAReportRequestOld:
                         description = "Cross Agency Case Report Request Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRecordResponseOld:
+                    case ZalveroMessageType.XAReportReplyOld:
                         description = "Cross Agency Case Report Reply Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyImageRequestOld:
+                    case ZalveroMessageType.XAImageRequestOld:
                         description = "Cross Agency Image Request Old";
                         break;
-                    case ZalveroMessageType.itCrossAgencyImageResponseOld:
+                    case ZalveroMessageType.XAImageReplyOld:
                         description = "Cross Agency Image Reply Old";
                         break;
-                    case ZalveroMessageType.itMsgForwardingFirstMsgMapping:
+                    case ZalveroMessageType.XAQueryExplode:
                         description = "All messages that need to be exploded to other agencies";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNQuery:
+                    case ZalveroMessageType.XAMNSimpleQry:
                         description = "Simple Cross Agency MN Query";
                         break;
-                    case ZalveroMessageType.itCrossAgencyExtendedPersonRequest:
+                    case ZalveroMessageType.XAExtPerQry:
                         description = "Cross Agency Extended Person Request";
                         break;
-                    case ZalveroMessageType.itCrossAgencyVehicleRequest:
+                    case ZalveroMessageType.XAVehicleQry:
                         description = "Cross Agency Vehicle Request";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRequestSiteQuery:
+                    case ZalveroMessageType.XASiteQuery:
                         description = "Cross Agency Site Query";
                         break;
-                    case ZalveroMessageType.itFirstMsgMappingToDestOS:
+                    case ZalveroMessageType.XAQueryPass:
                         description = "Placeholder for all messages that need to be passed to a specific agency";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNDetailQuery:
+                    case ZalveroMessageType.XAMNDetailQry:
                         description = "Detail MN Query - Detailed info about one hit";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRecordRequest:
+                    case ZalveroMessageType.XAReportRequest:
                         description = "Cross Agency Case Report Request";
                         break;
-                    case ZalveroMessageType.itCrossAgencyImageRequest:
+                    case ZalveroMessageType.XAImageRequest:
                         description = "Cross Agency Image Request";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRequestSiteQueryDetailed:
+                    case ZalveroMessageType.XASiteDetailQuery:
                         description = "Cross Agency Site Query - Detailed Report";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRequestSiteQueryDestinationAgency:
+                    case ZalveroMessageType.XASingleAgencySiteQuery:
                         description = "Cross Agency Site Query - Sent to a specific Agency";
                         break;
-                    case ZalveroMessageType.itFirstMsgMappingToSrcOS:
+                    case ZalveroMessageType.XAQueryResponse:
                         description = "Placeholder for all messages that need to be processed as a response to a query";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNResponse:
+                    case ZalveroMessageType.XAMNSimpleRsp:
                         description = "Simple Cross Agency MN Response - Simple list of hits";
                         break;
-                    case ZalveroMessageType.itCrossAgencyMNDetailResponse:
+                    case ZalveroMessageType.XAMNDetailRsp:
                         description = "Detail MN Response - Detailed info about one hit";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRecordResponse:
+                    case ZalveroMessageType.XAReportReply:
                         description = "Cross Agency Case Report Reply";
                         break;
-                    case ZalveroMessageType.itCrossAgencyImageResponse:
+                    case ZalveroMessageType.XAImageReply:
                         description = "Cross Agency Image Reply";
                         break;
-                    case ZalveroMessageType.itCrossAgencyExtendedPersonResponse:
+                    case ZalveroMessageType.XAExtPerRsp:
                         description = "Cross Agency Extended Person Response";
                         break;
-                    case ZalveroMessageType.itCrossAgencyVehicleResponse:
+                    case ZalveroMessageType.XAVehicleReply:
                         description = "Cross Agency Vehicle Reply";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRequestSiteQueryResponse:
+                    case ZalveroMessageType.XASiteReply:
                         description = "Cross Agency Site List";
                         break;
-                    case ZalveroMessageType.itCrossAgencyRequestSiteQueryResponseDetailed:
+                    case ZalveroMessageType.XASiteDetailReply:
                         description = "Cross Agency Site List - Detailed Report";
                         break;
-                    case ZalveroMessageType.itFirstMsgMappingOptional:
+                    case ZalveroMessageType.XAQueryPlaceH:
                         description = "Current placeholder so future functionality can be implemented";
                         break;
-                    case ZalveroMessageType.itFirstMsgMappingZALVERO:
+                    case ZalveroMessageType.XAQueryLocal:
                         description = "PlaceHolder for routing purposes - Messages that need to be processed locally by the Cross Agency Interface";
                         break;
-                    case ZalveroMessageType.itXATableSyncRequest:
+                    case ZalveroMessageType.TableSyncXAInit:
                         description = "Starts Cross Agency TableSync";
                         break;
-                    case ZalveroMessageType.itXATableDataReply:
+                    case ZalveroMessageType.TableSyncXAReply:
                         description = "Starts Cross Agency Table Data Reply";
                         break;
-                    case ZalveroMessageType.itXANameCheckListRequest:
+                    case ZalveroMessageType.MNXASRequest:
                         description = "Request for Master Name Lookup in Cross Agency Format";
                         break;
-                    case ZalveroMessageType.itXANameCheckListReply:
+                    case ZalveroMessageType.MNXASReply:
                         description = "Reply containing dolist of matching records";
                         break;
-                    case ZalveroMessageType.itXARecordCheckRequest:
+                    case ZalveroMessageType.MNXADRequest:
                         description = "Request for Specific Master Name Record in Cross Agency Format";
                         break;
-                    case ZalveroMessageType.itXARecordCheckReply:
+                    case ZalveroMessageType.MNXADReply:
                         description = "Reply with Specific Master Name Record";
                         break;
-                    case ZalveroMessageType.itXAExtendedProfileCheckRequest:
+                    case ZalveroMessageType.XALocalExtPersonQry:
                         description = "Request for Extended Name Request to local agency";
                         break;
-                    case ZalveroMessageType.itXAExtendedProfileCheckReply:
+                    case ZalveroMessageType.XALocalExtPersonReply:
                         description = "Extended Name Reply to local agency";
                         break;
-                    case ZalveroMessageType.itXAVehicleCheckRequest:
+                    case ZalveroMessageType.XALocalVehicleQry:
                         description = "Request for vehicle check to local agency";
                         break;
-                    case ZalveroMessageType.itXAVehicleCheckReply:
+                    case ZalveroMessageType.XALocaVehicleReply:
                         description = "Vehicle reply from the local agency";
                         break;
-                    case ZalveroMessageType.itXARequestSiteQuery:
+                    case ZalveroMessageType.XALocalSiteQuery:
                         description = "Cross Agency Site Query (local)";
                         break;
-                    case ZalveroMessageType.itXARequestSiteQueryDetailed:
+                    case ZalveroMessageType.XALocalSiteDetailQuery:
                         description = "Cross Agency Site Query (local) - Detailed Report";
                         break;
-                    case ZalveroMessageType.itXARequestSiteQueryResponse:
+                    case ZalveroMessageType.XALocalSiteReply:
                         description = "Cross Agency Site List (local)";
                         break;
-                    case ZalveroMessageType.itXARequestSiteQueryResponseDetailed:
+                    case ZalveroMessageType.XALocalSiteDetailReply:
                         description = "Cross Agency Site List (local) - Detailed Report";
                         break;
                     // Values that parse but have no case land here. A new ZalveroMessageType member
@@ -548,7 +547,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers
                 using (LookupDataManager buss = new LookupDataManager(_quasaLin))
                 {
                     string agencyCode = _quasaLin.GetDepartmentAgency();
-                    object dataObject = buss.GetLookupRecord(LookupTableType.DO, "DO", clientORI, agencyCode);
+                    object dataObject = buss.GetLookupRecord(LookupTableType.MPSCodes, "DO", clientORI, agencyCode);
 
                     if (dataObject != null)
                     {

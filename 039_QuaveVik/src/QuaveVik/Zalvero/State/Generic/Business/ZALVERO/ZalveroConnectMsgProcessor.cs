@@ -4,6 +4,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
     using System.Net.Sockets;
     using System.Diagnostics;
 
+    using Common;
     using Common.Enumerations;
     using Common.DataAccess;
     using Common.Objects;
@@ -16,6 +17,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
         #region Class Variables
 
         private WeakEvents.EventBoard _eventBoard;
+        private CommonUtils.COMMON.Utils _utils;
         private bool _traceOn;
         private QuasaLin _quasaLin;
         private SettingsDALC _settingsDALC;
@@ -48,7 +50,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
         /// <summary>
         /// Only TraceOnEventArgs is acted on; every other event posted to the board is ignored.
         /// </summary>
-        public void EventBoard_EventPosted(object sender, EventArgs e)
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             if (e is TraceOnEventArgs)
             {

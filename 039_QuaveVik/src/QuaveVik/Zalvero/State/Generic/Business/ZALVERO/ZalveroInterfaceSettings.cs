@@ -27,6 +27,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 	{
 		//  Local Members
 		EventBoard _eventBoard = null;
+		Utils _utils = null;
 		bool _traceOn = false;
 		QuasaLin _quasaLin = null;
 		SettingsDALC _settingsDALC = null;
@@ -137,7 +138,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 		/// <summary>
 		/// Only trace on/off events are handled; all others are ignored.
 		/// </summary>
-		public void EventBoard_EventPosted(object sender, EventArgs e)
+		public void EventBoard_EventPosted(object sender, System.EventArgs e)
 		{
 			if(e is TraceOnEventArgs)
 			{

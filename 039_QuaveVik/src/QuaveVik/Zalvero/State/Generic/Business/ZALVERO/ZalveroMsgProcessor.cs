@@ -23,6 +23,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 		/// Local events board
 		/// </summary>
 		private EventBoard _eventBoard;
+		private Utils _utils;
 
 		private bool _traceOn = false;
 
@@ -206,6 +207,42 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			replyMessage.mhLogOnID = originalMessage.mhLogOnID;
 			replyMessage.mhMSGVersion = originalMessage.mhMSGVersion;
 			replyMessage.mhAdditionalHeaders = originalMessage.mhAdditionalHeaders;
+		}
+
+		/// <summary>
+		/// Wraps a reply in the headers of the message it answers, as stored by ProcessMsgHeaders or
+		/// SetMsgHeaderCol: the innermost header gives the reply its routing, and each outer header
+		/// wraps the result with From and To swapped. With no stored headers the reply is returned as is.
+		/// </summary>
+		public MsgZALVEROMessageV2String ProcessReplyHeaders(MsgZALVEROMessageV2String replyMessage)
+		{
+			try
+			{
+				int subItem = 1;
+				for (int i = _msgHeadersCol.ListItems.Count; i >= 1; i--)
+				{
+					MsgZALVEROMessageV2String originalMessage = new MsgZALVEROMessageV2String();
+					originalMessage.tRecBuffer = _msgHeadersCol.ListItems[i].get_SubItem(ref subItem);
+					if (i == _msgHeadersCol.ListItems.Count)
+					{
+						SwapHeaderInfo(ref replyMessage, ref originalMessage);
+					}
+					else
+					{
+						MsgZALVEROMessageV2String outerMessage = new MsgZALVEROMessageV2String();
+						outerMessage.tRecBuffer = originalMessage.tRecBuffer;
+						SwapHeaderInfo(ref outerMessage, ref originalMessage);
+						outerMessage.VarPortion = replyMessage.tRecBuffer;
+						replyMessage = outerMessage;
+					}
+				}
+			}
+			catch (Exception ex) 
+			{
+				_eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroMsgProcessor", "ProcessReplyHeaders - Exception", ex.ToString(), TraceLevel.Error));
+			}
+
+			return replyMessage;
 		}
 
 		public MsgZALVEROMessageV2String InitReplyMessage(string messageID, ZalveroMessageType zalveroMessageType,

@@ -20,6 +20,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
     public partial class ZalveroQueryMsgProcessor : IEventBoardSubscriber
     {
         private EventBoard _eventBoard;
+        private Utils _utils;
         private bool _traceOn;
 
         private MsgUtils _msgUtils;
@@ -86,6 +87,89 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
             }
         }
 
+        /// <summary>
+        /// Reads the state hit settings that the state hit screen saved for this message server
+        /// (SETTINGS user STHTSET, and the activated codes of user STHTHIT, sequences " 1", " 2", ...):
+        /// each hit code, trimmed, is a key, its descriptor the value, as Utils.DetermineStateHit reads them.
+        /// </summary>
+        private StateHitModel LoadStateHitDefinitions(string messageServerID)
+        {
+            StateHitModel model = new StateHitModel();
+            model.MessageServerID = messageServerID;
+            model.StateHits = new Dictionary<string, string>();
+            try
+            {
+                StateHitDefinitionString definition = new StateHitDefinitionString();
+                definition.tRecBuffer = _utils.GetSetting(messageServerID, string.Empty, "STHTSET", string.Empty, string.Empty, true);
+                model.EnableStateHit = definition.EnableStateHitYN;
+                model.FullName = definition.FullName;
+                model.Sex = definition.Sex;
+                model.Race = definition.Race;
+                model.FullDOB = definition.FullDOB;
+                model.DobMmYyyy = definition.DOBMMYYYY;
+                for (int index = 1; index <= 999; index++)
+                {
+                    string id = Convert.ToString(index);
+                    StateHitString hit = new StateHitString();
+                    hit.tRecBuffer = _utils.GetSetting(messageServerID, string.Empty, "STHTHIT", string.Empty, id.PadLeft(id.Length + 1), true);
+                    if (string.IsNullOrEmpty(hit.tRecBuffer))
+                    {
+                        break;
+                    }
+                    if (hit.ActivatedYN == "Y" && hit.HitCode.Trim().Length > 0)
+                    {
+                        model.StateHits[hit.HitCode.Trim()] = hit.Descriptor.Trim();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroQueryMsgProcessor", "LoadStateHitDefinitions - Exception", ex.ToString(), TraceLevel.Error));
+            }
+            return model;
+        }
+
+        /// <summary>
+        /// Reads the NCIC hit settings that the NCIC hit screen saved for this message server
+        /// (SETTINGS user NCICSET, and the activated codes of user NCICHIT), as LoadStateHitDefinitions.
+        /// </summary>
+        private NcicHitModel LoadNcicHitDefinitions(string messageServerID)
+        {
+            NcicHitModel model = new NcicHitModel();
+            model.MessageServerID = messageServerID;
+            model.NcicHits = new Dictionary<string, string>();
+            try
+            {
+                NcicHitDefinitionString definition = new NcicHitDefinitionString();
+                definition.tRecBuffer = _utils.GetSetting(messageServerID, string.Empty, "NCICSET", string.Empty, string.Empty, true);
+                model.EnableNcicHit = definition.EnableNcicHitYN;
+                model.FullName = definition.FullName;
+                model.Sex = definition.Sex;
+                model.Race = definition.Race;
+                model.FullDOB = definition.FullDOB;
+                model.DobMmYyyy = definition.DOBMMYYYY;
+                for (int index = 1; index <= 999; index++)
+                {
+                    string id = Convert.ToString(index);
+                    NcicHitString hit = new NcicHitString();
+                    hit.tRecBuffer = _utils.GetSetting(messageServerID, string.Empty, "NCICHIT", string.Empty, id.PadLeft(id.Length + 1), true);
+                    if (string.IsNullOrEmpty(hit.tRecBuffer))
+                    {
+                        break;
+                    }
+                    if (hit.ActivatedYN == "Y" && hit.HitCode.Trim().Length > 0)
+                    {
+                        model.NcicHits[hit.HitCode.Trim()] = hit.Descriptor.Trim();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroQueryMsgProcessor", "LoadNcicHitDefinitions - Exception", ex.ToString(), TraceLevel.Error));
+            }
+            return model;
+        }
+
 
         public ZalveroMsgProcessor ZalveroMsgProcessor { get; set; }
 
@@ -110,7 +194,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
             }
         }
 
-        public void EventBoard_EventPosted(object sender, EventArgs e)
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             if (e is TraceOnEventArgs)
             {
@@ -993,7 +1077,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 
             stQryRsp.CorrelationId = correlationID;
 
-            foreach (StQryRsp query in stQryRspDalc.GetList(stQryRsp))
+            foreach (StQryRsp query in stQryRspDalc.GetList(stQryRsp, 0))
             {
                 if (stQryRspDalc.LastStatus == BtrStatus.OK && query.CorrelationId == correlationID)
                 {

@@ -24,6 +24,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 		/// Local events board
 		/// </summary>
 		private EventBoard _eventBoard;
+		private Utils _utils;
 		
 		/// <summary>
 		/// Indicates if we are tracing the messages
@@ -312,6 +313,40 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 				}
 			}
 			
+			return returnVal;
+		}
+
+		/// <summary>
+		/// Send message to every user in the list, each wrapped in its own stored headers as
+		/// SendMsgToUser does. The admin broadcast passes ID and device ORI empty; they are not read.
+		/// </summary>
+		public bool SendMsgToAll(ZalveroMessageType messageType, string message, string ID, string deviceORI)
+		{
+			bool returnVal = true;
+			MsgZALVEROMessageV2String intMessage = null;
+
+			try
+			{
+				for (int i = 1; i <= _userList.ListItems.Count; i++)
+				{
+					intMessage = this.ZalveroMsgProcessor.InitReplyMessage(System.Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.imqlRoutineOP, 
+						this.ZalveroInterfaceSettingsStruct.MsgIntStateORI, 
+						this.ZalveroInterfaceSettingsStruct.RoutingAgency, 
+						this.ZalveroInterfaceSettingsStruct.MsgIntWksID);
+					intMessage.VarPortion = message;
+					this.ZalveroMsgProcessor.SetMsgHeaderCol(_userList.ListItems[i].get_SubItem(culMsgProcessorCol));
+					this.ZalveroMsgProcessor.SendMessageToServer(
+                        ZalveroInterfaceSettingsStruct.MsgStartDelim,
+						this.ZalveroMsgProcessor.ProcessReplyHeaders(intMessage).tRecBuffer, 
+                        ZalveroInterfaceSettingsStruct.MsgEndDelim);
+				}
+			}
+			catch (Exception ex) 
+			{
+				_eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroUserList", "SendMsgToAll - Exception", ex.ToString(), TraceLevel.Error));
+				returnVal = false;
+			}
+
 			return returnVal;
 		}
 

@@ -14,6 +14,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO.Helpers
     public partial class MsgUtils : IEventBoardSubscriber
     {
         private EventBoard _eventBoard;
+        private Utils _utils;
 
         private bool _traceOn;
 
