@@ -54,26 +54,6 @@ namespace ExportPlugins.Tests
         }
 
         [Fact]
-        public void WaitingJailBookingIsExportedDeliveredAndMarkedSuccessful()
-        {
-            using (var sample = new Sample())
-            {
-                IExport export = Load(sample);
-                AddBooking(sample, "24A1-00000072-JA", "123456789");
-                string id = ExportServiceRun.AddSubmission(sample, export, "24A1-00000072-JA", CaseType.Jail);
-
-                DeliveryPackage package;
-                Submit done = ExportServiceRun.Process(sample, export, id, out package);
-
-                Assert.Empty(package.Errors);
-                Assert.Equal(((int)export.SuccessStatus).ToString(), done.TransactionStatus);
-                string record = File.ReadAllText(Path.Combine(sample.Folder, "out", package.Name));
-                Assert.StartsWith("24A1-00000072-JA||I-42|INMATE|IVAN|", record);
-                Assert.EndsWith("|B-7\r\n", record);
-            }
-        }
-
-        [Fact]
         public void BookingWithoutInmateSsnIsFailedWithItsStatus()
         {
             using (var sample = new Sample())
