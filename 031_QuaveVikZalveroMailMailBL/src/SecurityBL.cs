@@ -56,6 +56,11 @@ namespace QuaveVik.Zalvero.Mail.MailBL
 
                 if (_legacyApi != null)
                 {
+                    // A refused logon (bad password) gets no credential: the service turns this into a fault.
+                    if (_legacyApi.GetLoginId() == string.Empty)
+                    {
+                        throw new UnauthorizedAccessException("Logon refused for " + username);
+                    }
                     //Get User's MailMapping
                     map = _legacyApi.GetUserMailMapping();
                 }//if (_legacyApi != null)

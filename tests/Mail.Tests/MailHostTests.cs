@@ -8,6 +8,7 @@ using Xunit;
 
 // 117 hosts the mail services on net.tcp at 127.0.0.1 (its .exe.config); a client calls them as
 // 021's generated proxies do.
+[Collection("MailHost")]
 public class MailHostTests
 {
     static readonly string HostDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
@@ -20,6 +21,7 @@ public class MailHostTests
         string on = Path.Combine(HostDir, "MAILSERVICE.ON");
         string log = Path.Combine(HostDir, "host.log");
         File.Delete(flag);
+        File.Delete(log);
         ProcessStartInfo start = new ProcessStartInfo("/bin/sh", "-c \"exec mono QuaveVik.Zalvero.ServiceHosts.Console.Messaging.exe > host.log 2>&1\"")
         {
             WorkingDirectory = HostDir, UseShellExecute = false, RedirectStandardInput = true
