@@ -6,6 +6,7 @@ using System.Net;
 using VelnoLix.HelperClasses;
 using VelnoLix.Forms;
 using VelnoLix.Events;
+using VelnoLix.TN3270_Terminal;
 
 namespace VelnoLix.Classes
 {

@@ -128,7 +128,7 @@ namespace VelnoLix.StateQueries
 
 
         /// <summary>
-        /// Only Driver and Person requests use this screen. getMessageKey returns "??" for every
+        /// Only Plate and Person requests use this screen. getMessageKey returns "??" for every
         /// other type.
         /// </summary>
         public bool willHandleRequest(enmRequestType requestType)
@@ -137,7 +137,7 @@ namespace VelnoLix.StateQueries
 
             switch (requestType)
             {
-                case enmRequestType.Driver:
+                case enmRequestType.Plate:
                 case enmRequestType.Person:
                     handled = true;
                     break;
@@ -154,7 +154,7 @@ namespace VelnoLix.StateQueries
 
             switch (requestType)
             {
-                case enmRequestType.Driver:
+                case enmRequestType.Plate:
                     messageKey = "RR";
                     break;
                 case enmRequestType.Person:
