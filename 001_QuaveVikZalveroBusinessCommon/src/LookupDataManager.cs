@@ -2082,7 +2082,7 @@ namespace QuaveVik.Zalvero.Business.Common
 				string tableValue,
 				string keyValue,
 				string fieldName,
-				string agencyCode
+				string agencyCode = ""
 			)
 		{
 			_errorMessage = string.Empty;
@@ -3940,7 +3940,7 @@ namespace QuaveVik.Zalvero.Business.Common
 				QuaveVik.Zalvero.Common.Enumerations.LookupTableType tableType,
 				string tableValue,
 				string code,
-				string agencyCode
+				string agencyCode = ""
 			)
 		{
 			_errorMessage = string.Empty;

@@ -478,6 +478,11 @@ namespace QuaveVik.Zalvero.Common
 			}
 		}
 
+		public string Disk(QuaveVik.Zalvero.Common.Enumerations.Disk disk)
+		{
+			return Disk((int) disk);
+		}
+
 		public void Disk(int lineIndex, string pathValue)
 		{
 			// An index outside 1..DiskSize() is ignored silently, and nothing is added to the

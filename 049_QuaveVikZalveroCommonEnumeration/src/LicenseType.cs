@@ -547,7 +547,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// Inform IQ Data Feeder
         /// </summary>
         [PerformEnumeration("INFORMIQ", "Inform IQ Data Feeder", "", "")]
-        enInformIQ = 107, InformIQ_Historical = enInformIQ,
+        enInformIQ = 107, InformIQ_Historical = enInformIQ, InformIQExport = enInformIQ,
         /// <summary>
         /// DMV Response, CAD Status - Raw Data Mobile Export
         /// </summary>
@@ -665,6 +665,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         UnitHistoryMapping = 146,
         [PerformEnumeration("EMERGENCYMEDICALDISPATCH", "EmergencyMedicalDispatch", "", "")]
         EmergencyMedicalDispatch = 147,
+        [PerformEnumeration("CADIP", "CAD IQ Data Feeder", "", "")]
+        CADIP = 148,
         /// <summary>
         /// No licence type: what a code lookup that matches none gives.
         /// </summary>

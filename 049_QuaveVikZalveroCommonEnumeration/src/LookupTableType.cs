@@ -21,7 +21,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Rms = RMTables, VehicleInfo = RMTables, SingleOccurance = RMTables, AgencySpecific = RMTables, Agency = RMTables,
         CountryAttribute = RMTables, Document = RMTables, Standard = RMTables, State = RMTables, MobileLookupData = RMTables,
         Jurisdiction = MPSCodes, Countries = MPSCodes, Address = MPSCodes, GeneralLookup = MPSCodes, Zone = MPSCodes,
-        QuaveVik = MPSCodes, CommonLookupData = MPSCodes, Code = MPSCodes,
-        Internal = MPSCodes, Mpscodes = MPSCodes, Agencies = MPSCodes, DENIAL_REASON = MPSCodes
+        QuaveVik = MPSCodes, CommonLookupData = MPSCodes, Code = MPSCodes, GenericCode = RMTables, Nationality = RMTables,
+        Internal = MPSCodes, Mpscodes = MPSCodes, Agencies = MPSCodes, DENIAL_REASON = MPSCodes, CallsTable = MPSCodes, MPSCODES = MPSCodes,
+        Rmtables = RMTables
     }
 }

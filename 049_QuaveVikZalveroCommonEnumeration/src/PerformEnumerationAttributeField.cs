@@ -15,6 +15,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         // The names that 001 (Business.Common) gives: None is the unset field, the code.
         None = Code, AbbreviatedFourCharacterText = Code, ToDescription = Description, CaseTypeDescription = Description,
         FireLinkType = SecondaryDescription, XDriveCode = Code,
-        DataExchangeValue = Description, NIBRSCode = Description
+        DataExchangeValue = Description, NIBRSCode = Description, AbbreviatedDescription = Description
     }
 }

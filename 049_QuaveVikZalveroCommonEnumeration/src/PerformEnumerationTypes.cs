@@ -438,10 +438,10 @@ namespace QuaveVik.Zalvero.Common.Enumerations
     public enum BtrFileMode : int
     {
         AccessNormal = 0,
-        NoCache = AccessNormal,
+        NoCache = AccessNormal, BtrerOVERLAP = AccessNormal,
         AccessReadOnly = -2,
         AccessExclusive = -4,
-        AutoLockingNowaitReadOnly = AccessReadOnly,
+        AutoLockingNowaitReadOnly = AccessReadOnly, Read_Only = AccessReadOnly,
         // The same members under the other names that the data access classes use.
         ANY_MODE = AccessNormal, Absolute_Normal = AccessNormal, AccelCreateOrOpen = AccessNormal,
         AccelNormal = AccessNormal, AccelOrNormal = AccessNormal, AccelReadWrite = AccessNormal,
@@ -477,12 +477,14 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         UnloggedReadWrite = AccessNormal, Unspecified = AccessNormal, UseExisting = AccessNormal,
         UseFileFlags = AccessNormal, VariableLength = AccessNormal, WaitIfLocked = AccessNormal,
         WaitLock = AccessNormal, __Era = AccessNormal, btrfileModeNormal = AccessNormal, dfltmode = AccessNormal,
-        emNormal = AccessNormal, forNormal = AccessNormal,
+        emNormal = AccessNormal, forNormal = AccessNormal, bamNormal = AccessNormal, zalveroAutoUnlockMode = AccessNormal,
+        SingleFileMode = AccessNormal,
         BM_READONLY = AccessReadOnly, FileIsReadOnly = AccessReadOnly,
         Readonly = AccessReadOnly,
         EXCLUSIVE = AccessExclusive, FILE_MODE_SHARED_READ_WRITE = AccessNormal, ModeNormal = AccessNormal,
         BtrieveModeAccelerated = AccessNormal, SHARED = AccessNormal, ReadRegardlessOfLock = AccessNormal, Retry = AccessNormal,
-        ExclusiveCreate = AccessNormal
+        ExclusiveCreate = AccessNormal,
+        bfmNORMAL = AccessNormal
     }
 
     /// <summary>
@@ -1424,7 +1426,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         PositionError = InvalidRecordAddress,
         BtrKeynoInvalid = InvalidKey, BtrSuccess = OK, LastStatusOK = OK,
         BookmarkNotReady = InvalidRecordAddress, InvalidRecordNum = InvalidRecordAddress, OperationOk = OK,
-        POSITION_NOT_SAVED = InvalidRecordAddress
+        POSITION_NOT_SAVED = InvalidRecordAddress,
+        ERROR_RECORD_IN_USE = RecordOrPageLocked, ERROR_RECORD_IS_LOCKED = RecordOrPageLocked
     }
 
     /// <summary>

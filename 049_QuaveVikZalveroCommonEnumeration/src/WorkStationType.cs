@@ -41,6 +41,22 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         ///   Represents a hub connection to a hub.
         /// </summary>
         [PerformEnumeration(Value = "", Caption = "WksTypeHub2Hub")]
-        Hub2Hub = 5
+        Hub2Hub = 5,
+
+        /// <summary>
+        ///   The names the hub-to-hub broker (013) asks by: its own admin workstation, and the
+        ///   cross-agency bridge to web/mobile clients.
+        /// </summary>
+        AdminWksApp = Hub2Hub,
+        WorkStationTypeXAToWeb = Mobile,
+
+        /// <summary>
+        ///   The field-ops interface workstations that 107's ZalveroInterfaceSettings tells apart: LAN
+        ///   remote client, mobile data server, wireless data client and the Field Ops interface.
+        /// </summary>
+        LRC = 6,
+        MDC = 7,
+        WDC = 8,
+        FieldOpsInterface = 9
     }
 }

@@ -629,7 +629,55 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// At 11002 this is the highest value, well within the int range the enum uses.
         /// </summary>
         [PerformEnumeration("", "Mobile State Query", "", "")]
-        MobileStateQuery = 11002
+        MobileStateQuery = 11002,
+        /// <summary>
+        /// The state-interface names of the messaging broker (075): the state kinds under the
+        /// names it switches on, then the device and web kinds it hands on.
+        /// </summary>
+        STATE_INQUIRY = StateRequest,
+        STATE_MESSAGE_RECEIVED = StateReply,
+        STATE_PRINT_MESSAGE = StatePrintRequest,
+        STATE_PREVIOUS_QUERY = StateAuditQuery,
+        STATE_PREVIOUS_QUERY_RESPONSE = StateAuditResponse,
+        [PerformEnumeration("", "Terminate Request", "", "")]
+        TERMINATE_REQUEST = 11003,
+        [PerformEnumeration("", "Heartbeat Message", "", "")]
+        HEARTBEAT_MESSAGE = 11004,
+        [PerformEnumeration("", "Device Heartbeat Message", "", "")]
+        DEVICE_HEARTBEAT_MESSAGE = 11005,
+        [PerformEnumeration("", "Device Message Sent", "", "")]
+        DEVICE_MESSAGE_SENT = 11006,
+        [PerformEnumeration("", "Device Message Received", "", "")]
+        DEVICE_MESSAGE_RECEIVED = 11007,
+        [PerformEnumeration("", "Web Auto Accident", "", "")]
+        WEB_AUTO_ACCIDENT = 11008,
+        [PerformEnumeration("", "Web Revolving Record", "", "")]
+        WEB_REVOLVING_RECORD = 11009,
+        [PerformEnumeration("", "Web Misc Report", "", "")]
+        WEB_MISC_REPORT = 11010,
+        [PerformEnumeration("", "Web NCIC Misc Report", "", "")]
+        WEB_NCIC_MISC_REPORT = 11011,
+        [PerformEnumeration("", "Web NCIC Revolving Record", "", "")]
+        WEB_NCIC_REVOLVING_RECORD = 11012,
+        [PerformEnumeration("", "Web NCIC Auto Accident", "", "")]
+        WEB_NCIC_AUTO_ACCIDENT = 11013,
+        /// <summary>
+        /// The names of the hub-to-hub broker's provider link (013): the hub and hub-to-hub
+        /// handshakes under their CAD cross-agency names, then its own kinds.
+        /// </summary>
+        CadXASWInitialization = OSHubInit,
+        CadXASWInitializationReply = OSHubReply,
+        CadXASWHub2HubInitialization = OSHub2HubInit,
+        CadXASWHub2HubInitializationReply = OSHub2HubReply,
+        CadXASWInitSwitchReply = InitSwitchReply,
+        CadInitializationHandshake = InitSwitchConnection,
+        CadStateError = ErrorMsg,
+        [PerformEnumeration("", "Smart Hub Alive Specify Port", "", "")]
+        SmartHubAliveSpecifyPort = 11014,
+        [PerformEnumeration("", "Addressed Status List Request", "", "")]
+        AddressedStatusListRequestMsg = 11015,
+        [PerformEnumeration("", "Addressed Status Request", "", "")]
+        AddressedStatusRequestMsg = 11016
 
 
     }

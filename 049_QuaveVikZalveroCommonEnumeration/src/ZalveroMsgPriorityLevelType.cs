@@ -16,6 +16,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("", "enplMedium", "", "")]
         Medium = 70,
         [PerformEnumeration("", "enplLow", "", "")]
-        Low = 99
+        Low = 99,
+        // The names the hub-to-hub broker (013) sends replies and status messages with.
+        ReplyPriority = High,
+        StatusPriority = High
     }
 }

@@ -11,7 +11,10 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// </summary>
     [Serializable]
     public class CadExLnk : IDisposable, IZalveroCommonObject
-    {   
+    {
+        /// <summary>CadExLnkDALC key numbers (EntityType: the ExternalGUID key).</summary>
+        public enum CadExLnkKeyIndex : short { Primary = 0, EntityType = 1 }
+   
         private bool disposed               = false;     
         /// <summary>
         /// Equals the sum of the widths in tFieldLength: 15+8+4+2+7+4+38+38+5+135 = 256. Change

@@ -12,6 +12,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 	[Serializable]
 	public class Callnarr : IDisposable, IZalveroCommonObject
 	{
+		/// <summary>CallnarrDALC key numbers.</summary>
+		public enum CallnarrKeyIndex : short { CallNum = 0 }
+
 	    private bool _disposed;
 	    private bool _autoTrimFields;
 

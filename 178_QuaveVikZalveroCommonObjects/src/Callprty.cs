@@ -8,6 +8,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 	[Serializable()]
 	public class Callprty : IDisposable, IZalveroCommonObject
 	{
+		/// <summary>CallprtyDALC key numbers.</summary>
+		public enum CallPartyKeyIndex : short { Primary = 0 }
+
 		/// <summary>
 		/// Each start in tFieldStartPosition is the previous start plus the previous width, so the
 		/// total is where the last field ends: Filler starts at 442 and is 44 wide, and 442 + 44 =

@@ -10,6 +10,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 	[Serializable()]
 	public class Callveh : IDisposable, IZalveroCommonObject
 	{
+		/// <summary>CallvehDALC key numbers.</summary>
+		public enum CallVehicleKeyIndex : short { Primary = 0 }
+
 		//Fields and their default lengths
 		private short _fixedRecordLength = 943;
 		private bool _disposed;

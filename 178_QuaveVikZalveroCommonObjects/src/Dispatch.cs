@@ -10,6 +10,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 	[Serializable]
 	public class Dispatch : IDisposable, IZalveroCommonObject
 	{
+		/// <summary>DispatchDALC key numbers.</summary>
+		public enum DispatchKeyIndex : short { CallNum = 0, External = 9 }
+
         #region Disposed flag
         /// <summary>
         /// Set by the first Dispose call so that later calls return at once.

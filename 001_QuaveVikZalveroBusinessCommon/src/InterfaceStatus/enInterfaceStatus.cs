@@ -62,7 +62,12 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
         enSlow = 8,
         [PerformEnumeration("", "Application Down", "", "")]
         enAppDown = 9,
+        [PerformEnumeration("", "No License Data", "", "")]
+        NoLicenseData = 10,
         Running = enISActive, IFACE_NOT_OPERATIONAL = enISInActive, IFACE_EXIT = enISShutdown,
-        RUNNING = enISActive, PendingExternal = enISStarting, Paused = enISIdle, Closed = enISShutdown, Disconnected = enDown, NotLoggedIn = enISInActive
+        RUNNING = enISActive, PendingExternal = enISStarting, Paused = enISIdle, Closed = enISShutdown, Disconnected = enDown, NotLoggedIn = enISInActive,
+        AVAILABLE = enISIdle, UNAVAILABLE = enISInActive, ACTIVE = enISActive, STOPPED = enISShutdown,
+        Initializing = enISStarting, Finalizing = enISStopping, Crashed = enISError,
+        Shutdown = enISShutdown, Stopped = enISShutdown, Error = enISError
     }
 }

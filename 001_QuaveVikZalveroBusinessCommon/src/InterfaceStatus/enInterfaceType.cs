@@ -377,7 +377,10 @@
          /// </summary>
          [QuaveVik.Zalvero.Common.Enumerations.PerformEnumerationAttribute("", "MA CCS Citation Import", "", "")]
          enitMACCSCitationImport,
-         IMPEXP = enitExportService, RMSExport = enitAuditReport, CadExchange = enitCADExchange,
+         Coplink = enitCoplink,
+         IMPEXP = enitExportService, IQMps = enitInformIQMps, RMSExport = enitAuditReport, CadExchange = enitCADExchange,
+         MELMEDOR_SERVER = enitMelmeDor,
+         Hub2Hub = enitHub2Hub,
 
      }
 

@@ -8,7 +8,9 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI.Enums
     public enum LogonType : int
     {
         [Description("Normal")]
-        Normal = 0
+        Normal = 0,
+        [Description("Map Icon")]
+        MapIcon = 1
     }
 
     /// <summary>

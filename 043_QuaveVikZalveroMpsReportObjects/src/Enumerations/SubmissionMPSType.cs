@@ -15,7 +15,7 @@ namespace QuaveVik.Zalvero.Mps.ReportObjects.Enumerations
         [PerformEnumeration("", "Cad2CadImport", "", "")]
         Cad2CadImport = 2,
         [PerformEnumeration("", "InformIQ", "", "")]
-        InformIQ = 3,
+        InformIQ = 3, CallReport = InformIQ,
         [PerformEnumeration("", "FieldOps", "", "")]
         FieldOps = 4,
         [PerformEnumeration("", "Assign", "", "")]

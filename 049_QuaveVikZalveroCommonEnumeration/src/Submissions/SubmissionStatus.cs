@@ -2,7 +2,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
 {
     /// <summary>
     /// There is no attribute here, so these carry no code or caption. Values follow position, from
-    /// Pending at 0 through NoInmateRecord at 9; the last line names three of them again.
+    /// Pending at 0 through ManualFail at 12; the last line names five of them again.
     /// </summary>
     public enum SubmissionStatus
     {
@@ -16,6 +16,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         NoContactWithSsn,
         NoInmateSsn,
         NoInmateRecord,
-        Waiting = Pending, InProgress = Processing, Error = Failed
+        Undetermined,
+        Rejected,
+        ManualFail,
+        Waiting = Pending, InProgress = Processing, Error = Failed, ExportComplete = Success, ExportError = Failed
     }
 }

@@ -242,6 +242,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         /// duplicate enum values without complaint, so if the members before it ever reached 99 one
         /// would share Unknown's value. A member placed after it without a number would take 100.
         /// </summary>
+        [PerformEnumeration(Value = "", Caption = "MPS Report")]
+        MPSReport,
+
         [PerformEnumeration(Value = "", Caption = "Unknown")]
         Unknown = 99,
         None = Unknown, SubmissionTypeNone = Unknown

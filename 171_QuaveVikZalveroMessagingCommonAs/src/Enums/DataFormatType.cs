@@ -7,6 +7,10 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.Enums
     {
         ASCII,
         HEX,
-        BYTE
+        BYTE,
+        // The framings the hub-to-hub broker (013) names: switch messages and the other hubs' are text.
+        Message = ASCII,
+        ZALVERO = ASCII,
+        OtherTcp = ASCII
     }
 }
