@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using Melvato.Crypto.Streams;
+using Melvato.Crypto.Util;
 
 namespace Melvato.Crypto.Aes256HmacSha2
 {
@@ -150,7 +151,7 @@ namespace Melvato.Crypto.Aes256HmacSha2
             if (hmacKey.Length != Constants.KEY_SIZE_256_IN_BYTES)
                 throw new ArgumentException($"The hmac key must be {Constants.KEY_SIZE_256_IN_BYTES} bytes long", nameof(hmacKey));
 
-            var payload = File.OpenRead(payloadFilename);
+            Stream payload = File.OpenRead(payloadFilename);
             try
             {
                 // Verfy that the file is long enough

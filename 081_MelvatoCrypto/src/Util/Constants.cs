@@ -11,5 +11,8 @@ namespace Melvato.Crypto.Util
         public const int BlockSize = 16;
         public const int HmacSize = 32;
         public const int Pbkdf2Iterations = 52768;
+        public const int HASH_SIZE = HmacSize;
+        public const int KEY_SIZE_256_IN_BYTES = AesKeySize;
+        public const int KEY_SIZE_256_IN_BITS = AesKeySize * 8;
     }
 }
