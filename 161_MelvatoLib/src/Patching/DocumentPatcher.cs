@@ -19,7 +19,7 @@ namespace Melvato.Lib.Patching
 
             switch (strategy)
             {
-                case DocumentPatchStrategy.JsonPatch:
+                case DocumentPatchStrategy.DotNetCoreJsonPatchV1:
                     {
                         return new DotNetCoreJsonPatchDocumentPatcher();
                     }
