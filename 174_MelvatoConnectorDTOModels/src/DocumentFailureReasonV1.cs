@@ -13,6 +13,10 @@ namespace Melvato.Connector.DTO.Models
         /// This could be indicative of client code attempting to resolve the conflict using an older version of a document than
         /// is on record. Do not re-submit conflicts until resolved with the latest document version, or will fail again.
         /// </summary>
+        LineageResolutionRequired = -12,
+        UnlinkedAsLineageNeedsResolution = -11,
+        ConflictResolutionRequired = -10,
+        ConflictResolutionInvalid = -9,
         ConflictResolution_SourceMismatch = -8,
 
         /// <summary>

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.JsonPatch;
 using Newtonsoft.Json;
-using Melvato.Lib.Collections;
 using Melvato.Lib.Patching;
 
 namespace Melvato.Connector.DTO.Models

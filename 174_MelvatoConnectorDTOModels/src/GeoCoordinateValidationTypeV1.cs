@@ -7,6 +7,7 @@ namespace Melvato.Connector.DTO.Models
     {
         None = 0,
         Agency,
-        Google
+        Google,
+        Cached
     }
 }

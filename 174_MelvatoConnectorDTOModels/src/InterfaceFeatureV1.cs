@@ -41,6 +41,19 @@ namespace Melvato.Connector.DTO.Models
         NcicQuery,
         RecordQuery,
         ClientCreateIncident,
-        RuntimeConfigurationOverride
+        RuntimeConfigurationOverride,
+        JointDocumentUpdate,
+        Identities,
+        PersonSummaryQueries,
+        PersonDetailQueries,
+        SendPositions,
+        SyncTransitions,
+        Messaging,
+        QueriedPush,
+        QueriedPull,
+        MelvatoIsTheSourceOfTruthForMapping,
+        RecordSearchingSubjectQueries,
+        AdditionalSubjectToNcicSummaryQueries,
+        AdditionalIndividualToNcicSummaryQueries
     }
 }

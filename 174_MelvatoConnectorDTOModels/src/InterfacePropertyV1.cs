@@ -15,6 +15,7 @@ namespace Melvato.Connector.DTO.Models
         RemoteIpAddress,
         ConnectorVersion,
         ApiVersion,
-        VendorSoftwareVersion
+        VendorSoftwareVersion,
+        ConnectorConfigurationVersion
     }
 }

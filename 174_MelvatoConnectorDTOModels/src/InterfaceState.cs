@@ -12,5 +12,7 @@ namespace Melvato.Connector.DTO.Models
         Connected = 1,
         Disconnected = 2,
         Connecting = 3,
+        StoppedMaintenance = 4,
+        StoppedFatalError = 5,
     }
 }

@@ -18,6 +18,7 @@ namespace Melvato.Connector.DTO.Models
         RecordVehicleSummaryQueryResponseV1 = 6,
         RecordVehicleDetailQueryResponseV1 = 7,
         RecordAddressSummaryQueryResponseV1 = 8,
-        RecordAddressDetailQueryResponseV1 = 9
+        RecordAddressDetailQueryResponseV1 = 9,
+        JalmerenNcicSubjectSummary = 10
     }
 }

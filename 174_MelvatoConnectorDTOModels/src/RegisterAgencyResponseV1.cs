@@ -15,7 +15,7 @@ namespace Melvato.Connector.DTO.Models
         /// <summary>
         /// Keyed by the configuration key enum, so each key maps to at most one string value.
         /// </summary>
-        public IReadOnlyDictionary<InterfaceConfiguration.CustomerInterfaceConfigurationKeyV1, string> Configurations { get; set; }
+        public IReadOnlyDictionary<DTO.InterfaceConfiguration.CustomerInterfaceConfigurationKeyV1, string> Configurations { get; set; }
 
         /// <summary>
         /// This may be specified if the current interface specifies AnswerMode = DelayedAnswer.

@@ -6,6 +6,7 @@ namespace Melvato.Connector.DTO.Models.Communication
         /// Zero, the default of an unset value, means the feature is unknown.
         /// </summary>
         Unknown=0,
-        GzipCompression=1
+        GzipCompression=1,
+        EncryptedCertificateChallenge=2
     }
 }
