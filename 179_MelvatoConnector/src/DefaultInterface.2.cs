@@ -15,11 +15,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using DotNet.Collections.Generic;
 using Melvato.Connector.DTO.InterfaceConfiguration;
-using Melvato.Connector.DTO.Models.DocumentPatching;
 using Melvato.Lib.Extensions;
 using System.ComponentModel.DataAnnotations;
-using Melvato.Connector.DTO.Models.Constants;
-using CommunicationConfiguration = Melvato.Connector.DTO.InterfaceConfiguration.CommunicationConfiguration;
+using CommunicationConfiguration = Melvato.Connector.DTO.Models.CommunicationSettings;
 
 namespace Melvato.Connector
 {
@@ -222,7 +220,7 @@ namespace Melvato.Connector
                 return;
             }
 
-            using (Logger.Tracer(LogEventLevel.Verbose, memberName: nameof(PushPositionsUpdatesAsync)))
+            using (Logger.Tracer(LogEventLevel.Verbose, methodName: nameof(PushPositionsUpdatesAsync)))
             {
                 const DocumentTypeV1 docType = DocumentTypeV1.Position;
                 var documentTypeString = docType.ToString();
@@ -310,7 +308,7 @@ namespace Melvato.Connector
 
         private async Task PushIncidentUpdatesAsync()
         {
-            using (Logger.Tracer(LogEventLevel.Verbose, memberName: nameof(PushIncidentUpdatesAsync)))
+            using (Logger.Tracer(LogEventLevel.Verbose, methodName: nameof(PushIncidentUpdatesAsync)))
             {
                 const DocumentTypeV1 docType = DocumentTypeV1.Incident;
                 var documentTypeString = docType.ToString();
@@ -349,7 +347,7 @@ namespace Melvato.Connector
 
         private async Task<IDictionary<string, (EmergencyResourceV1 Document, uint Fingerprint)>> PushEmergencyResourcesUpdatesAsync()
         {
-            using (Logger.Tracer(LogEventLevel.Verbose, memberName: nameof(PushEmergencyResourcesUpdatesAsync)))
+            using (Logger.Tracer(LogEventLevel.Verbose, methodName: nameof(PushEmergencyResourcesUpdatesAsync)))
             {
                 const DocumentTypeV1 docType = DocumentTypeV1.EmergencyResource;
                 var documentTypeString = docType.ToString();

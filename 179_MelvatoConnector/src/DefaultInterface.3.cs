@@ -1,5 +1,4 @@
 using DotNet.Collections;
-using Melvato.Connector.DTO.Internal;
 using Melvato.Connector.DTO.Models;
 using Melvato.Connector.Extensions;
 using Melvato.Crypto;

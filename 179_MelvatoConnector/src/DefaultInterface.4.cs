@@ -6,9 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using DotNet.Collections;
 using Melvato.Client.Lib.Json;
-using Melvato.Connector.BeingTransitioned;
 using Melvato.Connector.DTO;
-using Melvato.Connector.DTO.Configuration;
 using Melvato.Connector.DTO.Models;
 using Melvato.Connector.Extensions;
 using Melvato.Connector.SqlLite;
@@ -16,7 +14,7 @@ using Melvato.Lib.Extensions;
 using Melvato.Lib.Patching;
 using Newtonsoft.Json;
 using Serilog;
-using Configuration = Melvato.Connector.DTO.Configuration.Configuration;
+using Configuration = Melvato.Connector.DTO.Models.InterfaceConfiguration;
 using JsonPatchDocument = Microsoft.AspNetCore.JsonPatch.JsonPatchDocument;
 using JsonPatchError = Microsoft.AspNetCore.JsonPatch.JsonPatchError;
 
@@ -130,13 +128,13 @@ namespace Melvato.Connector
                         string updatedFile = Path.GetTempFileName();
 
                         File.WriteAllText(sourceFile, source.DeterministicSerialize());
-                        File.WriteAllText(patchFile, JsonConvert.SerializeObject(patch.Patch.Patch));
+                        File.WriteAllText(patchFile, JsonConvert.SerializeObject(patch.Patch));
                         File.WriteAllText(updatedFile, allDocuments[failure.DocumentExternalId].DeterministicSerialize());
 
                         Logger.Debug(
                             "{PatchError} for {ExternalId} : {SourceHash} : {PatchedHash} : {SourceTempFileName} : {PatchTempFileName} : {UpdatedTempFileName}"
-                            , failure.Reason, failure.DocumentExternalId, patch.Patch.SourceHash
-                            , patch.Patch.ResultHash, sourceFile, patchFile, updatedFile);
+                            , failure.Reason, failure.DocumentExternalId, patch.SourceHash
+                            , patch.ResultHash, sourceFile, patchFile, updatedFile);
                     }
                     else
                     {
@@ -439,13 +437,13 @@ namespace Melvato.Connector
 
         /// <summary>
         /// A transition can create incidents only if at least one global configuration maps to it
-        /// and its stored type is Transition.
+        /// and its stored type is ClientCreatedIncident.
         /// </summary>
         private async Task<bool> CanTransitionCreateIncidents(string transitionExternalId)
         {
             using var dataAccess = new DataAccess(Logger, Configuration.SqlLitePath);
 
-            IList<string> globalUuids = await dataAccess.RetrieveTransitionFromTransitionGlobalConfigurationMap(transitionExternalId);
+            var globalUuids = await dataAccess.RetrieveTransitionFromTransitionGlobalConfigurationMap(transitionExternalId);
             if (globalUuids.Count == 0)
             {
                 return false;
@@ -453,7 +451,7 @@ namespace Melvato.Connector
 
             TransitionTypeV1 transitionType = await dataAccess.RetrieveTransitionType(transitionExternalId);
 
-            return transitionType == TransitionTypeV1.Transition;
+            return transitionType == TransitionTypeV1.ClientCreatedIncident;
         }
 
         private async Task<IList<string>> FindGlobalConfigurationExternalIdsForTransitionExternalIds(IEnumerable<string> transitionExternalIds)

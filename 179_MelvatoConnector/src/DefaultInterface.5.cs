@@ -181,6 +181,24 @@ namespace Melvato.Connector
         cacheG.Clear();
     }
 
+    private bool TryGetSource<TDocument>(string externalId, out TDocument source)
+      where TDocument : BaseDocumentModel
+    {
+      source = null;
+      return _sourceCache.TryGetValue(typeof(TDocument).ToDocumentType(), out var cache)
+             && cache.TryGetValue(externalId, out var document)
+             && (source = document as TDocument) != null;
+    }
+
+    /// <summary>
+    /// Applies a push response: the source cache, failure reports and the resolution queues.
+    /// </summary>
+    private Task ProcessDocumentPatchResponse<TDocument>(IDictionary<string, TDocument> allDocuments, DocumentPatchResponseV1<TDocument> response, IEnumerable<DocumentPatchV1<TDocument>> patches)
+      where TDocument : BaseDocumentModel
+    {
+      return UpdateSourceCacheWithPushResults(allDocuments, patches, response);
+    }
+
     private void RemoveFromSource(DocumentTypeV1 documentType, params string[] externalIds)
     {
       if (!_sourceCache.TryGetValue(documentType, out var cache))

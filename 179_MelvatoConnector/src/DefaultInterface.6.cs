@@ -5,9 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using DotNet.Collections;
 using Melvato.Client.Lib.Json;
-using Melvato.Connector.Base;
 using Melvato.Connector.DTO.Models;
-using Melvato.Connector.DTO.Proxies;
 using Melvato.Lib;
 using Serilog;
 
@@ -39,7 +37,7 @@ namespace Melvato.Connector
             {
                 // The tracer is disposed even when a break leaves the block, so the cycle trace is
                 // closed on every exit path.
-                using (LoggerExtensions.Tracer(this.Logger, "Interface update cycle"))
+                using (Melvato.Lib.LoggerExtensions.Tracer(this.Logger, "Interface update cycle"))
                 {
                     // Does a round trip to the endpoint to ensure serviceability.
                     await this._connection.Ping();

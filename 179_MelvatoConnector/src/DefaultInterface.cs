@@ -5,7 +5,6 @@ using Melvato.Connector.DTO.Models;
 using Melvato.Connector.Exceptions;
 using Melvato.Connector.Extensions;
 using Melvato.Connector.Google;
-using Melvato.Connector.Google.Models;
 using Melvato.Connector.Logging;
 using Melvato.Crypto;
 using Melvato.Lib;
@@ -175,32 +174,32 @@ namespace Melvato.Connector
 
         // Pushing new information
         private IDictionary<string, PositionV1> _pendingPositionUpdates;
-        private IDictionary<string, DateTimeOffset> _positionUpdateLastSentAt;
+        private IDictionary<string, DateTimeOffset> _positionUpdateLastSentAt = new Dictionary<string, DateTimeOffset>();
         private IDictionary<string, MessageV1> _pendingMessageUpdates;
 
         // Pulling document information from the datasource
-        private readonly IDictionary<DocumentTypeV1, LruCache<string, (BaseDocumentModel, int)>> _failingDocumentImports;
-        private readonly IDictionary<DocumentTypeV1, LruCache<string, DocumentFailureReasonV1>> _failedDocumentImports;
-        private readonly IDictionary<DocumentTypeV1, LruCache<string, BaseDocumentModel>> _sourceCache;
-        private readonly IDictionary<DocumentTypeV1, (List<BaseDocumentModel> onlyNew, List<(BaseDocumentModel newDoc, BaseDocumentModel storedDoc, string externalID)> newAndExisting)> _queuedDocumentsForImport;
+        private readonly IDictionary<DocumentTypeV1, LruCache<string, (BaseDocumentModel, int)>> _failingDocumentImports = new Dictionary<DocumentTypeV1, LruCache<string, (BaseDocumentModel, int)>>();
+        private readonly IDictionary<DocumentTypeV1, LruCache<string, DocumentFailureReasonV1>> _failedDocumentImports = new Dictionary<DocumentTypeV1, LruCache<string, DocumentFailureReasonV1>>();
+        private readonly IDictionary<DocumentTypeV1, LruCache<string, BaseDocumentModel>> _sourceCache = new Dictionary<DocumentTypeV1, LruCache<string, BaseDocumentModel>>();
+        private readonly IDictionary<DocumentTypeV1, (List<BaseDocumentModel> documents, List<(BaseDocumentModel newDoc, BaseDocumentModel storedDoc, string externalID)> conflicts)> _queuedDocumentsForImport = new Dictionary<DocumentTypeV1, (List<BaseDocumentModel> documents, List<(BaseDocumentModel newDoc, BaseDocumentModel storedDoc, string externalID)> conflicts)>();
 
         // Geocoding support
         private readonly GoogleMaps _mapsApi;
         private readonly bool _enableGeocoding;
 
         // Document Deduping
-        private readonly Dictionary<DocumentTypeV1, LruCache<string, uint>> _dedupeFingerprintCache;
+        private readonly Dictionary<DocumentTypeV1, LruCache<string, uint>> _dedupeFingerprintCache = new Dictionary<DocumentTypeV1, LruCache<string, uint>>();
         /// <summary>
         /// Keyed by external id together with type, so the same external id under two types is
         /// tracked separately.
         /// </summary>
-        private readonly ISet<(string, DocumentTypeV1)> _invalidDocumentCache;
-        private readonly JsonSerializerSettings _documentFingerprintSerializerSettings;
+        private readonly ISet<(string, DocumentTypeV1)> _invalidDocumentCache = new HashSet<(string, DocumentTypeV1)>();
+        private readonly JsonSerializerSettings _documentFingerprintSerializerSettings = Melvato.Client.Lib.Json.JsonUtils.DeterministicSettings;
 
         // Event enrichment and live logging configuration
-        private readonly CustomerInformationLogEventEnricher _logEventEnricher;
-        private readonly LoggingLevelSwitch _loggingLevelSwitch;
-        private readonly ElasticsearchSinkWrapper _elasticsearchSink;
+        private readonly CustomerInformationLogEventEnricher _logEventEnricher = new CustomerInformationLogEventEnricher();
+        private readonly LoggingLevelSwitch _loggingLevelSwitch = new LoggingLevelSwitch();
+        private readonly ElasticsearchSinkWrapper _elasticsearchSink = new ElasticsearchSinkWrapper();
 
         #endregion
 
@@ -464,19 +463,19 @@ namespace Melvato.Connector
                 }
 
                 // Each update runs only when its key is present in the dictionary.
-                ConfigurationExtensions.UpdateConfigurationIfSet<CustomerInterfaceLoggingConfigurationV1>(configurations, CustomerInterfaceConfigurationKeyV1.Logging, UpdateLogConfiguration, Logger);
-                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.PushInterval, UpdatePushIntervalConfiguration, Logger);
-                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.CommunicationMelvatoResponseTimeout, UpdateCommunicationMelvatoResponseTimeoutConfiguration, Logger);
+                ConfigurationExtensions.UpdateConfigurationIfSet<CustomerInterfaceLoggingConfigurationV1>(configurations, CustomerInterfaceConfigurationKeyV1.CustomerInterfaceLogging, UpdateLogConfiguration, Logger);
+                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.PushIntervalInMilliseconds, UpdatePushIntervalConfiguration, Logger);
+                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.CommunicationMelvatoResponseTimeoutInMilliSeconds, UpdateCommunicationMelvatoResponseTimeoutConfiguration, Logger);
                 ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.CommunicationMaxMelvatoImportExecutionDelays, UpdateCommunicationMaxMelvatoImportExecutionDelaysConfiguration, Logger);
                 ConfigurationExtensions.OverrideConfigurationIfSet<bool>(configurations, CustomerInterfaceConfigurationKeyV1.CommunicationAllowMelvatoToRequestMoreTime, UpdateCommunicationAllowMelvatoToRequestMoreTimeConfiguration, Logger);
                 ConfigurationExtensions.OverrideConfigurationIfSet<bool>(configurations, CustomerInterfaceConfigurationKeyV1.MorseLSupportMaxBatchByteSize, UpdateMorseLSupportMaxBatchByteSizeConfiguration, Logger);
                 ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.MorseLMaxRecordBatch, UpdateMorseLMaxRecordBatchConfiguration, Logger);
                 ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.MorseLMaxRecordBatchByteSize, UpdateMorseLMaxRecordBatchByteSizeConfiguration, Logger);
-                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.MorseLTimeoutInMilliseconds, UpdateMorseLTimeoutInMillisecondsConfiguration, Logger);
-                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.ExistenceCheckPeriod, UpdateExistenceCheckPeriodConfiguration, Logger);
-                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.PositionPushInterval, UpdatePositionPushIntervalConfiguration, Logger);
-                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.InitialBackoff, UpdateInitialBackoffConfiguration, Logger);
-                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.MaxBackoff, UpdateMaxBackoffConfiguration, Logger);
+                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.MorseLTimeoutInMilliSeconds, UpdateMorseLTimeoutInMillisecondsConfiguration, Logger);
+                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.ExistenceCheckPeriodInSeconds, UpdateExistenceCheckPeriodConfiguration, Logger);
+                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.PositionPushIntervalInSeconds, UpdatePositionPushIntervalConfiguration, Logger);
+                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.InitialBackoffInSeconds, UpdateInitialBackoffConfiguration, Logger);
+                ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.MaxBackoffInSeconds, UpdateMaxBackoffConfiguration, Logger);
                 ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.MaxRecoverAttempts, UpdateMaxRecoverAttemptsConfiguration, Logger);
                 ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.DefaultDocumentSourceCacheCapacity, UpdateDefaultDocumentSourceCacheCapacityConfiguration, Logger);
                 ConfigurationExtensions.OverrideConfigurationIfSet<int>(configurations, CustomerInterfaceConfigurationKeyV1.ImportFailureCacheCapacity, UpdateImportFailureCacheCapacityConfiguration, Logger);
@@ -517,7 +516,7 @@ namespace Melvato.Connector
 
                 try
                 {
-                    await UpdateLoopAsync();
+                    await UpdateAsync();
                 }
                 catch (RestartRunLoopException ex)
                 {

@@ -45,7 +45,7 @@ namespace Melvato.Connector
     /// </summary>
     internal class InterfaceConnection<TRunContext> : IDisposable, IInterfaceConnection where TRunContext : class, IRunContext, new()
     {
-        private const InterfaceApiVersionV1 ClientVersion = InterfaceApiVersionV1.V1;
+        private const InterfaceApiVersionV1 ClientVersion = InterfaceApiVersionV1.v1_0_0;
 
         private MorseL.Client.IConnection _hubConnection;
         private readonly string _hubUri;
@@ -426,13 +426,13 @@ namespace Melvato.Connector
             catch (ArgumentNullException ex)
             {
                 _logger.Error(ex.ToString());
-                response = AuthenticationResponseV1.Error(@"Unexpected response from agency connector.");
+                response = AuthenticationResponseV1.Error(@"Unexpected response from agency connector.", AuthenticationResultTypeV1.InvalidLoginAttempt);
             }
             catch (Exception ex)
             {
                 _logger.Error(ex, "Unknown exception occurred calling {Function}",
                     nameof(InterfaceDelegate.AuthenticateUserAsync));
-                response = AuthenticationResponseV1.Error(ex.Message);
+                response = AuthenticationResponseV1.Error(ex.Message, AuthenticationResultTypeV1.InvalidLoginAttempt);
             }
 
             try
@@ -730,7 +730,7 @@ namespace Melvato.Connector
                 response = new ExecuteCommandResponseV1
                 {
                     FailureMessage = "Unexpected response from agency connector.",
-                    ResponseType = ExecuteCommandResponseTypeV1.Error
+                    ResponseType = ExecuteCommandResponseTypeV1.UnknownError
                 };
             }
 
@@ -770,10 +770,10 @@ namespace Melvato.Connector
                 {
                     // Each category runs only when its interface feature is enabled. Otherwise the
                     // default case throws, and the catch below reports the failure to Melvato.
-                    case QueryCategoryV1.Ncic when _configuration.IsInterfaceFeatureEnabled(InterfaceFeatureV1.AdditionalSubjectToNcicSummaryQueries) || _configuration.IsInterfaceFeatureEnabled(InterfaceFeatureV1.AdditionalIndividualToNcicSummaryQueries):
+                    case QueryCategoryV1.NCIC when _configuration.IsInterfaceFeatureEnabled(InterfaceFeatureV1.AdditionalSubjectToNcicSummaryQueries) || _configuration.IsInterfaceFeatureEnabled(InterfaceFeatureV1.AdditionalIndividualToNcicSummaryQueries):
                         task = ExecuteRawNcicQueryAsync(queryRequest, requestToken, request);
                         break;
-                    case QueryCategoryV1.Records when _configuration.IsInterfaceFeatureEnabled(InterfaceFeatureV1.RecordSearchingSubjectQueries):
+                    case QueryCategoryV1.Record when _configuration.IsInterfaceFeatureEnabled(InterfaceFeatureV1.RecordSearchingSubjectQueries):
                         task = ExecuteRecordQueryAsync(queryRequest, requestToken, request);
                         break;
                     default:
@@ -895,7 +895,7 @@ namespace Melvato.Connector
             {
                 switch (request.SubCategory)
                 {
-                    case QuerySubCategoryV1.PersonSummary:
+                    case QuerySubCategoryV1.RecordPersonSummary:
                         result = await InterfaceDelegate.ExecutePersonSummaryQueryAsync(executeRequest);
                         if (result is PersonSummaryQueryResponseV1 personSummary)
                         {
@@ -904,50 +904,50 @@ namespace Melvato.Connector
                             personSummary.Results = personSummary.Results?.Take(50);
                         }
 
-                        responseType = QueryResponseTypeV1.PersonSummary;
+                        responseType = QueryResponseTypeV1.RecordPersonSummaryQueryResponseV1;
                         break;
-                    case QuerySubCategoryV1.PersonDetail:
+                    case QuerySubCategoryV1.RecordPersonDetail:
                         result = await InterfaceDelegate.ExecutePersonDetailQueryAsync(executeRequest);
-                        responseType = QueryResponseTypeV1.PersonDetail;
+                        responseType = QueryResponseTypeV1.RecordPersonDetailQueryResponseV1;
                         break;
-                    case QuerySubCategoryV1.OrganizationSummary:
+                    case QuerySubCategoryV1.RecordOrganizationSummary:
                         result = await InterfaceDelegate.ExecuteOrganizationSummaryQueryAsync(executeRequest);
                         if (result is OrganizationSummaryQueryResponseV1 organizationSummary)
                         {
                             organizationSummary.Results = organizationSummary.Results?.Take(50);
                         }
 
-                        responseType = QueryResponseTypeV1.OrganizationSummary;
+                        responseType = QueryResponseTypeV1.RecordOrganizationSummaryQueryResponseV1;
                         break;
-                    case QuerySubCategoryV1.OrganizationDetail:
+                    case QuerySubCategoryV1.RecordOrganizationDetail:
                         result = await InterfaceDelegate.ExecuteOrganizationDetailQueryAsync(executeRequest);
-                        responseType = QueryResponseTypeV1.OrganizationDetail;
+                        responseType = QueryResponseTypeV1.RecordOrganizationDetailQueryResponseV1;
                         break;
-                    case QuerySubCategoryV1.VehicleSummary:
+                    case QuerySubCategoryV1.RecordVehicleSummary:
                         result = await InterfaceDelegate.ExecuteVehicleSummaryQueryAsync(executeRequest);
                         if (result is VehicleSummaryQueryResponseV1 vehicleSummary)
                         {
                             vehicleSummary.Results = vehicleSummary.Results?.Take(50);
                         }
 
-                        responseType = QueryResponseTypeV1.VehicleSummary;
+                        responseType = QueryResponseTypeV1.RecordVehicleSummaryQueryResponseV1;
                         break;
-                    case QuerySubCategoryV1.VehicleDetail:
+                    case QuerySubCategoryV1.RecordVehicleDetail:
                         result = await InterfaceDelegate.ExecuteVehicleDetailQueryAsync(executeRequest);
-                        responseType = QueryResponseTypeV1.VehicleDetail;
+                        responseType = QueryResponseTypeV1.RecordVehicleDetailQueryResponseV1;
                         break;
-                    case QuerySubCategoryV1.AddressSummary:
+                    case QuerySubCategoryV1.RecordAddressSummary:
                         result = await InterfaceDelegate.ExecuteAddressSummaryQueryAsync(executeRequest);
                         if (result is AddressSummaryQueryResponseV1 addressSummary)
                         {
                             addressSummary.Results = addressSummary.Results?.Take(50);
                         }
 
-                        responseType = QueryResponseTypeV1.AddressSummary;
+                        responseType = QueryResponseTypeV1.RecordAddressSummaryQueryResponseV1;
                         break;
-                    case QuerySubCategoryV1.AddressDetail:
+                    case QuerySubCategoryV1.RecordAddressDetail:
                         result = await InterfaceDelegate.ExecuteAddressDetailQueryAsync(executeRequest);
-                        responseType = QueryResponseTypeV1.AddressDetail;
+                        responseType = QueryResponseTypeV1.RecordAddressDetailQueryResponseV1;
                         break;
                     // An unsupported sub category leaves result null and responseType at its
                     // default. A finished status is still sent below.
@@ -1111,7 +1111,7 @@ namespace Melvato.Connector
                     InterfacePropertyV1.OperatingSystem, RuntimeInformation.OSDescription ?? "Unknown"
                 },
                 {
-                    InterfacePropertyV1.DotnetFrameworkVersion,
+                    InterfacePropertyV1.FrameworkDescription,
                     RuntimeInformation.FrameworkDescription ?? "Unknown"
                 },
                 {
@@ -1119,7 +1119,7 @@ namespace Melvato.Connector
                     localAddress?.ToString() ?? "Unknown"
                 },
                 {
-                    InterfacePropertyV1.ConnectorImplementationVersion,
+                    InterfacePropertyV1.ConnectorVersion,
                     _configuration.ConnectorImplementationVersion ?? "Unknown"
                 },
                 {
@@ -1127,7 +1127,7 @@ namespace Melvato.Connector
                     _configuration.Version ?? "Unknown"
                 },
                 {
-                    InterfacePropertyV1.ConnectorApiVersion,
+                    InterfacePropertyV1.ApiVersion,
                     ClientVersion.ToString()
                 },
             };

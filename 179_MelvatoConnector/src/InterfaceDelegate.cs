@@ -45,21 +45,21 @@ namespace Melvato.Connector
         #endregion
 
         #region Interface Validation Implementations
-        public abstract Task<(TRunContext, IEnumerable<IncidentV1>)> RequestIncidentUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<AgencyV1>)> RequestAgencyUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<UserV1>)> RequestUserUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<EmergencyResourceV1>)> RequestEmergencyResourcesUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<Jurisdiction1V1>)> RequestJurisdiction1sUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<Jurisdiction2V1>)> RequestJurisdiction2sUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<Jurisdiction3V1>)> RequestJurisdiction3sUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<PositionV1>)> RequestPositionsUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<FilterConfigurationV1>)> RequestFilterConfigurationsAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<StatusV1>)> RequestStatusUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<PriorityV1>)> RequestPriorityUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<EmergencyResourceTypeV1>)> RequestEmergencyResourceTypeUpdatesAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<CommandV1>)> RequestCommandsAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<TransitionV1>)> RequestTransitionsAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<GlobalConfigurationV1>)> RequestGlobalConfigurationsAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<IncidentV1> incidents)> RequestIncidentUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<AgencyV1> agencies)> RequestAgencyUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<UserV1> users)> RequestUserUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<EmergencyResourceV1> emergencyResources)> RequestEmergencyResourcesUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<Jurisdiction1V1> jurisdiction1s)> RequestJurisdiction1sUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<Jurisdiction2V1> jurisdiction2s)> RequestJurisdiction2sUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<Jurisdiction3V1> jurisdiction3s)> RequestJurisdiction3sUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<PositionV1> positions)> RequestPositionsUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<FilterConfigurationV1> filterConfigurations)> RequestFilterConfigurationsAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<StatusV1> statuses)> RequestStatusUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<PriorityV1> priorities)> RequestPriorityUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<EmergencyResourceTypeV1> emergencyResourceTypes)> RequestEmergencyResourceTypeUpdatesAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<CommandV1> commands)> RequestCommandsAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<TransitionV1> transitions)> RequestTransitionsAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<GlobalConfigurationV1> globalConfigurations)> RequestGlobalConfigurationsAsync(TRunContext lastRunContext);
         #endregion
 
         #region Interface Processing Requests
@@ -67,8 +67,8 @@ namespace Melvato.Connector
         public abstract Task<IEnumerable<string>> RequestIncidentExistenceCheckAsync(TRunContext lastRunContext);
         public abstract Task<IEnumerable<string>> RequestEmergencyResourceExistenceCheckAsync(TRunContext lastRunContext);
         public abstract Task<IEnumerable<string>> RequestIncidentClosedStatuses();
-        public abstract Task<(TRunContext, IEnumerable<MessageV1>)> RequestMessageCenterDocumentsAsync(TRunContext lastRunContext);
-        public abstract Task<(TRunContext, IEnumerable<QuerySpecificationV1>)> RequestQuerySpecificationsAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<MessageV1> messageCenterDocuments)> RequestMessageCenterDocumentsAsync(TRunContext lastRunContext);
+        public abstract Task<(TRunContext runContext, IEnumerable<QuerySpecificationV1> querySpecifications)> RequestQuerySpecificationsAsync(TRunContext lastRunContext);
         #endregion
 
         #region Document Event Callbacks
@@ -422,8 +422,8 @@ namespace Melvato.Connector
                 while (!_mediaRequestCts.IsCancellationRequested)
                 {
                     // Queued requests wait, checked once a second, until the interface reaches
-                    // Processing. Nothing is dropped meanwhile.
-                    if (Interface.InterfaceState != InterfaceState.Processing)
+                    // Connected. Nothing is dropped meanwhile.
+                    if (Interface.InterfaceState != InterfaceState.Connected)
                     {
                         await Task.Delay(1000);
                         continue;
@@ -540,7 +540,7 @@ namespace Melvato.Connector
                         Logger.Error(e, "Exception occurred during download media file {MediaId}\n{Error}\n{StackTrace}", mediaRequest.MediaId, e.Message, e.StackTrace);
                         // A failed download is retryable and skips ProcessMediaFileAsync for this
                         // attempt.
-                        response = new MediaProcessRequestResponse { Message = e.Message, MediaProcessResultType = MediaProcessResultType.RetryableFailure };
+                        response = new MediaProcessRequestResponse { Message = e.Message, MediaProcessResultType = MediaProcessResultType.Retry };
                     }
                 }
                 
@@ -552,7 +552,7 @@ namespace Melvato.Connector
                 Logger.Error(e, "Exception occurred during media process request {MediaId}\n{Error}\n{StackTrace}", mediaRequest.MediaId, e.Message, e.StackTrace);
                 // An exception thrown by ProcessMediaFileAsync is final: it is confirmed as failed
                 // and never retried.
-                response = new MediaProcessRequestResponse { Message = e.Message, MediaProcessResultType = MediaProcessResultType.Failure };
+                response = new MediaProcessRequestResponse { Message = e.Message, MediaProcessResultType = MediaProcessResultType.Error };
             }
 
             switch (response.MediaProcessResultType)
@@ -566,7 +566,7 @@ namespace Melvato.Connector
                         Logger.Debug("Finishing processing media request {MediaId} of {MediaType}", mediaRequest.MediaId, mediaRequest.MediaType);
                         break;
                     }
-                case MediaProcessResultType.Failure:
+                case MediaProcessResultType.Error:
                     {
                         Logger.Warning("Exhaustively failed to process media process request {MediaId}; won't retry", mediaRequest.MediaId);
                         await InvokeConfirmMediaProcessedCallback(mediaRequest.MediaId, false, response.Message, confirmMediaProcessedCallback);
@@ -574,7 +574,7 @@ namespace Melvato.Connector
                         
                         break;
                     }
-                case MediaProcessResultType.RetryableFailure:
+                case MediaProcessResultType.Retry:
                     {
                         // While retries remain the request is only requeued. The confirm callback
                         // and ProcessMediaFileFailureAsync run only once the budget is spent.

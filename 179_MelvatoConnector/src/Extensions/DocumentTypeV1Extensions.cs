@@ -10,6 +10,8 @@ namespace Melvato.Connector.Extensions
         /// match its base. Any type not listed here throws ArgumentOutOfRangeException, which means
         /// a new document DTO needs its own entry.
         /// </summary>
+        public static DocumentTypeV1 ToDocumentType(this BaseDocumentModel document) => document.GetType().ToDocumentType();
+
         public static DocumentTypeV1 ToDocumentType(this Type type)
         {
             if (type == typeof(IncidentV1))

@@ -24,18 +24,18 @@ namespace Melvato.Connector.Extensions
 
             switch (documentType)
             {
-                case DocumentTypeV1.Users:
-                case DocumentTypeV1.EmergencyResourceTypes:
-                case DocumentTypeV1.Priorities:
-                case DocumentTypeV1.Statuses:
+                case DocumentTypeV1.User:
+                case DocumentTypeV1.EmergencyResourceType:
+                case DocumentTypeV1.Priority:
+                case DocumentTypeV1.Status:
                 case DocumentTypeV1.Jurisdiction1:
                 case DocumentTypeV1.Jurisdiction2:
                 case DocumentTypeV1.Jurisdiction3:
-                case DocumentTypeV1.Agencies:
-                case DocumentTypeV1.Commands:
-                case DocumentTypeV1.Transitions:
-                case DocumentTypeV1.FilterConfigurations:
-                case DocumentTypeV1.QuerySpecifications:
+                case DocumentTypeV1.Agency:
+                case DocumentTypeV1.Command:
+                case DocumentTypeV1.Transition:
+                case DocumentTypeV1.FilterConfiguration:
+                case DocumentTypeV1.QuerySpecification:
                     // Every type listed here must also have a case in RequestDocumentUpdatesAsync.
                     // Otherwise it passes this check and then fails there with a plain Exception.
                     return await @delegate.RequestDocumentUpdatesAsync<TRunContext, TDocument>(lastRunContext);
@@ -60,10 +60,10 @@ namespace Melvato.Connector.Extensions
             dynamic resolved;
             switch (original.ToDocumentType())
             {
-                case DocumentTypeV1.Incidents:
+                case DocumentTypeV1.Incident:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as IncidentV1, jointDocument as IncidentV1);
                     break;
-                case DocumentTypeV1.EmergencyResources:
+                case DocumentTypeV1.EmergencyResource:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as EmergencyResourceV1, jointDocument as EmergencyResourceV1);
                     break;
                 case DocumentTypeV1.Jurisdiction1:
@@ -75,45 +75,45 @@ namespace Melvato.Connector.Extensions
                 case DocumentTypeV1.Jurisdiction3:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as Jurisdiction3V1, jointDocument as Jurisdiction3V1);
                     break;
-                case DocumentTypeV1.Positions:
+                case DocumentTypeV1.Position:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as PositionV1, jointDocument as PositionV1);
                     break;
-                case DocumentTypeV1.Agencies:
+                case DocumentTypeV1.Agency:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as AgencyV1, jointDocument as AgencyV1);
                     break;
-                case DocumentTypeV1.Users:
+                case DocumentTypeV1.User:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as UserV1, jointDocument as UserV1);
                     break;
-                case DocumentTypeV1.FilterConfigurations:
+                case DocumentTypeV1.FilterConfiguration:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as FilterConfigurationV1, jointDocument as FilterConfigurationV1);
                     break;
-                case DocumentTypeV1.Statuses:
+                case DocumentTypeV1.Status:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as StatusV1, jointDocument as StatusV1);
                     break;
-                case DocumentTypeV1.Priorities:
+                case DocumentTypeV1.Priority:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as PriorityV1, jointDocument as PriorityV1);
                     break;
-                case DocumentTypeV1.EmergencyResourceTypes:
+                case DocumentTypeV1.EmergencyResourceType:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as EmergencyResourceTypeV1, jointDocument as EmergencyResourceTypeV1);
                     break;
-                case DocumentTypeV1.Commands:
+                case DocumentTypeV1.Command:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as CommandV1, jointDocument as CommandV1);
                     break;
-                case DocumentTypeV1.Transitions:
+                case DocumentTypeV1.Transition:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as TransitionV1, jointDocument as TransitionV1);
                     break;
-                case DocumentTypeV1.GlobalConfigurations:
+                case DocumentTypeV1.GlobalConfiguration:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as GlobalConfigurationV1, jointDocument as GlobalConfigurationV1);
                     break;
-                case DocumentTypeV1.Messages:
+                case DocumentTypeV1.Message:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as MessageV1, jointDocument as MessageV1);
                     break;
-                case DocumentTypeV1.QuerySpecifications:
+                case DocumentTypeV1.QuerySpecification:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as QuerySpecificationV1, jointDocument as QuerySpecificationV1);
                     break;
                 // This type has a merge case here but no case in RequestDocumentUpdatesAsync, so
                 // its updates cannot be requested through this class.
-                case DocumentTypeV1.InterconnectedCadConfigurations:
+                case DocumentTypeV1.InterconnectedCadConfiguration:
                     resolved = await @delegate.ResolveMergeConflictAsync(original as InterconnectedCadConfigurationV1, jointDocument as InterconnectedCadConfigurationV1);
                     break;
 
@@ -138,7 +138,7 @@ namespace Melvato.Connector.Extensions
 
             switch (documentType)
             {
-                case DocumentTypeV1.Incidents:
+                case DocumentTypeV1.Incident:
                     {
                         var result = await @delegate.RequestIncidentUpdatesAsync(lastRunContext);
                         // If the delegate's collection is not an IEnumerable<TDocument>, the "as"
@@ -146,7 +146,7 @@ namespace Melvato.Connector.Extensions
                         // case below.
                         return (result.runContext, result.incidents as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.EmergencyResources:
+                case DocumentTypeV1.EmergencyResource:
                     {
                         var result = await @delegate.RequestEmergencyResourcesUpdatesAsync(lastRunContext);
                         return (result.runContext, result.emergencyResources as IEnumerable<TDocument>);
@@ -166,62 +166,62 @@ namespace Melvato.Connector.Extensions
                         var result = await @delegate.RequestJurisdiction3sUpdatesAsync(lastRunContext);
                         return (result.runContext, result.jurisdiction3s as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.Positions:
+                case DocumentTypeV1.Position:
                     {
                         var result = await @delegate.RequestPositionsUpdatesAsync(lastRunContext);
                         return (result.runContext, result.positions as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.Agencies:
+                case DocumentTypeV1.Agency:
                     {
                         var result = await @delegate.RequestAgencyUpdatesAsync(lastRunContext);
                         return (result.runContext, result.agencies as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.Users:
+                case DocumentTypeV1.User:
                     {
                         var result = await @delegate.RequestUserUpdatesAsync(lastRunContext);
                         return (result.runContext, result.users as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.FilterConfigurations:
+                case DocumentTypeV1.FilterConfiguration:
                     {
                         var result = await @delegate.RequestFilterConfigurationsAsync(lastRunContext);
                         return (result.runContext, result.filterConfigurations as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.Statuses:
+                case DocumentTypeV1.Status:
                     {
                         var result = await @delegate.RequestStatusUpdatesAsync(lastRunContext);
                         return (result.runContext, result.statuses as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.Priorities:
+                case DocumentTypeV1.Priority:
                     {
                         var result = await @delegate.RequestPriorityUpdatesAsync(lastRunContext);
                         return (result.runContext, result.priorities as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.EmergencyResourceTypes:
+                case DocumentTypeV1.EmergencyResourceType:
                     {
                         var result = await @delegate.RequestEmergencyResourceTypeUpdatesAsync(lastRunContext);
                         return (result.runContext, result.emergencyResourceTypes as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.Commands:
+                case DocumentTypeV1.Command:
                     {
                         var result = await @delegate.RequestCommandsAsync(lastRunContext);
                         return (result.runContext, result.commands as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.Transitions:
+                case DocumentTypeV1.Transition:
                     {
                         var result = await @delegate.RequestTransitionsAsync(lastRunContext);
                         return (result.runContext, result.transitions as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.GlobalConfigurations:
+                case DocumentTypeV1.GlobalConfiguration:
                     {
                         var result = await @delegate.RequestGlobalConfigurationsAsync(lastRunContext);
                         return (result.runContext, result.globalConfigurations as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.Messages:
+                case DocumentTypeV1.Message:
                     {
                         var result = await @delegate.RequestMessageCenterDocumentsAsync(lastRunContext);
                         return (result.runContext, result.messageCenterDocuments as IEnumerable<TDocument>);
                     }
-                case DocumentTypeV1.QuerySpecifications:
+                case DocumentTypeV1.QuerySpecification:
                     {
                         var result = await @delegate.RequestQuerySpecificationsAsync(lastRunContext);
                         return (result.runContext, result.querySpecifications as IEnumerable<TDocument>);
