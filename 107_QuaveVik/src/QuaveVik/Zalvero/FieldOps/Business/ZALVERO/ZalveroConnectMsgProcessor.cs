@@ -276,9 +276,9 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 			{
 				string addHeader = "0";
 				// Enum values are written as their numbers, so a member with value 3 becomes "3".
-				string delFlag = string.Format("{0}", (int)Common.Enumerations.ZALVEROMessageDeliveryFlag.ZALVEROMessageDeliveryFlagNeededForAllDevices);
+				string delFlag = string.Format("{0}", (int)ZalveroMsgDeliveryFlagType.NoNotify);
 				string msgVersion = "2.1";
-				string priority = string.Format("{0}", (int)ZALVEROMessagePriority.ZALVEROMessagePriorityConnection);
+				string priority = string.Format("{0}", (int)ZalveroMsgPriorityLevelType.System);
 				string ipAdd = ipAddress;
 
 				msgZALVEROMessageString.mhAdditionalHeaders = addHeader; 

@@ -133,7 +133,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
         #region EventBoard Members
 
         #region "Tracing support"
-        public void EventBoard_EventPosted(object sender, EventArgs e)
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             // Only trace-on events are handled. Every other event posted on the board is ignored.
             if (e is QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceOnEventArgs)
@@ -1093,7 +1093,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                 StringBuilder sb = new StringBuilder();
 
                 string currentSystem = _quasaLin.CurrentSystem.ToString().ToUpper();
-                polIsInstalled = new QuaveVik.Zalvero.Common.SystemInformation(ZalveroSystem.Pol, _quasaLin).Installed;
+                polIsInstalled = new QuaveVik.Zalvero.Common.SystemInformation(ZalveroSystem.Rms, _quasaLin).Installed;
                 fireIsInstalled = new QuaveVik.Zalvero.Common.SystemInformation(ZalveroSystem.FMS, _quasaLin).Installed;
 
                 bool EMSIsInstalled = new QuaveVik.Zalvero.Common.SystemInformation(ZalveroSystem.EMS, _quasaLin).Installed;

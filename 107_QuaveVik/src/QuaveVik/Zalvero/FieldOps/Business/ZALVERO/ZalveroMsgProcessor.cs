@@ -45,7 +45,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
         #region event handling
 
-        public void EventBoard_EventPosted(Object sender, EventArgs e)
+        public void EventBoard_EventPosted(Object sender, System.EventArgs e)
         {
             #region check for trace event
 
@@ -166,6 +166,36 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             replyMessage.mhLogOnID = originalMessage.mhLogOnID;
             replyMessage.mhMSGVersion = originalMessage.mhMSGVersion;
             replyMessage.mhAdditionalHeaders = originalMessage.mhAdditionalHeaders;
+        }
+
+        /// <summary>
+        /// Addresses a reply along the headers held from SetMsgHeaderCol or ProcessMsgHeaders: the last one
+        /// is the original message's own header, whose addressing SwapHeaderInfo turns back into the reply;
+        /// the outer ones go back in front of it in the order they came. With no headers held the reply
+        /// is returned as it is.
+        /// </summary>
+        public MsgZALVEROMessageString ProcessReplyHeaders(MsgZALVEROMessageString replyMessage)
+        {
+            try
+            {
+                int count = _msgHeadersCol.ListItems.Count;
+                if (count == 0) return replyMessage;
+                int column = 1;
+                MsgZALVEROMessageString originalMessage = new MsgZALVEROMessageString();
+                originalMessage.tRecBuffer = _msgHeadersCol.ListItems[count].get_SubItem(ref column);
+                SwapHeaderInfo(ref replyMessage, ref originalMessage);
+                string outerHeaders = string.Empty;
+                for (int i = 1; i < count; i++)
+                {
+                    outerHeaders += _msgHeadersCol.ListItems[i].get_SubItem(ref column);
+                }
+                replyMessage.tRecBuffer = outerHeaders + replyMessage.tRecBuffer;
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new C.TraceWriteEventArgs("ZalveroMsgProcessor", "ProcessReplyHeaders - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+            }
+            return replyMessage;
         }
 
         public MsgZALVEROMessageString InitReplyMessage(String messageID, ZalveroMessageType zalveroMessageType, ZalveroMsgPriorityLevelType zalveroMsgPriorityLevelType

@@ -181,7 +181,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             AddItemToInfoList("Message Arrived", stateReply.VarPortion, "", "OUT");
 
             // Mark the message as an ZALVERO message.
-            stateReply.srZALVEROMsgType = ZalveroMessageType.MsgTypeZALVEROMessage.ToString();
+            stateReply.srZALVEROMsgType = ZalveroMessageType.StateReply.ToString();
 
             // Agency precedence: an explicit agency in the client mnemonic comes first, then the
             // department agency when there is no officer id, then the officer's own agency.
@@ -249,7 +249,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                     // that originally sent the request.
                     _zalveroUserList.SendMessage(
                         _stQryReq.DeviceIdFrom
-                        , ZalveroMessageType.MsgTypeZALVEROMessage
+                        , ZalveroMessageType.StateReply
                         , stateReply.tRecBuffer
                         , stateReply.srOfficerID
                         , ref ignoreStatus);
@@ -264,7 +264,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
                     // If the device is logged on, respond back.
                     if (!_zalveroUserList.SendMessage(clientOri
-                        , ZalveroMessageType.MsgTypeZALVEROMessage
+                        , ZalveroMessageType.StateReply
                         , stateReply.tRecBuffer
                         , stateReply.srOfficerID
                         , ref ignoreStatus))
@@ -272,7 +272,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                         // The device may not be logged on and/or unit logged on.
                         _zalveroUserList.SendMsgToDeviceOri(
                             clientOri
-                            , ZalveroMessageType.MsgTypeZALVEROMessage
+                            , ZalveroMessageType.StateReply
                             , stateReply.tRecBuffer);
                     }
 
@@ -381,8 +381,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                     // Create a reply message to send back.
                     zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                         System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                        , ZalveroMessageType.MsgTypeMsgStatus
-                        , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                        , ZalveroMessageType.StatusMsg
+                        , ZalveroMsgPriorityLevelType.Low
                         , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                         , ZalveroInterfaceSettingsStruct.RoutingAgency
                         , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -435,13 +435,13 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                     // Enum.Parse accepts either a member name or a numeric string. A number with
                     // no matching member still parses and falls through to default. Any other text
                     // throws, and nothing in this method catches it.
-                    case (int)ZalveroMessageType.MsgTypeShutdown: // 105 - msgTypeShutdown
+                    case (int)ZalveroMessageType.SwitchShutDown: // 105 - msgTypeShutdown
                         _eventBoard.PostEvent(this, new ZalveroSwitchShutdownMessageEventArgs(true));
                         break;
 
                     // Updates the list through the ZalveroUserList property. Sends in this class
                     // go through the list passed to the constructor.
-                    case (int)ZalveroMessageType.MsgTypeUserList: // 110 - msgTypeUserList
+                    case (int)ZalveroMessageType.ModuleUserList: // 110 - msgTypeUserList
                         // Update the existing user list in memory.
                         // It is easier to base upon XML instead of JSON.
                         ZalveroUserList.UpdateUserList(msgZALVEROMessageString.VarPortion);
@@ -451,13 +451,13 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
                     // The whole buffer, headers included, is forwarded. This processor sends no
                     // reply for these types.
-                    case (int)ZalveroMessageType.MsgTypeMDTComEvents: // 116 - msgTypeMDTComEvents
-                    case (int)ZalveroMessageType.MsgTypeMDTComLog: // 117 - msgTypeMDTComLog
-                    case (int)ZalveroMessageType.MsgTypeMupInit: // 2001 - msgTypeMupInit
-                    case (int)ZalveroMessageType.MsgTypeShiftInfo: // 2002 - msgTypeShiftInfo
-                    case (int)ZalveroMessageType.MsgTypeERInit: // 2006 - msgTypeERInit
-                    case (int)ZalveroMessageType.MgsTypeERChange: // 2007 - msgTypeERChange
-                    case (int)ZalveroMessageType.MsgTypeUpstreamMDTComLog: // 2008 - msgTypeUpstreamMDTComLog
+                    case (int)ZalveroMessageType.UserListRequest: // 116 - msgTypeMDTComEvents
+                    case (int)ZalveroMessageType.UserListReply: // 117 - msgTypeMDTComLog
+                    case (int)ZalveroMessageType.ChatModeReply: // 2001 - msgTypeMupInit
+                    case (int)ZalveroMessageType.ChatModeData: // 2002 - msgTypeShiftInfo
+                    case (int)ZalveroMessageType.ChatXWData: // 2006 - msgTypeERInit
+                    case (int)ZalveroMessageType.ChatXWUserListQuery: // 2007 - msgTypeERChange
+                    case (int)ZalveroMessageType.ChatXWUserListResponse: // 2008 - msgTypeUpstreamMDTComLog
                         // Let the WEB portion of the business layer know.
                         _eventBoard.PostEvent(
                             this
@@ -466,10 +466,10 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                         break;
 
                     // Only resets the status; no reply is sent.
-                    case (int)ZalveroMessageType.MsgTypeClientReqRsp: // 122 - MsgTypeClientReqRsp
+                    case (int)ZalveroMessageType.InitSwitchReply: // 122 - MsgTypeClientReqRsp
                         UpdateMessageStatus("Idle...");
                         break;
-                    case (int)ZalveroMessageType.MsgTypeStateMessage: // 9501 - msgTypeStateMessage
+                    case (int)ZalveroMessageType.StateRequest: // 9501 - msgTypeStateMessage
 
                         #region msgTypeStateMessage
 
@@ -542,8 +542,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                             // Initialize a message to send back.
                             zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                                 System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                                , ZalveroMessageType.MsgTypeZALVEROMessage
-                                , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                                , ZalveroMessageType.StateReply
+                                , ZalveroMsgPriorityLevelType.Low
                                 , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                                 , ZalveroInterfaceSettingsStruct.RoutingAgency
                                 , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -651,7 +651,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
                                     var agencyCode = _caseNumberMgr.GetAgencyCodeForUnit(msgZALVEROMessageString.mhUnitID, "P");
                                     var phantomGroup = _lookupDataManager.GetLookupData(
-                                        LookupTableType.ZalveroLookupTableType
+                                        LookupTableType.MPSCodes
                                         , "CR"
                                         , msgZALVEROMessageString.mhUnitID
                                         , "A5"
@@ -691,8 +691,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                                 // Initialize a message to send back.
                                 zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                                         System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                                        , ZalveroMessageType.MsgTypeZALVEROMessage
-                                        , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                                        , ZalveroMessageType.StateReply
+                                        , ZalveroMsgPriorityLevelType.Low
                                         , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                                         , ZalveroInterfaceSettingsStruct.RoutingAgency
                                         , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -768,8 +768,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                             // Initialize a message to send back.
                             zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                                     System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                                    , ZalveroMessageType.MsgTypeZALVEROMessage
-                                    , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                                    , ZalveroMessageType.StateReply
+                                    , ZalveroMsgPriorityLevelType.Low
                                     , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                                     , ZalveroInterfaceSettingsStruct.RoutingAgency
                                     , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -798,7 +798,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
                     // If PrintRequest catches an exception, retVal stays empty and an empty status
                     // is still sent back.
-                    case (int)ZalveroMessageType.MsgTypeStatePrintRequest: // 9503 - msgTypeStatePrintRequest
+                    case (int)ZalveroMessageType.StatePrintRequest: // 9503 - msgTypeStatePrintRequest
                         // State request a report be printed on a device. 
                         // Therefore send the request to the device.
 
@@ -814,8 +814,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
                         zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                             System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                            , ZalveroMessageType.MsgTypeMsgStatus
-                            , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                            , ZalveroMessageType.StatusMsg
+                            , ZalveroMsgPriorityLevelType.Low
                             , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                             , ZalveroInterfaceSettingsStruct.RoutingAgency
                             , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -838,7 +838,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                         msgZALVEROMessageString = null;
                         break;
 
-                    case (int)ZalveroMessageType.MsgTypeInformReq: // 9504 - msgTypeInformReq
+                    case (int)ZalveroMessageType.StateAuditQuery: // 9504 - msgTypeInformReq
                         // State request information about the data that a query was executed on.
 
                         // Send back the response.
@@ -854,8 +854,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                             // Initialize a message to send back.
                             zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                                     System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                                    , ZalveroMessageType.MsgTypeInformReq
-                                    , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                                    , ZalveroMessageType.StateAuditQuery
+                                    , ZalveroMsgPriorityLevelType.Low
                                     , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                                     , ZalveroInterfaceSettingsStruct.RoutingAgency
                                     , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -882,8 +882,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                             // Initialize a message to send back.
                             zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                                     System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                                    , ZalveroMessageType.MsgTypeMsgStatus
-                                    , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                                    , ZalveroMessageType.StatusMsg
+                                    , ZalveroMsgPriorityLevelType.Low
                                     , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                                     , ZalveroInterfaceSettingsStruct.RoutingAgency
                                     , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -910,7 +910,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
                     // ReturnQueryResponse builds and sends its own replies, so nothing more is
                     // sent here.
-                    case (int)ZalveroMessageType.MsgTypeAckReq: // 9505 - msgTypeAckReq
+                    case (int)ZalveroMessageType.StateAuditResponse: // 9505 - msgTypeAckReq
                         // State is requesting an acknowledgement of receipt.
 
                         // Find the associated correlation message and send back the saved results.
@@ -918,17 +918,17 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                             msgZALVEROMessageString.VarPortion);
                         break;
 
-                    case (int)ZalveroMessageType.MsgTypeGPSCommunicationEvents: // 3003
-                    case (int)ZalveroMessageType.MsgTypeGpsReceiverMessage: // 3004
-                    case (int)ZalveroMessageType.MsgTypeGPSMetricsMessage: // 3005
-                    case (int)ZalveroMessageType.MsgTypeMDTLinkMessage: // 3036
-                    case (int)ZalveroMessageType.MsgTypeMDTLinkPingMessage: // 3037
-                    case (int)ZalveroMessageType.MsgTypeLeoStateMessage: // 3038
+                    case (int)ZalveroMessageType.RecCheckRequest: // 3003
+                    case (int)ZalveroMessageType.RecCheckMatchList: // 3004
+                    case (int)ZalveroMessageType.RecCheckReply: // 3005
+                    case (int)ZalveroMessageType.RecCheckRequestV2: // 3036
+                    case (int)ZalveroMessageType.RecCheckMatchListV2: // 3037
+                    case (int)ZalveroMessageType.RecCheckReplyV2: // 3038
                         _eventBoard.PostEvent(this, new SwitchToWebDataEventArgs(
                             msgZALVEROMessageString.tRecBuffer));
                         // No reply is sent for these types.
                         break;
-                    case (int)ZalveroMessageType.MsgTypeWorkFlow: // 112 - msgTypeWorkFlow from PDF PROCESSOR
+                    case (int)ZalveroMessageType.ErrorMsg: // 112 - msgTypeWorkFlow from PDF PROCESSOR
                         // Forwarded to the web portion without any reply.
                         _eventBoard.PostEvent(
                             this
@@ -938,7 +938,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
                         break;
                     // Status messages from the switch are forwarded and not answered.
-                    case (int)ZalveroMessageType.MsgTypeMsgStatus:    //113
+                    case (int)ZalveroMessageType.StatusMsg:    //113
                         // Let the WEB portion of the business layer know.
                         _eventBoard.PostEvent(
                             this
@@ -947,7 +947,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                         break;
 
                     // No reply is sent, but the message still counts as processed below.
-                    case (int)ZalveroMessageType.MsgTypeActiveUnitList: //2000 - msgTypeActiveUnitList
+                    case (int)ZalveroMessageType.ChatModeInit: //2000 - msgTypeActiveUnitList
                         // IGNORE this message from the new cares.
                         break;
 
@@ -959,8 +959,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                         msgStatus = new MSGStatusString();
                         zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                             System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                            , ZalveroMessageType.MsgTypeMsgStatus
-                            , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                            , ZalveroMessageType.StatusMsg
+                            , ZalveroMsgPriorityLevelType.Low
                             , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                             , ZalveroInterfaceSettingsStruct.RoutingAgency
                             , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -1107,6 +1107,48 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
         /// the officer and back to the switch. If nothing is found, a status message naming the
         /// correlation id is sent instead.
         /// </summary>
+        /// <summary>
+        /// Lists the stored state queries (STQRYREQ) of the officer in sqID for each day from sqStartDate to
+        /// sqEndDate: from the sqStartNum-th on, at most sqNumToReturnTotal, each request record on its own
+        /// line in VarPortion. Null when the audit query cannot be read.
+        /// </summary>
+        public MsgStateAuditQueryString ReturnQueryList(string varPortion, string unitId, bool fromDevice)
+        {
+            MsgStateAuditQueryString auditQuery = new MsgStateAuditQueryString();
+            var list = new System.Text.StringBuilder();
+            int found = 0;
+
+            try
+            {
+                auditQuery.tRecBuffer = varPortion;
+                int startNum = string.IsNullOrEmpty(auditQuery.sqStartNum.Trim()) ? 1 : Convert.ToInt32(auditQuery.sqStartNum);
+                int total = string.IsNullOrEmpty(auditQuery.sqNumToReturnTotal.Trim()) ? int.MaxValue : Convert.ToInt32(auditQuery.sqNumToReturnTotal);
+                StQryReqDALC stQryReqDALC = new StQryReqDALC(_quasaLin.DataFilePath("STQRYREQ"), "ZALVERO", true);
+                StQryReq stQryReq = new StQryReq();
+
+                for (DateTime day = DateTimeHelper.ConvertZalveroDate(auditQuery.sqStartDate); day <= DateTimeHelper.ConvertZalveroDate(auditQuery.sqEndDate); day = day.AddDays(1))
+                {
+                    stQryReq.tClearRec();
+                    stQryReq.CreatedDate = DateTimeHelper.ConvertToZalveroDate(day);
+                    foreach (StQryReq request in stQryReqDALC.GetList(stQryReq, 4))
+                    {
+                        if (request.OfficerId.Trim() == auditQuery.sqID.Trim() && ++found >= startNum && found - startNum < total)
+                        {
+                            list.Append(request.tRecBuffer).Append("\r\n");
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroQueryMsgProcessor", "ReturnQueryList - Exception", ex.ToString(), TraceLevel.Error));
+                return null;
+            }
+
+            auditQuery.VarPortion = list.ToString();
+            return auditQuery;
+        }
+
         public void ReturnQueryResponse(string varPortion)
         {
             // Find all of the query request/responses pending resolution.
@@ -1223,7 +1265,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 
                         // Let the MDT know about handle as a honest to goodness "ZALVEROMessage".
                         _zalveroUserList.SendMsgToUser(officerId
-                            , ZalveroMessageType.MsgTypeAckReq 
+                            , ZalveroMessageType.StateAuditResponse 
                             , stateResponse.tRecBuffer);
 
                         // Set once any response has been rebuilt and sent.
@@ -1232,8 +1274,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                         zalveroMessageReply =
                             ZalveroMsgProcessor
                             .InitReplyMessage(System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                            , ZalveroMessageType.MsgTypeAckReq
-                            , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                            , ZalveroMessageType.StateAuditResponse
+                            , ZalveroMsgPriorityLevelType.Low
                             , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                             , ZalveroInterfaceSettingsStruct.RoutingAgency
                             , ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -1267,8 +1309,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                         // Initialize a message to send back.
                         zalveroMessageReply = ZalveroMsgProcessor.InitReplyMessage(
                             System.Convert.ToString(_msgUtils.GetNextMessageNumber())
-                            , ZalveroMessageType.MsgTypeMsgStatus
-                            , ZalveroMsgPriorityLevelType.ZalveroMsgPriorityLevelLow
+                            , ZalveroMessageType.StatusMsg
+                            , ZalveroMsgPriorityLevelType.Low
                             , ZalveroInterfaceSettingsStruct.MsgIntStateORI
                             , ZalveroInterfaceSettingsStruct.RoutingAgency
                             , ZalveroInterfaceSettingsStruct.MsgIntWksID);

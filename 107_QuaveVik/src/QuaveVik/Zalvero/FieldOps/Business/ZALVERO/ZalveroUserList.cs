@@ -101,7 +101,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             msg = new MSGStatusString();
             msg.VarPortion = e.AdminMessage;
             msg.tmsStatusCode = "ETHER";
-            this.SendMsgToAll(ZalveroMessageType.mtMSMediaServerStatus, msg.tRecBuffer, "", "");
+            this.SendMsgToAll(ZalveroMessageType.StatusMsg, msg.tRecBuffer, "", "");
         }
         #endregion
 
@@ -140,9 +140,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             bool success = true;
             try
             {
-                // The list is a COM object created from its class ID. If that class is not
-                // registered, CreateInstance throws, and the error is logged here.
-                _userList = (DOList)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("D8AC84E1-096C-4913-AF11-227034420815")));
+                // The list is JalvoLix's DOList (115's managed class); an error is logged here.
+                _userList = new DOListClass();
 
                 _userList.Columns.QuickColumns(ref numLoggedOnUsers);
 
@@ -197,7 +196,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             try
             {
                 //Create the message to send
-                ZALVEROMsg = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.mp2Infomantional, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                ZALVEROMsg = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.Low, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                 ZALVEROMsg.VarPortion = message;
 
                 //Find the User ID in the column list
@@ -276,7 +275,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             try
             {
                 //Create the message to send
-                ZALVEROMsg = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.mp2Infomantional, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                ZALVEROMsg = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.Low, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                 ZALVEROMsg.VarPortion = message;
 
                 //Find the Device ORI in the column list
@@ -328,6 +327,41 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
         }
 
         /// <summary>
+        /// Same flow as SendMsgToUser for every logged-on row, each addressed along its own headers. Rows
+        /// whose ID1 is skipID1 or whose device ORI is skipDeviceORI (blank skips none) are left out.
+        /// Returns false if any send throws.
+        /// </summary>
+        public bool SendMsgToAll(ZalveroMessageType messageType, string message, string skipID1, string skipDeviceORI)
+        {
+            bool success = true;
+
+            for (int i = 1; i <= this._userList.ListItems.Count; i++)
+            {
+                try
+                {
+                    DOItem doItem = this._userList.ListItems[i];
+                    if ((!string.IsNullOrEmpty(skipID1) && doItem.get_SubItem(culID1).Trim() == skipID1.Trim())
+                        || (!string.IsNullOrEmpty(skipDeviceORI) && doItem.get_SubItem(culDeviceORI).Trim() == skipDeviceORI.Trim()))
+                    {
+                        continue;
+                    }
+
+                    MsgZALVEROMessageString ZALVEROMsg = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.Low, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                    ZALVEROMsg.VarPortion = message;
+                    this.ZalveroMsgProcessor.SetMsgHeaderCol(doItem.get_SubItem(culMsgProcessorCol));
+                    this.ZalveroMsgProcessor.SendMessageToServer(ZalveroInterfaceSettingsStruct.MsgStartDelim, this.ZalveroMsgProcessor.ProcessReplyHeaders(ZALVEROMsg).tRecBuffer, ZalveroInterfaceSettingsStruct.MsgEndDelim);
+                }
+                catch (Exception e)
+                {
+                    _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroUserList", "SendMsgToAll - Exception", e.ToString(), TraceLevel.Error));
+                    success = false;
+                }
+            }
+
+            return success;
+        }
+
+        /// <summary>
         /// Looks up the recipient by device ID first, then by ID in ID1, then in ID2. Only a
         /// message that is actually sent is added to the info list.
         /// </summary>
@@ -344,7 +378,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             try
             {
                 //Create the message to send
-                ZALVEROMsg = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.mp2Infomantional, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
+                ZALVEROMsg = this.ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.Low, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
                 ZALVEROMsg.VarPortion = message;
 
                 //Find the device ID in the column list

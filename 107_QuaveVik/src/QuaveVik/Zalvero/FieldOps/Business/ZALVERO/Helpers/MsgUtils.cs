@@ -10,6 +10,7 @@ using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using QuaveVik.Zalvero.State.Generic.TraceListener;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.CommonUtils;
+using COMMON = QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 
 namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers
 {
@@ -219,19 +220,19 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers
                 // method returns an empty string.
                 switch ((ZalveroMessageType)Enum.Parse(typeof(ZalveroMessageType), messageType))
                 {
-                    case ZalveroMessageType.InitOtherSwitch:
+                    case ZalveroMessageType.InitSwitchConnection:
                         desc = "Init Other Switch"; 
                         break;
                     case ZalveroMessageType.InitModuleConnection:
                         desc = "Init Module Connection"; 
                         break;
-                    case ZalveroMessageType.SwitchShutdown:
+                    case ZalveroMessageType.SwitchShutDown:
                         desc = "Switch ShutDown"; 
                         break;
                     case ZalveroMessageType.ModuleUserList:
                         desc = "Module User List"; 
                         break;
-                    case ZalveroMessageType.SwitchInitReply:
+                    case ZalveroMessageType.InitSwitchReply:
                         desc = "Switch Init Reply"; 
                         break;
                     case ZalveroMessageType.UserListRequest:
@@ -249,25 +250,25 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers
                     case ZalveroMessageType.ChatModeData:
                         desc = "Chat Mode Data"; 
                         break;
-                    case ZalveroMessageType.MelmeDorChatData:
+                    case ZalveroMessageType.ChatXWData:
                         desc = "MelmeDor Chat Data"; 
                         break;
-                    case ZalveroMessageType.ChatMelmeDorUserListRequest:
+                    case ZalveroMessageType.ChatXWUserListQuery:
                         desc = "Chat MelmeDor User List Request"; 
                         break;
-                    case ZalveroMessageType.ChatMelmeDorUserListResponse:
+                    case ZalveroMessageType.ChatXWUserListResponse:
                         desc = "Chat MelmeDor User List Response"; 
                         break;
-                    case ZalveroMessageType.AllStateQueryRequests:
+                    case ZalveroMessageType.StateRequest:
                         desc = "All State Query Requests"; 
                         break;
-                    case ZalveroMessageType.AllStateQueryReplies:
+                    case ZalveroMessageType.StateReply:
                         desc = "All State Query Replies"; 
                         break;
-                    case ZalveroMessageType.AllStateQueryMessages:
+                    case ZalveroMessageType.StateQueryAll:
                         desc = "All State Query Messages"; 
                         break;
-                    case ZalveroMessageType.PrintStateQuery:
+                    case ZalveroMessageType.StatePrintRequest:
                         desc = "Print State Query"; 
                         break;
                     case ZalveroMessageType.StateAuditQuery:
@@ -276,34 +277,34 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers
                     case ZalveroMessageType.StateAuditResponse:
                         desc = "State Audit Response"; 
                         break;
-                    case ZalveroMessageType.AllMps:
+                    case ZalveroMessageType.MPSAll:
                         desc = "All MPS"; 
                         break;
-                    case ZalveroMessageType.AllRms:
+                    case ZalveroMessageType.RMSAll:
                         desc = "All RMS"; 
                         break;
-                    case ZalveroMessageType.RecordCheckRequest:
+                    case ZalveroMessageType.RecCheckRequest:
                         desc = "Record Check Request"; 
                         break;
-                    case ZalveroMessageType.RecordCheckRequestV2:
+                    case ZalveroMessageType.RecCheckRequestV2:
                         desc = "Record Check Request V2"; 
                         break;
-                    case ZalveroMessageType.RecordCheckMatchList:
+                    case ZalveroMessageType.RecCheckMatchList:
                         desc = "Record Check Match List"; 
                         break;
-                    case ZalveroMessageType.RecordCheckMatchListV2:
+                    case ZalveroMessageType.RecCheckMatchListV2:
                         desc = "Record Check Match List V2"; 
                         break;
-                    case ZalveroMessageType.RecordCheckReply:
+                    case ZalveroMessageType.RecCheckReply:
                         desc = "Record Check Reply"; 
                         break;
-                    case ZalveroMessageType.RecordCheckReplyV2:
+                    case ZalveroMessageType.RecCheckReplyV2:
                         desc = "Record Check Reply V2"; 
                         break;
-                    case ZalveroMessageType.SwitchErrorMessage:
+                    case ZalveroMessageType.ErrorMsg:
                         desc = "Switch Error Message"; 
                         break;
-                    case ZalveroMessageType.StatusMessage:
+                    case ZalveroMessageType.StatusMsg:
                         desc = "Status Message";
                         break;
                     // Also reached by enum members that have no case above.
@@ -376,7 +377,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers
                     // Looks the ORI up in the EnterpriseMps table with type "DO", scoped to the
                     // department agency. A result of another type throws on the cast and ends in
                     // false.
-                    m_Mpscode = (Mpscodes)lookupDataManager.GetLookupRecord(LookupTableType.EnterpriseMps, "DO", clientORI, agency);
+                    m_Mpscode = (Mpscodes)lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "DO", clientORI, agency);
                     if (m_Mpscode == null)
                     {
                         errorMessage = "ERROR: " + clientORI + " is an invalid Device ORI, set under Workstation Settings for this mobile.";

@@ -11,7 +11,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers
         /// </summary>
         public DOItem BuildDoItem(String key, String[] items)
         {
-            DOItem item = (DOItem)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("79610DE9-3C17-42DD-A59C-08B169A5B9D1")));
+            DOItem item = new DOItemClass();
 
             int itemCount = items.Length;
             int subItemIndex = 0;
