@@ -9,7 +9,9 @@ namespace BELVANIX.REST
     public enum HeartbeatStatus
     {
         Offline,
-        Online
+        Online,
+        Off = Offline,
+        On = Online
     }
 
     public enum ConnectionState
@@ -18,7 +20,8 @@ namespace BELVANIX.REST
         /// Disconnected is the zero value, so an unset state reads as Disconnected.
         /// </summary>
         Disconnected,
-        Connected
+        Connected,
+        Online = Connected
     }
 
     public interface IHeartbeatManager : IDisposable

@@ -10,10 +10,15 @@ namespace BELVANIX.REST
     {
         Trace,
         Debug,
+        Info,
         Warning,
         Error,
         Fatal,
-        Exception
+        Exception,
+        Information = Info,
+        INFO = Info,
+        Warn = Warning,
+        Critical = Fatal
     }
 
     public interface ICanLogMessage
@@ -23,5 +28,16 @@ namespace BELVANIX.REST
         /// This overload ties the entry to a message exchange through its reference.
         /// </summary>
         void Log(LogMessageSeverity severity, string message, Exception ex, MessageExchangeReference reference);
+    }
+
+    public static class CanLogMessageExtensions
+    {
+        /// <summary>
+        /// Logs a message that carries no exception.
+        /// </summary>
+        public static void Log(this ICanLogMessage logger, LogMessageSeverity severity, string message)
+        {
+            logger.Log(severity, message, null);
+        }
     }
 }

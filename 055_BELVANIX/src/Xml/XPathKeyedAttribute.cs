@@ -19,7 +19,7 @@ namespace BELVANIX.Xml
             this.Key = key;
         }
 
-        public override object GetValue(Xml.XmlSerializer serializer, XmlNode node, System.Type t)
+        public override object GetValue(XmlSerializer serializer, XmlNode node, System.Type t)
         {
             // When this node is the Key element itself, the path is made relative to Key before
             // reading. Key gets a trailing '/' unless it already ends in one, so "Stmt" is passed

@@ -362,6 +362,11 @@ namespace BELVANIX.Xml
             XPath = xpath;
         }
 
+        public XPathAttribute(string xpath, DefaultBehavior defaultBehavior, int ordinal = 0) : this(xpath, ordinal)
+        {
+            Default = defaultBehavior;
+        }
+
         /**
         * Given an XmlSerializer, Xml, the type T of element you're looking for,
         * we TRY to get a populated instance of T

@@ -35,7 +35,7 @@ namespace BELVANIX.Xml
         /// not path steps, so "Stmt" also matches "Stmts/x". On equal lengths the first in array
         /// order wins.
         /// </summary>
-        public static string GetMaxCorrelation(string comparableValue, string[] branches)
+        public static string GetMaxCorrelation(this string comparableValue, string[] branches)
         {
             var correlativeBranches = branches.Where(branch => comparableValue.StartsWith(branch));
             string maxCorrelation = "";
@@ -695,13 +695,13 @@ namespace BELVANIX.Xml
         /// <param name="xpath"></param>
         /// <param name="namespaceManager"></param>
         /// <param name="value"></param>
-        /// <param name="allowNullValue">if true, null values are allowed</param>
+        /// <param name="force">if true, null values are allowed</param>
         /// <returns></returns>
-        public static bool SetXPathValue(this XmlNode node, string xpath, XmlNamespaceManager namespaceManager, string value, bool allowNullValue = false)
+        public static bool SetXPathValue(this XmlNode node, string xpath, XmlNamespaceManager namespaceManager, string value, bool force = false)
         {
             if (string.IsNullOrEmpty(xpath))
                 return false;
-            return SetXPathValue(node, new XPath(xpath), namespaceManager, value, allowNullValue);
+            return SetXPathValue(node, new XPath(xpath), namespaceManager, value, force);
         }
 
         /// <summary>

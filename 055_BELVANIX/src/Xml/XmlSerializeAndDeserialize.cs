@@ -493,7 +493,7 @@ namespace BELVANIX.Xml {
                 foreach (var n in node.SelectNodes(this.XInvoke.XPath, Deserializer.Manager)) {
                     // Text counts as a child node, so <Item>x</Item> qualifies while <Item/> does
                     // not.
-                    if (XInvoke.InvokeWhen == XInvokeWhen.Always || ((XmlNode)n).HasChildNodes) {
+                    if (XInvoke.InvokeWhen == XInvokeWhen.Any || ((XmlNode)n).HasChildNodes) {
                         object[] pval = ConstructParameters(n as XmlNode);
                         if (pval != null) Info.Invoke(parent, pval);
                     }

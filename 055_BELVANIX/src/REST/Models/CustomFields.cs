@@ -21,15 +21,15 @@ namespace BELVANIX.REST.Models
             get
             {
                 Dictionary<String, DeltaField<String>> retVal = new Dictionary<string, DeltaField<string>>();
-                foreach (var field in this.m_fields)
-                    retVal.Add(field.Key, field.Value);
+                foreach (var @field in this.m_fields)
+                    retVal.Add(@field.Key, @field.Value);
                 return retVal;
             }
             set
             {
                 this.m_fields = new Dictionary<string, DeltaField<string>>(StringComparer.OrdinalIgnoreCase);
-                foreach (var field in value)
-                    this.m_fields[field.Key] = field.Value;
+                foreach (var @field in value)
+                    this.m_fields[@field.Key] = @field.Value;
             }
         }
 

@@ -6,6 +6,8 @@ namespace BELVANIX.REST.Models
         /// Json is the zero value and the default format for SendRequest.
         /// </summary>
         Json,
-        Xml
+        Xml,
+        JSON = Json,
+        XML = Xml
     }
 }
