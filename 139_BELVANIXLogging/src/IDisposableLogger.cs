@@ -1,6 +1,5 @@
 using BELVANIX.REST;
 using BELVANIX.REST.Models;
-using BELVANIX.REST.Models.CAD;
 using System;
 using System.Threading.Tasks;
 using System.Xml.Serialization;

@@ -279,12 +279,12 @@ namespace BELVANIX.Logging
             PropertyInfo pInfo;
             if (string.IsNullOrEmpty(m_contextKeyPropName))
             {
-                BELVANIX.Logging.Data.Extensions.TryGetPropertyInfo<LogContext, string>(c => c.ContextKey, out pInfo);
+                BELVANIX.Logging.Extensions.TryGetPropertyInfo<LogContext, string>(c => c.ContextKey, out pInfo);
                 m_contextKeyPropName = pInfo.Name;
             }
             if (string.IsNullOrEmpty(m_disposalTimePropName))
             {
-                BELVANIX.Logging.Data.Extensions.TryGetPropertyInfo<LogContext, long>(c => c.TimeEndMs, out pInfo);
+                BELVANIX.Logging.Extensions.TryGetPropertyInfo<LogContext, long>(c => c.TimeEndMs, out pInfo);
                 m_disposalTimePropName = pInfo.Name;
             }
         }

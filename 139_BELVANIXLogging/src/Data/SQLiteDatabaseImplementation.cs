@@ -38,11 +38,11 @@ namespace BELVANIX.Logging.Data
 		async Task<int> IDatabaseImplementation.DropLog(int id)
 		{
 			int result = -1;
-			await this.AsyncConnection.RunInTransactionAsync(async (conn) =>
+			await this.AsyncConnection.RunInTransactionAsync((conn) =>
 			{
 				// SQLite-net deletes by primary key, so a Log carrying only Id is enough to
 				// identify the row.
-				result = await this.AsyncConnection.DeleteAsync(new Log()
+				result = conn.Delete(new Log()
 				{
 					Id = id
 				});
