@@ -5,6 +5,7 @@ namespace BELVANIX.CADfusion.API.Connection
 
     using BELVANIX.CADfusion.API.Models;
     using BELVANIX.REST;
+    using BELVANIX.REST.Models;
 
     /// <summary>
     /// Entered after the first individual refresh message is queued; holds that message's refresh

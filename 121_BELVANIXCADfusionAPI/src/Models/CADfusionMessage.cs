@@ -80,6 +80,15 @@ namespace BELVANIX.CADfusion.API.Models
 			}
 		}
 
+		/// <summary>
+		/// The hub route under which this message type is sent (see the overrides).
+		/// </summary>
+		[JsonIgnore]
+		public virtual string Path
+		{
+			get { return "cadfusion/message"; }
+		}
+
 		public CADfusionMessage()
 		{
 			this.CADfusionLibVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
