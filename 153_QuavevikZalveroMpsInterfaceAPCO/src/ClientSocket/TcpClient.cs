@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using QuaveVik.Zalvero.Mps.MDBPoller.Queues;
 using Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket.EventArgs;
 using Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket.Enums;
 using Quavevik.Zalvero.Mps.Interface.APCO.Helpers;

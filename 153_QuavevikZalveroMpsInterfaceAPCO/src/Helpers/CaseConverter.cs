@@ -88,7 +88,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Helpers
         /// </summary>
         /// <param name="request">The cadRequest (incoming Cad Request)</param>
         /// <returns>string, string, string, CaseCreateRequest</returns>
-        public (string, string, string, CaseCreateRequest) ConvertCaseForCreate(
+        public (string incidentId, string createOrUpdate, string serviceBoundaryAddress, CaseCreateRequest apcoFields) ConvertCaseForCreate(
             string request)
         {
 

@@ -335,7 +335,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Helpers
 
                     // Set Record as In Use/Locked
                     /* lockSingleRec (success value can be either ZalveroConstants.LOCK_RECORD_SUCCESS or ZalveroConstants.LOCK_RECORD_IN_USE) */
-                    callProtDalc.LockSingleRecord(ref callProt);
+                    callProtDalc.LockSingleRecord(ref callProt, 0);
                     // Only these two statuses count as a lock failure. Any other status lets the
                     // record be written.
                     if (callProtDalc.LastStatus == BtrStatus.ERROR_RECORD_IS_LOCKED || callProtDalc.LastStatus == BtrStatus.ERROR_RECORD_IN_USE)

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using Quavevik.Zalvero.Mps.Interface.APCO.Helpers;
 using System.IO;
 using System.Diagnostics;
+using QuaveVik.Zalvero.Mps.MDBPoller.Queues;
+using QuaveVik.Zalvero.TraceListener;
 
 namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
 {

@@ -8,7 +8,6 @@ using Quavevik.Zalvero.Mps.Interface.APCO.WeakEvents;
 using Quavevik.Zalvero.Mps.Interface.APCO.WeakEvents.EventArgs;
 using Quavevik.Zalvero.Mps.Interface.APCO.InterfaceEventArgs;
 using QuaveVik.Zalvero.Common;
-using QuaveVik.Zalvero.Common.Objects.APCO;
 using Quavevik.Zalvero.Mps.Interface.APCO.Helpers;
 
 namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers

@@ -86,7 +86,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
                 // Without this, Load rejects a stylesheet that contains embedded script blocks.
                 _xsltSettings.EnableScript = true;
 
-                ApcoInterface openConfig = ApcoInterface.Open();
+                Helpers.ApcoInterface openConfig = Helpers.ApcoInterface.Open();
                 // With the default FileName, a base directory of C:\App\ gives
                 // C:\App\Xslt\PageTemplate.xslt.
                 _xsltFilePath = AppDomain.CurrentDomain.BaseDirectory +

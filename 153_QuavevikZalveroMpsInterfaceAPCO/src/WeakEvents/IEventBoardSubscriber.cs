@@ -2,7 +2,7 @@ using System;
 
 namespace Quavevik.Zalvero.Mps.Interface.APCO.WeakEvents
 {
-	public interface IEventBoardSubscriber
+	public interface IEventBoardSubscriber : QuaveVik.Zalvero.Messaging.Common.WeakEvents.Interfaces.IEventBoardSubscriber
 	{
 		/// <summary>
 		/// Every posted event arrives as plain EventArgs. Implementers test the runtime type and

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Quavevik.Zalvero.Common.Enumerations;
 
 namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket.Enums
 {
