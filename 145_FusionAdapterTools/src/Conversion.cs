@@ -59,7 +59,6 @@ using APINonIncidentMessageResponseMessage = BELVANIX.CADfusion.API.Models.NonIn
 using APICADErrorResponseMessage = BELVANIX.CADfusion.API.Models.CADErrorResponseMessage;
 using APINonIncidentNotificationResponseMessage = BELVANIX.CADfusion.API.Models.NonIncidentNotificationResponseMessage;
 
-using APIResourceRequestGrant = BELVANIX.CADfusion.API.Models.ResourceRequestGrant;
 using APIResourceRequest = BELVANIX.CADfusion.API.Models.ResourceRequest;
 
 using APIUser = BELVANIX.CADfusion.API.Models.User;
@@ -69,7 +68,7 @@ using APIDeltaField = BELVANIX.REST.Models.DeltaField<string>;
 using APIDeltaBoolean = BELVANIX.REST.Models.DeltaField<bool?>;
 
 using CADCall = BELVANIX.CADfusion.API.Models.CADCall;
-using APIDeltaDate = BELVANIX.REST.Models.DeltaField<DateTime?>;
+using APIDeltaDate = BELVANIX.REST.Models.DeltaField<System.DateTime?>;
 using APIDeltaDouble = BELVANIX.REST.Models.DeltaField<double?>;
 
 using APICADUnit = BELVANIX.CADfusion.API.Models.CADUnit;

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using BELVANIX.CADfusion.API.Models;
 using BELVANIX.REST.Models;
 using FusionAdapterTools.Models;
-using NonIncidentType = FusionAdapterTools.Models.NonIncidentType;
 
 namespace FusionAdapterTools.AdapterInterfaces
 {
