@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
         /// threads until StartProxy or OnProxyOpened disables it.
         /// </summary>
         private System.Timers.Timer _reconnectTimer = new System.Timers.Timer(5000);
-        private Configuration _configuration;
+        private System.Configuration.Configuration _configuration;
         private IWcfProxyFactory _proxyFactory;
         // Callback and subscription fields
         private QuaveVik.Zalvero.PublishSubscribe.CommonContracts.ISubscription _callBackProxy;

@@ -20,7 +20,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.WcfClient
         {
             ExeConfigurationFileMap exeConfigurationFileMap = new ExeConfigurationFileMap() { ExeConfigFilename = wcfConfigurationFilePath };
 
-            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(exeConfigurationFileMap, ConfigurationUserLevel.None);
+            System.Configuration.Configuration config = ConfigurationManager.OpenMappedExeConfiguration(exeConfigurationFileMap, ConfigurationUserLevel.None);
 
             ServiceModelSectionGroup serviceModel = ServiceModelSectionGroup.GetSectionGroup(config);
 

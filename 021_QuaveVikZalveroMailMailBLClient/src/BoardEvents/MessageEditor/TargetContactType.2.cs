@@ -12,6 +12,17 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MessageEditor
         Cc = 2,
         Bcc = 4,
         Sender = 8,
-        Recipient = 16
+        Recipient = 16,
+        // Names the editors and the search view use for the same roles.
+        TO = To,
+        CC = Cc,
+        BCC = Bcc,
+        ToRecipients = To,
+        CcRecipients = Cc,
+        BccRecipients = Bcc,
+        SenderContact = Sender,
+        RecipientContact = Recipient,
+        SelectTarget = Sender,
+        Target = Recipient
     }
 }

@@ -17,5 +17,11 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business.Enums
         /// The Mobile Mail Client
         /// </summary>
         Mobile = 2,
+        // Names the clients use for the same types.
+        MAIL_ZALVERO_CLIENT = MailClient,
+        Computer = MailClient,
+        Local = MailClient,
+        MOBILE = Mobile,
+        MailMobile = Mobile,
     }
 }

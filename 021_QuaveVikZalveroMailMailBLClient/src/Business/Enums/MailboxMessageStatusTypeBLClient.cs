@@ -12,6 +12,10 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business.Enums
         Deleted,
         SentToClient,
         Received,
-        Read
+        Read,
+        // Names the clients use for the read status.
+        MarkedRead = Read,
+        MessageReadOnMobile = Read,
+        OPENED = Read
     }
 }

@@ -8,6 +8,10 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums
         Unknown = 0,
         PlainText = 1,
         HTML = 2,
-        RichText = 3
+        RichText = 3,
+        // Names the views use for the same formats.
+        Plain = PlainText,
+        Rtf = RichText,
+        rtf = RichText
     }
 }

@@ -11,6 +11,16 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums
         Drafts = 3,
         Trash = 4,
         AgencyDefined = 5,
-        SystemDefined = 6
+        SystemDefined = 6,
+        // Names the views use for the same folder types; archive folders are the users' own kind of folder
+        // that the service does not send.
+        Sent = Outbox,
+        Draft = Drafts,
+        Deleted = Trash,
+        Folder = UserDefined,
+        Personal = UserDefined,
+        PersonalAgency = AgencyDefined,
+        Mail = SystemDefined,
+        Archive = 7
     }
 }

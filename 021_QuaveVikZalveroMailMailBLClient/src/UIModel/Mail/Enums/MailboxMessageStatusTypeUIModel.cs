@@ -11,6 +11,31 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums
         Deleted = 3,
         SentToClient = 4,
         Received = 5,
-        Read = 6
+        Read = 6,
+        // Names the clients use for the same statuses: a message delivered to the mailbox is new, one handed
+        // to the client and received there is unread until it is read.
+        NotSet = Created,
+        CREATED = Created,
+        New = Delivered,
+        DELIVERED = Delivered,
+        Unopened = Delivered,
+        MarkedForDeletion = Deleted,
+        SENDERDELETED = Deleted,
+        Retrieved = SentToClient,
+        Unread = Received,
+        MessageReceived = Received,
+        READ = Read,
+        OPENED = Read,
+        MarkedRead = Read,
+        MessageReadOnMobile = Read,
+        // Statuses of the clients that the service does not send (its statuses end at Read).
+        Replied = 7,
+        Forwarded = 8,
+        Closed = 9,
+        UserReadButUnconfirmed = 10,
+        ReadSettingFailed = 11,
+        RECIPIENTSDELETED = 12,
+        // The desktop list marks messages listed as sent; the service gives them no status of their own.
+        Sent = 1
     }
 }

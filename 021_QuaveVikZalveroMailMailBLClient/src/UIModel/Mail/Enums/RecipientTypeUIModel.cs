@@ -9,6 +9,10 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums
         To = 1,
         Cc = 2,
         Bcc = 3,
-        Sender = 4
+        Sender = 4,
+        // Names the editors use for the same types.
+        TO = To,
+        CC = Cc,
+        BCC = Bcc
     }
 }

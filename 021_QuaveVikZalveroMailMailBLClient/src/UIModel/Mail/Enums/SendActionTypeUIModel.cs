@@ -8,6 +8,8 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums
         Unknown = 0,
         New = 1,
         Forward = 2,
-        Reply = 3
+        Reply = 3,
+        // Name the search view uses for a new message.
+        InitialMessage = New
     }
 }
