@@ -8,6 +8,7 @@ using QuaveVik.Zalvero.EventTools.EventBoard;
 using QuaveVik.Zalvero.Mail.MailBLClient.Business.Interfaces;
 using QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MessageEditor;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIAddressBook;
+using Contact = QuaveVik.Zalvero.Mail.MailBLClient.UIAddressBook.Contact;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.AddressBook;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Security;

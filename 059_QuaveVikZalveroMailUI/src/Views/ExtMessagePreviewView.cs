@@ -229,7 +229,6 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                         break;
 
                     case MailboxMessageStatusTypeUIModel.Closed:
-                    case MailboxMessageStatusTypeUIModel.Unread:
                     default:
                         // every status ahead of Read gets marked read; later ones are left alone
                         if (_message.MbMessageStatus < MailboxMessageStatusTypeUIModel.Read && !_setStatusToReadWorker.IsBusy)

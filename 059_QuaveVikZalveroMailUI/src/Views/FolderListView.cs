@@ -1,0 +1,114 @@
+using System;
+using System.Windows.Forms;
+using IMailDtoFactory = QuaveVik.Zalvero.Dto.Mail.IMailDtoFactory;
+using QuaveVik.Zalvero.EventTools.EventBoard;
+using QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MainWindow;
+using QuaveVik.Zalvero.Mail.MailBLClient.Business.Interfaces;
+using QuaveVik.Zalvero.Mail.MailBLClient.FolderListItems;
+using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
+using QuaveVik.Zalvero.Mail.MailBLClient.UIState.Cache;
+using QuaveVik.Zalvero.Mail.MailBLClient.UIState.Interfaces;
+using QuaveVik.Zalvero.Mail.MailBLClient.WinFTools;
+using QuaveVik.Zalvero.WinF;
+
+namespace QuaveVik.Zalvero.Mail.UI.Views
+{
+    /// <summary>
+    /// The user's mailbox and folders as a tree, from the mailbox definition of the mail business; it is read
+    /// again when the business reports a changed folder structure or a refresh is asked for. Each load is posted
+    /// on the board (the structure and the trash folder); choosing a mailbox or a folder posts that choice.
+    /// Emptying the trash goes to the business.
+    /// </summary>
+    internal class FolderListView : ViewControl, IEventBoardSubscriber
+    {
+        private EventBoard _eventBoard;
+        private IMailBusiness _business;
+        private WaitIndicator _wait;
+        private TreeView _tree = new TreeView();
+        private FolderListLoader _loader;
+        private FolderListViewHelper _helper;
+        private Guid _trashFolderId = Guid.Empty;
+
+        public FolderListView()
+        {
+            _tree.Dock = DockStyle.Fill;
+            _tree.HideSelection = false;
+            _tree.AfterSelect += new TreeViewEventHandler(tree_AfterSelect);
+            this.Controls.Add(_tree);
+        }
+
+        public void Inject(EventBoard eventBoard, IMailBusiness business, FolderListIcons icons, WaitIndicator wait,
+            IUserPermissions permissions, Guid organizationId, IMailboxCache mailboxCache, IMailDtoFactory mailDtoFactory)
+        {
+            _eventBoard = eventBoard;
+            _business = business;
+            _wait = wait;
+            _loader = new FolderListLoader(_tree, icons);
+            _helper = new FolderListViewHelper(business, icons);
+            _helper.EmptyTrash += delegate { emptyTrash(); };
+            _business.MailboxFolderStructureChanged += delegate { this.BeginInvoke((MethodInvoker)load); };
+            _eventBoard.AddSubscriber(this);
+            load();
+        }
+
+        private void load()
+        {
+            Guid selectedId = _tree.SelectedNode != null && _tree.SelectedNode.Tag is Folder ? ((Folder)_tree.SelectedNode.Tag).MailboxFolderId : Guid.Empty;
+            _wait.Enabled = true;
+            string xml = _business.GetMailboxDefinition();
+            _loader.LoadFromXml(xml);
+            _wait.Enabled = false;
+            _eventBoard.PostEvent(this, new FolderStructureXmlChangedEventArgs(xml));
+            foreach (TreeNode mailbox in _tree.Nodes)
+            {
+                mailbox.ContextMenuStrip = _helper.MailboxContextMenuStrip;
+                foreach (TreeNode node in mailbox.Nodes)
+                {
+                    Folder folder = (Folder)node.Tag;
+                    if (folder.Type == MailFolderTypeUIModel.Trash)
+                    {
+                        node.ContextMenuStrip = _helper.TrashFolderContextMenuStrip;
+                        _trashFolderId = folder.MailboxFolderId;
+                        _eventBoard.PostEvent(this, new TrashFolderDiscoveredEventArgs(_trashFolderId));
+                    }
+                    if (folder.MailboxFolderId == selectedId)
+                    {
+                        _tree.SelectedNode = node;
+                    }
+                }
+            }
+        }
+
+        private void emptyTrash()
+        {
+            if (_trashFolderId != Guid.Empty)
+            {
+                _business.EmptyTrashFolder(_trashFolderId);
+            }
+        }
+
+        private void tree_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node.Tag is Folder)
+            {
+                _eventBoard.PostEvent(this, new FolderSelectedEventArgs((Folder)e.Node.Tag));
+            }
+            else if (e.Node.Tag is Mailbox)
+            {
+                _eventBoard.PostEvent(this, new MailboxSelectedEventArgs((Mailbox)e.Node.Tag));
+            }
+        }
+
+        public void EventBoard_EventPosted(object sender, EventArgs e)
+        {
+            if (e is RefreshMailBoxEventArgs)
+            {
+                load();
+            }
+            else if (e is EmptyTrashEventArgs)
+            {
+                emptyTrash();
+            }
+        }
+    }
+}
