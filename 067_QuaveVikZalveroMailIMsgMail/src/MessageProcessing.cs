@@ -30,7 +30,6 @@ using JalvoLix;
 
 namespace QuaveVik.Zalvero.Mail.IMsgMail
 {
-    delegate void MessageProcessedEventHandler(object sender, MessageProcessedEventArgs e);
 
     partial class MessageProcessing : IDisposable
     {
@@ -295,7 +294,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = saveMailMessage(loginID, unitType, system, payload, officerID, rIncomingMessage);
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.None, "Unable to process saving message on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.Unknown, "Unable to process saving message on server.");
                                         }
                                     }
                                     else
@@ -305,7 +304,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.None);
+                                    retMessage = mailServiceDown(MobileMessageTypes.Unknown);
                                 }
                                 callMessageProcessed(rIncomingMessage, enMessageType.enmtMailOperationReply, retMessage, messageGUID);
                                 break;
@@ -321,7 +320,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = getMailListItems(loginID, unitType, system, payload, officerID, rIncomingMessage);
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.GetMailListItems, "Unable to process messages in folder on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.RequestMessagesInFolder, "Unable to process messages in folder on server.");
                                         }
                                         else
                                         {
@@ -356,7 +355,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.GetMailListItems);
+                                    retMessage = mailServiceDown(MobileMessageTypes.RequestMessagesInFolder);
                                 }
                                 if (firstListItem)
                                 {
@@ -374,7 +373,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = getGetMailMessage(loginID, unitType, system, payload, officerID, rIncomingMessage);
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.None, "Unable to process Get Mail Message message on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.Unknown, "Unable to process Get Mail Message message on server.");
                                         }
                                     }
                                     else
@@ -384,7 +383,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.None);
+                                    retMessage = mailServiceDown(MobileMessageTypes.Unknown);
                                 }
                                 callMessageProcessed(rIncomingMessage, enMessageType.enmtMailListItems, retMessage, messageGUID);
                                 break;
@@ -399,7 +398,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = markMailboxMessageReceived(loginID, unitType, system, payload, officerID, rIncomingMessage);
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.UpdateMesasgeStatus, "Unable to process Mark Mail Received message on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.UpdateMessageSatus, "Unable to process Mark Mail Received message on server.");
                                         }
                                     }
                                     else
@@ -409,7 +408,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.UpdateMesasgeStatus);
+                                    retMessage = mailServiceDown(MobileMessageTypes.UpdateMessageSatus);
                                 }
                                 callMessageProcessed(rIncomingMessage, enMessageType.enmtMailOperationReply, retMessage, messageGUID);
                                 break;
@@ -424,7 +423,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = markMailboxMessageRead(loginID, unitType, system, payload, officerID, rIncomingMessage);
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.UpdateMesasgeStatus, "Unable to process Mark Mail Read message on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.UpdateMessageSatus, "Unable to process Mark Mail Read message on server.");
                                         }
                                     }
                                     else
@@ -434,7 +433,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.UpdateMesasgeStatus);
+                                    retMessage = mailServiceDown(MobileMessageTypes.UpdateMessageSatus);
                                 }
                                 callMessageProcessed(rIncomingMessage, enMessageType.enmtMailOperationReply, retMessage, messageGUID);
                                 break;
@@ -449,7 +448,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = updateMailboxMessageStatus(loginID, unitType, system, payload, officerID, rIncomingMessage);
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.UpdateMesasgeStatus, "Unable to process Update MailBox Message Status message on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.UpdateMessageSatus, "Unable to process Update MailBox Message Status message on server.");
                                         }
                                     }
                                     else
@@ -459,7 +458,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.UpdateMesasgeStatus);
+                                    retMessage = mailServiceDown(MobileMessageTypes.UpdateMessageSatus);
                                 }
                                 callMessageProcessed(rIncomingMessage, enMessageType.enmtMailOperationReply, retMessage, messageGUID);
                                 break;
@@ -505,7 +504,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = tmpRetMessage;
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.GetMailboxItem, "Unable to process Get MailBox Definition message on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.RequestMailboxDefinition, "Unable to process Get MailBox Definition message on server.");
                                         }
                                     }
                                     else
@@ -515,7 +514,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.GetMailboxItem);
+                                    retMessage = mailServiceDown(MobileMessageTypes.RequestMailboxDefinition);
                                 }
                                 callMessageProcessed(rIncomingMessage, enMessageType.enmtMailboxDefinition, retMessage, messageGUID);
                                 break;
@@ -530,7 +529,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = emptyTrashFolder(loginID, unitType, system, payload, officerID, rIncomingMessage);
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.EmptyFolder, "Unable to process Empty Trash message on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.EmptyTrash, "Unable to process Empty Trash message on server.");
                                         }
                                     }
                                     else
@@ -540,7 +539,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.EmptyFolder);
+                                    retMessage = mailServiceDown(MobileMessageTypes.EmptyTrash);
                                 }
                                 callMessageProcessed(rIncomingMessage, enMessageType.enmtMailOperationReply, retMessage, messageGUID);
                                 break;
@@ -555,7 +554,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                         retMessage = emptyFolder(loginID, unitType, system, payload, officerID, rIncomingMessage);
                                         if (retMessage == string.Empty || retMessage == null)
                                         {
-                                            retMessage = mailServiceError(MobileMessageTypes.EmptyFolder, "Unable to process Empty Folder message on server.");
+                                            retMessage = mailServiceError(MobileMessageTypes.EmptyTrash, "Unable to process Empty Folder message on server.");
                                         }
                                     }
                                     else
@@ -565,7 +564,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                                 }
                                 else
                                 {
-                                    retMessage = mailServiceDown(MobileMessageTypes.EmptyFolder);
+                                    retMessage = mailServiceDown(MobileMessageTypes.EmptyTrash);
                                 }
                                 callMessageProcessed(rIncomingMessage, enMessageType.enmtMailOperationReply, retMessage, messageGUID);
                                 break;
@@ -598,7 +597,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                         string newReturnMessage = string.Format("An error occurred while processing your request.\r\n\r\n  Message Type: {0}\r\n\r\n  Error Occured at: {1}\r\n\r\n  Error Received: {2}", msgTypeDescription, exp.Source, exp.Message);
                         retMessage = SerializerHelper.SerializeObject<MailOperationReplyContent>(new MailOperationReplyContent()
                         {
-                            OriginatingMessageType = MobileMessageTypes.None,
+                            OriginatingMessageType = MobileMessageTypes.Unknown,
                             MailOperationReply = newReturnMessage,
                             MailOperationSucceeded = false
                         });
@@ -1320,7 +1319,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
 
                 replyContent = SerializerHelper.SerializeObject<MailOperationReplyContent>(new MailOperationReplyContent()
                 {
-                    OriginatingMessageType = MobileMessageTypes.None,
+                    OriginatingMessageType = MobileMessageTypes.Unknown,
                     MailOperationReply = returnContent,
                     MailOperationSucceeded = operationSucceeded
                 });
@@ -1397,7 +1396,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                 replyContent = SerializerHelper.SerializeObject<MailOperationReplyContent>(new MailOperationReplyContent()
                 {
                     MobileMessageId = successfulMailboxMessageID,
-                    OriginatingMessageType = MobileMessageTypes.UpdateMesasgeStatus,
+                    OriginatingMessageType = MobileMessageTypes.UpdateMessageSatus,
                     MailOperationReply = returnContent,
                     MailOperationSucceeded = operationSucceeded
                 });
@@ -1461,7 +1460,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                 replyContent = SerializerHelper.SerializeObject<MailOperationReplyContent>(new MailOperationReplyContent()
                 {
                     MobileMessageId = successfulMailboxMessageID,
-                    OriginatingMessageType = MobileMessageTypes.UpdateMesasgeStatus,
+                    OriginatingMessageType = MobileMessageTypes.UpdateMessageSatus,
                     MailOperationReply = returnContent,
                     MailOperationSucceeded = operationSucceeded
                 });
@@ -1539,7 +1538,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                 replyContent = SerializerHelper.SerializeObject<MailOperationReplyContent>(new MailOperationReplyContent()
                 {
                     MobileMessageId = successfulMailboxMessageID,
-                    OriginatingMessageType = MobileMessageTypes.UpdateMesasgeStatus,
+                    OriginatingMessageType = MobileMessageTypes.UpdateMessageSatus,
                     MailOperationReply = returnContent,
                     MailOperationSucceeded = operationSucceeded
                 });
@@ -1730,7 +1729,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                 returnContent = SerializerHelper.SerializeObject<MailOperationReplyContent>(new MailOperationReplyContent()
                 {
                     MobileMessageId = successfulMailboxMessageID,
-                    OriginatingMessageType = MobileMessageTypes.EmptyFolder,
+                    OriginatingMessageType = MobileMessageTypes.EmptyTrash,
                     MailOperationReply = replyContent,
                     MailOperationSucceeded = operationSucceeded
                 });
@@ -1800,7 +1799,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                 returnContent = SerializerHelper.SerializeObject<MailOperationReplyContent>(new MailOperationReplyContent()
                 {
                     MobileMessageId = successfulMailboxMessageID,
-                    OriginatingMessageType = MobileMessageTypes.EmptyFolder,
+                    OriginatingMessageType = MobileMessageTypes.EmptyTrash,
                     MailOperationReply = replyContent,
                     MailOperationSucceeded = operationSucceeded
                 });

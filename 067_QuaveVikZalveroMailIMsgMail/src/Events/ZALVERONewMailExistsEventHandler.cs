@@ -21,6 +21,17 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Events
         /// The count of the messages in the new Msg folder.
         /// </summary>
         public readonly int ZALVERONewMessageCount;
+
+        /// <summary>
+        /// The header is the record buffer of the ZALVERO message that the new mail answers or is addressed by.
+        /// </summary>
+        public ZALVERONewMailExistsEventArgs(string zalveroNewMessageHeader, string zalveroNewMessageList, int zalveroNewMessageCount)
+        {
+            ZALVERONewMessageHeader = new ZalveroRMsg.strMsgZALVEROMessageV2Class();
+            ZALVERONewMessageHeader.tRecBuffer = zalveroNewMessageHeader;
+            ZALVERONewMessageList = zalveroNewMessageList;
+            ZALVERONewMessageCount = zalveroNewMessageCount;
+        }
         #endregion Fields 
     }
 

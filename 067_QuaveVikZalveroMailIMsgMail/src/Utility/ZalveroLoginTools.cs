@@ -7,6 +7,7 @@ using QuaveVik.Zalvero.Mail.LegacyAPI;
 using QuaveVik.Zalvero.Mail.LegacyAPI.Enums;
 using QuaveVik.Zalvero.Mail.LegacyAPI.HelperClasses;
 using QuaveVik.Zalvero.Mail.IMsgMail.HelperClasses;
+using EnumHelpers = QuaveVik.Zalvero.Mail.IMsgMail.HelperClasses.EnumHelpers;
 
 namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
 {
@@ -34,7 +35,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
         private String _networkId = null;
         private String _workstationId = null;
         private String _lastErrorMessage = null;
-        private LogonErrorType _lastError = LogonErrorType.None;
+        private LogonErrorType _lastError = LogonErrorType.LogonNone;
         private String _firstName = null;
         private String _lastName = null;
         private IRepository _sqlCmnRepository;
@@ -222,7 +223,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
             DataSet dsResults = null;
             DataRow currentRow = null;
 
-            _lastError = LogonErrorType.None;
+            _lastError = LogonErrorType.LogonNone;
 			_lastErrorMessage = "";
 
 			_logonId = logonID.Trim();			  
@@ -255,7 +256,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
                                 _officerId = currentRow["ID"].ToString();
                                 if (currentRow["WorkStatus"].ToString() == "I")
                                 {
-                                    _lastError = LogonErrorType.LogonActiveInvalid;
+                                    _lastError = LogonErrorType.LogonInactive;
                                     _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
                                 }
                                 else
@@ -269,7 +270,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
                             {
                                 _firstName = "Invalid";
                                 _lastName = "ID";
-                                _lastError = LogonErrorType.InvalidOfficer;
+                                _lastError = LogonErrorType.LogonIdMissingInPersonnelFile;
                                 _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
 
                                 //Fallback logic - This seems erroneous but this is to keep the legacy code logic
@@ -282,17 +283,17 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
                         }
                         else if (currentRow["ActiveYN"].ToString() == "N")
                         {
-                            _lastError = LogonErrorType.LogonActiveInvalid;
+                            _lastError = LogonErrorType.LogonInactive;
                             _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
                         }
                         else if (currentRow["EnabledYN"].ToString() == "N")
                         {
-                            _lastError = LogonErrorType.LogonLockedByAdmin;
+                            _lastError = LogonErrorType.LogonIdDisabled;
                             _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
                         }
                         else
                         {
-                            _lastError = LogonErrorType.LogonLockedByInvalidPasswords;
+                            _lastError = LogonErrorType.LogonAccountLocked;
                             _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
                         }
                     }
@@ -307,7 +308,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
 
                         _firstName = "Invalid";
                         _lastName = "ID";
-                        _lastError = LogonErrorType.InvalidLogon;
+                        _lastError = LogonErrorType.LogonInvalidId;
                         _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
                     }
                 }
@@ -315,7 +316,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
                 {
                     _firstName = "";
                     _lastName = "";
-                    _lastError = LogonErrorType.InvalidLogon;
+                    _lastError = LogonErrorType.LogonInvalidId;
                     _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
                 }
             }
@@ -324,8 +325,8 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
                 LogFileHelper.writeToErrorLog(ex.ToString(), ex.GetType().ToString(), ex.Source + "." + ex.TargetSite.DeclaringType.FullName, -1, "ZalveroLoginTools.ValidateID - " + ex.ToString());
             }  
  
-			if (_lastError != LogonErrorType.None)
-				TrackLogonAttempt(logonID, LogonStatus.Failure, LogonType.MapIcon);
+			if (_lastError != LogonErrorType.LogonNone)
+				TrackLogonAttempt(logonID, LogonStatus.LogonFailed, LogonType.MapIcon);
 
 			return found;
 		}
@@ -339,16 +340,16 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
                 if (!PasswordMatches(enteredPassword, _storedPassword))
                 {
                     // Failed- login attempts not tracked when in change password
-                    _lastError = LogonErrorType.InvalidPassword;
+                    _lastError = LogonErrorType.LogonInvalidPassword;
                     _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
                     if (inChangePassword == false)
-                        TrackLogonAttempt(_logonId, LogonStatus.Failure, LogonType.MapIcon);
+                        TrackLogonAttempt(_logonId, LogonStatus.LogonFailed, LogonType.MapIcon);
                     return false;
                 }
                 else
                 {
                     // Passed - Keep track of this logon
-                    TrackLogonAttempt(_logonId, LogonStatus.Success, LogonType.MapIcon);
+                    TrackLogonAttempt(_logonId, LogonStatus.LogonSuccess, LogonType.MapIcon);
                     TrackLastLogon(_logonId);
                     return true;
                 }
@@ -356,10 +357,10 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
             else
             {
                 // Password is blank
-                _lastError = LogonErrorType.InvalidPassword;
+                _lastError = LogonErrorType.LogonInvalidPassword;
                 _lastErrorMessage = EnumHelpers.GetEnumItemDescription(_lastError);
                 if (inChangePassword == false)
-                    TrackLogonAttempt(_logonId, LogonStatus.Failure, LogonType.MapIcon);
+                    TrackLogonAttempt(_logonId, LogonStatus.LogonFailed, LogonType.MapIcon);
                 return false;
             }
 		}
