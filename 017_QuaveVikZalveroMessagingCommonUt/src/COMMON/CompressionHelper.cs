@@ -106,7 +106,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
                     // Creates the compression COM object by class ID; Decompress creates it with
                     // the same ID.
                     var clsid = new Guid("4C836512-BB70-11D2-A5A7-00105A9C91C6");
-                    xceedZip = (XceedCompression)Activator.CreateInstance(Type.GetTypeFromCLSID(clsid));
+                    xceedZip = new XceedCompression();
                     if (xceedZip == null)
                     {
                         return string.Empty;
@@ -253,7 +253,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
                 if (useMsgCompression | compressMsg)
                 {
                     var clsid = new Guid("4C836512-BB70-11D2-A5A7-00105A9C91C6");
-                    xceedZip = (XceedCompression)Activator.CreateInstance(Type.GetTypeFromCLSID(clsid));
+                    xceedZip = new XceedCompression();
                     if (xceedZip == null)
                     {
                         return string.Empty;

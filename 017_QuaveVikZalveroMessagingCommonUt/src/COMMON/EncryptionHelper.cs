@@ -33,6 +33,11 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
             ene192bit = 3,
             ene256bit = 4,
             eneFIPS192bit = 5,
+            // The names the hub-to-hub provider links (013) choose a level by.
+            AES128 = ene128Bit,
+            AES192 = ene192bit,
+            RC2 = eneStandard,
+            RC4 = ene256bit,
         }
         public enum HashingMethodEnum
         {
@@ -148,7 +153,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
             var retVal = true;
 
             //Declare the Xceed Encryption Object
-            XceedEncryption xceedEncrypt = (XceedEncryption)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("A0A61B00-96A6-457F-AA5E-AFA5167852E5")));
+            XceedEncryption xceedEncrypt = new XceedEncryption();
             string encryptedMessage = string.Empty;
 
             // The COM object is created before the try, so a failure to create it reaches the
@@ -227,7 +232,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
             bool retVal = true;
 
             //Declare the Xceed Encryption Object
-            XceedEncryption xceedEncrypt = (XceedEncryption)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("A0A61B00-96A6-457F-AA5E-AFA5167852E5")));
+            XceedEncryption xceedEncrypt = new XceedEncryption();
             string decryptedMessage = string.Empty;
 
             try
@@ -315,14 +320,14 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
                     case EncryptionMethodEnum.Rijndael:
 
                         //Create a object of class XceedRijndaelEncryptionMethod
-                        rijndaelEncrypt = (XceedRijndaelEncryptionMethod)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("BBA63CAC-9913-4A13-9212-E97BB70C05C9")));
+                        rijndaelEncrypt = new XceedRijndaelEncryptionMethod();
                         if (rijndaelEncrypt != null)
                         {
                             switch (hashingMethod)
                             {
                                 case HashingMethodEnum.SHA:
                                     XceedSHAHashingMethod hashSHA
-                                            = (XceedSHAHashingMethod)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("231D1CF6-C578-411D-9B9B-48264355805D")));
+                                            = new XceedSHAHashingMethod();
                                     if (hashSHA != null)
                                     {
                                         // SHA uses a fixed 256-bit hash size whatever keySize
@@ -338,7 +343,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
                                 
                                 case HashingMethodEnum.Haval:
                                     XceedHavalHashingMethod hashHaval
-                                            = (XceedHavalHashingMethod)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("A02A65C1-50E4-4E5D-B9D0-625D5DEBC671")));
+                                            = new XceedHavalHashingMethod();
                                     if (hashHaval != null)
                                     {
                                         // The Haval hash size follows keySize: 128 unless KeySize
@@ -379,14 +384,14 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
                         break;
 
                     case EncryptionMethodEnum.TwoFish:
-                        twofishEncrypt = (XceedTwofishEncryptionMethod)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("D3E95E1D-D003-42A0-91FD-465DC624BC7A")));
+                        twofishEncrypt = new XceedTwofishEncryptionMethod();
                         if (twofishEncrypt != null)
                         {
                             switch (hashingMethod)
                             {
                                 case HashingMethodEnum.SHA:
                                     XceedSHAHashingMethod hashSHA
-                                            = (XceedSHAHashingMethod)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("231D1CF6-C578-411D-9B9B-48264355805D")));
+                                            = new XceedSHAHashingMethod();
                                     if (hashSHA != null)
                                     {
                                         hashSHA.HashSize = 256;
@@ -400,7 +405,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
 
                                 case HashingMethodEnum.Haval:
                                     XceedHavalHashingMethod hashHaval
-                                            = (XceedHavalHashingMethod)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("A02A65C1-50E4-4E5D-B9D0-625D5DEBC671")));
+                                            = new XceedHavalHashingMethod();
                                     if (hashHaval != null)
                                     {
                                         hashHaval.HashSize = keySize;
