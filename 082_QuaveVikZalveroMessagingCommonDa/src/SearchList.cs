@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON
                 ValueComparer valueComparer = new ValueComparer();
                 if (!string.IsNullOrEmpty(ID))
                 {
-                    Boolean found = valueComparer.Equals(ID, request.OfficerId);
+                    Boolean found = valueComparer.Equals(ID, request.OfficerId.Trim());
                     returnValue = found;
                     if (found)
                     {
