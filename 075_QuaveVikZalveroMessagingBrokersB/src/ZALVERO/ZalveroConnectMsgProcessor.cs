@@ -329,6 +329,30 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
         }
 
         /// <summary>
+        /// Announces this workstation's pipe to the switch: an InitSwitchConnection message whose body
+        /// gives the port the switch connects back to (iscReceivePort) and the compression and
+        /// encryption flags of the interface settings.
+        /// </summary>
+        public bool BuildInitPipeConnectionString(string receivePort)
+        {
+            MsgZALVEROMessageString msgZALVEROMessageString;
+            ZalveroInterfaceSettingsStruct settings = ZalveroInterfaceSettingsStruct;
+
+            if (!BuildConnectionMessageString(out msgZALVEROMessageString, settings.MsgIntWksID, settings.RoutingAgency, settings.MsgIntStateORI, settings.ModuleIPAddress))
+            {
+                return false;
+            }
+
+            MSGInitSwitchConnectionString initSwitchConnection = new MSGInitSwitchConnectionString();
+            initSwitchConnection.iscReceivePort = receivePort;
+            initSwitchConnection.iscUseCompressionYN = settings.UseMessageCompression ? "Y" : "N";
+            initSwitchConnection.iscUseEncryptionYN = settings.UseMessageEncryption ? "Y" : "N";
+            initSwitchConnection.iscMsgVersion = "2.1";
+
+            return QueueConnectionMessageOnQueue(msgZALVEROMessageString, initSwitchConnection.tRecBuffer, ZalveroMessageType.InitSwitchConnection, settings.MsgStartDelim, settings.MsgEndDelim);
+        }
+
+        /// <summary>
         /// Queues the connection message on queue.
         /// </summary>
         /// <param name="msgZALVEROMessageString">The MSG ZALVERO message string.</param>

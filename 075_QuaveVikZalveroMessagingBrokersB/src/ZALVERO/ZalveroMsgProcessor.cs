@@ -230,6 +230,33 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
         }
 
         /// <summary>
+        /// Wraps a message passed on in the outer headers stored by ProcessMsgHeaders, as they came
+        /// (no sender and receiver swap): the innermost header stays the message's own, and each outer
+        /// header wraps the result. With no outer headers the message is returned as is.
+        /// </summary>
+        public MsgZALVEROMessageString AddExistingHeaders(MsgZALVEROMessageString message)
+        {
+            try
+            {
+                int subItem = 1;
+                for (int i = _msgHeadersCol.ListItems.Count - 1; i >= 1; i--)
+                {
+                    MsgZALVEROMessageString outerMessage = new MsgZALVEROMessageString();
+                    outerMessage.tRecBuffer = _msgHeadersCol.ListItems[i].get_SubItem(ref subItem);
+                    outerMessage.VarPortion = message.tRecBuffer;
+                    outerMessage.mhMsgBodyLength = Convert.ToString(outerMessage.VarPortion.Length);
+                    message = outerMessage;
+                }
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroMsgProcessor", "AddExistingHeaders - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+            }
+
+            return message;
+        }
+
+        /// <summary>
         /// InitReplyMessage
         /// 
         /// Initialized Reply messages

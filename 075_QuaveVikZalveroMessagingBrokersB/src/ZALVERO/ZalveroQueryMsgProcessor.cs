@@ -884,6 +884,48 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
         #region Helper functions used by the ZalveroQueryMsgProcessor class...
 
         /// <summary>
+        /// Lists the stored state queries (STQRYREQ) of the officer in sqID for each day from sqStartDate to
+        /// sqEndDate: from the sqStartNum-th on, at most sqNumToReturnTotal, each request record on its own
+        /// line in VarPortion. Null when the audit query cannot be read.
+        /// </summary>
+        public MsgStateAuditQueryString ReturnQueryList(string varPortion, string unitId, bool fromDevice)
+        {
+            MsgStateAuditQueryString auditQuery = new MsgStateAuditQueryString();
+            var list = new System.Text.StringBuilder();
+            int found = 0;
+
+            try
+            {
+                auditQuery.tRecBuffer = varPortion;
+                int startNum = string.IsNullOrEmpty(auditQuery.sqStartNum.Trim()) ? 1 : Convert.ToInt32(auditQuery.sqStartNum);
+                int total = string.IsNullOrEmpty(auditQuery.sqNumToReturnTotal.Trim()) ? int.MaxValue : Convert.ToInt32(auditQuery.sqNumToReturnTotal);
+                StQryReqDALC stQryReqDALC = new StQryReqDALC(_quasaLin.DataFilePath("STQRYREQ"), "ZALVERO", true);
+                StQryReq stQryReq = new StQryReq();
+
+                for (DateTime day = DateTimeHelper.ConvertZalveroDate(auditQuery.sqStartDate); day <= DateTimeHelper.ConvertZalveroDate(auditQuery.sqEndDate); day = day.AddDays(1))
+                {
+                    stQryReq.tClearRec();
+                    stQryReq.CreatedDate = DateTimeHelper.ConvertToZalveroDate(day);
+                    foreach (StQryReq request in stQryReqDALC.GetList(stQryReq, 4))
+                    {
+                        if (request.OfficerId.Trim() == auditQuery.sqID.Trim() && ++found >= startNum && found - startNum < total)
+                        {
+                            list.Append(request.tRecBuffer).Append("\r\n");
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroQueryMsgProcessor", "ReturnQueryList - Exception", ex.ToString(), TraceLevel.Error));
+                return null;
+            }
+
+            auditQuery.VarPortion = list.ToString();
+            return auditQuery;
+        }
+
+        /// <summary>
         /// Return a previous query to the requesting device from the Btrieve DB...
         /// </summary>
         /// <param name="varPortion"></param>

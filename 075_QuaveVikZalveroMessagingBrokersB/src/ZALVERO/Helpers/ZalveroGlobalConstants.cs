@@ -17,5 +17,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers
         public string cSettingXAFromID = "MSGXAFRMID";
         public string cSettingMsgServerConnections = "MsgSvrDef";
         public string cSettingMsgServerAdvanced = "MsgADVSvr";
+        // The cross-agency region definitions file, named through the class by 013's region setup.
+        public const string cMasterXARegDefFileName = "XAREGDEF";
     }
 }
