@@ -4,7 +4,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuaveVik.Zalvero.Common.DataAccess;
-using QuaveVik.Zalvero.Common.DataAccess.Common;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common;
@@ -15,7 +14,7 @@ using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency;
 using QuaveVik.Zalvero.Messaging.Common;
 using QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPClient.EventArgs;
 using QuaveVik.Zalvero.Messaging.Common.DataAccess;
-using QuaveVik.Zalvero.Messaging.Common.Messages;
+using QuaveVik.Zalvero.MobileDevice.Messages;
 using QuaveVik.Zalvero.Messaging.Common.TraceLog.EventArgs;
 using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents;
@@ -831,6 +830,66 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Provider
         #endregion
         #region XAHub Specific methods
 
+        /// <summary>
+        /// A peer's connection handshake (InitSwitchConnection): its compression, encryption and
+        /// heartbeat settings go onto its connection, and the init comes back as the reply.
+        /// </summary>
+        private void InitializeServerConnection(MsgZALVEROMessageString zalveroMsg, ZalveroMsgProcessor zalveroMsgProcessor, string remoteAddress)
+        {
+            MSGInitSwitchConnectionString msgInitBody = new MSGInitSwitchConnectionString();
+            msgInitBody.tRecBuffer = zalveroMsg.VarPortion;
+            ProviderConnection connection;
+            if (_providerConnections.TryGetValue(remoteAddress, out connection))
+            {
+                int number;
+                connection.UseCompression = msgInitBody.iscUseCompressionYN == "Y";
+                connection.UseEncryption = msgInitBody.iscUseEncryptionYN == "Y";
+                connection.EchoHB = msgInitBody.iscEchoHeartBeatYN == "Y";
+                if (int.TryParse(msgInitBody.iscHBInterval.Trim(), out number)) connection.HBInterval = number;
+                if (int.TryParse(msgInitBody.iscMissedHB.Trim(), out number)) connection.HBMissedNum = number;
+                if (int.TryParse(msgInitBody.iscEncryptionType.Trim(), out number))
+                {
+                    connection.EncryptionType = number;
+                    if (connection.UseEncryption) connection.InitEncryption((EncryptionHelper.EncryptionType)number);
+                }
+            }
+            CreateInitialResponseMessage(zalveroMsgProcessor, msgInitBody, remoteAddress);
+            UpdateXAConnectionItem(remoteAddress);
+        }
+
+        /// <summary>
+        /// A peer hub's init (OSHubInit): the connection takes the peer's hub ID (its routing agency)
+        /// and is answered with a hub reply.
+        /// </summary>
+        private void ProcessXAHubInitMessage(MsgZALVEROMessageString zalveroMsg, ZalveroMsgProcessor zalveroMsgProcessor, string remoteAddress)
+        {
+            ProcessXAHubReplyMessage(zalveroMsg, zalveroMsgProcessor, remoteAddress);
+            MSGOSHubReplyString hubReply = new MSGOSHubReplyString();
+            hubReply.oshUpdateFinishedYN = "Y";
+            SendXAHubReplyMessage(zalveroMsgProcessor, hubReply.tRecBuffer, ZalveroMessageType.CadXASWInitializationReply, remoteAddress);
+        }
+
+        /// <summary>
+        /// A peer hub's reply (OSHubReply): the connection takes the peer's hub ID.
+        /// </summary>
+        private void ProcessXAHubReplyMessage(MsgZALVEROMessageString zalveroMsg, ZalveroMsgProcessor zalveroMsgProcessor, string remoteAddress)
+        {
+            ProviderConnection connection;
+            if (_providerConnections.TryGetValue(remoteAddress, out connection))
+            {
+                connection.HubID = zalveroMsg.mhZALVERORoutingAgencyFrom.Trim();
+            }
+            UpdateXAConnectionItem(remoteAddress);
+        }
+
+        /// <summary>
+        /// A peer hub's hub-to-hub reply (OSHub2HubReply) to this hub's init: as a hub reply.
+        /// </summary>
+        private void ProcessXAHub2HubReplyMessage(MsgZALVEROMessageString zalveroMsg, ZalveroMsgProcessor zalveroMsgProcessor, string remoteAddress)
+        {
+            ProcessXAHubReplyMessage(zalveroMsg, zalveroMsgProcessor, remoteAddress);
+        }
+
         private void CreateInitialResponseMessage(ZalveroMsgProcessor zalveroMsgProcessor, MSGInitSwitchConnectionString msgInitBody, string remoteIPAddressPort)
         {
             try
@@ -1005,7 +1064,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Provider
             
             // The three stamps go out together in one message of type
             // CadXASWHub2HubInitialization.
-            SendXAHub2HubInitMessage(zalveroMsgProcessor, hubInitMsg.TRecBuffer, ZalveroMessageType.CadXASWHub2HubInitialization, remoteAddress);
+            SendXAHub2HubInitMessage(zalveroMsgProcessor, hubInitMsg.tRecBuffer, ZalveroMessageType.CadXASWHub2HubInitialization, remoteAddress);
             if (initReply != null) { initReply.Dispose(); initReply = null; }
             if (hubInitMsg != null) { hubInitMsg.Dispose(); hubInitMsg = null; }
         }

@@ -176,7 +176,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    public void EventBoard_EventPosted(object sender, EventArgs e)
+    public void EventBoard_EventPosted(object sender, System.EventArgs e)
       {
       // Only TraceOnEventArgs is handled; every other posted event is ignored.
       if (e is TraceOnEventArgs)

@@ -5,7 +5,8 @@ using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.WEB.EventArgs;
-using QuaveVik.Zalvero.Messaging.Common.Messages;
+using QuaveVik.Zalvero.Messaging.Brokers.Business.WEB.Messages;
+using QuaveVik.Zalvero.MobileDevice.Messages;
 using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents.Interfaces;
@@ -173,6 +174,38 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
       return result;
       }
 
+    /// <summary>
+    /// A cross-agency simple person list reply (MSGMNXASReplyString) to the web client as a
+    /// SimplePersonListReply: one person a line of VarPortion, its fields pipe-delimited as
+    /// last name, first name, middle name, DOB, SSN, sex, address.
+    /// </summary>
+    private bool ProcessSPLRToWeb(MsgZALVEROMessageString zalveroMessageString)
+      {
+      var replyBody = new MSGMNXASReplyString {tRecBuffer = zalveroMessageString.VarPortion};
+      var reply = new SimplePersonListReply {Credential = zalveroMessageString.mhLogOnID, DeviceID = zalveroMessageString.mhDeviceIDTo, MessageType = "SimplePersonListReply"};
+      foreach (var line in replyBody.VarPortion.Split(new[] {'\r', '\n'}, StringSplitOptions.RemoveEmptyEntries))
+        {
+        var fields = (line + "||||||").Split('|');
+        reply.AddPerson(new SimplePersonListReplyItem {LastName = fields[0].Trim(), FirstName = fields[1].Trim(), MiddleName = fields[2].Trim(), DOB = fields[3].Trim(), SSN = fields[4].Trim(), Sex = fields[5].Trim(), Address = fields[6].Trim()});
+        }
+
+      _eventBoard.PostEvent(this, new WebSendEventArgs(reply.ToXML(), zalveroMessageString.mhUnitID));
+      return true;
+      }
+
+    /// <summary>
+    /// A cross-agency person detail reply (MSGMNXADReplyString) to the web client as a
+    /// SimplePersonDetailReply carrying the reply's report text.
+    /// </summary>
+    private bool ProcessSPDRToWeb(MsgZALVEROMessageString zalveroMessageString)
+      {
+      var replyBody = new MSGMNXADReplyString {tRecBuffer = zalveroMessageString.VarPortion};
+      var reply = new SimplePersonDetailReply {Credential = zalveroMessageString.mhLogOnID, DeviceID = zalveroMessageString.mhDeviceIDTo, MessageType = "SimplePersonDetailReply", UniqueID = replyBody.mrXARefID.Trim(), Report = replyBody.VarPortion};
+
+      _eventBoard.PostEvent(this, new WebSendEventArgs(reply.ToXML(), zalveroMessageString.mhUnitID));
+      return true;
+      }
+
     #endregion Public Methods
 
     #region IEventBoardSubscriber Members
@@ -182,7 +215,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    public void EventBoard_EventPosted(object sender, EventArgs e)
+    public void EventBoard_EventPosted(object sender, System.EventArgs e)
       {
       if (e is TraceOnEventArgs)
         {

@@ -8,7 +8,6 @@ using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.ZALVERO.Helpers;
-using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.TCP;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.ZALVERO;
 using QuaveVik.Zalvero.Messaging.Common.AsyncSockets.Enums;
 using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using QuaveVik.Zalvero.Messaging.Brokers.Business;
-using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.COMMON.TypedList;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.ZALVERO;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO.INTERFACES;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO.INTERFACES;

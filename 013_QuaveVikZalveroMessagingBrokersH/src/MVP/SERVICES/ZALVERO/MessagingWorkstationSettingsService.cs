@@ -344,7 +344,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                 int i = 0;
                 Msgwks msgwksClearList = new Msgwks();
                 msgwksClearList.tClearRec();
-                foreach (Msgwks msgwks in msgwksDALC.GetList(msgwksClearList))
+                foreach (Msgwks msgwks in msgwksDALC.GetList(msgwksClearList, -1))
                 {
                     WorkstationIDContainer msgIDContainer = new WorkstationIDContainer();
                     msgIDContainer.WorkstationID = msgwks.WorkstationID.Trim();

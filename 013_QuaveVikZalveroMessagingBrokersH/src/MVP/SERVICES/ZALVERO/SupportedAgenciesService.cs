@@ -2,22 +2,17 @@ using System;
 using System.Windows.Forms;
 
 using QuaveVik.Zalvero.Common;
-using QuaveVik.Zalvero.Common.Collections;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON;
-using QuaveVik.Zalvero.Messaging.Common.Messages;
+using QuaveVik.Zalvero.MobileDevice.Messages;
 using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents.Interfaces;
 using QuaveVik.Zalvero.Messaging.Common.TraceLog.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO;
-using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.DataAccess;
-using QuaveVik.Zalvero.Messaging.Brokers.Business.Hub2Hub.DataAccess;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
-using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Global;
-using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Helper;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO.INTERFACES;
@@ -143,6 +138,62 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
         }
 
         /// <summary>
+        /// Lists every agency of the AGENCY table (GetAgencyList) as a row of routing agency, agency
+        /// code and P/F/E, checked where the message server's stored MSGIAGY setting holds its
+        /// routing agency; the rows are what SaveRecord stores back. Null after a traced exception.
+        /// </summary>
+        public SupportedAgenciesModel LoadRecord(String settingID, String moduleID, String useSystem)
+        {
+            try
+            {
+                SupportedAgenciesModel model = new SupportedAgenciesModel();
+                model.MessageServerID = settingID;
+                model.ModuleID = moduleID;
+                model.UseSystem = useSystem;
+                model.Agencies = new ListView();
+                model.Agencies.CheckBoxes = true;
+
+                JalvoLix.DOList storedList = new JalvoLix.DOList();
+                string value = _zalveroSettings.GetSetting(settingID, useSystem, "MSGIAGY", "", moduleID, false);
+                if (!string.IsNullOrEmpty(value.Trim()))
+                {
+                    JalvoLix.ENUM_DOLIST_IMPORT_METHOD importMethod = JalvoLix.ENUM_DOLIST_IMPORT_METHOD.enimMSGDelimited;
+                    storedList.Import(ref importMethod, ref value);
+                }
+
+                oAgencyList = new JalvoLix.DOList();
+                int quickColumnsCount = 4;
+                oAgencyList.Columns.QuickColumns(ref quickColumnsCount);
+                GetAgencyList();
+
+                for (int i = 1; i <= oAgencyList.ListItems.Count; i++)
+                {
+                    string[] row = new string[3];
+                    for (int column = 2; column <= 4; column++)
+                    {
+                        row[column - 2] = oAgencyList.ListItems[i].get_SubItem(ref column);
+                    }
+                    ListViewItem agency = new ListViewItem(row);
+                    for (int k = 1; k <= storedList.ListItems.Count; k++)
+                    {
+                        int first = 1;
+                        if (storedList.ListItems[k].get_SubItem(ref first).Trim() == row[0].Trim())
+                        {
+                            agency.Checked = true;
+                        }
+                    }
+                    model.Agencies.Items.Add(agency);
+                }
+                return model;
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("SupportedAgenciesService", "LoadRecord - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Adds agencies to the oAgencyList field, which must already hold a list. Each row has
         /// four columns: "N", the routing agency, an agency or troop code, and the PorF letter.
         /// Returns true on every path; failures throw to the caller.
@@ -222,7 +273,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                 oAgencyDALC = new AgencyDALC(oENVHold.FullDB("AGENCY", true), " ");
                 oAgency = new Agency();
 
-                foreach (Agency oAgencyRecord in oAgencyDALC.GetList(oAgency))
+                foreach (Agency oAgencyRecord in oAgencyDALC.GetList(oAgency, -1))
                 {
                     if ((!string.IsNullOrEmpty(oAgencyRecord.DepartFilePath.Trim())))
                     {

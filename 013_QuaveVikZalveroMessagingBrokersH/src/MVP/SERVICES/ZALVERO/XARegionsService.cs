@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
 
                         Int16 recNum = 0;
                         // Inserts when no record with this region ID exists, otherwise updates it.
-                        xaregdefDalc.InsertOrUpdate(ref xaRegDef, recNum);
+                        xaregdefDalc.InsertOrUpdate(xaRegDef, recNum);
                     }
                 }
                 catch (Exception ex)
@@ -254,7 +254,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                     using (XARegDefDALC xaregdefDalc = new XARegDefDALC(_utils.QuasaLin.FullDB("XAREGDEF", true), " ", true, BtrFileMode.bamNormal, -1, " "))
                     {
                         XARegDef xaRegDefForList = new XARegDef();
-                        List<XARegDef> xaRegDefs = xaregdefDalc.GetList(xaRegDefForList);
+                        List<XARegDef> xaRegDefs = xaregdefDalc.GetList(xaRegDefForList, -1);
                         if (xaRegDefs != null)
                         {
                             if (xaRegDefs.Count > 0)

@@ -2,22 +2,17 @@ using System;
 using System.Collections.Generic;
 
 using QuaveVik.Zalvero.Common;
-using QuaveVik.Zalvero.Common.Collections;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON;
-using QuaveVik.Zalvero.Messaging.Common.Messages;
+using QuaveVik.Zalvero.MobileDevice.Messages;
 using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents.Interfaces;
 using QuaveVik.Zalvero.Messaging.Common.TraceLog.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO;
-using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.DataAccess;
-using QuaveVik.Zalvero.Messaging.Brokers.Business.Hub2Hub.DataAccess;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
-using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Global;
-using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Helper;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO.INTERFACES;
@@ -224,7 +219,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                     using (XAIDDefDALC oXAIDDefDALC = new XAIDDefDALC(_utils.QuasaLin.FullDB("XAIDDEF", true), " "))
                     {
                         XAIDDef oXAIDTemp = new XAIDDef();
-                        List<XAIDDef> list = oXAIDDefDALC.GetList(oXAIDTemp);
+                        List<XAIDDef> list = oXAIDDefDALC.GetList(oXAIDTemp, -1);
                         if (list != null)
                         {
                             if (list.Count > 0)

@@ -9,16 +9,12 @@ using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 
-using QuaveVik.Zalvero.Common.Objects.XML_MESSAGES;
-using QuaveVik.Zalvero.Common.Objects.XML_MESSAGES.FROM_ZALVERO;
-using QuaveVik.Zalvero.Common.Objects.XML_MESSAGES.TO_ZALVERO;
 
 
 
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.ZALVERO;
-using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.INTERFACES;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO.INTERFACES;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO.INTERFACES;
 using QuaveVik.Zalvero.Messaging.Common.DataAccess;

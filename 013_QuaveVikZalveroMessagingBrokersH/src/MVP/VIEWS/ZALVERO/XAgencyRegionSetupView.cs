@@ -8,7 +8,6 @@ using System.Text;
 
 
 using QuaveVik.Zalvero.Common;
-using QuaveVik.Zalvero.Common.Objects.ZALVERO;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.ZALVERO;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.ZALVERO;
-using QuaveVik.Zalvero.Messaging.Common.DataAccess.Objects;
 using QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON;
 
 namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO.INTERFACES
