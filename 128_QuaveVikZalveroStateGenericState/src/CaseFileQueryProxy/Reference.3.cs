@@ -1088,7 +1088,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy {
         
         private string requestControlNumberField;
         
-        private QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy.ConfirmationCode confirmationCodeField;
+        private ConfirmationCode confirmationCodeField;
 
         private string confirmationDelayedByHoursField;
         

@@ -1278,25 +1278,4 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy {
             }
         }
     }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.34209")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class CaseFileQueryOperationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-
-        internal CaseFileQueryOperationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-
-        /// <remarks/>
-        public CaseFileQueryResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CaseFileQueryResponseType)(this.results[0]));
-            }
-        }
-    }
 }

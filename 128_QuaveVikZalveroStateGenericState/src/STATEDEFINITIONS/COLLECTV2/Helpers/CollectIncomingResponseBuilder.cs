@@ -2,6 +2,7 @@ using QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.CorrelatedMessageQueryProxy;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.CriminalHistoryQueryProxy;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy;
+using QueryHitListType = QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Enums.QueryHitListType;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.StatePolicePersonLookupQueryProxy;
 using QuaveVik.Zalvero.State.Generic.TraceListener;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy;
+using QueryHitListType = QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Enums.QueryHitListType;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Enums;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
@@ -207,7 +208,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         /// result is "[Multiple Address Hit List]\nLINE1\n\nLINE2\n\n\n". The argument is the
         /// hit-list container taken from the response, not the enum used to select the list.
         /// </summary>
-        private string GetMultipleAddressHitList(QueryHitListType queryHitListType)
+        private string GetMultipleAddressHitList(PersonVehicleBoatQueryProxy.QueryHitListType queryHitListType)
         {
             var fileNumber = string.Empty;
             var fileSub = string.Empty;
@@ -372,7 +373,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         /// Same layout and separators as the address list, with the hull ID in the 72-character
         /// first column. Only the five top-level fields of each hit are read.
         /// </summary>
-        private string GetMultipleBoatHullIDHitList(QueryHitListType queryHitListType)
+        private string GetMultipleBoatHullIDHitList(PersonVehicleBoatQueryProxy.QueryHitListType queryHitListType)
         {
             var fileNumber = string.Empty;
             var fileSub = string.Empty;
@@ -466,7 +467,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         /// followed by the message number, file, file sub and ORI columns that the other lists also
         /// use.
         /// </summary>
-        private string GetMultipleBoatMakeHitList(QueryHitListType queryHitListType)
+        private string GetMultipleBoatMakeHitList(PersonVehicleBoatQueryProxy.QueryHitListType queryHitListType)
         {
             var fileNumber = string.Empty;
             var fileSub = string.Empty;

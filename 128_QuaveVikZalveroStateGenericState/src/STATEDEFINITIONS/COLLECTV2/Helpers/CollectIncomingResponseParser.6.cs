@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy;
+using MultipleVehicleRegHitListType = QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy.MultipleVehicleRegHitListType;
+using MultipleVehicleVINHitListType = QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy.MultipleVehicleVINHitListType;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.CorrelatedMessageQueryProxy;
@@ -19,7 +21,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         #region Query Hit Lists
 
         //Multiple Vehicle Reg Hit List
-        private string GetMultipleVehicleRegHitList(QueryHitListType queryHitListType)
+        private string GetMultipleVehicleRegHitList(PersonVehicleBoatQueryProxy.QueryHitListType queryHitListType)
         {
             // Builds one text block: a header line, then one fixed-width line per hit, each
             // followed by a blank line. Any exception is logged and the text built so far is
@@ -179,7 +181,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         }
 
         //Multiple Vehicle VIN Hit List
-        private string GetMultipleVehicleVINHitList(QueryHitListType queryHitListType)
+        private string GetMultipleVehicleVINHitList(PersonVehicleBoatQueryProxy.QueryHitListType queryHitListType)
         {
             // Same layout rules as the registration list, with one wide VIN column plus the
             // message, file, sub and ORI columns.

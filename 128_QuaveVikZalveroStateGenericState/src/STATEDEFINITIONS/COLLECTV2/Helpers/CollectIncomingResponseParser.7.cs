@@ -1,8 +1,6 @@
 using System;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.CriminalHistoryQueryProxy;
-using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Interfaces;
-using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Models;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Enums;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.StatePolicePersonLookupQueryProxy;
 using System.Diagnostics;

@@ -6,11 +6,12 @@ using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.TraceListener;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.CommonUtils;
-using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATES;
-using QuaveVik.Zalvero.State.Generic.StatesLibrary.ARGS;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.StatePolicePersonLookupQueryProxy;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.CriminalHistoryQueryProxy;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy;
+using RegistrationType = QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy.RegistrationType;
+using PersonDriverLicenseType = QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy.PersonDriverLicenseType;
+using PersonMiscNumberType = QuaveVik.Zalvero.State.Generic.StatesLibrary.CriminalHistoryQueryProxy.PersonMiscNumberType;
 
 namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Helpers
 {
@@ -1965,7 +1966,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
-                stateSearchMsgOut.PersonLookupRecord.Requester = new StatePolicePersonLookupQueryProxy.PersonNameType();
+                stateSearchMsgOut.PersonLookupRecord.Requester = new PersonNameType();
                 stateSearchMsgOut.PersonLookupRecord.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
                 stateSearchMsgOut.PersonLookupRecord.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.PersonLookupRecord.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
@@ -1994,7 +1995,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 }
                 firstmiddle = firstmiddle.Substring(0, firstmiddle.IndexOf(" ")).Trim();
               }
-              stateSearchMsgOut.PersonLookupRecord.PersonName = new StatePolicePersonLookupQueryProxy.PersonNameType();
+              stateSearchMsgOut.PersonLookupRecord.PersonName = new PersonNameType();
               stateSearchMsgOut.PersonLookupRecord.PersonName.PersonGivenName = firstmiddle;
               stateSearchMsgOut.PersonLookupRecord.PersonName.PersonMiddleName = middle;
               stateSearchMsgOut.PersonLookupRecord.PersonName.PersonLastName = last;
@@ -2044,7 +2045,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         //Operator
         if (operatorName != null && operatorName.Count() >= 1)
         {
-          stateSearchMsgOut.Operator = new CriminalHistoryQueryProxy.PersonNameType();
+          stateSearchMsgOut.Operator = new PersonNameType();
           // operatorName is read as first, middle, last and needs at least three entries. The same
           // holds in the SID and free-form parsers.
           stateSearchMsgOut.Operator.PersonGivenName = (!string.IsNullOrEmpty(operatorName[0])) ? operatorName[0].Trim() : string.Empty;
@@ -2081,7 +2082,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
-                stateSearchMsgOut.Requester = new CriminalHistoryQueryProxy.PersonNameType();
+                stateSearchMsgOut.Requester = new PersonNameType();
                 stateSearchMsgOut.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
@@ -2108,7 +2109,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 }
                 firstmiddle = firstmiddle.Substring(0, firstmiddle.IndexOf(" ")).Trim();
               }
-              stateSearchMsgOut.Name = new CriminalHistoryQueryProxy.PersonNameType();
+              stateSearchMsgOut.Name = new PersonNameType();
               stateSearchMsgOut.Name.PersonGivenName = firstmiddle;
               stateSearchMsgOut.Name.PersonMiddleName = middle;
               stateSearchMsgOut.Name.PersonLastName = last;
@@ -2197,7 +2198,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         //Operator
         if (operatorName != null && operatorName.Count() >= 1)
         {
-          stateSearchMsgOut.Operator = new CriminalHistoryQueryProxy.PersonNameType();
+          stateSearchMsgOut.Operator = new PersonNameType();
           stateSearchMsgOut.Operator.PersonGivenName = (!string.IsNullOrEmpty(operatorName[0])) ? operatorName[0].Trim() : string.Empty;
           stateSearchMsgOut.Operator.PersonMiddleName = (!string.IsNullOrEmpty(operatorName[1])) ? operatorName[1].Trim() : string.Empty;
           stateSearchMsgOut.Operator.PersonLastName = (!string.IsNullOrEmpty(operatorName[2])) ? operatorName[2].Trim() : string.Empty;
@@ -2229,7 +2230,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
-                stateSearchMsgOut.Requester = new CriminalHistoryQueryProxy.PersonNameType();
+                stateSearchMsgOut.Requester = new PersonNameType();
                 stateSearchMsgOut.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
@@ -2345,7 +2346,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         //Operator
         if (operatorName != null && operatorName.Count() >= 1)
         {
-          stateSearchMsgOut.Operator = new CriminalHistoryQueryProxy.PersonNameType();
+          stateSearchMsgOut.Operator = new PersonNameType();
           stateSearchMsgOut.Operator.PersonGivenName = (!string.IsNullOrEmpty(operatorName[0])) ? operatorName[0].Trim() : string.Empty;
           stateSearchMsgOut.Operator.PersonMiddleName = (!string.IsNullOrEmpty(operatorName[1])) ? operatorName[1].Trim() : string.Empty;
           stateSearchMsgOut.Operator.PersonLastName = (!string.IsNullOrEmpty(operatorName[2])) ? operatorName[2].Trim() : string.Empty;
@@ -2377,7 +2378,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
-                stateSearchMsgOut.Requester = new CriminalHistoryQueryProxy.PersonNameType();
+                stateSearchMsgOut.Requester = new PersonNameType();
                 stateSearchMsgOut.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
@@ -2404,7 +2405,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 }
                 firstmiddle = firstmiddle.Substring(0, firstmiddle.IndexOf(" ")).Trim();
               }
-              stateSearchMsgOut.Name = new CriminalHistoryQueryProxy.PersonNameType();
+              stateSearchMsgOut.Name = new PersonNameType();
               stateSearchMsgOut.Name.PersonGivenName = firstmiddle;
               stateSearchMsgOut.Name.PersonMiddleName = middle;
               stateSearchMsgOut.Name.PersonLastName = last;

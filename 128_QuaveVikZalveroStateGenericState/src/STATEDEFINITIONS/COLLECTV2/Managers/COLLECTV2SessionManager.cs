@@ -1586,17 +1586,17 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
             return theServiceHeader;
         }
 
-        public CriminalHistoryQueryProxy.ServiceHeaderType GetCriminalHistoryServiceHeader()
+        public ServiceHeaderType GetCriminalHistoryServiceHeader()
         {
-            CriminalHistoryQueryProxy.ServiceHeaderType theServiceHeader = new CriminalHistoryQueryProxy.ServiceHeaderType();
+            ServiceHeaderType theServiceHeader = new ServiceHeaderType();
             theServiceHeader.SourceORI = ServiceHeaderSourceORI;
             theServiceHeader.UserID = ServiceHeaderUserID;
             return theServiceHeader;
         }
 
-        public StatePolicePersonLookupQueryProxy.ServiceHeaderType GetPersonLookupServiceHeader()
+        public ServiceHeaderType GetPersonLookupServiceHeader()
         {
-            StatePolicePersonLookupQueryProxy.ServiceHeaderType theServiceHeader = new StatePolicePersonLookupQueryProxy.ServiceHeaderType();
+            ServiceHeaderType theServiceHeader = new ServiceHeaderType();
             theServiceHeader.SourceORI = ServiceHeaderSourceORI;
             theServiceHeader.UserID = ServiceHeaderUserID;
             return theServiceHeader;

@@ -4,14 +4,12 @@ using System.Configuration;
 using System.Linq;
 using System.Xml;
 
-using QuaveVik.Zalvero.State.Generic.StatesLibrary.CHANNELLISTENERS.GALROTIX.WCFAdapter.Services;
 
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Events;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Listeners;
 using System.Xml.Linq;
-using QuaveVik.Zalvero.State.Generic.StatesLibrary.CHANNELLISTENERS.GALROTIX.WCFAdapter.Interfaces;
 using System.Xml.XPath;
 
 namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX.Helpers

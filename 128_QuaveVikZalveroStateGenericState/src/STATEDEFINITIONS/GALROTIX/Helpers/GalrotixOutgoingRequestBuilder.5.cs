@@ -11,7 +11,6 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
         /// This is written into the SourceORI header of every request built here. While it is null,
         /// that element goes out empty.
         /// </summary>
-        private string _sourceORI;
 
         /// <summary>
         /// This builds a DLIC out-of-state request by licence number. The query holds a

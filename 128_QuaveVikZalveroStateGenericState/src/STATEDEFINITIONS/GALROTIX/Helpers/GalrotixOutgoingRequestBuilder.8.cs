@@ -7,7 +7,6 @@ using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 
-using _Utility = QuaveVik.Zalvero.State.Generic.StatesLibrary.BASEDEFINITIONS.Utility.Utility;
 
 namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX.Helpers
 {

@@ -111,6 +111,26 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
 
         #region Properties
 
+        public string AutoDriverLookup
+        {
+            get { return checkBoxAutoDriverLookup.Checked ? "Y" : "N"; }
+            set
+            {
+                if (value == null) return;
+                ExecuteSecure(() => checkBoxAutoDriverLookup.Checked = value == "Y");
+            }
+        }
+
+        public string AutoImageLookup
+        {
+            get { return checkBoxAutoImageLookup.Checked ? "Y" : "N"; }
+            set
+            {
+                if (value == null) return;
+                ExecuteSecure(() => checkBoxAutoImageLookup.Checked = value == "Y");
+            }
+        }
+
         public string NextCorrelationID
         {
             get

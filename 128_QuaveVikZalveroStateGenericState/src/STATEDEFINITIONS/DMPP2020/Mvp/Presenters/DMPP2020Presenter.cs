@@ -14,7 +14,6 @@ using WeakEvents = QuaveVik.Zalvero.State.Generic.WeakEvents;
 
 using ZalveroStatesLibraryManagers = QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020.Managers;
 using ZalveroStatesLibraryModels = QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020.Mvp.Models;
-using ZalveroStatesLibraryPresenters = QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020.Mvp.Presenters.Interfaces;
 using ZalveroStatesLibraryServices = QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020.Mvp.Services.Interfaces;
 using ZalveroStatesLibraryViews = QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020.Mvp.Views.Interfaces;
 

@@ -27,7 +27,16 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
         /// </summary>
         private bool _traceOn;
 
-        private readonly Utils _utils;
+        private Utils _utils;
+
+        /// <summary>
+        ///     The active COMMON.Utils reference.
+        /// </summary>
+        public Utils Utils
+        {
+            get { return _utils; }
+            set { _utils = value; }
+        }
 
         #endregion
 

@@ -65,6 +65,8 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
             this.flowLayoutPanelFooter = new System.Windows.Forms.FlowLayoutPanel();
             this.buttonFooterClearList = new System.Windows.Forms.Button();
             this.checkBoxEnableDebug = new System.Windows.Forms.CheckBox();
+            this.checkBoxAutoDriverLookup = new System.Windows.Forms.CheckBox();
+            this.checkBoxAutoImageLookup = new System.Windows.Forms.CheckBox();
             this.buttonBrowseResponseFolder = new System.Windows.Forms.Button();
             this.folderBrowserDialogResponsePath = new System.Windows.Forms.FolderBrowserDialog();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerMain)).BeginInit();
@@ -452,6 +454,14 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
             this.flowLayoutPanelFooter.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.flowLayoutPanelFooter.Controls.Add(this.buttonFooterClearList);
             this.flowLayoutPanelFooter.Controls.Add(this.checkBoxEnableDebug);
+            this.flowLayoutPanelFooter.Controls.Add(this.checkBoxAutoDriverLookup);
+            this.flowLayoutPanelFooter.Controls.Add(this.checkBoxAutoImageLookup);
+            this.checkBoxAutoDriverLookup.AutoSize = true;
+            this.checkBoxAutoDriverLookup.Name = "checkBoxAutoDriverLookup";
+            this.checkBoxAutoDriverLookup.Text = "Automatic Driver Lookup";
+            this.checkBoxAutoImageLookup.AutoSize = true;
+            this.checkBoxAutoImageLookup.Name = "checkBoxAutoImageLookup";
+            this.checkBoxAutoImageLookup.Text = "Automatic Image Lookup";
             this.flowLayoutPanelFooter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanelFooter.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
             this.flowLayoutPanelFooter.Location = new System.Drawing.Point(3, 16);
@@ -552,6 +562,8 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelFooter;
         private System.Windows.Forms.Button buttonFooterClearList;
         private System.Windows.Forms.CheckBox checkBoxEnableDebug;
+        private System.Windows.Forms.CheckBox checkBoxAutoDriverLookup;
+        private System.Windows.Forms.CheckBox checkBoxAutoImageLookup;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;

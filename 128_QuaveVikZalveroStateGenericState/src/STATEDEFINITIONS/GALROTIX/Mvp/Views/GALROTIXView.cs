@@ -103,6 +103,26 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
         /// The setters ignore null and leave the box unchanged. They store trimmed text, so reading
         /// a value back can differ from what was set.
         /// </summary>
+        public string AutoDriverLookup
+        {
+            get { return checkBoxAutoDriverLookup.Checked ? "Y" : "N"; }
+            set
+            {
+                if (value == null) return;
+                ExecuteSecure(() => checkBoxAutoDriverLookup.Checked = value == "Y");
+            }
+        }
+
+        public string AutoImageLookup
+        {
+            get { return checkBoxAutoImageLookup.Checked ? "Y" : "N"; }
+            set
+            {
+                if (value == null) return;
+                ExecuteSecure(() => checkBoxAutoImageLookup.Checked = value == "Y");
+            }
+        }
+
         public string NextCorrelationID
         {
             get

@@ -75,5 +75,15 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
         /// Gets or Sets Is Auto Image Lookup.
         /// </summary>
         string AutoImageLookup { get; set; }
+
+        /// <summary>
+        /// Sets Transaction Detail.
+        /// </summary>
+        string TransactionDetail { set; }
+
+        /// <summary>
+        /// Gets Is Dirty.
+        /// </summary>
+        bool IsDirty { get; }
     }
 }

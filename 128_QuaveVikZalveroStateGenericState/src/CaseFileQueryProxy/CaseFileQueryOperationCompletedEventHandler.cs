@@ -1,0 +1,4 @@
+namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy
+{
+    public delegate void CaseFileQueryOperationCompletedEventHandler(object sender, CaseFileQueryOperationCompletedEventArgs e);
+}

@@ -1,0 +1,22 @@
+namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.PropDomainWSClient
+{
+    public class sendIJPPropertyRequestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal sendIJPPropertyRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        public string Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+}
