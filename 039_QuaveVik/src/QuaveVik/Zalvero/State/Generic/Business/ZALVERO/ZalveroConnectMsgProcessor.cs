@@ -242,9 +242,9 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                 string mhAdditionalHeaders = "0";
                 // Delivery flag and priority go into the header as their integer enum values
                 // written as text.
-                string mhDeliveryFlag = string.Format("{0}", (int)ZalveroDeliveryFlag.ZalveroDelivery_Queued);
+                string mhDeliveryFlag = string.Format("{0}", (int)ZalveroMsgDeliveryFlagType.NoNotify);
                 string mhMsgVersion = "3.0";
-                string mhPriority = string.Format("{0}", (int)ZalveroPriorityType.ZalveroPriorityDefault);
+                string mhPriority = string.Format("{0}", (int)ZalveroMsgPriorityLevelType.Medium);
 
                 string ipAddressFrom = ipAddress;
                 // The destination device ID is the same IP address as the sender. Routing agency

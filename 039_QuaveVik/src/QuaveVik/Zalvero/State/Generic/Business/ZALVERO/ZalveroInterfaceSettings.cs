@@ -281,7 +281,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                     if(File.Exists(_quasaLin.DataFilePath("MSGWKSV2")))
 					{
 						msgWksV2DALC = new MsgwksV2DALC( _quasaLin.DataFilePath( "MSGWKSV2" ),
-							" ", true,BtrFileMode.NoAcceleratedMode, -1, " ");
+							" ", true,BtrFileMode.AccessNormal, -1, " ");
 						msgWksV2 = new MsgwksV2();
 						if(msgWksV2DALC != null)
 						{
@@ -291,27 +291,27 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 							
 							if(msgWksV2DALC.GetEqual(ref msgWksV2, (short)0) == BtrStatus.NoError)
 							{
-								if(workStationType == WorkStationType.ServerLan )
+								if(workStationType == WorkStationType.Lan )
 								{
 									if(msgWksV2.StartLanUnitYN == "Y" && msgWksV2.WKSConnectType == "L")
 									{
 										isFound = true;
 									}
 								}
-								else if(workStationType == WorkStationType.ServerLocal)
+								else if(workStationType == WorkStationType.Switch)
 								{
 									if(msgWksV2.RunServerYN == "Y" && msgWksV2.WKSConnectType == "L")
 									{
 										isFound = true;
 									}
 								}
-								else if( workStationType == WorkStationType.ServerObject && msgWksV2.WKSConnectType == "M")
+								else if( workStationType == WorkStationType.Mobile && msgWksV2.WKSConnectType == "M")
 								{
 									// An object server matches on the mobile connect type alone,
 									// with no further flag check.
 									isFound = true;
 								}
-								else if(workStationType == WorkStationType.ServerMobile )
+								else if(workStationType == WorkStationType.Interface )
 								{
 									// Blank counts become "0" so the sum below can be converted.
 									// For example, "2", " " and "1" add up to 3, which counts as a
@@ -368,7 +368,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 					{
 						//	Create DALC
 						_msgwksDALC = new MsgwksDALC( _quasaLin.DataFilePath( "MSGWKS" ),
-							" ", true,BtrFileMode.NoAcceleratedMode, -1, " ");
+							" ", true,BtrFileMode.AccessNormal, -1, " ");
 						_msgwks = new Msgwks();
 						if(_msgwksDALC != null)
 						{
@@ -377,25 +377,25 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 							_msgwks.WKSConnectType = GetConnectionType();
 							if(_msgwksDALC.Get(ref _msgwks, (short)0))
 							{
-								if(workStationType == WorkStationType.ServerLan )
+								if(workStationType == WorkStationType.Lan )
 								{
 									if(_msgwks.StartLanUnitYN == "Y" && _msgwks.WKSConnectType == "L")
 									{
 										isFound = true;
 									}
 								}
-								else if(workStationType == WorkStationType.ServerLocal)
+								else if(workStationType == WorkStationType.Switch)
 								{
 									if(_msgwks.RunServerYN == "Y" && _msgwks.WKSConnectType == "L")
 									{
 										isFound = true;
 									}
 								}
-								else if( workStationType == WorkStationType.ServerObject && _msgwks.WKSConnectType == "M")
+								else if( workStationType == WorkStationType.Mobile && _msgwks.WKSConnectType == "M")
 								{
 									isFound = true;
 								}
-								else if(workStationType == WorkStationType.ServerMobile )
+								else if(workStationType == WorkStationType.Interface )
 								{
 									_msgwks.NumFMSINT = CheckForNullOrEmpty(_msgwks.NumFMSINT);
 									_msgwks.NumINVInt = CheckForNullOrEmpty(_msgwks.NumINVInt);
@@ -585,7 +585,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			string SettingString = string.Empty;
 			
 			_settingsMsgSvrDefaultString = new SettingsMsgSvrDefaultString();
-			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), " ", true, BtrFileMode.NoAcceleratedMode, -1, " ");
+			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), " ", true, BtrFileMode.AccessNormal, -1, " ");
 			_settings = new Settings();
 			try
 			{
@@ -670,7 +670,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			
 			_settingsMsgAdvancedMsgString = new SettingsMsgAdvancedMsgString();
 			
-			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), " ", true, BtrFileMode.NoAcceleratedMode, -1, " ");
+			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), " ", true, BtrFileMode.AccessNormal, -1, " ");
 			_settings = new Settings();
 			try
 			{
@@ -741,7 +741,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			string SettingString = string.Empty;
 			
 			_settingsMsgAdvancedServerString = new SettingsMsgAdvancedServerString();
-			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), " ", true, BtrFileMode.NoAcceleratedMode, -1, " ");
+			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), " ", true, BtrFileMode.AccessNormal, -1, " ");
 			_settings = new Settings();
 			try
 			{
@@ -800,7 +800,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			string SettingString = string.Empty;
 			
 			_settingsMsgAdvancedClientString = new SettingsMsgAdvancedClientString();
-			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), " ", true, BtrFileMode.NoAcceleratedMode, -1, " ");
+			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), " ", true, BtrFileMode.AccessNormal, -1, " ");
 			_settings = new Settings();
 			try
 			{
@@ -951,7 +951,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			string SettingString = string.Empty;
 			
 			_settingsMsgIntModulesString = new SettingsMsgIntModulesString();
-			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), "ZALVERO", true, BtrFileMode.NoAcceleratedMode, -1, " ");
+			_settingsDALC = new SettingsDALC(_quasaLin.DataFilePath("SETTINGS"), "ZALVERO", true, BtrFileMode.AccessNormal, -1, " ");
 			_settings = new Settings();
 			try
 			{

@@ -257,7 +257,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			{
 				returnMessage = new MsgZALVEROMessageV2String();
 				// Enum values go into the header as their decimal number text.
-				returnMessage.mhDeliveryFlag = string.Format ("{0}", (int)ZalveroMsgDeliveryFlag.imdfSwitchToDestination);
+				returnMessage.mhDeliveryFlag = string.Format ("{0}", (int)ZalveroMsgDeliveryFlagType.NoNotify);
 				returnMessage.mhMSGVersion = MSGVERSION;
 				returnMessage.mhMsgID = messageID;
 				returnMessage.mhMsgType = string.Format ("{0}", (int)zalveroMessageType);

@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
             AddItemToInfoList("Message Arrived", stateReply.VarPortion, "", "OUT");
 
             // Every state reply is relabelled as a state query response before it is forwarded.
-            stateReply.srZALVEROMsgType = string.Format("{0}", (int)ZalveroMessageType.StateQueryResponse);
+            stateReply.srZALVEROMsgType = string.Format("{0}", (int)ZalveroMessageType.StateReply);
 
             // When the state gives no ORI, it is taken from the device mnemonic's DO entry. Any
             // lookup error ends up in errorMessage.
@@ -347,11 +347,11 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                     }
                     // The reply goes first to the device that sent the request, as stored in
                     // DeviceIdFrom. If that send fails, it goes to the client ORI.
-                    success = _zalveroUserList.SendMessage(_stQryReq.DeviceIdFrom.Trim(), ZalveroMessageType.StateQueryResponse, stateReply.tRecBuffer, stateReply.srOfficerID, ref useExtended);
+                    success = _zalveroUserList.SendMessage(_stQryReq.DeviceIdFrom.Trim(), ZalveroMessageType.StateReply, stateReply.tRecBuffer, stateReply.srOfficerID, ref useExtended);
 
                     if (!success)
                     {
-                        success = _zalveroUserList.SendMsgToDeviceOri(clientOri, ZalveroMessageType.StateQueryResponse, stateReply.tRecBuffer);
+                        success = _zalveroUserList.SendMsgToDeviceOri(clientOri, ZalveroMessageType.StateReply, stateReply.tRecBuffer);
                     }
                     stateReply.VarPortion = cadMessage;
                 }
@@ -361,11 +361,11 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 
                     // Without a stored request, the client ORI is the only address the reply can
                     // be sent to.
-                    success = _zalveroUserList.SendMessage(clientOri, ZalveroMessageType.StateQueryResponse, stateReply.tRecBuffer, stateReply.srOfficerID, ref useExtended);
+                    success = _zalveroUserList.SendMessage(clientOri, ZalveroMessageType.StateReply, stateReply.tRecBuffer, stateReply.srOfficerID, ref useExtended);
 
                     if (!success)
                     {
-                        success = _zalveroUserList.SendMsgToDeviceOri(clientOri, ZalveroMessageType.StateQueryResponse, stateReply.tRecBuffer);
+                        success = _zalveroUserList.SendMsgToDeviceOri(clientOri, ZalveroMessageType.StateReply, stateReply.tRecBuffer);
                     }
                 }
 
@@ -517,8 +517,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                 if (!validateMSGLength || !validMessageVersion)
                 {
                     strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                        ZalveroMessageType.MessageTransferEncap,
-                        ZalveroMsgPriorityLevelType.Normal,
+                        ZalveroMessageType.StatusMsg,
+                        ZalveroMsgPriorityLevelType.Medium,
                         ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                         ZalveroInterfaceSettingsStruct.RoutingAgency,
                         ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -549,21 +549,21 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                 // falls through to the default reply.
                 switch ((ZalveroMessageType)Enum.Parse(typeof(ZalveroMessageType), strMsgHeaders.mhMsgType))
                 {
-                    case ZalveroMessageType.ForceShutDown:
+                    case ZalveroMessageType.SwitchShutDown:
                         {
                             // Shutdown is only posted as an event, and the switch gets no reply.
                             _eventBoard.PostEvent(this, new SendSwitchShutdownMessageEventArgs(true));
                             break;
                         }
 
-                    case ZalveroMessageType.Update:
+                    case ZalveroMessageType.ModuleUserList:
                         {
                             ZalveroUserList.UpdateUserList(strMsgHeaders.VarPortion);
                             UpdateMessageStatus("Idle...");
                             break;
                         }
 
-                    case ZalveroMessageType.StateQueryRequest:
+                    case ZalveroMessageType.StateRequest:
                         {
                             strStateRequest = new MSGStateRequestString();
                             strStateRequest.tRecBuffer = strMsgHeaders.VarPortion;
@@ -614,8 +614,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                                 // The reply is sent to the switch immediately, before the request
                                 // is forwarded to the state through the event board.
                                 strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                                    ZalveroMessageType.StateQueryResponse,
-                                    ZalveroMsgPriorityLevelType.Normal,
+                                    ZalveroMessageType.StateReply,
+                                    ZalveroMsgPriorityLevelType.Medium,
                                     ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                     ZalveroInterfaceSettingsStruct.RoutingAgency,
                                     ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -774,8 +774,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 
 
                                     strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                                        ZalveroMessageType.StateQueryResponse,
-                                        ZalveroMsgPriorityLevelType.Normal,
+                                        ZalveroMessageType.StateReply,
+                                        ZalveroMsgPriorityLevelType.Medium,
                                         ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                         ZalveroInterfaceSettingsStruct.RoutingAgency,
                                         ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -822,8 +822,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                                 }
 
                                 strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                                    ZalveroMessageType.StateQueryResponse,
-                                    ZalveroMsgPriorityLevelType.Normal,
+                                    ZalveroMessageType.StateReply,
+                                    ZalveroMsgPriorityLevelType.Medium,
                                     ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                     ZalveroInterfaceSettingsStruct.RoutingAgency,
                                     ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -850,8 +850,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                             strMsgStatus.VarPortion = returnedCadMessage;
 
                             strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                                ZalveroMessageType.MessageTransferEncap,
-                                ZalveroMsgPriorityLevelType.Normal,
+                                ZalveroMessageType.StatusMsg,
+                                ZalveroMsgPriorityLevelType.Medium,
                                 ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                 ZalveroInterfaceSettingsStruct.RoutingAgency,
                                 ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -868,7 +868,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                             if (strMsgHeaders != null) strMsgHeaders = null;
                             break;
                         }
-                    case ZalveroMessageType.StateQueryLookupRequest:
+                    case ZalveroMessageType.StateAuditQuery:
                         // The third argument is true unless the connect type is "B".
                         strMsgStateAuditQuery = ReturnQueryList(strMsgHeaders.VarPortion, strMsgHeaders.mhUnitID, (strMsgHeaders.mhIPConnectTypeLM != "B"));
                         // A null lookup result is answered with a generic status message instead
@@ -876,8 +876,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                         if ((strMsgStateAuditQuery != null))
                         {
                             strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                                ZalveroMessageType.StateQueryLookupRequest,
-                                ZalveroMsgPriorityLevelType.Normal,
+                                ZalveroMessageType.StateAuditQuery,
+                                ZalveroMsgPriorityLevelType.Medium,
                                 ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                 ZalveroInterfaceSettingsStruct.RoutingAgency,
                                 ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -893,8 +893,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                         {
                             strMsgStatus = new MSGStatusString();
                             strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                                ZalveroMessageType.MessageTransferEncap,
-                                ZalveroMsgPriorityLevelType.Normal,
+                                ZalveroMessageType.StatusMsg,
+                                ZalveroMsgPriorityLevelType.Medium,
                                 ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                 ZalveroInterfaceSettingsStruct.RoutingAgency,
                                 ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -915,7 +915,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                         }
                         break;
 
-                    case ZalveroMessageType.StateQueryLookupResponse:
+                    case ZalveroMessageType.StateAuditResponse:
                         {
                             ReturnQueryResponse(strMsgHeaders.VarPortion);
                             break;
@@ -924,8 +924,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                         {
                             strMsgStatus = new MSGStatusString();
                             strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                                ZalveroMessageType.MessageTransferEncap,
-                                ZalveroMsgPriorityLevelType.Normal,
+                                ZalveroMessageType.StatusMsg,
+                                ZalveroMsgPriorityLevelType.Medium,
                                 ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                 ZalveroInterfaceSettingsStruct.RoutingAgency,
                                 ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -1038,6 +1038,48 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
             return new DateTime(year, month, day);
         }
 
+        /// <summary>
+        /// Lists the stored state queries (STQRYREQ) of the officer in sqID for each day from sqStartDate to
+        /// sqEndDate: from the sqStartNum-th on, at most sqNumToReturnTotal, each request record on its own
+        /// line in VarPortion. Null when the audit query cannot be read.
+        /// </summary>
+        public MsgStateAuditQueryString ReturnQueryList(string varPortion, string unitId, bool fromDevice)
+        {
+            MsgStateAuditQueryString auditQuery = new MsgStateAuditQueryString();
+            var list = new System.Text.StringBuilder();
+            int found = 0;
+
+            try
+            {
+                auditQuery.tRecBuffer = varPortion;
+                int startNum = string.IsNullOrEmpty(auditQuery.sqStartNum.Trim()) ? 1 : Convert.ToInt32(auditQuery.sqStartNum);
+                int total = string.IsNullOrEmpty(auditQuery.sqNumToReturnTotal.Trim()) ? int.MaxValue : Convert.ToInt32(auditQuery.sqNumToReturnTotal);
+                StQryReqDALC stQryReqDALC = new StQryReqDALC(_quasaLin.DataFilePath("STQRYREQ"), "ZALVERO", true);
+                StQryReq stQryReq = new StQryReq();
+
+                for (DateTime day = DateTimeHelper.ConvertZalveroDate(auditQuery.sqStartDate); day <= DateTimeHelper.ConvertZalveroDate(auditQuery.sqEndDate); day = day.AddDays(1))
+                {
+                    stQryReq.tClearRec();
+                    stQryReq.CreatedDate = DateTimeHelper.ConvertToZalveroDate(day);
+                    foreach (StQryReq request in stQryReqDALC.GetList(stQryReq, 4))
+                    {
+                        if (request.OfficerId.Trim() == auditQuery.sqID.Trim() && ++found >= startNum && found - startNum < total)
+                        {
+                            list.Append(request.tRecBuffer).Append("\r\n");
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("ZalveroQueryMsgProcessor", "ReturnQueryList - Exception", ex.ToString(), TraceLevel.Error));
+                return null;
+            }
+
+            auditQuery.VarPortion = list.ToString();
+            return auditQuery;
+        }
+
         public void ReturnQueryResponse(string varPortion)
         {
             StQryRspDALC stQryRspDalc = null;
@@ -1132,13 +1174,13 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                     strMsgAuditResponse.VarPortion = cadMessage;
                     // Every listed record whose correlation id matches is sent both to the
                     // requesting user and to the switch.
-                    _zalveroUserList.SendMsgToUser(ID, ZalveroMessageType.StateQueryLookupResponse, strMsgAuditResponse.tRecBuffer);
+                    _zalveroUserList.SendMsgToUser(ID, ZalveroMessageType.StateAuditResponse, strMsgAuditResponse.tRecBuffer);
 
                     found = true;
 
                     strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                        ZalveroMessageType.StateQueryLookupResponse,
-                        ZalveroMsgPriorityLevelType.Normal,
+                        ZalveroMessageType.StateAuditResponse,
+                        ZalveroMsgPriorityLevelType.Medium,
                         ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                         ZalveroInterfaceSettingsStruct.RoutingAgency,
                         ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -1157,8 +1199,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
             {
                 MSGStatusString strMsgStatus = new MSGStatusString();
                 strMsgReply = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()),
-                    ZalveroMessageType.MessageTransferEncap,
-                    ZalveroMsgPriorityLevelType.Normal,
+                    ZalveroMessageType.StatusMsg,
+                    ZalveroMsgPriorityLevelType.Medium,
                     ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                     ZalveroInterfaceSettingsStruct.RoutingAgency,
                     ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -1329,7 +1371,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                         {
                             break;
                         }
-                        else if (stQryRspDALC.LastStatus != BtrStatus.DuplicateRecordFound)
+                        else if (stQryRspDALC.LastStatus != BtrStatus.DuplicateKey)
                         {
                             _eventBoard.PostEvent(this, new TraceWriteEventArgs("ImQueryMsgProcessor", "LogStateQryResponse - Insert Status", stQryRspDALC.LastStatus.ToString(), TraceLevel.Warning));
                             break;
@@ -1375,7 +1417,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 
                                 break;
                             }
-                            else if (stQryRspDALC.LastStatus != BtrStatus.DuplicateRecordFound)
+                            else if (stQryRspDALC.LastStatus != BtrStatus.DuplicateKey)
                             {
                                 _eventBoard.PostEvent(this, new TraceWriteEventArgs("ImQueryMsgProcessor", "LogStateQryResponse - Insert Status", stQryRspDALC.LastStatus.ToString(), TraceLevel.Warning));
                                 break;
@@ -1411,7 +1453,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                         {
                             break;
                         }
-                        else if (stQryRspDALC.LastStatus != BtrStatus.DuplicateRecordFound)
+                        else if (stQryRspDALC.LastStatus != BtrStatus.DuplicateKey)
                         {
                             _eventBoard.PostEvent(this, new TraceWriteEventArgs("ImQueryMsgProcessor", "LogStateQryResponse - Insert Status", stQryRspDALC.LastStatus.ToString(), TraceLevel.Warning));
                             break;

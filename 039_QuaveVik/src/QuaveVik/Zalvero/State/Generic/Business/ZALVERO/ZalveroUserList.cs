@@ -132,7 +132,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			adminMsg.tmsStatusCode = "ETHER";
 
 			//Send message.
-	        SendMsgToAll(ZalveroMessageType.Admin, adminMsg.tRecBuffer, string.Empty, string.Empty);
+	        SendMsgToAll(ZalveroMessageType.AdminMessage, adminMsg.tRecBuffer, string.Empty, string.Empty);
 		}
 		#endregion //EventHandlers
 
@@ -237,7 +237,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 				// ZalveroMsgProcessor and ZalveroInterfaceSettingsStruct are not set by the
 				// constructor. Both must be assigned before any send, or this call throws and the
 				// method returns false.
-				intMessage = this.ZalveroMsgProcessor.InitReplyMessage(System.Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.imqlRoutineOP, 
+				intMessage = this.ZalveroMsgProcessor.InitReplyMessage(System.Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.Low, 
 						this.ZalveroInterfaceSettingsStruct.MsgIntStateORI, 
 						this.ZalveroInterfaceSettingsStruct.RoutingAgency, 
 						this.ZalveroInterfaceSettingsStruct.MsgIntWksID);                  
@@ -329,7 +329,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			{
 				for (int i = 1; i <= _userList.ListItems.Count; i++)
 				{
-					intMessage = this.ZalveroMsgProcessor.InitReplyMessage(System.Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.imqlRoutineOP, 
+					intMessage = this.ZalveroMsgProcessor.InitReplyMessage(System.Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType, ZalveroMsgPriorityLevelType.Low, 
 						this.ZalveroInterfaceSettingsStruct.MsgIntStateORI, 
 						this.ZalveroInterfaceSettingsStruct.RoutingAgency, 
 						this.ZalveroInterfaceSettingsStruct.MsgIntWksID);
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                     this.ZalveroMsgProcessor.InitReplyMessage(
                         System.Convert.ToString(_msgUtils.GetNextMessageNumber()), 
                         messageType, 
-                        ZalveroMsgPriorityLevelType.imqlRoutineOP, 
+                        ZalveroMsgPriorityLevelType.Low, 
 						this.ZalveroInterfaceSettingsStruct.MsgIntStateORI, 
 						this.ZalveroInterfaceSettingsStruct.RoutingAgency, 
 						this.ZalveroInterfaceSettingsStruct.MsgIntWksID);                  
@@ -449,7 +449,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 				intMessage = this.ZalveroMsgProcessor.InitReplyMessage(
                     System.Convert.ToString(_msgUtils.GetNextMessageNumber()), 
                     messageType, 
-                    ZalveroMsgPriorityLevelType.imqlRoutineOP, 
+                    ZalveroMsgPriorityLevelType.Low, 
 					ZalveroInterfaceSettingsStruct.MsgIntStateORI, 
 					ZalveroInterfaceSettingsStruct.RoutingAgency, 
 					ZalveroInterfaceSettingsStruct.MsgIntWksID);                  

@@ -198,34 +198,34 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO.Helpers
             {
                 switch ((ZalveroMessageType)Enum.Parse(typeof(ZalveroMessageType), messageType))
                 {
-                    case ZalveroMessageType.ZALVERO_ALLMSGTYPE_INITMODCONN:
+                    case ZalveroMessageType.InitModuleConnection:
                         desc = "Init Module Connection";
                         break;
-                    case ZalveroMessageType.ZALVERO_ALLMSGTYPE_SWITCH_SHUTDOWN:
+                    case ZalveroMessageType.SwitchShutDown:
                         desc = "Switch ShutDown";
                         break;
-                    case ZalveroMessageType.ZALVERO_ALLMSGTYPE_MODULE_USER_LIST:
+                    case ZalveroMessageType.ModuleUserList:
                         desc = "Module User List";
                         break;
-                    case ZalveroMessageType.ZALVERO_STATEMSGTYPE_ALLSTATEREQUEST:
+                    case ZalveroMessageType.StateRequest:
                         desc = "All State Query Requests";
                         break;
-                    case ZalveroMessageType.ZALVERO_STATEMSGTYPE_ALLSTATEREPLY:
+                    case ZalveroMessageType.StateReply:
                         desc = "All State Query Replies";
                         break;
-                    case ZalveroMessageType.ZALVERO_STATEMSGTYPE_ALLSTATEMESSAGE:
+                    case ZalveroMessageType.StateQueryAll:
                         desc = "All State Query Messages";
                         break;
-                    case ZalveroMessageType.ZALVERO_STATEMSGTYPE_PRINTSTATEQUERY:
+                    case ZalveroMessageType.StatePrintRequest:
                         desc = "Print State Query";
                         break;
-                    case ZalveroMessageType.ZALVERO_STATEMSGTYPE_STATEAUDITQUERY:
+                    case ZalveroMessageType.StateAuditQuery:
                         desc = "State Audit Query";
                         break;
-                    case ZalveroMessageType.ZALVERO_STATEMSGTYPE_STATEAUDITRESPONSE:
+                    case ZalveroMessageType.StateAuditResponse:
                         desc = "State Audit Response";
                         break;
-                    case ZalveroMessageType.ZALVERO_STATEMSGTYPE_ALLSTATEMPSMESSAGE:
+                    case ZalveroMessageType.MPSAll:
                         desc = "All MPS";
                         break;
                     default:
