@@ -13,7 +13,6 @@ using QuaveVik.Zalvero.State.Generic.ReportViewer.SERVICES.INTERFACES;
 using QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Helpers;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Common.DataAccess.Events.EventArgs;
 
 
 namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.PRESENTERS

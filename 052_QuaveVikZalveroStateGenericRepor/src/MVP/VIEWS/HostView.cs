@@ -23,6 +23,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
     using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
     using WeakEvents;
     using WeakEvents.Interfaces;
+    using TraceListener = QuaveVik.Zalvero.State.Generic.TraceListener;
 
     /// <summary>
     /// Search window for request or response records. The report type is fixed when the window is
@@ -93,7 +94,12 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
                 Application.SetCompatibleTextRenderingDefault(false);
 
                 // Starts the message loop with the controls-only constructor.
-                Application.Run(new HostView());
+                // Arguments: the report type (Request or Response, Request when absent) and the
+                // installation folder (the working folder when absent).
+                string[] args = Environment.GetCommandLineArgs();
+                EventBoard eventBoard = new EventBoard();
+                ReportType reportType = args.Length > 1 ? (ReportType)Enum.Parse(typeof(ReportType), args[1], true) : ReportType.Request;
+                Application.Run(new HostView(reportType, new Utils(eventBoard, args.Length > 2 ? args[2] : Environment.CurrentDirectory), eventBoard, false));
             }
         }
 

@@ -11,7 +11,6 @@ using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Enums;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Common.DataAccess.Events.EventArgs;
 using QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Controls.RichTextPrintDocument;
 
 namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
