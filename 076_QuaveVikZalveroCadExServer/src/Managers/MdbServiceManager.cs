@@ -34,6 +34,33 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
         private Boolean _isDebug = false;
 
         /// <summary>
+        /// Starts the queue worker and the CAD bus under the login ID. The bus hands call and
+        /// responder updates (MDB XML) to the OnCadXBus* handlers below.
+        /// </summary>
+        public MdbServiceManager(string loginID, CadPacketManagerOutbound cadPacketManagerOutbound)
+        {
+            _cadExTraceLogSource = new TraceSource("CadExTraceLogSource", SourceLevels.All);
+            _cadExErrorLogSource = new TraceSource("CadExErrorLogSource", SourceLevels.All);
+
+            if (Convert.ToBoolean(AppConfigIO.GetXMLSetting("IsDebugMdb")))
+            {
+                _isDebug = true;
+            }
+
+            _cadPacketManagerOutbound = cadPacketManagerOutbound;
+
+            _cadExQueue = new BlockingQueue();
+            _cadExQueueThread = new Thread(new ThreadStart(ThreadProc));
+            _cadExQueueThread.IsBackground = true;
+            _cadExQueueThread.Name = "CadExQueue";
+            _cadExQueueThread.Start();
+
+            _cadXBus = new CadXBus();
+            _cadXBus.Initialize(5000, loginID, string.Empty, 20);
+            _cadXBus.StartProcessing();
+        }
+
+        /// <summary>
         /// Worker loop for _cadExQueue. _done is checked only between items. An exception from one
         /// item is logged and the loop moves on to the next. Items with any other DataType are
         /// discarded.
@@ -170,6 +197,30 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
             Dispose(true);
 
             GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!_disposed)
+            {
+                if (disposing)
+                {
+                    _done = true;
+                    if (_cadExQueueThread != null)
+                    {
+                        _cadExQueueThread.Abort();
+                        _cadExQueueThread = null;
+                    }
+                    if (_cadXBus != null)
+                    {
+                        _cadXBus.ShutDown();
+                        _cadXBus = null;
+                    }
+                    _cadExQueue = null;
+                    _cadPacketManagerOutbound = null;
+                }
+                _disposed = true;
+            }
         }
 
         /// <summary>

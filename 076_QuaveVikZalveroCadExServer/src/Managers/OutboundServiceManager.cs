@@ -10,6 +10,8 @@ using QuaveVik.Zalvero.CadEx.MelmedorClientHost;
 
 namespace QuaveVik.Zalvero.CadEx.Server.Managers
 {
+    using MelmedorClientHost = QuaveVik.Zalvero.CadEx.MelmedorClientHost.MelmedorClientHost;
+
     /// <summary>
     /// Queues packets raised by the outbound packet manager and sends them to the Melmedor service
     /// from one background thread, so sends go out in the order they were queued.

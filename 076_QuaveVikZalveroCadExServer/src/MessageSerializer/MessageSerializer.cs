@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml;
 using System.Collections.Generic;
 using System.Reflection;
-using QuaveVik.Zalvero.Common.Logging;
 using ZalveroRecordObjectsMps;
 
 namespace QuaveVik.Zalvero.CadEx.Server.MessageSerializer

@@ -179,6 +179,23 @@ namespace QuaveVik.Zalvero.CadEx.Server.MessageSerializer
             }
         }
 
+        /// <summary>
+        /// Mobility details of the responder (its mobile's GUID, status code and the time they
+        /// were made), read back from the responder packet's elements of these names; empty when
+        /// the packet has none, so no DATAXML mobility block is written for it.
+        /// </summary>
+        public String Guid { get; set; } = string.Empty;
+        public String StatusCode { get; set; } = string.Empty;
+        public String CreationTime { get; set; } = string.Empty;
+
+        /// <summary>
+        /// RESPONDERTABLE as its number: "1" CURINFO, "2" FIREINFO.
+        /// </summary>
+        public String ResponderTable
+        {
+            get { return ((int)_responderTable).ToString(); }
+        }
+
         #region IDisposable Members
 
         /// <summary>

@@ -40,5 +40,55 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             catch { };
         }
 
+        /// <summary>
+        /// Switches for the detail records that a call closed by MelmeDor writes (settings
+        /// "&lt;name&gt;Detail", true or false; missing or empty is false).
+        /// </summary>
+        private static bool GetDetailConfiguration(string key)
+        {
+            string value = GetXMLSetting(key);
+            return !string.IsNullOrEmpty(value) && Convert.ToBoolean(value);
+        }
+
+        public static bool GetCallLocationDetailConfiguration()
+        {
+            return GetDetailConfiguration("CallLocationDetail");
+        }
+
+        public static bool GetCallNarrativeDetailConfiguration()
+        {
+            return GetDetailConfiguration("CallNarrativeDetail");
+        }
+
+        public static bool GetCallPartyDetailConfiguration()
+        {
+            return GetDetailConfiguration("CallPartyDetail");
+        }
+
+        public static bool GetNTTCallPartiesDetailConfiguration()
+        {
+            return GetDetailConfiguration("NTTCallPartiesDetail");
+        }
+
+        public static bool GetNTTCallVehiclesDetailConfiguration()
+        {
+            return GetDetailConfiguration("NTTCallVehiclesDetail");
+        }
+
+        public static bool GetCallVehicleDetailConfiguration()
+        {
+            return GetDetailConfiguration("CallVehicleDetail");
+        }
+
+        public static bool GetOpenCallDetailConfiguration()
+        {
+            return GetDetailConfiguration("OpenCallDetail");
+        }
+
+        public static bool GetPouDispDetailConfiguration()
+        {
+            return GetDetailConfiguration("PouDispDetail");
+        }
+
     }
 }

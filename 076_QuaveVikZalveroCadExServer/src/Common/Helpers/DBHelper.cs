@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileDispatch();
-                using (Dispatch dispatch = new Dispatch())
+                Dispatch dispatch = new Dispatch(); using (dispatch)
                 {
                     dispatch.AutoTrimFields = true;
                     dispatch.ExtAgencyRefNum = extAgencyID;
@@ -141,7 +141,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileDispatch();
-                using (Dispatch dispatch = new Dispatch())
+                Dispatch dispatch = new Dispatch(); using (dispatch)
                 {
                     dispatch.AutoTrimFields = true;
                     dispatch.CallNum = callNumber;
@@ -169,7 +169,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileDispatch();
-                using (Dispatch dispatch = new Dispatch())
+                Dispatch dispatch = new Dispatch(); using (dispatch)
                 {
                     dispatch.AutoTrimFields = true;
                     dispatch.CallNum = callNumber;
@@ -198,7 +198,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileCallnarr();
-                using (Callnarr callnarr = new Callnarr())
+                Callnarr callnarr = new Callnarr(); using (callnarr)
                 {
                     callnarr.AutoTrimFields = true;
                     callnarr.CallNum = callNum;
@@ -232,7 +232,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileCallnarr();
-                using (Callnarr callnarr = new Callnarr())
+                Callnarr callnarr = new Callnarr(); using (callnarr)
                 {
                     callnarr.AutoTrimFields = true;
                     callnarr.CallNum = callNum;
@@ -316,6 +316,15 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
         }
 
         /// <summary>
+        /// Description of a call disposition code; dispositions stand among the agency's "DS"
+        /// codes, so this is the same lookup as GetCallReasonDescriptionFromCode.
+        /// </summary>
+        public string GetAgencyComboCodeDescription(string code)
+        {
+            return GetCallReasonDescriptionFromCode(code);
+        }
+
+        /// <summary>
         /// Same lookup as GetCityStateZipCounty but under the "DS" type, returning only the
         /// upper-cased description.
         /// </summary>
@@ -354,7 +363,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileCallprty();
-                using (Callprty callprty = new Callprty())
+                Callprty callprty = new Callprty(); using (callprty)
                 {
                     callprty.AutoTrimFields = true;
                     callprty.CallNum = callNum;
@@ -384,7 +393,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileCallveh();
-                using (Callveh callveh = new Callveh())
+                Callveh callveh = new Callveh(); using (callveh)
                 {
                     callveh.AutoTrimFields = true;
                     callveh.CallNum = callNum;
@@ -415,7 +424,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileCadExLnk();
-                using (CadExLnk cadexlnk = new CadExLnk())
+                CadExLnk cadexlnk = new CadExLnk(); using (cadexlnk)
                 {
                     cadexlnk.AutoTrimFields = true;
                     cadexlnk.CallNum = callNum;
@@ -446,7 +455,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileCadExLnk();
-                using (CadExLnk cadexlnk = new CadExLnk())
+                CadExLnk cadexlnk = new CadExLnk(); using (cadexlnk)
                 {
                     cadexlnk.AutoTrimFields = true;
                     cadexlnk.CallNum = callNum;
@@ -571,7 +580,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
             try
             {
                 OpenFileCadExLnk();
-                using (CadExLnk cadexlnk = new CadExLnk())
+                CadExLnk cadexlnk = new CadExLnk(); using (cadexlnk)
                 {
                     cadexlnk.AutoTrimFields = true;
                     cadexlnk.CallNum = callNum;

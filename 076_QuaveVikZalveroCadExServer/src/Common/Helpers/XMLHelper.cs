@@ -279,6 +279,16 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
         #region Header
 
         /// <summary>
+        /// The text of the first element of that local name anywhere in the packet (any
+        /// namespace), or an empty string when there is none.
+        /// </summary>
+        public static string ReadElementValueFromXml(string xml, string elementName)
+        {
+            XElement element = XDocument.Parse(xml).Descendants().FirstOrDefault(e => e.Name.LocalName == elementName);
+            return element == null ? string.Empty : element.Value;
+        }
+
+        /// <summary>
         /// MessageType is read as a direct child of the root, not from inside Header like the other
         /// header fields. The result is an empty string when the packet is null or not well-formed
         /// XML, because Parse throws into the catch, and also when MessageType is absent.

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using QuaveVik.Zalvero.CadEx.MelmedorClientHost;
+using QuaveVik.Zalvero.CadEx.MelmedorServiceHost;
+using QuaveVik.Zalvero.CadEx.MelmedorServiceLibrary;
+using QuaveVik.Zalvero.CadEx.Server.Common.Helpers;
+using QuaveVik.Zalvero.CadEx.Server.Managers;
+using QuaveVik.Zalvero.CadEx.Server.Models;
+using QuaveVik.Zalvero.CadEx.Server.ModelServices;
+using QuaveVik.Zalvero.CadEx.Server.Presenters;
+using QuaveVik.Zalvero.CadEx.Server.Views.Interfaces;
+using QuaveVik.Zalvero.Common.Objects;
+using Xunit;
+
+// 076 MelmeDor Server, its managers built as its Start button builds them (MainWindowView.StartServer), with the
+// CAD bus on MPS files of a folder of the test's own (ZalveroDataPath) and WCF on 127.0.0.1 (App.config).
+// Alone: 020's tests, run beside others, set ZalveroDataPath too.
+[CollectionDefinition("MelmeDor", DisableParallelization = true)]
+public class MelmeDorCollection { }
+
+[Collection("MelmeDor")]
+public class MelmeDorTests
+{
+    private static readonly ConcurrentDictionary<string, string> Calls = new ConcurrentDictionary<string, string>(), Responders = new ConcurrentDictionary<string, string>();
+    private static readonly ConcurrentDictionary<string, DateTime> FromCalls = new ConcurrentDictionary<string, DateTime>(), FromResponders = new ConcurrentDictionary<string, DateTime>();
+
+    // The test host's BaseDirectory has no closing separator, so AppConfigIO's BaseDirectory + "ConfigSettings.xml"
+    // names a file beside the bin folder: a link there reaches 076's settings.
+    static MelmeDorTests()
+    {
+        string named = AppDomain.CurrentDomain.BaseDirectory + "ConfigSettings.xml", shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigSettings.xml");
+        if (named != shipped)
+            Process.Start("ln", "-sf '" + shipped + "' '" + named + "'").WaitForExit();
+    }
+
+    // A call closed on the MelmeDor side comes in through 124's client, 168's host and the CadExchange service and
+    // is closed in DISPATCH with the configured action code, by the sender.
+    [Fact]
+    public void ClosedCallForService_ClosesTheCall()
+    {
+        using (var sample = new Sample())
+        using (var files = new DataFiles())
+        {
+            files.Create("DISPATCH", new Dispatch(), "CallNum");
+            files.Insert("DISPATCH", new Dispatch { CallNum = "C100" });
+            Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            var inbound = new InboundServiceManager(new CadPacketManagerInbound(sample.Environment, "ZALVERO", FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment)));
+            inbound.CreateMelmedorServiceHost();
+            inbound.OpenMelmedorServiceHost();
+            try
+            {
+                using (var client = new MelmedorClientHost("BasicHttpBinding_ICadExchange", 1000))
+                {
+                    client.OpenChannel();
+                    client.Channel.CFSClose("<CadPacket><MessageType>ClosedCallForService</MessageType><Header><QueryType>Update</QueryType><FromID>MD55</FromID>"
+                        + "<ToID>C100</ToID><OperatorID>OP1</OperatorID><TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp></Header><Body /></CadPacket>");
+                }
+                Dispatch call = null;
+                for (int i = 0; i < 100 && (call == null || call.CompleteYN.Trim() != "Y"); i++, Thread.Sleep(100))
+                {
+                    call = files.Read("DISPATCH", new Dispatch { CallNum = "C100" });
+                }
+                Assert.Equal("Y", call.CompleteYN.Trim());
+                Assert.Equal("XW", call.ActionCode.Trim());
+                Assert.Equal("MD55", call.ClosedByID.Trim());
+            }
+            finally
+            {
+                inbound.CleanUpMelmedorServiceHost(inbound._melmedorServiceHost);
+            }
+        }
+    }
+
+    // A vehicle query from the MelmeDor side is answered from the call vehicles (CALLVEH) through the CAD bus and the
+    // page template, as the VehicleInvolvementQueryResponse to its sender.
+    [Fact]
+    public void VehicleQuery_AnsweredFromCallVehicles()
+    {
+        using (var sample = new Sample())
+        using (var files = new DataFiles())
+        {
+            files.Create("CALLVEH", new Callveh(), "CallNum");
+            files.Insert("CALLVEH", new Callveh { CallNum = "C200", RegNumber = "ABC123", Make = "FORD" }, new Callveh { CallNum = "C201", RegNumber = "XYZ9", Make = "AUDI" });
+            Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            var transform = new TransformManager(sample.Environment);
+            string answer = null;
+            var got = new ManualResetEvent(false);
+            transform.PropertyChanged += (s, e) => { answer = transform.SendPacket; got.Set(); };
+            var inbound = new InboundServiceManager(new CadPacketManagerInbound(sample.Environment, "ZALVERO", FromCalls, FromResponders, Calls, Responders, transform));
+            inbound.CreateMelmedorServiceHost();
+            inbound.OpenMelmedorServiceHost();
+            try
+            {
+                using (var client = new MelmedorClientHost("BasicHttpBinding_ICadExchange", 1000))
+                {
+                    client.OpenChannel();
+                    client.Channel.RMSQuery("<CadPacket xmlns:r=\"http://ralbevik.gov/dps/CADInformationExchange/VehicleInvolvementQueryRequest/Root/1.0\" "
+                        + "xmlns:x=\"http://ralbevik.gov/dps/CADInformationExchange/VehicleInvolvementQueryRequest/Extension/1.0\" xmlns:nc=\"http://niem.gov/niem/niem-core/2.0\">"
+                        + "<MessageType>VehicleInvolvementQueryRequest</MessageType><Header><TransID>77</TransID><QueryType>Request</QueryType><FromID>MD55</FromID>"
+                        + "<TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp></Header><Body><r:VehicleInvolvementQueryRequest><x:VehicleQueryParameters><x:ConveyanceRegistration>"
+                        + "<nc:RegistrationIdentification><nc:IdentificationID>abc123</nc:IdentificationID></nc:RegistrationIdentification></x:ConveyanceRegistration>"
+                        + "</x:VehicleQueryParameters></r:VehicleInvolvementQueryRequest></Body></CadPacket>");
+                }
+                Assert.True(got.WaitOne(20000));
+                var xml = new XMLHelper();
+                Assert.Equal("VehicleInvolvementQueryResponse", xml.GetMessageTypeFromHeader(answer));
+                var header = xml.GetHeaderFromCadPacket(answer);
+                Assert.Equal("77", header["TransID"]);
+                Assert.Equal("Response", header["QueryType"]);
+                Assert.Equal("MD55", header["ToID"]);
+                Assert.Contains("<MAKE Value=\"FORD\" />", answer);
+                Assert.DoesNotContain("AUDI", answer);
+            }
+            finally
+            {
+                inbound.CleanUpMelmedorServiceHost(inbound._melmedorServiceHost);
+            }
+        }
+    }
+
+    // A unit's status change from the MDB goes through the page template to the MelmeDor side as a UnitStatusUpdate
+    // (here a second 168 host), laid out as 076 reads one back.
+    [Fact]
+    public void ResponderUpdate_SentAsUnitStatusUpdate()
+    {
+        using (var sample = new Sample())
+        {
+            var partner = new MelmedorServiceHost<CadExchange>(new CadExchange());
+            var got = new ManualResetEvent(false);
+            partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+            partner.Open();
+            var outbound = new CadPacketManagerOutbound(FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment));
+            var sender = new OutboundServiceManager(outbound);
+            try
+            {
+                sender.CreateMelmedorClientHost();
+                sender.OpenMelmedorClientHost();
+                outbound.ProcessResponderData("<MDBResponder><RESPONDERID Value=\"P12\" /><RESPONDERCODE Value=\"P12\" /><RESPONDERTABLE Value=\"1\" />"
+                    + "<CurInfoRec><ONCALLNUM Value=\"\" /><CURRENTUNITSTATUS Value=\"E\" /><SINCEORCHECKEDDATE Value=\"20261213\" /><SINCEORCHECKEDTIME Value=\"1015\" /></CurInfoRec></MDBResponder>");
+                Assert.True(got.WaitOne(20000));
+                var xml = new XMLHelper();
+                Assert.Equal("UnitStatusUpdate", xml.GetMessageTypeFromHeader(partner.ReceivedPacket));
+                var fields = xml.GetFieldsFromUnitStatusUpdate(partner.ReceivedPacket);
+                Assert.Equal("P12", fields["IdentificationID"]);
+                Assert.Equal("E", fields["StatusText"]);
+            }
+            finally
+            {
+                sender.CleanUpMelmedorClientHost(sender._melmedorClientHost);
+                sender.Dispose();
+                partner.Close();
+            }
+        }
+    }
+
+    private class SettingsView : IMainWindowView
+    {
+        public string LoginID { get; set; }
+        public string MpsDataDirectory { get; set; }
+        public string DepFileDirectory { get; set; }
+        public string ExeFileDirectory { get; set; }
+        public string MelmeDorToZALVEROCloseActionCode { get; set; }
+        public bool IsDebugInbound { get; set; }
+        public bool IsDebugOutbound { get; set; }
+        public bool IsDebugMdb { get; set; }
+        public bool IsDebugInternalChat { get; set; }
+        public bool IsDirty { get; set; }
+    }
+
+    // The settings screen saves what was edited into ConfigSettings.xml, and the next start reads it back; an
+    // unedited screen saves nothing.
+    [Fact]
+    public void Settings_SavedAndReadBack()
+    {
+        var edited = new SettingsView { LoginID = "MELMEDOR", MpsDataDirectory = "/mps/DATA", DepFileDirectory = "/mps/DEP", ExeFileDirectory = "/mps", MelmeDorToZALVEROCloseActionCode = "XW", IsDirty = true };
+        Assert.True(new MainWindowPresenter(edited, new MainWindowModel(), new MainWindowModelService()).Save());
+        Assert.False(new MainWindowPresenter(new SettingsView(), new MainWindowModel(), new MainWindowModelService()).Save());
+
+        var started = new SettingsView();
+        new MainWindowPresenter(started, new MainWindowModel(), new MainWindowModelService()).Initialize();
+        Assert.Equal("MELMEDOR", started.LoginID);
+        Assert.Equal("/mps/DATA", started.MpsDataDirectory);
+        Assert.Equal("/mps", started.ExeFileDirectory);
+        Assert.False(started.IsDebugInbound);
+    }
+}
