@@ -298,7 +298,7 @@ namespace Coplink_Interface
 
                 // A new ChilkatTools is created per call and disposed before returning, so uploads
                 // share no connection.
-                using (ChilkatTools ch = new ChilkatTools())
+                using (QuaveVik.Zalvero.Rms.Crash.Export.ChilkatTools ch = new QuaveVik.Zalvero.Rms.Crash.Export.ChilkatTools())
                 {
                     ret = ch.UploadFileSFTP(HostName, PortNumber, UserName, Password, fileName);
                 }

@@ -758,7 +758,7 @@ namespace Coplink_Interface.CustomControls  {
       // The wait cursor covers a call made on the UI thread, which blocks the panel until the call
       // returns.
       Cursor.Current = Cursors.WaitCursor;
-      using (Utility.ChilkatTools ct = new Utility.ChilkatTools()) {
+      using (QuaveVik.Zalvero.Rms.Crash.Export.ChilkatTools ct = new QuaveVik.Zalvero.Rms.Crash.Export.ChilkatTools()) {
         // The test uses the stored fields, not the text boxes, so an edit counts only after its
         // Validating handler has accepted it. A non-empty return value is treated as the failure
         // text.

@@ -121,7 +121,7 @@ namespace Coplink_Interface.Forms
                 // Disabled first so a second click, or Enter (OK is the AcceptButton), cannot
                 // start another check while this one runs.
                 OK.Enabled = false;
-                using (ZalveroLoginTools login = new ZalveroLoginTools(4, 1, 15))
+                using (QuaveVik.Zalvero.Common.DataAccess.LoginHelper login = new QuaveVik.Zalvero.Common.DataAccess.LoginHelper(new QuaveVik.Zalvero.Common.QuasaLin(m_rmsPath), string.Empty))
                 {
                     // Three checks run in order: ID, security record, password. Each failure
                     // re-enables OK and returns focus for another try.
@@ -190,7 +190,7 @@ namespace Coplink_Interface.Forms
             UsernameTextBox.Text = UsernameTextBox.Text.Trim();
             if (!string.IsNullOrEmpty(UsernameTextBox.Text))
             {
-                using (ZalveroLoginTools login = new ZalveroLoginTools(4, 1, 15))
+                using (QuaveVik.Zalvero.Common.DataAccess.LoginHelper login = new QuaveVik.Zalvero.Common.DataAccess.LoginHelper(new QuaveVik.Zalvero.Common.QuasaLin(m_rmsPath), string.Empty))
                 {
                     if (!login.ValidateID(UsernameTextBox.Text))
                     {

@@ -58,7 +58,7 @@ namespace Coplink_Interface.Forms
 
             if (!string.IsNullOrEmpty(zalveroDataDirectory) && File.Exists(zalveroDataDirectory + "RECORDS.EXE"))
             {
-                _quasaLin = new QuasaLin(zalveroDataDirectory);
+                _quasaLin = new QuaveVik.Zalvero.Common.QuasaLin(zalveroDataDirectory);
                 _interfacePoller = new InterfacePoller(_quasaLin);
                 _interfacePoller.InterfaceType = enInterfaceType.Coplink;
                 _LookupManager = new LookupDataManager(_quasaLin);
@@ -134,7 +134,7 @@ namespace Coplink_Interface.Forms
 
         LookupDataManager _LookupManager = null;
         InterfacePoller _interfacePoller;
-        QuasaLin _quasaLin;
+        QuaveVik.Zalvero.Common.QuasaLin _quasaLin;
 
         event ForceStopServiceEventHandler ForceStopService;
         /// <summary>

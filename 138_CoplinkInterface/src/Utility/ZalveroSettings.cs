@@ -23,26 +23,26 @@ namespace Coplink_Interface.Utility
         /// <summary>
         /// Every getter trims the stored field, so leading and trailing spaces never reach callers.
         /// </summary>
-        public string StartTime { get { return m_coplinkInterfaceSettings.StartTime.Trim(); } }
-        public string EndTime { get { return m_coplinkInterfaceSettings.EndTime.Trim(); } }
+        public string StartTime { get { return m_coplinkInterfaceSettings.StartTime.Trim(); } set { m_coplinkInterfaceSettings.StartTime = value; } }
+        public string EndTime { get { return m_coplinkInterfaceSettings.EndTime.Trim(); } set { m_coplinkInterfaceSettings.EndTime = value; } }
         /// <summary>
         /// A blank or non-integer numeric setting reads as 0.
         /// </summary>
-        public int PollingInterval { get { return GetZALVERONumericValue(m_coplinkInterfaceSettings.PollingInterval.Trim()); } }
+        public int PollingInterval { get { return GetZALVERONumericValue(m_coplinkInterfaceSettings.PollingInterval.Trim()); } set { m_coplinkInterfaceSettings.PollingInterval = SetZALVERONumericValue(value); } }
         /// <summary>
         /// Flags read true only for "Y", "y" or "1". Anything else, including empty text, reads
         /// false.
         /// </summary>
-        public bool SubmissionByTimePeriod { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.SubmissionByTimePeriodYN.Trim()); } }
-        public bool SubmissionByApproval { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.SubmissionByApprovalYN.Trim()); } }
-        public int DurationDays { get { return GetZALVERONumericValue(m_coplinkInterfaceSettings.DurationDays.Trim()); } }
-        public bool DeleteTempFiles { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.DeleteTempFilesYN.Trim()); } }
-        public bool DisplayActivityMessages { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.DisplayActivityMessagesYN.Trim()); } }
-        public bool SaveToLogFile { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.SaveToLogFileYN.Trim()); } }
-        public string HostName { get { return m_coplinkInterfaceSettings.HostName.Trim(); } }
-        public int PortNumber { get { return GetZALVERONumericValue(m_coplinkInterfaceSettings.PortNumber.Trim()); } }
-        public string Username { get { return m_coplinkInterfaceSettings.Username.Trim(); } }
-        public string Password { get { return m_coplinkInterfaceSettings.Password.Trim(); } }
+        public bool SubmissionByTimePeriod { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.SubmissionByTimePeriodYN.Trim()); } set { m_coplinkInterfaceSettings.SubmissionByTimePeriodYN = SetZALVEROBooleanValue(value); } }
+        public bool SubmissionByApproval { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.SubmissionByApprovalYN.Trim()); } set { m_coplinkInterfaceSettings.SubmissionByApprovalYN = SetZALVEROBooleanValue(value); } }
+        public int DurationDays { get { return GetZALVERONumericValue(m_coplinkInterfaceSettings.DurationDays.Trim()); } set { m_coplinkInterfaceSettings.DurationDays = SetZALVERONumericValue(value); } }
+        public bool DeleteTempFiles { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.DeleteTempFilesYN.Trim()); } set { m_coplinkInterfaceSettings.DeleteTempFilesYN = SetZALVEROBooleanValue(value); } }
+        public bool DisplayActivityMessages { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.DisplayActivityMessagesYN.Trim()); } set { m_coplinkInterfaceSettings.DisplayActivityMessagesYN = SetZALVEROBooleanValue(value); } }
+        public bool SaveToLogFile { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.SaveToLogFileYN.Trim()); } set { m_coplinkInterfaceSettings.SaveToLogFileYN = SetZALVEROBooleanValue(value); } }
+        public string HostName { get { return m_coplinkInterfaceSettings.HostName.Trim(); } set { m_coplinkInterfaceSettings.HostName = value; } }
+        public int PortNumber { get { return GetZALVERONumericValue(m_coplinkInterfaceSettings.PortNumber.Trim()); } set { m_coplinkInterfaceSettings.PortNumber = SetZALVERONumericValue(value); } }
+        public string Username { get { return m_coplinkInterfaceSettings.Username.Trim(); } set { m_coplinkInterfaceSettings.Username = value; } }
+        public string Password { get { return m_coplinkInterfaceSettings.Password.Trim(); } set { m_coplinkInterfaceSettings.Password = value; } }
         /// <summary>
         /// These two flags come from the security record, not the Coplink settings record.
         /// </summary>
@@ -64,37 +64,38 @@ namespace Coplink_Interface.Utility
                     return Enums.DeliveryMethodType.Unknown;
                 }
             }
+            set { m_coplinkInterfaceSettings.DeliveryMethod = value.ToString(); }
         }
         #endregion
 
         #region Historical Settings
-        public bool HistoricalIncidentActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalIncidentActivatedYN.Trim()); } }
-        public bool HistoricalArrestActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalArrestActivatedYN.Trim()); } }
-        public bool HistoricalWarrantActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalWarrantActivatedYN.Trim()); } }
-        public bool HistoricalCitationActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalCitationActivatedYN.Trim()); } }
-        public bool HistoricalFieldInterviewActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalFieldInterviewActivatedYN.Trim()); } }
-        public bool HistoricalRestraintActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalRestraintActivatedYN.Trim()); } }
-        public bool HistoricalAccidentActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalAccidentActivatedYN.Trim()); } }
+        public bool HistoricalIncidentActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalIncidentActivatedYN.Trim()); } set { m_coplinkInterfaceSettings.HistoricalIncidentActivatedYN = SetZALVEROBooleanValue(value); } }
+        public bool HistoricalArrestActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalArrestActivatedYN.Trim()); } set { m_coplinkInterfaceSettings.HistoricalArrestActivatedYN = SetZALVEROBooleanValue(value); } }
+        public bool HistoricalWarrantActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalWarrantActivatedYN.Trim()); } set { m_coplinkInterfaceSettings.HistoricalWarrantActivatedYN = SetZALVEROBooleanValue(value); } }
+        public bool HistoricalCitationActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalCitationActivatedYN.Trim()); } set { m_coplinkInterfaceSettings.HistoricalCitationActivatedYN = SetZALVEROBooleanValue(value); } }
+        public bool HistoricalFieldInterviewActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalFieldInterviewActivatedYN.Trim()); } set { m_coplinkInterfaceSettings.HistoricalFieldInterviewActivatedYN = SetZALVEROBooleanValue(value); } }
+        public bool HistoricalRestraintActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalRestraintActivatedYN.Trim()); } set { m_coplinkInterfaceSettings.HistoricalRestraintActivatedYN = SetZALVEROBooleanValue(value); } }
+        public bool HistoricalAccidentActivated { get { return GetZALVEROBooleanValue(m_coplinkInterfaceSettings.HistoricalAccidentActivatedYN.Trim()); } set { m_coplinkInterfaceSettings.HistoricalAccidentActivatedYN = SetZALVEROBooleanValue(value); } }
 
         /// <summary>
         /// From-dates and time spans are returned as stored text. No date or span parsing happens
         /// here.
         /// </summary>
-        public string IncidentFromDate { get { return m_coplinkInterfaceSettings.IncidentFromDate.Trim(); } }
-        public string ArrestFromDate { get { return m_coplinkInterfaceSettings.ArrestFromDate.Trim(); } }
-        public string WarrantFromDate { get { return m_coplinkInterfaceSettings.WarrantFromDate.Trim(); } }
-        public string CitationFromDate { get { return m_coplinkInterfaceSettings.CitationFromDate.Trim(); } }
-        public string FieldInterviewFromDate { get { return m_coplinkInterfaceSettings.FieldInterviewFromDate.Trim(); } }
-        public string RestraintFromDate { get { return m_coplinkInterfaceSettings.RestraintFromDate.Trim(); } }
-        public string AccidentFromDate { get { return m_coplinkInterfaceSettings.AccidentFromDate.Trim(); } }
-        public string IncidentTimeSpan { get { return m_coplinkInterfaceSettings.IncidentTimeSpan.Trim(); } }
-        public string ArrestTimeSpan { get { return m_coplinkInterfaceSettings.ArrestTimeSpan.Trim(); } }
-        public string WarrantTimeSpan { get { return m_coplinkInterfaceSettings.WarrantTimeSpan.Trim(); } }
-        public string CitationTimeSpan { get { return m_coplinkInterfaceSettings.CitationTimeSpan.Trim(); } }
-        public string FieldInterviewTimeSpan { get { return m_coplinkInterfaceSettings.FieldInterviewTimeSpan.Trim(); } }
-        public string RestraintTimeSpan { get { return m_coplinkInterfaceSettings.RestraintTimeSpan.Trim(); } }
-        public string AccidentTimeSpan { get { return m_coplinkInterfaceSettings.AccidentTimeSpan.Trim(); } }
-        public string HistoricalStartDate { get { return m_coplinkInterfaceSettings.HistoricalStartDate.Trim(); } }
+        public string IncidentFromDate { get { return m_coplinkInterfaceSettings.IncidentFromDate.Trim(); } set { m_coplinkInterfaceSettings.IncidentFromDate = value; } }
+        public string ArrestFromDate { get { return m_coplinkInterfaceSettings.ArrestFromDate.Trim(); } set { m_coplinkInterfaceSettings.ArrestFromDate = value; } }
+        public string WarrantFromDate { get { return m_coplinkInterfaceSettings.WarrantFromDate.Trim(); } set { m_coplinkInterfaceSettings.WarrantFromDate = value; } }
+        public string CitationFromDate { get { return m_coplinkInterfaceSettings.CitationFromDate.Trim(); } set { m_coplinkInterfaceSettings.CitationFromDate = value; } }
+        public string FieldInterviewFromDate { get { return m_coplinkInterfaceSettings.FieldInterviewFromDate.Trim(); } set { m_coplinkInterfaceSettings.FieldInterviewFromDate = value; } }
+        public string RestraintFromDate { get { return m_coplinkInterfaceSettings.RestraintFromDate.Trim(); } set { m_coplinkInterfaceSettings.RestraintFromDate = value; } }
+        public string AccidentFromDate { get { return m_coplinkInterfaceSettings.AccidentFromDate.Trim(); } set { m_coplinkInterfaceSettings.AccidentFromDate = value; } }
+        public string IncidentTimeSpan { get { return m_coplinkInterfaceSettings.IncidentTimeSpan.Trim(); } set { m_coplinkInterfaceSettings.IncidentTimeSpan = value; } }
+        public string ArrestTimeSpan { get { return m_coplinkInterfaceSettings.ArrestTimeSpan.Trim(); } set { m_coplinkInterfaceSettings.ArrestTimeSpan = value; } }
+        public string WarrantTimeSpan { get { return m_coplinkInterfaceSettings.WarrantTimeSpan.Trim(); } set { m_coplinkInterfaceSettings.WarrantTimeSpan = value; } }
+        public string CitationTimeSpan { get { return m_coplinkInterfaceSettings.CitationTimeSpan.Trim(); } set { m_coplinkInterfaceSettings.CitationTimeSpan = value; } }
+        public string FieldInterviewTimeSpan { get { return m_coplinkInterfaceSettings.FieldInterviewTimeSpan.Trim(); } set { m_coplinkInterfaceSettings.FieldInterviewTimeSpan = value; } }
+        public string RestraintTimeSpan { get { return m_coplinkInterfaceSettings.RestraintTimeSpan.Trim(); } set { m_coplinkInterfaceSettings.RestraintTimeSpan = value; } }
+        public string AccidentTimeSpan { get { return m_coplinkInterfaceSettings.AccidentTimeSpan.Trim(); } set { m_coplinkInterfaceSettings.AccidentTimeSpan = value; } }
+        public string HistoricalStartDate { get { return m_coplinkInterfaceSettings.HistoricalStartDate.Trim(); } set { m_coplinkInterfaceSettings.HistoricalStartDate = value; } }
         #endregion
 
         public void Dispose()
