@@ -132,7 +132,9 @@ namespace QuaveVik.IQ.Api.Domain.Enums
         /// <summary>
         /// VehicleOwnerLocation
         /// </summary>
-        VehicleOwnerLocation = 15
+        VehicleOwnerLocation = 15,
+        Home = Primary, Work = Employer, Arrest = ArrestLocation, Occurance = IncidentLocation, Incident = IncidentLocation,
+        Citation = IncidentLocation
     }
 
     /// <summary>
@@ -250,7 +252,9 @@ namespace QuaveVik.IQ.Api.Domain.Enums
         /// <summary>
         /// Approved Visitor
         /// </summary>
-        ApprovedVisitor = 21
+        ApprovedVisitor = 21,
+        AdminContact = 22,
+        Offender = Arrestee, NotSet = Undefined, Unspecified = Undefined, Caller = Reportee
     }
 
     /// <summary>
@@ -278,7 +282,8 @@ namespace QuaveVik.IQ.Api.Domain.Enums
         /// <summary>
         /// Property Drug
         /// </summary>
-        PropertyDrug = 3
+        PropertyDrug = 3,
+        Drug = PropertyDrug, All = Property
     }
 
     /// <summary>
@@ -301,7 +306,8 @@ namespace QuaveVik.IQ.Api.Domain.Enums
         /// <summary>
         /// Owner
         /// </summary>
-        Owner = 2
+        Owner = 2,
+        Driven = Primary
     }
 
     /// <summary>

@@ -61,7 +61,7 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
         {
             try
             {
-                string debugFileName = Path.Combine(_quasaLin.Disk(QuasaLin.ZalveroDisk.Configuration), "IQMPS.Debug.on");
+                string debugFileName = Path.Combine(_quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.Disk.Config), "IQMPS.Debug.on");
 
                 if (File.Exists(debugFileName))
                 {
@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
                             ev.Source = "IQMPS PlugIn";
                             ev.WriteEntry("IQMPS Debug file contains non-existant folder-" + exportFolder);
                             ev.Dispose();
-                            SendNotification(NotificationEventType.Error, "IQMPS Debug file contains non-existant folder-" + exportFolder);
+                            SendNotification(NotificationEventType.Error, "IQMPS Debug file contains non-existant folder-" + exportFolder, NotificationCaseType.System, "", "");
                         }
 
                     }
@@ -105,7 +105,7 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
                         ev.Source = "IQMPS PlugIn";
                         ev.WriteEntry("Error reading debug file-" + ex.ToString());
                         ev.Dispose();
-                        SendNotification(NotificationEventType.Error, "Error reading debug file-" + ex.ToString());
+                        SendNotification(NotificationEventType.Error, "Error reading debug file-" + ex.ToString(), NotificationCaseType.System, "", "");
                     }
                 }
             }
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
                 {
                     // Write failures are reported rather than thrown, so logging cannot abort an
                     // export.
-                    SendNotification(NotificationEventType.Error, "Error Writing Debug File- " + ex.ToString());
+                    SendNotification(NotificationEventType.Error, "Error Writing Debug File- " + ex.ToString(), NotificationCaseType.System, "", "");
                 }
 
             }

@@ -16,6 +16,8 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
         [PerformEnumeration("", "ERROR", "", "")]
         ERROR = 3,
         [PerformEnumeration("", "SUCCESS", "", "")]
-        SUCCESS = 4
+        SUCCESS = 4,
+        [PerformEnumeration("", "RETRY_COUNT_UPDATED", "", "")]
+        RETRY_COUNT_UPDATED = 5
     }
 }

@@ -203,9 +203,9 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
             TokenResponse retToken = null;
             try
             {
-                TokenClient iqClient = new TokenClient(_tokenUrl, _clientId, "CLIENT_SECRET_PLACEHOLDER");
+                TokenClient iqClient = new TokenClient(new HttpClient(), new TokenClientOptions { Address = _tokenUrl, ClientId = _clientId, ClientSecret = "CLIENT_SECRET_PLACEHOLDER" });
                 // "apisubmit" is the scope requested with the client credentials.
-                retToken = iqClient.RequestClientCredentialsAsync("apisubmit").Result;
+                retToken = iqClient.RequestClientCredentialsTokenAsync("apisubmit").Result;
             }
             catch
             {

@@ -807,7 +807,7 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
                     }
                     else
                     {
-                        _debugger.WriteToDebugFile("Retry Count updated successfully", IQMpsMessageType.RETRY_COUNT_UPDATED, package.SubmissionId, "Retry count", intentionallyBlank);
+                        _debugger.WriteToDebugFile("Retry Count updated successfully, Retry count " + intentionallyBlank, IQMpsMessageType.RETRY_COUNT_UPDATED, package.SubmissionId);
                         responseText = "RETRY";
                     }
                 }
