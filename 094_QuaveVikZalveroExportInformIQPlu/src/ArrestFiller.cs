@@ -15,6 +15,9 @@ using Person = QuaveVik.IQ.Api.Domain.SubEvent.Person;
 using Vehicle = QuaveVik.IQ.Api.Domain.SubEvent.Vehicle;
 using Narrative = QuaveVik.IQ.Api.Domain.SubEvent.Narrative;
 using Location = QuaveVik.IQ.Api.Domain.SubEvent.Location;
+using Charge = QuaveVik.IQ.Api.Domain.SubEvent.Charge;
+using Offense = QuaveVik.Zalvero.DataObjects.Offense;
+using Property = QuaveVik.IQ.Api.Domain.SubEvent.Property;
 
 namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 {
@@ -47,7 +50,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 					ArrestingAgencyJusrisdictionName = arrestData.AgencyName,
 					ArrestTransactionNumber = arrestData.ArrestReport.CaseNumber,
 					ArrestTypeCode = arrestData.ArrestReport.ArrestType,
-					ArrestTypeText = arrestData.ArrestReport.ArrestType.GetValue<ArrestType>().GetAttribute<ArrestType>(PerformEnumerationAttributeField.AbbreviatedDescription),
+					ArrestTypeText = EnumExtensions.GetValue<ArrestType>(PerformEnumerationAttributeField.Code, arrestData.ArrestReport.ArrestType).GetAttribute<ArrestType>(PerformEnumerationAttributeField.AbbreviatedDescription),
 
 					Attachments = CommonFiller.GetAttachments(arrestData.ArrestReport.CaseNumber, CaseType.Arrest, quasaLin, arrestData.ArrestReport.AttachmentList),
 					CaseNumber = arrestData.CaseNumber,
@@ -91,7 +94,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 				// wins.
 				foreach (Officer xOfficer in arrestData.ArrestReport.Officers) {
 					switch (xOfficer.OfficerType) {
-						case OfficerType.Report:
+						case OfficerType.Reporting:
 							arrestObj.ReportingOfficerName = StringHelper.GetPersonFullNameString(xOfficer.LastName, xOfficer.FirstName, xOfficer.MiddleName, xOfficer.NameSuffix);
 							arrestObj.ReportingOfficerIdentification = xOfficer.OfficerId;
 							// The reporting officer also fills the generic OfficerName; the
@@ -109,7 +112,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 							arrestObj.ApprovingOfficerName = StringHelper.GetPersonFullNameString(xOfficer.LastName, xOfficer.FirstName, xOfficer.MiddleName, xOfficer.NameSuffix);
 							arrestObj.ApprovingOfficerIdentification = xOfficer.OfficerId;
 							break;
-						case OfficerType.Release:
+						case OfficerType.Releasing:
 							arrestObj.ReleasingOfficerName = StringHelper.GetPersonFullNameString(xOfficer.LastName, xOfficer.FirstName, xOfficer.MiddleName, xOfficer.NameSuffix);
 							arrestObj.ReleasingOfficerIdentification = xOfficer.OfficerId;
 							break;

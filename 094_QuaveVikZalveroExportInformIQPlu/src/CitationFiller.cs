@@ -14,6 +14,7 @@ using Location = QuaveVik.IQ.Api.Domain.SubEvent.Location;
 using Narrative = QuaveVik.IQ.Api.Domain.SubEvent.Narrative;
 using Person = QuaveVik.IQ.Api.Domain.SubEvent.Person;
 using Vehicle = QuaveVik.Zalvero.DataObjects.Vehicle;
+using Offense = QuaveVik.Zalvero.DataObjects.Offense;
 
 namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 {

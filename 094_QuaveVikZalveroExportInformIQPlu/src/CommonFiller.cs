@@ -15,6 +15,8 @@ using DateTimeHelper = QuaveVik.Zalvero.Common.DateTimeHelper;
 using Document = QuaveVik.IQ.Api.Domain.SubEvent.Document;
 using Location = QuaveVik.IQ.Api.Domain.SubEvent.Location;
 using Narrative = QuaveVik.IQ.Api.Domain.SubEvent.Narrative;
+using Offense = QuaveVik.Zalvero.DataObjects.Offense;
+using Drug = QuaveVik.Zalvero.Common.Objects.Drug;
 using Person = QuaveVik.IQ.Api.Domain.SubEvent.Person;
 using Property = QuaveVik.IQ.Api.Domain.SubEvent.Property;
 using StringHelper = QuaveVik.Zalvero.Common.StringHelper;
@@ -150,7 +152,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         /// A location needs a street name. Without one the result is null even when city, zip or
         /// coordinates are present.
         /// </summary>
-        internal static Location GetInvolvedLocation(DataObjects.Location location, EnumInvolvedLocation involvedDescriminator = EnumInvolvedLocation.Home)
+        internal static Location GetInvolvedLocation(this DataObjects.Location location, EnumInvolvedLocation involvedDescriminator = EnumInvolvedLocation.Home)
         {
             if (location == null)
             {
@@ -183,7 +185,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                 string latitudeDegrees = string.Empty;
                 string latitudeMinutes = string.Empty;
                 string latitudeSeconds = string.Empty;
-                if (ConvertHelper.ConvertDecimalToSexagesimal(location.Latitude, ref latitudeDegrees, ref latitudeMinutes, ref latitudeSeconds))
+                if (ConvertHelper.ConvertDecimalToSexagesimal(location.Latitude, out latitudeDegrees, out latitudeMinutes, out latitudeSeconds))
                 {
                     involvedLocation.LatitudeDegrees = latitudeDegrees;
                     involvedLocation.LatitudeMinutes = latitudeMinutes;
@@ -196,7 +198,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                 string longitudeDegrees = string.Empty;
                 string longitudeMinutes = string.Empty;
                 string longitudeSeconds = string.Empty;
-                if (ConvertHelper.ConvertDecimalToSexagesimal(location.Longitude, ref longitudeDegrees, ref longitudeMinutes, ref longitudeSeconds))
+                if (ConvertHelper.ConvertDecimalToSexagesimal(location.Longitude, out longitudeDegrees, out longitudeMinutes, out longitudeSeconds))
                 {
                     involvedLocation.LongitudeDegrees = longitudeDegrees;
                     involvedLocation.LongitudeMinutes = longitudeMinutes;
@@ -211,7 +213,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         /// <summary>
         /// genericNarratives must not be null. An empty list returns null.
         /// </summary>
-        internal static List<Narrative> GetInvolvedNarratives(List<DataObjects.Narrative> genericNarratives)
+        internal static List<Narrative> GetInvolvedNarratives(this List<DataObjects.Narrative> genericNarratives)
         {
             if (genericNarratives.Count == 0)
             {
@@ -256,7 +258,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         /// person is null or has a blank PersonID. MasterNameReference is null whenever
         /// GetDocumentReference finds a blank input.
         /// </summary>
-        internal static Person GetInvolvedPerson(DataObjects.Person person, EnumEventType eventType, QuasaLin quasaLin, string masterGroupCode, string contributorCode, EnumInvolvedPerson involvementType = (EnumInvolvedPerson)(-1))
+        internal static Person GetInvolvedPerson(this DataObjects.Person person, EnumEventType eventType, QuasaLin quasaLin, string masterGroupCode, string contributorCode, EnumInvolvedPerson involvementType = (EnumInvolvedPerson)(-1))
         {
             if (person == null)
             {
@@ -277,17 +279,17 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             {
                 Age = person.Age.GetStringOrNull(),
                 BuildCode = person.Build.GetStringOrNull(),
-                BuildText = dbHelper.GetDescriptionFromCode(LookupTableType.DataMART, "500", person.Build).GetStringOrNull(),
+                BuildText = dbHelper.GetDescriptionFromCode(LookupTableType.RMTables, "500", person.Build).GetStringOrNull(),
                 DriversLicenseClassCode = person.DriverLicenseClassCode.GetStringOrNull(),
                 DriversLicenseNumber = person.LicenseNum.GetStringOrNull(),
                 EmployerName = person.Employer.GetStringOrNull(),
                 EthnicityCode = person.Ethnicity.GetStringOrNull(),
                 EthnicityText = dbHelper.GetDescriptionFromCode(LookupTableType.Standard, "28", person.Ethnicity).GetStringOrNull(),
                 EyeColorCode = person.EyeColorCode.GetStringOrNull(),
-                EyeColorText = dbHelper.GetDescriptionFromCode(LookupTableType.DataMART, "450", person.EyeColorCode).GetStringOrNull(),
+                EyeColorText = dbHelper.GetDescriptionFromCode(LookupTableType.RMTables, "450", person.EyeColorCode).GetStringOrNull(),
                 FirstName = person.FirstName.GetStringOrNull(),
                 HairColor1Code = person.HairColorCode.GetStringOrNull(),
-                HairColor1Text = dbHelper.GetDescriptionFromCode(LookupTableType.DataMART, "400", person.HairColorCode).GetStringOrNull(),
+                HairColor1Text = dbHelper.GetDescriptionFromCode(LookupTableType.RMTables, "400", person.HairColorCode).GetStringOrNull(),
                 Height = string.IsNullOrWhiteSpace(person.HeightMaxMeasure) ? person.HeightMeasure.GetStringOrNull() : person.HeightMaxMeasure.GetStringOrNull(),
                 InvolvedDiscriminator = (int)involvementType == -1 ? GetInvolvedDiscriminator(person) : involvementType,
                 LastName = person.LastName.GetStringOrNull(),
@@ -369,16 +371,16 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             {
                 switch (contactInformation.InfoType)
                 {
-                    case ContactInfoType.PersonsHomePhone:
+                    case ContactInfoType.HomePhone:
                         involvedPerson.Phone1 = contactInformation.ContactInfo.GetStringOrNull();
                         break;
-                    case ContactInfoType.PersonsWorkPhone:
+                    case ContactInfoType.WorkPhone:
                         involvedPerson.EmployerPhone = contactInformation.ContactInfo.GetStringOrNull();
                         break;
-                    case ContactInfoType.PersonsCellPhone:
+                    case ContactInfoType.CellPhone:
                         involvedPerson.Phone2 = contactInformation.ContactInfo.GetStringOrNull();
                         break;
-                    case ContactInfoType.PersonsPagerPhone:
+                    case ContactInfoType.OtherPhone:
                         involvedPerson.Phone3 = contactInformation.ContactInfo.GetStringOrNull();
                         break;
                 }
@@ -399,7 +401,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                     // Prefix stripping writes back into the source ScarMarkTattooMO, so the
                     // caller's person object is changed too. Each Substring length equals its
                     // prefix length including the space, so "TAT L ARM" becomes "L ARM".
-                    if (scarMarkTattooMo.CodeType != ScarMarkTattooMOType.Description)
+                    if (scarMarkTattooMo.CodeType != ScarMarkTattooMOType.None)
                     {
                         switch (scarMarkTattooMo.CodeType)
                         {
@@ -649,7 +651,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                 // requests that carry only the item id. They are matched on the same case number,
                 // case type and item type "A" used in the loop, so those three keys must stay in
                 // step.
-                List<SubmitIQ> deletedAttachments = submitIqDalc.GetList(filter).Where(s => s.DeletedYN == "Y").ToList();
+                List<SubmitIQ> deletedAttachments = submitIqDalc.GetList(filter, 0).Where(s => s.DeletedYN == "Y").ToList();
 
                 deletedAttachments.ForEach(x =>
                 {
@@ -673,6 +675,11 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         internal static string GetStringOrNull(this string inputValue)
         {
             return string.IsNullOrWhiteSpace(inputValue) ? null : inputValue;
+        }
+
+        internal static DateTime ConvertZalveroSqlDateTime(this string dateValue, string timeValue)
+        {
+            return DateTimeHelper.ConvertZalveroSqlDateTime(dateValue, timeValue);
         }
 
         internal static bool LatitudeIsValid(string inputValue)
@@ -758,7 +765,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         }
 
         /// <summary>
-        /// All flags start false, so a case type with no branch below returns all false. Roster
+        /// All flags start false, so a case type with no branch below returns all false. ECitation
         /// cases use the citation rules.
         /// </summary>
         public static void GetCaseStatistics(QuasaLin quasaLin, string caseNumber, CaseType caseType, out bool isApproved, out bool involvesDrugs, out bool involvesJuveniles, out bool involvesSexCrimes, out bool isPrivate, out bool isExcluded)
@@ -787,7 +794,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                     GetWarrantStatistics(quasaLin, caseNumber, out isApproved, out involvesDrugs, out involvesJuveniles, out involvesSexCrimes, out isPrivate, out isExcluded);
                     break;
                 }
-                case CaseType.Roster:
+                case CaseType.ECitation:
                 case CaseType.Citation:
                 {
                     GetCitationStatistics(quasaLin, caseNumber, out isApproved, out involvesDrugs, out involvesJuveniles, out involvesSexCrimes, out isPrivate, out isExcluded);

@@ -141,9 +141,10 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             if (_token != null && DateTime.Now < _tokenExpiration)
                 return _token;
 
-            using (var tokenClient = new TokenClient(_tokenUrl, _clientId, ClientSecret))
+            using (var tokenHttpClient = new HttpClient())
             {
-                response = tokenClient.RequestClientCredentialsAsync("apisubmit").Result;
+                var tokenClient = new TokenClient(tokenHttpClient, new TokenClientOptions { Address = _tokenUrl, ClientId = _clientId, ClientSecret = ClientSecret });
+                response = tokenClient.RequestClientCredentialsTokenAsync("apisubmit").Result;
                 // This exception is raised inside PostData's try, so it surfaces through
                 // responseText.
                 if(response.AccessToken == null)

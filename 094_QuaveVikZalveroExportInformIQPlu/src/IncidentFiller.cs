@@ -147,7 +147,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                                     caseOfficer.NameSuffix);
                             iqCase.ApprovingOfficerIdentification = caseOfficer.OfficerId;
                             break;
-                        case OfficerType.Investigating:
+                        case OfficerType.Detective:
                             iqCase.InvestigatingOfficerName = StringHelper
                                 .GetPersonFullNameString(
                                     caseOfficer.LastName, 
@@ -412,11 +412,11 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                 // ignored.
                 foreach(var suspectUsing in offense.SuspectedOfUsing)
                 {
-                    if(suspectUsing == SuspectedOfUsingType.Drug)
+                    if(suspectUsing == SuspectedOfUsingType.DrugsOrNarcotics)
                     {
                         involvedOffense.DrugUseFlag = true;
                         involvedOffense.DrugUseText =
-                            $"Suspected of using {SuspectedOfUsingType.Drug.ToDescription()}";
+                            $"Suspected of using {SuspectedOfUsingType.DrugsOrNarcotics.ToDescription()}";
                         break;
                     }
                 }
@@ -434,7 +434,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                 if (offense.OffenseCharge.FelonyMisdemeanor == "N")
                     involvedOffense.FelonyorMisdemeanorText = "Not Applicable";
                 involvedOffense.UCRCode1 = offense.OffenseCharge.IbrClassificationCode;
-                involvedOffense.UCRText1 = lookupManager.GetDescriptionFromCode(LookupTableType.IbrCode, "1100", offense.OffenseCharge.IbrClassificationCode);
+                involvedOffense.UCRText1 = lookupManager.GetDescriptionFromCode(LookupTableType.NIBRS, "1100", offense.OffenseCharge.IbrClassificationCode);
                 // For an expunged charge the chapter, section and description are withheld. The
                 // statute is sent as an empty code with the text "EXPUNGED".
                 if (offense.ChargeExpunged)

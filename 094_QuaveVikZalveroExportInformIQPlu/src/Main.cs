@@ -194,8 +194,8 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             this._exportPluginId = "IQ";
             this._pluginDescription = "Export of RMS data to IQ";
             this._dataDirection = DataDirectionType.Export;
-            this._submissionType = SubmissionType.QuavevikApp;
-            this._submissionSuccessStatus = Common.Enumerations.Submissions.SubmissionStatus.Successful;
+            this._submissionType = SubmissionType.InformIQ;
+            this._submissionSuccessStatus = Common.Enumerations.Submissions.SubmissionStatus.Success;
             this._deliverPackageInternally = true;
 
             // These are the defaults and value types for every setting. CustomInitialization
@@ -358,7 +358,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.InformerIQ;
+                _interfacePoller.InterfaceType = enInterfaceType.enitInformIQ;
                 using (AssemblyInfo ass = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = ass.FileVersion;
@@ -369,7 +369,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 
             if (startInterfacePoller)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Good);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
         }
@@ -999,7 +999,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 
                 // The ETrack exported fields are updated only when the package has no errors, so a
                 // rule failure leaves them unchanged.
-                if (caseType == CaseType.ETrackCitation && package.Errors.Count == 0)
+                if (caseType == CaseType.ECitation && package.Errors.Count == 0)
                 {
                     step = "Citation.Business.UpdateETrackExportedFields";
                     using (QuaveVik.Zalvero.Rms.Citation.Business cmgr = new Rms.Citation.Business(this._quasaLin))
@@ -1108,7 +1108,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                     break;
 
                 case CaseType.Citation:
-                case CaseType.ETrackCitation:
+                case CaseType.ECitation:
                     CitationExportReport citation = this.GetCitationExport(package.PerformCaseNumber, isDelete, agencyCode);
                     package.ObjectData = citation;
                     packageData = this.GetGenericCitationXml(citation);
@@ -1200,7 +1200,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                         AddWarrantCaseDataToEventList(eventDataList, genericCaseData);
                         break;
                     case CaseType.Citation:
-                    case CaseType.ETrackCitation:
+                    case CaseType.ECitation:
                         AddCitationCaseDataToEventList(eventDataList, genericCaseData);
                         break;
                 }
@@ -1394,7 +1394,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                     method = "incident";
                     break;
                 case CaseType.Citation:
-                case CaseType.ETrackCitation:
+                case CaseType.ECitation:
                     method = "citation";
                     break;
                 case CaseType.Warrant:
@@ -1739,7 +1739,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         /// <returns>The <see cref="ArrestReport"/></returns>
         private ArrestReport GetArrestCaseReport(string caseNumber, bool isDelete, string agencyCode)
         {
-            using (ArrestReportExtractor are = new ArrestReportExtractor(this._quasaLin, Common.Enumerations.Submissions.SubmissionType.QuavevikApp, true))
+            using (ArrestReportExtractor are = new ArrestReportExtractor(this._quasaLin, Common.Enumerations.Submissions.SubmissionType.InformIQ, true))
             {
                 return are.GetArrestData(caseNumber, isDelete, agencyCode, "|IMAGES|", QuaveVik.Zalvero.Common.StringHelper.GetBooleanValue(this._pluginSettings.GetDictionarySetting<Boolean>("ExportAttachments").ToString()), true);
             }
@@ -1794,7 +1794,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         /// <returns>The <see cref="CitationReport"/></returns>
         private CitationReport GetCitationReport(string caseNumber, bool isDelete, string troop)
         {
-            using (CitationReportExtractor cre = new CitationReportExtractor(this._quasaLin, Common.Enumerations.Submissions.SubmissionType.QuavevikApp))
+            using (CitationReportExtractor cre = new CitationReportExtractor(this._quasaLin, Common.Enumerations.Submissions.SubmissionType.InformIQ))
             {
                 return cre.GetCitationData(caseNumber, isDelete, troop, "|IMAGES|", QuaveVik.Zalvero.Common.StringHelper.GetBooleanValue(this._pluginSettings.GetDictionarySetting<Boolean>("ExportAttachments").ToString()));
             }
@@ -1842,7 +1842,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         /// <returns>The <see cref="IncidentReport"/></returns>
         private IncidentReport GetIncidentReport(string caseNumber, bool isDelete, string agencyCode)
         {
-            using (IncidentReportExtractor ire = new IncidentReportExtractor(this._quasaLin, Common.Enumerations.Submissions.SubmissionType.QuavevikApp))
+            using (IncidentReportExtractor ire = new IncidentReportExtractor(this._quasaLin, Common.Enumerations.Submissions.SubmissionType.InformIQ))
             {
                 return ire.GetIncidentData(caseNumber, isDelete, agencyCode, "|IMAGES|", QuaveVik.Zalvero.Common.StringHelper.GetBooleanValue(this._pluginSettings.GetDictionarySetting<Boolean>("ExportAttachments").ToString()));
             }
@@ -1890,7 +1890,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
         /// <returns>The <see cref="WarrantReport"/></returns>
         private WarrantReport GetWarrantReport(string caseNumber, bool isDelete, string agencyCode)
         {
-            using (WarrantReportExtractor ire = new WarrantReportExtractor(this._quasaLin, Common.Enumerations.Submissions.SubmissionType.QuavevikApp))
+            using (WarrantReportExtractor ire = new WarrantReportExtractor(this._quasaLin, Common.Enumerations.Submissions.SubmissionType.InformIQ))
             {
                 return ire.GetWarrantData(caseNumber, isDelete, agencyCode, "|IMAGES|", QuaveVik.Zalvero.Common.StringHelper.GetBooleanValue(this._pluginSettings.GetDictionarySetting<Boolean>("ExportAttachments").ToString()), true);
             }

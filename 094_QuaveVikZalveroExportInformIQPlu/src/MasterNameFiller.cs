@@ -13,6 +13,8 @@ using QuaveVik.Zalvero.Rms;
 using QuaveVik.IQ.Api.Domain.Complex;
 using QuaveVik.IQ.Api.Domain.MasterEvent;
 using QuaveVik.IQ.Common.Core;
+using Offense = QuaveVik.Zalvero.Common.Objects.Offense;
+using Docket = QuaveVik.Zalvero.Common.Objects.Docket;
 
 namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 {
@@ -34,7 +36,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             // once the record has been built.
             using (var rmsManager = new RmsExtractor(quasaLin))
             {
-                var person = rmsManager.GetMasterPerson(ssn, true);
+                var person = rmsManager.GetMasterPerson(ssn, string.Empty, true);
 
                 if (person != null)
                 {
@@ -71,7 +73,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                 AddressHistory = GetMasterNameAddressHistory(person.PreviousAddressList, quasaLin, iqMasterGroupCode, iqContributorCode),
                 Alias = (person.AliasList.Count > 0) ? StringHelper.GetPersonFullNameString(person.AliasList[0].LastName, person.AliasList[0].FirstName, person.AliasList[0].MiddleName, person.AliasList[0].NameSuffix) : null,
                 Arrests = GetMasterNameArrests(person.CaseInvolvementList, quasaLin, iqAgencyCode, iqContributorCode, pluginSettings),
-                Attachments = CommonFiller.GetAttachments(person.NonSharedSSN, CaseType.MasterNameCjis, quasaLin, person.AttachmentList),
+                Attachments = CommonFiller.GetAttachments(person.NonSharedSSN, CaseType.MasterNames, quasaLin, person.AttachmentList),
                 BuildCode = CommonFiller.GetStringOrNull(person.Build),
                 BuildText = CommonFiller.GetStringOrNull(lookupDbHelper.GetDescriptionFromCode(LookupTableType.GenericCode, "500", person.Build)),
                 Citations = GetMasterNameCitations(person.CaseInvolvementList, person.NonSharedSSN, quasaLin, iqAgencyCode, iqContributorCode, pluginSettings),
@@ -389,7 +391,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                 using (var citheadDalc = new CitheadDALC(quasaLin.DataFilePath("CITHEAD"), " ", true, BtrFileMode.BtrerOVERLAP))
                 {
                     var rec = new Cithead { AutoTrimFields = true };
-                    foreach (var involvedCase in involvedCases.Where(c => cnm.GetCaseType(c.ReferenceNumber) == CaseType.Citation || cnm.GetCaseType(c.ReferenceNumber) == CaseType.JuvenileCitation))
+                    foreach (var involvedCase in involvedCases.Where(c => cnm.GetCaseType(c.ReferenceNumber) == CaseType.Citation || cnm.GetCaseType(c.ReferenceNumber) == CaseType.ECitation))
                     {
                         rec.CitationNum = involvedCase.ReferenceNumber;
                         if (citheadDalc.Get(ref rec, (short)BtrGetCode.BtrGetEqual))
@@ -668,8 +670,8 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                     case ContactInfoType.HomePhone:
                     case ContactInfoType.CellPhone:
                     case ContactInfoType.WorkPhone:
-                    case ContactInfoType.PersonalPager:
-                    case ContactInfoType.Other1Phone:
+                    case ContactInfoType.OtherPhone:
+                    case ContactInfoType.CallbackNumber:
                         {
                             // PhoneType comes from the enum's description, not its name.
                             var p = new Phone
@@ -699,7 +701,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             {
                 switch (s.CodeType)
                 {
-                    case ScarMarkTattooMOType.Mo:
+                    case ScarMarkTattooMOType.ModusOperandi:
                     case ScarMarkTattooMOType.Scar:
                     case ScarMarkTattooMOType.Tattoo:
                         {

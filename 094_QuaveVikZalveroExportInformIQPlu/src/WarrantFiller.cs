@@ -88,7 +88,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 
 				// Only the first issuing officer is used, and any others are ignored. Officers
 				// must not be null.
-				var officer = warrantData.WarrantReport.Officers.Where(o => o.OfficerType == OfficerType.IssuingOfficer).FirstOrDefault();
+				var officer = warrantData.WarrantReport.Officers.Where(o => o.OfficerType == OfficerType.Approving).FirstOrDefault();
 				if (officer != null)
 				{
 					iqWarrant.IssuedBy = officer.OfficerId;
