@@ -20,6 +20,9 @@ using QuaveVik.Zalvero.Rms.Arrest.Objects;
 using QuaveVik.Zalvero.Rms.Warrant;
 using QuaveVik.Zalvero.Rms.Warrant.Objects;
 using QuaveVik.Zalvero.Xslt;
+using InterfaceStatus = QuaveVik.Zalvero.Business.Common.InterfaceStatus;
+using Officer = QuaveVik.Zalvero.DataObjects.Officer;
+using Offense = QuaveVik.Zalvero.DataObjects.Offense;
 namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
 {
     /// <summary>
@@ -83,8 +86,8 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
             _exportPluginId = "ELVETRO";
             _pluginDescription = "Export of Criminal Complaint data to MA Trial Courts";
             _dataDirection = DataDirectionType.Export;
-            _submissionType = SubmissionType.ELVETRO;
-            _submissionSuccessStatus = SubmissionStatus.Completed;
+            _submissionType = SubmissionType.EACCComplaint;
+            _submissionSuccessStatus = SubmissionStatus.Success;
             rSettingsMaQryString = new QuaveVik.Zalvero.Common.Objects.SettingsMaQryString();
             _deliverPackageInternally = true;
             // The throttle, retry count and retry interval are typed Int16; the URLs and the ORI
@@ -108,7 +111,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
             // Web service is the only delivery method offered.
             _deliveryMethodList = new List<ExportDeliveryMethod>();
             ExportDeliveryMethod thisMethod = new ExportDeliveryMethod();
-            thisMethod.Type = ExportDeliveryType.Ws;
+            thisMethod.Type = ExportDeliveryType.WebServiceDelivery;
             thisMethod.Settings = new WebServiceSettings();
             _deliveryMethodList.Add(thisMethod);
             thisMethod = null;
@@ -196,7 +199,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfaceStatus.InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = InterfaceStatus.enInterfaceType.itExporter;
+                _interfacePoller.InterfaceType = InterfaceStatus.enInterfaceType.enitExportService;
                 using (AssemblyInfo assembly = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = assembly.FileVersion;
@@ -207,7 +210,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
 
             if (startInterfacePoller)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(InterfaceStatus.enInterfaceStatus.isRunning);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(InterfaceStatus.enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
 
@@ -399,7 +402,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
             // Only web-service delivery is supported, and its URL is the outgoing CJIS setting.
             switch (_deliveryMethod.Type)
             {
-                case (ExportDeliveryType.Ws):
+                case (ExportDeliveryType.WebServiceDelivery):
                     WebServiceSettings settings = new WebServiceSettings();
                     settings.WebServiceURL = _pluginSettings.DynamicSettings.PluginSettingsCollection[_settingCJISOutgoingWebURL].Value;
                     _deliveryMethod.Settings = settings;
@@ -553,7 +556,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
                 // "RETRY" marker. With RetryCount 3, counts 1 to 3 give "RETRY" and 4 gives the
                 // exceeded error.
                 ZALVERODateTimeIncrementBy((Convert.ToInt32(_pluginSettings.DynamicSettings.PluginSettingsCollection[_settingSubmissionRetryInterval].Value)), ref zalveroInitialRetryDate, ref zalveroInitialRetryTime);
-                if (this._submissionManager.SetRetrySubmission(package.SubmissionId, zalveroInitialRetryTime, zalveroInitialRetryDate, out retryCount) == true)
+                if (this._submissionManager.SetRetrySubmission(package.SubmissionId, zalveroInitialRetryTime, zalveroInitialRetryDate, ref retryCount) == true)
                     {
                         if (retryCount == null)
                         {
@@ -801,7 +804,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
                     else
                     {
                         string strState = tempStateId.Substring(0, 2);
-                        if (_dbHelper.GetDescriptionFromCode(LookupTableType.States, "1050", strState) == string.Empty)
+                        if (_dbHelper.GetDescriptionFromCode(LookupTableType.State, "1050", strState) == string.Empty)
                         {
                             arrestExport.ArrestReport.Offenders[0].StateId = string.Empty;
                         }
@@ -1278,7 +1281,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
             //-- Prefer the Regular Duty Officer
             foreach (QuaveVik.Zalvero.DataObjects.Officer nextOfficer in officerList)
             {
-                if (nextOfficer.OfficerType == OfficerType.RegularDutyOfficer)
+                if (nextOfficer.OfficerType == OfficerType.Arresting)
                 {
                     officerID = nextOfficer.OfficerId;
                     officerName = nextOfficer.FirstName + " " + nextOfficer.LastName;
@@ -1290,7 +1293,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
             {
                 foreach (QuaveVik.Zalvero.DataObjects.Officer nextOfficer in officerList)
                 {
-                    if (nextOfficer.OfficerType == OfficerType.ResultToBeSubmittedBy)
+                    if (nextOfficer.OfficerType == OfficerType.Reporting)
                     {
                         officerID = nextOfficer.OfficerId;
                         officerName = nextOfficer.FirstName + " " + nextOfficer.LastName;
@@ -1302,7 +1305,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
             {
                 foreach (QuaveVik.Zalvero.DataObjects.Officer nextOfficer in officerList)
                 {
-                    if (nextOfficer.OfficerType == OfficerType.Complainant)
+                    if (nextOfficer.OfficerType == OfficerType.Complaining)
                     {
                         officerID = nextOfficer.OfficerId;
                         officerName = nextOfficer.FirstName + " " + nextOfficer.LastName;
@@ -1766,7 +1769,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
             string serializedXml = string.Empty;
             List<ImportExportError> errorList = null;
             DateTime generatedDateTime = DateTime.Now;
-            CaseType caseType = CaseType.Unknown;
+            CaseType caseType = CaseType.None;
             DeliveryPackage package = new DeliveryPackage();
             string debugStep = "GetCaseType";
             using (CaseNumberManager CNMClass = new CaseNumberManager(_quasaLin))
