@@ -58,7 +58,12 @@ namespace AVL.Tests
 
         private static ToolStripMenuItem MenuItem(Form form, string name)
         {
-            return (ToolStripMenuItem)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (ToolStripMenuItem)Control(form, name);
+        }
+
+        private static object Control(Form form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         private static void Send(TcpClient client, string text)
@@ -118,6 +123,50 @@ namespace AVL.Tests
                         string reply = AVLServerTests.ReadUntil(map, "</AVLMSG>");
                         Assert.Contains("CPOSREPLY", reply);
                         Assert.Contains("48.1173", reply);
+                    }
+                }
+                finally
+                {
+                    form.Invoke(new Action(() => MenuItem(form, "fileStopMenuItem").PerformClick()));
+                    server.Stop();
+                }
+            }
+        }
+
+        [Fact]
+        public void PositionAndStatusTypedInTheGpsTestFormGoToTheServer()
+        {
+            string link = Path.Combine(Path.GetTempPath(), "gps-" + Guid.NewGuid().ToString("N"));
+            using (Sample s = new Sample())
+            using (Socat gps = new Socat(link))
+            {
+                TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+                server.Start();
+                Configure(s, link, ((IPEndPoint)server.LocalEndpoint).Port, AVLServerTests.FreePort());
+                Form form = RunClient();
+                try
+                {
+                    server.Server.ReceiveTimeout = 15000;
+                    using (TcpClient toServer = server.AcceptTcpClient())
+                    {
+                        // Configure > Map opens the GPS test form over the client's parser and event board.
+                        form.Invoke(new Action(() => MenuItem(form, "configureMapToolStripMenuItem").PerformClick()));
+                        Form test = null;
+                        form.Invoke(new Action(() => test = Application.OpenForms["TestGPS"]));
+                        test.Invoke(new Action(() =>
+                        {
+                            ((ComboBox)Control(test, "cboStatus")).SelectedIndex = 2;
+                            ((Button)Control(test, "btnStatus")).PerformClick();
+                            ((TextBox)Control(test, "txtLatitude")).Text = "41.25";
+                            ((TextBox)Control(test, "txtLongitude")).Text = "-72.5";
+                            ((TextBox)Control(test, "txtSpeed")).Text = "10";
+                            ((TextBox)Control(test, "txtHeading")).Text = "180";
+                            ((Button)Control(test, "btnSendTestData")).PerformClick();
+                        }));
+                        string sent = AVLServerTests.ReadUntil(toServer, "</AVLMSG>");
+                        Assert.Contains("<DECLAT>41.25</DECLAT><DECLON>-72.5</DECLON>", sent);
+                        Assert.Contains("<UNITID>CAR9</UNITID>", sent);
+                        Assert.Contains("<STATUS>EN</STATUS>", sent);
                     }
                 }
                 finally
