@@ -12,7 +12,9 @@ using QuaveVik.Zalvero.State.Generic.DataAccess;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.EventArgs;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
+using MsgUtils = QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils;
+using ZalveroMsgProcessor = QuaveVik.Zalvero.FieldOps.Business.ZALVERO.ZalveroMsgProcessor;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 
 

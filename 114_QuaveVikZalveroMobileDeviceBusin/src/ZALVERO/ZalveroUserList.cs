@@ -11,7 +11,9 @@ using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.MobileDevice.Business;
 using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.EventArgs;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
+using MsgUtils = QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils;
+using ZalveroMsgProcessor = QuaveVik.Zalvero.FieldOps.Business.ZALVERO.ZalveroMsgProcessor;
 using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.Helpers;
 
 namespace QuaveVik.Zalvero.MobileDevice.Business.ZALVERO
@@ -106,7 +108,7 @@ namespace QuaveVik.Zalvero.MobileDevice.Business.ZALVERO
             msgstr = new MSGStatusString();
             msgstr.VarPortion = e.AdminMessage;
             msgstr.tmsStatusCode = "ETHER";
-            SendMsgToAll(ZalveroMessageType.imctGuiStatus, msgstr.tRecBuffer, "", "");
+            SendMsgToAll(ZalveroMessageType.StatusMsg, msgstr.tRecBuffer, "", "");
         }
         #endregion
 
@@ -191,7 +193,7 @@ namespace QuaveVik.Zalvero.MobileDevice.Business.ZALVERO
                 // The message number is taken before the lookup, so a failed lookup still uses one
                 // up.
                 fromMsgZALVEROMessageString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType,
-                                                    ZalveroMsgPriorityLevelType.imptNormal, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
+                                                    ZalveroMsgPriorityLevelType.Low, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                                     ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
 
                 fromMsgZALVEROMessageString.VarPortion = message;
@@ -260,7 +262,7 @@ namespace QuaveVik.Zalvero.MobileDevice.Business.ZALVERO
             {
 
                 fromMsgZALVEROMessageString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType,
-                                                    ZalveroMsgPriorityLevelType.imptNormal, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
+                                                    ZalveroMsgPriorityLevelType.Low, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                                     ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
 
                 fromMsgZALVEROMessageString.VarPortion = message;
@@ -330,7 +332,7 @@ namespace QuaveVik.Zalvero.MobileDevice.Business.ZALVERO
             {
 
                 fromMsgZALVEROMessageString = ZalveroMsgProcessor.InitReplyMessage(Convert.ToString(_msgUtils.GetNextMessageNumber()), messageType,
-                                                    ZalveroMsgPriorityLevelType.imptNormal, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
+                                                    ZalveroMsgPriorityLevelType.Low, ZalveroInterfaceSettingsStruct.MsgIntStateORI,
                                                     ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntWksID);
 
                 fromMsgZALVEROMessageString.VarPortion = message;

@@ -12,7 +12,7 @@ using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.MobileDevice.Business;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.EventArgs;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
 
 namespace QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.Helpers
 {
