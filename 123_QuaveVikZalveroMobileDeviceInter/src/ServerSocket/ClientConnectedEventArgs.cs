@@ -1,3 +1,4 @@
+using QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket.Enums;
 using System.Net.Sockets;
 
 namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket
@@ -6,4 +7,14 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket
     /// ClientConnected event argument.
     /// </summary>
     public delegate void ClientConnectedEventHandler(object sender, ClientConnectedEventArgs e);
+
+    /// <summary>
+    /// What AsyncServer reports with the event: activity, server name, remote end point.
+    /// </summary>
+    public class ClientConnectedEventArgs : System.EventArgs
+    {
+        public ActivityType ActivityType { get; set; }
+        public string ServerName { get; set; }
+        public string RemoteEndPoint { get; set; }
+    }
 }

@@ -6,9 +6,9 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.EventArgs;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.MobileDevice.Business.WEB.EventArgs;
 using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web.Helpers;
 using QuaveVik.Zalvero.MobileDevice.Messages;
@@ -504,9 +504,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
 
                                 foreach (MelmeDorChatMessageUser wcmUserID in uList.Body.ChatUsers)
                                 {
-                                    var doItem = new DOItem { SubItemCount = colCnt, Key = string.Empty };
-                                    doItem.SubItem[1] = wcmUserID.IdentificationID;
-                                    doItem.SubItem[2] = wcmUserID.Description;
+                                    var doItem = new ZalveroDoListHelper().BuildDoItem(string.Empty, new string[colCnt] { wcmUserID.IdentificationID, wcmUserID.Description });
                                     userDolist.ListItems.AddExistingItem(doItem, 0, 0);
                                 }
                                 msgUserListReplyString.VarPortion = (string) userDolist.Export(exportMethod, listElemExpanded
@@ -1112,7 +1110,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             bool retVal = true;
             try
             {
-                _zalveroInterfaceSettings = new ZalveroInterfaceSettings(_utils, _eventBoard);
+                _zalveroInterfaceSettings = new ZalveroInterfaceSettings(_utils.QuasaLin, _eventBoard);
             }
             catch (Exception exc)
             {
@@ -1131,7 +1129,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             {
                 if (_zalveroInterfaceSettings != null)
                 {
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.MobileDevice);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.Mobile);
                     List <string> mobileServerIPs = new List<string>();
                     mobileServerIPs.Add(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID);
                 }

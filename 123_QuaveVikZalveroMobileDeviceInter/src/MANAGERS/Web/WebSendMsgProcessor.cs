@@ -8,12 +8,11 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.Common.Util;
+using COMMON = QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.MobileDevice.Business;
-using QuaveVik.Zalvero.MobileDevice.Business.AVL.EventArgs;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.EventArgs;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.MobileDevice.Business.WEB;
 using QuaveVik.Zalvero.MobileDevice.Business.WEB.EventArgs;
 using QuaveVik.Zalvero.MobileDevice.Messages;
@@ -39,7 +38,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
         private MsgUtils _msgUtils = null;
 
         ZalveroInterfaceSettings _zalveroInterfaceSettings = null;
-        private ZalveroInterfaceSettingsStruct _zalveroInterfaceSettingsStruct = null;
+        private ZalveroInterfaceSettingsStruct _zalveroInterfaceSettingsStruct;
         private ZalveroMsgProcessor _zalveroMsgProcessor = null;
 
         public ZalveroInterfaceSettingsStruct ZalveroInterfaceSettingsStruct { get; set; }
@@ -99,6 +98,39 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             xmlMsg.Header.Credential = msgUserListRequestString.ulrID;
             xmlMsg.Header.DeviceID = msgUserListRequestString.ulrUnit;
             xmlMsg.Body.ChatUserListType = "REQUEST";
+
+            string xmlString = SerializerHelper.SerializeObjectToXML<MelmeDorChatMessageUserList>(xmlMsg, true, true);
+
+            _eventBoard.PostEvent(this, new WebSendEventArgs(xmlString, zalveroMessageString.mhUnitID));
+
+            return bRetVal;
+        }
+
+        /// <summary>
+        /// The user list reply from the switch goes to the web as a RESPONSE user list, one chat user per row of the
+        /// reply's MSG-delimited list (ID, description): the reverse of the web RESPONSE read in WebReceiveMsgProcessor.
+        /// </summary>
+        private bool ProcessXWCURToWeb(MsgZALVEROMessageString zalveroMessageString)
+        {
+            bool bRetVal = true;
+
+            MSGUserListReplyString msgUserListReplyString = new MSGUserListReplyString();
+            msgUserListReplyString.tRecBuffer = zalveroMessageString.VarPortion;
+
+            MelmeDorChatMessageUserList xmlMsg = new MelmeDorChatMessageUserList();
+            xmlMsg.Header.Credential = msgUserListReplyString.urpId;
+            xmlMsg.Header.DeviceID = zalveroMessageString.mhDeviceIDTo;
+            xmlMsg.Body.ChatUserListType = "RESPONSE";
+            if (!string.IsNullOrEmpty(msgUserListReplyString.VarPortion.Trim()))
+            {
+                JalvoLix.DOList userDolist = new JalvoLix.DOList();
+                userDolist.Import(JalvoLix.ENUM_DOLIST_IMPORT_METHOD.enimMSGDelimited, msgUserListReplyString.VarPortion);
+                for (int i = 1; i <= userDolist.ListItems.Count; i++)
+                {
+                    JalvoLix.DOItem doItem = userDolist.ListItems[i];
+                    xmlMsg.Body.ChatUsers.Add(new MelmeDorChatMessageUser { IdentificationID = doItem.get_SubItem(1), Description = doItem.get_SubItem(2) });
+                }
+            }
 
             string xmlString = SerializerHelper.SerializeObjectToXML<MelmeDorChatMessageUserList>(xmlMsg, true, true);
 
@@ -178,22 +210,22 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
                 case ZalveroMessageType.MELMEDOR_SPDR:
                     bRetVal = ProcessSPDRToWeb(innerWrappedZALVEROMessageString);
                     break;
-                case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_CHAT_MESSAGE:
+                case ZalveroMessageType.ChatXWData:
                 case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_LAPTOP_CHAT_MESSAGE:
                     bRetVal = ProcessXWCMToWeb(innerWrappedZALVEROMessageString);
                     break;
-                case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_CHAT_USER_LIST_REQUEST:
+                case ZalveroMessageType.ChatXWUserListQuery:
                 case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_REQUEST_LAPTOP_CHAT_USER_LIST:
                     bRetVal = ProcessXWCUQToWeb(innerWrappedZALVEROMessageString);
                     break;
-                case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_CHAT_USER_LIST_RESPONSE:
+                case ZalveroMessageType.ChatXWUserListResponse:
                 case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_RESPONSE_LAPTOP_CHAT_USER_LIST:
                     bRetVal = ProcessXWCURToWeb(innerWrappedZALVEROMessageString);
                     break;
-                case ZalveroMessageType.MSG_STATUS:
+                case ZalveroMessageType.StatusMsg:
                     bRetVal = ProcessStatusMsgToWeb(innerWrappedZALVEROMessageString);
                     break;
-                case ZalveroMessageType.MSG_ERROR:
+                case ZalveroMessageType.ErrorMsg:
                     bRetVal = ProcessErrorMsgToWeb(innerWrappedZALVEROMessageString);
                     break;
             }
@@ -203,7 +235,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
 
         #region IEventBoardSubscriber Members
 
-        public void EventBoard_EventPosted(object sender, EventArgs e)
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             if (e is TraceOnEventArgs)
             {
@@ -269,7 +301,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             bool bRetVal = true;
             try
             {
-                _zalveroInterfaceSettings = new ZalveroInterfaceSettings(_utils, _eventBoard);
+                _zalveroInterfaceSettings = new ZalveroInterfaceSettings(_utils.QuasaLin, _eventBoard);
             }
             catch (Exception ex)
             {
@@ -290,7 +322,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             {
                 if (_zalveroInterfaceSettings != null)
                 {
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.MDT_NT);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.Mobile);
 
                     List<string> workstationsIDArray = new List<string>();
                     workstationsIDArray.Add(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID);

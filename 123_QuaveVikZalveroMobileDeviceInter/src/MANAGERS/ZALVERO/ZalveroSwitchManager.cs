@@ -12,10 +12,9 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.ZALVERO
     using QuaveVik.Zalvero.State.Generic.AsyncTcpClient.EventArgs;
     using QuaveVik.Zalvero.State.Generic.AsyncTcpClient.Enums;
     using QuaveVik.Zalvero.Common.Enumerations;
-    using QuaveVik.Zalvero.Business.Common.DatabaseHelpers;
-    using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO;
-    using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.Helpers;
-    using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.EventArgs;
+    using QuaveVik.Zalvero.FieldOps.Business.ZALVERO;
+    using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
+    using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
     using QuaveVik.Zalvero.MobileDevice.Business.WEB.EventArgs;
     using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.ZALVERO.Helpers;
     using System.Windows.Forms;
@@ -418,7 +417,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.ZALVERO
             bool retVal = true;            
 
             try {
-                _zalveroInterfaceSettings = new ZalveroInterfaceSettings(_utils, _eventBoard); 
+                _zalveroInterfaceSettings = new ZalveroInterfaceSettings(_utils.QuasaLin, _eventBoard); 
             }                
             catch (Exception ex) {
                 _eventBoard.PostEvent(
@@ -440,7 +439,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.ZALVERO
             {
                 if (_zalveroInterfaceSettings != null)
                 {
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.MOBILE);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.Mobile);
 
                     List<string> msgIntWKSServerIDSelectableValues = new List<string>();
                     msgIntWKSServerIDSelectableValues.Add(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID);
@@ -536,7 +535,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.ZALVERO
             bool retVal = true;            
 
             try {
-                _tcpClient = new TcpClient(DataFormatType.XML, _eventBoard);
+                _tcpClient = new TcpClient(DataFormatType.ASCII, _eventBoard);
                 // The client's own queues are turned off because this class queues both directions
                 // itself and throttles them with its timers.
                 _tcpClient.UseSendQueue = false;

@@ -205,7 +205,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.SERVICES.ZALVERO
             {
                 using (LicenseManager licenseMgr = new LicenseManager(_utils.QuasaLin))
                 {
-                    systemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.AttributeCode, _utils.QuasaLin.CurrentSystem);
+                    systemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.Code, _utils.QuasaLin.CurrentSystem);
                     licenseMgr.SystemCode = systemCode;
 
                     using (ZALVERORegistration zalveroReg = new ZALVERORegistration(_utils.QuasaLin.Depart.ZALVERORegString))
@@ -214,11 +214,11 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.SERVICES.ZALVERO
                         licenseMgr.SerialNumber = serialNumber;
                     }
                     // A failed license check does not stop the load, and UserCount is still read.
-                    if (!licenseMgr.ProcessLicenseAndUserCount(LicenseType.MobileDevice, _utils.QuasaLin.Disk(10)))
+                    if (!licenseMgr.ProcessLicenseAndUserCount(LicenseType.enMobileDevice, _utils.QuasaLin.Disk(10)))
                     {
                         _eventBoard.PostEvent(this, new TraceWriteEventArgs("SupportedDeviceIDsService", "LoadAllRecordsByAgency - ProcessLicenseAndUserCount", licenseMgr.ErrorMsg, TraceLevel.Error));
                     }
-                    licenseCount = licenseMgr.UserCount(LicenseType.MobileDevice);
+                    licenseCount = licenseMgr.UserCount(LicenseType.enMobileDevice);
                 }
                 result.SystemCode = systemCode;
                 result.SerialNum = serialNumber;
@@ -232,7 +232,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.SERVICES.ZALVERO
                     MDevice component = new MDevice();
                     // Only devices that match this license type, system code and serial number are
                     // listed.
-                    component.LicenseType = EnumExtensions.GetAttribute<LicenseModuleType>(PerformEnumerationAttributeField.AttributeCode, LicenseType.MobileDevice);
+                    component.LicenseType = EnumExtensions.GetAttribute<LicenseModuleType>(PerformEnumerationAttributeField.Code, LicenseType.enMobileDevice);
                     component.SystemCode = systemCode;
                     component.SerialNum = serialNumber;
 

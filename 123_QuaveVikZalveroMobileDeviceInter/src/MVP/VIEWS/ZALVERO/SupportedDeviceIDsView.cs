@@ -12,7 +12,7 @@ using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.MODELS.ZALVERO;
 using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.PRESENTERS.ZALVERO;
 using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.SERVICES.ZALVERO;
 using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO.INTERFACES;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 
 namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
 {

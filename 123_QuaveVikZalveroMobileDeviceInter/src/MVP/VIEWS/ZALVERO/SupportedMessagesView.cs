@@ -5,9 +5,8 @@ using System.Windows.Forms;
 
 using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.PRESENTERS.ZALVERO;
 using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.MODELS.ZALVERO;
-using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.MODELS.SHARED.EventArgs;
 using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.SERVICES.ZALVERO;
-using QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
@@ -130,36 +129,36 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
                             // The three values fill the Supported, Message and Msg Index columns
                             // in that order.
                             oAry[0] = "Y";
-                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.Fms.ToString());
-                            oAry[2] = (int)ZalveroMessageType.Fms;
+                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.FMSAll.ToString());
+                            oAry[2] = (int)ZalveroMessageType.FMSAll;
                             oMessageList.ListItems.Add("", ref oAry);
                             break;
 
                         case "INV" :
                             oAry[0] = "Y";
-                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.Instant.ToString());
-                            oAry[2] = (int)ZalveroMessageType.Instant;
+                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.INVAll.ToString());
+                            oAry[2] = (int)ZalveroMessageType.INVAll;
                             oMessageList.ListItems.Add("", ref oAry);
                             break;
 
                         case "MPS" :
                             oAry[0] = "Y";
-                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.MPS.ToString());
-                            oAry[2] = (int)ZalveroMessageType.MPS;
+                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.MPSAll.ToString());
+                            oAry[2] = (int)ZalveroMessageType.MPSAll;
                             oMessageList.ListItems.Add("", ref oAry);
                             break;
 
                         case "RMS" :
                             oAry[0] = "Y";
-                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.RMS.ToString());
-                            oAry[2] = (int)ZalveroMessageType.RMS;
+                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.RMSAll.ToString());
+                            oAry[2] = (int)ZalveroMessageType.RMSAll;
                             oMessageList.ListItems.Add("", ref oAry);
                             break;
 
                         case "SYS" :
                             oAry[0] = "Y";
-                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.SystemManagement.ToString());
-                            oAry[2] = (int)ZalveroMessageType.SystemManagement;
+                            oAry[1] = this._msgUtils.GetMessageDescription(ZalveroMessageType.SystemLevel.ToString());
+                            oAry[2] = (int)ZalveroMessageType.SystemLevel;
                             oMessageList.ListItems.Add("", ref oAry);
                             break;
                     }
@@ -194,6 +193,31 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// The supported messages list has three columns: Supported (Y/N), Message and Msg Index.
+        /// </summary>
+        private DOList InitMessageList()
+        {
+            DOList messageList = new DOList();
+            messageList.Columns.QuickColumns(3);
+            return messageList;
+        }
+
+        /// <summary>
+        /// One row per list item, its sub-items as the columns; a row is checked when Supported is "Y".
+        /// </summary>
+        private void LoadLvwWithDOList(ListView listView, DOList list)
+        {
+            listView.Items.Clear();
+            for (int i = 1; i <= list.ListItems.Count; i++)
+            {
+                DOItem item = list.ListItems[i];
+                ListViewItem row = new ListViewItem(new string[] { item.get_SubItem(1), item.get_SubItem(2), item.get_SubItem(3) });
+                row.Checked = item.get_SubItem(1).Trim() == "Y";
+                listView.Items.Add(row);
+            }
+        }
 
         #region properties
         public ListView Agencies
