@@ -23,6 +23,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Jurisdiction = MPSCodes, Countries = MPSCodes, Address = MPSCodes, GeneralLookup = MPSCodes, Zone = MPSCodes,
         QuaveVik = MPSCodes, CommonLookupData = MPSCodes, Code = MPSCodes, GenericCode = RMTables, Nationality = RMTables,
         Internal = MPSCodes, Mpscodes = MPSCodes, Agencies = MPSCodes, DENIAL_REASON = MPSCodes, CallsTable = MPSCodes, MPSCODES = MPSCodes,
-        Rmtables = RMTables
+        Rmtables = RMTables,
+        NameAndId = MPSCodes,
+        Primary = MPSCodes, COMMON = MPSCodes, CallZone = MPSCodes, ClosestResponder = MPSCodes, Fire = FMTables,
+        SecondaryAgency = FMTables, ActivityCode = RMTables, Connector = RMTables
     }
 }

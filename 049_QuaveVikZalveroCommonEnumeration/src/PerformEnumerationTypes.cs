@@ -478,13 +478,14 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         UseFileFlags = AccessNormal, VariableLength = AccessNormal, WaitIfLocked = AccessNormal,
         WaitLock = AccessNormal, __Era = AccessNormal, btrfileModeNormal = AccessNormal, dfltmode = AccessNormal,
         emNormal = AccessNormal, forNormal = AccessNormal, bamNormal = AccessNormal, zalveroAutoUnlockMode = AccessNormal,
-        SingleFileMode = AccessNormal,
+        SingleFileMode = AccessNormal, INP = AccessNormal,
         BM_READONLY = AccessReadOnly, FileIsReadOnly = AccessReadOnly,
         Readonly = AccessReadOnly,
         EXCLUSIVE = AccessExclusive, FILE_MODE_SHARED_READ_WRITE = AccessNormal, ModeNormal = AccessNormal,
         BtrieveModeAccelerated = AccessNormal, SHARED = AccessNormal, ReadRegardlessOfLock = AccessNormal, Retry = AccessNormal,
         ExclusiveCreate = AccessNormal,
-        bfmNORMAL = AccessNormal
+        bfmNORMAL = AccessNormal,
+        PreLoadedReadOnly = AccessReadOnly, READ_ONLY_FILE_OPEN_MODE = AccessReadOnly, GetFirst = AccessNormal
     }
 
     /// <summary>
@@ -1427,7 +1428,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         BtrKeynoInvalid = InvalidKey, BtrSuccess = OK, LastStatusOK = OK,
         BookmarkNotReady = InvalidRecordAddress, InvalidRecordNum = InvalidRecordAddress, OperationOk = OK,
         POSITION_NOT_SAVED = InvalidRecordAddress,
-        ERROR_RECORD_IN_USE = RecordOrPageLocked, ERROR_RECORD_IS_LOCKED = RecordOrPageLocked
+        ERROR_RECORD_IN_USE = RecordOrPageLocked, ERROR_RECORD_IS_LOCKED = RecordOrPageLocked, Found = OK
     }
 
     /// <summary>

@@ -240,6 +240,11 @@ public string Filler {
     set { if (value.Length > 1) _filler = value.Substring(0,1); else _filler =  GetAutoTrimmedField(value, 1); } 
 }
 /// <summary>
+        /// The DISK.DAT entries of an agency's department files: DEPART.ZUR (data), FDEPART.ZUR and
+        /// EDEPART.ZUR, as the printer setup of the state host (080) reads them.
+        /// </summary>
+        public const short DAT_FILENO = 10, DOC_FILENO = 13, LOGRPT_FILENO = 23;
+/// <summary>
         /// Object constructor for when you want to quickly instantiate
         /// a new object instance as an empty header.
         /// </summary>
