@@ -68,7 +68,7 @@ CREATE FUNCTION usp_GetMailSecurity("OfficerId" text) RETURNS SETOF MailSecurity
 $$ LANGUAGE sql;
 
 -- mail: users and organizations
-CREATE TABLE Organization (OrganizationID uuid PRIMARY KEY, DisplayNameShort text, DisplayNameLong text);
+CREATE TABLE Organization (OrganizationID uuid PRIMARY KEY, DisplayNameShort text, DisplayNameLong text, Status integer DEFAULT 1);
 CREATE TABLE Users (UserID uuid PRIMARY KEY, DisplayName text, Status integer);
 CREATE TABLE UserOrganization (UserID uuid, OrganizationID uuid);
 
@@ -87,4 +87,275 @@ $$ LANGUAGE sql;
 CREATE FUNCTION USP_Organization_SEL("OrganizationID" uuid)
 RETURNS TABLE (organizationid uuid, "DisplayNameShort" text, "DisplayNameLong" text) AS $$
     SELECT o.OrganizationID, o.DisplayNameShort, o.DisplayNameLong FROM Organization o WHERE $1 IS NULL OR o.OrganizationID = $1
+$$ LANGUAGE sql;
+
+-- mail: mailboxes, their addresses and folders (FolderType: 1 Inbox, 2 Outbox/sent items, 3 Drafts, 4 Trash)
+CREATE TABLE Mailbox (MailboxID uuid PRIMARY KEY, OrganizationID uuid, UserID uuid, DisplayNameShort text,
+    DisplayNameLong text, Status integer DEFAULT 1);
+CREATE TABLE AddressURL (AddressURLID uuid PRIMARY KEY DEFAULT gen_random_uuid(), AddressURL text, AddressDescription text,
+    URLScheme text, URLUser text, URLDomain text, Status integer DEFAULT 1, ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+CREATE TABLE MailboxAddressURL (MailboxAddressURLID uuid PRIMARY KEY DEFAULT gen_random_uuid(), AddressURLID uuid,
+    MailboxID uuid, DeliveryType integer DEFAULT 0, RoutingType integer DEFAULT 0, Status integer DEFAULT 1,
+    ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+CREATE TABLE MbFolder (MbFolderID uuid PRIMARY KEY, MbFolderID_Master uuid, OrganizationID uuid, MailboxID uuid,
+    MbFolderID_Parent uuid, DisplayNameShort text, DisplayNameLong text, SiblingPosition integer DEFAULT 0,
+    FolderType integer, Status integer DEFAULT 1, ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+
+CREATE FUNCTION USP_UserMb_SEL("UserID" uuid) RETURNS SETOF Mailbox AS $$
+    SELECT * FROM Mailbox m WHERE m.UserID = $1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_Mailbox_SEL("MailboxID" uuid, "OrganizationID" uuid, "Status" integer) RETURNS SETOF Mailbox AS $$
+    SELECT * FROM Mailbox m WHERE m.MailboxID = $1 AND ($2 IS NULL OR m.OrganizationID = $2) AND ($3 IS NULL OR m.Status = $3)
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_Mb_AddrURL_SEL("AddressURL" text) RETURNS SETOF Mailbox AS $$
+    SELECT m.* FROM Mailbox m JOIN MailboxAddressURL ma ON ma.MailboxID = m.MailboxID
+        JOIN AddressURL a ON a.AddressURLID = ma.AddressURLID WHERE upper(a.AddressURL) = upper($1)
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_AddressURL_SEL("AddressURLID" uuid, "AddressURL" text, "Status" integer) RETURNS SETOF AddressURL AS $$
+    SELECT * FROM AddressURL a WHERE ($1 IS NULL OR a.AddressURLID = $1) AND ($2 IS NULL OR upper(a.AddressURL) = upper($2))
+        AND ($3 IS NULL OR a.Status = $3)
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailboxAddressURL_SEL("MailboxAddressURLID" uuid, "AddressURLID" uuid, "MailboxID" uuid, "Status" integer)
+RETURNS SETOF MailboxAddressURL AS $$
+    SELECT * FROM MailboxAddressURL ma WHERE ($1 IS NULL OR ma.MailboxAddressURLID = $1) AND ($2 IS NULL OR ma.AddressURLID = $2)
+        AND ($3 IS NULL OR ma.MailboxID = $3) AND ($4 IS NULL OR ma.Status = $4)
+$$ LANGUAGE sql;
+
+-- a null filter matches all; FolderType -1 is any type
+CREATE FUNCTION USP_MbFolder_SEL("MbFolderID" uuid, "MbFolderID_Master" uuid, "OrganizationID" uuid, "MailboxID" uuid,
+    "MbFolderID_Parent" uuid, "FolderType" integer, "Status" integer) RETURNS SETOF MbFolder AS $$
+    SELECT * FROM MbFolder f WHERE ($1 IS NULL OR f.MbFolderID = $1) AND ($2 IS NULL OR f.MbFolderID_Master = $2)
+        AND ($3 IS NULL OR f.OrganizationID = $3) AND ($4 IS NULL OR f.MailboxID = $4) AND ($5 IS NULL OR f.MbFolderID_Parent = $5)
+        AND ($6 IS NULL OR $6 = -1 OR f.FolderType = $6) AND ($7 IS NULL OR f.Status = $7)
+    ORDER BY f.SiblingPosition, f.DisplayNameShort
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbFolder_GET("MbFolderID" uuid) RETURNS SETOF MbFolder AS $$
+    SELECT * FROM MbFolder f WHERE f.MbFolderID = $1
+$$ LANGUAGE sql;
+
+-- messages, their addressees and actions; a copy in each mailbox (MbMessage) filed in one folder
+CREATE TABLE Message (MessageID uuid PRIMARY KEY, MessageID_Parent uuid, AddressURLID_Sender uuid, MessageType integer,
+    PriorityType integer, SubjectText text, BodyText text, BodyPlainText text, BodyFormatType integer, CanBeLinked boolean,
+    CanBePrinted boolean, CanBeForwarded boolean, CanBeRepliedTo boolean, SendTimeUTC timestamp, SentAction integer,
+    Status integer, RecalledTimeUTC timestamp, ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+CREATE TABLE MessageAddressee (MessageAddresseeID uuid PRIMARY KEY, MessageID uuid, AddressURLID uuid, AddresseeType integer,
+    Status integer, ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+CREATE TABLE MessageAction (MessageActionID uuid PRIMARY KEY, MessageID uuid, MessageID_Child uuid, MessageActionType integer,
+    MessageActionTimeUTC timestamp, Status integer, ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+CREATE TABLE MbMessage (MbMessageID uuid PRIMARY KEY, MessageID uuid, AddressURLID uuid, AddressType integer, DeliveryType integer,
+    RoutingType integer, ShowAsRead boolean, IsFollowUp boolean, IsDeleted boolean, Status integer, ModifiedTimeUTC timestamp,
+    ModifiedUserID uuid);
+CREATE TABLE MbMessageMbFolder (MbMessageMbFolderID uuid PRIMARY KEY, MbMessageID uuid, MbFolderID uuid, Status integer,
+    ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+
+CREATE FUNCTION USP_Message_SAV("MessageID" uuid, "MessageID_Parent" uuid, "AddressURLID_Sender" uuid, "MessageType" integer,
+    "PriorityType" integer, "SubjectText" text, "BodyText" text, "BodyPlainText" text, "BodyFormatType" integer,
+    "CanBeLinked" boolean, "CanBePrinted" boolean, "CanBeForwarded" boolean, "CanBeRepliedTo" boolean, "SendTimeUTC" timestamp,
+    "SentAction" integer, "Status" integer, "ModifiedTimeUTC" timestamp, "ModifiedUserID" uuid) RETURNS text AS $$
+    INSERT INTO Message VALUES (coalesce($1, gen_random_uuid()), $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, NULL, $17, $18)
+    ON CONFLICT (MessageID) DO UPDATE SET MessageID_Parent = $2, AddressURLID_Sender = $3, MessageType = $4, PriorityType = $5,
+        SubjectText = $6, BodyText = $7, BodyPlainText = $8, BodyFormatType = $9, CanBeLinked = $10, CanBePrinted = $11,
+        CanBeForwarded = $12, CanBeRepliedTo = $13, SendTimeUTC = $14, SentAction = $15, Status = $16, ModifiedTimeUTC = $17, ModifiedUserID = $18
+    RETURNING MessageID::text
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MessageAddressee_SAV("MessageAddresseeID" uuid, "MessageID" uuid, "AddressURLID" uuid, "AddresseeType" integer,
+    "Status" integer, "ModifiedTimeUTC" timestamp, "ModifiedUserID" uuid) RETURNS uuid AS $$
+    INSERT INTO MessageAddressee VALUES (coalesce($1, gen_random_uuid()), $2, $3, $4, $5, $6, $7)
+    ON CONFLICT (MessageAddresseeID) DO UPDATE SET MessageID = $2, AddressURLID = $3, AddresseeType = $4, Status = $5,
+        ModifiedTimeUTC = $6, ModifiedUserID = $7
+    RETURNING MessageAddresseeID
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MessageAction_SAV("MessageActionID" uuid, "MessageID" uuid, "MessageID_Child" uuid, "MessageActionType" integer,
+    "MessageActionTimeUTC" timestamp, "Status" integer, "ModifiedTimeUTC" timestamp, "ModifiedUserID" uuid) RETURNS uuid AS $$
+    INSERT INTO MessageAction VALUES (coalesce($1, gen_random_uuid()), $2, $3, $4, $5, $6, $7, $8)
+    ON CONFLICT (MessageActionID) DO UPDATE SET MessageID = $2, MessageID_Child = $3, MessageActionType = $4,
+        MessageActionTimeUTC = $5, Status = $6, ModifiedTimeUTC = $7, ModifiedUserID = $8
+    RETURNING MessageActionID
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MessageAction_SEL("MessageID" uuid) RETURNS SETOF MessageAction AS $$
+    SELECT * FROM MessageAction a WHERE a.MessageID = $1 ORDER BY a.MessageActionTimeUTC
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbMessage_SAV("MbMessageID" uuid, "MessageID" uuid, "AddressURLID" uuid, "AddressType" integer,
+    "DeliveryType" integer, "RoutingType" integer, "ShowAsRead" boolean, "IsFollowUp" boolean, "IsDeleted" boolean,
+    "Status" integer, "ModifiedTimeUTC" timestamp, "ModifiedUserID" uuid) RETURNS uuid AS $$
+    INSERT INTO MbMessage VALUES (coalesce($1, gen_random_uuid()), $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12)
+    ON CONFLICT (MbMessageID) DO UPDATE SET MessageID = $2, AddressURLID = $3, AddressType = $4, DeliveryType = $5,
+        RoutingType = $6, ShowAsRead = $7, IsFollowUp = $8, IsDeleted = $9, Status = $10, ModifiedTimeUTC = $11, ModifiedUserID = $12
+    RETURNING MbMessageID
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbMessage_GET("MbMessageID" uuid) RETURNS SETOF MbMessage AS $$
+    SELECT * FROM MbMessage mm WHERE mm.MbMessageID = $1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbMessageMbFolder_SAV("MbMessageMbFolderID" uuid, "MbMessageID" uuid, "MbFolderID" uuid, "Status" integer,
+    "ModifiedTimeUTC" timestamp, "ModifiedUserID" uuid) RETURNS uuid AS $$
+    INSERT INTO MbMessageMbFolder VALUES (coalesce($1, gen_random_uuid()), $2, $3, $4, $5, $6)
+    ON CONFLICT (MbMessageMbFolderID) DO UPDATE SET MbMessageID = $2, MbFolderID = $3, Status = $4, ModifiedTimeUTC = $5, ModifiedUserID = $6
+    RETURNING MbMessageMbFolderID
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbMessage_Read("MbMessageID" uuid, "IsRead" boolean, "ModifiedUserID" uuid, "ModifiedTimeUTC" timestamp)
+RETURNS uuid AS $$
+    UPDATE MbMessage SET ShowAsRead = $2, ModifiedUserID = $3, ModifiedTimeUTC = $4 WHERE MbMessageID = $1 RETURNING MbMessageID
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbMessage_Status("MbMessageID" uuid, "MbMessageStatus" integer, "ModifiedUserID" uuid, "ModifiedTimeUTC" text)
+RETURNS void AS $$
+    UPDATE MbMessage SET Status = $2, IsDeleted = (IsDeleted OR $2 = 3), ModifiedUserID = $3, ModifiedTimeUTC = $4::timestamp
+    WHERE MbMessageID = $1
+$$ LANGUAGE sql;
+
+-- 0 when the message was moved
+CREATE FUNCTION USP_MbMessageMove_UPD("MbMessageID" uuid, "MbFolderID" uuid, "ModifiedUserID" uuid) RETURNS integer AS $$
+    WITH moved AS (UPDATE MbMessageMbFolder SET MbFolderID = $2, ModifiedUserID = $3, ModifiedTimeUTC = now() AT TIME ZONE 'utc'
+        WHERE MbMessageID = $1 RETURNING 1)
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM moved) THEN 0 ELSE 1 END
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbMsgMailbox_GET("MbMessageID" uuid) RETURNS text AS $$
+    SELECT f.MailboxID::text FROM MbMessageMbFolder x JOIN MbFolder f ON f.MbFolderID = x.MbFolderID WHERE x.MbMessageID = $1
+$$ LANGUAGE sql;
+
+-- a mailbox message as the lists show it, once per addressee of the message
+CREATE VIEW MbMessageItem AS
+    SELECT mm.MbMessageID, mm.MessageID, s.AddressURL AS AddressURL_Sender, s.AddressDescription AS AddressDescription_Sender,
+        m.SubjectText, m.SendTimeUTC, mm.ShowAsRead,
+        CASE WHEN EXISTS (SELECT 1 FROM MessageAction a WHERE a.MessageID = m.MessageID AND a.MessageActionType = 5) THEN 1 ELSE 0 END AS IsForwarded,
+        CASE WHEN EXISTS (SELECT 1 FROM MessageAction a WHERE a.MessageID = m.MessageID AND a.MessageActionType = 4) THEN 1 ELSE 0 END AS IsReplied,
+        f.MbFolderID, f.MailboxID, f.DisplayNameLong AS Folder_DisplayNameLong, mm.Status AS MessageStatus,
+        ma.AddresseeType AS RecipientAddresseeType, r.AddressURL AS RecipientAddressURL, r.AddressDescription AS RecipientAddressDescription
+    FROM MbMessage mm JOIN Message m ON m.MessageID = mm.MessageID
+        JOIN MbMessageMbFolder x ON x.MbMessageID = mm.MbMessageID JOIN MbFolder f ON f.MbFolderID = x.MbFolderID
+        LEFT JOIN AddressURL s ON s.AddressURLID = m.AddressURLID_Sender
+        LEFT JOIN MessageAddressee ma ON ma.MessageID = m.MessageID LEFT JOIN AddressURL r ON r.AddressURLID = ma.AddressURLID;
+
+CREATE FUNCTION USP_MbMessageListItem_GET("MbMessageID" uuid) RETURNS SETOF MbMessageItem AS $$
+    SELECT * FROM MbMessageItem i WHERE i.MbMessageID = $1
+$$ LANGUAGE sql;
+
+-- the folder's messages sent up to PriorTo, newest first, one row each; deleted ones are left out
+CREATE FUNCTION USP_MbMailbox_List_SEL("MbFolderID" uuid, "PriorTo" timestamp) RETURNS SETOF MbMessageItem AS $$
+    SELECT DISTINCT ON (i.SendTimeUTC, i.MbMessageID) * FROM MbMessageItem i
+    WHERE i.MbFolderID = $1 AND i.SendTimeUTC <= $2 AND i.MessageStatus <> 3 ORDER BY i.SendTimeUTC DESC, i.MbMessageID
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbUnreadMailbox_List_SEL("MbFolderID" uuid, "PriorTo" timestamp) RETURNS SETOF MbMessageItem AS $$
+    SELECT * FROM USP_MbMailbox_List_SEL($1, $2) i WHERE NOT i.ShowAsRead
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_FirstRecipient_GET("MessageID" uuid)
+RETURNS TABLE (RecipientType integer, RecipientAddressURL text, RecipientAddressDescription text) AS $$
+    SELECT ma.AddresseeType, r.AddressURL, r.AddressDescription FROM MessageAddressee ma JOIN AddressURL r ON r.AddressURLID = ma.AddressURLID
+    WHERE ma.MessageID = $1 ORDER BY ma.AddresseeType, ma.ModifiedTimeUTC LIMIT 1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MessageRecipient_SEL("MessageID" uuid)
+RETURNS TABLE (AddressURL text, AddressDescription text, AddresseeType integer) AS $$
+    SELECT r.AddressURL, r.AddressDescription, ma.AddresseeType FROM MessageAddressee ma JOIN AddressURL r ON r.AddressURLID = ma.AddressURLID
+    WHERE ma.MessageID = $1 ORDER BY ma.AddresseeType
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_Message_GET("MbMessageID" uuid)
+RETURNS TABLE (MbMessageID uuid, MessageID uuid, BodyText text, SubjectText text, SendTimeUTC timestamp, CanBeForwarded boolean,
+    CanBeLinked boolean, CanBeRepliedTo boolean, CanBePrinted boolean, BodyFormatType integer, PriorityType integer,
+    MessageStatus integer, MbMessageStatus integer, RecalledTimeUTC timestamp, MessageID_Parent uuid, SentAction integer,
+    AddressURL_Sender text, AddressDescription_Sender text, ShowAsRead boolean) AS $$
+    SELECT mm.MbMessageID, m.MessageID, m.BodyText, m.SubjectText, m.SendTimeUTC, m.CanBeForwarded, m.CanBeLinked, m.CanBeRepliedTo,
+        m.CanBePrinted, m.BodyFormatType, m.PriorityType, m.Status, mm.Status, m.RecalledTimeUTC, m.MessageID_Parent, m.SentAction,
+        s.AddressURL, s.AddressDescription, mm.ShowAsRead
+    FROM MbMessage mm JOIN Message m ON m.MessageID = mm.MessageID LEFT JOIN AddressURL s ON s.AddressURLID = m.AddressURLID_Sender
+    WHERE mm.MbMessageID = $1
+$$ LANGUAGE sql;
+
+-- all messages and the unread ones of a folder
+CREATE FUNCTION USP_GetFolderCounts_SEL("MbFolderID" uuid) RETURNS TABLE (MessageCount integer, UnReadCount integer) AS $$
+    SELECT count(*)::integer, count(*) FILTER (WHERE NOT mm.ShowAsRead)::integer
+    FROM MbMessageMbFolder x JOIN MbMessage mm ON mm.MbMessageID = x.MbMessageID WHERE x.MbFolderID = $1 AND mm.Status <> 3
+$$ LANGUAGE sql;
+
+-- unread messages in the mailbox
+CREATE FUNCTION USP_NewMailExists_SEL("MailboxID" uuid) RETURNS integer AS $$
+    SELECT count(*)::integer FROM MbMessageMbFolder x JOIN MbFolder f ON f.MbFolderID = x.MbFolderID
+        JOIN MbMessage mm ON mm.MbMessageID = x.MbMessageID WHERE f.MailboxID = $1 AND NOT mm.ShowAsRead AND mm.Status <> 3
+$$ LANGUAGE sql;
+
+-- address book: contacts and their addresses (IsPrimaryAddress 1/0 as the given SQL compares it), groups of
+-- contacts (ItemType 1) and groups (ItemType 2)
+CREATE TABLE Contact (ContactID uuid PRIMARY KEY, UserID uuid, OrganizationID uuid, DisplayName text, LastName text, FirstName text,
+    MiddleName text, NamePrefix text, NameSuffix text, Status integer DEFAULT 1, ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+CREATE TABLE ContactAddress (ContactAddressID uuid PRIMARY KEY DEFAULT gen_random_uuid(), ContactID uuid, AddressURL text,
+    Description text, AddressType integer DEFAULT 1, IsPrimaryAddress integer DEFAULT 1, Status integer DEFAULT 1);
+CREATE TABLE MailGroup (MailGroupID uuid PRIMARY KEY, Description text, OrganizationID uuid, Status integer DEFAULT 1,
+    ModifiedTimeUTC timestamp, ModifiedUserID uuid);
+CREATE TABLE MailGroupList (MailGroupID uuid, ItemID uuid, ItemType integer, OrganizationID uuid, Status integer DEFAULT 1,
+    ModifiedUserID uuid);
+
+CREATE VIEW ContactListItem AS
+    SELECT c.ContactID, c.DisplayName, c.OrganizationID, ca.ContactAddressID, ca.AddressURL, ca.Description AS AddressURLDescription
+    FROM Contact c LEFT JOIN ContactAddress ca ON ca.ContactID = c.ContactID AND ca.IsPrimaryAddress = 1 AND ca.Status = 1
+    WHERE c.Status = 1;
+
+CREATE FUNCTION USP_ContactList_SEL("MailGroupID" uuid, "OrganizationID" uuid) RETURNS SETOF ContactListItem AS $$
+    SELECT * FROM ContactListItem c WHERE ($2 IS NULL OR c.OrganizationID = $2)
+        AND ($1 IS NULL OR c.ContactID IN (SELECT g.ItemID FROM MailGroupList g WHERE g.MailGroupID = $1 AND g.ItemType = 1 AND g.Status = 1))
+    ORDER BY c.DisplayName
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_Contact_GET("ContactID" uuid, "UserID" uuid, "OrganizationId" uuid) RETURNS SETOF Contact AS $$
+    SELECT * FROM Contact c WHERE ($1 IS NULL OR c.ContactID = $1) AND ($2 IS NULL OR c.UserID = $2)
+        AND ($3 IS NULL OR c.OrganizationID = $3) AND ($1 IS NOT NULL OR $2 IS NOT NULL)
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_ContactAddress_SEL("ContactID" uuid)
+RETURNS TABLE (ContactAddressID uuid, ContactID uuid, AddressURL text, Description text, IsPrimaryAddress boolean) AS $$
+    SELECT ca.ContactAddressID, ca.ContactID, ca.AddressURL, ca.Description, ca.IsPrimaryAddress <> 0
+    FROM ContactAddress ca WHERE ca.ContactID = $1 AND ca.Status = 1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_GetContactID_SEL("AddressURL" text) RETURNS TABLE (ContactID uuid) AS $$
+    SELECT ca.ContactID FROM ContactAddress ca WHERE upper(ca.AddressURL) = upper($1) AND ca.Status = 1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_GetAddressList_SEL() RETURNS TABLE (ContactID uuid, Description text, AddressURL text) AS $$
+    SELECT c.ContactID, c.AddressURLDescription, c.AddressURL FROM ContactListItem c WHERE c.AddressURL IS NOT NULL ORDER BY 2
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailGroupList_SEL("OrganizationId" uuid) RETURNS SETOF MailGroup AS $$
+    SELECT * FROM MailGroup g WHERE g.OrganizationID = $1 AND g.Status = 1 ORDER BY g.Description
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_GroupListGroups_SEL("MailGroupID" uuid) RETURNS TABLE (MailGroupID uuid, DisplayName text) AS $$
+    SELECT g.MailGroupID, g.Description FROM MailGroupList l JOIN MailGroup g ON g.MailGroupID = l.ItemID
+    WHERE l.MailGroupID = $1 AND l.ItemType = 2 AND l.Status = 1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailGroup_GET("MailGroupID" uuid, "MailGroupName" text, "OrganizationId" uuid) RETURNS SETOF MailGroup AS $$
+    SELECT * FROM MailGroup g WHERE ($1 IS NULL OR g.MailGroupID = $1) AND ($2 IS NULL OR upper(g.Description) = upper($2))
+        AND ($3 IS NULL OR g.OrganizationID = $3)
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailGroup_SAV("MailGroupID" uuid, "Description" text, "OrganizationID" uuid, "Status" integer,
+    "ModifiedTimeUTC" timestamp, "ModifiedUserID" uuid) RETURNS text AS $$
+    INSERT INTO MailGroup VALUES (coalesce($1, gen_random_uuid()), $2, $3, $4, $5, $6)
+    ON CONFLICT (MailGroupID) DO UPDATE SET Description = $2, OrganizationID = $3, Status = $4, ModifiedTimeUTC = $5, ModifiedUserID = $6
+    RETURNING MailGroupID::text
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailGroupList_ADD("MailGroupID" uuid, "ItemID" uuid, "ItemType" integer, "OrganizationID" uuid,
+    "ModifiedUserID" uuid) RETURNS text AS $$
+    INSERT INTO MailGroupList VALUES ($1, $2, $3, $4, 1, $5) RETURNING MailGroupID::text
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailGroupListRemove_UPD("MailGroupID" uuid, "ItemID" uuid, "ModifiedUserID" uuid) RETURNS void AS $$
+    UPDATE MailGroupList SET Status = 2, ModifiedUserID = $3 WHERE MailGroupID = $1 AND ItemID = $2
 $$ LANGUAGE sql;

@@ -65,6 +65,8 @@ namespace Pervasive.Data.SqlClient
                         break;
                 }
             }
+            // Mono's WCF leaves a never-completed ambient transaction on a thread that opened a client channel: no enlisting.
+            npgsql.Enlist = false;
             return npgsql.ConnectionString;
         }
 

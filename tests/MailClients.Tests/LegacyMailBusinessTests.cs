@@ -37,4 +37,33 @@ public class LegacyMailBusinessTests
             Assert.False(completed == null || completed.Succeeded);
         }
     }
+
+    // A VB6 program sends to an officer by his legacy id; the recipient's program then finds new mail.
+    [Fact]
+    public void SendMailMessageReachesTheOfficerWhoseNewMailCheckFindsIt()
+    {
+        using (MailServer server = new MailServer())
+        {
+            Guid org = Guid.NewGuid();
+            server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", org);
+            server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", org);
+            LegacyMailBusiness john = new LegacyMailBusiness(), mary = new LegacyMailBusiness();
+            Assert.True(john.CreateProxiesFromCustomConfig(server.CmnData + "MailWcfClient.config", 20000));
+            Assert.True(mary.CreateProxiesFromCustomConfig(server.CmnData + "MailWcfClient.config", 20000));
+            Assert.True(john.GetCredential("JDOE", "Secret1", "RMS", "", "AG1", 20000));
+            Assert.True(mary.GetCredential("MSMITH", "Secret2", "RMS", "", "AG1", 20000));
+
+            NewMailExistsCompleteEventArgs checkedMail = null;
+            mary.NewMailExistsComplete += (sender, e) => checkedMail = e;
+            mary.NewMailExistsAsync();
+            for (int i = 0; i < 200 && checkedMail == null; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.False(checkedMail.NewMailExists);
+
+            Assert.True(john.SendMailMessage("M200", "Court date", "Tuesday 0900, room 4.", "RMS", "AG1"));
+            checkedMail = null;
+            mary.NewMailExistsAsync();
+            for (int i = 0; i < 200 && checkedMail == null; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.True(checkedMail.NewMailExists);
+        }
+    }
 }

@@ -86,7 +86,7 @@ public sealed class MailServer : IDisposable
             " INSERT INTO MbFolder (MbFolderID, OrganizationID, MailboxID, DisplayNameShort, DisplayNameLong, SiblingPosition, FolderType, ModifiedUserID)" +
             " SELECT gen_random_uuid(), '" + org + "', '" + box + "', n, n, t, t, '" + user + "' FROM (VALUES ('Inbox', 1), ('Sent Items', 2), ('Trash', 4)) f (n, t);" +
             " INSERT INTO Contact (ContactID, UserID, OrganizationID, DisplayName) VALUES ('" + contact + "', '" + user + "', '" + org + "', '" + name + "');" +
-            " INSERT INTO ContactAddress (ContactID, AddressURLID) VALUES ('" + contact + "', '" + url + "');\"");
+            " INSERT INTO ContactAddress (ContactID, AddressURL, Description) VALUES ('" + contact + "', '" + logon.ToLower() + "@ag1', '" + name + "');\"");
         return user;
     }
 
