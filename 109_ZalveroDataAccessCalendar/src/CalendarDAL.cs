@@ -146,14 +146,14 @@ namespace Zalvero.DataAccess.Calendar
             bool retVal = false;
 
             var repFactory = new DatabaseHelperFactory();
-            this._systemFMSRepository = repFactory.GetDataRepository(this._FmsConnectString, RepositoryType.Client);
-            this._commonRepository = repFactory.GetDataRepository(this._cmnConnectString, RepositoryType.Client);
-            this._systemMPSRepository = repFactory.GetDataRepository(this._mspConnectString, RepositoryType.Client);
+            this._systemFMSRepository = repFactory.GetDataRepository(this._FmsConnectString, RepositoryType.Pervasive);
+            this._commonRepository = repFactory.GetDataRepository(this._cmnConnectString, RepositoryType.Pervasive);
+            this._systemMPSRepository = repFactory.GetDataRepository(this._mspConnectString, RepositoryType.Pervasive);
             // When EMS and FMS resolve to the same string, one repository object serves both, and
             // EMS queries run on the FMS connection.
             if (this._FmsConnectString != this._emsConnectString)
             {
-                this._systemEMSRepository = repFactory.GetDataRepository(this._emsConnectString, RepositoryType.Client);
+                this._systemEMSRepository = repFactory.GetDataRepository(this._emsConnectString, RepositoryType.Pervasive);
             }
             else
             {
@@ -204,7 +204,7 @@ namespace Zalvero.DataAccess.Calendar
             }
             else
             {
-                return dbh.GetDataRepository(connectString, RepositoryType.Client);
+                return dbh.GetDataRepository(connectString, RepositoryType.Pervasive);
             }
         }
 

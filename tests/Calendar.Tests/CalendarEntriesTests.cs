@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using QuaveVik.Zalvero.InstallationConfig;
+using Zalvero.Business.Calendar;
+using Zalvero.DataModel.Calendar;
+using Xunit;
+
+// 140 loads a user's complaint entries for a date range through 109 → 072 → the Pervasive stand-in
+// → a private PostgreSQL holding 109's Database/calendar.sql.
+public class CalendarEntriesTests
+{
+    static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+    static readonly string PgBin = Directory.GetDirectories("/usr/lib/postgresql").OrderBy(d => d).Last() + "/bin/";
+
+    // asNobody: initdb and postgres refuse root. A daemon (pg_ctl start) gets no pipes, which it would hold open.
+    static void Run(string exe, string args, bool asNobody = false, bool daemon = false)
+    {
+        bool root = Environment.UserName == "root";
+        var start = new ProcessStartInfo(asNobody && root ? "runuser" : exe, asNobody && root ? "-u nobody -- " + exe + " " + args : args)
+        { UseShellExecute = false, RedirectStandardOutput = !daemon, RedirectStandardError = !daemon, WorkingDirectory = "/tmp" };
+        using (Process p = Process.Start(start))
+        {
+            string output = daemon ? "" : p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            Assert.True(p.ExitCode == 0, exe + " " + args + ": " + output);
+        }
+    }
+
+    [Fact]
+    public void ComplaintsInTheRangeBecomeCalendarEntries()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        string dir = Path.Combine(Path.GetTempPath(), "pg" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        if (Environment.UserName == "root") Run("chown", "nobody " + dir);
+        string psql = PgBin + "psql";
+        string db = "-v ON_ERROR_STOP=1 -h 127.0.0.1 -p " + port + " -U software -d zalvero ";
+        try
+        {
+            Run(PgBin + "initdb", "-D " + dir + "/data -U postgres -A trust", true);
+            Run(PgBin + "pg_ctl", "-D " + dir + "/data -o \"-h 127.0.0.1 -p " + port + " -k " + dir + "\" -l " + dir + "/log -w start", true, true);
+            Run(psql, "-h 127.0.0.1 -p " + port + " -U postgres -d postgres -c \"CREATE ROLE software LOGIN\" -c \"CREATE DATABASE zalvero OWNER software\"");
+            Run(psql, db + "-f " + Path.Combine(Root, "109_ZalveroDataAccessCalendar", "Database", "calendar.sql"));
+            Run(psql, db + "-c \"INSERT INTO FireComplntTypes VALUES ('SMK', 'Smoke odor');" +
+                " INSERT INTO FireComplaint VALUES ('C-1', 'SMK', 'F100', 'O', 'J100', '2026-03-02 09:30', '', 'Mall', '1 Main St', 'CITY', 'D1', 'AG1');" +
+                " INSERT INTO FireComplaint VALUES ('C-2', 'SMK', '', 'O', 'J100', '2026-03-09 10:00', '', 'Park', '2 Oak Rd', 'CITY', 'D2', 'AG1');" +
+                " INSERT INTO FireComplaint VALUES ('C-3', 'SMK', '', 'O', 'J100', '2026-03-03 10:00', '', 'Barn', '3 Elm Rd', 'CITY', 'D1', 'AG2');\"");
+
+            string server = "127.0.0.1:" + port;
+            File.WriteAllText(Path.Combine(dir, "installation.config"),
+                "<Installations><Installation path=\"" + dir + "\">" +
+                "<Database type=\"SYSTEM\" system=\"FMS\" server=\"" + server + "\" datapath=\"fmsdata\" provider=\"Pervasive.Data.SqlClient\">zalvero</Database>" +
+                "<Database type=\"COMMON\" system=\"CMN\" server=\"" + server + "\" datapath=\"cmndata\" provider=\"Pervasive.Data.SqlClient\">zalvero</Database>" +
+                "<AgencyModule path=\"" + dir + "\"><SystemCode>FMS</SystemCode><AgencyName>Sample Fire</AgencyName><AgencyCode>AG1</AgencyCode>" +
+                "<AgencyDatabase server=\"" + server + "\">zalvero</AgencyDatabase><PrimaryDataFolder>fmsdata</PrimaryDataFolder>" +
+                "<File path=\"fmsdata\">FFCODES</File><File path=\"fmsdata\">SECURITY</File><File path=\"fmsdata\">ADMIN</File>" +
+                "</AgencyModule></Installation></Installations>");
+
+            using (Sample sample = new Sample())
+            {
+                ZalveroCalendar calendar = new ZalveroCalendar("AG1", new installationConfig(dir), sample.Folder);
+                List<CalendarEntry> entries = null;
+                string loaded = null;
+                calendar.JournalEntriesAvailable += (s, e) => { entries = e.calendarEntryList; loaded = e.entryType; };
+                UserCredential user = new UserCredential { UserId = "J100", UserAgency = "AG1" };
+
+                Assert.True(calendar.GetEntries(new DateTime(2026, 3, 1), new DateTime(2026, 3, 8), user, new List<string> { "Complaints" }));
+                CalendarEntry entry = Assert.Single(entries);
+                Assert.Equal("C-1", entry.ItemID);
+                Assert.Equal("Smoke odor", entry.EntryDefinition.EntryType);
+                Assert.Equal(new DateTime(2026, 3, 2, 9, 30, 0), entry.StartDate);
+                Assert.Contains("D1", entry.LocationDefinition.District);
+            }
+        }
+        finally
+        {
+            if (File.Exists(dir + "/data/postmaster.pid")) Run(PgBin + "pg_ctl", "-D " + dir + "/data -m immediate -w stop", true);
+            Directory.Delete(dir, true);
+        }
+    }
+}
