@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 using Zalvero.RemoteMessage.Server.Service;
 using Zalvero.RemoteMessage.Server.Service.RemoteMessageTunnelService;
+using Zalvero.RemoteMessage.Client.Host;
 
 namespace Zalvero.RemoteMessage.Server.Host
 {

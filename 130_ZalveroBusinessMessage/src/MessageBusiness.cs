@@ -9,6 +9,7 @@ using Zalvero.DataAccess.Message;
 using System.Data;
 using System.Collections;
 using Zalvero.Business.Message.PagingProxy;
+using Zalvero.RemoteMessage.Client.Service;
 using System.ComponentModel;
 using System.Linq;
 using Zalvero.DataModel.Message.Enums;

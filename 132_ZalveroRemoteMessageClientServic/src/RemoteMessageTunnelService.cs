@@ -256,8 +256,8 @@ namespace Zalvero.RemoteMessage.Client.Service
                             break;
 
                         case SmtpReplyCode.ServiceNotAvailable:
-                        case SmtpReplyCode.AppointmentInsufficientStorage:
-                        case SmtpReplyCode.ApointmentDataOnConnection:
+                        case SmtpReplyCode.RequestActionNotTaken:
+                        case SmtpReplyCode.RequestedActionAborted:
                             messageStatus = new SmtpMessageStatus();
                             messageStatus.MessageID = thisPage.MessageID;
                             messageStatus.DateTime = DateTime.Now;

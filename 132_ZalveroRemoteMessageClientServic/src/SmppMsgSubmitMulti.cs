@@ -42,7 +42,7 @@ namespace Zalvero.RemoteMessage.Client.Service
         /// </summary>
         public SmppMsgSubmitMulti()
         {
-            CommandId = (uint) SMPPEnums.CommandId.SubmitMulti;
+            CommandId = (uint) MesssageType.SubmitMulti;
             Destinations = new List<SmppMultiDestination>();
         }
 

@@ -25,7 +25,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 
         public SmppMsgSubmitMultiResp()
         {
-            CommandId = (uint) SMPPEnums.CommandId.SubmitMultiResp;
+            CommandId = (uint) MesssageType.SubmitMultiResp;
             UnsuccessfulDestinations = new List<SmppMultiUnsucessfullDestination>();
         }
 

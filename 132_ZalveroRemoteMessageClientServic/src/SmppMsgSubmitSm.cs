@@ -12,7 +12,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 	{
 		public SmppMsgSubmitSm()
 		{
-			CommandId = (uint)Zalvero.Net.DataFormats.SMPP_CommandId.submit_sm;
+			CommandId = (uint)MesssageType.SubmitSm;
 		}
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 	{
 		public SmppMsgSubmitSmResp()
 		{
-			CommandId = (uint)Zalvero.Net.DataFormats.SMPP_CommandId.submit_sm_resp;
+			CommandId = (uint)MesssageType.SubmitSmResp;
 		}
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 	{
 		public SmppMsgUnbind()
 		{
-			CommandId = (uint)Zalvero.Net.DataFormats.SMPP_CommandId.unbind;
+			CommandId = (uint)MesssageType.Unbind;
 		}
 		
 		public byte[] SmppMessage

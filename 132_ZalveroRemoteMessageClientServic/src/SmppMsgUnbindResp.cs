@@ -11,7 +11,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 	{
 		public SmppMsgUnbindResp()
 		{
-			CommandId = (uint)Zalvero.Net.DataFormats.SMPP_CommandId.unbind_resp;
+			CommandId = (uint)MesssageType.UnbindResp;
 		}
 
 		public byte[] SmppMessage

@@ -393,15 +393,15 @@ namespace Zalvero.RemoteMessage.Client.Service
          {
             // 1, 9 and 2 are the SMPP command_id values for bind_receiver, bind_transceiver and
             // bind_transmitter.
-            case MesssageType.BindReceiver:
+            case (uint) MesssageType.BindReceiver:
                messBind.CommandId = (UInt32) 1;
                break;
 
-            case MesssageType.BindTransceiver:
+            case (uint) MesssageType.BindTransceiver:
                messBind.CommandId = (UInt32) 9;
                break;
 
-            case MesssageType.BindTransmitter:
+            case (uint) MesssageType.BindTransmitter:
                messBind.CommandId = (UInt32) 2;
                break;
 
@@ -542,7 +542,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 
          m_CurrentMessageStatus = (int) tempData.CommandId;
 
-         if (tempData.CommandStatus == (UInt32) SmppCommandStatusType.ESME_NOERROR)
+         if (tempData.CommandStatus == (UInt32) CommandStatus.OK)
          {
             m_CurrentMessageId = tempData.MessageId;
          }
@@ -566,7 +566,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 
          tempData.SmppMessage = incomingMessage;
 
-         if (tempData.CommandStatus == (UInt32) SmppCommandStatusType.ESME_NOERROR)
+         if (tempData.CommandStatus == (UInt32) CommandStatus.OK)
          {
             m_CurrentMessageId = tempData.MessageID;
          }
@@ -587,7 +587,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 
          // A failed bind throws before DecodeIncomingMessage sets a bound state, so the state
          // stays as it was.
-         if (tempResp.CommandStatus != (UInt32) SmppCommandStatusType.ESME_NOERROR)
+         if (tempResp.CommandStatus != (UInt32) CommandStatus.OK)
             throw new ApplicationException("MsgBindReceiverResp CommandStatus not OK");
       }
 
@@ -598,7 +598,7 @@ namespace Zalvero.RemoteMessage.Client.Service
          tempResp.SmppMessage = incomingMessage;
 
          // A failed unbind throws before the state changes to Unbound.
-         if (tempResp.CommandStatus != (UInt32) SmppCommandStatusType.ESME_NOERROR)
+         if (tempResp.CommandStatus != (UInt32) CommandStatus.OK)
             throw new ApplicationException("MsgUnbindResp CommandStatus not OK");
       }
 

@@ -94,6 +94,11 @@ namespace Zalvero.RemoteMessage.Client.Service
     [DataContract(Name = "SmtpMessageStatusType")]
     public enum SmtpMessageStatusType
     {
+        // Waiting to be sent: the zero member, so every new recipient starts here
+        [EnumMember(Value = "Scheduled")]
+        [Description("Scheduled")]
+        Scheduled,
+
         // Undefined state
         [EnumMember(Value = "Unknown")]
         [Description("Unknown")]

@@ -19,7 +19,9 @@ namespace Zalvero.DataModel.Message.Enums
         [Description("Warning")]
         Warning = 2,
         [Description("Error")]
-        Error = 3
+        Error = 3,
+        // The same member under the name the message business layer uses.
+        Informational = Information
     }
 
     // ========================================
@@ -83,7 +85,14 @@ namespace Zalvero.DataModel.Message.Enums
         ErrorRemoteServiceSyntaxError = 14,
 
         [Description("SMPT server reports it will relay the message")]
-        ErrorSmtpUnexpectedMsgRelay = 15
+        ErrorSmtpUnexpectedMsgRelay = 15,
+        // The same members under the names the message business layer and paging client use.
+        InformationBegun = Information, Accepted = MessageSent, Delivered = MessageSent,
+        Envelopedates = MessageEnroute, ErrorMessageRequired = ErrorGeneralMessageRequired,
+        ErrorRecipientRequired = ErrorGeneralRecipientRequired, ErrorUnexpectedMessageRelay = ErrorSmtpUnexpectedMsgRelay,
+        ErrorInvalidDestinationAddress = ErrorNoUserAccount, ErrorInvalidRemoteService = ErrorRemoteServiceNotAvailable,
+        ErrorContactIDRequired = ErrorRemoteServiceSyntaxError, ErrorInvalidRemoteServiceClientSystemConfig = ErrorRemoteServiceError,
+        ErrorUnexpectedMessageStatus = ErrorRemoteServerProtocol
     }
 
     // ========================================
@@ -102,7 +111,9 @@ namespace Zalvero.DataModel.Message.Enums
         Cascade = 1,
 
         [Description("Send to all services.")]
-        Simultaneous = 2
+        Simultaneous = 2,
+        // Mode letters "C" and "S" of the contact records, under the names the business layer uses.
+        ConcurrentServices = Cascade, SequentialService = Simultaneous
     }
 
     // ========================================
