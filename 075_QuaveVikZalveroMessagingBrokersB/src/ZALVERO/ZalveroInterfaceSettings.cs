@@ -825,7 +825,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                         // The outbound address and port are set only when ConnectToAnotherServerYN
                         // is "Y"; otherwise they keep their previous values.
                         this._OtherSvrIPAddress = this._settingsMsgSvrDefaultString.ConnectToIPAddress.Trim();
-                        if (!int.TryParse(this._settingsMsgSvrDefaultString.ServerPortNumber.Trim(), out parseResult))
+                        if (!int.TryParse(this._settingsMsgSvrDefaultString.ConnectToPortNumber.Trim(), out parseResult))
                             this._OtherSvrPort = 7854;
                         else
                             this._OtherSvrPort = parseResult;

@@ -954,7 +954,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.HOST
             {
                 // DoStartup's result is taken as the connected state. The presenter shows Started
                 // or Stopped, and the poller reports Running or Error to match.
-                _clientConnected = _otherServersConnectionView.DoStartup();
+                _clientConnected = _otherServersConnectionView.DoStartup() & _switchConnectionView.DoStartup();
                 if (_clientConnected)
                 {
                     _presenter.OnInterfaceStatusChanged(@"Started");
@@ -985,7 +985,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.HOST
             {
                 // The result of DoShutdown is used inverted: a true return leaves _clientConnected
                 // false and reports Disconnected.
-                _clientConnected = !_otherServersConnectionView.DoShutdown();
+                _clientConnected = !(_otherServersConnectionView.DoShutdown() & _switchConnectionView.DoShutdown());
                 if (!_clientConnected)
                 {
                     _presenter.OnInterfaceStatusChanged(@"Disconnected");
