@@ -6,7 +6,6 @@ using System.Net;
 using System.Timers;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.Enumerations;
-using QuaveVik.Zalvero.Common.Enumerations.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.Business.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
@@ -388,7 +387,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MANAGERS.ZALVERO
                 {
                     // The server ID list on screen holds only this one ID. The list gets it as
                     // read, and the selection gets it trimmed.
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.Server);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.Interface);
                     List<string> temp = new List<string>();
                     temp.Add(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID);
                     _presenter.OnMsgServerIDChanged(temp);

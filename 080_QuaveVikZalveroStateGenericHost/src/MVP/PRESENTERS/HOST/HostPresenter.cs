@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel;
-using QuaveVik.Zalvero.State.Generic.Business.BUSINESS;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
-using QuaveVik.Zalvero.State.Generic.Host.Helpers;
+using QuaveVik.Zalvero.Mps.Interfaces.Host.Helpers;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.MODELS.HOST;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.HOST.INTERFACES;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST.INTERFACES;

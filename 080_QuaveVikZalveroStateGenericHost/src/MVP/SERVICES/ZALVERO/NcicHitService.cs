@@ -37,6 +37,58 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
         }
 
         /// <summary>
+        /// Reads the NCICHIT rows (keys " 1", " 2"... as SaveRecord writes them) into the list view,
+        /// checked where activated, and the NCICSET definition. With no stored rows DefaultsUsed is
+        /// set. Null after a traced exception.
+        /// </summary>
+        public NcicHitModel LoadRecord(string settingID)
+        {
+            NcicHitModel model = new NcicHitModel();
+            NcicHitString hitString = new NcicHitString();
+            NcicHitDefinitionString definitionString = new NcicHitDefinitionString();
+
+            try
+            {
+                model.MessageServerID = settingID;
+                model.LvNcicHits = new ListView();
+                model.LvNcicHits.CheckBoxes = true;
+                for (int index = 1; index <= 999; index++)
+                {
+                    string id = Convert.ToString(index);
+                    string value = _utils.GetSetting(settingID, "", "NCICHIT", "", id.PadLeft(id.Length + 1), false);
+                    if (string.IsNullOrEmpty(value.Trim()))
+                    {
+                        break;
+                    }
+                    hitString.tRecBuffer = value;
+                    ListViewItem item = new ListViewItem(new string[] { hitString.HitCode.Trim(), hitString.Descriptor.Trim() });
+                    item.Checked = hitString.ActivatedYN == "Y";
+                    model.LvNcicHits.Items.Add(item);
+                }
+                model.DefaultsUsed = model.LvNcicHits.Items.Count == 0;
+
+                definitionString.tRecBuffer = _utils.GetSetting(settingID, "", "NCICSET", "", string.Empty, false);
+                model.EnableNcicHit = string.IsNullOrEmpty(definitionString.EnableNcicHitYN.Trim()) ? "N" : definitionString.EnableNcicHitYN;
+                model.FullName = string.IsNullOrEmpty(definitionString.FullName.Trim()) ? "N" : definitionString.FullName;
+                model.Sex = string.IsNullOrEmpty(definitionString.Sex.Trim()) ? "N" : definitionString.Sex;
+                model.Race = string.IsNullOrEmpty(definitionString.Race.Trim()) ? "N" : definitionString.Race;
+                model.FullDOB = string.IsNullOrEmpty(definitionString.FullDOB.Trim()) ? "N" : definitionString.FullDOB;
+                model.DobMmYyyy = string.IsNullOrEmpty(definitionString.DOBMMYYYY.Trim()) ? "N" : definitionString.DOBMMYYYY;
+            }
+            catch (Exception exceptionObj)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("NcicHitService", "LoadRecord - Exception", exceptionObj.ToString(), TraceLevel.Error));
+                model = null;
+            }
+            finally
+            {
+                definitionString.Dispose();
+                hitString.Dispose();
+            }
+            return model;
+        }
+
+        /// <summary>
         /// Saves each list view row as an NCICHIT setting keyed by its 1-based position, then saves
         /// the NCICSET definition. It returns true only if every save completes.
         /// </summary>

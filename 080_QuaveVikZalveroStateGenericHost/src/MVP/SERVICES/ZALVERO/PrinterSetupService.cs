@@ -94,7 +94,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
 
             // The response file and the key record are disposed in the finally block, whether the
             // search finishes or throws.
-            StQryRspDALC stQryRspDALC = new StQryRspDALC(_utils.QuasaLin.FullDB("STQRYRSP"), " ", true, BtrFileMode.ZalveroOpen, -1, " ");
+            StQryRspDALC stQryRspDALC = new StQryRspDALC(_utils.QuasaLin.FullDB("STQRYRSP"), " ", true, BtrFileMode.AccessNormal, -1, " ");
             StQryRsp stQryRsp = new StQryRsp();
 
             try
@@ -167,7 +167,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
         {
             var returnVal = new List<StQryRsp>();
 
-            StQryRspDALC stQryRspDALC = new StQryRspDALC(_utils.QuasaLin.FullDB("STQRYRSP"), " ", true, BtrFileMode.ZalveroOpen, -1, " ");
+            StQryRspDALC stQryRspDALC = new StQryRspDALC(_utils.QuasaLin.FullDB("STQRYRSP"), " ", true, BtrFileMode.AccessNormal, -1, " ");
             StQryRsp stQryRsp = new StQryRsp();
 
             try
@@ -231,6 +231,62 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
             }
 
             return returnVal;
+        }
+
+        /// <summary>
+        /// Reads the ten PRTISET printer slots of the agency (the model's own when multi-agency, else
+        /// the department's) and the QRYPRT query printer, as SaveRecord writes them; a multi-agency
+        /// model also gets the agencies that GetAgencyList finds. Null after a traced exception.
+        /// </summary>
+        public PrinterSetupModel LoadRecord(string settingID, string moduleID, string useSystem, bool multiAgency, string agencyCode)
+        {
+            PrinterSetupModel model = new PrinterSetupModel();
+            SettingsIntPrintersString settingsIntPrintersString = new SettingsIntPrintersString();
+            SettingStPrinterString settingStPrinterString = new SettingStPrinterString();
+
+            try
+            {
+                model.MessageServerID = settingID;
+                model.ModuleID = moduleID;
+                model.UseSystem = useSystem;
+                model.MultiAgency = multiAgency;
+                model.AgencyCode = multiAgency ? agencyCode : _utils.GetDepartmentAgency();
+
+                List<string[]> printers = new List<string[]>();
+                for (int index = 0; index <= 9; index++)
+                {
+                    string id = Convert.ToString(index + 1).PadLeft(10, ' ');
+                    settingsIntPrintersString.tRecBuffer = _utils.GetSetting(settingID, useSystem, "PRTISET", model.AgencyCode, id, false);
+                    printers.Add(new string[] { settingsIntPrintersString.PrinterId.TrimEnd(), settingsIntPrintersString.AssociatedPrinter.TrimEnd() });
+                }
+                model.Printers = printers;
+
+                settingStPrinterString.tRecBuffer = _utils.GetSetting(settingID, useSystem, "QRYPRT", "", "", false);
+                model.QueryPrinted = settingStPrinterString.QryPrinted;
+                model.QueryPrinter = settingStPrinterString.QryPrinterName;
+
+                if (multiAgency)
+                {
+                    oAgencyList = new JalvoLix.DOList();
+                    oAgencyList.Columns.QuickColumns(4);
+                    GetAgencyList();
+                    for (int i = 1; i <= oAgencyList.ListItems.Count; i++)
+                    {
+                        model.Agencies.Items.Add(new ListViewItem(new string[] { oAgencyList.ListItems[i].get_SubItem(3), oAgencyList.ListItems[i].get_SubItem(2), oAgencyList.ListItems[i].get_SubItem(4) }));
+                    }
+                }
+            }
+            catch (Exception Ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("PrinterSetupService", "LoadRecord - Exception", Ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                model = null;
+            }
+            finally
+            {
+                settingsIntPrintersString.Dispose();
+                settingStPrinterString.Dispose();
+            }
+            return model;
         }
 
         /// <summary>
@@ -391,11 +447,11 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
             }
 
 
-            using (QuaveVik.Zalvero.Common.DataAccess.AgencyDALC agencyDALC = new QuaveVik.Zalvero.Common.DataAccess.AgencyDALC((newQuasaLin.FullDB("AGENCY")), " ", true, QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.ZalveroOpen, -1, " "))
+            using (QuaveVik.Zalvero.Common.DataAccess.AgencyDALC agencyDALC = new QuaveVik.Zalvero.Common.DataAccess.AgencyDALC((newQuasaLin.FullDB("AGENCY")), " ", true, QuaveVik.Zalvero.Common.Enumerations.BtrFileMode.AccessNormal, -1, " "))
             {
                 objAgency = new Zalvero.Common.Objects.Agency();
 
-                foreach (QuaveVik.Zalvero.Common.Objects.Agency agency in agencyDALC.GetList(objAgency, (short)JalvoLix.ENUM_DOITEMS_SEARCH_METHOD.ensmNoCaseConvert))
+                foreach (QuaveVik.Zalvero.Common.Objects.Agency agency in agencyDALC.GetList(objAgency, -1))
                 {
                     /// check to ensure the depart filepath is not empty
                     if (!string.IsNullOrWhiteSpace(agency.DepartFilePath.Trim()))

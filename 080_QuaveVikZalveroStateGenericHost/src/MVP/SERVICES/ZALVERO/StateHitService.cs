@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Windows.Forms;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.MODELS.ZALVERO;
@@ -52,6 +54,58 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
         }
 
         #region Public Methods
+        /// <summary>
+        /// Reads the STHTHIT rows (keys " 1", " 2"... as SaveRecord writes them) into the list view,
+        /// checked where activated, and the STHTSET definition. With no stored rows DefaultsUsed is
+        /// set. Null after a traced exception.
+        /// </summary>
+        public StateHitModel LoadRecord(string settingID)
+        {
+            StateHitModel model = new StateHitModel();
+            StateHitString hitString = new StateHitString();
+            StateHitDefinitionString definitionString = new StateHitDefinitionString();
+
+            try
+            {
+                model.MessageServerID = settingID;
+                model.LvStateHits = new ListView();
+                model.LvStateHits.CheckBoxes = true;
+                for (int index = 1; index <= 999; index++)
+                {
+                    string id = Convert.ToString(index);
+                    string value = _utils.GetSetting(settingID, "", "STHTHIT", "", id.PadLeft(id.Length + 1), false);
+                    if (string.IsNullOrEmpty(value.Trim()))
+                    {
+                        break;
+                    }
+                    hitString.tRecBuffer = value;
+                    ListViewItem item = new ListViewItem(new string[] { hitString.HitCode.Trim(), hitString.Descriptor.Trim() });
+                    item.Checked = hitString.ActivatedYN == "Y";
+                    model.LvStateHits.Items.Add(item);
+                }
+                model.DefaultsUsed = model.LvStateHits.Items.Count == 0;
+
+                definitionString.tRecBuffer = _utils.GetSetting(settingID, "", "STHTSET", "", string.Empty, false);
+                model.EnableStateHit = string.IsNullOrEmpty(definitionString.EnableStateHitYN.Trim()) ? "N" : definitionString.EnableStateHitYN;
+                model.FullName = string.IsNullOrEmpty(definitionString.FullName.Trim()) ? "N" : definitionString.FullName;
+                model.Sex = string.IsNullOrEmpty(definitionString.Sex.Trim()) ? "N" : definitionString.Sex;
+                model.Race = string.IsNullOrEmpty(definitionString.Race.Trim()) ? "N" : definitionString.Race;
+                model.FullDOB = string.IsNullOrEmpty(definitionString.FullDOB.Trim()) ? "N" : definitionString.FullDOB;
+                model.DobMmYyyy = string.IsNullOrEmpty(definitionString.DOBMMYYYY.Trim()) ? "N" : definitionString.DOBMMYYYY;
+            }
+            catch (Exception exceptionObj)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("StateHitService", "LoadRecord - Exception", exceptionObj.ToString(), TraceLevel.Error));
+                model = null;
+            }
+            finally
+            {
+                definitionString.Dispose();
+                hitString.Dispose();
+            }
+            return model;
+        }
+
         /// <summary>
         /// 1. Save to StateHit.
         /// 2. Save to StateHitDefinition.

@@ -80,6 +80,48 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
         #region Internal Methods
 
         /// <summary>
+        /// Lists every agency that GetAgencyList finds as a row of routing agency, agency code and
+        /// P/F/E, checked where the server's stored MSGIAGY setting holds its routing agency; the rows
+        /// are what SaveRecord stores back. Null after a traced exception.
+        /// </summary>
+        public SupportedAgenciesModel LoadRecord(string settingID, string moduleID, string useSystem)
+        {
+            try
+            {
+                var model = new SupportedAgenciesModel();
+                model.MessageServerID = settingID;
+                model.ModuleID = moduleID;
+                model.UseSystem = useSystem;
+                model.Agencies.CheckBoxes = true;
+
+                var storedList = new JalvoLix.DOList();
+                var value = _utils.GetSetting(settingID, useSystem, "MSGIAGY", "", moduleID, true);
+                if (!string.IsNullOrEmpty(value.Trim()))
+                {
+                    storedList.Import(JalvoLix.ENUM_DOLIST_IMPORT_METHOD.enimMSGDelimited, ref value);
+                }
+
+                this.oAgencyList = new JalvoLix.DOList();
+                this.oAgencyList.Columns.QuickColumns(4);
+                this.GetAgencyList();
+
+                for (int i = 1; i <= this.oAgencyList.ListItems.Count; i++)
+                {
+                    var item = this.oAgencyList.ListItems[i];
+                    var agency = new System.Windows.Forms.ListViewItem(new string[] { item.get_SubItem(2), item.get_SubItem(3), item.get_SubItem(4) });
+                    agency.Checked = storedList.ListItems.FindItem(item.get_SubItem(2), JalvoLix.ENUM_DOITEMS_SEARCH_METHOD.ensmColumnData, 1, 1) != null;
+                    model.Agencies.Items.Add(agency);
+                }
+                return model;
+            }
+            catch (Exception e)
+            {
+                this._eventBoard.PostEvent(this, new TraceWriteEventArgs("SupportedAgenciesService", "LoadRecord - Exception", e.ToString(), TraceLevel.Error));
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Saves the agencies checked in the list view as one message-delimited string under the
         /// MSGIAGY setting, keyed by message server ID. Each row supplies its text and sub-items 1
         /// and 2, so every row needs at least three columns or the indexer throws. Returns false
@@ -213,10 +255,10 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
                 }
             }
             // Fill alternate agencies from Agency table.
-            var agencyDalc = new AgencyDALC(_utils.QuasaLin.FullDB("AGENCY", true, false, ""), " ", true, BtrFileMode.btrAutomatic, -1, " ");
+            var agencyDalc = new AgencyDALC(_utils.QuasaLin.FullDB("AGENCY", true, false, ""), " ", true, BtrFileMode.Automatic, -1, " ");
             agency = new Agency();
 
-            foreach (var agencyRow in agencyDalc.GetList(agency))
+            foreach (var agencyRow in agencyDalc.GetList(agency, -1))
             {
                 // Rows with a blank depart path are skipped entirely.
                 if (!string.IsNullOrEmpty(agencyRow.DepartFilePath.Trim()))

@@ -181,45 +181,45 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
                     {
                         case "FMS":
                             items[0] = "Y";
-                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.ammFMSBase.ToString());
-                            items[2] = (int)ZalveroMessageType.ammFMSBase;
+                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.FMSAll.ToString());
+                            items[2] = (int)ZalveroMessageType.FMSAll;
                             oMessageList.ListItems.Add(string.Empty, items);
-                            start = (int)ZalveroMessageType.ammFMSBase;
-                            stop = (int)ZalveroMessageType.ammFMSBase + 999;
+                            start = (int)ZalveroMessageType.FMSAll;
+                            stop = (int)ZalveroMessageType.FMSAll + 999;
                             break;
                         case "INV":
                             items[0] = "Y";
-                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.ammINVBase.ToString());
-                            items[2] = (int)ZalveroMessageType.ammINVBase;
+                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.INVAll.ToString());
+                            items[2] = (int)ZalveroMessageType.INVAll;
                             oMessageList.ListItems.Add(string.Empty, items);
-                            start = (int)ZalveroMessageType.ammINVBase;
-                            stop = (int)ZalveroMessageType.ammINVBase + 999;
+                            start = (int)ZalveroMessageType.INVAll;
+                            stop = (int)ZalveroMessageType.INVAll + 999;
                             break;
                         case "MPS":
                             items[0] = "Y";
-                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.ammMPSBase.ToString());
-                            items[2] = (int)ZalveroMessageType.ammMPSBase;
+                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.MPSAll.ToString());
+                            items[2] = (int)ZalveroMessageType.MPSAll;
                             oMessageList.ListItems.Add(string.Empty, items);
-                            start = (int)ZalveroMessageType.ammMPSBase;
-                            stop = (int)ZalveroMessageType.ammMPSBase + 999;
+                            start = (int)ZalveroMessageType.MPSAll;
+                            stop = (int)ZalveroMessageType.MPSAll + 999;
                             break;
                         case "RMS":
                             items[0] = "Y";
-                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.ammRMSBase.ToString());
-                            items[2] = (int)ZalveroMessageType.ammRMSBase;
+                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.RMSAll.ToString());
+                            items[2] = (int)ZalveroMessageType.RMSAll;
                             oMessageList.ListItems.Add(string.Empty, items);
-                            start = (int)ZalveroMessageType.ammRMSBase;
-                            stop = (int)ZalveroMessageType.ammRMSBase + 999;
+                            start = (int)ZalveroMessageType.RMSAll;
+                            stop = (int)ZalveroMessageType.RMSAll + 999;
                             break;
                         case "SYS":
                             items[0] = "Y";
-                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.ammSYSBase.ToString());
-                            items[2] = (int)ZalveroMessageType.ammSYSBase;
+                            items[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.SystemLevel.ToString());
+                            items[2] = (int)ZalveroMessageType.SystemLevel;
                             oMessageList.ListItems.Add(string.Empty, items);
-                            start = (int)ZalveroMessageType.ammSYSBase;
+                            start = (int)ZalveroMessageType.SystemLevel;
                             // The SYS range ends just below the RMS base. It depends on the SYS
                             // base being the lower of the two, or the loop runs zero times.
-                            stop = (int)ZalveroMessageType.ammRMSBase - 1;
+                            stop = (int)ZalveroMessageType.RMSAll - 1;
                             break;
                     }
                     for (int rCnt = start + 1; rCnt <= stop; rCnt++)
@@ -262,6 +262,33 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
                 model.UseSystem = useSystem;
             }
             return model;
+        }
+
+        /// <summary>
+        /// An empty message list of the three columns that SaveRecord exports: supported (Y/N),
+        /// description and message type number.
+        /// </summary>
+        private JalvoLix.DOList InitMessageList()
+        {
+            var doList = new JalvoLix.DOList();
+            doList.Columns.QuickColumns(3);
+            return doList;
+        }
+
+        /// <summary>
+        /// One list view row per message: the description with the type number as sub-item,
+        /// checked where supported, the shape SaveRecord reads back.
+        /// </summary>
+        private void LoadLvwWithDOList(System.Windows.Forms.ListView listView, JalvoLix.DOList doList)
+        {
+            listView.CheckBoxes = true;
+            listView.Items.Clear();
+            for (int i = 1; i <= doList.ListItems.Count; i++)
+            {
+                var item = new System.Windows.Forms.ListViewItem(new string[] { doList.ListItems[i].get_SubItem(2), doList.ListItems[i].get_SubItem(3) });
+                item.Checked = doList.ListItems[i].get_SubItem(1) == "Y";
+                listView.Items.Add(item);
+            }
         }
 
         #endregion Internal Methods

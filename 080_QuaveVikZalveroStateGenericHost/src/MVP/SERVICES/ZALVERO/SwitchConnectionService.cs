@@ -84,7 +84,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
                                                            ""),
                                                        " ",
                                                        true,
-                                                       BtrFileMode.btrAutomatic,
+                                                       BtrFileMode.Automatic,
                                                        -1,
                                                        " "))
             {

@@ -13,8 +13,7 @@ using QuaveVik.Zalvero.State.Generic.Host.MVP.PRESENTERS.HOST;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.MODELS.HOST;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.HOST;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO;
-using QuaveVik.Zalvero.State.Generic.Host.Helpers;
-using QuaveVik.Zalvero.State.Generic.Host.Login;
+using QuaveVik.Zalvero.Mps.Interfaces.Host.Helpers;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX.Mvp.Views;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Mvp.Views;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020.Mvp.Views;
@@ -30,6 +29,7 @@ using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Util.Log;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
+using Login = QuaveVik.Zalvero.Messaging.Common.Utils.COMMON.Forms;
 
 namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
 {
@@ -551,9 +551,9 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
                 }
 
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.GenericStates;
+                _interfacePoller.InterfaceType = enInterfaceType.enitStatePlug;
                 _interfacePoller.InterfaceVersion = _productVersion;
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Starting);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISStarting);
                 _interfacePoller.StartTimer();
 
                 _watcherPath = _utils.QuasaLin.Disk(INTERVAL);
@@ -1077,7 +1077,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
 
                             if (_interfacePoller != null)
                             {
-                                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Waiting);
+                                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISIdle);
                             }
                         }
                         else
@@ -1537,7 +1537,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
         {
             if (_interfacePoller != null)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.JustExiting);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISShutdown);
             }
         }
 

@@ -597,6 +597,17 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
         }
 
         /// <summary>
+        /// Deletes the stored hit list; the reload then shows the defaults.
+        /// </summary>
+        private void buttonResetHitList_Click(object sender, EventArgs e)
+        {
+            _isDirty = true;
+            _presenter.Delete();
+            _isDirty = false;
+            _presenter.Initialize(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID);
+        }
+
+        /// <summary>
         /// This will help us to save the entire hit list when user clicks on Apply button. 
         /// </summary>
         public void SaveHitList()

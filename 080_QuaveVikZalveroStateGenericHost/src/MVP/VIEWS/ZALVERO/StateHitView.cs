@@ -511,6 +511,16 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO {
         }
 
         /// <summary>
+        /// Deletes the stored hit list; the reload then shows the defaults.
+        /// </summary>
+        private void buttonResetHitList_Click(object sender, EventArgs e) {
+            _isDirty = true;
+            _presenter.Delete();
+            _isDirty = false;
+            _presenter.Initialize(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID);
+        }
+
+        /// <summary>
         /// Runs the same delete, save and reload sequence as the Save button, without touching the
         /// text boxes, selection or button states.
         /// </summary>

@@ -319,6 +319,29 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
             return returnValue;
         }
 
+        /// <summary>
+        /// Announces this module to the switch once the TCP connection stands (PATH=1004): an
+        /// InitModuleConnection message whose body holds the server's supported messages (MSGISET)
+        /// and agencies (MSGIAGY).
+        /// </summary>
+        public bool BuildInitModuleConnectionString()
+        {
+            Common.Objects.MsgZALVEROMessageV2String msgZALVEROMessageV2String;
+            Helpers.ZalveroInterfaceSettingsStruct settings = this.ZalveroInterfaceSettingsStruct;
+
+            if (!this.BuildConnectionMessageString(out msgZALVEROMessageV2String, settings.MsgIntWksID, settings.RoutingAgency, settings.MsgIntStateORI, settings.IPAddress))
+            {
+                return false;
+            }
+
+            Common.Objects.MSGInitModuleConnectionString initModuleConnection = new Common.Objects.MSGInitModuleConnectionString();
+            initModuleConnection.zalveroModuleType = "STI";
+            initModuleConnection.zalveroNeedsUserListYN = "Y";
+            initModuleConnection.VarPortion = this.GetMSGISET(settings.MsgIntWKSServerID) + this.GetMSGIAGY(settings.MsgIntWKSServerID);
+
+            return this.QueueConnectionMessageOnQueue(msgZALVEROMessageV2String, initModuleConnection.tRecBuffer, ZalveroMessageType.InitModuleConnection, settings.MsgStartDelim, settings.MsgEndDelim);
+        }
+
         private void AddItemToInfoList(string messageType, string message, string messageID, string direction)
         {
             string[] items = new string[4];
