@@ -17,6 +17,7 @@ using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.DataObjects;
 using QuaveVik.Zalvero.ImportExport.Objects;
+using PackageDeliveryOptions = QuaveVik.Zalvero.ImportExport.Objects.PackageDeliveryOptions;
 using QuaveVik.Zalvero.Rms.Crash.Export.Nh.J1CrashReportServiceWebReference;
 using QuaveVik.Zalvero.Rms.Crash.Objects;
 using QuaveVik.Zalvero.SendMail;
@@ -274,7 +275,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.Export;
+                _interfacePoller.InterfaceType = enInterfaceType.enitCrash;
             }
 
             using (QuaveVik.Zalvero.Common.AssemblyInfo info = new QuaveVik.Zalvero.Common.AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
@@ -344,7 +345,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
             {
                 WriteDebugFilesToDisk(PluginId, caseNum, "Export", "top");
                 package.Name = caseNum + _ExportFileExtension;
-                package.PerformCaseType = CaseType.CRASH;
+                package.PerformCaseType = CaseType.Crash;
                 package.PerformCaseNumber = caseNum;
                 WriteDebugFilesToDisk(PluginId, caseNum, "Export", "ExportCase");
                 // The fourth out value is the attachment message. It travels in the package as
@@ -644,7 +645,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
                             crash.CaseNum = package.PerformCaseNumber;
                             // A false result is turned into an exception so that the catch below
                             // can report the lock status as a pending export.
-                            if (!crashObj.LockSingleRecord(ref crash))
+                            if (!crashObj.LockSingleRecord(ref crash, 0))
                             {
                                 throw new Exception();
                             }
@@ -1421,12 +1422,12 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
         {
             string stateCrashId = string.Empty;
             int subCount = 0;
-            SubmissionManager sm = new SubmissionManager(_quasaLin, QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.CRASH);
-            foreach (QuaveVik.Zalvero.Common.Objects.Submit submission in sm.GetCaseSubmissionRecords(caseNumber, CaseType.CRASH))
+            SubmissionManager sm = new SubmissionManager(_quasaLin, QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.CrashReport);
+            foreach (QuaveVik.Zalvero.Common.Objects.Submit submission in sm.GetCaseSubmissionRecords(caseNumber, CaseType.Crash))
             {
                 // TransactionStatus is stored as the enum's integer written as text, so the
                 // comparison is made against that text form.
-                if ((submission.TransactionStatus == ((int)Submissions.eTransactionStatus.Received).ToString()) || (submission.TransactionStatus == ((int)Submissions.eTransactionStatus.Complete).ToString()))
+                if ((submission.TransactionStatus == ((int)QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionStatus.Submitted).ToString()) || (submission.TransactionStatus == ((int)QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionStatus.Success).ToString()))
                 {
                     subCount++;
                     if (!string.IsNullOrWhiteSpace(submission.StateTransactionID) && string.IsNullOrEmpty(stateCrashId))
@@ -1591,7 +1592,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
                     string fromGroups = (m.Groups[1]).Value;
                     string vDataItemId = fromGroups.Split('"')[0];
                     string valueId = fromGroups.Split('>')[1];
-                    string description = _lookupDataManager.GetDescriptionFromCode(LookupTableType.vDataType, vDataItemId, valueId, agencyCodeToUse);
+                    string description = _lookupDataManager.GetDescriptionFromCode(LookupTableType.RMTables, vDataItemId, valueId, agencyCodeToUse);
 
                     return ">" + description + "</";
                 });
@@ -1604,7 +1605,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
                     string fromGroups = (m.Groups[1]).Value;
                     string vDataItemId = fromGroups.Split('"')[0];
                     string valueId = fromGroups.Split('>')[1];
-                    string description = _lookupDataManager.GetDescriptionFromCode(LookupTableType.vDataType, vDataItemId, valueId, agencyCodeToUse);
+                    string description = _lookupDataManager.GetDescriptionFromCode(LookupTableType.RMTables, vDataItemId, valueId, agencyCodeToUse);
 
                     return ">" + description + "/>";
                 });
@@ -1617,7 +1618,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
                     string fromGroups = (m.Groups[1]).Value;
                     string nibrsDataItemId = fromGroups.Split('"')[0];
                     string valueId = fromGroups.Split('>')[1];
-                    string description = _lookupDataManager.GetDescriptionFromCode(LookupTableType.nibrsDataType, nibrsDataItemId, valueId, agencyCodeToUse);
+                    string description = _lookupDataManager.GetDescriptionFromCode(LookupTableType.NIBRS, nibrsDataItemId, valueId, agencyCodeToUse);
 
                     //State of NH domestic validation rules expect that when the other value in nibrs A14 Other code list is set, lookup table will return
                     // an empty description when it should be returning the description "Other"
@@ -1637,7 +1638,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
                     string fromGroups = (m.Groups[1]).Value;
                     string nibrsDataItemId = fromGroups.Split('"')[0];
                     string valueId = fromGroups.Split('>')[1];
-                    string description = _lookupDataManager.GetDescriptionFromCode(LookupTableType.nibrsDataType, nibrsDataItemId, valueId, agencyCodeToUse);
+                    string description = _lookupDataManager.GetDescriptionFromCode(LookupTableType.NIBRS, nibrsDataItemId, valueId, agencyCodeToUse);
 
                     return ">" + description + "</";
 
@@ -1654,7 +1655,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
         private QuaveVik.Zalvero.Rms.Crash.Objects.CrashReport GetCrashReport(string caseNumber, bool includeDiagram)
         {
             WriteDebugFilesToDisk(PluginId, caseNumber, "GetCrashReport", "new CrashReportExtractor");
-            CrashReportExtractor extractor = new CrashReportExtractor(_quasaLin, Submissions.SubmissionType.CRASH);
+            CrashReportExtractor extractor = new CrashReportExtractor(_quasaLin, QuaveVik.Zalvero.Common.Enumerations.Submissions.SubmissionType.CrashReport);
             // The extractor writes to the same debug file as this plugin.
             extractor.DebugMode = _debugMode;
             extractor.DebugFolder = _debugFolder;

@@ -35,6 +35,7 @@ namespace CrashExport.Tests
             _sample.AddCaseFiles();
             _sample.AddReportFiles();
             _sample.AddFile<Crash, CrashDALC>("CRASH", "CaseNum");
+            _sample.AddFile<ACtrl, ACtrlDALC>("ACTRL", "AccidentNum");
             _sample.AddFile<Officer, OfficerDALC>("OFFICER", "CaseNum+CaseType+OfficerType+OfficerTypeRankingNumber", "OfficerID+OfficerType+OfficerTypeRankingNumber*");
             _sample.AddFile<RmsLink, RmsLinkDALC>("RMSLINK", "CaseGUID+LinkedCaseGUID", "LinkedCaseGUID*", "CaseNum+CaseType*");
             _sample.AddFile<CrSteDat, CrSteDatDALC>("CRSTEDAT", "CaseNum+State+StateVersionID+StateFieldID+OccurranceItemNumber");
