@@ -389,7 +389,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
                 error = !msgProcessorUtils.AddPayloadToMessage(
                     msgZALVEROMessageString,
                     msgChatDataStringRequest.tRecBuffer,
-                    ZalveroMessageType.ChatData,
+                    ZalveroMessageType.ChatXWData,
                     msgUtils.GetNextMessageNumber());
                 if (!error)
                 {
@@ -685,7 +685,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
                 if (logonDalc.Get(ref logon, 0))
                 {
                     ffCode.LogOnID = logon.LogOnID;
-                    if (ffCodeAccess.Get(ref ffCode, (short)FFCodesDALC.eIndex.Index_Logon_Id))
+                    if (ffCodeAccess.Get(ref ffCode, 5 /* key 5: LogOnID */))
                     {
                         m_officerId = ffCode.ID;
                         if (Advanced(m_officerId))
@@ -817,7 +817,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
                 mDeviceDALC = new MDeviceDALC(_utils.QuasaLin.FullDB("MDEVICE", true, false, ""), " ", true, BtrFileMode.Normal, -1, " ");
                 mDevice = new MDevice();
                 mDevice.DeviceID = mobileDeviceID;
-                short index = (short)MDeviceDALC.eIndex.Index_Primary;
+                short index = 0;
                 returnValue = mDeviceDALC.Get(ref mDevice, index);
                 if (returnValue)
                 {
@@ -1028,9 +1028,9 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             try
             {
                 const string mhAdditionalHeaders = "0";
-                string mhDeliveryFlag = string.Format("{0}", (int)MessageDeliveryFlag.Guaranteed);
+                string mhDeliveryFlag = string.Format("{0}", (int)ZalveroMsgDeliveryFlagType.ReqNotify);
                 const string mhMSGVersion = "2.1";
-                string mhPriority = string.Format("{0}", (int)ZalveroPriorities.Routine);
+                string mhPriority = string.Format("{0}", (int)ZalveroMsgPriorityLevelType.Low);
                 string mhDeviceIDTo = ipAddress;
 
                 msgZALVEROMessageString.mhAdditionalHeaders = mhAdditionalHeaders;

@@ -17,6 +17,7 @@ using QuaveVik.Zalvero.MobileDevice.Business.WEB;
 using QuaveVik.Zalvero.MobileDevice.Business.WEB.EventArgs;
 using QuaveVik.Zalvero.MobileDevice.Messages;
 using QuaveVik.Zalvero.MobileDevice.Messages.Chat;
+using QuaveVik.Zalvero.MobileDevice.Messages.Person;
 using QuaveVik.Zalvero.State.Generic.CommonUtils;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
@@ -83,6 +84,44 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             _eventBoard.PostEvent(this, new WebSendEventArgs(xmlString, ""));
 
             return bRetVal;
+        }
+
+        /// <summary>
+        /// A person list reply (MSGMNXASReplyString) to the device as an SPLR: one person a line of
+        /// VarPortion, its fields pipe-delimited as last, first, middle name, DOB, ID, sex, address.
+        /// </summary>
+        private bool ProcessSPLRToWeb(MsgZALVEROMessageString zalveroMessageString)
+        {
+            MSGMNXASReplyString replyBody = new MSGMNXASReplyString();
+            replyBody.tRecBuffer = zalveroMessageString.VarPortion;
+            SimplePersonListReply reply = new SimplePersonListReply();
+            reply.Header.Credential = zalveroMessageString.mhLogOnID;
+            reply.Header.DeviceID = zalveroMessageString.mhDeviceIDTo;
+            foreach (string line in replyBody.VarPortion.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] fields = (line + "||||||").Split('|');
+                reply.Body.Persons.Add(new SimplePersonListReplyItem { PersonSurName = fields[0].Trim(), PersonGivenName = fields[1].Trim(), PersonMiddleName = fields[2].Trim(), PersonBirthDate = fields[3].Trim(), IdentificationID = fields[4].Trim(), Gender = fields[5].Trim(), Address = fields[6].Trim() });
+            }
+
+            _eventBoard.PostEvent(this, new WebSendEventArgs(SerializerHelper.SerializeObjectToXML<SimplePersonListReply>(reply, true, true), zalveroMessageString.mhUnitID));
+            return true;
+        }
+
+        /// <summary>
+        /// A person detail reply (MSGMNXADReplyString) to the device as an SPDR carrying its report text.
+        /// </summary>
+        private bool ProcessSPDRToWeb(MsgZALVEROMessageString zalveroMessageString)
+        {
+            MSGMNXADReplyString replyBody = new MSGMNXADReplyString();
+            replyBody.tRecBuffer = zalveroMessageString.VarPortion;
+            SimplePersonDetailReply reply = new SimplePersonDetailReply();
+            reply.Header.Credential = zalveroMessageString.mhLogOnID;
+            reply.Header.DeviceID = zalveroMessageString.mhDeviceIDTo;
+            reply.Body.UniqueID = replyBody.mrXARefID.Trim();
+            reply.Body.Report = replyBody.VarPortion;
+
+            _eventBoard.PostEvent(this, new WebSendEventArgs(SerializerHelper.SerializeObjectToXML<SimplePersonDetailReply>(reply, true, true), zalveroMessageString.mhUnitID));
+            return true;
         }
 
         private bool ProcessXWCUQToWeb(MsgZALVEROMessageString zalveroMessageString)
@@ -204,22 +243,19 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
 
             switch ((ZalveroMessageType)Enum.Parse(typeof(ZalveroMessageType), innerWrappedZALVEROMessageString.mhMsgType))
             {
-                case ZalveroMessageType.MELMEDOR_SPLR:
+                case ZalveroMessageType.AddressedStatusListRequestMsg:
                     bRetVal = ProcessSPLRToWeb(innerWrappedZALVEROMessageString);
                     break;
-                case ZalveroMessageType.MELMEDOR_SPDR:
+                case ZalveroMessageType.AddressedStatusRequestMsg:
                     bRetVal = ProcessSPDRToWeb(innerWrappedZALVEROMessageString);
                     break;
                 case ZalveroMessageType.ChatXWData:
-                case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_LAPTOP_CHAT_MESSAGE:
                     bRetVal = ProcessXWCMToWeb(innerWrappedZALVEROMessageString);
                     break;
                 case ZalveroMessageType.ChatXWUserListQuery:
-                case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_REQUEST_LAPTOP_CHAT_USER_LIST:
                     bRetVal = ProcessXWCUQToWeb(innerWrappedZALVEROMessageString);
                     break;
                 case ZalveroMessageType.ChatXWUserListResponse:
-                case ZalveroMessageType.MELMEDOR_ZALVERO_WEB_RESPONSE_LAPTOP_CHAT_USER_LIST:
                     bRetVal = ProcessXWCURToWeb(innerWrappedZALVEROMessageString);
                     break;
                 case ZalveroMessageType.StatusMsg:

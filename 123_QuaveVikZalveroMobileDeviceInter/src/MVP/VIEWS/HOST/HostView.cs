@@ -57,9 +57,12 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.HOST
             _utils = new Utils(_eventBoard, _startupPathHelper.MpsPath);
             _presenter = new HostPresenter(this, new HostModel(), new HostService(_utils, _eventBoard), _utils, _eventBoard);
 
+            SwitchConnectionView switchConnectionView = new SwitchConnectionView(_utils, _eventBoard);
+            AddTab("Switch Connection", switchConnectionView);
             AddTab("Supported Device IDs", new SupportedDeviceIDsView(_utils, _eventBoard));
             AddTab("Supported Messages", new SupportedMessagesView(_utils, _eventBoard,
                 new ZalveroInterfaceSettings(_utils.QuasaLin, _eventBoard).GetInterfaceSettings(WorkStationType.Mobile)));
+            switchConnectionView.DoStartup();
         }
 
         private void AddTab(string text, Control view)

@@ -302,6 +302,29 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
 		}
 
 		/// <summary>
+		/// Announces this workstation's pipe to the switch: an InitSwitchConnection message whose body
+		/// gives the port the switch connects back to and the compression and encryption flags.
+		/// </summary>
+		public bool BuildInitPipeConnectionString(string receivePort)
+		{
+			MsgZALVEROMessageString msgZALVEROMessageString;
+			ZalveroInterfaceSettingsStruct settings = ZalveroInterfaceSettingsStruct;
+
+			if (!BuildConnectionMessageString(out msgZALVEROMessageString, settings.MsgIntWksID, settings.RoutingAgency, settings.MsgIntStateORI, settings.ModuleIPAddress))
+			{
+				return false;
+			}
+
+			MSGInitSwitchConnectionString initSwitchConnection = new MSGInitSwitchConnectionString();
+			initSwitchConnection.iscReceivePort = receivePort;
+			initSwitchConnection.iscUseCompressionYN = settings.UseMessageCompression ? "Y" : "N";
+			initSwitchConnection.iscUseEncryptionYN = settings.UseMessageEncryption ? "Y" : "N";
+			initSwitchConnection.iscMsgVersion = "2.1";
+
+			return QueueConnectionMessageOnQueue(msgZALVEROMessageString, initSwitchConnection.tRecBuffer, ZalveroMessageType.InitSwitchConnection, settings.MsgStartDelim, settings.MsgEndDelim);
+		}
+
+		/// <summary>
 		/// Numbers the message, sets its type, body length and body, then posts it for sending to
 		/// the switch. Returns false and traces if any step throws, including a null messageBody.
 		/// </summary>
