@@ -259,7 +259,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<IncidentV1> incidents)> RequestIncidentUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<IncidentV1> incidents)> RequestIncidentUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -290,7 +290,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<AgencyV1> agencies)> RequestAgencyUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<AgencyV1> agencies)> RequestAgencyUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -312,7 +312,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<UserV1> users)> RequestUserUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<UserV1> users)> RequestUserUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -323,7 +323,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
                 AddToLog("RequestUserUpdatesAsync", "Last Run Date: " + currentRunDate.ToString(), TraceLevel.Info);
 
                 var validUsers = _dranoRo.GetValidUserList(currentRunDate);
-                return Task.FromResult((lastRunContext, validUsers));
+                return Task.FromResult<(RunContext, IEnumerable<UserV1>)>((lastRunContext, validUsers));
             }
             catch (Exception e)
             {
@@ -354,7 +354,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<EmergencyResourceV1> emergencyResources)> RequestEmergencyResourcesUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<EmergencyResourceV1> emergencyResources)> RequestEmergencyResourcesUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -379,7 +379,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<Jurisdiction1V1> jurisdiction1)> RequestJurisdiction1sUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<Jurisdiction1V1> jurisdiction1s)> RequestJurisdiction1sUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -401,7 +401,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<Jurisdiction2V1> jurisdiction2)> RequestJurisdiction2sUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<Jurisdiction2V1> jurisdiction2s)> RequestJurisdiction2sUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -422,7 +422,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<Jurisdiction3V1> jurisdiction3)> RequestJurisdiction3sUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<Jurisdiction3V1> jurisdiction3s)> RequestJurisdiction3sUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -447,14 +447,14 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
         /// Positions are never read from the database. Every call returns an empty list along with
         /// the received context.
         /// </summary>
-        public override Task<(RunContext context, IEnumerable<PositionV1> positions)> RequestPositionsUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<PositionV1> positions)> RequestPositionsUpdatesAsync(RunContext lastRunContext)
         {
             var positionList = new List<PositionV1>();
 
             return Task.FromResult((lastRunContext, positionList.AsEnumerable()));
         }
 
-        public override Task<(RunContext context, IEnumerable<FilterConfigurationV1> filterConfigurations)> RequestFilterConfigurationsAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<FilterConfigurationV1> filterConfigurations)> RequestFilterConfigurationsAsync(RunContext lastRunContext)
         {
             try
             {
@@ -475,7 +475,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<StatusV1> statuses)> RequestStatusUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<StatusV1> statuses)> RequestStatusUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -496,7 +496,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<PriorityV1> priority)> RequestPriorityUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<PriorityV1> priorities)> RequestPriorityUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -517,7 +517,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<EmergencyResourceTypeV1> emergencyResourceType)> RequestEmergencyResourceTypeUpdatesAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<EmergencyResourceTypeV1> emergencyResourceTypes)> RequestEmergencyResourceTypeUpdatesAsync(RunContext lastRunContext)
         {
             try
             {
@@ -538,7 +538,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<CommandV1> commands)> RequestCommandsAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<CommandV1> commands)> RequestCommandsAsync(RunContext lastRunContext)
         {
             try
             {
@@ -559,7 +559,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<TransitionV1> transitions)> RequestTransitionsAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<TransitionV1> transitions)> RequestTransitionsAsync(RunContext lastRunContext)
         {
             try
             {
@@ -579,7 +579,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             }
         }
 
-        public override Task<(RunContext context, IEnumerable<GlobalConfigurationV1> globalConfigurations)> RequestGlobalConfigurationsAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<GlobalConfigurationV1> globalConfigurations)> RequestGlobalConfigurationsAsync(RunContext lastRunContext)
         {
             try
             {
@@ -656,7 +656,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
         /// <summary>
         /// Query specifications are always an empty list.
         /// </summary>
-        public override Task<(RunContext context, IEnumerable<QuerySpecificationV1> querySpecifications)> RequestQuerySpecificationsAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<QuerySpecificationV1> querySpecifications)> RequestQuerySpecificationsAsync(RunContext lastRunContext)
         {
             var querySpecificationsList = new List<QuerySpecificationV1>();
 
@@ -741,7 +741,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
         /// <summary>
         /// The message center always gets an empty list.
         /// </summary>
-        public override Task<(RunContext context, IEnumerable<MessageV1> messages)> RequestMessageCenterDocumentsAsync(RunContext lastRunContext)
+        public override Task<(RunContext runContext, IEnumerable<MessageV1> messageCenterDocuments)> RequestMessageCenterDocumentsAsync(RunContext lastRunContext)
         {
             var messageList = new List<MessageV1>();
 

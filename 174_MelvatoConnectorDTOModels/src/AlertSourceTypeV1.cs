@@ -1,7 +1,7 @@
 namespace Melvato.Connector.DTO.Models
 {
     /// <summary>
-    /// The members have no explicit values, so they are numbered 0 to 3 in declaration order.
+    /// The members have no explicit values, so they are numbered 0 to 5 in declaration order.
     /// Reordering them changes their numbers.
     /// </summary>
     public enum AlertSourceTypeV1
@@ -25,5 +25,7 @@ namespace Melvato.Connector.DTO.Models
         /// Represents when the source of the alert was from a Location
         /// </summary>
         Location,
+        // Names that 146's delegate uses: aliases of the members above, or new members after them.
+        Hazard, Premise
     }
 }

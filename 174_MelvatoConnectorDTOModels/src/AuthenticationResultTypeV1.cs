@@ -12,6 +12,8 @@ namespace Melvato.Connector.DTO.Models
         AccountLocked = -3,
         PasswordExpired = -4,
         MultiFactorRequired = -5,
-        UnknownUser = -6
+        UnknownUser = -6,
+        // Names that 146's delegate uses: new members after the ones above.
+        InvalidData=-7
     }
 }

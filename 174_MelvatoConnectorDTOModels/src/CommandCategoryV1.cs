@@ -33,6 +33,8 @@ namespace Melvato.Connector.DTO.Models
         /// <summary>
         /// Used when requiring an assigned emergency resource
         /// </summary>
-        RequiresAssignedEmergencyResource = 5
+        RequiresAssignedEmergencyResource = 5,
+        // Names that 146's delegate uses: aliases of the members above, or new members after them.
+        Dispatch=6, Active=7
     }
 }

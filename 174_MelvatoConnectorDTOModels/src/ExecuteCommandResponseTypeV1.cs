@@ -13,6 +13,8 @@ namespace Melvato.Connector.DTO.Models
         /// UnknownError is 0, so an unset response reads as an error, never as Success.
         /// </summary>
         UnknownError = 0,
-        Success = 1
+        Success = 1,
+        // Names that 146's delegate uses: new members after the ones above.
+        InvalidData=-8
     }
 }

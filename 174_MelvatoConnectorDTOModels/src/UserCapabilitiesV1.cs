@@ -51,6 +51,8 @@ namespace Melvato.Connector.DTO.Models
         /// <summary>
         /// Indicates capability to create new CFS (dispatch options) on the local Connector system.
         /// </summary>
-        AllowIncidentCreation = 9
+        AllowIncidentCreation = 9,
+        // Names that 146's delegate uses: aliases of the members above, or new members after them.
+        Field=10, Mobile=11
     }
 }

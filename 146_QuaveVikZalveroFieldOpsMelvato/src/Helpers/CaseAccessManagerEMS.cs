@@ -101,7 +101,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                 // Only PCR cases are checked; any other case type falls through and is refused
                 // with an empty message.
-                if (caseType == CaseType.PCR)
+                if (caseType == CaseType.EMSPatient)
                 {
                     PcrCtrl pcrCtrl = null;
                     PcrCtrlDALC pcrCtrlDalc = null;
@@ -270,7 +270,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 _editingImageOnly = imageOnly;
                 _editingAttachmentOnly = attachmentOnly;
 
-                if (caseType == CaseType.PCR)
+                if (caseType == CaseType.EMSPatient)
                 {
                     PcrCtrl pcrCtrl = null;
                     PcrCtrlDALC pcrCtrlDalc = null;

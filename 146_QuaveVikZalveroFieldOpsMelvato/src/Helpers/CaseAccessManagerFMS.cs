@@ -344,7 +344,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                         }
                         break;
-                    case CaseType.Permit:
+                    case CaseType.Permits:
                         PrmtCtrl prmtCtrl = null;
                         PrmtCtrlDALC prmtCtrlDALC = null;
                         try
@@ -398,7 +398,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                         }
                         break;
-                    case CaseType.Violation:
+                    case CaseType.ViolationControl:
                         VioCtrl violCtrl = null;
                         VioCtrlDALC violCtrlDALC = null;
                         try
@@ -753,7 +753,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                         }
                         break;
-                    case CaseType.Permit:
+                    case CaseType.Permits:
                         PrmtCtrl prmtCtrl = null;
                         PrmtCtrlDALC prmtCtrlDALC = null;
                         try
@@ -807,7 +807,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                         }
                         break;
-                    case CaseType.Violation:
+                    case CaseType.ViolationControl:
                         VioCtrl violCtrl = null;
                         VioCtrlDALC violCtrlDALC = null;
                         try

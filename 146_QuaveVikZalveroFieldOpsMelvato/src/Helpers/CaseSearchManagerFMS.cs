@@ -2331,7 +2331,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 _secFMS = secFMS;
                 switch (caseType)
                 {
-                    case CaseType.e_FIRE_INCIDENT:
+                    case CaseType.FireIncident:
                         //First we check for a Fire Incident
                         #region "Fire Incident"
 
@@ -2461,7 +2461,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                         break;
 
-                    case CaseType.e_FSI: //we need to check the user added to this Inspection
+                    case CaseType.Inspection: //we need to check the user added to this Inspection
                         #region "Inspection"
 
                         InspCtrl rInspCtrl = null;

@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             string mpResultMessage = string.Empty;
             // The result stays Failed unless the final attachEX save succeeds, so every early
             // return below reports Failed.
-            MediaProcessResultType mpResultType = MediaProcessResultType.Failed;
+            MediaProcessResultType mpResultType = MediaProcessResultType.Error;
             string caseNumber = string.Empty;
             string caseType = string.Empty;
             string stringRights = string.Empty;
@@ -118,8 +118,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                 switch (system)
                 {
-                    case ZalveroSystem.SystemRMS:
-                    case ZalveroSystem.SystemJMS:
+                    case ZalveroSystem.Rms:
+                    case ZalveroSystem.Jms:
                     {
                         SecRmsString rms = new SecRmsString();
                         rms.tRecBuffer = stringRights;
@@ -136,7 +136,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                         if (!accessCheckResult)
                         {
-                            mpResultType = MediaProcessResultType.Failed;
+                            mpResultType = MediaProcessResultType.Error;
                             mpResultMessage = accessCheckExplanation;
                             if (!string.IsNullOrEmpty(errorMessage))
                             {
@@ -148,7 +148,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     }
                     break;
 
-                    case ZalveroSystem.SystemFMS:
+                    case ZalveroSystem.Fms:
                     {
                         SecFmsString fms = new SecFmsString();
                         fms.tRecBuffer = stringRights;
@@ -183,7 +183,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                         if (!accessCheckResult)
                         {
-                            mpResultType = MediaProcessResultType.Failed;
+                            mpResultType = MediaProcessResultType.Error;
                             mpResultMessage = accessCheckExplanation;
                             if (!string.IsNullOrEmpty(errorMessage))
                             {
@@ -195,7 +195,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     }
                     break;
 
-                    case ZalveroSystem.SystemEMS:
+                    case ZalveroSystem.Ems:
                     {
                         SecEmsString ems = new SecEmsString();
                         ems.tRecBuffer = stringRights;
@@ -210,7 +210,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                         if (!accessCheckResult)
                         {
-                            mpResultType = MediaProcessResultType.Failed;
+                            mpResultType = MediaProcessResultType.Error;
                             mpResultMessage = accessCheckExplanation;
                             if (!string.IsNullOrEmpty(errorMessage))
                             {
@@ -230,7 +230,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     // not recognised.
                     default:
                         AddToLog("ProcessMediaAttachment", "Unsupported Case Type for Media Attachment Processing. Case Type = " + caseType, TraceLevel.Error);
-                        return (MediaProcessResultType.Failed, "Unsupported Case Type for Media Attachment Processing. Case Type = " + caseType);
+                        return (MediaProcessResultType.Error, "Unsupported Case Type for Media Attachment Processing. Case Type = " + caseType);
                 }
 
                 //and now we can save the attachmenet
@@ -305,25 +305,25 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                         {
 
                                             // This is the only place a Passed result is set.
-                                            mpResultType = MediaProcessResultType.Passed;
+                                            mpResultType = MediaProcessResultType.Success;
                                         }
                                         else
                                         {
                                             AddToLog("ProcessMediaAttachment", "Unable to save attachEX record for reason- " + attachManager.LastErrorDescription, TraceLevel.Error);
-                                            return (MediaProcessResultType.Failed, "Unable to save attachEX record for reason- " + attachManager.LastErrorDescription);
+                                            return (MediaProcessResultType.Error, "Unable to save attachEX record for reason- " + attachManager.LastErrorDescription);
                                         }
                                     }
                                     else
                                     {
                                         AddToLog("ProcessMediaAttachment", "Unable to save attachment link record for reason- " + attachManager.LastErrorDescription, TraceLevel.Error);
-                                        return (MediaProcessResultType.Failed, "Unable to save attachment link record for reason- " + attachManager.LastErrorDescription);
+                                        return (MediaProcessResultType.Error, "Unable to save attachment link record for reason- " + attachManager.LastErrorDescription);
                                     }
 
                                 }
                                 else
                                 {
                                     AddToLog("ProcessMediaAttachment", "Unable to save attachment record for reason- " + attachManager.LastErrorDescription, TraceLevel.Error);
-                                    return (MediaProcessResultType.Failed, "Unable to save attachment record for reason- " + attachManager.LastErrorDescription);
+                                    return (MediaProcessResultType.Error, "Unable to save attachment record for reason- " + attachManager.LastErrorDescription);
                                 }
 
                                 newAttachment.Dispose();
@@ -333,7 +333,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             else
                             {
                                 AddToLog("ProcessMediaAttachment", "Unable to save attachment for reason- " + attachManager.LastErrorDescription, TraceLevel.Error);
-                                return (MediaProcessResultType.Failed, "Unable to save attachment for reason- " + attachManager.LastErrorDescription);
+                                return (MediaProcessResultType.Error, "Unable to save attachment for reason- " + attachManager.LastErrorDescription);
                             }
 
 
@@ -345,14 +345,14 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         else
                         {
                             AddToLog("ProcessMediaAttachment", "Unable to save attachment because it was larger than the configured maximum file size.", TraceLevel.Error);
-                            return (MediaProcessResultType.Failed, "Unable to save attachment because it was larger than the configured maximum file size.");
+                            return (MediaProcessResultType.Error, "Unable to save attachment because it was larger than the configured maximum file size.");
                         }
                     }
                     else
                     {
                         // This falls through to the final return after the manager is released,
                         // rather than returning here.
-                        mpResultType = MediaProcessResultType.Failed;
+                        mpResultType = MediaProcessResultType.Error;
                         mpResultMessage = "Unsupported file type of " + mediaRequest.FileExtension;
                     }
 
@@ -362,7 +362,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 }
                 else
                 {
-                    mpResultType = MediaProcessResultType.Failed;
+                    mpResultType = MediaProcessResultType.Error;
                     mpResultMessage = "No File found in media request to process";
                 }
 
@@ -371,7 +371,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             {
                 // The full exception goes only to the log. The caller gets a fixed message.
                 AddToLog("ProcessMediaAttachment", "Error Processing - " + ex.ToString(), TraceLevel.Error);
-                mpResultType = MediaProcessResultType.Failed;
+                mpResultType = MediaProcessResultType.Error;
                 mpResultMessage = "Exception encountered while processing attachment";
 
             }
@@ -448,79 +448,79 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 switch (typeString)
                 {
                     case "OF":
-                        system = ZalveroSystem.SystemRMS;
+                        system = ZalveroSystem.Rms;
                         caseType = CaseType.TypeOpenField;
                         typeString = "OF";
                         break;
 
                     case "AR":
-                        system = ZalveroSystem.SystemRMS;
-                        caseType = CaseType.TypeArrest;
+                        system = ZalveroSystem.Rms;
+                        caseType = CaseType.Arrest;
                         typeString = "AR";
                         break;
 
                     case "FI":
-                        system = ZalveroSystem.SystemRMS;
-                        caseType = CaseType.TypeFieldInterview;
+                        system = ZalveroSystem.Rms;
+                        caseType = CaseType.FieldInterview;
                         typeString = "FI";
                         break;
 
                     case "WA":
-                        system = ZalveroSystem.SystemRMS;
-                        caseType = CaseType.TypeWarrant;
+                        system = ZalveroSystem.Rms;
+                        caseType = CaseType.Warrant;
                         typeString = "WA";
                         break;
 
                     case "RO":
-                        system = ZalveroSystem.SystemRMS;
+                        system = ZalveroSystem.Rms;
                         caseType = CaseType.TypeRemoteOps;
                         typeString = "RO";
                         break;
 
                     case "AC":
-                        system = ZalveroSystem.SystemRMS;
+                        system = ZalveroSystem.Rms;
                         caseType = CaseType.TypeAccess;
                         typeString = "AC";
                         break;
 
                     case "CN":
-                        system = ZalveroSystem.SystemRMS;
-                        caseType = CaseType.TypeContact;
+                        system = ZalveroSystem.Rms;
+                        caseType = CaseType.CitizenContact;
                         typeString = "CN";
                         break;
 
                     case "EM":
-                        system = ZalveroSystem.SystemEMS;
-                        caseType = CaseType.TypeEms;
+                        system = ZalveroSystem.Ems;
+                        caseType = CaseType.EMS;
                         typeString = "EM";
                         break;
 
                     case "IS":
-                        system = ZalveroSystem.SystemFMS;
+                        system = ZalveroSystem.Fms;
                         caseType = CaseType.TypeIncidentSummary;
                         typeString = "IS";
                         break;
 
                     case "IN":
-                        system = ZalveroSystem.SystemFMS;
+                        system = ZalveroSystem.Fms;
                         caseType = CaseType.TypeFMS;
                         typeString = "IN";
                         break;
 
                     case "CC":
-                        system = ZalveroSystem.SystemFMS;
+                        system = ZalveroSystem.Fms;
                         caseType = CaseType.TypeComplaintComplete;
                         typeString = "CC";
                         break;
 
                     case "PM":
-                        system = ZalveroSystem.SystemFMS;
+                        system = ZalveroSystem.Fms;
                         caseType = CaseType.TypePreFireMaintenance;
                         typeString = "PM";
                         break;
 
                     case "VN":
-                        system = ZalveroSystem.SystemFMS;
+                        system = ZalveroSystem.Fms;
                         caseType = CaseType.TypePreFireComplaint;
                         typeString = "VN";
                         break;
@@ -534,8 +534,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             }
             else //otherwise we default to a contact
             {
-                system = ZalveroSystem.SystemRMS;
-                caseType = CaseType.TypeContact;
+                system = ZalveroSystem.Rms;
+                caseType = CaseType.CitizenContact;
                 typeString = "CN";
             }
 

@@ -721,7 +721,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                             break;
                         }
-                    case CaseType.Permit:
+                    case CaseType.Permits:
                         {
                             PrmtCtrl? prmtCtrl = null; PrmtCtrlDALC? prmtCtrlDALC = null;
 
@@ -774,7 +774,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                             break;
                         }
-                    case CaseType.Violation:
+                    case CaseType.ViolationControl:
                         {
                             VioCtrl? vioCtrl = null; VioCtrlDALC? vioCtrlDALC = null;
 

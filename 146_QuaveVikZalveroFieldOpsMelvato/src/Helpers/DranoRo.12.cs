@@ -587,13 +587,13 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 else if (!string.IsNullOrEmpty(usrFailMsg))
                 {
                     returnResponse.FailureMessage = usrFailMsg;
-                    returnResponse.ResponseType = ExecuteCommandResponseTypeV1.UserNotFound;
+                    returnResponse.ResponseType = ExecuteCommandResponseTypeV1.InvalidUser;
 
                 }
                 else if (string.IsNullOrEmpty(nextStatus))
                 {
                     returnResponse.FailureMessage = "Missing Next Status-Unable to Process Status Change";
-                    returnResponse.ResponseType = ExecuteCommandResponseTypeV1.TransitionNotFoundOrNotValid;
+                    returnResponse.ResponseType = ExecuteCommandResponseTypeV1.InvalidTransition;
 
                 }
                 else
@@ -805,7 +805,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     if (!bSuccess || !string.IsNullOrEmpty(resultInfoMessage) ||
                         !string.IsNullOrEmpty(commandFailureMessage))
                     {
-                        returnResponse.ResponseType = ExecuteCommandResponseTypeV1.TransitionNotFoundOrNotValid;
+                        returnResponse.ResponseType = ExecuteCommandResponseTypeV1.InvalidTransition;
                         returnResponse.FailureMessage = commandFailureMessage + resultInfoMessage + responderFailureMessage;
                     }
                     else
@@ -825,7 +825,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             {
                 // Any exception, including one from the lookups above, becomes a generic
                 // UnspecifiedError. The details go only to the log.
-                returnResponse.ResponseType = ExecuteCommandResponseTypeV1.UnspecifiedError;
+                returnResponse.ResponseType = ExecuteCommandResponseTypeV1.UnknownError;
                 returnResponse.FailureMessage = "Exception encountered when trying to process command";
                 AddToLog("ExecuteCommand", e.ToString(), TraceLevel.Error);
 

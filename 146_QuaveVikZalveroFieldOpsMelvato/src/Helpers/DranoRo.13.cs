@@ -20,7 +20,6 @@ using QuaveVik.Zalvero.State.Generic.WeakEvents.Events;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 
 using Melvato.Connector.DTO.Models;
-using FFPersonData = QuaveVik.Zalvero.Business.Common.FFPersonnelHelper.FFPersonData;
 
 namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 {

@@ -925,7 +925,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             }
         }
 
-        private (string, string, string) GetZALVERODateTime(System.DateTimeOffset dateTimeOffset)
+        private (string date, string time, string ms) GetZALVERODateTime(System.DateTimeOffset dateTimeOffset)
         {
             string zalveroDateString = string.Empty;
             string zalveroTimeString = string.Empty;

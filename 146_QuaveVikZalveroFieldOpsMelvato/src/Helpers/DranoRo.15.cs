@@ -5,7 +5,6 @@ using System.Diagnostics;
 using Melvato.Connector.DTO.Models;
 using QuaveVik.Zalvero.Business.Common;
 using QuaveVik.Zalvero.Common;
-using QuaveVik.Zalvero.Common.Utils;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.State.Generic.DataAccess.COMMON;
 using QuaveVik.Zalvero.Mps.MDBPoller;
@@ -54,7 +53,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 // Polls every 3000 ms (3 × 1000) with no start offset.
                 var pollingTimer = 1000 * 3;
                 var pollingOffsetTimer = 1000 * 0;
-                _mdbServer = new MDBServer(_eventBoard, _quasaLin.Disk(), responderTriggers, callTriggers, pollingTimer, pollingOffsetTimer, true);
+                _mdbServer = new MDBServer(_eventBoard, _quasaLin.Disk(1), responderTriggers, callTriggers, pollingTimer, pollingOffsetTimer, true);
 
                 // Handlers are attached only after the server is built, so a failed construction
                 // leaves nothing subscribed.

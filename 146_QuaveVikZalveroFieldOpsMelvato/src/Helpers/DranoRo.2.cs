@@ -8,10 +8,8 @@ using System.Linq;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.FieldOps.Business;
 
-using QuasaLinBuilder = QuaveVik.Zalvero.Common.QuasaLinBuilder;
 using SerilogLogger = global::Serilog.Core.Logger;
 using SerilogLoggerBuilder = global::Serilog.LoggerConfiguration;
-using TraceListenerPublisher = QuaveVik.Zalvero.State.Generic.TraceListener.TraceListenerPublisher;
 using TraceLevel = System.Diagnostics.TraceLevel;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 
@@ -45,76 +43,76 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
 
                 // Unit statuses sort from 1 to 19, with 3 and 12 unused. The incident statuses
                 // further down have their own ordering from 1 to 5.
-                var status = CreateStatusItem("N" + codeSuffix, "Panic", "Red", 1, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                var status = CreateStatusItem("N" + codeSuffix, "Panic", "Red", 1, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("N" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("K" + codeSuffix, "Alarm", "Red", 2, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("K" + codeSuffix, "Alarm", "Red", 2, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("K" + codeSuffix, status);
                 status = null;
 
                 // Theme colours go through ConvertZalveroColorToFOColor. An empty theme value
                 // becomes salmon, and an unparseable one becomes an empty string.
-                status = CreateStatusItem("A" + codeSuffix, "Arrived", this.ConvertZalveroColorToFOColor(conThemeCtrl.ArrivedColor), 4, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("A" + codeSuffix, "Arrived", this.ConvertZalveroColorToFOColor(conThemeCtrl.ArrivedColor), 4, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("A" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("E" + codeSuffix, "Enroute", this.ConvertZalveroColorToFOColor(conThemeCtrl.EnrouteColor), 5, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("E" + codeSuffix, "Enroute", this.ConvertZalveroColorToFOColor(conThemeCtrl.EnrouteColor), 5, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("E" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("D" + codeSuffix, "Dispatch", this.ConvertZalveroColorToFOColor(conThemeCtrl.DispatchedColor), 6, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("D" + codeSuffix, "Dispatch", this.ConvertZalveroColorToFOColor(conThemeCtrl.DispatchedColor), 6, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("D" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("C" + codeSuffix, "Clear", this.ConvertZalveroColorToFOColor(conThemeCtrl.ClearedColor), 7, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("C" + codeSuffix, "Clear", this.ConvertZalveroColorToFOColor(conThemeCtrl.ClearedColor), 7, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("C" + codeSuffix, status);
                 status = null;
 
                 // Only At Hospital, Cleared Hospital, In Quarters and In Service depend on fire or
                 // EMS dispatch; every other status here is always active.
                 isCall = dispatchFire || dispatchEms;
-                status = CreateStatusItem("1" + codeSuffix, "At Hospital", this.ConvertZalveroColorToFOColor(conThemeCtrl.AtHospitalColor), 8, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, isCall);
+                status = CreateStatusItem("1" + codeSuffix, "At Hospital", this.ConvertZalveroColorToFOColor(conThemeCtrl.AtHospitalColor), 8, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, isCall);
                 _zalveroStatusList.TryAdd("1" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("2" + codeSuffix, "Cleared Hospital", this.ConvertZalveroColorToFOColor(conThemeCtrl.ClearedHospitalColor), 9, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, isCall);
+                status = CreateStatusItem("2" + codeSuffix, "Cleared Hospital", this.ConvertZalveroColorToFOColor(conThemeCtrl.ClearedHospitalColor), 9, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, isCall);
                 _zalveroStatusList.TryAdd("2" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("3" + codeSuffix, "In Quarters", this.ConvertZalveroColorToFOColor(conThemeCtrl.InQuartersColor), 10, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, isCall);
+                status = CreateStatusItem("3" + codeSuffix, "In Quarters", this.ConvertZalveroColorToFOColor(conThemeCtrl.InQuartersColor), 10, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, isCall);
                 _zalveroStatusList.TryAdd("3" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("4" + codeSuffix, "In Service", this.ConvertZalveroColorToFOColor(conThemeCtrl.AvailableColor), 11, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, isCall);
+                status = CreateStatusItem("4" + codeSuffix, "In Service", this.ConvertZalveroColorToFOColor(conThemeCtrl.AvailableColor), 11, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, isCall);
                 _zalveroStatusList.TryAdd("4" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("O" + codeSuffix, "Out Of Service", "gray", 13, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("O" + codeSuffix, "Out Of Service", "gray", 13, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("O" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("X" + codeSuffix, "Other", "light gray", 14, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("X" + codeSuffix, "Other", "light gray", 14, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("X" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("Y" + codeSuffix, "Admin", "PowderBlue", 15, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("Y" + codeSuffix, "Admin", "PowderBlue", 15, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("Y" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("S" + codeSuffix, "Special", "Plum", 16, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("S" + codeSuffix, "Special", "Plum", 16, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("S" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("P" + codeSuffix, "Patrol Status", this.ConvertZalveroColorToFOColor(conThemeCtrl.AvailableColor), 17, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("P" + codeSuffix, "Patrol Status", this.ConvertZalveroColorToFOColor(conThemeCtrl.AvailableColor), 17, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("P" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("U" + codeSuffix, "Unassigned", "SeaGreen", 18, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("U" + codeSuffix, "Unassigned", "SeaGreen", 18, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("U" + codeSuffix, status);
                 status = null;
 
-                status = CreateStatusItem("Z" + codeSuffix, "Temp", "SlateGray", 19, global::Melvato.Connector.DTO.Models.DocumentTypeV1.Unit, agencyExternalID, true);
+                status = CreateStatusItem("Z" + codeSuffix, "Temp", "SlateGray", 19, global::Melvato.Connector.DTO.Models.DocumentTypeV1.EmergencyResource, agencyExternalID, true);
                 _zalveroStatusList.TryAdd("Z" + codeSuffix, status);
                 status = null;
 

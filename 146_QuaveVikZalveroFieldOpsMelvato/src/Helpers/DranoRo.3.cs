@@ -118,7 +118,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.DispatchedColor) }
                                             }
@@ -149,7 +149,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                                 ,
                                                 Styling = new Dictionary<StyleFieldV1, string>()
                                                 {
-                                                    { StyleFieldV1.TextColor, "white" }
+                                                    { StyleFieldV1.ForegroundColor, "white" }
                                                     ,
                                                     { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.DispatchedColor) }
                                                 }
@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                         ,
                                         Styling = new Dictionary<StyleFieldV1, string>()
                                         {
-                                            { StyleFieldV1.TextColor, "white" }
+                                            { StyleFieldV1.ForegroundColor, "white" }
                                             ,
                                             { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.EnrouteColor) }
                                         }
@@ -223,7 +223,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.EnrouteColor) }
                                             }
@@ -263,7 +263,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                          ,
                                          Styling = new Dictionary<StyleFieldV1, string>()
                                          {
-                                             { StyleFieldV1.TextColor, "white" }
+                                             { StyleFieldV1.ForegroundColor, "white" }
                                              ,
                                              { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.ArrivedColor) }
                                          }
@@ -289,7 +289,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.ArrivedColor) }
                                             }
@@ -330,7 +330,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                          ,
                                          Styling = new Dictionary<StyleFieldV1, string>()
                                          {
-                                             { StyleFieldV1.TextColor, "white" }
+                                             { StyleFieldV1.ForegroundColor, "white" }
                                              ,
                                              { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.ClearedColor) }
                                          }
@@ -358,7 +358,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.ClearedColor) }
                                             }
@@ -396,7 +396,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                          ,
                                          Styling = new Dictionary<StyleFieldV1, string>()
                                          {
-                                             { StyleFieldV1.TextColor, "white" }
+                                             { StyleFieldV1.ForegroundColor, "white" }
                                              ,
                                              { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.AvailableColor) }
                                          }
@@ -424,7 +424,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.AvailableColor) }
                                             }
@@ -463,7 +463,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                          ,
                                          Styling = new Dictionary<StyleFieldV1, string>()
                                          {
-                                             { StyleFieldV1.TextColor, "white" }
+                                             { StyleFieldV1.ForegroundColor, "white" }
                                              ,
                                              { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.AtHospitalColor) }
                                          }
@@ -489,7 +489,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.AtHospitalColor) }
                                             }
@@ -528,7 +528,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                          ,
                                          Styling = new Dictionary<StyleFieldV1, string>()
                                          {
-                                             { StyleFieldV1.TextColor, "white" }
+                                             { StyleFieldV1.ForegroundColor, "white" }
                                              ,
                                              { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.ClearedHospitalColor) }
                                          }
@@ -556,7 +556,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.ClearedHospitalColor) }
                                             }
@@ -595,7 +595,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                          ,
                                          Styling = new Dictionary<StyleFieldV1, string>()
                                          {
-                                             { StyleFieldV1.TextColor, "white" }
+                                             { StyleFieldV1.ForegroundColor, "white" }
                                              ,
                                              { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.InQuartersColor) }
                                          }
@@ -623,7 +623,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.InQuartersColor) }
                                             }
@@ -662,7 +662,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                          ,
                                          Styling = new Dictionary<StyleFieldV1, string>()
                                          {
-                                             { StyleFieldV1.TextColor, "white" }
+                                             { StyleFieldV1.ForegroundColor, "white" }
                                              ,
                                              { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.AvailableColor) }
                                          }
@@ -690,7 +690,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ,
                                             Styling = new Dictionary<StyleFieldV1, string>()
                                             {
-                                                { StyleFieldV1.TextColor, "white" }
+                                                { StyleFieldV1.ForegroundColor, "white" }
                                                 ,
                                                 { StyleFieldV1.BackgroundColor, ConvertZalveroColorToFOColor(conThemeCtrl.AvailableColor) }
                                             }
@@ -734,7 +734,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                              ,
                                              Styling = new Dictionary<StyleFieldV1, string>()
                                              {
-                                                 { StyleFieldV1.TextColor, "white" }
+                                                 { StyleFieldV1.ForegroundColor, "white" }
                                                  ,
                                                  { StyleFieldV1.BackgroundColor, "red" }
                                              }
@@ -761,7 +761,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                                 ,
                                                 Styling = new Dictionary<StyleFieldV1, string>()
                                                 {
-                                                    { StyleFieldV1.TextColor, "white" }
+                                                    { StyleFieldV1.ForegroundColor, "white" }
                                                     ,
                                                     { StyleFieldV1.BackgroundColor, "red" }
                                                 }
@@ -802,7 +802,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                              ,
                                              Styling = new Dictionary<StyleFieldV1, string>()
                                              {
-                                                 { StyleFieldV1.TextColor, "white" }
+                                                 { StyleFieldV1.ForegroundColor, "white" }
                                                  ,
                                                  { StyleFieldV1.BackgroundColor, "red" }
                                              }
@@ -830,7 +830,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                                 ,
                                                 Styling = new Dictionary<StyleFieldV1, string>()
                                                 {
-                                                    { StyleFieldV1.TextColor, "white" }
+                                                    { StyleFieldV1.ForegroundColor, "white" }
                                                     ,
                                                     { StyleFieldV1.BackgroundColor, "red" }
                                                 }
@@ -872,7 +872,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                              ,
                                              Styling = new Dictionary<StyleFieldV1, string>()
                                              {
-                                                 { StyleFieldV1.TextColor, "white" }
+                                                 { StyleFieldV1.ForegroundColor, "white" }
                                                  ,
                                                  { StyleFieldV1.BackgroundColor, "green" }
                                              }
@@ -899,7 +899,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                                 ,
                                                 Styling = new Dictionary<StyleFieldV1, string>()
                                                 {
-                                                    { StyleFieldV1.TextColor, "white" }
+                                                    { StyleFieldV1.ForegroundColor, "white" }
                                                     ,
                                                     { StyleFieldV1.BackgroundColor, "green" }
                                                 }
@@ -941,7 +941,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                              ,
                                              Styling = new Dictionary<StyleFieldV1, string>()
                                              {
-                                                 { StyleFieldV1.TextColor, "white" }
+                                                 { StyleFieldV1.ForegroundColor, "white" }
                                                  ,
                                                  { StyleFieldV1.BackgroundColor, "orange" }
                                              }
@@ -968,7 +968,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                                 ,
                                                 Styling = new Dictionary<StyleFieldV1, string>()
                                                 {
-                                                    { StyleFieldV1.TextColor, "white" }
+                                                    { StyleFieldV1.ForegroundColor, "white" }
                                                     ,
                                                     { StyleFieldV1.BackgroundColor, "orange" }
                                                 }
@@ -1009,7 +1009,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                              ,
                                              Styling = new Dictionary<StyleFieldV1, string>()
                                              {
-                                                 { StyleFieldV1.TextColor, "blue" }
+                                                 { StyleFieldV1.ForegroundColor, "blue" }
                                                  ,
                                                  { StyleFieldV1.BackgroundColor, "yellow" }
                                              }
@@ -1034,9 +1034,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                                 ,
                                                 Fields = new List<TransitionFieldV1>
                                                 {
-                                                    TransitionFieldExtensions.Field("AddGas", "Add Gas(gal.)", FieldDataTypeV1.Numeric
+                                                    TransitionFieldExtensions.Field("AddGas", "Add Gas(gal.)", FieldDataTypeV1.Double
                                                               ,
-                                                              FieldEntryTypeV1.OnlyAllowableValues
+                                                              FieldEntryTypeV1.Select
                                                               ,
                                                               1
                                                               ,
@@ -1053,7 +1053,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                                 ,
                                                 Styling = new Dictionary<StyleFieldV1, string>()
                                                 {
-                                                    { StyleFieldV1.TextColor, "white" }
+                                                    { StyleFieldV1.ForegroundColor, "white" }
                                                     ,
                                                     { StyleFieldV1.BackgroundColor, "blue" }
                                                 }

@@ -11,9 +11,7 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
-using QuaveVik.Zalvero.FieldOps.Business.Bridges.Common;
 using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
-using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Objects;
 using QuaveVik.Zalvero.Mps.MDBPoller;
 using QuaveVik.Zalvero.State.Generic.DataAccess;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
@@ -205,7 +203,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             string logonError = string.Empty;
             string updateResponderActivity = string.Empty;
             LogonError logonErrorOutput = LogonError.Unknown;
-            AuthenticationResultTypeV1 logonResult = AuthenticationResultTypeV1.AccountNotFound;
+            AuthenticationResultTypeV1 logonResult = AuthenticationResultTypeV1.UnknownUser;
             LoginHelper loginHelper = null;
             try
             {
@@ -297,26 +295,26 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 switch (logonErrorOutput)
                 {
                     case LogonError.Password:
-                        logonResult = AuthenticationResultTypeV1.IncorrectPassword;
+                        logonResult = AuthenticationResultTypeV1.InvalidLoginAttempt;
                         break;
                     case LogonError.UserId:
                     case LogonError.Database:
                     case LogonError.Other:
-                        logonResult = AuthenticationResultTypeV1.AccountNotFound;
+                        logonResult = AuthenticationResultTypeV1.UnknownUser;
                         break;
                     case LogonError.LockedOut:
-                        logonResult = AuthenticationResultTypeV1.IncorrectPassword;
+                        logonResult = AuthenticationResultTypeV1.InvalidLoginAttempt;
                         break;
                     case LogonError.TakingLogon:
                     case LogonError.InUse:
                     case LogonError.Suspended:
                     case LogonError.Badpassword:
                     case LogonError.Otherpassword:
-                        logonResult = AuthenticationResultTypeV1.AccountNotFound;
+                        logonResult = AuthenticationResultTypeV1.UnknownUser;
                         break;
                     case LogonError.PasswordChangeRqrd:
                     case LogonError.PasswordExpired:
-                        logonResult = AuthenticationResultTypeV1.AccountNotFound;
+                        logonResult = AuthenticationResultTypeV1.UnknownUser;
                         break;
                     case LogonError.UserTaken:
                     case LogonError.UserSuspended:
@@ -325,7 +323,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     case LogonError.WrongModPass:
                     case LogonError.WrongidPass:
                     case LogonError.Unknowndept:
-                        logonResult = AuthenticationResultTypeV1.AccountNotFound;
+                        logonResult = AuthenticationResultTypeV1.UnknownUser;
                         break;
                     case LogonError.OutOfAgency:
                     case LogonError.MaxUsersReference:
@@ -339,7 +337,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 // directly to any message already present.
                 if (loginSuccessful)
                 {
-                    logonResult = AuthenticationResultTypeV1.Ok;
+                    logonResult = AuthenticationResultTypeV1.Success;
                     logonError += "Successful Logon";
                 }
             }
@@ -370,7 +368,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     _initializeUserList = false;
                     lastRunDateTime = _startCodeUpdate;
                 }
-                var zalveroDateTime = GetZALVERODateTime(lastRunDateTime);
+                (string currentDate, string currentTime, string ms) zalveroDateTime = GetZALVERODateTime(lastRunDateTime);
                 bool usePoliceUsers = false;
                 bool useFireUsers = false;
                 bool fireDispatcher = false;

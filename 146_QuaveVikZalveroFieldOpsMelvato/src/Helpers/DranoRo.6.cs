@@ -1,5 +1,3 @@
-using Melvato.Connector.DTO.Common;
-using Melvato.Connector.DTO.Enums;
 using Melvato.Connector.DTO.Models;
 using Serilog;
 using System;
@@ -276,7 +274,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                         // the first match.
                                         if (callItem.Value.OpenCallRec.PoliceCallYN == "Y")
                                         {
-                                            i.DisciplineType = DisciplineTypeV1.Police;
+                                            i.DisciplineType = DisciplineTypeV1.Law;
                                             etype = "P";
                                         }
                                         else

@@ -334,7 +334,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
       catch (Exception ex)
       {
         AddToLog("ProcessMediaFile", ex.ToString(), System.Diagnostics.TraceLevel.Error);
-        retResponse.MediaProcessResultType = MediaProcessResultType.Failure;
+        retResponse.MediaProcessResultType = MediaProcessResultType.Error;
         retResponse.Message = "Error when processing media file.";
       }
 
@@ -345,7 +345,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
     private (MediaProcessResultType status, string message) ProcessMediaNarrative(MediaProcessRequestV1 mediaRequest)
     {
       var retMessage = string.Empty;
-      MediaProcessResultType retResponse = MediaProcessResultType.Failure;
+      MediaProcessResultType retResponse = MediaProcessResultType.Error;
 
       CallnarrDALC cNarrDALC = null;
       Callnarr cNarr = null;
@@ -390,7 +390,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
           }
           else
           {
-            retResponse = MediaProcessResultType.Failure;
+            retResponse = MediaProcessResultType.Error;
             retMessage = cNarrDALC.LastStatus.ToDescription();
           }
         }

@@ -11,7 +11,6 @@ using QuaveVik.Zalvero.Business.Common;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using System.Net.NetworkInformation;
-using QuaveVik.Zalvero.Mps.MDBPoller.Objects;
 using System.IO;
 using Melvato.Connector;
 using NConnectorApi = Melvato.Connector;
@@ -30,7 +29,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             string errorMsg = string.Empty;
             // Starts as UnknownError, so every early return below reports failure with only the
             // message set alongside it.
-            MediaProcessResultType ret = MediaProcessResultType.UnknownError;
+            MediaProcessResultType ret = MediaProcessResultType.Error;
             string narrFormNumber = string.Empty;
             string caseNum = string.Empty;
             string narrID = string.Empty;
@@ -130,7 +129,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             if (!success)
                             {
 
-                                ret = MediaProcessResultType.UnknownError;
+                                ret = MediaProcessResultType.Error;
                                 errorMsg = condition;
                                 if (!string.IsNullOrEmpty(error))
                                 {
@@ -168,7 +167,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             caseMgr.Dispose();
                             if (!success)
                             {
-                                ret = MediaProcessResultType.UnknownError;
+                                ret = MediaProcessResultType.Error;
                                 errorMsg = condition;
                                 if (!string.IsNullOrEmpty(error))
                                 {
@@ -190,7 +189,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             caseMgr.Dispose();
                             if (!success)
                             {
-                                ret = MediaProcessResultType.UnknownError;
+                                ret = MediaProcessResultType.Error;
                                 errorMsg = condition;
                                 if (!string.IsNullOrEmpty(error))
                                 {
@@ -370,7 +369,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 }
                                 else
                                 {
-                                    ret = MediaProcessResultType.UnknownError;
+                                    ret = MediaProcessResultType.Error;
                                     errorMsg = "Database error-" + narrDALC.LastStatus.ToDescription();
                                     AddToLog("ProcessMediaNote", "Error Accessing Narr - " + errorMsg, System.Diagnostics.TraceLevel.Error);
                                 }
@@ -378,14 +377,14 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             else
                             {
                                 AddToLog("ProcessMediaNote", "Unable to open Narr Data Table", TraceLevel.Error);
-                                ret = MediaProcessResultType.UnknownError;
+                                ret = MediaProcessResultType.Error;
                                 errorMsg = "Database error - Unable to open Narr Data Table";
                             }
                             #endregion
                         }
                         else
                         {
-                            ret = MediaProcessResultType.UnknownError;
+                            ret = MediaProcessResultType.Error;
                             errorMsg = "Database error-" + narrHeadDALC.LastStatus.ToDescription();
                             AddToLog("ProcessMediaNote", "Error Accessing NarrHead - " + errorMsg, System.Diagnostics.TraceLevel.Error);
                         }
@@ -393,7 +392,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     else
                     {
                         AddToLog("ProcessMediaNote", "Unable to open NarrHead Data Table", TraceLevel.Error);
-                        ret = MediaProcessResultType.UnknownError;
+                        ret = MediaProcessResultType.Error;
                         errorMsg = "Database error - Unable to open NarrHead Data Table";
                     }
                 }
@@ -437,7 +436,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 }
                                 else
                                 {
-                                    ret = MediaProcessResultType.UnknownError;
+                                    ret = MediaProcessResultType.Error;
                                     // Appended with += so that any truncation notice stays in
                                     // front of the save error.
                                     errorMsg += "Error saving narrative.";
@@ -447,7 +446,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             else
                             {
                                 string msg = "Unable to find PCR for : " + caseNum;
-                                ret = MediaProcessResultType.UnknownError;
+                                ret = MediaProcessResultType.Error;
                                 errorMsg += msg;
                                 AddToLog("ProcessMediaNote", msg, TraceLevel.Error);
                             }
@@ -455,7 +454,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         else
                         {
                             string msg = "Currently unable to access the PCR database.";
-                            ret = MediaProcessResultType.UnknownError;
+                            ret = MediaProcessResultType.Error;
                             errorMsg += msg;
                             AddToLog("ProcessMediaNote", msg, TraceLevel.Error);
                         }
@@ -463,7 +462,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     catch (Exception ex)
                     {
                         string msg = "An error occured while adding narrative to this PCR: " + caseNum;
-                        ret = MediaProcessResultType.UnknownError;
+                        ret = MediaProcessResultType.Error;
                         errorMsg += msg;
                         AddToLog("ProcessMediaNote", msg + "Exception-" + ex.ToString(), TraceLevel.Error);
                     }
@@ -480,7 +479,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 }
                 else
                 {
-                    ret = MediaProcessResultType.UnknownError;
+                    ret = MediaProcessResultType.Error;
                     errorMsg += "Unsupported System Type for processing notes: " + narrFormNumber;
                 }
             }

@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 		private (MediaProcessResultType status, string details) ProcessMediaImage(MediaProcessRequestV1 mediaRequest, string mediaFileName)
 		{
 			string details = string.Empty;
-			MediaProcessResultType returnType = MediaProcessResultType.Failed;
+			MediaProcessResultType returnType = MediaProcessResultType.Error;
 			string caseType = string.Empty;
 			var caseNumber = string.Empty;
 			var zalveroUserID = string.Empty;
@@ -145,7 +145,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
 						if (!hasRMSImageAccess)
 						{
-							returnType = MediaProcessResultType.Failed;
+							returnType = MediaProcessResultType.Error;
 							details = imageAccessMessage;
 							if (!string.IsNullOrEmpty(imageAccessErrorDetails))
 							{
@@ -184,7 +184,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
 						if (!hasFMSImageAccess)
 						{
-							returnType = MediaProcessResultType.Failed;
+							returnType = MediaProcessResultType.Error;
 							details = fMSImageAccessMessage;
 							if (!string.IsNullOrEmpty(fMSImageAccessErrorDetails))
 							{
@@ -205,7 +205,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
 						if (!hasEMSImageAccess)
 						{
-							returnType = MediaProcessResultType.Failed;
+							returnType = MediaProcessResultType.Error;
 							details = eMSImageAccessMessage;
 							if (!string.IsNullOrEmpty(eMSImageAccessErrorDetails))
 							{
@@ -262,12 +262,12 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 						if (zalveroSystem == ZalveroSystem.FMS || zalveroSystem == ZalveroSystem.EMSProQA)
 						{
 							imageLocation = _quasaLin.Disk(11);
-							imageFileName = mgr.GetNextControlNumber(CaseType.Mobile9, type: string.Empty, imageType: mediaRequest.FileExtension);
+							imageFileName = mgr.GetNextControlNumber(CaseType.Mobile9, numberSubType: string.Empty, fileExtension: mediaRequest.FileExtension);
 						}
 						else
 						{
 							imageLocation = _quasaLin.Disk(9);
-							imageFileName = mgr.GetNextControlNumber(CaseType.Mobile8, type: string.Empty, imageType: mediaRequest.FileExtension);
+							imageFileName = mgr.GetNextControlNumber(CaseType.Mobile8, numberSubType: string.Empty, fileExtension: mediaRequest.FileExtension);
 						}
 
 						string fileExt = MaskedImageNames.ReturnMaskedImageFileExtension(mediaRequest.FileExtension);
@@ -343,14 +343,14 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 									{
 										AddToLog("ProcessMediaImage", "Unable to insert ImageExt record. Last status-" + imageExtDALC.LastStatus.ToString(), TraceLevel.Error);
 										details = "Database error - Unable to insert ImageExt record. Last status-" + imageExtDALC.LastStatus.ToString(); ;
-										returnType = MediaProcessResultType.Failed;
+										returnType = MediaProcessResultType.Error;
 									}
 								}
 								else
 								{
 									AddToLog("ProcessMediaImage", "Unable to open ImageExt Data Table", TraceLevel.Error);
 									details = "Database error - Unable to open ImageExt Data Table";
-									returnType = MediaProcessResultType.Failed;
+									returnType = MediaProcessResultType.Error;
 								}
 								if (imageExtDALC != null)
 								{
@@ -373,7 +373,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 						}
 						else
 						{
-							returnType = MediaProcessResultType.Failed;
+							returnType = MediaProcessResultType.Error;
 							details = "Database error-" + imagesDALC.LastStatus.ToDescription();
 							AddToLog("ProcessMediaImage", "Error Accessing Images - " + details, TraceLevel.Error);
 						}
@@ -381,7 +381,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 					else
 					{
 						AddToLog("ProcessMediaImage", "Unable to open Images Data Table", TraceLevel.Error);
-						returnType = MediaProcessResultType.Failed;
+						returnType = MediaProcessResultType.Error;
 						details = "Database error - Unable to open Images Data Table";
 					}
 					// This closes the table on the normal path. The outer finally then sees null
@@ -429,7 +429,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 								}
 								else
 								{
-									returnType = MediaProcessResultType.Failed;
+									returnType = MediaProcessResultType.Error;
 									// Appended, so a truncation note already in details is kept
 									// ahead of this text.
 									details += "Error saving narrative.";
@@ -439,7 +439,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 							else
 							{
 								string err = "Unable to find PCR for : " + caseNumber;
-								returnType = MediaProcessResultType.Failed;
+								returnType = MediaProcessResultType.Error;
 								details += err;
 								AddToLog("ProcessMediaImage", err, TraceLevel.Error);
 							}
@@ -447,7 +447,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 						else
 						{
 							string err = "Currently unable to access the PCR database.";
-							returnType = MediaProcessResultType.Failed;
+							returnType = MediaProcessResultType.Error;
 							details += err;
 							AddToLog("ProcessMediaImage", err, TraceLevel.Error);
 						}
@@ -455,7 +455,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 					catch (Exception ex)
 					{
 						string err = "An error occured while adding narrative to this PCR: " + caseNumber;
-						returnType = MediaProcessResultType.Failed;
+						returnType = MediaProcessResultType.Error;
 						details += err;
 						AddToLog("ProcessMediaImage", err + " Exception-" + ex.ToString(), TraceLevel.Error);
 					}
@@ -480,7 +480,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 				}
 				else
 				{
-					returnType = MediaProcessResultType.Failed;
+					returnType = MediaProcessResultType.Error;
 					details += "Unsupported System Type for processing notes: " + caseType;
 				}
 			}

@@ -1474,7 +1474,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 }
 
                 // set the discipline type
-                EmgResource.DisciplineType          = DisciplineTypeV1.Police;
+                EmgResource.DisciplineType          = DisciplineTypeV1.Law;
 
                 // The discipline set just above is Police for every CurInfo record; Fireinfo
                 // records choose between Fire and Ems instead. The stack list starts empty, and
