@@ -13,8 +13,11 @@ namespace DrabeTec.CJISService {
     public class CJISService : SoapHttpClientProtocol {
         internal const string Ns = "http://server.service.cjis.telredex.com/";
         
-        public CJISService() {
-            this.Url = global::DrabeTec.Properties.Settings.Default.DrabeTec_CJISService_CJISService;
+        public CJISService() : this(global::DrabeTec.Properties.Settings.Default.DrabeTec_CJISService_CJISService) {
+        }
+        
+        protected CJISService(string url) {
+            this.Url = url;
         }
         
         [SoapDocumentMethod("/processRequest", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Bare)]
@@ -80,8 +83,7 @@ namespace DrabeTec.CJISService {
 namespace DrabeTec.OBSANOService1 {
     // The state's OBSANO (v2) service, called as the CJIS one.
     public class OBSANOService : global::DrabeTec.CJISService.CJISService {
-        public OBSANOService() {
-            this.Url = global::DrabeTec.Properties.Settings.Default.DrabeTec_OBSANOService1_OBSANOService;
+        public OBSANOService() : base(global::DrabeTec.Properties.Settings.Default.DrabeTec_OBSANOService1_OBSANOService) {
         }
     }
     
@@ -95,8 +97,7 @@ namespace DrabeTec.OBSANOService1 {
 namespace DrabeTec.LocalOBSANOWebService {
     // The local OBSANO service that takes the replies (as 007 does for CJIS).
     public class OBSANOService : global::DrabeTec.CJISService.CJISService {
-        public OBSANOService() {
-            this.Url = global::DrabeTec.Properties.Settings.Default.DrabeTec_LocalOBSANOWebService_OBSANOService;
+        public OBSANOService() : base(global::DrabeTec.Properties.Settings.Default.DrabeTec_LocalOBSANOWebService_OBSANOService) {
         }
     }
     

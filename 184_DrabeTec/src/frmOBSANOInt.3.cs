@@ -773,6 +773,7 @@ namespace DrabeTec
         private void AddToWSockLog(string HeadingText, string BodyText)
         {
             if (!bLogWinsock) { return; }
+            writeLogData("CHSBWSockLog", HeadingText, BodyText);
         }
 
         /// <summary>

@@ -257,6 +257,8 @@ namespace DrabeTec
             string LocTime = string.Empty;
             string LocAgency = string.Empty;
             string sMPSPath = string.Empty;
+            // Mono raises Load again when ShowInTaskbar below recreates the window; the form is set up once.
+            if (_quasaLin != null) { return; }
             _performExit = false;
 
             foreach (string comArgs in comandArgs)
@@ -636,7 +638,7 @@ namespace DrabeTec
             try
             {
                 UpdateZALVEROConnectionLabel("Accepted Connection");
-                mnuFileDisconnect.Enabled = true;
+                ExecuteSecure(() => { mnuFileDisconnect.Enabled = true; });
 
                 string LocMsg = string.Format("Connection to ZALVERO established From IP {0}  - From Port {1}  - at {2}",
                     e.ZALVEROClientConnectionRequestedIPAddress,

@@ -1,8 +1,9 @@
 // Tn3270Host: a stand-in for the Connecticut state mainframe that 110 VelnoLix reaches over TN3270 (the real host
 // can't be had here). It speaks plain TN3270 (terminal type, binary and end-of-record; records end with IAC EOR) and
 // serves the screens that 110's CT parsers read: the sign-on screen (checked against --user/--password), the
-// registration & driver query screen (opened by typing FL02 on a cleared screen) and its answer, built from what
-// was typed and the optional records file (lines KEY|text, KEY a plate or a name).
+// registration & driver query screen (typing FL02 on a cleared screen) and the vehicle/wanted/missing query screen
+// (FLQW), and their answers, built from what was typed and the optional records file (lines KEY|text, KEY a plate,
+// a name or a boat registration).
 // Tn3270Host <port> --user U --password P [--records file]; 127.0.0.1; Enter stops it.
 using System;
 using System.Collections.Generic;
@@ -27,12 +28,20 @@ namespace Tn3270Host
             0x60, 0x61, 0xE2, 0xE3, 0xE4, 0xE5, 0xE6, 0xE7, 0xE8, 0xE9, 0x6A, 0x6B, 0x6C, 0x6D, 0x6E, 0x6F,
             0xF0, 0xF1, 0xF2, 0xF3, 0xF4, 0xF5, 0xF6, 0xF7, 0xF8, 0xF9, 0x7A, 0x7B, 0x7C, 0x7D, 0x7E, 0x7F
         };
-        // Input fields of the query screen: name, row, column, length.
-        private static readonly object[][] QueryFields =
+        // The query screens by transaction: screen key, title and input fields (name, row, column, length).
+        private static readonly Dictionary<string, object[]> Screens = new Dictionary<string, object[]>
         {
-            new object[] { "PLATE", 6, 5, 10 }, new object[] { "STATE", 6, 24, 2 }, new object[] { "OLN", 14, 5, 20 },
-            new object[] { "OLNSTATE", 14, 34, 2 }, new object[] { "NAME", 16, 6, 30 }, new object[] { "DOB", 16, 43, 8 },
-            new object[] { "SEX", 16, 58, 1 }, new object[] { "DRVSTATE", 16, 68, 2 }, new object[] { "HEADER", 18, 1, 8 }
+            { "FL02", new object[] { "F302", "COLLECT REGISTRATION & DRIVER INFORMATION QUERY", "CORRECT ERRORS IN HIGHLIGHTED FIELDS", new[]
+                {
+                    new object[] { "PLATE", 6, 5, 10 }, new object[] { "STATE", 6, 24, 2 }, new object[] { "OLN", 14, 5, 20 },
+                    new object[] { "OLNSTATE", 14, 34, 2 }, new object[] { "NAME", 16, 6, 30 }, new object[] { "DOB", 16, 43, 8 },
+                    new object[] { "SEX", 16, 58, 1 }, new object[] { "DRVSTATE", 16, 68, 2 }, new object[] { "HEADER", 18, 1, 8 }
+                } } },
+            { "FLQW", new object[] { "F1QW", "CONNECTICUT VEHICLE/WANTED/MISSING QUERY", "HIGHLIGHTED FIELDS IN ERROR - PLEASE CORRECT AND RE-ENTER", new[]
+                {
+                    new object[] { "NAME", 9, 6, 30 }, new object[] { "DOB", 9, 45, 8 }, new object[] { "OLN", 11, 14, 20 },
+                    new object[] { "PLATE", 15, 10, 10 }, new object[] { "STATE", 15, 28, 2 }, new object[] { "BOAT", 18, 10, 8 }
+                } } }
         };
 
         private static string s_User = "", s_Password = "";
@@ -109,30 +118,33 @@ namespace Tn3270Host
             return s;
         }
 
-        private static List<byte> Query(string error, bool flagFirst)
+        private static List<byte> Query(string transaction, bool flagFirst)
         {
+            object[] screen = Screens[transaction];
+            object[][] fields = (object[][])screen[3];
             List<byte> s = Screen();
-            Field(s, 1, 1, Protected, "F302");
-            Field(s, 2, 10, Protected, "COLLECT REGISTRATION & DRIVER INFORMATION QUERY");
-            for (int i = 0; i < QueryFields.Length; i++)
-                Field(s, (int)QueryFields[i][1], (int)QueryFields[i][2], i == 0 && flagFirst ? (byte)0x08 : Unprotected, "", (int)QueryFields[i][3]);
-            if (error != "")
-                Field(s, 24, 2, Intensified, error);
+            Field(s, 1, 1, Protected, (string)screen[0]);
+            Field(s, 2, 10, Protected, (string)screen[1]);
+            for (int i = 0; i < fields.Length; i++)
+                Field(s, (int)fields[i][1], (int)fields[i][2], i == 0 && flagFirst ? (byte)0x08 : Unprotected, "", (int)fields[i][3]);
+            if (flagFirst)
+                Field(s, 24, 2, Intensified, (string)screen[2]);
             return s;
         }
 
-        private static List<byte> Answer(Dictionary<string, string> typed)
+        private static List<byte> Answer(string transaction, Dictionary<string, string> typed)
         {
-            string plate = Value(typed, "PLATE"), name = Value(typed, "NAME"), oln = Value(typed, "OLN");
-            if (plate == "" && name == "" && oln == "")
-                return Query("CORRECT ERRORS IN HIGHLIGHTED FIELDS", true);
-            string key = plate != "" ? plate : name != "" ? name : oln;
+            string plate = Value(typed, "PLATE"), name = Value(typed, "NAME"), oln = Value(typed, "OLN"), boat = Value(typed, "BOAT");
+            if (plate == "" && name == "" && oln == "" && boat == "")
+                return Query(transaction, true);
+            string key = plate != "" ? plate : name != "" ? name : oln != "" ? oln : boat;
             string record;
             if (!s_Records.TryGetValue(key.ToUpper(), out record))
-                record = "NO RECORD FOUND";
+                record = transaction == "FLQW" ? "NO WANT OR MISSING RECORD" : "NO RECORD FOUND";
             List<byte> s = Screen();
-            Field(s, 1, 1, Protected, "F302");
-            Field(s, 3, 1, Protected, plate != "" ? "REGISTRATION " + plate + " " + Value(typed, "STATE") : "DRIVER " + key + " " + Value(typed, "DOB"));
+            Field(s, 1, 1, Protected, (string)Screens[transaction][0]);
+            Field(s, 3, 1, Protected, (transaction == "FLQW" ? "WANTED/MISSING CHECK " : plate != "" ? "REGISTRATION " : "DRIVER ")
+                + key + " " + (plate != "" ? Value(typed, "STATE") : Value(typed, "DOB")));
             Field(s, 5, 1, Protected, record);
             Field(s, 22, 1, Protected, "END OF INQUIRY  " + Value(typed, "HEADER"));
             return s;
@@ -149,7 +161,7 @@ namespace Tn3270Host
             NetworkStream stream = client.GetStream();
             Send(stream, new byte[] { IAC, 0xFD, 0x18, IAC, SB, 0x18, 0x01, IAC, SE, IAC, 0xFD, 0x19, IAC, 0xFB, 0x19, IAC, 0xFD, 0x00, IAC, 0xFB, 0x00 }, false);
             Thread.Sleep(300);
-            string state = "SIGNON";
+            string state = "SIGNON", transaction = "";
             Send(stream, SignOn("").ToArray(), true);
             List<byte> record;
             while ((record = Read(stream)) != null)
@@ -178,10 +190,10 @@ namespace Tn3270Host
                 }
                 else if (state == "CLEAR")
                 {
-                    string transaction = Value(typed, "TEXT");
-                    if (transaction == "FL02")
+                    transaction = Value(typed, "TEXT");
+                    if (Screens.ContainsKey(transaction))
                     {
-                        Send(stream, Query("", false).ToArray(), true);
+                        Send(stream, Query(transaction, false).ToArray(), true);
                         state = "QUERY";
                     }
                     else
@@ -194,9 +206,9 @@ namespace Tn3270Host
                 else if (state == "QUERY")
                 {
                     Dictionary<string, string> named = new Dictionary<string, string>();
-                    foreach (object[] f in QueryFields)
+                    foreach (object[] f in (object[][])Screens[transaction][3])
                         named[(string)f[0]] = Value(typed, Address((int)f[1], (int)f[2]).ToString());
-                    List<byte> answer = Answer(named);
+                    List<byte> answer = Answer(transaction, named);
                     Send(stream, answer.ToArray(), true);
                     state = answer.Count > 0 && Ebcdic.GetString(answer.ToArray()).Contains("END OF INQUIRY") ? "READY" : "QUERY";
                 }

@@ -88,7 +88,7 @@ namespace StateGateway.Tests
         private static string Query(string request, string until)
         {
             string records = Path.GetTempFileName();
-            File.WriteAllText(records, "ABC123|OWNER JOHN DOE 2019 HONDA CIVIC\n");
+            File.WriteAllText(records, "ABC123|OWNER JOHN DOE 2019 HONDA CIVIC\nDOE,JOHN|WANTED: HARTFORD PD WARRANT 24-118\n");
             int hostPort = FreePort(), interfacePort = FreePort();
             Process host = StartHost(hostPort, records);
             try
@@ -129,6 +129,15 @@ namespace StateGateway.Tests
             Assert.Contains("There were errors with the following fields/data:", reply);
             Assert.Contains("CORRECT ERRORS IN HIGHLIGHTED FIELDS", reply);
             Assert.DoesNotContain("END OF INQUIRY", reply);
+        }
+
+        [Fact]
+        public void WantedPersonQueryRunsOnTheWantedMissingScreen()
+        {
+            string reply = Query("QW.ORI001.CT.REQ*0003.OFFICER1.NAM/DOE,JOHN.DOB/1980-01-01", "END OF INQUIRY");
+            Assert.Contains("CTPERSON.ORI001.REQ*0003.OFFICER1", reply);
+            Assert.Contains("WANTED/MISSING CHECK DOE,JOHN 19800101", reply);
+            Assert.Contains("WANTED: HARTFORD PD WARRANT 24-118", reply);
         }
     }
 }

@@ -21,9 +21,13 @@ namespace DrabeTec
             _namespaces = new XmlNamespaceManager(_document.NameTable);
             _namespaces.AddNamespace("j", "http://www.it.ojp.gov/jxdm/3.0");
             _namespaces.AddNamespace("dcjis", "http://www.xfact.com/schemas/eopss/dcjis/1.0");
-            foreach (XmlAttribute attribute in _document.SelectNodes("//@*"))
+            // XPath leaves namespace declarations out of //@*, so they are read from each element.
+            foreach (XmlElement element in _document.SelectNodes("//*"))
             {
-                if (attribute.Prefix == "xmlns") { _namespaces.AddNamespace(attribute.LocalName, attribute.Value); }
+                foreach (XmlAttribute attribute in element.Attributes)
+                {
+                    if (attribute.Prefix == "xmlns") { _namespaces.AddNamespace(attribute.LocalName, attribute.Value); }
+                }
             }
         }
 

@@ -1,0 +1,143 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DrabeTec;
+using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Objects;
+using Xunit;
+
+namespace StateGateway.Tests
+{
+    /// <summary>
+    /// 184 as its start runs it (the window on a sample with the MASQCON settings record: state plug 127.0.0.1:7896,
+    /// web-service socket 127.0.0.1:7895, OBSANO v2), with the test as the ZALVERO state plug and stubs/Obsano as the
+    /// state's OBSANO service; started once for the class.
+    /// </summary>
+    public sealed class DrabeTecGateway : IDisposable
+    {
+        public readonly string ServiceUrl;
+        public readonly NetworkStream Plug;
+        private readonly Sample sample = new Sample();
+        private readonly Process obsano;
+        private readonly TcpClient plug;
+        private readonly string records = Path.GetTempFileName();
+
+        public DrabeTecGateway()
+        {
+            sample.AddFile<OBSANOUsrCtx, OBSANOUsrCtxDALC>("CHSBUSRCTX", "CorrelationId+QueryNum+Seq");
+            File.WriteAllText(records, "ABC123|REGISTRATION VALID OWNER JOHN DOE 2019 HONDA CIVIC\n");
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            ServiceUrl = "http://127.0.0.1:" + port + "/OBSANOService";
+            string exe = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/Obsano/bin/Debug/net48/Obsano.exe"));
+            obsano = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} --records \"{2}\"", exe, port, records))
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            });
+            obsano.StandardOutput.ReadLine();
+
+            Thread ui = new Thread(() => Application.Run(new frmOBSANOInt(new[] { "/MPSPath:" + sample.Folder, "/Agency:01" })));
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            for (int i = 0; plug == null; i++)
+            {
+                try { plug = new TcpClient("127.0.0.1", 7896); }
+                catch (SocketException) { if (i > 60) throw; Thread.Sleep(500); }
+            }
+            Plug = plug.GetStream();
+            Plug.ReadTimeout = 30000;
+        }
+
+        public static void Send(NetworkStream stream, string message)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes("\x02" + message + "\x03");
+            stream.Write(bytes, 0, bytes.Length);
+        }
+
+        /// <summary>The next framed message from the gateway that holds text (heartbeats are skipped).</summary>
+        public string Reply(string text)
+        {
+            StringBuilder got = new StringBuilder();
+            byte[] buf = new byte[1];
+            while (true)
+            {
+                if (Plug.Read(buf, 0, 1) == 0) { throw new IOException("state plug closed"); }
+                if (buf[0] == 2) { got.Clear(); }
+                else if (buf[0] != 3) { got.Append((char)buf[0]); }
+                else if (got.ToString().Contains(text)) { return got.ToString(); }
+            }
+        }
+
+        public void Dispose()
+        {
+            plug.Close();
+            obsano.Kill();
+            File.Delete(records);
+        }
+    }
+
+    public class DrabeTecTests : IClassFixture<DrabeTecGateway>
+    {
+        private readonly DrabeTecGateway gateway;
+
+        public DrabeTecTests(DrabeTecGateway gateway)
+        {
+            this.gateway = gateway;
+        }
+
+        // An officer's registration query as the workstation sends it (CJX 1.0), with its user contexts.
+        private string Query(string correlationId, string plate)
+        {
+            return "<?xml version=\"1.0\"?><cjx:CJISRequestTransaction xmlns:cjx=\"http://schemas.example/cjx/1.0\" xmlns:j=\"http://www.it.ojp.gov/jxdm/3.0\">" +
+                "<cjx:CJISRequestHeader><cjx:UUID/><cjx:TransactionSource/><cjx:MessageIdentifier/><j:OrganizationORIID><j:ID>MA0010000</j:ID></j:OrganizationORIID>" +
+                "<cjx:UserContexts><cjx:UserContext cjx:contextName=\"CorrelationID\">" + correlationId + "</cjx:UserContext>" +
+                "<cjx:UserContext cjx:contextName=\"AgencyCode\">01</cjx:UserContext><cjx:UserContext cjx:contextName=\"BaseUUID\">MDT07</cjx:UserContext>" +
+                "<cjx:UserContext cjx:contextName=\"WebServiceAddress\">" + gateway.ServiceUrl + "</cjx:UserContext>" +
+                "<cjx:UserContext cjx:contextName=\"UserID\">OFFICER1</cjx:UserContext><cjx:UserContext cjx:contextName=\"DeviceID\">MDT07</cjx:UserContext></cjx:UserContexts>" +
+                "</cjx:CJISRequestHeader><cjx:CJISRequestBody><cjx:RegistrationQuery><cjx:PlateNumber>" + plate + "</cjx:PlateNumber></cjx:RegistrationQuery></cjx:CJISRequestBody>" +
+                "</cjx:CJISRequestTransaction>";
+        }
+
+        [Fact]
+        public void QueryFromTheStatePlugIsRelayedToObsanoAndTheReplyReturnedWithItsUserContexts()
+        {
+            DrabeTecGateway.Send(gateway.Plug, Query("0000000101", "ABC123"));
+            string reply = gateway.Reply("0000000101");
+            Assert.Contains("CJISResponseHeader", reply);
+            Assert.Contains("http://schemas.example/cjx/1.0", reply);
+            Assert.Contains("REGISTRATION VALID OWNER JOHN DOE 2019 HONDA CIVIC", reply);
+            // The contexts the gateway kept in CHSBUSRCTX come back in place of CorrelationID/QueryNum.
+            Assert.Contains("contextName=\"UserID\">OFFICER1<", reply);
+            Assert.Contains("contextName=\"DeviceID\">MDT07<", reply);
+            Assert.Contains("(ZALVERO)", reply);
+        }
+
+        [Fact]
+        public void StateCallbackRelayedByTheLocalWebServiceGoesToTheStatePlugWithItsUserContexts()
+        {
+            DrabeTecGateway.Send(gateway.Plug, Query("0000000102", "XYZ999"));
+            Assert.Contains("NO RECORD FOUND FOR XYZ999", gateway.Reply("0000000102"));
+            // A later response of the state for that query, as 007 relays it on the web-service socket.
+            using (TcpClient relay = new TcpClient("127.0.0.1", 7895))
+            {
+                DrabeTecGateway.Send(relay.GetStream(), "<cjx:CJISResponseTransaction xmlns:cjx=\"http://schemas.example/cjx/2.0\"><cjx:CJISResponseHeader><cjx:UserContexts>" +
+                    "<cjx:UserContext cjx:contextName=\"CorrelationID\">0000000102</cjx:UserContext><cjx:UserContext cjx:contextName=\"QueryNum\">01</cjx:UserContext>" +
+                    "</cjx:UserContexts></cjx:CJISResponseHeader><cjx:CJISResponseBody>NCIC DELAYED HIT XYZ999 STOLEN</cjx:CJISResponseBody></cjx:CJISResponseTransaction>");
+            }
+            string reply = gateway.Reply("NCIC DELAYED HIT");
+            Assert.Contains("http://schemas.example/cjx/1.0", reply);
+            Assert.Contains("contextName=\"UserID\">OFFICER1<", reply);
+            Assert.Contains("contextName=\"CorrelationID\">0000000102<", reply);
+        }
+    }
+}
