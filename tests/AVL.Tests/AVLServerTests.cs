@@ -164,5 +164,36 @@ namespace AVL.Tests
                 }
             }
         }
+
+        [Fact]
+        public void VehicleReportingOverIPv6IsBroadcastToTheClients()
+        {
+            using (Sample s = new Sample())
+            {
+                int vehiclePort = FreePort(), clientPort = FreePort();
+                Configure(s, vehiclePort, clientPort);
+                FieldInfo ipv6 = typeof(AVLServer).Assembly.GetType("QuaveVik.Zalvero.AVL.Server.Program").GetField("initialServerIPv6");
+                ipv6.SetValue(null, "::1");
+                AVLServer form = RunServer();
+                try
+                {
+                    using (TcpClient client = Connect(clientPort))
+                    using (TcpClient vehicle = new TcpClient(AddressFamily.InterNetworkV6))
+                    {
+                        vehicle.Connect(IPAddress.IPv6Loopback, vehiclePort);
+                        Thread.Sleep(500);
+                        byte[] bytes = Encoding.ASCII.GetBytes("<AVLMSG><MDATA><DECLAT>41.7</DECLAT><DECLON>-72.6</DECLON>"
+                            + "<UNITID>CAR8</UNITID><DATETIME>2026-12-13 11:00:00</DATETIME><STATUS>AV</STATUS></MDATA></AVLMSG>");
+                        vehicle.GetStream().Write(bytes, 0, bytes.Length);
+                        Assert.Contains("<UNITID>CAR8</UNITID>", ReadUntil(client, "</AVLMSG>"));
+                    }
+                }
+                finally
+                {
+                    ipv6.SetValue(null, "");
+                    StopServer(form);
+                }
+            }
+        }
     }
 }
