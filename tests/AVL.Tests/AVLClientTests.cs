@@ -26,15 +26,32 @@ namespace AVL.Tests
             string wksID = WorkStation.getID(s.Environment.Disk(2).Trim());
             XMLHelper xml = new XMLHelper();
             AVLWksSet wks = new AVLWksSet();
-            wks.SaveSetting(wksID, AVLSettingConstants.AVLCurrentClientServerID, "", "AVL1");
             wks.SaveSetting(wksID, "AVL1", AVLSettingConstants.AVLClientLocalSettings, xml.Serialize(new AVLLocalClientSettings { UnitID = "CAR9", UseNMEAParsing = "T" }));
-            wks.SaveSetting(wksID, "AVL1", AVLSettingConstants.AVLClientComPortSettings, xml.Serialize(new AVLComPortConfig { ComPort = gpsLink, BaudRate = "4800", Parity = "None", NumDataBits = "8", NumStopBits = "One" }));
             wks.SaveSetting(wksID, "AVL1", AVLSettingConstants.AVLClientMapIPSetting, xml.Serialize(new AVLIPConfig { IPAddress = "127.0.0.1", IPPort = mapPort.ToString() }));
             wks.CloseSetting();
             AVLSettings settings = new AVLSettings();
             settings.SaveSetting(AVLSettingConstants.AVLClientInterval, "AVL1", xml.Serialize(new AVLIntervalSettings { MaximumHDOP = "5", UseSpeedBasedInterval = "N", UseDistanceBasedInterval = "Y" }));
             settings.SaveSetting("AVL1", AVLSettingConstants.AVLSvrClientConnectionIPAddress, xml.Serialize(new AVLIPConfig { IPAddress = "127.0.0.1", IPPort = serverPort.ToString() }));
             settings.CloseSetting();
+            // The server ID and the GPS serial port as the client's Configuration window saves them.
+            Type configType = Type.GetType("QuaveVik.Zalvero.AVL.Client.Forms.AVLConfig, QuaveVik.Zalvero.AVL.Client", true);
+            using (Form config = (Form)Activator.CreateInstance(configType, s.Environment.Disk(2).Trim()))
+            {
+                ((ComboBox)Control(config, "avlSvrIDcboAVLServerID")).Text = "AVL1";
+                Click(config, "btnSaveAVLServerID_Click");
+                ((ComboBox)Control(config, "devSetcboInputSource")).SelectedIndex = 0;
+                ((ComboBox)Control(config, "comSetcboComPort")).Text = gpsLink;
+                ((ComboBox)Control(config, "comSetcboBaudRate")).Text = "4800";
+                ((ComboBox)Control(config, "comSetcboParity")).Text = "None";
+                ((ComboBox)Control(config, "comSetcboDataBits")).Text = "8";
+                ((ComboBox)Control(config, "comSetcboStopBits")).Text = "One";
+                Click(config, "btnSaveComSettings_Click");
+            }
+        }
+
+        private static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         private static Form RunClient()
