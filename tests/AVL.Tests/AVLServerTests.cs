@@ -9,6 +9,7 @@ using QuaveVik.Zalvero.AVL.Server;
 using QuaveVik.Zalvero.AVL.Tools.BtrieveAccess;
 using QuaveVik.Zalvero.AVL.Tools.DBHelper;
 using QuaveVik.Zalvero.AVL.Tools.Utility;
+using QuaveVik.Zalvero.Business.Common.InterfaceStatus;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
@@ -117,6 +118,12 @@ namespace AVL.Tests
                         Assert.Contains("<UNITID>CAR7</UNITID>", ReadUntil(client, "</AVLMSG>"));
                     }
                     Thread.Sleep(1000);
+                    // The interface status the monitor reads: the AVL server is active while it listens.
+                    using (InterfacePoller poller = new InterfacePoller(s.Environment))
+                    {
+                        IntStat status = poller.LoadInterfaceList(s.Environment).Find(i => i.InterfaceType.Trim() == ((int)enInterfaceType.enitAVLServer).ToString());
+                        Assert.Equal(((int)enInterfaceStatus.enISActive).ToString(), status.InterfaceStatus.Trim());
+                    }
                 }
                 finally
                 {
