@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -190,6 +191,48 @@ namespace AVL.Tests
                 {
                     form.Invoke(new Action(() => MenuItem(form, "fileStopMenuItem").PerformClick()));
                     server.Stop();
+                }
+            }
+        }
+
+        [Fact]
+        public void DemoFilePlayedInTheDemoFormGoesToTheServer()
+        {
+            string link = Path.Combine(Path.GetTempPath(), "gps-" + Guid.NewGuid().ToString("N"));
+            string demo = Path.GetTempFileName();
+            File.WriteAllText(demo, string.Concat(Enumerable.Repeat("$GPRMC,123519,A,4130.000,N,07230.000,W,022.4,084.4,230394,003.1,W*7A\r\n", 40)));
+            using (Sample s = new Sample())
+            using (Socat gps = new Socat(link))
+            {
+                TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+                server.Start();
+                Configure(s, link, ((IPEndPoint)server.LocalEndpoint).Port, AVLServerTests.FreePort());
+                Form form = RunClient();
+                Form player = null;
+                try
+                {
+                    server.Server.ReceiveTimeout = 15000;
+                    using (TcpClient toServer = server.AcceptTcpClient())
+                    {
+                        // Test Form opens the demo player over the client's parser; it plays the file a line at a time.
+                        form.Invoke(new Action(() => MenuItem(form, "testFormToolStripMenuItem").PerformClick()));
+                        form.Invoke(new Action(() => player = Application.OpenForms["DemoGPS"]));
+                        player.Invoke(new Action(() =>
+                        {
+                            player.GetType().GetField("_fileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(player, demo);
+                            Click(player, "btnStartFile_Click");
+                        }));
+                        string sent = AVLServerTests.ReadUntil(toServer, "</AVLMSG>");
+                        Assert.Contains("<DECLAT>41.5</DECLAT><DECLON>-72.5</DECLON>", sent);
+                    }
+                }
+                finally
+                {
+                    if (player != null)
+                        player.Invoke(new Action(() => Click(player, "btnStopFile_Click")));
+                    form.Invoke(new Action(() => MenuItem(form, "fileStopMenuItem").PerformClick()));
+                    server.Stop();
+                    File.Delete(demo);
                 }
             }
         }
