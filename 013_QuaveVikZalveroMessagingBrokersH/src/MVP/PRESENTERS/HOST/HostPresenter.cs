@@ -102,7 +102,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.HOST
                 {
                     HostModel hostModel = null;
                     // The host settings are loaded under a fixed record key.
-                    hostModel = _service.LoadRecord("H2HSETUP");
+                    hostModel = _service.LoadRecord("MBSETUP");
                     if (hostModel != null)
                     {
                         _view.AutoStart = hostModel.AutoStart;
