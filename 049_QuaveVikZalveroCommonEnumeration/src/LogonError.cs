@@ -134,11 +134,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         LogonUsernameNotActive = LogonIdInactive, LogonUsernameDisabled = LogonIdDisabled,
         LogonInvalidSecondPassword = LogonInvalidInternalPassword, LogonSecurityErrorUndefinedUser = LogonIdMissingInSecurity,
         LogonFFCodesFileBlankLogonid = LogonIdMissingInPersonnelFile, LogonUndefinedInternal = LogonIdMissingInInternalSecurity,
-        LogonAccountInactive = LogonAccountLockedActivity, LogonAccountUnlocked = LogonAccountUnLocked,
-        // The names that 146's Melvato delegate maps to authentication results: Unknown is "no error read yet".
-        Unknown = 0, UserId = LogonInvalidId, Suspended = LogonIdDisabled, Password = LogonInvalidPassword, LockedOut = LogonAccountLocked,
-        Database = 21, Other = 22, TakingLogon = 23, InUse = 24, Badpassword = 25, Otherpassword = 26, PasswordChangeRqrd = 27,
-        PasswordExpired = 28, UserTaken = 29, UserSuspended = 30, UserNoDept = 31, InvalidDept = 32, WrongModPass = 33,
-        WrongidPass = 34, Unknowndept = 35, OutOfAgency = 36, MaxUsersReference = 37
+        LogonAccountInactive = LogonAccountLockedActivity, LogonAccountUnlocked = LogonAccountUnLocked
     }
 }

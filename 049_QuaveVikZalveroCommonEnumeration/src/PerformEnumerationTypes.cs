@@ -484,8 +484,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         EXCLUSIVE = AccessExclusive, FILE_MODE_SHARED_READ_WRITE = AccessNormal, ModeNormal = AccessNormal,
         BtrieveModeAccelerated = AccessNormal, SHARED = AccessNormal, ReadRegardlessOfLock = AccessNormal, Retry = AccessNormal,
         ExclusiveCreate = AccessNormal,
-        bfmNORMAL = AccessNormal,
-        PreLoadedReadOnly = AccessReadOnly, READ_ONLY_FILE_OPEN_MODE = AccessReadOnly, GetFirst = AccessNormal
+        bfmNORMAL = AccessNormal
     }
 
     /// <summary>
@@ -1428,7 +1427,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         BtrKeynoInvalid = InvalidKey, BtrSuccess = OK, LastStatusOK = OK,
         BookmarkNotReady = InvalidRecordAddress, InvalidRecordNum = InvalidRecordAddress, OperationOk = OK,
         POSITION_NOT_SAVED = InvalidRecordAddress,
-        ERROR_RECORD_IN_USE = RecordOrPageLocked, ERROR_RECORD_IS_LOCKED = RecordOrPageLocked, Found = OK
+        ERROR_RECORD_IN_USE = RecordOrPageLocked, ERROR_RECORD_IS_LOCKED = RecordOrPageLocked
     }
 
     /// <summary>

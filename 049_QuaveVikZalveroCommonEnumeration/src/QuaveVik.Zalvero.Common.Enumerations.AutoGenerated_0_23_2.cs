@@ -225,10 +225,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         OBTRegistration = StateOBTN, FireInspection = Inspection, FirePermit = Permits,
         Report = Incident, AccidentReport = Accident, Crash = Accident, Crsh = Accident, CaseTypeWarrants = Warrant,
         Restrain = Restraint, RegularCitation = Citation,
-        // Further case types that 146's Melvato delegate names (own values, not aliases).
-        TypeSystemDefault = 99, TypeOpenField = 100, TypeRemoteOps = 101, TypeAccess = 102, TypeCallParent = 103,
-        TypeComplaintComplete = 104, TypeIncidentSummary = 105, TypePreFireComplaint = 106, TypePreFireMaintenance = 107,
-        TypeFMS = 108, Mobile8 = 109, Mobile9 = 110, PatientCarePoll_08 = 111, CriticalIncident = 112, PermitInspection = 113,
     }
     #endregion
 

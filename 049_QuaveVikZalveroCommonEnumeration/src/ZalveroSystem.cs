@@ -35,9 +35,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         Rep = 11,
         // The same members under the upper-case names that callers also use. Only these: ToString() of a
         // member may give any of its names, and callers upper-case it as the system's key (e.g. "FMS").
-        AMS = Ams, CIV = Civ, EMS = Ems, FMS = Fms, INV = Inv, JMS = Jms, MPS = Mps, QST = Qst, REP = Rep, RMS = Rms,
-        // Further systems and products that 146's Melvato delegate names (own values, not aliases).
-        SystemCAD = 12, SystemAny = 13, Mobile = 14, EMSProQA = 15, RMSAdmin = 16, Melvato = 17, SmartStreet = 18,
-        RMS_WINDOWS = 19, RMS_DHTML = 20, FMS_WINDOWS = 21, FMS_DHTML = 22, Omni = 23, JAIL = 24, Fire = 25
+        AMS = Ams, CIV = Civ, EMS = Ems, FMS = Fms, INV = Inv, JMS = Jms, MPS = Mps, QST = Qst, REP = Rep, RMS = Rms
     }
 }
