@@ -13,6 +13,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
        /// NIBRS UCT
        /// </summary>
         NIBRSUCT,
-        NONE
+        NONE,
+        J1Message = J1MESSAGE, UniformChargeCode = UCT, NibrsUctMap = NIBRSUCT, Undetermined = NONE
     }
 }

@@ -24,6 +24,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         QuaveVik = MPSCodes, CommonLookupData = MPSCodes, Code = MPSCodes, GenericCode = RMTables, Nationality = RMTables,
         Internal = MPSCodes, Mpscodes = MPSCodes, Agencies = MPSCodes, DENIAL_REASON = MPSCodes, CallsTable = MPSCodes, MPSCODES = MPSCodes,
         Rmtables = RMTables,
-        NameAndId = MPSCodes
+        NameAndId = MPSCodes, Zalvero = RMTables
     }
 }

@@ -9,7 +9,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// No case is associated with system notifications
         /// </summary>
         [PerformEnumeration("", "System Notification", "", "")] System,
-        None = System, Plugin = System, NoAction = System, NotCaseRelated = System,
+        None = System, Plugin = System, NoAction = System, NotCaseRelated = System, CommandLine = System,
 
         /// <summary>
         /// Case type is one of the subtypes of a RMS arrest case.

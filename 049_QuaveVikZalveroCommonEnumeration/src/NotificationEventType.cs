@@ -27,6 +27,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         [PerformEnumeration("", "Warning Message", "", "")] Warning,
         [PerformEnumeration("", "Failure Message", "", "")] Failure,
         [PerformEnumeration("", "Heartbeat Message", "", "")] AutoDispatcherHeartbeat,
-        Success = Information, Denial = Error
+        Success = Information, Denial = Error,
+        ErrorMessage = Error, ImportSuccess = Information, Retry = RecordLockedInformation
     }
 }

@@ -267,6 +267,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         /// </summary>
         [PerformEnumeration("", "Incident","","")]
         Else = 14,
+        Lock = LaptopEdit,
     }
     #endregion
 

@@ -536,6 +536,14 @@ public class UCTExportV2 {
     private string targetNamespaceField;
     
     /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string releaseName { get; set; }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string type { get; set; }
+    
+    /// <remarks/>
     [System.Xml.Serialization.XmlArrayItemAttribute("row", IsNullable=false)]
     public typeUniformCharge[] UniformChargeCode {
         get {

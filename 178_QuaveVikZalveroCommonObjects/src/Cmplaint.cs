@@ -5,6 +5,8 @@ namespace QuaveVik.Zalvero.Common.Objects
 {
 	public partial class Cmplaint : IDisposable, IZalveroCommonObject
 	{
+	    // The file's key numbers, in key order, under the names 146's Melvato delegate reads them by.
+	    public enum KeyIndex : short { ComplaintNum, Dt_Reported_Time }
 		#region Declarations
 		private bool _disposed;
 		/// <summary>

@@ -13,6 +13,8 @@ namespace QuaveVik.Zalvero.Common.Objects
     [Serializable()]
     public class InspCtrl : IDisposable,IZalveroCommonObject
     {
+        // The file's key numbers, in key order, under the names 146's Melvato delegate reads them by.
+        public enum KeyIndex : short { InspectionNum, Completed_Date_Start_Time }
         #region Private properties
 
         /// <summary>

@@ -11,6 +11,8 @@ namespace QuaveVik.Zalvero.Common.Objects
     [Serializable]
     public class N5_1a: IDisposable, IZalveroCommonObject
     {
+        // The file's key numbers, in key order, under the names 146's Melvato delegate reads them by.
+        public enum KeyIndex : short { State_Year_DeptID_Type_Num_Exp, Year_Type_Num }
         private Boolean disposed = false;
         private Boolean _autoTrimFields;        //If true, each set forces the value to be trimmed before it is stored
         private string _recordToSplit;

@@ -12,6 +12,8 @@ namespace QuaveVik.Zalvero.Common.Objects
     [Serializable]
     public class PrmtCtrl : System.IDisposable, IZalveroCommonObject
     {
+        // The file's key numbers, in key order, under the names 146's Melvato delegate reads them by.
+        public enum KeyIndex : short { Permit_Num, Applied_Date }
         private bool _autoTrimFields;
 
         /// <summary>

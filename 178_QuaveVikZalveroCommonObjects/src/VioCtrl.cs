@@ -9,6 +9,8 @@ namespace QuaveVik.Zalvero.Common.Objects
     [Serializable]
     public class VioCtrl : IDisposable, IZalveroCommonObject
     {
+        // The file's key numbers, in key order, under the names 146's Melvato delegate reads them by.
+        public enum KeyIndex : short { Violation_num, Discovered_Date }
         /// <summary>
         /// This must equal the sum of the fixed-field widths, which is also the Filler start plus
         /// its width: 961 + 496 = 1457. tRecBuffer pads its output to at least this length.

@@ -9,6 +9,8 @@ namespace QuaveVik.Zalvero.Common.Objects
     [Serializable]
     public class fctrl : IDisposable, IZalveroCommonObject
     {
+        // The file's key numbers, in key order, under the names 146's Melvato delegate reads them by.
+        public enum KeyIndex : short { Key0, Year_Type_Num }
         #region Fields
 
         private bool _disposed = false;

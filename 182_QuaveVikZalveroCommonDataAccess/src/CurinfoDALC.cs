@@ -11,6 +11,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     public class CurinfoDALC : _BaseDALC
 	{
+        // The file's key numbers, in key order, under the names 146's Melvato delegate reads them by.
+        public enum Indexes : short { ID_KEY = 0, NAME_KEY_1 = 2, UNIT_KEY = 6 }
         #region Constructors
 
         /// <summary>

@@ -8,6 +8,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 {
     public class FireinfoDALC:_BaseDALC
     {
+        // The file's key numbers, in key order, under the names 146's Melvato delegate reads them by.
+        public enum Indexes : short { KEY_UNITCODE, KEY_ID1, KEY_ID2, KEY_ID3, KEY_ID4, KEY_ID5, KEY_ID6 }
         public FireinfoDALC() { }
 
         public FireinfoDALC(string datFileName, string userId = " ", bool enableTimestamp = true, 

@@ -63,6 +63,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private int _lockType = -1;
 
+        /// <summary>The kinds of CASETRAK hold a lock type stands for: 0 held by court-only editing, 1 downloaded.</summary>
+        public enum enCasetrakLockType { Lock, Download }
+
+        public RecordLockedException(string message, String lockedByID, String caseNumber, enCasetrakLockType lockType)
+            : this(message, lockedByID, caseNumber, (int)lockType)
+        {
+        }
+
         /// <summary>
         /// Initializes a new instance of the RecordLockedException class. 
         /// </summary>

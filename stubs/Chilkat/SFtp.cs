@@ -1,4 +1,4 @@
-// Stand-in for Chilkat.SFtp: connect, password login and upload, handed on to SSH.NET's SftpClient.
+// Stand-in for Chilkat.SFtp: connect, password or key login and upload, handed on to SSH.NET's SftpClient.
 using System.Collections.Generic;
 using System.IO;
 using Renci.SshNet;
@@ -26,6 +26,24 @@ namespace Chilkat
             return Run(() =>
             {
                 _client = new SftpClient(_host, _port, login, password);
+                if (ConnectTimeoutMs > 0) _client.ConnectionInfo.Timeout = System.TimeSpan.FromMilliseconds(ConnectTimeoutMs);
+                if (IdleTimeoutMs > 0) _client.OperationTimeout = System.TimeSpan.FromMilliseconds(IdleTimeoutMs);
+                _client.Connect();
+                return true;
+            });
+        }
+
+        public bool AuthenticatePk(string login, SshKey key)
+        {
+            return AuthenticatePwPk(login, null, key);
+        }
+
+        public bool AuthenticatePwPk(string login, string password, SshKey key)
+        {
+            return Run(() =>
+            {
+                AuthenticationMethod keyLogin = new PrivateKeyAuthenticationMethod(login, key.KeyFile);
+                _client = new SftpClient(new ConnectionInfo(_host, _port, login, password == null ? new[] { keyLogin } : new[] { keyLogin, new PasswordAuthenticationMethod(login, password) }));
                 if (ConnectTimeoutMs > 0) _client.ConnectionInfo.Timeout = System.TimeSpan.FromMilliseconds(ConnectTimeoutMs);
                 if (IdleTimeoutMs > 0) _client.OperationTimeout = System.TimeSpan.FromMilliseconds(IdleTimeoutMs);
                 _client.Connect();

@@ -68,6 +68,9 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
         RUNNING = enISActive, PendingExternal = enISStarting, Paused = enISIdle, Closed = enISShutdown, Disconnected = enDown, NotLoggedIn = enISInActive,
         AVAILABLE = enISIdle, UNAVAILABLE = enISInActive, ACTIVE = enISActive, STOPPED = enISShutdown,
         Initializing = enISStarting, Finalizing = enISStopping, Crashed = enISError,
-        Shutdown = enISShutdown, Stopped = enISShutdown, Error = enISError
+        Shutdown = enISShutdown, Stopped = enISShutdown, Error = enISError,
+        eStarted = enISActive, eStopped = enISShutdown, eError = enISError, eDisabled = enISInActive,
+        Online = enISActive, Offline = enISInActive, EnableScanError = enISStarting, Unknown = enISShutdown, Idle = enISIdle,
+        Starting = enISStarting, Connected = enISActive
     }
 }

@@ -380,7 +380,9 @@
          Coplink = enitCoplink,
          IMPEXP = enitExportService, IQMps = enitInformIQMps, RMSExport = enitAuditReport, CadExchange = enitCADExchange,
          MELMEDOR_SERVER = enitMelmeDor,
-         Hub2Hub = enitHub2Hub,
+         Hub2Hub = enitHub2Hub, MessageImport = enitPELDEVEXImport,
+         ZENRETOR = enitZenretor, eDataShare = enitTRACSECitationImport,
+         TELLUS = enitTellusInterface, FIELDOPS = enitFieldOpsInterface, MOBILEDEVICE = enitMblDeviceInterface, UNKNOWN = enitUnknown,
 
      }
 

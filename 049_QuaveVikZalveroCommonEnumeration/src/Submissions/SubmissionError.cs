@@ -38,6 +38,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         ExportPluginError,
         [PerformEnumeration(Value = "", Caption = "Export Delivery Error")]
         ExportDeliveryError,
-        Export = ExportPluginError, Delivery = ExportDeliveryError
+        Export = ExportPluginError, Delivery = ExportDeliveryError, UnknownError = General
     }
 }

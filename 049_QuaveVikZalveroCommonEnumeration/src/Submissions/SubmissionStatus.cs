@@ -19,6 +19,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         Undetermined,
         Rejected,
         ManualFail,
-        Waiting = Pending, InProgress = Processing, Error = Failed, ExportComplete = Success, ExportError = Failed
+        Waiting = Pending, InProgress = Processing, Error = Failed, ExportComplete = Success, ExportError = Failed, Complete = Success, Undefined = Undetermined
     }
 }

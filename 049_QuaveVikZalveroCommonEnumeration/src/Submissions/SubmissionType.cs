@@ -247,6 +247,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
 
         [PerformEnumeration(Value = "", Caption = "Unknown")]
         Unknown = 99,
-        None = Unknown, SubmissionTypeNone = Unknown
+        None = Unknown, SubmissionTypeNone = Unknown, Unassigned = Unknown,
+        PELDEVEX_CAAFF_TO_APPEAR = JONECAAFF, PELDEVEX_UCT = JONEUCTExport, PELDEVEX_NIBRS_MAP = JONENIBRSUCTMap, PELDEVEX_DISPOSITION = PELDEVEXDisposition
     }
 }

@@ -22,5 +22,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations.Submissions
         Import,
         [PerformEnumeration(Value = "", Caption = "Submission")]
         Submission,
+        RX = Import,
     }
 }

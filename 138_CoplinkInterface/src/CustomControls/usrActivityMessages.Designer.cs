@@ -6,7 +6,7 @@ namespace Coplink_Interface.CustomControls
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        internal System.Windows.Forms.ListView lvwActivityMessages;
+        public System.Windows.Forms.ListView lvwActivityMessages;
         private System.Windows.Forms.ColumnHeader Time;
         private System.Windows.Forms.ColumnHeader Message;
         private System.Windows.Forms.ContextMenuStrip mnuDropdown;

@@ -220,6 +220,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                     zalveroInterfaceSettings.WsckTimeOut = _WsckTimeOut;
                     zalveroInterfaceSettings.OtherSvrIPAddress = _OtherSvrIPAddress;
                     zalveroInterfaceSettings.OtherSvrPort = _OtherSvrPort;
+                    zalveroInterfaceSettings.IsValid = true;
                 }
                 else
                 {
@@ -281,7 +282,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                                         workStationOk = true;
                                     }
                                 }
-                                else if (workStationType == WorkStationType.MDC)
+                                else if (workStationType == WorkStationType.MDC || workStationType == WorkStationType.Switch)
                                 {
                                     if (_msgwksV2.RunServerYN == "Y" && _msgwksV2.WKSConnectType == "L")
                                     {
@@ -373,7 +374,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                                         workStationOk = true;
                                     }
                                 }
-                                else if (workStationType == WorkStationType.MDC)
+                                else if (workStationType == WorkStationType.MDC || workStationType == WorkStationType.Switch)
                                 {
                                     if (_msgwks.RunServerYN == "Y" && _msgwks.WKSConnectType == "L")
                                     {

@@ -56,5 +56,6 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers
 
         public int MsgIntSemNumber { get; set; }
         public long ModuleSemaphore { get; set; }
+        public bool IsValid { get; set; }
     }
 }
