@@ -11,7 +11,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     [Serializable]
     public class CrashCase
     {
-        public Crash Crash = new Crash();
+        public Crash Crash = new Crash { AutoTrimFields = true };
         public List<CrLoc> CrLocList = new List<CrLoc>();
         public List<CrOrg> CrOrgList = new List<CrOrg>();
         public List<CrOwner> CrOwnerList = new List<CrOwner>();

@@ -300,7 +300,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
 			string caseGuid = GetCaseGuid();
 			if (QuaveVik.Zalvero.Common.StringHelper.IsGuid(caseGuid))
 			{
-				return GetLocation(new Guid(caseGuid), CrashLocationReferenceType.Accident);
+				return GetLocation(new Guid(caseGuid), CrashLocationReferenceType.Crash);
 			}
 			return new Objects.CrashLocation();
 		}
@@ -771,16 +771,16 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
 				
 				switch (crashUnit.UnitType)
 				{
-					case enCrashUnitType.MotorVehicleInTransport:
+					case enCrashUnitType.MotorVehicle:
 					case enCrashUnitType.Train:
-					case enCrashUnitType.MotorizedNonMotorist:
-					case enCrashUnitType.NonMotorNonMotorized:
-					case enCrashUnitType.Parked:
-					case enCrashUnitType.Offroad:
+					case enCrashUnitType.PedestrianConveyance:
+					case enCrashUnitType.NonVehicleCollision:
+					case enCrashUnitType.ParkedVehicle:
+					case enCrashUnitType.Boat:
 						crashUnit.Vehicle = GetCrashVehicle(crUnit);
 						break;
 					case enCrashUnitType.Pedestrian:
-					case enCrashUnitType.Pedalcyclist:
+					case enCrashUnitType.Bicyclist:
 					case enCrashUnitType.Passenger:
 						crashUnit.Person = GetCrashPerson(crUnit);
 						break;
@@ -965,7 +965,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
 			// the same GUID is used instead.
 			if (propertyOwner.PersonAddress == null || propertyOwner.PersonAddress.ObjectGUID == Guid.Empty)
 			{
-				propertyOwner.PersonAddress = GetLocation(propertyOwner.CrEntityGUID, CrashLocationReferenceType.OwnerOrOtherEntity);
+				propertyOwner.PersonAddress = GetLocation(propertyOwner.CrEntityGUID, CrashLocationReferenceType.OwnerRegistrationAddress);
 			}
 			propertyOwner.CrashStateSpecificItems = FindObjectStateSpecificItems(propertyOwner.CrEntityGUID, ownerNodeConstant);
 
@@ -1055,10 +1055,10 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
 
 				// Organization-address records take priority, and owner/other-entity records are
 				// the fallback. Address stays unset when neither lookup found a record.
-				crashLoc = GetLocation(crashOrg.CrEntityGUID, CrashLocationReferenceType.OrganisationAddress);
+				crashLoc = GetLocation(crashOrg.CrEntityGUID, CrashLocationReferenceType.CommercialCarrierAddress);
 				if (crashLoc.ObjectGUID == Guid.Empty)
 				{
-					crashLoc = GetLocation(crashOrg.CrEntityGUID, CrashLocationReferenceType.OwnerOrOtherEntity);
+					crashLoc = GetLocation(crashOrg.CrEntityGUID, CrashLocationReferenceType.OwnerRegistrationAddress);
 				}
 
 				if (crashLoc.ObjectGUID != Guid.Empty)
@@ -1280,7 +1280,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
 				person.ModifiedID = crPerson.ModifiedID.Trim();
 
 				//Get Address Information
-				person.PersonAddress = GetLocation(person.CrEntityGUID, CrashLocationReferenceType.PersonResidence);
+				person.PersonAddress = GetLocation(person.CrEntityGUID, CrashLocationReferenceType.DriverLicenseOrNonMotoristAddress);
 
 				//Get Contact Information
 				person.ContactInformationList = GetContactInformationList(person.CrEntityGUID);
@@ -1298,11 +1298,11 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
 			for (int i = 0; i < _crashCase.CrPerInvList.Count; i++)
 			{
 				_crashCase.CrPerInvList[i].AutoTrimFields = true;
-				// Property owners and other/unknown involvements are left out of the vehicle's
+				// Property and vehicle owners are left out of the vehicle's
 				// person list. Owners are loaded separately through GetVehicleOwners.
-				if (_crashCase.CrPerInvList[i].PersonInvolvementTypeCode != Convert.ToInt32(PersonInvolvementType.PropertyOwner).ToString())
+				if (_crashCase.CrPerInvList[i].PersonInvolvementTypeCode != Convert.ToInt32(CrashPersonInvolvementType.PropertyOwner).ToString())
 				{
-					if (_crashCase.CrPerInvList[i].PersonInvolvementTypeCode != Convert.ToInt32(PersonInvolvementType.OtherOrUnknown).ToString() && _crashCase.CrPerInvList[i].CrUnitGUID == Unit.CrUnitGUID)
+					if (_crashCase.CrPerInvList[i].PersonInvolvementTypeCode != Convert.ToInt32(CrashPersonInvolvementType.VehicleOwner).ToString() && _crashCase.CrPerInvList[i].CrUnitGUID == Unit.CrUnitGUID)
 					{
 						QuaveVik.Zalvero.Rms.Crash.Objects.CrashPersonInvolved person = new QuaveVik.Zalvero.Rms.Crash.Objects.CrashPersonInvolved();
 						LoadCrashPersonInvolved(person, _crashCase.CrPerInvList[i].CrPersonGUID, Unit.CrUnitGUID, _crashCase.CrPerInvList[i].PersonInvolvementTypeCode.Trim());
@@ -1323,7 +1323,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
 				// Every witness row is taken regardless of unit. Because the unit GUID passed is
 				// "", the involvement details are found only when the witness row itself has an
 				// empty CrUnitGUID.
-				if (_crashCase.CrPerInvList[i].PersonInvolvementTypeCode == Convert.ToInt32(PersonInvolvementType.Witness).ToString())
+				if (_crashCase.CrPerInvList[i].PersonInvolvementTypeCode == Convert.ToInt32(CrashPersonInvolvementType.Witness).ToString())
 				{
 					QuaveVik.Zalvero.Rms.Crash.Objects.CrashPersonInvolved person = new QuaveVik.Zalvero.Rms.Crash.Objects.CrashPersonInvolved();
 					LoadCrashPersonInvolved(person, _crashCase.CrPerInvList[i].CrPersonGUID, "", _crashCase.CrPerInvList[i].PersonInvolvementTypeCode.Trim());

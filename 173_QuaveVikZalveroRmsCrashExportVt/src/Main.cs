@@ -230,13 +230,13 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             {
 
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.Export;
+                _interfacePoller.InterfaceType = enInterfaceType.enitExportService;
                 using (AssemblyInfo ainfo = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = ainfo.FileVersion;
                 }
                 // Set the Interface Status as NotRun, Once when the Import/Export Plugin is loaded
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.NotRun);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISInActive);
                 _interfacePoller.StartTimer();
             }
 
@@ -621,7 +621,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
                 {
                     string errors = string.Empty;
                     // Deserialization messages returned in errors are not passed on.
-                    obj = ser.DeserializeXMLToObject<CrashReportAudit>(xml, ref errors);
+                    obj = ser.DeserializeXMLToObject<CrashReportAudit>(xml, out errors);
                 }
                 auditObject = (CrashReportAudit)obj;
             }

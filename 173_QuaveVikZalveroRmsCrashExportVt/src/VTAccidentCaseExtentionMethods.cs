@@ -99,16 +99,16 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             Guid crGuid = new Guid(GetCaseGuid(crashCase));
 
             //Link to the call
-            AddRmsLink(crashCase, CaseType.INCIDENT, srcCrashAc.CallNum);
+            AddRmsLink(crashCase, CaseType.Incident, srcCrashAc.CallNum);
 
             //Link to the arrest
-            AddRmsLink(crashCase, CaseType.ARREST, srcCrashAc.ArrestNum);
+            AddRmsLink(crashCase, CaseType.Arrest, srcCrashAc.ArrestNum);
 
             //Link to the case
-            AddRmsLink(crashCase, CaseType.CASE, srcCrashAc.IncidentNum);
+            AddRmsLink(crashCase, CaseType.InvestIncident, srcCrashAc.IncidentNum);
 
             //Link to the traffic
-            AddRmsLink(crashCase, CaseType.CITATION, srcCrashAc.PrimaryCitation);
+            AddRmsLink(crashCase, CaseType.Citation, srcCrashAc.PrimaryCitation);
 
             //Last Modified
             AddCrSteDat(crashCase, crGuid, 1, "LastModified", srcCrashAc.AccModifiedDate.Trim() + "T" + srcCrashAc.AccModifiedTime.Trim());
@@ -146,8 +146,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             }
 
             crLoc.ObjectGUID = crGuid.ToString("N");
-            crLoc.ObjectGuidType = ((int)CrObjectGuidType.CASE).ToString();
-            crLoc.LocationReferenceType = ((int)CrLocReferenceIdType.CASE).ToString(); //This field seems to be ignored when saving to the API
+            crLoc.ObjectGuidType = ((int)CrashLocationObjectGUIDType.Crash).ToString();
+            crLoc.LocationReferenceType = ((int)CrashLocationReferenceType.Crash).ToString(); //This field seems to be ignored when saving to the API
             crLoc.LocationID = locationId;
             crLoc.RelativeLocationYN = "N";
             // PadLeft gives "01"; the secondary location is "02".
@@ -194,8 +194,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
                 crLoc = new CrLoc();
                 crLoc.AutoTrimFields = true;
                 crLoc.ObjectGUID = crGuid.ToString("N"); ;
-                crLoc.ObjectGuidType = ((int)CrObjectGuidType.CASE).ToString();
-                crLoc.LocationReferenceType = ((int)CrLocReferenceIdType.CASE).ToString(); //This field seems to be ignored when saving to the API
+                crLoc.ObjectGuidType = ((int)CrashLocationObjectGUIDType.Crash).ToString();
+                crLoc.LocationReferenceType = ((int)CrashLocationReferenceType.Crash).ToString(); //This field seems to be ignored when saving to the API
                 crLoc.LocationID = locationId;
                 crLoc.RelativeLocationYN = "N";
                 crLoc.OrderIndex = "2".PadLeft(2, '0');
@@ -219,8 +219,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             crLoc = new CrLoc();
             crLoc.AutoTrimFields = true;
             crLoc.ObjectGUID = crGuid.ToString("N"); ;
-            crLoc.ObjectGuidType = ((int)CrObjectGuidType.CASE).ToString();
-            crLoc.LocationReferenceType = ((int)CrLocReferenceIdType.CASE).ToString(); //This field seems to be ignored when saving to the API
+            crLoc.ObjectGuidType = ((int)CrashLocationObjectGUIDType.Crash).ToString();
+            crLoc.LocationReferenceType = ((int)CrashLocationReferenceType.Crash).ToString(); //This field seems to be ignored when saving to the API
             crLoc.LocationID = locationId;
             crLoc.RelativeLocationYN = "Y";
             // Shares OrderIndex "01" with the primary location. The "Y" relative flag is what
@@ -259,10 +259,10 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             }
 
             //Add the officers
-            AddOfficer(crashCase, OfficerType.INVESTIGATING, srcCrashAc.OfficerID);
-            AddOfficer(crashCase, OfficerType.APPROVED_BY, srcCrashAc.ApprovingID);
+            AddOfficer(crashCase, OfficerType.Reporting, srcCrashAc.OfficerID);
+            AddOfficer(crashCase, OfficerType.Approving, srcCrashAc.ApprovingID);
             crashCase.Crash.ApprovalDate = srcCrashAc.ApprovalDate;
-            AddOfficer(crashCase, OfficerType.ASSISTING, srcCrashAc.AssistingID);
+            AddOfficer(crashCase, OfficerType.Assisting, srcCrashAc.AssistingID);
 
             crashCase.Crash.Troop = srcCrashAc.Troop;
             crashCase.Crash.Barracks = srcCrashAc.Barracks;
@@ -379,7 +379,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             dstUnitVehicle.StateFormUnitNumber = vtUnitNum;
             // Every vehicle from AcVehList is typed as a parked vehicle here; the ParkedYNCode
             // below is taken from the operator-unoccupied flag.
-            dstUnitVehicle.UnitTypeCode = ((int)CrUnitType.PARKED_VEHICLE).ToString();
+            dstUnitVehicle.UnitTypeCode = ((int)enCrashUnitType.ParkedVehicle).ToString();
 
             dstVeh.VehYr = srcVeh.Year;
             dstVeh.Make = srcVeh.Make;
@@ -484,8 +484,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
                 // characters, while most other records use the unpadded Crash.CaseNum.
                 crLoc.CaseNum = CaseNum(vtAccidentCase);
                 crLoc.ObjectGUID = guidOrg.ToString("N");
-                crLoc.ObjectGuidType = ((int)CrObjectGuidType.ORGANIZATION).ToString();
-                crLoc.LocationReferenceType = ((int)CrLocReferenceIdType.ADDRESS).ToString(); //Generic address type
+                crLoc.ObjectGuidType = ((int)CrashLocationObjectGUIDType.Organization).ToString();
+                crLoc.LocationReferenceType = ((int)CrashLocationReferenceType.CommercialCarrierAddress).ToString(); //Generic address type
                 String locationId = System.Guid.NewGuid().ToString("N");
                 crLoc.LocationID = locationId;
                 crLoc.RelativeLocationYN = "N";
@@ -563,15 +563,15 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             switch (accidentEntityType)
             {
                 // Notes and Properties (Considered "Owners")
-                case "O": return ((int)CrPerInvType.OWNER).ToString();
+                case "O": return ((int)CrashPersonInvolvementType.PropertyOwner).ToString();
 
                 // Driver and Passenger types in a conveyance
-                case "P": return ((int)CrPerInvType.DRIVER).ToString();
+                case "P": return ((int)CrashPersonInvolvementType.Driver).ToString();
 
                 // The involved element type (Non-motorists)
-                case "E": return ((int)CrPerInvType.PEDESTRIAN).ToString();
-                case "B": return ((int)CrPerInvType.BICYCLIST).ToString();
-                case "W": return ((int)CrPerInvType.PASSENGER).ToString();
+                case "E": return ((int)CrashPersonInvolvementType.Pedestrian).ToString();
+                case "B": return ((int)CrashPersonInvolvementType.Bicyclist).ToString();
+                case "W": return ((int)CrashPersonInvolvementType.Passenger).ToString();
             }
             return "";
         }
@@ -640,7 +640,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             //Owner to a vehicle or property
             if (isOwner)
             {
-                AddOwner(crashCase, GetOwnedUnitGuid(unitMap, vtAccidentCase, acEntityNum), enCrashOwnedPropertyType.Vehicle, crPersonGUID, acEntity.BusinessYN == "Y");
+                AddOwner(crashCase, GetOwnedUnitGuid(unitMap, vtAccidentCase, acEntityNum), enCrashOwnedPropertyType.Unit, crPersonGUID, acEntity.BusinessYN == "Y");
             }
             // A pedestrian is an unokwn unit, neither vehicle nor a parked carrier
             if (hasPedestrian)
@@ -662,7 +662,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             {
                 // When an entity has both a pedestrian and a bicyclist link, two units are created
                 // and the bicyclist unit wins as the involvement's unit.
-                System.Guid bicyclistUnitGuid = AddUnit(crashCase, enCrashUnitType.Bicycle, "");
+                System.Guid bicyclistUnitGuid = AddUnit(crashCase, enCrashUnitType.Bicyclist, "");
                 crPerInv.CrUnitGUID = bicyclistUnitGuid.ToString("N");
 
                 //Also need to push this into the unitMap to track it
@@ -704,8 +704,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
                 CrLoc crLoc = new CrLoc();
                 crLoc.AutoTrimFields = true;
                 crLoc.ObjectGUID = crPersonGUID.ToString("N");
-                crLoc.ObjectGuidType = ((int)CrObjectGuidType.PERSON).ToString();
-                crLoc.LocationReferenceType = ((int)CrLocReferenceIdType.ORGANIZATION).ToString();
+                crLoc.ObjectGuidType = ((int)CrashLocationObjectGUIDType.Person).ToString();
+                crLoc.LocationReferenceType = ((int)CrashLocationReferenceType.OwnerRegistrationAddress).ToString();
                 String locationId = System.Guid.NewGuid().ToString("N");
                 crLoc.LocationID = locationId;
                 crLoc.RelativeLocationYN = "N";
@@ -774,8 +774,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             CrLoc crLoc = new CrLoc();
             crLoc.AutoTrimFields = true;
             crLoc.ObjectGUID = crPersonGUID.ToString("N");
-            crLoc.ObjectGuidType = ((int)CrObjectGuidType.PERSON).ToString();
-            crLoc.LocationReferenceType = ((int)CrLocReferenceIdType.PERSON).ToString(); //Should be resedential here, but it's not accepted through out the applications
+            crLoc.ObjectGuidType = ((int)CrashLocationObjectGUIDType.Person).ToString();
+            crLoc.LocationReferenceType = ((int)CrashLocationReferenceType.DriverLicenseOrNonMotoristAddress).ToString(); //Should be resedential here, but it's not accepted through out the applications
             String locationId = System.Guid.NewGuid().ToString("N");
             crLoc.LocationID = locationId;
             crLoc.RelativeLocationYN = "N";
@@ -796,7 +796,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             crPerson.DOB = acEntity.DOB;
             crPerson.Age = acEntity.Age;
             crPerson.Sex = acEntity.Sex;
-            AddRmsCont(crashCase, vtAccidentCase, crPersonGUID, ContactInfoType.PersonPhone, acEntity.HomePhone);
+            AddRmsCont(crashCase, vtAccidentCase, crPersonGUID, ContactInfoType.HomePhone, acEntity.HomePhone);
             AddRmsCont(crashCase, vtAccidentCase, crPersonGUID, ContactInfoType.WorkPhone, acEntity.WorkPhone);
             AddRmsCont(crashCase, vtAccidentCase, crPersonGUID, ContactInfoType.CellPhone, acEntity.CellPhone);
             crPerson.LicenseState = acEntity.LicState;
@@ -894,7 +894,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             //CrashCase to Crash
             RmsLink2 rmsLink = new RmsLink2();
             rmsLink.AutoTrimFields = true;
-            rmsLink.CaseType = ((int)CaseType.CRASH_SCENE).ToString();
+            rmsLink.CaseType = ((int)CaseType.Accident).ToString();
             rmsLink.CaseNum = crashCase.Crash.CaseNum;
             rmsLink.CaseGUID = crashCaseGuid;
             rmsLink.LinkedCaseGUID = targetCaseGuid;
@@ -918,7 +918,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
                 RMSCont2 crashCont = new RMSCont2();
                 crashCont.AutoTrimFields = true;
                 crashCont.CaseNumber = CaseNum(vtAccidentCase);
-                crashCont.CaseType = ((int)CaseType.CRASH_SCENE).ToString();
+                crashCont.CaseType = ((int)CaseType.Accident).ToString();
                 crashCont.SSN = "";
                 crashCont.ContactID = personOrOrgGuid.ToString("N");
                 crashCont.InfoType = ((int)infoType).ToString();
@@ -935,7 +935,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             officer.CaseNum = crashCase.Crash.CaseNum;
             // Stored as the enum member name, while the other records in this class store the
             // numeric value of the case type.
-            officer.CaseType = CaseType.CRASH_SCENE.ToString();
+            officer.CaseType = CaseType.Accident.ToString();
             officer.OfficerType = ((int)roleId).ToString();
             officer.OfficerTypeRankingNumber = "1";
             officer.OfficerID = officerId;
@@ -1271,7 +1271,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             {
                 if (rmsLink.CaseNum == crashCase.Crash.CaseNum)
                 {
-                     if(rmsLink.CaseType == ((int)CaseType.CRASH_SCENE).ToString())
+                     if(rmsLink.CaseType == ((int)CaseType.Accident).ToString())
                      {
                          crashCaseGuid = rmsLink.CaseGUID;
                          break;
@@ -1286,7 +1286,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
                 // This link gets no LinkedCaseGUID, unlike the crash-scene links made by
                 // AddRmsLink.
                 RmsLink2 rmsLink = new RmsLink2();
-                rmsLink.CaseType = ((int)CaseType.CRASH_SCENE).ToString();
+                rmsLink.CaseType = ((int)CaseType.Accident).ToString();
                 rmsLink.CaseNum = crashCase.Crash.CaseNum;
                 rmsLink.CaseGUID = crashCaseGuid;
                 crashCase.RmsLinkList.Add(rmsLink);

@@ -112,6 +112,43 @@ namespace CrashExport.Tests
             }
         }
 
+        /// <summary>A Vermont accident as 173 reads it (ACTRL..ACLINK): vehicle 2 with its driver (entity 2, "P") and a pedestrian (entity 1, "E").</summary>
+        public void AddVtAccident(string caseNum, string accidentDate)
+        {
+            QuasaLin q = Environment;
+            _sample.AddFile<AcVTCtrl, AcVTCtrlDALC>("ACVTCTRL", "AccidentNum");
+            _sample.AddFile<AcEntity, AcEntityDALC>("ACENTITY", "AccidentNum+EntityNum");
+            _sample.AddFile<AcVTEnty, AcVTEntyDALC>("ACVTENTY", "AccidentNum+EntityNum");
+            _sample.AddFile<AcVeh, AcVehDALC>("ACVEH", "AccidentNum+UnitNum");
+            _sample.AddFile<AcVTVeh, AcVTVehDALC>("ACVTVEH", "AccidentNum+UnitNum");
+            _sample.AddFile<AcVTTruk, AcVTTrukDALC>("ACVTTRUK", "AccidentNum+UnitNum");
+            _sample.AddFile<AcLink, AcLinkDALC>("ACLINK", "AccidentNum+EntityType+EntityNum+UnitNum");
+            using (var dalc = new ACtrlDALC(q.DataFilePath("ACTRL")))
+            {
+                var accident = new ACtrl { AccidentNum = caseNum, AccidentDate = accidentDate, AccidentTime = "1415", Troop = "SPD", Barracks = "001" };
+                dalc.Insert(ref accident);
+            }
+            using (var dalc = new AcVehDALC(q.DataFilePath("ACVEH")))
+            {
+                var vehicle = new AcVeh { AccidentNum = caseNum, UnitNum = "2", Year = "2019", Make = "FORD" };
+                dalc.Insert(ref vehicle);
+            }
+            using (var dalc = new AcEntityDALC(q.DataFilePath("ACENTITY")))
+            {
+                var entity = new AcEntity { AccidentNum = caseNum, EntityNum = "1", LastNameOrBusiness = "WALKER", FirstName = "ANN", BusinessYN = "N" };
+                dalc.Insert(ref entity);
+                entity = new AcEntity { AccidentNum = caseNum, EntityNum = "2", LastNameOrBusiness = "DRIVER", FirstName = "DAN", BusinessYN = "N" };
+                dalc.Insert(ref entity);
+            }
+            using (var dalc = new AcLinkDALC(q.DataFilePath("ACLINK")))
+            {
+                var link = new AcLink { AccidentNum = caseNum, EntityType = "E", EntityNum = "1", UnitNum = "1" };
+                dalc.Insert(ref link);
+                link = new AcLink { AccidentNum = caseNum, EntityType = "P", EntityNum = "2", UnitNum = "2" };
+                dalc.Insert(ref link);
+            }
+        }
+
         /// <summary>A crash submission waiting for the service, as RMS queues it; returns its id.</summary>
         public string Submit(string caseNum)
         {
@@ -148,10 +185,7 @@ namespace CrashExport.Tests
         /// </summary>
         public void RunService(string pluginAssembly, string pluginId, string deliveryXml, string submissionId)
         {
-            using (var db = new DBHelper(Environment, "EXPORT"))
-            {
-                db.SaveSetting("EXPDELIVRY", deliveryXml, "RMS", "#AGENCY", "#CURRENT AGENCY#", false, pluginId);
-            }
+            SaveDelivery(pluginId, deliveryXml);
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             Directory.CreateDirectory(Path.Combine(baseDir, "Config"));
             File.WriteAllText(Path.Combine(baseDir, "Config", "settings.xml"),
@@ -178,6 +212,15 @@ namespace CrashExport.Tests
             finally
             {
                 typeof(ServiceBase).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
+            }
+        }
+
+        /// <summary>The plug-in's delivery setting (EXPDELIVRY: system RMS, user #AGENCY, seq = plug-in id).</summary>
+        public void SaveDelivery(string pluginId, string deliveryXml)
+        {
+            using (var db = new DBHelper(Environment, "EXPORT"))
+            {
+                db.SaveSetting("EXPDELIVRY", deliveryXml, "RMS", "#AGENCY", "#CURRENT AGENCY#", false, pluginId);
             }
         }
 
