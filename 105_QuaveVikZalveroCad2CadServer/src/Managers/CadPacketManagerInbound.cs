@@ -315,13 +315,13 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             regNumber = field.Value.Trim();
                             break;
                         case "ItemCategoryText":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.VehicleStyleCode, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.VehicleStyles, field.Value.Trim());
                             // The category text is translated through the vehicle style table and
                             // falls back to the style default.
                             itemCategory = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.VehicleStyleDefault.Value : apiTranslationValue;
                             break;
                         case "ItemMakeName":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.VehicleMakeCode, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.VehicleMakes, field.Value.Trim());
                             make = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.VehicleMakeDefault.Value : apiTranslationValue;
                             break;
                         case "ItemModelName":
@@ -336,11 +336,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         case "ConveyanceColorPrimaryText":
                             // Primary and secondary colours use the same colour table and the same
                             // default.
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.ColorCode, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Colors, field.Value.Trim());
                             color = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.ColorDefault.Value : apiTranslationValue;
                             break;
                         case "ConveyanceColorSecondaryText":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.ColorCode, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Colors, field.Value.Trim());
                             secondaryColor = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.ColorDefault.Value : apiTranslationValue;
                             break;
                         case "RegistrationEffectiveDate":
@@ -352,7 +352,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         // The registration jurisdiction code is translated through the StateCode
                         // table, the same table used for the premise state.
                         case "RegistrationJurisdictionNCICLISCode":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.StateCode, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.States, field.Value.Trim());
                             regState = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.StateDefault.Value : apiTranslationValue;
                             break;
                         case "LocationCountyName":
@@ -362,7 +362,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             regTownCode = field.Value.Trim();
                             break;
                         case "ConveyanceRegistrationPlateCategoryText":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.VehicleRegistrationCode, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PlateTypes, field.Value.Trim());
                             regCategory = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.PlateTypeDefault.Value : apiTranslationValue;
                             break;
 
@@ -396,7 +396,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         case "OperatorID":
                             // OperatorID is translated through the OfficerId table, and an
                             // untranslated ID becomes the law-personnel default.
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, header1.Value.Trim());
                             operatorID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                             break;
                         case "WSID":
@@ -406,11 +406,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             agency = header1.Value.Trim();
                             break;
                         case "Jurisdiction":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdiction, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdictions, header1.Value.Trim());
                             jurisdiction = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.JurisdictionDefault.Value : apiTranslationValue;
                             break;
                         case "Zone":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Zone, header1.Value.Trim()) ;
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DispatchZones, header1.Value.Trim()) ;
                             zone = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DispatchZoneDefault.Value : apiTranslationValue;
                             break;
                         case "MaxReplies":
@@ -559,7 +559,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             city = queryData.Value.Trim();
                             break;
                         case "LocationStateUSPostalServiceCode":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.StateCode, queryData.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.States, queryData.Value.Trim());
                             state = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.StateDefault.Value : apiTranslationValue;
                             break;
                         case "LocationPostalCode":
@@ -596,7 +596,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             toID = header1.Value.Trim();
                             break;
                         case "OperatorID":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, header1.Value.Trim());
                             operatorID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                             break;
                         case "WSID":
@@ -606,11 +606,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             agency = header1.Value.Trim();
                             break;
                         case "Jurisdiction":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdiction, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdictions, header1.Value.Trim());
                             jurisdiction = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.JurisdictionDefault.Value : apiTranslationValue;
                             break;
                         case "Zone":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Zone, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DispatchZones, header1.Value.Trim());
                             zone = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DispatchZoneDefault.Value : apiTranslationValue;
                             break;
                         case "MaxReplies":
@@ -764,7 +764,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             toID = header1.Value.Trim();
                             break;
                         case "OperatorID":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, header1.Value.Trim());
                             operatorID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                             break;
                         case "WSID":
@@ -774,11 +774,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             agency = header1.Value.Trim();
                             break;
                         case "Jurisdiction":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdiction, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdictions, header1.Value.Trim());
                             jurisdiction = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.JurisdictionDefault.Value : apiTranslationValue;
                             break;
                         case "Zone":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Zone, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DispatchZones, header1.Value.Trim());
                             zone = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DispatchZoneDefault.Value : apiTranslationValue;
                             break;
                         case "MaxReplies":
@@ -877,7 +877,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             identificationID = field.Value.Trim();
                             break;
                         case "ActivityDescriptionText":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OriginType, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.CallReasons, field.Value.Trim());
 
                             if (string.IsNullOrEmpty(apiTranslationValue))
                             {
@@ -921,7 +921,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             toID = header1.Value.Trim();
                             break;
                         case "OperatorID":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, header1.Value.Trim());
                             operatorID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                             break;
                         case "WSID":
@@ -931,11 +931,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             agency = header1.Value.Trim();
                             break;
                         case "Jurisdiction":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdiction, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdictions, header1.Value.Trim());
                             jurisdiction = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.JurisdictionDefault.Value : apiTranslationValue;
                             break;
                         case "Zone":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Zone, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DispatchZones, header1.Value.Trim());
                             zone = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DispatchZoneDefault.Value : apiTranslationValue;
                             break;
                         case "MaxReplies":
@@ -1129,7 +1129,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         // An untranslated unit becomes the configured unit default, so every
                         // unknown unit resolves to the same local unit.
                         case "IdentificationID":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.UnitID, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Units, field.Value.Trim());
                             identificationID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.UnitDefault.Value : apiTranslationValue;
                             break;
                         case "StatusText":
@@ -1148,7 +1148,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             responderInDanger = field.Value.Trim();
                             break;
                         case "DutyCode":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DutyCategory, field.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DutyCode, field.Value.Trim());
                             dutyCode = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DutyCodeDefault.Value : apiTranslationValue;
                             break;
                         case "OnCallNum":
@@ -1192,7 +1192,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             }
                             else
                             {
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, header1.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, header1.Value.Trim());
                                 operatorID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                             }
 
@@ -1204,11 +1204,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             agency = header1.Value.Trim();
                             break;
                         case "Jurisdiction":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdiction, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdictions, header1.Value.Trim());
                             jurisdiction = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.JurisdictionDefault.Value : apiTranslationValue;
                             break;
                         case "Zone":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Zone, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DispatchZones, header1.Value.Trim());
                             zone = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DispatchZoneDefault.Value : apiTranslationValue;
                             break;
                         case "MaxReplies":
@@ -2356,7 +2356,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             toID = header1.Value.Trim();
                             break;
                         case "OperatorID":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, header1.Value.Trim());
                             operatorID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                             break;
                         case "WSID":
@@ -2366,11 +2366,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             agency = header1.Value.Trim();
                             break;
                         case "Jurisdiction":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdiction, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdictions, header1.Value.Trim());
                             jurisdiction = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.JurisdictionDefault.Value : apiTranslationValue;
                             break;
                         case "Zone":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Zone, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DispatchZones, header1.Value.Trim());
                             zone = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DispatchZoneDefault.Value : apiTranslationValue;
                             break;
                         case "MaxReplies":
@@ -2388,7 +2388,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         // District is translated through the fire district table and falls back to
                         // the fire district default.
                         case "District":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.FireDistrict, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.FireDistricts, header1.Value.Trim());
                             district = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.FireDistrictDefault.Value : apiTranslationValue;
                             break;
                     }
@@ -2532,7 +2532,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             toID = header1.Value.Trim();
                             break;
                         case "OperatorID":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, header1.Value.Trim());
                             operatorID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                             break;
                         case "WSID":
@@ -2542,11 +2542,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             agency = header1.Value.Trim();
                             break;
                         case "Jurisdiction":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdiction, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdictions, header1.Value.Trim());
                             jurisdiction = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.JurisdictionDefault.Value : apiTranslationValue;
                             break;
                         case "Zone":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Zone, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DispatchZones, header1.Value.Trim());
                             zone = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DispatchZoneDefault.Value : apiTranslationValue;
                             break;
                         case "MaxReplies":
@@ -2688,7 +2688,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             fromServer = header1.Value.Trim();
                             break;
                         case "OperatorID":
-                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, header1.Value.Trim());
+                            apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, header1.Value.Trim());
                             operatorID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                             break;
                         case "AssignUnassign":
@@ -2759,7 +2759,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         // submission is created under the configured API name.
                         if (!string.IsNullOrEmpty(submissionID))
                         {
-                            submissionGuid = _submissionMPSManager.CreateSubmission(SubmissionStatus.Pending, SubmissionMPSType.Case, TransactionType.New, "", CaseTypeMPS.API, _modelApi.Name, true);
+                            submissionGuid = _submissionMPSManager.CreateSubmission(SubmissionStatus.Pending, SubmissionMPSType.Cad2Cad, TransactionType.Insert, "", CaseTypeMPS.Call, _modelApi.Name, true);
                         }
 
                         // Only "A" (assign record) and "H" (history record) are handled, after
@@ -2996,15 +2996,15 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 indicator = assignField.Value.Trim();
                                 break;
                             case "SHIFT":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PoliceShift, assignField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PoliceShiftDesignator, assignField.Value.Trim());
                                 shift = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.PoliceShiftDesignatorDefault.Value : apiTranslationValue;
                                 break;
                             case "ID":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, assignField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, assignField.Value.Trim());
                                 id = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                                 break;
                             case "ASSIGNCODE":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.AssignCategory, assignField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.AssignCode, assignField.Value.Trim());
                                 assignCode = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.AssignCodeDefault.Value : apiTranslationValue;
                                 break;
                             case "STARTTIME":
@@ -3014,18 +3014,18 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 endTime = assignField.Value.Trim();
                                 break;
                             case "DUTYCODE":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DutyCategory, assignField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DutyCode, assignField.Value.Trim());
                                 dutyCode = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DutyCodeDefault.Value : apiTranslationValue;
                                 break;
                             case "FINALYN":
                                 finalYn = assignField.Value.Trim();
                                 break;
                             case "POST":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PostTable, assignField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Posts, assignField.Value.Trim());
                                 post = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.PostDefault.Value : apiTranslationValue;
                                 break;
                             case "UNIT":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.UnitID, assignField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Units, assignField.Value.Trim());
                                 unit = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.UnitDefault.Value : apiTranslationValue;
                                 break;
                             case "CREATEDDATE":
@@ -3035,7 +3035,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 createTime = assignField.Value.Trim();
                                 break;
                             case "CREATEDID":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, assignField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, assignField.Value.Trim());
                                 createID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                                 break;
                             case "MODIFIEDDATE":
@@ -3045,7 +3045,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 modifiedTime = assignField.Value.Trim();
                                 break;
                             case "MODIFIEDID":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, assignField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, assignField.Value.Trim());
                                 modifyID = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                                 break;
                             case "MODIFIEDTYPE":
@@ -3146,21 +3146,21 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 codeType = HistoryField.Value.Trim();
                                 break;
                             case "SHIFT":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PoliceShift, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PoliceShiftDesignator, HistoryField.Value.Trim());
                                 shift = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.PoliceShiftDesignatorDefault.Value : apiTranslationValue;
                                 break;
                             case "OFFICER1":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, HistoryField.Value.Trim());
                                 officer1 = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                                 break;
                             case "OFFICER2":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, HistoryField.Value.Trim());
                                 officer2 = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                                 break;
                             case "KEYCODE":
                                 // KEYCODE is translated through the OfficerId table and falls back
                                 // to the law-personnel default, like the officer fields.
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, HistoryField.Value.Trim());
                                 keyCode = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                                 break;
                             case "HISTORYTIME":
@@ -3182,11 +3182,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 equipment2 = HistoryField.Value.Trim();
                                 break;
                             case "JUR":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdiction, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Jurisdictions, HistoryField.Value.Trim());
                                 jur = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.JurisdictionDefault.Value : apiTranslationValue;
                                 break;
                             case "DUTYCODE":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DutyCategory, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.DutyCode, HistoryField.Value.Trim());
                                 dutyCode = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.DutyCodeDefault.Value : apiTranslationValue;
                                 break;
                             case "DUTYTYPE":
@@ -3196,11 +3196,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 finalYn = HistoryField.Value.Trim();
                                 break;
                             case "POSTORDISTRICT":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PostTable, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Posts, HistoryField.Value.Trim());
                                 postOrDistrict = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.PostDefault.Value : apiTranslationValue;
                                 break;
                             case "UNITCODE":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.UnitID, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.Units, HistoryField.Value.Trim());
                                 unitCode = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.UnitDefault.Value : apiTranslationValue;
                                 break;
                             case "UNITTYPE":
@@ -3213,7 +3213,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 createdTime = HistoryField.Value.Trim();
                                 break;
                             case "CREATEDID":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, HistoryField.Value.Trim());
                                 createdId = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                                 break;
                             case "MODIFIEDDATE":
@@ -3223,7 +3223,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 modifiedTime = HistoryField.Value.Trim();
                                 break;
                             case "MODIFIEDID":
-                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.OfficerId, HistoryField.Value.Trim());
+                                apiTranslationValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.LawPersonnel, HistoryField.Value.Trim());
                                 modifiedId = string.IsNullOrEmpty(apiTranslationValue) ? _modelApi.ApiTranslations.LawPersonnelDefault.Value : apiTranslationValue;
                                 break;
                             case "CASETYPE":
@@ -3241,7 +3241,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                 // The shift passed to SaveAssignPolice comes from the header ShiftCode, translated
                 // through the PoliceShift table, not from the SHIFT field parsed above. An empty
                 // or untranslatable header shift becomes the configured shift designator default.
-                string apiTranslationShiftcodeValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PoliceShift, shiftCode);
+                string apiTranslationShiftcodeValue = _apiTranslation.GetAPITranslationValue(_cadClient, ApiTableItentifier.PoliceShiftDesignator, shiftCode);
                 shiftCode = string.IsNullOrEmpty(apiTranslationShiftcodeValue) ? _modelApi.ApiTranslations.PoliceShiftDesignatorDefault.Value : apiTranslationShiftcodeValue;
 
                 string returnMessage = string.Empty;

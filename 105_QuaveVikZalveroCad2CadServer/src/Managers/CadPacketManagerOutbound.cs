@@ -12,6 +12,7 @@ using QuaveVik.Zalvero.Cad2Cad.Server;
 using QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers;
 using QuaveVik.Zalvero.Cad2Cad.Server.Models.Cad2Cad;
 using QuaveVik.Zalvero.Cad2Cad.Server.MessageSerializer;
+using QuaveVik.Zalvero.CadEx.Server.MessageSerializer;
 using QuaveVik.Zalvero.Common;
 using ZalveroRecordObjectsMps;
 using Microsoft.XmlDiffPatch;

@@ -383,6 +383,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
         #endregion
     }
 
+    public delegate void OutboundConnectionStateEventHandler(object sender, OutboundConnectionStateEventArgs e);
+
     public class OutboundConnectionStateEventArgs
     {
         public string ConnectionState { get; set; }

@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                       string callNumber = GetCallNumber(o.Data);
                       if (IsCallClosed(o.Data) && !string.IsNullOrEmpty(callNumber))
                       {
-                        _submissionMPSManager.SetSubmissionStatusByCallNumber(callNumber, CaseTypeMPS.Incident, SubmissionStatus.Succeeded, SubmissionMPSType.Cad2Cad, _modelApi.Name, TransactionType.Insert);
+                        _submissionMPSManager.SetSubmissionStatusByCallNumber(callNumber, CaseTypeMPS.Call, SubmissionStatus.Success, SubmissionMPSType.Cad2Cad, _modelApi.Name, TransactionType.Insert);
                       }
                     }
                   }
@@ -291,7 +291,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                       string callNumber = GetCallNumber(o.Data);
                       if (IsCallClosed(o.Data) && !string.IsNullOrEmpty(callNumber))
                       {
-                        _submissionMPSManager.SetSubmissionStatusByCallNumber(callNumber, CaseTypeMPS.Incident, SubmissionStatus.Failed, SubmissionMPSType.Cad2Cad, _modelApi.Name, TransactionType.Insert);
+                        _submissionMPSManager.SetSubmissionStatusByCallNumber(callNumber, CaseTypeMPS.Call, SubmissionStatus.Failed, SubmissionMPSType.Cad2Cad, _modelApi.Name, TransactionType.Insert);
                       }
                     }
                   }
@@ -515,7 +515,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
               _cadPacketManagerOutbound.DoUnitResync();
               _cadPacketManagerOutbound.DoCallResync();
               _cadPacketManagerOutbound.DoServiceResync(true);
-              _transactionManager.GetSubmissions(5000, SubmissionMPSType.Cad2Cad, _modelApi.Name, CaseTypeMPS.Incident, 300000);
+              _transactionManager.GetSubmissions(5000, SubmissionMPSType.Cad2Cad, _modelApi.Name, CaseTypeMPS.Call, 300000);
               _assignTransactionManager.GetAssignSubmissions(5000, _modelApi.Name, 30000);
             }
             _isEndPointConnected = true;

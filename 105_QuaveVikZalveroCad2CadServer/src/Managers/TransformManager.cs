@@ -14,6 +14,7 @@ using System.Xml.XPath;
 using QuaveVik.Zalvero.Cad2Cad.Server.Models.Cad2Cad;
 using QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers;
 using QuaveVik.Zalvero.Cad2Cad.Server.MessageSerializer;
+using QuaveVik.Zalvero.CadEx.Server.MessageSerializer;
 using QuaveVik.Zalvero.Common.DataAccess;
 using DBHelper = QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.DBHelper;
 
@@ -78,8 +79,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
             _traceLogSource = new TraceSource("TraceLogSource", SourceLevels.All);
             _modelApi = modelApi;
             _quasaLin = quasaLin;
-            _cmnDataFolderPath = quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.EnvDiskSpec.enterprisecsf);
-            _mpsDataDirectory = quasaLin.Disk(QuaveVik.Zalvero.Common.Enumerations.EnvDiskSpec.enterpriseemdb);
+            _cmnDataFolderPath = quasaLin.Disk((int)QuaveVik.Zalvero.Common.Enumerations.EnvDiskSpec.enterprisecsf);
+            _mpsDataDirectory = quasaLin.Disk((int)QuaveVik.Zalvero.Common.Enumerations.EnvDiskSpec.enterpriseemdb);
             _xmlHelper = new XMLHelper();
         }
 
@@ -518,7 +519,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         {
                             //If this is in the list then update the packet with the rest of the metadata
                             //Update and replace the Responder User name
-                            string fullName = dbHelper.GetPersonName(responderList[currResponder].ResponderID);
+                            string fullName = dbHelper.GetPersonName(responderList[currResponder].RESPONDERID);
                             string firstName = string.Empty;
                             string middleName = string.Empty;
                             string lastName = string.Empty;
@@ -559,7 +560,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                             //get the new xml here
                             if (docCurrent.Root.Element("RecType").Attribute("Value").Value == Constants.RecordTypeChange &&
-                                responder.Any(r => r.Element("COMMONCADKEY").Attribute("Value").Value == responderList[currResponder].ResponderID))
+                                responder.Any(r => r.Element("COMMONCADKEY").Attribute("Value").Value == responderList[currResponder].RESPONDERID))
                             {
                                 results = responder.Elements("CURRENT_STATUS_CHANGE_REC");
                             }
@@ -651,7 +652,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 transformedXML = _xmlHelper.BuildHeaderFromCadPacket(docCurrentPacket, transID, operatorID, string.Empty,
                                                                         fromServer, callNumExternalID, groupID,
                                                                         operatorID, workStation, string.Empty, jurisdiction, zone,
-                                                                        string.Empty, string.Empty, false, _modelApi.Name, submissionID);
+                                                                        string.Empty, string.Empty, false, _modelApi.Name, submissionID, string.Empty);
                                 if (!string.IsNullOrEmpty(transformedXML))
                                 {
                                     SendPacket = transformedXML;

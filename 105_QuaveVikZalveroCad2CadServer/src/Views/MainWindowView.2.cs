@@ -122,7 +122,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
             StopServer();
             if(_interfacePoller != null)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(InterfaceStatus.enInterfaceStatus.isServerNotAvailable);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(Business.Common.InterfaceStatus.enInterfaceStatus.enDown);
                 // The poller is cleared so a second call, such as OnClosing after a marker, does
                 // not report the status again.
                 _interfacePoller = null;
@@ -602,7 +602,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                     ToggleStartStop(true);
                     if(_interfacePoller != null)
                     {
-                        _interfacePoller.SetInterfaceStatusOutsideTimer(InterfaceStatus.enInterfaceStatus.isConnectedNoConnections);
+                        _interfacePoller.SetInterfaceStatusOutsideTimer(Business.Common.InterfaceStatus.enInterfaceStatus.enISIdle);
                     }
                 }
             }
@@ -623,7 +623,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                 StopServer();
                 if (_interfacePoller != null)
                 {
-                    _interfacePoller.SetInterfaceStatusOutsideTimer(InterfaceStatus.enInterfaceStatus.isServerStopped);
+                    _interfacePoller.SetInterfaceStatusOutsideTimer(Business.Common.InterfaceStatus.enInterfaceStatus.enISShutdown);
                 }
             }
             catch (Exception ex)

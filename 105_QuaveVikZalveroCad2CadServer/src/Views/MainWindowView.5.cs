@@ -61,16 +61,16 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
             {
                 using (LicenseManager licenseManager = new LicenseManager(_quasaLin))
                 {
-                    licenseManager.SystemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.SystemCode, _quasaLin.CurrentSystem);
+                    licenseManager.SystemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.Code, _quasaLin.CurrentSystem);
 
                     using (ZALVERORegistration zalveroReg = new ZALVERORegistration(_quasaLin.Depart.ZALVERORegString))
                     {
                         licenseManager.SerialNumber = zalveroReg.RegistrationNumber;
                     }
 
-                    if (licenseManager.ProcessLicenseAndUserCount(LicenseType.CAD2CAD, _quasaLin.Disk(10)))
+                    if (licenseManager.ProcessLicenseAndUserCount(LicenseType.enCAD2CAD, _quasaLin.Disk(10)))
                     {
-                        _licenseCount = licenseManager.UserCount(LicenseType.CAD2CAD);
+                        _licenseCount = licenseManager.UserCount(LicenseType.enCAD2CAD);
                         // A count of -1 means unlimited, so it is widened to int.MaxValue for
                         // later comparisons against the connection total.
                         if (_licenseCount == -1)
@@ -156,7 +156,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
             {
                 if (_currentlySelectedApiItemToEdit != null)
                 {
-                    Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                    System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                     ServiceModelSectionGroup serviceModelSectionGroup = ServiceModelSectionGroup.GetSectionGroup(config);
 
                     // *START* Client section
@@ -241,7 +241,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
             // Needs a machine entry named after this computer with at least one API item; the
             // first item is the one tested.
             Machine machine = _cad2CadConfig.Items.Find(m => m.Name == Environment.MachineName);
-            _transactionManager.GetSubmissions(5000, QuaveVik.Zalvero.Mps.ReportObjects.Enumerations.SubmissionMPSType.Exchange, machine.Items[0].Name, QuaveVik.Zalvero.Mps.ReportObjects.Enumerations.CaseTypeMPS.CFS, 300000);
+            _transactionManager.GetSubmissions(5000, QuaveVik.Zalvero.Mps.ReportObjects.Enumerations.SubmissionMPSType.Cad2Cad, machine.Items[0].Name, QuaveVik.Zalvero.Mps.ReportObjects.Enumerations.CaseTypeMPS.Call, 300000);
         }
 
         void buttonInbound_Click(object sender, EventArgs e)

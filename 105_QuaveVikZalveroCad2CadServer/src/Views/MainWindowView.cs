@@ -836,13 +836,13 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                 CheckForZalveroDown(_watcherPath, _zalveroFlagFile);
 
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.iftCAD2CAD;
+                _interfacePoller.InterfaceType = enInterfaceType.enitCad2Cad;
                 // The file version read from the assembly above is what gets reported as the
                 // interface version.
                 _interfacePoller.InterfaceVersion = _productVersion;
                 // Status is set directly, ahead of StartTimer, so the poller holds Connected from
                 // the moment it is created.
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Connected);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
             // Called even when the folder check above failed, so the presenter can receive a
@@ -909,7 +909,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                 buttonStopServer.Enabled = false;
                 if (_interfacePoller != null)
                 {
-                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.ConnectionFailed);
+                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISError);
                 }
             }
         }

@@ -399,7 +399,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             {
                 // Looks up the "JR" code table by the jurisdiction code. Null means no record, and
                 // the dictionary is then returned empty.
-                object lookupObj = _lookupDataManager.GetLookupRecord(LookupTableType.Mps, "JR", JUR, _agencyCode);
+                object lookupObj = _lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "JR", JUR, _agencyCode);
                 if (lookupObj != null)
                 {
                     // If the table returns something other than Mpscodes, the cast throws. The
@@ -447,7 +447,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             {
                 // Uses the "DS" code table. A record flagged "I" gives an empty description, the
                 // same as a missing code.
-                object lookupObj = _lookupDataManager.GetLookupRecord(LookupTableType.Mps, "DS", code, _agencyCode);
+                object lookupObj = _lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "DS", code, _agencyCode);
                 if (lookupObj != null)
                 {
                     using (Mpscodes lookup = (Mpscodes)lookupObj)

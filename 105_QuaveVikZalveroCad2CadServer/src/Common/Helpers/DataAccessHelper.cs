@@ -74,7 +74,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             {
                 // The ASSIGN file is opened for input and output so the record can be read and
                 // then inserted or updated.
-                assignDalc = new AssignDALC(_quasaLin.FullDB("ASSIGN", true, false), " ", true, BtrFileMode.InputOutput, -1, " ");
+                assignDalc = new AssignDALC(_quasaLin.FullDB("ASSIGN", true, false), " ", true, BtrFileMode.AccessNormal, -1, " ");
                 hotAssign = new Assign();
                 if ((assignDalc != null))
                 {
@@ -137,7 +137,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     {
                         // The audit trail is written only when the assignment itself was stored.
                         // Entries carry createdId as the user.
-                        using (var audLogLib = new AuditLogDALC(_quasaLin.DataFilePath("ASSIGN"), createdId, true, BtrFileMode.InputOutput))
+                        using (var audLogLib = new AuditLogDALC(_quasaLin.DataFilePath("ASSIGN"), createdId, true, BtrFileMode.AccessNormal))
                         {
                             var now = DateTime.Now;
 
@@ -358,7 +358,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 errorText = "No Post specified";
                 return false;
             }
-            using (var curInfoLib = new CurinfoDALC(this._quasaLin.DataFilePath("CURINFO"), " ", true, BtrFileMode.InputOutput, -1, " "))
+            using (var curInfoLib = new CurinfoDALC(this._quasaLin.DataFilePath("CURINFO"), " ", true, BtrFileMode.AccessNormal, -1, " "))
             {
                 var curInfoHolder = new Curinfo();
                 curInfoHolder.AutoTrimFields = true;
@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 // example, type P, post 12 and shift B give "P12B". It is compared with the
                 // officer's current record key below to detect a repeat assignment.
                 SKey1 = curInfoHolder.CODETYPE + curInfoHolder.KeyCode + curInfoHolder.Shift;
-                curInfoLib.LockSingleRecord(ref curInfoHolder);
+                curInfoLib.LockSingleRecord(ref curInfoHolder, 0);
                 if (curInfoLib.LastStatus == BtrStatus.Normal)
                 {
                     // A target record in status O, C, D, E or A (out of service, cleared,
@@ -455,7 +455,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                         }
                     }
                 }
-                else if (curInfoLib.LastStatus == BtrStatus.LockError | curInfoLib.LastStatus == BtrStatus.IsLocked)
+                else if (curInfoLib.LastStatus == BtrStatus.LockError | curInfoLib.LastStatus == BtrStatus.RecordLocked)
                 {
                     errorText = "CurInfo Record was already locked";
                     return false;
@@ -568,7 +568,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     return false;
                 }
 
-                using (var historyObj = new HistoryDALC(this._quasaLin.DataFilePath("HISTORY"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                using (var historyObj = new HistoryDALC(this._quasaLin.DataFilePath("HISTORY"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                 {
                     var historyLib = new History();
 
@@ -579,8 +579,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     historyLib.CodeType = EType;
                     historyLib.Shift = EShift;
                     historyLib.Keycode = EWhat;
-                    historyObj.LockSingleRecord(ref historyLib);
-                    if (historyObj.LastStatus == BtrStatus.LockError | historyObj.LastStatus == BtrStatus.IsLocked)
+                    historyObj.LockSingleRecord(ref historyLib, 0);
+                    if (historyObj.LastStatus == BtrStatus.LockError | historyObj.LastStatus == BtrStatus.RecordLocked)
                     {
                         errorText = "Another user currently editing record. Try again.";
                         return false;
@@ -639,10 +639,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     curInfoHolder.CODETYPE = EType;
                     curInfoHolder.KeyCode = EWhat;
                     curInfoHolder.Shift = EShift;
-                    curInfoLib.LockSingleRecord(ref curInfoHolder);
+                    curInfoLib.LockSingleRecord(ref curInfoHolder, 0);
                     if (curInfoLib.LastStatus != BtrStatus.Normal)
                     {
-                        if (curInfoLib.LastStatus == BtrStatus.LockError | curInfoLib.LastStatus == BtrStatus.IsLocked)
+                        if (curInfoLib.LastStatus == BtrStatus.LockError | curInfoLib.LastStatus == BtrStatus.RecordLocked)
                         {
                             historyObj.UnlockSingleRecord();
                             errorText = "Another user currently editing record. Try again.";
@@ -705,15 +705,15 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     // A vehicle lock conflict only sets errorText. The assignment still succeeds.
                     if (assign.Unit.Trim() != "")
                     {
-                        using (var vehHeadObj = new VehHeadDALC(this._quasaLin.DataFilePath("VEHHEAD"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                        using (var vehHeadObj = new VehHeadDALC(this._quasaLin.DataFilePath("VEHHEAD"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                         {
                             var vehHeadLib = new VehHead();
 
                             vehHeadLib.AutoTrimFields = true;
                             vehHeadLib.tClearRec();
                             vehHeadLib.ID = assign.Unit;
-                            vehHeadObj.LockSingleRecord(ref vehHeadLib);
-                            if (vehHeadObj.LastStatus == BtrStatus.LockError | vehHeadObj.LastStatus == BtrStatus.IsLocked)
+                            vehHeadObj.LockSingleRecord(ref vehHeadLib, 0);
+                            if (vehHeadObj.LastStatus == BtrStatus.LockError | vehHeadObj.LastStatus == BtrStatus.RecordLocked)
                             {
                                 errorText = "Could Not Update Last Used By ID's In Vehicle Tracking";
                                 vehHeadObj.UnlockSingleRecord();
@@ -738,8 +738,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     historyLib.CodeType = EType;
                     historyLib.Shift = EShift;
                     historyLib.Keycode = EWhat;
-                    historyObj.LockSingleRecord(ref historyLib);
-                    if (historyObj.LastStatus == BtrStatus.LockError | historyObj.LastStatus == BtrStatus.IsLocked)
+                    historyObj.LockSingleRecord(ref historyLib, 0);
+                    if (historyObj.LastStatus == BtrStatus.LockError | historyObj.LastStatus == BtrStatus.RecordLocked)
                     {
                         errorText = "Another user currently editing record. Try again.";
                         return false;
@@ -806,7 +806,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 successfulProcess = false;
                 return successfulProcess;
             }
-            using (var curinfoLib = new CurinfoDALC(this._quasaLin.DataFilePath("CURINFO"), " ", true, BtrFileMode.InputOutput, -1, " "))
+            using (var curinfoLib = new CurinfoDALC(this._quasaLin.DataFilePath("CURINFO"), " ", true, BtrFileMode.AccessNormal, -1, " "))
             {
                 var Curinfo = new Curinfo();
                 Curinfo.AutoTrimFields = true;
@@ -823,7 +823,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 }
                 if (bFoundUnAssignID)
                 {
-                    curinfoLib.LockSingleRecord(ref Curinfo);
+                    curinfoLib.LockSingleRecord(ref Curinfo, 0);
                     // RecordWasLocked means another handle holds the record.
                     if (curinfoLib.RecordWasLocked)
                     {
@@ -1060,7 +1060,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             #endregion
             #endregion
 
-            using (var LibCuInfo = new CurinfoDALC(this._quasaLin.DataFilePath("CURINFO"), " ", true, BtrFileMode.InputOutput, -1, " "))
+            using (var LibCuInfo = new CurinfoDALC(this._quasaLin.DataFilePath("CURINFO"), " ", true, BtrFileMode.AccessNormal, -1, " "))
             {
                 var objCuInfo = new Curinfo();
                 objCuInfo.AutoTrimFields = true;
@@ -1105,7 +1105,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                         objCuInfo.Officer2 = "";
                         
                         LibCuInfo.SaveAndLockSingle(objCuInfo);
-                        using (var LibHistory = new HistoryDALC(_quasaLin.DataFilePath("HISTORY"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                        using (var LibHistory = new HistoryDALC(_quasaLin.DataFilePath("HISTORY"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                         {
                             var objHistory = new History();
                             objHistory.AutoTrimFields = true;
@@ -1303,7 +1303,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                             return;
                         }
                     }
-                    using (var LibHistory = new HistoryDALC(_quasaLin.DataFilePath("HISTORY"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                    using (var LibHistory = new HistoryDALC(_quasaLin.DataFilePath("HISTORY"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
                         var objHistory = new History();
                         objHistory.AutoTrimFields = true;
@@ -1363,7 +1363,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                         
                         LibHistory.SaveAndLockSingle(objHistory);
                     }
-                    using (var vehHeadObj = new VehHeadDALC(_quasaLin.DataFilePath("VEHHEAD"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                    using (var vehHeadObj = new VehHeadDALC(_quasaLin.DataFilePath("VEHHEAD"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
                         var vehHeadLib = new VehHead();
                         vehHeadLib.AutoTrimFields = true;
@@ -1429,7 +1429,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             switch (caseType)
             {
                 case "C":
-                    using (var callLib = new DispatchDALC(_quasaLin.DataFilePath("DISPATCH"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                    using (var callLib = new DispatchDALC(_quasaLin.DataFilePath("DISPATCH"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
                         var objDispatch = new Dispatch();
                         objDispatch.AutoTrimFields = true;
@@ -1438,7 +1438,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                         return callLib.Exists(ref objDispatch, 0);
                     }
                 case "OF":
-                    using (var incLib = new IncidentDALC(_quasaLin.DataFilePath("INCIDENT"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                    using (var incLib = new IncidentDALC(_quasaLin.DataFilePath("INCIDENT"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
                         var objIncident = new Incident();
                         objIncident.AutoTrimFields = true;
@@ -1447,7 +1447,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                         return incLib.Exists(ref objIncident, 0);
                     }
                 case "AR":
-                    using (var arrLib = new ArrestDALC(_quasaLin.DataFilePath("ARREST"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                    using (var arrLib = new ArrestDALC(_quasaLin.DataFilePath("ARREST"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
                         var objArrest = new Arrest();
                         objArrest.AutoTrimFields = true;
@@ -1457,7 +1457,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     }
                 case "AC":
                     var existsA = false;
-                    using (var accLib = new ACtrlDALC(_quasaLin.DataFilePath("ACTRL"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                    using (var accLib = new ACtrlDALC(_quasaLin.DataFilePath("ACTRL"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
                         var objAccident = new ACtrl();
                         objAccident.AutoTrimFields = true;
@@ -1467,7 +1467,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     }
                     if (!existsA)
                     {
-                        var crashLib = new CrashDALC(_quasaLin.DataFilePath("CRASH"), " ", true, BtrFileMode.InputOutput, -1, " ");
+                        var crashLib = new CrashDALC(_quasaLin.DataFilePath("CRASH"), " ", true, BtrFileMode.AccessNormal, -1, " ");
                         try
                         {
                             var objAccident = new Crash();
@@ -1487,7 +1487,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     return existsA;
 
                 case "FI":
-                    using (var fiLib = new FIDALC(_quasaLin.DataFilePath("FI"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                    using (var fiLib = new FIDALC(_quasaLin.DataFilePath("FI"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                     {
                         var objFieldInvestigation = new FI();
                         objFieldInvestigation.AutoTrimFields = true;
@@ -1671,7 +1671,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 eTime = hh + ii.ToString().PadLeft(2, '0');
             }
 
-            using (var liCurinfo = new CurinfoDALC(this._quasaLin.DataFilePath("CURINFO"), " ", true, BtrFileMode.InputOutput, -1, " "))
+            using (var liCurinfo = new CurinfoDALC(this._quasaLin.DataFilePath("CURINFO"), " ", true, BtrFileMode.AccessNormal, -1, " "))
             {
                 var curinfo = new Curinfo();
                 curinfo.CODETYPE = curInfoCodeType;
@@ -1684,7 +1684,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     errorText = "Not Assigned";
                     return successfulProcess;
                 }
-                using(var liHistory = new HistoryDALC(this._quasaLin.DataFilePath("HISTORY"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                using(var liHistory = new HistoryDALC(this._quasaLin.DataFilePath("HISTORY"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                 {
                     var hist = new History();
                     hist.HistoryDate = eDate;
@@ -1826,14 +1826,14 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             if(!string.IsNullOrEmpty(logonID))
             {
                 logonID = logonID.ToUpper();
-                using (var liLogonProfile = new LOGONDALC(this._quasaLin.DataFilePath("LOGON"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                using (var liLogonProfile = new LOGONDALC(this._quasaLin.DataFilePath("LOGON"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                 {
                     var liLogin = new LOGON();
                     liLogin.LogOnID = logonID;
                     // The logon must exist and be both active and enabled.
                     if (liLogonProfile.Get(ref liLogin) && liLogin.ActiveYN == "Y" && liLogin.EnabledYN == "Y")
                     {
-                        using (var FfCodeLib = new FFCodesDALC(this._quasaLin.DataFilePath("FFCODES"), " ", true, BtrFileMode.InputOutput, -1, " "))
+                        using (var FfCodeLib = new FFCodesDALC(this._quasaLin.DataFilePath("FFCODES"), " ", true, BtrFileMode.AccessNormal, -1, " "))
                         {
                             var ffCode = new FFCodes();
                             ffCode.LogOnID = logonID;

@@ -20,6 +20,12 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Models.Cad2Cad
         [XmlAttribute]
         public string Name { get; set; }
 
+        /// <summary>
+        /// "True" starts the exchange when the window first shows.
+        /// </summary>
+        [XmlAttribute]
+        public string EnableAutoStart { get; set; }
+
         [XmlElement("Api")]
         public List<Api> Items { get; set; } = new List<Api>();
     }

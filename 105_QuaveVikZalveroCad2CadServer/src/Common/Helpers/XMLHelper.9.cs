@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
+{
+    public partial class XMLHelper
+    {
+        /// <summary>
+        /// The packet's own fields: each element directly under the root that holds text, by name.
+        /// </summary>
+        public Dictionary<string, string> GetCallDataFieldsFromCADPacket(XDocument doc)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>();
+            foreach (XElement element in doc.Root.Elements().Where(e => !e.HasElements))
+            {
+                fields[element.Name.LocalName] = element.Value;
+            }
+            return fields;
+        }
+
+        /// <summary>
+        /// The call data's detail fields: each text element below the root's child elements, by name.
+        /// </summary>
+        public Dictionary<string, string> GetCallDataDetailsFromCADPacket(XDocument doc)
+        {
+            Dictionary<string, string> details = new Dictionary<string, string>();
+            foreach (XElement element in doc.Root.Elements().Where(e => e.HasElements).SelectMany(e => e.Descendants()).Where(e => !e.HasElements))
+            {
+                details[element.Name.LocalName] = element.Value;
+            }
+            return details;
+        }
+    }
+}
