@@ -602,7 +602,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             // validate that either PELDEVEX or UCT are active, if not throw an exception
             using (Utilities utility = new Utilities(_quasaLin))
             {
-                if (!utility.IsPELDEVEXUctActive() && !utility.IsPELDEVEXActive(CaseType.Citation, "") && !utility.IsPELDEVEXActive(CaseType.ArrestNumber, "") && !utility.IsPELDEVEXActive(CaseType.IncidentNumber, ""))
+                if (!utility.IsPELDEVEXUctActive() && !utility.IsPELDEVEXActive(CaseType.Citation, "") && !utility.IsPELDEVEXActive(CaseType.Arrest, "") && !utility.IsPELDEVEXActive(CaseType.Incident, ""))
                 {
                     throw new Exception("Neither UCT nor PELDEVEX has been activated.");
                 }
@@ -752,7 +752,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                             if (IsValidORI(oriValue))
                             {
                                 transactionType = SubmissionType.PELDEVEX_DISPOSITION;
-                                List<Submit> subList = _submissionManager.GetCaseStatusSubmissionRecords(Path.GetFileNameWithoutExtension(fullFileName), CaseType.IBRReport, transactionType, TransactionType.RX, SubmissionStatus.Pending);
+                                List<Submit> subList = _submissionManager.GetCaseStatusSubmissionRecords(Path.GetFileNameWithoutExtension(fullFileName), CaseType.Incident, transactionType, TransactionType.RX, SubmissionStatus.Pending);
                                 // Walks backwards so removing an item does not shift the ones
                                 // still to be checked.
                                 for (int i = subList.Count - 1; i >= 0; i--)
@@ -772,7 +772,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                 }
                                 else
                                 {
-                                    subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, transactionType, TransactionType.RX, Path.GetFileNameWithoutExtension(fullFileName), CaseType.IBRReport);
+                                    subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, transactionType, TransactionType.RX, Path.GetFileNameWithoutExtension(fullFileName), CaseType.Incident);
                                 }
 
                                 ProcessJ1DispositionMessage(j1message, xmlData, ref transactionStatus, ref struc, ref offenseNumber, ref oriValue);
@@ -814,7 +814,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                 transactionType = SubmissionType.PELDEVEX_CAAFF_TO_APPEAR;
                                 // The file base name is the submission ID here, and the case
                                 // number is filled in from the filing once it is known.
-                                _submissionManager.CreateSubmission(subFolderName, SubmissionStatus.Pending, transactionType, TransactionType.RX, "", CaseType.IBRReport);
+                                _submissionManager.CreateSubmission(subFolderName, SubmissionStatus.Pending, transactionType, TransactionType.RX, "", CaseType.Incident);
 
                                 ProcessJ1CaaffMessage(j1message, ref transactionStatus, ref struc, ref offenseNumber);
 
@@ -914,7 +914,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                         {
                             // The file base name is passed as the submission case number, which
                             // the retry poller turns back into the file name.
-                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_UCT, TransactionType.RX, lawsLock, CaseType.Unknown);
+                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_UCT, TransactionType.RX, lawsLock, CaseType.None);
 
                             ProcessUCTExport(uctExport, out transactionStatus);
 
@@ -1004,7 +1004,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     {
                         if (uctExport.UniformChargeCode.Length > 0 || uctExport.SentenceEnhancer.Length > 0 || uctExport.Inchoate.Length > 0)
                         {
-                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_UCT, TransactionType.RX, lawsLock, CaseType.Unknown);
+                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_UCT, TransactionType.RX, lawsLock, CaseType.None);
 
                             ProcessUCTExportV2(uctExport, out transactionStatus);
 
@@ -1094,7 +1094,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     {
                         if (uctExport.UniformChargeCode.Length > 0 || uctExport.SentenceEnhancer.Length > 0 || uctExport.Inchoate.Length > 0)
                         {
-                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_UCT, TransactionType.RX, lawsLock, CaseType.Unknown);
+                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_UCT, TransactionType.RX, lawsLock, CaseType.None);
 
                             ProcessUCTExportV3(uctExport, out transactionStatus);
 
@@ -1278,7 +1278,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     {
                         if (nibrsUCTMap.Items.Length > 0)
                         {
-                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_NIBRS_MAP, TransactionType.RX, lawsLock, CaseType.Unknown);
+                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_NIBRS_MAP, TransactionType.RX, lawsLock, CaseType.None);
 
                             ProcessNIBRSUCT(nibrsUCTMap, out transactionStatus);
 
@@ -1367,7 +1367,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     {
                         if (nibrsUCTMap.row.Length > 0)
                         {
-                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_NIBRS_MAP, TransactionType.RX, lawsLock, CaseType.Unknown);
+                            subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, SubmissionType.PELDEVEX_NIBRS_MAP, TransactionType.RX, lawsLock, CaseType.None);
 
                             ProcessNIBRSUCTV3(nibrsUCTMap, out transactionStatus);
 
@@ -1470,7 +1470,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                             try
                             {
                                 // get the DOCKET record that we need to update
-                                docket.LockSingleRecord(ref d);
+                                docket.LockSingleRecord(ref d, 0);
                             }
                             catch (RecordLockedException recordLocked)
                             {
@@ -1575,7 +1575,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                 // thrown, so it cannot replace the original exception.
                 try
                 {
-                    _caseTrakManager.DeleteCaseTrakRecordLock(casenum, CaseType.ArrestNumber, CasetrakActionType.Lock);
+                    _caseTrakManager.DeleteCaseTrakRecordLock(casenum, CaseType.Arrest, CasetrakActionType.Lock);
                 }
 
                 catch (Exception ex)
@@ -1606,7 +1606,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     courtCode = courtOri;
                     rmt.tClearRec();
                     rmt.Table = "1900";
-                    List<Rmtables> theList = rmtables.GetList(rmt);
+                    List<Rmtables> theList = rmtables.GetList(rmt, 0);
                     foreach (Rmtables rm in theList)
                     {
                         rm.AutoTrimFields = true;
@@ -1657,7 +1657,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
         private void ProcessJ1DispositionMessage(PELDEVEXMessage j1Message, string xmlData, ref Int32 status, ref String casenum, ref String offensenum, ref String agencyORI)
         {
             //get Zalvero systemType
-            CaseType systemType = CaseType.Unknown;
+            CaseType systemType = CaseType.None;
             NotificationCaseType notifySystemType = NotificationCaseType.System;
             SubmissionType transactionType = SubmissionType.Unassigned;
             SubmissionStatus subStatus = SubmissionStatus.Undefined;
@@ -1694,7 +1694,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                         status = 3;
                                         throw new Exception("Invalid SIN '" + di.Incident.SIN + "' received from courts.");
                                     }
-                                    systemType = CaseType.ArrestNumber;
+                                    systemType = CaseType.Arrest;
                                     notifySystemType = NotificationCaseType.CommandLine;
                                 }
                                 else
@@ -1733,7 +1733,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                 try
                                 {
                                     // get the DOCKET record that we need to update
-                                    docket.LockSingleRecord(ref d);
+                                    docket.LockSingleRecord(ref d, 0);
                                 }
                                 catch (RecordLockedException recordLocked)
                                 {
@@ -1762,7 +1762,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                 // CaseTrak hold exists. A locked incident therefore leaves
                                 // subFolderName empty, and finally closes no submission for it.
                                 transactionType = SubmissionType.PELDEVEX_DISPOSITION;
-                                subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, transactionType, TransactionType.RX, submissionCaseNumber, CaseType.IBRReport);
+                                subFolderName = _submissionManager.CreateSubmission(SubmissionStatus.Pending, transactionType, TransactionType.RX, submissionCaseNumber, CaseType.Incident);
                                 Submit s1 = _submissionManager.GetSubmissionRecord(subFolderName);
                                 s1.StateTransactionID = (j1Message.J1Body.Item as J1Disposition).CourtAppeared.CourtCaseNumber;
                                 _submissionManager.UpdateSubmissionStatus(subFolderName, SubmissionStatus.Pending.ToString());
@@ -2496,7 +2496,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                             {
                                 RelLaw r = new RelLaw();
                                 r.SmartCode = csa.SmartCode;
-                                List<RelLaw> lst = relLaw.GetList(r);
+                                List<RelLaw> lst = relLaw.GetList(r, 0);
 
                                 // The Seq value will be different... but the link to the parent is the SMARTCODE ... we need to pass forward the new SEQ value...
                                 // in order for these tables to remain 100% in sync...
@@ -2523,7 +2523,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                 r.Section = csa.Section;
                                 r.SmartCode = csa.SmartCode;
                                 r.CodeType = "IBR";
-                                lst = relLaw.GetList(r);
+                                lst = relLaw.GetList(r, 0);
                                 // Exactly one IBR related row sets the statute's IBR code and
                                 // marks that row default "Y". None or several leave IBR blank and
                                 // mark every row "N". Here zalveroDate carries that Y/N flag.
@@ -2593,7 +2593,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             catch (RecordLockedException recordLocked)
             {
                 status = 0;
-                recordLocked.LockType = RecordLockedException.enCasetrakLockType.Lock;
+                recordLocked.LockType = (int)RecordLockedException.enCasetrakLockType.Lock;
                 recordLocked.CaseNumber = UCT_LAWS_LOCK;
                 throw recordLocked;
             }
@@ -2739,7 +2739,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                             {
                                 RelLaw r = new RelLaw();
                                 r.SmartCode = csa.SmartCode;
-                                List<RelLaw> lst = relLaw.GetList(r);
+                                List<RelLaw> lst = relLaw.GetList(r, 0);
 
                                 // The Seq value will be different... but the link to the parent is the SMARTCODE ... we need to pass forward the new SEQ value...
                                 // in order for these tables to remain 100% in sync...
@@ -2766,7 +2766,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                 r.Section = csa.Section;
                                 r.SmartCode = csa.SmartCode;
                                 r.CodeType = "IBR";
-                                lst = relLaw.GetList(r);
+                                lst = relLaw.GetList(r, 0);
                                 if (lst.Count == 1)
                                 {
                                     // if match update IBR column with value from table
@@ -2835,7 +2835,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             catch (RecordLockedException recordLocked)
             {
                 status = 0;
-                recordLocked.LockType = RecordLockedException.enCasetrakLockType.Lock;
+                recordLocked.LockType = (int)RecordLockedException.enCasetrakLockType.Lock;
                 recordLocked.CaseNumber = UCT_LAWS_LOCK;
                 throw recordLocked;
             }
@@ -2996,7 +2996,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                             {
                                 RelLaw r = new RelLaw();
                                 r.SmartCode = csa.SmartCode;
-                                List<RelLaw> lst = relLaw.GetList(r);
+                                List<RelLaw> lst = relLaw.GetList(r, 0);
 
                                 // The Seq value will be different... but the link to the parent is the SMARTCODE ... we need to pass forward the new SEQ value...
                                 // in order for these tables to remain 100% in sync...
@@ -3023,7 +3023,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                 r.Section = csa.Section;
                                 r.SmartCode = csa.SmartCode;
                                 r.CodeType = "IBR";
-                                lst = relLaw.GetList(r);
+                                lst = relLaw.GetList(r, 0);
                                 if (lst.Count == 1)
                                 {
                                     // if match update IBR column with value from table
@@ -3090,7 +3090,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             catch (RecordLockedException recordLocked)
             {
                 status = 0;
-                recordLocked.LockType = RecordLockedException.enCasetrakLockType.Lock;
+                recordLocked.LockType = (int)RecordLockedException.enCasetrakLockType.Lock;
                 recordLocked.CaseNumber = UCT_LAWS_LOCK;
                 throw recordLocked;
             }
@@ -3133,7 +3133,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     Rmtables rmt = new Rmtables();
                     rmt.AutoTrimFields = true;
                     rmt.Table = "6970";
-                    List<Rmtables> rmtList = rmtables.GetList(rmt);
+                    List<Rmtables> rmtList = rmtables.GetList(rmt, 0);
                     foreach (Rmtables rm in rmtList)
                     {
                         rm.AorI = "I";
@@ -3208,7 +3208,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             catch (RecordLockedException recordLocked)
             {
                 status = 0;
-                recordLocked.LockType = RecordLockedException.enCasetrakLockType.Lock;
+                recordLocked.LockType = (int)RecordLockedException.enCasetrakLockType.Lock;
                 recordLocked.CaseNumber = UCT_LAWS_LOCK;
                 throw recordLocked;
             }
@@ -3246,7 +3246,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     Rmtables rmt = new Rmtables();
                     rmt.AutoTrimFields = true;
                     rmt.Table = "6970";
-                    List<Rmtables> rmtList = rmtables.GetList(rmt);
+                    List<Rmtables> rmtList = rmtables.GetList(rmt, 0);
                     foreach (Rmtables rm in rmtList)
                     {
                         rm.AorI = "I";
@@ -3310,7 +3310,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             catch (RecordLockedException recordLocked)
             {
                 status = 0;
-                recordLocked.LockType = RecordLockedException.enCasetrakLockType.Lock;
+                recordLocked.LockType = (int)RecordLockedException.enCasetrakLockType.Lock;
                 recordLocked.CaseNumber = UCT_LAWS_LOCK;
                 throw recordLocked;
             }
@@ -3480,7 +3480,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             catch (RecordLockedException recordLocked)
             {
                 status = 0;
-                recordLocked.LockType = RecordLockedException.enCasetrakLockType.Lock;
+                recordLocked.LockType = (int)RecordLockedException.enCasetrakLockType.Lock;
                 recordLocked.CaseNumber = UCT_LAWS_LOCK;
                 throw recordLocked;
             }
@@ -3633,7 +3633,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             catch (RecordLockedException recordLocked)
             {
                 status = 0;
-                recordLocked.LockType = RecordLockedException.enCasetrakLockType.Lock;
+                recordLocked.LockType = (int)RecordLockedException.enCasetrakLockType.Lock;
                 recordLocked.CaseNumber = UCT_LAWS_LOCK;
                 throw recordLocked;
             }
@@ -4043,7 +4043,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                         case (J1XmlType.J1Message):
                             // A null result with an empty error lets the loop go on to the next
                             // format. Any error text stops it.
-                            PELDEVEXMessage j1Message = serializer.DeserializeXMLToObject<PELDEVEXMessage>(xmlData, ref error);
+                            PELDEVEXMessage j1Message = serializer.DeserializeXMLToObject<PELDEVEXMessage>(xmlData, out error);
                             if (j1Message != null)
                             {
                                 importType = J1XmlType.J1Message;
@@ -4060,7 +4060,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                             // The newest schema is tried first, then V2, then the legacy form. A
                             // later version is tried only when the one before returned null with
                             // no error.
-                            UCTExportV3 uctExportv3 = serializer.DeserializeXMLToObject<UCTExportV3>(xmlData, ref error);
+                            UCTExportV3 uctExportv3 = serializer.DeserializeXMLToObject<UCTExportV3>(xmlData, out error);
                             if (uctExportv3 != null)
                             {
                                 _uctVersion = 3;
@@ -4074,7 +4074,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                             }    
                             else
                             {
-                                UCTExportV2 uctExportv2 = serializer.DeserializeXMLToObject<UCTExportV2>(xmlData, ref error);
+                                UCTExportV2 uctExportv2 = serializer.DeserializeXMLToObject<UCTExportV2>(xmlData, out error);
                                 if (uctExportv2 != null)
                                 {
                                     _uctVersion = 2;
@@ -4088,7 +4088,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                                 }
                                 else
                                 {
-                                    UCTExport uctExport = serializer.DeserializeXMLToObject<UCTExport>(xmlData, ref error);
+                                    UCTExport uctExport = serializer.DeserializeXMLToObject<UCTExport>(xmlData, out error);
                                     if (uctExport != null)
                                     {
                                         _uctVersion = 1;
@@ -4107,7 +4107,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                         case (J1XmlType.NibrsUctMap):
                             // As with UCT, V3 is tried before the legacy map, and an error from V3
                             // stops the search before the legacy form is tried.
-                            NibrsUCTMapV3 nibrsUCTMapv3 = serializer.DeserializeXMLToObject<NibrsUCTMapV3>(xmlData, ref error);
+                            NibrsUCTMapV3 nibrsUCTMapv3 = serializer.DeserializeXMLToObject<NibrsUCTMapV3>(xmlData, out error);
                             if (nibrsUCTMapv3 != null)
                             {
                                 _nibrsUctVersion = 3;
@@ -4121,7 +4121,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                             }                             
                             else
                             {
-                                NibrsUCTMap nibrsUCTMapv1 = serializer.DeserializeXMLToObject<NibrsUCTMap>(xmlData, ref error);
+                                NibrsUCTMap nibrsUCTMapv1 = serializer.DeserializeXMLToObject<NibrsUCTMap>(xmlData, out error);
                                 if (nibrsUCTMapv1 != null)
                                 {
                                     _nibrsUctVersion = 1;
@@ -4257,7 +4257,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                 cd.ActionTime = DateTimeHelper.ConvertToZalveroTime(DateTime.Now);
                 retVal = cTrak.InsertOrUpdate(cd);
                 if (retVal)
-                    cTrak.LockSingleRecord(ref cd);
+                    cTrak.LockSingleRecord(ref cd, 0);
             }
             return retVal;
         }
