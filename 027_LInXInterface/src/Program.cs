@@ -2,13 +2,8 @@ using System;
 using System.Windows.Forms;
 using LInX_Interface.Utility;
 using LInX_Interface.Forms;
-using LInX_Interface.FileDefinitions.LInX.SubjectStateWarrantRecord;
-using LInX_Interface.FileDefinitions.LInX.VehicleRecord;
 using ZalveroRecordObjectsRms;
-using LInX_Interface.Enums;
-using LInX_Interface.FileDefinitions.LInX.SubjectRecord;
-using LInX_Interface.FileDefinitions.LInX.PropertyRecord;
-using LInX_Interface.FileDefinitions;
+using Coplink_Interface.Enums;
 
 namespace LInX_Interface
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using LInX_Interface.Utility;
-using LInX_Interface.Enums;
+using Coplink_Interface.Enums;
 using System.ComponentModel;
 
 
@@ -960,7 +960,7 @@ namespace LInX_Interface.CustomControls
                     CreateKeyPairButton.Enabled = true;
                     break;
 
-                case SecureFTP.AuthenticationType.PublicKeyAndPassword:
+                case SecureFTP.AuthenticationType.PublicKeyPassword:
                 default:
                     publicKeyTypeGroupBox.Enabled = true;
                     PublicKeyTextbox.Enabled = true;

@@ -9,7 +9,7 @@ namespace LInX_Interface.Forms
         internal System.Windows.Forms.Label StartServiceLabel;
         internal System.Windows.Forms.Timer loginTimer;
         internal System.Windows.Forms.PictureBox PictureBox1;
-        internal LInX_Interface.CustomControls.usrActivityMessages usrActivityMessages1;
+        internal Coplink_Interface.CustomControls.usrActivityMessages usrActivityMessages1;
         internal LInX_Interface.CustomControls.usrConfiguration usrConfiguration1;
         internal LInX_Interface.CustomControls.usrSecureFTPUpload usrSecureFTPUpload1;
 
@@ -37,7 +37,7 @@ namespace LInX_Interface.Forms
             this.loginTimer = new System.Windows.Forms.Timer(this.components);
             this.usrSecureFTPUpload1 = new LInX_Interface.CustomControls.usrSecureFTPUpload();
             this.usrConfiguration1 = new LInX_Interface.CustomControls.usrConfiguration();
-            this.usrActivityMessages1 = new LInX_Interface.CustomControls.usrActivityMessages();
+            this.usrActivityMessages1 = new Coplink_Interface.CustomControls.usrActivityMessages();
             this.pnlOptions.SuspendLayout();
             this.ServiceControlGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -273,7 +273,7 @@ namespace LInX_Interface.Forms
             // 
             this.usrConfiguration1.ActivityMessagesOnOff = false;
             this.usrConfiguration1.DeleteFilesOnOff = false;
-            this.usrConfiguration1.DeliveryMethod = LInX_Interface.Enums.DeliveryMethodType.Refresh;
+            this.usrConfiguration1.DeliveryMethod = Coplink_Interface.Enums.DeliveryMethodType.Refresh;
             this.usrConfiguration1.DestinationPath = "\\";
             this.usrConfiguration1.DurationDays = 0;
             this.usrConfiguration1.EndTime = "11:59 PM";

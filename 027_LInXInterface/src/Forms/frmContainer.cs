@@ -19,9 +19,15 @@ using ZalveroRecordObjectsCmn;
 using ZalveroRecordObjectsRms;
 using EllaVio;
 using LInX_Interface.CustomControls;
-using LInX_Interface.Enums;
+using Coplink_Interface.Enums;
 using LInX_Interface.Properties;
 using LInX_Interface.Utility;
+using ZalveroTraceWriter = Coplink_Interface.Utility.ZalveroTraceWriter;
+using ZalveroXmlConversion = Coplink_Interface.Utility.ZalveroXmlConversion;
+using ZalveroDepartmentFile = Coplink_Interface.Utility.ZalveroDepartmentFile;
+using CaseType = Coplink_Interface.Enums.CaseType;
+using Login = Coplink_Interface.Forms.Login;
+using LicenseManager = QuaveVik.Zalvero.Business.Common.LicenseManager;
 using QuaveVik.Zalvero.Business.Common;
 using QuaveVik.Zalvero.Business.Common.InterfaceStatus;
 using QuaveVik.Zalvero.Common;
@@ -218,7 +224,7 @@ namespace LInX_Interface.Forms
 			if (!string.IsNullOrEmpty(rmsPath) && File.Exists(rmsPath + "RECORDS.EXE")) {
 				_quasaLin = new QuasaLin(rmsPath);
 				_interfacePoller = new InterfacePoller(_quasaLin);
-				_interfacePoller.InterfaceType = enInterfaceType.ScheduledAssault;
+				_interfacePoller.InterfaceType = enInterfaceType.enitLinx;
 
 				using (var assemblyInfo = new AssemblyInfo(Assembly.GetExecutingAssembly())) {
 					_interfacePoller.InterfaceVersion = assemblyInfo.FileVersion;
@@ -613,7 +619,7 @@ namespace LInX_Interface.Forms
 								serialNumber = departFile.ZALVERORegString.Substring(47, 8);
 								licenseManager.SerialNumber = serialNumber;
 								licenseManager.SystemCode = "RMS";
-								if (licenseManager.Licensed(LicenseType.XLink))
+								if (licenseManager.Licensed(LicenseType.enLinX))
 									m_licensedAgencies.Add(departFile.Troop + departFile.Barracks, true);
 							} catch {
 							}

@@ -1,7 +1,8 @@
 using System;
 using ZalveroRecordObjectsCmn;
 using ZalveroRecordObjectsRms;
-using LInX_Interface.Enums;
+using Coplink_Interface.Enums;
+using Coplink_Interface.Utility;
 
 namespace LInX_Interface.Utility
 {
@@ -59,6 +60,7 @@ namespace LInX_Interface.Utility
         // parsed here.
         return m_interfaceSettings.StartTime.Trim();
       }
+      set { m_interfaceSettings.StartTime = value; }
     }
     public string EndTime
     {
@@ -66,6 +68,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.EndTime.Trim();
       }
+      set { m_interfaceSettings.EndTime = value; }
     }
     public int PollingInterval
     {
@@ -74,6 +77,7 @@ namespace LInX_Interface.Utility
         // A blank or non-numeric interval reads as 0, the same as an explicit zero.
         return GetZALVERONumericValue(m_interfaceSettings.PollingInterval.Trim());
       }
+      set { m_interfaceSettings.PollingInterval = SetZALVERONumericValue(value); }
     }
     public bool SubmissionByTimePeriod
     {
@@ -82,6 +86,7 @@ namespace LInX_Interface.Utility
         // Yes/no fields read true only for "Y", "y" or "1"; blank or anything else reads false.
         return GetZALVEROBooleanValue(m_interfaceSettings.SubmissionByTimePeriodYN.Trim());
       }
+      set { m_interfaceSettings.SubmissionByTimePeriodYN = SetZALVEROBooleanValue(value); }
     }
     public bool SubmissionByApproval
     {
@@ -89,6 +94,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.SubmissionByApprovalYN.Trim());
       }
+      set { m_interfaceSettings.SubmissionByApprovalYN = SetZALVEROBooleanValue(value); }
     }
     public int DurationDays
     {
@@ -96,6 +102,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVERONumericValue(m_interfaceSettings.DurationDays.Trim());
       }
+      set { m_interfaceSettings.DurationDays = SetZALVERONumericValue(value); }
     }
     public bool DeleteTempFiles
     {
@@ -103,6 +110,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.DeleteTempFilesYN.Trim());
       }
+      set { m_interfaceSettings.DeleteTempFilesYN = SetZALVEROBooleanValue(value); }
     }
     public bool DisplayActivityMessages
     {
@@ -110,6 +118,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.DisplayActivityMessagesYN.Trim());
       }
+      set { m_interfaceSettings.DisplayActivityMessagesYN = SetZALVEROBooleanValue(value); }
     }
     public bool SaveToLogFile
     {
@@ -117,6 +126,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.SaveToLogFileYN.Trim());
       }
+      set { m_interfaceSettings.SaveToLogFileYN = SetZALVEROBooleanValue(value); }
     }
     public string HostName
     {
@@ -124,6 +134,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.HostName.Trim();
       }
+      set { m_interfaceSettings.HostName = value; }
     }
     public int PortNumber
     {
@@ -132,6 +143,7 @@ namespace LInX_Interface.Utility
         // A blank, non-numeric or out-of-range port reads as 0.
         return GetZALVERONumericValue(m_interfaceSettings.PortNumber.Trim());
       }
+      set { m_interfaceSettings.PortNumber = SetZALVERONumericValue(value); }
     }
     public string Username
     {
@@ -139,6 +151,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.Username.Trim();
       }
+      set { m_interfaceSettings.Username = value; }
     }
     public string Password
     {
@@ -148,6 +161,7 @@ namespace LInX_Interface.Utility
         // password or pass phrase.
         return m_interfaceSettings.Password.Trim();
       }
+      set { m_interfaceSettings.Password = value; }
     }
     public bool InitiateDataShareSubmission
     {
@@ -181,6 +195,7 @@ namespace LInX_Interface.Utility
         }
         return method;
       }
+      set { m_interfaceSettings.DeliveryMethod = ((int)value).ToString(); }
     }
     public bool HistoricalIncidentActivated
     {
@@ -188,6 +203,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.HistoricalIncidentActivatedYN.Trim());
       }
+      set { m_interfaceSettings.HistoricalIncidentActivatedYN = SetZALVEROBooleanValue(value); }
     }
     public bool HistoricalArrestActivated
     {
@@ -195,6 +211,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.HistoricalArrestActivatedYN.Trim());
       }
+      set { m_interfaceSettings.HistoricalArrestActivatedYN = SetZALVEROBooleanValue(value); }
     }
     public bool HistoricalWarrantActivated
     {
@@ -202,6 +219,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.HistoricalWarrantActivatedYN.Trim());
       }
+      set { m_interfaceSettings.HistoricalWarrantActivatedYN = SetZALVEROBooleanValue(value); }
     }
     public bool HistoricalCitationActivated
     {
@@ -209,6 +227,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.HistoricalCitationActivatedYN.Trim());
       }
+      set { m_interfaceSettings.HistoricalCitationActivatedYN = SetZALVEROBooleanValue(value); }
     }
     public bool HistoricalFieldInterviewActivated
     {
@@ -216,6 +235,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.HistoricalFieldInterviewActivatedYN.Trim());
       }
+      set { m_interfaceSettings.HistoricalFieldInterviewActivatedYN = SetZALVEROBooleanValue(value); }
     }
     public bool HistoricalAccidentActivated
     {
@@ -223,6 +243,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.HistoricalAccidentActivatedYN.Trim());
       }
+      set { m_interfaceSettings.HistoricalAccidentActivatedYN = SetZALVEROBooleanValue(value); }
     }
     public string IncidentFromDate
     {
@@ -230,6 +251,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.IncidentFromDate.Trim();
       }
+      set { m_interfaceSettings.IncidentFromDate = value; }
     }
     public string ArrestFromDate
     {
@@ -237,6 +259,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.ArrestFromDate.Trim();
       }
+      set { m_interfaceSettings.ArrestFromDate = value; }
     }
     public string WarrantFromDate
     {
@@ -244,6 +267,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.WarrantFromDate.Trim();
       }
+      set { m_interfaceSettings.WarrantFromDate = value; }
     }
     public string CitationFromDate
     {
@@ -251,6 +275,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.CitationFromDate.Trim();
       }
+      set { m_interfaceSettings.CitationFromDate = value; }
     }
     public string FieldInterviewFromDate
     {
@@ -258,6 +283,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.FieldInterviewFromDate.Trim();
       }
+      set { m_interfaceSettings.FieldInterviewFromDate = value; }
     }
     public string AccidentFromDate
     {
@@ -265,6 +291,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.AccidentFromDate.Trim();
       }
+      set { m_interfaceSettings.AccidentFromDate = value; }
     }
     public string IncidentTimeSpan
     {
@@ -272,6 +299,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.IncidentTimeSpan.Trim();
       }
+      set { m_interfaceSettings.IncidentTimeSpan = value; }
     }
     public string ArrestTimeSpan
     {
@@ -279,6 +307,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.ArrestTimeSpan.Trim();
       }
+      set { m_interfaceSettings.ArrestTimeSpan = value; }
     }
     public string WarrantTimeSpan
     {
@@ -286,6 +315,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.WarrantTimeSpan.Trim();
       }
+      set { m_interfaceSettings.WarrantTimeSpan = value; }
     }
     public string CitationTimeSpan
     {
@@ -293,6 +323,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.CitationTimeSpan.Trim();
       }
+      set { m_interfaceSettings.CitationTimeSpan = value; }
     }
     public string FieldInterviewTimeSpan
     {
@@ -300,6 +331,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.FieldInterviewTimeSpan.Trim();
       }
+      set { m_interfaceSettings.FieldInterviewTimeSpan = value; }
     }
     public string AccidentTimeSpan
     {
@@ -307,6 +339,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.AccidentTimeSpan.Trim();
       }
+      set { m_interfaceSettings.AccidentTimeSpan = value; }
     }
     public string HistoricalStartDate
     {
@@ -314,6 +347,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.HistoricalStartDate.Trim();
       }
+      set { m_interfaceSettings.HistoricalStartDate = value; }
     }
     public bool ExcludeSexCrimes
     {
@@ -321,6 +355,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.ExcludeSexCrimesYN.Trim());
       }
+      set { m_interfaceSettings.ExcludeSexCrimesYN = SetZALVEROBooleanValue(value); }
     }
     public bool ExcludeJuveniles
     {
@@ -328,6 +363,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.ExcludeJuvenilesYN.Trim());
       }
+      set { m_interfaceSettings.ExcludeJuvenilesYN = SetZALVEROBooleanValue(value); }
     }
     public bool ZipIndividualFiles
     {
@@ -335,6 +371,7 @@ namespace LInX_Interface.Utility
       {
         return GetZALVEROBooleanValue(m_interfaceSettings.ZipIndividualFilesYN.Trim());
       }
+      set { m_interfaceSettings.ZipIndividualFilesYN = SetZALVEROBooleanValue(value); }
     }
     public string AuthenticationType
     {
@@ -342,6 +379,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.AuthenticationType.Trim();
       }
+      set { m_interfaceSettings.AuthenticationType = value; }
     }
     public string PublicKeyName
     {
@@ -349,6 +387,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.PublicKeyName.Trim();
       }
+      set { m_interfaceSettings.PublicKeyName = value; }
     }
     public string PublicKeyType
     {
@@ -356,6 +395,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.PublicKeyType.Trim();
       }
+      set { m_interfaceSettings.PublicKeyType = value; }
     }
     public string PrivateKeyName
     {
@@ -363,6 +403,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.PrivateKeyName.Trim();
       }
+      set { m_interfaceSettings.PrivateKeyName = value; }
     }
     public string PassPhrase
     {
@@ -370,6 +411,7 @@ namespace LInX_Interface.Utility
       {
         return m_interfaceSettings.PassPhrase.Trim();
       }
+      set { m_interfaceSettings.PassPhrase = value; }
     }
 
     #endregion

@@ -1,4 +1,5 @@
 using System;
+using Enums = Coplink_Interface.Enums;
 
 namespace TorraNex.CustomControls
 {
@@ -41,7 +42,7 @@ namespace TorraNex.CustomControls
         ValdeRaWebServiceEncrypted.Listener _WebServiceEncrypted = new ValdeRaWebServiceEncrypted.Listener();
         ValdeRaWebServiceUnencrypted.Listener _WebServiceUnencrypted = new ValdeRaWebServiceUnencrypted.Listener();
 
-        private Utility.ZalveroTraceWriter m_localTraceWriter;
+        private Coplink_Interface.Utility.ZalveroTraceWriter m_localTraceWriter;
         #endregion
         #region Events
 
@@ -66,7 +67,7 @@ namespace TorraNex.CustomControls
 			InitializeComponent();
 
 			m_localLogFilePath = Properties.Settings.Default.LogPath;
-			m_localTraceWriter = new Utility.ZalveroTraceWriter();
+			m_localTraceWriter = new Coplink_Interface.Utility.ZalveroTraceWriter();
             //  Enable Submit tab so user can submit single records
 			DoSingleSubmission(false);
 		}
@@ -349,7 +350,7 @@ namespace TorraNex.CustomControls
 
             try
             {
-                encryptData = new Rallezo.CompressionEncryption.Encrypt().CompressAndEncrypt(doc.OuterXml.ToString(), ref intBufferSize, ref byteBuffer);
+                encryptData = new Rallezo.CompressionEncryption.Encrypt().CompressAndEncrypt(doc.OuterXml.ToString(), out intBufferSize, out byteBuffer);
             }
             catch (Exception ex)
             {
@@ -358,7 +359,7 @@ namespace TorraNex.CustomControls
 
             try
             {
-                // CompressAndEncrypt fills intBufferSize and byteBuffer through ref. If encryption
+                // CompressAndEncrypt fills intBufferSize and byteBuffer through out. If encryption
                 // threw, byteBuffer is still null and Convert.ToBase64String throws, so the error
                 // is caught below as a publish failure.
                 responseMessage = _WebServiceEncrypted.PublishEncryptedGJXDMI3XML(encryptData, BatchID, ORI, intBufferSize, Convert.ToBase64String(byteBuffer));

@@ -18,7 +18,7 @@ namespace TorraNex.Forms {
         private System.Windows.Forms.Label lblDescActivityMessages;
         internal System.Windows.Forms.ToolTip ToolTip;
         internal System.Windows.Forms.Timer loginTimer;
-        internal CustomControls.usrActivityMessages usrActivityMessages1;
+        internal Coplink_Interface.CustomControls.usrActivityMessages usrActivityMessages1;
         internal CustomControls.usrConfiguration usrConfiguration1;
         internal CustomControls.usrWebServiceUpload usrWebServiceUpload1;
         private System.Windows.Forms.Label lblWebService;
@@ -48,7 +48,7 @@ namespace TorraNex.Forms {
             this.loginTimer = new System.Windows.Forms.Timer(this.components);
             this.usrWebServiceUpload1 = new CustomControls.usrWebServiceUpload();
             this.usrConfiguration1 = new CustomControls.usrConfiguration();
-            this.usrActivityMessages1 = new CustomControls.usrActivityMessages();
+            this.usrActivityMessages1 = new Coplink_Interface.CustomControls.usrActivityMessages();
             this.pnlOptions.SuspendLayout();
             this.ServiceControlGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();

@@ -11,9 +11,12 @@ using System.Xml;
 using System.Xml.Xsl;
 using ZalveroRecordObjectsCmn;
 using ZalveroRecordObjectsRms;
-using TorraNex.Enums;
+using Coplink_Interface.Enums;
 using TorraNex.Properties;
 using TorraNex.Utility;
+using Login = Coplink_Interface.Forms.Login;
+using Coplink_Interface.Utility;
+using ZalveroSettings = TorraNex.Utility.ZalveroSettings;
 using QuaveVik.Zalvero.Business.Common.InterfaceStatus;
 using QuaveVik.Zalvero.Common;
 
@@ -79,14 +82,14 @@ namespace TorraNex.Forms
             {
                 _quasaLin = new QuaveVik.Zalvero.Common.QuasaLin(rmsPath);
                 _interfacePoller = new QuaveVik.Zalvero.Business.Common.InterfaceStatus.InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceType.iCAD;
+                _interfacePoller.InterfaceType = QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceType.enitValdeRa;
 
                 using (QuaveVik.Zalvero.Common.AssemblyInfo _assemblyInfo = new QuaveVik.Zalvero.Common.AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = _assemblyInfo.FileVersion;
                 }
 
-                _interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.Enabled);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
 
@@ -104,7 +107,7 @@ namespace TorraNex.Forms
         {
             if (null != _interfacePoller)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.Disabled);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.enISInActive);
             }
 
             if ((m_xmlConversion != null))
