@@ -790,7 +790,7 @@ namespace TraCS_Data_Share
 			try
 			{
 
-				var diskdat = new ZalveroDiskDat(rmsPath);
+				var diskdat = new JalraNia.ZalveroDiskDat(rmsPath);
 
 				var diskArray = diskdat.Disk;
 

@@ -1,9 +1,6 @@
 using System;
 using Microsoft.VisualBasic;
 using System.Net;
-using QuaveVik.VB.Utilities;
-using QuaveVik.Common.DBAccess;
-using QuaveVik.Client.Common.RecordObjects;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.VisualBasic.CompilerServices;
@@ -32,31 +29,37 @@ namespace JalraNia
         public string RMSVendorID
         {
             get { return m_ZENRETORInterfaceSettings.RMSVendorID.Trim(); }
+            set { m_ZENRETORInterfaceSettings.RMSVendorID = value; }
         }
 
         public string IPAddress
         {
             get { return m_ZENRETORInterfaceSettings.IPAddress.Trim(); }
+            set { m_ZENRETORInterfaceSettings.IPAddress = value; }
         }
 
         public string StartTime
         {
             get { return m_ZENRETORInterfaceSettings.StartTime.Trim(); }
+            set { m_ZENRETORInterfaceSettings.StartTime = value; }
         }
 
         public string EndTime
         {
             get { return m_ZENRETORInterfaceSettings.EndTime.Trim(); }
+            set { m_ZENRETORInterfaceSettings.EndTime = value; }
         }
 
         public int PollingInterval
         {
             get { return GetZALVERONumericValue(m_ZENRETORInterfaceSettings.PollingInterval.Trim()); }
+            set { m_ZENRETORInterfaceSettings.PollingInterval = SetZALVERONumericValue(value); }
         }
 
         public bool SubmissionByTimePeriod
         {
             get { return GetZALVEROBooleanValue(m_ZENRETORInterfaceSettings.SubmissionByTimePeriod.Trim()); }
+            set { m_ZENRETORInterfaceSettings.SubmissionByTimePeriod = SetZALVEROBooleanValue(value); }
         }
 
         public bool SubmissionByApproval
@@ -68,26 +71,31 @@ namespace JalraNia
                 else
                     return GetZALVEROBooleanValue(m_ZENRETORInterfaceSettings.SubmissionByApproval.Trim());
             }
+            set { m_ZENRETORInterfaceSettings.SubmissionByApproval = SetZALVEROBooleanValue(value); }
         }
 
         public int DurationDays
         {
             get { return GetZALVERONumericValue(m_ZENRETORInterfaceSettings.DurationDays.Trim()); }
+            set { m_ZENRETORInterfaceSettings.DurationDays = SetZALVERONumericValue(value); }
         }
 
         public bool DeleteFiles
         {
             get { return GetZALVEROBooleanValue(m_ZENRETORInterfaceSettings.DeleteFiles.Trim()); }
+            set { m_ZENRETORInterfaceSettings.DeleteFiles = SetZALVEROBooleanValue(value); }
         }
 
         public bool DisplayActivityMessages
         {
             get { return GetZALVEROBooleanValue(m_ZENRETORInterfaceSettings.DisplayActivityMessages.Trim()); }
+            set { m_ZENRETORInterfaceSettings.DisplayActivityMessages = SetZALVEROBooleanValue(value); }
         }
 
         public bool SaveToLogFile
         {
             get { return GetZALVEROBooleanValue(m_ZENRETORInterfaceSettings.SaveToLogFile.Trim()); }
+            set { m_ZENRETORInterfaceSettings.SaveToLogFile = SetZALVEROBooleanValue(value); }
         }
 
         public bool InitiateDataShareSubmission

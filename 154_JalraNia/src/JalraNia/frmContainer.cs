@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using JalraNia.My;
+using TraCS_Data_Share;
+using ZALVEROTraceWriter = TraCS_Data_Share.ZALVEROTraceWriter;
 
 namespace JalraNia
 {
