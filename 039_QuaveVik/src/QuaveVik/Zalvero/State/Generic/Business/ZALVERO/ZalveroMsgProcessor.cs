@@ -48,9 +48,9 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 			_eventBoard.AddSubscriber(this);
 			_utils = utils;
 
-			// The list is a COM object created from its class id, so the component must be
-			// registered on the machine. A failure here is not caught, and the constructor throws.
-			_msgHeadersCol = (JalvoLix.DOList)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("{2F8344BB-52C8-4A29-AA01-D6FCCAAAF62B}")));
+			// The list is JalvoLix's DOList class (115), created directly: Mono cannot create it
+			// from its COM class id.
+			_msgHeadersCol = new JalvoLix.DOListClass();
 
 			#region Initialize msgHeaderCol
 			// One column, so each header row holds a single string. QuickColumns takes the count
@@ -218,6 +218,8 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 		{
 			try
 			{
+				// The switch reads each body by the length its header gives.
+				replyMessage.mhMsgBodyLength = Convert.ToString(replyMessage.VarPortion.Length);
 				int subItem = 1;
 				for (int i = _msgHeadersCol.ListItems.Count; i >= 1; i--)
 				{
@@ -233,6 +235,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 						outerMessage.tRecBuffer = originalMessage.tRecBuffer;
 						SwapHeaderInfo(ref outerMessage, ref originalMessage);
 						outerMessage.VarPortion = replyMessage.tRecBuffer;
+						outerMessage.mhMsgBodyLength = Convert.ToString(outerMessage.VarPortion.Length);
 						replyMessage = outerMessage;
 					}
 				}

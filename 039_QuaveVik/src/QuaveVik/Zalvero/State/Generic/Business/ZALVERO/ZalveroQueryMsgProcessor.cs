@@ -491,7 +491,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 
             // Delimiters are removed before parsing. A null or empty message is ignored without
             // any reply.
-            string receivedMessageCleaned = (!string.IsNullOrEmpty(receivedMessage) ? _msgUtils.RemoveDelimeters(receivedMessage) : string.Empty);
+            string receivedMessageCleaned = (!string.IsNullOrEmpty(receivedMessage) ? _msgUtils.RemoveDelimeters(receivedMessage, ZalveroInterfaceSettingsStruct.MsgStartDelim.Length, ZalveroInterfaceSettingsStruct.MsgEndDelim.Length) : string.Empty);
 
             if (!string.IsNullOrEmpty(receivedMessageCleaned))
             {

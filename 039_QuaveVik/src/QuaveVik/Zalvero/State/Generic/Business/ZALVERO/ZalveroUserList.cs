@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 
 			try
 			{
-				_userList = (JalvoLix.DOList)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("{2F8344BB-52C8-4A29-AA01-D6FCCAAAF62B}")));
+				_userList = new JalvoLix.DOListClass();
 				// On failure _userList is either null or left without its columns, and every later
 				// lookup throws.
 				_userList.Columns.QuickColumns(ref numLoggedOnUsers);

@@ -87,19 +87,20 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO.Helpers
         }
 
         /// <summary>
-        /// Cuts four characters from each end without checking what they are. For example, a
+        /// Cuts the start and end delimiters' lengths (four characters each unless given) from the
+        /// ends without checking what they are. For example, a
         /// 20-character message returns its middle 12, and an 8-character message returns an empty
         /// string. Null or anything shorter than 8 characters is logged and returns an empty
         /// string.
         /// </summary>
-        public string RemoveDelimeters(string receivedMessage)
+        public string RemoveDelimeters(string receivedMessage, int startLength = 4, int endLength = 4)
         {
             string strMsgTmp = string.Empty;
 
             try
             {
-                receivedMessage = receivedMessage.Remove(0, 4);
-                strMsgTmp = receivedMessage.Remove(receivedMessage.Length - 4, 4);
+                receivedMessage = receivedMessage.Remove(0, startLength);
+                strMsgTmp = receivedMessage.Remove(receivedMessage.Length - endLength, endLength);
             }
             catch (Exception ex)
             {
