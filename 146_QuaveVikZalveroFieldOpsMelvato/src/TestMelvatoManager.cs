@@ -22,7 +22,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
         //Local Variables
         private EventBoard _eventBoard;
         private bool _traceOn;
-        private TestMelvatoDelegate _testMelvatoDelegate;
+        private ZalveroMelvatoDelegate _testMelvatoDelegate;
 
         /// <summary>
         /// Constructor for Melvato Manager
@@ -80,7 +80,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
                 // static Log.
                 Serilog.Log.Information("Starting Test Melvato Delegate Interface");
                 //Create the Delegate
-                this._testMelvatoDelegate = new TestMelvatoDelegate();
+                this._testMelvatoDelegate = new ZalveroMelvatoDelegate();
                 // No interface is passed. Initialize swallows its own failures, so reaching rc =
                 // true does not prove the database access was created.
                 this._testMelvatoDelegate.Initialize(null, logger, configuration);
@@ -174,7 +174,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             var resp = this._testMelvatoDelegate.RequestUserUpdatesAsync(context).Result;
             // The cast needs GetValidUserList to return a List<UserV1>. Any other sequence throws
             // InvalidCastException here.
-            var users = (List<UserV1>)resp.items;
+            var users = (List<UserV1>)resp.Item2;
             Serilog.Log.Information("Found modified users: " + users.Count().ToString());
             foreach (var user in users)
             {

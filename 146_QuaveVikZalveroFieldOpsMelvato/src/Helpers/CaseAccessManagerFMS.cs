@@ -128,9 +128,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 n5_1A.IncidentNum = caseNumber;
                                 n5_1A.Exposure = "0";
                                 // A match fills n5_1A through the ref argument. Only
-                                // BtrStatus.Found counts as a match; any other status is treated
+                                // BtrStatus.OK counts as a match; any other status is treated
                                 // as not found.
-                                if (n5_1aDALC.GetEqual(ref n5_1A) == BtrStatus.Found)
+                                if (n5_1aDALC.GetEqual(ref n5_1A) == BtrStatus.OK)
                                 {
                                     found = true;
                                     // ApprovalID is read while the record is still live. The
@@ -190,7 +190,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 fCtrl.IncidentNum = caseNumber;
                                 fCtrl.ExposureNum = "0";
 
-                                if (fCtrlDALC.GetEqual(ref fCtrl) == BtrStatus.Found)
+                                if (fCtrlDALC.GetEqual(ref fCtrl) == BtrStatus.OK)
                                 {
                                     // The approval value is the two FCTRL fields joined. For
                                     // example "" + "" gives "" and counts as unapproved, while ""
@@ -244,9 +244,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             {
                                 inspCtrl.InspectionNum = caseNumber;
 
-                                // Only BtrStatus.Found is a match. Any other status is logged and
+                                // Only BtrStatus.OK is a match. Any other status is logged and
                                 // reported as not found.
-                                if (inspCtrlDALC.GetEqual(ref inspCtrl) == BtrStatus.Found)
+                                if (inspCtrlDALC.GetEqual(ref inspCtrl) == BtrStatus.OK)
                                 {
                                     return CheckInspectionAccess(inspCtrl.ApprovedBy, inspCtrl.InspectorID);
                                 }
@@ -304,7 +304,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 cmplaint.ComplaintNum = caseNumber;
 
                                 var status = cmplaintDALC.GetEqual(ref cmplaint);
-                                if (status == BtrStatus.Found)
+                                if (status == BtrStatus.OK)
                                 {
                                     return CheckComplaintAccess(cmplaint.ApprovedBy, cmplaint.ComplOfficerID);
                                 }
@@ -358,7 +358,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 prmtCtrl.tClearRec();
                                 prmtCtrl.PermitNum = caseNumber;
 
-                                if (prmtCtrlDALC.GetEqual(ref prmtCtrl) == BtrStatus.Found)
+                                if (prmtCtrlDALC.GetEqual(ref prmtCtrl) == BtrStatus.OK)
                                 {
                                     return CheckPermitAccess(prmtCtrl.ApprovedByID, prmtCtrl.EnteredByID);
                                 }
@@ -412,7 +412,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 violCtrl.tClearRec();
                                 violCtrl.ViolationNum = caseNumber;
 
-                                if (violCtrlDALC.GetEqual(ref violCtrl) == BtrStatus.Found)
+                                if (violCtrlDALC.GetEqual(ref violCtrl) == BtrStatus.OK)
                                 {
                                     return CheckViolationAccess(violCtrl.ApprovedBy, violCtrl.EnteredID);
                                 }
@@ -553,7 +553,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 n5_1a.DeptFDID = fdid;
                                 n5_1a.IncidentNum = caseNumber;
                                 n5_1a.Exposure = "0";
-                                if (n5_1aDALC.GetEqual(ref n5_1a) == BtrStatus.Found)
+                                if (n5_1aDALC.GetEqual(ref n5_1a) == BtrStatus.OK)
                                 {
                                     found = true;
                                     // ApprovalID is read before the finally block disposes n5_1a,
@@ -607,7 +607,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 fCtrl.IncidentNum = caseNumber;
                                 fCtrl.ExposureNum = "0";
 
-                                if (fCtrlDALC.GetEqual(ref fCtrl) == BtrStatus.Found)
+                                if (fCtrlDALC.GetEqual(ref fCtrl) == BtrStatus.OK)
                                 {
                                     // Joined value, as in the narrative check: either FCTRL part
                                     // being non-empty makes the incident count as approved.
@@ -659,7 +659,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             {
                                 inspCtrl.InspectionNum = caseNumber;
 
-                                if (inspCtrlDALC.GetEqual(ref inspCtrl) == BtrStatus.Found)
+                                if (inspCtrlDALC.GetEqual(ref inspCtrl) == BtrStatus.OK)
                                 {
                                     return CheckInspectionAccess(inspCtrl.ApprovedBy, inspCtrl.InspectorID);
                                 }
@@ -713,7 +713,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 cmplaint.tClearRec();
                                 cmplaint.ComplaintNum = caseNumber;
 
-                                if (cmplaintDALC.GetEqual(ref cmplaint) == BtrStatus.Found)
+                                if (cmplaintDALC.GetEqual(ref cmplaint) == BtrStatus.OK)
                                 {
                                     return CheckComplaintAccess(cmplaint.ApprovedBy, cmplaint.ComplOfficerID);
                                 }
@@ -767,7 +767,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 prmtCtrl.tClearRec();
                                 prmtCtrl.PermitNum = caseNumber;
 
-                                if (prmtCtrlDALC.GetEqual(ref prmtCtrl) == BtrStatus.Found)
+                                if (prmtCtrlDALC.GetEqual(ref prmtCtrl) == BtrStatus.OK)
                                 {
                                     return CheckPermitAccess(prmtCtrl.ApprovedByID, prmtCtrl.EnteredByID);
                                 }
@@ -821,7 +821,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 violCtrl.tClearRec();
                                 violCtrl.ViolationNum = caseNumber;
 
-                                if (violCtrlDALC.GetEqual(ref violCtrl) == BtrStatus.Found)
+                                if (violCtrlDALC.GetEqual(ref violCtrl) == BtrStatus.OK)
                                 {
                                     return CheckViolationAccess(violCtrl.ApprovedBy, violCtrl.EnteredID);
                                 }

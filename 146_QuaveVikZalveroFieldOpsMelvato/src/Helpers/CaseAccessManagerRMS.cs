@@ -92,7 +92,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     ctrl = new ACtrl();
                                     ctrl.AutoTrimFields = true;
                                     ctrl.AccidentNum = caseNumber;
-                                    ctrlDalc = new ACtrlDALC(_quasaLin.DataFilePath("ACTRL", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                    ctrlDalc = new ACtrlDALC(_quasaLin.DataFilePath("ACTRL", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
                                     if (ctrlDalc != null)
                                     {
                                         if (ctrlDalc.GetEqual(ref ctrl) == BtrStatus.Success) return CheckAccidentAccess(ctrl.OfficerID, ctrl.AssistingID, ctrl.ApprovingID, ctrl.Troop, ctrl.Barracks, ctrl.HasBeenSaved == "Y", true);
@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 crash.CaseNum = caseNumber;
                                 crashDalc = new CrashDALC(_quasaLin.DataFilePath("CRASH",
                                     _system.ToString().ToUpper()), string.Empty, true,
-                                    BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                    BtrFileMode.AccessReadOnly, -1, " ");
                                 if (crashDalc != null)
                                 {
                                     if (crashDalc.GetEqual(ref crash) == BtrStatus.Success)
@@ -187,7 +187,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             {
                                 pi = new Incident();
                                 pi.AutoTrimFields = true;
-                                piDALC = new IncidentDALC(_quasaLin.DataFilePath("INCIDENT", system.ToString().ToUpper()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                piDALC = new IncidentDALC(_quasaLin.DataFilePath("INCIDENT", system.ToString().ToUpper()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                                 if (piDALC != null)
                                 {
@@ -241,7 +241,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             {
                                 a = new Arrest();
                                 a.AutoTrimFields = true;
-                                arrestDALC = new ArrestDALC(_quasaLin.DataFilePath("ARREST", system.ToString()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                arrestDALC = new ArrestDALC(_quasaLin.DataFilePath("ARREST", system.ToString()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                                 if (arrestDALC != null)
                                 {
@@ -295,7 +295,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             {
                                 fi = new FI();
                                 fi.AutoTrimFields = true;
-                                fiDALC = new FIDALC(_quasaLin.DataFilePath("FI", system.ToString()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                fiDALC = new FIDALC(_quasaLin.DataFilePath("FI", system.ToString()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                                 if (fiDALC != null)
                                 {
@@ -342,7 +342,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             {
                                 citation = new Cithead();
                                 citation.AutoTrimFields = true;
-                                citationDALC = new CitheadDALC(_quasaLin.DataFilePath("CITHEAD", system.ToString()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                citationDALC = new CitheadDALC(_quasaLin.DataFilePath("CITHEAD", system.ToString()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
                                 if (citationDALC != null)
                                 {
                                     citation.CitationNum = caseNumber;
@@ -357,7 +357,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             {
                                                 ext = new CitHdExt();
                                                 ext.AutoTrimFields = true;
-                                                extDALC = new CitHdExtDALC(_quasaLin.DataFilePath("CITHDEXT", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                                extDALC = new CitHdExtDALC(_quasaLin.DataFilePath("CITHDEXT", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
                                                 if (extDALC != null)
                                                 {
                                                     ext.CitationNum = caseNumber;
@@ -432,7 +432,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             {
                                 w = new Warrant();
                                 w.AutoTrimFields = true;
-                                warrantDALC = new WarrantDALC(_quasaLin.DataFilePath("WARRANT"), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                warrantDALC = new WarrantDALC(_quasaLin.DataFilePath("WARRANT"), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                                 if (warrantDALC != null)
                                 {
@@ -479,7 +479,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             {
                                 r = new Restrain();
                                 r.AutoTrimFields = true;
-                                restrainDALC = new RestrainDALC(_quasaLin.DataFilePath("RESTRAIN"), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                restrainDALC = new RestrainDALC(_quasaLin.DataFilePath("RESTRAIN"), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                                 if (restrainDALC != null)
                                 {
@@ -581,7 +581,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 ctrl = new ACtrl();
                                 ctrl.AutoTrimFields = true;
                                 ctrl.AccidentNum = caseNumber;
-                                ctrlDalc = new ACtrlDALC(_quasaLin.DataFilePath("ACTRL", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                ctrlDalc = new ACtrlDALC(_quasaLin.DataFilePath("ACTRL", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
                                 if (ctrlDalc != null)
                                 {
                                     if (ctrlDalc.GetEqual(ref ctrl) == BtrStatus.Success) return CheckAccidentAccess(ctrl.OfficerID, ctrl.AssistingID, ctrl.ApprovingID, ctrl.Troop, ctrl.Barracks, ctrl.HasBeenSaved == "Y", true);
@@ -624,7 +624,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             crash.CaseNum = caseNumber;
                             crashDalc = new CrashDALC(_quasaLin.DataFilePath("CRASH",
                                 _system.ToString().ToUpper()), string.Empty, true,
-                                BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                BtrFileMode.AccessReadOnly, -1, " ");
                             if (crashDalc != null)
                             {
                                 if (crashDalc.GetEqual(ref crash) == BtrStatus.Success)
@@ -676,7 +676,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         {
                             pi = new Incident();
                             pi.AutoTrimFields = true;
-                            piDALC = new IncidentDALC(_quasaLin.DataFilePath("INCIDENT", system.ToString().ToUpper()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                            piDALC = new IncidentDALC(_quasaLin.DataFilePath("INCIDENT", system.ToString().ToUpper()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                             if (piDALC != null)
                             {
@@ -730,7 +730,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         {
                             a = new Arrest();
                             a.AutoTrimFields = true;
-                            arrestDALC = new ArrestDALC(_quasaLin.DataFilePath("ARREST", system.ToString()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                            arrestDALC = new ArrestDALC(_quasaLin.DataFilePath("ARREST", system.ToString()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                             if (arrestDALC != null)
                             {
@@ -784,7 +784,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         {
                             fi = new FI();
                             fi.AutoTrimFields = true;
-                            fiDALC = new FIDALC(_quasaLin.DataFilePath("FI", system.ToString()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                            fiDALC = new FIDALC(_quasaLin.DataFilePath("FI", system.ToString()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                             if (fiDALC != null)
                             {
@@ -831,7 +831,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         {
                             citation = new Cithead();
                             citation.AutoTrimFields = true;
-                            citationDALC = new CitheadDALC(_quasaLin.DataFilePath("CITHEAD", system.ToString()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                            citationDALC = new CitheadDALC(_quasaLin.DataFilePath("CITHEAD", system.ToString()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
                             if (citationDALC != null)
                             {
                                 citation.CitationNum = caseNumber;
@@ -846,7 +846,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                         {
                                             ext = new CitHdExt();
                                             ext.AutoTrimFields = true;
-                                            extDALC = new CitHdExtDALC(_quasaLin.DataFilePath("CITHDEXT", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                                            extDALC = new CitHdExtDALC(_quasaLin.DataFilePath("CITHDEXT", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
                                             if (extDALC != null)
                                             {
                                                 ext.CitationNum = caseNumber;
@@ -921,7 +921,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         {
                             w = new Warrant();
                             w.AutoTrimFields = true;
-                            warrantDALC = new WarrantDALC(_quasaLin.DataFilePath("WARRANT"), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                            warrantDALC = new WarrantDALC(_quasaLin.DataFilePath("WARRANT"), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                             if (warrantDALC != null)
                             {
@@ -968,7 +968,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         {
                             r = new Restrain();
                             r.AutoTrimFields = true;
-                            restrainDALC = new RestrainDALC(_quasaLin.DataFilePath("RESTRAIN"), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                            restrainDALC = new RestrainDALC(_quasaLin.DataFilePath("RESTRAIN"), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                             if (restrainDALC != null)
                             {
@@ -1045,8 +1045,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 {
                     o = new Offense();
                     o.AutoTrimFields = true;
-                    if (_system == ZalveroSystem.Melvato) oDalc = new OffenseDALC(_quasaLin.Disk(4) + "OFFENSE.ZUR", string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
-                    else oDalc = new OffenseDALC(_quasaLin.DataFilePath("OFFENSE", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                    if (_system == ZalveroSystem.None) oDalc = new OffenseDALC(_quasaLin.Disk(4) + "OFFENSE.ZUR", string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
+                    else oDalc = new OffenseDALC(_quasaLin.DataFilePath("OFFENSE", _system.ToString().ToUpper()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
 
                     if (oDalc != null)
                     {
@@ -1771,7 +1771,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 OfficerManager oMan = new OfficerManager(_quasaLin);
                 reportingOfficer = oMan.ReturnOfficer(_caseNumber, CaseType.Accident, OfficerType.Reporting, "1");
                 assistingOfficer = oMan.ReturnOfficer(_caseNumber, CaseType.Accident, OfficerType.Assisting, "1");
-                approvingOfficer = oMan.ReturnOfficer(_caseNumber, CaseType.Accident, OfficerType.Approver, "1");
+                approvingOfficer = oMan.ReturnOfficer(_caseNumber, CaseType.Accident, OfficerType.Approving, "1");
                 oMan.Dispose();
             }
 
@@ -2023,8 +2023,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             {
                 d = new Drug();
                 dDalc = new DrugDALC();
-                if (_system == ZalveroSystem.Melvato) dDalc = new DrugDALC(_quasaLin.Disk(4) + "DRUG.ZUR", string.Empty, true,BtrFileMode.PreLoadedReadOnly, -1, " ");
-                else dDalc = new DrugDALC(_quasaLin.DataFilePath("DRUG", _system.ToString()), string.Empty, true, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                if (_system == ZalveroSystem.None) dDalc = new DrugDALC(_quasaLin.Disk(4) + "DRUG.ZUR", string.Empty, true,BtrFileMode.AccessReadOnly, -1, " ");
+                else dDalc = new DrugDALC(_quasaLin.DataFilePath("DRUG", _system.ToString()), string.Empty, true, BtrFileMode.AccessReadOnly, -1, " ");
                 if (dDalc != null)
                 {
                     d.Casenum = _caseNumber;
@@ -2176,7 +2176,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 // get dpartment data file location to check if other agencies can view it (contained in DEPART.ZUR file in the agency locator's data files location)
                 a = new Agency();
                 a.AutoTrimFields = true;
-                aDalc = new AgencyDALC(_quasaLin.DataFilePath("AGENCY"), string.Empty, false, BtrFileMode.PreLoadedReadOnly, -1, " ");
+                aDalc = new AgencyDALC(_quasaLin.DataFilePath("AGENCY"), string.Empty, false, BtrFileMode.AccessReadOnly, -1, " ");
                 if (aDalc != null)
                 {
                     a.AgencyCode = forTroop + forBarracks;

@@ -1990,7 +1990,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                 // get description for complaint type
                 string other = string.Empty;
-                other = _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "5900", rComplaint.ComplaintType, agencyCode);
+                other = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "5900", rComplaint.ComplaintType, agencyCode);
                 // get description for status
                 if (!string.IsNullOrEmpty(rComplaint.Status))
                 {
@@ -2073,10 +2073,10 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                 // get description for violation  type
                 string other = string.Empty;
-                other = _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "5950", rViolationCtrl.ViolationType, agencyCode);
+                other = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "5950", rViolationCtrl.ViolationType, agencyCode);
                 if (!string.IsNullOrEmpty(rViolationCtrl.Priority))
                 {
-                    other = other + Environment.NewLine + " Priority: " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "5600", rViolationCtrl.Priority, agencyCode);
+                    other = other + Environment.NewLine + " Priority: " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "5600", rViolationCtrl.Priority, agencyCode);
                 }
                 if (!string.IsNullOrEmpty(rViolationCtrl.Description))
                 {
@@ -2143,7 +2143,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                 // get description inspection type
                 string other = string.Empty;
-                other = _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "5000", rInspCtrl.InspectionType, agencyCode);
+                other = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "5000", rInspCtrl.InspectionType, agencyCode);
                 if (!string.IsNullOrEmpty(rInspCtrl.Status))
                 {
                     other = other + Environment.NewLine + " Status: " + _lookupDataManager.GetInspectionStatusDescription(rInspCtrl.Status);
@@ -2151,7 +2151,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                 if (!string.IsNullOrEmpty(rInspCtrl.Disposition))
                 {
-                    other = other + Environment.NewLine + " Disposition: " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "5800", rInspCtrl.Disposition, agencyCode);
+                    other = other + Environment.NewLine + " Disposition: " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "5800", rInspCtrl.Disposition, agencyCode);
                 }
 
                 if (!string.IsNullOrEmpty(rInspCtrl.ContactLastName))
@@ -2206,17 +2206,17 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 string other = string.Empty;
                 // The first action is always included, even when blank. The second and third are
                 // appended, comma-separated, only when set.
-                other = _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "N5104", rn5_1A.IncidentType, agencyCode) + Environment.NewLine +
-                         " Prop. Use: " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "N5110", rn5_1A.PropertyUse, agencyCode) + Environment.NewLine +
-                         " Actions Taken: " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "N5106", rn5_1A.Action1, agencyCode);
+                other = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "N5104", rn5_1A.IncidentType, agencyCode) + Environment.NewLine +
+                         " Prop. Use: " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "N5110", rn5_1A.PropertyUse, agencyCode) + Environment.NewLine +
+                         " Actions Taken: " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "N5106", rn5_1A.Action1, agencyCode);
                 if (!string.IsNullOrEmpty(rn5_1A.Action2))
                 {
-                    other = other + ", " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "N5106", rn5_1A.Action2, agencyCode);
+                    other = other + ", " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "N5106", rn5_1A.Action2, agencyCode);
                 }
 
                 if (!string.IsNullOrEmpty(rn5_1A.Action3))
                 {
-                    other = other + ", " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.SecondaryAgency, "N5106", rn5_1A.Action3, agencyCode);
+                    other = other + ", " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "N5106", rn5_1A.Action3, agencyCode);
                 }
 
                 if (!string.IsNullOrEmpty(rn5_1A.OwnBusName) || !string.IsNullOrEmpty(rn5_1A.OwnLastName))

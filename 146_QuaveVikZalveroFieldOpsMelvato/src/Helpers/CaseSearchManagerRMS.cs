@@ -2233,7 +2233,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 string caseDescription = string.Empty;
                 // The order type is looked up in the ActivityCode table under the fixed code
                 // shown, for the agency taken from the case number.
-                caseDescription = _lookupDataManager.GetDescriptionFromCode(LookupTableType.ActivityCode, "6960", rRestrain.OrderType, agencyCode);
+                caseDescription = _lookupDataManager.GetDescriptionFromCode(LookupTableType.Rms, "6960", rRestrain.OrderType, agencyCode);
                 // The narrative is appended directly after the order-type text, with no separator
                 // between them.
                 caseDescription = caseDescription + GetCaseDescription(rRestrain.RestraintNum);
@@ -2381,7 +2381,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             // ErrMessage and returns an empty location.
             if (StringHelper.IsGuid(CaseGuid))
             {
-                CrashLocation = GetLocationForCrash(new Guid(CaseGuid), CrashLocationReferenceType.Object, string.Empty);
+                CrashLocation = GetLocationForCrash(new Guid(CaseGuid), CrashLocationReferenceType.Crash, string.Empty);
             }
             else
             {

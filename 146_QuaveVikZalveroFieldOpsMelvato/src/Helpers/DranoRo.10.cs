@@ -223,7 +223,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     break;
 
                     // CAD cases run no access check here and go straight to the file checks.
-                    case ZalveroSystem.SystemCAD:
+                    case ZalveroSystem.Mps:
                         break;
 
                     // This also catches SystemAny, the result for a case number whose suffix is
@@ -287,7 +287,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             zalveroAttachment.ModifiedTime = timeString;
 
                             //save the actual media out to disk and to portal reporting - make sure to empty out the file mode type and overwrite dup if it exists
-                            if (attachManager.SaveAttachment(zalveroAttachment, string.Empty, AttachmentFileModeType.AttachmentFileModeNone, mediaFileName, false))
+                            if (attachManager.SaveAttachment(zalveroAttachment, string.Empty, AttachmentFileModeType.Copy, mediaFileName, false))
                             {
                                 //now create an actual zalvero record - but don't have it try to save again!
                                 zalveroAttachment.OriginalFilePath = String.Concat(@"\\", mediaRequest.DeviceName);
@@ -434,8 +434,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
         /// <returns></returns>
         private (ZalveroSystem system, CaseType casetype, string typeString) GetSystemAndCaseType(string controlNumber)
         {
-            ZalveroSystem system = ZalveroSystem.SystemAny;
-            CaseType caseType = CaseType.TypeSystemDefault;
+            ZalveroSystem system = ZalveroSystem.None;
+            CaseType caseType = CaseType.None;
             string typeString = string.Empty;
 
             int lastDash = controlNumber.LastIndexOf("-");
@@ -449,7 +449,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 {
                     case "OF":
                         system = ZalveroSystem.Rms;
-                        caseType = CaseType.TypeOpenField;
+                        caseType = CaseType.Incident;
                         typeString = "OF";
                         break;
 
@@ -473,13 +473,13 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                     case "RO":
                         system = ZalveroSystem.Rms;
-                        caseType = CaseType.TypeRemoteOps;
+                        caseType = CaseType.Restraint;
                         typeString = "RO";
                         break;
 
                     case "AC":
                         system = ZalveroSystem.Rms;
-                        caseType = CaseType.TypeAccess;
+                        caseType = CaseType.Accident;
                         typeString = "AC";
                         break;
 
@@ -497,39 +497,39 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                     case "IS":
                         system = ZalveroSystem.Fms;
-                        caseType = CaseType.TypeIncidentSummary;
+                        caseType = CaseType.Inspection;
                         typeString = "IS";
                         break;
 
                     case "IN":
                         system = ZalveroSystem.Fms;
-                        caseType = CaseType.TypeFMS;
+                        caseType = CaseType.FireIncident;
                         typeString = "IN";
                         break;
 
                     case "CC":
                         system = ZalveroSystem.Fms;
-                        caseType = CaseType.TypeComplaintComplete;
+                        caseType = CaseType.CitizenComplaint;
                         typeString = "CC";
                         break;
 
                     case "PM":
                         system = ZalveroSystem.Fms;
-                        caseType = CaseType.TypePreFireMaintenance;
+                        caseType = CaseType.Permits;
                         typeString = "PM";
                         break;
 
                     case "VN":
                         system = ZalveroSystem.Fms;
-                        caseType = CaseType.TypePreFireComplaint;
+                        caseType = CaseType.ViolationControl;
                         typeString = "VN";
                         break;
                 }
             }
             else if (lastDash == 2) //parent of call number will default to CAD
             {
-                system = ZalveroSystem.SystemCAD;
-                caseType = CaseType.TypeCallParent;
+                system = ZalveroSystem.Mps;
+                caseType = CaseType.Call;
                 typeString = string.Empty;
             }
             else //otherwise we default to a contact

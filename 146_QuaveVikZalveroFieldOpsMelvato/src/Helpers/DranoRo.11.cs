@@ -34,7 +34,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             {
                 switch (caseType)
                 {
-                    case CaseType.CriticalIncident:
+                    case CaseType.Accident:
                         {
                             ACtrl? aCtrl = null; ACtrlDALC? aCtrlDALC = null;
                             Crash? crash = null; CrashDALC? crashDALC = null;
@@ -615,7 +615,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                             break;
                         }
-                    case CaseType.PermitInspection:
+                    case CaseType.Inspection:
                         {
                             InspCtrl? inspCtrl = null; InspCtrlDALC? inspCtrlDALC = null;
 
@@ -830,7 +830,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                             break;
                         }
-                    case CaseType.PatientCarePoll_08:
+                    case CaseType.EMS:
                         {
                             PcrCtrl? pcrctrl = null; PcrCtrlDALC? pcrctrlDALC = null;
 

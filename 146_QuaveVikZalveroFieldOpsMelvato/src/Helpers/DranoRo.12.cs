@@ -142,8 +142,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 // open only to officers the lock manager authorizes.
                 switch (system)
                 {
-                    case ZalveroSystem.RMS_WINDOWS:
-                    case ZalveroSystem.RMS_DHTML:
+                    case ZalveroSystem.Rms:
                         SecRmsString authNums = new SecRmsString();
                         authNums.tRecBuffer = securityRights;
 
@@ -165,8 +164,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         caseLockManager = null;
 
                         break;
-                    case ZalveroSystem.FMS_WINDOWS:
-                    case ZalveroSystem.FMS_DHTML:
+                    case ZalveroSystem.Fms:
                         SecFmsString authNumsFMS = new SecFmsString();
                         authNumsFMS.tRecBuffer = securityRights;
                         break;
@@ -560,7 +558,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 "F");
                         }
 
-                        unitType = _lookupDataManager.GetLookupData(LookupTableType.COMMON, "CR",
+                        unitType = _lookupDataManager.GetLookupData(LookupTableType.CommonLookupData, "CR",
                             commandRequest.EmergencyResourceExternalId, "A1", agency);
                         userID = _lookupDataManager.GetPoliceIDForFireID(userID);
                     }

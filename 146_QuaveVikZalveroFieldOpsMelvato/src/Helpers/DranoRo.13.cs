@@ -163,7 +163,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 }
                 // The lookup is keyed by unit ID and the agency code just found. A null result
                 // leaves unitType empty.
-                object mpscodesRecord = _lookupDataManager.GetLookupRecord(LookupTableType.ClosestResponder, "CR", unitID, agcyCode);
+                object mpscodesRecord = _lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "CR", unitID, agcyCode);
                 if (mpscodesRecord != null)
                 {
                     aMPScode = (Mpscodes)mpscodesRecord;

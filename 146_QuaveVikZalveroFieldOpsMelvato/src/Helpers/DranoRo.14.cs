@@ -169,7 +169,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     }
                     // The CR lookup is keyed by unit together with the agency code that department
                     // "A" gives for that unit. No match leaves the type empty.
-                    var unitRec = _lookupDataManager.GetLookupRecord(LookupTableType.Primary, "CR", unit, agencyCode);
+                    var unitRec = _lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "CR", unit, agencyCode);
                     if (unitRec != null)
                     {
                         agencyForUnit = (Mpscodes)unitRec;
@@ -348,7 +348,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 //Next check for Duty
                 if (string.IsNullOrEmpty(routeLocation) && !string.IsNullOrEmpty(curInfoRec.DutyCode))
                 {
-                    routeLocation = _lookupDataManager.GetDescriptionFromCode(LookupTableType.Primary, "DY", curInfoRec.DutyCode, AgencyCode);
+                    routeLocation = _lookupDataManager.GetDescriptionFromCode(LookupTableType.MPSCodes, "DY", curInfoRec.DutyCode, AgencyCode);
                 }
 
                 string comments = string.Empty;
@@ -730,17 +730,17 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 {
                     if (!string.IsNullOrEmpty(fireInfoRec.DutyCode))
                     {
-                        routeLocation = _lookupDataManager.GetDescriptionFromCode(LookupTableType.Fire, "4800", fireInfoRec.DutyCode, AgencyCode);
+                        routeLocation = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "4800", fireInfoRec.DutyCode, AgencyCode);
                     }
                     if (!string.IsNullOrEmpty(fireInfoRec.Station))
                     {
                         if (string.IsNullOrEmpty(routeLocation))
                         {
-                            routeLocation = _lookupDataManager.GetDescriptionFromCode(LookupTableType.Fire, "4850", fireInfoRec.Station, AgencyCode);
+                            routeLocation = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "4850", fireInfoRec.Station, AgencyCode);
                         }
                         else
                         {
-                            routeLocation = routeLocation + " - " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.Fire, "4850", fireInfoRec.Station, AgencyCode);
+                            routeLocation = routeLocation + " - " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FireTable, "4850", fireInfoRec.Station, AgencyCode);
                         }
                     }
                 }  
@@ -842,7 +842,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 }
                 // The JR lookup uses an empty agency code. The result is city from Desc, state
                 // from A2 in upper case, and zip from A10.
-                Mpscodes agencyForUnit = (Mpscodes)_lookupDataManager.GetLookupRecord(LookupTableType.Primary, "JR", jurValue, agencyCode);
+                Mpscodes agencyForUnit = (Mpscodes)_lookupDataManager.GetLookupRecord(LookupTableType.MPSCodes, "JR", jurValue, agencyCode);
                 if (agencyForUnit != null)
                 {
                     agencyForUnit.AutoTrimFields = true;

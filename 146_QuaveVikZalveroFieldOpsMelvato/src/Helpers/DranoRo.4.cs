@@ -202,7 +202,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             bool loginSuccessful = false;
             string logonError = string.Empty;
             string updateResponderActivity = string.Empty;
-            LogonError logonErrorOutput = LogonError.Unknown;
+            LogonError logonErrorOutput = default(LogonError);
             AuthenticationResultTypeV1 logonResult = AuthenticationResultTypeV1.UnknownUser;
             LoginHelper loginHelper = null;
             try
@@ -260,7 +260,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     loginSuccessful = false;
                                     loginHelper.PoliceID = string.Empty;
                                     logonError = "No Field Ops Security Rights Found";
-                                    logonErrorOutput = LogonError.Otherpassword;
+                                    logonErrorOutput = LogonError.LogonIdMissingInSecurity;
                                 }
                             }
                             else
@@ -268,7 +268,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 // A FireID with no fire rights and no PoliceID is refused.
                                 loginSuccessful = false;
                                 logonError = "No Field Ops Security Rights Found";
-                                logonErrorOutput = LogonError.Otherpassword;
+                                logonErrorOutput = LogonError.LogonIdMissingInSecurity;
                             }
                         }
                         // The "F-" or "P-" prefix is what GetUserUnitExternalID uses to choose
@@ -281,7 +281,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         // the helper's.
                         if (string.IsNullOrWhiteSpace(logonError))
                             logonError = loginHelper.LastErrorMessage;
-                        if (logonErrorOutput == LogonError.Unknown)
+                        if (logonErrorOutput == default(LogonError))
                             logonErrorOutput = loginHelper.LastLogonError;
                         AddToLog("AuthenticateUser", "Successful PoliceId- " + loginHelper.PoliceID + " FireID- " + loginHelper.FireID + " Return UserID-" + updateResponderActivity + " LogOn Error- " + logonErrorOutput.ToString(), TraceLevel.Verbose);
                     }
@@ -289,47 +289,33 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 else
                     logonError = "Unable to create LoginHelper to process this Authentication Request";
 
-                // Only Password and LockedOut map to IncorrectPassword, and only OutOfAgency and
-                // MaxUsersReference map to InvalidData. Every other error, including Unknown,
-                // leaves AccountNotFound.
+                // Only a bad password and a locked account map to InvalidLoginAttempt. Every other
+                // error, including none read yet (default), leaves UnknownUser.
                 switch (logonErrorOutput)
                 {
-                    case LogonError.Password:
+                    case LogonError.LogonInvalidPassword:
                         logonResult = AuthenticationResultTypeV1.InvalidLoginAttempt;
                         break;
-                    case LogonError.UserId:
-                    case LogonError.Database:
-                    case LogonError.Other:
+                    case LogonError.LogonInvalidId:
+                    case LogonError.LogonIdMissingInInternalSecurity:
+                    case LogonError.LogonIdMissingInPersonnelFile:
                         logonResult = AuthenticationResultTypeV1.UnknownUser;
                         break;
-                    case LogonError.LockedOut:
+                    case LogonError.LogonAccountLocked:
                         logonResult = AuthenticationResultTypeV1.InvalidLoginAttempt;
                         break;
-                    case LogonError.TakingLogon:
-                    case LogonError.InUse:
-                    case LogonError.Suspended:
-                    case LogonError.Badpassword:
-                    case LogonError.Otherpassword:
+                    case LogonError.LogonInactive:
+                    case LogonError.LogonIdInactive:
+                    case LogonError.LogonIdDisabled:
+                    case LogonError.LogonInvalidInternalPassword:
+                    case LogonError.LogonIdMissingInSecurity:
                         logonResult = AuthenticationResultTypeV1.UnknownUser;
                         break;
-                    case LogonError.PasswordChangeRqrd:
-                    case LogonError.PasswordExpired:
+                    case LogonError.LogonAccountLockedActivity:
+                    case LogonError.LogonAccountUnLocked:
                         logonResult = AuthenticationResultTypeV1.UnknownUser;
                         break;
-                    case LogonError.UserTaken:
-                    case LogonError.UserSuspended:
-                    case LogonError.UserNoDept:
-                    case LogonError.InvalidDept:
-                    case LogonError.WrongModPass:
-                    case LogonError.WrongidPass:
-                    case LogonError.Unknowndept:
-                        logonResult = AuthenticationResultTypeV1.UnknownUser;
-                        break;
-                    case LogonError.OutOfAgency:
-                    case LogonError.MaxUsersReference:
-                        logonResult = AuthenticationResultTypeV1.InvalidData;
-                        break;
-                    case LogonError.Unknown:
+                    case default(LogonError):
                         break;
 
                 }

@@ -40,7 +40,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 try
                 {
                     curInfoDalc = new CurinfoDALC(_quasaLin.DataFilePath("CURINFO"), "", false,
-                        BtrFileMode.READ_ONLY_FILE_OPEN_MODE, -1, " ");
+                        BtrFileMode.AccessReadOnly, -1, " ");
                     curInfo = new QuaveVik.Zalvero.Common.Objects.Curinfo();
                     curInfo.AutoTrimFields = true;
                     curInfo.Officer1 = userName[1];
@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     }
 
                     fireInfoDalc = new FireinfoDALC(_quasaLin.DataFilePath("FIREINFO"),
-                        string.Empty, false, BtrFileMode.READ_ONLY_FILE_OPEN_MODE, -1, " ");
+                        string.Empty, false, BtrFileMode.AccessReadOnly, -1, " ");
                     fireInfo = new Fireinfo();
                     fireInfo.AutoTrimFields = true;
                     fireInfo.UnitCode = emergencyResourceExternalId;

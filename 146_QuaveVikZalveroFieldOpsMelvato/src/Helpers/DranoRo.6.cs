@@ -330,19 +330,19 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                         i.AdditionalData[0].Data.Add(new DataPairV1() { Label="Call Taker" ,Value =_lookupDataManager.LookupOfficerNameByID(lrecord.CallTakerID)});
                                         if (!String.IsNullOrEmpty(lrecord.Zone))
                                         {
-                                            i.AdditionalData[0].Data.Add(new DataPairV1() { Label = "Zone", Value = _lookupDataManager.GetDescriptionFromCode(LookupTableType.CallZone, "ZO", lrecord.Zone, comments) });
+                                            i.AdditionalData[0].Data.Add(new DataPairV1() { Label = "Zone", Value = _lookupDataManager.GetDescriptionFromCode(LookupTableType.Zone, "ZO", lrecord.Zone, comments) });
                                         }
                                         if (!String.IsNullOrEmpty(lrecord.District))
                                         {
-                                            i.AdditionalData[0].Data.Add(new DataPairV1() { Label = "District", Value = _lookupDataManager.GetDescriptionFromCode(LookupTableType.CallZone, "FD", lrecord.District, comments) });
+                                            i.AdditionalData[0].Data.Add(new DataPairV1() { Label = "District", Value = _lookupDataManager.GetDescriptionFromCode(LookupTableType.Zone, "FD", lrecord.District, comments) });
                                         }
                                         if (!String.IsNullOrEmpty(lrecord.ServiceArea))
                                         {
-                                            i.AdditionalData[0].Data.Add(new DataPairV1() { Label = "Service Area", Value = _lookupDataManager.GetDescriptionFromCode(LookupTableType.CallZone, "ES", lrecord.ServiceArea, comments) });
+                                            i.AdditionalData[0].Data.Add(new DataPairV1() { Label = "Service Area", Value = _lookupDataManager.GetDescriptionFromCode(LookupTableType.Zone, "ES", lrecord.ServiceArea, comments) });
                                         }
                                         if (!String.IsNullOrEmpty(lrecord.SRA))
                                         {
-                                            i.AdditionalData[0].Data.Add(new DataPairV1() { Label = "Special Reporting Area", Value = _lookupDataManager.GetDescriptionFromCode(LookupTableType.CallZone, "SA", lrecord.SRA, comments) });
+                                            i.AdditionalData[0].Data.Add(new DataPairV1() { Label = "Special Reporting Area", Value = _lookupDataManager.GetDescriptionFromCode(LookupTableType.Zone, "SA", lrecord.SRA, comments) });
                                         }
                                         // PrimaryOfficer is preferred, with Officer1 as the
                                         // fallback.

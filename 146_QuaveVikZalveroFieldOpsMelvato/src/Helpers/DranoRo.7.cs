@@ -35,7 +35,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
         cLink = new Calllink();
         cLink.AutoTrimFields = true;
 
-        cLinkDALC = new CalllinkDALC(_quasaLin.DataFilePath("CALLLINK"), string.Empty, true, BtrFileMode.ReadOnly, (int)BtrRecordLockBias.Wait);
+        cLinkDALC = new CalllinkDALC(_quasaLin.DataFilePath("CALLLINK"), string.Empty, true, BtrFileMode.ReadOnly, (int)BtrOpCode.SingleRecordWaitLock);
         if (cLinkDALC != null)
         {
           cLink.CallNum = callNumber;
@@ -127,7 +127,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
         vehicle = new Callveh();
         vehicle.AutoTrimFields = true;
 
-        vehicleDALC = new CallvehDALC(_quasaLin.DataFilePath("CALLVEH"), string.Empty, true, BtrFileMode.ReadOnly, (int)BtrRecordLockBias.Wait);
+        vehicleDALC = new CallvehDALC(_quasaLin.DataFilePath("CALLVEH"), string.Empty, true, BtrFileMode.ReadOnly, (int)BtrOpCode.SingleRecordWaitLock);
         if (vehicleDALC != null)
         {
           vehicle.CallNum = callNumber;
@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
         party = new Callprty();
         party.AutoTrimFields = true;
 
-        partyDALC = new CallprtyDALC(_quasaLin.DataFilePath("CALLPRTY"), string.Empty, true, BtrFileMode.ReadOnly, (int)BtrRecordLockBias.Wait);
+        partyDALC = new CallprtyDALC(_quasaLin.DataFilePath("CALLPRTY"), string.Empty, true, BtrFileMode.ReadOnly, (int)BtrOpCode.SingleRecordWaitLock);
         if (partyDALC != null)
         {
           party.CallNum = callNumber;
@@ -360,7 +360,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
         cNarr = new Callnarr();
         cNarr.AutoTrimFields = true;
 
-        cNarrDALC = new CallnarrDALC(_quasaLin.DataFilePath("CALLNARR"), string.Empty, true, BtrFileMode.Normal, (int)BtrRecordLockBias.Wait);
+        cNarrDALC = new CallnarrDALC(_quasaLin.DataFilePath("CALLNARR"), string.Empty, true, BtrFileMode.Normal, (int)BtrOpCode.SingleRecordWaitLock);
         if (cNarrDALC != null)
         {
           cNarrDALC.TimeStampingEnabled = false;

@@ -115,7 +115,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 switch (zalveroSystem)
                 {
                     case ZalveroSystem.RMS:
-                    case ZalveroSystem.Mobile:
+                    case ZalveroSystem.Mps:
                         {
 
                             SecRmsString secRms = new SecRmsString();
@@ -203,7 +203,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     // JAIL cases, and any system reaching default, skip the access check. They
                     // then fall through to the final else below, so no record is written and
                     // UnknownError is returned.
-                    case ZalveroSystem.JAIL:
+                    case ZalveroSystem.Jms:
                         break;
                     default:
                         {
@@ -215,7 +215,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 #endregion
                 // RMS, FMS and Mobile store the note as a NarrHead/Narr pair. EMS appends to the
                 // PCR control record instead.
-                if (zalveroSystem == ZalveroSystem.RMS || zalveroSystem == ZalveroSystem.FMS || zalveroSystem == ZalveroSystem.Mobile)
+                if (zalveroSystem == ZalveroSystem.RMS || zalveroSystem == ZalveroSystem.FMS || zalveroSystem == ZalveroSystem.Mps)
                 {
                     // Without a file, fileData stays empty, and the narrative body is formatted
                     // from an empty string.
@@ -237,7 +237,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     #region Create NarrHead Record
                     narrHead = new NarrHead();
                     narrHead.AutoTrimFields = true;
-                    narrHeadDALC = new NarrHeadDALC(_quasaLin.DataFilePath("NARRHEAD", narrFormNumber), string.Empty, true, BtrFileMode.GetFirst, -1, " ");
+                    narrHeadDALC = new NarrHeadDALC(_quasaLin.DataFilePath("NARRHEAD", narrFormNumber), string.Empty, true, BtrFileMode.AccessNormal, -1, " ");
                     if (narrHeadDALC != null)
                     {
                         string addChar = string.Empty;
@@ -349,7 +349,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             #region Create Narr Record
                             narr = new Narr();
                             narr.AutoTrimFields = true;
-                            narrDALC = new NarrDALC(_quasaLin.DataFilePath("NARR", narrFormNumber), string.Empty, true, BtrFileMode.GetFirst, -1, " ");
+                            narrDALC = new NarrDALC(_quasaLin.DataFilePath("NARR", narrFormNumber), string.Empty, true, BtrFileMode.AccessNormal, -1, " ");
                             if (narrDALC != null)
                             {
 
@@ -404,7 +404,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     {
                         pcrCtrl = new PcrCtrl();
                         pcrCtrl.AutoTrimFields = true;
-                        dalc = new PcrCtrlDALC(_quasaLin.DataFilePath("PCRCTRL", narrFormNumber), string.Empty, true, BtrFileMode.GetFirst, -1, " ");
+                        dalc = new PcrCtrlDALC(_quasaLin.DataFilePath("PCRCTRL", narrFormNumber), string.Empty, true, BtrFileMode.AccessNormal, -1, " ");
                         if (dalc != null)
                         {
                             pcrCtrl.PcrNum = caseNum;

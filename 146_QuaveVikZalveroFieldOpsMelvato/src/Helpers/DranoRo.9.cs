@@ -54,7 +54,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
 				AddToLog("ProcessMediaImage", "GetSystemAndCaseType for caseNumber - " + caseNumber, TraceLevel.Info);
 				(ZalveroSystem zalveroSystem, CaseType zalveroCaseType, string modifier) = GetSystemAndCaseType(caseNumber);
-				if (zalveroSystem == ZalveroSystem.EMSProQA)
+				if (zalveroSystem == ZalveroSystem.Ems)
 				{
 					AddToLog("ProcessMediaImage", "EMS does not support imaging. Case Number: " + caseNumber, TraceLevel.Warning);
 					details = "EMS does not support imaging.";
@@ -132,7 +132,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 				switch (zalveroSystem)
 				{
 					case ZalveroSystem.RMS:
-					case ZalveroSystem.RMSAdmin:
+					case ZalveroSystem.Inv:
 						SecRmsString secRmsString = new SecRmsString();
 						secRmsString.tRecBuffer = userCaseAccess;
 						SecImgString secImgString = new SecImgString();
@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 							return (returnType, details);
 						}
 						break;
-					case ZalveroSystem.EMSProQA:
+					case ZalveroSystem.Ems:
 						SecEmsString secEmsString = new SecEmsString();
 						secEmsString.tRecBuffer = userCaseAccess;
 
@@ -215,7 +215,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 							return (returnType, details);
 						}
 						break;
-					case ZalveroSystem.Mobile:
+					case ZalveroSystem.Mps:
 						break;
 					default:
 						AddToLog("ProcessMediaImage", "Unsupported Case Type for Image Processing. Case Type = " + caseType, TraceLevel.Error);
@@ -224,7 +224,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
 				// Mobile passes the switch without a rights check and then takes the final else,
 				// so it returns Failed.
-				if (zalveroSystem == ZalveroSystem.RMS || zalveroSystem == ZalveroSystem.FMS || zalveroSystem == ZalveroSystem.RMSAdmin)
+				if (zalveroSystem == ZalveroSystem.RMS || zalveroSystem == ZalveroSystem.FMS || zalveroSystem == ZalveroSystem.Inv)
 				{
 					// The whole file is read and the contents discarded. A missing or unreadable
 					// file throws here, before any record is written.
@@ -259,15 +259,15 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 						// FMS images use Disk(11) and Mobile9 control numbers; RMS and RMSAdmin
 						// use Disk(9) and Mobile8. The disk path is joined to the file name with
 						// no separator added.
-						if (zalveroSystem == ZalveroSystem.FMS || zalveroSystem == ZalveroSystem.EMSProQA)
+						if (zalveroSystem == ZalveroSystem.FMS || zalveroSystem == ZalveroSystem.Ems)
 						{
 							imageLocation = _quasaLin.Disk(11);
-							imageFileName = mgr.GetNextControlNumber(CaseType.Mobile9, numberSubType: string.Empty, fileExtension: mediaRequest.FileExtension);
+							imageFileName = mgr.GetNextControlNumber(CaseType.FireImage, numberSubType: string.Empty, fileExtension: mediaRequest.FileExtension);
 						}
 						else
 						{
 							imageLocation = _quasaLin.Disk(9);
-							imageFileName = mgr.GetNextControlNumber(CaseType.Mobile8, numberSubType: string.Empty, fileExtension: mediaRequest.FileExtension);
+							imageFileName = mgr.GetNextControlNumber(CaseType.Image, numberSubType: string.Empty, fileExtension: mediaRequest.FileExtension);
 						}
 
 						string fileExt = MaskedImageNames.ReturnMaskedImageFileExtension(mediaRequest.FileExtension);
@@ -393,7 +393,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 					}
 					images = null;
 				}
-				else if (zalveroSystem == ZalveroSystem.EMSProQA)
+				else if (zalveroSystem == ZalveroSystem.Ems)
 				{
 					PcrCtrl pcr = null;
 					PcrCtrlDALC pcrCtrlDALC = null;
@@ -531,11 +531,11 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 			{
 				recTypeSearch = "CN";
 			}
-			else if (forSystem == ZalveroSystem.SmartStreet)
+			else if (forSystem == ZalveroSystem.Civ)
 			{
 				recTypeSearch = "SS";
 			}
-			else if (forSystem == ZalveroSystem.Mobile || forSystem == ZalveroSystem.FMS)
+			else if (forSystem == ZalveroSystem.Mps || forSystem == ZalveroSystem.FMS)
 			{
 				recTypeSearch = "SITE";
 			}
@@ -610,7 +610,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 							break;
 					}
 					break;
-				case ZalveroSystem.RMSAdmin:
+				case ZalveroSystem.Inv:
 					switch (recTypeSearch)
 					{
 						case "IV":
@@ -623,13 +623,13 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 							break;
 					}
 					break;
-				case ZalveroSystem.Mobile:
+				case ZalveroSystem.Mps:
 					if (recTypeSearch == "SITE")
 					{
 						imageType = "T"; //site
 					}
 					break;
-				case ZalveroSystem.EMSProQA:
+				case ZalveroSystem.Ems:
 					break;
 			}
 			return (imageType: imageType, RecType: recTypeAbbr);

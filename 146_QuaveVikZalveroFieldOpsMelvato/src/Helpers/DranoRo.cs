@@ -225,7 +225,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                 if (iim != null)
                 {
-                    _zalveroInterfaceSettingsStruct = iim.GetInterfaceSettings(WorkStationType.MobileDataTerminal, true);
+                    _zalveroInterfaceSettingsStruct = iim.GetInterfaceSettings(WorkStationType.MDC, true);
 
                     // The log text treats this value as the marker for no interface record
                     // matching this workstation, and in that case initialization ends here.

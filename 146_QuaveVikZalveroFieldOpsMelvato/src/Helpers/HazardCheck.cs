@@ -915,7 +915,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
             while (clsNMSCautionBtr.LastStatus == BtrStatus.Success && rNMSCaution.SSN == ssn)
             {
-                string cautionDescription = _lookUpDataManager.GetDescriptionFromCode(LookupTableType.Connector, "1770", rNMSCaution.CautionType, tempDepart);
+                string cautionDescription = _lookUpDataManager.GetDescriptionFromCode(LookupTableType.RMTables, "1770", rNMSCaution.CautionType, tempDepart);
                 // The description is lowered and then title-cased in the current culture. For
                 // example, "ARMED SUBJECT" becomes "Armed Subject".
                 cautionDescription = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(cautionDescription.ToLower());

@@ -26,9 +26,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
         private RankHist _rankHist;
 
         /// <summary>
-        /// With no system given, Omni is used. Omni also maps to the police code "P" in lookups.
+        /// With no system given, Cmn (common) is used. It also maps to the police code "P" in lookups.
         /// </summary>
-        public PersonnelManager (QuasaLin quasaLin) : this (quasaLin, ZalveroSystem.Omni) {
+        public PersonnelManager (QuasaLin quasaLin) : this (quasaLin, ZalveroSystem.Cmn) {
         }
 
         public PersonnelManager (QuasaLin quasaLin, ZalveroSystem zalveroSystem) {
@@ -39,7 +39,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
                 _ffCodes.AutoTrimFields = true;
 
                 _fFCodesDALC = new FFCodesDALC();
-                // The file path is built from the system name in upper case, for example "OMNI".
+                // The file path is built from the system name in upper case, for example "CMN".
                 // Open errors are kept in _errorMessage rather than thrown, so construction itself
                 // does not fail.
                 _fFCodesDALC = new FFCodesDALC (_quasaLin.DataFilePath ("FFCODES", _zalveroSystem.ToString ().ToUpper ()), string.Empty, true, BtrFileMode.READ_WRITE, -1, " ");
@@ -57,7 +57,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
             string officerName = string.Empty;
             try {
                 switch (_zalveroSystem) {
-                    case ZalveroSystem.Fire:
+                    case ZalveroSystem.Fms:
                         pOrF = "F";
                         break;
                     case ZalveroSystem.EMS:
@@ -72,7 +72,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
                 // as police ("P").
                 if (_fFCodesDALC != null) {
                     _ffCodes.ID = personnelID;
-                    if (_fFCodesDALC.GetEqual(ref _ffCodes, BtrNETIndex.Primary) == BtrStatus.Success) {
+                    if (_fFCodesDALC.GetEqual(ref _ffCodes, 0) == BtrStatus.Success) {
                         // The rank on the FFCODES record is the fallback when no history row
                         // matches.
                         var currentRank = GetCurrentRank (pOrF, personnelID, caseDate, _ffCodes.Rank);
@@ -126,7 +126,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
                         // Without a date, the row flagged current ("y") is looked up through the
                         // ByIdCurrent index.
                         _rankHist.Current = "y";
-                        if (_rankHistDALC.GetEqual (ref _rankHist, BtrNETIndex.ByIdCurrent) == BtrStatus.Success) {
+                        if (_rankHistDALC.GetEqual (ref _rankHist, 1) == BtrStatus.Success) {
                             currentRank = _rankHist.RankDesc;
                         } else {
                             currentRank = rank;
@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
                         // The scan starts at the first row for this ID and service code and stops
                         // at the first row for another one. The first row whose range contains the
                         // date wins. An empty StartDate or EndDate counts as an open end.
-                        _rankHistDALC.GetGreaterOrEqual (ref _rankHist, BtrNETIndex.Primary);
+                        _rankHistDALC.GetGreaterOrEqual (ref _rankHist, 0);
                         while ((_rankHistDALC.LastStatus == BtrStatus.Success) && (_rankHist.ID == personnelID && _rankHist.PoliceOrFire == pOrF)) {
                             if ((string.IsNullOrEmpty (_rankHist.StartDate) && (String.CompareOrdinal (rankDateZALVERO, _rankHist.EndDate) <= 0)) ||
                                 (string.CompareOrdinal (_rankHist.StartDate, rankDateZALVERO) <= 0 && String.CompareOrdinal (rankDateZALVERO, _rankHist.EndDate) <= 0) ||
@@ -144,7 +144,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
                                 currentRank = _rankHist.RankDesc;
                                 break;
                             }
-                            _rankHistDALC.GetNext (ref _rankHist, BtrNETIndex.Primary);
+                            _rankHistDALC.GetNext (ref _rankHist, 0);
                         }
                     }
                 }

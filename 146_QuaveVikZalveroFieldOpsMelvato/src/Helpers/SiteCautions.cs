@@ -84,7 +84,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
                 // The key is set to the site, the agency, text type "C" and an empty ordinal, so
                 // the scan starts at the first matching row. It ends at the first row for another
                 // site or agency.
-                pCautionDALC.GetGreaterOrEqual (ref rPCaution, BtrNETIndex.Primary);
+                pCautionDALC.GetGreaterOrEqual (ref rPCaution, 0);
                 while ((pCautionDALC.LastStatus == BtrStatus.Success) &&
                        ((rPCaution.Jur == siteJur) && (rPCaution.SiteNum == siteNum) && (rPCaution.AgencyID == agencyID))) {
                     // Check for duplicate Caution texts
@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
                     } else {
                         AddToLog ("Only support one Caution per Service Type");
                     }
-                    pCautionDALC.GetNext (ref rPCaution, BtrNETIndex.Primary);
+                    pCautionDALC.GetNext (ref rPCaution, 0);
                 }
                 // If no cautions or comments were found, go to the permit file
                 if ((GetCountOfCautions () + GetCountOfComments ()) == 0) {

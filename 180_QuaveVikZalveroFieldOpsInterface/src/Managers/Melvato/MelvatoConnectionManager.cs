@@ -27,7 +27,7 @@ using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
 using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.UN;
 using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Vehicle;
-using QuaveVik.Zalvero.FieldOps.Messages;
+using QuaveVik.Zalvero.MobileDevice.Messages;
 using QuaveVik.Zalvero.FieldOps.Melvato;
 using QuaveVik.Zalvero.State.Generic.CommonUtils;
 using QuaveVik.Zalvero.State.Generic.DataAccess.COMMON;
@@ -80,7 +80,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
         /// <summary>
         /// Only TraceOnEventArgs are handled. Every other posted event is ignored.
         /// </summary>
-        public void EventBoard_EventPosted(object sender, EventArgs e)
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             if (e is QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceOnEventArgs)
             {
@@ -115,16 +115,16 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
             {
                 using (var licMgr = new LicenseManager(_quasaLin))
                 {
-                    // The system code is the EnumText attribute of the current system value. The
+                    // The system code is the Description attribute of the current system value. The
                     // serial number comes from the department's registration string.
-                    licMgr.SystemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.EnumText, _quasaLin.CurrentSystem);
+                    licMgr.SystemCode = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.Description, _quasaLin.CurrentSystem);
 
                     using (var regMgr = new ZALVERORegistration(_quasaLin.Depart.ZALVERORegString))
                     {
                         licMgr.SerialNumber = regMgr.RegistrationNumber;
                     }
 
-                    if (!licMgr.Licensed(LicenseType.citizenfusion))
+                    if (!licMgr.Licensed(LicenseType.enFUSION))
                     {
                         _eventBoard.PostEvent(this, new QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceWriteEventArgs("MelvatoConnectionManager", "CheckValidLicense", "No FieldOps License Found", TraceLevel.Error));
 
@@ -197,7 +197,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                 while (!cts.IsCancellationRequested)
                 {
                     cts.Token.ThrowIfCancellationRequested();
-                    var settings = new ZalveroSettings(_eventBoard, _quasaLin.Disk(ZalveroFileLocations.HTML));
+                    var settings = new ZalveroSettings(_eventBoard, _quasaLin.Disk(2));
                     var interfaceConfiguration = new InterfaceConfiguration();
                     // The config lookup uses "<Default>" as the agency key, while the connection
                     // lookup below passes an empty agency.
@@ -247,79 +247,79 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                         tHost.AutoTrimFields = true;
                         // ClearInactiveArrivals and Messaging are always supported whenever an
                         // FOConfig setting exists.
-                        interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.ClearInactiveArrivals);
+                        interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.GeneralAvailability);
 
                         // Each flag is compared to exactly "Y", case-sensitive. Blank, "y" or any
                         // other value counts as disabled.
                         if (tHost.UseAVLYN == "Y")
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.GPS);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.PositionsAvl);
                         }
                         else
                         {
-                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.GPS);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.PositionsAvl);
                         }
                         if (tHost.UserAssignmentYN == "Y")
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.IndividualUsers);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UserAssignToEmergencyResource);
                         }
                         else
                         {
-                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.IndividualUsers);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.UserAssignToEmergencyResource);
                         }
                         if (tHost.AddNarrativeToCFSYN == "Y")
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AddNarrativeToIncident);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AddNarrativeToCfs);
                         }
                         else
                         {
-                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.AddNarrativeToIncident);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.AddNarrativeToCfs);
                         }
                         if (tHost.AllowUserLogOffYN == "Y")
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.RemoteUserLogout);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UserLogoff);
                         }
                         else
                         {
-                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.RemoteUserLogout);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.UserLogoff);
                         }
                         if (tHost.CaseSearchYN == "Y")
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UserInitiatedIncidentSearch);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.CaseSearch);
                         }
                         else
                         {
-                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.UserInitiatedIncidentSearch);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.CaseSearch);
                         }
                         if (tHost.ChangeStatusYN == "Y")
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.ChangeStatus);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.Statusing);
                         }
                         else
                         {
-                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.ChangeStatus);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.Statusing);
                         }
                         if (tHost.MediaUploadYN == "Y")
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UploadMediaServerReference);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UploadFile);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UploadBinaryFile);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UploadMediaBinary);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsPhotoMediaType);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsAudioRecordingMediaType);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsNoteMediaType);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsNarrativeMediaType);
                         }
                         else
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UploadMediaServerReference);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UploadFile);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UploadBinaryFile);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.UploadMediaBinary);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsPhotoMediaType);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsAudioRecordingMediaType);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsNoteMediaType);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsNarrativeMediaType);
                         }
                         if (tHost.UseDeviceAVLYN == "Y")
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.DeviceGPS);
+                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.DeviceAvlTransmission);
                         }
                         else
                         {
-                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.DeviceGPS);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.DeviceAvlTransmission);
                         }
 
                         interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.Messaging);

@@ -83,14 +83,14 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
             bool retVal = false;
             bool bErrorOccured = false;
             string logOnID = null;
-            QuaveVik.Zalvero.FieldOps.Messages.Person.SimplePersonListQuery spqPayload = null;
+            QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonListQuery spqPayload = null;
             QuaveVik.Zalvero.Common.Objects.MsgZALVEROMessageString zalveroMsgString = null;
             QuaveVik.Zalvero.Common.Objects.MsgZALVEROMessageString zalveroMsgStringSerialized = null;
             QuaveVik.Zalvero.Common.Objects.MSGRecCheckRequestString rcPayload = null;
 
             try
             {
-                spqPayload = ((QuaveVik.Zalvero.FieldOps.Messages.Person.SimplePersonListQuery)(QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.DeSerializeXML(xmlWebMessage, typeof(QuaveVik.Zalvero.FieldOps.Messages.Person.SimplePersonListQuery))));
+                spqPayload = ((QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonListQuery)(QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.DeSerializeXML(xmlWebMessage, typeof(QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonListQuery))));
             }
             catch (Exception ex)
             {
@@ -110,11 +110,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
 
                     if (!casheMatch)
                     {
-                        QuaveVik.Zalvero.FieldOps.Messages.StatusMessage status = new QuaveVik.Zalvero.FieldOps.Messages.StatusMessage();
+                        QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage status = new QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage();
                         status.Header.MessageType = "MDSM";
                         status.Body.StatusType = "ERROR";
                         status.Body.Text = "Unable to Validate";
-                        string statusMessage = QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.SerializeXML(status, typeof(QuaveVik.Zalvero.FieldOps.Messages.StatusMessage));
+                        string statusMessage = QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.SerializeXML(status, typeof(QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage));
                         _eventBoard.PostEvent(this, new FieldOps.Business.WEB.EventArgs.WebSendEventArgs(statusMessage, socketRemotePort));
 
                         _eventBoard.PostEvent(this, new QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceWriteEventArgs("WebReceiveMsgProcessor", "ProcessSPLQToSwitch - Unable to Validate", "DeviceID = " + spqPayload.Header.DeviceID, System.Diagnostics.TraceLevel.Info));
@@ -123,11 +123,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                 }
                 else
                 {
-                    QuaveVik.Zalvero.FieldOps.Messages.StatusMessage status = new QuaveVik.Zalvero.FieldOps.Messages.StatusMessage();
+                    QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage status = new QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage();
                     status.Header.MessageType = "MDSM";
                     status.Body.StatusType = "ERROR";
                     status.Body.Text = "Unable to Authenticate";
-                    string statusMessage = QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.SerializeXML(status, typeof(QuaveVik.Zalvero.FieldOps.Messages.StatusMessage));
+                    string statusMessage = QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.SerializeXML(status, typeof(QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage));
                     _eventBoard.PostEvent(this, new FieldOps.Business.WEB.EventArgs.WebSendEventArgs(statusMessage, socketRemotePort));
 
                     _eventBoard.PostEvent(this, new QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceWriteEventArgs("WebReceiveMsgProcessor", "ProcessSPLQToSwitch - Unable to Authenticate", "DeviceID = " + spqPayload.Header.DeviceID, System.Diagnostics.TraceLevel.Info));
@@ -242,7 +242,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                     QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils msgUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils(_eventBoard);
                     QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils msgProcessorUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils(_utils, _eventBoard);
 
-                    bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, rcPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.RECCHK1, msgProcessorUtil.GetNextMessageNumber());
+                    bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, rcPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.RecCheckRequest, msgProcessorUtil.GetNextMessageNumber());
 
                     if (!bErrorOccured)
                     {
@@ -268,14 +268,14 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
         {
             bool retVal = false;
             bool bErrorOccured = false;
-            QuaveVik.Zalvero.FieldOps.Messages.Chat.MelmeDorChatMessage chatPayload = null;
+            QuaveVik.Zalvero.MobileDevice.Messages.Chat.MelmeDorChatMessage chatPayload = null;
             QuaveVik.Zalvero.Common.Objects.MsgZALVEROMessageString zalveroMsgString = null;
             QuaveVik.Zalvero.Common.Objects.MsgZALVEROMessageString zalveroMsgStringSerialized = null;
             QuaveVik.Zalvero.Common.Objects.MsgChatDataString chatMsgPayload = null;
 
             try
             {
-                chatPayload = ((QuaveVik.Zalvero.FieldOps.Messages.Chat.MelmeDorChatMessage)(QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.DeSerializeXML(xmlWebMessage, typeof(QuaveVik.Zalvero.FieldOps.Messages.Chat.MelmeDorChatMessage))));
+                chatPayload = ((QuaveVik.Zalvero.MobileDevice.Messages.Chat.MelmeDorChatMessage)(QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.DeSerializeXML(xmlWebMessage, typeof(QuaveVik.Zalvero.MobileDevice.Messages.Chat.MelmeDorChatMessage))));
             }
             catch (Exception ex)
             {
@@ -290,11 +290,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                 bErrorOccured = !validate;
                 if (!validate)
                 {
-                        QuaveVik.Zalvero.FieldOps.Messages.StatusMessage status = new QuaveVik.Zalvero.FieldOps.Messages.StatusMessage();
+                        QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage status = new QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage();
                         status.Header.MessageType = "MDSM";
                         status.Body.StatusType = "ERROR";
                         status.Body.Text = "Unable to Validate";
-                        string statusMessage = QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.SerializeXML(status, typeof(QuaveVik.Zalvero.FieldOps.Messages.StatusMessage));
+                        string statusMessage = QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.SerializeXML(status, typeof(QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage));
                         _eventBoard.PostEvent(this, new FieldOps.Business.WEB.EventArgs.WebSendEventArgs(statusMessage, socketRemotePort));
 
                         _eventBoard.PostEvent(this, new QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceWriteEventArgs("WebReceiveMsgProcessor", "ProcessXWCMToSwitch - Unable to Validate", "DeviceID = " + chatPayload.Header.DeviceID, System.Diagnostics.TraceLevel.Info));
@@ -345,7 +345,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                     QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils msgUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils(_eventBoard);
                     QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils msgProcessorUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils(_utils, _eventBoard);
 
-                    bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, chatMsgPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.CHAT, msgProcessorUtil.GetNextMessageNumber());
+                    bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, chatMsgPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.ChatXWData, msgProcessorUtil.GetNextMessageNumber());
 
                     if (!bErrorOccured)
                     {
@@ -371,7 +371,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
         {
             bool retVal = false;
             bool bErrorOccured = false;
-            QuaveVik.Zalvero.FieldOps.Messages.Chat.MelmeDorChatMessageUserList userPayload = null;
+            QuaveVik.Zalvero.MobileDevice.Messages.Chat.MelmeDorChatMessageUserList userPayload = null;
             QuaveVik.Zalvero.Common.Objects.MsgZALVEROMessageString zalveroMsgString = null;
             QuaveVik.Zalvero.Common.Objects.MsgZALVEROMessageString zalveroMsgStringSerialized = null;
             QuaveVik.Zalvero.Common.Objects.MSGUserListRequestString ulrPayload = null;
@@ -379,7 +379,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
 
             try
             {
-                userPayload = ((QuaveVik.Zalvero.FieldOps.Messages.Chat.MelmeDorChatMessageUserList)(QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.DeSerializeXML(xmlWebMessage, typeof(QuaveVik.Zalvero.FieldOps.Messages.Chat.MelmeDorChatMessageUserList))));
+                userPayload = ((QuaveVik.Zalvero.MobileDevice.Messages.Chat.MelmeDorChatMessageUserList)(QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.DeSerializeXML(xmlWebMessage, typeof(QuaveVik.Zalvero.MobileDevice.Messages.Chat.MelmeDorChatMessageUserList))));
             }
             catch (Exception ex)
             {
@@ -394,11 +394,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
 
                 if (!validate)
                 {
-                    QuaveVik.Zalvero.FieldOps.Messages.StatusMessage status = new QuaveVik.Zalvero.FieldOps.Messages.StatusMessage();
+                    QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage status = new QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage();
                     status.Header.MessageType = "MDSM";
                     status.Body.StatusType = "ERROR";
                     status.Body.Text = "Unable to Validate";
-                    string statusMessage = QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.SerializeXML(status, typeof(QuaveVik.Zalvero.FieldOps.Messages.StatusMessage));
+                    string statusMessage = QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.SerializeXML(status, typeof(QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage));
                     _eventBoard.PostEvent(this, new FieldOps.Business.WEB.EventArgs.WebSendEventArgs(statusMessage, socketRemotePort));
 
                     _eventBoard.PostEvent(this, new QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceWriteEventArgs("WebReceiveMsgProcessor", "ProcessXWCUToSwitch - Unable to Validate", "DeviceID = " + userPayload.Header.DeviceID, System.Diagnostics.TraceLevel.Info));
@@ -437,7 +437,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                         QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils msgUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils(_eventBoard);
                         QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils msgProcessorUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils(_utils, _eventBoard);
 
-                        bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, ulrPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.ULREQ, msgProcessorUtil.GetNextMessageNumber());
+                        bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, ulrPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.ChatXWUserListQuery, msgProcessorUtil.GetNextMessageNumber());
 
                         if (!bErrorOccured)
                         {
@@ -467,7 +467,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                             int columnCount = iNewSubItemCount;
                             DOLXWaveUsers.Columns.QuickColumns(ref columnCount);
                             string newItemKey = string.Empty;
-                            foreach (QuaveVik.Zalvero.FieldOps.Messages.Chat.MelmeDorChatMessageUser user in userPayload.Body.ChatUsers)
+                            foreach (QuaveVik.Zalvero.MobileDevice.Messages.Chat.MelmeDorChatMessageUser user in userPayload.Body.ChatUsers)
                             {
                                 JalvoLix.DOItem Item = new JalvoLix.DOItem();
                                 Item.set_SubItemCount(ref iNewSubItemCount);
@@ -527,7 +527,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                         QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils msgUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils(_eventBoard);
                         QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils msgProcessorUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils(_utils, _eventBoard);
 
-                        bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, ulrrPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.ULREP, msgProcessorUtil.GetNextMessageNumber());
+                        bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, ulrrPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.ChatXWUserListResponse, msgProcessorUtil.GetNextMessageNumber());
 
                         if (!bErrorOccured)
                         {
@@ -887,14 +887,14 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
             bool retVal = false;
             bool bErrorOccured = false;
             string logOnID = null;
-            QuaveVik.Zalvero.FieldOps.Messages.Person.SimplePersonDetailQuery spdPayload = null;
+            QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonDetailQuery spdPayload = null;
             QuaveVik.Zalvero.Common.Objects.MsgZALVEROMessageString zalveroMsgString = null;
             QuaveVik.Zalvero.Common.Objects.MsgZALVEROMessageString zalveroMsgStringSerialized = null;
             QuaveVik.Zalvero.Common.Objects.MSGRecCheckRequestString rcPayload = null;
 
             try
             {
-                spdPayload = ((QuaveVik.Zalvero.FieldOps.Messages.Person.SimplePersonDetailQuery)(QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.DeSerializeXML(xmlWebMessage, typeof(QuaveVik.Zalvero.FieldOps.Messages.Person.SimplePersonDetailQuery))));
+                spdPayload = ((QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonDetailQuery)(QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.DeSerializeXML(xmlWebMessage, typeof(QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonDetailQuery))));
             }
             catch (Exception ex)
             {
@@ -916,10 +916,10 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                     {
                         _eventBoard.PostEvent(this, new QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceWriteEventArgs("WebReceiveMsgProcessor", "ProcessSPDQToSwitch - Unable to Validate", "DeviceID = " + spdPayload.Header.DeviceID, System.Diagnostics.TraceLevel.Info));
 
-                        QuaveVik.Zalvero.FieldOps.Messages.StatusMessage statusMessage = new QuaveVik.Zalvero.FieldOps.Messages.StatusMessage();
+                        QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage statusMessage = new QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage();
                         statusMessage.Body.StatusType = "ERROR";
                         statusMessage.Body.Text = "Unable to Validate";
-                        string statusString = QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.SerializeXML(statusMessage, typeof(QuaveVik.Zalvero.FieldOps.Messages.StatusMessage));
+                        string statusString = QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.SerializeXML(statusMessage, typeof(QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage));
                         _eventBoard.PostEvent(this, new FieldOps.Business.WEB.EventArgs.WebSendEventArgs(statusString, socketRemotePort));
 
                         return false;
@@ -927,10 +927,10 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                 }
                 else
                 {
-                    QuaveVik.Zalvero.FieldOps.Messages.StatusMessage statusMessage = new QuaveVik.Zalvero.FieldOps.Messages.StatusMessage();
+                    QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage statusMessage = new QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage();
                     statusMessage.Body.StatusType = "ERROR";
                     statusMessage.Body.Text = "Unable to Authenticate";
-                    string statusString = QuaveVik.Zalvero.FieldOps.Messages.SerializerHelper.SerializeXML(statusMessage, typeof(QuaveVik.Zalvero.FieldOps.Messages.StatusMessage));
+                    string statusString = QuaveVik.Zalvero.MobileDevice.Messages.SerializerHelper.SerializeXML(statusMessage, typeof(QuaveVik.Zalvero.MobileDevice.Messages.StatusMessage));
                     _eventBoard.PostEvent(this, new FieldOps.Business.WEB.EventArgs.WebSendEventArgs(statusString, socketRemotePort));
 
                     _eventBoard.PostEvent(this, new QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs.TraceWriteEventArgs("WebReceiveMsgProcessor", "ProcessSPDQToSwitch - Unable to Authenticate", "DeviceID = " + spdPayload.Header.DeviceID, System.Diagnostics.TraceLevel.Info));
@@ -979,7 +979,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                     QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils msgUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgProcessorUtils(_eventBoard);
                     QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils msgProcessorUtil = new QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers.MsgUtils(_utils, _eventBoard);
 
-                    bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, rcPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.RECCHK1, msgProcessorUtil.GetNextMessageNumber());
+                    bErrorOccured = !msgUtil.AddPayloadToMessage(zalveroMsgString, rcPayload.tRecBuffer, QuaveVik.Zalvero.Common.Enumerations.ZalveroMessageType.RecCheckRequest, msgProcessorUtil.GetNextMessageNumber());
 
                     if (!bErrorOccured)
                     {
@@ -1150,7 +1150,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
             {
                 if (_zalveroInterfaceSettings != null)
                 {
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(QuaveVik.Zalvero.Common.Enumerations.WorkStationType.SWTCH, false);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(QuaveVik.Zalvero.Common.Enumerations.WorkStationType.Switch, false);
                     if (_zalveroInterfaceSettingsStruct.MsgEndDelim != "NONE FOUND")
                     {
                         List<string> switchIDs = new List<string>();

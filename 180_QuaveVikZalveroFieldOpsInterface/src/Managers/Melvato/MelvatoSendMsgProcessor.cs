@@ -6,8 +6,8 @@ using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.FieldOps.Business.ZALVERO;
 using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.FieldOps.Business.WEB.EventArgs;
-using QuaveVik.Zalvero.FieldOps.Messages;
-using QuaveVik.Zalvero.FieldOps.Messages.Chat;
+using QuaveVik.Zalvero.MobileDevice.Messages;
+using QuaveVik.Zalvero.MobileDevice.Messages.Chat;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
@@ -55,41 +55,39 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                 // Message types without a case fall through and leave processed false.
                 switch ((ZalveroMessageType)Enum.Parse(typeof(ZalveroMessageType), receiveMsgStr.mhMsgType))
                 {
-                    case ZalveroMessageType.PositionStatusReport:
+                    case ZalveroMessageType.MNXASReply:
                         {
                             processed = ProcessSPLRToWeb(receiveMsgStr);
                             break;
                         }
-                    case ZalveroMessageType.SelfPositioningDataReport:
+                    case ZalveroMessageType.MNXADReply:
                         {
                             processed = ProcessSPDRToWeb(receiveMsgStr);
                             break;
                         }
-                    case ZalveroMessageType.MelmeDorChat:
-                    case ZalveroMessageType.ChatMsg:
+                    case ZalveroMessageType.ChatXWData:
+                    case ZalveroMessageType.ChatModeData:
                         {
                             processed = ProcessXWCMToWeb(receiveMsgStr);
                             break;
                         }
-                    case ZalveroMessageType.ChatUserListRequest:
-                    case ZalveroMessageType.MelmeDorChatUserList:
+                    case ZalveroMessageType.ChatXWUserListQuery:
                         {
                             processed = ProcessXWCUQToWeb(receiveMsgStr);
                             break;
                         }
-                    case ZalveroMessageType.ChatUserListResponse:
-                    case ZalveroMessageType.MelmeDorChatUserListResponse:
+                    case ZalveroMessageType.ChatXWUserListResponse:
                         {
                             processed = ProcessXWCURToWeb(receiveMsgStr);
                             break;
                         }
 
-                    case ZalveroMessageType.ZALVEROInfoMsg:
+                    case ZalveroMessageType.StatusMsg:
                         {
                             processed = ProcessStatusMsgToWeb(receiveMsgStr);
                             break;
                         }
-                    case ZalveroMessageType.ZALVEROErrorMessage:
+                    case ZalveroMessageType.ErrorMsg:
                         {
                             processed = ProcessErrorMsgToWeb(receiveMsgStr);
                             break;
@@ -132,6 +130,65 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
             // other handlers pass mhUnitID there.
             _eventBoard.PostEvent(this,new WebSendEventArgs(xmlString,""));
             return processed;
+        }
+        /// <summary>
+        /// A person list reply (MSGMNXASReplyString) to the device as an SPLR: one person a line of
+        /// VarPortion, its fields pipe-delimited as last, first, middle name, DOB, ID, sex, address.
+        /// </summary>
+        private bool ProcessSPLRToWeb(MsgZALVEROMessageString zalveroMessageString)
+        {
+            MSGMNXASReplyString replyBody = new MSGMNXASReplyString();
+            replyBody.tRecBuffer = zalveroMessageString.VarPortion;
+            QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonListReply reply = new QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonListReply();
+            reply.Header.Credential = zalveroMessageString.mhLogOnID;
+            reply.Header.DeviceID = zalveroMessageString.mhDeviceIDTo;
+            foreach (string line in replyBody.VarPortion.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] fields = (line + "||||||").Split('|');
+                reply.Body.Persons.Add(new QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonListReplyItem { PersonSurName = fields[0].Trim(), PersonGivenName = fields[1].Trim(), PersonMiddleName = fields[2].Trim(), PersonBirthDate = fields[3].Trim(), IdentificationID = fields[4].Trim(), Gender = fields[5].Trim(), Address = fields[6].Trim() });
+            }
+            _eventBoard.PostEvent(this, new WebSendEventArgs(SerializerHelper.SerializeObjectToXML(reply, true, true), zalveroMessageString.mhUnitID));
+            return true;
+        }
+        /// <summary>
+        /// A person detail reply (MSGMNXADReplyString) to the device as an SPDR carrying its report text.
+        /// </summary>
+        private bool ProcessSPDRToWeb(MsgZALVEROMessageString zalveroMessageString)
+        {
+            MSGMNXADReplyString replyBody = new MSGMNXADReplyString();
+            replyBody.tRecBuffer = zalveroMessageString.VarPortion;
+            QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonDetailReply reply = new QuaveVik.Zalvero.MobileDevice.Messages.Person.SimplePersonDetailReply();
+            reply.Header.Credential = zalveroMessageString.mhLogOnID;
+            reply.Header.DeviceID = zalveroMessageString.mhDeviceIDTo;
+            reply.Body.UniqueID = replyBody.mrXARefID.Trim();
+            reply.Body.Report = replyBody.VarPortion;
+            _eventBoard.PostEvent(this, new WebSendEventArgs(SerializerHelper.SerializeObjectToXML(reply, true, true), zalveroMessageString.mhUnitID));
+            return true;
+        }
+        /// <summary>
+        /// The switch's user list reply to the web as a RESPONSE user list, one chat user per row of the reply's
+        /// MSG-delimited list (ID, description): the reverse of the RESPONSE that MelvatoReceiveMsgProcessor reads.
+        /// </summary>
+        private bool ProcessXWCURToWeb(MsgZALVEROMessageString zalveroMessageString)
+        {
+            MSGUserListReplyString userListReply = new MSGUserListReplyString();
+            userListReply.tRecBuffer = zalveroMessageString.VarPortion;
+            MelmeDorChatMessageUserList userListMessage = new MelmeDorChatMessageUserList();
+            userListMessage.Header.Credential = userListReply.urpId;
+            userListMessage.Header.DeviceID = zalveroMessageString.mhDeviceIDTo;
+            userListMessage.Body.ChatUserListType = "RESPONSE";
+            if (!string.IsNullOrEmpty(userListReply.VarPortion.Trim()))
+            {
+                JalvoLix.DOList users = new JalvoLix.DOList();
+                users.Import(JalvoLix.ENUM_DOLIST_IMPORT_METHOD.enimMSGDelimited, userListReply.VarPortion);
+                for (int i = 1; i <= users.ListItems.Count; i++)
+                {
+                    JalvoLix.DOItem user = users.ListItems[i];
+                    userListMessage.Body.ChatUsers.Add(new MelmeDorChatMessageUser { IdentificationID = user.get_SubItem(1), Description = user.get_SubItem(2) });
+                }
+            }
+            _eventBoard.PostEvent(this, new WebSendEventArgs(SerializerHelper.SerializeObjectToXML(userListMessage, true, true), zalveroMessageString.mhUnitID));
+            return true;
         }
         private bool ProcessXWCUQToWeb(MsgZALVEROMessageString zalveroMessageString)
         {
@@ -262,7 +319,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                 // as failure without logging a second trace.
                 if (_zalveroInterfaceSettings != null)
                 {
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.FieldBase, false);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.FieldOpsInterface, false);
                     // A MsgEndDelim of "NONE FOUND" means no settings were found for FieldBase,
                     // and it is treated as a setup failure.
                     if (_zalveroInterfaceSettingsStruct.MsgEndDelim != "NONE FOUND")

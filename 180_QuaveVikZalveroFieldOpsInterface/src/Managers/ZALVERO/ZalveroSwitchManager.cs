@@ -1,4 +1,5 @@
 using System;
+using COMMON = QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Timers;
@@ -495,7 +496,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.ZALVERO
             {
                 if (_zalveroInterfaceSettings != null)
                 {
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.FieldOps, false);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.FieldOpsInterface, false);
                     // "NONE FOUND" in the end delimiter marks a failed settings lookup. success
                     // then stays false, InitializeClass fails, and the constructor throws. A null
                     // settings object fails the same way.
@@ -582,7 +583,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.ZALVERO
             bool success = true;
             try
             {
-                _tcpClient = new TcpClient(DataFormatType.NONE, _eventBoard);
+                _tcpClient = new TcpClient(DataFormatType.ASCII, _eventBoard);
                 // The client's own queues are off. Sending and receiving are paced by this class's
                 // timed queues instead.
                 _tcpClient.UseSendQueue = false;
@@ -645,7 +646,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.ZALVERO
                 }
                 // When no Field Ops licence is found, startup returns false before the retry timer
                 // is armed, so no connection is attempted.
-                if (!licenseManager.Licensed(LicenseType.FieldOperations))
+                if (!licenseManager.Licensed(LicenseType.enFieldOps))
                 {
                     MessageBox.Show("No License for Field Ops was found for this agency.", "License Missing");
                     success = false;

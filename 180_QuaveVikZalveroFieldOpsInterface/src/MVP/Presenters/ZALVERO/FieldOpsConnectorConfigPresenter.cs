@@ -132,13 +132,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Presenters.ZALVERO
                     case nameof(FieldOpsConnectorConfigModel.ModuleID):
                         break;
 
-                    case nameof(FieldOpsConnectorConfigModel.FieldOpsConfig):
-                        break;
-
-                    case nameof(IFieldOpsConnectorConfigView.ConsoleThemeList):
-                        break;
-
-                    case nameof(IFieldOpsConnectorConfigView.AgencyList):
+                    case nameof(FieldOpsConnectorConfigModel.FieldOpsConnectorConfig):
                         break;
 
                     case nameof(IFieldOpsConnectorConfigView.UsePoliceConfig):

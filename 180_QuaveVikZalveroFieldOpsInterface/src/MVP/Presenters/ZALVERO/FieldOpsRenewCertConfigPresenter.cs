@@ -143,7 +143,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Presenters.ZALVERO
                     case nameof(FieldOpsRenewCertConfigModel.ModuleID):
                         break;
 
-                    case nameof(FieldOpsRenewCertConfigModel.FieldOpsConfig):
+                    case nameof(FieldOpsRenewCertConfigModel.FieldOpsRenewCertConfig):
                         break;
                 }
 

@@ -145,7 +145,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Services.ZALVERO
             return returnedFieldOpsRenewCertConfigModel;
         }
 
-        (string certname, string certpassword, DateTimeOffset? notAfter, DateTimeOffset? notBefore) Interfaces.IFieldOpsRenewCertConfigService.GetCertificateInfo(string messageServerID, string moduleID)
+        (string thumbprintView, string certificateViewBlob, DateTimeOffset? validFrom, DateTimeOffset? validTo) Interfaces.IFieldOpsRenewCertConfigService.GetCertificateInfo(string messageServerID, string moduleID)
         {
             // Returns empty strings and null dates both when no connection record exists and when
             // anything fails. Callers cannot tell those two cases apart.
@@ -170,17 +170,17 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Services.ZALVERO
                     // gives an offset of the machine's local zone, not UTC.
                     DateTimeOffset certNotAfter = gcert.NotAfter;
                     DateTimeOffset certNotBefore = gcert.NotBefore;
-                    return (certname: certNameString, certpassword: certPassword, notAfter: certNotAfter, notBefore: certNotBefore);
+                    return (certNameString, certPassword, certNotBefore, certNotAfter);
                 }
                 // This is the no-record result. A missing file or a wrong password throws instead
                 // and ends in the catch below.
-                return (certname: String.Empty, certpassword: String.Empty, notAfter: null, notBefore: null);
+                return (String.Empty, String.Empty, null, null);
             }
             catch (Exception e)
             {
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs("FieldOpsRenewCertConfigService", "GetCertificateInfo - Exception", e.ToString(), System.Diagnostics.TraceLevel.Error));
             }
-            return (certname: String.Empty, certpassword: String.Empty, notAfter: null, notBefore: null);
+            return (String.Empty, String.Empty, null, null);
         }
 
         #endregion Public Methods

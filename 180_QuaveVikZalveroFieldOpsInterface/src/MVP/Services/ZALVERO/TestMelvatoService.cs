@@ -116,7 +116,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Services.ZALVERO
             catch (Exception exc)
             {
                 // Failures are posted at Error level on the event board and are not rethrown.
-                _eventBoard.PostEvent(this, new TraceWriteEventArgs(nameof(SupportedMessagesService), "LoadRecord - Exception", exc.ToString(), TraceLevel.Error));
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs(nameof(TestMelvatoService), "LoadRecord - Exception", exc.ToString(), TraceLevel.Error));
             }
 
             return supportedMessages;

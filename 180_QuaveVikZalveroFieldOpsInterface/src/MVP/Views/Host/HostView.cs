@@ -203,12 +203,12 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.Host
                 if (_clientConnected)
                 {
                     if (_interfacePoller != null)
-                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.iConnected);
+                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 }
                 else
                 {
                     if (_interfacePoller != null)
-                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.iDisconnected);
+                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enDown);
                 }
             }
         }
@@ -239,12 +239,12 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.Host
                 if (!_clientConnected)
                 {
                     if (_interfacePoller != null)
-                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.iDisconnected);
+                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enDown);
                 }
                 else
                 {
                     if (_interfacePoller != null)
-                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.iConnected);
+                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 }
             }
         }
@@ -506,7 +506,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.Host
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             if (_interfacePoller != null)
-            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.iStopped);
+            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISShutdown);
 
             base.OnClosing(e);
         }
@@ -524,7 +524,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.Host
             }
 
             if (_interfacePoller != null)
-            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.iStopped);
+            _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISShutdown);
 
             base.OnClosed(e);
             notifyIcon.Dispose();
@@ -803,7 +803,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.Host
                 // The stopped status is reported before Environment.Exit, because exiting this way
                 // does not run OnClosing or OnClosed.
                 if (_interfacePoller != null)
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.iStopped);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISShutdown);
 
                 Environment.Exit(0);
             }
@@ -1006,14 +1006,14 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.Host
                 this.groupBoxReports.Enabled = true;
 
                 _interfacePoller = new InterfacePoller(_utils.QuasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.ClientMobilesInterface;
+                _interfacePoller.InterfaceType = enInterfaceType.enitFieldOpsInterface;
                 using (AssemblyInfo info = new AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()))
                 {
                     _interfacePoller.InterfaceVersion = info.FileVersion;
                 }
                 // The status is reported as iStarted before the poller's timer begins its own
                 // reporting.
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.iStarted);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.enISActive);
                 _interfacePoller.StartTimer();
             }
             catch (System.Exception exc)

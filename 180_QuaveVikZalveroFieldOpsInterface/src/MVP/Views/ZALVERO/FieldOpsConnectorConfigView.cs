@@ -364,13 +364,13 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 var t = new CertificateHelper().LoadCertificates();
                 // The certificate file name from the helper is appended whether or not
                 // installation succeeded.
-                if (t.status)
+                if (t.result)
                 {
-                    MessageBox.Show("Certificates were successfully installed." + t.certificateFile);
+                    MessageBox.Show("Certificates were successfully installed." + t.message);
                 }
                 else
                 {
-                    MessageBox.Show("Unable to install certificates. " + t.certificateFile);
+                    MessageBox.Show("Unable to install certificates. " + t.message);
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using COMMON = QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -47,7 +48,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
         /// This list lives as long as the view. GetAgencyList checks for existing rows before
         /// adding, so repeated calls do not duplicate entries.
         /// </summary>
-        DOList oAgencyList = new DOList("Agency List", string.Empty, ENUM_DOLIST_FORM.endfMultiCol);
+        DOList oAgencyList = new DOList();
         private System.Windows.Forms.ListView agencies;
 
         #region Properties
@@ -114,6 +115,23 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             }
 
             return true;
+        }
+
+        private bool SetupSupportedAgenciesPresenter()
+        {
+            bool result = true;
+            try
+            {
+                _presenter = new SupportedAgenciesPresenter(this, new Models.ZALVERO.SupportedAgenciesModel(), new Services.ZALVERO.SupportedAgenciesService(_utils, _eventBoard), _utils, _eventBoard);
+                _presenter.Initialize(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID, _zalveroInterfaceSettingsStruct.ModuleID);
+            }
+            catch (Exception ex)
+            {
+                if (_eventBoard != null)
+                    _eventBoard.PostEvent(this, new EventArgs.TraceWriteEventArgs("SupportedAgenciesView", "SetupSupportedAgenciesPresenter - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                result = false;
+            }
+            return result;
         }
 
         #endregion

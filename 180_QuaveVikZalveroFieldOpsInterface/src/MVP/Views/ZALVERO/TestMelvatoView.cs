@@ -208,7 +208,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 .AddJsonFile("appsettings.json", optional: false, reloadOnChange: false)
                 .AddJsonFile("appsettings.environment.json", optional: false);
 
-                //Applicable InterfaceFeatureV1 Values
+                //Applicable InterfaceFeatureV1 Values (the members of these values stand for them below)
                 //SupportsServiceReady                  2
                 //SupportsSetInitialZone:               3
                 //SupportsStationAtChangeover           4
@@ -224,16 +224,16 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 {
                     // Only the features in this set are passed to the connector. Because it is a
                     // HashSet, a value listed twice counts once.
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsServiceReady,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsSetInitialZone,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsStationAtChangeover,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsStatus9ServiceComplete,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsConfigureAssignmentSource,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsConfigureAssignmentMode,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsConfigureUpdateZoneStatus,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsShiftAssignmentSource,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsShiftAssignmentMode,
-                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.SupportsCallSurveyResults
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.AddNarrativeToCfs, // SupportsServiceReady
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.Statusing, // SupportsSetInitialZone
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.UserAssignToEmergencyResource, // SupportsStationAtChangeover
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.PositionsAvl, // SupportsStatus9ServiceComplete
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.AcceptsAudioRecordingMediaType, // SupportsConfigureAssignmentSource
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.AcceptsNarrativeMediaType, // SupportsConfigureAssignmentMode
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.AcceptsNoteMediaType, // SupportsConfigureUpdateZoneStatus
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.AcceptsPhotoMediaType, // SupportsShiftAssignmentSource
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.Dispatch, // SupportsShiftAssignmentMode
+                    global::Melvato.Connector.DTO.Models.InterfaceFeatureV1.CaseSearch // SupportsCallSurveyResults
                 };
 
                 //SERILOG CONFIGURATION
@@ -310,61 +310,61 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                     {
                         case "FMS":
                             args[0] = "Y";
-                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.CalltakingMessageBase.ToString());
-                            args[2] = (int)ZalveroMessageType.CalltakingMessageBase;
+                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.FMSAll.ToString());
+                            args[2] = (int)ZalveroMessageType.FMSAll;
 
-                            oMessageList.ListItems.Add(Key: "", Item: args);
+                            oMessageList.ListItems.Add("", ref args);
 
-                            startMessage = (int)ZalveroMessageType.CalltakingMessageBase;
+                            startMessage = (int)ZalveroMessageType.FMSAll;
                             // Each system's range spans 1000 message numbers from its base. A base
-                            // of 1000, for example, would give 1000 to 1999.
-                            endMessage = (int)ZalveroMessageType.CalltakingMessageBase + 999;
+                            // of 5000, for example, gives 5000 to 5999.
+                            endMessage = (int)ZalveroMessageType.FMSAll + 999;
 
                             break;
                         case "INV":
                             args[0] = "Y";
-                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.AVLUnitMessageBase.ToString());
-                            args[2] = (int)ZalveroMessageType.AVLUnitMessageBase;
+                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.INVAll.ToString());
+                            args[2] = (int)ZalveroMessageType.INVAll;
 
-                            oMessageList.ListItems.Add(Key: "", Item: args);
+                            oMessageList.ListItems.Add("", ref args);
 
-                            startMessage = (int)ZalveroMessageType.AVLUnitMessageBase;
-                            endMessage = (int)ZalveroMessageType.AVLUnitMessageBase + 999;
+                            startMessage = (int)ZalveroMessageType.INVAll;
+                            endMessage = (int)ZalveroMessageType.INVAll + 999;
 
                             break;
                         case "MPS":
                             args[0] = "Y";
-                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.MapMessageBase.ToString());
-                            args[2] = (int)ZalveroMessageType.MapMessageBase;
+                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.MPSAll.ToString());
+                            args[2] = (int)ZalveroMessageType.MPSAll;
 
-                            oMessageList.ListItems.Add(Key: "", Item: args);
+                            oMessageList.ListItems.Add("", ref args);
                             
-                            startMessage = (int)ZalveroMessageType.MapMessageBase;
-                            endMessage = (int)ZalveroMessageType.MapMessageBase + 999;
+                            startMessage = (int)ZalveroMessageType.MPSAll;
+                            endMessage = (int)ZalveroMessageType.MPSAll + 999;
 
                             break;
                         case "RMS":
                             args[0] = "Y";
-                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.RecordMessageBase.ToString());
-                            args[2] = (int)ZalveroMessageType.RecordMessageBase;
+                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.RMSAll.ToString());
+                            args[2] = (int)ZalveroMessageType.RMSAll;
 
-                            oMessageList.ListItems.Add(Key: "", Item: args);
+                            oMessageList.ListItems.Add("", ref args);
 
-                            startMessage = (int)ZalveroMessageType.RecordMessageBase;
-                            endMessage = (int)ZalveroMessageType.RecordMessageBase + 999;
+                            startMessage = (int)ZalveroMessageType.RMSAll;
+                            endMessage = (int)ZalveroMessageType.RMSAll + 999;
 
                             break;
                         case "SYS":
                             args[0] = "Y";
-                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.SystemMessageBase.ToString());
-                            args[2] = (int)ZalveroMessageType.SystemMessageBase;
+                            args[1] = _msgUtils.GetMessageDescription(ZalveroMessageType.SystemLevel.ToString());
+                            args[2] = (int)ZalveroMessageType.SystemLevel;
 
-                            oMessageList.ListItems.Add(Key: "", Item: args);
+                            oMessageList.ListItems.Add("", ref args);
 
-                            startMessage = (int)ZalveroMessageType.SystemMessageBase;
+                            startMessage = (int)ZalveroMessageType.SystemLevel;
                             // Unlike the other systems, the SYS range stops one below
-                            // RecordMessageBase instead of running to its base plus 999.
-                            endMessage = (int)ZalveroMessageType.RecordMessageBase - 1;
+                            // RMSAll instead of running to its base plus 999.
+                            endMessage = (int)ZalveroMessageType.RMSAll - 1;
 
                             break;
                         default:
@@ -394,6 +394,31 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             return successful;
         }
         #endregion
+
+        /// <summary>
+        /// The supported messages list has three columns: Supported (Y/N), Message and Msg Index.
+        /// </summary>
+        private JalvoLix.DOList InitMessageList()
+        {
+            JalvoLix.DOList messageList = new JalvoLix.DOList();
+            messageList.Columns.QuickColumns(3);
+            return messageList;
+        }
+
+        /// <summary>
+        /// One row per list item, its sub-items as the columns; a row is checked when Supported is "Y".
+        /// </summary>
+        private void LoadLvwWithDOList(ListView listView, JalvoLix.DOList list)
+        {
+            listView.Items.Clear();
+            for (int i = 1; i <= list.ListItems.Count; i++)
+            {
+                JalvoLix.DOItem item = list.ListItems[i];
+                ListViewItem row = new ListViewItem(new string[] { item.get_SubItem(1), item.get_SubItem(2), item.get_SubItem(3) });
+                row.Checked = item.get_SubItem(1).Trim() == "Y";
+                listView.Items.Add(row);
+            }
+        }
 
         private void AddToListView(string msgType, string msgValue, string msg)
         {
