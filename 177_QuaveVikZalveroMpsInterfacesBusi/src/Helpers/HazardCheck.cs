@@ -800,7 +800,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
             // for another SSN.
             while (clsNMSCautionBtr.LastStatus == BtrStatus.Success && rNMSCaution.SSN == ssn)
             {
-                string cautionType = _lookUpDataManager.GetDescriptionFromCode(LookupTableType.Nms, "1770", rNMSCaution.CautionType, agencyORI);
+                string cautionType = _lookUpDataManager.GetDescriptionFromCode(LookupTableType.Rms, "1770", rNMSCaution.CautionType, agencyORI);
                 // Lower-casing first is needed because ToTitleCase leaves all-capital words
                 // unchanged. Example: "ARMED AND DANGEROUS" becomes "Armed And Dangerous".
                 cautionType = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(cautionType.ToLower());

@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
         /// </summary>
         /// <param name="quasaLin"></param>
         public PersonnelManager(QuasaLin quasaLin)
-        : this(quasaLin, ZalveroSystem.zalveroPatrolSystem)
+        : this(quasaLin, ZalveroSystem.Rms)
         {
         }
         /// <summary>
@@ -99,10 +99,10 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
             // EMS, including the default patrol system, maps to "P".
             switch (_zalveroSystem)
             {
-                case ZalveroSystem.zalveroFireSystem:
+                case ZalveroSystem.Fms:
                     PoliceOrFire = "F";
                     break;
-                case ZalveroSystem.zalveroEmsSystem:
+                case ZalveroSystem.Ems:
                     PoliceOrFire = "E";
                     break;
                 default:

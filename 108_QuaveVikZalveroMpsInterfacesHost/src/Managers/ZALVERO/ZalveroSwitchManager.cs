@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
 
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO;
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO.EventArgs;
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Mps.Interfaces.Business.Interface.Definition;
 using QuaveVik.Zalvero.Mps.Interfaces.Host.Managers.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Presenters.ZALVERO;
@@ -493,7 +493,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.Managers.ZALVERO
 
 			try
 			{
-				_tcpClient = new TcpClient(DataFormatType.TEXT, _eventBoard);
+				_tcpClient = new TcpClient(DataFormatType.ASCII, _eventBoard);
 				// This manager does its own queuing and pacing, so the client's built-in queues
 				// are turned off.
 				_tcpClient.UseSendQueue = false;

@@ -17,8 +17,8 @@ using QuaveVik.Zalvero.Mps.MDBPoller.Triggers;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO;
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Tellus.Adapter.Helpers;
 using QuaveVik.Zalvero.Tellus.Adapter;
 

@@ -29,7 +29,7 @@ using QuaveVik.Zalvero.Business.Common.InterfaceStatus;
 using QuaveVik.Zalvero.Common.ZalveroLogin;
 using QuaveVik.Zalvero.Common.ZalveroLogin.Login;
 using QuaveVik.Zalvero.Common.DataAccess;
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO.EventArgs;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.EventArgs;
 
 using QuaveVik.Zalvero.Common;
 
@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.Host
         #region Member variables
 
         private static EventBoard _eventBoard = null;
-        private static Utils _utils = null;
+        private Utils _utils = null;
         private static SoftwareUpdater _softwareUpdater = null;
 
         private static String _watcherPath = string.Empty;
@@ -107,6 +107,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.Host
 
             Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
+            Application.Run(new HostView(new TellusInterfaceDefinition()));
 
         }
 

@@ -9,8 +9,8 @@ using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.ZALVERO.Interfaces;
 using QuaveVik.Zalvero.Mps.Interfaces.Host.Managers.ZALVERO;
 using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Services.ZALVERO;
 using QuaveVik.Zalvero.Mps.Interfaces.Business.Interface.Definition;
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO;
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Mps.Interfaces.Business.Interface.Definition;
-using QuaveVik.Zalvero.Mps.Interfaces.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Models.ZALVERO;
 using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Presenters.ZALVERO;
 using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Services.ZALVERO;
@@ -11,6 +11,8 @@ using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.ZALVERO.Interfaces;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.TraceListener.EventArgs;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
+
+using WeakEvents = QuaveVik.Zalvero.State.Generic.WeakEvents;
 
 namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.ZALVERO
 {
