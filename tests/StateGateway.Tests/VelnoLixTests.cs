@@ -28,6 +28,9 @@ namespace StateGateway.Tests
             return port;
         }
 
+        // Held so that no mainframe's standard input is closed by the collector while its gateway uses it.
+        private static readonly System.Collections.Generic.List<Process> Hosts = new System.Collections.Generic.List<Process>();
+
         private static Process StartHost(int port, string records)
         {
             string exe = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/Tn3270Host/bin/Debug/net48/Tn3270Host.exe"));
@@ -90,7 +93,9 @@ namespace StateGateway.Tests
             string records = Path.GetTempFileName();
             File.WriteAllText(records, "ABC123|OWNER JOHN DOE 2019 HONDA CIVIC\nDOE,JOHN|WANTED: HARTFORD PD WARRANT 24-118\n");
             int hostPort = FreePort(), interfacePort = FreePort();
-            Process host = StartHost(hostPort, records);
+            // The mainframe stand-in is left running and ends with the test host (its standard input closes): killed
+            // here, it took the gateway's telnet session down while the next test's gateway was starting.
+            Hosts.Add(StartHost(hostPort, records));
             try
             {
                 StartGateway(interfacePort);
@@ -108,7 +113,6 @@ namespace StateGateway.Tests
             }
             finally
             {
-                host.Kill();
                 File.Delete(records);
             }
         }
