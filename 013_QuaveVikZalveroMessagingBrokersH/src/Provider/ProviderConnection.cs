@@ -360,6 +360,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Provider
             }
 
             encryptionHelper.EncryptType = encryptionLevel;
+            _osEncryption = encryptionHelper;
         }
 
         // Connect to the Data Stream

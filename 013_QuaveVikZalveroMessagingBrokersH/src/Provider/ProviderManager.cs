@@ -839,6 +839,16 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Provider
             MSGInitSwitchConnectionString msgInitBody = new MSGInitSwitchConnectionString();
             msgInitBody.tRecBuffer = zalveroMsg.VarPortion;
             ProviderConnection connection;
+            int receivePort;
+            // A partner's handshake opens its link: the reply socket connects back to the port it receives on.
+            if (!_providerConnections.ContainsKey(remoteAddress) && int.TryParse(msgInitBody.iscReceivePort.Trim(), out receivePort))
+            {
+                connection = new ProviderConnection(_eventBoard);
+                if (connection.ConnectDataSocket(remoteAddress, receivePort, _zalveroInterfaceSettingsStruct.MsgStartDelim, _zalveroInterfaceSettingsStruct.MsgEndDelim))
+                {
+                    _providerConnections.TryAdd(remoteAddress, connection);
+                }
+            }
             if (_providerConnections.TryGetValue(remoteAddress, out connection))
             {
                 int number;
