@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
         private LOGONDALC logonDalc;
         private LOGON logon;
 
-        public ZalveroInterfaceSettingsStruct ZalveroInterfaceSettingsStruct { get; set; }
+        public ZalveroInterfaceSettingsStruct ZalveroInterfaceSettingsStruct { get { return _zalveroInterfaceSettingsStruct; } set { _zalveroInterfaceSettingsStruct = value; } }
 
         private string _MelmeDorLogOnID = "XWInt";
 
@@ -1129,7 +1129,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             {
                 if (_zalveroInterfaceSettings != null)
                 {
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.Mobile);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.FieldOpsInterface);
                     List <string> mobileServerIPs = new List<string>();
                     mobileServerIPs.Add(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID);
                 }

@@ -48,6 +48,19 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.ZALVERO
             _server.ServerStartListening(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
         }
 
+        /// <summary>
+        /// Sends data, framed with the delimiters, to the connected client on 127.0.0.1 whose port is remotePort;
+        /// with no port (a chat message names no device socket) to every connected client.
+        /// </summary>
+        public void SendToSocket(string data, string remotePort)
+        {
+            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(MsgStartDelim + data + MsgEndDelim);
+            if (string.IsNullOrEmpty(remotePort.Trim()))
+                _server.SendAsyncBroadcast(bytes);
+            else
+                _server.SendAsyncToCLient("127.0.0.1:" + remotePort.Trim(), bytes);
+        }
+
         public void StopServer()
         {
             _server.ServerClose();

@@ -439,7 +439,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.ZALVERO
             {
                 if (_zalveroInterfaceSettings != null)
                 {
-                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.Mobile);
+                    _zalveroInterfaceSettingsStruct = _zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.FieldOpsInterface);
 
                     List<string> msgIntWKSServerIDSelectableValues = new List<string>();
                     msgIntWKSServerIDSelectableValues.Add(_zalveroInterfaceSettingsStruct.MsgIntWKSServerID);

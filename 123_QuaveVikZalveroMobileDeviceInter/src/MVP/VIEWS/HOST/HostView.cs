@@ -61,7 +61,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.HOST
             AddTab("Switch Connection", switchConnectionView);
             AddTab("Supported Device IDs", new SupportedDeviceIDsView(_utils, _eventBoard));
             AddTab("Supported Messages", new SupportedMessagesView(_utils, _eventBoard,
-                new ZalveroInterfaceSettings(_utils.QuasaLin, _eventBoard).GetInterfaceSettings(WorkStationType.Mobile)));
+                new ZalveroInterfaceSettings(_utils.QuasaLin, _eventBoard).GetInterfaceSettings(WorkStationType.FieldOpsInterface)));
             switchConnectionView.DoStartup();
         }
 

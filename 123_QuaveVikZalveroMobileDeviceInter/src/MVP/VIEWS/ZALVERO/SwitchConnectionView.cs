@@ -31,9 +31,13 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
         public ZalveroSwitchManager _zalveroSwitchManager;
         private WebReceiveMsgProcessor _webReceiveMsgProcessor;
         private WebSendMsgProcessor _webSendMsgProcessor;
+        private WebConnectionManager _webConnectionManager;
+        private string _webPort;
 
-        public SwitchConnectionView(Utils utils, EventBoard eventBoard)
+        /// <summary>webPort: the device (web) server socket's port; 170 WebPortal sends to 8995.</summary>
+        public SwitchConnectionView(Utils utils, EventBoard eventBoard, string webPort = "8995")
         {
+            _webPort = webPort;
             Controls.AddRange(new Control[] { comboBoxMsgServerID, textBoxMsgServerIPAddress, textBoxMsgServerPort, textBoxInterfaceStatus, textBoxMsgStatus, textBoxMsgProcessed, listViewInfo });
             listViewInfo.Columns.Add("Date Time", 120);
             listViewInfo.Columns.Add("Message Type", 120);
@@ -45,6 +49,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
             _zalveroSwitchManager = new ZalveroSwitchManager(utils, _presenter, eventBoard);
             _webReceiveMsgProcessor = new WebReceiveMsgProcessor(utils, eventBoard);
             _webSendMsgProcessor = new WebSendMsgProcessor(utils, eventBoard);
+            _webConnectionManager = new WebConnectionManager(eventBoard, _webReceiveMsgProcessor, _webSendMsgProcessor);
         }
 
         private void ExecuteSecure(Action a)
@@ -54,11 +59,13 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
 
         public bool DoStartup()
         {
+            _webConnectionManager.DoStartup(_webPort);
             return _zalveroSwitchManager.DoStartup();
         }
 
         public bool DoShutdown()
         {
+            _webConnectionManager.DoShutdown();
             return _zalveroSwitchManager.DoShutdown();
         }
 
