@@ -64,7 +64,7 @@ namespace Coplink_Interface.Utility
                     return Enums.DeliveryMethodType.Unknown;
                 }
             }
-            set { m_coplinkInterfaceSettings.DeliveryMethod = value.ToString(); }
+            set { m_coplinkInterfaceSettings.DeliveryMethod = ((int)value).ToString(); }
         }
         #endregion
 
