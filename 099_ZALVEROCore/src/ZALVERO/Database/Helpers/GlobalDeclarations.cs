@@ -20,7 +20,9 @@ namespace ZALVERO.Database.Helpers
         public enum AppMode
         {
             StandAlone = 0,
-            UsingBtrieve = 1
+            UsingBtrieve = 1,
+            UsingSQLServer = 2,
+            UsingSQL = UsingSQLServer
         }
 
         /// <summary>
