@@ -442,6 +442,7 @@ namespace Zalvero.DataModel.Message
     {
         None = 0,
         AutoPageOnly = 1,
-        AutoPageOverride = 2
+        AutoPageOverride = 2,
+        NotDefined = 3, Unknown = 4, Ping = 5, Aid = 6, TestSituational = Ping, TestNormal = Aid
     }
 }

@@ -10,6 +10,16 @@ namespace Zalvero.Mvvm.Paging.ClientII.HelperClasses
         private ArrayList diskArrayList = new ArrayList();
 
         /// <summary>
+        /// DISK.DAT lines the client reads: the common data folder (flag files) and the common
+        /// program folder (ZalveroDown.Exe).
+        /// </summary>
+        public enum DiskFile
+        {
+            ZalveroPath = 15,
+            ZalveroExePath = 16
+        }
+
+        /// <summary>
         /// Returns a new string array copy on each call. Index n holds line n of the file.
         /// </summary>
         public Array Disk

@@ -27,7 +27,7 @@ namespace Zalvero.Mvvm.Paging.ClientII.MyEventArgs
     /// which control (Recipient RecipientCollectionField or Contact ListBoxField) has been affected
     /// and the currently selected item in the pertinent control's SelectedItems collection.
     /// </summary>
-    public class SelectedItemChangedEventArgs : EventArgs
+    public partial class SelectedItemChangedEventArgs : EventArgs
     {
         /// <summary> Holds the selected item </summary>
         public object SelectedItem { get; private set; }

@@ -3,7 +3,7 @@ using Zalvero.Mvvm.Paging.ClientII.HelperClasses;
 
 namespace Zalvero.Mvvm.Paging.ClientII.MyEventArgs
 {
-  public class SelectedItemChangedEventArgs : EventArgs
+  public partial class SelectedItemChangedEventArgs : EventArgs
   {
     #region Private Data Members
     private PagingContact contact;

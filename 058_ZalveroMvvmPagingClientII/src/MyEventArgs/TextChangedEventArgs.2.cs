@@ -7,7 +7,7 @@ namespace Zalvero.Mvvm.Paging.ClientII.MyEventArgs
     /// Accommodates the notification method when a field is changed thru the Edit Dialog
     /// rather than within relevant control
     /// </summary>
-    public class TextChangedEventArgs : EventArgs
+    public partial class TextChangedEventArgs : EventArgs
     {
         /// <summary> The MetaDataItem that is being affected by the Remote Edit Dialog </summary>
         public object ItemToChange { get; private set; }

@@ -5,7 +5,7 @@ namespace Zalvero.Mvvm.Paging.ClientII.MyEventArgs
   /// <summary>
   /// Message holds the whole current text, not just the change.
   /// </summary>
-  public class TextChangedEventArgs : EventArgs
+  public partial class TextChangedEventArgs : EventArgs
   {
     #region Private Data Members
     private string message;

@@ -91,6 +91,7 @@ namespace Zalvero.Business.Calendar.Enums
         /// a number.
         /// </summary>
         [Description("Patient Care Reports")]
-        PCR = 35
+        PCR = 35,
+        MDREcord = 36, FireCallFollowUp = 37, Inspections = 38, TrackInspections = 39, Permit22 = 40, Corrections = 41, BuildingPlans = 42, ContractorPermit = 43, Court = 44, Events = 45, Conferences = 46, District = 47, TrainingDrill = 48, Classes = 49, ClassesDrills = 50, UnitMeetings = 51, UnitMeetingsDrills = 52, MaintenanceRepairs = 53, VehiclePurchases = 54, TrainingEvents = 55, Dispatch = 56, Test = 57
     }
 }

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Zalvero.Mvvm.Calendar.ClientII.Controls.Common;
-using Zalvero.Mvvm.Calendar.ClientII.Controls.Grid;
 using Zalvero.Mvvm.Calendar.ClientII.Controls.Model;
 using System;
 using System.Collections.Generic;
