@@ -12,7 +12,6 @@ namespace DorriTor
 {
     public partial class frmOBSANOInt : Form
     {
-        private ToolStripMenuItem _mnuViewQueueCounts;
 
         internal virtual ToolStripMenuItem mnuViewQueueCounts
         {
@@ -620,7 +619,7 @@ namespace DorriTor
                 {
                     IPPort = Strings.RTrim(txtIPPort.Text);
                 }
-                else if (wskZALVEROConnect.LocalPort == 0)
+                else if (wskZALVEROConnect.LocalPort == 0 && string.IsNullOrEmpty(IPPort))
                 {
                     IPPort = "6800"; // ZALVEROIntPort
                     IPAddress = wskZALVEROConnect.LocalIP;

@@ -824,7 +824,7 @@ namespace DorriTor
 			tempQueue.Enqueue("<?xml version=\"1.0\"?>" +
 					"<zalvero:StateStatus xmlns:zalvero=\"http://www.msgserver.example/schemas/StateInt/0\" xmlns:cjx=\"http://www.xfact.com/schemas/obsano/cjis/1.0\">" +
 					"    <cjx:CJISResponseHeader>" +
-					"        <cjx:UserContexts>" + Strings.Split(OriginalXML + "cjx:UserContexts>", "cjx:UserContexts>", -1, CompareMethod.Text)[1] + "</cjx:UserContexts>" +
+					"        <cjx:UserContexts>" + Strings.Split(OriginalXML + "cjx:UserContexts></", "cjx:UserContexts>", -1, CompareMethod.Text)[1] + "cjx:UserContexts>" +
 					"        <cjx:Transaction>" +
 					"            <cjx:TransactionStatus>ZALVERO</cjx:TransactionStatus>" +
 					"            <cjx:TransactionDescription>" + StatusSummary + "</cjx:TransactionDescription>" +

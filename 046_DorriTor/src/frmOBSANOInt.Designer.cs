@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic.CompilerServices;
 namespace DorriTor
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class frmOBSANOInt : System.Windows.Forms.Form
 	{
 		[System.Diagnostics.DebuggerStepThrough]

@@ -9,14 +9,12 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using DorriTor;
 using DorriTor.OBSANOService;
-using DorriTor.DorriTor;
 using DorriTor.My;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace DorriTor
 {
-	[DesignerGenerated]
 	public partial class frmOBSANOInt : Form
 	{
 		/// <summary>

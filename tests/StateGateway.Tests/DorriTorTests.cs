@@ -1,0 +1,115 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Xml.Linq;
+using Xunit;
+
+namespace StateGateway.Tests
+{
+    /// <summary>
+    /// 046 as its README line starts it (DorriTor.exe /IP 127.0.0.1 /Port N, listening through the stubs/Winsock
+    /// control), with the test as the ZALVERO switch and stubs/Obsano as the state's OBSANO service.
+    /// </summary>
+    public class DorriTorTests
+    {
+        // Three distinct free ports (all held while chosen): the state service, the gateway, and one nothing listens on.
+        private static int[] FreePorts()
+        {
+            TcpListener[] ls = { new TcpListener(IPAddress.Loopback, 0), new TcpListener(IPAddress.Loopback, 0), new TcpListener(IPAddress.Loopback, 0) };
+            int[] ports = new int[ls.Length];
+            for (int i = 0; i < ls.Length; i++) { ls[i].Start(); ports[i] = ((IPEndPoint)ls[i].LocalEndpoint).Port; }
+            foreach (TcpListener l in ls) { l.Stop(); }
+            return ports;
+        }
+
+        private static Process Start(string relative, string args)
+        {
+            string exe = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../", relative));
+            return Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1}", exe, args))
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                WorkingDirectory = Path.GetTempPath()
+            });
+        }
+
+        // Starts the state stand-in and the gateway, connects as the switch, sends one registration query naming
+        // the stand-in's address (or, when not reachable, a port nothing listens on) and hands the stream to check.
+        private static void Relay(bool reachable, Action<NetworkStream> check)
+        {
+            string records = Path.GetTempFileName();
+            File.WriteAllText(records, "XYZ999|REG XYZ999 2019 FORD BLUE OWNER DOE JOHN\n");
+            int[] ports = FreePorts();
+            int statePort = ports[0], gatewayPort = ports[1];
+            Process obsano = Start("stubs/Obsano/bin/Debug/net48/Obsano.exe", statePort + " --records \"" + records + "\"");
+            Process gateway = Start("046_DorriTor/bin/Debug/net48/DorriTor.exe", "/IP 127.0.0.1 /Port " + gatewayPort);
+            TcpClient zalvero = null;
+            try
+            {
+                obsano.StandardOutput.ReadLine();
+                for (int i = 0; zalvero == null; i++)
+                {
+                    try { zalvero = new TcpClient("127.0.0.1", gatewayPort); }
+                    catch (SocketException) { if (i > 60) throw; System.Threading.Thread.Sleep(500); }
+                }
+                NetworkStream stream = zalvero.GetStream();
+                stream.ReadTimeout = 30000;
+                DrabeTecGateway.Send(stream, "<?xml version=\"1.0\"?><cjx:CJISRequestTransaction xmlns:cjx=\"http://www.xfact.com/schemas/obsano/cjis/1.0\" xmlns:j=\"http://www.it.ojp.gov/jxdm/3.0\">" +
+                    "<cjx:CJISRequestHeader><cjx:UUID/><cjx:TransactionSource/><cjx:MessageIdentifier/><j:OrganizationORIID><j:ID>MA0010000</j:ID></j:OrganizationORIID>" +
+                    "<cjx:UserContexts><cjx:UserContext cjx:contextName=\"AgencyCode\">01</cjx:UserContext><cjx:UserContext cjx:contextName=\"BaseUUID\">MDT07</cjx:UserContext>" +
+                    "<cjx:UserContext cjx:contextName=\"WebServiceAddress\">" + "http://127.0.0.1:" + (reachable ? statePort : ports[2]) + "/OBSANOService" + "</cjx:UserContext></cjx:UserContexts>" +
+                    "</cjx:CJISRequestHeader><cjx:CJISRequestBody><cjx:RegistrationQuery><cjx:PlateNumber>XYZ999</cjx:PlateNumber></cjx:RegistrationQuery></cjx:CJISRequestBody>" +
+                    "</cjx:CJISRequestTransaction>");
+                check(stream);
+            }
+            finally
+            {
+                if (zalvero != null) zalvero.Close();
+                gateway.Kill();
+                obsano.Kill();
+                File.Delete(records);
+            }
+        }
+
+        [Fact]
+        public void QueryIsRelayedToTheStateServiceAndItsReplyReturned()
+        {
+            Relay(true, stream =>
+            {
+                // The first reach of the state is reported to the switch as a status, carrying the query's user contexts.
+                XDocument status = XDocument.Parse(Read(stream, "CJIS successfully accessed."));
+                Assert.Contains(status.Descendants(), e => e.Name.LocalName == "UserContext" && e.Value == "MDT07");
+                string reply = Read(stream, "REG XYZ999 2019 FORD BLUE OWNER DOE JOHN");
+                Assert.Contains("<cjx:UUID>127.0.0.1/", reply);
+                Assert.Contains("(MDT07)</cjx:UUID>", reply);
+            });
+        }
+
+        [Fact]
+        public void UnreachableStateServiceIsReportedWithTheQuery()
+        {
+            Relay(false, stream =>
+            {
+                XDocument status = XDocument.Parse(Read(stream, "Access to CJIS is currently unavailable."));
+                Assert.Contains("XYZ999", status.Root.Value);
+            });
+        }
+
+        // The next framed message from the gateway that holds text.
+        private static string Read(NetworkStream stream, string text)
+        {
+            System.Text.StringBuilder got = new System.Text.StringBuilder();
+            byte[] buf = new byte[1];
+            while (true)
+            {
+                if (stream.Read(buf, 0, 1) == 0) { throw new IOException("gateway closed"); }
+                if (buf[0] == 2) { got.Clear(); }
+                else if (buf[0] != 3) { got.Append((char)buf[0]); }
+                else if (got.ToString().Contains(text)) { return got.ToString(); }
+            }
+        }
+    }
+}
