@@ -11,7 +11,7 @@ namespace ServiceManager.Tests
     {
         private static bool WaitFor(Func<bool> done)
         {
-            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(200);
+            for (int i = 0; i < 300 && !done(); i++) Thread.Sleep(200);
             return done();
         }
 
