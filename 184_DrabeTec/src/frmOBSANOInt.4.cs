@@ -472,7 +472,9 @@ namespace DrabeTec
             // thread, in the order queued. On the UI thread it runs immediately.
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(a);
+                // Under Mono the window sent to the tray has no handle until it is shown again; the update is
+                // dropped then (BeginInvoke would throw, and the socket thread that called it would end).
+                if (this.IsHandleCreated) { this.BeginInvoke(a); }
             }
             else
             {

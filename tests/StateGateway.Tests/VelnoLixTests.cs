@@ -3,18 +3,14 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
-using System.Windows.Forms;
-using VelnoLix.Classes;
-using VelnoLix.Forms;
 using Xunit;
 
 namespace StateGateway.Tests
 {
     /// <summary>
-    /// 110 as its start runs it (the interface connection under the status window, File > Start), with the test as the
+    /// 110 as its start runs it (the interface connection under the status window), with the test as the
     /// ZALVERO state plug and stubs/Tn3270Host as the state mainframe.
     /// </summary>
     public class VelnoLixTests
@@ -27,9 +23,6 @@ namespace StateGateway.Tests
             l.Stop();
             return port;
         }
-
-        // Held so that no mainframe's standard input is closed by the collector while its gateway uses it.
-        private static readonly System.Collections.Generic.List<Process> Hosts = new System.Collections.Generic.List<Process>();
 
         private static Process StartHost(int port, string records)
         {
@@ -44,27 +37,33 @@ namespace StateGateway.Tests
             return host;
         }
 
-        private static frmStatus StartGateway(int interfacePort)
+        // 110's program on the interface port; its status window starts the link itself (the first attempt, made before
+        // the window is open, is refused, and the 30 second retry timer makes it). Run in a process of its own, as its
+        // users run it: its telnet and socket threads keep running until the program exits.
+        private static Process StartGateway(int interfacePort)
         {
-            frmStatus form = null;
-            ManualResetEvent shown = new ManualResetEvent(false);
-            Thread ui = new Thread(() =>
+            string exe = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../110_VelnoLix/bin/Debug/net48/VelnoLix.exe"));
+            return Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" 127.0.0.1 {1}", exe, interfacePort))
             {
-                form = new frmStatus(new TCP_ZALVERO_Connection("127.0.0.1", interfacePort), "");
-                // File > Start once the window has loaded (it goes to the tray on load).
-                form.Load += delegate { form.BeginInvoke(new Action(() => { Menu(form, "mnuFile_Start3270Client").PerformClick(); shown.Set(); })); };
-                Application.Run(form);
+                UseShellExecute = false,
+                WorkingDirectory = Path.GetDirectoryName(exe)
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            Assert.True(shown.WaitOne(30000), "status window did not start");
-            return form;
         }
 
-        private static ToolStripMenuItem Menu(frmStatus form, string name)
+        private static TcpClient ConnectPlug(int interfacePort)
         {
-            return (ToolStripMenuItem)typeof(frmStatus).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    return new TcpClient("127.0.0.1", interfacePort);
+                }
+                catch (SocketException)
+                {
+                    if (i == 90) throw;
+                    Thread.Sleep(1000);
+                }
+            }
         }
 
         private static void Send(NetworkStream plug, string message)
@@ -93,17 +92,13 @@ namespace StateGateway.Tests
             string records = Path.GetTempFileName();
             File.WriteAllText(records, "ABC123|OWNER JOHN DOE 2019 HONDA CIVIC\nDOE,JOHN|WANTED: HARTFORD PD WARRANT 24-118\n");
             int hostPort = FreePort(), interfacePort = FreePort();
-            // The mainframe stand-in is left running and ends with the test host (its standard input closes): killed
-            // here, it took the gateway's telnet session down while the next test's gateway was starting.
-            Hosts.Add(StartHost(hostPort, records));
+            Process host = StartHost(hostPort, records), gateway = StartGateway(interfacePort);
             try
             {
-                StartGateway(interfacePort);
-                // The state plug connects once the interface is up (a PARAMETERS message that arrives while File > Start
-                // is still setting up its queues is lost).
-                Thread.Sleep(2000);
-                using (TcpClient plug = new TcpClient("127.0.0.1", interfacePort))
+                using (TcpClient plug = ConnectPlug(interfacePort))
                 {
+                    // A PARAMETERS message that arrives while the link is still setting up its queues is lost.
+                    Thread.Sleep(2000);
                     NetworkStream stream = plug.GetStream();
                     Send(stream, "PARAMETERS~MAXSESSIONS/1~STATESERVERIPADDRESS/127.0.0.1~STATESERVERPORT/" + hostPort + "~STATEUSERID/OFFICER1~STATEPASSWORD/SECRET~LULIST/CTLU0001");
                     Thread.Sleep(3000);
@@ -113,6 +108,8 @@ namespace StateGateway.Tests
             }
             finally
             {
+                gateway.Kill();
+                host.Kill();
                 File.Delete(records);
             }
         }
