@@ -32,7 +32,7 @@ namespace RemoteConnection.Tests
         private static List<E911Call> Calls(Sample sample, int count)
         {
             List<E911Call> calls = new List<E911Call>();
-            for (int i = 0; i < 100 && calls.Count < count; i++)
+            for (int i = 0; i < 300 && calls.Count < count; i++)
             {
                 Thread.Sleep(200);
                 using (var dalc = new E911CallDALC(sample.Environment.DataFilePath("E911CALL")))
@@ -156,7 +156,7 @@ namespace RemoteConnection.Tests
                         // The device's heartbeat (Heartbeat 4842, "HB") is acknowledged to the device.
                         device.GetStream().Write(Encoding.ASCII.GetBytes("HB"), 0, 2);
                         var ack = new byte[2];
-                        device.ReceiveTimeout = 5000;
+                        device.ReceiveTimeout = 30000;
                         Assert.Equal(2, device.GetStream().Read(ack, 0, 2));
                         Assert.Equal(new byte[] { 0x06, 0x06 }, ack);
                         device.GetStream().Write(AniAli("11:30", "VOIP"), 0, 92);

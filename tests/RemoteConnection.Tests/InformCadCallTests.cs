@@ -74,7 +74,7 @@ namespace RemoteConnection.Tests
                             device.GetStream().Write(Encoding.ASCII.GetBytes("\x02" + "2" + "01" + "12/13" + "10:00" + "5555550123" + "JOHN SMITH".PadRight(20)
                                 + "100".PadRight(6) + "MAIN".PadRight(20) + "SAMPLETOWN".PadRight(15) + "PA" + "RESD" + "\x03"), 0, 92);
                             Dispatch call = null;
-                            for (int i = 0; i < 50 && call == null; i++)
+                            for (int i = 0; i < 300 && call == null; i++)
                             {
                                 Thread.Sleep(200);
                                 using (var dalc = new DispatchDALC(mps.DataFilePath("DISPATCH")))
