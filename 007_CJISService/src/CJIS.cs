@@ -302,7 +302,7 @@ namespace CJISService
 				xmlInDoc.Declaration = new XDeclaration("1.0", "utf-8", "yes");
 			}
 
-			XNamespace ns = "http://www.telredex.com/schemas/telvera/talvotia/1.0";
+			XNamespace ns = "http://www.xfact.com/schemas/eopss/dcjis/1.0";
 
 			XDocument xmlOutDoc = new XDocument(new XDeclaration("1.0", "utf-8", "yes"));
 			xmlOutDoc.Add(new XElement(ns + "DataExchange", new XAttribute(XNamespace.Xmlns + "talvotia", ns)));
@@ -383,7 +383,7 @@ namespace CJISService
 		private enMessageType determineMessageType(string originalXML)
 		{
 			enMessageType returnValue = enMessageType.enitUnknown;
-			XNamespace ns = "http://www.telredex.com/schemas/telvera/talvotia/1.0";
+			XNamespace ns = "http://www.xfact.com/schemas/eopss/dcjis/1.0";
 
 			try
 			{

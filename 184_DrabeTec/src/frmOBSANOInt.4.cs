@@ -73,7 +73,7 @@ namespace DrabeTec
             }
 
             //Extract the correct elements based off the XML
-            XNamespace nameSpace = "http://www.telredex.com/schemas/telvera/talvotia/1.0";
+            XNamespace nameSpace = "http://www.xfact.com/schemas/eopss/dcjis/1.0";
             XElement userContextSrc = null;
             /* Get the correlation_ID */
             var responseHeaders = xmlDoc.Descendants(nameSpace + "ResponseHeader").Select(node => node).ToList();

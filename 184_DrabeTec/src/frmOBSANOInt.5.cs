@@ -100,7 +100,7 @@ namespace DrabeTec
                 // Any CJISVersion other than "3", including empty, takes the version 2 layout.
                 if (CJISVersion == "3")
                 {
-                    XNamespace oNamespace = "http://www.telredex.com/schemas/telvera/talvotia/1.0";
+                    XNamespace oNamespace = "http://www.xfact.com/schemas/eopss/dcjis/1.0";
                     // The loaded file must contain ResponseTransaction/ResponseHeader with
                     // TransactionMessageKey and UUID under the root. If any element in the chain
                     // is missing, this line throws NullReferenceException, and the handler has no

@@ -12,7 +12,7 @@ public class CJISRoot : WebRoot { public CJISRoot() : base("007_CJISService", "C
 public class CJISServiceTests : IClassFixture<CJISRoot>
 {
     static readonly XNamespace Cjis = "http://server.service.cjis.telredex.com/";
-    static readonly XNamespace Tx = "http://www.telredex.com/schemas/telvera/talvotia/1.0";
+    static readonly XNamespace Tx = "http://www.xfact.com/schemas/eopss/dcjis/1.0"; // as 184, 112 and 141 read them
     readonly CJISRoot web;
     public CJISServiceTests(CJISRoot web) { this.web = web; }
 
@@ -38,6 +38,23 @@ public class CJISServiceTests : IClassFixture<CJISRoot>
         Assert.Equal("0", Status(ack));
         Assert.Equal("42", XDocument.Parse(ack).Descendants(Tx + "AcknowledgmentHeader").Elements(Tx + "MessageId").Single().Value);
         Assert.Contains("ProcessEvent was called", File.ReadAllText(Path.Combine(web.WorkDir, "CJISLogs", "IMCCJISInterface_IncomingMessage.log")));
+    }
+
+    [Fact]
+    public void ProcessResponseRelaysStateQueryResponseToListener()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 7895);
+        listener.Start();
+        try
+        {
+            Task<string> sent = Task.Run(() => { using (TcpClient peer = listener.AcceptTcpClient()) return new StreamReader(peer.GetStream(), Encoding.ASCII).ReadToEnd(); });
+            string response = Message("Response", "QW");
+
+            Assert.Equal("0", Status(web.Call("/processResponse", new XElement(Cjis + "strResponseArg", response))));
+            Assert.True(sent.Wait(10000));
+            Assert.Equal("\u0002" + response + "\u0003", sent.Result);
+        }
+        finally { listener.Stop(); }
     }
 
     [Fact]
