@@ -705,6 +705,8 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                 if (!_configurationSettings.WebServiceSettingsCollection.ContainsKey("LastPollDateTime"))
                 {
                     _configurationSettings.WebServiceSettingsCollection.Add("LastPollDateTime", new ImportExportSetting(_initialRetrievalDateTime.ToString(), typeof(DateTime)));
+                    // WriteXml writes only the elements of the settings read; built from the collection, it writes the added one too.
+                    _configurationSettings = new ImportWebServiceSettings(_configurationSettings.WebServiceSettingsCollection, _editableSettings);
                 }
                 else
                 {
@@ -780,8 +782,9 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
             {
                 // The request window starts seven days before the last poll, so summaries from
                 // earlier polls are listed again. AlreadySuccessfullyImported keeps cases that
-                // already succeeded from being downloaded twice.
-                GetArrestReports(GetSetting<string>("AgencyId"), GetSetting<string>("Password"), GetSetting<DateTime>("LastPollDateTime").AddDays(-7));
+                // already succeeded from being downloaded twice. The first poll, with no last poll
+                // stored, starts at _initialRetrievalDateTime.
+                GetArrestReports(GetSetting<string>("AgencyId"), GetSetting<string>("Password"), GetSetting<DateTime>("LastPollDateTime") == _initialRetrievalDateTime ? _initialRetrievalDateTime : GetSetting<DateTime>("LastPollDateTime").AddDays(-7));
             }
             catch (Exception ex)
             {

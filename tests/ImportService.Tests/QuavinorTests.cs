@@ -72,6 +72,34 @@ namespace ImportService.Tests
             }
         }
 
+        /// <summary>The first poll, with no LastPollDateTime stored yet, calls the service and stores the poll time.</summary>
+        [Fact]
+        public void FirstPollWithNoLastPollDateTimePollsTheService()
+        {
+            using (var sample = new Sample())
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                using (var service = new QuavinorService(port, Path.Combine(sample.Folder, "reports"), "PA0000000", "secret"))
+                using (SettingsManager settings = new SettingsManager(sample.Environment))
+                {
+                    settings.SaveSetting("THNKSTRM", "<ImportWebServiceSettings><WebServiceUrl Type=\"System.String\">" + service.Url + "</WebServiceUrl>"
+                        + "<PollingInterval Type=\"System.Int16\">60</PollingInterval><AgencyId Type=\"System.String\">PA0000000</AgencyId>"
+                        + "<Password Type=\"System.String\">secret</Password></ImportWebServiceSettings>", "RMS", "#AGENCY", "#CURRENT AGENCY#", true);
+                    string importFolder;
+                    Service.Start(sample, "THNKSTRM", "QuaveVik.Zalvero.Import.Quavinor.Plugin.dll", out importFolder);
+
+                    for (int i = 0; i < 240 && !settings.GetSetting("THNKSTRM", "RMS", "#AGENCY", "#CURRENT AGENCY#").Contains("<LastPollDateTime"); i++)
+                    {
+                        System.Threading.Thread.Sleep(250);
+                    }
+                    Assert.Contains("<LastPollDateTime", settings.GetSetting("THNKSTRM", "RMS", "#AGENCY", "#CURRENT AGENCY#"));
+                }
+            }
+        }
+
         [Fact]
         public void FileThatIsNoArrestReportGoesToErrors()
         {
