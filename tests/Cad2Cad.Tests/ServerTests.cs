@@ -99,6 +99,53 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // The partner P2 closed its call, our C100, named in ToID or linked in CADEXLNK to P2's FromID (the link keeps
+        // "@" + API name in 4 characters, hence the short name): the CFS close packet hangs C100 with the close action
+        // code (XW when no CallActionDefault is set) and closes it in DISPATCH; a packet that is no CLOSE leaves it open.
+        [Theory]
+        [InlineData("CLOSE", "C100", "Y", "XW")]
+        [InlineData("CLOSE", "", "Y", "XW")]
+        [InlineData("UPDATE", "C100", "N", "")]
+        public void CFSClose_ClosesTheCall(string queryType, string toID, string complete, string actionCode)
+        {
+            using (var sample = new Sample())
+            using (var files = new DataFiles())
+            {
+                AddTranslations(sample);
+                sample.AddFile<CadExLnk, CadExLnkDALC>("CADEXLNK", "CallNum+CreatedID+CreatedDate+CreatedTime+CreatedSec+EntityType+API", "ExternalGUID*", "CallNum*");
+                using (var links = new CadExLnkDALC(sample.Environment.DataFilePath("CADEXLNK")))
+                {
+                    var link = new CadExLnk { CallNum = "C100", EntityType = "@P2", ExternalGUID = "P2-100", API = "P2" };
+                    links.Insert(ref link);
+                }
+                files.Create("DISPATCH", new Dispatch(), "CallNum");
+                files.Insert("DISPATCH", new Dispatch { CallNum = "C100", CompleteYN = "N" });
+                Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+                var manager = Start(sample, new Api { Name = "P2" }, new ConcurrentDictionary<string, string>(), out _);
+                try
+                {
+                    using (var client = new ClientHost("Cad2CadPartner", 60000, 60000))
+                    {
+                        client.OpenChannel();
+                        client.CFSClose("<CadPacket><MessageType>ClosedCallForService</MessageType><Header><TransID>8</TransID><QueryType>" + queryType + "</QueryType>"
+                            + "<FromID>P2-100</FromID><ToID>" + toID + "</ToID><TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp><Api /></Header><Body /></CadPacket>");
+                        Assert.Null(client.Error);
+                    }
+                    Dispatch call = null;
+                    for (int i = 0; i < 100 && (call == null || call.CompleteYN.Trim() != "Y"); i++, Thread.Sleep(100))
+                    {
+                        call = files.Read("DISPATCH", new Dispatch { CallNum = "C100" });
+                    }
+                    Assert.Equal(complete, call.CompleteYN.Trim());
+                    Assert.Equal(actionCode, call.ActionCode.Trim());
+                }
+                finally
+                {
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
         // A message from the partner's unit D7 to our operator OP1 is handed to the chat link (TcpClientManager) as
         // the switch's chat message.
         [Fact]

@@ -2441,6 +2441,43 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                     {
 
                     }
+
+                    // A packet whose header QueryType is CLOSE closes our call: the one in ToID, else the one
+                    // linked to the partner's FromID. It is hung with the close action code, then hung up.
+                    isCallClosed = IsCallClosed(callDataAsXml);
+                    if (isCallClosed && string.IsNullOrEmpty(toID) && !string.IsNullOrEmpty(fromID))
+                    {
+                        toID = dbHelper.GetCad2Cad2CallLinkGuid(fromID, api).Trim();
+                    }
+                    if (isCallClosed && !string.IsNullOrEmpty(toID))
+                    {
+                        if (!string.IsNullOrEmpty(submissionID))
+                        {
+                            submissionGuid = _submissionMPSManager.CreateSubmission(SubmissionStatus.Pending, SubmissionMPSType.Cad2Cad, TransactionType.Insert, "", CaseTypeMPS.Call, _modelApi.Name, true);
+                        }
+                        _cadXBus.CTSetUpCallTools();
+                        if (_cadXBus.CTCanHangCall(toID, _closeActionCode))
+                        {
+                            _cadXBus.CTHangCall(toID, _closeActionCode);
+                        }
+                        else
+                        {
+                            reasonCannot = _cadXBus.CTReasonCannot;
+                        }
+                        if (_cadXBus.CTHangUpCall(operatorID, toID, false) == 1 && _cadXBus.CTGetClosedDispatchRecord(operatorID, toID))
+                        {
+                            callDispatchRecordBuffer = _cadXBus.CTrDISPATCH.tRecBuffer;
+                        }
+                        errorMsg = _cadXBus.CTErrorMsg;
+                        _cadXBus.CTDisposeCallTools();
+                        if (!string.IsNullOrEmpty(submissionGuid))
+                        {
+                            if (string.IsNullOrEmpty(callDispatchRecordBuffer))
+                                _submissionMPSManager.UpdateSubmissionStatus(submissionGuid, SubmissionStatus.Failed);
+                            else
+                                _submissionMPSManager.SucceedSubmission(submissionGuid);
+                        }
+                    }
                 }
                 );
 
