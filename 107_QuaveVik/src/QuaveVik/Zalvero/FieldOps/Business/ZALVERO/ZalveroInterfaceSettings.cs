@@ -105,6 +105,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
         /// This holds the open handle of the claimed instance slot. 0 means no slot is held.
         /// </summary>
         private int _ModuleSemaphore;       // The Module Semaphore value of the Switch Plug.
+        private System.Threading.Semaphore _moduleSemaphoreHandle; // The claimed slot's semaphore; holding it keeps the slot claimed.
         #endregion
 
         #endregion
@@ -986,25 +987,27 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                     // This string is used when registering the Message Switch plug with the server.
                     semaphoreName = "FOI" + string.Format("{0:00}", lCounter) + _MsgIntWKSServerID + zalveroRegString.ZALVERORegNum;
 
-                    // A nonzero handle means another running instance already holds this slot
-                    // name. A zero handle means no instance does, so this slot is free and gets
-                    // claimed.
-                    semaphoreHandle = OpenSemaphoreA(lDesiredAccess, 0, semaphoreName);
-                    if (semaphoreHandle == 0)
+                    // A semaphore that opens means another running instance already holds this slot
+                    // name. None means no instance does, so this slot is free and gets claimed.
+                    // (The managed Semaphore makes the same kernel32 calls on Windows; under Mono named semaphores are seen within the process only.)
+                    System.Threading.Semaphore semaphore;
+                    if (!System.Threading.Semaphore.TryOpenExisting(semaphoreName, out semaphore))
                     {
                         // Create the semaphore.
-                        semaphoreHandle = CreateSemaphoreA(ref secAttr, 99, 99, semaphoreName);
+                        semaphore = new System.Threading.Semaphore(99, 99, semaphoreName);
 
                         // If this instance already held a slot from an earlier call, that handle
                         // is closed, so each instance holds only one slot at a time.
-                        if (_ModuleSemaphore != 0)
+                        if (_moduleSemaphoreHandle != null)
                         {
-                            CloseHandle(_ModuleSemaphore);                  // Close the previous Semaphore.
+                            _moduleSemaphoreHandle.Dispose();                  // Close the previous Semaphore.
                         }
                         // The open handle is what keeps the slot claimed, because a named
                         // semaphore exists only while some process holds a handle to it. When this
                         // process exits, the slot becomes free for the next instance.
-                        _ModuleSemaphore = semaphoreHandle;                 // Set the new Semaphore.
+                        _moduleSemaphoreHandle = semaphore;
+                        GC.SuppressFinalize(semaphore.SafeWaitHandle);      // Like a Win32 handle, it stays open until closed here or the process exits.
+                        _ModuleSemaphore = (int)semaphore.SafeWaitHandle.DangerousGetHandle().ToInt64();                 // Set the new Semaphore.
                         // The first free slot number becomes the module ID. With slots 1 and 2
                         // taken and 3 free, _ModuleID is 3.
                         _ModuleID = lCounter;
@@ -1016,7 +1019,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                         // The handle to a taken slot is closed at once so that this process does
                         // not keep another instance's semaphore open, and the loop moves on to the
                         // next slot number.
-                        CloseHandle(semaphoreHandle);
+                        semaphore.Dispose();
                     }
                 }
             }
