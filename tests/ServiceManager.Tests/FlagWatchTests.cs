@@ -35,6 +35,8 @@ namespace ServiceManager.Tests
             try
             {
                 Assert.True(WaitFor(() => File.Exists(log) && File.ReadAllText(log).Contains("started.")));
+                // "started." is logged just before the flag watcher is set up; a flag made at once may go unseen.
+                Thread.Sleep(3000);
                 File.WriteAllText(data + "IMCUPDAT.FLG", "");
                 // Mono has no service list (ServiceController.GetServices), so the stop attempt is logged as its error.
                 Assert.True(WaitFor(() => File.ReadAllText(log).Contains("ShutdownRunningServices")));
