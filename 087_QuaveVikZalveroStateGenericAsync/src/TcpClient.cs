@@ -255,7 +255,7 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
 
         /// <summary>
         /// Each receive chain owns one TcpPacket, whose builder collects text across reads until
-        /// a whole message is in it.
+        /// both markers are present.
         /// </summary>
         private void Receive(Socket client)
         {
@@ -311,17 +311,14 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
                         _eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "ReceiveCallback", "Received data : " + response, TraceLevel.Verbose));
                     }
 
-                    // Each message, from a StartOfText to the first EndOfText after it, is announced by
-                    // itself; text before it is dropped and a message not yet ended waits for more reads.
-                    int start, end;
-                    while (response.Length > 0 && (start = response.IndexOf(StartOfText, StringComparison.Ordinal)) >= 0
-                        && (end = EndOfText.Length == 0 ? response.Length : response.IndexOf(EndOfText, start + StartOfText.Length, StringComparison.Ordinal)) >= 0)
+                    // Both markers may appear anywhere and in either order. The whole collected
+                    // text, including anything around the markers, is announced as one message and
+                    // the builder is then cleared.
+                    if (response.Contains(StartOfText) && response.Contains(EndOfText))
                     {
-                        string message = response.Substring(start, end + EndOfText.Length - start);
-                        response = response.Substring(end + EndOfText.Length);
                         if (UseReceiveQueue)
                         {
-                            PushMessageOnReceiveQueue(message);
+                            PushMessageOnReceiveQueue(response);
                         }
                         else
                         {
@@ -331,17 +328,17 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
                                 // was just checked, even if a connect replaces the field
                                 // meanwhile.
                                 var remoteEndPoint = _remoteEndPoint;
-                                _eventBoard.PostEvent(this, new TcpClientDataReceivedEventArgs(remoteEndPoint.ToString(), message));
+                                _eventBoard.PostEvent(this, new TcpClientDataReceivedEventArgs(remoteEndPoint.ToString(), response));
                             }
                             else
                             {
-                                _eventBoard.PostEvent(this, new TcpClientDataReceivedEventArgs(string.Empty, message));
+                                _eventBoard.PostEvent(this, new TcpClientDataReceivedEventArgs(string.Empty, response));
                             }
                         }
 
                         _receiveDone.Set();
                         state._sb.Length = 0;
-                        state._sb.Append(response);
+                        response = string.Empty;
                     }
 
                     // The next read is started after every non-empty read; the chain ends only on

@@ -69,8 +69,10 @@ namespace StateHost.Tests
                     string row = "1|L|101||UNIT1|WKS1|SPD|PA0000001|127.0.0.1|||||" + header.Substring(0, new MsgZALVEROMessageV2String().tFixedRecLen);
                     Send(workstation, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ModuleUserList, "1", "WKS1", module,
                         new MsgModuleUserListString { muTypeUpdate = "A", muItemNum = "1", VarPortion = row }.tRecBuffer));
-                    // The switch connection connects the state definition to the state host.
+                    // The switch connection connects the state definition to the state host. 080's client hands on
+                    // all that one read of its socket gets as one message, so the next one waits for this one.
                     WaitFor(stateLog, "(CONNECT)");
+                    Thread.Sleep(1500);
 
                     // A device ORI that the DO table does not hold is refused before anything goes to the state.
                     var unknown = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "2", "WKS1", module,
