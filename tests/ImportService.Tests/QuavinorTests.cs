@@ -19,16 +19,21 @@ namespace ImportService.Tests
     /// </summary>
     public class QuavinorTests
     {
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
         [Fact]
         public void ArrestReportOfTheServiceIsImportedIntoTheArrest()
         {
             using (var sample = new Sample())
             {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                using (var service = new QuavinorService(port, Path.Combine(sample.Folder, "reports"), "PA0000000", "secret"))
+                using (var service = new QuavinorService(FreePort(), Path.Combine(sample.Folder, "reports"), "PA0000000", "secret"))
                 {
                     using (SettingsManager settings = new SettingsManager(sample.Environment))
                     {
@@ -78,11 +83,7 @@ namespace ImportService.Tests
         {
             using (var sample = new Sample())
             {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                using (var service = new QuavinorService(port, Path.Combine(sample.Folder, "reports"), "PA0000000", "secret"))
+                using (var service = new QuavinorService(FreePort(), Path.Combine(sample.Folder, "reports"), "PA0000000", "secret"))
                 using (SettingsManager settings = new SettingsManager(sample.Environment))
                 {
                     settings.SaveSetting("THNKSTRM", "<ImportWebServiceSettings><WebServiceUrl Type=\"System.String\">" + service.Url + "</WebServiceUrl>"
