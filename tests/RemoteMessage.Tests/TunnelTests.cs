@@ -13,9 +13,9 @@ using Xunit;
 // it on to that endpoint (its .exe.config); the page goes out over SMTP to a listener here.
 public class TunnelTests
 {
-    static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+    internal static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
 
-    static Process Start(string part, string exe, string ready)
+    internal static Process Start(string part, string exe, string ready)
     {
         string dir = Path.Combine(Root, part, "bin", "Debug", "net48");
         string log = Path.Combine(dir, "host.log");
