@@ -76,7 +76,7 @@ namespace ExportPlugins.Tests
         }
 
         /// <summary>125's DoWork for one submission of a web-service plug-in: Processing, Export, then DeliverPackage and the plug-in's SuccessStatus, a failure, or (on RETRY) nothing.</summary>
-        private static Submit ServicePass(Sample sample, IExport export, string id, out DeliveryPackage package)
+        internal static Submit ServicePass(Sample sample, IExport export, string id, out DeliveryPackage package)
         {
             using (SubmissionManager manager = new SubmissionManager(sample.Environment))
             {

@@ -1,4 +1,4 @@
-namespace CyriTo {
+namespace QuaveVik.Zalvero.Export.DallaRio.Plugin.CyriTo {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://niem.gov/niem/fips_10-4/2.0")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]

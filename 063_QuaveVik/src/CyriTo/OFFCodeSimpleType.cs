@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace CyriTo {
+namespace QuaveVik.Zalvero.Export.DallaRio.Plugin.CyriTo {
     
     /// <remarks/>
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://niem.gov/niem/fbi/2.0")]

@@ -1,4 +1,4 @@
-namespace CyriTo {
+namespace QuaveVik.Zalvero.Export.DallaRio.Plugin.CyriTo {
     using System.Xml.Serialization;
     
     /// <remarks/>

@@ -1,4 +1,4 @@
-namespace CyriTo {
+namespace QuaveVik.Zalvero.Export.DallaRio.Plugin.CyriTo {
     using System.Xml.Serialization;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]

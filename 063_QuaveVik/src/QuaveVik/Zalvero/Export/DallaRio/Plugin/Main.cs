@@ -17,6 +17,9 @@ using QuaveVik.Zalvero.Rms.Citation;
 using QuaveVik.Zalvero.Rms.Citation.Objects;
 using QuaveVik.Zalvero.Xslt;
 using QuaveVik.Zalvero.Export.DallaRio.Plugin.CyriTo;
+using Offense = QuaveVik.Zalvero.DataObjects.Offense;
+using Officer = QuaveVik.Zalvero.DataObjects.Officer;
+using RacialProfileType = QuaveVik.Zalvero.Export.DallaRio.Plugin.CyriTo.RacialProfileType;
 
 namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
 {
@@ -156,7 +159,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
             if (startInterfacePoller)
             {
                 _interfacePoller = new InterfacePoller(_quasaLin);
-                _interfacePoller.InterfaceType = enInterfaceType.RacialProfiling;
+                _interfacePoller.InterfaceType = enInterfaceType.enitRacialProfileExport;
                 using (var assemblyInfo = new AssemblyInfo(Assembly.GetExecutingAssembly()))
                 {
                     // The file version of this assembly is what the poller reports as the
@@ -170,7 +173,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
 
             if (startInterfacePoller)
             {
-                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Ready);
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Running);
                 _interfacePoller.StartTimer();
             }
         }
@@ -244,7 +247,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
 
         public DeliveryPackage Export(string caseNumber)
         {
-            SubmissionStatus tempStatus = SubmissionStatus.ExportedFailed;
+            SubmissionStatus tempStatus = SubmissionStatus.Failed;
             return Export(caseNumber, string.Empty, ref tempStatus);
         }
         public DeliveryPackage Export(string caseNumber, string submissionId, ref SubmissionStatus submissionStatus)
@@ -301,8 +304,8 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
             _exportPluginId = "DallaRio";
             _pluginDescription = "Export of RMS data to CT Racial Profile";
             _dataDirection = DataDirectionType.Outbound;
-            _submissionType = SubmissionType.Saved;    // just save the record, there is no real technical limitation here
-            _submissionSuccessStatus = SubmissionStatus.ExportedSuccess;
+            _submissionType = SubmissionType.RacialProfile;    // just save the record, there is no real technical limitation here
+            _submissionSuccessStatus = SubmissionStatus.Success;
             _deliverPackageInternally = true;
 
             // These four names are looked up again in CustomInitialization and SubmitCaseData, and
@@ -547,7 +550,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
                 }
                 // TransactionType holds the enum's numeric value as text, so it is compared with
                 // SubmissionType.Delete converted the same way.
-                isDelete = (submission.TransactionType == ((int)SubmissionType.Delete).ToString());
+                isDelete = (submission.TransactionType == ((int)QuaveVik.Zalvero.Common.Enumerations.Submissions.TransactionType.Delete).ToString());
                 troop = submission.Troop;
 
                 CitationExportReport citationExport = null;
@@ -561,7 +564,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
                             break;
                         }
                     // out-of-box is that PERFORM using RACEPROF file, not the CITATION file with A/M-TRAFFIC REASON
-                    case CaseType.Perform:
+                    case CaseType.RacialProfile:
                         {
                             callFunctionName =@"RaceProfDALC";
                             using (var raceProfDalc = new RaceProfDALC(_quasaLin.DataFilePath("RACEPROF"), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " "))
@@ -759,7 +762,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
                         // under table code JR. _dbHelper is created on first need when the host
                         // did not set DatabaseHelper.
                         if (string.IsNullOrWhiteSpace(export.CitationReport.Offenses[0].OffenseLocation.City))
-                            export.CitationReport.Offenses[0].OffenseLocation.City = _dbHelper.GetDescriptionFromCode(LookupTableType.CityCounty, "JR", dispatchRecord.Jurisdiction);
+                            export.CitationReport.Offenses[0].OffenseLocation.City = _dbHelper.GetDescriptionFromCode(LookupTableType.Jurisdiction, "JR", dispatchRecord.Jurisdiction);
                         if (string.IsNullOrWhiteSpace(export.CitationReport.Offenses[0].OffenseLocation.Latitude)) export.CitationReport.Offenses[0].OffenseLocation.Latitude = dispatchRecord.Latitude;
                         if (string.IsNullOrWhiteSpace(export.CitationReport.Offenses[0].OffenseLocation.Longitude)) export.CitationReport.Offenses[0].OffenseLocation.Longitude = dispatchRecord.Longitude;
 
@@ -975,7 +978,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
                 _errorMessage = ex.Message;
                 // A locked record puts the submission back to Saved, and the partly built package
                 // is still returned.
-                submissionStatus = SubmissionStatus.Saved;
+                submissionStatus = SubmissionStatus.Waiting;
             }
             catch (Exception ex)
             {
@@ -1486,8 +1489,8 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
                         placeName = offense.OffenseLocation.LocationName;
                         lat = offense.OffenseLocation.Latitude;
                         lng = offense.OffenseLocation.Longitude;
-                        ConvertHelper.ConvertDecimalToSexagesimal(lat, ref latDeg, ref latMin, ref latSec);
-                        ConvertHelper.ConvertDecimalToSexagesimal(lng, ref lngDeg, ref lngMin, ref lngSec);
+                        ConvertHelper.ConvertDecimalToSexagesimal(lat, out latDeg, out latMin, out latSec);
+                        ConvertHelper.ConvertDecimalToSexagesimal(lng, out lngDeg, out lngMin, out lngSec);
                     }
 
                     mappingName = "Intervention Location Address = '" + address + @"'";
