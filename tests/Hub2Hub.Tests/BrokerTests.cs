@@ -5,6 +5,7 @@ using System.Threading;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.MessageSwitch;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO;
+using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.ZALVERO;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO;
@@ -84,6 +85,20 @@ public class BrokerTests
             Assert.Equal("9", read.TimetoRetry);
             Assert.True(read.EchoHeartbeat);
             Assert.False(read.UseCompression);
+        }
+    }
+
+    [Fact]
+    public void SettingsClaimTheHubsModuleSlot()
+    {
+        using (var s = new Sample())
+        {
+            var board = new EventBoard();
+            var settings = new ZalveroInterfaceSettings(new Utils(board, s.Folder), board).GetInterfaceSettings(WorkStationType.Hub2Hub);
+            // Slot 1's named semaphore, claimed by this load or an earlier one in this process (a claim lasts as long as it).
+            Semaphore slot;
+            Assert.True(Semaphore.TryOpenExisting("H2H01" + settings.MsgIntWKSServerID + new ZalveroRegStringHelper(s.Environment.Depart.ZALVERORegString).ZALVERORegNum, out slot));
+            slot.Dispose();
         }
     }
 }

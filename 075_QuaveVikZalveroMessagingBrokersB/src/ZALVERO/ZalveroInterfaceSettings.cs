@@ -96,6 +96,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
         /// closed only when a later claim replaces it.
         /// </summary>
         private IntPtr _ModuleSemaphore;
+        private System.Threading.Semaphore _moduleSemaphoreHandle; // The claimed slot's semaphore; holding it keeps the slot claimed.
 
         private string _HubMsgServerID;
         private bool _LicenseHub2HubSetup;
@@ -1285,24 +1286,27 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                     // other's claims only because they build the same name for the same slot.
                     string strSemName = String.Format("H2H{0:00}{1}{2}", sem_num, this._MsgIntWKSServerID, zalveroRegString.ZALVERORegNum);
 
-                    hSemaphore = ZalveroInterfaceSettings.OpenSemaphoreA(dwAccess, bInheritHandle, strSemName);
+                    // (The managed Semaphore makes the same kernel32 calls on Windows; under Mono named semaphores are seen within the process only.)
+                    System.Threading.Semaphore semaphore;
 
-                    // Open returning zero means no semaphore by that name exists yet, so the slot
+                    // An open that fails means no semaphore by that name exists yet, so the slot
                     // is free and is claimed by creating it. The new handle stays open in
                     // _ModuleSemaphore. That keeps the name alive and marks the slot as used while
                     // this object holds it.
-                    if (hSemaphore == zero)
+                    if (!System.Threading.Semaphore.TryOpenExisting(strSemName, out semaphore))
                     {
-                        hSemaphore = ZalveroInterfaceSettings.CreateSemaphoreA(ref sa, 99, 99, strSemName);
+                        semaphore = new System.Threading.Semaphore(99, 99, strSemName);
 
                         // A handle kept from an earlier call is closed before the new one replaces
                         // it, so a repeat call does not hold two slots at once.
-                        if (this._ModuleSemaphore != System.IntPtr.Zero)
+                        if (this._moduleSemaphoreHandle != null)
                         {
-                            ZalveroInterfaceSettings.CloseHandle(this._ModuleSemaphore);
+                            this._moduleSemaphoreHandle.Dispose();
                         }
 
-                        this._ModuleSemaphore = hSemaphore;
+                        this._moduleSemaphoreHandle = semaphore;
+                        GC.SuppressFinalize(semaphore.SafeWaitHandle); // Like a Win32 handle, it stays open until closed here or the process exits.
+                        this._ModuleSemaphore = semaphore.SafeWaitHandle.DangerousGetHandle();
                         // The one-based slot number becomes the module ID handed back to the
                         // caller.
                         this._ModuleID = sem_num;
@@ -1313,7 +1317,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                     {
                         // Another process already holds this slot. Only the extra handle this
                         // process just opened is closed, and the loop moves on to the next number.
-                        ZalveroInterfaceSettings.CloseHandle(hSemaphore);
+                        semaphore.Dispose();
                     }
                 }
             }

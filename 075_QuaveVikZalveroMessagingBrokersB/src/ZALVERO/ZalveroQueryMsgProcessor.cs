@@ -735,6 +735,9 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                         _eventBoard.PostEvent(this, new SwitchToWebDataEventArgs(zalveroMMString.tRecBuffer));
                         break;
 
+                    // Replies to a web client's person list and detail queries (013 CrossAgencyReceiveMsgProcessor).
+                    case ZalveroMessageType.AddressedStatusListRequestMsg:
+                    case ZalveroMessageType.AddressedStatusRequestMsg:
                     case ZalveroMessageType.DEVICE_MESSAGE_SENT:
                         _eventBoard.PostEvent(this, new SwitchToWebDataEventArgs(zalveroMMString.tRecBuffer));
                         break;

@@ -183,6 +183,8 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPClient
                 // IsConnected is set before _connectDone is released, so the caller waking from
                 // WaitOne already sees the result.
                 IsConnected = true;
+                // Set here too: the connected event below can reach its subscribers before the caller wakes.
+                _listenIPAddress = ((IPEndPoint)client.LocalEndPoint).Address.ToString();
                 _connectDone.Set();
 
                 // Start receiving data from the server.

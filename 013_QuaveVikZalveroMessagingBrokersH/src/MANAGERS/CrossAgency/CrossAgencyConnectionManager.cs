@@ -619,9 +619,14 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
                     _eventBoard.PostEvent(this, new TraceWriteEventArgs("CrossAgencyConnectionManager", "Message Received from Cross Agency", queueData.DataReceived, System.Diagnostics.TraceLevel.Info));
                 }
 
-                // A failed message is logged with its payload and not requeued, so it is lost from
-                // this queue.
-                if (!_providerManager.ProcessQueryFromSwitch(queueData.DataReceived, crossAgency))
+                // A web client's XML message (MobileDeviceMsg) goes to the switch, replies coming
+                // back to its port; a partner hub's message goes to the provider manager. A failed
+                // message is logged with its payload and not requeued, so it is lost from this queue.
+                if (queueData.DataReceived.TrimStart().StartsWith("<", StringComparison.Ordinal))
+                {
+                    new CrossAgencyReceiveMsgProcessor(_utils, _eventBoard) { ZalveroInterfaceSettingsStruct = _zalveroInterfaceSettingsStruct }.ProcessWebXMLMessage(queueData.DataReceived, crossAgency.Substring(crossAgency.LastIndexOf(':') + 1));
+                }
+                else if (!_providerManager.ProcessQueryFromSwitch(queueData.DataReceived, crossAgency))
                 {
                     _eventBoard.PostEvent(this, new TraceWriteEventArgs("CrossAgencyConnectionManager", "providerManager.ProcessQueryFromSwitch - failed", queueData.DataReceived, System.Diagnostics.TraceLevel.Error));
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.Messaging.Brokers.Business.WEB.Messages;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.EventArgs;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
@@ -99,6 +100,61 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
       //Set Status to Idle
       UpdateMessageStatus("Idle...");
       
+      }
+
+    /// <summary>
+    /// A web client's SimplePersonListQuery or SimplePersonDetailQuery (MobileDeviceMsg XML) to the
+    /// switch as a cross-agency name search or detail request, addressed back to the client's socket
+    /// port (mhUnitID), where CrossAgencySendMsgProcessor sends the reply. Addressed with the
+    /// ZalveroInterfaceSettingsStruct its creator hands in.
+    /// </summary>
+    public bool ProcessWebXMLMessage(string xmlWebMessage, string socketRemotePort)
+      {
+      try
+        {
+        string body, credential;
+        ZalveroMessageType messageType;
+        var webMessageType = getXMLField("MessageType", xmlWebMessage);
+        if (webMessageType == "SimplePersonListQuery")
+          {
+          var query = MobileDeviceMsg.FromXML<SimplePersonListQuery>(xmlWebMessage);
+          credential = query.Credential;
+          body = new MSGMNXASRequestString {mrIDRequesting = query.Credential ?? "", mrLastName = query.LastName ?? "", mrFirstName = query.FirstName ?? "", mrDOB = query.DOB ?? "", mrSSN = query.SSN ?? "", mrMaleYN = query.SearchMale ?? "", mrFemaleYN = query.SearchFemale ?? "", mrUnknownYN = query.SearchUnknown ?? ""}.tRecBuffer;
+          messageType = ZalveroMessageType.AddressedStatusListRequestMsg;
+          }
+        else if (webMessageType == "SimplePersonDetailQuery")
+          {
+          var query = MobileDeviceMsg.FromXML<SimplePersonDetailQuery>(xmlWebMessage);
+          credential = query.Credential;
+          body = new MSGMNXADRequestString {mrIDRequesting = query.Credential ?? "", mrXARefID = query.UniqueID ?? ""}.tRecBuffer;
+          messageType = ZalveroMessageType.AddressedStatusRequestMsg;
+          }
+        else
+          {
+          _eventBoard.PostEvent(this, new TraceWriteEventArgs("WebReceiveMsgProcessor", "ProcessWebXMLMessage", "Unable to find a MessageType field in the XML Received", TraceLevel.Error));
+          return false;
+          }
+
+        MsgZALVEROMessageString msgZALVEROMessageString;
+        if (BuildSwitchMessageString(out msgZALVEROMessageString, ZalveroInterfaceSettingsStruct.MsgIntWksID, ZalveroInterfaceSettingsStruct.RoutingAgency, ZalveroInterfaceSettingsStruct.MsgIntStateORI, ZalveroInterfaceSettingsStruct.ModuleIPAddress))
+          {
+          return false;
+          }
+        msgZALVEROMessageString.mhUnitID = socketRemotePort;
+        msgZALVEROMessageString.mhLogOnID = credential ?? "";
+        var msgProcessorUtils = new MsgProcessorUtils(_eventBoard);
+        if (!msgProcessorUtils.AddPayloadToMessage(msgZALVEROMessageString, body, messageType, _msgUtils.GetNextMessageNumber()))
+          {
+          return false;
+          }
+        var msgToSwitch = msgProcessorUtils.AddHeader(msgZALVEROMessageString, ZalveroInterfaceSettingsStruct.ModuleIPAddress, ZalveroInterfaceSettingsStruct.MsgIntWksID, ZalveroInterfaceSettingsStruct.RoutingAgency);
+        return msgToSwitch != null && QueueSwitchMessageOnQueue(msgToSwitch, ZalveroInterfaceSettingsStruct.MsgStartDelim, ZalveroInterfaceSettingsStruct.MsgEndDelim);
+        }
+      catch (Exception ex)
+        {
+        _eventBoard.PostEvent(this, new TraceWriteEventArgs("WebReceiveMsgProcessor", "ProcessWebXMLMessage - Exception", ex.ToString(), TraceLevel.Error));
+        return false;
+        }
       }
 
     private void UpdateMessageStatus(string status)

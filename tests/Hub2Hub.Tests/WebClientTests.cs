@@ -1,0 +1,101 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using QuaveVik.Zalvero.Common.Enumerations;
+using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.MessageSwitch;
+using QuaveVik.Zalvero.Messaging.Brokers.Business.WEB.Messages;
+using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO;
+using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO;
+using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;
+using QuaveVik.Zalvero.Messaging.Common.WeakEvents;
+using Xunit;
+
+/// <summary>013: a web client on the hub listen port (MsgSvrDef: 127.0.0.1 7856) bridged to the switch stand-in.</summary>
+public class WebClientTests
+{
+    [Fact]
+    public void PersonListQueryGoesToTheSwitchAndTheReplyComesBack()
+    {
+        using (var s = new Sample())
+        using (var log = new StringWriter())
+        using (var server = new SwitchServer(7854))
+        {
+            server.Log = TextWriter.Synchronized(log);
+            server.Start();
+            var cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = s.Folder;
+            var board = new EventBoard();
+            var utils = new Utils(board, s.Folder);
+            var switchView = new SwitchConnectionView(utils, board);
+            var hubView = new OtherServersConnectionView(utils, board);
+            try
+            {
+                Assert.True(switchView.DoStartup());
+                Assert.True(hubView.DoStartup());
+                var clock = Stopwatch.StartNew();
+                while (!log.ToString().Contains("OUT type 122") && clock.Elapsed.TotalSeconds < 30)
+                {
+                    System.Threading.Thread.Sleep(200);
+                }
+                var hub = new ZalveroInterfaceSettings(utils, board).GetInterfaceSettings(WorkStationType.Hub2Hub);
+                using (var records = new TcpClient("127.0.0.1", 7854) { ReceiveTimeout = 30000 })
+                using (var client = new TcpClient("127.0.0.1", hub.ServerListenPort))
+                {
+                    // The records side, known on the switch by the name the bridge sends to (its module address).
+                    var reader = new FrameReader(records.GetStream());
+                    Send(records, SwitchMessage.Create("2.1", (int)ZalveroMessageType.ClientLogOn, "1", hub.ModuleIPAddress, "", new MSGClientLogOnString { clnPerID1 = hub.ModuleIPAddress }.tRecBuffer));
+                    Receive(reader);
+
+                    var query = new SimplePersonListQuery { Credential = "P1", DeviceID = "D1", MessageType = "SimplePersonListQuery", LastName = "DOE" };
+                    var data = Encoding.ASCII.GetBytes(hub.MsgStartDelim + query.ToXML() + hub.MsgEndDelim);
+                    client.GetStream().Write(data, 0, data.Length);
+
+                    var asked = Receive(reader);
+                    Assert.Equal(((int)ZalveroMessageType.AddressedStatusListRequestMsg).ToString(), asked["mhMsgType"]);
+                    Assert.Equal("DOE", new MSGMNXASRequestString { tRecBuffer = new MsgZALVEROMessageString { tRecBuffer = asked.Body }.VarPortion }.mrLastName.Trim());
+
+                    // The answer goes back to the client's port that the query carried.
+                    Send(records, asked.Reply(ZalveroMessageType.AddressedStatusListRequestMsg, "2", new MSGMNXASReplyString { VarPortion = "DOE|JOHN||19800101|123456789|M|1 MAIN ST" }.tRecBuffer));
+
+                    var text = string.Empty;
+                    clock.Restart();
+                    while (!text.Contains(hub.MsgEndDelim) && clock.Elapsed.TotalSeconds < 30)
+                    {
+                        if (client.Client.Poll(200000, SelectMode.SelectRead))
+                        {
+                            var chunk = new byte[65536];
+                            text += Encoding.ASCII.GetString(chunk, 0, client.GetStream().Read(chunk, 0, chunk.Length));
+                        }
+                    }
+                    var start = text.IndexOf(hub.MsgStartDelim, StringComparison.Ordinal) + hub.MsgStartDelim.Length;
+                    var list = MobileDeviceMsg.FromXML<SimplePersonListReply>(text.Substring(start, text.IndexOf(hub.MsgEndDelim, StringComparison.Ordinal) - start));
+                    Assert.Equal("P1", list.Credential.Trim());
+                    Assert.Equal("JOHN", list.Persons[0].FirstName);
+                    Assert.Equal("1 MAIN ST", list.Persons[0].Address);
+                }
+            }
+            finally
+            {
+                hubView.DoShutdown();
+                switchView.DoShutdown();
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+    }
+
+    private static void Send(TcpClient to, SwitchMessage message)
+    {
+        var data = FrameReader.Latin1.GetBytes(SwitchMessage.Stx + SwitchMessage.StartMark + message.Record.Trim() + SwitchMessage.EndMark + SwitchMessage.Etx);
+        to.GetStream().Write(data, 0, data.Length);
+    }
+
+    private static SwitchMessage Receive(FrameReader reader)
+    {
+        var content = reader.Next();
+        string error;
+        return SwitchMessage.Parse(content.Substring(SwitchMessage.StartMark.Length, content.Length - SwitchMessage.StartMark.Length - SwitchMessage.EndMark.Length), out error);
+    }
+}
