@@ -359,3 +359,73 @@ $$ LANGUAGE sql;
 CREATE FUNCTION USP_MailGroupListRemove_UPD("MailGroupID" uuid, "ItemID" uuid, "ModifiedUserID" uuid) RETURNS void AS $$
     UPDATE MailGroupList SET Status = 2, ModifiedUserID = $3 WHERE MailGroupID = $1 AND ItemID = $2
 $$ LANGUAGE sql;
+
+-- search: the filter lists are staged under a SearchID each; a null link filters nothing. Only the messages of
+-- the searching user's mailboxes are found; SearchBody 1 matches the text in the subject or the body.
+CREATE TABLE SearchMessage (SearchID uuid, ValueID uuid, ModifiedUserID uuid);
+CREATE TABLE SearchAddress (SearchID uuid, ValueID text, ModifiedUserID uuid);
+CREATE TABLE SearchMsgAction (SearchID uuid, ValueID integer, ModifiedUserID uuid);
+
+CREATE FUNCTION USP_SearchMessage_INS("SearchID" uuid, "ValueID" uuid, "ModifiedUserID" uuid) RETURNS void AS $$
+    INSERT INTO SearchMessage VALUES ($1, $2, $3)
+$$ LANGUAGE sql;
+CREATE FUNCTION USP_SearchAddress_INS("SearchID" uuid, "ValueID" text, "ModifiedUserID" uuid) RETURNS void AS $$
+    INSERT INTO SearchAddress VALUES ($1, $2, $3)
+$$ LANGUAGE sql;
+CREATE FUNCTION USP_SearchMsgAction_INS("SearchID" uuid, "ValueID" integer, "ModifiedUserID" uuid) RETURNS void AS $$
+    INSERT INTO SearchMsgAction VALUES ($1, $2, $3)
+$$ LANGUAGE sql;
+CREATE FUNCTION USP_SearchMessage_DEL("SearchID" uuid) RETURNS void AS $$
+    DELETE FROM SearchMessage WHERE SearchID = $1
+$$ LANGUAGE sql;
+CREATE FUNCTION USP_SearchAddress_DEL("SearchID" uuid) RETURNS void AS $$
+    DELETE FROM SearchAddress WHERE SearchID = $1
+$$ LANGUAGE sql;
+CREATE FUNCTION USP_SearchMsgAction_DEL("SearchID" uuid) RETURNS void AS $$
+    DELETE FROM SearchMsgAction WHERE SearchID = $1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_SearchMessage_SEL("StartDate" timestamp, "EndDate" timestamp, "SearchBody" integer, "SearchText" text,
+    "FolderIdLink" uuid, "SenderIdLink" uuid, "RecipientIdLink" uuid, "MsgActionIdLink" uuid, "MessageSearchIdLink" uuid,
+    "ModifiedUserID" uuid) RETURNS SETOF MbMessageItem AS $$
+    SELECT DISTINCT ON (i.SendTimeUTC, i.MbMessageID) i.* FROM MbMessageItem i JOIN Message m ON m.MessageID = i.MessageID
+        JOIN Mailbox b ON b.MailboxID = i.MailboxID
+    WHERE b.UserID = $10 AND i.MessageStatus <> 3 AND ($1 IS NULL OR i.SendTimeUTC >= $1) AND ($2 IS NULL OR i.SendTimeUTC <= $2)
+        AND ($4 IS NULL OR upper(m.SubjectText) LIKE $4 OR ($3 = 1 AND upper(coalesce(m.BodyPlainText, m.BodyText)) LIKE $4))
+        AND ($5 IS NULL OR i.MbFolderID IN (SELECT ValueID FROM SearchMessage WHERE SearchID = $5))
+        AND ($6 IS NULL OR upper(i.AddressURL_Sender) IN (SELECT upper(ValueID) FROM SearchAddress WHERE SearchID = $6))
+        AND ($7 IS NULL OR upper(i.RecipientAddressURL) IN (SELECT upper(ValueID) FROM SearchAddress WHERE SearchID = $7))
+        AND ($8 IS NULL OR m.SentAction IN (SELECT ValueID FROM SearchMsgAction WHERE SearchID = $8))
+    ORDER BY i.SendTimeUTC DESC, i.MbMessageID
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MbFolder_SAV("MbFolderID" uuid, "MbFolderID_Master" uuid, "OrganizationID" uuid, "MailboxID" uuid,
+    "MbFolderID_Parent" uuid, "DisplayNameShort" text, "DisplayNameLong" text, "SiblingPosition" integer, "FolderType" integer,
+    "Status" integer, "ModifiedTimeUTC" timestamp, "ModifiedUserID" uuid) RETURNS text AS $$
+    INSERT INTO MbFolder VALUES (coalesce($1, gen_random_uuid()), $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12)
+    ON CONFLICT (MbFolderID) DO UPDATE SET MbFolderID_Master = $2, OrganizationID = $3, MailboxID = $4, MbFolderID_Parent = $5,
+        DisplayNameShort = $6, DisplayNameLong = $7, SiblingPosition = $8, FolderType = $9, Status = $10, ModifiedTimeUTC = $11, ModifiedUserID = $12
+    RETURNING MbFolderID::text
+$$ LANGUAGE sql;
+
+-- the folders below a folder, all levels down
+CREATE FUNCTION USP_GetAllSubfolders("MbFolderID" uuid, "UserID" uuid) RETURNS TABLE ("MbFolderID" uuid) AS $$
+    WITH RECURSIVE sub AS (SELECT f.MbFolderID FROM MbFolder f WHERE f.MbFolderID_Parent = $1
+        UNION SELECT f.MbFolderID FROM MbFolder f JOIN sub s ON f.MbFolderID_Parent = s.MbFolderID)
+    SELECT s.MbFolderID FROM sub s
+$$ LANGUAGE sql;
+
+-- the folder's messages are marked deleted (3); DeleteMbFolder 1 removes the folder too (the subfolders pass their id as text)
+CREATE FUNCTION USP_MbFolder_Empty("MbFolderID" uuid, "DeleteMbFolder" integer, "ModifiedUserID" uuid) RETURNS void AS $$
+    UPDATE MbMessage SET Status = 3, IsDeleted = true, ModifiedUserID = $3, ModifiedTimeUTC = now() AT TIME ZONE 'utc'
+    WHERE MbMessageID IN (SELECT x.MbMessageID FROM MbMessageMbFolder x WHERE x.MbFolderID = $1);
+    DELETE FROM MbFolder WHERE MbFolderID = $1 AND $2 = 1;
+$$ LANGUAGE sql;
+CREATE FUNCTION USP_MbFolder_Empty("MbFolderID" text, "DeleteMbFolder" integer, "ModifiedUserID" uuid) RETURNS void AS $$
+    SELECT USP_MbFolder_Empty($1::uuid, $2, $3)
+$$ LANGUAGE sql;
+
+-- a user of the organization active (1) or inactive (2)
+CREATE FUNCTION USP_UserStatus_UPD("UserID" uuid, "OrganizationId" uuid, "Status" integer, "ModifiedUserID" uuid) RETURNS void AS $$
+    UPDATE Users SET Status = $3 WHERE UserID = $1 AND UserID IN (SELECT uo.UserID FROM UserOrganization uo WHERE uo.OrganizationID = $2)
+$$ LANGUAGE sql;

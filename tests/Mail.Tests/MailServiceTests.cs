@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel;
+using System.Xml.Linq;
+using QuaveVik.Zalvero.Dto.Mail;
+using QuaveVik.Zalvero.Dto.Mail.Enums;
+using QuaveVik.Zalvero.Dto.Security;
+using QuaveVik.Zalvero.Mail.MailBLClient.MailServiceProxy;
+using QuaveVik.Zalvero.Mail.MailBLClient.SecurityServiceProxy;
+using Xunit;
+
+// The mail service (117 → 005 → 031 → 061 → the mail database) through 021's generated proxy.
+[Collection("MailHost")]
+public class MailServiceTests
+{
+    // one security session for all the logons (under Mono a second session after an aborted one may go unanswered)
+    internal static Credential[] LogOn(params string[] logonsAndPasswords)
+    {
+        var security = new SecurityServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8734/Security"));
+        try
+        {
+            return Enumerable.Range(0, logonsAndPasswords.Length / 2)
+                .Select(i => security.GetUserCredential(logonsAndPasswords[2 * i], logonsAndPasswords[2 * i + 1], "RMS", "", "AG1")).ToArray();
+        }
+        finally { security.Abort(); }
+    }
+
+    // a folder of the user's mailbox by its type, as the folder list's XML holds it
+    static Guid Folder(MailServiceContractClient mail, Credential user, string type)
+    {
+        return new Guid((string)XElement.Parse(mail.GetMailboxDefinition(user)).Descendants("Folder").Single(f => (string)f.Attribute("Type") == type).Attribute("Id"));
+    }
+
+    [Fact]
+    public void SendSearchFileInAFolderAndEmptyTheTrash()
+    {
+        using (MailServer server = new MailServer())
+        {
+            Guid org = Guid.NewGuid();
+            server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", org);
+            server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", org);
+            Credential[] users = LogOn("JDOE", "Secret1", "MSMITH", "Secret2");
+            Credential john = users[0], mary = users[1];
+            var mail = new MailServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8733/Mail"));
+            try
+            {
+                MailMessage message = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@ag1", Description = "John Doe" }, SubjectText = "Shift change",
+                    Body = "Briefing moves to 0700.", Recipients = new List<Recipient> { new Recipient { Url = "msmith@ag1", Description = "Mary Smith", RecipientType = RecipientType.To } } };
+                Assert.True(mail.SendMessage(message, john));
+
+                Mailbox box = mail.GetUserMailBox(mary);
+                Guid inbox = Folder(mail, mary, "INBOX"), trash = Folder(mail, mary, "TRASH");
+                Assert.True(mail.NewMailExists(mary, box.Id));
+                MailMessageListItem item = mail.GetUnreadMailListItems(inbox, null, false, mary).Single();
+
+                // the body text is found, other text is not
+                MailSearchCriteria search = new MailSearchCriteria { SearchText = "0700", SearchIn = SearchIn.SubjectAndBody };
+                Assert.Equal(item.MailboxMessageId, mail.SearchMailMessages(search, mary).Single().MailboxMessageId);
+                search.SearchIn = SearchIn.SubjectOnly;
+                Assert.Empty(mail.SearchMailMessages(search, mary));
+
+                // read, filed in a new folder, then moved to the trash (once its status is read) and the trash emptied
+                Assert.True(mail.MarkMailRead(item.MailboxMessageId, mary));
+                Assert.False(mail.NewMailExists(mary, box.Id));
+                Assert.True(mail.AddFolder(new MailboxFolder { MailboxId = box.Id, Name = "Court" }, mary));
+                Guid court = Folder(mail, mary, "USER");
+                Assert.True(mail.MoveToFolder(item.MailboxMessageId, court, mary));
+                Assert.Equal("Court", mail.GetMailListItems(court, null, false, mary).Single().Folder);
+                Assert.True(mail.UpdateMbMessageStatus(item.MailboxMessageId, MailboxMessageStatusType.Read, MailClientType.MailClient, mary));
+                Assert.True(mail.MoveToFolder(item.MailboxMessageId, trash, mary));
+                Assert.True(mail.EmptyTrashFolder(trash, mary));
+                Assert.Empty(mail.GetMailListItems(trash, null, false, mary));
+            }
+            finally { mail.Abort(); }
+        }
+    }
+}
