@@ -83,7 +83,7 @@ public class typeSentenceEnhancerV3 {
 
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-[System.Xml.Serialization.XmlRootAttribute("NibrsUCTMap", Namespace="", IsNullable=false)]
+[System.Xml.Serialization.XmlRootAttribute("NibrsUCTMap", Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
 public class NibrsUCTMapV3 {
     
     [System.Xml.Serialization.XmlElementAttribute("row", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]

@@ -14,7 +14,7 @@ using Xunit;
 // which pushes a J1 court message holding two charges.
 public class J1MessageTests
 {
-    private const string J1 = "<PELDEVEXMessage xmlns=\"http://www.state-records.example/rms/1.0\"><J1Body><J1CAAFF>"
+    private const string J1 = "<PELDEVEXMessage xmlns=\"http://www.nh.gov/rms/1.0\"><J1Body><J1CAAFF>"
         + "<ChargeFiling><SIN>100001</SIN></ChargeFiling><ChargeFiling><SIN>100002</SIN></ChargeFiling></J1CAAFF></J1Body></PELDEVEXMessage>";
 
     [Fact]

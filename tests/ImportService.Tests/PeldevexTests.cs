@@ -1,8 +1,13 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Xml.Linq;
 using QuaveVik.Zalvero.Business.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.FoxTalk;
 using Xunit;
 
 namespace ImportService.Tests
@@ -61,6 +66,92 @@ namespace ImportService.Tests
                 using (SettingsManager settings = new SettingsManager(sample.Environment))
                 {
                     Assert.Contains("UCT Release Name: 2024-R2", settings.GetSetting("PELDEVEXUctOn", "CMN", "#AGENCY", ""));
+                }
+            }
+        }
+
+        private const string Incident = "<DisposedIncident><Incident ComplaintType=\"CR\"><SIN>S2400010{0}</SIN><IncidentArrest><ArrestAgency><AgencyORI>PA0000000</AgencyORI>"
+            + "</ArrestAgency></IncidentArrest></Incident><Disposition><Finding><FindingText>Guilty</FindingText><FindingDate>20240915</FindingDate></Finding></Disposition></DisposedIncident>";
+
+        /// <summary>
+        /// 014 Fox host (run as its README starts it) gets a J1 court disposition of two charges from the FoxTalk stand-in
+        /// and writes one file per charge into the plug-in's folder; the service posts each disposition onto its docket.
+        /// </summary>
+        [Fact]
+        public void CourtDispositionsFromTheFoxHostArePostedOntoTheirDockets()
+        {
+            using (var sample = new Sample())
+            {
+                // The host also keeps a copy of each file in received/ under its drop folder, here the plug-in's folder.
+                Directory.CreateDirectory(Path.Combine(sample.Folder, "Import", "J1IMPORT", "received"));
+                string importFolder = StartOnNewHampshire(sample), data = Path.Combine(sample.Folder, "DATA");
+                sample.AddFile<OffensEx, OffensExDALC>("OFFENSEX", "CaseNum+Seq", "OffenseGUID*", "SmartCode*", "SIN*", "FinalPrintDate+FinalPrintTime*", "CaseType+CaseNum+Seq*", "CaseType+SIN*");
+                sample.AddFile<Docket, DocketDALC>("DOCKET", "Casenum+OffenseNum", "CourtDate*", "Dispdate*");
+                sample.AddFile<Narr, NarrDALC>("NARR", "CaseNum+ID+Seq");
+                sample.AddFile<NarrHead, NarrHeadDALC>("NARRHEAD", "CaseNum+ID+Seq");
+                using (var dalc = new ArrestDALC(sample.Environment.DataFilePath("ARREST")))
+                {
+                    var arrest = new Arrest { ArrestNum = "24-000101", ArrestDate = "20240601" };
+                    dalc.Insert(ref arrest);
+                }
+                using (var dalc = new OffensExDALC(sample.Environment.DataFilePath("OFFENSEX")))
+                    foreach (string seq in new[] { "1", "2" })
+                    {
+                        var offense = new OffensEx { CaseNum = "24-000101", Seq = seq, SIN = "S2400010" + seq };
+                        dalc.Insert(ref offense);
+                    }
+                // The host's SUBMIT table is the installation's (named Submit.ZUR by the host).
+                Process.Start("ln", "-s SUBMIT.ZUR " + Path.Combine(data, "Submit.ZUR")).WaitForExit();
+                int port = QuavinorTests.FreePort();
+                new XElement("Settings", new XElement("AutoStart", "True"), new XElement("RemoteIPAddress", "127.0.0.1"),
+                    new XElement("RemotePort", port), new XElement("NextExchangeID", "1"), new XElement("MajorVersion", "7"),
+                    new XElement("MinorVersion", "0"), new XElement("RmsDataPath", data), new XElement("RmsExePath", sample.Folder),
+                    new XElement("WatcherFolder", sample.Folder), new XElement("FileDropFolder", importFolder),
+                    new XElement("TraceLogFolder", sample.Folder)).Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XmlConfig.xml"));
+                using (var server = new FoxTalkServer(port, new string[0]))
+                using (Process host = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuaveVik.Zalvero.Fox.Host.exe") + "\"") { UseShellExecute = false, WorkingDirectory = sample.Folder }))
+                {
+                    bool connected = false;
+                    server.Log = s => connected |= s.StartsWith("connect");
+                    try
+                    {
+                        Assert.True(SpinWait.SpinUntil(() => connected, 60000));
+                        server.SendAdmin("STATE", "<PELDEVEXMessage xmlns=\"http://www.nh.gov/rms/1.0\"><J1Body><J1Disposition><CourtAppeared><CourtAppearORI>NH001013J</CourtAppearORI>"
+                            + "<CourtCaseNumber>451-2024-CR-00777</CourtCaseNumber></CourtAppeared>" + string.Format(Incident, 1) + string.Format(Incident, 2) + "</J1Disposition></J1Body></PELDEVEXMessage>", 'M', "J1DISPO");
+                        Assert.True(SpinWait.SpinUntil(() => Directory.Exists(Path.Combine(importFolder, "Completed")) && Directory.GetFiles(Path.Combine(importFolder, "Completed")).Length == 2, 60000));
+                    }
+                    finally { host.Kill(); }
+                }
+                using (var dalc = new DocketDALC(sample.Environment.DataFilePath("DOCKET")))
+                    foreach (string seq in new[] { "1", "2" })
+                    {
+                        var docket = new Docket { Casenum = "24-000101", OffenseNum = seq };
+                        Assert.True(dalc.Get(ref docket));
+                        Assert.Equal("451-2024-CR-00777|NH001013J|20240915|Disposition: Guilty", docket.DocketNum.Trim() + "|" + docket.CourtCode.Trim() + "|" + docket.Dispdate.Trim() + "|" + docket.Sentence.Trim());
+                    }
+            }
+        }
+
+        [Fact]
+        public void NibrsMapGivesTheStatuteItsIbrCode()
+        {
+            using (var sample = new Sample())
+            {
+                string importFolder = StartOnNewHampshire(sample);
+                using (var dalc = new ChapSecDALC(sample.Environment.DataFilePath("CHAPSEC")))
+                {
+                    var law = new ChapSec { CourtCode = "NH", Chapter = "635", Section = "2", Seq = "1", SmartCode = "1234" };
+                    dalc.Insert(ref law);
+                }
+                Service.Drop(importFolder, "nibrs.xml", "<NibrsUCTMap xmlns=\"http://www.nh.gov/rms/1.0\"><row dbId=\"1\"><SMART_CODE>1234</SMART_CODE><NIBRS_CODE>90J</NIBRS_CODE>"
+                    + "<EFFECTIVE_DATE>01-JAN-2024</EFFECTIVE_DATE></row></NibrsUCTMap>");
+                Assert.True(Service.Arrives(Path.Combine(importFolder, "Completed", "nibrs.xml")));
+                using (var dalc = new ChapSecDALC(sample.Environment.DataFilePath("CHAPSEC")))
+                    Assert.Equal("90J", dalc.GetList(new ChapSec { SmartCode = "1234" }, 4).Single().IBR.Trim());
+                using (var dalc = new RelLawDALC(sample.Environment.DataFilePath("RELLAW")))
+                {
+                    RelLaw map = dalc.GetList(new RelLaw { SmartCode = "1234", CourtCode = "NH", Chapter = "635", Section = "2", CodeType = "IBR" }, 0).Single();
+                    Assert.Equal("90J|Y", map.CodeID.Trim() + "|" + map.DefaultYN);
                 }
             }
         }

@@ -19,7 +19,7 @@ namespace ImportService.Tests
     /// </summary>
     public class QuavinorTests
     {
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

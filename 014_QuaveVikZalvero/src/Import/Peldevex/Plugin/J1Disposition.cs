@@ -14,8 +14,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public class J1Disposition
     {
 

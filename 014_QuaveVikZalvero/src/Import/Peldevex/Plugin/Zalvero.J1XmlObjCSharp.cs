@@ -7,8 +7,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class J1Header {
         
         private string j1DestinationField;
@@ -140,8 +140,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=true)]
     public partial class Language {
         
         private LanguageType[] languageTypeField;
@@ -163,8 +163,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=true)]
     public partial class ScarMarkTattoo {
         
         private string[] scarMarkTattooTypeField;
@@ -186,8 +186,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class SID {
         
         private string iDNumberField;
@@ -225,8 +225,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class J1Complaint {
         
         private CourtToAppearRMS courtToAppearRMSField;
@@ -284,8 +284,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class CourtToAppearRMS {
         
         private ResponseEnum responseTypeField;
@@ -360,8 +360,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class ComplaintIncident {
         
         private string sINField;
@@ -563,8 +563,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class J1CAAFF {
         
         private CourtToAppearFiling courtToAppearFilingField;
@@ -599,8 +599,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=true)]
     public partial class CourtToAppearFiling {
         
         private string courtAppearORIField;
@@ -657,8 +657,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=true)]
     public partial class ChargeFiling {
         
         private string sINField;
@@ -773,8 +773,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class J1CAAFFCHRI {
         
         private CourtToAppearCMS courtToAppearCMSField;
@@ -821,8 +821,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=true)]
     public partial class CourtToAppearCMS {
         
         private string courtAppearORIField;
@@ -879,8 +879,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class ChriIncident {
         
         private string sINField;
@@ -1147,8 +1147,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class PELDEVEXMessage {
         
         private J1Header j1HeaderField;
@@ -1181,8 +1181,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.state-records.example/rms/1.0")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.state-records.example/rms/1.0", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.nh.gov/rms/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.nh.gov/rms/1.0", IsNullable=false)]
     public partial class J1Body {
         
         private object itemField;
