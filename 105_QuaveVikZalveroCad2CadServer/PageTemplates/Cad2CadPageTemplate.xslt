@@ -8,18 +8,24 @@
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform"
     xmlns:usu="http://maine.gov/dps/CADInformationExchange/UnitStatusUpdate/Root/1.0"
     xmlns:usux="http://maine.gov/dps/CADInformationExchange/UnitStatusUpdate/Extension/1.0"
-    xmlns:nc="http://niem.gov/niem/niem-core/2.0">
+    xmlns:nc="http://niem.gov/niem/niem-core/2.0"
+    xmlns:msxsl="urn:schemas-microsoft-com:xslt" xmlns:clock="urn:cad2cad-clock" exclude-result-prefixes="msxsl clock">
+  <!-- The packet's TimeStamp (BuildHeaderFromCadPacket keeps it but for query responses): now, as the partner
+       parses it. TransformManager loads this template with scripts enabled. -->
+  <msxsl:script language="C#" implements-prefix="clock">public string Now() { return System.DateTime.Now.ToString("s"); }</msxsl:script>
   <xsl:output method="xml" indent="yes" />
 
   <xsl:template name="packet">
     <xsl:param name="type" />
     <xsl:param name="body" />
+    <xsl:param name="fields" />
     <CadPacket>
       <MessageType><xsl:value-of select="$type" /></MessageType>
       <Header>
         <TransID /><QueryType /><QueueName /><FromServer /><FromID /><ToID /><OperatorID />
-        <WSID /><Agency /><Jurisdiction /><Zone /><MaxReplies /><TimeStamp /><Api /><SubmissionID /><District />
+        <WSID /><Agency /><Jurisdiction /><Zone /><MaxReplies /><TimeStamp><xsl:value-of select="clock:Now()" /></TimeStamp><Api /><SubmissionID /><District />
       </Header>
+      <xsl:copy-of select="$fields" />
       <Body><xsl:copy-of select="$body" /></Body>
     </CadPacket>
   </xsl:template>
@@ -40,7 +46,10 @@
             </usux:PrimaryResponder>
             <usux:UnitStatus>
               <nc:StatusText><xsl:value-of select="$unit/CURRENTUNITSTATUS/@Value" /></nc:StatusText>
-              <nc:StatusDate><nc:DateTime><xsl:value-of select="concat($unit/SINCEORCHECKEDDATE/@Value, $unit/SINCEORCHECKEDTIME/@Value)" /></nc:DateTime></nc:StatusDate>
+              <!-- yyyy-MM-ddTHH:mm:ss from yyyyMMdd and HHmm, as the partner's responder resync reads it -->
+              <xsl:variable name="d" select="$unit/SINCEORCHECKEDDATE/@Value" />
+              <xsl:variable name="t" select="$unit/SINCEORCHECKEDTIME/@Value" />
+              <nc:StatusDate><nc:DateTime><xsl:value-of select="concat(substring($d, 1, 4), '-', substring($d, 5, 2), '-', substring($d, 7, 2), 'T', substring($t, 1, 2), ':', substring($t, 3, 2), ':00')" /></nc:DateTime></nc:StatusDate>
             </usux:UnitStatus>
           </usux:Unit>
         </usu:UnitStatusUpdate>
@@ -55,16 +64,37 @@
     </xsl:call-template>
   </xsl:template>
 
+  <!-- A call goes out as ClosedCallForService (the header's QueryType says CREATE, UPDATE or CLOSE), its last
+       update and status stamps beside the Header, where a call resync takes them off. -->
   <xsl:template match="/*[@Title='CallSyncUpdate']">
     <xsl:call-template name="packet">
-      <xsl:with-param name="type">CallUpdate</xsl:with-param>
+      <xsl:with-param name="type">ClosedCallForService</xsl:with-param>
+      <xsl:with-param name="fields" select="CallInfoRec/*[contains(' LASTUPDATEDID LASTUPDATEDDATE LASTUPDATEDTIME STATUSID STATUSDATE STATUSTIME ', concat(' ', name(), ' '))]" />
       <xsl:with-param name="body" select="*" />
     </xsl:call-template>
   </xsl:template>
 
-  <xsl:template match="/*[@Title='AssignUpdate' or @Title='HistoryUpdate' or @Title='CallForServiceQuery']">
+  <!-- An assignment (MDBAssign/ASSIGN) or history entry (MDBHistory/HISTORY): the Header that
+       XMLHelper.BuildAssignHeaderFromAssignPacket fills in, the record's fields as text, as GetFieldsFromAssignInfo and
+       GetFieldsFromHistoryInfo read them back. -->
+  <xsl:template match="/*[@Title='AssignUpdate' or @Title='HistoryUpdate']">
+    <CadPacket>
+      <MessageType><xsl:value-of select="@Title" /></MessageType>
+      <Header>
+        <TransID /><QueryType /><FromServer /><OperatorID /><AssignUnassign /><AssignType /><AssignDate /><AssignDutyTime />
+        <Agency /><TimeStamp><xsl:value-of select="clock:Now()" /></TimeStamp><Api /><SubmissionID /><AssignRecType /><ShiftCode />
+      </Header>
+      <Body>
+        <xsl:for-each select="*">
+          <xsl:copy><xsl:for-each select="*"><xsl:copy><xsl:value-of select="@Value" /></xsl:copy></xsl:for-each></xsl:copy>
+        </xsl:for-each>
+      </Body>
+    </CadPacket>
+  </xsl:template>
+
+  <xsl:template match="/*[@Title='CallForServiceQuery']">
     <xsl:call-template name="packet">
-      <xsl:with-param name="type"><xsl:value-of select="@Title" /><xsl:if test="@Title='CallForServiceQuery'">Response</xsl:if></xsl:with-param>
+      <xsl:with-param name="type">CallForServiceQueryResponse</xsl:with-param>
       <xsl:with-param name="body" select="*" />
     </xsl:call-template>
   </xsl:template>

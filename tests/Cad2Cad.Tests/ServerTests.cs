@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Threading;
 using QuaveVik.Zalvero.Business.Mps;
 using QuaveVik.Zalvero.Cad2Cad.Cad2CadServiceHost;
@@ -26,13 +27,38 @@ namespace Cad2Cad.Tests
             sample.AddFile<TranCode, TranCodeDALC>("TRANCODE", "ForApi+Table+YourCode", "ForApi+Table+YourCode+PrimaryGoingOutYN*", "ForApi+Table+TheirCode+PrimaryCodeYN*");
         }
 
-        static InboundServiceManager Start(Sample sample, Api api, ConcurrentDictionary<string, string> responders, out CadPacketManagerInbound inbound)
+        // Our call and unit links (CADEXLNK) and the submission queue (SUBMTMPS) of the sample.
+        static void AddLinksAndSubmissions(Sample sample)
+        {
+            sample.AddFile<CadExLnk, CadExLnkDALC>("CADEXLNK", "CallNum+CreatedID+CreatedDate+CreatedTime+CreatedSec+EntityType+API", "ExternalGUID*", "CallNum*");
+            sample.AddFile<SubmtMPS, SubmtMPSDALC>("SUBMTMPS", "SubmissionId", "SubmissionType+TransactionStatus*", "SubmissionDate+SubmissionTime*", "CreatedDate+CreatedTime*",
+                "Casenumber+CaseType+SubmissionType+SubmissionSubType+TransactionType*");
+        }
+
+        // 134's client to the partner (App.config's Cad2CadPartner), opened as Start Server opens it.
+        static OutboundServiceManager Connect(Sample sample, Api api, CadPacketManagerOutbound outbound)
+        {
+            api.EndPoint.ClientName = "Cad2CadPartner";
+            var sender = new OutboundServiceManager(outbound, api, new TransactionManager(sample.Environment),
+                new SubmissionMPSManager(sample.Environment, SubmissionMPSType.Cad2Cad), new AssignTransactionManager(sample.Environment));
+            sender.CreateCad2CadClientHost();
+            sender.OpenCad2CadClientHost();
+            return sender;
+        }
+
+        static CadPacketManagerOutbound Outbound(Sample sample, Api api)
+        {
+            return new CadPacketManagerOutbound("", sample.Environment, new ConcurrentDictionary<string, DateTime>(), new ConcurrentDictionary<string, DateTime>(),
+                new ConcurrentDictionary<string, string>(), new ConcurrentDictionary<string, string>(), new TransformManager(sample.Environment, api), api);
+        }
+
+        static InboundServiceManager Start(Sample sample, Api api, ConcurrentDictionary<string, string> responders, out CadPacketManagerInbound inbound, out CadPacketManagerOutbound outbound)
         {
             var calls = new ConcurrentDictionary<string, string>();
             var fromCalls = new ConcurrentDictionary<string, DateTime>();
             var fromResponders = new ConcurrentDictionary<string, DateTime>();
             var transform = new TransformManager(sample.Environment, api);
-            var outbound = new CadPacketManagerOutbound("", sample.Environment, fromCalls, fromResponders, calls, responders, transform, api);
+            outbound = new CadPacketManagerOutbound("", sample.Environment, fromCalls, fromResponders, calls, responders, transform, api);
             inbound = new CadPacketManagerInbound("", fromCalls, fromResponders, calls, responders, transform, sample.Environment, api,
                 new SubmissionMPSManager(sample.Environment, SubmissionMPSType.Cad2Cad));
             var manager = new InboundServiceManager(inbound, api, outbound);
@@ -43,11 +69,13 @@ namespace Cad2Cad.Tests
 
         // The partner's unit 7 (translated to our unit U7) reported dispatched to our call C100: the responder on
         // U7 is put on the call in CURINFO and gets its POUDISP entry; a packet stamped more than the 15 minutes
-        // (Cad2CadOldCallTimeSpanInterval) ago is dropped and leaves the unit available.
+        // (Cad2CadOldCallTimeSpanInterval) ago is dropped and leaves the unit available. A responder resync does the same
+        // when its status time is newer than the unit's MODIFIED stamp.
         [Theory]
-        [InlineData(0, "D", "C100")]
-        [InlineData(-20, "P", "")]
-        public void UnitStatusUpdate_DispatchesTheUnitOnTheCall(int stampedMinutes, string status, string onCall)
+        [InlineData(0, "D", "C100", false)]
+        [InlineData(-20, "P", "", false)]
+        [InlineData(0, "D", "C100", true)]
+        public void UnitStatusUpdate_DispatchesTheUnitOnTheCall(int stampedMinutes, string status, string onCall, bool resync)
         {
             using (var sample = new Sample())
             using (var files = new DataFiles())
@@ -66,18 +94,20 @@ namespace Cad2Cad.Tests
                 Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
 
                 var responders = new ConcurrentDictionary<string, string>();
-                responders["P12"] = "<MDBResponder><RESPONDERID Value=\"P12\" /><RESPONDERTABLE Value=\"1\" /><CurInfoRec><UNIT Value=\"U7\" /></CurInfoRec></MDBResponder>";
-                var manager = Start(sample, new Api { Name = "PARTNER" }, responders, out _);
+                responders["P12"] = "<MDBResponder><RESPONDERID Value=\"P12\" /><RESPONDERTABLE Value=\"1\" /><CurInfoRec><UNIT Value=\"U7\" /><MODIFIEDDATE Value=\"20261213\" /><MODIFIEDTIME Value=\"1000\" />"
+                    + "<MODIFIEDSEC Value=\"0\" /></CurInfoRec></MDBResponder>";
+                var manager = Start(sample, new Api { Name = "PARTNER" }, responders, out _, out _);
                 try
                 {
                     using (var client = new ClientHost("Cad2CadPartner", 60000, 60000))
                     {
                         client.OpenChannel();
-                        client.UnitStatusUpdate("<CadPacket xmlns:r=\"http://maine.gov/dps/CADInformationExchange/UnitStatusUpdate/Root/1.0\" "
+                        var packet = "<CadPacket xmlns:r=\"http://maine.gov/dps/CADInformationExchange/UnitStatusUpdate/Root/1.0\" "
                             + "xmlns:x=\"http://maine.gov/dps/CADInformationExchange/UnitStatusUpdate/Extension/1.0\" xmlns:nc=\"http://niem.gov/niem/niem-core/2.0\">"
-                            + "<MessageType>UnitStatusUpdate</MessageType><Header><TransID>5</TransID><FromID>PARTNER-7</FromID><ToID>C100</ToID><TimeStamp>"
+                            + "<MessageType>" + (resync ? "ResponderReSyncUpdate" : "UnitStatusUpdate") + "</MessageType><Header><TransID>5</TransID><FromID>PARTNER-7</FromID><ToID>C100</ToID><TimeStamp>"
                             + DateTime.Now.AddMinutes(stampedMinutes).ToString("s") + "</TimeStamp></Header><Body><r:UnitStatusUpdate><x:Unit><x:UnitIdentification><nc:IdentificationID>7</nc:IdentificationID>"
-                            + "</x:UnitIdentification><x:UnitStatus><nc:StatusText>D</nc:StatusText></x:UnitStatus></x:Unit></r:UnitStatusUpdate></Body></CadPacket>");
+                            + "</x:UnitIdentification><x:UnitStatus><nc:StatusText>D</nc:StatusText><nc:StatusDate><nc:DateTime>" + DateTime.Now.ToString("s") + "</nc:DateTime></nc:StatusDate></x:UnitStatus></x:Unit></r:UnitStatusUpdate></Body></CadPacket>";
+                        if (resync) client.ResponderReSync(packet); else client.UnitStatusUpdate(packet);
                         Assert.Null(client.Error);
                     }
                     Curinfo unit = null;
@@ -102,17 +132,19 @@ namespace Cad2Cad.Tests
         // The partner P2 closed its call, our C100, named in ToID or linked in CADEXLNK to P2's FromID (the link keeps
         // "@" + API name in 4 characters, hence the short name): the CFS close packet hangs C100 with the close action
         // code (XW when no CallActionDefault is set) and closes it in DISPATCH; a packet that is no CLOSE leaves it open.
+        // A call submitted by the partner (SubmitCallUpdate, with its SubmissionID) is closed the same way.
         [Theory]
-        [InlineData("CLOSE", "C100", "Y", "XW")]
-        [InlineData("CLOSE", "", "Y", "XW")]
-        [InlineData("UPDATE", "C100", "N", "")]
-        public void CFSClose_ClosesTheCall(string queryType, string toID, string complete, string actionCode)
+        [InlineData("CLOSE", "C100", "Y", "XW", "")]
+        [InlineData("CLOSE", "", "Y", "XW", "")]
+        [InlineData("UPDATE", "C100", "N", "", "")]
+        [InlineData("CLOSE", "C100", "Y", "XW", "S9")]
+        public void CFSClose_ClosesTheCall(string queryType, string toID, string complete, string actionCode, string submissionID)
         {
             using (var sample = new Sample())
             using (var files = new DataFiles())
             {
                 AddTranslations(sample);
-                sample.AddFile<CadExLnk, CadExLnkDALC>("CADEXLNK", "CallNum+CreatedID+CreatedDate+CreatedTime+CreatedSec+EntityType+API", "ExternalGUID*", "CallNum*");
+                AddLinksAndSubmissions(sample);
                 using (var links = new CadExLnkDALC(sample.Environment.DataFilePath("CADEXLNK")))
                 {
                     var link = new CadExLnk { CallNum = "C100", EntityType = "@P2", ExternalGUID = "P2-100", API = "P2" };
@@ -121,14 +153,25 @@ namespace Cad2Cad.Tests
                 files.Create("DISPATCH", new Dispatch(), "CallNum");
                 files.Insert("DISPATCH", new Dispatch { CallNum = "C100", CompleteYN = "N" });
                 Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
-                var manager = Start(sample, new Api { Name = "P2" }, new ConcurrentDictionary<string, string>(), out _);
+                var manager = Start(sample, new Api { Name = "P2" }, new ConcurrentDictionary<string, string>(), out _, out _);
                 try
                 {
                     using (var client = new ClientHost("Cad2CadPartner", 60000, 60000))
                     {
                         client.OpenChannel();
-                        client.CFSClose("<CadPacket><MessageType>ClosedCallForService</MessageType><Header><TransID>8</TransID><QueryType>" + queryType + "</QueryType>"
-                            + "<FromID>P2-100</FromID><ToID>" + toID + "</ToID><TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp><Api /></Header><Body /></CadPacket>");
+                        var packet = "<CadPacket><MessageType>ClosedCallForService</MessageType><Header><TransID>8</TransID><QueryType>" + queryType + "</QueryType>"
+                            + "<FromID>P2-100</FromID><ToID>" + toID + "</ToID><TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp><Api /><SubmissionID>" + submissionID + "</SubmissionID></Header><Body /></CadPacket>";
+                        if (submissionID.Length == 0)
+                        {
+                            client.CFSClose(packet);
+                        }
+                        else
+                        {
+                            var factory = new System.ServiceModel.ChannelFactory<QuaveVik.Zalvero.Cad2Cad.ServiceLibrary.ICad2CadExchange>(new System.ServiceModel.BasicHttpBinding(),
+                                "http://127.0.0.1:18731/Cad2Cad/DefaultCad2CadExchangeService");
+                            factory.CreateChannel().SubmitCallUpdate(packet);
+                            factory.Close();
+                        }
                         Assert.Null(client.Error);
                     }
                     Dispatch call = null;
@@ -155,7 +198,7 @@ namespace Cad2Cad.Tests
             {
                 AddTranslations(sample);
                 CadPacketManagerInbound inbound;
-                var manager = Start(sample, new Api { Name = "PARTNER" }, new ConcurrentDictionary<string, string>(), out inbound);
+                var manager = Start(sample, new Api { Name = "PARTNER" }, new ConcurrentDictionary<string, string>(), out inbound, out _);
                 var got = new ManualResetEvent(false);
                 inbound.PropertyChanged += (s, e) => { if (e.PropertyName == "ChatMessage") got.Set(); };
                 try
@@ -183,6 +226,171 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // A call of ours whose units are all back in service (status P) from the MDB is closed to the partner (here a
+        // second 165 host) through 134's CFSClose: a ClosedCallForService packet whose header says CLOSE, from our
+        // call's link id (CADEXLNK) and stamped now, as the partner's close worker reads it.
+        [Fact]
+        public void ClosedCall_SentToThePartnerAsCFSClose()
+        {
+            using (var sample = new Sample())
+            {
+                AddLinksAndSubmissions(sample);
+                var partner = new Cad2CadServiceHost<Cad2CadExchange>(new Cad2CadExchange());
+                var got = new ManualResetEvent(false);
+                partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+                partner.Open();
+                var api = new Api { Name = "P2" };
+                var outbound = Outbound(sample, api);
+                var sender = Connect(sample, api, outbound);
+                try
+                {
+                    outbound.ProcessCallData("<MDBCall><CALLNUM Value=\"L1\" /><RecType Value=\"E\" /><DispatchRec><EXTAGENCYREFNUM Value=\"\" /></DispatchRec>"
+                        + "<CallInfoRec><CALLNUM Value=\"L1\" /><CREATEDID Value=\"OP1\" /><CREATEDDATE Value=\"20261213\" /><CREATEDTIME Value=\"1000\" /><CREATEDSEC Value=\"05\" /></CallInfoRec>"
+                        + "<RESPONDER_REC><COMMONCADKEY Value=\"P12\" /><CUR_STATUS Value=\"P\" /></RESPONDER_REC></MDBCall>");
+                    Assert.True(got.WaitOne(20000));
+                    var xml = new XMLHelper();
+                    Assert.Equal("ClosedCallForService", xml.GetMessageTypeFromHeader(partner.ReceivedPacket));
+                    var header = xml.GetHeaderFromCadPacket(partner.ReceivedPacket);
+                    Assert.Equal("CLOSE", header["QueryType"]);
+                    using (var links = new QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.DBHelper(sample.Environment))
+                    {
+                        Assert.Equal(links.GetCadExLinkGuid("L1", "OP1", "20261213", "1000", "05", EntityType.Call, "P2"), header["FromID"]);
+                    }
+                    Assert.True(DateTime.Now - DateTime.Parse(header["TimeStamp"]) < TimeSpan.FromMinutes(1));
+                }
+                finally
+                {
+                    sender.Dispose();
+                    partner.Abort();
+                }
+            }
+        }
+
+        // On connecting to the partner our side resyncs what it holds: each unit as a ResponderReSyncUpdate, each call
+        // as a CallReSyncUpdate (its last update and status stamps taken off) and a service resync request.
+        [Fact]
+        public void Connecting_ResyncsUnitsAndCallsToThePartner()
+        {
+            using (var sample = new Sample())
+            {
+                AddLinksAndSubmissions(sample);
+                var partner = new Cad2CadServiceHost<Cad2CadExchange>(new Cad2CadExchange());
+                var got = new ConcurrentDictionary<string, bool>();
+                partner.PropertyChanged += (s, e) => got[e.PropertyName] = true;
+                partner.Open();
+                var api = new Api { Name = "P2" };
+                var outbound = Outbound(sample, api);
+                outbound.ProcessResponderData("<MDBResponder><RESPONDERID Value=\"P P12\" /><RESPONDERCODE Value=\"P12\" /><RESPONDERTABLE Value=\"1\" /><CurInfoRec>"
+                    + "<ONCALLNUM Value=\"\" /><CURRENTUNITSTATUS Value=\"P\" /><JURISDICTION Value=\"J1\" /><ZONE Value=\"Z1\" />"
+                    + "<SINCEORCHECKEDDATE Value=\"20261213\" /><SINCEORCHECKEDTIME Value=\"1015\" /></CurInfoRec></MDBResponder>");
+                outbound.ProcessCallData("<MDBCall><CALLNUM Value=\"L1\" /><RecType Value=\"E\" /><DispatchRec><EXTAGENCYREFNUM Value=\"\" /></DispatchRec>"
+                    + "<CallInfoRec><CALLNUM Value=\"L1\" /><CREATEDID Value=\"OP1\" /><CREATEDDATE Value=\"20261213\" /><CREATEDTIME Value=\"1000\" /><CREATEDSEC Value=\"05\" />"
+                    + "<LASTUPDATEDID Value=\"OP1\" /><LASTUPDATEDDATE Value=\"20261213\" /><LASTUPDATEDTIME Value=\"1010\" /><STATUSID Value=\"OP1\" /><STATUSDATE Value=\"20261213\" />"
+                    + "<STATUSTIME Value=\"1010\" /></CallInfoRec><RESPONDER_REC><COMMONCADKEY Value=\"P12\" /><CUR_STATUS Value=\"D\" /></RESPONDER_REC></MDBCall>");
+                var sender = Connect(sample, api, outbound);
+                try
+                {
+                    var resyncs = new[] { "ResponderReSyncPacket", "CallReSyncPacket", "ServiceReSyncPacket" };
+                    for (int i = 0; i < 200 && !resyncs.All(got.ContainsKey); i++, Thread.Sleep(100)) { }
+                    Assert.All(resyncs, name => Assert.True(got.ContainsKey(name), name));
+                    var xml = new XMLHelper();
+                    var unit = xml.GetFieldsFromUnitStatusUpdate(partner.ResponderReSyncPacket);
+                    Assert.Equal("P12", unit["IdentificationID"]);
+                    Assert.Equal("2026-12-13T10:15:00", unit["DateTime"]);
+                    Assert.Equal("CallReSyncUpdate", xml.GetMessageTypeFromHeader(partner.CallReSyncPacket));
+                    Assert.NotEmpty(xml.GetHeaderFromCadPacket(partner.CallReSyncPacket)["TimeStamp"]);
+                }
+                finally
+                {
+                    sender.Dispose();
+                    partner.Abort();
+                }
+            }
+        }
+
+        // The partner asks for a person (RMS query, PersonInvolvementQueryRequest): the CAD bus finds the party SMITH in
+        // CALLPRTY and the answer goes back through 134's client, addressed to the asking FromID.
+        [Fact]
+        public void PersonQuery_AnsweredThroughTheClient()
+        {
+            using (var sample = new Sample())
+            using (var files = new DataFiles())
+            {
+                AddTranslations(sample);
+                files.Create("CALLPRTY", new Callprty(), "CallNum+CreatedDate+CreatedTime+CreatedSec");
+                files.Insert("CALLPRTY", new Callprty { CallNum = "C100", LastName = "SMITH", FirstName = "ANN" });
+                Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+                var api = new Api { Name = "P2" };
+                CadPacketManagerOutbound outbound;
+                var manager = Start(sample, api, new ConcurrentDictionary<string, string>(), out _, out outbound);
+                var answers = new ConcurrentQueue<string>();
+                outbound.PropertyChanged += (s, e) => { if (e.PropertyName == "SendPacket") answers.Enqueue(outbound.SendPacket); };
+                var sent = new ManualResetEvent(false);
+                manager._cad2CadServiceHost.PropertyChanged += (s, e) => { if (e.PropertyName == "Error" && manager._cad2CadServiceHost.Error.Contains("RMSResponse")) sent.Set(); };
+                var sender = Connect(sample, api, outbound);
+                try
+                {
+                    var factory = new System.ServiceModel.ChannelFactory<ICad2CadExchange>(new System.ServiceModel.BasicHttpBinding(), "http://127.0.0.1:18731/Cad2Cad/DefaultCad2CadExchangeService");
+                    factory.CreateChannel().RMSQuery("<CadPacket xmlns:p=\"http://maine.gov/dps/CADInformationExchange/PersonInvolvementQueryRequest/Root/1.0\" "
+                        + "xmlns:nc=\"http://niem.gov/niem/niem-core/2.0\"><MessageType>PersonInvolvementQueryRequest</MessageType><Header><TransID>9</TransID><QueryType>Request</QueryType>"
+                        + "<FromID>P2-OP7</FromID><MaxReplies>5</MaxReplies><TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp></Header><Body><p:PersonInvolvementQueryRequest>"
+                        + "<p:PersonQueryParameters><nc:PersonName><nc:PersonSurName>smith</nc:PersonSurName></nc:PersonName></p:PersonQueryParameters></p:PersonInvolvementQueryRequest></Body></CadPacket>");
+                    factory.Close();
+                    Assert.True(sent.WaitOne(20000));
+                    string answer;
+                    Assert.True(answers.TryDequeue(out answer));
+                    var xml = new XMLHelper();
+                    Assert.Equal("PersonInvolvementQueryResponse", xml.GetMessageTypeFromHeader(answer));
+                    Assert.Equal("P2-OP7", xml.GetHeaderFromCadPacket(answer)["ToID"]);
+                    Assert.Contains("SMITH", answer);
+                }
+                finally
+                {
+                    sender.Dispose();
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
+        // A fire assignment (type F) from the MDB (troop T1, barracks B1, starting 0800) is submitted through 134's client
+        // to a partner 105 (here this server's own inbound side, at the client's address): the partner writes it to
+        // ASSIGN, its audit entry to AUDITLOG.
+        [Fact]
+        public void AssignUpdate_SubmittedAndWrittenByThePartner()
+        {
+            using (var sample = new Sample())
+            {
+                AddTranslations(sample);
+                AddLinksAndSubmissions(sample);
+                sample.AddFile<Assign, AssignDALC>("ASSIGN", "Troop+Barracks+AssignDate+Division+SubDivision+Seq");
+                sample.AddFile<AuditLog, AuditLogDALC>("AUDITLOG", "AuditLogID", "UserID*", "TableName+PrimaryKey*");
+                var api = new Api { Name = "P2" };
+                CadPacketManagerOutbound outbound;
+                var manager = Start(sample, api, new ConcurrentDictionary<string, string>(), out _, out outbound);
+                var sender = Connect(sample, api, outbound);
+                try
+                {
+                    outbound.ProcessAssignUpdate("<MDBAssign><ASSIGN><TROOP Value=\"T1\" /><BARRACKS Value=\"B1\" /><ASSIGNDATE Value=\"20261213\" /><SEQ Value=\"1\" />"
+                        + "<STARTTIME Value=\"0800\" /></ASSIGN></MDBAssign>", "A", "F", "20261213", "0800", "A", "S1");
+                    var written = new Assign();
+                    for (int i = 0; i < 100 && written.Troop.Trim() != "T1"; i++, Thread.Sleep(100))
+                    {
+                        using (var assign = new AssignDALC(sample.Environment.DataFilePath("ASSIGN")))
+                        {
+                            assign.GetFirst(ref written);
+                        }
+                    }
+                    Assert.Equal("B1", written.Barracks.Trim());
+                    Assert.Equal("0800", written.StartTime.Trim());
+                }
+                finally
+                {
+                    sender.Dispose();
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
         // A unit's status change from the MDB goes through the page template to the partner (here a second 165 host)
         // as a UnitStatusUpdate, laid out as 105 reads one back.
         [Fact]
@@ -195,16 +403,10 @@ namespace Cad2Cad.Tests
                 partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
                 partner.Open();
                 var api = new Api { Name = "PARTNER" };
-                api.EndPoint.ClientName = "Cad2CadPartner";
-                var responders = new ConcurrentDictionary<string, string>();
-                var outbound = new CadPacketManagerOutbound("", sample.Environment, new ConcurrentDictionary<string, DateTime>(), new ConcurrentDictionary<string, DateTime>(),
-                    new ConcurrentDictionary<string, string>(), responders, new TransformManager(sample.Environment, api), api);
-                var sender = new OutboundServiceManager(outbound, api, new TransactionManager(sample.Environment),
-                    new SubmissionMPSManager(sample.Environment, SubmissionMPSType.Cad2Cad), new AssignTransactionManager(sample.Environment));
+                var outbound = Outbound(sample, api);
+                var sender = Connect(sample, api, outbound);
                 try
                 {
-                    sender.CreateCad2CadClientHost();
-                    sender.OpenCad2CadClientHost();
                     outbound.ProcessResponderData("<MDBResponder><RESPONDERID Value=\"P P12\" /><RESPONDERCODE Value=\"P12\" /><RESPONDERTABLE Value=\"1\" /><CurInfoRec>"
                         + "<ONCALLNUM Value=\"\" /><CURRENTUNITSTATUS Value=\"P\" /><JURISDICTION Value=\"J1\" /><ZONE Value=\"Z1\" />"
                         + "<SINCEORCHECKEDDATE Value=\"20261213\" /><SINCEORCHECKEDTIME Value=\"1015\" /></CurInfoRec></MDBResponder>");

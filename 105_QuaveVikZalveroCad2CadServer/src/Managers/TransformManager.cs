@@ -621,14 +621,15 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             var status = docCurrentPacket.Descendants("RESPONDER_REC").Select(element => element.Descendants("CUR_STATUS")).SelectMany(i => i);
 
                             // If any responder in the transformed packet has status P or 4 and
-                            // this is not a resync, the call is treated as closed. The bare
-                            // transformed packet is published first, with no header, and only then
+                            // this is not a resync, the call is treated as closed. The packet, its
+                            // header saying CLOSE, is published first, and only then
                             // is the stored submission looked up. If that lookup fails, the packet
                             // has already gone out but the submission pair is never published.
                             if (!isCallReSync && status.Any(s => s.Attribute("Value").Value == "P" || s.Attribute("Value").Value == "4"))
                             {
                                 // Close the call.
-                                SendPacket = docCurrentPacket.ToString(SaveOptions.DisableFormatting);
+                                SendPacket = _xmlHelper.BuildHeaderFromCadPacket(docCurrentPacket, transID, "CLOSE", string.Empty, fromServer, callNumExternalID, groupID,
+                                                                        operatorID, workStation, string.Empty, jurisdiction, zone, string.Empty, string.Empty, false, _modelApi.Name, submissionID, string.Empty);
                                 // submissionID is parsed back into the GUID key of
                                 // ClosedCallSubmissions, so closing a call needs the id of a
                                 // submission the model already holds.

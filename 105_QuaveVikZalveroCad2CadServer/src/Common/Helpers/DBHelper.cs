@@ -1013,7 +1013,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
 
         /// <summary>
         /// This file is opened in Normal mode, not ReadOnly like the others, because SaveCadExLnk
-        /// writes to it.
+        /// writes to it. It is opened without the insert stamp: the created fields written are the
+        /// call's, part of key 0 that GetCadExLinkGuid reads back.
         /// </summary>
         private void OpenFileCadExLnk()
         {
@@ -1022,7 +1023,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             {
                 _cadexlnkDALC = new CadExLnkDALC(filePath,
                     _quasaLin.LoggedInID,
-                    true,
+                    false,
                     BtrFileMode.Normal,
                     -1,
                     " ");
@@ -1035,13 +1036,15 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
 
                 _cadexlnkDALC = new CadExLnkDALC(filePath,
                     _quasaLin.LoggedInID,
-                    true,
+                    false,
                     BtrFileMode.Normal,
                     -1,
                     " ");
             }
 
-            if (_cadexlnkDALC.LastStatus != BtrStatus.Success)
+            // LastStatus is that of the file's last operation: a lookup that found no link leaves it
+            // KeyValueNotFound on the open file, so only a file that did not open fails here.
+            if (!_cadexlnkDALC.FileIsOpen && _cadexlnkDALC.LastStatus != BtrStatus.Success)
             {
                 throw new Exception(string.Format("Unable to open file {0}.  LastStatus = {1}.  ", filePath, Enum.GetName(typeof(BtrStatus), _cadexlnkDALC.LastStatus)));
             }

@@ -137,7 +137,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     {
                         // The audit trail is written only when the assignment itself was stored.
                         // Entries carry createdId as the user.
-                        using (var audLogLib = new AuditLogDALC(_quasaLin.DataFilePath("ASSIGN"), createdId, true, BtrFileMode.AccessNormal))
+                        using (var audLogLib = new AuditLogDALC(_quasaLin.DataFilePath("AUDITLOG"), createdId, true, BtrFileMode.AccessNormal))
                         {
                             var now = DateTime.Now;
 
