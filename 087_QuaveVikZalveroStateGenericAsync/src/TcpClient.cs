@@ -145,6 +145,8 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
                 // IsConnected is set before the event is signalled, so the resumed caller sees the
                 // result.
                 IsConnected = true;
+                // Set here too: the connected event can reach its subscribers before the caller wakes.
+                _listenIPAddress = ((IPEndPoint)client.LocalEndPoint).Address.ToString();
                 _connectDone.Set();
                 // The first receive starts before the connected event is posted.
                 Receive(client);
@@ -255,7 +257,7 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
 
         /// <summary>
         /// Each receive chain owns one TcpPacket, whose builder collects text across reads until
-        /// both markers are present.
+        /// a whole message is in it.
         /// </summary>
         private void Receive(Socket client)
         {
@@ -311,14 +313,17 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
                         _eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "ReceiveCallback", "Received data : " + response, TraceLevel.Verbose));
                     }
 
-                    // Both markers may appear anywhere and in either order. The whole collected
-                    // text, including anything around the markers, is announced as one message and
-                    // the builder is then cleared.
-                    if (response.Contains(StartOfText) && response.Contains(EndOfText))
+                    // Each message, from a StartOfText to the first EndOfText after it, is announced by
+                    // itself; text before it is dropped and a message not yet ended waits for more reads.
+                    int start, end;
+                    while (response.Length > 0 && (start = response.IndexOf(StartOfText, StringComparison.Ordinal)) >= 0
+                        && (end = EndOfText.Length == 0 ? response.Length : response.IndexOf(EndOfText, start + StartOfText.Length, StringComparison.Ordinal)) >= 0)
                     {
+                        string message = response.Substring(start, end + EndOfText.Length - start);
+                        response = response.Substring(end + EndOfText.Length);
                         if (UseReceiveQueue)
                         {
-                            PushMessageOnReceiveQueue(response);
+                            PushMessageOnReceiveQueue(message);
                         }
                         else
                         {
@@ -328,17 +333,17 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
                                 // was just checked, even if a connect replaces the field
                                 // meanwhile.
                                 var remoteEndPoint = _remoteEndPoint;
-                                _eventBoard.PostEvent(this, new TcpClientDataReceivedEventArgs(remoteEndPoint.ToString(), response));
+                                _eventBoard.PostEvent(this, new TcpClientDataReceivedEventArgs(remoteEndPoint.ToString(), message));
                             }
                             else
                             {
-                                _eventBoard.PostEvent(this, new TcpClientDataReceivedEventArgs(string.Empty, response));
+                                _eventBoard.PostEvent(this, new TcpClientDataReceivedEventArgs(string.Empty, message));
                             }
                         }
 
                         _receiveDone.Set();
                         state._sb.Length = 0;
-                        response = string.Empty;
+                        state._sb.Append(response);
                     }
 
                     // The next read is started after every non-empty read; the chain ends only on

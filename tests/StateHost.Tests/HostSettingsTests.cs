@@ -1,4 +1,7 @@
+using System;
 using System.Windows.Forms;
+using QuaveVik.Zalvero.Common.Enumerations;
+using QuaveVik.Zalvero.State.Generic.Business.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.MODELS.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO;
@@ -33,6 +36,24 @@ namespace StateHost.Tests
 
                 Assert.True(service.DeleteRecord("MSGSVR1", 2));
                 Assert.True(service.LoadRecord("MSGSVR1").DefaultsUsed);
+            }
+        }
+
+        [Fact]
+        public void InterfaceSettingsClaimTheFirstFreeModuleSlot()
+        {
+            using (var sample = new Sample())
+            {
+                // As ZalveroSwitchManager reads them; the sample's workstation has one state interface slot (NumStateIntMod=1).
+                var utils = new Utils(new EventBoard(), sample.Folder);
+                // Its own registration number (DEPART) names its own slots, apart from those other hosts in this process hold.
+                utils.QuasaLin.Depart.ZALVERORegString = Guid.NewGuid().ToString("N").PadLeft(61);
+                utils.QuasaLin.SaveDepartFile();
+                var first = new ZalveroInterfaceSettings(utils, new EventBoard());
+                Assert.Equal(1, first.GetInterfaceSettings(WorkStationType.Interface).ModuleID);
+                // While the first holds it, none is left.
+                Assert.Equal(0, new ZalveroInterfaceSettings(utils, new EventBoard()).GetInterfaceSettings(WorkStationType.Interface).ModuleID);
+                GC.KeepAlive(first);
             }
         }
 

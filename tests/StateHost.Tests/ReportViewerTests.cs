@@ -19,10 +19,11 @@ namespace StateHost.Tests
         {
             using (var sample = new Sample())
             {
+                StateRoundTripTests.OwnStateLog(sample);
+                var eventBoard = new EventBoard();
+                var utils = new Utils(eventBoard, sample.Folder);
                 // STQRYREQ as the state interface logs it; the search reads key 4 (created date and time).
-                sample.AddFile<StQryReq, StQryReqDALC>("STQRYREQ", "AgencyId+CorrelationId*", "StateORIFrom+CreatedDate*",
-                    "OfficerId+CreatedDate*", "CaseNumber+CaseType*", "CreatedDate+CreatedTime+CreatedSec+StateORIFrom*");
-                using (var dalc = new StQryReqDALC(sample.Environment.DataFilePath("STQRYREQ")))
+                using (var dalc = new StQryReqDALC(utils.QuasaLin.DataFilePath("STQRYREQ")))
                 {
                     foreach (string[] r in new[] { new[] { "20261201", "101", "X000000001", "QW.NAM/SMITH,JOHN" },
                                                    new[] { "20261201", "202", "X000000002", "QW.NAM/DOE,JANE" },
@@ -34,8 +35,6 @@ namespace StateHost.Tests
                     }
                 }
 
-                var eventBoard = new EventBoard();
-                var utils = new Utils(eventBoard, sample.Folder);
                 var search = new SearchList(utils, eventBoard, false)
                 {
                     StartDate = new DateTime(2026, 12, 1), EndDate = new DateTime(2026, 12, 2), OfficerIDs = new List<string> { "101" },

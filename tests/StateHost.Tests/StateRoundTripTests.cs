@@ -37,6 +37,7 @@ namespace StateHost.Tests
                 state.Records["NAM/SMITH,JOHN"] = "WANTED PERSON SMITH,JOHN";
                 state.Start();
 
+                OwnStateLog(sample);
                 var eventBoard = new EventBoard();
                 var utils = new Utils(eventBoard, sample.Folder);
                 // The module port of the sample's message server 01, moved to the switch's port.
@@ -57,49 +58,68 @@ namespace StateHost.Tests
                 // As HostView builds them for client type PERFORM and protocol DMPP2020: switch side first.
                 var switchView = new SwitchConnectionView(utils, eventBoard);
                 var stateView = new DMPP2020View(utils, eventBoard);
-                Assert.True(switchView.DoStartup());
-                string module = WaitFor(switchLog, @"IN type 101 id \S+ from (\S+)");
-
-                using (var workstation = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 40000 })
+                try
                 {
-                    var reader = new FrameReader(workstation.GetStream());
-                    // The switch hands each module its user list; the stand-in does not, so the workstation's
-                    // row (routing device WKS1, the header to answer it under) goes to 080 here.
-                    string header = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "0", "WKS1", module, "").Record;
-                    string row = "1|L|101||UNIT1|WKS1|SPD|PA0000001|127.0.0.1|||||" + header.Substring(0, new MsgZALVEROMessageV2String().tFixedRecLen);
-                    Send(workstation, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ModuleUserList, "1", "WKS1", module,
-                        new MsgModuleUserListString { muTypeUpdate = "A", muItemNum = "1", VarPortion = row }.tRecBuffer));
-                    // The switch connection connects the state definition to the state host. 080's client hands on
-                    // all that one read of its socket gets as one message, so the next one waits for this one.
-                    WaitFor(stateLog, "(CONNECT)");
-                    Thread.Sleep(1500);
+                    Assert.True(switchView.DoStartup());
+                    string module = WaitFor(switchLog, @"IN type 101 id \S+ from (\S+)");
 
-                    // A device ORI that the DO table does not hold is refused before anything goes to the state.
-                    var unknown = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "2", "WKS1", module,
-                        new MSGStateRequestString { srMsgType = "QW", srMsgKey = "QW", srOfficerID = "101", VarPortion = "QW.NAM/DOE,JANE" }.tRecBuffer);
-                    unknown["mhStateORIFrom"] = "PA9999999";
-                    Send(workstation, unknown);
-                    var refused = Reply(reader);
-                    Assert.Equal("FAIL", refused.srMsgType.Trim());
-                    Assert.StartsWith("ERROR: PA9999999 is an invalid Device ORI", refused.VarPortion);
+                    using (var workstation = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 40000 })
+                    {
+                        var reader = new FrameReader(workstation.GetStream());
+                        // The switch hands each module its user list; the stand-in does not, so the workstation's
+                        // row (routing device WKS1, the header to answer it under) goes to 080 here.
+                        string header = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "0", "WKS1", module, "").Record;
+                        string row = "1|L|101||UNIT1|WKS1|SPD|PA0000001|127.0.0.1|||||" + header.Substring(0, new MsgZALVEROMessageV2String().tFixedRecLen);
+                        Send(workstation, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ModuleUserList, "1", "WKS1", module,
+                            new MsgModuleUserListString { muTypeUpdate = "A", muItemNum = "1", VarPortion = row }.tRecBuffer));
+                        // The switch connection connects the state definition to the state host.
+                        WaitFor(stateLog, "(CONNECT)");
 
-                    var request = new MSGStateRequestString { srMsgType = "QW", srMsgKey = "QW", srZALVEROMsgType = "9501", srOfficerID = "101", VarPortion = "QW.NAM/SMITH,JOHN" };
-                    SwitchMessage query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "3", "WKS1", module, request.tRecBuffer);
-                    query["mhStateORIFrom"] = "PA0000001";
-                    query["mhUnitID"] = "UNIT1";
-                    Send(workstation, query);
+                        // A device ORI that the DO table does not hold is refused before anything goes to the state.
+                        var unknown = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "2", "WKS1", module,
+                            new MSGStateRequestString { srMsgType = "QW", srMsgKey = "QW", srOfficerID = "101", VarPortion = "QW.NAM/DOE,JANE" }.tRecBuffer);
+                        unknown["mhStateORIFrom"] = "PA9999999";
+                        Send(workstation, unknown);
+                        var refused = Reply(reader);
+                        Assert.Equal("FAIL", refused.srMsgType.Trim());
+                        Assert.StartsWith("ERROR: PA9999999 is an invalid Device ORI", refused.VarPortion);
 
-                    var init = Reply(reader);
-                    Assert.Equal("INIT", init.srMsgType.Trim());
-                    Assert.Equal("X000000001", init.srCorrelationID.Trim());
-                    var answer = Reply(reader);
-                    Assert.Equal("X000000001", answer.srCorrelationID.Trim());
-                    Assert.Equal("NCIC", answer.srMsgType.Trim());
-                    Assert.StartsWith("PA0000001.QW.*X000000001.WANTED PERSON SMITH,JOHN/IMCQUERYHITQW.NAM/SMITH,JOHN", answer.VarPortion.Trim());
+                        var request = new MSGStateRequestString { srMsgType = "QW", srMsgKey = "QW", srZALVEROMsgType = "9501", srOfficerID = "101", VarPortion = "QW.NAM/SMITH,JOHN" };
+                        SwitchMessage query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "3", "WKS1", module, request.tRecBuffer);
+                        query["mhStateORIFrom"] = "PA0000001";
+                        query["mhUnitID"] = "UNIT1";
+                        Send(workstation, query);
+
+                        var init = Reply(reader);
+                        Assert.Equal("INIT", init.srMsgType.Trim());
+                        Assert.Equal("X000000001", init.srCorrelationID.Trim());
+                        var answer = Reply(reader);
+                        Assert.Equal("X000000001", answer.srCorrelationID.Trim());
+                        Assert.Equal("NCIC", answer.srMsgType.Trim());
+                        Assert.StartsWith("PA0000001.QW.*X000000001.WANTED PERSON SMITH,JOHN/IMCQUERYHITQW.NAM/SMITH,JOHN", answer.VarPortion.Trim());
+                    }
+                    // The request stands in the sample's own state query log, where 052 searches it.
+                    using (var logged = new StQryReqDALC(utils.QuasaLin.DataFilePath("STQRYREQ")))
+                    {
+                        Assert.Contains(logged.GetList(null, -1), r => r.CorrelationId.Trim() == "X000000001" && r.OfficerId.Trim() == "101");
+                    }
                 }
-                switchView.DoShutdown();
-                stateView.Dispose();
+                finally
+                {
+                    switchView.DoShutdown();
+                    stateView.Dispose();
+                }
             }
+        }
+
+        /// <summary>Points DISK.DAT slot 10, where an RMS installation keeps its state query log (STQRYREQ), at the sample's
+        /// folder, where SampleBuilder makes it. Blank, it is the working folder, which every test and earlier run shares.</summary>
+        internal static void OwnStateLog(Sample sample)
+        {
+            string disk = Path.Combine(sample.Folder, "DISK.DAT");
+            string[] slots = File.ReadAllLines(disk);
+            slots[9] = sample.Folder + "/";
+            File.WriteAllLines(disk, slots);
         }
 
         /// <summary>A free port of four digits, as the message server settings hold ports (7852 stays for other tests).</summary>

@@ -427,9 +427,8 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
             }
         }
         /// <summary>
-        /// Appends each read to the packet's text until both markers appear. The markers may appear
-        /// in either order and need not arrive in the same read. The whole accumulated text,
-        /// markers included, is delivered and then cleared.
+        /// Appends each read to the packet's text and hands on each whole message in it, markers
+        /// included, however the reads split or join the messages.
         /// </summary>
         private void ReceiveCallback(IAsyncResult ar)
         {
@@ -466,10 +465,14 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
 
                     if (_traceOn) _eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "ReceiveCallback", "Received data : " + response, TraceLevel.Info));
 
-                    // Only presence is tested, so text before StartOfText or after EndOfText is
-                    // delivered along with the message.
-                    if (response.Contains(StartOfText) && response.Contains(EndOfText))
+                    // Each message, from a StartOfText to the first EndOfText after it, is handed on by
+                    // itself; text before it is dropped and a message not yet ended waits for more reads.
+                    int start, end;
+                    while (response.Length > 0 && (start = response.IndexOf(StartOfText, StringComparison.Ordinal)) >= 0
+                        && (end = EndOfText.Length == 0 ? response.Length : response.IndexOf(EndOfText, start + StartOfText.Length, StringComparison.Ordinal)) >= 0)
                     {
+                        string message = response.Substring(start, end + EndOfText.Length - start);
+                        response = response.Substring(end + EndOfText.Length);
                         if (_remoteEndPoint != null)
                         {
                             IPEndPoint remoteIP = _remoteEndPoint;
@@ -478,15 +481,14 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
                             {
                                 receivedEventArgs = new TcpClientDataReceivedEventArgs();
                                 receivedEventArgs.RemoteAddress = remoteIP.ToString();
-                                receivedEventArgs.DataReceived = response;
+                                receivedEventArgs.DataReceived = message;
                                 TcpClientDataReceived(receivedEventArgs);
                             }
                         }
-                        // Clearing here starts the next message fresh. Without it, every later
-                        // read would match the old markers again.
+                        // Only the text after this message stays for the next one.
                         _receiveDone.Set();
                         packet._sb.Length = 0;
-                        response = string.Empty;
+                        packet._sb.Append(response);
                     }
                     // Re-issuing the receive keeps the loop alive. It runs after every read,
                     // complete message or not.

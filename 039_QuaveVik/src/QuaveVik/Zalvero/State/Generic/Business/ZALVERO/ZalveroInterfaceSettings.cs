@@ -75,6 +75,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 		/// this class closes it only when a later reservation replaces it.
 		/// </summary>
 		private IntPtr _ModuleSemaphore;
+		private System.Threading.Semaphore _moduleSemaphoreHandle; // The reserved slot's semaphore; holding it keeps the slot taken.
 
 		[DllImport("kernel32.dll", SetLastError=true)]
 		static extern IntPtr OpenSemaphoreA(uint dwDesiredAccess, int bInheritHandle, string lpName);
@@ -907,22 +908,24 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 					// same slot.
 					SemaphoreName = string.Format( "STI{0:00}{1}{2}",i,_MsgIntWKSServerID,ZalveroRegString.ZALVERORegNum);
 					int bInheritHandle = 0;
-					// A zero handle means no semaphore of this name could be opened, and that is
-					// how a free slot is found.
-					hSemaphore = OpenSemaphoreA(SEMAPHORE_ALL_ACCESS, bInheritHandle, SemaphoreName);
-					if (hSemaphore == Null_hSemaphore)
+					// No semaphore of this name could be opened, and that is how a free slot is found.
+					// (The managed Semaphore makes the same kernel32 calls on Windows; under Mono named semaphores are seen within the process only.)
+					System.Threading.Semaphore semaphore;
+					if (!System.Threading.Semaphore.TryOpenExisting(SemaphoreName, out semaphore))
 					{
-						hSemaphore = CreateSemaphoreA(ref sa, 99, 99, SemaphoreName);
+						semaphore = new System.Threading.Semaphore(99, 99, SemaphoreName);
 						// When an earlier reservation is replaced, its handle is released. That
 						// slot becomes free once no other process holds it.
-						if (_ModuleSemaphore != Null_hSemaphore)
+						if (_moduleSemaphoreHandle != null)
 						{
-							CloseHandle(_ModuleSemaphore);
+							_moduleSemaphoreHandle.Dispose();
 						}
 						// The handle is kept open on purpose. A named semaphore exists only while
 						// some handle to it is open, so holding this one keeps the slot marked as
 						// taken.
-						_ModuleSemaphore = hSemaphore;
+						_moduleSemaphoreHandle = semaphore;
+						GC.SuppressFinalize(semaphore.SafeWaitHandle);	// Like a Win32 handle, it stays open until closed here or the process exits.
+						_ModuleSemaphore = semaphore.SafeWaitHandle.DangerousGetHandle();
 						_ModuleID = i;
 						functionReturn = true;
 						break;
@@ -931,7 +934,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 					{
 						// This slot belongs to another process. Only our probe handle is released;
 						// the semaphore stays alive through the owner's handle.
-						CloseHandle(hSemaphore);
+						semaphore.Dispose();
 					}
 				}
 			}
