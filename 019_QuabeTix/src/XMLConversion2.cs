@@ -106,8 +106,8 @@ namespace QuabeTix
         public event CompleteForWebServiceEventHandler CompleteForWebService;
 
         //This event is fired anytime there is an error that occurs in the conversion object
-        public delegate void ApplicationErrorEventHandler(string ErrorMessage);
-        public event ApplicationErrorEventHandler ApplicationError;
+        public delegate void ApplicationErrorEventHandler(string ClassName, string ErrorMessage);
+        public event ApplicationErrorEventHandler ApplicationError { add { ApplicationErrorEvent += value; } remove { ApplicationErrorEvent -= value; } }
 
         //This event is fired any time there is an operation that is completed that requires a response to the client
         //application on how the conversio interface oepration has progressed

@@ -27,6 +27,9 @@ namespace Pervasive.Data.SqlClient
         private readonly NpgsqlConnection _inner = new NpgsqlConnection();
         private string _connectionString = string.Empty;
 
+        public PsqlConnection() { }
+        public PsqlConnection(string connectionString) { ConnectionString = connectionString; }
+
         public override string ConnectionString
         {
             get { return _connectionString; }

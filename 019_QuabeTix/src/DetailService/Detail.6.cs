@@ -1,10 +1,4 @@
 namespace QuabeTix.DetailService {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="DetailSoap", Namespace="http://xml.solrara.org/jxdm/2.1")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(NumericType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SuperType))]
     public partial class Detail : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <remarks/>
         public void GetVehicleBranderAsync(string reportingOrganizationText, string sourceIDText, object userState) {

@@ -66,13 +66,13 @@ namespace QuabeTix.DetailService {
             // If no handler is subscribed when the call ends, the outcome is dropped, errors
             // included. A handler only has to be attached before completion, not before the call
             // starts.
-            if ((this.GetConcealedCarryPermitCompleted != null)) {
+            if ((this.GetConcealedCarryPermitCompletedEvent != null)) {
                 // The cast holds because this method is reached only through the callback passed
                 // to InvokeAsync.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is not usable when Error is set or the call was cancelled, so handlers
                 // must test Error and Cancelled before reading the response.
-                this.GetConcealedCarryPermitCompleted(this, new GetConcealedCarryPermitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetConcealedCarryPermitCompletedEvent(this, new GetConcealedCarryPermitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -108,9 +108,9 @@ namespace QuabeTix.DetailService {
         /// tells which record kind came back.
         /// </summary>
         private void OnGetEvidenceOperationCompleted(object arg) {
-            if ((this.GetEvidenceCompleted != null)) {
+            if ((this.GetEvidenceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEvidenceCompleted(this, new GetEvidenceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetEvidenceCompletedEvent(this, new GetEvidenceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -140,9 +140,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetFirearmOperationCompleted(object arg) {
-            if ((this.GetFirearmCompleted != null)) {
+            if ((this.GetFirearmCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFirearmCompleted(this, new GetFirearmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFirearmCompletedEvent(this, new GetFirearmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -172,9 +172,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetDrugOperationCompleted(object arg) {
-            if ((this.GetDrugCompleted != null)) {
+            if ((this.GetDrugCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDrugCompleted(this, new GetDrugCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDrugCompletedEvent(this, new GetDrugCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -204,9 +204,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetJewelryOperationCompleted(object arg) {
-            if ((this.GetJewelryCompleted != null)) {
+            if ((this.GetJewelryCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetJewelryCompleted(this, new GetJewelryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetJewelryCompletedEvent(this, new GetJewelryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -238,9 +238,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetJewelryStoneOperationCompleted(object arg) {
-            if ((this.GetJewelryStoneCompleted != null)) {
+            if ((this.GetJewelryStoneCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetJewelryStoneCompleted(this, new GetJewelryStoneCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetJewelryStoneCompletedEvent(this, new GetJewelryStoneCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,9 +270,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetRealEstateOperationCompleted(object arg) {
-            if ((this.GetRealEstateCompleted != null)) {
+            if ((this.GetRealEstateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRealEstateCompleted(this, new GetRealEstateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetRealEstateCompletedEvent(this, new GetRealEstateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -302,9 +302,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetSecurityOperationCompleted(object arg) {
-            if ((this.GetSecurityCompleted != null)) {
+            if ((this.GetSecurityCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSecurityCompleted(this, new GetSecurityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecurityCompletedEvent(this, new GetSecurityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -334,9 +334,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetStructureOperationCompleted(object arg) {
-            if ((this.GetStructureCompleted != null)) {
+            if ((this.GetStructureCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetStructureCompleted(this, new GetStructureCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetStructureCompletedEvent(this, new GetStructureCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -367,9 +367,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetIntellectualPropertyOperationCompleted(object arg) {
-            if ((this.GetIntellectualPropertyCompleted != null)) {
+            if ((this.GetIntellectualPropertyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetIntellectualPropertyCompleted(this, new GetIntellectualPropertyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetIntellectualPropertyCompletedEvent(this, new GetIntellectualPropertyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -399,9 +399,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetSearchWarrantOperationCompleted(object arg) {
-            if ((this.GetSearchWarrantCompleted != null)) {
+            if ((this.GetSearchWarrantCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSearchWarrantCompleted(this, new GetSearchWarrantCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSearchWarrantCompletedEvent(this, new GetSearchWarrantCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -431,9 +431,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetPassagePointOperationCompleted(object arg) {
-            if ((this.GetPassagePointCompleted != null)) {
+            if ((this.GetPassagePointCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPassagePointCompleted(this, new GetPassagePointCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPassagePointCompletedEvent(this, new GetPassagePointCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -463,9 +463,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetConvictionOperationCompleted(object arg) {
-            if ((this.GetConvictionCompleted != null)) {
+            if ((this.GetConvictionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetConvictionCompleted(this, new GetConvictionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetConvictionCompletedEvent(this, new GetConvictionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -495,9 +495,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetFieldInterviewOperationCompleted(object arg) {
-            if ((this.GetFieldInterviewCompleted != null)) {
+            if ((this.GetFieldInterviewCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFieldInterviewCompleted(this, new GetFieldInterviewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFieldInterviewCompletedEvent(this, new GetFieldInterviewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -533,9 +533,9 @@ namespace QuabeTix.DetailService {
         /// handler subscribed to a different operation never sees pawn results.
         /// </summary>
         private void OnGetPawnTransactionOperationCompleted(object arg) {
-            if ((this.GetPawnTransactionCompleted != null)) {
+            if ((this.GetPawnTransactionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPawnTransactionCompleted(this, new GetPawnTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPawnTransactionCompletedEvent(this, new GetPawnTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -55,11 +55,11 @@ namespace QuabeTix.DetailService {
         private void OnGetServiceCallOperationCompleted(object arg) {
             // If no handler is attached when the call completes, the result and any error are
             // dropped without notice. Subscribe before starting the call.
-            if ((this.GetServiceCallCompleted != null)) {
+            if ((this.GetServiceCallCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed on, not thrown, so a handler has to check them
                 // before reading the result.
-                this.GetServiceCallCompleted(this, new GetServiceCallCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetServiceCallCompletedEvent(this, new GetServiceCallCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -94,9 +94,9 @@ namespace QuabeTix.DetailService {
         
         private void OnGetVerdictOperationCompleted(object arg) {
             // The outcome is discarded when GetVerdictCompleted has no handler.
-            if ((this.GetVerdictCompleted != null)) {
+            if ((this.GetVerdictCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetVerdictCompleted(this, new GetVerdictCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetVerdictCompletedEvent(this, new GetVerdictCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -130,9 +130,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetCustodyTransferOperationCompleted(object arg) {
-            if ((this.GetCustodyTransferCompleted != null)) {
+            if ((this.GetCustodyTransferCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCustodyTransferCompleted(this, new GetCustodyTransferCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCustodyTransferCompletedEvent(this, new GetCustodyTransferCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -164,9 +164,9 @@ namespace QuabeTix.DetailService {
         
         private void OnGetPleaOperationCompleted(object arg) {
             // Without a GetPleaCompleted handler, errors from the async call go unseen.
-            if ((this.GetPleaCompleted != null)) {
+            if ((this.GetPleaCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPleaCompleted(this, new GetPleaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPleaCompletedEvent(this, new GetPleaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -201,9 +201,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetCaseOperationCompleted(object arg) {
-            if ((this.GetCaseCompleted != null)) {
+            if ((this.GetCaseCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCaseCompleted(this, new GetCaseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCaseCompletedEvent(this, new GetCaseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -236,9 +236,9 @@ namespace QuabeTix.DetailService {
         private void OnGetBookingOperationCompleted(object arg) {
             // The result and any error are lost if no GetBookingCompleted handler is attached at
             // completion time.
-            if ((this.GetBookingCompleted != null)) {
+            if ((this.GetBookingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetBookingCompleted(this, new GetBookingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetBookingCompletedEvent(this, new GetBookingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -272,9 +272,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetForceOperationCompleted(object arg) {
-            if ((this.GetForceCompleted != null)) {
+            if ((this.GetForceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetForceCompleted(this, new GetForceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetForceCompletedEvent(this, new GetForceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -307,9 +307,9 @@ namespace QuabeTix.DetailService {
         /// Receives both success and failure; with no handler attached, both are discarded.
         /// </summary>
         private void OnGetSanctionOperationCompleted(object arg) {
-            if ((this.GetSanctionCompleted != null)) {
+            if ((this.GetSanctionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSanctionCompleted(this, new GetSanctionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSanctionCompletedEvent(this, new GetSanctionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -342,9 +342,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetSentenceOperationCompleted(object arg) {
-            if ((this.GetSentenceCompleted != null)) {
+            if ((this.GetSentenceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSentenceCompleted(this, new GetSentenceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSentenceCompletedEvent(this, new GetSentenceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -378,9 +378,9 @@ namespace QuabeTix.DetailService {
         /// The outcome is dropped when GetConditionCompleted has no handler.
         /// </summary>
         private void OnGetConditionOperationCompleted(object arg) {
-            if ((this.GetConditionCompleted != null)) {
+            if ((this.GetConditionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetConditionCompleted(this, new GetConditionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetConditionCompletedEvent(this, new GetConditionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -415,9 +415,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetPropertyTransactionOperationCompleted(object arg) {
-            if ((this.GetPropertyTransactionCompleted != null)) {
+            if ((this.GetPropertyTransactionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPropertyTransactionCompleted(this, new GetPropertyTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPropertyTransactionCompletedEvent(this, new GetPropertyTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -451,9 +451,9 @@ namespace QuabeTix.DetailService {
         /// they are lost.
         /// </summary>
         private void OnGetReleaseOperationCompleted(object arg) {
-            if ((this.GetReleaseCompleted != null)) {
+            if ((this.GetReleaseCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReleaseCompleted(this, new GetReleaseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetReleaseCompletedEvent(this, new GetReleaseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -486,9 +486,9 @@ namespace QuabeTix.DetailService {
         }
         
         private void OnGetScheduleDayOperationCompleted(object arg) {
-            if ((this.GetScheduleDayCompleted != null)) {
+            if ((this.GetScheduleDayCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetScheduleDayCompleted(this, new GetScheduleDayCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetScheduleDayCompletedEvent(this, new GetScheduleDayCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -521,9 +521,9 @@ namespace QuabeTix.DetailService {
         /// Without a GetBailCompleted handler, the result and any error are discarded.
         /// </summary>
         private void OnGetBailOperationCompleted(object arg) {
-            if ((this.GetBailCompleted != null)) {
+            if ((this.GetBailCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetBailCompleted(this, new GetBailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetBailCompletedEvent(this, new GetBailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -561,9 +561,9 @@ namespace QuabeTix.DetailService {
         /// The outcome is dropped when GetDriverLicenseWithdrawalCompleted has no handler attached.
         /// </summary>
         private void OnGetDriverLicenseWithdrawalOperationCompleted(object arg) {
-            if ((this.GetDriverLicenseWithdrawalCompleted != null)) {
+            if ((this.GetDriverLicenseWithdrawalCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDriverLicenseWithdrawalCompleted(this, new GetDriverLicenseWithdrawalCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDriverLicenseWithdrawalCompletedEvent(this, new GetDriverLicenseWithdrawalCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -224,22 +224,22 @@ namespace QuabeTix.DetailService {
             }
         }
 
-        public event GetAlertCompletedEventHandler GetAlertCompleted;
+        public event GetAlertCompletedEventHandler GetAlertCompleted { add { GetAlertCompletedEvent += value; } remove { GetAlertCompletedEvent -= value; } }
         
-        public event GetArrestCompletedEventHandler GetArrestCompleted;
+        public event GetArrestCompletedEventHandler GetArrestCompleted { add { GetArrestCompletedEvent += value; } remove { GetArrestCompletedEvent -= value; } }
         
-        public event GetIncidentCompletedEventHandler GetIncidentCompleted;
+        public event GetIncidentCompletedEventHandler GetIncidentCompleted { add { GetIncidentCompletedEvent += value; } remove { GetIncidentCompletedEvent -= value; } }
         
-        public event GetWarrantCompletedEventHandler GetWarrantCompleted;
+        public event GetWarrantCompletedEventHandler GetWarrantCompleted { add { GetWarrantCompletedEvent += value; } remove { GetWarrantCompletedEvent -= value; } }
         
-        public event GetSubjectCompletedEventHandler GetSubjectCompleted;
+        public event GetSubjectCompletedEventHandler GetSubjectCompleted { add { GetSubjectCompletedEvent += value; } remove { GetSubjectCompletedEvent -= value; } }
         
-        public event GetOrganizationCompletedEventHandler GetOrganizationCompleted;
+        public event GetOrganizationCompletedEventHandler GetOrganizationCompleted { add { GetOrganizationCompletedEvent += value; } remove { GetOrganizationCompletedEvent -= value; } }
         
-        public event GetOrganizationByORICompletedEventHandler GetOrganizationByORICompleted;
+        public event GetOrganizationByORICompletedEventHandler GetOrganizationByORICompleted { add { GetOrganizationByORICompletedEvent += value; } remove { GetOrganizationByORICompletedEvent -= value; } }
         
-        public event GetLocationCompletedEventHandler GetLocationCompleted;
+        public event GetLocationCompletedEventHandler GetLocationCompleted { add { GetLocationCompletedEvent += value; } remove { GetLocationCompletedEvent -= value; } }
         
-        public event GetResidenceCompletedEventHandler GetResidenceCompleted;
+        public event GetResidenceCompletedEventHandler GetResidenceCompleted { add { GetResidenceCompletedEvent += value; } remove { GetResidenceCompletedEvent -= value; } }
     }
 }
