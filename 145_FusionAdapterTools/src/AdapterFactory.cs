@@ -263,7 +263,7 @@ namespace FusionAdapterTools
                     LogTransmissions = m_logMessageExchange
                 });
 
-                database.LogTrace("Database logging enabled. Logging to: ", logFile);
+                ((ILogService)database).LogTrace("Database logging enabled. Logging to: ", logFile);
             }
             else
             {
@@ -272,7 +272,7 @@ namespace FusionAdapterTools
                     LogTransmissions = m_logMessageExchange
                 });
 
-                database.LogWarning("Database logging disabled. No database log file provided.");
+                ((ILogService)database).LogWarning("Database logging disabled. No database log file provided.");
             }
 
             // The same logger instance is handed to the adapter constructor below, so the
@@ -348,7 +348,7 @@ namespace FusionAdapterTools
             // logged here.
             var service = CreateAndInjectDependencies<T>(controller, database, out var parameters);
             foreach(var p in parameters)
-                database.LogWarning("Unable to inject dependency for argument {0} of type {1}", p.Name, p.ParameterType.Name);
+                ((ILogService)database).LogWarning("Unable to inject dependency for argument {0} of type {1}", p.Name, p.ParameterType.Name);
 
             // Can only be subscribed once the adapter instance exists, because LogFeeder is built
             // from it.
@@ -360,10 +360,10 @@ namespace FusionAdapterTools
 
             controller.Initialize(service as ILogInformation, m_token, m_secret, m_uri, m_listenPrefixes, productName, productVersion);
 
-            //Runs the controller, but as a synchronous operation. It will block until the service closes.
+            //Runs the controller: it returns once its listener (or idle loop) is running, so the adapter is handed back.
             controller.Run(new System.Threading.CancellationToken());
 
-            // Reached only after Run returns. The token passed to it is a default
+            // The token passed to Run is a default
             // CancellationToken, which can never be canceled.
             return service;
         }

@@ -1,18 +1,12 @@
 using BELVANIX.CADfusion.API.Models;
-using BELVANIX.CADfusion.API.Services;
 using BELVANIX.Logging;
 using BELVANIX.REST.Models;
-using BELVANIX.REST.Models.Interfaces;
 using FusionAdapterTools.AdapterInterfaces;
-using FusionAdapterTools.Enums;
-using FusionAdapterTools.Exceptions;
 using FusionAdapterTools.Models;
-using FusionAdapterTools.Models.ValueObjects;
 using FusionAdapterTools.Services;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using FusionEnums = FusionAdapterTools.Enums;
 
 namespace FusionAdapterTools
 {
@@ -60,7 +54,7 @@ namespace FusionAdapterTools
         /// <param name="message">The message.</param>
         /// <param name="reference">The reference.</param>
         /// <returns>Task&lt;FusionNonIncidentMessageResponse&gt;.</returns>
-        public async Task<FusionNonIncidentMessageResponse> SendNonIncident(FusionNonIncidentMessage message, MessageExchangeReference reference)
+        public async Task<FusionNonIncidentMessageResponse> SendNonIncidentMessage(FusionNonIncidentMessage message, MessageExchangeReference reference)
         {
             return await SafelyExecuteServiceMethod(async () => {
                 // sends non-incident command
@@ -80,7 +74,7 @@ namespace FusionAdapterTools
         /// <param name="message">The message.</param>
         /// <param name="reference">The reference.</param>
         /// <returns>Task&lt;FusionErrorResponseMessage&gt;.</returns>
-        public async Task<FusionErrorResponseMessage> SendError(FusionErrorMessage message, MessageExchangeReference reference)
+        public async Task<FusionErrorResponseMessage> SendErrorMessage(FusionErrorMessage message, MessageExchangeReference reference)
         {
             return await SafelyExecuteServiceMethod(async () => {
                     var response = await SendCommand<CADErrorResponseMessage>(FusionCommands.ErrorCommand(message, reference, Logger));

@@ -6,11 +6,8 @@ using BELVANIX.CADfusion.API;
 using BELVANIX.CADfusion.API.Models;
 using BELVANIX.CADfusion.API.Patterns;
 using BELVANIX.Logging;
-using BELVANIX.Logging.Exceptions;
-using BELVANIX.Logging.Interface;
 using BELVANIX.Logging.Types;
 using BELVANIX.REST;
-using BELVANIX.REST.Interface;
 using BELVANIX.REST.Models;
 using FusionAdapterTools.AdapterInterfaces;
 using FusionAdapterTools.Models;
@@ -32,7 +29,11 @@ namespace FusionAdapterTools
         , IPublishErrorService
         , IListen
     {
-        internal ILogService Logger { get; set; }
+
+        private void HeartbeatOverdueNotificationTimerHandler(object state)
+        {
+            Logger.LogTrace("SendHeartbeat() call is expected soon");
+        }
 
         private void HeartbeatOverdueErrorTimerHandler(object state)
         {
@@ -41,12 +42,22 @@ namespace FusionAdapterTools
 
         private static readonly TimeSpan TenSeconds = TimeSpan.FromSeconds(10);
 
+        void IListen.Start()
+        {
+            Run(CancellationToken.None);
+        }
+
+        void IListen.Stop()
+        {
+            m_restClient?.Stop();
+        }
+
         /// <summary>
         /// Heartbeat test mode runs only the test. Otherwise publishing adapters get overdue
         /// timers, snapshots are polled, and the task stays alive until the REST listener ends or
         /// the token is cancelled.
         /// </summary>
-        async Task IListen.StartListeningAsync(CancellationToken cancellationToken)
+        internal async Task Run(CancellationToken cancellationToken = default(CancellationToken))
         {
             if (IsHeartbeatTest)
             {
@@ -72,7 +83,7 @@ namespace FusionAdapterTools
                 {
                     // Handlers are hooked just before the listener runs so that callbacks only
                     // arrive while it is active. The finally block below unhooks them.
-                    m_restClient.OnHeartbeatReceivedAsync = RestClientOnOnHeartbeatReceived;
+                    m_restClient.OnHeartbeatReceivedAsync = ReceiveHeartbeat;
                     m_cadfusionAdapter.RefreshRequested += CadfusionAdapterOnRefreshRequested;
                     SubscribeToCADfusionClient();
                     try
@@ -134,7 +145,7 @@ namespace FusionAdapterTools
             var message = arg.NotificationMessage;
             // The reference is set before wrapping the message, so the vendor call and both error
             // paths share it.
-            message.MessageExchangeReference = Logger.NewMessageExchangeReference(typeof(NonIncidentNotificationMessage).Name, LogContextType.Method);
+            message.MessageExchangeReference = Logger.NewMessageExchangeReference(typeof(NonIncidentNotificationMessage).Name, LogContextType.UpdateFromFusionPLATFORM);
             var fusionNotificationMessage = new FusionNonIncidentNotificationMessage(message);
             fusionNotificationMessage.TransactionInitiatingInterface = message.SourceInterface;
 
@@ -174,7 +185,7 @@ namespace FusionAdapterTools
         private async Task ReceiveHeartbeat(HeartbeatEventArgs heartbeatEventArgs)
         {
             var message = heartbeatEventArgs.Heartbeat;
-            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Heartbeat", LogContextType.Method);
+            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Heartbeat", LogContextType.UpdateFromFusionPLATFORM);
             var systemStatus = new FusionAdapterTools.Models.SystemStatus
             {
                 IsOnline = true,//the REST service can only receive messages if we are online; we could not be at this point in the code if we were not online.
@@ -186,7 +197,7 @@ namespace FusionAdapterTools
             {
                 const InternalServerErrors error = InternalServerErrors.NotImplemented;
                 var description = "Adapter does not implement IReceiveHeartbeats interface";
-                var errorMessage = new CompositeMessage { Messages = new[] { message }, MessageExchangeReference = message.MessageExchangeReference };
+                var errorMessage = new CompositeMessage { Messages = new CADfusionMessage[0], MessageExchangeReference = message.MessageExchangeReference };
                 throw error.Exception(description, errorMessage);
             }
 
@@ -210,7 +221,7 @@ namespace FusionAdapterTools
             // The raw payload is logged under the reference it arrived with.
             // RunUpdateUnitThroughVendorAdapter then replaces that reference.
             if (LogMessageExchangeEnabled)
-                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.In, unitEventArgs.RawMessage);
+                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.FromCFNG, unitEventArgs.RawMessage);
 
             return await RunUpdateUnitThroughVendorAdapter(message);
         }
@@ -219,7 +230,7 @@ namespace FusionAdapterTools
         {
             // This overwrites the incoming reference. The vendor call, the null-reply log and both
             // thrown errors all use the new one.
-            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Update unit", LogContextType.Method);
+            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Update unit", LogContextType.UpdateFromFusionPLATFORM);
             var unitUpdate = Conversion.ToUnitUpdateFromCADUnit(message.Unit);
             unitUpdate.TransactionInitiatingInterface = message.SourceInterface;
 
@@ -258,7 +269,7 @@ namespace FusionAdapterTools
         {
             var message = callEventArgs.Message;
             if (LogMessageExchangeEnabled)
-                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.In, callEventArgs.RawMessage);
+                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.FromCFNG, callEventArgs.RawMessage);
 
             return await RunUpdateCallThroughVendorAdapter(message);
         }

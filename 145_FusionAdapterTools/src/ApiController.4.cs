@@ -5,14 +5,11 @@ using BELVANIX.CADfusion.API.Exceptions;
 using BELVANIX.CADfusion.API.Models;
 using BELVANIX.Logging;
 using BELVANIX.Logging.Types;
-using BELVANIX.REST.Exceptions;
 using BELVANIX.REST.Models;
 using FusionAdapterTools.AdapterInterfaces;
-using FusionAdapterTools.Logging;
-using FusionAdapterTools.Serialization;
 using FusionAdapterTools.Services;
 using Newtonsoft.Json;
-using Conversion = FusionAdapterTools.Serialization.Conversion;
+using Conversion = FusionAdapterTools.Conversion;
 using CADCall = BELVANIX.CADfusion.API.Models.CADCall;
 using Call = FusionAdapterTools.Models.Call;
 using CallEventArgs = BELVANIX.CADfusion.API.CallEventArgs;
@@ -34,7 +31,7 @@ namespace FusionAdapterTools
         {
             // The reference is set before the capability check so the NotImplemented exception
             // carries it.
-            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Update Call", LogContextType.Input);
+            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Update Call", LogContextType.UpdateFromFusionPLATFORM);
 
             var callUpdate = Conversion.ToCallUpdateFromCADCall(message.Call);
             callUpdate.TransactionInitiatingInterface = message.SourceInterface;
@@ -49,7 +46,7 @@ namespace FusionAdapterTools
                 });
             }
 
-            Call response = await RunVendorCodeSafely(() => subscriber.FusionCallUpdateReceived(callUpdate), message, "IUpdateCalls.FusionCallUpdateReceived");
+            Call response = await RunVendorCodeSafely(() => subscriber.FusionCallUpdateReceived(callUpdate, message.MessageExchangeReference), message, "IUpdateCalls.FusionCallUpdateReceived");
             if (response == null)
             {
                 Logger.LogErrorWithCode(ImplementationErrors.NoResponseCall.ErrorCode(), "Adapter SHOULD return a Call in IUpdateCalls.FusionCallUpdateReceived.");
@@ -76,7 +73,7 @@ namespace FusionAdapterTools
         /// </summary>
         public async Task<CADCall> CreateCall(UpdateCallMessage message)
         {
-            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Create Call", LogContextType.Input);
+            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Create Call", LogContextType.UpdateFromFusionPLATFORM);
 
             var call = Conversion.ToCallFromCADCall(message.Call);
             call.TransactionInitiatingInterface = message.SourceInterface;
@@ -142,10 +139,10 @@ namespace FusionAdapterTools
             var message = callEventArgs.Message;
             if (LogMessageExchangeEnabled)
             {
-                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.Outgoing, callEventArgs.RawMessage);
+                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.FromCFNG, callEventArgs.RawMessage);
             }
 
-            return await RunCreateCallThroughVendorAdapter(message);
+            return await CreateCall(message);
         }
 
         #endregion
@@ -173,10 +170,10 @@ namespace FusionAdapterTools
             var message = e.Message;
             // The reference is assigned before logging, so the raw transmission is logged under
             // the new reference.
-            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Resource request", LogContextType.Input);
+            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Resource request", LogContextType.UpdateFromFusionPLATFORM);
             if (LogMessageExchangeEnabled)
             {
-                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.Outgoing, e.RawMessage);
+                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.FromCFNG, e.RawMessage);
             }
 
             var incomingRequest = Conversion.ToIncomingRequest(message.ResourceRequest);
@@ -192,7 +189,7 @@ namespace FusionAdapterTools
             {
                 throw InternalServerErrors.NotImplemented.Exception("Adapter does not implement IReceiveResourceRequests interface", new CompositeMessage {
                     MessageExchangeReference = message.MessageExchangeReference,
-                    Messages = new Message[] { message }
+                    Messages = new CADfusionMessage[] { message }
                 });
             }
 
@@ -219,7 +216,7 @@ namespace FusionAdapterTools
                     throw InternalServerErrors.NotImplemented.Exception("Unknown resource request type: not unit or capability", new CompositeMessage
                     {
                         MessageExchangeReference = message.MessageExchangeReference,
-                        Messages = new Message[] { message }
+                        Messages = new CADfusionMessage[] { message }
                     });
                 }
             }
@@ -241,58 +238,6 @@ namespace FusionAdapterTools
         #endregion
 
         #region IListen
-
-        /// <summary>
-        /// Sends a cancel, deny or grant response to an adapter implementing ISendResourceRequests.
-        /// Other response types are rejected as NotImplemented.
-        /// </summary>
-        public async Task<ResourceRequest> ResourceRequestResponse(ResourceRequestResponseEventArgs e)
-        {
-            var message = e.Message;
-            message.MessageExchangeReference = Logger.NewMessageExchangeReference("Resource request response", LogContextType.Input);
-            if (LogMessageExchangeEnabled)
-            {
-                Logger.LogHttpTransmission(message.MessageExchangeReference, TransmissionDirection.Outgoing, e.RawMessage);
-            }
-
-            var subscriber = m_vendorAdapter as ISendResourceRequests; // adapter is sender terminal, thus "send" resource requests, not "send resource request responses"
-            if (subscriber == null)
-            {
-                throw InternalServerErrors.NotImplemented.Exception("Adapter does not implement ISendResourceRequests interface", new CompositeMessage
-                {
-                    MessageExchangeReference = message.MessageExchangeReference,
-                    Messages = new Message[] { message }
-                });
-            }
-
-            // The conversion runs before the type switch, so it also runs for a type that ends in
-            // the default throw.
-            var update = Conversion.ToResourceRequestResponse(message.ResourceRequestResponse);
-
-            switch (message.ResourceRequestResponse.ResponseType)
-            { 
-                case ResourceRequestResponseType.RequestCancelled:
-                    // A cancellation passes only the request id, while denial and grant get the
-                    // whole converted response.
-                    await RunVendorCodeSafely(() => subscriber.YourRequestCancelled(update.RequestId), message, "ISendResourceRequests.YourRequestCancelled");
-                    break;
-                case ResourceRequestResponseType.RequestDenied:
-                    await RunVendorCodeSafely(() => subscriber.YourRequestDenied(update), message, "ISendResourceRequests.YourRequestDenied");
-                    break;
-                case ResourceRequestResponseType.RequestGranted:
-                    await RunVendorCodeSafely(() => subscriber.YourRequestGranted(update), message, "ISendResourceRequests.YourRequestGranted");
-                    break;
-                default:
-                    throw InternalServerErrors.NotImplemented.Exception("Unknown resource request response type", new CompositeMessage
-                    {
-                        MessageExchangeReference = message.MessageExchangeReference,
-                        Messages = new Message[] { message }
-                    });
-            }
-
-            // The same converted request is returned for every handled response type.
-            return update.Request;
-        }
 
         #endregion
     }

@@ -122,11 +122,11 @@ namespace FusionAdapterTools
             var originalMessage = e.Message;
             // Any reference already on the incoming message is replaced. It is set before logging
             // so the logged transmission and any error below share the same reference.
-            originalMessage.MessageExchangeReference = Logger.NewMessageExchangeReference("Resource Request Response", LogContextType.RequestSenderOfOptionalMethod);
+            originalMessage.MessageExchangeReference = Logger.NewMessageExchangeReference("Resource Request Response", LogContextType.UpdateFromFusionPLATFORM);
 
             if (LogMessageExchangeEnabled)
             {
-                Logger.LogHttpTransmission(originalMessage.MessageExchangeReference, TransmissionDirection.Inbound, e.RawMessage);
+                Logger.LogHttpTransmission(originalMessage.MessageExchangeReference, TransmissionDirection.FromCFNG, e.RawMessage);
             }
 
             // Handling responses is optional for the vendor. Without the interface, every response
@@ -136,7 +136,7 @@ namespace FusionAdapterTools
             {
                 Enum errorCode = InternalServerErrors.NotImplemented;
                 string errorMessage = "Adapter does not implement ISendResourceRequests";
-                CompositeMessage message = new CompositeMessage { MessageExchangeReference = originalMessage.MessageExchangeReference, Messages = new Message[] { originalMessage } };
+                CompositeMessage message = new CompositeMessage { MessageExchangeReference = originalMessage.MessageExchangeReference, Messages = new CADfusionMessage[] { originalMessage } };
                 throw errorCode.Exception(errorMessage, message);
             }
 
@@ -153,7 +153,7 @@ namespace FusionAdapterTools
                     update.TransactionInitiatingInterface = originalMessage.SourceInterface;
                 }
 
-                await RunVendorCodeSafely(() => subscriber.YourRequestCancelled(update), originalMessage, "ISendResourceRequests.YourRequestCancelled");
+                await RunVendorCodeSafely(() => subscriber.YourRequestCancelled(update.RequestId), originalMessage, "ISendResourceRequests.YourRequestCancelled");
 
                 // The request is rebuilt from update after the vendor call, so it reflects update
                 // as it stands then.
@@ -218,6 +218,12 @@ namespace FusionAdapterTools
         /// <param name="responseToken">The response token</param>
         /// <param name="reference">The message exchange reference</param>
         /// <returns>The task containing the system status</returns>
+        Task<SystemStatus> IHeartbeatService.SendHeartbeat(SystemStatus systemStatus, MessageExchangeReference reference)
+        {
+            // Subscribers send a request token so the hub answers with a heartbeat of its own.
+            return SendHeartbeat(systemStatus, IsSubscriber ? Guid.NewGuid().ToString() : null, null, reference);
+        }
+
         public async Task<SystemStatus> SendHeartbeat(SystemStatus systemStatus, string requestToken, string responseToken, MessageExchangeReference reference)
         {
             // This check runs before the timers are reset, so an invalid call does not postpone
@@ -273,7 +279,7 @@ namespace FusionAdapterTools
         /// </summary>
         /// <param name="cancellationToken">The Cancellation Token</param>
         /// <returns>The result of an async operation</returns>
-        async Task CreateSimplePoller(CancellationToken cancellationToken)
+        async Task PollSnapshots(CancellationToken cancellationToken)
         {
             // Polling is set up only when the adapter can supply snapshots and there is either a
             // startup refresh or a positive interval.

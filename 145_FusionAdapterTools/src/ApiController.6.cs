@@ -34,7 +34,7 @@ namespace FusionAdapterTools
     {
         #region HeartbeatService
 
-        async Task IHeartbeatService.SendHeartbeat()
+        private async Task RunHeartbeatTest()
         {
             try
             {
@@ -65,7 +65,7 @@ namespace FusionAdapterTools
                 }
 
                 var systemStatus = new SystemStatus { IsOnline = true, StatusDescription = "Heartbeat Test" };
-                var heartbeatResponse = await SendHeartbeat(systemStatus, callback, null, Logger.NewMessageExchangeReference("Heartbeat test", LogContextType.Unknown));
+                var heartbeatResponse = await SendHeartbeat(systemStatus, callback, null, Logger.NewMessageExchangeReference("Heartbeat test", LogContextType.Startup));
 
                 Logger.LogTrace("HeartbeatTest: Response IsOnline: {0} Status: {1}", heartbeatResponse.IsOnline, heartbeatResponse.StatusDescription);
 
@@ -83,7 +83,7 @@ namespace FusionAdapterTools
                 // The service error may be absent. In that case the code is null and the
                 // exception's own message is logged instead.
                 var errorCode = e.Error != null ? e.Error.Code : null;
-                var errorMessage = e.Error != null ? e.Error.Message : e.Message;
+                var errorMessage = e.Error != null ? e.Error.Description : e.Message;
                 Logger.LogErrorWithCode(errorCode, "{0} => Exception Receiving Heartbeat response{1}",
                     errorMessage,
                     e.HttpStatusCode.HasValue ? ": Status Code " + e.HttpStatusCode.Value : "");
@@ -165,7 +165,7 @@ namespace FusionAdapterTools
             if (LogMessageExchangeEnabled)
             {
                 // A missing HTTP status code is logged as 0.
-                Logger.LogHttpTransmission(command.Reference, TransmissionDirection.ApplicationToApi, restResponse.SentContent, null, null, restResponse.Content, 0L, restResponse.HttpStatusCode.GetValueOrDefault(), restResponse.HttpStatusText);
+                Logger.LogHttpTransmission(command.Reference, TransmissionDirection.ToCFNG, restResponse.SentContent, null, null, restResponse.Content, 0L, restResponse.HttpStatusCode.GetValueOrDefault(), restResponse.HttpStatusText);
             }
 
             IFusionResponse fusionResponse;
@@ -174,7 +174,7 @@ namespace FusionAdapterTools
             return fusionResponse;
         }
 
-        async Task<IFusionResponse> IRefreshService.RefreshEnd(FusionRefreshEndCommand command)
+        private async Task<IFusionResponse> SendRefreshEnd(FusionRefreshEndCommand command)
         {
             BELVANIX.REST.Response<RefreshEndResponseMessage> refreshEndResponse;
             // This call is not wrapped in SafelyExecuteServiceMethod, so exceptions reach the
@@ -185,7 +185,7 @@ namespace FusionAdapterTools
             {
                 // Only the sent content is logged here. The response content and status are
                 // recorded as empty.
-                Logger.LogHttpTransmission(command.Reference, TransmissionDirection.ApplicationToApi, refreshEndResponse.SentContent, null, null, null, 0L, 0, null);
+                Logger.LogHttpTransmission(command.Reference, TransmissionDirection.ToCFNG, refreshEndResponse.SentContent, null, null, null, 0L, 0, null);
             }
 
             IFusionResponse response;
@@ -196,7 +196,7 @@ namespace FusionAdapterTools
         #endregion RefreshService
 
         #region PublishCallService
-        async Task<CallUpdateResponse> IPublishCallService.PublishCall(Call call, string refreshId, MessageExchangeReference reference)
+        async Task<CallUpdateResponse> IRefreshService.EnqueueRefreshedCall(Call call, string refreshId, MessageExchangeReference reference)
         {
             var result = await SafelyExecuteServiceMethod(
                 async () =>
@@ -214,7 +214,7 @@ namespace FusionAdapterTools
         #endregion PublishCallService
 
         #region PublishUnitService
-        async Task<UnitUpdateResponse> IPublishUnitService.PublishUnit(Unit unit, string refreshId, MessageExchangeReference reference)
+        async Task<UnitUpdateResponse> IRefreshService.EnqueueRefreshedUnit(Unit unit, string refreshId, MessageExchangeReference reference)
         {
             var result = await SafelyExecuteServiceMethod(
                 async () =>

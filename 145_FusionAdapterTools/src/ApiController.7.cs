@@ -20,14 +20,14 @@ namespace FusionAdapterTools
                                    IPublishUnitService, IResourceRequestService, ICallTransferService, IPublishNonIncidentService,
                                    IIncidentReportService, IPublishErrorService, IListen
     {
-        private async Task<CallUpdateResponse> PublishUpdateCommandAsync(Call call, MessageExchangeReference reference)
+        async Task<CallUpdateResponse> IPublishCallService.UpdateCall(Call call, MessageExchangeReference reference)
         {
             // The second lambda builds the response returned in place of a failure, so callers
             // inspect the response instead of catching.
             return await SafelyExecuteServiceMethod(
                        async () =>
                            {
-                               FusionResponse<ICompositeResponseMessage> response =
+                               IFusionResponse response =
                                    await SendCommand<CompositeResponseMessage>(
                                        FusionCommands.UpdateRecordCommand(reference, Logger).WithCall(call));
 
@@ -35,7 +35,7 @@ namespace FusionAdapterTools
                                // is null or nothing matches, callUpdate is null and the response
                                // still carries the whole reply. If several entries match, the
                                // first one wins.
-                               CallUpdate callUpdate =
+                               CallUpdateResponse callUpdate =
                                    response.CallUpdates.FirstOrDefault(
                                        r =>
                                        (r != null) && (r.Call != null) && (r.Call.CallId != null)
@@ -44,21 +44,21 @@ namespace FusionAdapterTools
 
                                return new CallUpdateResponse(response, callUpdate);
                            },
-                       response => new CallUpdateResponse(response));
+                       response => new CallUpdateResponse(response, null));
         }
 
-        private async Task<CallUpdateResponse> SendUpdateCommandAsync(CallUpdate callUpdate, MessageExchangeReference reference)
+        async Task<CallUpdateResponse> IPublishCallService.UpdateCall(CallUpdate callUpdate, MessageExchangeReference reference)
         {
             return await SafelyExecuteServiceMethod(
                        async () =>
                            {
-                               FusionResponse<ICompositeResponseMessage> response =
+                               IFusionResponse response =
                                    await SendCommand<CompositeResponseMessage>(
                                        FusionCommands.UpdateCommand(reference, Logger).WithCallUpdate(callUpdate));
 
                                // Matches on the CallId of the update that was sent, so the reply
                                // must echo the same CadId for retrievedCallUpdate to be non-null.
-                               CallUpdate retrievedCallUpdate =
+                               CallUpdateResponse retrievedCallUpdate =
                                    response.CallUpdates.FirstOrDefault(
                                        r =>
                                        (r != null) && (r.Call != null) && (r.Call.CallId != null)
@@ -67,10 +67,10 @@ namespace FusionAdapterTools
 
                                return new CallUpdateResponse(response, retrievedCallUpdate);
                            },
-                       response => new CallUpdateResponse(response));
+                       response => new CallUpdateResponse(response, null));
         }
 
-        private async Task<RefreshEndResponse> SendRefreshStartAsync(List<Call> calls, List<Unit> units, MessageExchangeReference reference)
+        async Task<RefreshEndResponse> IRefreshService.EnqueueRefresh(List<Call> calls, List<Unit> units, MessageExchangeReference reference)
         {
             return await SafelyExecuteServiceMethod(
                        async () =>
@@ -82,7 +82,7 @@ namespace FusionAdapterTools
 
                                // Each call and unit is converted to its CAD form before sending,
                                // and the adapter's result is turned into a plain response.
-                               FusionResponse response =
+                               IFusionResponse response =
                                    (await
                                     m_cadfusionAdapter.SendRefresh(
                                         calls.Select(call => call.ToCADCallFromCall()).ToList(),
@@ -94,7 +94,7 @@ namespace FusionAdapterTools
                        response => new RefreshEndResponse(response));
         }
 
-        private async Task<RefreshEndResponse> SendRefreshEndAsync(string refreshId, MessageExchangeReference reference)
+        async Task<RefreshEndResponse> IRefreshService.EnqueueRefreshEnd(string refreshId, MessageExchangeReference reference)
         {
             return await SafelyExecuteServiceMethod(
                        async () =>
@@ -109,18 +109,18 @@ namespace FusionAdapterTools
                        response => new RefreshEndResponse(response));
         }
 
-        private async Task<UnitUpdateResponse> PublishUpdateCommandAsync(Unit unit, string refreshId, MessageExchangeReference reference)
+        async Task<UnitUpdateResponse> IPublishUnitService.UpdateUnit(Unit unit, MessageExchangeReference reference)
         {
             return await SafelyExecuteServiceMethod(
                        async () =>
                            {
-                               FusionResponse<IUnitUpdateResponseCompositeResponseMessage> response =
-                                   await SendCommand<IUnitUpdateResponseCompositeResponseMessage>(
+                               IFusionResponse response =
+                                   await SendCommand<CompositeResponseMessage>(
                                        FusionCommands.UpdateRecordCommand(reference, Logger).WithUnit(unit));
 
                                // Uses the same matching as for calls, keyed on the unit's CadId. A
                                // null unit.Id or no match yields a null unitUpdate.
-                               UnitUpdate unitUpdate =
+                               UnitUpdateResponse unitUpdate =
                                    response.UnitUpdates.FirstOrDefault(
                                        u =>
                                        (u != null) && (u.Unit != null) && (u.Unit.UnitId != null) && (unit.Id != null)
@@ -128,7 +128,7 @@ namespace FusionAdapterTools
 
                                return new UnitUpdateResponse(response, unitUpdate);
                            },
-                       response => new UnitUpdateResponse(response));
+                       response => new UnitUpdateResponse(response, null));
         }
     }
 }

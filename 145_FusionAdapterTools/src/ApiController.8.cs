@@ -1,4 +1,3 @@
-using BELVANIX.CADdevice.API.Models;
 using BELVANIX.CADfusion.API.Models;
 using BELVANIX.Logging;
 using BELVANIX.REST.Models;
@@ -20,7 +19,7 @@ namespace FusionAdapterTools
             // The second delegate builds the fallback result from the response alone, with no
             // matched item. Callers must handle a null item either way.
             var callUpdateResponse = await SafelyExecuteServiceMethod(async () => {
-                var compositeResponseMessage = await SendCommand<CompositeResponseMessage>(FusionCommands.UpdateRecordCommand(reference, Logger).WithCall(callUpdate));
+                var compositeResponseMessage = await SendCommand<CompositeResponseMessage>(FusionCommands.UpdateCommand(reference, Logger).WithCallUpdate(callUpdate));
                 // Cast to IFusionResponse so the reply's UnitUpdates and
                 // ResourceRequestMessageResponses lists can be read, whatever concrete type
                 // SendCommand returned.
@@ -48,7 +47,7 @@ namespace FusionAdapterTools
             return unitUpdateResponse;
         }
 
-        public async Task<UnitUpdateResponse> UpdateUnitAsync(UnitUpdate unitUpdate, MessageExchangeReference reference)
+        async Task<UnitUpdateResponse> IPublishUnitService.UpdateUnit(UnitUpdate unitUpdate, MessageExchangeReference reference)
         {
             var unitUpdateResponse = await SafelyExecuteServiceMethod(async () =>
             {
@@ -63,16 +62,7 @@ namespace FusionAdapterTools
             return unitUpdateResponse;
         }
 
-        public async Task RespondToResourceRequestAsync(Id requestId, BelvanixRequestResponse response, MessageExchangeReference reference)
-        {
-            // No result is returned, so on failure the caller gets nothing back beyond completion.
-            await SafelyExecuteServiceMethod(async () =>
-            {
-                await SendCommand<CompositeResponseMessage>(FusionCommands.ResourceRequestResponseCommand(requestId, response, reference, Logger));
-            });
-        }
-
-        public async Task<ResourceRequestMessageResponse> SendOutgoingUnitRequestAsync(OutgoingUnitRequest request, MessageExchangeReference reference)
+        async Task<ResourceRequestMessageResponse> IResourceRequestService.RequestUnit(OutgoingUnitRequest request, MessageExchangeReference reference)
         {
             var resourceRequestMessageResponse = await SafelyExecuteServiceMethod(async () =>
             {
@@ -90,7 +80,7 @@ namespace FusionAdapterTools
             return resourceRequestMessageResponse;
         }
 
-        public async Task<ResourceRequestMessageResponse> SendOutgoingCapabilityRequestAsync(OutgoingCapabilityRequest request, MessageExchangeReference reference)
+        async Task<ResourceRequestMessageResponse> IResourceRequestService.RequestCapability(OutgoingCapabilityRequest request, MessageExchangeReference reference)
         {
             var resourceRequestMessageResponse = await SafelyExecuteServiceMethod(async () =>
             {
@@ -103,52 +93,7 @@ namespace FusionAdapterTools
             return resourceRequestMessageResponse;
         }
 
-        public async Task RespondToCallTransferRequestAsync(Id requestId, TransferResponse response, MessageExchangeReference reference)
-        {
-            await SafelyExecuteServiceMethod(async () =>
-            {
-                await SendCommand<CompositeResponseMessage>(FusionCommands.CallTransferResponseCommand(requestId, response, reference, Logger));
-            });
-        }
-
-        public async Task<ResourceRequestMessageResponse> SendOutgoingTeamTransferRequestAsync(TeamTransferRequest request, MessageExchangeReference reference)
-        {
-            var resourceRequestMessageResponse = await SafelyExecuteServiceMethod(async () =>
-            {
-                var compositeResponseMessage = await SendCommand<ResourceRequestResponseMessage>(FusionCommands.ResourceRequestCommand(request, reference, Logger));
-                var response = (IFusionResponse)compositeResponseMessage;
-                var messageResponse = response.ResourceRequestMessageResponses.FirstOrDefault(r => r != null && r.RequestId != null && request != null && request.RequestId != null && r.RequestId.CadId == request.RequestId.CadId);
-                return new ResourceRequestMessageResponse(response, messageResponse);
-            }, response => new ResourceRequestMessageResponse(response, null));
-
-            return resourceRequestMessageResponse;
-        }
-
-        public async Task PublishNonIncidentAsync(NonIncidentUpdate nonIncidentUpdate, MessageExchangeReference reference)
-        {
-            await SafelyExecuteServiceMethod(async () =>
-            {
-                await SendCommand<CompositeResponseMessage>(FusionCommands.UpdateCommand(reference, Logger).WithNonIncidentUpdate(nonIncidentUpdate));
-            });
-        }
-
-        public async Task PublishIncidentReportAsync(IncidentReportUpdate incidentReportUpdate, MessageExchangeReference reference)
-        {
-            await SafelyExecuteServiceMethod(async () =>
-            {
-                await SendCommand<CompositeResponseMessage>(FusionCommands.UpdateCommand(reference, Logger).WithIncidentReportUpdate(incidentReportUpdate));
-            });
-        }
-
-        public async Task PublishErrorAsync(ErrorUpdate errorUpdate, MessageExchangeReference reference)
-        {
-            await SafelyExecuteServiceMethod(async () =>
-            {
-                await SendCommand<CompositeResponseMessage>(FusionCommands.UpdateCommand(reference, Logger).WithError(errorUpdate));
-            });
-        }
-
-        public async Task RefreshAsync(string requestToken)
+        private async Task SolicitHeartbeatAsync(string requestToken)
         {
             // Only adapters that implement IPollSystemStatus can answer a refresh. For any other
             // adapter this method does nothing.
@@ -156,7 +101,7 @@ namespace FusionAdapterTools
             {
                 // Refresh gets no exchange reference from its caller, so a new one is opened for
                 // this poll and its heartbeat.
-                var reference = Logger.NewMessageExchangeReference("Solicit Heartbeat", LogContextType.Request);
+                var reference = Logger.NewMessageExchangeReference("Solicit Heartbeat", LogContextType.UpdateFromFusionPLATFORM);
                 var systemStatus = await pollSystemStatusHandler.PollSystemStatus(reference);
                 // A null status sends no heartbeat at all.
                 if (systemStatus != null)

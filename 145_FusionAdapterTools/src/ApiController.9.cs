@@ -1,5 +1,4 @@
 using BELVANIX.CADfusion.API.Models;
-using BELVANIX.Logging.Log4Net;
 using BELVANIX.REST;
 using BELVANIX.REST.Models;
 using FusionAdapterTools.AdapterInterfaces;
@@ -35,37 +34,21 @@ namespace FusionAdapterTools
         /// rather than an exception. Keep the SendCommand type argument in step with the response
         /// message the wrapper is built from.
         /// </summary>
-        public async Task<HeartbeatMessageResponse> SendHeartbeatMessage(OutgoingHeartbeatMessage message, MessageExchangeReference reference)
-            => await SafelyExecuteServiceMethod(
-                () => SendCommand<HeartbeatMessageResponseMessage>(FusionCommands.OutgoingHeartbeatMessageCommand(message, reference, Logger)),
-                response => new HeartbeatMessageResponse(response));
 
         #endregion
 
         #region Refresh
 
-        public async Task<RefreshMessageResponse> SendRefreshMessage(OutgoingRefreshMessage message, MessageExchangeReference reference)
-            => await SafelyExecuteServiceMethod(
-                () => SendCommand<RefreshMessageResponseMessage>(FusionCommands.OutgoingRefreshMessageCommand(message, reference, Logger)),
-                response => new RefreshMessageResponse(response));
 
         #endregion
 
         #region Publish Call
 
-        public async Task<PublishCallEventResponse> SendCallMessage(OutgoingPublishCallEvent publish, MessageExchangeReference reference)
-            => await SafelyExecuteServiceMethod(
-                () => SendCommand<PublishCallResponseMessage>(FusionCommands.OutgoingPublishCallCommand(publish, reference, Logger)),
-                response => new PublishCallEventResponse(response));
 
         #endregion
 
         #region Publish Unit
 
-        public async Task<PublishUnitEventResponse> PublishUnitEvent(OutgoingPublishUnitEvent publish, MessageExchangeReference reference)
-            => await SafelyExecuteServiceMethod(
-                () => SendCommand<PublishUnitEventResponseMessage>(FusionCommands.OutgoingPublishUnitCommand(publish, reference, Logger)),
-                response => new PublishUnitEventResponse(response));
 
         #endregion
 
@@ -91,7 +74,7 @@ namespace FusionAdapterTools
                 },
                 response => new ResourceRequestMessageResponse(response, null));
 
-        public async Task<ResourceRequestCancelResponse> CancelResourceRequest(ResourceRequestResponse request, MessageExchangeReference reference)
+        async Task<ResourceRequestCancelResponse> IResourceRequestService.CancelRequest(ResourceRequestResponse request, MessageExchangeReference reference)
             => await SafelyExecuteServiceMethod(
                 async () =>
                 {
@@ -117,7 +100,7 @@ namespace FusionAdapterTools
         /// Grant takes a ResourceRequestGrant, while cancel and deny take a
         /// ResourceRequestResponse. The entry is still matched by RequestId.CadId in the same way.
         /// </summary>
-        public async Task<ResourceRequestGrantResponse> GrantResourceRequest(ResourceRequestGrant request, MessageExchangeReference reference)
+        async Task<ResourceRequestGrantResponse> IResourceRequestService.GrantRequest(ResourceRequestGrant request, MessageExchangeReference reference)
                 => await SafelyExecuteServiceMethod(
                 async () =>
                 {
@@ -135,7 +118,7 @@ namespace FusionAdapterTools
                 },
                 response => new ResourceRequestGrantResponse(response, null));
 
-        public async Task<ResourceRequestDenyResponse> DenyResourceRequest(ResourceRequestResponse request, MessageExchangeReference reference)
+        async Task<ResourceRequestDenyResponse> IResourceRequestService.DenyRequest(ResourceRequestResponse request, MessageExchangeReference reference)
                 => await SafelyExecuteServiceMethod(
                 async () =>
                 {
@@ -159,37 +142,21 @@ namespace FusionAdapterTools
 
         #region Call Transfer
 
-        public async Task<CallTransferResponse> SendCallTransfer(OutgoingCallTransfer transfer, MessageExchangeReference reference)
-            => await SafelyExecuteServiceMethod(
-                () => SendCommand<CallTransferResponseMessage>(FusionCommands.OutgoingCallTransferMessageCommand(transfer, reference, Logger)),
-                response => new CallTransferResponse(response));
 
         #endregion
 
         #region Publish Non Incident
 
-        public async Task<PublishNonIncidentResponse> SendPublishNonIncident(OutgoingPublishNonIncident nonIncident, MessageExchangeReference reference)
-            => await SafelyExecuteServiceMethod(
-                () => SendCommand<PublishNonIncidentResponseMessage>(FusionCommands.OutgoingPublishNonIncidentCommand(nonIncident, reference, Logger)),
-                response => new PublishNonIncidentResponse(response));
 
         #endregion
 
         #region Incident Report
 
-        public async Task<IncidentReportMessageResponse> SendIncidentReport(OutgoingIncidentReportMessage message, MessageExchangeReference reference)
-            => await SafelyExecuteServiceMethod(
-                () => SendCommand<IncidentReportResponseMessage>(FusionCommands.OutgoingIncidentReportMessageCommand(message, reference, Logger)),
-                response => new IncidentReportMessageResponse(response));
 
         #endregion
 
         #region Publish Adapter Error
 
-        public async Task<PublishErrorResponse> SendErrorMessage(OutgoingPublishErrorMessage message, MessageExchangeReference reference)
-            => await SafelyExecuteServiceMethod(
-                () => SendCommand<PublishErrorResponseMessage>(FusionCommands.OutgoingPublishErrorCommand(message, reference, Logger)),
-                response => new PublishErrorResponse(response));
 
         #endregion
 

@@ -182,12 +182,12 @@ namespace FusionAdapterTools {
 
         private void LogCleanupHandler(object state) {
             try {
-                Logger.Log(LogMessageSeverity.Trace, "Cleaning up logs older than 30 days.");
+                Logger.Log(LogMessageSeverity.Trace, "Cleaning up logs older than 30 days.", null);
                 // When Logger is not a LogDatabaseWrapper, nothing is dropped, but both trace
                 // messages are still written. Wait blocks the timer thread and wraps task failures
                 // in an AggregateException.
                 LogDatabaseWrapper?.DropLogsOlderThan(TimeSpan.FromDays(30)).Wait();
-                Logger.Log(LogMessageSeverity.Trace, "Finished cleaning up logs older than 30 days.");
+                Logger.Log(LogMessageSeverity.Trace, "Finished cleaning up logs older than 30 days.", null);
             } catch (AggregateException aggregateEx) {
                 LogExceptionAndInnerExceptions(aggregateEx);
             } catch (Exception ex) {
@@ -296,8 +296,8 @@ namespace FusionAdapterTools {
             // call itself.
             try {
                 if (m_vendorAdapter is IPollSystemStatus) {
-                    ((IPollSystemStatus)m_vendorAdapter).PollSystemStatus(Logger.NewMessageExchangeReference("Polling system status", LogContextType.FusionAdapterTools)).
-                    ContinueWith(systemStatus => SendHeartbeat(systemStatus.Result,null,null,Logger.NewMessageExchangeReference("Verifying subscriber adapter settings", LogContextType.FusionAdapterTools)), TaskContinuationOptions.OnlyOnRanToCompletion);
+                    ((IPollSystemStatus)m_vendorAdapter).PollSystemStatus(Logger.NewMessageExchangeReference("Polling system status", LogContextType.Startup)).
+                    ContinueWith(systemStatus => SendHeartbeat(systemStatus.Result,null,null,Logger.NewMessageExchangeReference("Verifying subscriber adapter settings", LogContextType.Startup)), TaskContinuationOptions.OnlyOnRanToCompletion);
                 }
             } catch (NotImplementedException) {
                 Logger.LogErrorWithCode(ApiControllerConfigurationErrors.PollHeartbeatNotImplemented.ErrorCode(), "PollHeartbeat must be implemented");
@@ -368,12 +368,12 @@ namespace FusionAdapterTools {
         internal void SubscribeToCADfusionClient() {
             // These are assignments, not event subscriptions. Calling this again replaces the
             // handlers rather than adding a second set.
-            m_cadfusionClient.OnCreateCallAsync = CadfusionClientOnOnCreateCall;
-            m_cadfusionClient.OnUpdateCallAsync = CadfusionClientOnOnUpdateCall;
-            m_cadfusionClient.OnUpdateUnitAsync = CadfusionClientOnOnUpdateUnit;
-            m_cadfusionClient.OnResourceRequestAsync = CadfusionClientOnOnResourceRequest;
-            m_cadfusionClient.OnResourceRequestResponseAsync = CadfusionClientOnOnResourceRequestResponse;
-            m_cadfusionClient.OnNonIncidentNotificationMessageAsync = CadfusionClientOnNonIncidentNotificationMessageAsync;
+            m_cadfusionClient.OnCreateCallAsync = NewCallFromVendor;
+            m_cadfusionClient.OnUpdateCallAsync = CreateAndSendCallStatusUpdate;
+            m_cadfusionClient.OnUpdateUnitAsync = CreateAndSendUnitStatusUpdate;
+            m_cadfusionClient.OnResourceRequestAsync = ProcessIncomingResourceRequest;
+            m_cadfusionClient.OnResourceRequestResponseAsync = FireInit;
+            m_cadfusionClient.OnNonIncidentNotificationMessageAsync = CreateAndSendNonIncidentMessage;
         }
 
         /// <summary>
@@ -411,121 +411,10 @@ namespace FusionAdapterTools {
             }
         }
 
-        /// <summary>
-        /// This method listens for non incident messages from CADfusion and handles them by invoking the required
-        /// method of the vender adapter
-        /// </summary>
-        private async Task<NonIncidentNotificationMessage> CadfusionClientOnNonIncidentNotificationMessageAsync(NonIncidentEventArgs arg) {
-            var reference = Logger.NewMessageExchangeReference("Incoming non incident for passing to vendor adapter",LogContextType.FusionAdapterTools);
-            GuardRefreshRequest(reference);
-            var refreshAdapter = m_vendorAdapter as ISendNonIncidentMessagesAsync;
-            if (refreshAdapter != null) {
-                Logger.LogDebug("Invoking ISendNonIncidentMessagesAsync.SendNonIncidentNotificationAsync");
-                var result = await refreshAdapter.SendNonIncidentNotificationAsync(arg, reference);
-                Logger.LogDebug("ISendNonIncidentMessagesAsync.SendNonIncidentNotificationAsync Complete");
-
-                return result;
-            }
-            Logger.LogErrorWithCode(InvokeErrors.IncorrectMethodToInvoke.ErrorCode(), "Cannot invoke method on vendor adapter, method could not be found on IRefresh", arg.GetType());
-            // The caller receives null when the adapter does not implement
-            // ISendNonIncidentMessagesAsync.
-            return null;
-        }
         #endregion
         #endregion
 
         #region public methods
-
-        /// <summary>
-        /// Entry point for Publisher adapters, run() invokes methods on classes base interface depending on the adapter
-        /// type. The ICAD interface and its methods will be invoked periodically. The IRefresh interface methods will
-        /// be invoked at start-up or whenever refresh is requested..
-        /// </summary>
-        [SuppressMessage("ReSharper", "AsyncVoidEventHandlerMethod")]
-        internal async Task Run(CancellationToken cancellationToken = default(CancellationToken)) {
-
-            // If the vendor adapter supports IRefresh - register a refreshrequested event
-            if (m_vendorAdapter is IRefresh) {
-                ((IRefresh)m_vendorAdapter).OnRefreshRequested += CadfusionAdapterOnRefreshRequested;
-            }
-
-            // If the vendor adapter supports IPollSnapshot register the request snapshot event
-            if (m_vendorAdapter is IPollSnapshot) {
-                // This is an async event handler, so the raiser cannot observe its exceptions. If
-                // PollSnapshot throws, FireCompletionEvent is never called for that request.
-                m_cadfusionAdapter.OnSendSnapshot += async (s, arg) => {
-                    var reference = Logger.NewMessageExchangeReference("Polling snapshot", LogContextType.FusionAdapterTools);
-                    var getSnapshotTask = await ((IPollSnapshot) m_vendorAdapter).PollSnapshot(reference);
-                    var snapshot = getSnapshotTask;
-                    arg.FireCompletionEvent(snapshot);
-                };
-            }
-
-            // Get the subscriber interface, initialize and subscribe to its ICAD events
-            if (m_vendorAdapter is IDispatcher) {
-                SubscribeToCADfusionClient();
-            }
-
-            // The handlers above are attached before Initialize, so events raised during
-            // initialization already reach them. The startup refresh follows Initialize.
-            m_cadfusionAdapter.Initialize(cancellationToken);
-
-            if (RefreshOnStartup) {
-                m_cadfusionAdapter.Refresh(m_cadfusionAdapter.Logger.NewMessageExchangeReference("Refreshing on start-up", LogContextType.FusionAdapterTools));
-            }
-            // Run blocks until cancellation. Cancelling signals the wait handle, so either wait
-            // returns at once. The 1-second wait under a debugger only shortens each cycle. Stop
-            // is called only after cancellation.
-            if (!Debugger.IsAttached) {
-                while(!cancellationToken.IsCancellationRequested) {
-                    cancellationToken.WaitHandle.WaitOne(60000);
-                }
-            } else {
-                while(!cancellationToken.IsCancellationRequested) {
-                    cancellationToken.WaitHandle.WaitOne(1000);
-                }
-            }
-            m_cadfusionAdapter.Stop();
-        }
-
-        /// <summary>
-        /// This method listens for heartbeats from CADfusion and handles them by invoking the required
-        /// methods of the vender adapter and answering with the system status
-        /// </summary>
-        private async Task RestClientOnOnHeartbeatReceived(HeartbeatEventArgs heartbeatEventArgs) {
-            // Heartbeats addressed to another client id are ignored without any reply.
-            if (!m_vendorAdapter.Id.Equals(heartbeatEventArgs.MessageContext.ClientId)) {
-                return;
-            }
-            var reference = Logger.NewMessageExchangeReference("Heartbeat received",LogContextType.FusionAdapterTools);
-            GuardRefreshRequest(reference);
-            var receiveHeartbeats = m_vendorAdapter as IReceiveHeartbeats;
-            if (receiveHeartbeats != null) {
-                Logger.LogDebug("Invoking IReceiveHeartbeats.OnReceiveHeartbeat");
-                await receiveHeartbeats.OnReceiveHeartbeat(heartbeatEventArgs, reference);
-                Logger.LogDebug("IReceiveHeartbeats.OnReceiveHeartbeat Complete");
-                // The reply heartbeat is always sent at least 60 seconds after the vendor adapter
-                // has handled the incoming one, and the status is polled only after that wait.
-                await Task.Delay(MillisecondsToWaitForVendorAdapterResponse);
-                Logger.LogDebug("Wait cycle complete from IReceiveHeartbeats.OnReceiveHeartbeat");
-                var pollSystemStatus = m_vendorAdapter as IPollSystemStatus;
-                if (pollSystemStatus != null) {
-                    Logger.LogDebug("Invoking IPollSystemStatus.PollSystemStatus");
-                    SystemStatus systemStatus = await pollSystemStatus.PollSystemStatus(reference);
-                    Logger.LogDebug("IPollSystemStatus.PollSystemStatus Complete");
-                    // A null status, or an adapter without IPollSystemStatus, falls through to a
-                    // reply with Status.NA and empty text.
-                    if (systemStatus != null) {
-                        await SendHeartbeat(systemStatus, null, null, reference);
-                        return;
-                    }
-                } 
-                Logger.LogWarningWithCode(ResponseErrors.PollStatusMethodNotFound.ErrorCode(), "System status not available for returning heartbeat.  Entire vendor product may not be online, hung, or not-responsive", Status.NA.ToString());
-                await SendHeartbeat(new SystemStatus(Status.NA, string.Empty), null, null, reference);
-            } else {
-                Logger.LogErrorWithCode(InvokeErrors.IncorrectMethodToInvoke.ErrorCode(), "Cannot invoke method on vendor adapter, method could not be found on IReceiveHeartbeats", heartbeatEventArgs.GetType());
-            }
-        }
 
         #endregion
     }

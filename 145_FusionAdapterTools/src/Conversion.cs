@@ -1026,7 +1026,7 @@ namespace FusionAdapterTools
         {
             CommonCapabilityRequest ret = new CommonCapabilityRequest()
             {
-                RequestedCapability = request.RequestedCapability.Value,
+                RequestedCapability = request.RequestedCapability,
                 RequestedAgency = request.RequestedAgency.Value,
             };
             FillOut(ret, request);

@@ -58,7 +58,7 @@ namespace FusionAdapterTools
         public override CADfusionMessage ToMessage()
         {
             CompositeMessage toReturn = new CompositeMessage();
-            List<Message> lstMessages = new List<Message>();
+            List<CADfusionMessage> lstMessages = new List<CADfusionMessage>();
             foreach(CallUpdate update in m_callUpdates)
             {
                 UpdateCallMessage msg = new UpdateCallMessage();

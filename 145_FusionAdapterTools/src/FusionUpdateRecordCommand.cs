@@ -48,7 +48,7 @@ namespace FusionAdapterTools
             var message = new CompositeMessage();
 
             // All calls come first, then all units, each group in the order it was added.
-            var messages = new List<Message>();
+            var messages = new List<CADfusionMessage>();
 
             foreach(var call in m_calls)
             {

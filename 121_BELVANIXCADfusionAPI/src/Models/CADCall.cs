@@ -600,6 +600,11 @@ namespace BELVANIX.CADfusion.API.Models
 		[JsonProperty("events")]
 		protected IList<HistoryEvent> m_events = new List<HistoryEvent>();
 
+		public virtual HistoryEvent AddComment( string commentId )
+		{
+			return AddComment( commentId, null );
+		}
+
 		/// <summary>
 		/// Appends a Comment-type event at the end of the history. commentId is not checked against
 		/// existing events, so adding the same id twice stores two entries. The new event is

@@ -47,6 +47,12 @@ namespace BELVANIX.CADfusion.API.Models
 		[JsonProperty( "assignedCallUniqueId", NullValueHandling = NullValueHandling.Ignore )]
 		public virtual DeltaField<string> AssignedCallUniqueId { get; set; }
 
+		[JsonProperty( "assignedCallBelvanixId", NullValueHandling = NullValueHandling.Ignore )]
+		public virtual DeltaField<string> AssignedCallBelvanixId { get; set; }
+
+		[JsonProperty( "typeUnit", NullValueHandling = NullValueHandling.Ignore )]
+		public virtual DeltaField<string> TypeUnit { get; set; }
+
 		[JsonProperty( "zone", NullValueHandling = NullValueHandling.Ignore )]
 		public virtual DeltaField<string> Zone { get; set; }
 

@@ -12,5 +12,11 @@ namespace BELVANIX.CADfusion.API.Models
 
 		[JsonProperty( "description", NullValueHandling = NullValueHandling.Ignore )]
 		public string Description { get; set; }
+
+		/// <summary>
+		/// The name FusionAdapterTools reads and sets <see cref="Code"/> under.
+		/// </summary>
+		[JsonIgnore]
+		public string ErrorCode { get { return Code; } set { Code = value; } }
 	}
 }

@@ -57,6 +57,9 @@ namespace BELVANIX.CADfusion.API.Models
 		[JsonProperty( "address", NullValueHandling = NullValueHandling.Ignore )]
 		public string Address { get; set; }
 
+		[JsonProperty( "originatingDispatchCenter", NullValueHandling = NullValueHandling.Ignore )]
+		public string OriginatingDispatchCenter { get; set; }
+
 		public override string Path
 		{
 			get { return "cadfusion/nonincident/notification"; }

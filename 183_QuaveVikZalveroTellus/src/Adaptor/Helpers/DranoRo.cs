@@ -157,7 +157,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 
 				if (zalveroInterfaceSettings != null)
 				{
-					_zalveroInterfaceSettingsStruct = zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.MSG, true);
+					_zalveroInterfaceSettingsStruct = zalveroInterfaceSettings.GetInterfaceSettings(WorkStationType.Switch, true);
 
 					// "NONE FOUND" in the end delimiter marks that no interface setting exists for
 					// this workstation. Startup fails in that case.
@@ -1806,7 +1806,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 				{
 					if (!string.IsNullOrEmpty(fireInfoRec.DutyCode))
 					{
-						retVal = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FIGHTCODES, 
+						retVal = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FMTables, 
                             "4800", fireInfoRec.DutyCode, agencyCode);
 					}
 
@@ -1816,12 +1816,12 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 					{
 						if (string.IsNullOrEmpty(retVal))
 						{
-							retVal = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FIGHTCODES, 
+							retVal = _lookupDataManager.GetDescriptionFromCode(LookupTableType.FMTables, 
                                 "4850", fireInfoRec.Station, agencyCode);
 						}
 						else
 						{
-							retVal = retVal + " - " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FIGHTCODES, 
+							retVal = retVal + " - " + _lookupDataManager.GetDescriptionFromCode(LookupTableType.FMTables, 
                                 "4850", fireInfoRec.Station, agencyCode);
 						}
 					}

@@ -1,4 +1,6 @@
 using FusionAdapterTools.Models;
+using Call = FusionAdapterTools.Models.Call;
+using Comment = FusionAdapterTools.Models.Comment;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

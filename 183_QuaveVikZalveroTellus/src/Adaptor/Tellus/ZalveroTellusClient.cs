@@ -1,5 +1,5 @@
 using FusionAdapterTools.Models;
-using FusionAdapterTools.Servers;
+using Call = FusionAdapterTools.Models.Call;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -464,7 +464,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Tellus
                 string depAgency = _quasaLin.GetDepartmentAgency();
                 // Extra details come from the "CR" response-type codes, keyed by unit id and the
                 // department agency.
-                Mpscodes mpsCodes = (Mpscodes)_lookupDataManager.GetLookupRecord(LookupTableType.RespType, "CR", unitID, depAgency);
+                Mpscodes mpsCodes = (Mpscodes)_lookupDataManager.GetLookupRecord(LookupTableType.MPSCODES, "CR", unitID, depAgency);
                 if (mpsCodes != null)
                 {
                     // trim the mpscodes..
