@@ -61,8 +61,8 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
             foreach (var operation in endpoint.Contract.Operations)
             {
                 // The limit is set on the serializer behavior already attached to the operation,
-                // not on a new instance.
-                operation.Behaviors.Find<DataContractSerializerOperationBehavior>().MaxItemsInObjectGraph = 2000000;
+                // not on a new instance (Mono's client operations carry none: they keep their default).
+                if (operation.Behaviors.Find<DataContractSerializerOperationBehavior>() != null) operation.Behaviors.Find<DataContractSerializerOperationBehavior>().MaxItemsInObjectGraph = 2000000;
             }
         }
     }

@@ -45,7 +45,7 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                     // before any key is read. Settings missing from the file keep the values of
                     // these new objects.
                     retBinding.ReaderQuotas = new XmlDictionaryReaderQuotas();
-                    retBinding.ReliableSession = new OptionalReliableSession();
+                    // (retBinding.ReliableSession = new OptionalReliableSession(): Mono's NetTcpBinding has no reliable session to set; the config leaves its keys out.)
                     retBinding.Security = new NetTcpSecurity();
 
                     // Keys not listed in the switch are ignored, so one file can hold the settings
@@ -191,7 +191,7 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
         {
             Uri assemblyPath = new Uri(Assembly.GetExecutingAssembly().CodeBase);
             // Same steps as GetProxyBinding, but only keys prefixed "SubProxy" are read.
-            string configPath = Path.Combine(Path.GetDirectoryName(assemblyPath.LocalPath), string.Format("QuaveVik.Zalvero.ProxyEndPointReader.{0}.config", "DLL"));
+            string configPath = Path.Combine(Path.GetDirectoryName(assemblyPath.LocalPath), string.Format("QuaveVik.Zalvero.ProxyEndpointReader.{0}.config", "DLL"));
             NetTcpBinding retBinding = new NetTcpBinding();
             try
             {
@@ -203,7 +203,7 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                 if (connectionStrings.Settings.Count > 0)
                 {
                     retBinding.ReaderQuotas = new XmlDictionaryReaderQuotas();
-                    retBinding.ReliableSession = new OptionalReliableSession();
+                    // (retBinding.ReliableSession = new OptionalReliableSession(): Mono's NetTcpBinding has no reliable session to set; the config leaves its keys out.)
                     retBinding.Security = new NetTcpSecurity();
 
                     foreach (var key in connectionStrings.Settings.AllKeys)
@@ -296,7 +296,7 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
         public EndpointAddress GetSubProxyAddress()
         {
             Uri assemblyPath = new Uri(Assembly.GetExecutingAssembly().CodeBase);
-            string configPath = Path.Combine(Path.GetDirectoryName(assemblyPath.LocalPath), string.Format("QuaveVik.Zalvero.ProxyEndPointReader.{0}.config", "DLL"));
+            string configPath = Path.Combine(Path.GetDirectoryName(assemblyPath.LocalPath), string.Format("QuaveVik.Zalvero.ProxyEndpointReader.{0}.config", "DLL"));
 
             EndpointAddress retUri = null;
             try

@@ -14,12 +14,13 @@ namespace QuaveVik.Zalvero.State.Interfaces.Example
     /// InitSession, Connect, a status check, then a query (args[1], e.g. "DQ.D1.ID.TXTOLN/123456789") put on
     /// the queue in a MessageFoxTalk; prints the events until the reply (or a hot file hit) has come or 20 s
     /// have passed, and 2 s more for administrative messages.
-    /// Usage: StateInterfaces.Example.exe port query [folder]
+    /// Usage: StateInterfaces.Example.exe port query [folder]; TTMB: TtmbExample.cs.
     /// </summary>
     class Program
     {
         static int Main(string[] args)
         {
+            if (args[0] == "ttmb") return TtmbExample.Run(args);
             string folder = args.Length > 2 ? args[2] : Path.Combine(Path.GetTempPath(), "foxtalk-example");
             Directory.CreateDirectory(folder);
             SettingsConfig settings = new SettingsConfig(null, "#AGENCY", "#AGENCY", "ALL", folder);
