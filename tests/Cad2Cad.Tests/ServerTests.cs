@@ -189,6 +189,102 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // The partner P2 submits an UPDATE of its call P2-100 (SubmitCallUpdate) with the MDB's dispatch record: its fields
+        // are written to C100, the call of ours linked to P2-100.
+        [Fact]
+        public void SubmitCallUpdate_UpdatesTheLinkedCall()
+        {
+            using (var sample = new Sample())
+            {
+                AddTranslations(sample);
+                AddLinksAndSubmissions(sample);
+                sample.AddFile<Dispatch, DispatchDALC>("DISPATCH", "CallNum");
+                using (var calls = new DispatchDALC(sample.Environment.DataFilePath("DISPATCH")))
+                using (var links = new CadExLnkDALC(sample.Environment.DataFilePath("CADEXLNK")))
+                {
+                    var call = new Dispatch { CallNum = "C100", ReasonText = "ALARM" };
+                    calls.Insert(ref call);
+                    var link = new CadExLnk { CallNum = "C100", EntityType = "@P2", ExternalGUID = "P2-100", API = "P2" };
+                    links.Insert(ref link);
+                }
+                var manager = Start(sample, new Api { Name = "P2" }, new ConcurrentDictionary<string, string>(), out _, out _);
+                try
+                {
+                    var factory = new System.ServiceModel.ChannelFactory<QuaveVik.Zalvero.Cad2Cad.ServiceLibrary.ICad2CadExchange>(new System.ServiceModel.BasicHttpBinding(),
+                        "http://127.0.0.1:18731/Cad2Cad/DefaultCad2CadExchangeService");
+                    factory.CreateChannel().SubmitCallUpdate("<CadPacket><MessageType>ClosedCallForService</MessageType><Header><TransID>8</TransID><QueryType>UPDATE</QueryType>"
+                        + "<FromID>P2-100</FromID><ToID /><TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp><Api /><SubmissionID>S9</SubmissionID></Header><Body><CALLNUM Value=\"100\" />"
+                        + "<DispatchRec><CALLNUM Value=\"100\" /><REASONTEXT Value=\"BARN FIRE\" /><STREETNAME Value=\"MAIN\" /></DispatchRec></Body></CadPacket>");
+                    factory.Close();
+                    var written = new Dispatch();
+                    for (int i = 0; i < 100 && written.ReasonText.Trim() != "BARN FIRE"; i++, Thread.Sleep(100))
+                    {
+                        using (var calls = new DispatchDALC(sample.Environment.DataFilePath("DISPATCH")))
+                        {
+                            written = new Dispatch { CallNum = "C100" };
+                            calls.GetEqual(ref written);
+                        }
+                    }
+                    Assert.Equal("BARN FIRE", written.ReasonText.Trim());
+                    Assert.Equal("MAIN", written.StreetName.Trim());
+                }
+                finally
+                {
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
+        // A call taken on our side (MDB RecType C, unit P12 dispatched) goes through the page template and 134's client to a
+        // partner 105 (here this server's own inbound side, at the client's address) as a CREATE; the partner makes it a
+        // call of its own, numbered from NEXTNUM and linked to our call's link id.
+        [Fact]
+        public void NewCall_SentThroughTheClientAndCreatedByThePartner()
+        {
+            using (var sample = new Sample())
+            {
+                AddTranslations(sample);
+                AddLinksAndSubmissions(sample);
+                sample.AddFile<Dispatch, DispatchDALC>("DISPATCH", "CallNum");
+                sample.AddFile<NextNum, NextNumDALC>("NEXTNUM", "AgencyCode+NumTypeKey+numSubType");
+                using (var nextNum = new NextNumDALC(sample.Environment.DataFilePath("NEXTNUM")))
+                {
+                    var counter = new NextNum { NumTypeKey = "39", Prefix = DateTime.Now.ToString("yy") + "-", AllowResetYN = "N", nextnumber = "77" };
+                    nextNum.Insert(ref counter);
+                }
+                Environment.SetEnvironmentVariable("ZalveroDataPath", System.IO.Path.GetDirectoryName(sample.Environment.DataFilePath("DISPATCH")));
+                var api = new Api { Name = "P2" };
+                CadPacketManagerOutbound outbound;
+                var manager = Start(sample, api, new ConcurrentDictionary<string, string>(), out _, out outbound);
+                var sender = Connect(sample, api, outbound);
+                try
+                {
+                    outbound.ProcessCallData("<MDBCall><CALLNUM Value=\"L1\" /><RecType Value=\"C\" /><DispatchRec><CALLNUM Value=\"L1\" /><REASONTEXT Value=\"BARN FIRE\" />"
+                        + "<EXTAGENCYREFNUM Value=\"\" /></DispatchRec><CallInfoRec><CALLNUM Value=\"L1\" /><CREATEDID Value=\"OP1\" /><CREATEDDATE Value=\"20261213\" /><CREATEDTIME Value=\"1000\" />"
+                        + "<CREATEDSEC Value=\"05\" /></CallInfoRec><RESPONDER_REC><COMMONCADKEY Value=\"P12\" /><CUR_STATUS Value=\"D\" /></RESPONDER_REC></MDBCall>");
+                    string callNum = "";
+                    var written = new Dispatch();
+                    for (int i = 0; i < 100 && written.ReasonText.Trim() != "BARN FIRE"; i++, Thread.Sleep(100))
+                    {
+                        using (var links = new QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.DBHelper(sample.Environment))
+                        using (var calls = new DispatchDALC(sample.Environment.DataFilePath("DISPATCH")))
+                        {
+                            callNum = links.GetCad2Cad2CallLinkGuid(links.GetCadExLinkGuid("L1", "OP1", "20261213", "1000", "05", EntityType.Call, "P2"), "P2");
+                            written = new Dispatch { CallNum = callNum };
+                            calls.GetEqual(ref written);
+                        }
+                    }
+                    Assert.Equal(DateTime.Now.ToString("yy") + "-77", callNum.Trim());
+                    Assert.Equal("BARN FIRE", written.ReasonText.Trim());
+                }
+                finally
+                {
+                    sender.Dispose();
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
         // A message from the partner's unit D7 to our operator OP1 is handed to the chat link (TcpClientManager) as
         // the switch's chat message.
         [Fact]

@@ -14,6 +14,9 @@ using QuaveVik.Zalvero.Business.Mps;
 using QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers;
 using QuaveVik.Zalvero.Cad2Cad.Server.Models.Cad2Cad;
 using QuaveVik.Zalvero.Common;
+using DispatchDALC = QuaveVik.Zalvero.Common.DataAccess.DispatchDALC;
+using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Mps.ReportObjects.Enumerations;
 
@@ -2432,14 +2435,69 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                     XDocument callXMLDataInputDoc = XDocument.Parse(callDataAsXml);
 
+                    // A CREATE or UPDATE packet writes the partner's call to our DISPATCH: UPDATE to the
+                    // call in ToID or linked to the partner's FromID, CREATE to a new call numbered here
+                    // (unless the partner's call is linked already) and linked to that FromID.
+                    string callQueryType = queryType.ToUpper();
+                    bool isCallWrite = callQueryType == Constants.MPSWireMessageType.CREATE || callQueryType == Constants.MPSWireMessageType.UPDATE;
+                    string callNum = isCallWrite && string.IsNullOrEmpty(toID) && !string.IsNullOrEmpty(fromID) ? dbHelper.GetCad2Cad2CallLinkGuid(fromID, api).Trim() : toID;
+                    Dispatch callRecord = new Dispatch();
+                    callRecord.AutoTrimFields = true;
+                    callRecord.CallNum = callNum;
+                    DispatchDALC dispatchDALC = isCallWrite ? new DispatchDALC(_quasaLin.DataFilePath("DISPATCH"), " ", true, BtrFileMode.AccessNormal, -1, " ") : null;
+                    bool isNewCall = isCallWrite && (string.IsNullOrEmpty(callNum) || dispatchDALC.GetEqual(ref callRecord) != BtrStatus.Success);
+                    if (isNewCall && callQueryType == Constants.MPSWireMessageType.UPDATE)
+                    {
+                        errorMsg = "No call is linked to " + fromID;
+                        isCallWrite = false;
+                    }
+
                     foreach (KeyValuePair<string, string> callDataField in _xmlHelper.GetCallDataFieldsFromCADPacket(callXMLDataInputDoc))
                     {
-
+                        SetCallField(callRecord, callDataField.Key, callDataField.Value);
                     }
 
                     foreach (KeyValuePair<string, string> callDataElementDetail in _xmlHelper.GetCallDataDetailsFromCADPacket(callXMLDataInputDoc))
                     {
+                        SetCallField(callRecord, callDataElementDetail.Key, callDataElementDetail.Value);
+                    }
 
+                    if (isCallWrite)
+                    {
+                        if (isNewCall)
+                        {
+                            using (CaseNumberManager caseNumberManager = new CaseNumberManager(_quasaLin))
+                            {
+                                callNum = caseNumberManager.GetNewCallNumber();
+                            }
+                            callRecord.CallNum = callNum;
+                            if (string.IsNullOrEmpty(callNum) || dispatchDALC.Insert(ref callRecord) != BtrStatus.Success)
+                            {
+                                errorMsg = "Call from " + fromID + " could not be created";
+                            }
+                            else
+                            {
+                                dbHelper.SaveCadExLnk(callNum, callRecord.CallTakerID, callRecord.CreatedDate, callRecord.CreatedTime, callRecord.CreatedSec, EntityType.API, fromID, api);
+                                _cadXBus.CTSetUpCallTools();
+                                if (_cadXBus.CTBuildCallHeader(callRecord.tRecBuffer))
+                                {
+                                    _cadXBus.CTAddToOpenCallTable();
+                                }
+                                _cadXBus.CTDisposeCallTools();
+                            }
+                        }
+                        else
+                        {
+                            callRecord.CallNum = callNum;
+                            if (dispatchDALC.Update(ref callRecord) != BtrStatus.Success)
+                            {
+                                errorMsg = "Call " + callNum + " could not be updated";
+                            }
+                        }
+                    }
+                    if (dispatchDALC != null)
+                    {
+                        dispatchDALC.Dispose();
                     }
 
                     // A packet whose header QueryType is CLOSE closes our call: the one in ToID, else the one
@@ -2886,6 +2944,20 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
             catch (Exception ex)
             {
                 _traceLogSource.TraceEvent(TraceEventType.Error, 1, "{0}:{1}  {2}:{3}  {4}:{5}", "ClassName", "CadPacketManagerInbound", "MethodName", "ClearRecordBuffers", "Exception", ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Sets the call record's field of the packet field's name (the MDB's names are upper case), where it has one.
+        /// </summary>
+        private void SetCallField(Dispatch callRecord, string name, string value)
+        {
+            for (short i = 0; i < callRecord.tFieldCount; i++)
+            {
+                if (string.Equals(callRecord.tFieldName(i), name, StringComparison.OrdinalIgnoreCase))
+                {
+                    callRecord.tSetFieldValue(i, value);
+                }
             }
         }
 
