@@ -1,7 +1,9 @@
 // Starts the stand-in for the ZALVERO message switch (Switch.cs) or, with --workstation, a workstation on it
 // (Workstation.cs).
-//   MessageSwitch.exe [port ...]        listens on 127.0.0.1; default 7852 (module port of the MsgSvrDef
-//                                       settings), 7854 (their connect-to port) and 8995 (170, 076, 105)
+//   MessageSwitch.exe [port ...] [--utf16 <workstation>[,...]]
+//                                       listens on 127.0.0.1; default 7852 (module port of the MsgSvrDef
+//                                       settings), 7854 (their connect-to port) and 8995 (170, 076, 105);
+//                                       --utf16 names the pipe workstations that read UTF-16 (123, 108, 180)
 //   MessageSwitch.exe --workstation <name> [--port 7852] [--send "<to> <type> <body>"]
 //                                       logs on as <name>, sends --send or each line typed, prints replies
 using System;
@@ -16,9 +18,12 @@ namespace QuaveVik.Zalvero.MessageSwitch
             int at = Array.IndexOf(args, "--workstation");
             if (at < 0)
             {
-                int[] ports = args.Length > 0 ? Array.ConvertAll(args, int.Parse) : new[] { 7852, 7854, 8995 };
+                string utf16 = Option(args, "--utf16");
+                string[] portArgs = Array.FindAll(args, a => a != "--utf16" && a != utf16);
+                int[] ports = portArgs.Length > 0 ? Array.ConvertAll(portArgs, int.Parse) : new[] { 7852, 7854, 8995 };
                 using (SwitchServer server = new SwitchServer(ports))
                 {
+                    server.Utf16Workstations.UnionWith((utf16 ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
                     server.Start();
                     Console.WriteLine("ZALVERO message switch stand-in listening on 127.0.0.1:" + string.Join(",", ports));
                     Thread.Sleep(Timeout.Infinite);

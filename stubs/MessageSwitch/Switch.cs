@@ -11,6 +11,9 @@
 //   record whole, without the "N", since receivers strip the delimiters and check the body length.
 // - a message goes to the connection known by its mhDeviceIDTo; a connection is known by the
 //   mhDeviceIDFrom of what it sends and by the user of its ClientLogOn.
+// - frames are written in Latin-1, except on the pipe of a workstation named in Utf16Workstations (its
+//   InitSwitchConnection's mhDeviceIDFrom): 107's pipe interfaces (123, 108, 180) read their data socket as
+//   UTF-16LE (ServerDataFormatType.BYTE), where 013 reads ASCII and 080 (no pipe) ASCII.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -169,11 +172,12 @@ namespace QuaveVik.Zalvero.MessageSwitch
         public string EndDelim = SwitchMessage.EndMark + SwitchMessage.Etx;
         /// <summary>The data socket that a pipe interface asked for in its InitSwitchConnection.</summary>
         public SwitchConnection Pipe;
+        public Encoding Encoding = FrameReader.Latin1;
 
         public void Send(SwitchMessage message)
         {
             SwitchConnection to = Pipe ?? this;
-            byte[] data = FrameReader.Latin1.GetBytes(StartDelim + message.Record + EndDelim);
+            byte[] data = to.Encoding.GetBytes(StartDelim + message.Record + EndDelim);
             lock (to)
             {
                 to.Tcp.GetStream().Write(data, 0, data.Length);
@@ -187,6 +191,9 @@ namespace QuaveVik.Zalvero.MessageSwitch
         private readonly List<SwitchConnection> _connections = new List<SwitchConnection>();
         private readonly Dictionary<string, SwitchConnection> _names = new Dictionary<string, SwitchConnection>(StringComparer.OrdinalIgnoreCase);
         private int _messageNumber;
+
+        /// <summary>Workstation IDs whose pipe takes UTF-16LE frames.</summary>
+        public readonly HashSet<string> Utf16Workstations = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         public TextWriter Log = Console.Out;
 
@@ -317,7 +324,7 @@ namespace QuaveVik.Zalvero.MessageSwitch
                     {
                         TcpClient pipe = new TcpClient();
                         pipe.Connect(((IPEndPoint)connection.Tcp.Client.RemoteEndPoint).Address, port);
-                        connection.Pipe = new SwitchConnection { Tcp = pipe };
+                        connection.Pipe = new SwitchConnection { Tcp = pipe, Encoding = Utf16Workstations.Contains(message["mhDeviceIDFrom"]) ? new UnicodeEncoding(false, false) : FrameReader.Latin1 };
                         Run(connection.Pipe);
                     }
                     // As 013's ProviderManager answers an InitSwitchConnection: the reply carries the init body.

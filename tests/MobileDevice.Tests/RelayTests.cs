@@ -5,12 +5,15 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.MessageSwitch;
 using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO;
 using QuaveVik.Zalvero.MobileDevice.Messages;
+using QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web.Helpers;
 using QuaveVik.Zalvero.MobileDevice.Messages.Chat;
+using QuaveVik.Zalvero.MobileDevice.Messages.Person;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using Xunit;
@@ -24,13 +27,133 @@ namespace MobileDevice.Tests
         [Fact]
         public void DeviceChatMessageGoesToTheSwitchAndTheAnswerComesBack()
         {
+            Relay(null, (chatUser, users, device) =>
+            {
+                var chat = new MelmeDorChatMessage();
+                chat.Header.DeviceID = "MELMEDOR";
+                chat.Body.ChatMessage = "UNIT 12 AT SCENE";
+                chat.Body.ChatMessageSenders.Add(new MelmeDorChatMessageSender { IdentificationID = "UNIT12" });
+                chat.Body.ChatMessageReceivers.Add(new MelmeDorChatMessageReceiver { IdentificationID = "DISP1" });
+                byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(chat, typeof(MelmeDorChatMessage)) + "\u0003");
+                device.GetStream().Write(data, 0, data.Length);
+
+                SwitchMessage relayed = Next(users);
+                Assert.Equal((int)ZalveroMessageType.ChatXWData, relayed.Type);
+                var inner = new MsgZALVEROMessageString { tRecBuffer = relayed.Body };
+                var chatData = new MsgChatDataString { tRecBuffer = inner.VarPortion };
+                Assert.Equal("UNIT 12 AT SCENE", chatData.VarPortion.Trim());
+                Assert.Equal("UNIT12", chatData.cdIDFrom.Trim());
+
+                // The chat user answers through the switch, which forwards it on 123's data socket (its pipe).
+                chatData.cdIDFrom = "DISP1";
+                chatData.cdIDTO = "UNIT12";
+                chatData.VarPortion = "10-4";
+                inner.VarPortion = chatData.tRecBuffer;
+                inner.mhMsgBodyLength = inner.VarPortion.Length.ToString();
+                var answer = new MsgZALVEROMessageString { tRecBuffer = relayed.Record };
+                answer.mhDeviceIDTo = answer.mhDeviceIDFrom;
+                answer.mhDeviceIDFrom = "127.0.0.1";
+                answer.VarPortion = inner.tRecBuffer;
+                answer.mhMsgBodyLength = answer.VarPortion.TrimEnd().Length.ToString();
+                Answer(chatUser, answer);
+                var back = (MelmeDorChatMessage)SerializerHelper.DeSerializeXML(ReadDevice(device), typeof(MelmeDorChatMessage));
+                Assert.Equal("10-4", back.Body.ChatMessage.Trim());
+                Assert.Equal("DISP1", back.Body.ChatMessageSenders[0].IdentificationID.Trim());
+            });
+        }
+
+        [Fact]
+        public void DevicePersonSearchAndDetailGoToTheSwitchAndTheRepliesComeBack()
+        {
+            const string deviceID = "MOBILE-UNIT-0001";
+            Relay(sample =>
+            {
+                // The officer the device's credential names (LOGON, FFCODES by LogOnID) and the device, active, in MDEVICE.
+                sample.AddFile<FFCodes, FFCodesDALC>("FFCODES", "ID", "LastName*", "Troop+Barracks*", "MobileID*", "ModifiedDate+ModifiedTime*", "LogOnID*");
+                sample.AddFile<MDevice, MDeviceDALC>("MDEVICE", "LicenseType+SystemCode+SerialNum+DeviceID", "ActiveYN+LicenseType+SystemCode+SerialNum+DeviceID", "DeviceID");
+                using (var logons = new LOGONDALC(sample.Environment.DataFilePath("LOGON")))
+                using (var officers = new FFCodesDALC(sample.Environment.DataFilePath("FFCODES")))
+                using (var devices = new MDeviceDALC(sample.Environment.DataFilePath("MDEVICE")))
+                {
+                    var logon = new LOGON { LogOnID = "OFC1", Password = "SECRET" };
+                    var officer = new FFCodes { ID = "O1", LogOnID = "OFC1" };
+                    var device = new MDevice { DeviceID = deviceID, ActiveYN = "Y" };
+                    Assert.Equal(BtrStatus.OK, logons.Insert(ref logon));
+                    Assert.Equal(BtrStatus.OK, officers.Insert(ref officer));
+                    Assert.Equal(BtrStatus.OK, devices.Insert(ref device));
+                }
+            }, (recordsUser, users, device) =>
+            {
+                string error;
+                string credential = CryptoManager.Encrypt("OFC1      secret", deviceID, out error);
+                var search = new SimplePersonListQuery();
+                search.Header.Credential = credential;
+                search.Header.DeviceID = deviceID;
+                search.Body.PersonSurName = "doe";
+                search.Body.SearchMales = "T";
+                var detail = new SimplePersonDetailQuery();
+                detail.Header.Credential = credential;
+                detail.Header.DeviceID = deviceID;
+                detail.Body.UniqueID = "123456789";
+                var replies = new[]
+                {
+                    Tuple.Create((MobileDeviceMessageBase)search, ZalveroMessageType.RecCheckMatchList, new MSGRecCheckMatchListString { rcSSN = "123456789", rcLastName = "DOE", rcFirstName = "JOHN", rcDOB = "19800101",
+                        VarPortion = new MSGRecCheckMatchListString { rcSSN = "987654321", rcLastName = "DOE", rcFirstName = "JANE" }.tRecBuffer }.tRecBuffer),
+                    Tuple.Create((MobileDeviceMessageBase)detail, ZalveroMessageType.RecCheckReply, new MSGRecCheckReplyString { rcSSN = "123456789", VarPortion = "DOE, JOHN  DOB 19800101" }.tRecBuffer),
+                };
+                foreach (var reply in replies)
+                {
+                    byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(reply.Item1, reply.Item1.GetType()) + "\u0003");
+                    device.GetStream().Write(data, 0, data.Length);
+
+                    // 123 asks a record check for the officer, addressed from the device's socket (mhUnitID).
+                    SwitchMessage asked = Next(users);
+                    Assert.Equal((int)ZalveroMessageType.RecCheckRequest, asked.Type);
+                    var inner = new MsgZALVEROMessageString { tRecBuffer = asked.Body };
+                    var request = new MSGRecCheckRequestString { tRecBuffer = inner.VarPortion };
+                    Assert.Equal("OFC1", request.rcID.Trim());
+                    Assert.Equal(reply.Item1 == search ? "DOE" : "123456789", reply.Item1 == search ? request.rcLastName.Trim() : request.rcSSN.Trim());
+
+                    inner.mhMsgType = ((int)reply.Item2).ToString();
+                    inner.VarPortion = reply.Item3;
+                    inner.mhMsgBodyLength = inner.VarPortion.TrimEnd().Length.ToString();
+                    var answer = new MsgZALVEROMessageString { tRecBuffer = asked.Record };
+                    answer.mhMsgType = ((int)reply.Item2).ToString();
+                    answer.mhDeviceIDTo = answer.mhDeviceIDFrom;
+                    answer.mhDeviceIDFrom = "127.0.0.1";
+                    answer.VarPortion = inner.tRecBuffer;
+                    answer.mhMsgBodyLength = answer.VarPortion.TrimEnd().Length.ToString();
+                    Answer(recordsUser, answer);
+                    string xml = ReadDevice(device);
+                    if (reply.Item1 == search)
+                    {
+                        var list = (SimplePersonListReply)SerializerHelper.DeSerializeXML(xml, typeof(SimplePersonListReply));
+                        Assert.Equal(new[] { "JOHN 19800101 123456789", "JANE  987654321" }, list.Body.Persons.ConvertAll(p => p.PersonGivenName + " " + p.PersonBirthDate + " " + p.IdentificationID));
+                    }
+                    else
+                    {
+                        var person = (SimplePersonDetailReply)SerializerHelper.DeSerializeXML(xml, typeof(SimplePersonDetailReply));
+                        Assert.Equal("123456789", person.Body.UniqueID);
+                        Assert.StartsWith("DOE, JOHN  DOB 19800101", person.Body.Report);
+                    }
+                }
+            });
+        }
+
+        /// <summary>The switch user (reached under 123's module address) answers on the switch; its answer reaches
+        /// the device through 123's data socket.</summary>
+        private static void Relay(Action<Sample> prepare, Action<TcpClient, FrameReader, TcpClient> job)
+        {
             int switchPort = FreePort(7911), webPort = FreePort(switchPort + 1);
             using (var sample = new Sample())
             using (var switchLog = new StringWriter())
             using (var switchServer = new SwitchServer(switchPort))
             {
                 switchServer.Log = TextWriter.Synchronized(switchLog);
+                // 123's data socket reads UTF-16 (its workstation ID is the sample's MSGWKSV2 WorkstationID, $HOST).
+                switchServer.Utf16Workstations.Add(System.Net.Dns.GetHostName());
                 switchServer.Start();
+                if (prepare != null) prepare(sample);
                 var eventBoard = new EventBoard();
                 var utils = new Utils(eventBoard, sample.Folder);
                 var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
@@ -52,49 +175,7 @@ namespace MobileDevice.Tests
                         var users = new FrameReader(chatUser.GetStream());
                         Send(chatUser, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ClientLogOn, "1", "127.0.0.1", "", new MSGClientLogOnString { clnPerID1 = "127.0.0.1" }.tRecBuffer));
                         Next(users);
-
-                        var chat = new MelmeDorChatMessage();
-                        chat.Header.DeviceID = "MELMEDOR";
-                        chat.Body.ChatMessage = "UNIT 12 AT SCENE";
-                        chat.Body.ChatMessageSenders.Add(new MelmeDorChatMessageSender { IdentificationID = "UNIT12" });
-                        chat.Body.ChatMessageReceivers.Add(new MelmeDorChatMessageReceiver { IdentificationID = "DISP1" });
-                        byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(chat, typeof(MelmeDorChatMessage)) + "\u0003");
-                        device.GetStream().Write(data, 0, data.Length);
-
-                        SwitchMessage relayed = Next(users);
-                        Assert.Equal((int)ZalveroMessageType.ChatXWData, relayed.Type);
-                        var inner = new MsgZALVEROMessageString { tRecBuffer = relayed.Body };
-                        var chatData = new MsgChatDataString { tRecBuffer = inner.VarPortion };
-                        Assert.Equal("UNIT 12 AT SCENE", chatData.VarPortion.Trim());
-                        Assert.Equal("UNIT12", chatData.cdIDFrom.Trim());
-
-                        // The answer comes back on 123's data socket (its pipe, port 8990), as the switch forwards it there:
-                        // the chat record inside a header for the switch, UTF-16 as 123 reads that socket (the stand-in
-                        // writes its pipe in Latin-1, see README).
-                        chatData.cdIDFrom = "DISP1";
-                        chatData.cdIDTO = "UNIT12";
-                        chatData.VarPortion = "10-4";
-                        inner.VarPortion = chatData.tRecBuffer;
-                        inner.mhMsgBodyLength = inner.VarPortion.Length.ToString();
-                        var answer = new MsgZALVEROMessageString { tRecBuffer = relayed.Record };
-                        answer.mhDeviceIDTo = answer.mhDeviceIDFrom;
-                        answer.mhDeviceIDFrom = "127.0.0.1";
-                        answer.VarPortion = inner.tRecBuffer;
-                        answer.mhMsgBodyLength = answer.VarPortion.TrimEnd().Length.ToString();
-                        using (var pipe = new TcpClient("127.0.0.1", 8990))
-                        {
-                            byte[] frame = new UnicodeEncoding(false, false).GetBytes("\u0002" + answer.tRecBuffer.TrimEnd() + "\u0003");
-                            pipe.GetStream().Write(frame, 0, frame.Length);
-                            var reply = new StringBuilder();
-                            var buffer = new byte[4096];
-                            while (reply.ToString().IndexOf('\u0003') < 0)
-                            {
-                                reply.Append(Encoding.ASCII.GetString(buffer, 0, device.GetStream().Read(buffer, 0, buffer.Length)));
-                            }
-                            var back = (MelmeDorChatMessage)SerializerHelper.DeSerializeXML(reply.ToString().Trim('\u0002', '\u0003'), typeof(MelmeDorChatMessage));
-                            Assert.Equal("10-4", back.Body.ChatMessage.Trim());
-                            Assert.Equal("DISP1", back.Body.ChatMessageSenders[0].IdentificationID.Trim());
-                        }
+                        job(chatUser, users, device);
                     }
                 }
                 finally
@@ -126,6 +207,23 @@ namespace MobileDevice.Tests
         {
             byte[] data = FrameReader.Latin1.GetBytes(SwitchMessage.Stx + SwitchMessage.StartMark + message.Record.Trim() + "N" + SwitchMessage.EndMark + SwitchMessage.Etx);
             client.GetStream().Write(data, 0, data.Length);
+        }
+
+        private static void Answer(TcpClient chatUser, MsgZALVEROMessageString answer)
+        {
+            byte[] frame = FrameReader.Latin1.GetBytes(SwitchMessage.Stx + SwitchMessage.StartMark + answer.tRecBuffer.TrimEnd() + SwitchMessage.EndMark + SwitchMessage.Etx);
+            chatUser.GetStream().Write(frame, 0, frame.Length);
+        }
+
+        private static string ReadDevice(TcpClient device)
+        {
+            var reply = new StringBuilder();
+            var buffer = new byte[4096];
+            while (reply.ToString().IndexOf('\u0003') < 0)
+            {
+                reply.Append(Encoding.ASCII.GetString(buffer, 0, device.GetStream().Read(buffer, 0, buffer.Length)));
+            }
+            return reply.ToString().Trim('\u0002', '\u0003');
         }
 
         private static SwitchMessage Next(FrameReader reader)

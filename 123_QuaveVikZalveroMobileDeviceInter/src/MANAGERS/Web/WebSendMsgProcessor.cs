@@ -87,20 +87,20 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
         }
 
         /// <summary>
-        /// A person list reply (MSGMNXASReplyString) to the device as an SPLR: one person a line of
-        /// VarPortion, its fields pipe-delimited as last, first, middle name, DOB, ID, sex, address.
+        /// A record check match list (the switch's answer to the RecCheckRequest of an SPLQ) to the device as an SPLR:
+        /// one person a MSGRecCheckMatchListString record, the next record following in its VarPortion.
         /// </summary>
         private bool ProcessSPLRToWeb(MsgZALVEROMessageString zalveroMessageString)
         {
-            MSGMNXASReplyString replyBody = new MSGMNXASReplyString();
-            replyBody.tRecBuffer = zalveroMessageString.VarPortion;
             SimplePersonListReply reply = new SimplePersonListReply();
             reply.Header.Credential = zalveroMessageString.mhLogOnID;
             reply.Header.DeviceID = zalveroMessageString.mhDeviceIDTo;
-            foreach (string line in replyBody.VarPortion.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            for (string rest = zalveroMessageString.VarPortion; rest.Trim().Length > 0; )
             {
-                string[] fields = (line + "||||||").Split('|');
-                reply.Body.Persons.Add(new SimplePersonListReplyItem { PersonSurName = fields[0].Trim(), PersonGivenName = fields[1].Trim(), PersonMiddleName = fields[2].Trim(), PersonBirthDate = fields[3].Trim(), IdentificationID = fields[4].Trim(), Gender = fields[5].Trim(), Address = fields[6].Trim() });
+                MSGRecCheckMatchListString match = new MSGRecCheckMatchListString();
+                match.tRecBuffer = rest.PadRight(match.tFixedRecLen);
+                reply.Body.Persons.Add(new SimplePersonListReplyItem { PersonSurName = match.rcLastName.Trim(), PersonGivenName = match.rcFirstName.Trim(), PersonMiddleName = match.rcMiddleName.Trim(), PersonBirthDate = match.rcDOB.Trim(), IdentificationID = match.rcSSN.Trim() });
+                rest = match.VarPortion;
             }
 
             _eventBoard.PostEvent(this, new WebSendEventArgs(SerializerHelper.SerializeObjectToXML<SimplePersonListReply>(reply, true, true), zalveroMessageString.mhUnitID));
@@ -108,16 +108,17 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
         }
 
         /// <summary>
-        /// A person detail reply (MSGMNXADReplyString) to the device as an SPDR carrying its report text.
+        /// A record check reply (the answer to the RecCheckRequest of an SPDQ, keyed by its UniqueID in rcSSN) to the
+        /// device as an SPDR carrying its report text.
         /// </summary>
         private bool ProcessSPDRToWeb(MsgZALVEROMessageString zalveroMessageString)
         {
-            MSGMNXADReplyString replyBody = new MSGMNXADReplyString();
+            MSGRecCheckReplyString replyBody = new MSGRecCheckReplyString();
             replyBody.tRecBuffer = zalveroMessageString.VarPortion;
             SimplePersonDetailReply reply = new SimplePersonDetailReply();
             reply.Header.Credential = zalveroMessageString.mhLogOnID;
             reply.Header.DeviceID = zalveroMessageString.mhDeviceIDTo;
-            reply.Body.UniqueID = replyBody.mrXARefID.Trim();
+            reply.Body.UniqueID = replyBody.rcSSN.Trim();
             reply.Body.Report = replyBody.VarPortion;
 
             _eventBoard.PostEvent(this, new WebSendEventArgs(SerializerHelper.SerializeObjectToXML<SimplePersonDetailReply>(reply, true, true), zalveroMessageString.mhUnitID));
@@ -243,10 +244,10 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
 
             switch ((ZalveroMessageType)Enum.Parse(typeof(ZalveroMessageType), innerWrappedZALVEROMessageString.mhMsgType))
             {
-                case ZalveroMessageType.AddressedStatusListRequestMsg:
+                case ZalveroMessageType.RecCheckMatchList:
                     bRetVal = ProcessSPLRToWeb(innerWrappedZALVEROMessageString);
                     break;
-                case ZalveroMessageType.AddressedStatusRequestMsg:
+                case ZalveroMessageType.RecCheckReply:
                     bRetVal = ProcessSPDRToWeb(innerWrappedZALVEROMessageString);
                     break;
                 case ZalveroMessageType.ChatXWData:
