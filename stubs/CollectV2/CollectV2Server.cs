@@ -1,0 +1,151 @@
+// Stand-in for the COLLECT state web services (the state's SOAP services that 128's COLLECTV2 state definition
+// calls through its ASMX proxies; not in this repository), an HttpListener on 127.0.0.1. Every request is kept
+// (Received). It answers, in the namespaces of the request it gets:
+// - PersonVehicleBoatQueryRequest: a PersonVehicleBoatQueryResponse whose InfoMessages name what was asked
+//   ("COLLECT NO RECORD" and the person, vehicle or boat search fields with their values);
+// - any other operation: a SOAP fault naming it.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+
+namespace QuaveVik.Zalvero.CollectV2
+{
+    public class CollectV2Server : IDisposable
+    {
+        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private readonly HttpListener _listener = new HttpListener();
+
+        /// <summary>The SOAP bodies received, in order.</summary>
+        public readonly List<XElement> Received = new List<XElement>();
+
+        public TextWriter Log = Console.Out;
+
+        public CollectV2Server(int port)
+        {
+            if (port == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            Port = port;
+            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        }
+
+        public int Port { get; private set; }
+
+        /// <summary>The service URL for the COLV2 setting (any path is served).</summary>
+        public string Url { get { return "http://127.0.0.1:" + Port + "/ctsp/"; } }
+
+        public void Start()
+        {
+            _listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context = _listener.GetContext();
+                        ThreadPool.QueueUserWorkItem(_ => Answer(context));
+                    }
+                }
+                catch (Exception)
+                {
+                    // closed
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        private void Answer(HttpListenerContext context)
+        {
+            string reply;
+            int status = 200;
+            try
+            {
+                string text;
+                using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                {
+                    text = reader.ReadToEnd();
+                }
+                XElement request = XDocument.Parse(text).Root.Element(Soap + "Body").Elements().First();
+                lock (Received)
+                {
+                    Received.Add(request);
+                }
+                Log.WriteLine("IN " + context.Request.Headers["SOAPAction"] + " " + request.Name.LocalName + ": " + Asked(request));
+                if (request.Name.LocalName == "PersonVehicleBoatQueryRequest")
+                {
+                    reply = PersonVehicleBoatReply(request).ToString(SaveOptions.DisableFormatting);
+                }
+                else
+                {
+                    status = 500;
+                    reply = Fault("operation " + request.Name.LocalName + " is not served by this stand-in");
+                }
+            }
+            catch (Exception ex)
+            {
+                status = 500;
+                reply = Fault(ex.Message);
+            }
+            byte[] data = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + reply);
+            try
+            {
+                context.Response.StatusCode = status;
+                context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.ContentLength64 = data.Length;
+                context.Response.OutputStream.Write(data, 0, data.Length);
+                context.Response.Close();
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLine("caller gone: " + ex.Message);
+            }
+        }
+
+        /// <summary>The search fields of the request with their values, e.g. "LastName=SMITH FirstName=JOHN".</summary>
+        private static string Asked(XElement request)
+        {
+            var parms = request.Elements().Where(e => e.Name.LocalName.EndsWith("SearchParms"));
+            return string.Join(" ", parms.SelectMany(p => p.Descendants()).Where(e => !e.HasElements && e.Value.Trim().Length > 0)
+                .Select(e => e.Name.LocalName + "=" + e.Value.Trim()));
+        }
+
+        private static XElement PersonVehicleBoatReply(XElement request)
+        {
+            // The response's own elements stand in the namespace of the query; its extension elements (InfoMessages)
+            // in that of the request's ServiceHeader.
+            XNamespace queries = request.Name.Namespace;
+            XElement header = request.Elements().FirstOrDefault(e => e.Name.LocalName == "ServiceHeader");
+            XNamespace ext = header != null ? header.Name.Namespace : queries;
+            return new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body",
+                new XElement(queries + "PersonVehicleBoatQueryResponse",
+                    new XElement(ext + "InfoMessages", "COLLECT NO RECORD " + Asked(request)))));
+        }
+
+        private static string Fault(string message)
+        {
+            return new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", new XElement(Soap + "Fault",
+                new XElement("faultcode", "soap:Server"), new XElement("faultstring", message)))).ToString(SaveOptions.DisableFormatting);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                _listener.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading;
+using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Enumerations;
+using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.CollectV2;
+using QuaveVik.Zalvero.MessageSwitch;
+using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
+using QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO;
+using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Mvp.Views;
+using QuaveVik.Zalvero.State.Generic.WeakEvents;
+using Xunit;
+
+namespace StateHost.Tests
+{
+    /// <summary>080 with the COLLECTV2 state definition (COLV2 setting: the service URLs and credential): a workstation's
+    /// person query goes through the switch stand-in to 080, to the COLLECT web services stand-in over SOAP, and back.</summary>
+    public class CollectV2RoundTripTests
+    {
+        [Fact]
+        public void WorkstationQueryIsAnsweredByTheCollectWebServicesThroughTheSwitch()
+        {
+            int switchPort = FreePort();
+            using (var sample = new Sample())
+            using (var switchLog = new StringWriter())
+            using (var switchServer = new SwitchServer(switchPort))
+            using (var state = new CollectV2Server(0))
+            {
+                switchServer.Log = TextWriter.Synchronized(switchLog);
+                switchServer.Start();
+                state.Start();
+
+                StateRoundTripTests.OwnStateLog(sample);
+                var eventBoard = new EventBoard();
+                var utils = new Utils(eventBoard, sample.Folder);
+                var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
+                server.ModulePort = switchPort.ToString();
+                utils.SaveSetting("MsgSvrDef", server.tRecBuffer, "MSG", "#AGENCY", "", true, "01");
+                // The COLLECTV2 view's settings, as its Save button stores them.
+                var collect = new SettingsCollV2String
+                {
+                    PersonVehicleBoatQueryServiceURL = state.Url + "PersonVehicleBoatQueryService",
+                    CorrelatedMessageServiceURL = state.Url + "CorrelatedMessageService",
+                    CaseFileQueryServiceURL = state.Url + "CaseFileQueryService",
+                    NetworkCredentialName = "SPDUSER", NetworkCredentialPassword = "SPDPASS",
+                    ServiceHeaderSourceORI = "CT0000001", ServiceHeaderUserID = "101", NextCorrelationId = "1", DelayTime = "5",
+                    AutoDriverLookup = "N", AutoImageLookup = "N"
+                };
+                utils.SaveSetting("COLV2", collect.tRecBuffer, "", "DEFAULT", "", true, "1");
+                sample.AddFile<Mpscodes, MpscodesDALC>("MPSCODES", "Table+KeyCode");
+                using (var codes = new MpscodesDALC(sample.Environment.DataFilePath("MPSCODES")))
+                {
+                    Assert.True(codes.InsertOrUpdate(new Mpscodes { Table = "DO", KeyCode = "CT0000001", DeviceMnemonic = "WK1", Troop = "SPD", AorI = "A" }));
+                }
+
+                // As HostView builds them for protocol COLLECTV2: switch side first.
+                var switchView = new SwitchConnectionView(utils, eventBoard);
+                var stateView = new COLLECTV2View(utils, eventBoard);
+                try
+                {
+                    Assert.True(switchView.DoStartup());
+                    string module = WaitFor(switchLog, @"IN type 101 id \S+ from (\S+)");
+
+                    using (var workstation = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 40000 })
+                    {
+                        var reader = new FrameReader(workstation.GetStream());
+                        string header = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "0", "WKS1", module, "").Record;
+                        string row = "1|L|101||UNIT1|WKS1|SPD|CT0000001|127.0.0.1|||||" + header.Substring(0, new MsgZALVEROMessageV2String().tFixedRecLen);
+                        Send(workstation, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ModuleUserList, "1", "WKS1", module,
+                            new MsgModuleUserListString { muTypeUpdate = "A", muItemNum = "1", VarPortion = row }.tRecBuffer));
+
+                        var request = new MSGStateRequestString { srMsgType = "QW", srMsgKey = "QW", srZALVEROMsgType = "9501", srOfficerID = "101", VarPortion = "QW.NAM/SMITH,JOHN.DOB/19700101" };
+                        SwitchMessage query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "3", "WKS1", module, request.tRecBuffer);
+                        query["mhStateORIFrom"] = "CT0000001";
+                        query["mhUnitID"] = "UNIT1";
+                        Send(workstation, query);
+
+                        var init = Reply(reader);
+                        Assert.Equal("INIT", init.srMsgType.Trim());
+                        Assert.Equal("1", init.srCorrelationID.Trim());
+                        // The state's answer: the person query went to PersonVehicleBoatQueryOperation, whose reply names it.
+                        var answer = Reply(reader);
+                        Assert.Equal("1", answer.srCorrelationID.Trim());
+                        Assert.Equal("CTWEB", answer.srMsgType.Trim());
+                        Assert.Equal("DMV", answer.srMsgKey.Trim());
+                        Assert.Contains("COLLECT NO RECORD PersonGivenName=JOHN PersonLastName=SMITH PersonBirthDate=19700101", answer.VarPortion);
+                    }
+                    Assert.Equal("PersonVehicleBoatQueryRequest", state.Received.Single().Name.LocalName);
+                }
+                finally
+                {
+                    switchView.DoShutdown();
+                    stateView.Dispose();
+                }
+            }
+        }
+
+        private static int FreePort()
+        {
+            for (int port = 7921; ; port++)
+            {
+                try
+                {
+                    var listener = new TcpListener(System.Net.IPAddress.Loopback, port);
+                    listener.Start();
+                    listener.Stop();
+                    return port;
+                }
+                catch (SocketException)
+                {
+                }
+            }
+        }
+
+        private static void Send(TcpClient client, SwitchMessage message)
+        {
+            byte[] data = FrameReader.Latin1.GetBytes(SwitchMessage.Stx + SwitchMessage.StartMark + message.Record.Trim() + "N" + SwitchMessage.EndMark + SwitchMessage.Etx);
+            client.GetStream().Write(data, 0, data.Length);
+        }
+
+        private static MSGStateReplyString Reply(FrameReader reader)
+        {
+            string error;
+            string content = reader.Next();
+            SwitchMessage message = SwitchMessage.Parse(content.Substring(SwitchMessage.StartMark.Length, content.Length - SwitchMessage.StartMark.Length - SwitchMessage.EndMark.Length), out error);
+            Assert.True((int)ZalveroMessageType.StateReply == message.Type, message.ToString());
+            return new MSGStateReplyString { tRecBuffer = message.Body };
+        }
+
+        private static string WaitFor(StringWriter log, string pattern)
+        {
+            var clock = Stopwatch.StartNew();
+            Match match;
+            while (!(match = Regex.Match(log.ToString(), pattern)).Success && clock.Elapsed.TotalSeconds < 30)
+            {
+                Thread.Sleep(200);
+            }
+            return match.Groups[1].Value;
+        }
+    }
+}
