@@ -87,10 +87,10 @@ namespace StateGateway.Tests
         }
 
         // Runs one request from the state plug through the gateway and the mainframe and returns the reply.
-        private static string Query(string request, string until)
+        private static string Query(string request, string until, string password = "SECRET")
         {
             string records = Path.GetTempFileName();
-            File.WriteAllText(records, "ABC123|OWNER JOHN DOE 2019 HONDA CIVIC\nDOE,JOHN|WANTED: HARTFORD PD WARRANT 24-118\n");
+            File.WriteAllText(records, "ABC123|OWNER JOHN DOE 2019 HONDA CIVIC\nDOE,JOHN|WANTED: HARTFORD PD WARRANT 24-118\nD1234567|LICENSE VALID CLASS 2 EXP 20290101\n");
             int hostPort = FreePort(), interfacePort = FreePort();
             Process host = StartHost(hostPort, records), gateway = StartGateway(interfacePort);
             try
@@ -100,7 +100,7 @@ namespace StateGateway.Tests
                     // A PARAMETERS message that arrives while the link is still setting up its queues is lost.
                     Thread.Sleep(2000);
                     NetworkStream stream = plug.GetStream();
-                    Send(stream, "PARAMETERS~MAXSESSIONS/1~STATESERVERIPADDRESS/127.0.0.1~STATESERVERPORT/" + hostPort + "~STATEUSERID/OFFICER1~STATEPASSWORD/SECRET~LULIST/CTLU0001");
+                    Send(stream, "PARAMETERS~MAXSESSIONS/1~STATESERVERIPADDRESS/127.0.0.1~STATESERVERPORT/" + hostPort + "~STATEUSERID/OFFICER1~STATEPASSWORD/" + password + "~LULIST/CTLU0001");
                     Thread.Sleep(3000);
                     Send(stream, request);
                     return ReadUntil(stream, until);
@@ -139,6 +139,23 @@ namespace StateGateway.Tests
             Assert.Contains("CTPERSON.ORI001.REQ*0003.OFFICER1", reply);
             Assert.Contains("WANTED/MISSING CHECK DOE,JOHN 19800101", reply);
             Assert.Contains("WANTED: HARTFORD PD WARRANT 24-118", reply);
+        }
+
+        [Fact]
+        public void DriverQueryByLicenceNumberRunsOnTheRegistrationAndDriverScreen()
+        {
+            string reply = Query("DQ.ORI001.CT.REQ*0004.OFFICER1.TXTOLN/D1234567.LIS/CT", "END OF INQUIRY");
+            Assert.Contains("DR.CTLIC0000.ORI001.REQ*0004.OFFICER1", reply);
+            Assert.Contains("DRIVER D1234567", reply);
+            Assert.Contains("LICENSE VALID CLASS 2 EXP 20290101", reply);
+        }
+
+        [Fact]
+        public void SessionWhoseSignOnTheMainframeRefusesRunsNoQuery()
+        {
+            string reply = Query("RQ.ORI001.CT.REQ*0005.OFFICER1.TXTLIC/ABC123.LIS/CT", "Original Request", "WRONG");
+            Assert.Contains("Session was hung at the State Server.", reply);
+            Assert.DoesNotContain("OWNER JOHN DOE", reply);
         }
     }
 }
