@@ -19,6 +19,8 @@ public sealed class MailServer : IDisposable
 
     public string CmnData { get { return _dir + "/cmn/"; } }
 
+    public int Port { get { return _port; } }
+
     public static string Run(string exe, string args, bool asNobody = false, bool daemon = false)
     {
         bool root = Environment.UserName == "root";

@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Text;
 using System.Windows.Forms;
 using QuaveVik.Zalvero.Common.Data;
+using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Mail.IMsgMail.Events;
 using QuaveVik.Zalvero.Mail.IMsgMail.Forms;
 using QuaveVik.Zalvero.Mail.IMsgMail.Utility;
@@ -67,6 +68,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
 
             _switchClient = new AsyncClient(DataFormatType.ASCII, ConfigurationManager.AppSettings["SwitchIP"], int.Parse(ConfigurationManager.AppSettings["SwitchPort"]), _stx, _etx);
             _switchClient.ZALVEROSocketDataReceived += onSwitchDataReceived;
+            _switchClient.ZALVEROSocketConnected += delegate { register(); };
         }
 
         public int ModuleID
@@ -113,6 +115,23 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                 log(_messageProcessing.GetMessageTypeDescription((enMessageType)type) + " from " + message.mhDeviceIDFrom.Trim());
                 _messageProcessing.ProcessMessage(message, (enMessageType)type, true);
             }
+        }
+
+        /// <summary>
+        /// Announces this module to the switch once connected (InitModuleConnection), so that the switch knows it
+        /// by its server ID, to which the mobile units send their mail requests.
+        /// </summary>
+        private void register()
+        {
+            MSGInitModuleConnectionString init = new MSGInitModuleConnectionString() { zalveroModuleType = "MAL", zalveroNeedsUserListYN = "Y" };
+            strMsgZALVEROMessageV2 message = new strMsgZALVEROMessageV2Class();
+            message.mhMSGVersion = "3.0";
+            message.mhMsgType = ((int)enMessageType.enmtInitModule).ToString();
+            message.mhDeviceIDFrom = _serverID;
+            message.VarPortion = init.tRecBuffer;
+            message.mhMsgBodyLength = init.tRecBuffer.Length.ToString();
+            _switchClient.Send(_stx + message.tRecBuffer + _etx);
+            log(_messageProcessing.GetMessageTypeDescription(enMessageType.enmtInitModule) + " to the switch");
         }
 
         /// <summary>
