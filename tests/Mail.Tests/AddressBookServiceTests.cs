@@ -4,12 +4,25 @@ using System.ServiceModel;
 using QuaveVik.Zalvero.Dto.AddressBook;
 using QuaveVik.Zalvero.Dto.Security;
 using QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy;
+using QuaveVik.Zalvero.Mail.MailBLClient.SecurityServiceProxy;
 using Xunit;
 
 // The address book service (117 → 176 → 031 → 061 → the mail database) through 021's generated proxy.
 [Collection("MailHost")]
 public class AddressBookServiceTests
 {
+    // one security session for all the logons (under Mono a second session after an aborted one may go unanswered)
+    static Credential[] LogOn(params string[] logonsAndPasswords)
+    {
+        var security = new SecurityServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8734/Security"));
+        try
+        {
+            return Enumerable.Range(0, logonsAndPasswords.Length / 2)
+                .Select(i => security.GetUserCredential(logonsAndPasswords[2 * i], logonsAndPasswords[2 * i + 1], "RMS", "", "AG1")).ToArray();
+        }
+        finally { security.Abort(); }
+    }
+
     [Fact]
     public void GroupsAreMadeAndTheirMembersAddedAndRemoved()
     {
@@ -18,7 +31,7 @@ public class AddressBookServiceTests
             Guid org = Guid.NewGuid();
             server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", org);
             server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", org);
-            Credential john = MailServiceTests.LogOn("JDOE", "Secret1")[0];
+            Credential john = LogOn("JDOE", "Secret1")[0];
             var book = new AddressBookServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8735/AddressBook"));
             try
             {
