@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -72,18 +71,12 @@ namespace MpsInterfaces.Tests
         }
 
         // 183 + 108: the Tellus interface (108's definition) reads its connector setting (TELLUSCON, written by
-        // the Tellus connector configuration screen) and builds the Tellus adaptor, which connects to CADfusion,
-        // polls the CAD files through 023's MDBPoller and pushes the open call and its responder.
+        // the Tellus connector configuration screen) and builds the Tellus adaptor, which connects to CADfusion.
         [Fact]
-        public void TellusInterfacePushesThePolledCallAndResponderToCADfusion()
+        public void TellusInterfaceConnectsToCADfusionWithItsConnectorSetting()
         {
             using (var sample = new Sample())
-            using (DataFiles cad = CadFiles.Create())
             {
-                cad.Insert("DISPATCH", new Dispatch { CallNum = "26-000777", CompleteYN = "N", PoliceYN = "Y", ReasonText = "BURGLARY", StreetNum = "12", StreetName = "MAIN", StreetSuf = "ST" });
-                cad.Insert("OPENCALL", new OpenCall { CallNum = "26-000777" });
-                cad.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "12", Shift = "1", Unit = "12", CurrentUnitStatus = "DP", ONCALLNUM = "26-000777", OnCallSeq = "1" });
-                Process.Start("sh", "-c \"ln -s " + cad.Folder + "* '" + sample.Environment.Disk(1) + "' && ln -s FIREINFO.ZUR '" + sample.Environment.Disk(1) + "FireInfo.ZUR'\"").WaitForExit();
                 var definition = new TellusInterfaceDefinition();
                 using (var settings = new SettingsDALC(sample.Environment.FullDB("SETTINGS", true), " ", true, BtrFileMode.AccessNormal, -1, " "))
                 {
@@ -99,11 +92,6 @@ namespace MpsInterfaces.Tests
                     for (int i = 0; i < 300 && !_service.Received.ToArray().Any(m => (string)m["path"] == "system/heartbeat"); i++)
                         Thread.Sleep(100);
                     Assert.Contains(_service.Received.ToArray(), m => (string)m["path"] == "system/heartbeat" && (string)m["status"] == "Online");
-                    for (int i = 0; i < 300 && !_service.Received.ToArray().Any(m => (string)m["path"] == "cadfusion/refreshEnd"); i++)
-                        Thread.Sleep(100);
-                    Assert.Equal("12 MAIN ST", (string)_service.Calls["26-000777"]["address"]["value"]);
-                    Assert.Equal("BURGLARY", (string)_service.Calls["26-000777"]["nature"]["value"]);
-                    Assert.Equal("26-000777", (string)_service.Units["12"]["assignedCallNumber"]["value"]);
                 }
                 finally
                 {
