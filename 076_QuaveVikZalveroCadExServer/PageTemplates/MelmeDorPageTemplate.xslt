@@ -1,7 +1,7 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!-- MelmeDor packets from what TransformManager hands in: a unit's MDB responder record (Title UnitStatusUpdate),
      a chat message (Title ChatMessage) and the CAD bus's query answers (PersonQuery, VehicleQuery, PremiseQuery,
-     and the call record titled CallForServiceQuery). Each packet is MessageType, the Header that
+     and the call record titled CallForServiceQuery) and an MDB call (MDBCall). Each packet is MessageType, the Header that
      XMLHelper.BuildHeaderFromCadPacket fills in, and a Body; the unit status Body is laid out as
      XMLHelper.GetFieldsFromUnitStatusUpdate reads it back, the other Bodies carry the records as they came. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform"
@@ -58,6 +58,14 @@
   <xsl:template match="/*[@Title='CallForServiceQuery']">
     <xsl:call-template name="packet">
       <xsl:with-param name="type">CallForServiceQueryResponse</xsl:with-param>
+      <xsl:with-param name="body" select="*" />
+    </xsl:call-template>
+  </xsl:template>
+
+  <!-- A call from the MDB goes out on the call channel (CFSClose), its header's QueryType saying ADD or UPDATE. -->
+  <xsl:template match="/MDBCall">
+    <xsl:call-template name="packet">
+      <xsl:with-param name="type">ClosedCallForService</xsl:with-param>
       <xsl:with-param name="body" select="*" />
     </xsl:call-template>
   </xsl:template>

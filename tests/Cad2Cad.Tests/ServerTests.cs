@@ -10,6 +10,7 @@ using QuaveVik.Zalvero.Cad2Cad.ClientHost;
 using QuaveVik.Zalvero.Cad2Cad.Server.Managers;
 using QuaveVik.Zalvero.Cad2Cad.Server.Models.Cad2Cad;
 using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Mps.ReportObjects.Enumerations;
 using Xunit;
@@ -362,6 +363,50 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // A closed call queued as a Cad2Cad submission (SUBMTMPS, as the transaction manager hands it to the MDB service
+        // manager) goes to the partner as a CFSClose carrying its submission ID, and the submission is marked succeeded.
+        [Fact]
+        public void ClosedCallSubmission_SentAndSucceeded()
+        {
+            using (var sample = new Sample())
+            {
+                AddLinksAndSubmissions(sample);
+                var partner = new Cad2CadServiceHost<Cad2CadExchange>(new Cad2CadExchange());
+                var closes = new ConcurrentQueue<string>();
+                partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") closes.Enqueue(partner.ReceivedPacket); };
+                partner.Open();
+                var api = new Api { Name = "P2" };
+                var outbound = Outbound(sample, api);
+                var sender = Connect(sample, api, outbound);
+                var submissions = new SubmissionMPSManager(sample.Environment, SubmissionMPSType.Cad2Cad);
+                try
+                {
+                    string id = submissions.CreateSubmission(SubmissionStatus.Processing, SubmissionMPSType.Cad2Cad,
+                        TransactionType.Insert, "L1", CaseTypeMPS.Call, "P2", true);
+                    outbound.ProcessCallData("<MDBCall><CALLNUM Value=\"L1\" /><RecType Value=\"E\" /><DispatchRec><EXTAGENCYREFNUM Value=\"\" /></DispatchRec>"
+                        + "<CallInfoRec><CALLNUM Value=\"L1\" /><CREATEDID Value=\"OP1\" /><CREATEDDATE Value=\"20261213\" /><CREATEDTIME Value=\"1000\" /><CREATEDSEC Value=\"05\" /></CallInfoRec>"
+                        + "<RESPONDER_REC><COMMONCADKEY Value=\"P12\" /><CUR_STATUS Value=\"P\" /></RESPONDER_REC></MDBCall>", false, id);
+                    var record = new SubmtMPS { SubmissionId = id };
+                    for (int i = 0; i < 100 && record.TransactionStatus.Trim() != ((int)SubmissionStatus.Success).ToString(); i++, Thread.Sleep(100))
+                    {
+                        using (var file = new SubmtMPSDALC(sample.Environment.DataFilePath("SUBMTMPS")))
+                        {
+                            record = new SubmtMPS { SubmissionId = id };
+                            file.Get(ref record);
+                        }
+                    }
+                    Assert.Equal(((int)SubmissionStatus.Success).ToString(), record.TransactionStatus.Trim());
+                    var xml = new XMLHelper();
+                    Assert.Contains(closes, p => xml.GetMessageTypeFromHeader(p) == "ClosedCallForService" && xml.GetHeaderFromCadPacket(p)["SubmissionID"] == id);
+                }
+                finally
+                {
+                    sender.Dispose();
+                    partner.Abort();
+                }
+            }
+        }
+
         // On connecting to the partner our side resyncs what it holds: each unit as a ResponderReSyncUpdate, each call
         // as a CallReSyncUpdate (its last update and status stamps taken off) and a service resync request.
         [Fact]
@@ -443,6 +488,46 @@ namespace Cad2Cad.Tests
                 finally
                 {
                     sender.Dispose();
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
+        // The partner asks for a vehicle by plate and its own make code FD, which TRANCODE does not translate and for which
+        // the API has no default set: the make is left out of the search and the plate's CALLVEH entry is answered.
+        [Fact]
+        public void VehicleQuery_UntranslatedCodeTakesTheEmptyDefault()
+        {
+            using (var sample = new Sample())
+            using (var files = new DataFiles())
+            {
+                AddTranslations(sample);
+                files.Create("CALLVEH", new Callveh(), "CallNum");
+                files.Insert("CALLVEH", new Callveh { CallNum = "C100", RegNumber = "ABC123", Make = "FORD" });
+                Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+                var api = new Api { Name = "P2" };
+                CadPacketManagerOutbound outbound;
+                var manager = Start(sample, api, new ConcurrentDictionary<string, string>(), out _, out outbound);
+                var answers = new ConcurrentQueue<string>();
+                outbound.PropertyChanged += (s, e) => { if (e.PropertyName == "SendPacket") answers.Enqueue(outbound.SendPacket); };
+                try
+                {
+                    var factory = new System.ServiceModel.ChannelFactory<ICad2CadExchange>(new System.ServiceModel.BasicHttpBinding(), "http://127.0.0.1:18731/Cad2Cad/DefaultCad2CadExchangeService");
+                    factory.CreateChannel().RMSQuery("<CadPacket xmlns:v=\"http://maine.gov/dps/CADInformationExchange/VehicleInvolvementQueryRequest/Root/1.0\" "
+                        + "xmlns:x=\"http://maine.gov/dps/CADInformationExchange/VehicleInvolvementQueryRequest/Extension/1.0\" xmlns:nc=\"http://niem.gov/niem/niem-core/2.0\">"
+                        + "<MessageType>VehicleInvolvementQueryRequest</MessageType><Header><TransID>9</TransID><QueryType>Request</QueryType><FromID>P2-OP7</FromID><MaxReplies>5</MaxReplies>"
+                        + "<TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp></Header><Body><v:VehicleInvolvementQueryRequest><x:VehicleQueryParameters><nc:ItemMakeName>FD</nc:ItemMakeName>"
+                        + "<x:ConveyanceRegistration><nc:RegistrationIdentification>abc123</nc:RegistrationIdentification></x:ConveyanceRegistration></x:VehicleQueryParameters>"
+                        + "</v:VehicleInvolvementQueryRequest></Body></CadPacket>");
+                    factory.Close();
+                    string answer = null;
+                    for (int i = 0; i < 100 && !answers.TryDequeue(out answer); i++, Thread.Sleep(100)) { }
+                    Assert.NotNull(answer);
+                    Assert.Equal("VehicleInvolvementQueryResponse", new XMLHelper().GetMessageTypeFromHeader(answer));
+                    Assert.Contains("ABC123", answer);
+                }
+                finally
+                {
                     manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
                 }
             }

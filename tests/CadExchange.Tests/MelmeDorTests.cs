@@ -121,6 +121,93 @@ public class MelmeDorTests
         }
     }
 
+    // A person query from the MelmeDor side is answered from the call parties (CALLPRTY) found by surname, as the
+    // PersonInvolvementQueryResponse to its sender.
+    [Fact]
+    public void PersonQuery_AnsweredFromCallParties()
+    {
+        using (var sample = new Sample())
+        using (var files = new DataFiles())
+        {
+            files.Create("CALLPRTY", new Callprty(), "CallNum");
+            files.Insert("CALLPRTY", new Callprty { CallNum = "C200", LastName = "SMITH", FirstName = "ANN" }, new Callprty { CallNum = "C201", LastName = "JONES", FirstName = "BOB" });
+            Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            var transform = new TransformManager(sample.Environment);
+            string answer = null;
+            var got = new ManualResetEvent(false);
+            transform.PropertyChanged += (s, e) => { answer = transform.SendPacket; got.Set(); };
+            var inbound = new InboundServiceManager(new CadPacketManagerInbound(sample.Environment, "ZALVERO", FromCalls, FromResponders, Calls, Responders, transform));
+            inbound.CreateMelmedorServiceHost();
+            inbound.OpenMelmedorServiceHost();
+            try
+            {
+                using (var client = new MelmedorClientHost("BasicHttpBinding_ICadExchange", 1000))
+                {
+                    client.OpenChannel();
+                    client.Channel.RMSQuery("<CadPacket xmlns:r=\"http://ralbevik.gov/dps/CADInformationExchange/PersonInvolvementQueryRequest/Root/1.0\" "
+                        + "xmlns:nc=\"http://niem.gov/niem/niem-core/2.0\"><MessageType>PersonInvolvementQueryRequest</MessageType><Header><TransID>78</TransID><QueryType>Request</QueryType>"
+                        + "<FromID>MD55</FromID><TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp></Header><Body><r:PersonInvolvementQueryRequest><r:PersonQueryParameters>"
+                        + "<nc:PersonName><nc:PersonSurName>smith</nc:PersonSurName></nc:PersonName></r:PersonQueryParameters></r:PersonInvolvementQueryRequest></Body></CadPacket>");
+                }
+                Assert.True(got.WaitOne(20000));
+                var xml = new XMLHelper();
+                Assert.Equal("PersonInvolvementQueryResponse", xml.GetMessageTypeFromHeader(answer));
+                Assert.Equal("MD55", xml.GetHeaderFromCadPacket(answer)["ToID"]);
+                Assert.Contains("SMITH", answer);
+                Assert.DoesNotContain("JONES", answer);
+            }
+            finally
+            {
+                inbound.CleanUpMelmedorServiceHost(inbound._melmedorServiceHost);
+            }
+        }
+    }
+
+    // The MelmeDor side reports its unit U8 (our responder P13, by the MDB's responder list) dispatched to our call C100:
+    // the CAD bus puts P13 on C100 in CURINFO and gives it its POUDISP entry.
+    [Fact]
+    public void UnitStatusUpdate_DispatchesTheResponder()
+    {
+        using (var sample = new Sample())
+        using (var files = new DataFiles())
+        {
+            files.Create("DISPATCH", new Dispatch(), "CallNum");
+            files.Insert("DISPATCH", new Dispatch { CallNum = "C100" });
+            files.Create("CURINFO", new Curinfo(), "CODETYPE+KeyCode+Shift");
+            files.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P13", Unit = "U8", CurrentUnitStatus = "P" });
+            files.Create("POUDISP", new Poudisp(), "CallNum+Seq");
+            Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            Responders["P13"] = "<MDBResponder><RESPONDERID Value=\"P13\" /><RESPONDERTABLE Value=\"1\" /><CurInfoRec><UNIT Value=\"U8\" /></CurInfoRec></MDBResponder>";
+            var inbound = new InboundServiceManager(new CadPacketManagerInbound(sample.Environment, "ZALVERO", FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment)));
+            inbound.CreateMelmedorServiceHost();
+            inbound.OpenMelmedorServiceHost();
+            try
+            {
+                using (var client = new MelmedorClientHost("BasicHttpBinding_ICadExchange", 1000))
+                {
+                    client.OpenChannel();
+                    client.Channel.UnitStatusUpdate("<CadPacket xmlns:r=\"http://ralbevik.gov/dps/CADInformationExchange/UnitStatusUpdate/Root/1.0\" "
+                        + "xmlns:x=\"http://ralbevik.gov/dps/CADInformationExchange/UnitStatusUpdate/Extension/1.0\" xmlns:nc=\"http://niem.gov/niem/niem-core/2.0\">"
+                        + "<MessageType>UnitStatusUpdate</MessageType><Header><TransID>5</TransID><FromID>MD55</FromID><ToID>C100</ToID><OperatorID>OP1</OperatorID><TimeStamp>"
+                        + DateTime.Now.ToString("s") + "</TimeStamp></Header><Body><r:UnitStatusUpdate><x:Unit><x:UnitIdentification><nc:IdentificationID>U8</nc:IdentificationID>"
+                        + "</x:UnitIdentification><x:UnitStatus><nc:StatusText>D</nc:StatusText></x:UnitStatus></x:Unit></r:UnitStatusUpdate></Body></CadPacket>");
+                }
+                Curinfo unit = null;
+                for (int i = 0; i < 100 && (unit == null || unit.CurrentUnitStatus.Trim() != "D"); i++, Thread.Sleep(100))
+                {
+                    unit = files.Read("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P13" });
+                }
+                Assert.Equal("D", unit.CurrentUnitStatus.Trim());
+                Assert.Equal("C100", unit.ONCALLNUM.Trim());
+                Assert.Equal("P13", files.Read("POUDISP", new Poudisp { CallNum = "C100", Seq = unit.OnCallSeq }).Unit.Trim());
+            }
+            finally
+            {
+                inbound.CleanUpMelmedorServiceHost(inbound._melmedorServiceHost);
+            }
+        }
+    }
+
     // A unit's status change from the MDB goes through the page template to the MelmeDor side as a UnitStatusUpdate
     // (here a second 168 host), laid out as 076 reads one back.
     [Fact]
@@ -146,6 +233,42 @@ public class MelmeDorTests
                 var fields = xml.GetFieldsFromUnitStatusUpdate(partner.ReceivedPacket);
                 Assert.Equal("P12", fields["IdentificationID"]);
                 Assert.Equal("E", fields["StatusText"]);
+            }
+            finally
+            {
+                sender.CleanUpMelmedorClientHost(sender._melmedorClientHost);
+                sender.Dispose();
+                partner.Close();
+            }
+        }
+    }
+
+    // A new call from the MDB (call 42, no unit on it yet) goes through the page template to the MelmeDor side (here a
+    // second 168 host) on the call channel: a ClosedCallForService packet whose header says ADD, to MELMEDOR01.
+    [Fact]
+    public void CallUpdate_SentOnTheCallChannel()
+    {
+        using (var sample = new Sample())
+        {
+            var partner = new MelmedorServiceHost<CadExchange>(new CadExchange());
+            var got = new ManualResetEvent(false);
+            partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+            partner.Open();
+            var outbound = new CadPacketManagerOutbound(FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment));
+            var sender = new OutboundServiceManager(outbound);
+            try
+            {
+                sender.CreateMelmedorClientHost();
+                sender.OpenMelmedorClientHost();
+                outbound.ProcessCallData("<MDBCall><CALLNUM Value=\"42\" /><DispatchRec><EXTAGENCYREFNUM Value=\"\" /></DispatchRec><DataArea><callrecord><callnumber Value=\"42\" /></callrecord>"
+                    + "<dispo Value=\"\" /><CurInfoRec><EventNumber Value=\"\" /><ONCALLNUM Value=\"\" /></CurInfoRec></DataArea></MDBCall>");
+                Assert.True(got.WaitOne(20000));
+                var xml = new XMLHelper();
+                Assert.Equal("ClosedCallForService", xml.GetMessageTypeFromHeader(partner.ReceivedPacket));
+                var header = xml.GetHeaderFromCadPacket(partner.ReceivedPacket);
+                Assert.Equal("ADD", header["QueryType"]);
+                Assert.Equal("MELMEDOR01", header["ToID"]);
+                Assert.Contains("<EventNumber Value=\"000000000000042\" />", partner.ReceivedPacket);
             }
             finally
             {

@@ -631,11 +631,12 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 SendPacket = _xmlHelper.BuildHeaderFromCadPacket(docCurrentPacket, transID, "CLOSE", string.Empty, fromServer, callNumExternalID, groupID,
                                                                         operatorID, workStation, string.Empty, jurisdiction, zone, string.Empty, string.Empty, false, _modelApi.Name, submissionID, string.Empty);
                                 // submissionID is parsed back into the GUID key of
-                                // ClosedCallSubmissions, so closing a call needs the id of a
-                                // submission the model already holds.
+                                // ClosedCallSubmissions, which keeps the close packet under it,
+                                // so closing a call this way needs a submission id.
                                 GuidComb guid = new GuidComb();
                                 guid.ConvertFromString(submissionID);
                                 Guid callGuid = guid.Guid;
+                                _modelApi.ClosedCallSubmissions[callGuid] = new ClosedCallSubmission { TransformedMessage = docCurrentPacket };
 
                                 ClosedCallSubmission closedCallSubmission = _modelApi.ClosedCallSubmissions[callGuid];
 

@@ -98,7 +98,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Models.Cad2Cad
     public class Translation
     {
         [XmlAttribute]
-        public string Value { get; set; }
+        public string Value { get; set; } = string.Empty;
 
         [XmlAttribute]
         public string Description { get; set; }
