@@ -582,7 +582,7 @@ namespace DrabeTec
                 // makes Parse throw; the catch logs it and nothing is queued.
                 XDocument xdoc2 = XDocument.Parse("<?xml version=\"1.0\"  encoding=\"utf-8\"?>" +
                 "<zalvero:StateStatus xmlns:zalvero=\"http://www.imcus.com/schemas/StateInt/0\" "+ 
-                "xmlns:cjx=\"http://www.xfact.com/schemas/obsano/cjis/2.0\">" +
+                "xmlns:cjx=\"" + msgNs + "\">" +
                 "    <cjx:CJISResponseHeader>" +
                 "        <cjx:Transaction>" +
                 "            <cjx:TransactionStatus>ZALVERO</cjx:TransactionStatus>" +
@@ -596,9 +596,7 @@ namespace DrabeTec
                 "        <![CDATA[" + OriginalXML + "]]>" +
                 "    </zalvero:StateStatusOriginalXML>" +
                 "</zalvero:StateStatus>");
-                // The header is looked up with msgNs. It is found only when msgNs equals the cjx
-                // namespace declared in the template above; otherwise Element returns null and the
-                // call throws into the catch.
+                // The header is looked up with msgNs, the cjx namespace declared in the template above.
                 xdoc2.Root.Element(msgNs + "CJISResponseHeader").Add(UserContextsRemove);
                 enqueueResultsQueue(xdoc2.ToString());
                 xdoc = null;

@@ -3,7 +3,9 @@
 // and verify(), each answered in strResponse). The real services can't be had here. processRequest answers with the
 // state's response built from the request it receives: the request document with its Request elements renamed
 // Response (header with the user contexts as sent, and the body), the body adding a ResponseText taken from the
-// records file (lines KEY|text; the first KEY found in the query body) or "NO RECORD FOUND".
+// records file (lines KEY|text; the first KEY found in the query body) or "NO RECORD FOUND". The response header
+// carries the RequestStatus that 046 DorriTor reads: ResponseReceived for a query, RequestNotFound for a request
+// with no body (046's poll for waiting responses; none are kept here).
 // Obsano <port> [--records file]; serves any path on 127.0.0.1; Enter stops it.
 using System;
 using System.IO;
@@ -80,6 +82,8 @@ namespace Obsano
                     .Select(p => p[1]).FirstOrDefault();
                 responseBody.Add(new XElement(responseBody.Name.Namespace + "ResponseText", found ?? "NO RECORD FOUND FOR " + query.Trim()));
             }
+            XElement header = doc.Descendants().FirstOrDefault(d => d.Name.LocalName.EndsWith("ResponseHeader"));
+            if (header != null) { header.Add(new XElement(header.Name.Namespace + "RequestStatus", responseBody != null ? "ResponseReceived" : "RequestNotFound")); }
             return (doc.Declaration != null ? doc.Declaration + "\r\n" : "") + doc.ToString();
         }
     }

@@ -4,7 +4,8 @@
 // registration & driver query screen (typing FL02 on a cleared screen) and the vehicle/wanted/missing query screen
 // (FLQW), and their answers, built from what was typed and the optional records file (lines KEY|text, KEY a plate,
 // a name or a boat registration).
-// Tn3270Host <port> --user U --password P [--records file]; 127.0.0.1; Enter stops it.
+// Tn3270Host <port> --user U --password P [--records file] [--delay ms: a slow host, each query answered that much
+// later]; 127.0.0.1; Enter stops it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,6 +46,7 @@ namespace Tn3270Host
         };
 
         private static string s_User = "", s_Password = "";
+        private static int s_Delay;
         private static Dictionary<string, string> s_Records = new Dictionary<string, string>();
 
         public static void Main(string[] args)
@@ -54,6 +56,7 @@ namespace Tn3270Host
             {
                 if (args[i] == "--user") s_User = args[i + 1];
                 if (args[i] == "--password") s_Password = args[i + 1];
+                if (args[i] == "--delay") s_Delay = int.Parse(args[i + 1]);
                 if (args[i] == "--records")
                     s_Records = File.ReadAllLines(args[i + 1]).Where(l => l.Contains("|"))
                         .ToDictionary(l => l.Split('|')[0].Trim().ToUpper(), l => l.Substring(l.IndexOf('|') + 1));
@@ -209,6 +212,7 @@ namespace Tn3270Host
                     foreach (object[] f in (object[][])Screens[transaction][3])
                         named[(string)f[0]] = Value(typed, Address((int)f[1], (int)f[2]).ToString());
                     List<byte> answer = Answer(transaction, named);
+                    Thread.Sleep(s_Delay);
                     Send(stream, answer.ToArray(), true);
                     state = answer.Count > 0 && Ebcdic.GetString(answer.ToArray()).Contains("END OF INQUIRY") ? "READY" : "QUERY";
                 }

@@ -24,7 +24,7 @@ namespace StateGateway.Tests
             return ports;
         }
 
-        private static Process Start(string relative, string args)
+        private static Process Start(string relative, string args, string folder = null)
         {
             string exe = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../", relative));
             return Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1}", exe, args))
@@ -32,20 +32,22 @@ namespace StateGateway.Tests
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
-                WorkingDirectory = Path.GetTempPath()
+                WorkingDirectory = folder ?? Path.GetTempPath()
             });
         }
 
         // Starts the state stand-in and the gateway, connects as the switch, sends one registration query naming
-        // the stand-in's address (or, when not reachable, a port nothing listens on) and hands the stream to check.
-        private static void Relay(bool reachable, Action<NetworkStream> check)
+        // the stand-in's address (or, when not reachable, a port nothing listens on) and hands the stream and the
+        // gateway's folder (its logs, /logW /logXML) to check.
+        private static void Relay(bool reachable, Action<NetworkStream, string> check)
         {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dorritor-" + Guid.NewGuid().ToString("N"))).FullName;
             string records = Path.GetTempFileName();
             File.WriteAllText(records, "XYZ999|REG XYZ999 2019 FORD BLUE OWNER DOE JOHN\n");
             int[] ports = FreePorts();
             int statePort = ports[0], gatewayPort = ports[1];
             Process obsano = Start("stubs/Obsano/bin/Debug/net48/Obsano.exe", statePort + " --records \"" + records + "\"");
-            Process gateway = Start("046_DorriTor/bin/Debug/net48/DorriTor.exe", "/IP 127.0.0.1 /Port " + gatewayPort);
+            Process gateway = Start("046_DorriTor/bin/Debug/net48/DorriTor.exe", "/logW /logXML /IP 127.0.0.1 /Port " + gatewayPort, folder);
             TcpClient zalvero = null;
             try
             {
@@ -63,7 +65,7 @@ namespace StateGateway.Tests
                     "<cjx:UserContext cjx:contextName=\"WebServiceAddress\">" + "http://127.0.0.1:" + (reachable ? statePort : ports[2]) + "/OBSANOService" + "</cjx:UserContext></cjx:UserContexts>" +
                     "</cjx:CJISRequestHeader><cjx:CJISRequestBody><cjx:RegistrationQuery><cjx:PlateNumber>XYZ999</cjx:PlateNumber></cjx:RegistrationQuery></cjx:CJISRequestBody>" +
                     "</cjx:CJISRequestTransaction>");
-                check(stream);
+                check(stream, folder);
             }
             finally
             {
@@ -71,13 +73,15 @@ namespace StateGateway.Tests
                 gateway.Kill();
                 obsano.Kill();
                 File.Delete(records);
+                gateway.WaitForExit(5000);
+                Directory.Delete(folder, true);
             }
         }
 
         [Fact]
         public void QueryIsRelayedToTheStateServiceAndItsReplyReturned()
         {
-            Relay(true, stream =>
+            Relay(true, (stream, folder) =>
             {
                 // The first reach of the state is reported to the switch as a status, carrying the query's user contexts.
                 XDocument status = XDocument.Parse(Read(stream, "CJIS successfully accessed."));
@@ -91,11 +95,39 @@ namespace StateGateway.Tests
         [Fact]
         public void UnreachableStateServiceIsReportedWithTheQuery()
         {
-            Relay(false, stream =>
+            Relay(false, (stream, folder) =>
             {
                 XDocument status = XDocument.Parse(Read(stream, "Access to CJIS is currently unavailable."));
                 Assert.Contains("XYZ999", status.Root.Value);
             });
+        }
+
+        // The state's answer is taken as a returned query (its RequestStatus ResponseReceived, counted in the status
+        // counters, not as an error reply), and the XML and Winsock logs keep the exchange.
+        [Fact]
+        public void RelayedReplyIsCountedAndLoggedInTheXmlAndWinsockLogs()
+        {
+            Relay(true, (stream, folder) =>
+            {
+                Read(stream, "REG XYZ999 2019 FORD BLUE OWNER DOE JOHN");
+                Assert.Contains("Added to ResultQueue-count-", Log(folder, "CHSBXMLLog.txt", "Added to ResultQueue-count-"));
+                Assert.Contains("Connection to ZALVERO established", Log(folder, "CHSBWSockLog.txt", "Connection to ZALVERO established"));
+            });
+        }
+
+        // A log's text once it holds text (the gateway may still be writing it), or as it stands after 5 s.
+        private static string Log(string folder, string name, string text)
+        {
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    string log = File.ReadAllText(Path.Combine(folder, name));
+                    if (log.Contains(text) || i == 20) { return log; }
+                }
+                catch (IOException) { if (i == 20) { throw; } }
+                System.Threading.Thread.Sleep(250);
+            }
         }
 
         // The next framed message from the gateway that holds text.

@@ -3,9 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DrabeTec;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Objects;
@@ -16,12 +18,14 @@ namespace StateGateway.Tests
     /// <summary>
     /// 184 as its start runs it (the window on a sample with the MASQCON settings record: state plug 127.0.0.1:7896,
     /// web-service socket 127.0.0.1:7895, OBSANO v2), with the test as the ZALVERO state plug and stubs/Obsano as the
-    /// state's OBSANO service; started once for the class.
+    /// state's OBSANO service; started once for the class, with /logW (the Winsock log).
     /// </summary>
     public sealed class DrabeTecGateway : IDisposable
     {
         public readonly string ServiceUrl;
         public readonly NetworkStream Plug;
+        public frmOBSANOInt Form;
+        public static readonly string WinsockLog = Path.Combine(Application.StartupPath, "CHSBWSockLog.txt");
         private readonly Sample sample = new Sample();
         private readonly Process obsano;
         private readonly TcpClient plug;
@@ -29,6 +33,7 @@ namespace StateGateway.Tests
 
         public DrabeTecGateway()
         {
+            File.Delete(WinsockLog);
             sample.AddFile<OBSANOUsrCtx, OBSANOUsrCtxDALC>("CHSBUSRCTX", "CorrelationId+QueryNum+Seq");
             File.WriteAllText(records, "ABC123|REGISTRATION VALID OWNER JOHN DOE 2019 HONDA CIVIC\n");
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -45,7 +50,7 @@ namespace StateGateway.Tests
             });
             obsano.StandardOutput.ReadLine();
 
-            Thread ui = new Thread(() => Application.Run(new frmOBSANOInt(new[] { "/MPSPath:" + sample.Folder, "/Agency:01" })));
+            Thread ui = new Thread(() => Application.Run(Form = new frmOBSANOInt(new[] { "/logW", "/MPSPath:" + sample.Folder, "/Agency:01" })));
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
@@ -64,17 +69,18 @@ namespace StateGateway.Tests
             stream.Write(bytes, 0, bytes.Length);
         }
 
-        /// <summary>The next framed message from the gateway that holds text (heartbeats are skipped).</summary>
-        public string Reply(string text)
+        /// <summary>The next framed reply (or, with status, StateStatus) from the gateway that holds text (heartbeats are skipped).</summary>
+        public string Reply(string text, bool status = false)
         {
             StringBuilder got = new StringBuilder();
             byte[] buf = new byte[1];
-            while (true)
+            for (DateTime end = DateTime.Now.AddSeconds(60); ;)
             {
+                if (DateTime.Now > end) { throw new TimeoutException(text); }
                 if (Plug.Read(buf, 0, 1) == 0) { throw new IOException("state plug closed"); }
                 if (buf[0] == 2) { got.Clear(); }
                 else if (buf[0] != 3) { got.Append((char)buf[0]); }
-                else if (got.ToString().Contains(text)) { return got.ToString(); }
+                else if (got.ToString().Contains(text) && got.ToString().Contains("StateStatus") == status) { return got.ToString(); }
             }
         }
 
@@ -96,14 +102,14 @@ namespace StateGateway.Tests
         }
 
         // An officer's registration query as the workstation sends it (CJX 1.0), with its user contexts.
-        private string Query(string correlationId, string plate)
+        private string Query(string correlationId, string plate, string userId = "OFFICER1")
         {
             return "<?xml version=\"1.0\"?><cjx:CJISRequestTransaction xmlns:cjx=\"http://schemas.example/cjx/1.0\" xmlns:j=\"http://www.it.ojp.gov/jxdm/3.0\">" +
                 "<cjx:CJISRequestHeader><cjx:UUID/><cjx:TransactionSource/><cjx:MessageIdentifier/><j:OrganizationORIID><j:ID>MA0010000</j:ID></j:OrganizationORIID>" +
                 "<cjx:UserContexts><cjx:UserContext cjx:contextName=\"CorrelationID\">" + correlationId + "</cjx:UserContext>" +
                 "<cjx:UserContext cjx:contextName=\"AgencyCode\">01</cjx:UserContext><cjx:UserContext cjx:contextName=\"BaseUUID\">MDT07</cjx:UserContext>" +
                 "<cjx:UserContext cjx:contextName=\"WebServiceAddress\">" + gateway.ServiceUrl + "</cjx:UserContext>" +
-                "<cjx:UserContext cjx:contextName=\"UserID\">OFFICER1</cjx:UserContext><cjx:UserContext cjx:contextName=\"DeviceID\">MDT07</cjx:UserContext></cjx:UserContexts>" +
+                "<cjx:UserContext cjx:contextName=\"UserID\">" + userId + "</cjx:UserContext><cjx:UserContext cjx:contextName=\"DeviceID\">MDT07</cjx:UserContext></cjx:UserContexts>" +
                 "</cjx:CJISRequestHeader><cjx:CJISRequestBody><cjx:RegistrationQuery><cjx:PlateNumber>" + plate + "</cjx:PlateNumber></cjx:RegistrationQuery></cjx:CJISRequestBody>" +
                 "</cjx:CJISRequestTransaction>";
         }
@@ -120,6 +126,9 @@ namespace StateGateway.Tests
             Assert.Contains("contextName=\"UserID\">OFFICER1<", reply);
             Assert.Contains("contextName=\"DeviceID\">MDT07<", reply);
             Assert.Contains("(ZALVERO)", reply);
+            // /logW: the Winsock log keeps the state plug's traffic.
+            Thread.Sleep(500);
+            Assert.Contains("Result Queue Data Sent", File.ReadAllText(DrabeTecGateway.WinsockLog));
         }
 
         [Fact]
@@ -138,6 +147,39 @@ namespace StateGateway.Tests
             Assert.Contains("http://schemas.example/cjx/1.0", reply);
             Assert.Contains("contextName=\"UserID\">OFFICER1<", reply);
             Assert.Contains("contextName=\"CorrelationID\">0000000102<", reply);
+        }
+
+        // A second query under the same correlation ID is kept in CHSBUSRCTX under the next QueryNum, so each reply
+        // gets its own user contexts back.
+        [Fact]
+        public void RepeatedCorrelationIdIsKeptUnderTheNextQueryNum()
+        {
+            DrabeTecGateway.Send(gateway.Plug, Query("0000000104", "ABC123", "OFFICER1"));
+            Assert.Contains("contextName=\"UserID\">OFFICER1<", gateway.Reply("0000000104"));
+            DrabeTecGateway.Send(gateway.Plug, Query("0000000104", "ABC123", "OFFICER2"));
+            string reply = gateway.Reply("0000000104");
+            Assert.Contains("contextName=\"UserID\">OFFICER2<", reply);
+            Assert.DoesNotContain("OFFICER1", reply);
+        }
+
+        // Options > Validate XML: the gateway's validator (ValXML, no schema loaded) refuses the query; the switch gets
+        // a status with the query's user contexts, and the error log says why.
+        [Fact]
+        public void QueryRefusedByValidationIsReportedAndLogged()
+        {
+            ToolStripMenuItem validate = (ToolStripMenuItem)typeof(frmOBSANOInt).GetField("mnuOptionsValXML", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gateway.Form);
+            validate.PerformClick();
+            try
+            {
+                DrabeTecGateway.Send(gateway.Plug, Query("0000000103", "QQQ111"));
+                XDocument status = XDocument.Parse(gateway.Reply("Web Service Client Error Validating Query!", true));
+                Assert.Contains(status.Descendants(), e => e.Name.LocalName == "UserContext" && e.Value == "0000000103");
+            }
+            finally
+            {
+                validate.PerformClick();
+            }
+            Assert.Contains("QQQ111", File.ReadAllText(Path.Combine(Application.StartupPath, "OBSANOErrorLog.txt")));
         }
     }
 }

@@ -24,10 +24,10 @@ namespace StateGateway.Tests
             return port;
         }
 
-        private static Process StartHost(int port, string records)
+        private static Process StartHost(int port, string records, string options)
         {
             string exe = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/Tn3270Host/bin/Debug/net48/Tn3270Host.exe"));
-            Process host = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} --user OFFICER1 --password SECRET --records \"{2}\"", exe, port, records))
+            Process host = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} --user OFFICER1 --password SECRET --records \"{2}\" {3}", exe, port, records, options))
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
@@ -87,12 +87,13 @@ namespace StateGateway.Tests
         }
 
         // Runs one request from the state plug through the gateway and the mainframe and returns the reply.
-        private static string Query(string request, string until, string password = "SECRET")
+        // hostOptions: the stand-in's further options; parameters: PARAMETERS settings after the ones every test sends.
+        private static string Query(string request, string until, string password = "SECRET", string hostOptions = "", string parameters = "")
         {
             string records = Path.GetTempFileName();
             File.WriteAllText(records, "ABC123|OWNER JOHN DOE 2019 HONDA CIVIC\nDOE,JOHN|WANTED: HARTFORD PD WARRANT 24-118\nD1234567|LICENSE VALID CLASS 2 EXP 20290101\n");
             int hostPort = FreePort(), interfacePort = FreePort();
-            Process host = StartHost(hostPort, records), gateway = StartGateway(interfacePort);
+            Process host = StartHost(hostPort, records, hostOptions), gateway = StartGateway(interfacePort);
             try
             {
                 using (TcpClient plug = ConnectPlug(interfacePort))
@@ -100,7 +101,7 @@ namespace StateGateway.Tests
                     // A PARAMETERS message that arrives while the link is still setting up its queues is lost.
                     Thread.Sleep(2000);
                     NetworkStream stream = plug.GetStream();
-                    Send(stream, "PARAMETERS~MAXSESSIONS/1~STATESERVERIPADDRESS/127.0.0.1~STATESERVERPORT/" + hostPort + "~STATEUSERID/OFFICER1~STATEPASSWORD/" + password + "~LULIST/CTLU0001");
+                    Send(stream, "PARAMETERS~MAXSESSIONS/1~STATESERVERIPADDRESS/127.0.0.1~STATESERVERPORT/" + hostPort + "~STATEUSERID/OFFICER1~STATEPASSWORD/" + password + "~LULIST/CTLU0001" + parameters);
                     Thread.Sleep(3000);
                     Send(stream, request);
                     return ReadUntil(stream, until);
@@ -150,10 +151,20 @@ namespace StateGateway.Tests
             Assert.Contains("LICENSE VALID CLASS 2 EXP 20290101", reply);
         }
 
+        // PARAMETERS without SESSIONTIMEOUT keep the session timeout (30 s): a host that takes 3 s to answer is waited for,
+        // not cut off as hung at the next 2-second check.
+        [Fact]
+        public void SlowMainframeAnswerIsWaitedForWhenNoSessionTimeoutIsSet()
+        {
+            string reply = Query("RQ.ORI001.CT.REQ*0006.OFFICER1.TXTLIC/ABC123.LIS/CT", "END OF INQUIRY", "SECRET", "--delay 3000");
+            Assert.Contains("OWNER JOHN DOE 2019 HONDA CIVIC", reply);
+            Assert.DoesNotContain("Session was hung", reply);
+        }
+
         [Fact]
         public void SessionWhoseSignOnTheMainframeRefusesRunsNoQuery()
         {
-            string reply = Query("RQ.ORI001.CT.REQ*0005.OFFICER1.TXTLIC/ABC123.LIS/CT", "Original Request", "WRONG");
+            string reply = Query("RQ.ORI001.CT.REQ*0005.OFFICER1.TXTLIC/ABC123.LIS/CT", "Original Request", "WRONG", "", "~SESSIONTIMEOUT/5");
             Assert.Contains("Session was hung at the State Server.", reply);
             Assert.DoesNotContain("OWNER JOHN DOE", reply);
         }

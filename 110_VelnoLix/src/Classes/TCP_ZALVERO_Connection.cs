@@ -590,7 +590,7 @@ namespace VelnoLix.Classes
                 m_maxSessions=m_SessionQue.ChangeMaxSessions(iMaxSessions);
             }
 
-            if (m_sessionTimeout != iSessionTimeout)
+            if (iSessionTimeout > 0 && m_sessionTimeout != iSessionTimeout)
             {
                 m_sessionTimeout = m_SessionQue.ChangeSessionTimeout(iSessionTimeout);
             }
