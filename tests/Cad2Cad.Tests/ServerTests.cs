@@ -572,6 +572,45 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // A call put into our CAD files (DISPATCH, OPENCALL) after the CAD bus's first pass is read by the bus and handed
+        // through the MDB service manager and the page template to the partner (a second 165 host); no XML is handed in.
+        [Fact]
+        public void CallInTheCadFiles_SentToThePartnerByTheBus()
+        {
+            using (var sample = new Sample())
+            using (DataFiles files = CadFiles.Create())
+            {
+                AddLinksAndSubmissions(sample);
+                Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+                var partner = new Cad2CadServiceHost<Cad2CadExchange>(new Cad2CadExchange());
+                var got = new ManualResetEvent(false);
+                partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+                partner.Open();
+                var api = new Api { Name = "P2" };
+                var outbound = Outbound(sample, api);
+                var sender = Connect(sample, api, outbound);
+                var mdb = new MdbServiceManager(outbound, api, new TransactionManager(sample.Environment), new AssignTransactionManager(sample.Environment));
+                try
+                {
+                    for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
+                    Assert.False(outbound._isInitializing);
+                    files.Insert("DISPATCH", new Dispatch { CallNum = "C200", ReasonText = "BARN FIRE", CallTakerID = "OP1", CreatedDate = "20261213", CreatedTime = "1000", CreatedSec = "05" });
+                    files.Insert("OPENCALL", new OpenCall { CallNum = "C200" });
+                    Assert.True(got.WaitOne(30000));
+                    var xml = new XMLHelper();
+                    Assert.Equal("ClosedCallForService", xml.GetMessageTypeFromHeader(partner.ReceivedPacket));
+                    Assert.Equal("CREATE", xml.GetHeaderFromCadPacket(partner.ReceivedPacket)["QueryType"]);
+                    Assert.Contains("BARN FIRE", partner.ReceivedPacket);
+                }
+                finally
+                {
+                    mdb.Dispose();
+                    sender.Dispose();
+                    partner.Abort();
+                }
+            }
+        }
+
         // A unit's status change from the MDB goes through the page template to the partner (here a second 165 host)
         // as a UnitStatusUpdate, laid out as 105 reads one back.
         [Fact]

@@ -279,6 +279,30 @@ public class MelmeDorTests
         }
     }
 
+    // A call put into the CAD files (DISPATCH, OPENCALL) after the CAD bus's first pass is read by the bus and handed
+    // through the MDB service manager to the outbound manager, which keeps it as an active call; no XML is handed in.
+    [Fact]
+    public void CallInTheCadFiles_HandedOnByTheBus()
+    {
+        using (var sample = new Sample())
+        using (DataFiles files = CadFiles.Create())
+        {
+            Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            var outbound = new CadPacketManagerOutbound(FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment));
+            using (new MdbServiceManager("OP1", outbound))
+            {
+                for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
+                Assert.False(outbound._isInitializing);
+                files.Insert("DISPATCH", new Dispatch { CallNum = "C300", ReasonText = "BARN FIRE" });
+                files.Insert("OPENCALL", new OpenCall { CallNum = "C300" });
+                string call = null;
+                for (int i = 0; i < 300 && !Calls.TryGetValue("C300", out call); i++, Thread.Sleep(100)) { }
+                Assert.StartsWith("<MDBCall>", call);
+                Assert.Contains("BARN FIRE", call);
+            }
+        }
+    }
+
     private class SettingsView : IMainWindowView
     {
         public string LoginID { get; set; }

@@ -56,6 +56,11 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
             _cadExQueueThread.Start();
 
             _cadXBus = new CadXBus();
+            _cadXBus.Initializing += OnCadXBusInitializing;
+            _cadXBus.CallUpdated += OnCadXBusCallUpdated;
+            _cadXBus.ResponderUpdated += OnCadXBusResponderUpdated;
+            _cadXBus.CallUpdatedInitializing += OnCadXBusCallUpdatedInitializing;
+            _cadXBus.ResponderUpdatedInitializing += OnCadXBusResponderUpdatedInitializing;
             _cadXBus.Initialize(5000, loginID, string.Empty, 20);
             _cadXBus.StartProcessing();
         }

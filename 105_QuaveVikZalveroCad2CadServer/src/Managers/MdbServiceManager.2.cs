@@ -32,6 +32,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
             _assignUpdateQueueThread = StartThread(ThreadProcAssignUpdate, "AssignUpdateQueue");
 
             _cadXBus = new ZalvaLia.CadXBus();
+            _cadXBus.Initializing += OnCadXBusInitializing;
+            _cadXBus.CallUpdated += OnCadXBusCallUpdated;
+            _cadXBus.ResponderUpdated += OnCadXBusResponderUpdated;
+            _cadXBus.CallUpdatedInitializing += OnCadXBusCallUpdatedInitializing;
+            _cadXBus.ResponderUpdatedInitializing += OnCadXBusResponderUpdatedInitializing;
             _cadXBus.Initialize(5000, _modelApi.SystemSettings.LoginID.Value, string.Empty, 20);
             _cadXBus.StartProcessing();
         }

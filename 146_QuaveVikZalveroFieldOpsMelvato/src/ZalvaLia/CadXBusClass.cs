@@ -5,6 +5,9 @@ using System.Linq;
 using System.Xml.Linq;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.Mps.MDBPoller;
+using QuaveVik.Zalvero.Mps.MDBPoller.Triggers;
+using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using ZalveroRecordObjectsMps;
 using BtrieveFile = QuaveVik.Zalvero.Database.Btrieve;
 
@@ -22,9 +25,12 @@ namespace ZalvaLia
     /// arrived, 1 at hospital, 2 clear hospital, C cleared, 3 in quarters, 4 in service. An RTCan*
     /// member says whether the step may be taken and leaves the reason in RTReasonCannot; the step
     /// itself is taken only then. Dates are yyyyMMdd, times HHmm with the seconds apart.
+    /// From StartProcessing on, 023's MDB poller reads the same files every PollingInterval and
+    /// the bus raises the __CadXBus events with the calls and units it reads.
     /// </summary>
     [System.Runtime.InteropServices.Guid("86F07CC7-C2DD-4C54-A7B0-D4D4189C08A0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.ComSourceInterfaces(typeof(__CadXBus))]
     public class CadXBusClass : _CadXBus, CadXBus
     {
         private string _userID = string.Empty;
@@ -35,6 +41,15 @@ namespace ZalvaLia
         private Curinfo _responder;
         private Dispatch _call;
         private string _callNumber = string.Empty;
+        private int _pollingInterval;
+        private MDBServer _mdbServer;
+        private readonly HashSet<string> _callsRead = new HashSet<string>();
+
+        public event __CadXBus_InitializingEventHandler Initializing;
+        public event __CadXBus_CallUpdatedEventHandler CallUpdated;
+        public event __CadXBus_ResponderUpdatedEventHandler ResponderUpdated;
+        public event __CadXBus_CallUpdatedInitializingEventHandler CallUpdatedInitializing;
+        public event __CadXBus_ResponderUpdatedInitializingEventHandler ResponderUpdatedInitializing;
 
         public virtual string CTErrorMsg { get; set; }
         public virtual string CTInfoMsg { get; set; }
@@ -55,20 +70,47 @@ namespace ZalvaLia
         private readonly Dictionary<string, List<IZalveroCommonObject>> _built = new Dictionary<string, List<IZalveroCommonObject>>();
 
         /// <summary>
-        /// UserID stamps the steps when no RTOfficerID is given. The tools read and write the
-        /// files when they are called, so the bus has nothing of its own to poll.
+        /// UserID stamps the steps when no RTOfficerID is given; PollingInterval (ms) spaces the
+        /// passes over the CAD files that StartProcessing begins.
         /// </summary>
         public virtual void Initialize(int PollingInterval, string UserID, string ActivateKey, int InitializeInterval = 20)
         {
             _userID = UserID ?? string.Empty;
+            _pollingInterval = PollingInterval;
         }
 
+        /// <summary>
+        /// Starts 023's poller on the MPS data files, for every call and unit (police, fire, EMS)
+        /// and any change of them, and hands what it reads on as the bus's events. A bus that no
+        /// host listens to has nothing to hand on, so it does not poll.
+        /// </summary>
         public virtual void StartProcessing()
         {
+            if (_mdbServer != null || (Initializing == null && CallUpdated == null && ResponderUpdated == null && CallUpdatedInitializing == null && ResponderUpdatedInitializing == null))
+            {
+                return;
+            }
+            if (Initializing != null)
+            {
+                Initializing(true);
+            }
+            var responderTriggers = new List<ResponderTrigger> { new ResponderTrigger { AnyChange = "Y", IncludePolice = "Y", IncludeFire = "Y", IncludeEMS = "Y" } };
+            var callTriggers = new List<CallTrigger> { new CallTrigger { AnyChange = "Y", CallPoliceService = "Y", CallFireService = "Y", CallEMSService = "Y" } };
+            _mdbServer = new MDBServer(new EventBoard(), Environment.GetEnvironmentVariable("ZalveroDataPath") ?? string.Empty, responderTriggers, callTriggers, _pollingInterval, 0);
+            _mdbServer.CallUpdatedInitial += (server, callNumber, xml, found) => { if (CallUpdatedInitializing != null) CallUpdatedInitializing(CallXml(xml, callNumber.Trim(), true), callNumber.Trim()); };
+            _mdbServer.ResponderUpdatedInitial += (server, responderID, xml, callXml, found) => { if (ResponderUpdatedInitializing != null) ResponderUpdatedInitializing(Plain(xml), responderID.Trim()); };
+            _mdbServer.MdbServerInitialized += (server, done) => { if (done && Initializing != null) Initializing(false); };
+            _mdbServer.CallUpdated += (server, callNumber, xml, found) => { if (CallUpdated != null) CallUpdated(CallXml(xml, callNumber.Trim(), false)); };
+            _mdbServer.ResponderUpdated += (server, responderID, xml, callNumber, callXml, found) => { if (ResponderUpdated != null) ResponderUpdated(Plain(xml)); };
         }
 
         public virtual void ShutDown()
         {
+            if (_mdbServer != null)
+            {
+                _mdbServer.Dispose();
+                _mdbServer = null;
+            }
             CTDisposeCallTools();
             RTDisposeResponderTools();
         }
@@ -1080,6 +1122,43 @@ namespace ZalvaLia
         private static string Now(string format)
         {
             return DateTime.Now.ToString(format);
+        }
+
+        // The poller's XML without the serializer's namespace declarations, so that it begins
+        // <MDBCall> or <MDBResponder> as the hosts look for it.
+        private static string Plain(string xml)
+        {
+            if (string.IsNullOrEmpty(xml))
+            {
+                return string.Empty;
+            }
+            XElement root = XElement.Parse(xml);
+            root.Attributes().Where(a => a.IsNamespaceDeclaration).Remove();
+            return root.ToString();
+        }
+
+        // The call as the hosts read it: the poller's MDBCall with its record type (RecType C for a
+        // call first read after the first pass, else E) and its stamps (CallInfoRec: created, last
+        // updated and status) from its DISPATCH record.
+        private string CallXml(string xml, string callNumber, bool initializing)
+        {
+            if (string.IsNullOrEmpty(xml))
+            {
+                return string.Empty;
+            }
+            XElement call = XElement.Parse(Plain(xml));
+            XElement dispatch = call.Element("DispatchRec") ?? new XElement("DispatchRec");
+            Func<string, string, XElement> stamp = (name, field) => new XElement(name, new XAttribute("Value", dispatch.Elements(field).Attributes("Value").Select(a => a.Value).FirstOrDefault() ?? string.Empty));
+            bool created;
+            lock (_callsRead)
+            {
+                created = _callsRead.Add(callNumber) && !initializing;
+            }
+            call.AddFirst(new XElement("RecType", new XAttribute("Value", created ? "C" : "E")),
+                          new XElement("CallInfoRec", stamp("CALLNUM", "CALLNUM"), stamp("CREATEDID", "CREATEDID"), stamp("CREATEDDATE", "CREATEDDATE"), stamp("CREATEDTIME", "CREATEDTIME"),
+                                       stamp("CREATEDSEC", "CREATEDSEC"), stamp("LASTUPDATEDID", "MODIFIEDID"), stamp("LASTUPDATEDDATE", "MODIFIEDDATE"), stamp("LASTUPDATEDTIME", "MODIFIEDTIME"),
+                                       stamp("STATUSID", "MODIFIEDID"), stamp("STATUSDATE", "MODIFIEDDATE"), stamp("STATUSTIME", "MODIFIEDTIME")));
+            return call.ToString();
         }
 
         private BtrieveFile OpenDataFile(string name)
