@@ -31,5 +31,30 @@ namespace FieldOps.Tests
                 Assert.Equal("P-SPD-001", connectorRead.FieldOpsConnectorConfig.PoliceAgencyID.Trim());
             }
         }
+
+        /// <summary>The supported agencies screen: the checked rows (routing agency, agency code, P/F/E after the Supported
+        /// flag) are saved under MSGIAGY and read back; with none checked the save reports false and clears the list.</summary>
+        [Fact]
+        public void SupportedAgenciesAreSavedAndReadBack()
+        {
+            using (var sample = new Sample())
+            {
+                var eventBoard = new EventBoard();
+                var service = new SupportedAgenciesService(new Utils(eventBoard, sample.Folder), eventBoard);
+                var model = new SupportedAgenciesModel { MessageServerID = "01", ModuleID = "1" };
+                model.Agencies.Items.Add(new System.Windows.Forms.ListViewItem(new[] { "N", "PA0000000", "SPD", "P" }) { Checked = true });
+                model.Agencies.Items.Add(new System.Windows.Forms.ListViewItem(new[] { "N", "FD0000000", "SFD", "F" }));
+                Assert.True(service.SaveRecord(model));
+
+                var stored = new JalvoLix.DOList();
+                stored.Import(JalvoLix.ENUM_DOLIST_IMPORT_METHOD.enimMSGDelimited, service.LoadRecord("01", "1", "MPS"));
+                Assert.Equal(1, stored.ListItems.Count);
+                Assert.Equal("PA0000000 SPD P", stored.ListItems[1].get_SubItem(1) + " " + stored.ListItems[1].get_SubItem(2) + " " + stored.ListItems[1].get_SubItem(3));
+
+                model.Agencies.Items[0].Checked = false;
+                Assert.False(service.SaveRecord(model));
+                Assert.Equal("", service.LoadRecord("01", "1", "MPS").Trim());
+            }
+        }
     }
 }

@@ -3,14 +3,19 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
+using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato;
 using QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.ZALVERO;
 using QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Models.ZALVERO;
 using QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Presenters.ZALVERO;
 using QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Services.ZALVERO;
 using QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO.Interfaces;
 using QuaveVik.Zalvero.MessageSwitch;
+using QuaveVik.Zalvero.MobileDevice.Messages;
+using QuaveVik.Zalvero.MobileDevice.Messages.Chat;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using Xunit;
@@ -78,10 +83,136 @@ namespace FieldOps.Tests
             }
         }
 
-        /// <summary>The settings record holds four digits for the switch's port.</summary>
-        private static int FreePort()
+        /// <summary>A local client's chat (036's XML, as 076/105 send it) goes through 180's client socket and the switch to
+        /// the chat user, and the user's answer comes back through the switch to the client.</summary>
+        [Fact]
+        public void LocalClientChatGoesToTheSwitchAndTheAnswerComesBack()
         {
-            for (int port = 7921; ; port++)
+            Relay((chatUser, users, client) =>
+            {
+                var chat = new MelmeDorChatMessage();
+                chat.Header.DeviceID = "MELMEDOR";
+                chat.Body.ChatMessage = "UNIT 12 AT SCENE";
+                chat.Body.ChatMessageSenders.Add(new MelmeDorChatMessageSender { IdentificationID = "UNIT12" });
+                chat.Body.ChatMessageReceivers.Add(new MelmeDorChatMessageReceiver { IdentificationID = "DISP1" });
+                byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(chat, typeof(MelmeDorChatMessage)) + "\u0003");
+                client.GetStream().Write(data, 0, data.Length);
+
+                SwitchMessage relayed = Next(users);
+                Assert.Equal((int)ZalveroMessageType.ChatXWData, relayed.Type);
+                var inner = new MsgZALVEROMessageString { tRecBuffer = relayed.Body };
+                var chatData = new MsgChatDataString { tRecBuffer = inner.VarPortion };
+                Assert.Equal("UNIT 12 AT SCENE", chatData.VarPortion.Trim());
+                Assert.Equal("UNIT12", chatData.cdIDFrom.Trim());
+
+                chatData.cdIDFrom = "DISP1";
+                chatData.cdIDTO = "UNIT12";
+                chatData.VarPortion = "10-4";
+                inner.VarPortion = chatData.tRecBuffer;
+                inner.mhMsgBodyLength = inner.VarPortion.Length.ToString();
+                var answer = new MsgZALVEROMessageString { tRecBuffer = relayed.Record };
+                answer.mhDeviceIDTo = answer.mhDeviceIDFrom;
+                answer.mhDeviceIDFrom = "127.0.0.1";
+                answer.VarPortion = inner.tRecBuffer;
+                answer.mhMsgBodyLength = answer.VarPortion.TrimEnd().Length.ToString();
+                Send(chatUser, answer.tRecBuffer);
+                var back = (MelmeDorChatMessage)SerializerHelper.DeSerializeXML(ReadClient(client), typeof(MelmeDorChatMessage));
+                Assert.Equal("10-4", back.Body.ChatMessage.Trim());
+                Assert.Equal("DISP1", back.Body.ChatMessageSenders[0].IdentificationID.Trim());
+            });
+        }
+
+        /// <summary>A switch message that 107's query processor has no case for is answered with a status message through
+        /// ZalveroMsgProcessor.SendMessageToServer, addressed back to its sender.</summary>
+        [Fact]
+        public void UnknownSwitchMessageIsAnsweredWithAStatus()
+        {
+            Relay((chatUser, users, client) =>
+            {
+                string workstation = System.Net.Dns.GetHostName();
+                Send(chatUser, SwitchMessage.Create("2.1", (int)ZalveroMessageType.StateReply, "7", "127.0.0.1", workstation, "NOTHING TO SEE").Record);
+                SwitchMessage status = Next(users);
+                Assert.Equal((int)ZalveroMessageType.StatusMsg, status.Type);
+                Assert.Equal("127.0.0.1", status["mhDeviceIDTo"].Trim());
+                Assert.Contains("Unable to Process State Interface Message: " + (int)ZalveroMessageType.StateReply, new MSGStatusString { tRecBuffer = status.Body }.VarPortion);
+            });
+        }
+
+        /// <summary>180's switch connection and client socket as SwitchConnectionView builds them, started from just behind
+        /// DoStartup's licence check; a chat user logs on to the switch under the module address 180 sends to.</summary>
+        private static void Relay(Action<TcpClient, FrameReader, TcpClient> job)
+        {
+            int switchPort = FreePort(), clientPort = FreePort(switchPort + 1);
+            using (var sample = new Sample())
+            using (var switchLog = new StringWriter())
+            using (var switchServer = new SwitchServer(switchPort))
+            {
+                switchServer.Log = TextWriter.Synchronized(switchLog);
+                switchServer.Utf16Workstations.Add(System.Net.Dns.GetHostName());
+                switchServer.Start();
+                var eventBoard = new EventBoard();
+                var utils = new Utils(eventBoard, sample.Folder);
+                var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
+                server.ServerPortNumber = switchPort.ToString();
+                utils.SaveSetting("MsgSvrDef", server.tRecBuffer, "MSG", "#AGENCY", "", true, "01");
+                string folder = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = sample.Folder;
+                var view = new StatusView();
+                var manager = new ZalveroSwitchManager(utils, new SwitchConnectionPresenter(view, new SwitchConnectionModel(), new SwitchConnectionService(utils, eventBoard), utils, eventBoard), eventBoard);
+                var clients = new MelvatoClientConnectionManager(utils, eventBoard, manager._zalveroInterfaceSettingsStruct);
+                try
+                {
+                    typeof(ZalveroSwitchManager).GetMethod("EnableRetryTimer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { true });
+                    clients.DoStartup(clientPort.ToString());
+                    Assert.True(SpinWait.SpinUntil(() => view.InterfaceStatus == "Connected", 30000), view.InterfaceStatus + "\n" + switchLog);
+                    using (var chatUser = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 30000 })
+                    using (var client = new TcpClient("127.0.0.1", clientPort) { ReceiveTimeout = 30000 })
+                    {
+                        var users = new FrameReader(chatUser.GetStream());
+                        Send(chatUser, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ClientLogOn, "1", "127.0.0.1", "", new MSGClientLogOnString { clnPerID1 = "127.0.0.1" }.tRecBuffer).Record.Trim() + "N");
+                        Next(users);
+                        job(chatUser, users, client);
+                    }
+                }
+                finally
+                {
+                    clients.DoShutdown();
+                    manager.DoShutdown();
+                    object settings = typeof(ZalveroSwitchManager).GetField("_zalveroInterfaceSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager);
+                    (settings.GetType().GetField("_moduleSemaphoreHandle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(settings) as IDisposable)?.Dispose();
+                    Environment.CurrentDirectory = folder;
+                }
+            }
+        }
+
+        private static void Send(TcpClient client, string record)
+        {
+            byte[] frame = FrameReader.Latin1.GetBytes(SwitchMessage.Stx + SwitchMessage.StartMark + record.TrimEnd() + SwitchMessage.EndMark + SwitchMessage.Etx);
+            client.GetStream().Write(frame, 0, frame.Length);
+        }
+
+        private static SwitchMessage Next(FrameReader reader)
+        {
+            string error;
+            string content = reader.Next();
+            return SwitchMessage.Parse(content.Substring(SwitchMessage.StartMark.Length, content.Length - SwitchMessage.StartMark.Length - SwitchMessage.EndMark.Length), out error);
+        }
+
+        private static string ReadClient(TcpClient client)
+        {
+            var reply = new StringBuilder();
+            var buffer = new byte[4096];
+            while (reply.ToString().IndexOf('\u0003') < 0)
+            {
+                reply.Append(Encoding.ASCII.GetString(buffer, 0, client.GetStream().Read(buffer, 0, buffer.Length)));
+            }
+            return reply.ToString().Trim('\u0002', '\u0003');
+        }
+
+        /// <summary>The settings record holds four digits for the switch's port.</summary>
+        private static int FreePort(int from = 7921)
+        {
+            for (int port = from; ; port++)
             {
                 try
                 {

@@ -8,7 +8,7 @@ using CommonUtils = QuaveVik.Zalvero.State.Generic.CommonUtils;
 namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Services.ZALVERO
 {
     /// <summary>
-    /// Reads supported-agency settings. No exception reaches the caller.
+    /// Reads and saves supported-agency settings. No exception reaches the caller.
     /// </summary>
     public class SupportedAgenciesService : Interfaces.ISupportedAgenciesService, IEventBoardSubscriber
     {
@@ -48,9 +48,35 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Services.ZALVERO
             _traceOn = e.TraceOn;
         }
 
+        /// <summary>
+        /// Saves the checked agencies (routing agency, agency code, P/F/E: the columns after the Supported flag) as one
+        /// message-delimited string under the MSGIAGY setting that LoadRecord reads, keyed by message server ID and module ID.
+        /// Returns false when no row is checked (an empty value is still written) or an exception occurs.
+        /// </summary>
         public bool SaveRecord(MVP.Models.ZALVERO.SupportedAgenciesModel supportedAgenciesModel)
         {
-            return true;
+            bool success = true;
+            try
+            {
+                var doList = new JalvoLix.DOList();
+                doList.Columns.QuickColumns(3);
+                foreach (System.Windows.Forms.ListViewItem lvw in supportedAgenciesModel.Agencies.Items)
+                {
+                    if (lvw.Checked)
+                    {
+                        doList.ListItems.Add(string.Empty, new object[] { lvw.SubItems[1].Text ?? string.Empty, lvw.SubItems[2].Text ?? string.Empty, lvw.SubItems[3].Text ?? string.Empty });
+                    }
+                }
+                success = doList.ListItems.Count > 0;
+                string sAgency = success ? doList.Export(JalvoLix.ENUM_DOLIST_EXPORT_METHOD.enemMSGDelimited) : string.Empty;
+                _zalveroSettings.SaveSetting(supportedAgenciesModel.MessageServerID, sAgency, "MDI", "MSGIAGY", "", true, supportedAgenciesModel.ModuleID);
+            }
+            catch (Exception e)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("SupportedAgenciesService", "SaveRecord - Exception", e.ToString(), System.Diagnostics.TraceLevel.Error));
+                success = false;
+            }
+            return success;
         }
 
         /// <summary>

@@ -31,13 +31,17 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
 
         public ZalveroSwitchManager _zalveroSwitchManager = null;
         public MelvatoConnectionManager _melvatoConnectionManager = null;
+        private MelvatoClientConnectionManager _melvatoClientConnectionManager = null;
+        private string _clientPort;
 
         #endregion QuaveVik Members
 
         #region Initialization
 
-        public SwitchConnectionView(Utils utils, EventBoard eventBoard)
+        /// <summary>clientPort: the local clients' socket on 127.0.0.1 (076/105 connect to 8995).</summary>
+        public SwitchConnectionView(Utils utils, EventBoard eventBoard, string clientPort = "8995")
         {
+            _clientPort = clientPort;
             // Controls are created before the presenter is set up, since presenter initialization
             // may write to the view properties.
             InitializeComponent();
@@ -131,6 +135,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                                                         _presenter,                                     // ISwitchConnectionPresenter presenter
                                                         _eventBoard);
                                                                         
+                _melvatoClientConnectionManager = new MelvatoClientConnectionManager(_utils, _eventBoard, _zalveroSwitchManager._zalveroInterfaceSettingsStruct);
 
 
             }
@@ -352,6 +357,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 // startup. The Melvato start result does not affect the return value.
                 if (result)
                 {
+                    _melvatoClientConnectionManager.DoStartup(_clientPort);
                     if (_melvatoConnectionManager != null)
                     {
                         _melvatoConnectionManager.StartMelvatoInterface();
@@ -376,6 +382,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             {
                 _melvatoConnectionManager.StopMelvatoInterface();
             }
+            _melvatoClientConnectionManager?.DoShutdown();
 
             if (_zalveroSwitchManager != null)
             {

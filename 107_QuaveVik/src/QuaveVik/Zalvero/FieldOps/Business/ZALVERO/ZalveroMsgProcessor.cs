@@ -178,6 +178,8 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
         {
             try
             {
+                // The switch reads each body by the length its header gives.
+                replyMessage.mhMsgBodyLength = Convert.ToString(replyMessage.VarPortion.Length);
                 int count = _msgHeadersCol.ListItems.Count;
                 if (count == 0) return replyMessage;
                 int column = 1;
@@ -227,8 +229,13 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
         #endregion
 
         
+        /// <summary>
+        /// Hands a reply record to the switch connection (the ZalveroSwitchManager of 180/123), which frames it with
+        /// these same settings delimiters, as 039's processor posts its framed message for its switch manager.
+        /// </summary>
         public bool SendMessageToServer(string startDelim, string message, string endDelim)
         {
+            _eventBoard.PostEvent(this, new EventArgs.SendMessageToZalveroSwitchEventArgs(new MsgZALVEROMessageString { tRecBuffer = message }));
             return true;
         }
     }
