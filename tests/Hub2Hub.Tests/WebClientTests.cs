@@ -8,6 +8,7 @@ using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.MessageSwitch;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.WEB.Messages;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO;
+using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO;
 using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents;
@@ -57,24 +58,25 @@ public class WebClientTests
                     Assert.Equal(((int)ZalveroMessageType.AddressedStatusListRequestMsg).ToString(), asked["mhMsgType"]);
                     Assert.Equal("DOE", new MSGMNXASRequestString { tRecBuffer = new MsgZALVEROMessageString { tRecBuffer = asked.Body }.VarPortion }.mrLastName.Trim());
 
-                    // The answer goes back to the client's port that the query carried.
-                    Send(records, asked.Reply(ZalveroMessageType.AddressedStatusListRequestMsg, "2", new MSGMNXASReplyString { VarPortion = "DOE|JOHN||19800101|123456789|M|1 MAIN ST" }.tRecBuffer));
+                    // The answer goes back to the client's port and device that the query carried.
+                    Send(records, Answer(asked, ZalveroMessageType.AddressedStatusListRequestMsg, new MSGMNXASReplyString { VarPortion = "DOE|JOHN||19800101|123456789|M|1 MAIN ST" }.tRecBuffer));
 
-                    var text = string.Empty;
-                    clock.Restart();
-                    while (!text.Contains(hub.MsgEndDelim) && clock.Elapsed.TotalSeconds < 30)
-                    {
-                        if (client.Client.Poll(200000, SelectMode.SelectRead))
-                        {
-                            var chunk = new byte[65536];
-                            text += Encoding.ASCII.GetString(chunk, 0, client.GetStream().Read(chunk, 0, chunk.Length));
-                        }
-                    }
-                    var start = text.IndexOf(hub.MsgStartDelim, StringComparison.Ordinal) + hub.MsgStartDelim.Length;
-                    var list = MobileDeviceMsg.FromXML<SimplePersonListReply>(text.Substring(start, text.IndexOf(hub.MsgEndDelim, StringComparison.Ordinal) - start));
-                    Assert.Equal("P1", list.Credential.Trim());
+                    var list = ReadReply<SimplePersonListReply>(client, hub);
+                    Assert.Equal("P1", list.Credential);
+                    Assert.Equal("D1", list.DeviceID);
                     Assert.Equal("JOHN", list.Persons[0].FirstName);
                     Assert.Equal("1 MAIN ST", list.Persons[0].Address);
+
+                    var detail = new SimplePersonDetailQuery { Credential = "P1", DeviceID = "D1", MessageType = "SimplePersonDetailQuery", UniqueID = "X9" };
+                    data = Encoding.ASCII.GetBytes(hub.MsgStartDelim + detail.ToXML() + hub.MsgEndDelim);
+                    client.GetStream().Write(data, 0, data.Length);
+                    asked = Receive(reader);
+                    Assert.Equal(((int)ZalveroMessageType.AddressedStatusRequestMsg).ToString(), asked["mhMsgType"]);
+                    Send(records, Answer(asked, ZalveroMessageType.AddressedStatusRequestMsg, new MSGMNXADReplyString { mrXARefID = "X9", VarPortion = "DOE, JOHN" }.tRecBuffer));
+                    var report = ReadReply<SimplePersonDetailReply>(client, hub);
+                    Assert.Equal("P1", report.Credential);
+                    Assert.Equal("D1", report.DeviceID);
+                    Assert.Equal("X9", report.UniqueID);
                 }
             }
             finally
@@ -84,6 +86,31 @@ public class WebClientTests
                 Environment.CurrentDirectory = cwd;
             }
         }
+    }
+
+    private static T ReadReply<T>(TcpClient client, ZalveroInterfaceSettingsStruct hub) where T : new()
+    {
+        var text = string.Empty;
+        var clock = Stopwatch.StartNew();
+        while (!text.Contains(hub.MsgEndDelim) && clock.Elapsed.TotalSeconds < 30)
+        {
+            if (client.Client.Poll(200000, SelectMode.SelectRead))
+            {
+                var chunk = new byte[65536];
+                text += Encoding.ASCII.GetString(chunk, 0, client.GetStream().Read(chunk, 0, chunk.Length));
+            }
+        }
+        var start = text.IndexOf(hub.MsgStartDelim, StringComparison.Ordinal) + hub.MsgStartDelim.Length;
+        return MobileDeviceMsg.FromXML<T>(text.Substring(start, text.IndexOf(hub.MsgEndDelim, StringComparison.Ordinal) - start));
+    }
+
+    /// <summary>As 075's ProcessReplyHeaders answers: the reply to the inner header, wrapped in the reply to the outer one.</summary>
+    private static SwitchMessage Answer(SwitchMessage asked, ZalveroMessageType type, string body)
+    {
+        string error;
+        var answer = asked.Reply(type, "2", SwitchMessage.Parse(asked.Body, out error).Reply(type, "2", body).Record);
+        answer["mhAdditionalHeaders"] = "1";
+        return answer;
     }
 
     private static void Send(TcpClient to, SwitchMessage message)

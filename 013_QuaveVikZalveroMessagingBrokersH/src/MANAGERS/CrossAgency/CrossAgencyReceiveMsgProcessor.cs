@@ -142,6 +142,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
           }
         msgZALVEROMessageString.mhUnitID = socketRemotePort;
         msgZALVEROMessageString.mhLogOnID = credential ?? "";
+        msgZALVEROMessageString.mhDeviceIDFrom = getXMLField("DeviceID", xmlWebMessage); // The client's device, to which the reply to this inner header is addressed (the outer header names the hub).
         var msgProcessorUtils = new MsgProcessorUtils(_eventBoard);
         if (!msgProcessorUtils.AddPayloadToMessage(msgZALVEROMessageString, body, messageType, _msgUtils.GetNextMessageNumber()))
           {

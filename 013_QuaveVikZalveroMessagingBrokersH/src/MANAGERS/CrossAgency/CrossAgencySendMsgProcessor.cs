@@ -182,7 +182,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
     private bool ProcessSPLRToWeb(MsgZALVEROMessageString zalveroMessageString)
       {
       var replyBody = new MSGMNXASReplyString {tRecBuffer = zalveroMessageString.VarPortion};
-      var reply = new SimplePersonListReply {Credential = zalveroMessageString.mhLogOnID, DeviceID = zalveroMessageString.mhDeviceIDTo, MessageType = "SimplePersonListReply"};
+      var reply = new SimplePersonListReply {Credential = zalveroMessageString.mhLogOnID.Trim(), DeviceID = zalveroMessageString.mhDeviceIDTo.Trim(), MessageType = "SimplePersonListReply"};
       foreach (var line in replyBody.VarPortion.Split(new[] {'\r', '\n'}, StringSplitOptions.RemoveEmptyEntries))
         {
         var fields = (line + "||||||").Split('|');
@@ -200,7 +200,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
     private bool ProcessSPDRToWeb(MsgZALVEROMessageString zalveroMessageString)
       {
       var replyBody = new MSGMNXADReplyString {tRecBuffer = zalveroMessageString.VarPortion};
-      var reply = new SimplePersonDetailReply {Credential = zalveroMessageString.mhLogOnID, DeviceID = zalveroMessageString.mhDeviceIDTo, MessageType = "SimplePersonDetailReply", UniqueID = replyBody.mrXARefID.Trim(), Report = replyBody.VarPortion};
+      var reply = new SimplePersonDetailReply {Credential = zalveroMessageString.mhLogOnID.Trim(), DeviceID = zalveroMessageString.mhDeviceIDTo.Trim(), MessageType = "SimplePersonDetailReply", UniqueID = replyBody.mrXARefID.Trim(), Report = replyBody.VarPortion};
 
       _eventBoard.PostEvent(this, new WebSendEventArgs(reply.ToXML(), zalveroMessageString.mhUnitID));
       return true;

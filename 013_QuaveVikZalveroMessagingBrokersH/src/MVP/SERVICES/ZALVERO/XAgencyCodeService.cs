@@ -212,7 +212,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                 XAIDDef oXAIDDef = null;
                 // This setting holds the originating switch ID to look for. An empty value means
                 // no record is selected.
-                string temp_XAID = _zalveroSettings.GetSetting(sWantedMsgServerID, sSetttingSystem, sSetttingUserID, sSetttingSettingID,_zalveroInterfaceSettingsStruct.HubMsgServerID, true);
+                string temp_XAID = new DBHelper(_utils.QuasaLin).GetSetting(sWantedMsgServerID, sSetttingSystem, sSetttingUserID, sSetttingSettingID,_zalveroInterfaceSettingsStruct.HubMsgServerID, true); // Read as the hub ID screen saves it: a blank agency code (ZalveroSettings would read the department agency).
                 
                 if (!string.IsNullOrEmpty(temp_XAID))
                 {
