@@ -2,7 +2,8 @@
 // calls through its ASMX proxies; not in this repository), an HttpListener on 127.0.0.1. Every request is kept
 // (Received). It answers, in the namespaces of the request it gets:
 // - PersonVehicleBoatQueryRequest: a PersonVehicleBoatQueryResponse whose InfoMessages name what was asked
-//   ("COLLECT NO RECORD" and the person, vehicle or boat search fields with their values);
+//   ("COLLECT NO RECORD" and the person, vehicle or boat search fields with their values), or a SOAP fault when
+//   one of those values is one that it refuses (Refused);
 // - any other operation: a SOAP fault naming it.
 using System;
 using System.Collections.Generic;
@@ -25,6 +26,9 @@ namespace QuaveVik.Zalvero.CollectV2
         public readonly List<XElement> Received = new List<XElement>();
 
         public TextWriter Log = Console.Out;
+
+        /// <summary>Search values (a name, a plate...) that the state refuses to answer with a SOAP fault.</summary>
+        public readonly HashSet<string> Refused = new HashSet<string>();
 
         public CollectV2Server(int port)
         {
@@ -81,7 +85,13 @@ namespace QuaveVik.Zalvero.CollectV2
                     Received.Add(request);
                 }
                 Log.WriteLine("IN " + context.Request.Headers["SOAPAction"] + " " + request.Name.LocalName + ": " + Asked(request));
-                if (request.Name.LocalName == "PersonVehicleBoatQueryRequest")
+                string refused = Refused.FirstOrDefault(v => Asked(request).Split(' ').Any(a => a.EndsWith("=" + v)));
+                if (refused != null)
+                {
+                    status = 500;
+                    reply = Fault("the state refuses to answer for " + refused);
+                }
+                else if (request.Name.LocalName == "PersonVehicleBoatQueryRequest")
                 {
                     reply = PersonVehicleBoatReply(request).ToString(SaveOptions.DisableFormatting);
                 }

@@ -89,8 +89,21 @@ namespace StateHost.Tests
                         Assert.Equal("CTWEB", answer.srMsgType.Trim());
                         Assert.Equal("DMV", answer.srMsgKey.Trim());
                         Assert.Contains("COLLECT NO RECORD PersonGivenName=JOHN PersonLastName=SMITH PersonBirthDate=19700101", answer.VarPortion);
+
+                        // A query that the state refuses with a SOAP fault: the fault comes back to the workstation as an error.
+                        state.Refused.Add("DOE");
+                        request.VarPortion = "QW.NAM/DOE,JANE.DOB/19800101";
+                        query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "4", "WKS1", module, request.tRecBuffer);
+                        query["mhStateORIFrom"] = "CT0000001";
+                        query["mhUnitID"] = "UNIT1";
+                        Send(workstation, query);
+                        Assert.Equal("INIT", Reply(reader).srMsgType.Trim());
+                        var error = Reply(reader);
+                        Assert.Equal("2", error.srCorrelationID.Trim());
+                        Assert.Equal("ERR", error.srMsgKey.Trim());
+                        Assert.Contains("the state refuses to answer for DOE", error.VarPortion);
                     }
-                    Assert.Equal("PersonVehicleBoatQueryRequest", state.Received.Single().Name.LocalName);
+                    Assert.Equal("PersonVehicleBoatQueryRequest", state.Received.First().Name.LocalName);
                 }
                 finally
                 {

@@ -33,7 +33,8 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.COMMON.BASES
 
         public void Dispose()
         {
-            ((IDisposable)this).Dispose();
+            // As ServiceHostBase's own Dispose: closes the host (this class re-implements IDisposable, so a cast would call this again).
+            Close();
         }
     }
 }

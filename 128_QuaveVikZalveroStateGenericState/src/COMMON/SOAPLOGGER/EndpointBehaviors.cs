@@ -60,9 +60,16 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.COMMON.SOAPLOGGER
 
         public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
         {
-            foreach (var header in request.Headers)
+            try
             {
-                request.Headers.UnderstoodHeaders.Add(header);
+                foreach (var header in request.Headers)
+                {
+                    request.Headers.UnderstoodHeaders.Add(header);
+                }
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no UnderstoodHeaders, and its dispatcher checks no mustUnderstand header.
             }
             return null;
         }

@@ -1059,6 +1059,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                     }
                     return;
                 });
+                task.Wait();
             }
             catch (Exception ex)
             {
@@ -1164,6 +1165,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                     _eventBoard.PostEvent(this, new StateMessageArrivalEventArgs(deviceID, string.Empty, false, stateReply));
                     return;
                 });
+                task.Wait();
             }
             catch (Exception ex)
             {
@@ -1228,6 +1230,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                     }
                     return;
                 });
+                task.Wait();
 			}
             catch (Exception ex)
             {
@@ -1290,6 +1293,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                     }
                     return;
                 });
+                task.Wait();
 			}
             catch (Exception ex)
             {
@@ -1353,6 +1357,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                     }
                     return;
                 });
+                task.Wait();
 			}
             catch (Exception ex)
             {
@@ -1473,6 +1478,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                    }
                    return;
                });
+                task.Wait();
             }
             catch (Exception ex)
             {
@@ -1552,6 +1558,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                     }
                     return;
                 });
+                task.Wait();
             }
             catch (Exception ex)
             {
