@@ -1,6 +1,7 @@
 -- Calendar database in its plainest working form for PostgreSQL, which stands in for the Pervasive
 -- PSQL server (stubs/PervasiveDataSqlClient). It holds what CalendarDAL reads for the complaints
--- reported in a date range: the procedure of that name as a function, and the complaint type view.
+-- reported in a date range: the procedure of that name as a function, and the complaint type view;
+-- and a user's calendar rights ("0" none, "1" view, "2" edit per entry sub group) for the calendar definition.
 -- Parameter names are quoted: Npgsql calls a procedure with its callers' names ("AgencyCode" => $3).
 -- Dates come as 'yyyy-MM-dd' text; the end day is included.
 -- Load: psql -d <database> -f calendar.sql
@@ -22,4 +23,11 @@ RETURNS TABLE ("ComplaintNum" text, "ComplaintType" text, "CallNumber" text, "St
     FROM FireComplaint c LEFT JOIN FireComplntTypes t ON t.ComplaintType = c.ComplaintType
     WHERE c.AgencyCode = $3 AND c.ReportedTime >= $1::date AND c.ReportedTime < $2::date + 1
     ORDER BY c.ReportedTime
+$$ LANGUAGE sql;
+
+CREATE TABLE FireJournalSecurity (UserID text NOT NULL, SecurityID text NOT NULL, Access text NOT NULL,
+    PRIMARY KEY (UserID, SecurityID));
+
+CREATE FUNCTION usp_GetFireJournalSecurity("UserID" text) RETURNS TABLE ("SecurityID" text, "Access" text) AS $$
+    SELECT SecurityID, Access FROM FireJournalSecurity WHERE UserID = $1 ORDER BY SecurityID
 $$ LANGUAGE sql;

@@ -5,13 +5,14 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Xml.Linq;
 using QuaveVik.Zalvero.InstallationConfig;
 using Zalvero.Business.Calendar;
 using Zalvero.DataModel.Calendar;
 using Xunit;
 
-// 140 loads a user's complaint entries for a date range through 109 → 072 → the Pervasive stand-in
-// → a private PostgreSQL holding 109's Database/calendar.sql.
+// 140 builds a user's calendar definition from the user's rights and loads the user's complaint entries for a
+// date range through 109 → 072 → the Pervasive stand-in → a private PostgreSQL holding 109's Database/calendar.sql.
 public class CalendarEntriesTests
 {
     static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
@@ -32,7 +33,7 @@ public class CalendarEntriesTests
     }
 
     [Fact]
-    public void ComplaintsInTheRangeBecomeCalendarEntries()
+    public void UsersDefinitionFollowsHisRightsAndComplaintsInTheRangeBecomeEntries()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -52,7 +53,8 @@ public class CalendarEntriesTests
             Run(psql, db + "-c \"INSERT INTO FireComplntTypes VALUES ('SMK', 'Smoke odor');" +
                 " INSERT INTO FireComplaint VALUES ('C-1', 'SMK', 'F100', 'O', 'J100', '2026-03-02 09:30', '', 'Mall', '1 Main St', 'CITY', 'D1', 'AG1');" +
                 " INSERT INTO FireComplaint VALUES ('C-2', 'SMK', '', 'O', 'J100', '2026-03-09 10:00', '', 'Park', '2 Oak Rd', 'CITY', 'D2', 'AG1');" +
-                " INSERT INTO FireComplaint VALUES ('C-3', 'SMK', '', 'O', 'J100', '2026-03-03 10:00', '', 'Barn', '3 Elm Rd', 'CITY', 'D1', 'AG2');\"");
+                " INSERT INTO FireComplaint VALUES ('C-3', 'SMK', '', 'O', 'J100', '2026-03-03 10:00', '', 'Barn', '3 Elm Rd', 'CITY', 'D1', 'AG2');" +
+                " INSERT INTO FireJournalSecurity VALUES ('J100', 'Complaints', '1'), ('J100', 'Fire Calls', '0'), ('J200', 'Fire Calls', '2');\"");
 
             string server = "127.0.0.1:" + port;
             File.WriteAllText(Path.Combine(dir, "installation.config"),
@@ -71,6 +73,12 @@ public class CalendarEntriesTests
                 string loaded = null;
                 calendar.JournalEntriesAvailable += (s, e) => { entries = e.calendarEntryList; loaded = e.entryType; };
                 UserCredential user = new UserCredential { UserId = "J100", UserAgency = "AG1" };
+
+                XElement definition = XElement.Parse(calendar.GetCalendarDefinition(user));
+                Func<string, string> enabled = id => definition.Descendants("CalendarEntrySubGroup").First(g => (string)g.Attribute("ID") == id).Attribute("Enabled").Value;
+                Assert.Equal("true", definition.Element("CalendarEntrySystem").Attribute("Enabled").Value);
+                Assert.Equal("true", enabled("Complaints"));
+                Assert.Equal("false", enabled("Fire Calls"));
 
                 Assert.True(calendar.GetEntries(new DateTime(2026, 3, 1), new DateTime(2026, 3, 8), user, new List<string> { "Complaints" }));
                 CalendarEntry entry = Assert.Single(entries);

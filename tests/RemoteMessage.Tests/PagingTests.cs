@@ -19,7 +19,7 @@ using Xunit;
 // to stubs/Smpp; each recipient's status comes back through PagingStatusChanged and 166 logs it in MSGPAGES.
 public class PagingTests
 {
-    static void Add(Sample sample, int smtpPort, int smppPort)
+    internal static void Add(Sample sample, int smtpPort, int smppPort)
     {
         sample.AddFile<MsgCntct, MsgCntctDALC>("MSGCNTCT", "ContactID");
         sample.AddFile<MsgSvc, MsgSvcDALC>("MSGSVC", "ServiceID");
