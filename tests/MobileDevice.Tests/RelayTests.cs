@@ -140,6 +140,45 @@ namespace MobileDevice.Tests
             });
         }
 
+        /// <summary>A device's chat user list request goes to the switch as a user list request (116) from the device's
+        /// socket; the switch user's list (2008, MSG-delimited ID and description) comes back to that device as a RESPONSE.</summary>
+        [Fact]
+        public void DeviceUserListRequestGoesToTheSwitchAndTheListComesBack()
+        {
+            Relay(null, (chatUser, users, device) =>
+            {
+                var request = new MelmeDorChatMessageUserList();
+                request.Header.DeviceID = "MELMEDOR";
+                request.Header.Credential = "UNIT12";
+                request.Body.ChatUserListType = "REQUEST";
+                byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(request, typeof(MelmeDorChatMessageUserList)) + "\u0003");
+                device.GetStream().Write(data, 0, data.Length);
+
+                SwitchMessage relayed = Next(users);
+                Assert.Equal((int)ZalveroMessageType.UserListRequest, relayed.Type);
+                var inner = new MsgZALVEROMessageString { tRecBuffer = relayed.Body };
+                Assert.Equal("UNIT12", new MSGUserListRequestString { tRecBuffer = inner.VarPortion }.ulrID.Trim());
+
+                var list = new JalvoLix.DOList();
+                list.Columns.QuickColumns(2);
+                list.ListItems.Add(string.Empty, "DISP1", "DISPATCH ONE");
+                list.ListItems.Add(string.Empty, "UNIT7", "CAR 7");
+                inner.mhMsgType = ((int)ZalveroMessageType.ChatXWUserListResponse).ToString();
+                inner.VarPortion = new MSGUserListReplyString { urpId = "UNIT12", VarPortion = list.Export(JalvoLix.ENUM_DOLIST_EXPORT_METHOD.enemMSGDelimited) }.tRecBuffer;
+                inner.mhMsgBodyLength = inner.VarPortion.TrimEnd().Length.ToString();
+                var answer = new MsgZALVEROMessageString { tRecBuffer = relayed.Record };
+                answer.mhMsgType = inner.mhMsgType;
+                answer.mhDeviceIDTo = answer.mhDeviceIDFrom;
+                answer.mhDeviceIDFrom = "127.0.0.1";
+                answer.VarPortion = inner.tRecBuffer;
+                answer.mhMsgBodyLength = answer.VarPortion.TrimEnd().Length.ToString();
+                Answer(chatUser, answer);
+                var back = (MelmeDorChatMessageUserList)SerializerHelper.DeSerializeXML(ReadDevice(device), typeof(MelmeDorChatMessageUserList));
+                Assert.Equal("RESPONSE", back.Body.ChatUserListType);
+                Assert.Equal(new[] { "DISP1 DISPATCH ONE", "UNIT7 CAR 7" }, back.Body.ChatUsers.ConvertAll(u => u.IdentificationID + " " + u.Description));
+            });
+        }
+
         /// <summary>The switch user (reached under 123's module address) answers on the switch; its answer reaches
         /// the device through 123's data socket.</summary>
         private static void Relay(Action<Sample> prepare, Action<TcpClient, FrameReader, TcpClient> job)

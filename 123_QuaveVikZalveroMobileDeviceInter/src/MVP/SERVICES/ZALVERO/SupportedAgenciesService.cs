@@ -43,9 +43,37 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.SERVICES.ZALVERO
             _traceOn = e.TraceOn;
         }
 
+        /// <summary>
+        /// Saves the checked agencies as one message-delimited string under system "MDI", group
+        /// MSGIAGY (where LoadRecord reads it). With none checked an empty value is saved and false returned.
+        /// </summary>
         public bool SaveRecord(SupportedAgenciesModel supportedAgenciesModel)
         {
-            return true;
+            var success = true;
+            try
+            {
+                var doList = new JalvoLix.DOList();
+                doList.Columns.QuickColumns(3);
+                var items = new object[3];
+                foreach (System.Windows.Forms.ListViewItem lvw in supportedAgenciesModel.Agencies.Items)
+                {
+                    if (lvw.Checked)
+                    {
+                        items[0] = string.IsNullOrEmpty(lvw.Text) ? string.Empty : lvw.Text;
+                        items[1] = string.IsNullOrEmpty(lvw.SubItems[1].Text) ? string.Empty : lvw.SubItems[1].Text;
+                        items[2] = string.IsNullOrEmpty(lvw.SubItems[2].Text) ? string.Empty : lvw.SubItems[2].Text;
+                        doList.ListItems.Add(string.Empty, items);
+                    }
+                }
+                success = doList.ListItems.Count > 0;
+                _zalveroSettings.SaveSetting(supportedAgenciesModel.MessageServerID, success ? doList.Export(JalvoLix.ENUM_DOLIST_EXPORT_METHOD.enemMSGDelimited) : string.Empty, "MDI", "MSGIAGY", "", false, supportedAgenciesModel.ModuleID);
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("SupportedAgenciesService", "SaveRecord - Exception", ex.ToString(), TraceLevel.Error));
+                success = false;
+            }
+            return success;
         }
 
         /// <summary>

@@ -46,9 +46,45 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.SERVICES.ZALVERO
             _traceOn = e.TraceOn;
         }
 
+        /// <summary>
+        /// Stores the checked message types as one message-delimited string under MSGIMSG (the
+        /// group and system LoadRecord reads). Unchecked rows are not stored; none checked saves nothing.
+        /// </summary>
         public bool SaveRecord(SupportedMessagesModel supportedMessagesModel)
         {
-            return true;
+            var success = true;
+            try
+            {
+                var doList = new JalvoLix.DOList();
+                doList.Columns.QuickColumns(3);
+                var items = new object[3];
+                foreach (System.Windows.Forms.ListViewItem lvw in supportedMessagesModel.Agencies.Items)
+                {
+                    if (lvw.Checked)
+                    {
+                        // The screen's rows are Supported, Message, Msg Index: a checked row is stored as "Y".
+                        items[0] = "Y";
+                        items[1] = string.IsNullOrEmpty(lvw.SubItems[1].Text) ? string.Empty : lvw.SubItems[1].Text;
+                        items[2] = string.IsNullOrEmpty(lvw.SubItems[2].Text) ? string.Empty : lvw.SubItems[2].Text;
+                        doList.ListItems.Add(string.Empty, items);
+                    }
+                }
+                if (doList.ListItems.Count > 0)
+                {
+                    _zalveroSettings.SaveSetting(supportedMessagesModel.MessageServerID, doList.Export(JalvoLix.ENUM_DOLIST_EXPORT_METHOD.enemMSGDelimited), supportedMessagesModel.UseSystem, "MSGIMSG", "", false, supportedMessagesModel.ModuleID);
+                }
+                else
+                {
+                    // No messages selected, do not save an empty value!
+                    success = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs("SupportedMessagesService", "SaveRecord - Exception", ex.ToString(), TraceLevel.Error));
+                success = false;
+            }
+            return success;
         }
 
         /// <summary>
