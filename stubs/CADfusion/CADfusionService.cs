@@ -1,7 +1,8 @@
 // Stand-in for the BELVANIX CADfusion REST service that 145 FusionAdapterTools (through 121's CADfusionClient and
 // 055's REST client) sends to: an HTTP server on 127.0.0.1 keeping every message it is sent. POST /system/heartbeat
-// answers the service's status (Online); POST /cadfusion/composite answers a composite response holding, for each
-// call or unit update sent, the call or unit as the service stored it.
+// answers the service's status (Online), POST /cadfusion/refreshEnd a refresh end response; POST /cadfusion/composite
+// answers a composite response holding, for each call or unit update sent, the call or unit as the service stored it
+// (a call new to the service with the id the service gives it, perspectiveId).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -61,6 +62,11 @@ namespace CADfusion
                 Answer(context, 200, new JObject { ["status"] = "Online", ["messageType"] = "BELVANIX.REST.Models.HeartbeatResponse" });
                 return;
             }
+            if (path == "cadfusion/refreshEnd")
+            {
+                Answer(context, 200, new JObject { ["messageType"] = Models + "RefreshEndResponseMessage" });
+                return;
+            }
             var responses = new JArray();
             foreach (var inner in path == "cadfusion/composite" ? (IEnumerable<JToken>)message["messages"] : new[] { message })
             {
@@ -75,7 +81,15 @@ namespace CADfusion
             var type = (string)message["messageType"];
             if (type == Models + "UpdateCallMessage" && message["call"] is JObject call)
             {
-                lock (Calls) Calls[(string)call["uniqueId"] ?? ""] = call;
+                lock (Calls)
+                {
+                    // The service gives each call it has not seen its own id (perspectiveId), kept for the call's updates.
+                    string uniqueId = (string)call["uniqueId"] ?? "";
+                    if (string.IsNullOrEmpty((string)call["perspectiveId"]))
+                        call["perspectiveId"] = Calls.TryGetValue(uniqueId, out var known) && known["perspectiveId"] != null
+                            ? known["perspectiveId"] : Guid.NewGuid().ToString("N");
+                    Calls[uniqueId] = call;
+                }
                 return new JObject { ["call"] = call, ["messageType"] = Models + "UpdateCallResponseMessage" };
             }
             if (type == Models + "UpdateUnitMessage" && message["unit"] is JObject unit)

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -71,12 +72,54 @@ namespace MpsInterfaces.Tests
         }
 
         // 183 + 108: the Tellus interface (108's definition) reads its connector setting (TELLUSCON, written by
-        // the Tellus connector configuration screen) and builds the Tellus adaptor, which connects to CADfusion.
+        // the Tellus connector configuration screen) and builds the Tellus adaptor, which connects to CADfusion,
+        // polls the CAD files through 023's MDBPoller and pushes the open call and its responder.
         [Fact]
-        public void TellusInterfaceConnectsToCADfusionWithItsConnectorSetting()
+        public void TellusInterfacePushesThePolledCallAndResponderToCADfusion()
+        {
+            RunTellusInterface((sample, cad) =>
+            {
+                Assert.Equal("12 MAIN ST", (string)_service.Calls["26-000777"]["address"]["value"]);
+                Assert.Equal("BURGLARY", (string)_service.Calls["26-000777"]["nature"]["value"]);
+                Assert.Equal("26-000777", (string)_service.Units["12"]["assignedCallNumber"]["value"]);
+            });
+        }
+
+        // 183: a call opened while the interface runs goes to CADfusion as an update; the id CADfusion gives it
+        // comes back in the answer and is written to the CAD data (CADTOINT C/call number), for its later updates.
+        [Fact]
+        public void TheIdCADfusionGivesANewCallIsWrittenToTheCADData()
+        {
+            RunTellusInterface((sample, cad) =>
+            {
+                cad.Insert("DISPATCH", new Dispatch { CallNum = "26-000778", CompleteYN = "N", PoliceYN = "Y", ReasonText = "THEFT", StreetNum = "5", StreetName = "ELM", StreetSuf = "ST" });
+                cad.Insert("OPENCALL", new OpenCall { CallNum = "26-000778" });
+                // A read that fails leaves other data in the record: the key is set again before each read.
+                var reference = new CADTOINT { TypeData = "C", ZalveroRefNumber = "26-000778" };
+                for (int i = 0; i < 300 && new CADTOINTDALC(sample.Environment.DataFilePath("CADTOINT"), "", false).GetEqual(ref reference) != BtrStatus.Success; i++)
+                {
+                    Thread.Sleep(100);
+                    reference = new CADTOINT { TypeData = "C", ZalveroRefNumber = "26-000778" };
+                }
+                Assert.Equal("THEFT", (string)_service.Calls["26-000778"]["nature"]["value"]);
+                Assert.Equal((string)_service.Calls["26-000778"]["perspectiveId"], reference.ExternalRefNumber.Trim());
+            });
+        }
+
+        // Starts the Tellus interface on a sample holding one open call with its unit, its CAD files and its
+        // connector setting, waits for the refresh that follows the first poll, then runs the test.
+        private void RunTellusInterface(Action<Sample, DataFiles> test)
         {
             using (var sample = new Sample())
+            using (DataFiles cad = CadFiles.Create())
             {
+                sample.AddFile<CADTOINT, CADTOINTDALC>("CADTOINT", "TypeData+ZalveroRefNumber");
+                cad.Insert("DISPATCH", new Dispatch { CallNum = "26-000777", CompleteYN = "N", PoliceYN = "Y", ReasonText = "BURGLARY", StreetNum = "12", StreetName = "MAIN", StreetSuf = "ST" });
+                cad.Insert("OPENCALL", new OpenCall { CallNum = "26-000777" });
+                cad.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "12", Shift = "1", Unit = "12", CurrentUnitStatus = "DP", ONCALLNUM = "26-000777", OnCallSeq = "1" });
+                // The cursors open "\\OpenCall.ZUR"...: under MONO_IOMAP=all (as .ci/run runs) the backslash is a slash
+                // and the case stays, so the mixed-case names are linked too.
+                Process.Start("sh", "-c \"ln -s " + cad.Folder + "* '" + sample.Environment.Disk(1) + "' && cd '" + sample.Environment.Disk(1) + "' && ln -s FIREINFO.ZUR FireInfo.ZUR && ln -s OPENCALL.ZUR OpenCall.ZUR && ln -s DISPATCH.ZUR Dispatch.ZUR && ln -s CURINFO.ZUR CurInfo.ZUR\"").WaitForExit();
                 var definition = new TellusInterfaceDefinition();
                 using (var settings = new SettingsDALC(sample.Environment.FullDB("SETTINGS", true), " ", true, BtrFileMode.AccessNormal, -1, " "))
                 {
@@ -92,6 +135,9 @@ namespace MpsInterfaces.Tests
                     for (int i = 0; i < 300 && !_service.Received.ToArray().Any(m => (string)m["path"] == "system/heartbeat"); i++)
                         Thread.Sleep(100);
                     Assert.Contains(_service.Received.ToArray(), m => (string)m["path"] == "system/heartbeat" && (string)m["status"] == "Online");
+                    for (int i = 0; i < 300 && !_service.Received.ToArray().Any(m => (string)m["path"] == "cadfusion/refreshEnd"); i++)
+                        Thread.Sleep(100);
+                    test(sample, cad);
                 }
                 finally
                 {

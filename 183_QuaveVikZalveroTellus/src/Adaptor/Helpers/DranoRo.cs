@@ -340,7 +340,11 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 					rCADTOINT.ZalveroRefNumber = zalveroNumber;
 					rCADTOINT.ExternalRefNumber = tellusRefNumber;
 
-					cADTOINTDALC.Update(ref rCADTOINT);
+					// A call or unit without a reference yet gets its record inserted.
+					if (btrStatus == BtrStatus.Success)
+						cADTOINTDALC.Update(ref rCADTOINT);
+					else
+						cADTOINTDALC.Insert(ref rCADTOINT);
 				}
 			}
 			catch (Exception ex)

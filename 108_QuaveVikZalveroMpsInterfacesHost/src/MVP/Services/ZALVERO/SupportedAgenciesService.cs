@@ -59,9 +59,45 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Services.ZALVERO
 
         #region - Save Record-
 
+        /// <summary>
+        /// Saves the agencies checked in the list view as one message-delimited string (agency,
+        /// agency code, P/F/E) under the setting LoadRecord reads. Returns false when no row is
+        /// checked (the empty value is still written) or an exception occurs.
+        /// </summary>
         public bool SaveRecord(SupportedAgenciesModel supportedAgenciesModel)
         {
-            return true;
+            bool success = true;
+            try
+            {
+                string sAgency = string.Empty;
+                object[] items = new object[3];
+                JalvoLix.DOList doList = new JalvoLix.DOList();
+                doList.Columns.QuickColumns(3);
+
+                foreach (ListViewItem lvw in supportedAgenciesModel.Agencies.Items)
+                {
+                    if (lvw.Checked)
+                    {
+                        items[0] = string.IsNullOrEmpty(lvw.Text) ? string.Empty : lvw.Text;
+                        items[1] = string.IsNullOrEmpty(lvw.SubItems[1].Text) ? string.Empty : lvw.SubItems[1].Text;
+                        items[2] = string.IsNullOrEmpty(lvw.SubItems[2].Text) ? string.Empty : lvw.SubItems[2].Text;
+                        doList.ListItems.Add(string.Empty, items);
+                    }
+                }
+
+                if (doList.ListItems.Count > 0)
+                    sAgency = doList.Export(JalvoLix.ENUM_DOLIST_EXPORT_METHOD.enemMSGDelimited);
+                else
+                    success = false;
+
+                _zalveroSettings.SaveSetting(supportedAgenciesModel.MessageServerID, sAgency, "MDI", "MSGIAGY", "", false, supportedAgenciesModel.ModuleID);
+            }
+            catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TLA.TraceWriteEventArgs("SupportedAgenciesService", "SaveRecord - Exception", ex.ToString(), TraceLevel.Error));
+                success = false;
+            }
+            return success;
         }
 
         #endregion - /Save Record-
