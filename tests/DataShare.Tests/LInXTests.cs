@@ -60,11 +60,16 @@ public class LInXTests
         var cmn = (SettingsBase)typeof(SelsaNia.SelsaNia).Assembly.GetType("SelsaNia.Properties.Settings").GetProperty("Default").GetValue(null);
         cmn["CMNPath"] = sample.Folder + "/COMMON/";
         cmn["CMNDataPath"] = sample.Folder + "/COMMON/DATA/";
+        if (configure == null)
+        {
+            return null;
+        }
         using (var linx = new LInX_Interface.Utility.ZalveroSettings())
         {
             linx.StartTime = "12:00 AM";
             linx.EndTime = "11:59 PM";
             linx.SubmissionByApproval = true;
+            linx.PollingInterval = 0;
             linx.HostName = "127.0.0.1";
             linx.PortNumber = 22;
             linx.AuthenticationType = "0";
@@ -86,6 +91,29 @@ public class LInXTests
             form.GetType().GetMethod("ProcessSubmission", Private).Invoke(form, new object[] { string.Empty });
         }
         return Directory.GetFiles(work + "result", "*.xml");
+    }
+
+    /// <summary>The start on the sample's own LInX record: Load reads it and starts the service (no error box).</summary>
+    [Fact]
+    public void TheStartOnTheSampleRecordStartsTheService()
+    {
+        using (var sample = new Sample())
+        {
+            Poll(sample, null);
+            var field = typeof(LInX_Interface.Forms.frmContainer).GetField("m_zalveroSettings", Private);
+            field.SetValue(null, new LInX_Interface.Utility.ZalveroSettings());
+            using (var form = new LInX_Interface.Forms.frmContainer())
+            {
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) => { foreach (var dialog in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) dialog.Close(); };
+                timer.Start();
+                form.GetType().GetMethod("frmContainer_Load", Private).Invoke(form, new object[] { form, EventArgs.Empty });
+                timer.Stop();
+                Assert.True(((System.Windows.Forms.Control)form.GetType().GetField("StopServiceLabel", Private).GetValue(form)).Enabled);
+                form.GetType().GetMethod("StopService", Private).Invoke(form, new object[] { string.Empty });
+            }
+        }
     }
 
     [Fact]

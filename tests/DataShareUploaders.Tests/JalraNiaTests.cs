@@ -83,7 +83,7 @@ namespace DataShareUploaders.Tests
         }
 
         /// <summary>One polling pass of the program's window on the sample, uploading to service.</summary>
-        private static void Poll(Sample sample, ZenretorService service)
+        private static void Poll(Sample sample, ZenretorService service, string xslt = null)
         {
             string work = Path.Combine(sample.Folder, "work") + "/";
             foreach (string folder in new[] { "export", "generic", "result" })
@@ -93,7 +93,7 @@ namespace DataShareUploaders.Tests
             var settings = (SettingsBase)JalraNia.GetType("JalraNia.My.MySettings").GetField("Default", Private).GetValue(null);
             SetSettings(settings, "RMSPath", sample.Folder + "/", "ExportPath", work + @"export\", "ZALVEROGenericSource", work + @"generic\",
                 "DestinationPath", work + @"result\", "XMLRulesSource", Output + "XML Rules/ZalveroParseRules.xml",
-                "XSLTRulesSource", Output + "XSLT Rules/ZenretorRequest.xslt", "WebServiceURL", service.Url);
+                "XSLTRulesSource", xslt ?? Output + "XSLT Rules/ZenretorRequest.xslt", "WebServiceURL", service.Url);
             SetSettings((SettingsBase)typeof(SelsaNia.SelsaNia).Assembly.GetType("SelsaNia.Properties.Settings").GetProperty("Default").GetValue(null), "CMNPath", sample.Folder + "/COMMON/", "CMNDataPath", sample.Folder + "/COMMON/DATA/");
 
             object forms = JalraNia.GetType("JalraNia.My.MyProject").GetField("Forms", Private).GetValue(null);
@@ -131,6 +131,30 @@ namespace DataShareUploaders.Tests
                 Assert.Equal(((int)global::JalraNia.SubmissionStatus.Success).ToString(), Status(sample, "S2400001OF"));
                 Assert.Contains("<zenretor:ZENRETORIncidentID>ZR000001</zenretor:ZENRETORIncidentID>",
                     File.ReadAllText(Path.Combine(sample.Folder, "work", "result", "S2400001OF_Response.xml")));
+            }
+        }
+
+        /// <summary>A GetLookupData placeholder that the rules put into the request is filled from the RMTABLES code table.</summary>
+        [Fact]
+        public void LookupPlaceholderIsFilledFromTheCodeTable()
+        {
+            using (var service = new ZenretorService(FreePort()))
+            using (var sample = new Sample())
+            {
+                AddCase(sample, "2400003OF", "13A");
+                sample.AddFile<Rmtables, RmtablesDALC>("RMTABLES", "Table+KeyCode");
+                using (var tables = new RmtablesDALC(sample.Environment.DataFilePath("RMTABLES")))
+                {
+                    var code = new Rmtables { Table = "IBR", KeyCode = "13A", Desc = "AGGRAVATED ASSAULT" };
+                    Assert.Equal(BtrStatus.OK, tables.Insert(ref code));
+                }
+                string xslt = Path.Combine(sample.Folder, "Lookup.xslt");
+                File.WriteAllText(xslt, File.ReadAllText(Output + "XSLT Rules/ZenretorRequest.xslt").Replace("<xsl:copy-of select=\"Case/*\" />",
+                    "<xsl:copy-of select=\"Case/*\" /><Offense><\u00fb functionName=\"GetLookupData\" param1=\"RMTABLES\" param2=\"IBR\" param3=\"13A\" param4=\"Desc\" /></Offense>"));
+
+                Poll(sample, service, xslt);
+
+                Assert.Contains("<Offense>AGGRAVATED ASSAULT</Offense>", service.Received.Single());
             }
         }
 

@@ -1761,7 +1761,7 @@ namespace LInX_Interface.Forms
 				m_xmlConversion.AgencyORI = m_zalveroSettings.Depart.ORI.Substring(0, 7);
 
 				//Start the poller now.
-				if (m_zalveroSettings.IsConfigured && GetAsyncKeyState(Keys.ShiftKey) >= 0) {
+				if (m_zalveroSettings.IsConfigured && (Control.ModifierKeys & Keys.Shift) == 0) {
 					m_pollingEnabled = true;
 					LogMessages(TraceEventType.Verbose, "Waiting 5 seconds to begin ...");
 					// Wait runs on the UI thread here. Its DoEvents calls keep the window

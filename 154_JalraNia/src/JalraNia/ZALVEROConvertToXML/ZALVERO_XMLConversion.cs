@@ -404,8 +404,8 @@ namespace JalraNia.ZALVEROConvertToXML
         private string GetLookupData(string fileName, string tableField, string keyField, string fieldName, string agencyCodeToUse)
         {
             string result = "";
-            // The record manager is the managed BtrieveClass; the record objects are created through
-            // COM by class ID. Their fields are reached by late binding, so a misspelt member name
+            // The record manager is the managed BtrieveClass; the record objects are the managed record
+            // classes of 035. Their fields are reached by late binding, so a misspelt member name
             // fails only at run time.
             Btrieve btrieve = new Btrieve();
             object recObject = new object();
@@ -413,27 +413,27 @@ namespace JalraNia.ZALVEROConvertToXML
             switch (fileName)
             {
                 case "RMTABLES":
-                    recObject = (recRmtables)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E45B0234-7259-46F1-827B-08F4B2829F03")));
+                    recObject = new recRmtables();
                     // When IsUsingMultiRmtables returns true, the agency-specific code table is
                     // used instead. It is keyed by agency code as well as table.
                     if (IsUsingMultiRmtables(tableField, agencyCodeToUse))
                     {
-                        recObject = (recCodesRMS)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("AE5B736E-6931-46FF-A7A7-739728A19BF9")));
+                        recObject = new recCodesRMS();
                         text = "CODESRMS";
                     }
                     break;
                 case "MPSCODES":
-                    recObject = (recMpscodes)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("A05118F3-5C77-4BAA-9BE5-6B7CF85F9E36")));
+                    recObject = new recMpscodes();
                     // Same switch for MPS codes: when IsUsingMultiMpsCodes returns true, the
                     // agency-keyed table is used.
                     if (IsUsingMultiMpsCodes(tableField, agencyCodeToUse))
                     {
-                        recObject = (recCodesMPS)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E7BE265E-78C3-4E6B-9E36-A0C37F18191E")));
+                        recObject = new recCodesMPS();
                         text = "CODESMPS";
                     }
                     break;
                 case "NIBRS":
-                    recObject = (recNibrs)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("66C5F109-AEAB-4EBE-B246-2BC253621358")));
+                    recObject = new recNibrs();
                     break;
             }
 
