@@ -3,8 +3,10 @@ using System.Windows.Forms;
 using IMailDtoFactory = QuaveVik.Zalvero.Dto.Mail.IMailDtoFactory;
 using QuaveVik.Zalvero.EventTools.EventBoard;
 using QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MainWindow;
+using QuaveVik.Zalvero.Mail.MailBLClient.Business.Events;
 using QuaveVik.Zalvero.Mail.MailBLClient.Business.Interfaces;
 using QuaveVik.Zalvero.Mail.MailBLClient.FolderListItems;
+using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIState.Cache;
 using QuaveVik.Zalvero.Mail.MailBLClient.UIState.Interfaces;
@@ -17,7 +19,8 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
     /// The user's mailbox and folders as a tree, from the mailbox definition of the mail business; it is read
     /// again when the business reports a changed folder structure or a refresh is asked for. Each load is posted
     /// on the board (the structure and the trash folder); choosing a mailbox or a folder posts that choice.
-    /// Emptying the trash goes to the business.
+    /// Emptying the trash goes to the business. The business's pushed message events (it is subscribed here) update
+    /// the mailbox cache and are posted on the board for the message list; the tree is read again for its counts.
     /// </summary>
     internal class FolderListView : ViewControl, IEventBoardSubscriber
     {
@@ -28,6 +31,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
         private FolderListLoader _loader;
         private FolderListViewHelper _helper;
         private Guid _trashFolderId = Guid.Empty;
+        private IMailboxCache _mailboxCache;
 
         public FolderListView()
         {
@@ -47,7 +51,30 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             _helper = new FolderListViewHelper(business, icons);
             _helper.EmptyTrash += delegate { emptyTrash(); };
             _business.MailboxFolderStructureChanged += delegate { this.BeginInvoke((MethodInvoker)load); };
+            _mailboxCache = mailboxCache;
+            _business.MbMessageMoved += delegate(object sender, MbMessageMovedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageRemoved(e.MbMessageId); }); };
+            _business.MbMessageDeleted += delegate(object sender, MbMessageDeletedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageRemoved(e.MbMessageId); }); };
+            _business.MbMessageModified += delegate(object sender, MbMessageModifiedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageModified(e.MailMessageListItem); }); };
             _eventBoard.AddSubscriber(this);
+            _business.Subscribe(false);
+            load();
+        }
+
+        // A moved message is fetched again from the server for its new folder.
+        private void messageRemoved(Guid mbMessageId)
+        {
+            _mailboxCache.Clear();
+            _eventBoard.PostEvent(this, new MessageRemovedEventArgs(mbMessageId));
+            load();
+        }
+
+        private void messageModified(MailMessageListItemUIModel item)
+        {
+            foreach (IFolderCache folderCache in _mailboxCache.GetFolderCachesContainingMessage(item.MailboxMessageId))
+            {
+                folderCache.Update(item);
+            }
+            _eventBoard.PostEvent(this, new MessageModifiedEventArgs(item.MailboxMessageId));
             load();
         }
 

@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums
         CREATED = Created,
         New = Delivered,
         DELIVERED = Delivered,
-        Unopened = Delivered,
+        Unopened = Read, // the list helpers allow delete and move only of a message in this status, one that has been read
         MarkedForDeletion = Deleted,
         SENDERDELETED = Deleted,
         Retrieved = SentToClient,
