@@ -611,6 +611,106 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // Our unit P12 (in service) is put in quarters in the CAD files, by the CAD bus's responder tools as a dispatch
+        // screen does, after the bus's first pass: the bus reads the change and 105 sends the partner its UnitStatusUpdate.
+        [Fact]
+        public void UnitStatusInTheCadFiles_SentToThePartnerByTheBus()
+        {
+            using (var sample = new Sample())
+            using (DataFiles files = CadFiles.Create())
+            {
+                AddLinksAndSubmissions(sample);
+                files.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P12", Unit = "U7", CurrentUnitStatus = "4", Jurisdiction = "J1" });
+                Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+                var partner = new Cad2CadServiceHost<Cad2CadExchange>(new Cad2CadExchange());
+                var got = new ManualResetEvent(false);
+                partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+                partner.Open();
+                var api = new Api { Name = "P2" };
+                var outbound = Outbound(sample, api);
+                var sender = Connect(sample, api, outbound);
+                var mdb = new MdbServiceManager(outbound, api, new TransactionManager(sample.Environment), new AssignTransactionManager(sample.Environment));
+                var screen = new ZalvaLia.CadXBus();
+                try
+                {
+                    for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
+                    Assert.False(outbound._isInitializing);
+                    screen.RTSetUpResponderTools();
+                    screen.RTSetActiveResponder("P12");
+                    screen.RTPutInQuarters();
+                    Assert.Equal("", screen.RTReasonCannot);
+                    Assert.True(got.WaitOne(30000));
+                    var xml = new XMLHelper();
+                    Assert.Equal("UnitStatusUpdate", xml.GetMessageTypeFromHeader(partner.ReceivedPacket));
+                    var fields = xml.GetFieldsFromUnitStatusUpdate(partner.ReceivedPacket);
+                    Assert.Equal("P12", fields["IdentificationID"]);
+                    Assert.Equal("3", fields["StatusText"]);
+                    Assert.Equal("J1", xml.GetHeaderFromCadPacket(partner.ReceivedPacket)["Jurisdiction"]);
+                }
+                finally
+                {
+                    screen.ShutDown();
+                    mdb.Dispose();
+                    sender.Dispose();
+                    partner.Abort();
+                }
+            }
+        }
+
+        // Our unit P12 is dispatched to our call C200 in the CAD files and taken through to back in service, by the CAD
+        // bus's responder tools: the bus hands the call on with the unit's status on it (RESPONDER_REC, 4), and 105
+        // closes the call to the partner (ClosedCallForService, CLOSE).
+        [Fact]
+        public void UnitBackInServiceInTheCadFiles_ClosesTheCallToThePartner()
+        {
+            using (var sample = new Sample())
+            using (DataFiles files = CadFiles.Create())
+            {
+                AddLinksAndSubmissions(sample);
+                files.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P12", Unit = "U7", CurrentUnitStatus = "P" });
+                files.Insert("DISPATCH", new Dispatch { CallNum = "C200", ReasonText = "BARN FIRE", CallTakerID = "OP1", CreatedDate = "20261213", CreatedTime = "1000", CreatedSec = "05" });
+                files.Insert("OPENCALL", new OpenCall { CallNum = "C200" });
+                Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+                var partner = new Cad2CadServiceHost<Cad2CadExchange>(new Cad2CadExchange());
+                var xml = new XMLHelper();
+                var closed = new ManualResetEvent(false);
+                partner.PropertyChanged += (s, e) =>
+                {
+                    if (e.PropertyName == "ReceivedPacket" && xml.GetMessageTypeFromHeader(partner.ReceivedPacket) == "ClosedCallForService"
+                        && xml.GetHeaderFromCadPacket(partner.ReceivedPacket)["QueryType"] == "CLOSE") closed.Set();
+                };
+                partner.Open();
+                var api = new Api { Name = "P2" };
+                var outbound = Outbound(sample, api);
+                var sender = Connect(sample, api, outbound);
+                var mdb = new MdbServiceManager(outbound, api, new TransactionManager(sample.Environment), new AssignTransactionManager(sample.Environment));
+                var screen = new ZalvaLia.CadXBus();
+                try
+                {
+                    for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
+                    Assert.False(outbound._isInitializing);
+                    screen.CTSetUpCallTools();
+                    screen.CTSetActiveCall("C200");
+                    screen.RTSetUpResponderTools();
+                    screen.RTSetActiveResponder("P12");
+                    screen.RTDispatch("C200");
+                    screen.RTEnroute();
+                    screen.RTArrive();
+                    screen.RTClear();
+                    screen.RTPutInService();
+                    Assert.Equal("", screen.RTReasonCannot);
+                    Assert.True(closed.WaitOne(30000));
+                }
+                finally
+                {
+                    screen.ShutDown();
+                    mdb.Dispose();
+                    sender.Dispose();
+                    partner.Abort();
+                }
+            }
+        }
+
         // A unit's status change from the MDB goes through the page template to the partner (here a second 165 host)
         // as a UnitStatusUpdate, laid out as 105 reads one back.
         [Fact]

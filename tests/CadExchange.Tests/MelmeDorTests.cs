@@ -303,6 +303,54 @@ public class MelmeDorTests
         }
     }
 
+    // Our unit P14 (in service) is put in quarters in the CAD files, by the CAD bus's responder tools as a dispatch screen
+    // does, after the bus's first pass: the bus reads the change and 076 sends the MelmeDor side (a second 168 host) its
+    // UnitStatusUpdate.
+    [Fact]
+    public void UnitStatusInTheCadFiles_SentByTheBus()
+    {
+        using (var sample = new Sample())
+        using (DataFiles files = CadFiles.Create())
+        {
+            files.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P14", Unit = "U9", CurrentUnitStatus = "4" });
+            Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            var partner = new MelmedorServiceHost<CadExchange>(new CadExchange());
+            var got = new ManualResetEvent(false);
+            partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+            partner.Open();
+            var outbound = new CadPacketManagerOutbound(FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment));
+            var sender = new OutboundServiceManager(outbound);
+            var screen = new ZalvaLia.CadXBus();
+            try
+            {
+                sender.CreateMelmedorClientHost();
+                sender.OpenMelmedorClientHost();
+                using (new MdbServiceManager("OP1", outbound))
+                {
+                    for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
+                    Assert.False(outbound._isInitializing);
+                    screen.RTSetUpResponderTools();
+                    screen.RTSetActiveResponder("P14");
+                    screen.RTPutInQuarters();
+                    Assert.Equal("", screen.RTReasonCannot);
+                    Assert.True(got.WaitOne(30000));
+                }
+                var xml = new XMLHelper();
+                Assert.Equal("UnitStatusUpdate", xml.GetMessageTypeFromHeader(partner.ReceivedPacket));
+                var fields = xml.GetFieldsFromUnitStatusUpdate(partner.ReceivedPacket);
+                Assert.Equal("P14", fields["IdentificationID"]);
+                Assert.Equal("3", fields["StatusText"]);
+            }
+            finally
+            {
+                screen.ShutDown();
+                sender.CleanUpMelmedorClientHost(sender._melmedorClientHost);
+                sender.Dispose();
+                partner.Close();
+            }
+        }
+    }
+
     private class SettingsView : IMainWindowView
     {
         public string LoginID { get; set; }

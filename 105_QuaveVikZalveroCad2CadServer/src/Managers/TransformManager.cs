@@ -575,7 +575,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             {
                                 currentstatus = responder.Elements("CURRENT_STATUS_CHANGE_REC").Attributes("Value").First().Value;
                                 currentStatusDateTime = responder.Elements("CURRENT_STATUS_CHANGE_REC").First().Value;
-                                docCurrent.Add(new XElement("HISTORY_CHANGE_REC", new XAttribute("Value", currentstatus),
+                                docCurrent.Root.Add(new XElement("HISTORY_CHANGE_REC", new XAttribute("Value", currentstatus),
                                                         new XElement("CHANGEDATETIME", new XAttribute("Value", currentStatusDateTime))));
                             }
                         }

@@ -1138,8 +1138,8 @@ namespace ZalvaLia
         }
 
         // The call as the hosts read it: the poller's MDBCall with its record type (RecType C for a
-        // call first read after the first pass, else E) and its stamps (CallInfoRec: created, last
-        // updated and status) from its DISPATCH record.
+        // call first read after the first pass, else E), its stamps (CallInfoRec: created, last
+        // updated and status) from its DISPATCH record and its units (RESPONDER_REC).
         private string CallXml(string xml, string callNumber, bool initializing)
         {
             if (string.IsNullOrEmpty(xml))
@@ -1158,6 +1158,21 @@ namespace ZalvaLia
                           new XElement("CallInfoRec", stamp("CALLNUM", "CALLNUM"), stamp("CREATEDID", "CREATEDID"), stamp("CREATEDDATE", "CREATEDDATE"), stamp("CREATEDTIME", "CREATEDTIME"),
                                        stamp("CREATEDSEC", "CREATEDSEC"), stamp("LASTUPDATEDID", "MODIFIEDID"), stamp("LASTUPDATEDDATE", "MODIFIEDDATE"), stamp("LASTUPDATEDTIME", "MODIFIEDTIME"),
                                        stamp("STATUSID", "MODIFIEDID"), stamp("STATUSDATE", "MODIFIEDDATE"), stamp("STATUSTIME", "MODIFIEDTIME")));
+            // Each unit on the call (the poller's POUDISP records) as a RESPONDER_REC: its status on the call is the
+            // last step stamped there, kept with when it was taken (yyyyMMdd of the record's change, HHmmss).
+            string[] steps = { "D", "DISPATCHED", "E", "ENROUTE", "A", "ARRIVED", "1", "ARRIVEDATHOSPITAL", "2", "CLEAREDHOSPITAL", "C", "CLEARED", "3", "INQUARTERS", "4", "BACKINSERVICE" };
+            foreach (XElement unit in call.Elements("POUDISPCOUNT").Elements("recPoudisp").ToList())
+            {
+                Func<string, string> value = name => unit.Elements(name).Attributes("Value").Select(a => a.Value.Trim()).FirstOrDefault() ?? string.Empty;
+                int step = steps.Length - 2;
+                while (step > 0 && value(steps[step + 1]).Length == 0)
+                {
+                    step -= 2;
+                }
+                call.Add(new XElement("RESPONDER_REC", new XElement("COMMONCADKEY", new XAttribute("Value", value("UNIT"))), new XElement("RESPONDERCODE", new XAttribute("Value", value("UNIT"))),
+                                      new XElement("ONCALLNUM", new XAttribute("Value", callNumber)), new XElement("CUR_STATUS", new XAttribute("Value", steps[step])),
+                                      new XElement("CURRENT_STATUS_CHANGE_REC", new XAttribute("Value", steps[step]), value("MODIFIEDDATE") + value(steps[step + 1]) + value(steps[step + 1] + "SEC"))));
+            }
             return call.ToString();
         }
 
