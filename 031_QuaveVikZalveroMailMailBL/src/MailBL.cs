@@ -48,7 +48,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
         private IFolderRepository _folderRepository;
         private IMailUserRespository _mailUserRepository;
         private installationConfig _installationConfig;
-        private string _password = "* _LegacyPassword_ *";
+        private string _password = "*_LegacyPassword_*";
         private List<Guid> _usersDoingFolderConversions;
         private System.Diagnostics.TraceSource TS = new System.Diagnostics.TraceSource("myTraceSrc", System.Diagnostics.SourceLevels.All);
 

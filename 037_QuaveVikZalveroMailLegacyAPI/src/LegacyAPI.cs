@@ -19,7 +19,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
 
         TraceSource TS = new TraceSource("myTraceSrc", SourceLevels.All);
 
-        private const string cLegacyPassword = "LEGACY_PASSWORD_PLACEHOLDER";
+        private const string cLegacyPassword = "*_LegacyPassword_*";
 
         bool _loginValid = false;
         CommandLine _cmdLine;

@@ -17,6 +17,11 @@ CREATE TABLE LogonHistory (LogonID text, LogonType text, LogonDate text, LogonTi
     NetworkID text, WorkstationID text, LogonStatus text, LogonError text);
 CREATE TABLE Setting (AgencyCode text, UserID text, System text, SettingID text, SeqOrCode text, SettingValue text);
 CREATE TABLE MailUserMap (UserGuid text, LogonID text, OfficerID text, System text, OrganizationID text, AgencyCode text);
+CREATE TABLE AgencyOrganization (AgencyCode text, System text, OrganizationID text);
+
+CREATE FUNCTION usp_OrgByAgency_SEL("AgencyCode" text, "System" text) RETURNS TABLE ("OrganizationID" text) AS $$
+    SELECT a.OrganizationID FROM AgencyOrganization a WHERE upper(a.AgencyCode) = upper($1) AND upper(a.System) = upper($2)
+$$ LANGUAGE sql;
 
 CREATE FUNCTION usp_GetSetting("AgencyCode" text, "UserID" text, "System" text, "SettingID" text, "SeqOrCode" text)
 RETURNS TABLE ("SettingValue" text) AS $$
@@ -51,12 +56,12 @@ RETURNS TABLE (userguid text, logonid text, officerid text, system text, organiz
       AND (upper(m.LogonID) = upper($1) OR ($1 = '' AND m.OfficerID = $2))
 $$ LANGUAGE sql;
 
--- personnel (FFCODES)
-CREATE TABLE FFCodes (ID text PRIMARY KEY, LogonID text, WorkStatus text DEFAULT 'A', FirstName text, LastName text);
+-- personnel (FFCODES); 067 looks an officer up by "ID" and reads his LogOnID and Troop (his agency)
+CREATE TABLE FFCodes ("ID" text PRIMARY KEY, LogonID text, WorkStatus text DEFAULT 'A', FirstName text, LastName text, Troop text);
 
 CREATE FUNCTION usp_GetFFCodesFromLoginId("LogOnId" text)
 RETURNS TABLE ("ID" text, "WorkStatus" text, "FirstName" text, "LastName" text) AS $$
-    SELECT f.ID, f.WorkStatus, f.FirstName, f.LastName FROM FFCodes f WHERE upper(f.LogonID) = upper($1)
+    SELECT f."ID", f.WorkStatus, f.FirstName, f.LastName FROM FFCodes f WHERE upper(f.LogonID) = upper($1)
 $$ LANGUAGE sql;
 
 -- security (SECURITY): the mail rights, in the column order ZalveroSecurity reads
@@ -428,4 +433,90 @@ $$ LANGUAGE sql;
 -- a user of the organization active (1) or inactive (2)
 CREATE FUNCTION USP_UserStatus_UPD("UserID" uuid, "OrganizationId" uuid, "Status" integer, "ModifiedUserID" uuid) RETURNS void AS $$
     UPDATE Users SET Status = $3 WHERE UserID = $1 AND UserID IN (SELECT uo.UserID FROM UserOrganization uo WHERE uo.OrganizationID = $2)
+$$ LANGUAGE sql;
+
+-- legacy user upkeep (037 CreateMailUser / CreateInterfaceUser / UpdateLegacyUser): a user, its mailbox
+-- <EmailUserID>@<agency> with Inbox, Sent Items and Trash, its contact, and its map entry
+ALTER TABLE FFCodes ADD COLUMN EmailUserID text;
+ALTER TABLE Users ADD COLUMN LastName text, ADD COLUMN FirstName text, ADD COLUMN MiddleName text,
+    ADD COLUMN NamePrefix text, ADD COLUMN NameSuffix text;
+
+CREATE FUNCTION usp_UserMailAccess("OfficerID" text) RETURNS TABLE ("UtilizeEmailYN" text) AS $$
+    SELECT s.UtilizeEmailYN FROM MailSecurity s WHERE s.OfficerId = $1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION usp_MapMailUser("UserId" text, "LogOnId" text, "OfficerId" text, "System" text, "OrganizationID" text)
+RETURNS void AS $$
+    DELETE FROM MailUserMap WHERE OfficerID = $3 AND System = $4;
+    INSERT INTO MailUserMap SELECT $1, $2, $3, $4, $5, (SELECT min(a.AgencyCode) FROM AgencyOrganization a WHERE a.OrganizationID = $5);
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_FFcodesEmailUserID_UPD("LogOnId" text, "EmailUserID" text) RETURNS void AS $$
+    UPDATE FFCodes SET EmailUserID = $2 WHERE upper(LogonID) = upper($1)
+$$ LANGUAGE sql;
+
+-- true while the e-mail user id is free
+CREATE FUNCTION USP_EmailUserID_SEL("EmailUserID" text) RETURNS boolean AS $$
+    SELECT NOT EXISTS (SELECT 1 FROM AddressURL u WHERE lower(split_part(u.AddressURL, '@', 1)) = lower($1))
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_User_INS("UserName" text, "LastName" text, "FirstName" text, "MiddleName" text, "NamePrefix" text,
+    "NameSuffix" text, "Status" text, "ModifiedUser" text) RETURNS text AS $$
+    INSERT INTO Users VALUES (gen_random_uuid(), $3 || ' ' || $2, $7::integer, $2, $3, $4, $5, $6) RETURNING UserID::text
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailUser_INS("UserId" text, "LastName" text, "FirstName" text, "MiddleName" text, "NamePrefix" text,
+    "NameSuffix" text, "EmailUserID" text, "OrganizationId" text, "AgencyCode" text, "Status" text, "ModifiedUser" text)
+RETURNS text AS $$
+DECLARE box uuid := gen_random_uuid(); url uuid := gen_random_uuid(); contact uuid := gen_random_uuid();
+    address text := lower($7 || '@' || $9); name text := $3 || ' ' || $2;
+BEGIN
+    INSERT INTO UserOrganization VALUES ($1::uuid, $8::uuid);
+    INSERT INTO Mailbox VALUES (box, $8::uuid, $1::uuid, $7, name, $10::integer);
+    INSERT INTO AddressURL (AddressURLID, AddressURL, AddressDescription) VALUES (url, address, name);
+    INSERT INTO MailboxAddressURL (AddressURLID, MailboxID) VALUES (url, box);
+    INSERT INTO MbFolder (MbFolderID, OrganizationID, MailboxID, DisplayNameShort, DisplayNameLong, SiblingPosition, FolderType, ModifiedUserID)
+        SELECT gen_random_uuid(), $8::uuid, box, n, n, t, t, $11::uuid FROM (VALUES ('Inbox', 1), ('Sent Items', 2), ('Trash', 4)) f (n, t);
+    INSERT INTO Contact (ContactID, UserID, OrganizationID, DisplayName, LastName, FirstName, MiddleName, NamePrefix, NameSuffix)
+        VALUES (contact, $1::uuid, $8::uuid, name, $2, $3, $4, $5, $6);
+    INSERT INTO ContactAddress (ContactID, AddressURL, Description) VALUES (contact, address, name);
+    RETURN box::text;
+END $$ LANGUAGE plpgsql;
+
+-- the organization's agency folders (mailbox-less folders); the callers pass 'null' for the filters they leave open
+CREATE FUNCTION USP_MbFolderMaster_SEL("MbFolderMasterID" text, "OrganizationID" text, "MbFolderID_Parent" text,
+    "FolderType" text, "Status" text) RETURNS TABLE (mbfolderid uuid, organizationid uuid, displaynameshort text) AS $$
+    SELECT f.MbFolderID, f.OrganizationID, f.DisplayNameShort FROM MbFolder f WHERE f.MailboxID IS NULL AND f.OrganizationID::text = $2
+$$ LANGUAGE sql;
+
+-- the mailbox gets its own copy of the agency folder
+CREATE FUNCTION USP_MailboxAgencyFld_UPD("MailboxId" text, "AgencyFolderID" text) RETURNS void AS $$
+    INSERT INTO MbFolder (MbFolderID, MbFolderID_Master, OrganizationID, MailboxID, DisplayNameShort, DisplayNameLong, FolderType)
+    SELECT gen_random_uuid(), f.MbFolderID, f.OrganizationID, $1::uuid, f.DisplayNameShort, f.DisplayNameLong, f.FolderType
+    FROM MbFolder f WHERE f.MbFolderID = $2::uuid
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailUser_SEL("UserId" text, "OrganizationId" text)
+RETURNS TABLE (userid uuid, displayname text, lastname text, firstname text, middlename text, nameprefix text, namesuffix text,
+    emailuserid text, organizationid uuid, status integer) AS $$
+    SELECT u.UserID, u.DisplayName, u.LastName, u.FirstName, u.MiddleName, u.NamePrefix, u.NameSuffix,
+        split_part(a.AddressURL, '@', 1), b.OrganizationID, u.Status
+    FROM Users u JOIN Mailbox b ON b.UserID = u.UserID AND b.OrganizationID::text = $2
+    LEFT JOIN MailboxAddressURL x ON x.MailboxID = b.MailboxID LEFT JOIN AddressURL a ON a.AddressURLID = x.AddressURLID
+    WHERE u.UserID::text = $1 LIMIT 1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_MailUser_UPD("UserId" text, "LastName" text, "FirstName" text, "MiddleName" text, "NamePrefix" text,
+    "NameSuffix" text, "EmailUserID" text, "OrganizationId" text, "AgencyCode" text, "Status" text, "ModifiedUserID" text)
+RETURNS void AS $$
+    UPDATE Users SET DisplayName = $3 || ' ' || $2, LastName = $2, FirstName = $3, MiddleName = $4, NamePrefix = $5,
+        NameSuffix = $6, Status = $10::integer WHERE UserID::text = $1;
+    UPDATE Mailbox SET DisplayNameLong = $3 || ' ' || $2, Status = $10::integer WHERE UserID::text = $1 AND OrganizationID::text = $8;
+    UPDATE Contact SET DisplayName = $3 || ' ' || $2, LastName = $2, FirstName = $3 WHERE UserID::text = $1;
+$$ LANGUAGE sql;
+
+-- the mail system's own user, the modifier of records that no signed-on mail user changes
+INSERT INTO Users (UserID, DisplayName, Status) VALUES (gen_random_uuid(), 'System', 1);
+CREATE FUNCTION USP_SystemUser_SEL() RETURNS text AS $$
+    SELECT min(u.UserID::text) FROM Users u WHERE u.DisplayName = 'System'
 $$ LANGUAGE sql;

@@ -544,7 +544,7 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
             WriteToConsoleWindow("Creating Subscription Service", false);
             // Endpoints and bindings come from the application configuration for the service type.
             // A construction exception is not caught and propagates to the caller.
-            subscriptionServiceHost = new ServiceHost(typeof(SubscriptionService));
+            subscriptionServiceHost = logged(new GenericHost.GenericServiceHost<SubscriptionService>(typeof(SubscriptionService)));
 
             // Hook connect event to this instance
             subscriptionServiceHost.Faulted += OnSubscriptionServiceHostFaulted;
@@ -611,7 +611,7 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
         internal static void CreatePublishingServiceHost()
         {
             WriteToConsoleWindow("Creating Publishing Service", false);
-            publishingServiceHost = new ServiceHost(typeof(PublishingService));
+            publishingServiceHost = logged(new GenericHost.GenericServiceHost<PublishingService>(typeof(PublishingService)));
 
             // Hook connect event to this instance
             publishingServiceHost.Faulted += OnPublishingServiceHostFaulted;
@@ -667,7 +667,7 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
         internal static void CreateMailServiceHost()
         {
             WriteToConsoleWindow("Creating Mail Service", false);
-            mailServiceHost = new ServiceHost(typeof(MessagingService));
+            mailServiceHost = logged(new GenericHost.GenericServiceHost<MessagingService>(typeof(MessagingService)));
 
             // Hook connect event to this instance
             mailServiceHost.Faulted += OnMailServiceHostFaulted;
@@ -722,7 +722,7 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
         internal static void CreateSecurityServiceHost()
         {
             WriteToConsoleWindow("Creating Security Service", false);
-            securityServiceHost = new ServiceHost(typeof(SecurityService));
+            securityServiceHost = logged(new GenericHost.GenericServiceHost<SecurityService>(typeof(SecurityService)));
 
             // Hook connect event to this instance
             securityServiceHost.Faulted += OnSecurityServiceHostFaulted;
@@ -778,7 +778,7 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
         internal static void CreateAddressBookServiceHost()
         {
             WriteToConsoleWindow("Creating AddressBook Service", false);
-            addressBookServiceHost = new ServiceHost(typeof(AddressBookService));
+            addressBookServiceHost = logged(new GenericHost.GenericServiceHost<AddressBookService>(typeof(AddressBookService)));
 
             // Hook connect event to this instance
             addressBookServiceHost.Faulted += OnAddressBookServiceHostFaulted;
@@ -834,7 +834,7 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
         internal static void CreateLegacyServiceHost()
         {
             WriteToConsoleWindow("Creating Legacy Service", false);
-            legacyServiceHost = new ServiceHost(typeof(LegacyService));
+            legacyServiceHost = logged(new GenericHost.GenericServiceHost<LegacyService>(typeof(LegacyService)));
 
             // Hook connect event to this instance
             legacyServiceHost.Faulted += OnLegacyServiceHostFaulted;
@@ -1093,6 +1093,18 @@ namespace QuaveVik.Zalvero.ServiceHosts.Console.Messaging
             // Stop the service connection timer
             legacyServiceHostConnectTimer.Enabled = false;
             StartLegacyService();
+        }
+
+        /// <summary>
+        /// Writes a service host's sessions (its endpoint addresses), state changes, errors and faults to the console.
+        /// </summary>
+        private static ServiceHost logged<T>(GenericHost.GenericServiceHost<T> host)
+        {
+            host.ServiceSessionIDChanged += (sender, e) => WriteToConsoleWindow(typeof(T).Name + " Session " + e.SessionID, false);
+            host.ServiceCommunicationStateChanged += (sender, e) => WriteToConsoleWindow(typeof(T).Name + " State " + e.State, false);
+            host.ServiceError += (sender, e) => WriteToConsoleWindow(e.Error, false);
+            host.ServiceFaulted += (sender, e) => WriteToConsoleWindow(typeof(T).Name + " Faulted", false);
+            return host;
         }
 
         /// <summary>

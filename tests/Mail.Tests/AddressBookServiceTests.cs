@@ -12,7 +12,7 @@ using Xunit;
 public class AddressBookServiceTests
 {
     // one security session for all the logons (under Mono a second session after an aborted one may go unanswered)
-    static Credential[] LogOn(params string[] logonsAndPasswords)
+    internal static Credential[] LogOn(params string[] logonsAndPasswords)
     {
         var security = new SecurityServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8734/Security"));
         try

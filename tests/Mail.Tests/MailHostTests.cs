@@ -42,6 +42,11 @@ public class MailHostTests
                 Assert.True(host.WaitForExit(20000), "down flag did not stop the host");
                 Assert.Equal(0, host.ExitCode);
                 Assert.False(File.Exists(on));
+                // each host's session (its endpoints) and state changes are on the console
+                string console = File.ReadAllText(log);
+                Assert.Contains("SecurityService Session Address: net.tcp://127.0.0.1:8734/Security", console);
+                Assert.Contains("SecurityService State Opened", console);
+                Assert.Contains("SecurityService State Closed", console);
             }
             finally
             {
