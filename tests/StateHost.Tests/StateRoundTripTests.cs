@@ -123,7 +123,7 @@ namespace StateHost.Tests
         }
 
         /// <summary>A free port of four digits, as the message server settings hold ports (7852 stays for other tests).</summary>
-        private static int FreePort()
+        internal static int FreePort()
         {
             for (int port = 7901; ; port++)
             {
@@ -140,7 +140,7 @@ namespace StateHost.Tests
             }
         }
 
-        private static void Send(TcpClient client, SwitchMessage message)
+        internal static void Send(TcpClient client, SwitchMessage message)
         {
             byte[] data = FrameReader.Latin1.GetBytes(SwitchMessage.Stx + SwitchMessage.StartMark + message.Record.Trim() + "N" + SwitchMessage.EndMark + SwitchMessage.Etx);
             client.GetStream().Write(data, 0, data.Length);
@@ -156,7 +156,7 @@ namespace StateHost.Tests
             return new MSGStateReplyString { tRecBuffer = message.Body };
         }
 
-        private static string WaitFor(StringWriter log, string pattern)
+        internal static string WaitFor(StringWriter log, string pattern)
         {
             var clock = Stopwatch.StartNew();
             Match match;

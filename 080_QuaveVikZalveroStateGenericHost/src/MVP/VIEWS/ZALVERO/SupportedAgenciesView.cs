@@ -132,7 +132,8 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
 
         public string MessageServerID
         {
-            get { return labelHeaderText.Text; }
+            // The header reads "ID - module"; the ID alone is the setting key.
+            get { return labelHeaderText.Text.Split(new[] { " - " }, System.StringSplitOptions.None)[0]; }
             set
             {
                 if (value != null)
