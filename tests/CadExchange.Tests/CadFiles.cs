@@ -1,9 +1,10 @@
 using System.Diagnostics;
+using System.IO;
 using QuaveVik.Zalvero.Common.Objects;
 
 // The CAD (MPS) data files that the poller and the call database open, made empty in a folder of the test's own.
 // The poller names them as mpsDataPath + "\" + name, in mixed case ("Dispatch.ZUR", "\\OPENCALL.ZUR"): the engine
-// stand-in maps such names, and a link under each name lets File.Exists find them (no MONO_IOMAP in this Mono).
+// stand-in maps such names, and a link under each name lets File.Exists find them, with or without MONO_IOMAP.
 internal static class CadFiles
 {
     public static DataFiles Create()
@@ -27,6 +28,11 @@ internal static class CadFiles
             "\\CALLPRTY", "\\CALLNARR", "\\CALLLOC", "\\CALLEMD", "\\CALLLINK", "\\E911LINK", "\\MPSCONT", "\\CURINFO", "\\CurInfo", "\\FIREINFO", "\\FireInfo" })
         {
             Process.Start("ln", "-s " + name.TrimStart('\\').ToUpper() + ".ZUR '" + files.Folder + name + ".ZUR'").WaitForExit();
+        }
+        // Under MONO_IOMAP=all (as .ci/run runs) the backslash becomes a slash and the case stays.
+        foreach (string name in new[] { "OpenCall", "Dispatch", "CurInfo", "FireInfo" })
+        {
+            Process.Start("ln", "-s " + name.ToUpper() + ".ZUR '" + Path.Combine(files.Folder, name + ".ZUR") + "'").WaitForExit();
         }
         return files;
     }
