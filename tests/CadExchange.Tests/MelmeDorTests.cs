@@ -279,26 +279,47 @@ public class MelmeDorTests
         }
     }
 
-    // A call put into the CAD files (DISPATCH, OPENCALL) after the CAD bus's first pass is read by the bus and handed
-    // through the MDB service manager to the outbound manager, which keeps it as an active call; no XML is handed in.
+    // A call put into the CAD files (DISPATCH, OPENCALL) after the CAD bus's first pass is read by the bus, handed
+    // through the MDB service manager to the outbound manager and sent by 076 to the MelmeDor side (a second 168 host) on
+    // the call channel: a new call with no unit on it, ADD to MELMEDOR01; no XML is handed in.
     [Fact]
-    public void CallInTheCadFiles_HandedOnByTheBus()
+    public void CallInTheCadFiles_SentByTheBus()
     {
         using (var sample = new Sample())
         using (DataFiles files = CadFiles.Create())
         {
             Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            var partner = new MelmedorServiceHost<CadExchange>(new CadExchange());
+            var got = new ManualResetEvent(false);
+            partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+            partner.Open();
             var outbound = new CadPacketManagerOutbound(FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment));
-            using (new MdbServiceManager("OP1", outbound))
+            var sender = new OutboundServiceManager(outbound);
+            try
             {
-                for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
-                Assert.False(outbound._isInitializing);
-                files.Insert("DISPATCH", new Dispatch { CallNum = "C300", ReasonText = "BARN FIRE" });
-                files.Insert("OPENCALL", new OpenCall { CallNum = "C300" });
-                string call = null;
-                for (int i = 0; i < 300 && !Calls.TryGetValue("C300", out call); i++, Thread.Sleep(100)) { }
-                Assert.StartsWith("<MDBCall>", call);
-                Assert.Contains("BARN FIRE", call);
+                sender.CreateMelmedorClientHost();
+                sender.OpenMelmedorClientHost();
+                using (new MdbServiceManager("OP1", outbound))
+                {
+                    for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
+                    Assert.False(outbound._isInitializing);
+                    files.Insert("DISPATCH", new Dispatch { CallNum = "C300", ReasonText = "BARN FIRE" });
+                    files.Insert("OPENCALL", new OpenCall { CallNum = "C300" });
+                    Assert.True(got.WaitOne(30000));
+                }
+                var xml = new XMLHelper();
+                Assert.Equal("ClosedCallForService", xml.GetMessageTypeFromHeader(partner.ReceivedPacket));
+                var header = xml.GetHeaderFromCadPacket(partner.ReceivedPacket);
+                Assert.Equal("ADD", header["QueryType"]);
+                Assert.Equal("MELMEDOR01", header["ToID"]);
+                Assert.Contains("<EventNumber Value=\"00000000000C300\" />", partner.ReceivedPacket);
+                Assert.Contains("BARN FIRE", partner.ReceivedPacket);
+            }
+            finally
+            {
+                sender.CleanUpMelmedorClientHost(sender._melmedorClientHost);
+                sender.Dispose();
+                partner.Close();
             }
         }
     }

@@ -1173,6 +1173,11 @@ namespace ZalvaLia
                                       new XElement("ONCALLNUM", new XAttribute("Value", callNumber)), new XElement("CUR_STATUS", new XAttribute("Value", steps[step])),
                                       new XElement("CURRENT_STATUS_CHANGE_REC", new XAttribute("Value", steps[step]), value("MODIFIEDDATE") + value(steps[step + 1]) + value(steps[step + 1] + "SEC"))));
             }
+            // The call as 076's call transform reads it (DataArea): its number, no disposition (a new call), and the
+            // police unit record, whose EventNumber the transform fills and whose ONCALLNUM names the call once a unit is on it.
+            call.Add(new XElement("DataArea", new XElement("callrecord", new XElement("callnumber", new XAttribute("Value", callNumber))), new XElement("dispo", new XAttribute("Value", string.Empty)),
+                                  new XElement("CurInfoRec", new XElement("EventNumber", new XAttribute("Value", string.Empty)),
+                                               new XElement("ONCALLNUM", new XAttribute("Value", call.Elements("RESPONDER_REC").Any() ? callNumber : string.Empty)))));
             return call.ToString();
         }
 
