@@ -520,3 +520,59 @@ INSERT INTO Users (UserID, DisplayName, Status) VALUES (gen_random_uuid(), 'Syst
 CREATE FUNCTION USP_SystemUser_SEL() RETURNS text AS $$
     SELECT min(u.UserID::text) FROM Users u WHERE u.DisplayName = 'System'
 $$ LANGUAGE sql;
+
+-- recall: the mailbox copies of a message with their status; a copy recalled (7), and its message's recall time
+CREATE FUNCTION USP_MbMessageId_SEL("MessageID" uuid) RETURNS TABLE (MbMessageID uuid, Status integer) AS $$
+    SELECT mm.MbMessageID, mm.Status FROM MbMessage mm WHERE mm.MessageID = $1
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_RecallMbMessage_UPD("MbMessageId" uuid, "ModifiedUserId" uuid, "ModifiedTimeUTC" timestamp) RETURNS void AS $$
+    UPDATE MbMessage SET Status = 7, ModifiedUserID = $2, ModifiedTimeUTC = coalesce($3, now() AT TIME ZONE 'utc') WHERE MbMessageID = $1;
+    UPDATE Message SET RecalledTimeUTC = coalesce($3, now() AT TIME ZONE 'utc')
+    WHERE MessageID = (SELECT mm.MessageID FROM MbMessage mm WHERE mm.MbMessageID = $1);
+$$ LANGUAGE sql;
+
+-- purge: mailbox copies are removed for good (the trash's ones filed there through PurgeDate, else those sent through
+-- PurgeDate; or all of a mailbox), then the messages no mailbox holds any more; each purge is logged
+CREATE TABLE PurgeMailLog (PurgeID uuid, PurgeDateTimeUTC timestamp, TypeOfPurge text, Details text, UserID uuid);
+
+CREATE FUNCTION purge_mbmessages(uuid[]) RETURNS void AS $$
+    DELETE FROM MbMessageMbFolder WHERE MbMessageID = ANY ($1);
+    DELETE FROM MbMessage WHERE MbMessageID = ANY ($1);
+    DELETE FROM MessageAddressee WHERE MessageID NOT IN (SELECT mm.MessageID FROM MbMessage mm);
+    DELETE FROM MessageAction WHERE MessageID NOT IN (SELECT mm.MessageID FROM MbMessage mm);
+    DELETE FROM Message WHERE MessageID NOT IN (SELECT mm.MessageID FROM MbMessage mm);
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_Message_Purge("PurgeDate" timestamp, "PurgeTrashOnly" boolean, "ModifiedUserID" uuid) RETURNS void AS $$
+    SELECT purge_mbmessages(array(SELECT x.MbMessageID FROM MbMessageMbFolder x JOIN MbFolder f ON f.MbFolderID = x.MbFolderID
+        JOIN MbMessage mm ON mm.MbMessageID = x.MbMessageID JOIN Message m ON m.MessageID = mm.MessageID
+        WHERE CASE WHEN $2 THEN f.FolderType = 4 AND x.ModifiedTimeUTC <= $1 ELSE m.SendTimeUTC <= $1 END))
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_Mailbox_Purge("MailboxID" uuid, "ModifiedUserID" uuid) RETURNS boolean AS $$
+    SELECT purge_mbmessages(array(SELECT x.MbMessageID FROM MbMessageMbFolder x JOIN MbFolder f ON f.MbFolderID = x.MbFolderID
+        WHERE f.MailboxID = $1));
+    SELECT true
+$$ LANGUAGE sql;
+
+-- mailboxes of users made inactive (2)
+CREATE FUNCTION USP_InActiveMailbox_SEL("OrganizationID" uuid) RETURNS TABLE (MailboxID uuid) AS $$
+    SELECT m.MailboxID FROM Mailbox m JOIN Users u ON u.UserID = m.UserID WHERE u.Status = 2 AND ($1 IS NULL OR m.OrganizationID = $1)
+$$ LANGUAGE sql;
+
+CREATE FUNCTION USP_PurgeMailLog_SAV("TypeOfPurge" text, "Details" text, "UserID" uuid, "PurgeID" uuid DEFAULT NULL,
+    "PurgeDateTimeUTC" timestamp DEFAULT NULL) RETURNS void AS $$
+    INSERT INTO PurgeMailLog VALUES (coalesce($4, gen_random_uuid()), coalesce($5, now() AT TIME ZONE 'utc'), $1, $2, $3)
+$$ LANGUAGE sql;
+
+-- the folder's messages sent from startDate through endDate (the unread ones only when asked), as USP_Message_GET gives one
+CREATE FUNCTION USP_MbMessage_SEL("MbFolderID" uuid, "startDate" timestamp, "endDate" timestamp, "unReadOnly" boolean)
+RETURNS TABLE (MbMessageID uuid, MessageID uuid, BodyText text, SubjectText text, SendTimeUTC timestamp, CanBeForwarded boolean,
+    CanBeLinked boolean, CanBeRepliedTo boolean, CanBePrinted boolean, BodyFormatType integer, PriorityType integer,
+    MessageStatus integer, MbMessageStatus integer, RecalledTimeUTC timestamp, MessageID_Parent uuid, SentAction integer,
+    AddressURL_Sender text, AddressDescription_Sender text, ShowAsRead boolean) AS $$
+    SELECT g.* FROM MbMessageMbFolder x, USP_Message_GET(x.MbMessageID) g
+    WHERE x.MbFolderID = $1 AND g.SendTimeUTC BETWEEN $2 AND $3 AND g.MbMessageStatus <> 3 AND NOT ($4 AND g.ShowAsRead)
+    ORDER BY g.SendTimeUTC DESC
+$$ LANGUAGE sql;
