@@ -25,6 +25,11 @@ namespace StateHost.Tests
         [Fact]
         public void WorkstationQueryIsAnsweredByTheCollectWebServicesThroughTheSwitch()
         {
+            // Mono's System.Web, which the COLLECT SOAP proxies bring in, puts its web configuration system in place of the
+            // program's .exe.config for the rest of the process; the program runs one state definition, but a later test in
+            // this process (GALROTIX: ResponseWS endpoint, appSettings) needs the .exe.config back.
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            object configSystem = typeof(System.Configuration.ConfigurationManager).GetProperty("ConfigurationSystem", flags).GetValue(null);
             int switchPort = FreePort();
             using (var sample = new Sample())
             using (var switchLog = new StringWriter())
@@ -109,6 +114,7 @@ namespace StateHost.Tests
                 {
                     switchView.DoShutdown();
                     stateView.Dispose();
+                    typeof(System.Configuration.ConfigurationManager).GetMethod("ChangeConfigurationSystem", flags).Invoke(null, new[] { configSystem });
                 }
             }
         }

@@ -13,6 +13,8 @@ using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX.Mvp.Views;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
+using QuaveVik.Zalvero.State.Generic.WeakEvents.Events;
+using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using Xunit;
 
 namespace StateHost.Tests
@@ -20,8 +22,10 @@ namespace StateHost.Tests
     /// <summary>080 with the GALROTIX state definition (NYSP setting: the endpoint names of 080's .exe.config): a workstation's
     /// article query goes through the switch stand-in to 080, over WCF to the state's domain web services stand-in (8461),
     /// whose answer comes to 080's ResponseWS (8462) and back to the workstation.</summary>
-    public class GalrotixRoundTripTests
+    public class GalrotixRoundTripTests : IEventBoardSubscriber
     {
+        private readonly ManualResetEventSlim _stateConnected = new ManualResetEventSlim();
+
         [Fact]
         public void WorkstationQueryIsAnsweredByTheStateDomainWebServicesThroughTheSwitch()
         {
@@ -44,6 +48,7 @@ namespace StateHost.Tests
                 File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "STATEDEFINITIONS/GALROTIX/StyleSheets/GALROTIXTemplate.xslt"), template, true);
                 StateRoundTripTests.OwnStateLog(sample);
                 var eventBoard = new EventBoard();
+                eventBoard.AddSubscriber(this);
                 var utils = new Utils(eventBoard, sample.Folder);
                 var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
                 server.ModulePort = switchPort.ToString();
@@ -70,6 +75,9 @@ namespace StateHost.Tests
                 {
                     Assert.True(switchView.DoStartup());
                     string module = WaitFor(switchLog, @"IN type 101 id \S+ from (\S+)");
+                    // The switch connection connects the state definition (its ResponseWS host and domain clients); until it
+                    // is connected, 039 answers a query FAIL "State Interface Not Connected".
+                    Assert.True(_stateConnected.Wait(30000), "the state definition did not connect");
 
                     using (var workstation = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 40000 })
                     {
@@ -106,6 +114,11 @@ namespace StateHost.Tests
                     stateView.Dispose();
                 }
             }
+        }
+
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
+        {
+            if (e is StateConnectedEventArgs) _stateConnected.Set();
         }
 
         private static int FreePort()

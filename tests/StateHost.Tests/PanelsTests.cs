@@ -10,6 +10,7 @@ using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Sample;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
+using QuaveVik.Zalvero.State.Generic.Host.Controls.MultiCombo;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.Host.TcpClient.Enums;
 using QuaveVik.Zalvero.State.Generic.TraceListener;
@@ -141,6 +142,56 @@ namespace StateHost.Tests
                 {
                     Assert.Equal(new[] { "X000000001", "X000000002", "X000000003" }, dalc.GetList(null, -1).Select(r => r.CorrelationId.Trim()).ToArray());
                 }
+            }
+        }
+
+        [Fact]
+        public void PrinterSetupPickedFromItsListsIsSavedAndReadBackByTheScreen()
+        {
+            using (var sample = new Sample())
+            {
+                var board = new EventBoard();
+                var utils = new Utils(board, sample.Folder);
+                var slot = new ZalveroInterfaceSettingsStruct { ModuleID = 1, MsgIntWKSServerID = "01" };
+                using (var form = new Form())
+                using (var view = new PrinterSetupView(utils, board, slot))
+                {
+                    form.Controls.Add(view);
+                    form.Show();
+                    Func<string, Control> find = name => view.Controls.Find(name, true)[0];
+                    find("textBoxPrnterID0").Text = "PRT1";
+                    Pick((MultiColumnComboBox)find("multiColumnPrinter0"), "LASER1");
+                    Pick((MultiColumnComboBox)find("multiColumnQryPrinted"), "A");
+                    Pick((MultiColumnComboBox)find("multiColumnQryPrinter"), "LASER2");
+                    Assert.True(view.IsDirty);
+                    ((Button)find("buttonFooterSave")).PerformClick();
+                    Assert.False(view.IsDirty);
+                }
+                using (var view = new PrinterSetupView(utils, board, slot))
+                {
+                    Func<string, Control> find = name => view.Controls.Find(name, true)[0];
+                    Assert.Equal(new[] { "PRT1", "LASER1", "A", "LASER2" }, new[] { "textBoxPrnterID0", "multiColumnPrinter0", "multiColumnQryPrinted", "multiColumnQryPrinter" }.Select(n => find(n).Text.Trim()).ToArray());
+                    Assert.Equal("", find("textBoxPrnterID1").Text.Trim());
+                }
+            }
+        }
+
+        /// <summary>The user opens the combo's list, picks the record and closes the list (a printer this machine may lack is listed first).</summary>
+        private static void Pick(MultiColumnComboBox combo, string record)
+        {
+            if (!combo.LoadedRecordItems.Any(r => r[0] == record)) combo.LoadedRecordItems.Add(new[] { record });
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    var list = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<ListView>()).FirstOrDefault();
+                    if (list == null) return;
+                    timer.Stop();
+                    list.Items.Cast<ListViewItem>().First(i => i.Text == record).Selected = true;
+                    list.FindForm().Close();
+                };
+                timer.Start();
+                combo.ShowPopupList();
             }
         }
     }
