@@ -1,4 +1,5 @@
-// Melvato hub stand-in, console host: MelvatoHub <port> <certificate.pfx> [password]
+// Melvato hub stand-in, console host: MelvatoHub <port> <certificate.pfx> [password] [user] [restPort customerName apiKey]
+// With restPort, it also serves the setup REST API (Rest.cs) on 127.0.0.1:restPort for the named customer.
 // Prints each connection and call; two seconds after a connector registers it sends it one command and one
 // query through 066's MelvatoBackplane, and prints the connector's answers.
 using System;
@@ -30,6 +31,13 @@ namespace MelvatoHub
                     new QueryRequestV1 { RequestId = Guid.NewGuid(), SpecificationExternalId = "PERSON", UserExternalId = args.Length > 3 ? args[3] : "USER1", CreatedOn = DateTimeOffset.Now });
             });
             hub.Start();
+            if (args.Length > 6)
+            {
+                var rest = new Rest(int.Parse(args[4]), args[1], args.Length > 2 ? args[2] : "");
+                rest.Customers[args[5]] = (args[6], hub.CustomerAgencyId);
+                rest.Start();
+                Console.WriteLine("Melvato REST on http://127.0.0.1:" + args[4] + "/ for " + args[5] + ", customer agency " + hub.CustomerAgencyId);
+            }
             Console.WriteLine("Melvato hub listening on ws://127.0.0.1:" + hub.Port + "/");
             foreach (var call in hub.Received.GetConsumingEnumerable())
                 Console.WriteLine("received " + call.Method + " " + call.Arguments.ToString(Newtonsoft.Json.Formatting.None));

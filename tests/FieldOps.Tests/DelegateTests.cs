@@ -24,7 +24,7 @@ namespace FieldOps.Tests
     /// </summary>
     public class DelegateTests
     {
-        private static string MakeCertificate(string folder, string name)
+        internal static string MakeCertificate(string folder, string name)
         {
             foreach (var arguments in new[] { $"req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN={name} -keyout {name}.key -out {name}.crt",
                 $"pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -passout pass:test -inkey {name}.key -in {name}.crt -out {name}.pfx" })
@@ -189,6 +189,9 @@ namespace FieldOps.Tests
             Assert.Equal("SAMPLE CITY", (string)Document("Jurisdiction1", "SPD")["Name"]);
             // Positions: the delegate never reads any, so none is pushed.
             Assert.False(hub.Documents.TryGetValue("Position", out var positions) && positions.Count > 0);
+            // On connection the hub's customer agency is kept in the renew certificate screen's setting (FORenewCer, read as the screen reads it).
+            var renewal = new QuaveVik.Zalvero.State.Generic.DataAccess.COMMON.ZalveroSettings(new QuaveVik.Zalvero.State.Generic.WeakEvents.EventBoard(), Environment.CurrentDirectory + "/").GetSetting("FORenewCer", "MPS", "1", "", "01", true);
+            Assert.Equal(hub.CustomerAgencyId.ToString(), new FieldOpsRenewCertConfigString { AutoTrimFields = true, tRecBuffer = renewal }.CustomerAgencyID);
         });
 
         [Fact]

@@ -88,7 +88,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 var settingsManager = new SettingsManager(_quasaLin);
 
                 //Get Renewal setting
-                var renewCertSetting = settingsManager.GetSetting(_settingIDforRenewCert, "MPS", moduleID, "", messageServerID, true);
+                var renewCertSetting = settingsManager.GetSetting(_settingIDforRenewCert, "MPS", moduleID, "#CURRENT AGENCY#", messageServerID, true);
 
                 if (string.IsNullOrWhiteSpace(renewCertSetting))
                 {
@@ -112,7 +112,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 };
 
                 //Get FO Connection setting
-                var foConnectionSetting = settingsManager.GetSetting(_settingFOConnectionID, "MPS", moduleID, "", messageServerID, true);
+                var foConnectionSetting = settingsManager.GetSetting(_settingFOConnectionID, "MPS", moduleID, "#CURRENT AGENCY#", messageServerID, true);
 
                 if (string.IsNullOrWhiteSpace(foConnectionSetting))
                 {
@@ -324,7 +324,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             var settingsManager = new SettingsManager(_quasaLin);
 
             //Get Renewal setting
-            var renewCertSetting = settingsManager.GetSetting(_settingIDforRenewCert, "MPS", moduleID, "", messageServerID, true);
+            var renewCertSetting = settingsManager.GetSetting(_settingIDforRenewCert, "MPS", moduleID, "#CURRENT AGENCY#", messageServerID, true);
 
             if (string.IsNullOrWhiteSpace(renewCertSetting))
             {
@@ -433,7 +433,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 //Export to a temporary file
                 var fileTemp = Path.GetTempFileName();
 
-                var certBytes = certificate.Export(X509ContentType.Pfx);
+                var certBytes = certificate.Export(X509ContentType.Pfx, importPassword);
 
                 File.WriteAllBytes(fileTemp, certBytes);
                 //Actual export of private key using openssl

@@ -26,7 +26,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             try
             {
                 SettingsManager sMnger = new SettingsManager(_quasaLin);
-                string certInfo = sMnger.GetSetting(_settingIDforRenewCert, "MPS", _zalveroInterfaceSettingsStruct.ModuleID.ToString(), "", _zalveroInterfaceSettingsStruct.MsgIntWKSServerID, true);
+                string certInfo = sMnger.GetSetting(_settingIDforRenewCert, "MPS", _zalveroInterfaceSettingsStruct.ModuleID.ToString(), "#CURRENT AGENCY#", _zalveroInterfaceSettingsStruct.MsgIntWKSServerID, true);
                 FieldOpsRenewCertConfigString fieldOpsRenewCertConfigString = new FieldOpsRenewCertConfigString();
                 fieldOpsRenewCertConfigString.AutoTrimFields = true;
                 fieldOpsRenewCertConfigString.tRecBuffer = certInfo;
@@ -39,7 +39,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     fieldOpsRenewCertConfigString.CustomerAgencyID = customerAgencyId.ToString();
                     fieldOpsRenewCertConfigString.CustomerInterfaceID = customerInterfaceId.ToString();
                     // The whole buffer is written back, so the renewal fields read above are kept.
-                    sMnger.SaveSetting(_settingIDforRenewCert, fieldOpsRenewCertConfigString.tRecBuffer, "MPS", _zalveroInterfaceSettingsStruct.ModuleID.ToString(), "", true, _zalveroInterfaceSettingsStruct.MsgIntWKSServerID);
+                    sMnger.SaveSetting(_settingIDforRenewCert, fieldOpsRenewCertConfigString.tRecBuffer, "MPS", _zalveroInterfaceSettingsStruct.ModuleID.ToString(), "#CURRENT AGENCY#", true, _zalveroInterfaceSettingsStruct.MsgIntWKSServerID);
                 }
                 // All three renewal fields must be non-blank. Otherwise the flag, interval and
                 // dates keep their previous values and are not cleared.
