@@ -2,7 +2,7 @@
 // 055's REST client) sends to: an HTTP server on 127.0.0.1 keeping every message it is sent. POST /system/heartbeat
 // answers the service's status (Online), POST /cadfusion/refreshEnd a refresh end response; POST /cadfusion/composite
 // answers a composite response holding, for each call or unit update sent, the call or unit as the service stored it
-// (a call new to the service with the id the service gives it, perspectiveId).
+// (a call or unit new to the service with the id the service gives it, perspectiveId / belvanixId).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -94,7 +94,15 @@ namespace CADfusion
             }
             if (type == Models + "UpdateUnitMessage" && message["unit"] is JObject unit)
             {
-                lock (Units) Units[(string)unit["uniqueId"] ?? ""] = unit;
+                lock (Units)
+                {
+                    // A unit the service has not seen gets its own id too (belvanixId), kept for the unit's updates.
+                    string uniqueId = (string)unit["uniqueId"] ?? "";
+                    if (string.IsNullOrEmpty((string)unit["belvanixId"]))
+                        unit["belvanixId"] = Units.TryGetValue(uniqueId, out var known) && known["belvanixId"] != null
+                            ? known["belvanixId"] : Guid.NewGuid().ToString("N");
+                    Units[uniqueId] = unit;
+                }
                 return new JObject { ["unit"] = unit, ["messageType"] = Models + "UpdateUnitResponseMessage" };
             }
             return null;

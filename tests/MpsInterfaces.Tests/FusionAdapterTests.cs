@@ -106,6 +106,24 @@ namespace MpsInterfaces.Tests
             });
         }
 
+        // 183: a unit that signs on while the interface runs goes to CADfusion; the id CADfusion gives it comes back in
+        // the answer and is written to the CAD data (CADTOINT R/unit), as a call's is, for the unit's later updates.
+        [Fact]
+        public void TheIdCADfusionGivesAUnitIsWrittenToTheCADData()
+        {
+            RunTellusInterface((sample, cad) =>
+            {
+                cad.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "14", Shift = "1", Unit = "14", CurrentUnitStatus = "AV" });
+                var reference = new CADTOINT { TypeData = "R", ZalveroRefNumber = "14" };
+                for (int i = 0; i < 300 && new CADTOINTDALC(sample.Environment.DataFilePath("CADTOINT"), "", false).GetEqual(ref reference) != BtrStatus.Success; i++)
+                {
+                    Thread.Sleep(100);
+                    reference = new CADTOINT { TypeData = "R", ZalveroRefNumber = "14" };
+                }
+                Assert.Equal((string)_service.Units["14"]["belvanixId"], reference.ExternalRefNumber.Trim());
+            });
+        }
+
         // Starts the Tellus interface on a sample holding one open call with its unit, its CAD files and its
         // connector setting, waits for the refresh that follows the first poll, then runs the test.
         private void RunTellusInterface(Action<Sample, DataFiles> test)

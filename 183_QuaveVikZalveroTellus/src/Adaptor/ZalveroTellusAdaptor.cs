@@ -440,6 +440,11 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor
                 // The unit from the client is forwarded exactly as received.
                 UnitUpdateResponse response = await _publishUnitService.UpdateUnit(fusionUnit, null);
                 LogTellusUnitResponse("Task HandleZalveroUnitStatus", response);
+                // As for a call: the FusionId the hub returns for the unit is written back to dispatch.
+                if (response.Unit != null && !string.IsNullOrWhiteSpace(response.Unit.UnitId.FusionId) && response.Unit.UnitId.FusionId.Trim() != (fusionUnit.Id.FusionId ?? "").Trim())
+                {
+                    _zalveroTellusClient.UpdateUnitWithTellus(response.Unit.UnitId.CadId.Trim(), response.Unit.UnitId.FusionId.Trim());
+                }
             }
             catch (Exception ex)
             {
