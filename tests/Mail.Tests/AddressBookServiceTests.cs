@@ -52,4 +52,37 @@ public class AddressBookServiceTests
             finally { book.Abort(); }
         }
     }
+
+    [Fact]
+    public void AddressListsAndOrganizations()
+    {
+        using (MailServer server = new MailServer())
+        {
+            Guid org = Guid.NewGuid();
+            server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", org);
+            server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", org);
+            Credential john = LogOn("JDOE", "Secret1")[0];
+            var book = new AddressBookServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8735/AddressBook"));
+            try
+            {
+                Organization agency = book.GetOrganizations(john).Single();
+                Assert.Equal(org, agency.Id);
+                Assert.Equal("Sample Agency", agency.Name);
+                Assert.Equal(new[] { "jdoe@ag1 John Doe", "msmith@ag1 Mary Smith" }, book.GetAddressList(john).Select(a => a.Url + " " + a.Description).OrderBy(a => a));
+                Assert.Equal(new[] { "John Doe", "Mary Smith" }, book.GetContactsByOrganization(org, john).Select(c => c.DisplayName).OrderBy(n => n));
+                Assert.Null(book.GetContactsByOrganization(Guid.Empty, john));
+
+                // each contact once for the agency, then once per group that reaches it (a nested group's under the outer one)
+                Guid mary = book.GetContactList(john).Single(c => c.DisplayName == "Mary Smith").Id;
+                MailGroup day = new MailGroup { Id = Guid.NewGuid(), Name = "Day Shift", Organization = org }, all = new MailGroup { Id = Guid.NewGuid(), Name = "All Shifts", Organization = org };
+                Assert.True(book.ModifyGroup(day, ModifyGroupType.Add, john));
+                Assert.True(book.ModifyGroup(all, ModifyGroupType.Add, john));
+                Assert.True(book.ModifyContactWithinGroup(mary, day.Id.Value, ModifyGroupType.Add, john));
+                Assert.True(book.ModifyGroupWithinGroup(all.Id.Value, day.Id.Value, ModifyGroupType.Add, john));
+                Assert.Equal(new[] { "/John Doe jdoe@ag1", "/Mary Smith msmith@ag1", "All Shifts/Mary Smith msmith@ag1", "Day Shift/Mary Smith msmith@ag1" },
+                    book.GetContactByOrgGroupContacts(john).Select(i => i.GroupName + "/" + i.DisplayName + " " + i.AddressURL).OrderBy(i => i, StringComparer.Ordinal));
+            }
+            finally { book.Abort(); }
+        }
+    }
 }

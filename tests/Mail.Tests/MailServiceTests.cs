@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Xml.Linq;
+using QuaveVik.Zalvero.Dto.AddressBook;
 using QuaveVik.Zalvero.Dto.Mail;
 using QuaveVik.Zalvero.Dto.Mail.Enums;
 using QuaveVik.Zalvero.Dto.Security;
+using QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy;
 using QuaveVik.Zalvero.Mail.MailBLClient.MailServiceProxy;
 using QuaveVik.Zalvero.Mail.MailBLClient.SecurityServiceProxy;
 using Xunit;
@@ -119,6 +121,48 @@ public class MailServiceTests
                 Assert.Empty(mail.GetMailListItems(Folder(mail, john, "SENT"), null, false, john));
             }
             finally { mail.Abort(); }
+        }
+    }
+
+    [Fact]
+    public void SendToAGroupAndSaveADraft()
+    {
+        using (MailServer server = new MailServer())
+        {
+            Guid org = Guid.NewGuid();
+            server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", org);
+            server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", org);
+            server.AddMailUser("BJONES", "B300", "Bob Jones", "Secret3", org);
+            Credential[] users = LogOn("JDOE", "Secret1", "MSMITH", "Secret2", "BJONES", "Secret3");
+            Credential john = users[0], mary = users[1], bob = users[2];
+            var book = new AddressBookServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8735/AddressBook"));
+            var mail = new MailServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8733/Mail"));
+            try
+            {
+                MailGroup day = new MailGroup { Id = Guid.NewGuid(), Name = "Day Shift", Organization = org };
+                Assert.True(book.ModifyGroup(day, ModifyGroupType.Add, john));
+                foreach (ContactListItem c in book.GetContactList(john).Where(c => c.DisplayName != "John Doe"))
+                    Assert.True(book.ModifyContactWithinGroup(c.Id, day.Id.Value, ModifyGroupType.Add, john));
+
+                // the group's members become the recipients, as the mail window takes them from the address book
+                Guid group = book.GetGroupListByOrganization(org, john).Single().Id;
+                MailMessage message = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@ag1", Description = "John Doe" }, SubjectText = "Day shift",
+                    Body = "Roll call at 0700.", Recipients = book.GetContactsByGroup(group, john).Select(c => new Recipient { Url = c.PrimaryAddress.Url, Description = c.PrimaryAddress.Description, RecipientType = RecipientType.To }).ToList() };
+                Assert.True(mail.SendMessage(message, john));
+                Assert.Equal("Day shift", mail.GetMailListItems(Folder(mail, mary, "INBOX"), null, false, mary).Single().SubjectText);
+                Assert.Equal("Day shift", mail.GetMailListItems(Folder(mail, bob, "INBOX"), null, false, bob).Single().SubjectText);
+                Assert.Empty(mail.GetMailListItems(Folder(mail, john, "INBOX"), null, false, john));
+
+                // a saved draft stays with the sender: in Sent Items (where MailBL.SaveMessage files it), created, not delivered
+                MailMessage draft = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@ag1", Description = "John Doe" }, SubjectText = "Night shift",
+                    Body = "Draft.", Recipients = new List<Recipient> { new Recipient { Url = "msmith@ag1", Description = "Mary Smith", RecipientType = RecipientType.To } } };
+                Assert.True(mail.SaveMessage(draft, john));
+                MailMessageListItem saved = mail.GetMailListItems(Folder(mail, john, "SENT"), null, false, john).Single(i => i.SubjectText == "Night shift");
+                Assert.Equal(MailboxMessageStatusType.Created, saved.MessageStatus);
+                Assert.Equal("Draft.", mail.GetMailMessage(saved.MailboxMessageId, john).Body);
+                Assert.Single(mail.GetMailListItems(Folder(mail, mary, "INBOX"), null, false, mary));
+            }
+            finally { mail.Abort(); book.Abort(); }
         }
     }
 }
