@@ -4,6 +4,8 @@
 // - PersonVehicleBoatQueryRequest: a PersonVehicleBoatQueryResponse whose InfoMessages name what was asked
 //   ("COLLECT NO RECORD" and the person, vehicle or boat search fields with their values), or a SOAP fault when
 //   one of those values is one that it refuses (Refused);
+// - NameInquiryRequest (criminal history NameQueryOperation): an NLETSResponse with one NLETS query per state asked
+//   (NLETSQueries, NLETSQueryCount) and "NLETS NO RECORD" with the fields asked (NLETSResponseText), or the same fault;
 // - any other operation: a SOAP fault naming it.
 using System;
 using System.Collections.Generic;
@@ -95,6 +97,10 @@ namespace QuaveVik.Zalvero.CollectV2
                 {
                     reply = PersonVehicleBoatReply(request).ToString(SaveOptions.DisableFormatting);
                 }
+                else if (request.Name.LocalName == "NameInquiryRequest")
+                {
+                    reply = NameInquiryReply(request).ToString(SaveOptions.DisableFormatting);
+                }
                 else
                 {
                     status = 500;
@@ -124,8 +130,13 @@ namespace QuaveVik.Zalvero.CollectV2
         /// <summary>The search fields of the request with their values, e.g. "LastName=SMITH FirstName=JOHN".</summary>
         private static string Asked(XElement request)
         {
-            var parms = request.Elements().Where(e => e.Name.LocalName.EndsWith("SearchParms"));
-            return string.Join(" ", parms.SelectMany(p => p.Descendants()).Where(e => !e.HasElements && e.Value.Trim().Length > 0)
+            var parms = request.Elements().Where(e => e.Name.LocalName.EndsWith("SearchParms")).ToList();
+            if (parms.Count == 0)
+            {
+                // An inquiry without search parms (NameInquiryRequest): its own fields but the header and the operator.
+                parms = request.Elements().Where(e => e.Name.LocalName != "ServiceHeader" && e.Name.LocalName != "Operator").ToList();
+            }
+            return string.Join(" ", parms.SelectMany(p => p.DescendantsAndSelf()).Where(e => !e.HasElements && e.Value.Trim().Length > 0)
                 .Select(e => e.Name.LocalName + "=" + e.Value.Trim()));
         }
 
@@ -139,6 +150,18 @@ namespace QuaveVik.Zalvero.CollectV2
             return new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body",
                 new XElement(queries + "PersonVehicleBoatQueryResponse",
                     new XElement(ext + "InfoMessages", "COLLECT NO RECORD " + Asked(request)))));
+        }
+
+        private static XElement NameInquiryReply(XElement request)
+        {
+            // The NLETSResponse and its own elements stand in the namespace of the query.
+            XNamespace nlets = request.Name.Namespace;
+            var states = request.Elements().Where(e => e.Name.LocalName == "StateCode").Select(e => e.Value.Trim()).ToList();
+            return new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body",
+                new XElement(nlets + "NLETSResponse",
+                    new XElement(nlets + "NLETSResponseText", "NLETS NO RECORD " + Asked(request)),
+                    new XElement(nlets + "NLETSQueryCount", states.Count),
+                    states.Select(st => new XElement(nlets + "NLETSQueries", st + " " + Asked(request))))));
         }
 
         private static string Fault(string message)

@@ -26,3 +26,18 @@ global using WarrantTypeCode = QuaveVik.Zalvero.State.Generic.StatesLibrary.Gene
 global using CaseFileQueryResponseType = QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy.CaseFileQueryResponseType;
 global using CorrelatedMessageResponseType = QuaveVik.Zalvero.State.Generic.StatesLibrary.CorrelatedMessageQueryProxy.CorrelatedMessageResponseType;
 global using PersonVehicleBoatQueryOperationCompletedEventArgs = QuaveVik.Zalvero.State.Generic.StatesLibrary.PersonVehicleBoatQueryProxy.PersonVehicleBoatQueryOperationCompletedEventArgs;
+
+namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy
+{
+    // The case file proxy's own choice of NotificationMessageRequestType's Items: a choice enum must stand in the
+    // XML namespace of the elements it names, so the PersonVehicleBoatQueryProxy one cannot serve here.
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "https://messaging.portal.example/ctsp/messages/1.1", IncludeInSchema = false)]
+    public enum ItemsChoiceType
+    {
+        DaysBack,
+        FromDate,
+        MessageType,
+        SearchKeywords,
+        ToDate,
+    }
+}
