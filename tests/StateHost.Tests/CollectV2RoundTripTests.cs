@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml.Linq;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
@@ -109,6 +110,76 @@ namespace StateHost.Tests
                         Assert.Contains("the state refuses to answer for DOE", error.VarPortion);
                     }
                     Assert.Equal("PersonVehicleBoatQueryRequest", state.Received.First().Name.LocalName);
+                }
+                finally
+                {
+                    switchView.DoShutdown();
+                    stateView.Dispose();
+                    typeof(System.Configuration.ConfigurationManager).GetMethod("ChangeConfigurationSystem", flags).Invoke(null, new[] { configSystem });
+                }
+            }
+        }
+
+        [Fact]
+        public void WorkstationNameQueryIsAnsweredByTheCriminalHistoryServiceAtTheUrlOfTheExeConfig()
+        {
+            // 128 reads this URL from 080's .exe.config (the test host's own config here); the stand-in takes its port.
+            var url = new Uri(System.Configuration.ConfigurationManager.AppSettings["CriminalHistoryQueryServiceURL"]);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            object configSystem = typeof(System.Configuration.ConfigurationManager).GetProperty("ConfigurationSystem", flags).GetValue(null);
+            int switchPort = FreePort();
+            using (var sample = new Sample())
+            using (var switchLog = new StringWriter())
+            using (var switchServer = new SwitchServer(switchPort))
+            using (var state = new CollectV2Server(url.Port))
+            {
+                switchServer.Log = TextWriter.Synchronized(switchLog);
+                switchServer.Start();
+                state.Start();
+                StateRoundTripTests.OwnStateLog(sample);
+                var eventBoard = new EventBoard();
+                var utils = new Utils(eventBoard, sample.Folder);
+                var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
+                server.ModulePort = switchPort.ToString();
+                utils.SaveSetting("MsgSvrDef", server.tRecBuffer, "MSG", "#AGENCY", "", true, "01");
+                // The COLV2 service URLs must be set for the state definition to connect; the same stand-in serves them.
+                string site = url.GetLeftPart(UriPartial.Authority) + "/";
+                var collect = new SettingsCollV2String { PersonVehicleBoatQueryServiceURL = site + "PersonVehicleBoatQueryService",
+                    CorrelatedMessageServiceURL = site + "CorrelatedMessageService", CaseFileQueryServiceURL = site + "CaseFileQueryService", NetworkCredentialName = "SPDUSER", NetworkCredentialPassword = "SPDPASS", ServiceHeaderSourceORI = "CT0000001",
+                    ServiceHeaderUserID = "101", NextCorrelationId = "1", DelayTime = "5", AutoDriverLookup = "N", AutoImageLookup = "N" };
+                utils.SaveSetting("COLV2", collect.tRecBuffer, "", "DEFAULT", "", true, "1");
+                sample.AddFile<Mpscodes, MpscodesDALC>("MPSCODES", "Table+KeyCode");
+                using (var codes = new MpscodesDALC(sample.Environment.DataFilePath("MPSCODES")))
+                {
+                    Assert.True(codes.InsertOrUpdate(new Mpscodes { Table = "DO", KeyCode = "CT0000001", DeviceMnemonic = "WK1", Troop = "SPD", AorI = "A" }));
+                }
+                var switchView = new SwitchConnectionView(utils, eventBoard);
+                var stateView = new COLLECTV2View(utils, eventBoard);
+                try
+                {
+                    Assert.True(switchView.DoStartup());
+                    string module = WaitFor(switchLog, @"IN type 101 id \S+ from (\S+)");
+                    using (var workstation = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 40000 })
+                    {
+                        var reader = new FrameReader(workstation.GetStream());
+                        string header = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "0", "WKS1", module, "").Record;
+                        string row = "1|L|101||UNIT1|WKS1|SPD|CT0000001|127.0.0.1|||||" + header.Substring(0, new MsgZALVEROMessageV2String().tFixedRecLen);
+                        Send(workstation, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ModuleUserList, "1", "WKS1", module,
+                            new MsgModuleUserListString { muTypeUpdate = "A", muItemNum = "1", VarPortion = row }.tRecBuffer));
+                        // IQ: a name inquiry to the criminal history service (NameQueryOperation) for the states named.
+                        var request = new MSGStateRequestString { srMsgType = "IQ", srMsgKey = "IQ", srZALVEROMsgType = "9501", srOfficerID = "101", VarPortion = "IQ.CT0000001.NY,PA.NAM/SMITH,JOHN.DOB/19700101" };
+                        SwitchMessage query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "3", "WKS1", module, request.tRecBuffer);
+                        query["mhStateORIFrom"] = "CT0000001";
+                        query["mhUnitID"] = "UNIT1";
+                        Send(workstation, query);
+                        var init = Reply(reader);
+                        Assert.True("INIT" == init.srMsgType.Trim(), init.VarPortion);
+                        var answer = Reply(reader);
+                        Assert.Equal("1", answer.srCorrelationID.Trim());
+                        Assert.True("NLETS" == answer.srMsgKey.Trim(), answer.VarPortion);
+                    }
+                    XElement asked = state.Received.Single();
+                    Assert.Equal("NameInquiryRequest", asked.Name.LocalName);
                 }
                 finally
                 {

@@ -1966,7 +1966,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
-                stateSearchMsgOut.PersonLookupRecord.Requester = new PersonNameType();
+                stateSearchMsgOut.PersonLookupRecord.Requester = new StatePolicePersonLookupQueryProxy.PersonNameType();
                 stateSearchMsgOut.PersonLookupRecord.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
                 stateSearchMsgOut.PersonLookupRecord.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.PersonLookupRecord.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
@@ -1995,7 +1995,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 }
                 firstmiddle = firstmiddle.Substring(0, firstmiddle.IndexOf(" ")).Trim();
               }
-              stateSearchMsgOut.PersonLookupRecord.PersonName = new PersonNameType();
+              stateSearchMsgOut.PersonLookupRecord.PersonName = new StatePolicePersonLookupQueryProxy.PersonNameType();
               stateSearchMsgOut.PersonLookupRecord.PersonName.PersonGivenName = firstmiddle;
               stateSearchMsgOut.PersonLookupRecord.PersonName.PersonMiddleName = middle;
               stateSearchMsgOut.PersonLookupRecord.PersonName.PersonLastName = last;
@@ -2045,7 +2045,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         //Operator
         if (operatorName != null && operatorName.Count() >= 1)
         {
-          stateSearchMsgOut.Operator = new PersonNameType();
+          stateSearchMsgOut.Operator = new CriminalHistoryQueryProxy.PersonNameType();
           // operatorName is read as first, middle, last and needs at least three entries. The same
           // holds in the SID and free-form parsers.
           stateSearchMsgOut.Operator.PersonGivenName = (!string.IsNullOrEmpty(operatorName[0])) ? operatorName[0].Trim() : string.Empty;
@@ -2082,7 +2082,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
-                stateSearchMsgOut.Requester = new PersonNameType();
+                stateSearchMsgOut.Requester = new CriminalHistoryQueryProxy.PersonNameType();
                 stateSearchMsgOut.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
@@ -2109,7 +2109,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 }
                 firstmiddle = firstmiddle.Substring(0, firstmiddle.IndexOf(" ")).Trim();
               }
-              stateSearchMsgOut.Name = new PersonNameType();
+              stateSearchMsgOut.Name = new CriminalHistoryQueryProxy.PersonNameType();
               stateSearchMsgOut.Name.PersonGivenName = firstmiddle;
               stateSearchMsgOut.Name.PersonMiddleName = middle;
               stateSearchMsgOut.Name.PersonLastName = last;
@@ -2198,7 +2198,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         //Operator
         if (operatorName != null && operatorName.Count() >= 1)
         {
-          stateSearchMsgOut.Operator = new PersonNameType();
+          stateSearchMsgOut.Operator = new CriminalHistoryQueryProxy.PersonNameType();
           stateSearchMsgOut.Operator.PersonGivenName = (!string.IsNullOrEmpty(operatorName[0])) ? operatorName[0].Trim() : string.Empty;
           stateSearchMsgOut.Operator.PersonMiddleName = (!string.IsNullOrEmpty(operatorName[1])) ? operatorName[1].Trim() : string.Empty;
           stateSearchMsgOut.Operator.PersonLastName = (!string.IsNullOrEmpty(operatorName[2])) ? operatorName[2].Trim() : string.Empty;
@@ -2230,7 +2230,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
-                stateSearchMsgOut.Requester = new PersonNameType();
+                stateSearchMsgOut.Requester = new CriminalHistoryQueryProxy.PersonNameType();
                 stateSearchMsgOut.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
@@ -2314,7 +2314,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         {
           // The address is built only when a street name, city, state or ZIP is present. A street
           // number alone does not create it.
-          stateSearchMsgOut.Address = new AddressType();
+          stateSearchMsgOut.Address = new CriminalHistoryQueryProxy.AddressType();
           stateSearchMsgOut.Address.StreetNumber = streetNumber;
           stateSearchMsgOut.Address.StreetName = streetName;
           stateSearchMsgOut.Address.City = city;
@@ -2346,7 +2346,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
         //Operator
         if (operatorName != null && operatorName.Count() >= 1)
         {
-          stateSearchMsgOut.Operator = new PersonNameType();
+          stateSearchMsgOut.Operator = new CriminalHistoryQueryProxy.PersonNameType();
           stateSearchMsgOut.Operator.PersonGivenName = (!string.IsNullOrEmpty(operatorName[0])) ? operatorName[0].Trim() : string.Empty;
           stateSearchMsgOut.Operator.PersonMiddleName = (!string.IsNullOrEmpty(operatorName[1])) ? operatorName[1].Trim() : string.Empty;
           stateSearchMsgOut.Operator.PersonLastName = (!string.IsNullOrEmpty(operatorName[2])) ? operatorName[2].Trim() : string.Empty;
@@ -2378,7 +2378,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
-                stateSearchMsgOut.Requester = new PersonNameType();
+                stateSearchMsgOut.Requester = new CriminalHistoryQueryProxy.PersonNameType();
                 stateSearchMsgOut.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
@@ -2405,7 +2405,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 }
                 firstmiddle = firstmiddle.Substring(0, firstmiddle.IndexOf(" ")).Trim();
               }
-              stateSearchMsgOut.Name = new PersonNameType();
+              stateSearchMsgOut.Name = new CriminalHistoryQueryProxy.PersonNameType();
               stateSearchMsgOut.Name.PersonGivenName = firstmiddle;
               stateSearchMsgOut.Name.PersonMiddleName = middle;
               stateSearchMsgOut.Name.PersonLastName = last;

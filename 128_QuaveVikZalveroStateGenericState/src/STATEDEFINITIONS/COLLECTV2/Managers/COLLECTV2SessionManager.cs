@@ -1593,17 +1593,17 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
             return theServiceHeader;
         }
 
-        public ServiceHeaderType GetCriminalHistoryServiceHeader()
+        public CriminalHistoryQueryProxy.ServiceHeaderType GetCriminalHistoryServiceHeader()
         {
-            ServiceHeaderType theServiceHeader = new ServiceHeaderType();
+            CriminalHistoryQueryProxy.ServiceHeaderType theServiceHeader = new CriminalHistoryQueryProxy.ServiceHeaderType();
             theServiceHeader.SourceORI = ServiceHeaderSourceORI;
             theServiceHeader.UserID = ServiceHeaderUserID;
             return theServiceHeader;
         }
 
-        public ServiceHeaderType GetPersonLookupServiceHeader()
+        public StatePolicePersonLookupQueryProxy.ServiceHeaderType GetPersonLookupServiceHeader()
         {
-            ServiceHeaderType theServiceHeader = new ServiceHeaderType();
+            StatePolicePersonLookupQueryProxy.ServiceHeaderType theServiceHeader = new StatePolicePersonLookupQueryProxy.ServiceHeaderType();
             theServiceHeader.SourceORI = ServiceHeaderSourceORI;
             theServiceHeader.UserID = ServiceHeaderUserID;
             return theServiceHeader;
