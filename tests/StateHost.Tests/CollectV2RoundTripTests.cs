@@ -15,14 +15,23 @@ using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Mvp.Views;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
+using QuaveVik.Zalvero.State.Generic.WeakEvents.Events;
+using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using Xunit;
 
 namespace StateHost.Tests
 {
     /// <summary>080 with the COLLECTV2 state definition (COLV2 setting: the service URLs and credential): a workstation's
     /// person query goes through the switch stand-in to 080, to the COLLECT web services stand-in over SOAP, and back.</summary>
-    public class CollectV2RoundTripTests
+    public class CollectV2RoundTripTests : IEventBoardSubscriber
     {
+        private readonly ManualResetEventSlim _stateConnected = new ManualResetEventSlim();
+
+        public void EventBoard_EventPosted(object sender, System.EventArgs e)
+        {
+            if (e is StateConnectedEventArgs) _stateConnected.Set();
+        }
+
         [Fact]
         public void WorkstationQueryIsAnsweredByTheCollectWebServicesThroughTheSwitch()
         {
@@ -43,6 +52,7 @@ namespace StateHost.Tests
 
                 StateRoundTripTests.OwnStateLog(sample);
                 var eventBoard = new EventBoard();
+                eventBoard.AddSubscriber(this);
                 var utils = new Utils(eventBoard, sample.Folder);
                 var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
                 server.ModulePort = switchPort.ToString();
@@ -71,6 +81,8 @@ namespace StateHost.Tests
                 {
                     Assert.True(switchView.DoStartup());
                     string module = WaitFor(switchLog, @"IN type 101 id \S+ from (\S+)");
+                    // Until the state definition is connected, 039 answers a query FAIL "State Interface Not Connected".
+                    Assert.True(_stateConnected.Wait(30000), "the state definition did not connect");
 
                     using (var workstation = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 40000 })
                     {
@@ -138,6 +150,7 @@ namespace StateHost.Tests
                 state.Start();
                 StateRoundTripTests.OwnStateLog(sample);
                 var eventBoard = new EventBoard();
+                eventBoard.AddSubscriber(this);
                 var utils = new Utils(eventBoard, sample.Folder);
                 var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
                 server.ModulePort = switchPort.ToString();
@@ -159,6 +172,8 @@ namespace StateHost.Tests
                 {
                     Assert.True(switchView.DoStartup());
                     string module = WaitFor(switchLog, @"IN type 101 id \S+ from (\S+)");
+                    // Until the state definition is connected, 039 answers a query FAIL "State Interface Not Connected".
+                    Assert.True(_stateConnected.Wait(30000), "the state definition did not connect");
                     using (var workstation = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 40000 })
                     {
                         var reader = new FrameReader(workstation.GetStream());
