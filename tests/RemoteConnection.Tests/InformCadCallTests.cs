@@ -73,18 +73,22 @@ namespace RemoteConnection.Tests
                         {
                             device.GetStream().Write(Encoding.ASCII.GetBytes("\x02" + "2" + "01" + "12/13" + "10:00" + "5555550123" + "JOHN SMITH".PadRight(20)
                                 + "100".PadRight(6) + "MAIN".PadRight(20) + "SAMPLETOWN".PadRight(15) + "PA" + "RESD" + "\x03"), 0, 92);
+                            // The call is written first (DISPATCH, OPENCALL), its party after it (CALLPRTY).
                             Dispatch call = null;
-                            for (int i = 0; i < 300 && call == null; i++)
+                            Callprty party = null;
+                            for (int i = 0; i < 300 && party == null; i++)
                             {
                                 Thread.Sleep(200);
                                 using (var dalc = new DispatchDALC(mps.DataFilePath("DISPATCH")))
                                     call = dalc.GetList(new Dispatch(), -1).FirstOrDefault();
+                                using (var dalc = new CallprtyDALC(mps.DataFilePath("CALLPRTY")))
+                                    party = dalc.GetList(new Callprty(), -1).SingleOrDefault();
                             }
                             Assert.NotNull(call);
                             Assert.Equal("MAIN", call.StreetName.Trim());
                             Assert.Contains("77", call.CallNum);
-                            using (var dalc = new CallprtyDALC(mps.DataFilePath("CALLPRTY")))
-                                Assert.Equal("5555550123", dalc.GetList(new Callprty(), -1).Single().HomePhone.Trim());
+                            Assert.NotNull(party);
+                            Assert.Equal("5555550123", party.HomePhone.Trim());
                         }
                     }
                     finally
