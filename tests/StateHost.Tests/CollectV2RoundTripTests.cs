@@ -35,6 +35,48 @@ namespace StateHost.Tests
         [Fact]
         public void WorkstationQueryIsAnsweredByTheCollectWebServicesThroughTheSwitch()
         {
+            WithTheInterfaceRunning(0, (state, ask) =>
+            {
+                MSGStateReplyString[] replies = ask("QW", "QW.NAM/SMITH,JOHN.DOB/19700101");
+                Assert.Equal("1", replies[0].srCorrelationID.Trim());
+                // The state's answer: the person query went to PersonVehicleBoatQueryOperation, whose reply names it.
+                var answer = replies[1];
+                Assert.Equal("1", answer.srCorrelationID.Trim());
+                Assert.Equal("CTWEB", answer.srMsgType.Trim());
+                Assert.Equal("DMV", answer.srMsgKey.Trim());
+                Assert.Contains("COLLECT NO RECORD PersonGivenName=JOHN PersonLastName=SMITH PersonBirthDate=19700101", answer.VarPortion);
+
+                // A query that the state refuses with a SOAP fault: the fault comes back to the workstation as an error.
+                state.Refused.Add("DOE");
+                var error = ask("QW", "QW.NAM/DOE,JANE.DOB/19800101")[1];
+                Assert.Equal("2", error.srCorrelationID.Trim());
+                Assert.Equal("ERR", error.srMsgKey.Trim());
+                Assert.Contains("the state refuses to answer for DOE", error.VarPortion);
+                Assert.Equal("PersonVehicleBoatQueryRequest", state.Received.First().Name.LocalName);
+            });
+        }
+
+        [Fact]
+        public void WorkstationNameQueryIsAnsweredByTheCriminalHistoryServiceAtTheUrlOfTheExeConfig()
+        {
+            // 128 reads this URL from 080's .exe.config (the test host's own config here); the stand-in takes its port.
+            var url = new Uri(System.Configuration.ConfigurationManager.AppSettings["CriminalHistoryQueryServiceURL"]);
+            WithTheInterfaceRunning(url.Port, (state, ask) =>
+            {
+                // IQ: a name inquiry to the criminal history service (NameQueryOperation) for the states named.
+                var answer = ask("IQ", "IQ.CT0000001.NY,PA.NAM/SMITH,JOHN.DOB/19700101")[1];
+                Assert.Equal("1", answer.srCorrelationID.Trim());
+                Assert.True("NLETS" == answer.srMsgKey.Trim(), answer.VarPortion);
+                XElement asked = state.Received.Single();
+                Assert.Equal("NameInquiryRequest", asked.Name.LocalName);
+            });
+        }
+
+        /// <summary>Starts the switch stand-in, the COLLECT stand-in on statePort and 080's switch and COLLECTV2 views (as
+        /// HostView builds them for protocol COLLECTV2) on a sample whose COLV2 setting names the stand-in's services, lists
+        /// workstation WKS1 as a user of the interface and hands the job a query of WKS1 that returns its INIT and answer.</summary>
+        private void WithTheInterfaceRunning(int statePort, Action<CollectV2Server, Func<string, string, MSGStateReplyString[]>> job)
+        {
             // Mono's System.Web, which the COLLECT SOAP proxies bring in, puts its web configuration system in place of the
             // program's .exe.config for the rest of the process; the program runs one state definition, but a later test in
             // this process (GALROTIX: ResponseWS endpoint, appSettings) needs the .exe.config back.
@@ -44,7 +86,7 @@ namespace StateHost.Tests
             using (var sample = new Sample())
             using (var switchLog = new StringWriter())
             using (var switchServer = new SwitchServer(switchPort))
-            using (var state = new CollectV2Server(0))
+            using (var state = new CollectV2Server(statePort))
             {
                 switchServer.Log = TextWriter.Synchronized(switchLog);
                 switchServer.Start();
@@ -74,7 +116,7 @@ namespace StateHost.Tests
                     Assert.True(codes.InsertOrUpdate(new Mpscodes { Table = "DO", KeyCode = "CT0000001", DeviceMnemonic = "WK1", Troop = "SPD", AorI = "A" }));
                 }
 
-                // As HostView builds them for protocol COLLECTV2: switch side first.
+                // Switch side first.
                 var switchView = new SwitchConnectionView(utils, eventBoard);
                 var stateView = new COLLECTV2View(utils, eventBoard);
                 try
@@ -91,110 +133,19 @@ namespace StateHost.Tests
                         string row = "1|L|101||UNIT1|WKS1|SPD|CT0000001|127.0.0.1|||||" + header.Substring(0, new MsgZALVEROMessageV2String().tFixedRecLen);
                         Send(workstation, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ModuleUserList, "1", "WKS1", module,
                             new MsgModuleUserListString { muTypeUpdate = "A", muItemNum = "1", VarPortion = row }.tRecBuffer));
-
-                        var request = new MSGStateRequestString { srMsgType = "QW", srMsgKey = "QW", srZALVEROMsgType = "9501", srOfficerID = "101", VarPortion = "QW.NAM/SMITH,JOHN.DOB/19700101" };
-                        SwitchMessage query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "3", "WKS1", module, request.tRecBuffer);
-                        query["mhStateORIFrom"] = "CT0000001";
-                        query["mhUnitID"] = "UNIT1";
-                        Send(workstation, query);
-
-                        var init = Reply(reader);
-                        Assert.Equal("INIT", init.srMsgType.Trim());
-                        Assert.Equal("1", init.srCorrelationID.Trim());
-                        // The state's answer: the person query went to PersonVehicleBoatQueryOperation, whose reply names it.
-                        var answer = Reply(reader);
-                        Assert.Equal("1", answer.srCorrelationID.Trim());
-                        Assert.Equal("CTWEB", answer.srMsgType.Trim());
-                        Assert.Equal("DMV", answer.srMsgKey.Trim());
-                        Assert.Contains("COLLECT NO RECORD PersonGivenName=JOHN PersonLastName=SMITH PersonBirthDate=19700101", answer.VarPortion);
-
-                        // A query that the state refuses with a SOAP fault: the fault comes back to the workstation as an error.
-                        state.Refused.Add("DOE");
-                        request.VarPortion = "QW.NAM/DOE,JANE.DOB/19800101";
-                        query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "4", "WKS1", module, request.tRecBuffer);
-                        query["mhStateORIFrom"] = "CT0000001";
-                        query["mhUnitID"] = "UNIT1";
-                        Send(workstation, query);
-                        Assert.Equal("INIT", Reply(reader).srMsgType.Trim());
-                        var error = Reply(reader);
-                        Assert.Equal("2", error.srCorrelationID.Trim());
-                        Assert.Equal("ERR", error.srMsgKey.Trim());
-                        Assert.Contains("the state refuses to answer for DOE", error.VarPortion);
+                        int sequence = 3;
+                        job(state, (type, text) =>
+                        {
+                            var request = new MSGStateRequestString { srMsgType = type, srMsgKey = type, srZALVEROMsgType = "9501", srOfficerID = "101", VarPortion = text };
+                            SwitchMessage query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, (sequence++).ToString(), "WKS1", module, request.tRecBuffer);
+                            query["mhStateORIFrom"] = "CT0000001";
+                            query["mhUnitID"] = "UNIT1";
+                            Send(workstation, query);
+                            var init = Reply(reader);
+                            Assert.True("INIT" == init.srMsgType.Trim(), init.VarPortion);
+                            return new[] { init, Reply(reader) };
+                        });
                     }
-                    Assert.Equal("PersonVehicleBoatQueryRequest", state.Received.First().Name.LocalName);
-                }
-                finally
-                {
-                    switchView.DoShutdown();
-                    stateView.Dispose();
-                    typeof(System.Configuration.ConfigurationManager).GetMethod("ChangeConfigurationSystem", flags).Invoke(null, new[] { configSystem });
-                }
-            }
-        }
-
-        [Fact]
-        public void WorkstationNameQueryIsAnsweredByTheCriminalHistoryServiceAtTheUrlOfTheExeConfig()
-        {
-            // 128 reads this URL from 080's .exe.config (the test host's own config here); the stand-in takes its port.
-            var url = new Uri(System.Configuration.ConfigurationManager.AppSettings["CriminalHistoryQueryServiceURL"]);
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
-            object configSystem = typeof(System.Configuration.ConfigurationManager).GetProperty("ConfigurationSystem", flags).GetValue(null);
-            int switchPort = FreePort();
-            using (var sample = new Sample())
-            using (var switchLog = new StringWriter())
-            using (var switchServer = new SwitchServer(switchPort))
-            using (var state = new CollectV2Server(url.Port))
-            {
-                switchServer.Log = TextWriter.Synchronized(switchLog);
-                switchServer.Start();
-                state.Start();
-                StateRoundTripTests.OwnStateLog(sample);
-                var eventBoard = new EventBoard();
-                eventBoard.AddSubscriber(this);
-                var utils = new Utils(eventBoard, sample.Folder);
-                var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
-                server.ModulePort = switchPort.ToString();
-                utils.SaveSetting("MsgSvrDef", server.tRecBuffer, "MSG", "#AGENCY", "", true, "01");
-                // The COLV2 service URLs must be set for the state definition to connect; the same stand-in serves them.
-                string site = url.GetLeftPart(UriPartial.Authority) + "/";
-                var collect = new SettingsCollV2String { PersonVehicleBoatQueryServiceURL = site + "PersonVehicleBoatQueryService",
-                    CorrelatedMessageServiceURL = site + "CorrelatedMessageService", CaseFileQueryServiceURL = site + "CaseFileQueryService", NetworkCredentialName = "SPDUSER", NetworkCredentialPassword = "SPDPASS", ServiceHeaderSourceORI = "CT0000001",
-                    ServiceHeaderUserID = "101", NextCorrelationId = "1", DelayTime = "5", AutoDriverLookup = "N", AutoImageLookup = "N" };
-                utils.SaveSetting("COLV2", collect.tRecBuffer, "", "DEFAULT", "", true, "1");
-                sample.AddFile<Mpscodes, MpscodesDALC>("MPSCODES", "Table+KeyCode");
-                using (var codes = new MpscodesDALC(sample.Environment.DataFilePath("MPSCODES")))
-                {
-                    Assert.True(codes.InsertOrUpdate(new Mpscodes { Table = "DO", KeyCode = "CT0000001", DeviceMnemonic = "WK1", Troop = "SPD", AorI = "A" }));
-                }
-                var switchView = new SwitchConnectionView(utils, eventBoard);
-                var stateView = new COLLECTV2View(utils, eventBoard);
-                try
-                {
-                    Assert.True(switchView.DoStartup());
-                    string module = WaitFor(switchLog, @"IN type 101 id \S+ from (\S+)");
-                    // Until the state definition is connected, 039 answers a query FAIL "State Interface Not Connected".
-                    Assert.True(_stateConnected.Wait(30000), "the state definition did not connect");
-                    using (var workstation = new TcpClient("127.0.0.1", switchPort) { ReceiveTimeout = 40000 })
-                    {
-                        var reader = new FrameReader(workstation.GetStream());
-                        string header = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "0", "WKS1", module, "").Record;
-                        string row = "1|L|101||UNIT1|WKS1|SPD|CT0000001|127.0.0.1|||||" + header.Substring(0, new MsgZALVEROMessageV2String().tFixedRecLen);
-                        Send(workstation, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ModuleUserList, "1", "WKS1", module,
-                            new MsgModuleUserListString { muTypeUpdate = "A", muItemNum = "1", VarPortion = row }.tRecBuffer));
-                        // IQ: a name inquiry to the criminal history service (NameQueryOperation) for the states named.
-                        var request = new MSGStateRequestString { srMsgType = "IQ", srMsgKey = "IQ", srZALVEROMsgType = "9501", srOfficerID = "101", VarPortion = "IQ.CT0000001.NY,PA.NAM/SMITH,JOHN.DOB/19700101" };
-                        SwitchMessage query = SwitchMessage.Create("3.0", (int)ZalveroMessageType.StateRequest, "3", "WKS1", module, request.tRecBuffer);
-                        query["mhStateORIFrom"] = "CT0000001";
-                        query["mhUnitID"] = "UNIT1";
-                        Send(workstation, query);
-                        var init = Reply(reader);
-                        Assert.True("INIT" == init.srMsgType.Trim(), init.VarPortion);
-                        var answer = Reply(reader);
-                        Assert.Equal("1", answer.srCorrelationID.Trim());
-                        Assert.True("NLETS" == answer.srMsgKey.Trim(), answer.VarPortion);
-                    }
-                    XElement asked = state.Received.Single();
-                    Assert.Equal("NameInquiryRequest", asked.Name.LocalName);
                 }
                 finally
                 {
