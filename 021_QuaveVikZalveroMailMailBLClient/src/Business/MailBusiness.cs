@@ -163,7 +163,10 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
         /// <summary>
         /// InstanceContext(this) routes the server's duplex callbacks to this object, so pushed
         /// events arrive in Publish. A channel is built only when none exists, and CloseCallback
-        /// nulls the field so each StartProxy gets a fresh one.
+        /// nulls the field so each StartProxy gets a fresh one. It is built by subscribe, just
+        /// before its first call: Mono's net.tcp channel connects when it is created, and the
+        /// service reads that connection's handshake before it accepts the next one, so a
+        /// channel left unopened would hold up every other client's subscription.
         /// </summary>
         private void CreateCallback()
         {
@@ -216,8 +219,6 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
             OpenProxy();
             if (_proxyIsConnected == true)
             {
-                CreateCallback();
-
                 // _eventsList keeps every event passed to Subscribe, so a reconnect replays the
                 // same registrations without the caller subscribing again. An empty list means
                 // nobody has subscribed yet, and nothing is sent.
@@ -358,6 +359,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
                 Zalvero.Dto.Mail.Mailbox mailbox = _proxy.GetUserMailBox(credential.UIModelToDto());
                 _mailSubscription.SubscriptionID = mailbox.Id;
 
+                CreateCallback();
                 foreach (QuaveVik.Zalvero.PublishSubscribe.CommonContracts.Mail.EventIDType eventID in _eventsList)
                 {
                     switch (eventID)
