@@ -28,11 +28,14 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                 form.Controls.Add(tree);
                 form.Controls.Add(ok);
                 form.AcceptButton = ok;
+                // Kept as it is chosen: Mono's tree forgets its selection when the dialog closes.
+                TreeNode chosen = null;
+                tree.AfterSelect += delegate(object sender, TreeViewEventArgs e) { chosen = e.Node; };
                 new FolderListLoader(tree, _icons).LoadFromXml(_folderStructureXml);
                 tree.ExpandAll();
-                if (form.ShowDialog() == DialogResult.OK && tree.SelectedNode != null && tree.SelectedNode.Tag is Folder)
+                if (form.ShowDialog() == DialogResult.OK && chosen != null && chosen.Tag is Folder)
                 {
-                    Folder folder = (Folder)tree.SelectedNode.Tag;
+                    Folder folder = (Folder)chosen.Tag;
                     return new object[] { folder.MailboxFolderId, folder.Name };
                 }
             }

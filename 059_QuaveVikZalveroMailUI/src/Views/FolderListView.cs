@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using IMailDtoFactory = QuaveVik.Zalvero.Dto.Mail.IMailDtoFactory;
 using QuaveVik.Zalvero.EventTools.EventBoard;
@@ -21,6 +22,8 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
     /// on the board (the structure and the trash folder); choosing a mailbox or a folder posts that choice.
     /// Emptying the trash goes to the business. The business's pushed message events (it is subscribed here) update
     /// the mailbox cache and are posted on the board for the message list; the tree is read again for its counts.
+    /// A search that is begun gets a node after the mailboxes, in criteria mode and chosen at once, which the search
+    /// criteria view edits and runs; it stays until removed from its context menu.
     /// </summary>
     internal class FolderListView : ViewControl, IEventBoardSubscriber
     {
@@ -32,12 +35,15 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
         private FolderListViewHelper _helper;
         private Guid _trashFolderId = Guid.Empty;
         private IMailboxCache _mailboxCache;
+        private IMailDtoFactory _mailDtoFactory;
+        private List<Search> _searches = new List<Search>();
 
         public FolderListView()
         {
             _tree.Dock = DockStyle.Fill;
             _tree.HideSelection = false;
             _tree.AfterSelect += new TreeViewEventHandler(tree_AfterSelect);
+            _tree.NodeMouseClick += new TreeNodeMouseClickEventHandler(tree_NodeMouseClick);
             this.Controls.Add(_tree);
         }
 
@@ -50,14 +56,19 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             _loader = new FolderListLoader(_tree, icons);
             _helper = new FolderListViewHelper(business, icons);
             _helper.EmptyTrash += delegate { emptyTrash(); };
+            _helper.ModifySearchCriteria += delegate { modifySearchCriteria(); };
+            _helper.RemoveSearch += delegate { removeSearch(); };
             _business.MailboxFolderStructureChanged += delegate { this.BeginInvoke((MethodInvoker)load); };
             _mailboxCache = mailboxCache;
+            _mailDtoFactory = mailDtoFactory;
             _business.MbMessageMoved += delegate(object sender, MbMessageMovedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageRemoved(e.MbMessageId); }); };
             _business.MbMessageDeleted += delegate(object sender, MbMessageDeletedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageRemoved(e.MbMessageId); }); };
             _business.MbMessageModified += delegate(object sender, MbMessageModifiedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageModified(e.MailMessageListItem); }); };
             _eventBoard.AddSubscriber(this);
             _business.Subscribe(false);
-            load();
+            // Read once the views injected after this one are subscribed: the search criteria view keeps the
+            // structure posted by the load for its folder tree.
+            this.BeginInvoke((MethodInvoker)load);
         }
 
         // A moved message is fetched again from the server for its new folder.
@@ -81,6 +92,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
         private void load()
         {
             Guid selectedId = _tree.SelectedNode != null && _tree.SelectedNode.Tag is Folder ? ((Folder)_tree.SelectedNode.Tag).MailboxFolderId : Guid.Empty;
+            Search selectedSearch = _tree.SelectedNode != null ? _tree.SelectedNode.Tag as Search : null;
             _wait.Enabled = true;
             string xml = _business.GetMailboxDefinition();
             _loader.LoadFromXml(xml);
@@ -104,6 +116,66 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                     }
                 }
             }
+            foreach (Search search in _searches)
+            {
+                TreeNode node = addSearchNode(search);
+                if (search == selectedSearch)
+                {
+                    _tree.SelectedNode = node;
+                }
+            }
+        }
+
+        private TreeNode addSearchNode(Search search)
+        {
+            TreeNode node = new TreeNode(search.Name) { Tag = search, ImageKey = "Search", SelectedImageKey = "Search" };
+            node.ContextMenuStrip = _helper.SearchFolderContextMenuStrip;
+            _tree.Nodes.Add(node);
+            return node;
+        }
+
+        /// <summary>
+        /// A new search looks for every kind of message in the chosen folder (with no folder chosen, its folders
+        /// are checked in the criteria); its criteria are shown for editing.
+        /// </summary>
+        private void initiateSearch()
+        {
+            MailSearchCriteriaUIModel criteria = new MailSearchCriteriaUIModel(_mailDtoFactory);
+            criteria.SendActionTypes.AddRange(new SendActionTypeUIModel[] { SendActionTypeUIModel.InitialMessage, SendActionTypeUIModel.Reply, SendActionTypeUIModel.Forward });
+            if (_tree.SelectedNode != null && _tree.SelectedNode.Tag is Folder)
+            {
+                criteria.MailboxFolderIds.Add(((Folder)_tree.SelectedNode.Tag).MailboxFolderId);
+            }
+            Search search = new Search(criteria);
+            _searches.Add(search);
+            _tree.SelectedNode = addSearchNode(search);
+        }
+
+        // The context menu acts on the chosen node: a right click chooses it first.
+        private void modifySearchCriteria()
+        {
+            Search search = (Search)_tree.SelectedNode.Tag;
+            search.ModifyCriteriaMode = true;
+            _eventBoard.PostEvent(this, new SearchModifiedEventArgs(search));
+        }
+
+        private void removeSearch()
+        {
+            TreeNode node = _tree.SelectedNode;
+            _searches.Remove((Search)node.Tag);
+            node.Remove();
+            if (_tree.Nodes.Count > 0)
+            {
+                _tree.SelectedNode = _tree.Nodes[0];
+            }
+        }
+
+        private void tree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                _tree.SelectedNode = e.Node;
+            }
         }
 
         private void emptyTrash()
@@ -124,6 +196,10 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             {
                 _eventBoard.PostEvent(this, new MailboxSelectedEventArgs((Mailbox)e.Node.Tag));
             }
+            else if (e.Node.Tag is Search)
+            {
+                _eventBoard.PostEvent(this, new SearchSelectedEventArgs((Search)e.Node.Tag));
+            }
         }
 
         public void EventBoard_EventPosted(object sender, EventArgs e)
@@ -135,6 +211,21 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             else if (e is EmptyTrashEventArgs)
             {
                 emptyTrash();
+            }
+            else if (e is InitiateSearchEventArgs)
+            {
+                initiateSearch();
+            }
+            else if (e is SearchModifiedEventArgs)
+            {
+                // The criteria view names a search after its text.
+                foreach (TreeNode node in _tree.Nodes)
+                {
+                    if (node.Tag == ((SearchModifiedEventArgs)e).Search)
+                    {
+                        node.Text = ((SearchModifiedEventArgs)e).Search.Name;
+                    }
+                }
             }
         }
     }
