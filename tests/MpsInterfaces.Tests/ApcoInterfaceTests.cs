@@ -94,6 +94,9 @@ namespace MpsInterfaces.Tests
                         Assert.Equal("19-000123", Field("cadId"));
                         Assert.Equal("CHEST PAIN", Field("chiefComplaint"));
 
+                        // The interface's first fetch of a case's transcript is only its baseline (WebManager): the lines are
+                        // added after it (polling interval 1 s).
+                        Thread.Sleep(3000);
                         using (var web = new WebClient())
                         {
                             web.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("apco:secret"));
