@@ -18,24 +18,19 @@ public class MobileMailTests
 {
     const string Start = "{{", End = "}}";
 
-    static void RunSta(Action action)
+    internal static void RunSta(Action action)
     {
-        Exception error = null;
-        Thread thread = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
-        if (error != null) throw new Exception(error.Message, error);
+        UiThread.On(() => { action(); return null; });
     }
 
-    static void Pump(Func<bool> until)
+    internal static void Pump(Func<bool> until)
     {
         bool done = false;
         for (int i = 0; i < 200 && !(done = until()); i++) { Application.DoEvents(); Thread.Sleep(50); }
         Assert.True(done);
     }
 
-    static T Find<T>(Control parent) where T : Control
+    internal static T Find<T>(Control parent) where T : Control
     {
         foreach (Control c in parent.Controls)
         {

@@ -42,20 +42,27 @@ public class SecureMailTests
             MailBLClientFactory clientFactory = new MailBLClientFactory() { CmnDataPath = server.CmnData };
             ISecurityBusiness security = clientFactory.NewSecurityBusiness();
 
-            Form good = NewLogin(security);
-            good.Show();
-            Submit(good, "JDOE", "Secret1");
-            CredentialUIModel credential = (CredentialUIModel)good.GetType().GetProperty("Credential").GetValue(good);
-            Assert.Equal(user, credential.User.Id);
-            Assert.True(clientFactory.NewUserPermissions(credential.Permissions).UseMail);
+            MobileMailTests.RunSta(() =>
+            {
+                Form good = NewLogin(security);
+                good.Show();
+                Submit(good, "JDOE", "Secret1");
+                CredentialUIModel credential = (CredentialUIModel)good.GetType().GetProperty("Credential").GetValue(good);
+                Assert.Equal(user, credential.User.Id);
+                Assert.True(clientFactory.NewUserPermissions(credential.Permissions).UseMail);
 
-            Form bad = NewLogin(security);
-            bad.Show();
-            Submit(bad, "JDOE", "wrong");
-            Assert.Null(bad.GetType().GetProperty("Credential").GetValue(bad));
-            Assert.Equal("Invalid user name or password.", bad.Controls.Find("lblMessage", false)[0].Text);
-            Assert.Contains("1", server.Sql("-t -c \"SELECT LogonFailures FROM Logon\""));
-            bad.Close();
+                Form bad = NewLogin(security);
+                bad.Show();
+                Submit(bad, "JDOE", "wrong");
+                Assert.Null(bad.GetType().GetProperty("Credential").GetValue(bad));
+                Assert.Equal("Invalid user name or password.", bad.Controls.Find("lblMessage", false)[0].Text);
+                Assert.Contains("1", server.Sql("-t -c \"SELECT LogonFailures FROM Logon\""));
+                bad.Close();
+            });
+
+            // the officer's mail rights decide: without the right to use mail the program opens no window
+            server.Sql("-c \"UPDATE MailSecurity SET UtilizeEmailYN = 'N'\"");
+            Assert.False(clientFactory.NewUserPermissions(security.GetUserCredential("JDOE", "Secret1", "RMS", "", "AG1").Permissions).UseMail);
         }
     }
 }

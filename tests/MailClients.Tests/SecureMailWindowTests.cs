@@ -1,0 +1,233 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using QuaveVik.Zalvero.Dto.AddressBook;
+using QuaveVik.Zalvero.Dto.Mail;
+using QuaveVik.Zalvero.Mail.MailBLClient;
+using QuaveVik.Zalvero.Mail.MailBLClient.Business.Interfaces;
+using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail;
+using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail.Enums;
+using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Security;
+using QuaveVik.Zalvero.WinF.Controls;
+using Xunit;
+using static MobileMailTests;
+
+// 059's Secure Mail window, made as its Program makes it after login (UIFormsFactory.NewMainWindow) on the windows'
+// thread (UiThread), driven through its menus against 117's services. John has mailed Mary "Shift change" and "Road
+// closed"; Mary's window reads, replies, forwards, deletes, searches, moves, and edits the address book's groups.
+[Collection("MailHost")]
+public class SecureMailWindowTests
+{
+    sealed class Session
+    {
+        public IMailBusiness John, Mary, WindowMail;
+        public Form Window;
+        public ListView List;
+        public TreeView Folders;
+        public Guid Org;
+
+        public object On(Func<object> code) { return UiThread.On(code); }
+
+        public ToolStripItem Menu(string name) { return (ToolStripItem)Window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Window); }
+
+        public Form OpenForm(string what, Func<Form, bool> which)
+        {
+            Form form = null;
+            Wait(what, () => (form = (Form)On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(which))) != null);
+            return form;
+        }
+    }
+
+    static void WithMarysWindow(Action<Session> test, string createSql = "")
+    {
+        using (MailServer server = new MailServer())
+        {
+            Session s = new Session() { Org = Guid.NewGuid() };
+            server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", s.Org);
+            Guid maryId = server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", s.Org);
+            if (createSql != "") server.Sql("-c \"" + createSql.Replace("@mary", maryId.ToString()) + "\"");
+            MailBLClientFactory factory = new MailBLClientFactory() { CmnDataPath = server.CmnData };
+            CredentialUIModel john = factory.NewSecurityBusiness().GetUserCredential("JDOE", "Secret1", "RMS", "", "AG1");
+            CredentialUIModel mary = factory.NewSecurityBusiness().GetUserCredential("MSMITH", "Secret2", "RMS", "", "AG1");
+            s.John = factory.NewMailBusiness(john);
+            foreach (string[] mail in new[] { new[] { "Road closed", "Main St is closed at 5th." }, new[] { "Shift change", "Briefing moves to 0700." } })
+            {
+                MailMessageUIModel message = s.John.GetNewMailMessage(new SenderUIModel(new MailDtoFactory()) { Url = "jdoe@ag1", Description = "John Doe" });
+                message.Recipients.Add(new RecipientUIModel(new MailDtoFactory()) { RecipientType = RecipientTypeUIModel.To, Url = "msmith@ag1", Description = "Mary Smith" });
+                message.SubjectText = mail[0];
+                message.Body = mail[1];
+                Assert.True(s.John.SendMessage(message));
+            }
+
+            // the test reads Mary's mailbox through a business of its own, as a second client would
+            s.Mary = factory.NewMailBusiness(mary);
+            s.Window = (Form)s.On(() =>
+            {
+                Type formsFactory = Type.GetType("QuaveVik.Zalvero.Mail.UI.UIFormsFactory, QuaveVik.Zalvero.Mail.UI", true);
+                object forms = Activator.CreateInstance(formsFactory, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                    new object[] { s.WindowMail = factory.NewMailBusiness(mary), factory.NewAddressBookBusiness(mary), factory.NewUserPermissions(mary.Permissions),
+                        mary.User.Organization, mary, new MailDtoFactory(), new AddressBookDtoFactory(), server.CmnData }, null);
+                Form window = (Form)formsFactory.GetMethod("NewMainWindow", Type.EmptyTypes).Invoke(forms, null);
+                window.Show();
+                return window;
+            });
+            try
+            {
+                s.List = (ListView)s.On(() => s.Window.Controls.Find("lvwMessages", true)[0]);
+                TreeView folders = s.Folders = (TreeView)s.On(() => Find<TreeView>(s.Window.Controls.Find("viewFolderList", true)[0]));
+                Wait("the folder list", () => (bool)s.On(() => folders.Nodes.Count > 0 && folders.Nodes[0].Nodes.Count >= 3));
+                s.On(() => folders.SelectedNode = folders.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("Inbox")));
+                Wait("the message list", () => (bool)s.On(() => s.List.Items.Count == 2));
+                test(s);
+            }
+            finally
+            {
+                s.On(() => { s.Window.Close(); return null; });
+                // the businesses go with the window, as they go with 059's process
+                foreach (IMailBusiness business in new[] { s.John, s.Mary, s.WindowMail }) ((IDisposable)business).Dispose();
+            }
+        }
+    }
+
+    static Guid Inbox(IMailBusiness mail)
+    {
+        return new Guid((string)XElement.Parse(mail.GetMailboxDefinition()).Descendants("Folder").Single(f => (string)f.Attribute("Type") == "INBOX").Attribute("Id"));
+    }
+
+    static void Wait(string what, Func<bool> until)
+    {
+        bool done = false;
+        for (int i = 0; i < 300 && !(done = until()); i++) Thread.Sleep(100);
+        Assert.True(done, what);
+    }
+
+    // A left click on a row: the list loads a preview only for a selection made with the left button.
+    static object Click(Session s, string subject)
+    {
+        ListViewItem row = s.List.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == subject);
+        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s.List, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        return row.Selected = true;
+    }
+
+    // The list shows a message read once it has been shown a while (and only such a message may be moved or deleted).
+    static void WaitRead(Session s, string subject)
+    {
+        Wait(subject + " is read", () => (bool)s.On(() => s.List.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == subject
+            && ((MailMessageListItemUIModel)i.Tag).MessageStatus == MailboxMessageStatusTypeUIModel.Read)));
+    }
+
+    static void Send(Session s, Form editor)
+    {
+        s.On(() => { ((ToolStrip)editor.Controls.Find("tsMain", true)[0]).Items["stbutSend"].PerformClick(); return null; });
+        Wait("the editor closes", () => (bool)s.On(() => !Application.OpenForms.Cast<Form>().Contains(editor)));
+    }
+
+    [Fact]
+    public void AMessageIsReadRepliedToForwardedAndDeletedInTheWindow()
+    {
+        WithMarysWindow(s =>
+        {
+            s.On(() => Click(s, "Shift change"));
+            Wait("the preview", () => (bool)s.On(() => ((RichTextBox)s.Window.Controls.Find("richBody", true)[0]).Text.Contains("Briefing moves to 0700.")));
+            WaitRead(s, "Shift change");
+
+            // a reply is addressed to the sender
+            s.On(() => { s.Menu("mnuReply").PerformClick(); return null; });
+            Form reply = s.OpenForm("the reply's editor", f => f.GetType().Name == "FloatingMessageEditor");
+            Assert.Equal("John Doe <jdoe@ag1>; ", s.On(() => reply.Controls.Find("autoCompleteAddressBarTo", true)[0].Text));
+            Assert.Equal("Re: Shift change", s.On(() => reply.Controls.Find("txtSubject", true)[0].Text));
+            Send(s, reply);
+            Wait("John gets the reply", () => s.John.GetMailListItems(Inbox(s.John), null, false).Count() == 1);
+
+            // a forward's address is completed from the address book as it is typed
+            s.On(() => { s.Menu("mnuForward").PerformClick(); return null; });
+            Form forward = s.OpenForm("the forward's editor", f => f.GetType().Name == "FloatingMessageEditor");
+            Assert.Equal("John Doe <jdoe@ag1>; ", s.On(() =>
+            {
+                var to = (AutoCompleteAddressBar)forward.Controls.Find("autoCompleteAddressBarTo", true)[0];
+                to.Text = "Jo";
+                ListBox offered = to.Parent.Controls.OfType<ListBox>().Single(l => l.Visible);
+                Assert.Equal("John Doe", ((IAutoCompleteEntry)offered.Items.Cast<object>().Single()).DisplayName);
+                to.Complete((IAutoCompleteEntry)offered.SelectedItem);
+                return to.Text;
+            }));
+            Send(s, forward);
+            Wait("John gets the forward", () => s.John.GetMailListItems(Inbox(s.John), null, false).Count() == 2);
+            Assert.Equal(new[] { "Fwd: Shift change", "Re: Shift change" }, s.John.GetMailListItems(Inbox(s.John), null, false).Select(m => m.SubjectText).OrderBy(t => t));
+
+            // deleted, the read message leaves the inbox for the trash
+            s.On(() => { Click(s, "Shift change"); s.Menu("mnuDelete").PerformClick(); return null; });
+            Wait("the message leaves the list", () => (bool)s.On(() => s.List.Items.Count == 1));
+            Assert.Equal("Road closed", s.Mary.GetMailListItems(Inbox(s.Mary), null, false).Single().SubjectText);
+        });
+    }
+
+    [Fact]
+    public void ASearchListsTheMatchingMessagesAndOneIsMovedToAFolder()
+    {
+        WithMarysWindow(s =>
+        {
+            // Find: the criteria view searches the inbox for words of the subject or body
+            s.On(() => { s.Menu("mnuFind").PerformClick(); return null; });
+            Control criteria = (Control)s.On(() => s.Window.Controls.Find("txtFind", true)[0]);
+            Wait("the criteria view", () => (bool)s.On(() => criteria.Visible));
+            s.On(() => { criteria.Text = "Road"; ((Button)s.Window.Controls.Find("btnFindNow", true)[0]).PerformClick(); return null; });
+            Wait("the results", () => (bool)s.On(() => s.List.Visible && s.List.Items.Count == 1));
+            Assert.Equal("Road closed", s.On(() => s.List.Items[0].SubItems[1].Text));
+
+            // Move to Folder: a message of the inbox, once read, goes to the folder chosen in the dialog
+            s.On(() => s.Folders.SelectedNode = s.Folders.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("Inbox")));
+            Wait("the inbox", () => (bool)s.On(() => s.List.Items.Count == 2));
+            s.On(() => Click(s, "Road closed"));
+            WaitRead(s, "Road closed");
+            s.Window.BeginInvoke((MethodInvoker)delegate { s.Menu("mnuMove").PerformClick(); }); // its dialog is modal
+            Form dialog = s.OpenForm("the folder dialog", f => f.Text == "Choose Folder");
+            s.On(() =>
+            {
+                TreeView tree = Find<TreeView>(dialog);
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("Cases"));
+                ((Button)dialog.AcceptButton).PerformClick();
+                return null;
+            });
+            Guid cases = new Guid((string)XElement.Parse(s.Mary.GetMailboxDefinition()).Descendants("Folder").Single(f => (string)f.Attribute("Name") == "Cases").Attribute("Id"));
+            Wait("the message is in Cases", () => s.Mary.GetMailListItems(cases, null, false).Count() == 1);
+            Assert.Equal("Shift change", s.Mary.GetMailListItems(Inbox(s.Mary), null, false).Single().SubjectText);
+        }, "INSERT INTO MbFolder (MbFolderID, OrganizationID, MailboxID, DisplayNameShort, DisplayNameLong, SiblingPosition, FolderType, ModifiedUserID)" +
+            " SELECT gen_random_uuid(), OrganizationID, MailboxID, 'Cases', 'Cases', 5, 0, '@mary' FROM Mailbox WHERE UserID = '@mary'");
+    }
+
+    [Fact]
+    public void TheAddressBookMakesAGroupAndAddsAndRemovesItsMembers()
+    {
+        WithMarysWindow(s =>
+        {
+            s.On(() => { s.Menu("mnuAddressBook").PerformClick(); return null; });
+            Form book = s.OpenForm("the address book", f => f.GetType().Name == "FloatingAddressBook");
+            Func<string, ListBox> list = name => (ListBox)s.On(() =>
+            {
+                Control view = book.Controls.Find("butAdd", true)[0].Parent;
+                while (view.GetType().Name != "GroupEditorView") view = view.Parent;
+                return view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            });
+            ListBox groups = list("_groups"), members = list("_members"), contacts = list("_contacts");
+            Func<ListBox, string[]> names = box => (string[])s.On(() => box.Items.Cast<object>().Select(i => box.GetItemText(i)).ToArray());
+            Assert.Equal(new[] { "John Doe", "Mary Smith" }, names(contacts));
+
+            s.On(() =>
+            {
+                book.Controls.Find("butNewGroup", true)[0].Parent.Controls.OfType<TextBox>().Single().Text = "Night Shift";
+                ((Button)book.Controls.Find("butNewGroup", true)[0]).PerformClick();
+                return null;
+            });
+            Assert.Equal(new[] { "Night Shift" }, names(groups));
+            s.On(() => { groups.SelectedIndex = 0; contacts.SelectedIndex = 0; ((Button)book.Controls.Find("butAdd", true)[0]).PerformClick(); return null; });
+            Assert.Equal(new[] { "John Doe" }, names(members));
+            s.On(() => { members.SelectedIndex = 0; ((Button)book.Controls.Find("butRemove", true)[0]).PerformClick(); return null; });
+            Assert.Empty(names(members));
+            s.On(() => { book.Close(); return null; });
+        });
+    }
+}
