@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Xml.Linq;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Mail.MailBLClient.Business.Enums;
@@ -220,6 +221,37 @@ public class MailInterfaceTests : IClassFixture<MailInterface>
 
             Operation(unit, ZalveroMessageType.EmptyTrashFolder, trash.ToString(), MobileMessageTypes.EmptyTrash);
             Assert.Empty(List(unit, trash));
+        }
+    }
+}
+
+// 067's Module Settings dialog saves the module's MSGISET record under the server and module id, and its load (and
+// 067's start) reads it back with the same keys; a module with no record of its own gets the defaults.
+public class MailInterfaceSettingsTests
+{
+    [Fact]
+    public void ModuleSettingsSavedForAModuleAreReadBackForItAlone()
+    {
+        using (Sample sample = new Sample())
+        {
+            Assembly imsgMail = Assembly.LoadFrom(Path.Combine(MailServer.Root, "067_QuaveVikZalveroMailIMsgMail", "bin", "Debug", "net48", "QuaveVik.Zalvero.Mail.IMsgMail.exe"));
+            Type settingsType = imsgMail.GetType("QuaveVik.Zalvero.Mail.IMsgMail.Utility.ZalveroSettings", true);
+            Type moduleType = imsgMail.GetType("QuaveVik.Zalvero.Mail.IMsgMail.Utility.ZalveroSettingsMALIntModule", true);
+            object settings = Activator.CreateInstance(settingsType, sample.Folder + "/");
+            Func<string, object> read = module => Activator.CreateInstance(moduleType, (string)settingsType.GetMethod("GetSetting",
+                new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string) }).Invoke(settings, new object[] { "vm", "MAL", "MSGISET", "", module }));
+
+            object saved = Activator.CreateInstance(moduleType);
+            moduleType.GetField("MaxNumberMailMessagesToSendToMobile").SetValue(saved, 25);
+            moduleType.GetField("DefaultMobileGUIPort").SetValue(saved, 7870);
+            moduleType.GetField("AllowMobileToChangeMailGUI").SetValue(saved, true);
+            settingsType.GetMethod("SaveSetting", new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(string) })
+                .Invoke(settings, new object[] { "vm", moduleType.GetMethod("getSettingsRecord").Invoke(saved, null), "MAL", "MSGISET", "", true, "2" });
+
+            object second = read("2"), first = read("1");
+            Assert.Equal(new object[] { 25, "127.0.0.1", 7870, true, 5 }, new[] { "MaxNumberMailMessagesToSendToMobile", "DefaultMobileGUIIPAddress", "DefaultMobileGUIPort",
+                "AllowMobileToChangeMailGUI", "MailPollingInterval" }.Select(f => moduleType.GetField(f).GetValue(second)));
+            Assert.Equal(50, moduleType.GetField("MaxNumberMailMessagesToSendToMobile").GetValue(first));
         }
     }
 }
