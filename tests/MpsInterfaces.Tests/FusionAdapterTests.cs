@@ -153,8 +153,10 @@ namespace MpsInterfaces.Tests
                     for (int i = 0; i < 300 && !_service.Received.ToArray().Any(m => (string)m["path"] == "system/heartbeat"); i++)
                         Thread.Sleep(100);
                     Assert.Contains(_service.Received.ToArray(), m => (string)m["path"] == "system/heartbeat" && (string)m["status"] == "Online");
-                    for (int i = 0; i < 300 && !_service.Received.ToArray().Any(m => (string)m["path"] == "cadfusion/refreshEnd"); i++)
+                    // the tests put their records in the CAD files once the refresh of what the files held at start has ended
+                    for (int i = 0; i < 600 && !_service.Received.ToArray().Any(m => (string)m["path"] == "cadfusion/refreshEnd"); i++)
                         Thread.Sleep(100);
+                    Assert.Contains(_service.Received.ToArray(), m => (string)m["path"] == "cadfusion/refreshEnd");
                     test(sample, cad);
                 }
                 finally
