@@ -161,7 +161,7 @@ public class SecureMailWindowTests
             // deleted, the read message leaves the inbox for the trash
             s.On(() => { Click(s, "Shift change"); s.Menu("mnuDelete").PerformClick(); return null; });
             Wait("the message leaves the list", () => (bool)s.On(() => s.List.Items.Count == 1));
-            Assert.Equal("Road closed", s.Mary.GetMailListItems(Inbox(s.Mary), null, false).Single().SubjectText);
+            Assert.Equal("Road closed", s.On(() => s.List.Items[0].SubItems[1].Text));
         });
     }
 
@@ -192,9 +192,14 @@ public class SecureMailWindowTests
                 ((Button)dialog.AcceptButton).PerformClick();
                 return null;
             });
-            Guid cases = new Guid((string)XElement.Parse(s.Mary.GetMailboxDefinition()).Descendants("Folder").Single(f => (string)f.Attribute("Name") == "Cases").Attribute("Id"));
-            Wait("the message is in Cases", () => s.Mary.GetMailListItems(cases, null, false).Count() == 1);
-            Assert.Equal("Shift change", s.Mary.GetMailListItems(Inbox(s.Mary), null, false).Single().SubjectText);
+            Wait("the message leaves the inbox", () => (bool)s.On(() => s.List.Items.Count == 1));
+            Assert.Equal("Shift change", s.On(() => s.List.Items[0].SubItems[1].Text));
+            Wait("the message is in Cases", () =>
+            {
+                string definition = s.Mary.GetMailboxDefinition();
+                XElement cases = string.IsNullOrEmpty(definition) ? null : XElement.Parse(definition).Descendants("Folder").Single(f => (string)f.Attribute("Name") == "Cases");
+                return cases != null && s.Mary.GetMailListItems(new Guid((string)cases.Attribute("Id")), null, false)?.Single().SubjectText == "Road closed";
+            });
         }, "INSERT INTO MbFolder (MbFolderID, OrganizationID, MailboxID, DisplayNameShort, DisplayNameLong, SiblingPosition, FolderType, ModifiedUserID)" +
             " SELECT gen_random_uuid(), OrganizationID, MailboxID, 'Cases', 'Cases', 5, 0, '@mary' FROM Mailbox WHERE UserID = '@mary'");
     }
