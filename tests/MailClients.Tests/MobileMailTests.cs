@@ -18,12 +18,7 @@ public class MobileMailTests
 {
     const string Start = "{{", End = "}}";
 
-    internal static void RunSta(Action action)
-    {
-        UiThread.On(() => { action(); return null; });
-    }
-
-    internal static void Pump(Func<bool> until)
+    static void Pump(Func<bool> until)
     {
         bool done = false;
         for (int i = 0; i < 200 && !(done = until()); i++) { Application.DoEvents(); Thread.Sleep(50); }
@@ -48,7 +43,7 @@ public class MobileMailTests
         free.Start();
         int port = ((IPEndPoint)free.LocalEndpoint).Port;
         free.Stop();
-        RunSta(() =>
+        UiThread.Run(() =>
         {
             MailBLClientFactory clientFactory = new MailBLClientFactory();
             IMobileConnection connection = clientFactory.NewMobileConnection();

@@ -42,7 +42,7 @@ public class SecureMailTests
             MailBLClientFactory clientFactory = new MailBLClientFactory() { CmnDataPath = server.CmnData };
             ISecurityBusiness security = clientFactory.NewSecurityBusiness();
 
-            MobileMailTests.RunSta(() =>
+            UiThread.Run(() =>
             {
                 Form good = NewLogin(security);
                 good.Show();

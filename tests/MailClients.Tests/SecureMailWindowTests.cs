@@ -27,11 +27,15 @@ public class SecureMailWindowTests
         public Form Window;
         public ListView List;
         public TreeView Folders;
-        public Guid Org;
 
         public object On(Func<object> code) { return UiThread.On(code); }
 
         public ToolStripItem Menu(string name) { return (ToolStripItem)Window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Window); }
+
+        public void SelectFolder(string name)
+        {
+            On(() => Folders.SelectedNode = Folders.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith(name)));
+        }
 
         public Form OpenForm(string what, Func<Form, bool> which)
         {
@@ -45,9 +49,10 @@ public class SecureMailWindowTests
     {
         using (MailServer server = new MailServer())
         {
-            Session s = new Session() { Org = Guid.NewGuid() };
-            server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", s.Org);
-            Guid maryId = server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", s.Org);
+            Session s = new Session();
+            Guid org = Guid.NewGuid();
+            server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", org);
+            Guid maryId = server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", org);
             if (createSql != "") server.Sql("-c \"" + createSql.Replace("@mary", maryId.ToString()) + "\"");
             MailBLClientFactory factory = new MailBLClientFactory() { CmnDataPath = server.CmnData };
             CredentialUIModel john = factory.NewSecurityBusiness().GetUserCredential("JDOE", "Secret1", "RMS", "", "AG1");
@@ -77,9 +82,9 @@ public class SecureMailWindowTests
             try
             {
                 s.List = (ListView)s.On(() => s.Window.Controls.Find("lvwMessages", true)[0]);
-                TreeView folders = s.Folders = (TreeView)s.On(() => Find<TreeView>(s.Window.Controls.Find("viewFolderList", true)[0]));
-                Wait("the folder list", () => (bool)s.On(() => folders.Nodes.Count > 0 && folders.Nodes[0].Nodes.Count >= 3));
-                s.On(() => folders.SelectedNode = folders.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("Inbox")));
+                s.Folders = (TreeView)s.On(() => Find<TreeView>(s.Window.Controls.Find("viewFolderList", true)[0]));
+                Wait("the folder list", () => (bool)s.On(() => s.Folders.Nodes.Count > 0 && s.Folders.Nodes[0].Nodes.Count >= 3));
+                s.SelectFolder("Inbox");
                 Wait("the message list", () => (bool)s.On(() => s.List.Items.Count == 2));
                 test(s);
             }
@@ -179,7 +184,7 @@ public class SecureMailWindowTests
             Assert.Equal("Road closed", s.On(() => s.List.Items[0].SubItems[1].Text));
 
             // Move to Folder: a message of the inbox, once read, goes to the folder chosen in the dialog
-            s.On(() => s.Folders.SelectedNode = s.Folders.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("Inbox")));
+            s.SelectFolder("Inbox");
             Wait("the inbox", () => (bool)s.On(() => s.List.Items.Count == 2));
             s.On(() => Click(s, "Road closed"));
             WaitRead(s, "Road closed");

@@ -20,6 +20,11 @@ public static class UiThread
         return marshal;
     }
 
+    public static void Run(Action action)
+    {
+        On(() => { action(); return null; });
+    }
+
     // Runs code on the thread and hands back its result; its exception is thrown again here.
     public static object On(Func<object> code)
     {
