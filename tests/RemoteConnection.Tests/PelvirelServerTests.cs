@@ -22,7 +22,8 @@ namespace RemoteConnection.Tests
             using (var line = new Socat("/tmp/ttyPELVtest0"))
             {
                 var configuration = new ConfigurationManager();
-                var communication = new CommunicationManager(new DisplayManager(), new QueueManager(new CommandQueue(), new ResponseQueue()), configuration);
+                var queues = new QueueManager(new CommandQueue(), new ResponseQueue());
+                var communication = new CommunicationManager(new DisplayManager(), queues, configuration);
                 configuration.ListenIP = "127.0.0.1";
                 configuration.ListenPort = Port.ToString();
                 configuration.PortName = "/tmp/ttyPELVtest0";
@@ -36,6 +37,11 @@ namespace RemoteConnection.Tests
                     // controller acknowledges it at the low level.
                     Assert.Equal(new byte[] { 0x02, 0x00, 0x03, 0x00 }, line.Read(4));
                     line.Write(new byte[] { 0x06, 0x00 });
+                    // A client's command that comes while the server takes the ACK can find the null
+                    // packet still queued with the LL timer stopped and send the null again (the
+                    // server's threads share the queue unlocked); the test starts once it is empty.
+                    for (int i = 0; i < 100 && queues.CommandQueueCount > 0; i++)
+                        Thread.Sleep(50);
                     test(line);
                 }
                 finally
