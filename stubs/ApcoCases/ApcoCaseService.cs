@@ -24,6 +24,7 @@ namespace ApcoCases
             public JArray cadFields = new JArray();
             public List<JObject> transcript = new List<JObject>();
             public int updates;
+            public int transcriptFetches;
         }
 
         private readonly HttpListener _listener = new HttpListener();
@@ -113,6 +114,7 @@ namespace ApcoCases
                 }
                 if (parts.Length == 4 && parts[3] == "transcript" && request.HttpMethod == "GET")
                 {
+                    found.transcriptFetches++;
                     Answer(context, 200, "application/json", JsonConvert.SerializeObject(new { caseId = found.caseId, transcript = found.transcript }));
                     return;
                 }

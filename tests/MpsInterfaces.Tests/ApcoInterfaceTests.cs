@@ -95,8 +95,8 @@ namespace MpsInterfaces.Tests
                         Assert.Equal("CHEST PAIN", Field("chiefComplaint"));
 
                         // The interface's first fetch of a case's transcript is only its baseline (WebManager): the lines are
-                        // added after it (polling interval 1 s).
-                        Thread.Sleep(3000);
+                        // added after it.
+                        WaitFor(() => { lock (cases.Cases) return created.transcriptFetches > 0; }, "the transcript is fetched");
                         using (var web = new WebClient())
                         {
                             web.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("apco:secret"));
