@@ -14,6 +14,7 @@ using QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Security;
 using QuaveVik.Zalvero.WinF.Controls;
 using Xunit;
 using static MobileMailTests;
+using static UiThread;
 
 // 059's Secure Mail window, made as its Program makes it after login (UIFormsFactory.NewMainWindow) on the windows'
 // thread (UiThread), driven through its menus against 117's services. John has mailed Mary "Shift change" and "Road
@@ -27,8 +28,6 @@ public class SecureMailWindowTests
         public Form Window;
         public ListView List;
         public TreeView Folders;
-
-        public object On(Func<object> code) { return UiThread.On(code); }
 
         public ToolStripItem Menu(string name) { return (ToolStripItem)Window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Window); }
 
@@ -69,7 +68,7 @@ public class SecureMailWindowTests
 
             // the test reads Mary's mailbox through a business of its own, as a second client would
             s.Mary = factory.NewMailBusiness(mary);
-            s.Window = (Form)s.On(() =>
+            s.Window = (Form)On(() =>
             {
                 Type formsFactory = Type.GetType("QuaveVik.Zalvero.Mail.UI.UIFormsFactory, QuaveVik.Zalvero.Mail.UI", true);
                 object forms = Activator.CreateInstance(formsFactory, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
@@ -81,16 +80,16 @@ public class SecureMailWindowTests
             });
             try
             {
-                s.List = (ListView)s.On(() => s.Window.Controls.Find("lvwMessages", true)[0]);
-                s.Folders = (TreeView)s.On(() => Find<TreeView>(s.Window.Controls.Find("viewFolderList", true)[0]));
-                Wait("the folder list", () => (bool)s.On(() => s.Folders.Nodes.Count > 0 && s.Folders.Nodes[0].Nodes.Count >= 3));
+                s.List = (ListView)On(() => s.Window.Controls.Find("lvwMessages", true)[0]);
+                s.Folders = (TreeView)On(() => Find<TreeView>(s.Window.Controls.Find("viewFolderList", true)[0]));
+                Wait("the folder list", () => (bool)On(() => s.Folders.Nodes.Count > 0 && s.Folders.Nodes[0].Nodes.Count >= 3));
                 s.SelectFolder("Inbox");
-                Wait("the message list", () => (bool)s.On(() => s.List.Items.Count == 2));
+                Wait("the message list", () => (bool)On(() => s.List.Items.Count == 2));
                 test(s);
             }
             finally
             {
-                s.On(() => { s.Window.Close(); return null; });
+                On(() => { s.Window.Close(); return null; });
                 // the businesses go with the window, as they go with 059's process
                 foreach (IMailBusiness business in new[] { s.John, s.Mary, s.WindowMail }) ((IDisposable)business).Dispose();
             }
@@ -120,14 +119,14 @@ public class SecureMailWindowTests
     // The list shows a message read once it has been shown a while (and only such a message may be moved or deleted).
     static void WaitRead(Session s, string subject)
     {
-        Wait(subject + " is read", () => (bool)s.On(() => s.List.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == subject
+        Wait(subject + " is read", () => (bool)On(() => s.List.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == subject
             && ((MailMessageListItemUIModel)i.Tag).MessageStatus == MailboxMessageStatusTypeUIModel.Read)));
     }
 
     static void Send(Session s, Form editor)
     {
-        s.On(() => { ((ToolStrip)editor.Controls.Find("tsMain", true)[0]).Items["stbutSend"].PerformClick(); return null; });
-        Wait("the editor closes", () => (bool)s.On(() => !Application.OpenForms.Cast<Form>().Contains(editor)));
+        On(() => { ((ToolStrip)editor.Controls.Find("tsMain", true)[0]).Items["stbutSend"].PerformClick(); return null; });
+        Wait("the editor closes", () => (bool)On(() => !Application.OpenForms.Cast<Form>().Contains(editor)));
     }
 
     [Fact]
@@ -135,22 +134,22 @@ public class SecureMailWindowTests
     {
         WithMarysWindow(s =>
         {
-            s.On(() => Click(s, "Shift change"));
-            Wait("the preview", () => (bool)s.On(() => ((RichTextBox)s.Window.Controls.Find("richBody", true)[0]).Text.Contains("Briefing moves to 0700.")));
+            On(() => Click(s, "Shift change"));
+            Wait("the preview", () => (bool)On(() => ((RichTextBox)s.Window.Controls.Find("richBody", true)[0]).Text.Contains("Briefing moves to 0700.")));
             WaitRead(s, "Shift change");
 
             // a reply is addressed to the sender
-            s.On(() => { s.Menu("mnuReply").PerformClick(); return null; });
+            On(() => { s.Menu("mnuReply").PerformClick(); return null; });
             Form reply = s.OpenForm("the reply's editor", f => f.GetType().Name == "FloatingMessageEditor");
-            Assert.Equal("John Doe <jdoe@ag1>; ", s.On(() => reply.Controls.Find("autoCompleteAddressBarTo", true)[0].Text));
-            Assert.Equal("Re: Shift change", s.On(() => reply.Controls.Find("txtSubject", true)[0].Text));
+            Assert.Equal("John Doe <jdoe@ag1>; ", On(() => reply.Controls.Find("autoCompleteAddressBarTo", true)[0].Text));
+            Assert.Equal("Re: Shift change", On(() => reply.Controls.Find("txtSubject", true)[0].Text));
             Send(s, reply);
             Wait("John gets the reply", () => s.John.GetMailListItems(Inbox(s.John), null, false).Count() == 1);
 
             // a forward's address is completed from the address book as it is typed
-            s.On(() => { s.Menu("mnuForward").PerformClick(); return null; });
+            On(() => { s.Menu("mnuForward").PerformClick(); return null; });
             Form forward = s.OpenForm("the forward's editor", f => f.GetType().Name == "FloatingMessageEditor");
-            Assert.Equal("John Doe <jdoe@ag1>; ", s.On(() =>
+            Assert.Equal("John Doe <jdoe@ag1>; ", On(() =>
             {
                 var to = (AutoCompleteAddressBar)forward.Controls.Find("autoCompleteAddressBarTo", true)[0];
                 to.Text = "Jo";
@@ -164,9 +163,9 @@ public class SecureMailWindowTests
             Assert.Equal(new[] { "Fwd: Shift change", "Re: Shift change" }, s.John.GetMailListItems(Inbox(s.John), null, false).Select(m => m.SubjectText).OrderBy(t => t));
 
             // deleted, the read message leaves the inbox for the trash
-            s.On(() => { Click(s, "Shift change"); s.Menu("mnuDelete").PerformClick(); return null; });
-            Wait("the message leaves the list", () => (bool)s.On(() => s.List.Items.Count == 1));
-            Assert.Equal("Road closed", s.On(() => s.List.Items[0].SubItems[1].Text));
+            On(() => { Click(s, "Shift change"); s.Menu("mnuDelete").PerformClick(); return null; });
+            Wait("the message leaves the list", () => (bool)On(() => s.List.Items.Count == 1));
+            Assert.Equal("Road closed", On(() => s.List.Items[0].SubItems[1].Text));
         });
     }
 
@@ -176,29 +175,29 @@ public class SecureMailWindowTests
         WithMarysWindow(s =>
         {
             // Find: the criteria view searches the inbox for words of the subject or body
-            s.On(() => { s.Menu("mnuFind").PerformClick(); return null; });
-            Control criteria = (Control)s.On(() => s.Window.Controls.Find("txtFind", true)[0]);
-            Wait("the criteria view", () => (bool)s.On(() => criteria.Visible));
-            s.On(() => { criteria.Text = "Road"; ((Button)s.Window.Controls.Find("btnFindNow", true)[0]).PerformClick(); return null; });
-            Wait("the results", () => (bool)s.On(() => s.List.Visible && s.List.Items.Count == 1));
-            Assert.Equal("Road closed", s.On(() => s.List.Items[0].SubItems[1].Text));
+            On(() => { s.Menu("mnuFind").PerformClick(); return null; });
+            Control criteria = (Control)On(() => s.Window.Controls.Find("txtFind", true)[0]);
+            Wait("the criteria view", () => (bool)On(() => criteria.Visible));
+            On(() => { criteria.Text = "Road"; ((Button)s.Window.Controls.Find("btnFindNow", true)[0]).PerformClick(); return null; });
+            Wait("the results", () => (bool)On(() => s.List.Visible && s.List.Items.Count == 1));
+            Assert.Equal("Road closed", On(() => s.List.Items[0].SubItems[1].Text));
 
             // Move to Folder: a message of the inbox, once read, goes to the folder chosen in the dialog
             s.SelectFolder("Inbox");
-            Wait("the inbox", () => (bool)s.On(() => s.List.Items.Count == 2));
-            s.On(() => Click(s, "Road closed"));
+            Wait("the inbox", () => (bool)On(() => s.List.Items.Count == 2));
+            On(() => Click(s, "Road closed"));
             WaitRead(s, "Road closed");
             s.Window.BeginInvoke((MethodInvoker)delegate { s.Menu("mnuMove").PerformClick(); }); // its dialog is modal
             Form dialog = s.OpenForm("the folder dialog", f => f.Text == "Choose Folder");
-            s.On(() =>
+            On(() =>
             {
                 TreeView tree = Find<TreeView>(dialog);
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("Cases"));
                 ((Button)dialog.AcceptButton).PerformClick();
                 return null;
             });
-            Wait("the message leaves the inbox", () => (bool)s.On(() => s.List.Items.Count == 1));
-            Assert.Equal("Shift change", s.On(() => s.List.Items[0].SubItems[1].Text));
+            Wait("the message leaves the inbox", () => (bool)On(() => s.List.Items.Count == 1));
+            Assert.Equal("Shift change", On(() => s.List.Items[0].SubItems[1].Text));
             Wait("the message is in Cases", () =>
             {
                 string definition = s.Mary.GetMailboxDefinition();
@@ -214,30 +213,30 @@ public class SecureMailWindowTests
     {
         WithMarysWindow(s =>
         {
-            s.On(() => { s.Menu("mnuAddressBook").PerformClick(); return null; });
+            On(() => { s.Menu("mnuAddressBook").PerformClick(); return null; });
             Form book = s.OpenForm("the address book", f => f.GetType().Name == "FloatingAddressBook");
-            Func<string, ListBox> list = name => (ListBox)s.On(() =>
+            Func<string, ListBox> list = name => (ListBox)On(() =>
             {
                 Control view = book.Controls.Find("butAdd", true)[0].Parent;
                 while (view.GetType().Name != "GroupEditorView") view = view.Parent;
                 return view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
             });
             ListBox groups = list("_groups"), members = list("_members"), contacts = list("_contacts");
-            Func<ListBox, string[]> names = box => (string[])s.On(() => box.Items.Cast<object>().Select(i => box.GetItemText(i)).ToArray());
+            Func<ListBox, string[]> names = box => (string[])On(() => box.Items.Cast<object>().Select(i => box.GetItemText(i)).ToArray());
             Assert.Equal(new[] { "John Doe", "Mary Smith" }, names(contacts));
 
-            s.On(() =>
+            On(() =>
             {
                 book.Controls.Find("butNewGroup", true)[0].Parent.Controls.OfType<TextBox>().Single().Text = "Night Shift";
                 ((Button)book.Controls.Find("butNewGroup", true)[0]).PerformClick();
                 return null;
             });
             Assert.Equal(new[] { "Night Shift" }, names(groups));
-            s.On(() => { groups.SelectedIndex = 0; contacts.SelectedIndex = 0; ((Button)book.Controls.Find("butAdd", true)[0]).PerformClick(); return null; });
+            On(() => { groups.SelectedIndex = 0; contacts.SelectedIndex = 0; ((Button)book.Controls.Find("butAdd", true)[0]).PerformClick(); return null; });
             Assert.Equal(new[] { "John Doe" }, names(members));
-            s.On(() => { members.SelectedIndex = 0; ((Button)book.Controls.Find("butRemove", true)[0]).PerformClick(); return null; });
+            On(() => { members.SelectedIndex = 0; ((Button)book.Controls.Find("butRemove", true)[0]).PerformClick(); return null; });
             Assert.Empty(names(members));
-            s.On(() => { book.Close(); return null; });
+            On(() => { book.Close(); return null; });
         });
     }
 }
