@@ -15,11 +15,12 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Enums
 namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Enums
 {
     /// <summary>
-    /// Key numbers of the Btrieve files the report viewer reads: FFCODES by troop, work status and
-    /// last name.
+    /// Key numbers of the Btrieve files the report viewer reads: FFCODES key 2, by troop and barracks
+    /// (then work status and last name), the key on which 182's FFCodesDALC.GetList compares troop
+    /// and barracks.
     /// </summary>
     public enum btrIndexs : short
     {
-        FFCodesTroopStatusLname = 1
+        FFCodesTroopStatusLname = 2
     }
 }
