@@ -5,7 +5,12 @@
 //   ("COLLECT NO RECORD" and the person, vehicle or boat search fields with their values), or a SOAP fault when
 //   one of those values is one that it refuses (Refused);
 // - NameInquiryRequest (criminal history NameQueryOperation): an NLETSResponse with one NLETS query per state asked
-//   (NLETSQueries, NLETSQueryCount) and "NLETS NO RECORD" with the fields asked (NLETSResponseText), or the same fault;
+//   (NLETSQueries, NLETSQueryCount), "NLETS NO RECORD" with the fields asked (NLETSResponseText) and, as the state's
+//   service does, the correlation ID (NLETSResponseCorrelID) under which the states' answers are then fetched; or the
+//   same fault;
+// - CorrelatedMessageRequest (CorrelatedMessageOperation): the answers kept under its CorrelID, as TEXT: per state
+//   asked "RECEIVED FROM NLETS", the NLETS header "IR.<state>0000000" and "NLETS NO RECORD" with the fields asked;
+//   a SOAP fault for an ID that it does not hold;
 // - any other operation: a SOAP fault naming it.
 using System;
 using System.Collections.Generic;
@@ -22,7 +27,12 @@ namespace QuaveVik.Zalvero.CollectV2
     public class CollectV2Server : IDisposable
     {
         private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Ext = "https://collect.prodcjis.ct.gov/ctsp/ext/1.1";
         private readonly HttpListener _listener = new HttpListener();
+
+        /// <summary>The NLETS answers not yet fetched, by correlation ID.</summary>
+        private readonly Dictionary<string, string> _correlated = new Dictionary<string, string>();
+        private int _lastCorrelID;
 
         /// <summary>The SOAP bodies received, in order.</summary>
         public readonly List<XElement> Received = new List<XElement>();
@@ -101,6 +111,27 @@ namespace QuaveVik.Zalvero.CollectV2
                 {
                     reply = NameInquiryReply(request).ToString(SaveOptions.DisableFormatting);
                 }
+                else if (request.Name.LocalName == "CorrelatedMessageRequest")
+                {
+                    string id = request.Elements().Where(e => e.Name.LocalName == "CorrelID").Select(e => e.Value.Trim()).FirstOrDefault();
+                    string message = null;
+                    lock (_correlated)
+                    {
+                        if (id != null && _correlated.TryGetValue(id, out message))
+                        {
+                            _correlated.Remove(id);
+                        }
+                    }
+                    if (message != null)
+                    {
+                        reply = CorrelatedReply(request, message).ToString(SaveOptions.DisableFormatting);
+                    }
+                    else
+                    {
+                        status = 500;
+                        reply = Fault("no message under correlation ID " + id);
+                    }
+                }
                 else
                 {
                     status = 500;
@@ -152,16 +183,32 @@ namespace QuaveVik.Zalvero.CollectV2
                     new XElement(ext + "InfoMessages", "COLLECT NO RECORD " + Asked(request)))));
         }
 
-        private static XElement NameInquiryReply(XElement request)
+        private XElement NameInquiryReply(XElement request)
         {
-            // The NLETSResponse and its own elements stand in the namespace of the query.
+            // The NLETSResponse and its own elements stand in the namespace of the query, its correlation ID in ext.
             XNamespace nlets = request.Name.Namespace;
             var states = request.Elements().Where(e => e.Name.LocalName == "StateCode").Select(e => e.Value.Trim()).ToList();
+            string id;
+            lock (_correlated)
+            {
+                id = "NL" + (++_lastCorrelID).ToString("D8");
+                _correlated[id] = string.Concat(states.Select(st => "RECEIVED FROM NLETS\nIR." + st + "0000000\nNLETS NO RECORD " + Asked(request) + "\n"));
+            }
             return new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body",
                 new XElement(nlets + "NLETSResponse",
+                    new XElement(Ext + "NLETSResponseCorrelID", id),
                     new XElement(nlets + "NLETSResponseText", "NLETS NO RECORD " + Asked(request)),
                     new XElement(nlets + "NLETSQueryCount", states.Count),
                     states.Select(st => new XElement(nlets + "NLETSQueries", st + " " + Asked(request))))));
+        }
+
+        private static XElement CorrelatedReply(XElement request, string message)
+        {
+            XNamespace queries = request.Name.Namespace;
+            return new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body",
+                new XElement(queries + "CorrelatedMessageResponse",
+                    new XElement(Ext + "ResponseFormat", "TEXT"),
+                    new XElement(queries + "MessageResponse", message))));
         }
 
         private static string Fault(string message)

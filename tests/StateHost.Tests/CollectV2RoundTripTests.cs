@@ -35,7 +35,7 @@ namespace StateHost.Tests
         [Fact]
         public void WorkstationQueryIsAnsweredByTheCollectWebServicesThroughTheSwitch()
         {
-            WithTheInterfaceRunning(0, (state, ask) =>
+            WithTheInterfaceRunning(0, (state, ask, next) =>
             {
                 MSGStateReplyString[] replies = ask("QW", "QW.NAM/SMITH,JOHN.DOB/19700101");
                 Assert.Equal("1", replies[0].srCorrelationID.Trim());
@@ -61,21 +61,30 @@ namespace StateHost.Tests
         {
             // 128 reads this URL from 080's .exe.config (the test host's own config here); the stand-in takes its port.
             var url = new Uri(System.Configuration.ConfigurationManager.AppSettings["CriminalHistoryQueryServiceURL"]);
-            WithTheInterfaceRunning(url.Port, (state, ask) =>
+            WithTheInterfaceRunning(url.Port, (state, ask, next) =>
             {
                 // IQ: a name inquiry to the criminal history service (NameQueryOperation) for the states named.
-                var answer = ask("IQ", "IQ.CT0000001.NY,PA.NAM/SMITH,JOHN.DOB/19700101")[1];
+                var sent = ask("IQ", "IQ.CT0000001.NY,PA.NAM/SMITH,JOHN.DOB/19700101")[1];
+                Assert.Equal("1", sent.srCorrelationID.Trim());
+                Assert.True("NLETS" == sent.srMsgKey.Trim(), sent.VarPortion);
+                // The states' answers, fetched from the correlated message service under the inquiry's NLETS correlation ID.
+                var answer = next();
                 Assert.Equal("1", answer.srCorrelationID.Trim());
-                Assert.True("NLETS" == answer.srMsgKey.Trim(), answer.VarPortion);
-                XElement asked = state.Received.Single();
-                Assert.Equal("NameInquiryRequest", asked.Name.LocalName);
+                Assert.Equal("NLETS", answer.srMsgType.Trim());
+                Assert.Equal("IR", answer.srMsgKey.Trim());
+                Assert.Contains("RECEIVED FROM NLETS\nIR.NY0000000\nNLETS NO RECORD", answer.VarPortion);
+                Assert.Contains("IR.PA0000000", answer.VarPortion);
+                Assert.Contains("SMITH", answer.VarPortion);
+                Assert.Equal(new[] { "NameInquiryRequest", "CorrelatedMessageRequest" }, state.Received.Select(r => r.Name.LocalName));
+                Assert.Equal("NLETS", state.Received[1].Elements().Single(e => e.Name.LocalName == "InterfaceAgencyName").Value);
             });
         }
 
         /// <summary>Starts the switch stand-in, the COLLECT stand-in on statePort and 080's switch and COLLECTV2 views (as
         /// HostView builds them for protocol COLLECTV2) on a sample whose COLV2 setting names the stand-in's services, lists
-        /// workstation WKS1 as a user of the interface and hands the job a query of WKS1 that returns its INIT and answer.</summary>
-        private void WithTheInterfaceRunning(int statePort, Action<CollectV2Server, Func<string, string, MSGStateReplyString[]>> job)
+        /// workstation WKS1 as a user of the interface and hands the job a query of WKS1 that returns its INIT and answer, and
+        /// the next reply that comes to WKS1.</summary>
+        private void WithTheInterfaceRunning(int statePort, Action<CollectV2Server, Func<string, string, MSGStateReplyString[]>, Func<MSGStateReplyString>> job)
         {
             // Mono's System.Web, which the COLLECT SOAP proxies bring in, puts its web configuration system in place of the
             // program's .exe.config for the rest of the process; the program runs one state definition, but a later test in
@@ -144,7 +153,7 @@ namespace StateHost.Tests
                             var init = Reply(reader);
                             Assert.True("INIT" == init.srMsgType.Trim(), init.VarPortion);
                             return new[] { init, Reply(reader) };
-                        });
+                        }, () => Reply(reader));
                     }
                 }
                 finally
