@@ -31,11 +31,12 @@ namespace QuaveVik.Zalvero.Sample
         }
 
         /// <summary>
-        /// Makes the sample installation in folder from the layout files copied beside this program.
+        /// Makes the sample installation in folder from the layout files in it (sample/ itself), or else from
+        /// the copies beside this program.
         /// </summary>
         public static void Build(string folder)
         {
-            string layouts = Path.GetDirectoryName(typeof(SampleBuilder).Assembly.Location);
+            string layouts = File.Exists(Path.Combine(folder, "keys.txt")) ? folder : Path.GetDirectoryName(typeof(SampleBuilder).Assembly.Location);
             Directory.CreateDirectory(folder);
 
             // DISK.DAT: QuasaLin joins file names to its lines as they stand, so each holds an absolute folder.
@@ -58,9 +59,20 @@ namespace QuaveVik.Zalvero.Sample
             {
                 Type record = typeof(Settings).Assembly.GetType("QuaveVik.Zalvero.Common.Objects." + column[1], true);
                 Type dalc = typeof(SettingsDALC).Assembly.GetType("QuaveVik.Zalvero.Common.DataAccess." + column[2], true);
-                string path = Path.Combine(folder, column[0]);
+                string[] names = column[0].Split(',');
+                string path = Path.Combine(folder, names[0]);
                 files[Path.GetFileNameWithoutExtension(path).ToUpper()] = Tuple.Create(path, record, dalc);
                 CreateFile(path, record, dalc, column[3].Split(';'));
+                foreach (string name in names.Skip(1))
+                {
+                    // Another name that the code opens the file by, in the same folder: a link.
+                    string link = Path.Combine(Path.GetDirectoryName(path), name);
+                    File.Delete(link);
+                    if (symlink(Path.GetFileName(path), link) != 0)
+                    {
+                        throw new IOException("Could not link " + link);
+                    }
+                }
             }
 
             QuasaLin environment = null;

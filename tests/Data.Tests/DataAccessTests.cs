@@ -52,5 +52,23 @@ namespace Data.Tests
                 Assert.Throws<FileNotFoundException>(() => new SettingsDALC(noFile));
             }
         }
+
+        [Fact]
+        public void TheSampleOperatorIsRefusedAWrongPasswordAndSignedInWithHisOwn()
+        {
+            using (var sample = new TempSample())
+            {
+                // As 138's and 154's Login windows check an operator: ID, security record, password.
+                foreach (string[] attempt in new[] { new[] { "WRONG", "Invalid password, try again." }, new[] { "SAMPLEPW", "" } })
+                {
+                    using (var login = new LoginHelper(new QuasaLin(sample.Folder + "/"), string.Empty))
+                    {
+                        bool signedIn = login.ValidateID("SAMPLE") && login.CheckSecurityRecForID() && login.ValidatePassword(attempt[0], false);
+                        Assert.Equal(attempt[1] == "", signedIn);
+                        Assert.Equal(attempt[1], login.LastErrorMessage);
+                    }
+                }
+            }
+        }
     }
 }
