@@ -4,8 +4,9 @@
 //                                       listens on 127.0.0.1; default 7852 (module port of the MsgSvrDef
 //                                       settings), 7854 (their connect-to port) and 8995 (170, 076, 105);
 //                                       --utf16 names the pipe workstations that read UTF-16 (123, 108, 180)
-//   MessageSwitch.exe --workstation <name> [--port 7852] [--send "<to> <type> <body>"]
-//                                       logs on as <name>, sends --send or each line typed, prints replies
+//   MessageSwitch.exe --workstation <name> [--port 7852] [--ori <ORI>] [--send "<to> <type> <body>"]
+//                                       logs on as <name>, sends --send or each line typed (with the device
+//                                       ORI --ori in the header), prints replies
 using System;
 using System.Threading;
 
@@ -31,7 +32,7 @@ namespace QuaveVik.Zalvero.MessageSwitch
             }
 
             string send = Option(args, "--send");
-            using (Workstation workstation = new Workstation("127.0.0.1", int.Parse(Option(args, "--port") ?? "7852"), args[at + 1]))
+            using (Workstation workstation = new Workstation("127.0.0.1", int.Parse(Option(args, "--port") ?? "7852"), args[at + 1]) { Ori = Option(args, "--ori") ?? "" })
             {
                 workstation.LogOn();
                 Console.WriteLine("<<< " + workstation.Receive());

@@ -323,9 +323,18 @@ namespace QuaveVik.Zalvero.MessageSwitch
                     if (int.TryParse(init.iscReceivePort.Trim(), out port) && port > 0)
                     {
                         TcpClient pipe = new TcpClient();
-                        pipe.Connect(((IPEndPoint)connection.Tcp.Client.RemoteEndPoint).Address, port);
-                        connection.Pipe = new SwitchConnection { Tcp = pipe, Encoding = Utf16Workstations.Contains(message["mhDeviceIDFrom"]) ? new UnicodeEncoding(false, false) : FrameReader.Latin1 };
-                        Run(connection.Pipe);
+                        try
+                        {
+                            pipe.Connect(((IPEndPoint)connection.Tcp.Client.RemoteEndPoint).Address, port);
+                            connection.Pipe = new SwitchConnection { Tcp = pipe, Encoding = Utf16Workstations.Contains(message["mhDeviceIDFrom"]) ? new UnicodeEncoding(false, false) : FrameReader.Latin1 };
+                            Run(connection.Pipe);
+                        }
+                        catch (SocketException e)
+                        {
+                            // A client whose receive port refuses stays connected without a pipe; the switch serves on.
+                            WriteLog("CONNECT-BACK FAILED port " + port + ": " + e.Message);
+                            pipe.Close();
+                        }
                     }
                     // As 013's ProviderManager answers an InitSwitchConnection: the reply carries the init body.
                     Send(connection, message.Reply(ZalveroMessageType.InitSwitchReply, NextMessageID(), new MSGInitSwitchReplyString { tRecBuffer = init.tRecBuffer }.tRecBuffer));

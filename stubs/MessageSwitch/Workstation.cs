@@ -17,6 +17,9 @@ namespace QuaveVik.Zalvero.MessageSwitch
         private readonly string _name;
         private int _messageNumber;
 
+        /// <summary>The device ORI that each message carries in its header (mhStateORIFrom), as the state host checks it.</summary>
+        public string Ori = string.Empty;
+
         public Workstation(string host, int port, string name)
         {
             _host = host;
@@ -46,6 +49,7 @@ namespace QuaveVik.Zalvero.MessageSwitch
         public void Send(int type, string to, string body)
         {
             SwitchMessage message = SwitchMessage.Create("3.0", type, string.Format("{0}", ++_messageNumber), _name, to, body);
+            message["mhStateORIFrom"] = Ori;
             byte[] data = FrameReader.Latin1.GetBytes(SwitchMessage.Stx + SwitchMessage.StartMark + message.Record.Trim() + "N" + SwitchMessage.EndMark + SwitchMessage.Etx);
             _tcp.GetStream().Write(data, 0, data.Length);
         }
