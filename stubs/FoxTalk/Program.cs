@@ -5,6 +5,7 @@
 //                                       "M <MKE> <file>" sends the file's text as an M message with that key.
 using System;
 using System.IO;
+using System.Threading;
 
 namespace QuaveVik.Zalvero.FoxTalk
 {
@@ -26,6 +27,8 @@ namespace QuaveVik.Zalvero.FoxTalk
                     if (m.Length == 3 && m[0] == "M") server.SendAdmin("STATE", File.ReadAllText(m[2]), 'M', m[1]);
                     else if (space > 0) server.SendAdmin(line.Substring(0, space), line.Substring(space + 1));
                 }
+                // Input ended (started in the background): serve until stopped.
+                Thread.Sleep(Timeout.Infinite);
             }
         }
     }

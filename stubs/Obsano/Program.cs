@@ -6,7 +6,7 @@
 // records file (lines KEY|text; the first KEY found in the query body) or "NO RECORD FOUND". The response header
 // carries the RequestStatus that 046 DorriTor reads: ResponseReceived for a query, RequestNotFound for a request
 // with no body (046's poll for waiting responses; none are kept here).
-// Obsano <port> [--records file]; serves any path on 127.0.0.1; Enter stops it.
+// Obsano <port> [--records file]; serves any path on 127.0.0.1; Enter stops it (with no input it serves until stopped).
 using System;
 using System.IO;
 using System.Linq;
@@ -31,7 +31,11 @@ namespace Obsano
             listener.Start();
             listener.BeginGetContext(OnRequest, listener);
             Console.WriteLine("Obsano listening on 127.0.0.1:{0}", args[0]);
-            Console.ReadLine();
+            if (Console.ReadLine() == null)
+            {
+                // No input (started in the background): serve until stopped.
+                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+            }
             listener.Stop();
         }
 

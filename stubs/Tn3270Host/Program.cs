@@ -5,7 +5,7 @@
 // (FLQW), and their answers, built from what was typed and the optional records file (lines KEY|text, KEY a plate,
 // a name or a boat registration).
 // Tn3270Host <port> --user U --password P [--records file] [--delay ms: a slow host, each query answered that much
-// later]; 127.0.0.1; Enter stops it.
+// later]; 127.0.0.1; Enter stops it (with no input it serves until stopped).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -71,7 +71,11 @@ namespace Tn3270Host
                 }
             }) { IsBackground = true }.Start();
             Console.WriteLine("TN3270 host on 127.0.0.1:" + args[0]);
-            Console.ReadLine();
+            if (Console.ReadLine() == null)
+            {
+                // No input (started in the background): serve until stopped.
+                Thread.Sleep(Timeout.Infinite);
+            }
         }
 
         private static int Address(int row, int col)

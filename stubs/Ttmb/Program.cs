@@ -5,6 +5,7 @@
 //                                    LINE UP"), is published to every subscriber that allows that type.
 using System;
 using System.IO;
+using System.Threading;
 using QuaveVik.Zalvero.ProxyEndPointReader.SubProxy;
 
 namespace QuaveVik.Zalvero.Ttmb
@@ -25,6 +26,8 @@ namespace QuaveVik.Zalvero.Ttmb
                     string[] m = line.Split(new[] { ' ' }, 2);
                     if (m.Length == 2) broker.Send((MessageType)Enum.Parse(typeof(MessageType), m[0], true), m[1]);
                 }
+                // Input ended (started in the background): serve until stopped.
+                Thread.Sleep(Timeout.Infinite);
             }
         }
     }
