@@ -6,8 +6,8 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
     using System.Xml;
     using System.Xml.Serialization;
     using QuaveVik.Zalvero.Common.Objects;
+    using QuaveVik.Zalvero.Mps.MDBPoller.Serializer.UnitObjects;
     using QuaveVik.Zalvero.Mps.ReportObjects;
-    using QuaveVik.Zalvero.Mps.ReportObjects.UnitObjects;
 
     #region UnitReportHelper
     /// <summary>

@@ -1,6 +1,7 @@
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using QuaveVik.Zalvero.Mps.ReportObjects.CallObjects;
+using QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects;
 
 namespace QuaveVik.Zalvero.Mps.ReportObjects
 {

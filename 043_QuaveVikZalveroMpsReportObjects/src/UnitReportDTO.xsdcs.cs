@@ -1,6 +1,7 @@
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using QuaveVik.Zalvero.Mps.ReportObjects.UnitObjects;
+using QuaveVik.Zalvero.Mps.MDBPoller.Serializer.UnitObjects;
 
 namespace QuaveVik.Zalvero.Mps.ReportObjects
 {

@@ -1,6 +1,7 @@
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Mps.ReportObjects;
 using QuaveVik.Zalvero.Mps.ReportObjects.CallObjects;
+using QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects;
 
 namespace QuaveVik.Zalvero.Business.Mps.Export {
     /// <summary>

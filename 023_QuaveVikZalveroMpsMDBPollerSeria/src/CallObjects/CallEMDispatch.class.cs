@@ -1,4 +1,5 @@
 using System;
+using QuaveVik.Zalvero.DataObjects;
 
 namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects
 {

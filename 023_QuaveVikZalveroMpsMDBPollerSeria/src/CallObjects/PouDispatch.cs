@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.DataObjects;
 
 namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer.CallObjects
 {
