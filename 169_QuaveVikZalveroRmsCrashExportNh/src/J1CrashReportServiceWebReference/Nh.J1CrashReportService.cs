@@ -241,6 +241,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh.J1CrashReportServiceWebReference 
         private enumC15ContributingCircumstancesRoad[] contributingCircumstancesRoadRelatedField;
 
         private enumC16RelationToJunctionWithinInterchangeArea relationToJunctionWithinInterchangeAreaField;
+        
+        private bool relationToJunctionWithinInterchangeAreaFieldSpecified;
 
         private enumC16RelationToJunctionSpecificLocation specificLocationField;
 
@@ -686,6 +688,18 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh.J1CrashReportServiceWebReference 
             }
             set {
                 this.relationToJunctionWithinInterchangeAreaField = value;
+            }
+        }
+        
+        // The crash case holds no value for this field (its one junction code goes to SpecificLocation), so it is
+        // sent only when the message carries it, as the optional fields are, and not as the enum's first value.
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool RelationToJunctionWithinInterchangeAreaSpecified {
+            get {
+                return this.relationToJunctionWithinInterchangeAreaFieldSpecified;
+            }
+            set {
+                this.relationToJunctionWithinInterchangeAreaFieldSpecified = value;
             }
         }
         
