@@ -53,7 +53,9 @@ namespace ExportPlugins.Tests
 
         private IExport BehindTheLicenceCheck(Sample sample, string tokenUrl)
         {
-            Assert.ThrowsAny<Exception>(() => ServiceLoop.Load(sample, "QuaveVik.Zalvero.Export.IQMps.Plugin", new ExportDeliveryMethod()));
+            Exception refused = Assert.ThrowsAny<Exception>(() => ServiceLoop.Load(sample, "QuaveVik.Zalvero.Export.IQMps.Plugin", new ExportDeliveryMethod()));
+            // Refused in the licence check (on the test host, which has no entry assembly, as it logs the refusal).
+            Assert.Contains("LicenseManager.ProcessLicense", refused.ToString());
             IExport export = ServiceLoop.LastLoaded;
             string xml = "<ExportServicePluginSettings pluginId=\"IQMPS\"><Common><DeliveryType>WebServiceDelivery</DeliveryType><TimeDelayAfterInsert>0</TimeDelayAfterInsert><TimeDelayAfterUpdate>0</TimeDelayAfterUpdate></Common><Dynamic>"
                 + "<IQAgencyCode Type=\"System.String\">SPD</IQAgencyCode><IQContributorCode Type=\"System.String\">CAD</IQContributorCode><SubmissionThrottleValue Type=\"System.Int16\">10</SubmissionThrottleValue>"

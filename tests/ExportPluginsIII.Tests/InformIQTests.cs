@@ -31,7 +31,9 @@ namespace ExportPlugins.Tests
         {
             sample.AddArrestFiles();
             sample.AddFile<SubmitIQ, SubmitIQDALC>("SUBMITIQ", "Casenumber+CaseType+ItemType+ItemID");
-            Assert.ThrowsAny<Exception>(() => ServiceLoop.Load(sample, "QuaveVik.Zalvero.Export.InformIQ.Plugin", new ExportDeliveryMethod()));
+            Exception refused = Assert.ThrowsAny<Exception>(() => ServiceLoop.Load(sample, "QuaveVik.Zalvero.Export.InformIQ.Plugin", new ExportDeliveryMethod()));
+            // Refused in the licence check (on the test host, which has no entry assembly, as it logs the refusal).
+            Assert.Contains("LicenseManager.ProcessLicense", refused.ToString());
             IExport export = ServiceLoop.LastLoaded;
 
             string xml = "<ExportServicePluginSettings pluginId=\"IQ\"><Common><DeliveryType>WebServiceDelivery</DeliveryType><TimeDelayAfterInsert>0</TimeDelayAfterInsert><TimeDelayAfterUpdate>0</TimeDelayAfterUpdate></Common><Dynamic>"
