@@ -206,6 +206,9 @@ namespace QuaveVik.Zalvero.Exporter
             // The plug-in is initialized with the environment only when one was chosen above.
             if (_stateValidationImplemented)
             {
+                // The plug-ins raise SendNotification (from Initialize too) with no check for a handler; the export
+                // service joins it to its log before Initialize, and here it goes to the trace listeners.
+                _exportInterface.SendNotification += (eventType, message, caseType, caseNumber, sequenceNumber) => System.Diagnostics.Trace.WriteLine(message, eventType.ToString());
                 _exportInterface.Initialize(_quasaLin);
             }
         }
