@@ -274,7 +274,7 @@ namespace QuaveVik.Zalvero.SendMail
                 // until this method returns.
                 if (attachmentPath != null)
                 {
-                    Attachment att = new Attachment(attachmentPath, contentType);
+                    Attachment att = new Attachment(attachmentPath, new ContentType(contentType));
                     // Sets the filename parameter of Content-Disposition, which mail clients show
                     // as the attachment name.
                     att.ContentDisposition.FileName = attachmentFileName;
