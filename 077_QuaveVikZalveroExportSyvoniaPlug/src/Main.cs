@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.Export.Syvonia.Plugin
         private const string _ValidationXslFile = @"";
 
         //Defines the content type, extension and data package name
-        private const string _ExportContentType = "text";
+        private const string _ExportContentType = "text/plain";
         private const string _ExportFileExtension = ".txt";
 
         //Files read from the system file path folder
