@@ -85,6 +85,7 @@ namespace ExportPlugins.Tests
                 Assert.Equal(((int)SubmissionStatus.Submitted).ToString(), done.TransactionStatus);
                 string data = File.ReadAllText(Path.Combine(sample.Folder, "pelvalio", "req", "transact.001", "b.txt"));
                 Assert.Contains("KEY1=24A1-00000031-AR\n", data);
+                Assert.Contains("\nORI=PA0000000\n", data);
                 Assert.Contains("SID=M123\n", data);
                 Assert.True(File.Exists(Path.Combine(sample.Folder, "pelvalio", "manager", "req.rs1")));
             }

@@ -5,7 +5,7 @@
   <xsl:output method="text" encoding="UTF-8"/>
   <xsl:template match="/">
     <xsl:for-each select="ArrestExportReport/ArrestReport | JailExportReport/JailReport">
-      <xsl:value-of select="concat('KEY1=', CaseNumber, '&#10;', 'ORI=', AgencyORI, ../AgencyORI, '&#10;',
+      <xsl:value-of select="concat('KEY1=', CaseNumber, '&#10;', 'ORI=', AgencyORI, '&#10;',
         'DATE=', ArrestDate, BookingDate, '&#10;', 'SID=', StateTrackingNumber, '&#10;',
         'LAST=', Offenders/Offender[1]/LastName, '&#10;', 'FIRST=', Offenders/Offender[1]/FirstName, '&#10;')"/>
     </xsl:for-each>
