@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Concurrent;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using QuaveVik.Zalvero.CadEx.MelmedorClientHost;
 using QuaveVik.Zalvero.CadEx.MelmedorServiceHost;
 using QuaveVik.Zalvero.CadEx.MelmedorServiceLibrary;
@@ -11,7 +15,9 @@ using QuaveVik.Zalvero.CadEx.Server.Managers;
 using QuaveVik.Zalvero.CadEx.Server.Models;
 using QuaveVik.Zalvero.CadEx.Server.ModelServices;
 using QuaveVik.Zalvero.CadEx.Server.Presenters;
+using QuaveVik.Zalvero.CadEx.Server.Views;
 using QuaveVik.Zalvero.CadEx.Server.Views.Interfaces;
+using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Objects;
 using Xunit;
 
@@ -369,6 +375,52 @@ public class MelmeDorTests
                 sender.Dispose();
                 partner.Close();
             }
+        }
+    }
+
+    // Start Server on 076's window, its settings naming a sample installation (exe folder, with CADEXLNK): a new call
+    // from the MDB is sent out with its link stored in CADEXLNK under the call and what was sent (ADD); sent again
+    // once it changes, the link is read back, its GUID kept.
+    [Fact]
+    public void StartServer_StoresAndReadsBackTheCallLink()
+    {
+        using (var sample = new Sample())
+        {
+            sample.AddFile<CadExLnk, CadExLnkDALC>("CADEXLNK", "CallNum+CreatedID+CreatedDate+CreatedTime+CreatedSec+EntityType+API", "ExternalGUID*", "CallNum*");
+            AppConfigIO.SetXMLSetting("LoginID", "OP1");
+            AppConfigIO.SetXMLSetting("MpsDataDirectory", sample.Folder);
+            AppConfigIO.SetXMLSetting("DepFileDirectory", sample.Folder);
+            AppConfigIO.SetXMLSetting("ExeFileDirectory", sample.Folder);
+            var view = new MainWindowView();
+            typeof(MainWindowView).GetMethod("buttonStartServer_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+            try
+            {
+                var outbound = (CadPacketManagerOutbound)typeof(MainWindowView).GetField("_cadPacketManagerOutbound", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
+                string call = "<MDBCall><CALLNUM Value=\"42\" /><DispatchRec><EXTAGENCYREFNUM Value=\"\" /></DispatchRec><DataArea><callrecord><callnumber Value=\"42\" /></callrecord>"
+                    + "<dispo Value=\"\" /><CurInfoRec><EventNumber Value=\"\" /><ONCALLNUM Value=\"\" /></CurInfoRec></DataArea></MDBCall>";
+                outbound.ProcessCallData(call);
+                CadExLnk link = Links(sample).Single();
+                Assert.Equal("000000000000042", link.CallNum);
+                Assert.Equal("ADD", link.CreatedID);
+                Assert.Equal(38, link.ExternalGUID.Length);
+
+                outbound.ProcessCallData(call.Replace("<DispatchRec>", "<DispatchRec><REASONTEXT Value=\"BARN FIRE\" />"));
+                Assert.Equal(link.ExternalGUID, Links(sample).First(l => l.CreatedTime == link.CreatedTime).ExternalGUID);
+            }
+            finally
+            {
+                typeof(Form).GetMethod("OnClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { new CancelEventArgs() });
+                view.Dispose();
+            }
+        }
+    }
+
+    private static CadExLnk[] Links(Sample sample)
+    {
+        using (var links = new CadExLnkDALC(sample.Environment.DataFilePath("CADEXLNK")))
+        {
+            return links.GetList(null, -1).Select(l => { l.AutoTrimFields = true; return l; }).ToArray();
         }
     }
 

@@ -42,10 +42,10 @@ namespace QuaveVik.Zalvero.CadEx.Server.Views
 				_productVersion = info.FileVersion;
 			}
 
-            // Read before the presenter fills the controls, so with an empty or missing path
-            // Directory.Exists is false and _quasaLin stays null here; only the
-            // ExeFileDirectory setter creates it later.
-            sExeFileDirectory = ExeFileDirectory;
+            // The saved setting: the controls are filled by the presenter further down. With an empty
+            // or missing path _quasaLin stays null here; the ExeFileDirectory setter makes it for a
+            // folder that holds mpsignon.exe.
+            sExeFileDirectory = Common.Helpers.AppConfigIO.GetXMLSetting("ExeFileDirectory");
             if (Directory.Exists(sExeFileDirectory))
                 _quasaLin = new QuasaLin(sExeFileDirectory);
 

@@ -711,22 +711,25 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
 
         /// <summary>
         /// Same pattern for CADEXLNK, but opened in Normal mode rather than read-only because
-        /// SaveCadExLnk updates and inserts through this object.
+        /// SaveCadExLnk updates and inserts through this object. It is opened without the insert stamp: the
+        /// created fields written are the link's, part of key 0 that GetCadExLinkGuid reads back.
         /// </summary>
         private void OpenFileCadExLnk()
         {
             string filePath = _quasaLin.DataFilePath("CADEXLNK");
             if (_cadexlnkDALC == null)
             {
-                _cadexlnkDALC = new CadExLnkDALC(filePath, _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " ");
+                _cadexlnkDALC = new CadExLnkDALC(filePath, _quasaLin.LoggedInID, false, BtrFileMode.Normal, -1, " ");
             }
             if (_cadexlnkDALC.FileIsOpen == false)
             {
                 _cadexlnkDALC.Dispose();
                 _cadexlnkDALC = null;
-                _cadexlnkDALC = new CadExLnkDALC(filePath, _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " ");
+                _cadexlnkDALC = new CadExLnkDALC(filePath, _quasaLin.LoggedInID, false, BtrFileMode.Normal, -1, " ");
             }
-            if (_cadexlnkDALC.LastStatus != BtrStatus.Success)
+            // LastStatus is that of the file's last operation: a lookup that found no link leaves it
+            // KeyValueNotFound on the open file, so only a file that did not open fails here.
+            if (!_cadexlnkDALC.FileIsOpen && _cadexlnkDALC.LastStatus != BtrStatus.Success)
             {
                 throw new Exception(string.Format("Unable to open file {0}.  LastStatus = {1}.  ", filePath, Enum.GetName(typeof(BtrStatus), _cadexlnkDALC.LastStatus)));
             }
