@@ -286,6 +286,59 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // The partner P2's new call P2-200 (a CREATE) is made a call of ours; when the MDB then hands that call on as new
+        // (RecType C), it is not sent back to the partner as a CREATE of our own: the partner's call is held for the interval.
+        [Fact]
+        public void PartnersCall_NotSentBackAsACreate()
+        {
+            using (var sample = new Sample())
+            {
+                AddTranslations(sample);
+                AddLinksAndSubmissions(sample);
+                sample.AddFile<Dispatch, DispatchDALC>("DISPATCH", "CallNum");
+                sample.AddFile<NextNum, NextNumDALC>("NEXTNUM", "AgencyCode+NumTypeKey+numSubType");
+                using (var nextNum = new NextNumDALC(sample.Environment.DataFilePath("NEXTNUM")))
+                {
+                    var counter = new NextNum { NumTypeKey = "39", Prefix = DateTime.Now.ToString("yy") + "-", AllowResetYN = "N", nextnumber = "88" };
+                    nextNum.Insert(ref counter);
+                }
+                Environment.SetEnvironmentVariable("ZalveroDataPath", System.IO.Path.GetDirectoryName(sample.Environment.DataFilePath("DISPATCH")));
+                CadPacketManagerOutbound outbound;
+                var manager = Start(sample, new Api { Name = "P2" }, new ConcurrentDictionary<string, string>(), out _, out outbound);
+                int sent = 0;
+                outbound.PropertyChanged += (s, e) => { if (e.PropertyName == "SendPacket") Interlocked.Increment(ref sent); };
+                try
+                {
+                    using (var client = new ClientHost("Cad2CadPartner", 60000, 60000))
+                    {
+                        client.OpenChannel();
+                        client.CFSClose("<CadPacket><MessageType>ClosedCallForService</MessageType><Header><TransID>8</TransID><QueryType>CREATE</QueryType><FromID>P2-200</FromID><ToID />"
+                            + "<TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp><Api /></Header><Body><CALLNUM Value=\"200\" /><DispatchRec><CALLNUM Value=\"200\" />"
+                            + "<REASONTEXT Value=\"BARN FIRE\" /></DispatchRec></Body></CadPacket>");
+                    }
+                    string callNum = DateTime.Now.ToString("yy") + "-88";
+                    var written = new Dispatch();
+                    for (int i = 0; i < 100 && written.ReasonText.Trim() != "BARN FIRE"; i++, Thread.Sleep(100))
+                    {
+                        using (var calls = new DispatchDALC(sample.Environment.DataFilePath("DISPATCH")))
+                        {
+                            written = new Dispatch { CallNum = callNum };
+                            calls.GetEqual(ref written);
+                        }
+                    }
+                    Assert.Equal("BARN FIRE", written.ReasonText.Trim());
+                    outbound.ProcessCallData("<MDBCall><CALLNUM Value=\"" + callNum + "\" /><RecType Value=\"C\" /><DispatchRec><CALLNUM Value=\"" + callNum + "\" />"
+                        + "<REASONTEXT Value=\"BARN FIRE\" /><EXTAGENCYREFNUM Value=\"\" /></DispatchRec><CallInfoRec><CALLNUM Value=\"" + callNum + "\" /><CREATEDID Value=\"OP1\" />"
+                        + "<CREATEDDATE Value=\"20261213\" /><CREATEDTIME Value=\"1000\" /><CREATEDSEC Value=\"05\" /></CallInfoRec></MDBCall>");
+                    Assert.Equal(0, sent);
+                }
+                finally
+                {
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
         // A message from the partner's unit D7 to our operator OP1 is handed to the chat link (TcpClientManager) as
         // the switch's chat message.
         [Fact]

@@ -2464,6 +2464,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                     if (isCallWrite)
                     {
+                        // The partner's call is held back from going out again (DoCallUpdate) for the interval.
+                        AddCad2CadCall(fromID, DateTime.Now);
                         if (isNewCall)
                         {
                             using (CaseNumberManager caseNumberManager = new CaseNumberManager(_quasaLin))
