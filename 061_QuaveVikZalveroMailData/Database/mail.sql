@@ -294,6 +294,13 @@ CREATE FUNCTION USP_NewMailExists_SEL("MailboxID" uuid) RETURNS integer AS $$
         JOIN MbMessage mm ON mm.MbMessageID = x.MbMessageID WHERE f.MailboxID = $1 AND NOT mm.ShowAsRead AND mm.Status <> 3
 $$ LANGUAGE sql;
 
+-- true when the folder of the user's mailbox holds an unread message that is not deleted
+CREATE FUNCTION USP_AnyMessageInMailbox("MbFolderID" uuid, "UserID" uuid) RETURNS boolean AS $$
+    SELECT EXISTS (SELECT 1 FROM MbMessageMbFolder x JOIN MbFolder f ON f.MbFolderID = x.MbFolderID
+        JOIN Mailbox b ON b.MailboxID = f.MailboxID JOIN MbMessage mm ON mm.MbMessageID = x.MbMessageID
+        WHERE x.MbFolderID = $1 AND b.UserID = $2 AND NOT mm.ShowAsRead AND mm.Status <> 3)
+$$ LANGUAGE sql;
+
 -- address book: contacts and their addresses (IsPrimaryAddress 1/0 as the given SQL compares it), groups of
 -- contacts (ItemType 1) and groups (ItemType 2)
 CREATE TABLE Contact (ContactID uuid PRIMARY KEY, UserID uuid, OrganizationID uuid, DisplayName text, LastName text, FirstName text,
@@ -436,7 +443,8 @@ CREATE FUNCTION USP_UserStatus_UPD("UserID" uuid, "OrganizationId" uuid, "Status
 $$ LANGUAGE sql;
 
 -- legacy user upkeep (037 CreateMailUser / CreateInterfaceUser / UpdateLegacyUser): a user, its mailbox
--- <EmailUserID>@<agency> with Inbox, Sent Items and Trash, its contact, and its map entry
+-- <EmailUserID>@<organization's short name>.<agency>.mail (the address 031 looks an e-mail user id up by) with
+-- Inbox, Sent Items and Trash, its contact, and its map entry
 ALTER TABLE FFCodes ADD COLUMN EmailUserID text;
 ALTER TABLE Users ADD COLUMN LastName text, ADD COLUMN FirstName text, ADD COLUMN MiddleName text,
     ADD COLUMN NamePrefix text, ADD COLUMN NameSuffix text;
@@ -469,7 +477,8 @@ CREATE FUNCTION USP_MailUser_INS("UserId" text, "LastName" text, "FirstName" tex
     "NameSuffix" text, "EmailUserID" text, "OrganizationId" text, "AgencyCode" text, "Status" text, "ModifiedUser" text)
 RETURNS text AS $$
 DECLARE box uuid := gen_random_uuid(); url uuid := gen_random_uuid(); contact uuid := gen_random_uuid();
-    address text := lower($7 || '@' || $9); name text := $3 || ' ' || $2;
+    address text := lower($7 || '@' || (SELECT trim(o.DisplayNameShort) FROM Organization o WHERE o.OrganizationID = $8::uuid)
+        || coalesce('.' || nullif(trim($9), ''), '') || '.mail'); name text := $3 || ' ' || $2;
 BEGIN
     INSERT INTO UserOrganization VALUES ($1::uuid, $8::uuid);
     INSERT INTO Mailbox VALUES (box, $8::uuid, $1::uuid, $7, name, $10::integer);
@@ -513,6 +522,9 @@ RETURNS void AS $$
         NameSuffix = $6, Status = $10::integer WHERE UserID::text = $1;
     UPDATE Mailbox SET DisplayNameLong = $3 || ' ' || $2, Status = $10::integer WHERE UserID::text = $1 AND OrganizationID::text = $8;
     UPDATE Contact SET DisplayName = $3 || ' ' || $2, LastName = $2, FirstName = $3 WHERE UserID::text = $1;
+    UPDATE ContactAddress SET Description = $3 || ' ' || $2 WHERE ContactID IN (SELECT c.ContactID FROM Contact c WHERE c.UserID::text = $1);
+    UPDATE AddressURL SET AddressDescription = $3 || ' ' || $2 WHERE AddressURLID IN (SELECT x.AddressURLID FROM MailboxAddressURL x
+        JOIN Mailbox b ON b.MailboxID = x.MailboxID WHERE b.UserID::text = $1 AND b.OrganizationID::text = $8);
 $$ LANGUAGE sql;
 
 -- the mail system's own user, the modifier of records that no signed-on mail user changes

@@ -68,7 +68,7 @@ public class AddressBookServiceTests
                 Organization agency = book.GetOrganizations(john).Single();
                 Assert.Equal(org, agency.Id);
                 Assert.Equal("Sample Agency", agency.Name);
-                Assert.Equal(new[] { "jdoe@ag1 John Doe", "msmith@ag1 Mary Smith" }, book.GetAddressList(john).Select(a => a.Url + " " + a.Description).OrderBy(a => a));
+                Assert.Equal(new[] { "jdoe@law.ag1.mail John Doe", "msmith@law.ag1.mail Mary Smith" }, book.GetAddressList(john).Select(a => a.Url + " " + a.Description).OrderBy(a => a));
                 Assert.Equal(new[] { "John Doe", "Mary Smith" }, book.GetContactsByOrganization(org, john).Select(c => c.DisplayName).OrderBy(n => n));
                 Assert.Null(book.GetContactsByOrganization(Guid.Empty, john));
 
@@ -79,7 +79,7 @@ public class AddressBookServiceTests
                 Assert.True(book.ModifyGroup(all, ModifyGroupType.Add, john));
                 Assert.True(book.ModifyContactWithinGroup(mary, day.Id.Value, ModifyGroupType.Add, john));
                 Assert.True(book.ModifyGroupWithinGroup(all.Id.Value, day.Id.Value, ModifyGroupType.Add, john));
-                Assert.Equal(new[] { "/John Doe jdoe@ag1", "/Mary Smith msmith@ag1", "All Shifts/Mary Smith msmith@ag1", "Day Shift/Mary Smith msmith@ag1" },
+                Assert.Equal(new[] { "/John Doe jdoe@law.ag1.mail", "/Mary Smith msmith@law.ag1.mail", "All Shifts/Mary Smith msmith@law.ag1.mail", "Day Shift/Mary Smith msmith@law.ag1.mail" },
                     book.GetContactByOrgGroupContacts(john).Select(i => i.GroupName + "/" + i.DisplayName + " " + i.AddressURL).OrderBy(i => i, StringComparer.Ordinal));
             }
             finally { book.Abort(); }

@@ -37,8 +37,8 @@ public class MailServiceTests
     // John's message to Mary, sent through the service
     static void Send(MailServiceContractClient mail, Credential john, string subject)
     {
-        Assert.True(mail.SendMessage(new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@ag1", Description = "John Doe" }, SubjectText = subject,
-            Body = "Briefing moves to 0700.", Recipients = new List<Recipient> { new Recipient { Url = "msmith@ag1", Description = "Mary Smith", RecipientType = RecipientType.To } } }, john));
+        Assert.True(mail.SendMessage(new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@law.ag1.mail", Description = "John Doe" }, SubjectText = subject,
+            Body = "Briefing moves to 0700.", Recipients = new List<Recipient> { new Recipient { Url = "msmith@law.ag1.mail", Description = "Mary Smith", RecipientType = RecipientType.To } } }, john));
     }
 
     [Fact]
@@ -59,6 +59,7 @@ public class MailServiceTests
                 Mailbox box = mail.GetUserMailBox(mary);
                 Guid inbox = Folder(mail, mary, "INBOX"), trash = Folder(mail, mary, "TRASH");
                 Assert.True(mail.NewMailExists(mary, box.Id));
+                Assert.True(mail.MailboxHasUnreadMessages(inbox, mary));
                 MailMessageListItem item = mail.GetUnreadMailListItems(inbox, null, false, mary).Single();
                 Assert.Equal("Shift change", mail.GetMailMessages(inbox, DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddHours(1), true, mary).Single().SubjectText);
 
@@ -71,6 +72,7 @@ public class MailServiceTests
                 // read, filed in a new folder, then moved to the trash (once its status is read) and the trash emptied
                 Assert.True(mail.MarkMailRead(item.MailboxMessageId, mary));
                 Assert.False(mail.NewMailExists(mary, box.Id));
+                Assert.False(mail.MailboxHasUnreadMessages(inbox, mary));
                 Assert.True(mail.AddFolder(new MailboxFolder { MailboxId = box.Id, Name = "Court" }, mary));
                 Guid court = Folder(mail, mary, "USER");
                 Assert.True(mail.MoveToFolder(item.MailboxMessageId, court, mary));
@@ -146,7 +148,7 @@ public class MailServiceTests
 
                 // the group's members become the recipients, as the mail window takes them from the address book
                 Guid group = book.GetGroupListByOrganization(org, john).Single().Id;
-                MailMessage message = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@ag1", Description = "John Doe" }, SubjectText = "Day shift",
+                MailMessage message = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@law.ag1.mail", Description = "John Doe" }, SubjectText = "Day shift",
                     Body = "Roll call at 0700.", Recipients = book.GetContactsByGroup(group, john).Select(c => new Recipient { Url = c.PrimaryAddress.Url, Description = c.PrimaryAddress.Description, RecipientType = RecipientType.To }).ToList() };
                 Assert.True(mail.SendMessage(message, john));
                 Assert.Equal("Day shift", mail.GetMailListItems(Folder(mail, mary, "INBOX"), null, false, mary).Single().SubjectText);
@@ -154,8 +156,8 @@ public class MailServiceTests
                 Assert.Empty(mail.GetMailListItems(Folder(mail, john, "INBOX"), null, false, john));
 
                 // a saved draft stays with the sender: in Sent Items (where MailBL.SaveMessage files it), created, not delivered
-                MailMessage draft = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@ag1", Description = "John Doe" }, SubjectText = "Night shift",
-                    Body = "Draft.", Recipients = new List<Recipient> { new Recipient { Url = "msmith@ag1", Description = "Mary Smith", RecipientType = RecipientType.To } } };
+                MailMessage draft = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@law.ag1.mail", Description = "John Doe" }, SubjectText = "Night shift",
+                    Body = "Draft.", Recipients = new List<Recipient> { new Recipient { Url = "msmith@law.ag1.mail", Description = "Mary Smith", RecipientType = RecipientType.To } } };
                 Assert.True(mail.SaveMessage(draft, john));
                 MailMessageListItem saved = mail.GetMailListItems(Folder(mail, john, "SENT"), null, false, john).Single(i => i.SubjectText == "Night shift");
                 Assert.Equal(MailboxMessageStatusType.Created, saved.MessageStatus);

@@ -42,8 +42,8 @@ public class PublishSubscribeTests
             {
                 Guid box = mail.GetUserMailBox(users[1]).Id;
                 factory.CreateChannel().Subscribe(PubSub.EventIDType.NewMbMessageAdded, new PubSub.MailSubscription { SubscriptionID = box, NewMbMessageAdded = true });
-                MailMessage message = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@ag1", Description = "John Doe" }, SubjectText = "Roll call",
-                    Body = "0600.", Recipients = new List<Recipient> { new Recipient { Url = "msmith@ag1", Description = "Mary Smith", RecipientType = RecipientType.To } } };
+                MailMessage message = new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@law.ag1.mail", Description = "John Doe" }, SubjectText = "Roll call",
+                    Body = "0600.", Recipients = new List<Recipient> { new Recipient { Url = "msmith@law.ag1.mail", Description = "Mary Smith", RecipientType = RecipientType.To } } };
                 Assert.True(mail.SendMessage(message, users[0]));
                 Assert.True(sink.Received.WaitOne(20000), "no event");
                 Assert.Equal(box, sink.Event.MailboxId);
