@@ -66,7 +66,7 @@ public sealed class MailInterface : IDisposable
         }
     }
 
-    // A mobile unit on the switch, logged in as a new mail user (<logon>@ag1) of agency AG1.
+    // A mobile unit on the switch, logged in as a new mail user (<logon>@law.ag1.mail) of agency AG1.
     public Unit NewUnit()
     {
         int n = ++_users;
@@ -95,7 +95,7 @@ public sealed class MailInterface : IDisposable
             Officer = officer;
         }
 
-        public string Url { get { return Login.ToLower() + "@ag1"; } }
+        public string Url { get { return Login.ToLower() + "@law.ag1.mail"; } }
 
         // The request as the mobile unit frames it (MessageProcessing.ProcessMessage): name^@^value fields split
         // by '|'; the answer is the next message but new-mail notices.
@@ -194,7 +194,7 @@ public class MailInterfaceTests : IClassFixture<MailInterface>
     {
         using (MailInterface.Unit unit = _interface.NewUnit())
         {
-            Operation(unit, ZalveroMessageType.SaveMessage, MobileMailBusiness.SerializeObject(Message(unit, "user1@ag1", "Night shift")), MobileMessageTypes.Unknown);
+            Operation(unit, ZalveroMessageType.SaveMessage, MobileMailBusiness.SerializeObject(Message(unit, "user1@law.ag1.mail", "Night shift")), MobileMessageTypes.Unknown);
             MailMessageContent draft = Assert.Single(List(unit, Folder(unit, "SENT")));
             Assert.Equal("Night shift", draft.SubjectText);
             Assert.Equal(MailboxMessageStatusTypeUIModel.Created, draft.MbMessageStatus);
@@ -245,13 +245,21 @@ public class MailInterfaceSettingsTests
             moduleType.GetField("MaxNumberMailMessagesToSendToMobile").SetValue(saved, 25);
             moduleType.GetField("DefaultMobileGUIPort").SetValue(saved, 7870);
             moduleType.GetField("AllowMobileToChangeMailGUI").SetValue(saved, true);
-            settingsType.GetMethod("SaveSetting", new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(string) })
+            Action save = () => settingsType.GetMethod("SaveSetting", new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(string) })
                 .Invoke(settings, new object[] { "vm", moduleType.GetMethod("getSettingsRecord").Invoke(saved, null), "MAL", "MSGISET", "", true, "2" });
+            save();
 
             object second = read("2"), first = read("1");
             Assert.Equal(new object[] { 25, "127.0.0.1", 7870, true, 5 }, new[] { "MaxNumberMailMessagesToSendToMobile", "DefaultMobileGUIIPAddress", "DefaultMobileGUIPort",
                 "AllowMobileToChangeMailGUI", "MailPollingInterval" }.Select(f => moduleType.GetField(f).GetValue(second)));
             Assert.Equal(50, moduleType.GetField("MaxNumberMailMessagesToSendToMobile").GetValue(first));
+
+            // a second Save replaces the record: once it is deleted, the module is back to the defaults
+            moduleType.GetField("MaxNumberMailMessagesToSendToMobile").SetValue(saved, 30);
+            save();
+            Assert.Equal(30, moduleType.GetField("MaxNumberMailMessagesToSendToMobile").GetValue(read("2")));
+            settingsType.GetMethod("DeleteSetting", new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string) }).Invoke(settings, new object[] { "vm", "MAL", "MSGISET", "", "2" });
+            Assert.Equal(50, moduleType.GetField("MaxNumberMailMessagesToSendToMobile").GetValue(read("2")));
         }
     }
 }

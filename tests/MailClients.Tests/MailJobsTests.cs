@@ -38,7 +38,7 @@ public class MailJobsTests
 
             IMailBusiness johnMail = factory.NewMailBusiness(john);
             MailMessageUIModel message = johnMail.GetNewMailMessage(new SenderUIModel(new MailDtoFactory()) { Url = me.Url, Description = me.Description });
-            message.Recipients.Add(new RecipientUIModel(new MailDtoFactory()) { RecipientType = RecipientTypeUIModel.To, Url = "msmith@ag1", Description = "Mary Smith" });
+            message.Recipients.Add(new RecipientUIModel(new MailDtoFactory()) { RecipientType = RecipientTypeUIModel.To, Url = "msmith@law.ag1.mail", Description = "Mary Smith" });
             message.SubjectText = "Shift change";
             message.Body = "Briefing moves to 0700.";
             Assert.True(johnMail.SendMessage(message));
@@ -51,11 +51,11 @@ public class MailJobsTests
             Guid trash = new Guid((string)folders.Single(f => (string)f.Attribute("Type") == "TRASH").Attribute("Id"));
             var item = maryMail.GetMailListItems(new Guid((string)inbox.Attribute("Id")), null, true).Single();
             Assert.Equal("Shift change", item.SubjectText);
-            Assert.Equal("jdoe@ag1", item.Sender.Url);
+            Assert.Equal("jdoe@law.ag1.mail", item.Sender.Url);
             Assert.False(item.IsRead);
             MailMessageUIModel read = maryMail.GetMailMessage(item.MailboxMessageId);
             Assert.Equal("Briefing moves to 0700.", read.Body);
-            Assert.Equal("msmith@ag1", read.Recipients.Single().Url);
+            Assert.Equal("msmith@law.ag1.mail", read.Recipients.Single().Url);
             Assert.Contains("Briefing moves to 0700.", maryMail.GetMessagePreviewRtf(read, true, null));
 
             // a delivered message stays out of the trash until it is read; deleted there, it leaves the lists

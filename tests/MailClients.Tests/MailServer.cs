@@ -72,7 +72,7 @@ public sealed class MailServer : IDisposable
         return Run(PgBin + "psql", "-v ON_ERROR_STOP=1 -h 127.0.0.1 -p " + _port + " -U software -d zalveromail " + args);
     }
 
-    // A mail user of agency AG1 with its logon, rights, mailbox (Inbox, Sent, Trash), address <logon>@ag1 and contact.
+    // A mail user of agency AG1 with its logon, rights, mailbox (Inbox, Sent, Trash), address <logon>@law.ag1.mail and contact.
     public Guid AddMailUser(string logon, string officer, string name, string password, Guid org)
     {
         Guid user = Guid.NewGuid(), box = Guid.NewGuid(), url = Guid.NewGuid(), contact = Guid.NewGuid();
@@ -83,12 +83,12 @@ public sealed class MailServer : IDisposable
             " INSERT INTO Users VALUES ('" + user + "', '" + name + "', 1); INSERT INTO UserOrganization VALUES ('" + user + "', '" + org + "');" +
             " INSERT INTO MailUserMap VALUES ('" + user + "', '" + logon + "', '" + officer + "', 'RMS', '" + org + "', 'AG1');" +
             " INSERT INTO Mailbox VALUES ('" + box + "', '" + org + "', '" + user + "', '" + logon + "', '" + name + "', 1);" +
-            " INSERT INTO AddressURL (AddressURLID, AddressURL, AddressDescription) VALUES ('" + url + "', '" + logon.ToLower() + "@ag1', '" + name + "');" +
+            " INSERT INTO AddressURL (AddressURLID, AddressURL, AddressDescription) VALUES ('" + url + "', '" + logon.ToLower() + "@law.ag1.mail', '" + name + "');" +
             " INSERT INTO MailboxAddressURL (AddressURLID, MailboxID) VALUES ('" + url + "', '" + box + "');" +
             " INSERT INTO MbFolder (MbFolderID, OrganizationID, MailboxID, DisplayNameShort, DisplayNameLong, SiblingPosition, FolderType, ModifiedUserID)" +
             " SELECT gen_random_uuid(), '" + org + "', '" + box + "', n, n, t, t, '" + user + "' FROM (VALUES ('Inbox', 1), ('Sent Items', 2), ('Trash', 4)) f (n, t);" +
             " INSERT INTO Contact (ContactID, UserID, OrganizationID, DisplayName) VALUES ('" + contact + "', '" + user + "', '" + org + "', '" + name + "');" +
-            " INSERT INTO ContactAddress (ContactID, AddressURL, Description) VALUES ('" + contact + "', '" + logon.ToLower() + "@ag1', '" + name + "');\"");
+            " INSERT INTO ContactAddress (ContactID, AddressURL, Description) VALUES ('" + contact + "', '" + logon.ToLower() + "@law.ag1.mail', '" + name + "');\"");
         return user;
     }
 

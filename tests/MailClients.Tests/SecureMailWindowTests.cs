@@ -24,6 +24,7 @@ public class SecureMailWindowTests
 {
     sealed class Session
     {
+        public MailServer Server;
         public IMailBusiness John, Mary, WindowMail;
         public Form Window;
         public ListView List;
@@ -48,7 +49,7 @@ public class SecureMailWindowTests
     {
         using (MailServer server = new MailServer())
         {
-            Session s = new Session();
+            Session s = new Session() { Server = server };
             Guid org = Guid.NewGuid();
             server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", org);
             Guid maryId = server.AddMailUser("MSMITH", "M200", "Mary Smith", "Secret2", org);
@@ -57,14 +58,8 @@ public class SecureMailWindowTests
             CredentialUIModel john = factory.NewSecurityBusiness().GetUserCredential("JDOE", "Secret1", "RMS", "", "AG1");
             CredentialUIModel mary = factory.NewSecurityBusiness().GetUserCredential("MSMITH", "Secret2", "RMS", "", "AG1");
             s.John = factory.NewMailBusiness(john);
-            foreach (string[] mail in new[] { new[] { "Road closed", "Main St is closed at 5th." }, new[] { "Shift change", "Briefing moves to 0700." } })
-            {
-                MailMessageUIModel message = s.John.GetNewMailMessage(new SenderUIModel(new MailDtoFactory()) { Url = "jdoe@ag1", Description = "John Doe" });
-                message.Recipients.Add(new RecipientUIModel(new MailDtoFactory()) { RecipientType = RecipientTypeUIModel.To, Url = "msmith@ag1", Description = "Mary Smith" });
-                message.SubjectText = mail[0];
-                message.Body = mail[1];
-                Assert.True(s.John.SendMessage(message));
-            }
+            MailToMary(s.John, "Road closed", "Main St is closed at 5th.");
+            MailToMary(s.John, "Shift change", "Briefing moves to 0700.");
 
             // the test reads Mary's mailbox through a business of its own, as a second client would
             s.Mary = factory.NewMailBusiness(mary);
@@ -94,6 +89,15 @@ public class SecureMailWindowTests
                 foreach (IMailBusiness business in new[] { s.John, s.Mary, s.WindowMail }) ((IDisposable)business).Dispose();
             }
         }
+    }
+
+    static void MailToMary(IMailBusiness john, string subject, string body)
+    {
+        MailMessageUIModel message = john.GetNewMailMessage(new SenderUIModel(new MailDtoFactory()) { Url = "jdoe@law.ag1.mail", Description = "John Doe" });
+        message.Recipients.Add(new RecipientUIModel(new MailDtoFactory()) { RecipientType = RecipientTypeUIModel.To, Url = "msmith@law.ag1.mail", Description = "Mary Smith" });
+        message.SubjectText = subject;
+        message.Body = body;
+        Assert.True(john.SendMessage(message));
     }
 
     static Guid Inbox(IMailBusiness mail)
@@ -141,7 +145,7 @@ public class SecureMailWindowTests
             // a reply is addressed to the sender
             On(() => { s.Menu("mnuReply").PerformClick(); return null; });
             Form reply = s.OpenForm("the reply's editor", f => f.GetType().Name == "FloatingMessageEditor");
-            Assert.Equal("John Doe <jdoe@ag1>; ", On(() => reply.Controls.Find("autoCompleteAddressBarTo", true)[0].Text));
+            Assert.Equal("John Doe <jdoe@law.ag1.mail>; ", On(() => reply.Controls.Find("autoCompleteAddressBarTo", true)[0].Text));
             Assert.Equal("Re: Shift change", On(() => reply.Controls.Find("txtSubject", true)[0].Text));
             Send(s, reply);
             Wait("John gets the reply", () => s.John.GetMailListItems(Inbox(s.John), null, false).Count() == 1);
@@ -149,7 +153,7 @@ public class SecureMailWindowTests
             // a forward's address is completed from the address book as it is typed
             On(() => { s.Menu("mnuForward").PerformClick(); return null; });
             Form forward = s.OpenForm("the forward's editor", f => f.GetType().Name == "FloatingMessageEditor");
-            Assert.Equal("John Doe <jdoe@ag1>; ", On(() =>
+            Assert.Equal("John Doe <jdoe@law.ag1.mail>; ", On(() =>
             {
                 var to = (AutoCompleteAddressBar)forward.Controls.Find("autoCompleteAddressBarTo", true)[0];
                 to.Text = "Jo";
@@ -166,6 +170,21 @@ public class SecureMailWindowTests
             On(() => { Click(s, "Shift change"); s.Menu("mnuDelete").PerformClick(); return null; });
             Wait("the message leaves the list", () => (bool)On(() => s.List.Items.Count == 1));
             Assert.Equal("Road closed", On(() => s.List.Items[0].SubItems[1].Text));
+        });
+    }
+
+    [Fact]
+    public void MailArrivingShowsInTheOpenFolderAndRefreshReadsTheFolderAgain()
+    {
+        WithMarysWindow(s =>
+        {
+            MailToMary(s.John, "Roll call", "0600 in the yard.");
+            Wait("the new message in the open inbox", () => (bool)On(() => s.List.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "Roll call")));
+
+            // changed behind the window's back, the message shows as it is once the window is refreshed
+            s.Server.Sql("-c \"UPDATE Message SET SubjectText = 'Roll call moved' WHERE SubjectText = 'Roll call'\"");
+            On(() => { s.Menu("mnuRefresh").PerformClick(); return null; });
+            Wait("the refreshed inbox", () => (bool)On(() => s.List.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "Roll call moved")));
         });
     }
 

@@ -22,6 +22,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
     /// on the board (the structure and the trash folder); choosing a mailbox or a folder posts that choice.
     /// Emptying the trash goes to the business. The business's pushed message events (it is subscribed here) update
     /// the mailbox cache and are posted on the board for the message list; the tree is read again for its counts.
+    /// A refresh empties the mailbox cache, so the folder chosen next is read again from the server.
     /// A search that is begun gets a node after the mailboxes, in criteria mode and chosen at once, which the search
     /// criteria view edits and runs; it stays until removed from its context menu.
     /// </summary>
@@ -64,6 +65,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             _business.MbMessageMoved += delegate(object sender, MbMessageMovedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageRemoved(e.MbMessageId); }); };
             _business.MbMessageDeleted += delegate(object sender, MbMessageDeletedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageRemoved(e.MbMessageId); }); };
             _business.MbMessageModified += delegate(object sender, MbMessageModifiedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageModified(e.MailMessageListItem); }); };
+            _business.NewMbMessageAdded += delegate(object sender, NewMbMessageAddedEventArgs e) { this.BeginInvoke((MethodInvoker)delegate { messageAdded(e.MbFolderId, e.MailMessageListItem); }); };
             _eventBoard.AddSubscriber(this);
             _business.Subscribe(false);
             // Read once the views injected after this one are subscribed: the search criteria view keeps the
@@ -86,6 +88,22 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                 folderCache.Update(item);
             }
             _eventBoard.PostEvent(this, new MessageModifiedEventArgs(item.MailboxMessageId));
+            load();
+        }
+
+        // A new message joins its folder's cache (a folder not read yet is read whole when chosen); the list shows
+        // it when that folder is the one open.
+        private void messageAdded(Guid mbFolderId, MailMessageListItemUIModel item)
+        {
+            IFolderCache folderCache = _mailboxCache.GetFolderCache(mbFolderId);
+            if (folderCache != null)
+            {
+                folderCache.Update(item);
+                if (_tree.SelectedNode != null && _tree.SelectedNode.Tag is Folder && ((Folder)_tree.SelectedNode.Tag).MailboxFolderId == mbFolderId)
+                {
+                    _eventBoard.PostEvent(this, new MessageAddedEventArgs(item.MailboxMessageId));
+                }
+            }
             load();
         }
 
@@ -206,6 +224,8 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
         {
             if (e is RefreshMailBoxEventArgs)
             {
+                // the folders' messages are read again from the server
+                _mailboxCache.Clear();
                 load();
             }
             else if (e is EmptyTrashEventArgs)
