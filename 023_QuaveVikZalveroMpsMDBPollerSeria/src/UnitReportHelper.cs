@@ -153,7 +153,8 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
         }
 
         /// <summary>
-        /// Same name-matching copy as CallReportMapper.MapSubmissionDispatchRecord. Matched values
+        /// Copies each field of the unit record to the property whose element name (the record's
+        /// field name, ONCALLNUM, SINCEORCHECKEDDATE...) it bears, letter case aside. Matched values
         /// are trimmed, null becomes "", and a non-string source property throws
         /// InvalidCastException.
         /// </summary>
@@ -164,7 +165,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
             {
                 foreach (var serialProp in ret.GetType().GetProperties())//serialProp = CurInfoRecord 
                 {
-                    if (prop.Name == serialProp.Name && serialProp.PropertyType != typeof(string))
+                    if (IsElementOf(prop.Name, serialProp) && serialProp.PropertyType != typeof(string))
                     {
                         var serialPropSubClass = serialProp.PropertyType.GetConstructor(Type.EmptyTypes).Invoke(new object[] { });
                         foreach (var opBaseProp in serialProp.PropertyType.GetProperties())
@@ -194,6 +195,15 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
         }
 
         /// <summary>
+        /// Whether the record's field is the one written as the property's element.
+        /// </summary>
+        private static bool IsElementOf(string fieldName, System.Reflection.PropertyInfo serialProp)
+        {
+            var element = (XmlElementAttribute) Attribute.GetCustomAttribute(serialProp, typeof(XmlElementAttribute));
+            return string.Equals(fieldName, element == null ? serialProp.Name : element.ElementName, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// Same copy as MapSubmissionCurInfoRecord, for FireInfoRecord.
         /// </summary>
         public static FireInfoRecord MapSubmissionFireInfoRecord(Fireinfo responderFireInfoRecord)
@@ -203,7 +213,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
             {
                 foreach (var serialProp in ret.GetType().GetProperties())//serialProp = FireInfoRecord 
                 {
-                    if (prop.Name == serialProp.Name && serialProp.PropertyType != typeof(string))
+                    if (IsElementOf(prop.Name, serialProp) && serialProp.PropertyType != typeof(string))
                     {
                         var serialPropSubClass = serialProp.PropertyType.GetConstructor(Type.EmptyTypes).Invoke(new object[] { });
                         foreach (var opBaseProp in serialProp.PropertyType.GetProperties())
