@@ -764,6 +764,67 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // Our unit P12 is dispatched by the CAD bus's responder tools to our call C200, which the partner (here this
+        // server's own inbound side, at the client's address) holds as C300, linked to the id C200 goes out by
+        // (CADEXLNK, as sending the call and taking it in link them): the partner dispatches its unit for our P12
+        // (TRANCODE: U9, the unit of P9) on C300.
+        [Fact]
+        public void UnitDispatchedInTheCadFiles_DispatchedByThePartnerOnItsCall()
+        {
+            using (var sample = new Sample())
+            using (DataFiles files = CadFiles.Create())
+            {
+                AddTranslations(sample);
+                AddLinksAndSubmissions(sample);
+                using (var trancode = new TranCodeDALC(sample.Environment.DataFilePath("TRANCODE")))
+                using (var links = new CadExLnkDALC(sample.Environment.DataFilePath("CADEXLNK")))
+                {
+                    var row = new TranCode { ForApi = "P2", Table = "CR", YourCode = "U9", TheirCode = "P12", PrimaryCodeYN = "Y" };
+                    trancode.Insert(ref row);
+                    var ours = new CadExLnk { CallNum = "C200", API = "P2", ExternalGUID = "{C200-LINK}" };
+                    links.Insert(ref ours);
+                    var theirs = new CadExLnk { CallNum = "C300", EntityType = "@P2", API = "P2", ExternalGUID = "{C200-LINK}" };
+                    links.Insert(ref theirs);
+                }
+                files.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P12", Unit = "U7", CurrentUnitStatus = "P" },
+                    new Curinfo { CODETYPE = "P", KeyCode = "P9", Unit = "U9", CurrentUnitStatus = "P" });
+                files.Insert("DISPATCH", new Dispatch { CallNum = "C200" }, new Dispatch { CallNum = "C300" });
+                files.Insert("OPENCALL", new OpenCall { CallNum = "C200" }, new OpenCall { CallNum = "C300" });
+                Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+                var api = new Api { Name = "P2" };
+                CadPacketManagerOutbound outbound;
+                var manager = Start(sample, api, new ConcurrentDictionary<string, string>(), out _, out outbound);
+                var sender = Connect(sample, api, outbound);
+                var mdb = new MdbServiceManager(outbound, api, new TransactionManager(sample.Environment), new AssignTransactionManager(sample.Environment));
+                var screen = new ZalvaLia.CadXBus();
+                try
+                {
+                    for (int i = 0; i < 300 && outbound._isInitializing; i++, Thread.Sleep(100)) { }
+                    Assert.False(outbound._isInitializing);
+                    screen.CTSetUpCallTools();
+                    screen.CTSetActiveCall("C200");
+                    screen.RTSetUpResponderTools();
+                    screen.RTSetActiveResponder("P12");
+                    screen.RTDispatch("C200");
+                    Assert.Equal("", screen.RTReasonCannot);
+                    Curinfo unit = null;
+                    for (int i = 0; i < 300 && (unit == null || unit.ONCALLNUM.Trim() != "C300"); i++, Thread.Sleep(100))
+                    {
+                        unit = files.Read("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P9" });
+                    }
+                    Assert.Equal("C300", unit.ONCALLNUM.Trim());
+                    Assert.Equal("D", unit.CurrentUnitStatus.Trim());
+                }
+                finally
+                {
+                    screen.ShutDown();
+                    mdb.Dispose();
+                    sender.Dispose();
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
         // A unit's status change from the MDB goes through the page template to the partner (here a second 165 host)
         // as a UnitStatusUpdate, laid out as 105 reads one back.
         [Fact]

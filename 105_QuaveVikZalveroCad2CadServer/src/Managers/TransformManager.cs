@@ -407,10 +407,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 docCurrentPacket.Root.Element("MessageType").Value = "ResponderReSyncUpdate";
                             }
                             // operatorID ("UPDATE") goes in the query-type slot, and the
-                            // responder's call number is the sender id. The external call id is
-                            // the recipient, and the operator slot stays empty.
+                            // responder's call goes by the link id its call packets carry
+                            // (DoTransformCall), which the partner keeps for its copy of the call.
+                            // The external call id is the recipient, and the operator slot stays empty.
                             transformedXML = _xmlHelper.BuildHeaderFromCadPacket(docCurrentPacket, transID, operatorID, string.Empty,
-                                                                    fromServer, responderCallNumber, toID,
+                                                                    fromServer, dbHelper.GetCallLinkGuid(responderCallNumber, _modelApi.Name), toID,
                                                                     headerOperatorID, string.Empty, string.Empty, jurisdiction, zone,
                                                                     string.Empty, string.Empty, false, _modelApi.Name, string.Empty, string.Empty);
                             if (!string.IsNullOrEmpty(transformedXML))

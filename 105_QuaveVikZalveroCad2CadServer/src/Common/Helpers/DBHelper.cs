@@ -782,6 +782,48 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
         }
 
         /// <summary>
+        /// Gets the guid our call goes by with the api: the link that sending the call saved
+        /// (UpdateCadExLink, a call or responder link), which the partner keeps as our FromID.
+        /// </summary>
+        /// <param name="callNum">The call number.</param>
+        /// <param name="apiName">The api name</param>
+        /// <returns>The link's guid, or an empty string.</returns>
+        public string GetCallLinkGuid(string callNum, string apiName)
+        {
+            string guid = string.Empty;
+
+            try
+            {
+                OpenFileCadExLnk();
+                using (CadExLnk cadexlnk = new CadExLnk())
+                {
+                    cadexlnk.AutoTrimFields = true;
+                    cadexlnk.CallNum = callNum;
+                    foreach (CadExLnk cadexlnkObj in _cadexlnkDALC.GetList(cadexlnk, 2))
+                    {
+                        cadexlnkObj.AutoTrimFields = true;
+                        if (cadexlnkObj.EntityType == EntityHelper.GetEntityValueFromEnum(EntityType.Call) && cadexlnkObj.API == apiName)
+                        {
+                            guid = cadexlnkObj.ExternalGUID;
+                            break;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                _traceLogSource.TraceEvent(TraceEventType.Error,
+                    1,
+                    "{0}:{1}  {2}:{3}  {4}:{5}",
+                    "ClassName", "DBHelper",
+                    "MethodName", "GetCallLinkGuid",
+                    "Exception", ex.Message);
+            }
+
+            return guid;
+        }
+
+        /// <summary>
         /// Saves the cad ex link.
         /// </summary>
         /// <param name="callNum">The call num.</param>
