@@ -738,19 +738,22 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
                     string remoteEndPoint = string.Empty;
                     try
                     {
-                        remoteEndPoint = tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString();
-                        Clients clients = _connectedClientsList.Where(c => c.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString()).First();
+                        // The end point kept in the packet at connect: a reset socket no longer gives its RemoteEndPoint.
+                        remoteEndPoint = tmpSocketPacket.RemoteEndPoint.ToString();
+                        Clients clients = _connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
                         if (clients != null)
                         {
                             //remove client from bindinglist
                             _connectedClientsList.Remove(clients);
                         }
 
-                        Socket workerSocket = _workerSocketList.Where(s => s.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint).First();
+                        // The worker socket is the packet's own (under Mono RemoteEndPoint gives a new object on each read);
+                        // it leaves the list first, as a reset socket refuses Shutdown.
+                        Socket workerSocket = _workerSocketList.Where(s => s == tmpSocketPacket.CurrentSocket).First();
                         if (workerSocket != null)
                         {
-                            workerSocket.Shutdown(SocketShutdown.Both);
                             _workerSocketList.Remove(workerSocket);
+                            workerSocket.Shutdown(SocketShutdown.Both);
                             workerSocket.Close();
                             //remote client was forced to close so unlike the regular closing
                             //when a opening is signalled, this remote closing of connection 
