@@ -410,6 +410,12 @@ namespace Melvato.Connector
                     }
                 }
 
+                // Kept across the passes of the run loop: positions and messages wait here for the next push,
+                // and each document type's last existence check spaces out the next.
+                _lastExistenceCheck = new Dictionary<DocumentTypeV1, DateTimeOffset>();
+                _pendingPositionUpdates = new System.Collections.Concurrent.ConcurrentDictionary<string, PositionV1>();
+                _pendingMessageUpdates = new System.Collections.Concurrent.ConcurrentDictionary<string, MessageV1>();
+
                 this.InterfaceDelegate.Initialize(this, this._implementorLogger, this.Configuration);
 
                 // A source is created even without a caller token, because OnTerminationRequested
