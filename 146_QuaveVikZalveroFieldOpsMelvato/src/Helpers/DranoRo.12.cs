@@ -541,8 +541,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 (string userID, string usrFailMsg) = ConvertFOUserExternalIdToZalveroUserId(commandRequest.UserExternalId);
 
                 // For an NU- resource id, responderID stays empty and is found from the officer's
-                // id further down.
-                if (!commandRequest.EmergencyResourceExternalId.StartsWith("NU-"))
+                // id further down. A missing resource id is answered by the check further down.
+                if (!string.IsNullOrEmpty(commandRequest.EmergencyResourceExternalId) && !commandRequest.EmergencyResourceExternalId.StartsWith("NU-"))
                 {
                     responderID = ConvertERExternalIDToZalveroResponder(commandRequest.EmergencyResourceExternalId);
                     // Fire users get a unit type from the COMMON "CR" lookup for the unit's

@@ -403,7 +403,12 @@ namespace ZalvaLia
             {
                 return;
             }
-            _responder = FindResponder(r => r.KeyCode.Trim() == (ResponderID ?? string.Empty).Trim());
+            // By KeyCode, or by the responder ID that 023's poller gives the record and the bus hands on in its events
+            // (RESPONDERID, as DranoRo and 076/105 pass it back): "P", the code type, the unit right-aligned in seven,
+            // and the shift when the code type is "P".
+            string id = (ResponderID ?? string.Empty).Trim();
+            _responder = FindResponder(r => r.KeyCode.Trim() == id
+                || ("P" + r.CODETYPE.PadLeft(1) + r.KeyCode.Trim().PadLeft(7) + (r.CODETYPE == "P" ? r.Shift.PadLeft(1) : "")).TrimEnd() == id);
             RTReasonCannot = _responder == null ? "Responder " + ResponderID + " was not found." : string.Empty;
         }
 
