@@ -36,6 +36,9 @@ namespace MelvatoHub
         public BlockingCollection<(string Method, JArray Arguments)> Received { get; } = new BlockingCollection<(string, JArray)>();
 
         public event Action<string> Registered;
+
+        /// <summary>A connection's first ping: its connector has finished connecting and runs its passes.</summary>
+        public event Action<string> Ready;
         public event Action<string> Log;
 
         public Guid CustomerAgencyId { get; } = Guid.NewGuid();
@@ -161,6 +164,11 @@ namespace MelvatoHub
                     var answer = request.Get<CryptoObject<ClientCertificateChallengeResponseV1>>(0).GetObjectAsync(_certificate).Result;
                     return new MelvatoResponse<bool> { Result = connection.Challenge != null && answer.ConfirmedChallenge == connection.Challenge };
                 case "Ping":
+                    if (!connection.Pinged)
+                    {
+                        connection.Pinged = true;
+                        afterReply = () => Ready?.Invoke(connection.Id);
+                    }
                     return new MelvatoResponse();
                 case "PushDocumentIdentities":
                     var type = request.Get<DocumentTypeV1>(1).ToString();
@@ -240,6 +248,7 @@ namespace MelvatoHub
             public List<IMiddleware> Middleware { get; }
             public X509Certificate2 ClientCertificate { get; set; }
             public string Challenge { get; set; }
+            public bool Pinged { get; set; }
 
             /// <summary>From the reply to EstablishSecureConnection on, both ways are encrypted (IV rotated) and gzipped.</summary>
             public void Secure(Aes key)

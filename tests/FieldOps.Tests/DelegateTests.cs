@@ -2,12 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Threading.Tasks;
 using Melvato.Connector;
 using Melvato.Connector.DTO.Models;
 using MelvatoHub;
+using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
+using QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato;
 using QuaveVik.Zalvero.FieldOps.Melvato;
 using Melvato.Client.Lib.Communication;
 using QuaveVik.Zalvero.Common.DataAccess;
@@ -50,11 +54,10 @@ namespace FieldOps.Tests
                 {
                     Environment.CurrentDirectory = sample.Folder;
                     File.WriteAllText("StartupPath.xml", $"<StartupPaths><StartupPath value=\"{sample.Folder}/\"/></StartupPaths>");
-                    // The agency and connector settings that 180's Field Ops screens save (FOConfig for the default agency, FOConnect).
+                    // The agency settings that 180's Field Ops screen saves (FOConfig for the default agency; FOConnect below, once the hub listens).
                     var settings = new QuaveVik.Zalvero.State.Generic.DataAccess.COMMON.ZalveroSettings(new QuaveVik.Zalvero.State.Generic.WeakEvents.EventBoard(), sample.Folder + "/");
                     foreach (string agency in new[] { "<Default>", "FOIDPolice" })
                         Assert.True(settings.SaveSetting("FOConfig", new QuaveVik.Zalvero.Common.Objects.FieldOpsConfigString { ConsoleTheme = "DEFAULT" }.tRecBuffer, "MPS", "1", agency, true, "01"));
-                    Assert.True(settings.SaveSetting("FOConnect", new QuaveVik.Zalvero.Common.Objects.FieldOpsConnConfigString { PoliceAgencyID = "P-SPD-001" }.tRecBuffer, "MPS", "1", "", true, "01"));
                     // A call, the unit on it and its jurisdiction code (MPSCODES JR) in the CAD files that 023's poller and DranoRo read (DISK.DAT
                     // slot 1); the poller names four in mixed case, which MONO_IOMAP does not map: links under those names.
                     sample.AddFile<Dispatch, DispatchDALC>("DISPATCH", "CallNum", "CallNum", "CallNum", "CallDate+CallTime+CallSec");
@@ -92,7 +95,7 @@ namespace FieldOps.Tests
                     }
                     using (var dalc = new CurinfoDALC(sample.Environment.DataFilePath("CURINFO")))
                     {
-                        var unit = new Curinfo { CODETYPE = "U", KeyCode = "1A10", Shift = "1", Unit = "1A10", Troop = "SPD", Barracks = "001", ONCALLNUM = "2026-000101", CurrentUnitStatus = "ENRT", UnitType = "P", Officer1 = "OFC1" };
+                        var unit = new Curinfo { CODETYPE = "U", KeyCode = "1A10", Shift = "1", Unit = "1A10", Troop = "SPD", Barracks = "001", ONCALLNUM = "2026-000101", OnCallSeq = "01", CurrentUnitStatus = "ENRT", UnitType = "P", Officer1 = "OFC1" };
                         Assert.Equal(BtrStatus.Ok, dalc.Insert(ref unit));
                     }
                     using (var dalc = new MpscodesDALC(sample.Environment.DataFilePath("MPSCODES")))
@@ -122,34 +125,51 @@ namespace FieldOps.Tests
                     var registered = new TaskCompletionSource<string>();
                     hub.Registered += id => registered.TrySetResult(id);
                     hub.Start();
-                    var configuration = new InterfaceConfiguration
+                    // The connector's settings as 180's connector screen saves them (FOConnect: hub URL, client certificate in the installation folder, a half-second push interval).
+                    Assert.True(settings.SaveSetting("FOConnect", new QuaveVik.Zalvero.Common.Objects.FieldOpsConnConfigString { PoliceAgencyID = "P-SPD-001", URL = $"ws://127.0.0.1:{hub.Port}/connector",
+                        CertName = Path.GetFileName(MakeCertificate(sample.Folder, "agency")), CertPassword = "test", PollInterval = "500" }.tRecBuffer, "MPS", "1", "", true, "01"));
+                    // 180's MelvatoConnectionManager from just behind CheckValidLicense (its constructor, which refuses on the sample and exits):
+                    // StartMelvatoInterface reads FOConfig, FOConnect and the appsettings.json that 180 ships, and runs the delegate in 179's loop.
+                    var manager = (MelvatoConnectionManager)FormatterServices.GetUninitializedObject(typeof(MelvatoConnectionManager));
+                    var eventBoard = new QuaveVik.Zalvero.State.Generic.WeakEvents.EventBoard();
+                    foreach (var (name, value) in new (string, object)[] { ("_eventBoard", eventBoard), ("_quasaLin", sample.Environment), ("defaultAgencyID", "<Default>"), ("_settingFOConfigID", "FOConfig"),
+                        ("_settingFOConnectionID", "FOConnect"), ("_zalveroInterfaceSettingsStruct", new ZalveroInterfaceSettingsStruct { ModuleID = 1, MsgIntWKSServerID = "01" }) })
+                        typeof(MelvatoConnectionManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, value);
+                    var stopped = new Stopped();
+                    eventBoard.AddSubscriber(stopped);
+                    manager.StartMelvatoInterface();
+                    try
                     {
-                        Version = "1",
-                        ConnectorImplementationVersion = "1",
-                        SqlLitePath = Path.Combine(sample.Folder, "connector.db"),
-                        MelvatoUriSsl = $"ws://127.0.0.1:{hub.Port}/connector",
-                        MorseL = new MorseLSettings { MaxRecordBatch = 100, MaxRecordBatchByteSize = 10 * 1024 * 1024, TimeoutInMilliSeconds = 60_000 },
-                        GoogleMaps = new GoogleMapSettings(),
-                        MelvatoCertificate = new MelvatoCertificateSettings { CertificatePath = MakeCertificate(sample.Folder, "agency"), CertificatePassphrase = "test" },
-                        SupportedInterfaceFeatures = new HashSet<InterfaceFeatureV1> { InterfaceFeatureV1.GeneralAvailability }
-                    };
-                    // On its own thread: a delegate that cannot start shows a message box (under Xvfb) instead of returning.
-                    var connector = new InterfaceBuilder<RunContext>().UseDelegate(new ZalveroMelvatoDelegate()).UseConfiguration(configuration)
-                        .UseLogger(new LoggerConfiguration().CreateLogger()).Build();
-                    var run = Task.Run(() => connector.Run(cts.Token));
-
-                    while (!hub.Documents.TryGetValue("Agency", out var agencies) || agencies.Count == 0)
-                    {
-                        Assert.False(run.IsCompleted, run.Exception?.ToString());
-                        await Task.Delay(200, cts.Token);
+                        while (!hub.Documents.TryGetValue("Agency", out var agencies) || agencies.Count == 0)
+                        {
+                            Assert.False(stopped.Event.IsSet, "the interface stopped");
+                            await Task.Delay(200, cts.Token);
+                        }
+                        await job(hub, Guid.Parse(await registered.Task));
                     }
-                    await job(hub, Guid.Parse(await registered.Task));
-                    cts.Cancel();
+                    finally
+                    {
+                        manager.StopMelvatoInterface();
+                        Assert.True(stopped.Event.Wait(TimeSpan.FromMinutes(1)));
+                        // 180's store is named relative to the installation folder: the next test's is another file under the same name.
+                        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+                    }
                 }
                 finally
                 {
                     Environment.CurrentDirectory = previous;
                 }
+            }
+        }
+
+        /// <summary>Set when 180's manager posts that the interface stopped (its run ended).</summary>
+        private class Stopped : QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces.IEventBoardSubscriber
+        {
+            public readonly ManualResetEventSlim Event = new ManualResetEventSlim();
+
+            public void EventBoard_EventPosted(object sender, EventArgs e)
+            {
+                if (e is QuaveVik.Zalvero.State.Generic.WeakEvents.Events.HostInterfaceStoppedEventArgs) Event.Set();
             }
         }
 
@@ -192,6 +212,12 @@ namespace FieldOps.Tests
             // On connection the hub's customer agency is kept in the renew certificate screen's setting (FORenewCer, read as the screen reads it).
             var renewal = new QuaveVik.Zalvero.State.Generic.DataAccess.COMMON.ZalveroSettings(new QuaveVik.Zalvero.State.Generic.WeakEvents.EventBoard(), Environment.CurrentDirectory + "/").GetSetting("FORenewCer", "MPS", "1", "", "01", true);
             Assert.Equal(hub.CustomerAgencyId.ToString(), new FieldOpsRenewCertConfigString { AutoTrimFields = true, tRecBuffer = renewal }.CustomerAgencyID);
+            // The loop goes on pass after pass (each opens with a ping) on its one connection, message center documents included (180 turns Messaging on).
+            int pings = 0, registrations = 0;
+            hub.Log += text => { if (text == "call Ping") Interlocked.Increment(ref pings); };
+            hub.Registered += id => Interlocked.Increment(ref registrations);
+            Assert.True(SpinWait.SpinUntil(() => pings >= 3 || registrations > 0, TimeSpan.FromMinutes(1)));
+            Assert.Equal(0, registrations);
         });
 
         [Fact]
@@ -206,6 +232,38 @@ namespace FieldOps.Tests
                 Assert.Equal(request, answer[1].ToObject<Guid>());
                 Assert.Equal((int)result, (int)answer[0]["AuthenticationResult"]);
                 if (result == AuthenticationResultTypeV1.Success) Assert.Equal("P-OFC1", (string)answer[0]["UserExternalId"]);
+            }
+        });
+
+        /// <summary>The field user sets the unit on the open call Arrived: the bus stamps CURINFO and the unit's POUDISP record of the call. A
+        /// status without a unit is refused as such.</summary>
+        [Fact]
+        public Task FieldUserStatusArrivesTheUnitOnItsCall() => RunOnSample(async (hub, connection) =>
+        {
+            for (var until = DateTime.Now.AddMinutes(1); !(hub.Documents.TryGetValue("EmergencyResource", out var units) && units.ContainsKey("1A10")); await Task.Delay(200))
+                Assert.True(DateTime.Now < until);
+            var backplane = new MelvatoBackplane(new LoggerConfiguration().CreateLogger(), hub);
+            await backplane.SendMessageToConnectionId(connection, "ExecuteCommand", new RequestTokenV1 { RequestId = Guid.NewGuid() },
+                new ExecuteCommandRequestV1 { UserExternalId = "P-OFC1", CommandExternalId = "A:Arrived", TransitionExternalId = "A:Arrived", IncidentExternalId = "2026-000101" });
+            var answer = Next(hub, "ExecuteCommandResponse");
+            Assert.Equal((int)ExecuteCommandResponseTypeV1.InvalidData, (int)answer[1]["ResponseType"]);
+            Assert.Equal("Missing ResponderID-Unable to Process Status Change", (string)answer[1]["FailureMessage"]);
+
+            await backplane.SendMessageToConnectionId(connection, "ExecuteCommand", new RequestTokenV1 { RequestId = Guid.NewGuid() },
+                new ExecuteCommandRequestV1 { UserExternalId = "P-OFC1", CommandExternalId = "A:Arrived", TransitionExternalId = "A:Arrived", EmergencyResourceExternalId = "1A10", IncidentExternalId = "2026-000101" });
+            answer = Next(hub, "ExecuteCommandResponse");
+            Assert.True((int)ExecuteCommandResponseTypeV1.Success == (int)answer[1]["ResponseType"], (string)answer[1]["FailureMessage"]);
+            var quasaLin = new QuaveVik.Zalvero.Common.QuasaLin(Environment.CurrentDirectory + "/");
+            using (var units = new CurinfoDALC(quasaLin.DataFilePath("CURINFO")))
+            using (var onCall = new PoudispDALC(quasaLin.DataFilePath("POUDISP")))
+            {
+                var unit = new Curinfo();
+                Assert.Equal(BtrStatus.OK, units.GetFirst(ref unit, 0));
+                Assert.Equal("A", unit.CurrentUnitStatus.Trim());
+                var record = new Poudisp();
+                Assert.Equal(BtrStatus.OK, onCall.GetFirst(ref record, 0));
+                Assert.Equal(unit.SinceorCheckedTime.Trim(), record.Arrived.Trim());
+                Assert.Equal("OFC1", record.ArrivedBy.Trim());
             }
         });
 

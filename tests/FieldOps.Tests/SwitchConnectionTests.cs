@@ -88,15 +88,9 @@ namespace FieldOps.Tests
         [Fact]
         public void LocalClientChatGoesToTheSwitchAndTheAnswerComesBack()
         {
-            Relay((chatUser, users, client) =>
+            Relay((chatUser, users, client, eventBoard) =>
             {
-                var chat = new MelmeDorChatMessage();
-                chat.Header.DeviceID = "MELMEDOR";
-                chat.Body.ChatMessage = "UNIT 12 AT SCENE";
-                chat.Body.ChatMessageSenders.Add(new MelmeDorChatMessageSender { IdentificationID = "UNIT12" });
-                chat.Body.ChatMessageReceivers.Add(new MelmeDorChatMessageReceiver { IdentificationID = "DISP1" });
-                byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(chat, typeof(MelmeDorChatMessage)) + "\u0003");
-                client.GetStream().Write(data, 0, data.Length);
+                SendChat(client, "UNIT12", "UNIT 12 AT SCENE");
 
                 SwitchMessage relayed = Next(users);
                 Assert.Equal((int)ZalveroMessageType.ChatXWData, relayed.Type);
@@ -127,7 +121,7 @@ namespace FieldOps.Tests
         [Fact]
         public void UnknownSwitchMessageIsAnsweredWithAStatus()
         {
-            Relay((chatUser, users, client) =>
+            Relay((chatUser, users, client, eventBoard) =>
             {
                 string workstation = System.Net.Dns.GetHostName();
                 Send(chatUser, SwitchMessage.Create("2.1", (int)ZalveroMessageType.StateReply, "7", "127.0.0.1", workstation, "NOTHING TO SEE").Record);
@@ -138,9 +132,65 @@ namespace FieldOps.Tests
             });
         }
 
+        /// <summary>A client that drops its connection with a reset (as a client that is killed does) is let go by 180's client
+        /// socket, and the answer for a client that comes after it still reaches that client.</summary>
+        [Fact]
+        public void AnswerReachesAClientAfterAnotherResetItsConnection()
+        {
+            Relay((chatUser, users, client, eventBoard) =>
+            {
+                var gone = new ClientGone();
+                eventBoard.AddSubscriber(gone);
+                int port = ((System.Net.IPEndPoint)client.Client.RemoteEndPoint).Port;
+                using (var dropped = new TcpClient("127.0.0.1", port))
+                {
+                    // Known to 180 once its chat has reached the switch.
+                    SendChat(dropped, "UNIT14", "UNIT 14 CLEAR");
+                    Next(users);
+                    dropped.LingerState = new System.Net.Sockets.LingerOption(true, 0);
+                }
+                Assert.True(gone.Event.Wait(30000));
+                using (var late = new TcpClient("127.0.0.1", port) { ReceiveTimeout = 30000 })
+                {
+                    SendChat(late, "UNIT12", "UNIT 12 AT SCENE");
+                    SwitchMessage relayed = Next(users);
+                    var answer = new MsgZALVEROMessageString { tRecBuffer = relayed.Record };
+                    answer.mhDeviceIDTo = answer.mhDeviceIDFrom;
+                    answer.mhDeviceIDFrom = "127.0.0.1";
+                    Send(chatUser, answer.tRecBuffer);
+                    var back = (MelmeDorChatMessage)SerializerHelper.DeSerializeXML(ReadClient(late), typeof(MelmeDorChatMessage));
+                    Assert.Equal("UNIT 12 AT SCENE", back.Body.ChatMessage.Trim());
+                }
+            });
+        }
+
+        /// <summary>Set when 180's client socket has let a client go.</summary>
+        private class ClientGone : QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces.IEventBoardSubscriber
+        {
+            public readonly ManualResetEventSlim Event = new ManualResetEventSlim();
+
+            public void EventBoard_EventPosted(object sender, System.EventArgs e)
+            {
+                var connection = e as QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.EventArgs.TcpServerConnectedEventArgs;
+                if (connection != null && !connection.IsConnected) Event.Set();
+            }
+        }
+
+        /// <summary>A chat from a local client (036's XML, as 076/105 send it) to the dispatcher DISP1.</summary>
+        private static void SendChat(TcpClient client, string from, string text)
+        {
+            var chat = new MelmeDorChatMessage();
+            chat.Header.DeviceID = "MELMEDOR";
+            chat.Body.ChatMessage = text;
+            chat.Body.ChatMessageSenders.Add(new MelmeDorChatMessageSender { IdentificationID = from });
+            chat.Body.ChatMessageReceivers.Add(new MelmeDorChatMessageReceiver { IdentificationID = "DISP1" });
+            byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(chat, typeof(MelmeDorChatMessage)) + "\u0003");
+            client.GetStream().Write(data, 0, data.Length);
+        }
+
         /// <summary>180's switch connection and client socket as SwitchConnectionView builds them, started from just behind
         /// DoStartup's licence check; a chat user logs on to the switch under the module address 180 sends to.</summary>
-        private static void Relay(Action<TcpClient, FrameReader, TcpClient> job)
+        private static void Relay(Action<TcpClient, FrameReader, TcpClient, EventBoard> job)
         {
             int switchPort = FreePort(), clientPort = FreePort(switchPort + 1);
             using (var sample = new Sample())
@@ -171,7 +221,7 @@ namespace FieldOps.Tests
                         var users = new FrameReader(chatUser.GetStream());
                         Send(chatUser, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ClientLogOn, "1", "127.0.0.1", "", new MSGClientLogOnString { clnPerID1 = "127.0.0.1" }.tRecBuffer).Record.Trim() + "N");
                         Next(users);
-                        job(chatUser, users, client);
+                        job(chatUser, users, client, eventBoard);
                     }
                 }
                 finally
