@@ -53,8 +53,12 @@ public class TorraNexTests
         return port;
     }
 
-    /// <summary>Runs one polling pass of the window, approval rule on, publishing to listenerUrl.</summary>
-    static void Poll(Sample sample, string listenerUrl)
+    /// <summary>
+    /// Runs one polling pass of the window, approval rule on, publishing to listenerUrl. With a submission to wait for,
+    /// the rule is saved as the TorraNex record through the program's ZalveroSettings, Load starts the service by
+    /// itself, and the pass ends when that submission has left pending.
+    /// </summary>
+    static void Poll(Sample sample, string listenerUrl, string startedFor = null)
     {
         string work = Path.Combine(sample.Folder, "work") + "/";
         foreach (string folder in new[] { "export", "generic", "result", "logs" })
@@ -74,10 +78,38 @@ public class TorraNexTests
         cmn["CMNPath"] = sample.Folder + "/COMMON/";
         cmn["CMNDataPath"] = sample.Folder + "/COMMON/DATA/";
 
+        if (startedFor != null)
+        {
+            using (var torraNex = new TorraNex.Utility.ZalveroSettings())
+            {
+                torraNex.StartTime = "12:00 AM";
+                torraNex.EndTime = "11:59 PM";
+                torraNex.PollingInterval = 5;
+                torraNex.SubmissionByApproval = true;
+                torraNex.Save();
+            }
+        }
         using (var form = new TorraNex.Forms.frmContainer())
         {
             Assert.NotEqual(IntPtr.Zero, form.Handle);
+            // An error box at Load would wait for a click: the timer closes it, and the test fails on the closed window.
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (var dialog in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) dialog.Close(); };
+            timer.Start();
             form.GetType().GetMethod("frmContainer_Load", Private).Invoke(form, new object[] { form, EventArgs.Empty });
+            timer.Stop();
+            if (startedFor != null)
+            {
+                // The window stays open, and its worker polls: wait (pumping its log messages) for the case to leave pending.
+                for (int i = 0; Status(sample, startedFor) == "0" && i < 600; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.False(form.IsDisposed);
+                form.GetType().GetMethod("StopService", Private).Invoke(form, new object[] { string.Empty });
+                return;
+            }
             var configuration = form.GetType().GetField("usrConfiguration1", Private).GetValue(form);
             foreach (var rule in new (string, object)[] { ("StartTime", "12:00 AM"), ("EndTime", "11:59 PM"), ("PollingInterval", 0), ("SubmissionByApproval", true), ("SubmissionByTimePeriod", false) })
             {
@@ -112,6 +144,31 @@ public class TorraNexTests
             Assert.Contains("<j:ID>PA00000</j:ID>", published);
             Assert.Contains("<j:ID>24-0101</j:ID>", published);
             Assert.Equal("2", Status(sample, "S24-0101"));
+        }
+    }
+
+    [Fact]
+    public void AConfiguredInstallStartsAtLoadAndPublishesTheApprovedCase()
+    {
+        using (var sample = new Sample())
+        {
+            AddCase(sample, "24-0103");
+            string received = Path.Combine(sample.Folder, "received");
+            int port = FreePort();
+            var listener = Process.Start(new ProcessStartInfo("mono", $"\"{Output}ValdeRa.exe\" {port} \"{received}\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            try
+            {
+                listener.StandardOutput.ReadLine();
+                Poll(sample, $"http://127.0.0.1:{port}/Listener.asmx", "S24-0103");
+            }
+            finally
+            {
+                listener.StandardInput.Close();
+                listener.WaitForExit(5000);
+            }
+
+            Assert.Equal("2", Status(sample, "S24-0103"));
+            Assert.Contains("<j:ID>24-0103</j:ID>", File.ReadAllText(Directory.GetFiles(received).Single()));
         }
     }
 

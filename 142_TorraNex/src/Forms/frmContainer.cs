@@ -26,9 +26,6 @@ namespace TorraNex.Forms
 
     public partial class frmContainer : Form
     {
-        /// <summary>
-        /// Read once at load to check whether Shift is held.
-        /// </summary>
         [DllImport("User32.dll")] private static extern short GetAsyncKeyState(Keys vKey);
         private delegate void EnableDisableAnimationEventHandler(PictureBox pictureBox, bool enable);
         private event EnableDisableAnimationEventHandler EnableDisableAnimation;
@@ -1056,10 +1053,9 @@ namespace TorraNex.Forms
                 // characters throws here, and the catch below closes the form.
                 m_xmlConversion.AgencyORI = m_zalveroSettings.Depart.ORI.Substring(0, 7);
 
-                // GetAsyncKeyState returns a negative value while the key is down. Holding Shift
-                // during load therefore skips the automatic start. Otherwise a configured install
+                // Holding Shift during load skips the automatic start. Otherwise a configured install
                 // waits five seconds and starts polling with an empty case number.
-                if ((m_zalveroSettings.IsConfigured && (GetAsyncKeyState(Keys.ShiftKey) >= 0)))
+                if ((m_zalveroSettings.IsConfigured && (Control.ModifierKeys & Keys.Shift) == 0))
                 {
                     m_pollingEnabled = true;
                     LogMessages(TraceEventType.Verbose, "Waiting 5 seconds to begin ...");
