@@ -125,6 +125,64 @@ public class CoplinkTests
         }
     }
 
+    /// <summary>
+    /// A configured install (the Coplink record saved through the program's ZalveroSettings), its folders as the shipped
+    /// .exe.config names them, under a work folder: Load starts the service by itself, and the approved case comes out
+    /// in the destination folder and is handed to the SFTP upload.
+    /// </summary>
+    [Fact]
+    public void AConfiguredInstallStartsAtLoadAndSendsTheApprovedCaseThroughTheShippedFolders()
+    {
+        using (var sample = new Sample())
+        {
+            sample.AddFile<Incident, IncidentDALC>("INCIDENT", "IncidentNum", "IBRreported*", "IBRmodified*", "ReportDate*", "Troop+Barracks+ReportDate*", "IncidentDate*");
+            AddCase(sample, "24-0005", "20240110", "20240105");
+            string work = Path.Combine(sample.Folder, "work") + "/";
+            var shipped = ((ClientSettingsSection)ConfigurationManager.OpenExeConfiguration(Output + "Coplink_Interface.exe").GetSection("applicationSettings/Coplink_Interface.Properties.Settings")).Settings;
+            foreach (string name in new[] { "ExportPath", "ZALVEROGenericSource", "DestinationPath", "LogPath" })
+            {
+                SetSettings("Coplink_Interface.Properties.Settings", typeof(frmContainer).Assembly, name, work + shipped.Get(name).Value.ValueXml.InnerText);
+            }
+            SetSettings("Coplink_Interface.Properties.Settings", typeof(frmContainer).Assembly, "RMSPath", sample.Folder + "/",
+                "XMLRulesSource", Output + "XML Rules/XMLParseRules.xml", "XSLTRulesSource", Output + "XSLT Rules/PageTemplate.xslt");
+            SetSettings("SelsaNia.Properties.Settings", typeof(SelsaNia.SelsaNia).Assembly,
+                "CMNPath", sample.Folder + "/COMMON/", "CMNDataPath", sample.Folder + "/COMMON/DATA/");
+            using (var coplink = new ZalveroSettings())
+            {
+                coplink.StartTime = "12:00 AM";
+                coplink.EndTime = "11:59 PM";
+                coplink.PollingInterval = 5;
+                coplink.SubmissionByApproval = true;
+                coplink.HostName = "127.0.0.1";
+                coplink.PortNumber = 22;
+                coplink.HistoricalStartDate = "20241231";
+                coplink.Save();
+            }
+
+            using (var form = new frmContainer())
+            {
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                // An error box at Load would wait for a click: the timer closes it, and the test fails on the closed window.
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) => { foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.Close(); };
+                timer.Start();
+                Call(form, "frmContainer_Load", form, EventArgs.Empty);
+                timer.Stop();
+                for (int i = 0; Status(sample, "S24-0005") == "0" && i < 600; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.False(form.IsDisposed);
+                Call(form, "StopService", string.Empty);
+            }
+
+            // Chilkat's unlock refuses the upload, and the submission fails.
+            Assert.Equal(new[] { "PA0000000_S24-0005.xml" }, Directory.GetFiles(work + "Result XML").Select(Path.GetFileName));
+            Assert.Equal("3", Status(sample, "S24-0005"));
+        }
+    }
+
     [Fact]
     public void ByTimePeriodOnlyACaseOlderThanTheDurationIsSent()
     {

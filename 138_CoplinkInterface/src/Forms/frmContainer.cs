@@ -1677,10 +1677,9 @@ namespace Coplink_Interface.Forms
                 // overwrites this value per case.
                 m_xmlConversion.AgencyORI = m_zalveroSettings.Depart.ORI.Substring(0, 7);
 
-                // GetAsyncKeyState sets the high bit of its result while the key is down, which
-                // makes the short negative. So >= 0 means Shift is not held. Holding Shift while
-                // the form loads suppresses the auto-start even when the settings are complete.
-                if (m_zalveroSettings.IsConfigured && (GetAsyncKeyState(Keys.ShiftKey) >= 0))
+                // Holding Shift while the form loads suppresses the auto-start even when the
+                // settings are complete.
+                if (m_zalveroSettings.IsConfigured && (Control.ModifierKeys & Keys.Shift) == 0)
                 {
                     //Auto-start the service.
 
