@@ -40,7 +40,8 @@ namespace QuabeTix.Tests
             _settings["XSLTRulesSource"] = Path.Combine(Output, "XSLT Rules", "SOLRARA.xslt");
             _settings["SourcePath"] = Path.Combine(_root, "Source");
             _settings["DestinationPath"] = Path.Combine(_root, "Destination");
-            _settings["GZipMaximumFileSize"] = 1000000L;
+            // The size limit is the setting's own default: under Mono the user settings of the .exe.config give way to it.
+            _settings["GZipMaximumFileSize"] = long.Parse((string)_settings.Properties["GZipMaximumFileSize"].DefaultValue);
             _settings["EnableGZip"] = _settings["EnableFTP"] = false;
             _settings["Username"] = "jdoe";
             _settings["Password"] = Convert.ToBase64String(Encoding.UTF8.GetBytes("secret"));

@@ -23,12 +23,13 @@ namespace QuabeTix.My
 	}
 
 	// My.Settings: the keys that the code reads, the user settings that the configuration pane saves and the
-	// application settings of the .exe.config (App.config), whose values are the defaults here.
+	// application settings of the .exe.config (App.config), whose values are the defaults here. Under Mono the user
+	// settings of the .exe.config give way to these defaults until the pane saves its own, so they must agree.
 	internal sealed class MySettings : ApplicationSettingsBase
 	{
 		internal static readonly MySettings Default = (MySettings)Synchronized(new MySettings());
 
-		[UserScopedSetting, DefaultSettingValue(@"False")]
+		[UserScopedSetting, DefaultSettingValue(@"True")]
 		public bool UseAutoUpload { get { return (bool)this["UseAutoUpload"]; } set { this["UseAutoUpload"] = value; } }
 		[UserScopedSetting, DefaultSettingValue(@"True")]
 		public bool DisplayActivityMessages { get { return (bool)this["DisplayActivityMessages"]; } set { this["DisplayActivityMessages"] = value; } }
@@ -52,7 +53,7 @@ namespace QuabeTix.My
 		public string FTPDestinationAddress { get { return (string)this["FTPDestinationAddress"]; } set { this["FTPDestinationAddress"] = value; } }
 		[UserScopedSetting, DefaultSettingValue(@"False")]
 		public bool EnableGZip { get { return (bool)this["EnableGZip"]; } set { this["EnableGZip"] = value; } }
-		[UserScopedSetting, DefaultSettingValue(@"0")]
+		[UserScopedSetting, DefaultSettingValue(@"1048576")]
 		public long GZipMaximumFileSize { get { return (long)this["GZipMaximumFileSize"]; } set { this["GZipMaximumFileSize"] = value; } }
 		[UserScopedSetting, DefaultSettingValue(@"http://127.0.0.1:8799/Upload.asmx")]
 		public string UploadWebServiceURL { get { return (string)this["UploadWebServiceURL"]; } set { this["UploadWebServiceURL"] = value; } }
