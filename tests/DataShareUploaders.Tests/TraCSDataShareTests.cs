@@ -90,13 +90,14 @@ namespace DataShareUploaders.Tests
                     var configuration = typeof(frmContainer).GetProperty("usrConfiguration1", Private).GetValue(form);
                     configuration.GetType().GetMethod("StartUploadLabel_Click", Private).Invoke(configuration, new object[] { null, EventArgs.Empty });
 
+                    // TraCS on Windows writes its exports in the ANSI code page, Windows-1252 (the record mark \u00fb is one byte).
                     File.WriteAllText(Path.Combine(_root, "Source", "CN20261201.txt"),
                         "[HEADER]\n" +
                         "\u00fbCITATIONNUMBER,A1234567\n" +
-                        "\u00fbDRIVER,SMITH               JOHN           19800101\n" +
+                        "\u00fbDRIVER,M\u00dcLLER              JOHN           19800101\n" +
                         "\u00fbVIOLATION,46.2-862    SPEEDING 70/55\n" +
                         "\u00fbACTIVITY TYPE,ISSUED\n" +
-                        "[END DATA SUBMISSION]\n");
+                        "[END DATA SUBMISSION]\n", System.Text.Encoding.GetEncoding(1252));
                     // The window logs through Invoke from the watcher's thread: its messages are pumped while waiting
                     // for the finished file.
                     var document = new XmlDocument();
@@ -115,7 +116,7 @@ namespace DataShareUploaders.Tests
                     }
                     var record = document.SelectSingleNode("/ZALVERO/Record[@Type='CN']");
                     Assert.Equal("A1234567", record.SelectSingleNode("CitationNumber").InnerText);
-                    Assert.Equal("SMITH|JOHN|19800101", record.SelectSingleNode("Driver/LastName").InnerText + "|" +
+                    Assert.Equal("M\u00dcLLER|JOHN|19800101", record.SelectSingleNode("Driver/LastName").InnerText + "|" +
                         record.SelectSingleNode("Driver/FirstName").InnerText + "|" + record.SelectSingleNode("Driver/DateOfBirth").InnerText);
                     Assert.Equal("SPEEDING 70/55", record.SelectSingleNode("Violation/Description").InnerText);
                 }

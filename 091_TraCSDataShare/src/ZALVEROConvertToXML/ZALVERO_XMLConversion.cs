@@ -696,7 +696,7 @@ namespace TraCS_Data_Share.ZALVEROConvertToXML
                     this.Records.Capacity = 73000000;
                     Thread.Sleep(0);
                     this.filesystem = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-                    this.strReader = new StreamReader(this.filesystem, Encoding.Default);
+                    this.strReader = new StreamReader(this.filesystem, Encoding.GetEncoding(1252));
                     this.strReader.BaseStream.Seek(0L, SeekOrigin.Begin);
                     while (this.strReader.Peek() > -1)
                     {
