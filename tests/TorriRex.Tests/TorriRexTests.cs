@@ -67,6 +67,9 @@ public class TorriRexTests
                     Assert.StartsWith("TorriRex:", relay.StandardOutput.ReadLine());
                     workstation.LogOn();
                     workstation.Receive();
+                    // A peer that connects and leaves first: the relay stays up and goes on serving the next one.
+                    new TcpClient("127.0.0.1", xmlPort).Close();
+                    Assert.False(relay.WaitForExit(2000));
                     using (var peer = new TcpClient("127.0.0.1", xmlPort))
                     {
                         string query = "<ZalveroCrossAgencyExchangeSearchPersonQuery><RoutingInformation><EndPointFrom><EndPointID>PA0000001</EndPointID></EndPointFrom>"
@@ -88,7 +91,7 @@ public class TorriRexTests
                 }
                 finally
                 {
-                    relay.Kill();
+                    if (!relay.HasExited) relay.Kill();
                 }
             }
         }

@@ -570,7 +570,7 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
                     {
                         _connectedClientsList.Remove(client);
                     }
-                    Socket socket = _workerSocketList.Where(s => s.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint).First();
+                    Socket socket = _workerSocketList.Where(s => s.RemoteEndPoint.Equals(tmpSocketPacket.CurrentSocket.RemoteEndPoint)).First();
                     if (socket != null)
                     {
                         socket.Shutdown(SocketShutdown.Both);
