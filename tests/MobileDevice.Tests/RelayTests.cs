@@ -27,39 +27,60 @@ namespace MobileDevice.Tests
         [Fact]
         public void DeviceChatMessageGoesToTheSwitchAndTheAnswerComesBack()
         {
+            Relay(null, Chat);
+        }
+
+        /// <summary>A device that connects and leaves is dropped from the device sockets: the answers to a live device's
+        /// chats, sent to every device socket, still reach it (a socket left behind fails the send after the first).</summary>
+        [Fact]
+        public void ChatAnswerReachesTheLiveDeviceAfterAnotherDeviceLeft()
+        {
             Relay(null, (chatUser, users, device) =>
             {
-                var chat = new MelmeDorChatMessage();
-                chat.Header.DeviceID = "MELMEDOR";
-                chat.Body.ChatMessage = "UNIT 12 AT SCENE";
-                chat.Body.ChatMessageSenders.Add(new MelmeDorChatMessageSender { IdentificationID = "UNIT12" });
-                chat.Body.ChatMessageReceivers.Add(new MelmeDorChatMessageReceiver { IdentificationID = "DISP1" });
-                byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(chat, typeof(MelmeDorChatMessage)) + "\u0003");
-                device.GetStream().Write(data, 0, data.Length);
-
-                SwitchMessage relayed = Next(users);
-                Assert.Equal((int)ZalveroMessageType.ChatXWData, relayed.Type);
-                var inner = new MsgZALVEROMessageString { tRecBuffer = relayed.Body };
-                var chatData = new MsgChatDataString { tRecBuffer = inner.VarPortion };
-                Assert.Equal("UNIT 12 AT SCENE", chatData.VarPortion.Trim());
-                Assert.Equal("UNIT12", chatData.cdIDFrom.Trim());
-
-                // The chat user answers through the switch, which forwards it on 123's data socket (its pipe).
-                chatData.cdIDFrom = "DISP1";
-                chatData.cdIDTO = "UNIT12";
-                chatData.VarPortion = "10-4";
-                inner.VarPortion = chatData.tRecBuffer;
-                inner.mhMsgBodyLength = inner.VarPortion.Length.ToString();
-                var answer = new MsgZALVEROMessageString { tRecBuffer = relayed.Record };
-                answer.mhDeviceIDTo = answer.mhDeviceIDFrom;
-                answer.mhDeviceIDFrom = "127.0.0.1";
-                answer.VarPortion = inner.tRecBuffer;
-                answer.mhMsgBodyLength = answer.VarPortion.TrimEnd().Length.ToString();
-                Answer(chatUser, answer);
-                var back = (MelmeDorChatMessage)SerializerHelper.DeSerializeXML(ReadDevice(device), typeof(MelmeDorChatMessage));
-                Assert.Equal("10-4", back.Body.ChatMessage.Trim());
-                Assert.Equal("DISP1", back.Body.ChatMessageSenders[0].IdentificationID.Trim());
+                int port = ((System.Net.IPEndPoint)device.Client.RemoteEndPoint).Port;
+                using (new TcpClient("127.0.0.1", port))
+                {
+                }
+                using (var live = new TcpClient("127.0.0.1", port) { ReceiveTimeout = 30000 })
+                {
+                    Chat(chatUser, users, live);
+                    Chat(chatUser, users, live);
+                }
             });
+        }
+
+        private static void Chat(TcpClient chatUser, FrameReader users, TcpClient device)
+        {
+            var chat = new MelmeDorChatMessage();
+            chat.Header.DeviceID = "MELMEDOR";
+            chat.Body.ChatMessage = "UNIT 12 AT SCENE";
+            chat.Body.ChatMessageSenders.Add(new MelmeDorChatMessageSender { IdentificationID = "UNIT12" });
+            chat.Body.ChatMessageReceivers.Add(new MelmeDorChatMessageReceiver { IdentificationID = "DISP1" });
+            byte[] data = Encoding.ASCII.GetBytes("\u0002" + SerializerHelper.SerializeXML(chat, typeof(MelmeDorChatMessage)) + "\u0003");
+            device.GetStream().Write(data, 0, data.Length);
+
+            SwitchMessage relayed = Next(users);
+            Assert.Equal((int)ZalveroMessageType.ChatXWData, relayed.Type);
+            var inner = new MsgZALVEROMessageString { tRecBuffer = relayed.Body };
+            var chatData = new MsgChatDataString { tRecBuffer = inner.VarPortion };
+            Assert.Equal("UNIT 12 AT SCENE", chatData.VarPortion.Trim());
+            Assert.Equal("UNIT12", chatData.cdIDFrom.Trim());
+
+            // The chat user answers through the switch, which forwards it on 123's data socket (its pipe).
+            chatData.cdIDFrom = "DISP1";
+            chatData.cdIDTO = "UNIT12";
+            chatData.VarPortion = "10-4";
+            inner.VarPortion = chatData.tRecBuffer;
+            inner.mhMsgBodyLength = inner.VarPortion.Length.ToString();
+            var answer = new MsgZALVEROMessageString { tRecBuffer = relayed.Record };
+            answer.mhDeviceIDTo = answer.mhDeviceIDFrom;
+            answer.mhDeviceIDFrom = "127.0.0.1";
+            answer.VarPortion = inner.tRecBuffer;
+            answer.mhMsgBodyLength = answer.VarPortion.TrimEnd().Length.ToString();
+            Answer(chatUser, answer);
+            var back = (MelmeDorChatMessage)SerializerHelper.DeSerializeXML(ReadDevice(device), typeof(MelmeDorChatMessage));
+            Assert.Equal("10-4", back.Body.ChatMessage.Trim());
+            Assert.Equal("DISP1", back.Body.ChatMessageSenders[0].IdentificationID.Trim());
         }
 
         [Fact]

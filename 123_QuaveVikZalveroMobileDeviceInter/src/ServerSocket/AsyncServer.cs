@@ -579,7 +579,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                             _connectedClientsList.Remove(tmpConnectedClient);
                         }
 
-                        Socket tmpSocket = _workerSocketList.Where(s => s.RemoteEndPoint == _socketData.CurrentSocket.RemoteEndPoint).First();
+                        Socket tmpSocket = _workerSocketList.Where(s => s.RemoteEndPoint.Equals(_socketData.CurrentSocket.RemoteEndPoint)).First();
                         if (tmpSocket != null) {
                             tmpSocket.Shutdown(SocketShutdown.Both);
                             _workerSocketList.Remove(tmpSocket);
