@@ -1,10 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Linq;
+using QuaveVik.Zalvero.CadExchange.Host.Common.EventArgs;
 using QuaveVik.Zalvero.CadExchange.Host.Managers;
 using QuaveVik.Zalvero.CadExchange.Host.Models;
 using QuaveVik.Zalvero.CadExchange.Host.Services;
+using QuaveVik.Zalvero.CadExchange.Host.Views;
+using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Enumerations;
+using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using Xunit;
 
@@ -54,6 +62,65 @@ public class SettingsTests : IDisposable
         var delivery = new ExportDeliveryService(_board);
         Assert.Equal("/opt/cad/out", delivery.GetFilePath("FilePath", folder));
         Assert.Equal("CAD", delivery.GetFileNamePrefix("FileNamePrefix", folder));
+    }
+
+    // The call trigger screen with the installation the window hands it (made from the configured folders): Save asks
+    // for the logon (CanSaveSettings), checks it and the operator's department-file right there, and writes the triggers.
+    [Fact]
+    public void TriggerScreenSavesAfterTheLogonOfAnOperatorWithTheRight()
+    {
+        using (var sample = new Sample())
+        {
+            sample.AddFile<FFCodes, FFCodesDALC>("FFCODES", "ID", "LastName*", "Troop+Barracks*", "MobileID*", "ModifiedDate+ModifiedTime*", "LogOnID*");
+            sample.AddFile<LogOnLog, LogOnLogDALC>("LOGONLOG", "LogOnId+LogonType+NetworkId+CreatedDate+CreatedTime+CreatedSec");
+            sample.AddFile<USR2GRP, USR2GRPDALC>("USR2GRP", "ID+GroupID", "GroupID+ID*", "ID+GroupID*");
+            using (var logons = new LOGONDALC(sample.Environment.DataFilePath("LOGON")))
+            using (var officers = new FFCodesDALC(sample.Environment.DataFilePath("FFCODES")))
+            using (var security = new SecurityDALC(sample.Environment.DataFilePath("SECURITY")))
+            {
+                var logon = new LOGON { LogOnID = "CLERK", Password = "CLERKPW", ExpDate = "99999999", ActiveYN = "Y", EnabledYN = "Y", NumberOfConsecutiveFailures = "0" };
+                var officer = new FFCodes { ID = "CLERK", LogOnID = "CLERK", LastName = "CLERK" };
+                var all = new Security { ID = "CLERK", SysType = "*" };
+                var mps = new Security { ID = "CLERK", SysType = "D", SecString = "Y" };
+                Assert.Equal(BtrStatus.OK, logons.Insert(ref logon));
+                Assert.Equal(BtrStatus.OK, officers.Insert(ref officer));
+                Assert.Equal(BtrStatus.OK, security.Insert(ref all));
+                Assert.Equal(BtrStatus.OK, security.Insert(ref mps));
+            }
+            ConfigurationManager manager = Load();
+
+            var messages = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var fields = dialog.Controls.OfType<TextBox>().ToList();
+                    if (fields.Count == 2)
+                    {
+                        fields[0].Text = "CLERK";
+                        fields[1].Text = "CLERKPW";
+                        dialog.Controls.OfType<Button>().Single().PerformClick();
+                    }
+                    else
+                    {
+                        messages.Add(dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) as string);
+                        dialog.Close();
+                    }
+                }
+            };
+            using (var screen = new CallTriggerView(manager, _board, new QuaveVik.Zalvero.Common.QuasaLin(sample.Folder)))
+            {
+                _board.PostEvent(this, new XmlUpdatedEventArgs("EXP1", manager.GetExportSettings(), "callTriggersView1"));
+                screen.CallNarrative = true;
+                timer.Start();
+                typeof(CallTriggerView).GetMethod("buttonSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                timer.Stop();
+            }
+
+            Assert.Equal(new[] { "Call triggers successfully saved." }, messages);
+            Assert.True(new CallTriggerService(_board).GetCallTrigger("CallNarrative", Load().GetCallTriggers("EXP1")));
+        }
     }
 
     // The interface starts only from a file holding every section; the shipped default is one.
