@@ -764,33 +764,40 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // Our call C200, which the partner P2 holds as C300, linked to the id C200 goes out by (CADEXLNK, as sending the
+        // call and taking it in link them); our units P12 (U7) and P9 (U9, for the partner's P12 in TRANCODE), available.
+        static DataFiles SharedCallFiles(Sample sample)
+        {
+            DataFiles files = CadFiles.Create();
+            AddTranslations(sample);
+            AddLinksAndSubmissions(sample);
+            using (var trancode = new TranCodeDALC(sample.Environment.DataFilePath("TRANCODE")))
+            using (var links = new CadExLnkDALC(sample.Environment.DataFilePath("CADEXLNK")))
+            {
+                var row = new TranCode { ForApi = "P2", Table = "CR", YourCode = "U9", TheirCode = "P12", PrimaryCodeYN = "Y" };
+                trancode.Insert(ref row);
+                var ours = new CadExLnk { CallNum = "C200", API = "P2", ExternalGUID = "{C200-LINK}" };
+                links.Insert(ref ours);
+                var theirs = new CadExLnk { CallNum = "C300", EntityType = "@P2", API = "P2", ExternalGUID = "{C200-LINK}" };
+                links.Insert(ref theirs);
+            }
+            files.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P12", Unit = "U7", CurrentUnitStatus = "P" },
+                new Curinfo { CODETYPE = "P", KeyCode = "P9", Unit = "U9", CurrentUnitStatus = "P" });
+            files.Insert("DISPATCH", new Dispatch { CallNum = "C200" }, new Dispatch { CallNum = "C300" });
+            files.Insert("OPENCALL", new OpenCall { CallNum = "C200" }, new OpenCall { CallNum = "C300" });
+            Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            return files;
+        }
+
         // Our unit P12 is dispatched by the CAD bus's responder tools to our call C200, which the partner (here this
-        // server's own inbound side, at the client's address) holds as C300, linked to the id C200 goes out by
-        // (CADEXLNK, as sending the call and taking it in link them): the partner dispatches its unit for our P12
-        // (TRANCODE: U9, the unit of P9) on C300.
+        // server's own inbound side, at the client's address) holds as C300 (SharedCallFiles): the partner dispatches
+        // its unit for our P12 (TRANCODE: U9, the unit of P9) on C300.
         [Fact]
         public void UnitDispatchedInTheCadFiles_DispatchedByThePartnerOnItsCall()
         {
             using (var sample = new Sample())
-            using (DataFiles files = CadFiles.Create())
+            using (DataFiles files = SharedCallFiles(sample))
             {
-                AddTranslations(sample);
-                AddLinksAndSubmissions(sample);
-                using (var trancode = new TranCodeDALC(sample.Environment.DataFilePath("TRANCODE")))
-                using (var links = new CadExLnkDALC(sample.Environment.DataFilePath("CADEXLNK")))
-                {
-                    var row = new TranCode { ForApi = "P2", Table = "CR", YourCode = "U9", TheirCode = "P12", PrimaryCodeYN = "Y" };
-                    trancode.Insert(ref row);
-                    var ours = new CadExLnk { CallNum = "C200", API = "P2", ExternalGUID = "{C200-LINK}" };
-                    links.Insert(ref ours);
-                    var theirs = new CadExLnk { CallNum = "C300", EntityType = "@P2", API = "P2", ExternalGUID = "{C200-LINK}" };
-                    links.Insert(ref theirs);
-                }
-                files.Insert("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P12", Unit = "U7", CurrentUnitStatus = "P" },
-                    new Curinfo { CODETYPE = "P", KeyCode = "P9", Unit = "U9", CurrentUnitStatus = "P" });
-                files.Insert("DISPATCH", new Dispatch { CallNum = "C200" }, new Dispatch { CallNum = "C300" });
-                files.Insert("OPENCALL", new OpenCall { CallNum = "C200" }, new OpenCall { CallNum = "C300" });
-                Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
                 var api = new Api { Name = "P2" };
                 CadPacketManagerOutbound outbound;
                 var manager = Start(sample, api, new ConcurrentDictionary<string, string>(), out _, out outbound);
@@ -820,6 +827,43 @@ namespace Cad2Cad.Tests
                     screen.ShutDown();
                     mdb.Dispose();
                     sender.Dispose();
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
+        // The partner's unit P12 (our U9, the unit of P9) dispatched to its copy of our call C200 (SharedCallFiles): its
+        // UnitStatusUpdate names C200 in ToID by the link id C200 went out by, and P9 is dispatched on C200.
+        [Fact]
+        public void PartnersUnitOnOurCall_DispatchedOnOurCall()
+        {
+            using (var sample = new Sample())
+            using (DataFiles files = SharedCallFiles(sample))
+            {
+                var responders = new ConcurrentDictionary<string, string>();
+                responders["P9"] = "<MDBResponder><RESPONDERID Value=\"P9\" /><RESPONDERTABLE Value=\"1\" /><CurInfoRec><UNIT Value=\"U9\" /></CurInfoRec></MDBResponder>";
+                var manager = Start(sample, new Api { Name = "P2" }, responders, out _, out _);
+                try
+                {
+                    using (var client = new ClientHost("Cad2CadPartner", 60000, 60000))
+                    {
+                        client.OpenChannel();
+                        client.UnitStatusUpdate("<CadPacket xmlns:r=\"http://maine.gov/dps/CADInformationExchange/UnitStatusUpdate/Root/1.0\" "
+                            + "xmlns:x=\"http://maine.gov/dps/CADInformationExchange/UnitStatusUpdate/Extension/1.0\" xmlns:nc=\"http://niem.gov/niem/niem-core/2.0\">"
+                            + "<MessageType>UnitStatusUpdate</MessageType><Header><TransID>6</TransID><FromID>{P2-LINK}</FromID><ToID>{C200-LINK}</ToID><TimeStamp>"
+                            + DateTime.Now.ToString("s") + "</TimeStamp><Api /></Header><Body><r:UnitStatusUpdate><x:Unit><x:UnitIdentification><nc:IdentificationID>P12</nc:IdentificationID>"
+                            + "</x:UnitIdentification><x:UnitStatus><nc:StatusText>D</nc:StatusText><nc:StatusDate><nc:DateTime>" + DateTime.Now.ToString("s") + "</nc:DateTime></nc:StatusDate></x:UnitStatus></x:Unit></r:UnitStatusUpdate></Body></CadPacket>");
+                        Assert.Null(client.Error);
+                    }
+                    Curinfo unit = null;
+                    for (int i = 0; i < 100 && (unit == null || unit.CurrentUnitStatus.Trim() != "D"); i++, Thread.Sleep(100))
+                    {
+                        unit = files.Read("CURINFO", new Curinfo { CODETYPE = "P", KeyCode = "P9" });
+                    }
+                    Assert.Equal("C200", unit.ONCALLNUM.Trim());
+                }
+                finally
+                {
                     manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
                 }
             }

@@ -1315,6 +1315,12 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                         _traceLogSource.TraceEvent(TraceEventType.Information, 3, "{0}:{1}  {2}:{3}  {4}", "ClassName", "CadPacketManagerInbound", "MethodName", "DoUnitStatusUpdateWorker", "AddCad2CadResponder(responderID, System.DateTime.Now) : key = " + responderID + "value = " + DateTime.Now.ToString());
 
+                        // A partner's unit on a call that went out from here names our call by the
+                        // link id it went out by (ToID); that link's call is the call. Any other
+                        // ToID is taken as a call number.
+                        string linkedCallNum = string.IsNullOrEmpty(toID) ? string.Empty : dbHelper.GetCad2Cad2CallLinkGuid(toID, api, EntityType.Call).Trim();
+                        toID = string.IsNullOrEmpty(linkedCallNum) ? toID : linkedCallNum;
+
                         // No bus step runs without a responder ID; the update is only traced as
                         // skipped. An unknown unit therefore never changes any responder.
                         if (!string.IsNullOrEmpty(responderID))

@@ -740,8 +740,9 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
         /// </summary>
         /// <param name="fromID">fromID guid</param>
         /// <param name="apiName">The api name</param>
+        /// <param name="entityType">API: the partner's call linked here; Call: our own call that went out by the guid.</param>
         /// <returns>The linked call number, or an empty string.</returns>
-        public string GetCad2Cad2CallLinkGuid(string fromID, string apiName)
+        public string GetCad2Cad2CallLinkGuid(string fromID, string apiName, EntityType entityType = EntityType.API)
         {
             string fromIDFieldValue = string.Empty;
             
@@ -749,7 +750,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             {
                 // The caller passes the bare API name, and the "@" prefix is added here to match
                 // the stored entity type.
-                apiName = "@" + apiName;
+                string entityTypeValue = entityType == EntityType.API ? "@" + apiName : EntityHelper.GetEntityValueFromEnum(entityType);
                 OpenFileCadExLnk();
                 using (CadExLnk cadexlnk = new CadExLnk())
                 {
@@ -758,9 +759,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     foreach (CadExLnk cadexlnkObj in _cadexlnkDALC.GetList(cadexlnk, 1))
                     {
                         cadexlnkObj.AutoTrimFields = true;
-                        // Only the entity type is compared, not the API field or the call. The
-                        // first link with this GUID and type decides the call number.
-                        if (cadexlnkObj.EntityType == apiName)
+                        // Only the entity type is compared for a partner's call, not the API field
+                        // or the call; our own call's link keeps the API apart. The first link with
+                        // this GUID and type decides the call number.
+                        if (cadexlnkObj.EntityType == entityTypeValue && (entityType == EntityType.API || cadexlnkObj.API == apiName))
                         {
                             fromIDFieldValue = cadexlnkObj.CallNum;
                             break;
