@@ -1318,8 +1318,11 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         // A partner's unit on a call that went out from here names our call by the
                         // link id it went out by (ToID); that link's call is the call. Any other
                         // ToID is taken as a call number.
-                        string linkedCallNum = string.IsNullOrEmpty(toID) ? string.Empty : dbHelper.GetCad2Cad2CallLinkGuid(toID, api, EntityType.Call).Trim();
-                        toID = string.IsNullOrEmpty(linkedCallNum) ? toID : linkedCallNum;
+                        string linkedCallNum;
+                        if (!string.IsNullOrEmpty(toID) && dbHelper.GetCadExLinkCreatedIDDateTimeSec(toID, EntityType.Call, api).TryGetValue("CallNum", out linkedCallNum))
+                        {
+                            toID = linkedCallNum;
+                        }
 
                         // No bus step runs without a responder ID; the update is only traced as
                         // skipped. An unknown unit therefore never changes any responder.

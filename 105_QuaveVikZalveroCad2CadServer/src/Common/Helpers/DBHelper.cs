@@ -673,6 +673,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                             dictionary.Add("Time", cadexlnkobj.CreatedTime);
                             dictionary.Add("Sec", cadexlnkobj.CreatedSec);
                             dictionary.Add("EntityType", cadexlnkobj.EntityType);
+                            dictionary.Add("CallNum", cadexlnkobj.CallNum);
                             // Only the first matching link is used. Without the break, a second
                             // match would make Dictionary.Add throw on a duplicate key, and the
                             // whole result would be lost to the catch.
@@ -740,9 +741,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
         /// </summary>
         /// <param name="fromID">fromID guid</param>
         /// <param name="apiName">The api name</param>
-        /// <param name="entityType">API: the partner's call linked here; Call: our own call that went out by the guid.</param>
         /// <returns>The linked call number, or an empty string.</returns>
-        public string GetCad2Cad2CallLinkGuid(string fromID, string apiName, EntityType entityType = EntityType.API)
+        public string GetCad2Cad2CallLinkGuid(string fromID, string apiName)
         {
             string fromIDFieldValue = string.Empty;
             
@@ -750,7 +750,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             {
                 // The caller passes the bare API name, and the "@" prefix is added here to match
                 // the stored entity type.
-                string entityTypeValue = entityType == EntityType.API ? "@" + apiName : EntityHelper.GetEntityValueFromEnum(entityType);
+                apiName = "@" + apiName;
                 OpenFileCadExLnk();
                 using (CadExLnk cadexlnk = new CadExLnk())
                 {
@@ -759,10 +759,9 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     foreach (CadExLnk cadexlnkObj in _cadexlnkDALC.GetList(cadexlnk, 1))
                     {
                         cadexlnkObj.AutoTrimFields = true;
-                        // Only the entity type is compared for a partner's call, not the API field
-                        // or the call; our own call's link keeps the API apart. The first link with
-                        // this GUID and type decides the call number.
-                        if (cadexlnkObj.EntityType == entityTypeValue && (entityType == EntityType.API || cadexlnkObj.API == apiName))
+                        // Only the entity type is compared, not the API field or the call. The
+                        // first link with this GUID and type decides the call number.
+                        if (cadexlnkObj.EntityType == apiName)
                         {
                             fromIDFieldValue = cadexlnkObj.CallNum;
                             break;
