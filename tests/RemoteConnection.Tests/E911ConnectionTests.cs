@@ -149,24 +149,25 @@ namespace RemoteConnection.Tests
                 ConnectionManager.connectionGroups.Remove("E911TCP");
                 ConnectionManager.connectionGroups.Add("E911TCP", group);
                 Assert.True(ConnectionManager.StartConnectionGroup("E911TCP", false, null, new EventBoard()));
+                // The device stays connected until the connection has stopped (see InformCadCallTests).
+                System.Net.Sockets.TcpClient device = null;
                 try
                 {
-                    using (var device = new System.Net.Sockets.TcpClient("127.0.0.1", 8911))
-                    {
-                        // The device's heartbeat (Heartbeat 4842, "HB") is acknowledged to the device.
-                        device.GetStream().Write(Encoding.ASCII.GetBytes("HB"), 0, 2);
-                        var ack = new byte[2];
-                        device.ReceiveTimeout = 30000;
-                        Assert.Equal(2, device.GetStream().Read(ack, 0, 2));
-                        Assert.Equal(new byte[] { 0x06, 0x06 }, ack);
-                        device.GetStream().Write(AniAli("11:30", "VOIP"), 0, 92);
-                        E911Call call = Calls(sample, 1).Single();
-                        Assert.Equal("VOIP", call.ClassofService.Trim());
-                    }
+                    device = new System.Net.Sockets.TcpClient("127.0.0.1", 8911);
+                    // The device's heartbeat (Heartbeat 4842, "HB") is acknowledged to the device.
+                    device.GetStream().Write(Encoding.ASCII.GetBytes("HB"), 0, 2);
+                    var ack = new byte[2];
+                    device.ReceiveTimeout = 30000;
+                    Assert.Equal(2, device.GetStream().Read(ack, 0, 2));
+                    Assert.Equal(new byte[] { 0x06, 0x06 }, ack);
+                    device.GetStream().Write(AniAli("11:30", "VOIP"), 0, 92);
+                    E911Call call = Calls(sample, 1).Single();
+                    Assert.Equal("VOIP", call.ClassofService.Trim());
                 }
                 finally
                 {
                     ConnectionManager.StopConnectionGroup("E911TCP", false, null);
+                    device?.Close();
                 }
             });
         }

@@ -67,33 +67,35 @@ namespace RemoteConnection.Tests
                     ConnectionManager.connectionGroups.Remove("E911TCP");
                     ConnectionManager.connectionGroups.Add("E911TCP", group);
                     Assert.True(ConnectionManager.StartConnectionGroup("E911TCP", false, null, new EventBoard()));
+                    // The device stays connected until the connection has stopped: a device that leaves at the moment
+                    // the server closes its sockets races the server's own removal of it from its socket list.
+                    TcpClient device = null;
                     try
                     {
-                        using (var device = new TcpClient("127.0.0.1", 8911))
+                        device = new TcpClient("127.0.0.1", 8911);
+                        device.GetStream().Write(Encoding.ASCII.GetBytes("\x02" + "2" + "01" + "12/13" + "10:00" + "5555550123" + "JOHN SMITH".PadRight(20)
+                            + "100".PadRight(6) + "MAIN".PadRight(20) + "SAMPLETOWN".PadRight(15) + "PA" + "RESD" + "\x03"), 0, 92);
+                        // The call is written first (DISPATCH, OPENCALL), its party after it (CALLPRTY).
+                        Dispatch call = null;
+                        Callprty party = null;
+                        for (int i = 0; i < 300 && party == null; i++)
                         {
-                            device.GetStream().Write(Encoding.ASCII.GetBytes("\x02" + "2" + "01" + "12/13" + "10:00" + "5555550123" + "JOHN SMITH".PadRight(20)
-                                + "100".PadRight(6) + "MAIN".PadRight(20) + "SAMPLETOWN".PadRight(15) + "PA" + "RESD" + "\x03"), 0, 92);
-                            // The call is written first (DISPATCH, OPENCALL), its party after it (CALLPRTY).
-                            Dispatch call = null;
-                            Callprty party = null;
-                            for (int i = 0; i < 300 && party == null; i++)
-                            {
-                                Thread.Sleep(200);
-                                using (var dalc = new DispatchDALC(mps.DataFilePath("DISPATCH")))
-                                    call = dalc.GetList(new Dispatch(), -1).FirstOrDefault();
-                                using (var dalc = new CallprtyDALC(mps.DataFilePath("CALLPRTY")))
-                                    party = dalc.GetList(new Callprty(), -1).SingleOrDefault();
-                            }
-                            Assert.NotNull(call);
-                            Assert.Equal("MAIN", call.StreetName.Trim());
-                            Assert.Contains("77", call.CallNum);
-                            Assert.NotNull(party);
-                            Assert.Equal("5555550123", party.HomePhone.Trim());
+                            Thread.Sleep(200);
+                            using (var dalc = new DispatchDALC(mps.DataFilePath("DISPATCH")))
+                                call = dalc.GetList(new Dispatch(), -1).FirstOrDefault();
+                            using (var dalc = new CallprtyDALC(mps.DataFilePath("CALLPRTY")))
+                                party = dalc.GetList(new Callprty(), -1).SingleOrDefault();
                         }
+                        Assert.NotNull(call);
+                        Assert.Equal("MAIN", call.StreetName.Trim());
+                        Assert.Contains("77", call.CallNum);
+                        Assert.NotNull(party);
+                        Assert.Equal("5555550123", party.HomePhone.Trim());
                     }
                     finally
                     {
                         ConnectionManager.StopConnectionGroup("E911TCP", false, null);
+                        device?.Close();
                     }
                 }
                 finally
