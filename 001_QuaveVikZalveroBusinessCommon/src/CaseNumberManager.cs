@@ -2117,7 +2117,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                             returnValue = arrestObject.ArrestNum.Trim();
                             break;
                         }
-                        arrestDALC.GetPrevious(ref arrestObject);
+                        arrestDALC.GetPrevious(ref arrestObject, 5);
                     }
                 }
             } else {

@@ -107,5 +107,31 @@ namespace BusinessCommon.Tests
                 }
             }
         }
+
+        // Call-derived numbering: an OBTN is matched against each arrest's, newest arrest date (key 5) first.
+        [Fact]
+        public void AnObtnFindsAnArrestOlderThanTheNewest()
+        {
+            using (var sample = new Sample())
+            {
+                var depart = sample.Environment.Depart;
+                depart.State = "MA";
+                depart.AllowCaseNumGenYNM = "C";
+                depart.OBTNcode = "123";
+                sample.Environment.SaveDepartFile();
+                using (var arrests = new ArrestDALC(sample.Environment.DataFilePath("ARREST")))
+                {
+                    foreach (string n in new[] { "15", "16", "17" })
+                    {
+                        var arrest = new Arrest { ArrestNum = "26-" + n + "-AR", ArrestDate = "202601" + n };
+                        Assert.Equal(BtrStatus.OK, arrests.Insert(ref arrest));
+                    }
+                }
+                using (var manager = new CaseNumberManager(sample.Environment))
+                {
+                    Assert.Equal("26-16-AR", manager.OBTN2CaseNum("T123202600016"));
+                }
+            }
+        }
     }
 }

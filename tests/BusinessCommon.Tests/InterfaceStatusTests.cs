@@ -31,5 +31,18 @@ namespace BusinessCommon.Tests
                 }
             }
         }
+
+        // Two workstations run one interface type: the second one finds its own row, read on key 1 past the first.
+        [Fact]
+        public void TheSecondWorkstationOfATypeFindsItsRow()
+        {
+            using (var sample = new Sample())
+            using (var manager = new InterfaceStatusManager(sample.Environment))
+            {
+                Assert.True(manager.SaveInterfaceStatus(enInterfaceType.enitCrash, enInterfaceStatus.enISActive, "WS1", "1.0"));
+                Assert.True(manager.SaveInterfaceStatus(enInterfaceType.enitCrash, enInterfaceStatus.enISActive, "WS2", "1.0"));
+                Assert.Equal("WS2", manager.GetInterfaceStatus(enInterfaceType.enitCrash, "WS2")?.WorkstationId.Trim());
+            }
+        }
     }
 }

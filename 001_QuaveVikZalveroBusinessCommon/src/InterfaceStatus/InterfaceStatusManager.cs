@@ -110,7 +110,7 @@ namespace QuaveVik.Zalvero.Business.Common.InterfaceStatus
                             aInterfaceStatus.tRecBuffer = aRecord.tRecBuffer;
                             break;
                         }
-                        aDalc.GetNext(ref aRecord);
+                        aDalc.GetNext(ref aRecord, 1);
                     }
                     aDalc.CloseFile();
                 }
