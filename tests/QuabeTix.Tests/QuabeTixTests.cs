@@ -40,7 +40,7 @@ namespace QuabeTix.Tests
             _settings["XSLTRulesSource"] = Path.Combine(Output, "XSLT Rules", "SOLRARA.xslt");
             _settings["SourcePath"] = Path.Combine(_root, "Source");
             _settings["DestinationPath"] = Path.Combine(_root, "Destination");
-            // The size limit is the setting's own default: under Mono the user settings of the .exe.config give way to it.
+            // The size limit is the setting's own default.
             _settings["GZipMaximumFileSize"] = long.Parse((string)_settings.Properties["GZipMaximumFileSize"].DefaultValue);
             _settings["EnableGZip"] = _settings["EnableFTP"] = false;
             _settings["Username"] = "jdoe";

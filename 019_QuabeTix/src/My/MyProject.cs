@@ -22,9 +22,9 @@ namespace QuabeTix.My
 		internal static readonly MyApplication Application = new MyApplication();
 	}
 
-	// My.Settings: the keys that the code reads, the user settings that the configuration pane saves and the
-	// application settings of the .exe.config (App.config), whose values are the defaults here. Under Mono the user
-	// settings of the .exe.config give way to these defaults until the pane saves its own, so they must agree.
+	// My.Settings: the keys that the code reads, the user settings that the configuration pane saves (the .exe.config
+	// lists none: their defaults are these) and the application settings of the .exe.config (App.config), whose values
+	// are the defaults here.
 	internal sealed class MySettings : ApplicationSettingsBase
 	{
 		internal static readonly MySettings Default = (MySettings)Synchronized(new MySettings());
