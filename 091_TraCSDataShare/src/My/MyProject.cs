@@ -22,7 +22,7 @@ namespace TraCS_Data_Share.My
 	}
 
 	// My.Settings: the application settings of the .exe.config (App.config), and the user settings that the
-	// configuration pane saves (their defaults are the values of the .exe.config).
+	// configuration pane saves (the .exe.config lists none: their defaults are these).
 	internal sealed class MySettings : ApplicationSettingsBase
 	{
 		internal static readonly MySettings Default = (MySettings)Synchronized(new MySettings());
