@@ -40,7 +40,7 @@ namespace JalraNia.My
     }
 
     // My.Settings: the application settings of the .exe.config (App.config), and the web service address that
-    // the configuration pane saves (a user setting; its default is the value of the .exe.config).
+    // the configuration pane saves (a user setting, which the .exe.config does not list: its default is this one).
     internal sealed class MySettings : ApplicationSettingsBase
     {
         internal static readonly MySettings Default = (MySettings)Synchronized(new MySettings());
