@@ -96,4 +96,49 @@ public class TorriRexTests
             }
         }
     }
+
+    [Fact]
+    public void ServesTheNextPeersAfterOneSentAnUnknownDocumentAndLeft()
+    {
+        int switchPort = FreePort(), xmlPort = FreePort();
+        using (var sample = new Sample())
+        using (var zalveroSwitch = new SwitchServer(switchPort))
+        {
+            zalveroSwitch.Start();
+            WriteSettings("SwitchPort", switchPort.ToString(), "XMLListenPort", xmlPort.ToString(), "RmsPath", sample.Folder + "/");
+            using (Process relay = Process.Start(new ProcessStartInfo("mono", "\"" + Program + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+            using (var workstation = new Workstation("127.0.0.1", switchPort, "WS1"))
+            {
+                try
+                {
+                    Assert.StartsWith("TorriRex:", relay.StandardOutput.ReadLine());
+                    workstation.LogOn();
+                    workstation.Receive();
+                    // Peer A's receive loop ends on its unknown document; A leaves, then B and C each ask and get their reply.
+                    using (var peerA = new TcpClient("127.0.0.1", xmlPort))
+                    {
+                        byte[] frame = Unicode.GetBytes("\u0002<UnknownDocument/>\u0003");
+                        peerA.GetStream().Write(frame, 0, frame.Length);
+                    }
+                    foreach (string last in new[] { "SMITH", "JONES" })
+                    {
+                        using (var peer = new TcpClient("127.0.0.1", xmlPort) { ReceiveTimeout = 10000 })
+                        {
+                            byte[] frame = Unicode.GetBytes("\u0002<ZalveroCrossAgencyExchangeSearchPersonQuery><RoutingInformation><EndPointTo><EndPointID>WS1</EndPointID></EndPointTo>"
+                                + "</RoutingInformation><MessageBody>LAST=" + last + "</MessageBody></ZalveroCrossAgencyExchangeSearchPersonQuery>\u0003");
+                            peer.GetStream().Write(frame, 0, frame.Length);
+                            Assert.Equal("LAST=" + last, workstation.Receive().Body.Trim());
+                            workstation.Send(8301, "TORRIREX", last);
+                            Assert.Equal(last, XDocument.Parse(ReadXml(peer.GetStream())).Root.Element("MessageBody").Value);
+                        }
+                        Assert.False(relay.WaitForExit(2000));
+                    }
+                }
+                finally
+                {
+                    if (!relay.HasExited) relay.Kill();
+                }
+            }
+        }
+    }
 }

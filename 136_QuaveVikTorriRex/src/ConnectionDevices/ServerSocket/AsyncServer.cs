@@ -16,10 +16,12 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
         private Socket currentSocket;
         public StringBuilder sb = new StringBuilder();
         public byte[] dataBuffer = new byte[1024];
+        public EndPoint remoteEndPoint;
 
         public SocketPacket(Socket socket, EndPoint remoteEndPoint)
         {
             currentSocket = socket;
+            this.remoteEndPoint = remoteEndPoint;
         }
 
         public Socket CurrentSocket
@@ -373,11 +375,18 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
                     {
                         socketList.ForEach(s =>
                         {
-                            if (s.Connected)
+                            try
                             {
-                                OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to socket {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
-                                s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), s);
-                                OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to socket {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
+                                if (s.Connected)
+                                {
+                                    OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to socket {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
+                                    s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), s);
+                                    OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to socket {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
+                                }
+                            }
+                            catch (SocketException se)
+                            {
+                                OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", se.Message));
                             }
                         });
                     }
@@ -564,13 +573,13 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
             {
                 if (ex.ErrorCode == 10054 || ex.ErrorCode == 10053)
                 {
-                    OnClientDisConnected(null, ActivityType.DisConnect, tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString());
-                    Clients client = _connectedClientsList.Where(c => c.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString()).First();
+                    OnClientDisConnected(null, ActivityType.DisConnect, tmpSocketPacket.remoteEndPoint.ToString());
+                    Clients client = _connectedClientsList.Where(c => c.RemoteEndPoint == tmpSocketPacket.remoteEndPoint.ToString()).First();
                     if (client != null)
                     {
                         _connectedClientsList.Remove(client);
                     }
-                    Socket socket = _workerSocketList.Where(s => s.RemoteEndPoint.Equals(tmpSocketPacket.CurrentSocket.RemoteEndPoint)).First();
+                    Socket socket = _workerSocketList.Where(s => s == tmpSocketPacket.CurrentSocket).First();
                     if (socket != null)
                     {
                         socket.Shutdown(SocketShutdown.Both);
