@@ -220,6 +220,33 @@ namespace FieldOps.Tests
             Assert.Equal(0, registrations);
         });
 
+        /// <summary>Two more Field Ops users, one by its own rights, one as a member of a group with rights: the user scan reads on along
+        /// SECURITY key 1 and the group's members along USR2GRP key 1, so both reach the hub.</summary>
+        [Fact]
+        public Task UserScanPushesEachFieldOpsUserAndGroupMember() => RunOnSample(async (hub, connection) =>
+        {
+            var quasaLin = new QuaveVik.Zalvero.Common.QuasaLin(Environment.CurrentDirectory + "/");
+            using (var officers = new FFCodesDALC(quasaLin.DataFilePath("FFCODES")))
+            using (var members = new USR2GRPDALC(quasaLin.DataFilePath("USR2GRP")))
+            using (var security = new SecurityDALC(quasaLin.DataFilePath("SECURITY")))
+            {
+                foreach (var (id, name) in new[] { ("OFC3", "THIRD"), ("OFC4", "FOURTH") })
+                {
+                    var officer = new FFCodes { ID = id, LogOnID = id, LastName = name, Troop = "SPD", Barracks = "001" };
+                    var member = new USR2GRP { GroupID = "FOPS", ID = id, ActiveYN = "Y" };
+                    Assert.Equal(BtrStatus.OK, officers.Insert(ref officer));
+                    Assert.Equal(BtrStatus.OK, members.Insert(ref member));
+                }
+                foreach (var id in new[] { "OFC3", "*FOPS" })
+                {
+                    var rights = new Security { ID = id, SysType = "U", SecString = "1" };
+                    Assert.Equal(BtrStatus.OK, security.Insert(ref rights));
+                }
+            }
+            for (var until = DateTime.Now.AddMinutes(1); !(hub.Documents.TryGetValue("User", out var users) && users.ContainsKey("P-OFC3") && users.ContainsKey("P-OFC4")); await Task.Delay(200))
+                Assert.True(DateTime.Now < until, "users: " + string.Join(",", hub.Documents.TryGetValue("User", out var pushed) ? pushed.Keys : new string[0]));
+        });
+
         [Fact]
         public Task FieldUserIsAuthenticatedAgainstTheLogonRecords() => RunOnSample(async (hub, connection) =>
         {

@@ -450,7 +450,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             ffCodesTemp = null;
                                         }
 
-                                        usr2GrpDALC.GetNext(ref usr2Grp);
+                                        usr2GrpDALC.GetNext(ref usr2Grp, 1);
                                     }
 
                                 }
@@ -496,7 +496,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     }
                                 }
                             }
-                            securityDALC.GetNext(ref security);
+                            securityDALC.GetNext(ref security, 1);
 
                         }
                     }
@@ -552,7 +552,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 }
                             }
                         }
-                        usr2GrpDALC.GetNext(ref usr2Grp);
+                        usr2GrpDALC.GetNext(ref usr2Grp, 3);
                     }
                 }
 
