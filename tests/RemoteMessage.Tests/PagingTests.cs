@@ -105,10 +105,12 @@ public class PagingTests
                 t.Join(10000);
 
                 Assert.Equal(new[] { "C2", "C3" }, members.Select(m => m.ID));
-                Assert.Equal(MessageStatusType.Accepted, statuses.Single(s => s.ContactID == "C1").Status);
-                Assert.Equal("SMTP", statuses.Single(s => s.ContactID == "C1").ServiceProtocol);
+                // Statuses can still come in from the sending threads: each look at the list holds its lock.
+                Func<Func<MessageStatus, bool>, MessageStatus> one = match => { lock (statuses) return statuses.Single(match); };
+                Assert.Equal(MessageStatusType.Accepted, one(s => s.ContactID == "C1").Status);
+                Assert.Equal("SMTP", one(s => s.ContactID == "C1").ServiceProtocol);
                 foreach (var id in new[] { "C2", "C3" })
-                    Assert.Equal(MessageStatusType.Envelopedates, statuses.Single(s => s.ContactID == id && s.ServiceProtocol == "SMPP").Status);
+                    Assert.Equal(MessageStatusType.Envelopedates, one(s => s.ContactID == id && s.ServiceProtocol == "SMPP").Status);
                 Assert.Contains(seen, l => l.StartsWith("RCPT") && l.Contains("5551234@pager.test"));
                 Assert.Contains("Subject: Page", seen);
                 Assert.Contains("Unit 12 respond to 100 Main St", seen);
