@@ -50,15 +50,16 @@ public class TorriRexTests
         return text.ToString().Trim('\u0002', '\u0003');
     }
 
-    [Fact]
-    public void RelaysAnXmlQueryToTheSwitchAndTheSwitchReplyBackAsXml()
+    // Starts the relay as its README says, between the switch stand-in and workstation WS1 (logged on), with its
+    // settings (ports, the sample, then the test's own), hands them to the test and stops the relay after.
+    static void WithRelay(Action<Process, Workstation, int> test, params string[] settings)
     {
         int switchPort = FreePort(), xmlPort = FreePort();
         using (var sample = new Sample())
         using (var zalveroSwitch = new SwitchServer(switchPort))
         {
             zalveroSwitch.Start();
-            WriteSettings("SwitchPort", switchPort.ToString(), "XMLListenPort", xmlPort.ToString(), "RmsPath", sample.Folder + "/", "HubName", "XAHUB", "AgencyID", "PA0000001", "AgencyName", "NEIGHBOR PD");
+            WriteSettings(new[] { "SwitchPort", switchPort.ToString(), "XMLListenPort", xmlPort.ToString(), "RmsPath", sample.Folder + "/" }.Concat(settings).ToArray());
             using (Process relay = Process.Start(new ProcessStartInfo("mono", "\"" + Program + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
             using (var workstation = new Workstation("127.0.0.1", switchPort, "WS1"))
             {
@@ -67,27 +68,7 @@ public class TorriRexTests
                     Assert.StartsWith("TorriRex:", relay.StandardOutput.ReadLine());
                     workstation.LogOn();
                     workstation.Receive();
-                    // A peer that connects and leaves first: the relay stays up and goes on serving the next one.
-                    new TcpClient("127.0.0.1", xmlPort).Close();
-                    Assert.False(relay.WaitForExit(2000));
-                    using (var peer = new TcpClient("127.0.0.1", xmlPort))
-                    {
-                        string query = "<ZalveroCrossAgencyExchangeSearchPersonQuery><RoutingInformation><EndPointFrom><EndPointID>PA0000001</EndPointID></EndPointFrom>"
-                            + "<EndPointTo><EndPointID>WS1</EndPointID></EndPointTo><MessageID>77</MessageID></RoutingInformation><MessageBody>LAST=SMITH</MessageBody></ZalveroCrossAgencyExchangeSearchPersonQuery>";
-                        byte[] frame = Unicode.GetBytes("\u0002" + query + "\u0003");
-                        peer.GetStream().Write(frame, 0, frame.Length);
-
-                        SwitchMessage atWorkstation = workstation.Receive();
-                        Assert.Equal(new[] { "8001", "XAHUB", "77", "PA0000001" }, new[] { atWorkstation["mhMsgType"], atWorkstation["mhDeviceIDFrom"], atWorkstation["mhMsgID"], atWorkstation["mhZALVERORoutingAgencyFrom"] });
-                        Assert.Equal("LAST=SMITH", atWorkstation.Body.Trim());
-
-                        workstation.Send(8301, "XAHUB", "SMITH JOHN 19700101");
-                        XElement reply = XDocument.Parse(ReadXml(peer.GetStream())).Root;
-                        Assert.Equal("ZalveroCrossAgencyExchangeSearchPersonReply", reply.Name.LocalName);
-                        Assert.Equal("SMITH JOHN 19700101", reply.Element("MessageBody").Value);
-                        Assert.Equal("PA0000001", reply.Element("RoutingInformation").Element("EndPointTo").Element("EndPointID").Value);
-                        Assert.Equal("NEIGHBOR PD", reply.Element("RoutingInformation").Element("EndPointTo").Element("EndPointName").Value);
-                    }
+                    test(relay, workstation, xmlPort);
                 }
                 finally
                 {
@@ -97,48 +78,87 @@ public class TorriRexTests
         }
     }
 
+    // The peer asks WS1 for LAST=<last>, WS1 answers <last>, and the peer gets it back as XML.
+    static void Ask(TcpClient peer, Workstation workstation, string last)
+    {
+        byte[] frame = Unicode.GetBytes("\u0002<ZalveroCrossAgencyExchangeSearchPersonQuery><RoutingInformation><EndPointTo><EndPointID>WS1</EndPointID></EndPointTo>"
+            + "</RoutingInformation><MessageBody>LAST=" + last + "</MessageBody></ZalveroCrossAgencyExchangeSearchPersonQuery>\u0003");
+        peer.GetStream().Write(frame, 0, frame.Length);
+        Assert.Equal("LAST=" + last, workstation.Receive().Body.Trim());
+        workstation.Send(8301, "TORRIREX", last);
+        Assert.Equal(last, XDocument.Parse(ReadXml(peer.GetStream())).Root.Element("MessageBody").Value);
+    }
+
+    [Fact]
+    public void RelaysAnXmlQueryToTheSwitchAndTheSwitchReplyBackAsXml()
+    {
+        WithRelay((relay, workstation, xmlPort) =>
+        {
+            // A peer that connects and leaves first: the relay stays up and goes on serving the next one.
+            new TcpClient("127.0.0.1", xmlPort).Close();
+            Assert.False(relay.WaitForExit(2000));
+            using (var peer = new TcpClient("127.0.0.1", xmlPort))
+            {
+                string query = "<ZalveroCrossAgencyExchangeSearchPersonQuery><RoutingInformation><EndPointFrom><EndPointID>PA0000001</EndPointID></EndPointFrom>"
+                    + "<EndPointTo><EndPointID>WS1</EndPointID></EndPointTo><MessageID>77</MessageID></RoutingInformation><MessageBody>LAST=SMITH</MessageBody></ZalveroCrossAgencyExchangeSearchPersonQuery>";
+                byte[] frame = Unicode.GetBytes("\u0002" + query + "\u0003");
+                peer.GetStream().Write(frame, 0, frame.Length);
+
+                SwitchMessage atWorkstation = workstation.Receive();
+                Assert.Equal(new[] { "8001", "XAHUB", "77", "PA0000001" }, new[] { atWorkstation["mhMsgType"], atWorkstation["mhDeviceIDFrom"], atWorkstation["mhMsgID"], atWorkstation["mhZALVERORoutingAgencyFrom"] });
+                Assert.Equal("LAST=SMITH", atWorkstation.Body.Trim());
+
+                workstation.Send(8301, "XAHUB", "SMITH JOHN 19700101");
+                XElement reply = XDocument.Parse(ReadXml(peer.GetStream())).Root;
+                Assert.Equal("ZalveroCrossAgencyExchangeSearchPersonReply", reply.Name.LocalName);
+                Assert.Equal("SMITH JOHN 19700101", reply.Element("MessageBody").Value);
+                Assert.Equal("PA0000001", reply.Element("RoutingInformation").Element("EndPointTo").Element("EndPointID").Value);
+                Assert.Equal("NEIGHBOR PD", reply.Element("RoutingInformation").Element("EndPointTo").Element("EndPointName").Value);
+            }
+        }, "HubName", "XAHUB", "AgencyID", "PA0000001", "AgencyName", "NEIGHBOR PD");
+    }
+
     [Fact]
     public void ServesTheNextPeersAfterOneSentAnUnknownDocumentAndLeft()
     {
-        int switchPort = FreePort(), xmlPort = FreePort();
-        using (var sample = new Sample())
-        using (var zalveroSwitch = new SwitchServer(switchPort))
+        WithRelay((relay, workstation, xmlPort) =>
         {
-            zalveroSwitch.Start();
-            WriteSettings("SwitchPort", switchPort.ToString(), "XMLListenPort", xmlPort.ToString(), "RmsPath", sample.Folder + "/");
-            using (Process relay = Process.Start(new ProcessStartInfo("mono", "\"" + Program + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
-            using (var workstation = new Workstation("127.0.0.1", switchPort, "WS1"))
+            // Peer A's receive loop ends on its unknown document; A leaves, then B and C each ask and get their reply.
+            using (var peerA = new TcpClient("127.0.0.1", xmlPort))
             {
-                try
+                byte[] frame = Unicode.GetBytes("\u0002<UnknownDocument/>\u0003");
+                peerA.GetStream().Write(frame, 0, frame.Length);
+            }
+            foreach (string last in new[] { "SMITH", "JONES" })
+            {
+                using (var peer = new TcpClient("127.0.0.1", xmlPort) { ReceiveTimeout = 10000 })
                 {
-                    Assert.StartsWith("TorriRex:", relay.StandardOutput.ReadLine());
-                    workstation.LogOn();
-                    workstation.Receive();
-                    // Peer A's receive loop ends on its unknown document; A leaves, then B and C each ask and get their reply.
-                    using (var peerA = new TcpClient("127.0.0.1", xmlPort))
-                    {
-                        byte[] frame = Unicode.GetBytes("\u0002<UnknownDocument/>\u0003");
-                        peerA.GetStream().Write(frame, 0, frame.Length);
-                    }
-                    foreach (string last in new[] { "SMITH", "JONES" })
-                    {
-                        using (var peer = new TcpClient("127.0.0.1", xmlPort) { ReceiveTimeout = 10000 })
-                        {
-                            byte[] frame = Unicode.GetBytes("\u0002<ZalveroCrossAgencyExchangeSearchPersonQuery><RoutingInformation><EndPointTo><EndPointID>WS1</EndPointID></EndPointTo>"
-                                + "</RoutingInformation><MessageBody>LAST=" + last + "</MessageBody></ZalveroCrossAgencyExchangeSearchPersonQuery>\u0003");
-                            peer.GetStream().Write(frame, 0, frame.Length);
-                            Assert.Equal("LAST=" + last, workstation.Receive().Body.Trim());
-                            workstation.Send(8301, "TORRIREX", last);
-                            Assert.Equal(last, XDocument.Parse(ReadXml(peer.GetStream())).Root.Element("MessageBody").Value);
-                        }
-                        Assert.False(relay.WaitForExit(2000));
-                    }
+                    Ask(peer, workstation, last);
                 }
-                finally
+                Assert.False(relay.WaitForExit(2000));
+            }
+        });
+    }
+
+    [Fact]
+    public void ServesThePeersAfterOneResetItsConnectionWhileAnotherWasServed()
+    {
+        WithRelay((relay, workstation, xmlPort) =>
+        {
+            // A's reply goes to every peer; B closes its socket with it unread, so the connection is reset: A and a new peer C are still served.
+            using (var peerA = new TcpClient("127.0.0.1", xmlPort) { ReceiveTimeout = 10000 })
+            {
+                var peerB = new TcpClient("127.0.0.1", xmlPort);
+                Ask(peerA, workstation, "SMITH");
+                Assert.True(peerB.Client.Poll(10000000, SelectMode.SelectRead));
+                peerB.Client.Close(); // not TcpClient.Close, which first shuts the connection down gracefully
+                Assert.False(relay.WaitForExit(2000));
+                Ask(peerA, workstation, "JONES");
+                using (var peerC = new TcpClient("127.0.0.1", xmlPort) { ReceiveTimeout = 10000 })
                 {
-                    if (!relay.HasExited) relay.Kill();
+                    Ask(peerC, workstation, "BROWN");
                 }
             }
-        }
+        });
     }
 }

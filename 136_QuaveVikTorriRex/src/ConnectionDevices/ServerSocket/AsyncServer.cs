@@ -582,8 +582,15 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
                     Socket socket = _workerSocketList.Where(s => s == tmpSocketPacket.CurrentSocket).First();
                     if (socket != null)
                     {
-                        socket.Shutdown(SocketShutdown.Both);
+                        // It leaves the list first, as a reset socket refuses Shutdown (not connected); it is closed all the same.
                         _workerSocketList.Remove(socket);
+                        try
+                        {
+                            socket.Shutdown(SocketShutdown.Both);
+                        }
+                        catch (SocketException)
+                        {
+                        }
                         socket.Close();
                     }
                 }
