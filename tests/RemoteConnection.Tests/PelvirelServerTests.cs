@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using QuaveVik.Zalvero.PelvirelServer.Data;
+using QuaveVik.Zalvero.PelvirelServer.Helpers;
 using QuaveVik.Zalvero.PelvirelServer.Managers;
 using Xunit;
 
@@ -17,7 +19,7 @@ namespace RemoteConnection.Tests
         /// client's station status request reaches the controller (the test) with the link's
         /// sequences and checksum, and the controller's high-level ACK comes back to the client.
         /// </summary>
-        private static void WithRunningServer(Action<Socat> test)
+        private static void WithRunningServer(Action<Socat, CommunicationManager> test)
         {
             using (var line = new Socat("/tmp/ttyPELVtest0"))
             {
@@ -42,7 +44,7 @@ namespace RemoteConnection.Tests
                     // server's threads share the queue unlocked); the test starts once it is empty.
                     for (int i = 0; i < 100 && queues.CommandQueueCount > 0; i++)
                         Thread.Sleep(50);
-                    test(line);
+                    test(line, communication);
                 }
                 finally
                 {
@@ -55,7 +57,7 @@ namespace RemoteConnection.Tests
         [Fact]
         public void CadCommandIsRelayedToTheControllerAndItsAckRoutedBack()
         {
-            WithRunningServer(line =>
+            WithRunningServer((line, communication) =>
             {
 
                     using (var cad = new TcpClient("127.0.0.1", Port))
@@ -90,7 +92,7 @@ namespace RemoteConnection.Tests
         [Fact]
         public void PacketWithABadChecksumIsNotRelayed()
         {
-            WithRunningServer(line =>
+            WithRunningServer((line, communication) =>
             {
                 using (var cad = new TcpClient("127.0.0.1", Port))
                     cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x01, 0x03, 0xFE }, 0, 8);
@@ -99,6 +101,44 @@ namespace RemoteConnection.Tests
                 {
                     cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x07, 0x03, 0xF7 }, 0, 8);
                     Assert.Equal(new byte[] { 0x02, 0x00, 0x01, 0x02, 0x00, 0x07, 0x03, 0xF6 }, line.Read(8));
+                }
+            });
+        }
+
+        /// <summary>
+        /// A second CAD client whose host goes away (reset: linger 0) leaves the connected clients
+        /// without an exception (one that ended the program before the client left the list; the
+        /// test host's policy swallows it), and the client still connected gets the ACK for its
+        /// next command.
+        /// </summary>
+        [Fact]
+        public void ClientStillServedAfterAnotherClientResets()
+        {
+            WithRunningServer((line, communication) =>
+            {
+                List<Clients> listed = null;
+                communication.ConnectedClients += (s, e) => listed = e.ConnectedClientsList;
+                using (var cad = new TcpClient("127.0.0.1", Port))
+                {
+                    // A bare socket: TcpClient shuts its socket down (FIN) before it closes.
+                    using (var gone = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                    {
+                        gone.Connect("127.0.0.1", Port);
+                        Thread.Sleep(500);
+                        gone.LingerState = new LingerOption(true, 0);
+                    }
+                    Thread.Sleep(500);
+                    cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x01, 0x03, 0xFD }, 0, 8);
+                    Assert.Equal(new byte[] { 0x02, 0x00, 0x01, 0x02, 0x00, 0x01, 0x03, 0xFC }, line.Read(8));
+                    line.Write(new byte[] { 0x06, 0x00 });
+                    Thread.Sleep(500);
+                    line.Write(new byte[] { 0x02, 0x00, 0x01, 0x09, 0x06, 0x03, 0xF0 });
+                    Assert.Equal(new byte[] { 0x06, 0x00 }, line.Read(2));
+                    cad.ReceiveTimeout = 15000;
+                    byte[] reply = new byte[64];
+                    int length = cad.GetStream().Read(reply, 0, reply.Length);
+                    Assert.Equal("PelvirelACK", Encoding.Default.GetString(reply, 0, length));
+                    Assert.Equal(cad.Client.LocalEndPoint.ToString(), Assert.Single(listed).RemoteEndPoint);
                 }
             });
         }

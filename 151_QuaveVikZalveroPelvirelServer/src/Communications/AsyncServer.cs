@@ -27,10 +27,12 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
         /// joined in the server's byte queue.
         /// </summary>
         public byte[] dataBuffer = new byte[1024];
+        public EndPoint remoteEndPoint;
 
         public SocketPacket(Socket socket, EndPoint remoteEndPoint)
         {
             currentSocket = socket;
+            this.remoteEndPoint = remoteEndPoint;
         }
 
         public Socket CurrentSocket
@@ -624,23 +626,32 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
             catch (SocketException exSocket)
             {
                 // 10054 is WSAECONNRESET. The client is removed from both lists, and its socket is
-                // shut down and closed.
+                // shut down and closed. A reset socket no longer gives its RemoteEndPoint, so the
+                // client is found by the end point its packet keeps from the accept, and the
+                // socket is the packet's own.
                 if (exSocket.ErrorCode == 10054)
                 {
-                    OnStatus(null, ActivityType.Information, serverName, string.Format("client {0} : disconnected", tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString()));
+                    OnStatus(null, ActivityType.Information, serverName, string.Format("client {0} : disconnected", tmpSocketPacket.remoteEndPoint.ToString()));
 
-                    var client = connectedClientsList.Where((c) => c.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString()).First();
+                    var client = connectedClientsList.Where((c) => c.RemoteEndPoint == tmpSocketPacket.remoteEndPoint.ToString()).First();
 
                     if (client != null)
                     {
                         connectedClientsList.Remove(client);
                     }
 
-                    var disconnectedSocket = workerSocketList.Where((s) => s.RemoteEndPoint.Equals(tmpSocketPacket.CurrentSocket.RemoteEndPoint)).First();
+                    var disconnectedSocket = workerSocketList.Where((s) => s == tmpSocketPacket.CurrentSocket).First();
 
                     if (disconnectedSocket != null)
                     {
-                        disconnectedSocket.Shutdown(SocketShutdown.Both);
+                        try
+                        {
+                            disconnectedSocket.Shutdown(SocketShutdown.Both);
+                        }
+                        catch (SocketException)
+                        {
+                            // A reset socket refuses Shutdown (not connected); it is closed all the same.
+                        }
                         disconnectedSocket.Close();
                         workerSocketList.Remove(disconnectedSocket);
                     }
