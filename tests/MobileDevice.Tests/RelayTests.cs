@@ -49,6 +49,23 @@ namespace MobileDevice.Tests
             });
         }
 
+        /// <summary>A device that closes with an answer unread (its connection is reset) is dropped from the device sockets:
+        /// the answers to a live device's chats still reach it (a reset socket left behind fails the send to every device).</summary>
+        [Fact]
+        public void ChatAnswerReachesTheLiveDeviceAfterAnotherDeviceReset()
+        {
+            Relay(null, (chatUser, users, device) =>
+            {
+                int port = ((System.Net.IPEndPoint)device.Client.RemoteEndPoint).Port;
+                using (var live = new TcpClient("127.0.0.1", port) { ReceiveTimeout = 30000 })
+                {
+                    Chat(chatUser, users, live);
+                    device.Close();
+                    Chat(chatUser, users, live);
+                }
+            });
+        }
+
         private static void Chat(TcpClient chatUser, FrameReader users, TcpClient device)
         {
             var chat = new MelmeDorChatMessage();

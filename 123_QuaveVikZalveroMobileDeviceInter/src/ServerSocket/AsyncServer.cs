@@ -572,18 +572,24 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                 if (se.ErrorCode == 10054 || se.ErrorCode == 10053) {
                     string remoteEndPoint = string.Empty;
                     try {
-                        remoteEndPoint = _socketData.CurrentSocket.RemoteEndPoint.ToString();
+                        // The end point kept in the packet at connect: a reset socket no longer gives its RemoteEndPoint.
+                        remoteEndPoint = _socketData.RemoteEndPoint.ToString();
                         // One of the Client connections has been lost, so remove from both WorkSocketList and from ConnectedClientsList.
-                        Clients tmpConnectedClient = _connectedClientsList.Where(c => c.RemoteEndPoint == _socketData.CurrentSocket.RemoteEndPoint.ToString()).First();
+                        Clients tmpConnectedClient = _connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
                         if (tmpConnectedClient != null) {
                             _connectedClientsList.Remove(tmpConnectedClient);
                         }
 
-                        Socket tmpSocket = _workerSocketList.Where(s => s.RemoteEndPoint.Equals(_socketData.CurrentSocket.RemoteEndPoint)).First();
+                        // The worker socket is the packet's own; it leaves the list first and is closed even when a reset socket refuses Shutdown.
+                        Socket tmpSocket = _workerSocketList.Where(s => s == _socketData.CurrentSocket).First();
                         if (tmpSocket != null) {
-                            tmpSocket.Shutdown(SocketShutdown.Both);
                             _workerSocketList.Remove(tmpSocket);
-                            tmpSocket.Close();
+                            try {
+                                tmpSocket.Shutdown(SocketShutdown.Both);
+                            }
+                            finally {
+                                tmpSocket.Close();
+                            }
                         }
                     }
                     catch (Exception) {
