@@ -17,8 +17,9 @@ using Xunit;
 /// <summary>013: a web client on the hub listen port (MsgSvrDef: 127.0.0.1 7856) bridged to the switch stand-in.</summary>
 public class WebClientTests
 {
-    [Fact]
-    public void PersonListQueryGoesToTheSwitchAndTheReplyComesBack()
+    /// <summary>Starts the hub's switch and hub connections on a sample and logs the records side on at the switch (known
+    /// by the name the bridge sends to, its module address); the test then talks to the hub listen port.</summary>
+    private static void WithHub(Action<ZalveroInterfaceSettingsStruct, TcpClient, FrameReader> test)
     {
         using (var s = new Sample())
         using (var log = new StringWriter())
@@ -43,40 +44,11 @@ public class WebClientTests
                 }
                 var hub = new ZalveroInterfaceSettings(utils, board).GetInterfaceSettings(WorkStationType.Hub2Hub);
                 using (var records = new TcpClient("127.0.0.1", 7854) { ReceiveTimeout = 30000 })
-                using (var client = new TcpClient("127.0.0.1", hub.ServerListenPort))
                 {
-                    // The records side, known on the switch by the name the bridge sends to (its module address).
                     var reader = new FrameReader(records.GetStream());
                     Send(records, SwitchMessage.Create("2.1", (int)ZalveroMessageType.ClientLogOn, "1", hub.ModuleIPAddress, "", new MSGClientLogOnString { clnPerID1 = hub.ModuleIPAddress }.tRecBuffer));
                     Receive(reader);
-
-                    var query = new SimplePersonListQuery { Credential = "P1", DeviceID = "D1", MessageType = "SimplePersonListQuery", LastName = "DOE" };
-                    var data = Encoding.ASCII.GetBytes(hub.MsgStartDelim + query.ToXML() + hub.MsgEndDelim);
-                    client.GetStream().Write(data, 0, data.Length);
-
-                    var asked = Receive(reader);
-                    Assert.Equal(((int)ZalveroMessageType.AddressedStatusListRequestMsg).ToString(), asked["mhMsgType"]);
-                    Assert.Equal("DOE", new MSGMNXASRequestString { tRecBuffer = new MsgZALVEROMessageString { tRecBuffer = asked.Body }.VarPortion }.mrLastName.Trim());
-
-                    // The answer goes back to the client's port and device that the query carried.
-                    Send(records, Answer(asked, ZalveroMessageType.AddressedStatusListRequestMsg, new MSGMNXASReplyString { VarPortion = "DOE|JOHN||19800101|123456789|M|1 MAIN ST" }.tRecBuffer));
-
-                    var list = ReadReply<SimplePersonListReply>(client, hub);
-                    Assert.Equal("P1", list.Credential);
-                    Assert.Equal("D1", list.DeviceID);
-                    Assert.Equal("JOHN", list.Persons[0].FirstName);
-                    Assert.Equal("1 MAIN ST", list.Persons[0].Address);
-
-                    var detail = new SimplePersonDetailQuery { Credential = "P1", DeviceID = "D1", MessageType = "SimplePersonDetailQuery", UniqueID = "X9" };
-                    data = Encoding.ASCII.GetBytes(hub.MsgStartDelim + detail.ToXML() + hub.MsgEndDelim);
-                    client.GetStream().Write(data, 0, data.Length);
-                    asked = Receive(reader);
-                    Assert.Equal(((int)ZalveroMessageType.AddressedStatusRequestMsg).ToString(), asked["mhMsgType"]);
-                    Send(records, Answer(asked, ZalveroMessageType.AddressedStatusRequestMsg, new MSGMNXADReplyString { mrXARefID = "X9", VarPortion = "DOE, JOHN" }.tRecBuffer));
-                    var report = ReadReply<SimplePersonDetailReply>(client, hub);
-                    Assert.Equal("P1", report.Credential);
-                    Assert.Equal("D1", report.DeviceID);
-                    Assert.Equal("X9", report.UniqueID);
+                    test(hub, records, reader);
                 }
             }
             finally
@@ -86,6 +58,73 @@ public class WebClientTests
                 Environment.CurrentDirectory = cwd;
             }
         }
+    }
+
+    [Fact]
+    public void PersonListQueryGoesToTheSwitchAndTheReplyComesBack()
+    {
+        WithHub((hub, records, reader) =>
+        {
+            using (var client = new TcpClient("127.0.0.1", hub.ServerListenPort))
+            {
+                var query = new SimplePersonListQuery { Credential = "P1", DeviceID = "D1", MessageType = "SimplePersonListQuery", LastName = "DOE" };
+                var data = Encoding.ASCII.GetBytes(hub.MsgStartDelim + query.ToXML() + hub.MsgEndDelim);
+                client.GetStream().Write(data, 0, data.Length);
+
+                var asked = Receive(reader);
+                Assert.Equal(((int)ZalveroMessageType.AddressedStatusListRequestMsg).ToString(), asked["mhMsgType"]);
+                Assert.Equal("DOE", new MSGMNXASRequestString { tRecBuffer = new MsgZALVEROMessageString { tRecBuffer = asked.Body }.VarPortion }.mrLastName.Trim());
+
+                // The answer goes back to the client's port and device that the query carried.
+                Send(records, Answer(asked, ZalveroMessageType.AddressedStatusListRequestMsg, new MSGMNXASReplyString { VarPortion = "DOE|JOHN||19800101|123456789|M|1 MAIN ST" }.tRecBuffer));
+
+                var list = ReadReply<SimplePersonListReply>(client, hub);
+                Assert.Equal("P1", list.Credential);
+                Assert.Equal("D1", list.DeviceID);
+                Assert.Equal("JOHN", list.Persons[0].FirstName);
+                Assert.Equal("1 MAIN ST", list.Persons[0].Address);
+
+                var detail = new SimplePersonDetailQuery { Credential = "P1", DeviceID = "D1", MessageType = "SimplePersonDetailQuery", UniqueID = "X9" };
+                data = Encoding.ASCII.GetBytes(hub.MsgStartDelim + detail.ToXML() + hub.MsgEndDelim);
+                client.GetStream().Write(data, 0, data.Length);
+                asked = Receive(reader);
+                Assert.Equal(((int)ZalveroMessageType.AddressedStatusRequestMsg).ToString(), asked["mhMsgType"]);
+                Send(records, Answer(asked, ZalveroMessageType.AddressedStatusRequestMsg, new MSGMNXADReplyString { mrXARefID = "X9", VarPortion = "DOE, JOHN" }.tRecBuffer));
+                var report = ReadReply<SimplePersonDetailReply>(client, hub);
+                Assert.Equal("P1", report.Credential);
+                Assert.Equal("D1", report.DeviceID);
+                Assert.Equal("X9", report.UniqueID);
+            }
+        });
+    }
+
+    [Fact]
+    public void ClientThatResetsLeavesAndTheNextClientGetsItsReply()
+    {
+        WithHub((hub, records, reader) =>
+        {
+            // The first client, ahead of the other on the hub's list, closes with its reply unread: the hub's side is reset.
+            var first = new TcpClient("127.0.0.1", hub.ServerListenPort);
+            using (var client = new TcpClient("127.0.0.1", hub.ServerListenPort))
+            {
+                AskAndAnswer(first, hub, reader, records, "ROE");
+                Assert.True(first.Client.Poll(30000000, SelectMode.SelectRead));
+                first.Client.Close();
+                System.Threading.Thread.Sleep(500);
+
+                AskAndAnswer(client, hub, reader, records, "DOE");
+                Assert.Equal("DOE", ReadReply<SimplePersonListReply>(client, hub).Persons[0].LastName);
+            }
+        });
+    }
+
+    /// <summary>The client's person list query, and the records side's answer to it on the switch.</summary>
+    private static void AskAndAnswer(TcpClient client, ZalveroInterfaceSettingsStruct hub, FrameReader reader, TcpClient records, string lastName)
+    {
+        var query = new SimplePersonListQuery { Credential = "P1", DeviceID = "D1", MessageType = "SimplePersonListQuery", LastName = lastName };
+        var data = Encoding.ASCII.GetBytes(hub.MsgStartDelim + query.ToXML() + hub.MsgEndDelim);
+        client.GetStream().Write(data, 0, data.Length);
+        Send(records, Answer(Receive(reader), ZalveroMessageType.AddressedStatusListRequestMsg, new MSGMNXASReplyString { VarPortion = lastName + "|JOHN||19800101|123456789|M|1 MAIN ST" }.tRecBuffer));
     }
 
     private static T ReadReply<T>(TcpClient client, ZalveroInterfaceSettingsStruct hub) where T : new()

@@ -811,21 +811,30 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                     string remoteEndPoint = string.Empty;
                     try
                     {
-                        remoteEndPoint = theSockId.CurrentSocket.RemoteEndPoint.ToString();
+                        // A reset socket no longer gives its RemoteEndPoint: the client is found by the end point
+                        // the packet keeps from the accept, and the worker socket is the packet's own.
+                        remoteEndPoint = theSockId.RemoteEndPoint.ToString();
 
                         //attempt to close the worker socket and delete from list
-                        Clients clientToRemove = _connectedClientsList.Where(c => c.RemoteEndPoint == theSockId.CurrentSocket.RemoteEndPoint.ToString()).First();
+                        Clients clientToRemove = _connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
                         if (clientToRemove != null)
                         {
                             _connectedClientsList.Remove(clientToRemove);
                         }
 
-                        Socket socketToRemove = _workerSocketList.Where(s => s.RemoteEndPoint == theSockId.CurrentSocket.RemoteEndPoint).First();
+                        Socket socketToRemove = _workerSocketList.Where(s => s == theSockId.CurrentSocket).First();
                         if (socketToRemove != null)
                         {
-                            socketToRemove.Shutdown(SocketShutdown.Both);
-                            socketToRemove.Close();
                             _workerSocketList.Remove(socketToRemove);
+                            try
+                            {
+                                socketToRemove.Shutdown(SocketShutdown.Both);
+                            }
+                            catch (SocketException)
+                            {
+                                // a reset socket refuses Shutdown (not connected); it is closed all the same
+                            }
+                            socketToRemove.Close();
                         }
                     }
                     catch (Exception)

@@ -26,6 +26,10 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
         /// several reads.
         /// </summary>
         public byte[] dataBuffer = new byte[1024];
+        /// <summary>
+        /// The client's end point as the accept gave it; a reset socket no longer gives its RemoteEndPoint.
+        /// </summary>
+        public EndPoint RemoteEndPoint;
 
         /// <summary>
         /// constructor of SocketPacket class
@@ -35,6 +39,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
         public SocketPacket(Socket socket, EndPoint remoteEndPoint)
         {
             this.currentSocket = socket;            
+            this.RemoteEndPoint = remoteEndPoint;
         }
 
         /// <summary>
