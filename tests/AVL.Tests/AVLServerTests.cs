@@ -173,6 +173,39 @@ namespace AVL.Tests
         }
 
         [Fact]
+        public void VehicleThatResetsLeavesAndTheNextVehicleGetsItsUnitReply()
+        {
+            using (Sample s = new Sample())
+            {
+                int vehiclePort = FreePort(), clientPort = FreePort();
+                Configure(s, vehiclePort, clientPort);
+                AVLServer form = RunServer();
+                try
+                {
+                    // Two vehicles on their own addresses (the server keeps one unit per address); the first closes with
+                    // its Unit Reply unread, so its connection is shut down and then reset.
+                    byte[] bytes = Encoding.ASCII.GetBytes("<AVLMSG><MSGVER>1.0</MSGVER><MSGTYPE>Unit Request</MSGTYPE></AVLMSG>");
+                    TcpClient first = new TcpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0));
+                    first.Connect(IPAddress.Loopback, vehiclePort);
+                    first.GetStream().Write(bytes, 0, bytes.Length);
+                    Assert.True(first.Client.Poll(15000000, SelectMode.SelectRead));
+                    first.Close();
+                    Thread.Sleep(500);
+                    using (TcpClient vehicle = new TcpClient(new IPEndPoint(IPAddress.Parse("127.0.0.3"), 0)))
+                    {
+                        vehicle.Connect(IPAddress.Loopback, vehiclePort);
+                        vehicle.GetStream().Write(bytes, 0, bytes.Length);
+                        Assert.Contains("<MSGTYPE>Unit Reply</MSGTYPE>", ReadUntil(vehicle, "</AVLMSG>"));
+                    }
+                }
+                finally
+                {
+                    StopServer(form);
+                }
+            }
+        }
+
+        [Fact]
         public void VehicleReportingOverIPv6IsBroadcastToTheClients()
         {
             using (Sample s = new Sample())

@@ -667,7 +667,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ServerSocket
                 }
                 else
                 {
-                    ErrorLog.LogError("AsyncServer", "OnDataReceived", "Debug", "Socket was closed: " + socketData.CurrentSocket.RemoteEndPoint?.ToString());
+                    ErrorLog.LogError("AsyncServer", "OnDataReceived", "Debug", "Socket was closed: " + socketData.RemoteEndPoint?.ToString());
                     if (socketData.sb.Length > 1)
                         ProcessReceivedBytesQueue(socketData);
                     // Causes your code to jump to the corresponding catch block
@@ -687,15 +687,24 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ServerSocket
 
                     try
                     {
-                        RemoteEndPoint = socketData.CurrentSocket.RemoteEndPoint.ToString();
-                        Clients clientToRemove = (from c in connectedClientsList where c.RemoteEndPoint == socketData.CurrentSocket.RemoteEndPoint.ToString() select c).First();
+                        // A reset socket no longer gives its RemoteEndPoint: the client is found by the end point
+                        // the packet keeps from the accept, and the worker socket is the packet's own.
+                        RemoteEndPoint = socketData.RemoteEndPoint.ToString();
+                        Clients clientToRemove = (from c in connectedClientsList where c.RemoteEndPoint == RemoteEndPoint select c).First();
                         if (clientToRemove != null)
                             connectedClientsList.Remove(clientToRemove);
-                        Socket s = (from c in workerSocketList where c.RemoteEndPoint == socketData.CurrentSocket.RemoteEndPoint select c).First();
+                        Socket s = (from c in workerSocketList where c == socketData.CurrentSocket select c).First();
                         if (s != null)
                         {    
-                            s.Shutdown(SocketShutdown.Both);
                             workerSocketList.Remove(s);
+                            try
+                            {
+                                s.Shutdown(SocketShutdown.Both);
+                            }
+                            catch (SocketException)
+                            {
+                                // a reset socket refuses Shutdown (not connected); it is closed all the same
+                            }
                             s.Close();
                         }
                     }

@@ -14,10 +14,12 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ServerSocket
 
         public StringBuilder sb = new StringBuilder();
         public byte[] dataBuffer = new byte[1024];
+        public EndPoint RemoteEndPoint;
 
         public SocketPacket(Socket socket, EndPoint remoteEndPoint)
         {
             currentSocket = socket;
+            RemoteEndPoint = remoteEndPoint;
         }
 
         /// <summary>
