@@ -61,28 +61,31 @@ namespace RemoteConnection.Tests
             {
 
                     using (var cad = new TcpClient("127.0.0.1", Port))
-                    {
-                        // Station full status request (command 2) for station 00 01, checksum over
-                        // the bytes between STX and ETX.
-                        cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x01, 0x03, 0xFD }, 0, 8);
-
-                        // Relayed with LL sequence 0, HL sequence 1 and the checksum recomputed.
-                        Assert.Equal(new byte[] { 0x02, 0x00, 0x01, 0x02, 0x00, 0x01, 0x03, 0xFC }, line.Read(8));
-                        line.Write(new byte[] { 0x06, 0x00 });
-                        // The controller answers once it has acted on the command (the link takes
-                        // each read of the port as one frame and what follows it as the next).
-                        Thread.Sleep(500);
-                        // Response 9, high-level ACK for HL sequence 1.
-                        line.Write(new byte[] { 0x02, 0x00, 0x01, 0x09, 0x06, 0x03, 0xF0 });
-
-                        // The server acknowledges the response at the low level and tells the client.
-                        Assert.Equal(new byte[] { 0x06, 0x00 }, line.Read(2));
-                        cad.ReceiveTimeout = 15000;
-                        byte[] reply = new byte[64];
-                        int length = cad.GetStream().Read(reply, 0, reply.Length);
-                        Assert.Equal("PelvirelACK", Encoding.Default.GetString(reply, 0, length));
-                    }
+                        CommandIsRelayedAndAcked(line, cad);
             });
+        }
+
+        private static void CommandIsRelayedAndAcked(Socat line, TcpClient cad)
+        {
+            // Station full status request (command 2) for station 00 01, checksum over
+            // the bytes between STX and ETX.
+            cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x01, 0x03, 0xFD }, 0, 8);
+
+            // Relayed with LL sequence 0, HL sequence 1 and the checksum recomputed.
+            Assert.Equal(new byte[] { 0x02, 0x00, 0x01, 0x02, 0x00, 0x01, 0x03, 0xFC }, line.Read(8));
+            line.Write(new byte[] { 0x06, 0x00 });
+            // The controller answers once it has acted on the command (the link takes
+            // each read of the port as one frame and what follows it as the next).
+            Thread.Sleep(500);
+            // Response 9, high-level ACK for HL sequence 1.
+            line.Write(new byte[] { 0x02, 0x00, 0x01, 0x09, 0x06, 0x03, 0xF0 });
+
+            // The server acknowledges the response at the low level and tells the client.
+            Assert.Equal(new byte[] { 0x06, 0x00 }, line.Read(2));
+            cad.ReceiveTimeout = 15000;
+            byte[] reply = new byte[64];
+            int length = cad.GetStream().Read(reply, 0, reply.Length);
+            Assert.Equal("PelvirelACK", Encoding.Default.GetString(reply, 0, length));
         }
 
         /// <summary>
@@ -128,16 +131,7 @@ namespace RemoteConnection.Tests
                         gone.LingerState = new LingerOption(true, 0);
                     }
                     Thread.Sleep(500);
-                    cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x01, 0x03, 0xFD }, 0, 8);
-                    Assert.Equal(new byte[] { 0x02, 0x00, 0x01, 0x02, 0x00, 0x01, 0x03, 0xFC }, line.Read(8));
-                    line.Write(new byte[] { 0x06, 0x00 });
-                    Thread.Sleep(500);
-                    line.Write(new byte[] { 0x02, 0x00, 0x01, 0x09, 0x06, 0x03, 0xF0 });
-                    Assert.Equal(new byte[] { 0x06, 0x00 }, line.Read(2));
-                    cad.ReceiveTimeout = 15000;
-                    byte[] reply = new byte[64];
-                    int length = cad.GetStream().Read(reply, 0, reply.Length);
-                    Assert.Equal("PelvirelACK", Encoding.Default.GetString(reply, 0, length));
+                    CommandIsRelayedAndAcked(line, cad);
                     Assert.Equal(cad.Client.LocalEndPoint.ToString(), Assert.Single(listed).RemoteEndPoint);
                 }
             });
