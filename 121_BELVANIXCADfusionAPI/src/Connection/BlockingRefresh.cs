@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using BELVANIX.CADfusion.API.Connection.QueuingUtils;
 using BELVANIX.CADfusion.API.Models;
@@ -65,7 +66,8 @@ namespace BELVANIX.CADfusion.API.Connection
 
     /// <summary>
     /// A refresh that is handed its messages one at a time (SendRefreshMessage) and ends with
-    /// SendRefreshEnd; the refresh service sends what it holds when it runs it.
+    /// SendRefreshEnd. The refresh service hands them to it until its TryRefresh returns, so once
+    /// running it sends what comes in and returns only when it has sent the end.
     /// </summary>
     internal class FlexibleRefresh : BlockingRefresh, ITryRefreshPiecemeal
     {
@@ -82,35 +84,44 @@ namespace BELVANIX.CADfusion.API.Connection
         {
             var withInfo = new CADfusionMessageWithSendInformation<T> { Message = refreshMessage, TaskCompletionSource = new TaskCompletionSource<Response<T>>(), QueuedTime = DateTimeOffset.Now };
             lock (m_lock)
+            {
                 m_messages.Add(withInfo);
+                Monitor.PulseAll(m_lock);
+            }
             return withInfo.TaskCompletionSource.Task;
         }
 
         public Task<Response<RefreshEndResponseMessage>> SendRefreshEnd(RefreshEndMessage refreshEndMessage)
         {
             lock (m_lock)
+            {
                 m_end = refreshEndMessage;
+                Monitor.PulseAll(m_lock);
+            }
             return TaskCompletionSource.Task;
         }
 
         public override bool TryRefresh()
         {
-            List<CADfusionMessageWithSendInformation> messages;
-            RefreshEndMessage end;
-            lock (m_lock)
+            while (true)
             {
-                messages = m_messages.ToList();
-                end = m_end;
-            }
-            // Without its end message yet, only the messages go now; the end comes as a refresh of its own.
-            if (end == null)
-            {
+                List<CADfusionMessageWithSendInformation> messages;
+                RefreshEndMessage end;
+                lock (m_lock)
+                {
+                    // Waits for messages or the end that come while the refresh runs; each is taken once.
+                    while (m_messages.Count == 0 && m_end == null)
+                        Monitor.Wait(m_lock);
+                    messages = m_messages.ToList();
+                    m_messages.Clear();
+                    end = m_end;
+                }
+                if (end != null)
+                    return SendAndEnd(messages, end);
                 for (int i = 0; i < messages.Count; i += ChunkSize)
                     if (!SendRefreshChunkWithRetries(messages.Skip(i).Take(ChunkSize)).Success)
                         return false;
-                return true;
             }
-            return SendAndEnd(messages, end);
         }
     }
 }
