@@ -909,21 +909,33 @@ namespace QuaveVik.Zalvero.Business.Common
                     throw new Exception("Error opening Incident DALC in SetCaseInfoForArrest", ex);
                 }
 
-                incident.IncidentNum = arrest.ArrestNum;
-                // If no record is found, _incidentReportedDate is left unchanged.
-                if (incidentDalc.Get(ref incident))
+                try
                 {
-                    _incidentReportedDate = incident.IncidentDate;
-                    // The earlier of occurred-from and incident date wins, compared as integers.
-                    // For example, 20240103 < 20240105, so 20240103 is kept. This gives date order
-                    // only when both are fixed-width year-first digits. A non-numeric value throws
-                    // FormatException, and a value beyond int range throws OverflowException.
-                    if (!string.IsNullOrEmpty(incident.OccuredFromDate.Trim()) &&
-                        !string.IsNullOrEmpty(incident.IncidentDate.Trim())
-                        && Convert.ToInt32(incident.OccuredFromDate) < Convert.ToInt32(incident.IncidentDate))
+                    incident.IncidentNum = arrest.IncidentNum;
+                    // If no record is found, _incidentReportedDate is left unchanged.
+                    if (incidentDalc.Get(ref incident))
                     {
-                        _incidentReportedDate = incident.OccuredFromDate;
+                        _incidentReportedDate = incident.IncidentDate;
+                        // The earlier of occurred-from and incident date wins, compared as integers.
+                        // For example, 20240103 < 20240105, so 20240103 is kept. This gives date order
+                        // only when both are fixed-width year-first digits. A non-numeric value throws
+                        // FormatException, and a value beyond int range throws OverflowException.
+                        if (!string.IsNullOrEmpty(incident.OccuredFromDate.Trim()) &&
+                            !string.IsNullOrEmpty(incident.IncidentDate.Trim())
+                            && Convert.ToInt32(incident.OccuredFromDate) < Convert.ToInt32(incident.IncidentDate))
+                        {
+                            _incidentReportedDate = incident.OccuredFromDate;
+                        }
                     }
+                }
+                finally
+                {
+                    if (incidentDalc.FileIsOpen)
+                    {
+                        incidentDalc.CloseFile();
+                    }
+                    incidentDalc.Dispose();
+                    incidentDalc = null;
                 }
             }
 
