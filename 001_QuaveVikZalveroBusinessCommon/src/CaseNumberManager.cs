@@ -792,7 +792,8 @@ namespace QuaveVik.Zalvero.Business.Common {
 
             numberValue = numberValue.Trim();
             // prefix must hold at least two characters. Only its first two count in the length
-            // calculation, but the whole prefix is what gets prepended below.
+            // calculation. Without the central police database the whole prefix is prepended
+            // below; with it, the prefix part including the agency part is prepended.
             controlNumberPrefix = prefix.Substring(0, 2);
             controlNumberSuffix = suffix.Trim();
             // Manual assignment applies only when a suffix exists. "M" with an empty suffix is
@@ -839,10 +840,10 @@ namespace QuaveVik.Zalvero.Business.Common {
                 // A value longer than the space left, or holding '~' after index 0, keeps its text
                 // and only receives the suffix.
                 if (numberValue.Length <= tempSize && tempNum <= 0) {
-                    // A '-' at the index equal to the prefix part's length marks the value as
+                    // A '-' at the last index of the prefix part marks the value as
                     // already prefixed, and it is kept as typed. The space padding keeps Substring
                     // in range for short values.
-                    if ((numberValue + new string(' ', numberPrefix)).Substring(numberPrefix, 1) != "-") {
+                    if ((numberValue + new string(' ', numberPrefix)).Substring(numberPrefix - 1, 1) != "-") {
                         // On LapPak installs the stored prefix must start with the current
                         // two-digit year unless ignoreYearTest is set. Otherwise the number is
                         // rejected rather than given the old year's prefix.
@@ -856,7 +857,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                             }
                         }
 
-                        numberValue = prefix + numberValue;
+                        numberValue = (_quasaLin.CentralPoliceDB ? controlNumberPrefix : prefix) + numberValue;
                     } else {
                         // On LapPak installs, a value typed with its own prefix must start with
                         // two digits.
@@ -983,7 +984,7 @@ namespace QuaveVik.Zalvero.Business.Common {
             position = controlNumber.IndexOf('~');
             numberY = 15 - numberX;
             if (controlNumber.Length <= numberY && position <= 0) {
-                if ((controlNumber + new string(' ', numberX)).Substring(numberX, 1) != "-") {
+                if ((controlNumber + new string(' ', numberX)).Substring(numberX - 1, 1) != "-") {
                     controlNumber = prefix + controlNumber;
                 }
             }
@@ -3025,7 +3026,7 @@ namespace QuaveVik.Zalvero.Business.Common {
             var resultUpperBound = upperBound.Trim();
             var resultPrefix = prefix.Trim();
 
-            if (NextNumberExists(caseType)) {
+            if (NextNumberExists(caseType, numberSubType)) {
                 return false;
             }
 
