@@ -1069,7 +1069,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					emtablesRecord = record;
 				}
 
-				if (record != null)
+				if (record != null && emtablesRecord == null)
 				{
 					record.Dispose();
 					record = null;
@@ -1339,7 +1339,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					rmtablesRecord = record;
 				}
 
-				if (record != null)
+				if (record != null && rmtablesRecord == null)
 				{
 					record.Dispose();
 					record = null;
@@ -4283,7 +4283,7 @@ namespace QuaveVik.Zalvero.Business.Common
 				return courtToReturn;
 
 			//I hope this is all we'll need for courts/rms -- check multi-agency before non
-			if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCodeToUse))
+			if (IsUsingMultiAgencyRmTables(tableValue, agencyCodeToUse))
 				courtToReturn = LookupCodesRMSCourtByORI(tableValue, ori, agencyCodeToUse);
 			else
 				courtToReturn = LookupRMTablesCourtByORI(tableValue, ori);
@@ -4844,7 +4844,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					recordToReturn = matchObject;
 				}
 
-				if (matchObject != null)
+				if (matchObject != null && recordToReturn == null)
 				{
 					matchObject.Dispose();
 					matchObject = null;
@@ -4890,7 +4890,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					recordToReturn = matchObject;
 				}
 
-				if (matchObject != null)
+				if (matchObject != null && recordToReturn == null)
 				{
 					matchObject.Dispose();
 					matchObject = null;
