@@ -123,6 +123,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (!unattended) {
                     throw new RecordLockedException(_lastError, rlEx);
                 }
+                return false;
             }
 
             // The master record is rewritten only in these cases: a new offender, an SSN not yet
@@ -246,7 +247,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     tempNms.NCICPrintIndexL = suspect1.FingerPrintIndexL.Trim();
                     tempNms.NCICPrintIndexR = suspect1.FingerPrintIndexR.Trim();
                 }
-                if (!String.IsNullOrEmpty((tempNms.HenryClass1 + tempNms.HenryClass2 + tempNms.HenryForm1 + tempNms.HenryForm2).Trim())) {
+                if (!String.IsNullOrEmpty((suspect1.HenryClass1 + suspect1.HenryClass2 + suspect1.HenryForm1 + suspect1.HenryForm2).Trim())) {
                     tempNms.HenryClass1 = suspect1.HenryClass1;
                     tempNms.HenryClass2 = suspect1.HenryClass2;
                     tempNms.HenryForm1 = suspect1.HenryForm1;
@@ -348,8 +349,9 @@ namespace QuaveVik.Zalvero.Business.Common
                 // Rewrites this suspect's per-case NMS1 references. The lock is released only
                 // after this step.
                 DoNMS1UpdateForSUSPECT1(suspect1, caseInfo);
-                nmsDalc.UnlockMultiRecord(true);
             }
+            nmsDalc.UnlockMultiRecord(true);
+            nmsDalc.Dispose();
 
             return updated;
         }
@@ -420,7 +422,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 tempNms.City = personsDto.City;
                 tempNms.State = personsDto.State;
                 tempNms.Zip = personsDto.Zip;
-                if (!String.IsNullOrEmpty(tempNms.HomeTel)) {
+                if (!String.IsNullOrEmpty(personsDto.HomeTel.Trim())) {
                     tempNms.HomeTel = personsDto.HomeTel;
                 }
                 if ((_quasaLin.Depart.State != "NY") || (personsDto.Sex.Trim() != "R")) {
@@ -690,6 +692,9 @@ namespace QuaveVik.Zalvero.Business.Common
                         }
                     }
                 }
+                if (descMatch) {
+                    return true;
+                }
                 if (!descMatch) {
                     // Slots 1 to 99 are tried for this SCar_MArk_TAttoo_MO value, and the first
                     // slot that cannot be read is used. When all 99 exist, slot 99 is reused and
@@ -752,7 +757,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     }
                     if (newVictim || nmsDalc.LastStatus != BtrStatus.Success || tempnms.CaseDate.Trim() == caseInfo.CaseDate.Trim() || tempnms.CaseNum.Trim() == caseInfo.CaseNumber.Trim()) {
                         tempNms = new Nms();
-                        tempNms = tempnms;
+                        tempNms.tRecBuffer = tempnms.tRecBuffer;
                         if (nmsDalc.LastStatus != BtrStatus.Success) {
                             tempnms.CreateAgency = GetCurrentAgency();
                         }
@@ -798,7 +803,7 @@ namespace QuaveVik.Zalvero.Business.Common
                         if ((_quasaLin.Depart.State != "NY") || (victim.Ethnicity.Trim() != "R")) {
                             tempnms.Ethnicity = victim.Ethnicity;
                         }
-                        if (!String.IsNullOrEmpty(tempnms.ResidentStatus.Trim()) || tempnms.ResidentStatus.Trim() == "U") {
+                        if (String.IsNullOrEmpty(tempnms.ResidentStatus.Trim()) || tempnms.ResidentStatus.Trim() == "U") {
                             tempnms.ResidentStatus = victim.ResidentStatus;
                         }
                         // The deceased flag is set only once, when nothing is stored and the
@@ -817,12 +822,16 @@ namespace QuaveVik.Zalvero.Business.Common
                         AddAliasName(tempNms);
 
                         // Defect #75287
-                        if (String.IsNullOrEmpty(victim.Employer.Trim())
-                            && String.IsNullOrEmpty(victim.WorkTel.Trim())) {
+                        if (!String.IsNullOrEmpty(victim.Employer.Trim())
+                            || !String.IsNullOrEmpty(victim.WorkTel.Trim())) {
                             using (Nms2cDALC nms2cdalc = new Nms2cDALC(_quasaLin.DataFilePath("NMS2C"), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " ")) {
                                 Nms2c tempnms2c = new Nms2c();
                                 tempnms2c.tClearRec();
                                 tempnms2c.SSN = victim.SSN;
+                                if (!nms2cdalc.Get(ref tempnms2c, 0)) {
+                                    tempnms2c.tClearRec();
+                                    tempnms2c.SSN = victim.SSN;
+                                }
                                 tempnms2c.EmployerOrSchoolName = victim.Employer;
                                 tempnms2c.EmployerTelNum = victim.WorkTel;
                                 nms2cdalc.InsertOrUpdate(tempnms2c, 0);
@@ -911,7 +920,7 @@ namespace QuaveVik.Zalvero.Business.Common
                                     using (DocketDALC docketDalc = new DocketDALC(_quasaLin.DataFilePath("DOCKET"), _quasaLin.LoggedInID, true, BtrFileMode.Normal, -1, " ")) {
                                         tempDocket.Casenum = caseinfo.CaseNumber;
                                         tempDocket.OffenseNum = index.ToString();
-                                        if (docketDalc.Get(ref tempDocket, 0)) {
+                                        if (!docketDalc.Get(ref tempDocket, 0)) {
                                             tempDocket.tClearRec();
                                         }
                                     }
@@ -953,7 +962,7 @@ namespace QuaveVik.Zalvero.Business.Common
                             for (int index = 1; index <= 999; index++) {
                                 tempSuspect1.IncidentNum = caseinfo.CaseNumber;
                                 tempSuspect1.Seq = index.ToString();
-                                if (susDALC.Get(ref tempSuspect1, 0)) {
+                                if (!susDALC.Get(ref tempSuspect1, 0)) {
                                     if (index == 1) {
                                         tempSuspect1.tClearRec();
                                         tempSuspect1.LastName = " - Not on file";
@@ -1931,6 +1940,10 @@ namespace QuaveVik.Zalvero.Business.Common
                     Nms2c nms2TempRec = new Nms2c();
                     nms2TempRec.AutoTrimFields = true;
                     nms2TempRec.SSN = nms.SSN;
+                    if (!nms2DALC.Get(ref nms2TempRec, 0)) {
+                        nms2TempRec.tClearRec();
+                        nms2TempRec.SSN = nms.SSN;
+                    }
                     nms2TempRec.PrevAddr2_StreetNum = nms2TempRec.PrevAddr1_StreetNum;
                     nms2TempRec.PrevAddr2_StreetPreDir = nms2TempRec.PrevAddr1_StreetPreDir;
                     nms2TempRec.PrevAddr2_StreetName = nms2TempRec.PrevAddr1_StreetName;
@@ -2144,13 +2157,14 @@ namespace QuaveVik.Zalvero.Business.Common
                     // Offense sequences drive the NMS1 sequences as in the victim update. A
                     // missing first offense still gets a " - Not on file" row, and later gaps
                     // delete leftover rows until a sequence has none.
+                    _allChargesExpunged = false;
                     for (int index = 1; index <= 999; index++) {
                         tempOffense.Casenum = suspect1Dto.IncidentNum;
                         tempOffense.Seq = index.ToString();
                         if (caseInfo.CaseType == CaseType.Warrant || caseInfo.CaseType == CaseType.Arrest) {
                             tempDocket.Casenum = suspect1Dto.IncidentNum;
                             tempDocket.OffenseNum = index.ToString();
-                            if (docketDalc.Get(ref tempDocket, 0)) {
+                            if (!docketDalc.Get(ref tempDocket, 0)) {
                                 tempDocket.tClearRec();
                             }
                         }
@@ -2178,9 +2192,6 @@ namespace QuaveVik.Zalvero.Business.Common
                             tempNms1.Seq = tempOffense.Seq;
                             DoNMS1SaveSuspect1(tempNms1, nms1Dalc, suspect1Dto, tempOffense, tempDocket, tempVictim, caseInfo, personTypeCode, out sentenceDescription);
                         }
-                        if (_allChargesExpunged) {
-                            DeleteNMS1Reference(suspect1Dto.SSN, caseInfo.CaseNumber, personTypeCode);
-                        }
                     }
                     // When every arrest charge was expunged, all of the suspect's references of
                     // this type on the case are removed.
@@ -2193,7 +2204,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     for (int index = 1; index <= 999; index++) {
                         tempVictim.IncidentNum = caseInfo.CaseNumber;
                         tempVictim.Seq = index.ToString();
-                        if (victimDalc.Get(ref tempVictim, 0)) {
+                        if (!victimDalc.Get(ref tempVictim, 0)) {
                             if (index == 1) {
                                 tempVictim.tClearRec();
                                 tempVictim.LastName = " - Not on file";
@@ -2679,7 +2690,7 @@ namespace QuaveVik.Zalvero.Business.Common
                     if (_nmsDALC.LastStatus == BtrStatus.Success) {
                         nmsDTO = newNmsDTO;
                     }
-                    if (newNmsDTO != null) {
+                    if (newNmsDTO != null && nmsDTO == null) {
                         newNmsDTO.Dispose();
                         newNmsDTO = null;
                     }
@@ -2771,12 +2782,17 @@ namespace QuaveVik.Zalvero.Business.Common
                         }
                         tempDocket.tClearRec();
                     }
+                    bool offenseFound = false;
                     try {
-                        offenseDALC.Get(ref tempOffense, 0);
+                        offenseFound = offenseDALC.Get(ref tempOffense, 0);
                     } catch (Exception e) {
                         throw new Exception("Failed to get offense", e);
                     }
-                    if (index == 1) {
+                    if (offenseFound) {
+                        tempNms1.tClearRec();
+                        tempNms1.Seq = tempOffense.Seq;
+                        DoNMS1SavePersons(tempNms1, nms1Dalc, persons, caseInfo, tempOffense, tempDocket, tempSuspect, victimPersonTypeCode);
+                    } else if (index == 1) {
                         tempOffense.tClearRec();
                         tempOffense.Desc = " - Not on file";
                         tempNms1.tClearRec();
@@ -2804,7 +2820,7 @@ namespace QuaveVik.Zalvero.Business.Common
                 for (int index = 1; index < 1000; index++) {
                     tempSuspect.IncidentNum = caseInfo.CaseNumber;
                     tempSuspect.Seq = index.ToString();
-                    if (suspectDALC.Get(ref tempSuspect, 0)) {
+                    if (!suspectDALC.Get(ref tempSuspect, 0)) {
                         if (index == 1) {
                             tempSuspect.tClearRec();
                             tempSuspect.LastName = " - Not on file";
