@@ -237,13 +237,14 @@ namespace QuaveVik.Zalvero.Business.Common
                     crPerInv.PersonInvolvementTypeCode = CrashPersonInvolvementType.Driver.ToString();
                     //Get CrPerInv List using the above criteria 
                     List<CrPerInv> crPerInvList = new List<CrPerInv>();
-                    // CrPersonGUID is read from crPerInv once the search returns at least one row.
-                    if (crPerInvDalc.GetList(crPerInv, 1).Count > 0)
+                    // CrPersonGUID is read from the first returned row once the search returns at least one row.
+                    crPerInvList = crPerInvDalc.GetList(crPerInv, 1);
+                    if (crPerInvList.Count > 0)
                     {
                         using (CrPersonDALC crPersonDalc = new CrPersonDALC(_quasaLin.DataFilePath("CRPERSON"), _quasaLin.LoggedInID))
                         {
                             CrPerson crPerson = new CrPerson();
-                            crPerson.CrPersonGUID = crPerInv.CrPersonGUID;
+                            crPerson.CrPersonGUID = crPerInvList[0].CrPersonGUID;
                             if (crPersonDalc.Get(ref crPerson, 0))
                                 ssn = crPerson.SSN;
                         }
@@ -535,13 +536,13 @@ namespace QuaveVik.Zalvero.Business.Common
                                 FieldMismatch(nms3Search.Style, veh.Style) == 0)
                             {
                                 //FIND APPROXIMATE MATCH' IF NO EXACT SEQ WAS FOUND and there are no fields with a mismatch
-                                curMatch = FieldMatch(nms3Search.RegState, veh.RegState) + FieldMatch(nms3Search.RegNum, veh.RegNum) / 2;
+                                curMatch = (FieldMatch(nms3Search.RegState, veh.RegState) + FieldMatch(nms3Search.RegNum, veh.RegNum)) / 2;
                                 curMatch += FieldMatch(nms3Search.Color1, veh.Color1);
                                 curMatch += FieldMatch(nms3Search.Year, veh.VehYr);
                                 curMatch += FieldMatch(nms3Search.Make, veh.Make);
                                 curMatch += FieldMatch(nms3Search.Style, veh.Style);
                                 curMatch += FieldMatch(nms3Search.Model, veh.Model);
-                                curMatch -= FieldMismatch(nms3Search.RegState, veh.RegState) + FieldMismatch(nms3Search.RegNum, veh.RegNum)/2;
+                                curMatch -= (FieldMismatch(nms3Search.RegState, veh.RegState) + FieldMismatch(nms3Search.RegNum, veh.RegNum))/2;
                                 curMatch -= FieldMismatch(nms3Search.Color1, veh.Color1);
                                 // Example: Year, Make, Style and Model match, RegState is blank on
                                 // one side, and Color1 differs. The score is 4 - 1 = 3, which
