@@ -335,6 +335,11 @@ namespace QuaveVik.Zalvero.Business.Common
                 foreach (Officer id in ids)
                 {
                     id.AutoTrimFields = true;
+
+                    // Each ID is preceded by a comma and the list ends with one, so each ID stands
+                    // between commas (",A,B,"), the form callers search for.
+                    result += ",";
+
                     result += id.OfficerID;
                 }
 
@@ -702,6 +707,13 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (disposing)
                 {
                     // Dispose managed resources.
+                    if (this._officerDALC != null)
+                    {
+                        this._officerDALC.Dispose();
+                        this._officerDALC = null;
+                        this._fileIsOpen = false;
+                    }
+
                     if (_quasaLin != null)
                     {
                         // Only the environment reference is released here. Any later call that
