@@ -413,11 +413,11 @@ namespace QuaveVik.Zalvero.Business.Common
                 Data.FedTable = this.GetTableCode(enCodeType, ENUM_IBRFIELD_RETURN.enFederalTable);
                 Data.FedCode = sFedCode;
 
-                // This checks only whether GetList found any row. The value returned is read from
-                // Data, not from an element of the list.
-                if (NibrsDB.GetList(Data, 2).Count > 0)
+                // When GetList finds any row, the value returned is read from the first row found.
+                NibrsList = NibrsDB.GetList(Data, 2);
+                if (NibrsList.Count > 0)
                 {
-                    return Data.KeyCode;
+                    return NibrsList[0].KeyCode;
                 }
                 // When nothing matches, the federal code comes back unchanged, so the result can
                 // be the input itself rather than a local key.
