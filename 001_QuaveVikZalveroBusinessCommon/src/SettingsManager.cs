@@ -244,6 +244,11 @@ namespace QuaveVik.Zalvero.Business.Common
                     // InsertOrUpdate overwrites any existing value under the same key. This method
                     // returns nothing, and a failure shows only through ErrorMessage.
                     this._settingsDALC.InsertOrUpdate(settings);
+
+                    if (this._settingsDALC.LastStatus != BtrStatus.Okay)
+                    {
+                        this._errorMessage = string.Format("Unable to save setting {0}.  LastStatus = {1}.  ", settingID, Enum.GetName(typeof(BtrStatus), this._settingsDALC.LastStatus));
+                    }
                 }
             }
             catch (Exception ex)
