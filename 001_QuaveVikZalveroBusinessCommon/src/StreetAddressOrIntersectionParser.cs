@@ -51,9 +51,9 @@ namespace QuaveVik.Zalvero.Business.Common
                     decimal testNum;
                     var words = streetName.Split(' ');
 
-                    // A numeric first word followed by more words, or any three or more words, is
-                    // tried as a house number.
-                    if ((decimal.TryParse(words[0], out testNum) && words.Length > 1) || words.Length > 2) //might have a number
+                    // A numeric first word followed by more words, or three or more words whose first
+                    // word contains a digit, is tried as a house number.
+                    if ((decimal.TryParse(words[0], out testNum) && words.Length > 1) || (words.Length > 2 && words[0].IndexOfAny("0123456789".ToCharArray()) >= 0)) //might have a number
                     {
                         streetName = streetName.Substring(words[0].Length);
                         revised = _streetNameParser.Parse(streetName);
