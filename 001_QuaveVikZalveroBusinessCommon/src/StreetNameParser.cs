@@ -340,7 +340,7 @@ namespace QuaveVik.Zalvero.Business.Common
             this.oUspsSuffixes.AddItem("BGS", "BURGS");
             this.oUspsSuffixes.AddItem("BGS", "BGS");
             this.oUspsSuffixes.AddItem("BYP", "BYPASS");
-            this.oUspsSuffixes.AddItem("BYP", "BRG");
+            this.oUspsSuffixes.AddItem("BYP", "BYP");
             this.oUspsSuffixes.AddItem("BYP", "BYPA");
             this.oUspsSuffixes.AddItem("BYP", "BYPAS");
             this.oUspsSuffixes.AddItem("BYP", "BYPS");
