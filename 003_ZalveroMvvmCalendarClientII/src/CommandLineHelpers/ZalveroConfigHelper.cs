@@ -135,7 +135,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.CommandLineHelpers
                     commandLine.ControlType = "55";
                     // The characters after the first 20 of ItemID become the option, e.g. a
                     // 26-character ItemID passes its last 6 characters.
-                    commandLine.CmdOption = ItemID.Substring(20);
+                    commandLine.CmdOption = ItemID.Length > 20 ? ItemID.Substring(20) : "";
                     break;
                 case CalendarEntryFireSubGroups.Training: //Training
                 case CalendarEntryFireSubGroups.TrainingDrill: //Training/Drill
