@@ -219,7 +219,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Controls.Common
                     kp.Key.Arrange(kp.Value);
                     snapSet.Add(kp.Key as CalendarAppointmentItem, kp.Value);
                 }
-                else if (kp.Value.IntersectsWith(snapSet.Values.Last()))
+                else if (snapSet.Values.Any(v => kp.Value.IntersectsWith(v)))
                 {
                     var isFirstIteration = true;
                     double left = 0;
