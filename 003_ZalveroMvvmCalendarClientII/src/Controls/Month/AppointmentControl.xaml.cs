@@ -15,11 +15,11 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Controls.Month
         {
             get
             {
-                return (String)GetValue(IsIconVisibleProperty);
+                return GetValue(IsIconVisibleProperty).ToString();
             }
             set
             {
-                SetValue(IsIconVisibleProperty, value);
+                SetValue(IsIconVisibleProperty, Convert.ToBoolean(value));
             }
         } 
 
