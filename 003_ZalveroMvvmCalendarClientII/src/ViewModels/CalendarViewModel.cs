@@ -1508,11 +1508,10 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
                             {
                                 return true;
                             }
-                            return false;
                         }
 
                         // An entry with no districts passes this filter.
-                        return true;
+                        return ((ObservableCollection<string>)districts).Count == 0;
                     };
 
                     if (DistrictFiltersList != null && DistrictEnabled && DistrictFiltersList.Count > 0)
@@ -1531,11 +1530,10 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
                             {
                                 return true;
                             }
-                            return false;
                         }
 
                         // An entry with no stations passes this filter.
-                        return true;
+                        return ((ObservableCollection<string>)stations).Count == 0;
                     };
 
                     if (StationFiltersList != null && StationEnabled && StationFiltersList.Count > 0)
@@ -1555,9 +1553,8 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
                             {
                                 return true;
                             }
-                            return false;
                         }
-                        return true;
+                        return ((ObservableCollection<DataModel.Calendar.HelperClasses.UnitDefinition>)units).Count == 0;
                     };
 
                     if (UnitFiltersList != null && UnitEnabled && UnitFiltersList.Count > 0)
@@ -1577,10 +1574,9 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
                             {
                                 return true;
                             }
-                            return false;
                         }
 
-                        return true;
+                        return ((ObservableCollection<DataModel.Calendar.HelperClasses.PersonnelDefinition>)persons).Count == 0;
                     };
 
                     if (PersonnelFiltersList != null && PersonnelEnabled && PersonnelFiltersList.Count > 0)
