@@ -693,9 +693,9 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
                     // skipped.
                     if (e.AddedItem != string.Empty && e.AddedItem != null)
                     {
-                        string jurisdictionItem = FindItemKeyInDictionary(e.AddedItem);
+                        string jurisdictionItem = FindItemKeyInDictionary(Jurisdiction, e.AddedItem);
                         // Keys are kept unique, so selecting the same entry twice leaves one key.
-                        if (!juristictionsList.Contains(jurisdictionItem))
+                        if (jurisdictionItem != string.Empty && !juristictionsList.Contains(jurisdictionItem))
                         {
                             juristictionsList.Add(jurisdictionItem);
                         }
@@ -703,7 +703,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.RemovedItem != string.Empty && e.RemovedItem != null)
                     {
-                        string jurisdictionItem = FindItemKeyInDictionary(e.RemovedItem);
+                        string jurisdictionItem = FindItemKeyInDictionary(Jurisdiction, e.RemovedItem);
                         if (juristictionsList.Contains(jurisdictionItem))
                         {
                             juristictionsList.Remove(jurisdictionItem);
@@ -734,8 +734,8 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.AddedItem != string.Empty && e.AddedItem != null)
                     {
-                        string item = FindItemKeyInDictionary(e.AddedItem);
-                        if (!districtsList.Contains(item))
+                        string item = FindItemKeyInDictionary(District, e.AddedItem);
+                        if (item != string.Empty && !districtsList.Contains(item))
                         {
                             districtsList.Add(item);
                         }
@@ -743,7 +743,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.RemovedItem != string.Empty && e.RemovedItem != null)
                     {
-                        string item = FindItemKeyInDictionary(e.RemovedItem);
+                        string item = FindItemKeyInDictionary(District, e.RemovedItem);
                         if (districtsList.Contains(item))
                         {
                             districtsList.Remove(item);
@@ -769,8 +769,8 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.AddedItem != string.Empty && e.AddedItem != null)
                     {
-                        string item = FindItemKeyInDictionary(e.AddedItem);
-                        if (!stationsList.Contains(item))
+                        string item = FindItemKeyInDictionary(Station, e.AddedItem);
+                        if (item != string.Empty && !stationsList.Contains(item))
                         {
                             stationsList.Add(item);
                         }
@@ -778,7 +778,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.RemovedItem != string.Empty && e.RemovedItem != null)
                     {
-                        string item = FindItemKeyInDictionary(e.RemovedItem);
+                        string item = FindItemKeyInDictionary(Station, e.RemovedItem);
                         if (stationsList.Contains(item))
                         {
                             stationsList.Remove(item);
@@ -804,8 +804,8 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.AddedItem != string.Empty && e.AddedItem != null)
                     {
-                        string item = FindItemKeyInDictionary(e.AddedItem);
-                        if (!unitsList.Contains(item))
+                        string item = FindItemKeyInDictionary(Unit, e.AddedItem);
+                        if (item != string.Empty && !unitsList.Contains(item))
                         {
                             unitsList.Add(item);
                         }
@@ -813,7 +813,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.RemovedItem != string.Empty && e.RemovedItem != null)
                     {
-                        string item = FindItemKeyInDictionary(e.RemovedItem);
+                        string item = FindItemKeyInDictionary(Unit, e.RemovedItem);
                         if (unitsList.Contains(item))
                         {
                             unitsList.Remove(item);
@@ -839,8 +839,8 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.AddedItem != string.Empty && e.AddedItem != null)
                     {
-                        string item = FindItemKeyInDictionary(e.AddedItem);
-                        if (!perosnnelsList.Contains(item))
+                        string item = FindItemKeyInDictionary(Personnel, e.AddedItem);
+                        if (item != string.Empty && !perosnnelsList.Contains(item))
                         {
                             perosnnelsList.Add(item);
                         }
@@ -848,7 +848,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
 
                     if (e.RemovedItem != string.Empty && e.RemovedItem != null)
                     {
-                        string item = FindItemKeyInDictionary(e.RemovedItem);
+                        string item = FindItemKeyInDictionary(Personnel, e.RemovedItem);
                         if (perosnnelsList.Contains(item))
                         {
                             perosnnelsList.Remove(item);
@@ -864,49 +864,15 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
         }
 
         /// <summary>
-        /// Maps list box text back to a key across all five choice lists. They are searched in the
-        /// fixed order Jurisdiction, District, Station, Unit, Personnel, whichever list box the
-        /// text came from, and the first matching value wins. If Jurisdiction holds "J1" → "North"
-        /// and District holds "D7" → "North", the text "North" yields "J1". Lists not yet loaded
-        /// are skipped. When nothing matches, string.Empty is returned, and the caller keeps it
-        /// like any other key.
+        /// Maps list box text back to a key within one choice list only. Returns string.Empty when
+        /// the list is not loaded or holds no matching value.
         /// </summary>
-        private string FindItemKeyInDictionary(string value)
+        private string FindItemKeyInDictionary(Dictionary<string, string> dictionary, string value)
         {
-            if (Jurisdiction != null)
+            if (dictionary == null) return string.Empty;
+            foreach (var entry in dictionary)
             {
-                foreach (var entry in Jurisdiction)
-                {
-                    if (entry.Value == value) return entry.Key;
-                }
-            }
-            if (District != null)
-            {
-                foreach (var entry in District)
-                {
-                    if (entry.Value == value) return entry.Key;
-                }
-            }
-            if (Station != null)
-            {
-                foreach (var entry in Station)
-                {
-                    if (entry.Value == value) return entry.Key;
-                }
-            }
-            if (Unit != null)
-            {
-                foreach (var entry in Unit)
-                {
-                    if (entry.Value == value) return entry.Key;
-                }
-            }
-            if (Personnel != null)
-            {
-                foreach (var entry in Personnel)
-                {
-                    if (entry.Value == value) return entry.Key;
-                }
+                if (entry.Value == value) return entry.Key;
             }
             return string.Empty;
         }
