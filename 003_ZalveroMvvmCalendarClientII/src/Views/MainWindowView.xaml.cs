@@ -38,7 +38,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Views
         /// The wildcard is used as the watcher filter so that every flag name reaches
         /// checkWatchedFile.
         /// </summary>
-        private const string _zalveroFlagFile   = "zalvero*.flg";
+        private const string _zalveroFlagFile   = "imc*.flg";
         private const string _zalveroMailServiceOnFile = "MailService.On";
         private CommandLine cmdLine;
         private UserCredential user;
