@@ -79,7 +79,7 @@ namespace QuaveVik.IQ.Common.Search.Structures.SearchDocument.Types
 
             if (!string.IsNullOrEmpty(POBox))
             {
-                TheResult.Append("PO Box " + POBox);
+                TheResult.Append("PO Box " + POBox + " ");
             }
 
             if (!string.IsNullOrEmpty(ApartmentNumber))
