@@ -122,7 +122,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
         // The client's fault keeps the inner fault's Reason text and Action. The third constructor
         // argument is the fault's Action, not a detail string.
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -161,7 +161,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -195,7 +195,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
         catch (FaultException faultEx)
         {
             WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-            throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+            throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
         }
         catch (CommunicationException commEx)
         {
@@ -228,7 +228,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
         catch (FaultException faultEx)
         {
             WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-            throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+            throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
         }
         catch (CommunicationException commEx)
         {
@@ -258,7 +258,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -286,7 +286,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -317,7 +317,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -348,7 +348,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -373,7 +373,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -397,7 +397,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -421,7 +421,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -451,7 +451,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -476,7 +476,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -501,7 +501,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -526,7 +526,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -550,7 +550,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -588,7 +588,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -613,7 +613,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -637,7 +637,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -661,7 +661,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -685,7 +685,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -709,7 +709,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -732,7 +732,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -755,7 +755,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -778,7 +778,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -802,7 +802,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -831,7 +831,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -856,7 +856,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -879,7 +879,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -903,7 +903,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -929,7 +929,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -1234,7 +1234,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -1312,7 +1312,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -1375,7 +1375,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -1435,7 +1435,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -1493,7 +1493,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -1552,7 +1552,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
@@ -1609,7 +1609,7 @@ namespace QuaveVik.Zalvero.Services.Messaging
       catch (FaultException faultEx)
       {
         WriteToTrace(System.Diagnostics.TraceEventType.Error, "FaultException", faultEx.ToString());
-        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action.ToString());
+        throw new FaultException(faultEx.Reason.ToString(), new FaultCode("MessagingServiceFault"), faultEx.Action);
       }
       catch (CommunicationException commEx)
       {
