@@ -467,6 +467,7 @@ namespace CJISService
 			catch (Exception ex)
 			{
 				writeToErrorLog(ex.ToString(), ex.GetType().ToString(), ex.Source + "." + ex.TargetSite.DeclaringType.FullName, -1, ex.Message + " - CJISService.processEACCMessage");
+				throw;
 			}
 
 		}
@@ -570,6 +571,7 @@ namespace CJISService
 			catch (Exception ex)
 			{
 				writeToErrorLog(ex.ToString(), ex.GetType().ToString(), ex.Source + "." + ex.TargetSite.DeclaringType.FullName, -1, ex.Message + " - CJISService.processCCSMessage");
+				throw;
 			}
 		}
 		#endregion
@@ -627,6 +629,7 @@ namespace CJISService
 			{
 				writeToErrorLog(ex.ToString(), ex.GetType().ToString(), ex.Source + "." + ex.TargetSite.DeclaringType.FullName, -1, ex.Message + " - sendResponseTCP.sendResponseTCP");
 				tcpClient.Close();
+				throw;
 
 			}
 
