@@ -309,7 +309,7 @@ namespace BraraVik.CachStandard.API {
             return(InnerList.Contains(value));
         }
 
-        public void Insert(int index, TRResponderClass value)
+        public void Insert(int index, TRScriptQuestionClass value)
         {
             InnerList.Insert(index,value);
         }
@@ -455,7 +455,7 @@ namespace BraraVik.CachStandard.API {
                     // Any read or split failure ends listening; Start must be called again to
                     // resume.
                     _bStopFlag = true;
-                    throw new Exception(ex.ToString());                    
+                    System.Diagnostics.Trace.WriteLine(ex.ToString());
                 }
             }
         }
