@@ -495,16 +495,16 @@ namespace BraraVik.CachStandard.API {
                                     }
                                 }
                             }
-                            // The events are invoked through BeginInvoke with no null check. Each
-                            // needs exactly one subscriber before Start: none gives
-                            // NullReferenceException, more than one gives ArgumentException.
-                            Dispatch_Received.BeginInvoke(message.DispatchEvtArg, null, null);
+                            // The events are invoked with no null check; TRAPIClass subscribes before
+                            // Start, and once more for each instance that reuses this thread. Its
+                            // handlers pass each event on through BeginInvoke.
+                            Dispatch_Received(message.DispatchEvtArg);
                             break;
 
                         case TRMessageTypeEnum.TR_ANIALI:
                             _AniAli = message.AniAli;
                             _bAniAliReceived = true;
-                            AniAli_Received.BeginInvoke(message.AniAliEvtArg, null, null);
+                            AniAli_Received(message.AniAliEvtArg);
                             break;
 
                         case TRMessageTypeEnum.TR_GET_RELATED_ANIALI:
@@ -549,7 +549,7 @@ namespace BraraVik.CachStandard.API {
                             break;
 
                         case TRMessageTypeEnum.TR_CALL:
-                            this.CallStatus_Received.BeginInvoke(message.CallEvtArg, null, null);
+                            this.CallStatus_Received(message.CallEvtArg);
                             break;
 
                         case TRMessageTypeEnum.TR_UNKNOWN:

@@ -82,8 +82,13 @@ namespace BraraVik.CachStandard.API
 							// ArrayList throws. A fresh connection is then made below.
 							break;
 						}
-						// A reused thread keeps the event handlers of the instance that created
-						// it; none are attached for this one.
+						// A reused thread also raises its events on this instance.
+						_thread.AniAli_Received -= new TRANIALIEventHandler(processingThread_AniAli_Received);
+						_thread.AniAli_Received += new TRANIALIEventHandler(processingThread_AniAli_Received);
+						_thread.Dispatch_Received -= new TRDispatchEventHandler(processingThread_Dispatch_Received);
+						_thread.Dispatch_Received += new TRDispatchEventHandler(processingThread_Dispatch_Received);
+						_thread.CallStatus_Received -= new TRCallEventHandler(processingThread_CallStatus_Received);
+						_thread.CallStatus_Received += new TRCallEventHandler(processingThread_CallStatus_Received);
 						_ActiveConnection = _thread.Connection;
 						return 10;
 					}
@@ -245,19 +250,27 @@ namespace BraraVik.CachStandard.API
 		private void processingThread_AniAli_Received(TRANIALIEventArgs args)
 		{
 			// BeginInvoke runs the handler on a thread-pool thread, so the processing thread keeps
-			// reading. It needs exactly one subscriber: with none the event is null, and with
-			// several it throws ArgumentException.
-			TRANIALIEvent.BeginInvoke(args, null, null);
+			// reading. Each subscriber is invoked separately; with none nothing is raised.
+			TRANIALIDelegate handler = TRANIALIEvent;
+			if(handler != null)
+				foreach(TRANIALIDelegate d in handler.GetInvocationList())
+					d.BeginInvoke(args, null, null);
 		}
 
 		private void processingThread_Dispatch_Received(TRDispatchEventArgs args)
 		{
-			TRDispatchEvent.BeginInvoke(args, null, null);
+			TRDispatchDelegate handler = TRDispatchEvent;
+			if(handler != null)
+				foreach(TRDispatchDelegate d in handler.GetInvocationList())
+					d.BeginInvoke(args, null, null);
 		}
 
 		private void processingThread_CallStatus_Received(TRCallEventArgs args)
 		{
-			TRCallEvent.BeginInvoke(args, null, null);
+			TRCallEventDelegate handler = TRCallEvent;
+			if(handler != null)
+				foreach(TRCallEventDelegate d in handler.GetInvocationList())
+					d.BeginInvoke(args, null, null);
 		}
 		//--------END EVENTS SENDOUT
 	}
