@@ -168,6 +168,7 @@ namespace BraraVik.CachStandard.API
 			// Copies through the properties. AliFields is assigned by reference, so the copy and
 			// the source share one collection, and a field added to either shows in both.
 			PSAP = obj.PSAP;
+			AnsweringPosition = obj.AnsweringPosition;
 			ID = obj.ID;
 			CACHCallID = obj.CACHCallID;
 			CallDateTime = obj.CallDateTime;
