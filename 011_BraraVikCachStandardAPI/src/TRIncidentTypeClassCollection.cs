@@ -7,6 +7,7 @@ namespace BraraVik.CachStandard.API
 	/// <summary>
 	/// Summary description for TRIncidentTypeClassCollection.
 	/// </summary>
+	[Serializable]
 	[Guid("F886A7C0-2578-46b3-AFAB-6CC3EEA9D9CD")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
 	public class TRIncidentTypeClassCollection : CollectionBase
