@@ -273,29 +273,29 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                 this._interfacePoller.StartTimer();
             }
 
-            // Existing files are handled synchronously on the calling thread before the watcher is
-            // enabled, so Run returns only after that backlog is done. The watcher reacts only to
+            // The watcher is enabled first, and existing files are then handled synchronously on
+            // the calling thread, so Run returns only after that backlog is done. The watcher reacts only to
             // Created events for files matching *.xml. A file renamed into the folder raises
             // Renamed, which is not handled.
             try
             {
-                // Process any existing eCitation files
-                //
-                this.ProcessExistingFiles(this._importFolder);
-
                 //
                 // Watch incoming eCitation folder for new incoming eCitation files
                 //
-                FileSystemWatcher monitor = new FileSystemWatcher(this._importFolder)
+                this._monitor = new FileSystemWatcher(this._importFolder)
                 {
                     Filter = _ImportFileSearchPattern
                 };
 
                 //create event 
-                monitor.Created += new FileSystemEventHandler(OnFileCreated);
+                this._monitor.Created += new FileSystemEventHandler(OnFileCreated);
 
                 //start watching for events 
-                monitor.EnableRaisingEvents = true;
+                this._monitor.EnableRaisingEvents = true;
+
+                // Process any existing eCitation files
+                //
+                this.ProcessExistingFiles(this._importFolder);
             }
             catch (Exception e)
             {
@@ -370,6 +370,12 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
             {
                 try
                 {
+                    // A file already taken by an earlier call is skipped.
+                    if (!File.Exists(filename))
+                    {
+                        return;
+                    }
+
                     string _tmpFileName = string.Empty;
                     string _submissionId = string.Empty;
 
@@ -1452,7 +1458,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                                 cithead.OwnerStreetApt = owner.GetSubElementValue("Person.Address.LocationSecondaryUnitText");
                             }
 
-                            tmpData = owner.Person.PersonSSNID.ID;
+                            tmpData = owner.GetSubElementValue("Person.PersonSSNID.ID");
 
                             string _formattedSSN = string.Empty;
 
@@ -1853,6 +1859,8 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
         private QuasaLin _quasaLin;
 
         private Business.Common.InterfaceStatus.InterfacePoller _interfacePoller = null;
+
+        private FileSystemWatcher _monitor;
 
         private const string _ImportPluginId = "ECITIMPORT";
         private const string _PluginDescription = "Import of eCitation messages";
