@@ -1012,7 +1012,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.ZALVERO
         {
             EnableRetryTimer(false);
 
-            if (_tcpClient != null)
+            if (_isStartUp && _tcpClient != null)
             {
                 if (_tcpClient.IsConnected == false)
                 {
