@@ -8,7 +8,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.HOST
     /// required to be displayed or worked with; where the primary Host GUI is the MAIN APPLICATION window
     /// for the interface; where the user selects all tasks or data to perform or gather.
     /// </summary>
-    public class HostModel : IHostModel
+    public class HostModel : IHostModel, INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
         protected virtual void OnPropertyChanged(string propertyName)
