@@ -132,6 +132,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.ZALVERO
             set
             {
                 _useDialUp = value;
+                this.OnPropertyChanged("UseDialUp");
             }
         }
         bool _useDialUp;
@@ -143,6 +144,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.MODELS.ZALVERO
             set
             {
                 _useLanIP = value;
+                this.OnPropertyChanged("UseLanIP");
             }
         }
         bool _useLanIP;
