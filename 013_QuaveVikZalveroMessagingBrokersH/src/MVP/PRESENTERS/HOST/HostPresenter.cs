@@ -157,7 +157,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.HOST
 				{
 					case "Tracing":
 						// Only an exact "Y" turns tracing on. "y", "N" and null all post false.
-						_eventBoard.PostEvent(this, new TraceOnEventArgs((_model.Tracing == "Y" ? true : false)));
+						if (_eventBoard != null) _eventBoard.PostEvent(this, new TraceOnEventArgs((_model.Tracing == "Y" ? true : false)));
 						break;
 					case "InterfaceStatus":
 						_view.InterfaceStatus = _model.InterfaceStatus;
@@ -173,14 +173,14 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.HOST
                         case "PersonnelID":
                             // PersonnelID and IsLoggedIn post the same event carrying both values,
                             // so subscribers always receive the pair. Changing both posts twice.
-                            _eventBoard.PostEvent(this, new Hub2HubLoginEventArgs(_model.PersonnelID, _model.IsLoggedIn));
+                            if (_eventBoard != null) _eventBoard.PostEvent(this, new Hub2HubLoginEventArgs(_model.PersonnelID, _model.IsLoggedIn));
                             break;
                         case "IsLoggedIn":
-                            _eventBoard.PostEvent(this, new Hub2HubLoginEventArgs(_model.PersonnelID, _model.IsLoggedIn));
+                            if (_eventBoard != null) _eventBoard.PostEvent(this, new Hub2HubLoginEventArgs(_model.PersonnelID, _model.IsLoggedIn));
                             break;
 				}
 			}
-			catch (Exception ex) {_eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Model_PropertyChanged - Exception", ex.ToString(), TraceLevel.Error));}
+			catch (Exception ex) {if (_eventBoard != null) _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Model_PropertyChanged - Exception", ex.ToString(), TraceLevel.Error));}
 		}
 				
 		// return true if IsDirty==true mean changes have been saved
