@@ -88,7 +88,9 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.ZALVERO
                     if (advServerSettingsModel != null)
                     {
                         //set our model
+                        _model.PropertyChanged -= new PropertyChangedEventHandler(Model_PropertyChanged);
                         _model = advServerSettingsModel;
+                        _model.PropertyChanged += new PropertyChangedEventHandler(Model_PropertyChanged);
                         //set our view
                         _view.CheckWinsockInt = _model.CheckWinsockInt;
                         // Each option list is assigned before its selected value, so a selection
@@ -137,7 +139,9 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.ZALVERO
                     if (advServerSettingsModel != null)
                     {
                         //set our model
+                        _model.PropertyChanged -= new PropertyChangedEventHandler(Model_PropertyChanged);
                         _model = advServerSettingsModel;
+                        _model.PropertyChanged += new PropertyChangedEventHandler(Model_PropertyChanged);
                         //set our view
                         _view.CheckWinsockInt = _model.CheckWinsockInt;
                         // Each option list is assigned before its selected value, as in
