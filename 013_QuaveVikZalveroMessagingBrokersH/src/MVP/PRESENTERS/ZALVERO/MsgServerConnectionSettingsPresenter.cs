@@ -201,10 +201,10 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.ZALVERO
             if (_service.SaveRecord(_model))
             {
                 _model.MessageServerIDList = _service.GetMessageServerIDs();
+                return true;
             }
-            // Returns true whether or not SaveRecord succeeded. Callers cannot use this result to
-            // detect a failed save.
-            return true;
+            // Returns false when SaveRecord reports failure, so callers can detect a failed save.
+            return false;
         }
 
         /// <summary>
