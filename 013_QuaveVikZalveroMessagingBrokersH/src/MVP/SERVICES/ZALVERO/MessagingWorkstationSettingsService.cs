@@ -245,6 +245,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                         messagingWorkstationSettingsModel.StateMods = msgwksClearLoaded.NumStateIntMod.Trim();
                         messagingWorkstationSettingsModel.MailMods = msgwksClearLoaded.NumMailInt.Trim();
                         messagingWorkstationSettingsModel.XaMods = msgwksClearLoaded.NumXAINT.Trim();
+                        messagingWorkstationSettingsModel.MbDevMods = msgwksClearLoaded.NumMOBINT.Trim();
                         messagingWorkstationSettingsModel.InvPath = msgwksClearLoaded.VarPortion.Trim();
                     }
                     else
