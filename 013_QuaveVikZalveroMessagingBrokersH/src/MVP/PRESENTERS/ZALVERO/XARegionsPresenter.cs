@@ -162,7 +162,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.ZALVERO
 				_view.RegionCode = model.RegionCode;
 				_view.OriginatingHubAgencyID = model.OriginatingHubAgencyID;
 			}
-			return true;
+			return model != null;
 		}
 		
 	} //end PresenterClass

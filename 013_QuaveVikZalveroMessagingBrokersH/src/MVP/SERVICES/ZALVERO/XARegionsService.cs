@@ -206,12 +206,13 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                 {
                     //post an event
                     _eventBoard.PostEvent(this, new TraceWriteEventArgs("XARegionsService", "SaveRecord - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                    return null;
                 }
 
                 //pass back regions/hubs for refresh
                 xaRegionModel.RegionCode = this.LoadRegionCodes();
-                // The lists are reloaded even if the save threw, so the caller always gets the
-                // stored state to refresh from.
+                // The lists are reloaded after the save, so the caller gets the stored state to
+                // refresh from.
                 xaRegionModel.OriginatingHubAgencyID = this.LoadHubIDs();
             }
             return xaRegionModel;
