@@ -345,6 +345,10 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.HOST
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             base.OnClosing(e);
+            if (!e.Cancel && _interfacePoller != null)
+            {
+                _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Shutdown);
+            }
         }
 
         protected override void OnClosed(System.EventArgs e)
@@ -1000,14 +1004,14 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.HOST
             if (_interfacePoller != null)
             {
                 // After a stop, a connection that is still up is reported as Running and a
-                // disconnected one as Error, the same mapping DoStartup uses.
+                // disconnected one as Stopped.
                 if (_clientConnected)
                 {
                     _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Running);
                 }
                 else
                 {
-                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Error);
+                    _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Stopped);
                 }
             }
         }
