@@ -311,6 +311,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
 				_missedHeartbeatSelected = value;
 				if (_missedHeartbeatSelected != null)
 				{
+					ExecuteSecure(() => multiColumnComboBoxMissedHeartbeat.Text = string.Empty);
 					ExecuteSecure(() => multiColumnComboBoxMissedHeartbeat.SelectedText = _missedHeartbeatSelected);
 				}
 			}
@@ -333,6 +334,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
 				_encryptionTypeSelected = value;
 				if (_encryptionTypeSelected != null)
 				{
+					ExecuteSecure(() => multiColumnComboBoxEncryptionType.Text = string.Empty);
 					ExecuteSecure(() => multiColumnComboBoxEncryptionType.SelectedText = _encryptionTypeSelected);
 				}
 			}
