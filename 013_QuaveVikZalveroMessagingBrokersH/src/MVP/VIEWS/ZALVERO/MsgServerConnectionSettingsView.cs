@@ -313,8 +313,8 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // here to match the flag even when it is unchanged.
             set {
                 this.allowOtherServersToConnect = value; ExecuteSecure(() => { this.checkBoxAllowOtherMsgSvrToConnect.Checked = this.allowOtherServersToConnect; 
+                    SetUpServerListenPrompts(this.allowOtherServersToConnect);
                 });
-                SetUpServerListenPrompts(this.allowOtherServersToConnect);
             }
         }
 
@@ -326,8 +326,8 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // step when Checked does not change.
             set {
                 this.connectToHubServer = value; 
-                ExecuteSecure(() => { this.checkBoxConnectToAnotherMsgServer.Checked = this.connectToHubServer; });
-                SetUpConnectToServerPrompts(this.connectToHubServer);
+                ExecuteSecure(() => { this.checkBoxConnectToAnotherMsgServer.Checked = this.connectToHubServer;
+                    SetUpConnectToServerPrompts(this.connectToHubServer); });
             }
         }
 
