@@ -285,9 +285,9 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
 
       private void DoAddListViewTransaction(String[] transaction)
       {
-         // Element 0 is the lookup key and element 1 is the first column. FindItemWithText does a
-         // case-insensitive prefix match against each item's Text, not its Name.
-         ListViewItem item = listViewInfo.FindItemWithText(messageToAdd[0]);
+         // Element 0 is the lookup key and element 1 is the first column. The key indexer does a
+         // case-insensitive match against each item's Name, where the key is stored.
+         ListViewItem item = listViewInfo.Items[messageToAdd[0]];
          if (item == null)
          {
             ListViewItem row = new ListViewItem();
@@ -343,9 +343,9 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
 
       private void DoRemoveListViewTransaction(String keyValue)
       {
-         // This uses the same prefix match as the add path. The first row whose Text starts with
-         // keyValue is removed, and no match does nothing.
-         ListViewItem item = listViewInfo.FindItemWithText(keyValue);
+         // This uses the same key lookup as the add path. The row whose Name matches keyValue is
+         // removed, and no match does nothing.
+         ListViewItem item = listViewInfo.Items[keyValue];
 
          if (item != null)
          {
