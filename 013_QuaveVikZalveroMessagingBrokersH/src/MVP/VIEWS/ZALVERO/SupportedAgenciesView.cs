@@ -240,12 +240,6 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
                         _isEnabled = true;
                         ToggleButtons(_isEnabled);
                     }
-                    else
-                        if (_isEnabled)
-                        {
-                            _isEnabled = false;
-                            ToggleButtons(_isEnabled);
-                        }
                 }
         }
 
