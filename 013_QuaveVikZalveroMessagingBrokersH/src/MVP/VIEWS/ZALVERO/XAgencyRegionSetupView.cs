@@ -361,7 +361,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
                 //agency combo setup
                 multiColumnComboBoxAgency.ListTitle = "Agency Code";
 
-                string[] cAStrings = new[] { "Hub Server ID", "Agency Desc" };
+                string[] cAStrings = new[] { "Agency Code", "Agency Desc" };
                 // AddRange appends, so running this setup again would repeat the headers and
                 // widths.
                 multiColumnComboBoxAgency.ColumnHeaders.AddRange(cAStrings);
@@ -413,9 +413,9 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             {
                 foreach (KeyValuePair<string, CrossAgencyCodes> kvp in codes)
                 {
-                    // Each row follows the header order set in SetupMultiCombo: Hub Server ID,
+                    // Each row follows the header order set in SetupMultiCombo: Agency Code,
                     // then Agency Desc. Rows come in the key order of the sorted dictionary.
-                    string[] item = new[] { kvp.Value.HubServerID, kvp.Value.AgencyDesc };
+                    string[] item = new[] { kvp.Key, kvp.Value.AgencyDesc };
                     multiColumnComboBoxAgency.LoadedRecordItems.Add(item);
                 }
             }
