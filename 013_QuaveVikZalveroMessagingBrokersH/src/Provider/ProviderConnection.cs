@@ -225,7 +225,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Provider
                 {
                     var compressionHelper = new CompressionHelper(_eventBoard);
                     var encryptionHelper = new EncryptionHelper(_eventBoard);
-                    Console.WriteLine("MessageBuffer:" + msgToSend.tRecBuffer + ":END");
+                    Console.WriteLine("MessageBuffer length:" + (msgToSend.tRecBuffer ?? string.Empty).Length + ":END");
                     dataToSend = compressionHelper.Compress(msgToSend.tRecBuffer, _bUseCompression, _bUseEncryption, _encryptionType.ToString(), true, false, encryptionHelper);
                     encryptionHelper = null;
                 }
