@@ -139,10 +139,9 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Provider
                                 {
                                     string kvpAgencyList = kvp.Value.GetAgencyList();
                                     _eventBoard.PostEvent(this, new TraceWriteEventArgs("ProviderManager.OnSendXAMessageToProvider", "Send To" + kvp.Key + "AgencyList: " + kvpAgencyList + " MatchTo:" + zalveroMsg.mhZALVERORoutingAgencyTo.Trim(), zalveroMsg.tRecBuffer, TraceLevel.Info));
-                                    // This is a substring test on the raw comma-separated list,
-                                    // not a match on whole entries. For example, a routing agency
-                                    // of "AB" also matches a list of "XAB,CD".
-                                    if (kvpAgencyList.Contains(zalveroMsg.mhZALVERORoutingAgencyTo.Trim()))
+                                    // This matches whole entries of the comma-separated list. For
+                                    // example, a routing agency of "AB" does not match "XAB,CD".
+                                    if (AgencyListHasEntry(kvpAgencyList, zalveroMsg.mhZALVERORoutingAgencyTo.Trim()))
                                     {
                                         if (!kvp.Value.SendMessage(zalveroMsg))
                                         {
@@ -197,7 +196,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Provider
                     {
                         string kvpAgencyList = kvp.Value.GetAgencyList();
                         _eventBoard.PostEvent(this, new TraceWriteEventArgs("ProviderManager.SendMsgToConnection", "Send To" + kvp.Key + "AgencyList: " + kvpAgencyList + " MatchTo:" + msgToSend.mhZALVERORoutingAgencyTo.Trim(), msgToSend.tRecBuffer, TraceLevel.Info));
-                        if (kvpAgencyList.Contains(msgToSend.mhZALVERORoutingAgencyTo.Trim()))
+                        if (AgencyListHasEntry(kvpAgencyList, msgToSend.mhZALVERORoutingAgencyTo.Trim()))
                         {
                             if (!kvp.Value.SendMessage(msgToSend))
                             {
@@ -221,6 +220,22 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.Provider
             }
         }
         
+        private static bool AgencyListHasEntry(string agencyList, string agency)
+        {
+            if (string.IsNullOrEmpty(agency))
+            {
+                return false;
+            }
+            foreach (string entry in agencyList.Split(','))
+            {
+                if (entry.Trim() == agency)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         //Set GLOBAL TraceOn flag as posted
         protected void OnTraceOn(object sender, TraceOnEventArgs e)
         {
