@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Common.Queues
             lock (m_queue)
             {
                 m_queue.Enqueue(cell);
-                Monitor.Pulse(m_queue);            //tell someone that might be waiting 
+                Monitor.PulseAll(m_queue);            //tell someone that might be waiting 
                 // Waiting releases the lock. Any pulse on m_queue can wake it, including another
                 // producer's, so waking does not prove this item was taken.
                 Monitor.Wait(m_queue);              //go to waiting list
@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Common.Queues
                     Monitor.Wait(m_queue);
                 }//end while
                 cell = m_queue.Dequeue();
-                Monitor.Pulse(m_queue);                     //tell someone that might be waiting 
+                Monitor.PulseAll(m_queue);                     //tell someone that might be waiting 
             }//end lock
             return cell.m_obj;
         }//end Dequeue
