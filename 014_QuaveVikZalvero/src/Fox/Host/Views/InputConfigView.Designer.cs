@@ -134,7 +134,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
             this.textBoxFileDrop.Size = new System.Drawing.Size(338, 20);
             this.textBoxFileDrop.TabIndex = 9;
             this.textBoxFileDrop.Tag = "The currently selected location of incoming files.";
-            this.textBoxFileDrop.Click += new System.EventHandler(this.textBoxFileDrop_TextChanged);
+            this.textBoxFileDrop.TextChanged += new System.EventHandler(this.textBoxFileDrop_TextChanged);
             this.textBoxFileDrop.MouseHover += new System.EventHandler(this.textBoxFileDrop_MouseHover);
             //
             // labelWatcherFOlder
@@ -167,7 +167,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
             this.textBoxWatcher.TabIndex = 0;
             this.textBoxWatcher.Tag = "The currently selected location of outgoing files.";
             this.textBoxWatcher.Click += new System.EventHandler(this.textBoxWatcher_TextChanged);
-            this.textBoxWatcher.TextChanged += new System.EventHandler(this.textBoxFileDrop_TextChanged);
+            this.textBoxWatcher.TextChanged += new System.EventHandler(this.textBoxWatcher_TextChanged);
             this.textBoxWatcher.MouseHover += new System.EventHandler(this.buttonWatcher_MouseHover);
             //
             // InputConfigView
