@@ -149,6 +149,11 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
         {
             if (!_isDisposed)
             {
+                if (disposing)
+                {
+                    _foxTalkMessageManager.ReceiveMessageInfo -= OnReceiveMessageInfo;
+                }
+
                 if (disposing && (components != null))
                 {
                     components.Dispose();
