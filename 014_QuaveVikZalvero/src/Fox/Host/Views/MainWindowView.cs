@@ -482,19 +482,19 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
 
             if (File.Exists(watcherPath + _zalveroDownFile))
             {
-                Application.Exit();
+                Environment.Exit(0);
                 return;
             }
 
             if (File.Exists(watcherPath + _zalveroUpdateFile))
             {
-                Application.Exit();
+                Environment.Exit(0);
                 return;
             }
 
             if (File.Exists(watcherPath + _zalveroSQLStopFile))
             {
-                Application.Exit();
+                Environment.Exit(0);
                 return;
             }
             
