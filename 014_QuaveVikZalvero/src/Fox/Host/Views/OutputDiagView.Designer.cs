@@ -145,6 +145,10 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
         {
             if (!_isDisposed)
             {
+                if (disposing)
+                {
+                    _foxTalkMessageManager.SentMessageInfo -= new QuaveVik.Zalvero.FoxTalkManager.Events.SentMessageInfoEventHandler(this.OnSentMessageInfo);
+                }
                 if (disposing && (components != null))
                 {
                     components.Dispose();
