@@ -22,6 +22,8 @@ namespace QuaveVik.Zalvero.Business.Mps
         private double _pollingTimerInterval;
         private bool _foundAssignSubmission;
         private string _submissionMPSSubType;
+        private bool _stopped;
+        private readonly object _timerLock = new object();
 
         /// <summary>
         /// Creates a new instance of the AssignTransactionManager class
@@ -64,6 +66,13 @@ namespace QuaveVik.Zalvero.Business.Mps
             {
                 if (disposing)
                 {
+                    lock (_timerLock)
+                    {
+                        _disposed = true;
+                        _timer.Enabled = false;
+                    }
+                    _timer.Dispose();
+
                     if (_quasaLin != null)
                     {
                         _quasaLin = null;
@@ -80,7 +89,24 @@ namespace QuaveVik.Zalvero.Business.Mps
         public void StopSubmissions()
         {
             // Only future ticks are stopped. GetAssignSubmissions starts the chain again.
-            _timer.Enabled = false;
+            lock (_timerLock)
+            {
+                _stopped = true;
+                _timer.Enabled = false;
+            }
+        }
+
+        private void RestartTimer(double interval)
+        {
+            lock (_timerLock)
+            {
+                if (_stopped || _disposed)
+                {
+                    return;
+                }
+                _timer.Interval = interval;
+                _timer.Enabled = true;
+            }
         }
 
 
@@ -101,7 +127,15 @@ namespace QuaveVik.Zalvero.Business.Mps
             // fetched. While submissions keep turning up, that reset is skipped.
             if (!_foundAssignSubmission)
             {
-                SetSubmissionsToPending(_submissionMPSSubType);
+                try
+                {
+                    SetSubmissionsToPending(_submissionMPSSubType);
+                }
+                catch (Exception)
+                {
+                    RestartTimer(_pollingTimerInterval);
+                    return;
+                }
                 GetNextPendingSubmmission(_submissionMPSSubType);
             }
             else
@@ -132,6 +166,10 @@ namespace QuaveVik.Zalvero.Business.Mps
 
             // The first pass always resets stuck Processing submissions and then starts the timer
             // chain through GetNextPendingSubmmission.
+            lock (_timerLock)
+            {
+                _stopped = false;
+            }
             SetSubmissionsToPending(submissionMPSSubType);
             GetNextPendingSubmmission(submissionMPSSubType);
         }
@@ -251,8 +289,7 @@ namespace QuaveVik.Zalvero.Business.Mps
                         // after the submission interval.
                         _foundAssignSubmission = true;
                         //Did we find one?  We need to process the next one
-                        _timer.Interval = _submissionTimerInterval;
-                        _timer.Enabled = true;
+                        RestartTimer(_submissionTimerInterval);
                     }
                     else
                     {
@@ -260,8 +297,7 @@ namespace QuaveVik.Zalvero.Business.Mps
                         // looks again.
                         _foundAssignSubmission = false;
                         //No Submissions left?  We need to wait longer to look for another one
-                        _timer.Interval = _pollingTimerInterval;
-                        _timer.Enabled = true;
+                        RestartTimer(_pollingTimerInterval);
                     }
                 }
             }
@@ -272,8 +308,7 @@ namespace QuaveVik.Zalvero.Business.Mps
                 // continues at the short interval without the Pending reset.
                 _foundAssignSubmission = true;
                 //Error finding a submission, so we need to keep looking
-                _timer.Interval = _submissionTimerInterval;
-                _timer.Enabled = true;
+                RestartTimer(_submissionTimerInterval);
             }
         }
 
