@@ -420,9 +420,9 @@ namespace QuaveVik.Zalvero.Business.Mps
                 submitMPS.Casenumber = caseNumber;
                 submitMPS.CaseType = ((int)caseType).ToString();
                 // Key 4 starts at this case number and case type, and the walk continues while the
-                // case number matches.
+                // case number and case type match.
                 submitMPSDALC.GetGreaterOrEqual(ref submitMPS, 4);
-                while (submitMPSDALC.LastStatus == BtrStatus.Success && (submitMPS.Casenumber == caseNumber))
+                while (submitMPSDALC.LastStatus == BtrStatus.Success && (submitMPS.Casenumber == caseNumber) && submitMPS.CaseType == ((int)caseType).ToString())
                 {
                     if (submitMPS.SubmissionType == ((int)(submissionMPSType)).ToString())
                     {
@@ -554,6 +554,7 @@ namespace QuaveVik.Zalvero.Business.Mps
 					if (retryRec.CaseType.Trim() == ((int) submissionCaseType).ToString() && retryRec.SubmissionSubType.Trim() == submissionSubType)
 					{
 						submissionRecord = retryRec;
+						retryRec = null;
 						break;
 					}
 					else
@@ -611,6 +612,7 @@ namespace QuaveVik.Zalvero.Business.Mps
                                                                                    currentDate + currentTime) == -1)
                                     {
                                         submissionRecord = retryRec;
+                                        retryRec = null;
                                     }
                                 }
                             }
