@@ -20,6 +20,7 @@ namespace QuaveVik.Zalvero.Business.Mps
 
         private QuasaLin _quasaLin;
         private bool _disposed;
+        private volatile bool _stopped;
         private Timer _submissionTimer;
         private double _submissionTimerInterval;
         private double _pollingTimerInterval;
@@ -58,12 +59,15 @@ namespace QuaveVik.Zalvero.Business.Mps
         /// <param name="disposing"></param>
         protected internal void Dispose(bool disposing)
         {
-            // Repeat calls do nothing. Only the environment reference is dropped; it was passed in
-            // by the caller.
+            // Repeat calls do nothing. The timer is stopped and disposed; the environment reference
+            // is only dropped, since it was passed in by the caller.
             if (!this._disposed)
             {
                 if (disposing)
                 {
+                    _stopped = true;
+                    _submissionTimer.Stop();
+                    _submissionTimer.Dispose();
                     if (_quasaLin != null)
                     {
                         _quasaLin = null;
@@ -92,6 +96,7 @@ namespace QuaveVik.Zalvero.Business.Mps
         public void StopSubmissions()
         {
             // Cancels the pending tick; GetSubmissions starts the cycle again.
+            _stopped = true;
             _submissionTimer.Enabled = false;
         }
 
@@ -118,6 +123,7 @@ namespace QuaveVik.Zalvero.Business.Mps
             _caseTypeMPS = caseTypeMPS;
             _submissionTimerInterval = submissionTimerInterval;
             _pollingTimerInterval = pollingTimerInterval;
+            _stopped = false;
 
             // Submissions still marked Processing are put back to Waiting first, so the fetch
             // below can pick them up again.
@@ -173,12 +179,12 @@ namespace QuaveVik.Zalvero.Business.Mps
                         {
                             _submissionTimer.Interval = _pollingTimerInterval;
                             _submissionCounter = 0;
-                            _submissionTimer.Enabled = true;
+                            _submissionTimer.Enabled = !_stopped;
                         }
                         else
                         {
                             _submissionTimer.Interval = _submissionTimerInterval;
-                            _submissionTimer.Enabled = true;
+                            _submissionTimer.Enabled = !_stopped;
                         }
                     }
                     else
@@ -187,7 +193,7 @@ namespace QuaveVik.Zalvero.Business.Mps
                         // throttle count.
                         _submissionTimer.Interval = _pollingTimerInterval;
                         _submissionCounter = 0;
-                        _submissionTimer.Enabled = true;
+                        _submissionTimer.Enabled = !_stopped;
                     }
                 }
             }
@@ -196,7 +202,7 @@ namespace QuaveVik.Zalvero.Business.Mps
                 // Any failure retries after the short submission interval, not the polling one,
                 // and leaves the throttle count unchanged.
                 _submissionTimer.Interval = _submissionTimerInterval;
-                _submissionTimer.Enabled = true;
+                _submissionTimer.Enabled = !_stopped;
             }
         }
         #endregion Methods
