@@ -277,11 +277,13 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.COMMON
                     retVal = xceedZip.Uncompress(ref origBytes, out uncompressedBytes, true);
                     if (retVal != 0)
                     {
-                        xceedZip.GetErrorDescription((int)retVal);
+                        errMsg = xceedZip.GetErrorDescription((int)retVal);
+                        _eventBoard.PostEvent(this, new TraceWriteEventArgs("CompressionHelper", "DeCompress - Error", errMsg, TraceLevel.Error));
                         if (xceedZip != null)
                         {
                             xceedZip = null;
                         }
+                        return string.Empty;
                     }
                     else
                     {
