@@ -18,6 +18,8 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.HOST
         private const string _zalveroFlagFile = "Zalvero*.flg";
         #endregion
 
+        private FileSystemWatcher _zalveroWatcher;
+
         #region Delegates
         public delegate void SoftwareUpdateEventHandler(SoftwareUpdateAvailableEventArgs e);
         #endregion
@@ -65,6 +67,11 @@ namespace QuaveVik.Zalvero.Messaging.Common.Utils.HOST
                 zalveroWatcher.Changed += FileWatcherOnChanged;
                 zalveroWatcher.Created += FileWatcherOnCreated;
                 zalveroWatcher.Renamed += FileWatcherOnRenamed;
+                if (_zalveroWatcher != null)
+                {
+                    _zalveroWatcher.Dispose();
+                }
+                _zalveroWatcher = zalveroWatcher;
             }
             catch
             {
