@@ -174,12 +174,17 @@ namespace InterfaceMonitor
             }
             catch (Exception e)
             {
-                using (TraceWriter _TraceWriter = new TraceWriter(_executableName, _productVersion, EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.Description, _quasaLin.CurrentSystem), _quasaLin.Disk(Drive.FIELD), "ZalveroSys.log"))
+                if (_quasaLin != null)
                 {
-                    _TraceWriter.DebugMode = _debugMode;
-                    _TraceWriter.WriteToLogFile(TraceEventType.Error, e.Message);
-                    return false;
+                    using (TraceWriter _TraceWriter = new TraceWriter(_executableName, _productVersion, EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.Description, _quasaLin.CurrentSystem), _quasaLin.Disk(Drive.FIELD), "ZalveroSys.log"))
+                    {
+                        _TraceWriter.DebugMode = _debugMode;
+                        _TraceWriter.WriteToLogFile(TraceEventType.Error, e.Message);
+                        return false;
+                    }
                 }
+                MessageBox.Show(e.Message, "Interface Monitor", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
             // The root must hold InterfaceSettings/StartUpPath. If InterfaceSettings itself is
@@ -287,15 +292,18 @@ namespace InterfaceMonitor
                         // part "1405" becomes "14:05", and seconds are dropped.
                         DateTime interfaceModifiedDateTime = DateTime.Parse(string.Format("{0}-{1}-{2} {3}:{4}", intStatus.ModifiedDate.Substring(0, 4), intStatus.ModifiedDate.Substring(4, 2), intStatus.ModifiedDate.Substring(6, 2), intStatus.ModifiedTime.Substring(0, 2), intStatus.ModifiedTime.Substring(2, 2)));
                         // An entry whose report is more than 2 minutes old is turned into
-                        // enAppDown. That changes its text and icon below, but it is not added to
-                        // interfaceStatusMessage in this pass, because the message was built
-                        // before the override.
+                        // enAppDown. That changes its text and icon below, and it is added to
+                        // interfaceStatusMessage here as well.
                         if ((DateTime.Now - interfaceModifiedDateTime).TotalMinutes > 2)
                         {
                             // The numeric value is stored as text; Enum.Parse in
                             // GetStatusDescription and GetStatusIcon accepts a numeric string as
                             // well as a name.
                             intStatus.InterfaceStatus = ((int)enInterfaceStatus.enAppDown).ToString();
+                            interfaceStatusMessage = interfaceStatusMessage
+                                                   + this.GetInterfaceDescription(intStatus.InterfaceType) + " on "
+                                                   + intStatus.WorkstationId.Trim() + " is in status "
+                                                   + this.GetStatusDescription(intStatus.InterfaceStatus) + Environment.NewLine;
                         }
                     }
 
