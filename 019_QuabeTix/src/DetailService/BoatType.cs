@@ -175,6 +175,7 @@ namespace QuabeTix.DetailService {
             }
         }
         
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.it.ojp.gov/jxdm/3.0.3")]
         public int BoatYearDate {
             get {
                 return this.boatYearDateField;
