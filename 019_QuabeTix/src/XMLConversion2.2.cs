@@ -218,6 +218,7 @@ namespace QuabeTix
             // instead of wrapping.
             checked
             {
+                bool opened = false;
                 if (list.Count > 0)
                 {
                     foreach (string item in list)
@@ -250,10 +251,15 @@ namespace QuabeTix
                         // string literals below. The XML gets the number as read, not this doubled
                         // form.
                         string sqlNumber = interviewNumber.Replace("'", "''");
-                        // The element is opened for each FI record but closed only by the single
-                        // WriteEndElement at the end of the method. Every section written below
-                        // therefore nests inside it.
+                        // An earlier FI element is closed before the next one opens. The last one
+                        // is closed by the single WriteEndElement at the end of the method, so
+                        // every section written below nests inside it.
+                        if (opened)
+                        {
+                            Writer.WriteEndElement();
+                        }
                         Writer.WriteStartElement("FI");
+                        opened = true;
                         string sourceIDText = GetSourceIDText("SELECT * FROM FieldInterviews WHERE Interview_Number = '" + sqlNumber + "'");
                         // An empty result means no FieldInterviews row has this number yet. In
                         // that case a row is inserted, and the source ID is built here rather than
@@ -304,6 +310,10 @@ namespace QuabeTix
                     }
                     list.Clear();
                     list = null;
+                }
+                if (!opened)
+                {
+                    Writer.WriteStartElement("FI");
                 }
                 // The sections are written in this order inside the FI element. Moving a block
                 // changes the element order in the output.
@@ -435,6 +445,7 @@ namespace QuabeTix
                                     if (isOffense)
                                     {
                                         List<string> list = tmpCase.FindAll(new Predicate<string>(Incident));
+                                        bool opened = false;
                                         bool hasIncidents = list.Count > 0;
                                         if (hasIncidents)
                                         {
@@ -460,7 +471,12 @@ namespace QuabeTix
                                                 // Quotes are doubled for the SQL literals only. The
                                                 // XML gets the number as read.
                                                 string sqlNumber = incidentNumber.Replace("'", "''");
+                                                if (opened)
+                                                {
+                                                    Writer.WriteEndElement();
+                                                }
                                                 Writer.WriteStartElement("INCIDENT");
+                                                opened = true;
                                                 string sourceIDText = GetSourceIDText("SELECT * FROM Incidents WHERE Incident_Number = '" + sqlNumber + "'");
                                                 bool isNew = Operators.CompareString(sourceIDText, string.Empty, false) == 0;
                                                 if (isNew)
@@ -529,6 +545,10 @@ namespace QuabeTix
                                             }
                                             list.Clear();
                                             list = null;
+                                        }
+                                        if (!opened)
+                                        {
+                                            Writer.WriteStartElement("INCIDENT");
                                         }
                                         // From here on, the sections are written in this order
                                         // inside the INCIDENT element. Moving a block changes the
@@ -703,6 +723,7 @@ namespace QuabeTix
                                     if (isOffense)
                                     {
                                         List<string> list = tmpCase.FindAll(new Predicate<string>(Warrant));
+                                        bool opened = false;
                                         bool hasWarrants = list.Count > 0;
                                         if (hasWarrants)
                                         {
@@ -724,7 +745,12 @@ namespace QuabeTix
                                                 // Quotes are doubled for the SQL literals only. The
                                                 // XML gets the number as read.
                                                 string sqlNumber = warrantNumber.Replace("'", "''");
+                                                if (opened)
+                                                {
+                                                    Writer.WriteEndElement();
+                                                }
                                                 Writer.WriteStartElement("WARRANT");
+                                                opened = true;
                                                 string sourceIDText = GetSourceIDText("SELECT * FROM Warrants WHERE Warrant_Number = '" + sqlNumber + "'");
                                                 bool isNew = Operators.CompareString(sourceIDText, string.Empty, false) == 0;
                                                 if (isNew)
@@ -771,6 +797,10 @@ namespace QuabeTix
                                             }
                                             list.Clear();
                                             list = null;
+                                        }
+                                        if (!opened)
+                                        {
+                                            Writer.WriteStartElement("WARRANT");
                                         }
                                         // Cleared so that a value left by an earlier case is not
                                         // seen by this case's suspect section.
