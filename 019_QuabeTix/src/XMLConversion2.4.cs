@@ -31,6 +31,7 @@ namespace QuabeTix
                 // The record type is the text before the first comma. Spot is -1 when the line has
                 // no comma.
                 int Spot = tmpString.IndexOf(",");
+                if (Spot < 0) continue;
                 // Spot + SpotAdvance is the index of the second comma. It is Spot + 1 + k, where k
                 // is that comma's index within the text after the first one.
                 int SpotAdvance = tmpString.Substring(Spot + 1).IndexOf(",") + 1;
@@ -44,7 +45,7 @@ namespace QuabeTix
                     SpotAdvance = 0;
                 }
 
-                string tmpAli = tmpString.Substring(Spot + SpotAdvance + 1, 20).Trim();
+                string tmpAli = tmpString.PadRight(Spot + SpotAdvance + 21).Substring(Spot + SpotAdvance + 1, 20).Trim();
                 int Position = Spot + SpotAdvance;
 
 
@@ -678,7 +679,7 @@ namespace QuabeTix
                         SpotAdvance = 0;
                     }
 
-                    string tmpAli = tmpString.Substring(Spot + SpotAdvance + 1, 20).Trim();
+                    string tmpAli = tmpString.PadRight(Spot + SpotAdvance + 21).Substring(Spot + SpotAdvance + 1, 20).Trim();
                     int Position = Spot + SpotAdvance;
 
                     string tmpString1 = tmpString.PadRight(tmpString.Length + 1000, ' ');
@@ -769,10 +770,11 @@ namespace QuabeTix
             catch (Exception ex)
             {
 
-                // The exception is recorded and cleared at once, so it does not reach the caller.
+                // The exception is recorded and cleared, then passed on to the caller.
                 // Records after the failing one in tmpCase are not written.
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
+                throw;
             }
         }
 
@@ -798,7 +800,7 @@ namespace QuabeTix
                         SpotAdvance = 0;
                     }
 
-                    string tmpAli = tmpString.Substring(Spot + SpotAdvance + 1, 20).Trim();
+                    string tmpAli = tmpString.PadRight(Spot + SpotAdvance + 21).Substring(Spot + SpotAdvance + 1, 20).Trim();
                     int Position = Spot + SpotAdvance;
 
 
@@ -852,6 +854,7 @@ namespace QuabeTix
 
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
+                throw;
             }
         }
     }
