@@ -576,15 +576,31 @@ namespace QuabeTix
                             {
 
                                 // Each following line that does not start with character 251 is
-                                // appended with Environment.NewLine, so a multi-line narrative
+                                // appended with Environment.NewLine, up to the end of the file or a
+                                // footer line, so a multi-line narrative
                                 // reaches ConvertCaseToXML as one list entry. The next record's
                                 // first line stays unread for the outer loop.
-                                for ( ; strReader.Peek() != 251; )
+                                bool FooterReached = false;
+                                for ( ; strReader.Peek() != 251 && strReader.Peek() > -1; )
                                 {
-                                    S = S + System.Environment.NewLine + strReader.ReadLine().ToString(); //Read out next line of text in archive
+                                    string NextLine = strReader.ReadLine(); //Read out next line of text in archive
+                                    if (Operators.CompareString(NextLine.ToUpper(), "[FOOTER]", false) == 0)
+                                    {
+                                        FooterReached = true;
+                                        break;
+                                    }
+                                    S = S + System.Environment.NewLine + NextLine;
                                 }
 
                                 modifiableCase.Add(S);
+
+                                if (FooterReached)
+                                {
+                                    //End of the case so convert it
+                                    ConvertCaseToXML(modifiableCase);
+
+                                    modifiableCase.Clear();
+                                }
 
                             }
                             else
