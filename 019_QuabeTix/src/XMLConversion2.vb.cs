@@ -177,6 +177,7 @@ namespace QuabeTix
                         Writer.WriteEndElement();
                     }
                     Writer.WriteElementString("EMPLOYER", tmpString.Substring(checked((int)(pos2 + 204)), 25).Trim()) ;
+                    wWork = "";
                     // The work phone is read only when an employer is given. EMPLOYER itself is
                     // always written, even when empty.
                     if (Operators.CompareString(tmpString.Substring(checked((int)(pos2 + 204)), 25).Trim(),string.Empty, false) != 0)
@@ -282,6 +283,7 @@ namespace QuabeTix
                     }
 
                     Writer.WriteElementString("EMPLOYER", tmpString.Substring(checked((int)(pos2 + 250)), 30).Trim());
+                    wWork = "";
                     if (Operators.CompareString(tmpString.Substring(checked((int)(pos2 + 250)), 30).Trim(),string.Empty, false ) != 0)
                     {
                         wWork = tmpString.Substring(checked((int)(pos2 + 280)), 14).Trim();
