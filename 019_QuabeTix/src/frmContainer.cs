@@ -754,9 +754,19 @@ namespace QuabeTix
                 var caller = (FileReadDelegate)ar.AsyncState;
                 LogMessages(TraceEventType.Stop, "Process complete, ending thread " + Conversions.ToString(Thread.CurrentThread.GetHashCode()));
                 // EndInvoke completes the BeginInvoke started in the file handlers and rethrows
-                // any exception DoConversion raised, so the lines below run only when the
-                // conversion returned normally.
-                caller.EndInvoke(ar);
+                // any exception DoConversion raised; that exception is logged, so the lines below
+                // run whether or not the conversion returned normally.
+                try
+                {
+                    caller.EndInvoke(ar);
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    var exception = ex;
+                    LogMessages(TraceEventType.Error, exception.Message);
+                    ProjectData.ClearProjectError();
+                }
                 object[] args = { PictureBox1, false };
                 _ = Invoke(new EnableDisableAnimationDelegate(EnableDisableAnimation), args);
                 if (!Information.IsNothing(args))
