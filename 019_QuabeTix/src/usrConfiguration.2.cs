@@ -635,10 +635,17 @@ namespace QuabeTix
         private void GZipMaxSizeTextBox_KeyUp(object sender, KeyEventArgs e)
         {
             // The comparison is binary and exact, so only a fully empty box takes the else branch.
-            // Any other text is converted as the new size.
+            // Any other text that converts becomes the new size; text that does not is ignored.
             if (Operators.CompareString(GZipMaxSizeTextBox.Text, "", false) != 0)
             {
-                m_GZipMaximumFileSize = Conversions.ToLong(GZipMaxSizeTextBox.Text);
+                try
+                {
+                    m_GZipMaximumFileSize = Conversions.ToLong(GZipMaxSizeTextBox.Text);
+                }
+                catch (InvalidCastException)
+                {
+                    return;
+                }
                 ConfigurationSettingsChangedEventHandler ConfigurationSettingsChangedEvent = this.ConfigurationSettingsChangedEvent;
                 if (ConfigurationSettingsChangedEvent is object)
                 {
