@@ -176,6 +176,11 @@ namespace QuabeTix
         /// </summary>
         private ListviewSorter lvwColumnSorter;
 
+        /// <summary>
+        /// True once the current provider request has written its rows to the list view.
+        /// </summary>
+        private bool l_ProviderListWritten;
+
         [AccessedThroughProperty("SOLRARATestBackgroundThread")]
         private BackgroundWorker _SOLRARATestBackgroundThread;
 
@@ -2160,6 +2165,7 @@ namespace QuabeTix
                 true,
                 this.AdminTabLabel
             });
+            this.l_ProviderListWritten = false;
             this.SOLRARAProviderBackgroundThread = new BackgroundWorker();
             this.SOLRARAProviderBackgroundThread.WorkerSupportsCancellation = true;
             this.SOLRARAProviderBackgroundThread.WorkerReportsProgress = true;
@@ -2174,12 +2180,12 @@ namespace QuabeTix
         /// <summary>
         /// RunWorkerCompleted is raised on the thread that started the worker, here the UI thread,
         /// so controls can be set directly. This handler brings the list view forward over the
-        /// shared spot.
+        /// shared spot when rows were written, and the text box otherwise.
         /// </summary>
         private void SOLRARAProviderBackgroundThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.AdminResponseTextBox.Visible = false;
-            this.AdminResponseListView.Visible = true;
+            this.AdminResponseTextBox.Visible = !this.l_ProviderListWritten;
+            this.AdminResponseListView.Visible = this.l_ProviderListWritten;
             bool isNothing = Information.IsNothing(this.SOLRARAProviderBackgroundThread);
             if (!isNothing)
             {
@@ -2934,14 +2940,16 @@ namespace QuabeTix
             for (int i = 0; i < providerList.Length; i++)
             {
                 AdministrativeService.Provider provider = providerList[i];
-                ListView.Items.Add(new ListViewItem
+                ListViewItem listViewItem = new ListViewItem
                 {
                     Text = provider.AgencyName
-                });
-                ListView.Items[this.AdminResponseListView.Items.Count - 1].SubItems.Add(Conversions.ToString(provider.LastUploaded));
-                ListView.Items[this.AdminResponseListView.Items.Count - 1].SubItems.Add(Conversions.ToString(provider.ActivitiesProcessedInLastUpload));
-                ListView.Items[this.AdminResponseListView.Items.Count - 1].SubItems.Add(Conversions.ToString(provider.ErrorsInLastUpload));
+                };
+                listViewItem.SubItems.Add(Conversions.ToString(provider.LastUploaded));
+                listViewItem.SubItems.Add(Conversions.ToString(provider.ActivitiesProcessedInLastUpload));
+                listViewItem.SubItems.Add(Conversions.ToString(provider.ErrorsInLastUpload));
+                ListView.Items.Add(listViewItem);
             }
+            this.l_ProviderListWritten = true;
         }
 
         /// <summary>
