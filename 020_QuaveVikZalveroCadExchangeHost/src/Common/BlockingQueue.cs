@@ -17,10 +17,12 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
             lock (m_queue)
             {
                 m_queue.Enqueue(cell);
-                Monitor.Pulse(m_queue);
-                // Waits for the next pulse on the queue, which Dequeue sends after removing an
-                // item.
-                Monitor.Wait(m_queue);
+                Monitor.PulseAll(m_queue);
+                // Waits until Dequeue has removed this producer's own item.
+                while (m_queue.Contains(cell))
+                {
+                    Monitor.Wait(m_queue);
+                }
             }
         }
 
@@ -37,7 +39,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                 }
                 cell = m_queue.Dequeue();
                 // Releases a producer waiting in Enqueue.
-                Monitor.Pulse(m_queue);
+                Monitor.PulseAll(m_queue);
             }
             return cell.m_obj;
         }
