@@ -41,61 +41,60 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                 // A null snapshot on either side counts as unchanged.
                 if (x != null && y != null)
                 {
-                    // The first differing field ends the check. A null field further down is
-                    // reached only when every earlier field matches.
-                    if (x.DispatchRec.CallTakerID.ToString() != y.DispatchRec.CallTakerID.ToString())
+                    // The first differing field ends the check. A null field differs from a set one.
+                    if (FieldText(x.DispatchRec.CallTakerID) != FieldText(y.DispatchRec.CallTakerID))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.Source.ToString() != y.DispatchRec.Source.ToString())
+                    else if (FieldText(x.DispatchRec.Source) != FieldText(y.DispatchRec.Source))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.ReasonCode.ToString() != y.DispatchRec.ReasonCode.ToString())
+                    else if (FieldText(x.DispatchRec.ReasonCode) != FieldText(y.DispatchRec.ReasonCode))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.ReasonText.ToString() != y.DispatchRec.ReasonText.ToString())
+                    else if (FieldText(x.DispatchRec.ReasonText) != FieldText(y.DispatchRec.ReasonText))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.DuplicateCalls.ToString() != y.DispatchRec.DuplicateCalls.ToString())
+                    else if (FieldText(x.DispatchRec.DuplicateCalls) != FieldText(y.DispatchRec.DuplicateCalls))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.Priority.ToString() != y.DispatchRec.Priority.ToString())
+                    else if (FieldText(x.DispatchRec.Priority) != FieldText(y.DispatchRec.Priority))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.Officer1.ToString() != y.DispatchRec.Officer1.ToString())
+                    else if (FieldText(x.DispatchRec.Officer1) != FieldText(y.DispatchRec.Officer1))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.Officer2.ToString() != y.DispatchRec.Officer2.ToString())
+                    else if (FieldText(x.DispatchRec.Officer2) != FieldText(y.DispatchRec.Officer2))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.CallDate.ToString() != y.DispatchRec.CallDate.ToString())
+                    else if (FieldText(x.DispatchRec.CallDate) != FieldText(y.DispatchRec.CallDate))
                     {
                         return false;
                     }
-                    else if (x.DispatchRec.CallTime.ToString() != y.DispatchRec.CallTime.ToString())
+                    else if (FieldText(x.DispatchRec.CallTime) != FieldText(y.DispatchRec.CallTime))
                     {
                         return false;
                     }
-                    else if (x.OpenCallRec.PoliceCallYN.ToString() != y.OpenCallRec.PoliceCallYN.ToString())
+                    else if (FieldText(x.OpenCallRec.PoliceCallYN) != FieldText(y.OpenCallRec.PoliceCallYN))
                     {
                         return false;
                     }
-                    else if (x.OpenCallRec.FireCallYN.ToString() != y.OpenCallRec.FireCallYN.ToString())
+                    else if (FieldText(x.OpenCallRec.FireCallYN) != FieldText(y.OpenCallRec.FireCallYN))
                     {
                         return false;
                     }
-                    else if (x.OpenCallRec.EmsCallYN.ToString() != y.OpenCallRec.EmsCallYN.ToString())
+                    else if (FieldText(x.OpenCallRec.EmsCallYN) != FieldText(y.OpenCallRec.EmsCallYN))
                     {
                         return false;
                     }
-                    else if (x.OpenCallRec.TowCallYN.ToString() != y.OpenCallRec.TowCallYN.ToString())
+                    else if (FieldText(x.OpenCallRec.TowCallYN) != FieldText(y.OpenCallRec.TowCallYN))
                     {
                         return false;
                     }
@@ -118,6 +117,11 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
         public int GetHashCode(SerMDBCall obj)
         {
             return 0;
+        }
+
+        private static string FieldText(object value)
+        {
+            return value == null ? null : value.ToString();
         }
     }
 }
