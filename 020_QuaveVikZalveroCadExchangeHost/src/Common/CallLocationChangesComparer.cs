@@ -159,9 +159,9 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
 
                             // Values are compared before trimming, so a padding-only difference
                             // still yields text, e.g. "Main" vs "Main " gives "STREETNAME: Main ->
-                            // Main". A null value on either side throws into the empty catch, so
-                            // that property counts as unchanged.
-                            if (propInfoOrig.GetValue(Orig, null).ToString() != propInfoNew.GetValue(Dest, null).ToString())
+                            // Main". A null value on either side is read as empty text, so a
+                            // value set on only one side counts as changed.
+                            if (Convert.ToString(propInfoOrig.GetValue(Orig, null)) != Convert.ToString(propInfoNew.GetValue(Dest, null)))
 
                                 switch (propInfoOrig.Name)
                                 {
@@ -195,8 +195,8 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                                         // "ZONE: 3 -> 4". The order follows the property order
                                         // returned for Dest.
                                         strOut = strOut == string.Empty ?
-                                        (propInfoOrig.Name + ": " + propInfoOrig.GetValue(Orig, null).ToString().Trim()) + " -> " + propInfoNew.GetValue(Dest, null).ToString().Trim() :
-                                                    strOut + " " + Environment.NewLine + propInfoOrig.Name + ": " + propInfoOrig.GetValue(Orig, null).ToString().Trim() + " -> " + propInfoNew.GetValue(Dest, null).ToString().Trim();
+                                        (propInfoOrig.Name + ": " + Convert.ToString(propInfoOrig.GetValue(Orig, null)).Trim()) + " -> " + Convert.ToString(propInfoNew.GetValue(Dest, null)).Trim() :
+                                                    strOut + " " + Environment.NewLine + propInfoOrig.Name + ": " + Convert.ToString(propInfoOrig.GetValue(Orig, null)).Trim() + " -> " + Convert.ToString(propInfoNew.GetValue(Dest, null)).Trim();
 
                                         break;
 
