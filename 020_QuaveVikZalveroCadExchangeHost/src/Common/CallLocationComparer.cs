@@ -84,73 +84,74 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                 // If either call is null, the pair counts as unchanged.
                 if (x != null && y != null)
                 {
+                    if (x.DispatchRec == null || y.DispatchRec == null)
+                        return x.DispatchRec == y.DispatchRec;
+
                     // Fields are compared as exact, case-sensitive text with no trimming, so
-                    // "Main" and "Main " differ. A null DispatchRec or a null field throws and
-                    // ends in the catch below.
-                    if (x.DispatchRec.Jurisdiction.ToString() != y.DispatchRec.Jurisdiction.ToString())
+                    // "Main" and "Main " differ. A null field equals only another null field.
+                    if (FieldDiffers(x.DispatchRec.Jurisdiction, y.DispatchRec.Jurisdiction))
                         return false;
 
-                    // The first differing field returns false, so a null field later in the list
-                    // is never reached. Reordering these checks can change whether a pair is
-                    // reported as changed or as unchanged.
-                    if (x.DispatchRec.StreetNum.ToString() != y.DispatchRec.StreetNum.ToString())
+                    // The first differing field returns false; the order of these checks does
+                    // not change the result.
+                    if (FieldDiffers(x.DispatchRec.StreetNum, y.DispatchRec.StreetNum))
                         return false;
 
-                    if (x.DispatchRec.StreetPreDir.ToString() != y.DispatchRec.StreetPreDir.ToString())
+                    if (FieldDiffers(x.DispatchRec.StreetPreDir, y.DispatchRec.StreetPreDir))
                         return false;
 
-                    if (x.DispatchRec.StreetName.ToString() != y.DispatchRec.StreetName.ToString())
+                    if (FieldDiffers(x.DispatchRec.StreetName, y.DispatchRec.StreetName))
                         return false;
 
-                    if (x.DispatchRec.StreetSuf.ToString() != y.DispatchRec.StreetSuf.ToString())
+                    if (FieldDiffers(x.DispatchRec.StreetSuf, y.DispatchRec.StreetSuf))
                         return false;
 
-                    if (x.DispatchRec.StreetPostDir.ToString() != y.DispatchRec.StreetPostDir.ToString())
+                    if (FieldDiffers(x.DispatchRec.StreetPostDir, y.DispatchRec.StreetPostDir))
                         return false;
 
-                    if (x.DispatchRec.StreetApt.ToString() != y.DispatchRec.StreetApt.ToString())
+                    if (FieldDiffers(x.DispatchRec.StreetApt, y.DispatchRec.StreetApt))
                         return false;
 
-                    if (x.DispatchRec.IStreetNum.ToString() != y.DispatchRec.IStreetNum.ToString())
+                    if (FieldDiffers(x.DispatchRec.IStreetNum, y.DispatchRec.IStreetNum))
                         return false;
 
-                    if (x.DispatchRec.IStreetPreDir.ToString() != y.DispatchRec.IStreetPreDir.ToString())
+                    if (FieldDiffers(x.DispatchRec.IStreetPreDir, y.DispatchRec.IStreetPreDir))
                         return false;
 
-                    if (x.DispatchRec.iStreetName.ToString() != y.DispatchRec.iStreetName.ToString())
+                    if (FieldDiffers(x.DispatchRec.iStreetName, y.DispatchRec.iStreetName))
                         return false;
 
-                    if (x.DispatchRec.iStreetSuf.ToString() != y.DispatchRec.iStreetSuf.ToString())
+                    if (FieldDiffers(x.DispatchRec.iStreetSuf, y.DispatchRec.iStreetSuf))
                         return false;
 
-                    if (x.DispatchRec.IStreetPostDir.ToString() != y.DispatchRec.IStreetPostDir.ToString())
+                    if (FieldDiffers(x.DispatchRec.IStreetPostDir, y.DispatchRec.IStreetPostDir))
                         return false;
 
-                    if (x.DispatchRec.IStreetApt.ToString() != y.DispatchRec.IStreetApt.ToString())
+                    if (FieldDiffers(x.DispatchRec.IStreetApt, y.DispatchRec.IStreetApt))
                         return false;
 
-                    if (x.DispatchRec.Location.ToString() != y.DispatchRec.Location.ToString())
+                    if (FieldDiffers(x.DispatchRec.Location, y.DispatchRec.Location))
                         return false;
 
-                    if (x.DispatchRec.SiteNum.ToString() != y.DispatchRec.SiteNum.ToString())
+                    if (FieldDiffers(x.DispatchRec.SiteNum, y.DispatchRec.SiteNum))
                         return false;
 
-                    if (x.DispatchRec.ZoneNum.ToString() != y.DispatchRec.ZoneNum.ToString())
+                    if (FieldDiffers(x.DispatchRec.ZoneNum, y.DispatchRec.ZoneNum))
                         return false;
 
-                    if (x.DispatchRec.District.ToString() != y.DispatchRec.District.ToString())
+                    if (FieldDiffers(x.DispatchRec.District, y.DispatchRec.District))
                         return false;
 
-                    if (x.DispatchRec.ServiceArea.ToString() != y.DispatchRec.ServiceArea.ToString())
+                    if (FieldDiffers(x.DispatchRec.ServiceArea, y.DispatchRec.ServiceArea))
                         return false;
 
-                    if (x.DispatchRec.SRA.ToString() != y.DispatchRec.SRA.ToString())
+                    if (FieldDiffers(x.DispatchRec.SRA, y.DispatchRec.SRA))
                         return false;
 
-                    if (x.DispatchRec.Latitude.ToString() != y.DispatchRec.Latitude.ToString())
+                    if (FieldDiffers(x.DispatchRec.Latitude, y.DispatchRec.Latitude))
                         return false;
 
-                    if (x.DispatchRec.Longitude.ToString() != y.DispatchRec.Longitude.ToString())
+                    if (FieldDiffers(x.DispatchRec.Longitude, y.DispatchRec.Longitude))
                         return false;
                 }
                 return true;
@@ -178,6 +179,11 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
         {
             // Every call gets the same hash, so hashed collections rely on Equals alone.
             return 0;
+        }
+
+        private static Boolean FieldDiffers(object a, object b)
+        {
+            return (a == null ? null : a.ToString()) != (b == null ? null : b.ToString());
         }
 
     }
