@@ -152,9 +152,9 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                         try
                         {
                             // Values are compared untrimmed, so trailing spaces alone yield text.
-                            // A null value on either side throws into the empty catch, and that
-                            // property counts as unchanged.
-                            if (propInfoOrig.GetValue(Orig, null).ToString() != propInfoNew.GetValue(Dest, null).ToString())
+                            // A null value is read as empty text, so null on one side and text on
+                            // the other counts as changed.
+                            if (Convert.ToString(propInfoOrig.GetValue(Orig, null)) != Convert.ToString(propInfoNew.GetValue(Dest, null)))
                                 switch (propInfoOrig.Name)
                                 {
                                     // Only these two names count as a change, matched
@@ -167,8 +167,8 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                                         // Further differences are added after a space and a
                                         // newline.
                                         strOut = strOut == string.Empty ?
-                                        (propInfoOrig.Name + ": " + propInfoOrig.GetValue(Orig, null).ToString().Trim()) + " -> " + propInfoNew.GetValue(Dest, null).ToString().Trim() :
-                                                    strOut + " " + Environment.NewLine + propInfoOrig.Name + ": " + propInfoOrig.GetValue(Orig, null).ToString().Trim() + " -> " + propInfoNew.GetValue(Dest, null).ToString().Trim();
+                                        (propInfoOrig.Name + ": " + Convert.ToString(propInfoOrig.GetValue(Orig, null)).Trim()) + " -> " + Convert.ToString(propInfoNew.GetValue(Dest, null)).Trim() :
+                                                    strOut + " " + Environment.NewLine + propInfoOrig.Name + ": " + Convert.ToString(propInfoOrig.GetValue(Orig, null)).Trim() + " -> " + Convert.ToString(propInfoNew.GetValue(Dest, null)).Trim();
 
                                         break;
 
