@@ -141,9 +141,8 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
 						try
 						{
 							// Values are compared as untrimmed text, so a change in padding alone
-							// still gives a non-empty result. A null value throws here, and that
-							// property is skipped.
-							if ( oPropertyinfo1.GetValue( Orig, null ).ToString() != oPropertyinfo2.GetValue( Dest, null ).ToString() )
+							// still gives a non-empty result. A null value is compared as empty text.
+							if ( Convert.ToString( oPropertyinfo1.GetValue( Orig, null ) ) != Convert.ToString( oPropertyinfo2.GetValue( Dest, null ) ) )
 							{
 								switch ( oPropertyinfo1.Name )
 								{
@@ -162,11 +161,11 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
 										// and a line break.
 										sReturn = sReturn == string.Empty
 											? string.Format( "{0}: {1} -> {2}", oPropertyinfo1.Name,
-															oPropertyinfo1.GetValue( Orig, null ).ToString().Trim(),
-															oPropertyinfo2.GetValue( Dest, null ).ToString().Trim() )
+															Convert.ToString( oPropertyinfo1.GetValue( Orig, null ) ).Trim(),
+															Convert.ToString( oPropertyinfo2.GetValue( Dest, null ) ).Trim() )
 											: string.Format( "{0} {1}{2}: {3} -> {4}", sReturn, Environment.NewLine, oPropertyinfo1.Name,
-															oPropertyinfo1.GetValue( Orig, null ).ToString().Trim(),
-															oPropertyinfo2.GetValue( Dest, null ).ToString().Trim() );
+															Convert.ToString( oPropertyinfo1.GetValue( Orig, null ) ).Trim(),
+															Convert.ToString( oPropertyinfo2.GetValue( Dest, null ) ).Trim() );
 
 										break;
 								}
