@@ -119,13 +119,13 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                         continue;
                     else
                     {
-                        // A null property value throws on ToString and the empty catch skips that
-                        // property, so a field changing to or from null is not reported.
+                        // A null property value is printed as empty text, and a field changing to
+                        // or from null is reported.
                         try
                         {
                             // Values are compared untrimmed but printed trimmed, so a
                             // whitespace-only change gives an entry whose two sides look the same.
-                            if (o.GetValue(Orig, null).ToString() != d.GetValue(Dest, null).ToString())
+                            if ((o.GetValue(Orig, null) == null) != (d.GetValue(Dest, null) == null) || Convert.ToString(o.GetValue(Orig, null)) != Convert.ToString(d.GetValue(Dest, null)))
                                 switch (o.Name)
                                 {
                                     // Only the names listed here are reported, and any other
@@ -218,8 +218,8 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                                     case "OWNERLICENSENUM":
                                     case "OWNERNMSSEARCHYN":
                                     case "OPERATORNMSSEARCHYN":
-                                        result = result == String.Empty ? string.Format("{0}: {1} -> {2}", o.Name, o.GetValue(Orig, null).ToString().Trim(), d.GetValue(Dest, null).ToString().Trim()) :
-                                                                          string.Format("{0} {1}{2}: {3} -> {4}", result, Environment.NewLine, o.Name, o.GetValue(Orig, null).ToString().Trim(), d.GetValue(Dest, null).ToString().Trim());
+                                        result = result == String.Empty ? string.Format("{0}: {1} -> {2}", o.Name, Convert.ToString(o.GetValue(Orig, null)).Trim(), Convert.ToString(d.GetValue(Dest, null)).Trim()) :
+                                                                          string.Format("{0} {1}{2}: {3} -> {4}", result, Environment.NewLine, o.Name, Convert.ToString(o.GetValue(Orig, null)).Trim(), Convert.ToString(d.GetValue(Dest, null)).Trim());
                                         break;
                                 }
                         }
