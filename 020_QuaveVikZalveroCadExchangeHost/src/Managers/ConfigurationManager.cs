@@ -227,6 +227,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
             }
             catch (Exception ex)
             {
+                xmlValid = false;
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs("ConfigurationManager", "ValidateXML - Exception", ex.ToString(), TraceLevel.Error));
                 MessageBox.Show(ex.ToString(), "Cad Exchange Interface", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
