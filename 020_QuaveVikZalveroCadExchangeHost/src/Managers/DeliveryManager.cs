@@ -94,9 +94,9 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                         // subfolders are not.
                         foreach (string fileEntry in Directory.GetFiles(_configManager.GetXMLSetting(xml.Descendants("Folder").Single(), "FilePath") + @"\", "*.xml"))
                         {
-                            // The match is on the full path, so a call number found inside a
-                            // longer number or in the folder name also matches.
-                            if (fileEntry.Contains(callNumber))
+                            // Only the file this export writes for the call (prefix, call number,
+                            // .xml) matches.
+                            if (!string.IsNullOrEmpty(callNumber) && string.Equals(Path.GetFileNameWithoutExtension(fileEntry), _configManager.GetXMLSetting(xml.Descendants("Folder").Single(), "FileNamePrefix") + callNumber, StringComparison.OrdinalIgnoreCase))
                             {
                                 File.Delete(fileEntry);
                             }
