@@ -318,7 +318,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                                 {
                                     string filePath = _configManager.GetXMLSetting(settingID.Descendants("Folder").FirstOrDefault(), "FilePath");
                                     if (!string.IsNullOrEmpty(filePath))
-                                        DeleteFile(currentCallNumber, filePath);
+                                        DeleteFile(_configManager.GetXMLSetting(settingID.Descendants("Folder").FirstOrDefault(), "FileNamePrefix") + currentCallNumber, filePath);
                                     else
                                         _eventBoard.PostEvent(this, new TraceWriteEventArgs("TransformManager", "ThreadID -" + Thread.CurrentThread.GetHashCode().ToString() + " : TransformCallWorker", string.Format("Unable to Find Config Delete Path for {0}", currentCallNumber), TraceLevel.Error));
                                 }
@@ -674,7 +674,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                                     {
                                         string filePath = _configManager.GetXMLSetting(settingID.Descendants("Folder").FirstOrDefault(), "FilePath");
                                         if (!string.IsNullOrEmpty(filePath))
-                                            DeleteFile(currentCallNumber, filePath);
+                                            DeleteFile(_configManager.GetXMLSetting(settingID.Descendants("Folder").FirstOrDefault(), "FileNamePrefix") + currentCallNumber, filePath);
                                         else
                                             _eventBoard.PostEvent(this, new TraceWriteEventArgs("TransformManager", "ThreadID -" + Thread.CurrentThread.GetHashCode().ToString() + " : TransformCallWorkerDotNet", string.Format("Unable to Find Config Delete Path for {0}", currentCallNumber), TraceLevel.Error));
 
@@ -1132,10 +1132,13 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                         // transform is reloaded from filePath on every call so each export uses
                         // its own template. XmlUrlResolver resolves includes and imports relative
                         // to the stylesheet file.
-                        this.xsltSettings.EnableScript = true;
-                        this.xsltTransform.Load(filePath, this.xsltSettings, new XmlUrlResolver());
+                        lock (this.xsltTransform)
+                        {
+                            this.xsltSettings.EnableScript = true;
+                            this.xsltTransform.Load(filePath, this.xsltSettings, new XmlUrlResolver());
 
-                        this. xsltTransform.Transform(reader, args, ms);
+                            this. xsltTransform.Transform(reader, args, ms);
+                        }
                         // Reading starts at the second byte of the transform output, so the first
                         // byte written is never returned. The caller then drops two more leading
                         // characters with Substring(2) before parsing. Changing either offset, or
@@ -1412,7 +1415,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
         }
 
         /// <summary>
-        /// Removes every .xml in filePath whose full path contains the call number as plain text;
+        /// Removes every .xml in filePath whose file name, without extension, equals the given name;
         /// .tmp files stay. A missing folder makes GetFiles throw, which is traced.
         /// </summary>
         private void DeleteFile(string callNumber, string filePath)
@@ -1421,7 +1424,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
             {
                 foreach (string exportFile in Directory.GetFiles(filePath + "\\", "*.xml"))
                 {
-                    if (exportFile.Contains(callNumber))
+                    if (string.Equals(Path.GetFileNameWithoutExtension(exportFile), callNumber, StringComparison.OrdinalIgnoreCase))
                     {
                         File.Delete(exportFile);
                         _eventBoard.PostEvent(this, new TraceWriteEventArgs("TransformManager", "ThreadID -" + Thread.CurrentThread.GetHashCode().ToString() + " Deleted File- ", exportFile, TraceLevel.Info));
