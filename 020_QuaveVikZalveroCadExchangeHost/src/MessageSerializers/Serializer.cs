@@ -296,9 +296,11 @@ namespace QuaveVik.Zalvero.CadExchange.Host.MessageSerializers
                                     break;
                                 // Enum properties are written as number strings through
                                 // GetSimpleEnumProperty, not by their names.
+                                case "ServiceTypes":
                                 case "ENUM_SERVICE_TYPES":
                                     GetSimpleEnumProperty(responderData, mi, dom);
                                     break;
+                                case "ResponderTable":
                                 case "ENUM_RESPONDER_TABLE":
                                     GetSimpleEnumProperty(responderData, mi, dom);
                                     break;
@@ -363,10 +365,10 @@ namespace QuaveVik.Zalvero.CadExchange.Host.MessageSerializers
 							{
 								case "Boolean":
 									{
-										// XPath names are case-sensitive. The element name must
-										// equal the upper-cased property name, or the node is not
-										// found and the property keeps its default.
-										node = dom.DocumentElement.SelectSingleNode(mi.Name.ToUpper());
+										// XPath names are case-sensitive. The element is looked up
+										// by the exact-case property name, then the upper-cased
+										// one; if neither is found the property keeps its default.
+										node = dom.DocumentElement.SelectSingleNode(mi.Name) ?? dom.DocumentElement.SelectSingleNode(mi.Name.ToUpper());
 
 										if (node != null)
 										{
@@ -378,7 +380,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.MessageSerializers
 
 								case "String":
 									{
-										node = dom.DocumentElement.SelectSingleNode(mi.Name.ToUpper());
+										node = dom.DocumentElement.SelectSingleNode(mi.Name) ?? dom.DocumentElement.SelectSingleNode(mi.Name.ToUpper());
 
 										if (node != null)
 										{
@@ -390,7 +392,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.MessageSerializers
 
 								case "Int64":
 									{
-										node = dom.DocumentElement.SelectSingleNode(mi.Name.ToUpper());
+										node = dom.DocumentElement.SelectSingleNode(mi.Name) ?? dom.DocumentElement.SelectSingleNode(mi.Name.ToUpper());
 
 										// A missing Value attribute, or one that is not a number,
 										// throws here. The catch logs it and the list stays empty.
@@ -784,21 +786,29 @@ namespace QuaveVik.Zalvero.CadExchange.Host.MessageSerializers
                 switch (obj.GetType().GetProperty(mem.Name).GetValue(obj, null).ToString().Trim())
                 {
                     case "enstPolice":
+                    case "Police":
                         prop.Value = "1";
                         break;
                     case "enstFire":
+                    case "Fire":
                         prop.Value = "2";
                         break;
                     case "enstEms":
+                    case "Ems":
                         prop.Value = "4";
                         break;
                     case "enstTow":
+                    case "Tow":
                         prop.Value = "8";
                         break;
                     case "enrrtCurInfo":
+                    case "CurInfo":
+                    case "CurInfoRec":
                         prop.Value = "1";
                         break;
                     case "enrrtFireInfo":
+                    case "FireInfo":
+                    case "FireInfoRec":
                         prop.Value = "2";
                         break;
                 }
