@@ -64,9 +64,9 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Services
             try
             {
                 // Elements reads the ApplicationSetting children of every element in the list, and
-                // the ID match is exact and case-sensitive. Convert.ToInt16 limits the value to
-                // 32767, so "40000" overflows into the catch even though the method returns int.
-                return Convert.ToInt16((from e in configFile.Elements("ApplicationSetting")
+                // the ID match is exact and case-sensitive. Convert.ToInt32 accepts any value in
+                // the int range that the method returns.
+                return Convert.ToInt32((from e in configFile.Elements("ApplicationSetting")
                                         where e.Attribute("ID").Value.Equals(key)
                                         select e).Single().Attribute("Value").Value);
             }
@@ -84,11 +84,10 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Services
         /// <returns>The initialize interval</returns>
         public int GetInitializeInterval(string key, List<XElement> configFile)
         {
-            // Same lookup as GetPollingInterval; any failure, including a value above 32767,
-            // yields 10.
+            // Same lookup as GetPollingInterval; any failure yields 10.
             try
             {
-                return Convert.ToInt16((from e in configFile.Elements("ApplicationSetting")
+                return Convert.ToInt32((from e in configFile.Elements("ApplicationSetting")
                                         where e.Attribute("ID").Value.Equals(key)
                                         select e).Single().Attribute("Value").Value);
             }
