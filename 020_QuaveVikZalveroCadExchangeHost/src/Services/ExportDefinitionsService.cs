@@ -67,8 +67,8 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Services
             }
 
             // AgencyID is comma separated: "A,,B" gives "A", "", "B", and the empty entry is
-            // skipped. Entries are not trimmed, so " B" and "B" are different IDs.
-            string[] usedNameList = exportDefinitionsModel.AgencyID.Split(',');
+            // skipped. Entries are trimmed, so " B" and "B" are the same ID.
+            string[] usedNameList = exportDefinitionsModel.AgencyID.Split(',').Select(a => a.Trim()).ToArray();
             foreach (string agency in usedNameList)
             {
                 if (agency != "")
@@ -82,7 +82,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Services
                 }
             }
             // The snapshot from ToList lets nodes be removed while looping. Stored IDs are trimmed
-            // before comparing, but list entries are not.
+            // before comparing, as list entries are.
             foreach (XElement node in curSetting.Descendants("Agency").ToList())
             {
                 if (node.Attribute("ID").Value.Trim() == "")
