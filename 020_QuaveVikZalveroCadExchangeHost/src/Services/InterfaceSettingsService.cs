@@ -49,14 +49,14 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Services
 
         /// <summary>
         /// Falls back to 3000 when the key is missing or duplicated (Single throws), the value is
-        /// not numeric, or it is outside Int16 range. For example, "40000" exceeds 32767 and yields
+        /// not numeric, or it is outside Int32 range. For example, "3000x" is not numeric and yields
         /// 3000.
         /// </summary>
         public int GetPollingInterval(string key, List<XElement> configFile)
         {
             try
             {
-                return Convert.ToInt16(configFile.Elements("ApplicationSetting").Where(e => e.Attribute("ID").Value.Equals(key)).Single().Attribute("Value").Value);
+                return Convert.ToInt32(configFile.Elements("ApplicationSetting").Where(e => e.Attribute("ID").Value.Equals(key)).Single().Attribute("Value").Value);
             }
             catch
             {
@@ -71,7 +71,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Services
         {
             try
             {
-                return Convert.ToInt16(configFile.Elements("ApplicationSetting").Where(e => e.Attribute("ID").Value.Equals(key)).Single().Attribute("Value").Value);
+                return Convert.ToInt32(configFile.Elements("ApplicationSetting").Where(e => e.Attribute("ID").Value.Equals(key)).Single().Attribute("Value").Value);
             }
             catch
             {
@@ -86,7 +86,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Services
         {
             try
             {
-                return Convert.ToInt16(configFile.Elements("ApplicationSetting").Where(e => e.Attribute("ID").Value.Equals(key)).Single().Attribute("Value").Value);
+                return Convert.ToInt32(configFile.Elements("ApplicationSetting").Where(e => e.Attribute("ID").Value.Equals(key)).Single().Attribute("Value").Value);
             }
             catch
             {
