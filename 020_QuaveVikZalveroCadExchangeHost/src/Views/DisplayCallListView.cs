@@ -143,7 +143,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
 
         private void checkBoxDisplayCallList_CheckedChanged(object sender, EventArgs e)
         {
-            if (_suppressEvents == true)
+            if (_suppressEvents == true || _presenter == null)
                 return;
 
             // Field Changed !
