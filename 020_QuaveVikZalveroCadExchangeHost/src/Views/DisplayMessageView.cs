@@ -142,7 +142,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
 
         private void checkBoxDisplayMessage_CheckedChanged(object sender, EventArgs e)
         {
-            if (_suppressEvents == true)
+            if (_suppressEvents == true || _presenter == null)
                 return;
 
             // Field Changed !
