@@ -113,6 +113,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
                 // before SetAgencyCheckBoxes checks its items, and SetValidLicenses runs last
                 // because it overrides the visibility and enabled state set before it.
                 GetExportIDs(_exportSettings);                
+                _cancelled = true;
                 GetValidAgencies(_exportSettings);
                 SetAgencyCheckBoxes(_exportSettings);
                 SetSettingsCheckBoxes(_exportSettings);
@@ -624,7 +625,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
             if (_suppressEvents) return;
 
             // ItemCheck is raised before the state changes, so CurrentValue is the old state and
-            // CheckedItems below still lists the selection as it was before this click. The
+            // the presenter is given CheckedItems only once this click has been applied. The
             // counter moves only from Unchecked to Checked and back, never drops below zero, and
             // ignores Indeterminate.
             if( (int)e.CurrentValue == 0 && e.NewValue == CheckState.Checked)
@@ -638,7 +639,12 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
            
             _isDirty = requiredFieldsSet();
             EnableDisableSaveButton(_isDirty, _isDirty);
-            _presenter.OnAgencyIDChanged(checkedListBoxAgencies.CheckedItems);
+            // Before the view has a window (loading, or checks set from code) nothing can be
+            // posted, so the presenter is told at once.
+            if (IsHandleCreated)
+                BeginInvoke((MethodInvoker)(() => _presenter.OnAgencyIDChanged(checkedListBoxAgencies.CheckedItems)));
+            else
+                _presenter.OnAgencyIDChanged(checkedListBoxAgencies.CheckedItems);
         }
 
         private void checkBoxIsActive_CheckedChanged(object sender, EventArgs e)
@@ -651,7 +657,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
             {
                 MessageBox.Show("You have reached your license limit of active detinations \n Please inactivate one to continue", @"Cad Exchange Interface", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);                            
                 // Resetting Checked raises this handler again with the box clear, which takes
-                // neither branch.
+                // the final branch.
                 checkBoxIsActive.Checked = false;
                 return;
             }
@@ -668,6 +674,12 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
                 _isDirty = requiredFieldsSet();
                 EnableDisableSaveButton(_isDirty, true);
                 _presenter.OnIsActiveChanged();                
+            }
+            else
+            {
+                _isDirty = requiredFieldsSet();
+                EnableDisableSaveButton(_isDirty, true);
+                _presenter.OnIsActiveChanged();
             }
         }
 
