@@ -434,13 +434,13 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
         //Check agency for a folder ID
         foreach (XElement fNode in eList.Descendants("Folder"))
         {
-          if (x != null)
+          if (x != null || fNode.Attribute("ID").Value.Trim() == exportID)
           {
             // && binds tighter than ||, so a folder matches when its ID equals the agency's
             // non-blank FolderID, or when its trimmed ID equals the export ID. For example, with
             // FolderID "F2" and export "EXP1", folders "F2" and "EXP1" both match. The loop does
             // not break, so the last match wins.
-            if (fNode.Attribute("ID").Value == x.Attribute("FolderID").Value && x.Attribute("FolderID").Value.Trim() != "" || fNode.Attribute("ID").Value.Trim() == exportID)
+            if (x != null && fNode.Attribute("ID").Value == x.Attribute("FolderID").Value && x.Attribute("FolderID").Value.Trim() != "" || fNode.Attribute("ID").Value.Trim() == exportID)
             {
               // These assignments run without _suppressEvents, so each one raises its _Changed
               // handler. The handler recomputes _isDirty and notifies the presenter, which means
