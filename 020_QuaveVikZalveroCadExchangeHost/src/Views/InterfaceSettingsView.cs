@@ -169,20 +169,20 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
         //Properties
         public int InitializeInterval
         {
-            // Convert.ToInt16 accepts only -32768 to 32767. "40000" throws OverflowException and
-            // empty text throws FormatException, and both reach whoever reads the property.
-            get { return Convert.ToInt16(this.textBoxInitInterval.Text); }
+            // Convert.ToInt32 accepts the full int range. Empty text throws FormatException, which
+            // reaches whoever reads the property.
+            get { return Convert.ToInt32(this.textBoxInitInterval.Text); }
             set { this.textBoxInitInterval.Text = Convert.ToString(value); }
         }
 
         public int DispatchDelayInterval
         {
-            get { return Convert.ToInt16(this.textBoxDispatchDelayInterval.Text); }
+            get { return Convert.ToInt32(this.textBoxDispatchDelayInterval.Text); }
             set { this.textBoxDispatchDelayInterval.Text = Convert.ToString(value); }
         }
         public int PollingInterval
         {
-            get { return Convert.ToInt16(this.textBoxPollingInterval.Text);  }
+            get { return Convert.ToInt32(this.textBoxPollingInterval.Text);  }
             set { this.textBoxPollingInterval.Text = Convert.ToString(value);  }
         }
         public string LoginID
@@ -675,8 +675,8 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
                     {
                         return;
                     }
-                    // requiredFieldsSet does not look at the dispatch delay box, so whether Save
-                    // is enabled here depends on the other fields only.
+                    // requiredFieldsSet also looks at the dispatch delay box, so Save is enabled
+                    // here only when every field is valid.
                     _isDirty = requiredFieldsSet();
                     EnableDisableSaveButton(_isDirty);
                     _presenter.OnPollingIntervalChanged();
@@ -718,8 +718,9 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
         private bool IsInteger(string theValue)
         {
             // The pattern accepts one or more digits and nothing else. "15" passes, while "-1",
-            // "1.5", " 15" and "" fail.
-            return _isNumber.Match(theValue).Success;
+            // "1.5", " 15" and "" fail. The value must also fit in an int.
+            int parsed;
+            return _isNumber.Match(theValue).Success && int.TryParse(theValue, out parsed);
         }
 
         /// <summary>
@@ -760,11 +761,13 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
                 if (this.textBoxExeDirectory.Text.Trim() == string.Empty) isValid = false;
                 if (this.textBoxPollingInterval.Text.Trim() == string.Empty) isValid = false;
                 if (this.textBoxInitInterval.Text.Trim() == string.Empty) isValid = false;
+                if (this.textBoxDispatchDelayInterval.Text.Trim() == string.Empty) isValid = false;
                
                 // The empty checks above also catch whitespace-only text, which IsInteger would
                 // reject anyway.
                 if (!IsInteger(this.textBoxPollingInterval.Text)) isValid = false;
                 if (!IsInteger(this.textBoxInitInterval.Text)) isValid = false;
+                if (!IsInteger(this.textBoxDispatchDelayInterval.Text)) isValid = false;
               }
             catch (Exception ex)
             {
