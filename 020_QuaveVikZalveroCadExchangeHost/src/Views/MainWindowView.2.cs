@@ -329,13 +329,12 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
         /// <param name="e"></param>
         protected void OnCloseClick(object sender, EventArgs e)
         {
-            // The tray icon is disposed first because Environment.Exit ends the process without
-            // running the form's close path.
+            // The tray icon is disposed first so it leaves the tray before the form closes.
             notifyIcon.Dispose();
             // Set so that OnClosing runs DoShutDown.
             _performExit = true;
             WriteItAppInit("MainWindow-OnCloseClick", "AppID is " + classInstance);
-            Environment.Exit(0);
+            this.Close();
         }
 
         //if application is minimized then on double click in the systray do this
@@ -386,7 +385,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
 
             // The window starts hidden, leaving only the tray icon, whether or not auto-start
             // runs.
-            this.Hide();
+            this.BeginInvoke(new MethodInvoker(this.Hide));
 
 
 
