@@ -269,7 +269,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views {
 
                                 // The default agency is filled in only when there is a single
                                 // export setting whose first Agency ID is empty.
-                                if (_agency.Descendants(@"ExportSetting").Count() < 2 && _agency.Descendants(@"ExportSetting").SingleOrDefault().Elements(@"Agencies").SingleOrDefault().Element(@"Agency").Attribute(@"ID").Value == @"") {
+                                if (_agency.Descendants(@"ExportSetting").Count() == 1 && _agency.Descendants(@"ExportSetting").SingleOrDefault().Elements(@"Agencies").SingleOrDefault().Element(@"Agency").Attribute(@"ID").Value == @"") {
                                     _quasaLin.LoggedInID = _loginID;
                                     _utils.QuasaLin.LoggedInID = _loginID;
 
