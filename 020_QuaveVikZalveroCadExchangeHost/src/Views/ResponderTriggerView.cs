@@ -334,7 +334,17 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
 				_responderTriggerSettings = _configManager.GetResponderTriggers(_exportID);
 				// The export ID, document and tab are stored before Initialize runs. A later Save
 				// or re-post then refers to the export now shown.
-				_presenter.Initialize(_responderTriggerSettings);
+				_suppressEvents = true;
+				try
+				{
+					_presenter.Initialize(_responderTriggerSettings);
+					_isDirty = false;
+					EnableDisableSaveButton(_isDirty);
+				}
+				finally
+				{
+					_suppressEvents = false;
+				}
 			}
 		}
 
