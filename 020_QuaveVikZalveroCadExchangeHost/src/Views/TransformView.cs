@@ -369,6 +369,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
                 if (!templatePathFound)
                 {
                     textBoxPageTemplate.Text = "";
+                    _curTemplate = null;
 
                     // Placeholder creation happens only on the transform tab, so the configuration
                     // is changed only while staff are editing transforms.
