@@ -913,6 +913,7 @@ namespace QuaveVik.Zalvero.Business.Common
                             // Once offenses run out, each further sequence that still has a row
                             // for this victim is deleted, so dropped charges disappear. The first
                             // sequence without a row ends the loop.
+                            _allChargesExpunged = false;
                             for (int index = 1; index <= 999; index++) {
                                 tempOffense.Casenum = caseinfo.CaseNumber;
                                 tempOffense.Seq = index.ToString();
@@ -2769,18 +2770,22 @@ namespace QuaveVik.Zalvero.Business.Common
 
             if (caseInfo.CaseType == CaseType.Problem || caseInfo.CaseType == CaseType.Warrant ||
                 caseInfo.CaseType == CaseType.Incident || caseInfo.CaseType == CaseType.Arrest) {
+                _allChargesExpunged = false;
                 for (int index = 1; index < 1000; index++) {
                     tempOffense.Casenum = persons.Casenum;
                     tempOffense.Seq = index.ToString();
                     if (caseInfo.CaseType == CaseType.Warrant || caseInfo.CaseType == CaseType.Arrest) {
                         tempDocket.Casenum = persons.Casenum;
                         tempDocket.OffenseNum = index.ToString();
+                        bool docketFound = false;
                         try {
-                            docketDALC.Get(ref tempDocket, 0);
+                            docketFound = docketDALC.Get(ref tempDocket, 0);
                         } catch (Exception e) {
                             throw new Exception("Failed to get docket", e);
                         }
-                        tempDocket.tClearRec();
+                        if (!docketFound) {
+                            tempDocket.tClearRec();
+                        }
                     }
                     bool offenseFound = false;
                     try {
