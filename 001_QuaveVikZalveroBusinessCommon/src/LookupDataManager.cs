@@ -1114,7 +1114,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					fmtablesRecord = record;
 				}
 
-				if (record != null)
+				if (record != null && fmtablesRecord == null)
 				{
 					record.Dispose();
 					record = null;
@@ -1159,7 +1159,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					jmtablesRecord = record;
 				}
 
-				if (record != null)
+				if (record != null && jmtablesRecord == null)
 				{
 					record.Dispose();
 					record = null;
@@ -1204,7 +1204,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					mpscodesRecord = record;
 				}
 
-				if (record != null)
+				if (record != null && mpscodesRecord == null)
 				{
 					record.Dispose();
 					record = null;
@@ -1249,7 +1249,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					nibrsRecord = record;
 				}
 
-				if (record != null)
+				if (record != null && nibrsRecord == null)
 				{
 					record.Dispose();
 					record = null;
@@ -1294,7 +1294,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					qstablesRecord = record;
 				}
 
-				if (record != null)
+				if (record != null && qstablesRecord == null)
 				{
 					record.Dispose();
 					record = null;
