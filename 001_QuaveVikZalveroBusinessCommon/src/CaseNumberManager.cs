@@ -931,7 +931,7 @@ namespace QuaveVik.Zalvero.Business.Common {
             if (CaseNumberExists(caseType, caseNumber)) {
                 return true;
             }
-            if (StringHelper.Mid(caseNumber + StringHelper.Space(numberPrefix.Length), numberPrefix.Length, 1) != "-") {
+            if (StringHelper.Mid(caseNumber + StringHelper.Space(numberPrefix.Length), numberPrefix.Length - 1, 1) != "-") {
                 // On LapPak installs the first two prefix characters must equal the last two
                 // characters of DateTimeHelper.GetCurrentDate(). This is the same value
                 // SetNextNumber writes as the prefix on a year change.
