@@ -1,5 +1,6 @@
 using System;
 using QuaveVik.Zalvero.Business.Common;
+using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
@@ -78,6 +79,61 @@ namespace BusinessCommon.Tests
                 {
                     Assert.Equal("01-41-AR", manager.GetNextControlNumber(CaseType.Arrest));
                     Assert.EndsWith("This case will be saved with old prefix.", manager.ErrorMessage);
+                }
+            }
+        }
+
+        private static string Formatted(QuasaLin environment, string typed)
+        {
+            short errorFlag = 0;
+            string errorText = "";
+            using (var manager = new CaseNumberManager(environment))
+            {
+                manager.FormatNum(CaseType.Arrest, ref typed, ref errorFlag, ref errorText);
+            }
+            return typed;
+        }
+
+        // A typed number gets the department prefix once; a central police database puts its agency part in it.
+        [Fact]
+        public void ATypedArrestNumberGetsItsPrefixOnce()
+        {
+            using (var sample = new Sample())
+            {
+                var depart = sample.Environment.Depart;
+                depart.CasePrefix = Year + "-";
+                depart.AllowCaseNumGenYNM = "Y";
+                sample.Environment.SaveDepartFile();
+                Assert.Equal(Year + "-15-AR", Formatted(sample.Environment, "15"));
+                Assert.Equal(Year + "-15-AR", Formatted(sample.Environment, Year + "-15"));
+
+                depart = sample.Environment.Depart;
+                depart.CentralPoliceDBYN = "Y";
+                depart.Troop = "A";
+                sample.Environment.SaveDepartFile();
+                var central = new QuasaLin(sample.Folder);
+                Assert.Equal(Year + "A-15-AR", Formatted(central, "15"));
+                Assert.Equal(Year + "A-15-AR", Formatted(central, Year + "A-15"));
+            }
+        }
+
+        // An arrest's incident reported date comes from the incident it names, the earlier of occurred and incident date.
+        [Fact]
+        public void AnArrestTakesTheReportedDateOfItsIncident()
+        {
+            using (var sample = new Sample())
+            {
+                sample.AddFile<Incident, IncidentDALC>("INCIDENT", "IncidentNum");
+                sample.AddFile<Suspect1, Suspect1DALC>("SUSPECT1", "IncidentNum+Seq");
+                using (var incidents = new IncidentDALC(sample.Environment.DataFilePath("INCIDENT")))
+                {
+                    var incident = new Incident { IncidentNum = "26-7-OF", IncidentDate = "20260105", OccuredFromDate = "20260103" };
+                    Assert.Equal(BtrStatus.OK, incidents.Insert(ref incident));
+                }
+                using (var info = new CaseInformation(sample.Environment))
+                {
+                    info.SetCaseInformationForArrest(new Arrest { ArrestNum = "26-41-AR", IncidentNum = "26-7-OF" });
+                    Assert.Equal("20260103", info.IncidentReportedDate.Trim());
                 }
             }
         }
