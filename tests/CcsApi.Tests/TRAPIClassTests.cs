@@ -60,6 +60,19 @@ namespace CcsApi.Tests
         }
 
         [Fact]
+        public void SecondInstanceOnTheSameServer_AlsoGetsTheCallEvents()
+        {
+            TRAPIClass second = new TRAPIClass();
+            BlockingCollection<TRCallEventArgs> secondEvents = new BlockingCollection<TRCallEventArgs>();
+            second.TRCallEvent += e => secondEvents.Add(e);
+            Assert.Equal(10, second.Connect("127.0.0.1", _server.Port));
+            Guid id = Answer("5550001", "");
+            TRCallEventArgs started;
+            Assert.True(secondEvents.TryTake(out started, 10000));
+            Assert.Equal(id, started.CACHCallID);
+        }
+
+        [Fact]
         public void GetRelatedAniAli_ListsTheOtherCallsFromTheNumber()
         {
             Guid first = Answer("5550001", "");
