@@ -20,6 +20,8 @@ namespace QuaveVik.Zalvero.State.Generic.CommonUtils.HOST
 
 		private Boolean _skipSqlCheck;
 
+		private FileSystemWatcher _fileWatcher;
+
 		public Boolean CheckForZalveroDown(string watcherPath, string filterFile, Boolean SkipSqlCheck = false)
 		{
 			var isFlagSet = false;
@@ -47,6 +49,11 @@ namespace QuaveVik.Zalvero.State.Generic.CommonUtils.HOST
 				fileWatcher.Changed += FileWatcherOnChanged;
 				fileWatcher.Created += FileWatcherOnCreated;
 				fileWatcher.Renamed += FileWatcherOnRenamed;
+				if (_fileWatcher != null)
+				{
+					_fileWatcher.Dispose();
+				}
+				_fileWatcher = fileWatcher;
 			}
 			catch
 			{
