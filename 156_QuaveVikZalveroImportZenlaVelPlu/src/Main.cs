@@ -259,14 +259,12 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
                 _interfacePoller.StartTimer();
             }
 
-            // Files already waiting are imported before the watcher starts. Any exception here
-            // becomes a notification and is not rethrown. SendNotification is invoked directly, so
+            // The watcher starts first and files already waiting are imported after it, so a
+            // file arriving meanwhile is not missed. Any exception here becomes a notification and
+            // is not rethrown. SendNotification is invoked directly, so
             // a subscriber must be attached before Run.
             try
             {
-                // Process the existing files
-                this.ProcessExistingFiles(_importFolder);
-
                 // Start watching the directory
                 FileSystemWatcher watch = new FileSystemWatcher(_importFolder);
                 // Created events arrive on thread-pool threads; ProcessFile serializes them
@@ -274,6 +272,8 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
                 watch.Created += OnFileCreated;
                 watch.EnableRaisingEvents = true;
 
+                // Process the existing files
+                this.ProcessExistingFiles(_importFolder);
             }
             catch (Exception exc)
             {
@@ -398,6 +398,10 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
             // Monitor allows.
             lock (_objLock)
             {
+                // A file already taken by an earlier call is skipped.
+                if (!File.Exists(filename))
+                    return;
+
                 string shortfilename = string.Empty;
                 using (FileHelper fh = new FileHelper())
                 {
