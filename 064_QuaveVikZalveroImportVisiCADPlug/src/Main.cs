@@ -220,15 +220,15 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
 
             try
             {
-                // Before we attach to the event, process any existing files
-                ProcessExistingFiles(_importFolder);
-
                 FileSystemWatcher watcher = new FileSystemWatcher(_importFolder);
                 watcher.Filter = _ImportFileSearchPattern;
                 watcher.Created += new FileSystemEventHandler(OnFileCreated);
 
                 // Begin watching.
                 watcher.EnableRaisingEvents = true;
+
+                // Once watching, process any existing files
+                ProcessExistingFiles(_importFolder);
             }
             catch (Exception ex)
             {
@@ -354,6 +354,12 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
             // thread, so this does not deadlock.
             lock (_objLock)
             {
+                // A file already taken by an earlier call is skipped.
+                if (!File.Exists(filename))
+                {
+                    return;
+                }
+
                 string filenameOnly = string.Empty;
                 using (FileHelper fileHelper = new FileHelper())
                 {
