@@ -370,13 +370,13 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 
 			try
 			{
-				// Existing files are processed before the watcher is created.
-				ProcessExistingFiles(_importFolder);
-				
 				FileSystemWatcher fsw = new FileSystemWatcher(_importFolder);
 				fsw.Filter = _ImportFileSearchPattern;
 				fsw.Created += OnFileCreated;
 				fsw.EnableRaisingEvents = true;
+
+				// Existing files are processed after the watcher is enabled.
+				ProcessExistingFiles(_importFolder);
 			}
 			catch(Exception e)
 			{
@@ -437,6 +437,12 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 			// MoveFile takes the same lock again on this thread, which C# locks allow.
 			lock (_objLock)
 			{
+				// A file already taken by an earlier call is skipped.
+				if (!File.Exists(filename))
+				{
+					return;
+				}
+
 				try
 				{
 					Troubleshoot.LogProgress(Path.Combine(_workFolder, "troubleshoot.log"), "");
