@@ -609,6 +609,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
 
                 if (_deviceORISelected != null)
                 {
+                    ExecuteSecure(() => multiColumnComboBoxDeviceORI.Text = string.Empty);
                     ExecuteSecure(() => multiColumnComboBoxDeviceORI.SelectedText = _deviceORISelected);
                 }
             }
@@ -654,6 +655,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
 
                 if (_msgServerIDSelected != null)
                 {
+                    ExecuteSecure(() => multiColumnComboBoxMsgServerID.Text = string.Empty);
                     ExecuteSecure(() => multiColumnComboBoxMsgServerID.SelectedText = _msgServerIDSelected);
                 }
             }
