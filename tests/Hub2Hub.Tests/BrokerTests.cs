@@ -54,6 +54,34 @@ public class BrokerTests
     }
 
     [Fact]
+    public void StopBeforeTheFirstRetryLeavesTheSwitchAlone()
+    {
+        using (var s = new Sample())
+        using (var log = new StringWriter())
+        using (var server = new SwitchServer(7854))
+        {
+            server.Log = TextWriter.Synchronized(log);
+            server.Start();
+            var cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = s.Folder;
+            try
+            {
+                var board = new EventBoard();
+                var view = new SwitchConnectionView(new Utils(board, s.Folder), board);
+                // Start arms the 5 s retry timer; a stop before its tick must not connect later.
+                Assert.True(view.DoStartup());
+                view.DoShutdown();
+                Thread.Sleep(8000);
+                Assert.DoesNotContain("IN type 100", log.ToString());
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+    }
+
+    [Fact]
     public void AdvancedServerSettingsSavedOnlyAfterLoginAndReadBack()
     {
         using (var s = new Sample())

@@ -78,6 +78,24 @@ public class ScreensTests
     }
 
     [Fact]
+    public void MobileModuleCountKeptWhenWorkstationSavedUnedited()
+    {
+        using (var s = new Sample())
+        {
+            var board = new EventBoard();
+            var utils = new Utils(board, s.Folder);
+            var service = new MessagingWorkstationSettingsService(utils, board, new ZalveroInterfaceSettings(utils, board).GetInterfaceSettings(WorkStationType.Hub2Hub));
+            board.PostEvent(this, new Hub2HubLoginEventArgs("P1", true));
+            var model = service.LoadRecord("");
+            model.MbDevMods = "3";
+            Assert.True(service.SaveRecord(model));
+
+            Assert.True(service.SaveRecord(service.LoadRecord(model.WorkstationSelected)));
+            Assert.Equal("3", service.LoadRecord(model.WorkstationSelected).MbDevMods);
+        }
+    }
+
+    [Fact]
     public void SupportedAgencyCheckedIsSavedAndReadBack()
     {
         using (var s = new Sample())
