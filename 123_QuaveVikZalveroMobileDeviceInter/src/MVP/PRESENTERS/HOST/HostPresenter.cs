@@ -171,7 +171,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.PRESENTERS.HOST
                     case "Tracing":
                         // Only exactly "Y" turns tracing on; "y", "N", empty or null all post
                         // false.
-                        _eventBoard.PostEvent(this, new TraceOnEventArgs(_model.Tracing == "Y" ? true : false));
+                        if (_eventBoard != null) _eventBoard.PostEvent(this, new TraceOnEventArgs(_model.Tracing == "Y" ? true : false));
                         break;
                     case "InterfaceStatus":
                         _view.InterfaceStatus = _model.InterfaceStatus;
