@@ -977,7 +977,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.Host
                 {
                     if (_interfacePoller != null)
                     {
-                        _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Error);
+                        _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Stopped);
                     }
                 }
                 else
