@@ -102,6 +102,8 @@ public class InterfaceMonitorTests : IDisposable
             {
                 monitor.Show();
                 Assert.Equal(new[] { new[] { "Application Down", "Crash", "WS-A" }, new[] { "Active", "Service Manager", "WS-B" } }, Rows(monitor));
+                // The stale one is in the tray's alert too.
+                Assert.Equal("Crash on WS-A is in status Application Down" + Environment.NewLine, Field<string>(monitor, "interfaceStatusMessage"));
 
                 ListView list = (ListView)monitor.Controls["listViewStatus"];
                 MethodInfo columnClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
