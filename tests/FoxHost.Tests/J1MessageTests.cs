@@ -7,6 +7,9 @@ using System.Xml.Linq;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.ConfigProfilerExt;
+using QuaveVik.Zalvero.Fox.Host;
+using QuaveVik.Zalvero.Fox.Host.Views;
 using QuaveVik.Zalvero.FoxTalk;
 using Xunit;
 
@@ -54,6 +57,18 @@ public class J1MessageTests
                     Assert.True(submits.Get(ref submit));
                     Assert.Equal(((int)SubmissionType.JONECAAFF).ToString(), submit.SubmissionType.Trim());
                 }
+        }
+    }
+
+    [Fact]
+    public void InputConfig_TypedFileDropFolderIsSaved()
+    {
+        string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XmlConfig.xml");
+        new XElement("Settings", new XElement("FileDropFolder", "/old")).Save(file);
+        using (var view = new InputConfigView(null, false, new ConfigSettings(new XmlConfig())))
+        {
+            view.Controls.Find("textBoxFileDrop", true)[0].Text = "/new";
+            Assert.Equal("/new", XElement.Load(file).Element("FileDropFolder").Value);
         }
     }
 }
