@@ -36,6 +36,7 @@ namespace QuabeTix
 									if (Operators.CompareString(Left2, "\u00fbOFFENSE", false) == 0)
 									{
 										List<string> list = tmpCase.FindAll(Arrest);
+										bool opened = false;
 										if (list.Count > 0)
 										{
 											List<string>.Enumerator enumerator3 = list.GetEnumerator();
@@ -51,7 +52,12 @@ namespace QuabeTix
 												string text = current3.Substring(num2 + num3 + 1, 20).Trim();
 												string sqlText = text.Replace("'", "''");
 												int num4 = num2 + num3;
+												if (opened)
+												{
+													Writer.WriteEndElement();
+												}
 												Writer.WriteStartElement("ARREST");
+												opened = true;
 												string sourceIDText = GetSourceIDText("SELECT * FROM Arrests WHERE Arrest_Number = '" + sqlText + "'");
 												if (Operators.CompareString(sourceIDText, string.Empty, false) == 0)
 												{
@@ -102,6 +108,10 @@ namespace QuabeTix
 											}
 											list.Clear();
 											list = null;
+										}
+										if (!opened)
+										{
+											Writer.WriteStartElement("ARREST");
 										}
 										List<string>.Enumerator enumerator4 = tmpCase.GetEnumerator();
 										while (enumerator4.MoveNext())
