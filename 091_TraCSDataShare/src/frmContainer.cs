@@ -1047,9 +1047,16 @@ namespace TraCS_Data_Share
 				// This is the delegate stored as AsyncState in localFileWatcher_FileCreated.
 				var myFileReadDelegate = (FileReadDelegate)ar.AsyncState;
 				LogMessages(TraceEventType.Stop, "Conversion complete, ending thread " + Conversions.ToString(Thread.CurrentThread.GetHashCode()));
-				// EndInvoke rethrows any exception from DoConversion on this thread. Release comes
-				// after it.
-				myFileReadDelegate.EndInvoke(ar);
+				// EndInvoke rethrows any exception from DoConversion on this thread; it is logged, so
+				// Release after it always comes.
+				try
+				{
+					myFileReadDelegate.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					LogMessages(TraceEventType.Error, ex.Message);
+				}
 				SemaphorePool.Release();
 			}
 		}
