@@ -121,11 +121,14 @@ namespace QuabeTix.Tests
             return form;
         }
 
+        private static readonly string Suspect = "\u00fbSUSPECT1," + "123456789".PadRight(20) + "001" + "SMITH".PadRight(20) + "JOHN", Offense = "\u00fbOFFENSE,18.2-95 LARCENY";
+
         /// <summary>
         /// Starts auto upload in the loaded window and drops an RMS export into the watched folder: the same warrant
-        /// case twice (the export's records are fixed width). The working database is started first.
+        /// case twice (the export's records are fixed width), or a case of the records given. The working database is
+        /// started first.
         /// </summary>
-        private frmContainer DropExport()
+        private frmContainer DropExport(params string[] records)
         {
             // The watcher is handed the folder with a trailing backslash, which Mono keeps as part of the name: the
             // watched folder bears that name, and the folder's own name is a link to it.
@@ -134,7 +137,8 @@ namespace QuabeTix.Tests
             StartDatabase();
             var form = Load();
             Click(Field(form, "usrConfiguration1"), "StartUploadLabel_Click");
-            string warrantCase = "FILETYPE=WA\r\n" + string.Join("\r\n", new[] { "\u00fbWARRANT,W26-0042", "\u00fbSUSPECT1," + "123456789".PadRight(20) + "001" + "SMITH".PadRight(20) + "JOHN", "\u00fbOFFENSE,18.2-95 LARCENY" }.Select(r => r.PadRight(400))) + "\r\n[FOOTER]\r\n";
+            if (records.Length == 0) records = new[] { "\u00fbWARRANT,W26-0042", Suspect, Offense };
+            string warrantCase = "FILETYPE=WA\r\n" + string.Join("\r\n", records.Select(r => r.PadRight(400))) + "\r\n[FOOTER]\r\n";
             // Written beside the folder and moved in whole, so the watcher never sees it half written.
             File.WriteAllText(Path.Combine(_root, "WA0001.txt"), "NUMBEROFRECORDS=2\r\n" + warrantCase + warrantCase);
             File.Move(Path.Combine(_root, "WA0001.txt"), Path.Combine(_root, "Source", "WA0001.txt"));
@@ -158,6 +162,46 @@ namespace QuabeTix.Tests
                 warrants.LoadXml(upload.Text);
                 Assert.Equal("act|W26-0042|Warrant False W26-0042 SMITH;act|W26-0042|Warrant True W26-0042 SMITH", string.Join(";",
                     warrants.SelectNodes("/Cases/Case/WARRANT").Cast<System.Xml.XmlElement>().Select(w => w.GetAttribute("SourceIDText") + " " + w.GetAttribute("IsRepeated") + " " + w["WARRANTNUM"].InnerText + " " + w.SelectSingleNode("SUSPECT1/LASTNAME").InnerText)));
+            }
+        }
+
+        /// <summary>A case whose last record is a narrative, last in the file too, is converted and uploaded.</summary>
+        [Fact]
+        public void ExportEndingInANarrativeIsUploaded()
+        {
+            using (DropExport("\u00fbWARRANT,W26-0042", Suspect, Offense, "\u00fbNARR,W26-0042\r\nSeen leaving the store."))
+            {
+                Until(() => _solrara.Received.Count > 0);
+                Assert.Equal(2, _solrara.Received.Single().Cases);
+            }
+        }
+
+        /// <summary>Each WARRANT record of a case gives a WARRANT element of the case; the sections go in the last.</summary>
+        [Fact]
+        public void TwoWarrantsOfACaseAreWrittenSideBySide()
+        {
+            using (DropExport("\u00fbWARRANT,W26-0042", "\u00fbWARRANT,W26-0043", Suspect, Offense))
+            {
+                Until(() => _solrara.Received.Count > 0);
+                var warrants = new System.Xml.XmlDocument();
+                warrants.LoadXml(_solrara.Received.Single().Text);
+                Assert.Equal("W26-0042 ;W26-0043 SMITH;W26-0042 ;W26-0043 SMITH", string.Join(";", warrants.SelectNodes("/Cases/Case/WARRANT").Cast<System.Xml.XmlElement>()
+                    .Select(w => w["WARRANTNUM"].InnerText + " " + w.SelectSingleNode("SUSPECT1/LASTNAME")?.InnerText)));
+            }
+        }
+
+        /// <summary>A person with no employer is known by his own details, not with the work phone of the person before.</summary>
+        [Fact]
+        public void PersonWithoutEmployerGetsHisOwnMasterNameID()
+        {
+            string person = "\u00fbPERSONS," + "".PadRight(171);
+            using (DropExport("\u00fbWARRANT,W26-0042", Suspect, Offense, person + "111111111".PadRight(32) + "ACME".PadRight(25) + "5405551234", person + "222222222"))
+            {
+                Until(() => _solrara.Received.Count > 0);
+                var warrants = new System.Xml.XmlDocument();
+                warrants.LoadXml(_solrara.Received.Single().Text);
+                string hash = string.Concat(System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.ASCII.GetBytes("222222222")).Select(b => b.ToString("X2")));
+                Assert.Equal("per|" + hash + "|WIT", ((System.Xml.XmlElement)warrants.SelectNodes("/Cases/Case[1]/WARRANT/PERSONS/WITNESSSOURCETEXTID")[1]).GetAttribute("SourceIDText"));
             }
         }
 
