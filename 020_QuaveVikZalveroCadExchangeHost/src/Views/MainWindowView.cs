@@ -197,11 +197,10 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views {
                             }
 
                             if (_applicationSettings.Descendants(@"ApplicationSetting").Where(e => e.Attribute(@"ID").Value == @"PollingInterval").Select(e => e.Attribute(@"Value").Value).Single().Trim() != string.Empty) {
-                                // Convert.ToInt16 throws FormatException on non-numeric text and
-                                // OverflowException above 32767, for example "40000", and the
-                                // constructor aborts. An empty value does not abort: it only
+                                // Convert.ToInt32 throws FormatException on non-numeric text, and
+                                // the constructor aborts. An empty value does not abort: it only
                                 // clears _isConfigured and leaves the interval at 0.
-                                _pollingInterval = Convert.ToInt16(
+                                _pollingInterval = Convert.ToInt32(
                                     _applicationSettings
                                     .Descendants(@"ApplicationSetting")
                                     .Where(e => e.Attribute(@"ID").Value == @"PollingInterval")
@@ -212,7 +211,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views {
                             }
 
                             if (_applicationSettings.Descendants(@"ApplicationSetting").Where(e => e.Attribute(@"ID").Value == @"InitializeInterval").Select(e => e.Attribute(@"Value").Value).Single().Trim() != string.Empty) {
-                                _initializeInterval = Convert.ToInt16(
+                                _initializeInterval = Convert.ToInt32(
                                     _applicationSettings
                                     .Descendants(@"ApplicationSetting")
                                     .Where(e => e.Attribute(@"ID").Value == @"InitializeInterval")
