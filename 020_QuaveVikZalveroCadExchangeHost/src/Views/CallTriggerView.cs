@@ -515,7 +515,17 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
                 // Reloads from the configuration for the new target rather than reusing the
                 // previous target's settings.
                 _callTriggerSettings = _configManager.GetCallTriggers(_exportID);
-                _presenter.Initialize(_callTriggerSettings);
+                _suppressEvents = true;
+                try
+                {
+                    _presenter.Initialize(_callTriggerSettings);
+                    _isDirty = false;
+                    this.EnableDisableSaveButton(_isDirty);
+                }
+                finally
+                {
+                    _suppressEvents = false;
+                }
             }
         }
 
