@@ -466,8 +466,9 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
           textBoxFileNamePrefix.Text = "";
           textBoxFile.Text = "";
           checkBoxDeleteFile.Checked = false;
+          _curFolder = null;
            // The shared XML is changed only while this view's tab is active. Otherwise the fields
-           // are simply cleared and _curFolder keeps its previous node.
+           // are simply cleared and _curFolder is left empty.
            if (_activeTab == _tabName) //Modify XMlDoc only if control on screen is displayed
 
 		   {
