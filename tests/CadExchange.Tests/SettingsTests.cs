@@ -123,6 +123,19 @@ public class SettingsTests : IDisposable
         }
     }
 
+    // The interface settings screen stores its intervals as ints: a one-minute polling interval (60000 ms) comes back
+    // as saved, not as the 3000 default.
+    [Fact]
+    public void InterfaceSettingsScreen_OneMinutePollingIntervalSavedAndReadBack()
+    {
+        ConfigurationManager saving = Load();
+        var model = new InterfaceSettingsModel { PollingInterval = 60000, InitializeInterval = 10, LoginID = "SAMPLE", MpsDataDirectory = "/opt/mps", DepFileDirectory = "/opt/dep", ExeFileDirectory = "/opt/exe" };
+        new InterfaceSettingsService(_board).SaveInterfaceSettings(model, saving, saving.GetApplicationSettings());
+
+        Assert.Equal(60000, new InterfaceSettingsService(_board).GetPollingInterval("PollingInterval", Load().GetApplicationSettings()));
+        Assert.Equal(60000, new ApplicationService(_board).GetPollingInterval("PollingInterval", Load().GetApplicationSettings()));
+    }
+
     // The interface starts only from a file holding every section; the shipped default is one.
     [Fact]
     public void ValidateXML_ShippedDefaultPasses_FileMissingASectionFails()
