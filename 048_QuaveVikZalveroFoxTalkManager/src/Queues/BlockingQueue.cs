@@ -23,8 +23,11 @@ namespace QuaveVik.Zalvero.FoxTalkManager.Queues
             lock (m_queue)
             {
                 m_queue.Enqueue(cell);
-                Monitor.Pulse(m_queue);
-                Monitor.Wait(m_queue);
+                Monitor.PulseAll(m_queue);
+                while (m_queue.Contains(cell))
+                {
+                    Monitor.Wait(m_queue);
+                }
             }
         }
 
@@ -38,7 +41,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager.Queues
                     Monitor.Wait(m_queue);
                 }
                 cell = (m_queue.Dequeue());
-                Monitor.Pulse(m_queue);
+                Monitor.PulseAll(m_queue);
             }
             return cell.m_obj;
         }
