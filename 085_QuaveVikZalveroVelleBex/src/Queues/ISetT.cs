@@ -19,8 +19,11 @@ namespace QuaveVik.Zalvero.VelleBex.Queues
             lock (m_queue) 
             {
                 m_queue.Enqueue(c); 
-                Monitor.Pulse(m_queue);
-                Monitor.Wait(m_queue);
+                Monitor.PulseAll(m_queue);
+                while (m_queue.Contains(c))
+                {
+                    Monitor.Wait(m_queue);
+                }
             }
         }
 
@@ -36,7 +39,7 @@ namespace QuaveVik.Zalvero.VelleBex.Queues
                     Monitor.Wait(m_queue);
             }
                 c = m_queue.Dequeue();
-                Monitor.Pulse(m_queue);
+                Monitor.PulseAll(m_queue);
         }
             return c.m_obj;
         }
