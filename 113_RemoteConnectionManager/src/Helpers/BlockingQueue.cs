@@ -24,11 +24,12 @@ namespace RemoteConnectionManager.Helpers
 
 				// notify anyone who has been waiting 
 				// (outside/waiting threads can attempt to dequeue)
-				Monitor.Pulse(m_queue);
+				Monitor.PulseAll(m_queue);
 
-				// wait for dequeue or resume if we are signaled (somewhere else in code) 
+				// wait until a dequeue has taken this item
 				// or the thread is aborted (somewhere else in code) 
-				Monitor.Wait(m_queue);
+				while (m_queue.Contains(cell))
+					Monitor.Wait(m_queue);
 			}
 		}
 
@@ -42,12 +43,12 @@ namespace RemoteConnectionManager.Helpers
 				while (m_queue.Count == 0)
 					Monitor.Wait(m_queue);
 
-				// After removing, the Pulse releases one waiting thread, normally the blocked
-				// producer.
+				// After removing, the PulseAll wakes the waiting threads; the producer whose
+				// item was taken returns.
 				cell = m_queue.Dequeue();
 
 				// notify queued thread to resume
-				Monitor.Pulse(m_queue);
+				Monitor.PulseAll(m_queue);
 			}
 			return cell.m_obj;
 		}
