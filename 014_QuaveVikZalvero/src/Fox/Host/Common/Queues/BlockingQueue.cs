@@ -4,8 +4,8 @@ using System.Threading;
 namespace QuaveVik.Zalvero.Fox.Host.Common.Queues
 {
     /// <summary>
-    /// Handoff queue. Enqueue does not return until some pulse wakes it, which keeps producers
-    /// close to consumer pace.
+    /// Handoff queue. Enqueue does not return until a consumer has taken its item, which keeps
+    /// producers close to consumer pace.
     /// </summary>
     class BlockingQueue<T> 
     {
@@ -20,8 +20,11 @@ namespace QuaveVik.Zalvero.Fox.Host.Common.Queues
                 m_queue.Enqueue(cell);
                 Monitor.PulseAll(m_queue);            //tell someone that might be waiting 
                 // Waiting releases the lock. Any pulse on m_queue can wake it, including another
-                // producer's, so waking does not prove this item was taken.
-                Monitor.Wait(m_queue);              //go to waiting list
+                // producer's, so it waits again until this item was taken.
+                while (m_queue.Contains(cell))
+                {
+                    Monitor.Wait(m_queue);              //go to waiting list
+                }
             }
         }
         
