@@ -83,4 +83,11 @@ public class SearchDocumentJsonTests
         Assert.Equal("ABC123", JsonConvert.DeserializeObject<Vehicle>(o.ToString()).PlateNumber);
         Assert.Null(o["_ninvolvedpeople"]);
     }
+
+    [Fact]
+    public void EventLocationWritesFullAddressWithPOBoxAndApartment()
+    {
+        var l = new ExactMatchEventLocation { City = "Springfield", POBox = "12", ApartmentNumber = "3B" };
+        Assert.Equal("Springfield PO Box 12 Apt 3B", (string)JObject.Parse(JsonConvert.SerializeObject(l))["exactmatchfulladdress"]);
+    }
 }
