@@ -41,6 +41,14 @@ public class CJISServiceTests : IClassFixture<CJISRoot>
     }
 
     [Fact]
+    public void ProcessEventFaultsWhenTheListenerIsDown()
+    {
+        // nothing listens on 127.0.0.1:7895, so the event is not forwarded and must not be acknowledged
+        WebException fault = Assert.Throws<WebException>(() => web.Call("/processEvent", new XElement(Cjis + "strEventArg", Message("Event", "QW"))));
+        Assert.Equal(HttpStatusCode.InternalServerError, ((HttpWebResponse)fault.Response).StatusCode);
+    }
+
+    [Fact]
     public void ProcessResponseRelaysStateQueryResponseToListener()
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 7895);
