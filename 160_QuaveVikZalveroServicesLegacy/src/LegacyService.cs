@@ -37,7 +37,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -72,7 +72,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -94,7 +94,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -119,7 +119,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -144,7 +144,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -169,7 +169,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -220,7 +220,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -245,7 +245,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -269,7 +269,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
@@ -294,7 +294,7 @@ namespace QuaveVik.Zalvero.Services.Legacy
             catch (System.ServiceModel.FaultException fe)
             {
                 WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action.ToString());
+                throw new System.ServiceModel.FaultException(fe.Reason.ToString(), new System.ServiceModel.FaultCode("LegacyServiceFault"), fe.Action);
             }
             catch (System.ServiceModel.CommunicationException ce)
             {
