@@ -49,7 +49,7 @@ namespace QuaveVik.Zalvero.Services.Security
       catch (FaultException fe)
       {
         WriteToTrace(TraceEventType.Error, "FaultException", fe.ToString());
-        throw new FaultException(fe.Reason.ToString(), new FaultCode("SecurityServiceFault"), fe.Action.ToString());
+        throw new FaultException(fe.Reason.ToString(), new FaultCode("SecurityServiceFault"), fe.Action);
       }
       catch (CommunicationException ce)
       {
