@@ -41,7 +41,7 @@ namespace Zalvero.Mvvm.Paging.ClientII
 		private const string cZalveroUpdateFile = "imcupdat.flg";
 		private const string cZalveroShutFile = "imcshut.flg";
 		private const string cZalveroSQLStopFile = "imcsqldb.flg";
-		private const string cZalveroFlagFileFilter = "zalvero*.flg";
+		private const string cZalveroFlagFileFilter = "imc*.flg";
 
 		#endregion Fields
 
