@@ -125,7 +125,7 @@ namespace QuaveVik.Zalvero.Mail.UI
         private const string _zalveroUpdateFile = "imcupdat.flg";   // TT2383
         private const string _zalveroShutFile = "imcshut.flg";
         private const string _zalveroSQLStopFile = "imcsqldb.flg";  // + TT5454
-        private const string _zalveroFlagFile = "zalvero*.flg";
+        private const string _zalveroFlagFile = "imc*.flg";
         private const string _zalveroMailServiceOnFile = "MailService.On";   // + 09/15/10 - case 548
 
         private static QuaveVik.Zalvero.WinF.SplashScreen splash;
@@ -205,7 +205,7 @@ namespace QuaveVik.Zalvero.Mail.UI
 
                     // 03/02/2012 - TT5985 - Be sure application stop signal not already set.
                     checkForZalveroDown(diskpath, _zalveroFlagFile);
-                    // We need to watch for imcdown flag with the "zalvero" file prefix, so we need to pass a filter to checkForZalveroDown().
+                    // We need to watch for imcdown flag with the "imc" file prefix, so we need to pass a filter to checkForZalveroDown().
 
                     ISecurityBusiness securityBusiness = clientFactory.NewSecurityBusiness();
                     CredentialUIModel credential = null;
