@@ -43,7 +43,7 @@ namespace Zalvero.RemoteMessage.Server.Host
         const string cZalveroUpdateFile = "imcupdat.flg"; // should coincide with the corresponding file defined in msxCache2::FSaffData
         const string cZalveroShutFile = "imcshut.flg";
         const string cZalveroSQLStopFile = "imcsqldb.flg";
-        const string cZalveroFlagFileFilter = "zalvero*.flg";
+        const string cZalveroFlagFileFilter = "imc*.flg";
         static FileSystemWatcher shutdownWatcher = null;
 
         /// <summary>
