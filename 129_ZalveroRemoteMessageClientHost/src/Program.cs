@@ -18,7 +18,7 @@ namespace Zalvero.RemoteMessage.Client.Host
         private const string cZalveroUpdateFile = @"imcupdat.flg";
         private const string cZalveroShutFile = @"imcshut.flg";
         private const string cZalveroSQLStopFile = @"imcsqldb.flg";
-        private const string cZalveroFlagFileFilter = "zalvero*.flg";
+        private const string cZalveroFlagFileFilter = "imc*.flg";
         public static bool debugModeSelected = false;
         public static string strCurrentPath;
         public static bool bFileWatchEnabled = true;
