@@ -74,7 +74,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views {
         private const string _zalveroUpdateFile = @"imcupdat.flg";
         private const string _zalveroShutFile = @"imcshut.flg";
         private const string _zalveroSQLStopFile = @"imcsqldb.flg";
-        private const string _zalveroFlagFile = @"zalvero*.flg";
+        private const string _zalveroFlagFile = @"imc*.flg";
         private static string _watcherPath;
         private static FileSystemWatcher _shutdownWatcher;
 
