@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
         /// The * matches any run of characters, so this is a search pattern, not a single file
         /// name.
         /// </summary>
-        private const string _zalveroFlagFile = "zalvero*.flg";
+        private const string _zalveroFlagFile = "imc*.flg";
 
         #endregion
 
