@@ -236,7 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 // No comparison to make since we weren't supplied a common object;
                                 // simply add each record to the list
-                                using (var commonObjectRecord = GetRecordData())
+                                var commonObjectRecord = GetRecordData();
                                 {
                                     commonObjectsList.Add(commonObjectRecord);
                                 }
@@ -259,7 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (var commonObjectRecord = GetRecordData())
+                                        var commonObjectRecord = GetRecordData();
                                         {
                                             commonObjectsList.Add(commonObjectRecord);
                                         }
@@ -279,7 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // Key 1 filters on SystemCode alone and ignores LicenseType.
                                 if (locatedRecord.SystemCode.Trim().ToUpper() == commonObject.SystemCode.Trim().ToUpper())
                                 {
-                                    using (var commonObjectRecord = GetRecordData())
+                                    var commonObjectRecord = GetRecordData();
                                     {
                                         commonObjectsList.Add(commonObjectRecord);
                                     }
@@ -414,7 +414,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private LicAvail GetRecordData()
         {
-            using (var commonObject = new LicAvail() { tRecBuffer = _datFile.Record.ValueRaw })
+            var commonObject = new LicAvail() { tRecBuffer = _datFile.Record.ValueRaw };
             {
                 return commonObject;
             }
