@@ -142,10 +142,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					key.tRecBuffer = this._datFile.Record.ValueRaw;
 					if (keyNumber == -1)
 					{
-						using (ListKey key2 = this.GetRecordData())
-						{
-							list.Add(key2);
-						}
+						ListKey key2 = this.GetRecordData();
+						list.Add(key2);
 					}
 					else
 					{
@@ -165,10 +163,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (ListKey key7 = this.GetRecordData())
-								{
-									list.Add(key7);
-								}
+								ListKey key7 = this.GetRecordData();
+								list.Add(key7);
 							}
 						}
 						else if ((key.ID.Trim().ToUpper() != commonObject.ID.Trim().ToUpper()) || (!string.IsNullOrEmpty(commonObject.Seq.Trim()) && (key.Seq.Trim().ToUpper() != commonObject.Seq.Trim().ToUpper())))
@@ -185,10 +181,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						}
 						else
 						{
-							using (ListKey key6 = this.GetRecordData())
-							{
-								list.Add(key6);
-							}
+							ListKey key6 = this.GetRecordData();
+							list.Add(key6);
 						}
 					}
 				}
@@ -255,11 +249,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private ListKey GetRecordData()
 		{
-			using (ListKey key = new ListKey())
-			{
-				key.tRecBuffer = this._datFile.Record.ValueRaw;
-				return key;
-			}
+			ListKey key = new ListKey();
+			key.tRecBuffer = this._datFile.Record.ValueRaw;
+			return key;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ListKey commonObject, short keyNumber = 0)
