@@ -243,9 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber) {
 						//  everything...
 						case -1:
-							using(LogOnExp lRecordData = GetRecordData()) {
-								lReturnCollection.Add(lRecordData);
-							}
+							lReturnCollection.Add(GetRecordData());
 							break;
 
 						//  Key 0 specified...
@@ -282,9 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								lIsMatch = false;
 								break;
 							}
-							using(LogOnExp lRecordData = GetRecordData()) {
-								lReturnCollection.Add(lRecordData);
-							}
+							lReturnCollection.Add(GetRecordData());
 							break;
 						//  Key 1 specified...
 						case 1:
@@ -300,9 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								lIsMatch = false;
 								break;
 							}
-							using(LogOnExp lRecordData = GetRecordData()) {
-								lReturnCollection.Add(lRecordData);
-							}
+							lReturnCollection.Add(GetRecordData());
 							break;
 				//  everything else...
 				default:
@@ -474,10 +468,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// 
 		/// </summary>
 		private LogOnExp GetRecordData() {
-			using (LogOnExp lReturnCommonObject = new LogOnExp()) {
-				lReturnCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return lReturnCommonObject;
-			}
+			LogOnExp lReturnCommonObject = new LogOnExp();
+			lReturnCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return lReturnCommonObject;
 		}
 
 		/// <summary>
