@@ -349,10 +349,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                         {
                             // return everything
-                            using (LogOnLog recordData = GetRecordData())
-                            {
-                                returnList.Add(recordData);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -392,10 +389,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     shouldAdd = false;
                                     break;
                                 }
-                                using (LogOnLog recordData = GetRecordData())
-                                {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -418,10 +412,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     shouldAdd = false;
                                     break;
                                 }
-                                using (LogOnLog recordData = GetRecordData())
-                                {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -445,10 +436,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     shouldAdd = false;
                                     break;
                                 }
-                                using (LogOnLog recordData = GetRecordData())
-                                {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -621,11 +609,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </remarks>
         private LogOnLog GetRecordData()
         {
-            using (LogOnLog commonObject = new LogOnLog())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            LogOnLog commonObject = new LogOnLog();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
