@@ -127,10 +127,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // No Key - Get all records starting at the first record in the file.
-                            using (LogTemp newCommonObjectToAdd = GetRecordData())
-                            {
-                           		dataList.Add(newCommonObjectToAdd);
-							}
+                            dataList.Add(GetRecordData());
                             break;
                         case 0: // Call Reason
                             // This break leaves only the switch. The loop still reads one more
@@ -148,10 +145,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 matchResult = false;
                                 break;
                             }
-                            using (LogTemp newCommonObjectToAdd = GetRecordData())
-                            {
-                           		dataList.Add(newCommonObjectToAdd);
-							}
+                            dataList.Add(GetRecordData());
                             break;
                         case 1: // Modified Date and Time
                             if (newCommonObject.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper())
@@ -166,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 matchResult = false;
                                 break;
                             }
-                            using (LogTemp newCommonObjectToAdd = GetRecordData())
-                            {
-                           		dataList.Add(newCommonObjectToAdd);
-							}
+                            dataList.Add(GetRecordData());
                             break;
                         // An unsupported key number throws only once a first record has been
                         // found.
@@ -248,11 +239,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private LogTemp GetRecordData()
         {
-            using (LogTemp newObj = new LogTemp())
-            {
-   	            newObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return newObj;
-            }
+            LogTemp newObj = new LogTemp();
+            newObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return newObj;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref LogTemp commonObject, short keyNumber = 0)
