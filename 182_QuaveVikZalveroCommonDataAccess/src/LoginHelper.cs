@@ -704,6 +704,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			_firstName = "";
 			_lastName = "";
 			_storedPassword = string.Empty;
+			_changePassword = false;
+			_logonId = string.Empty;
 
 			if (!string.IsNullOrEmpty(logonID))
 			{
@@ -1229,7 +1231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			if (clsLogOnBtr.GetEqual(ref rLogOn, 0) == 0)
 			{
 				// Save the current to the last ten.
-				SetLogon(rLogOn, _newPassword);
+				rLogOn = SetLogon(rLogOn, _newPassword);
 
 				if (rLogOn.UseStrongPasswordYN == "Y")
 				{
@@ -1278,6 +1280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					TrackLastLogon(_logonId);
 
 					_mobileLogonId = _logonId;
+					success = true;
 				}
 			}
 
@@ -1477,6 +1480,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 						// get the next record
 						clsLogOnExpBtr.GetNext(ref rLogOnExp, 0);
+					}
+					else
+					{
+						break;
 					}
 				}
 			}
