@@ -246,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var record = GetRecordData())
-                            {
-                                objectList.Add(record);
-                            }
+                            objectList.Add(GetRecordData());
                             break;
                         case 0: // _Logton[LogonId] & _Logton[QuestionIndex]
                             // Comparisons are trimmed and case-insensitive. For example, "abc "
@@ -261,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (currentRecord.QuestionIndex.Trim().ToUpper() == commonObject.QuestionIndex.Trim().ToUpper()
                                     || string.IsNullOrEmpty(commonObject.QuestionIndex.Trim()))
                                 {
-                                    using (var record = GetRecordData())
-                                    {
-                                        objectList.Add(record);
-                                    }
+                                    objectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -289,10 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (currentRecord.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper()
                                     || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                 {
-                                    using (var record = GetRecordData())
-                                    {
-                                        objectList.Add(record);
-                                    }
+                                    objectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -440,11 +431,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // A fresh object receives a copy of the current record buffer, so list entries do not
             // share one instance.
-            using (var commonObject = new LogonAns())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new LogonAns();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
