@@ -197,17 +197,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     newrec.tRecBuffer = _datFile.Record.ValueRaw;
                     switch (keyNumber) {
                         case -1:
-                            using (var commonObject2 = GetRecordData()) {
-                                records.Add(commonObject2);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         case 0:
                             // Keys are compared trimmed and upper-cased, so records differing only
                             // in case or trailing/leading spaces count as matches.
                             if (newrec.Index.Trim().ToUpper() == commonObject.Index.Trim().ToUpper()) {
-                                using (var commonObject3 = GetRecordData()) {
-                                    records.Add(commonObject3);
-                                }
+                                records.Add(GetRecordData());
                             } else {
                                 // A mismatch does not stop the loop here; one more GetNext runs
                                 // below, then the loop ends because isEqual is false. Records come
@@ -224,9 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                 if ((newrec.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))) {
                                     isEqual = false;
                                 } else {
-                                    using (var commonObject4 = GetRecordData()) {
-                                        records.Add(commonObject4);
-                                    }
+                                    records.Add(GetRecordData());
                                 }
                             } else {
                                 isEqual = false;
@@ -348,10 +342,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         }
 
         private LogonQst GetRecordData() {
-            using (var commonObject2 = new LogonQst()) {
-                commonObject2.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject2;
-            }
+            var commonObject2 = new LogonQst();
+            commonObject2.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject2;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref LogonQst commonObject, Int16 keyNumber = 0) {
