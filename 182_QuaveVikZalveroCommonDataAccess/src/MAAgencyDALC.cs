@@ -191,10 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (MAAgency temp = GetRecordData())
-                            {
-                                commonObjectList.Add(temp);
-                            }
+                            commonObjectList.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparison ignores surrounding spaces and letter case, so a search
@@ -202,30 +199,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // rule on AgencyGroupID and AgencyCustomerID.
                             if (buffer.AgencyID.Trim().ToUpper() == commonObject.AgencyID.Trim().ToUpper())
                             {
-                                using (MAAgency temp = GetRecordData())
-                                {
-                                    commonObjectList.Add(temp);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
                             else exactMatch = false;
                             break;
                         case 1:
                             if (buffer.AgencyGroupID.Trim().ToUpper() == commonObject.AgencyGroupID.Trim().ToUpper())
                             {
-                                using (MAAgency temp = GetRecordData())
-                                {
-                                    commonObjectList.Add(temp);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
                             else exactMatch = false;
                             break;
                         case 2:
                             if (buffer.AgencyCustomerID.Trim().ToUpper() == commonObject.AgencyCustomerID.Trim().ToUpper())
                             {
-                                using (MAAgency temp = GetRecordData())
-                                {
-                                    commonObjectList.Add(temp);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
                             else exactMatch = false;
                             break;
@@ -366,11 +354,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MAAgency GetRecordData()
         {
-            using (MAAgency buffer = new MAAgency())
-            {
-                buffer.tRecBuffer = _datFile.Record.ValueRaw;
-                return buffer;
-            }
+            MAAgency buffer = new MAAgency();
+            buffer.tRecBuffer = _datFile.Record.ValueRaw;
+            return buffer;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MAAgency commonObject, short keyNumber = 0)
