@@ -250,8 +250,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // all records are returned, so we just add every
                         // object that we're pulling back from the list.
                         case -1:
-                            using (BaseCommonObject newObject = GetRecordData())
-                            { returnList.Add(newObject); }
+                            BaseCommonObject newObject = GetRecordData();
+                            returnList.Add(newObject);
                             break;
                         case 0:
                             // Both sides are trimmed and upper-cased, so a stored " ab " matches a
@@ -260,8 +260,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // ends the list.
                             if (returnObject.GroupID.Trim().ToUpper() == commonObject.GroupID.Trim().ToUpper())
                             {
-                                using (BaseCommonObject newObject1 = GetRecordData())
-                                { returnList.Add(newObject1); }
+                                BaseCommonObject newObject1 = GetRecordData();
+                                returnList.Add(newObject1);
                             }
                             else
                             {
@@ -392,12 +392,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The object's buffer is filled from whatever record the data file buffer holds at the
             // moment of the call.
-            using (BaseCommonObject commonObject = new BaseCommonObject())
-            {
+            BaseCommonObject commonObject = new BaseCommonObject();
             commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
             return commonObject;
-            }
         }
 
         /// <summary>
