@@ -122,7 +122,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case (short)-1:	//	no key check
 						{
-							using(MAMergeA merged = GetRecordData())
+							MAMergeA merged = GetRecordData();
 							{
 								list.Add(item: merged);
 							}
@@ -153,7 +153,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using(MAMergeA merged = GetRecordData())
+									MAMergeA merged = GetRecordData();
 									{
 										list.Add(item: merged);
 									} 
@@ -177,7 +177,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using(MAMergeA merged = GetRecordData())
+									MAMergeA merged = GetRecordData();
 									{
 										list.Add(item: merged);
 									} 
@@ -192,7 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						{
 							if(string.Compare(record.GroupName.Trim(), commonObject.GroupName.Trim(), StringComparison.OrdinalIgnoreCase)==0)
 							{
-								using(MAMergeA merged = GetRecordData())
+								MAMergeA merged = GetRecordData();
 								{
 									list.Add(item: merged);
 								} 
@@ -220,7 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using(MAMergeA merged = GetRecordData())
+									MAMergeA merged = GetRecordData();
 									{
 										list.Add(item: merged);
 									} 
@@ -286,7 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 		MAMergeA GetRecordData()
 		{
-			using(var merge = new MAMergeA())
+			var merge = new MAMergeA();
 			{
 				merge.tRecBuffer = _datFile.Record.ValueRaw;
 				return merge;
