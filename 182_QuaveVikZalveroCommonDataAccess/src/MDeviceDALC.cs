@@ -247,10 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case BtrieveConstants.BTR_NULL_INDEX:
-                            using (MDevice objectToAdd = GetRecordData())
-                            {
-                                oMDeviceList.Add(objectToAdd);
-                            }
+                            oMDeviceList.Add(GetRecordData());
                             break;
                         case 0:
                             // Licence type must always match. System code, serial number and
@@ -277,10 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recAdded = false;
                                     break;
                                 }
-                                using (MDevice objectToAdd = GetRecordData())
-                                {
-                                    oMDeviceList.Add(objectToAdd);
-                                }
+                                oMDeviceList.Add(GetRecordData());
                             }
                             else
                             {
@@ -316,10 +310,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recAdded = false;
                                     break;
                                 }
-                                using (MDevice objectToAdd = GetRecordData())
-                                {
-                                    oMDeviceList.Add(objectToAdd);
-                                }
+                                oMDeviceList.Add(GetRecordData());
                             }
                             else
                             {
@@ -330,10 +321,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 2 matches on device ID alone, with no optional filters.
                             if (tempCommonObject.DeviceID.Trim().ToUpper() == commonObject.DeviceID.Trim().ToUpper())
                             {
-                                using (MDevice objectToAdd = GetRecordData())
-                                {
-                                    oMDeviceList.Add(objectToAdd);
-                                }
+                                oMDeviceList.Add(GetRecordData());
                             }
                             else
                             {
@@ -470,11 +458,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private MDevice GetRecordData()
         {
-            using (MDevice dataObj = new MDevice())
-            {
-                dataObj.tRecBuffer = this._datFile.Record.ValueRaw;
-                return dataObj;
-            }
+            MDevice dataObj = new MDevice();
+            dataObj.tRecBuffer = this._datFile.Record.ValueRaw;
+            return dataObj;
         }
 
         /// <summary>
