@@ -234,8 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (MLogSYSA returnRec = GetRecordData())
-                            { list.Add(returnRec); }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             if (dataRec.MsgServerID.Trim().ToUpper() == commonObject.MsgServerID.Trim().ToUpper())
@@ -264,8 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRec = false;
                                     break;
                                 }
-                                using (MLogSYSA returnRec = GetRecordData())
-                                { list.Add(returnRec); }
+                                list.Add(GetRecordData());
                             }
                             else { addRec = false; }
                             break;
@@ -297,8 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRec = false;
                                     break;
                                 }
-                                using (MLogSYSA returnRec = GetRecordData())
-                                { list.Add(returnRec); }
+                                list.Add(GetRecordData());
                             }
                             else { addRec = false; }
                             break;
@@ -330,8 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRec = false;
                                     break;
                                 }
-                                using (MLogSYSA returnRec = GetRecordData())
-                                { list.Add(returnRec); }
+                                list.Add(GetRecordData());
                             }
                             else { addRec = false; }
                             break;
@@ -363,10 +359,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRec = false;
                                     break;
                                 }
-                                using (MLogSYSA returnRec = GetRecordData())
-                                {
-                                    list.Add(returnRec);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else { addRec = false; }
                             break;
@@ -375,8 +368,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // field of commonObject is consulted.
                             if (dataRec.AutoIncID.Trim().ToUpper() == commonObject.AutoIncID.Trim().ToUpper())
                             {
-                                using (MLogSYSA returnRec = GetRecordData())
-                                { list.Add(returnRec); }
+                                list.Add(GetRecordData());
                             }
                             else { addRec = false; }
                             break;
@@ -505,7 +497,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>An MLogSYSA object representing the current record.</returns>
         private MLogSYSA GetRecordData()
         {
-            using(MLogSYSA commonObject = new MLogSYSA())
+            MLogSYSA commonObject = new MLogSYSA();
             {
                 // This builds a new object from the record buffer as it stands after the latest
                 // read.
