@@ -147,7 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (MPSCont tResult = GetRecordData())
+                                MPSCont tResult = GetRecordData();
                                 {   //add all records
                                     tList.Add(tResult);
                                     break;
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (tAC.ContactInfo.Trim().ToUpper() != commonObject.ContactInfo.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.ContactInfo.Trim())) { tIsMatch = false; break; }
                                     if (tAC.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.PhoneExt.Trim())) { tIsMatch = false; break; }
 
-                                    using (MPSCont tResult = GetRecordData())
+                                    MPSCont tResult = GetRecordData();
                                     {   //add all records that met conditions
                                         tList.Add(tResult);
                                         break;
@@ -189,7 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (tAC.ContactInfo.Trim().ToUpper() != commonObject.ContactInfo.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.ContactInfo.Trim())) { tIsMatch = false; break; }
                                     if (tAC.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.PhoneExt.Trim())) { tIsMatch = false; break; }
 
-                                    using (MPSCont tResult = GetRecordData())
+                                    MPSCont tResult = GetRecordData();
                                     {   //add all records that met conditions
                                         tList.Add(tResult);
                                         break;
@@ -218,7 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (tAC.ContactInfo.Trim().ToUpper() != commonObject.ContactInfo.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.ContactInfo.Trim())) { tIsMatch = false; break; }
                                     if (tAC.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.PhoneExt.Trim())) { tIsMatch = false; break; }
 
-                                    using (MPSCont tResult = GetRecordData())
+                                    MPSCont tResult = GetRecordData();
                                     {   //add all records that met conditions
                                         tList.Add(tResult);
                                         break;
@@ -236,7 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (tAC.MPSContGUID.Trim().ToUpper() == commonObject.MPSContGUID.Trim().ToUpper())
                                 {
 
-                                    using (MPSCont tResult = GetRecordData())
+                                    MPSCont tResult = GetRecordData();
                                     {   //add all records that met conditions
                                         tList.Add(tResult);
                                         break;
@@ -330,7 +330,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MPSCont GetRecordData()
         {
-            using (MPSCont tAC = new MPSCont())
+            MPSCont tAC = new MPSCont();
             {
                 tAC.tRecBuffer = _datFile.Record.ValueRaw;
                 return tAC;
