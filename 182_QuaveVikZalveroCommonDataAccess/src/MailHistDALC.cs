@@ -198,8 +198,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (MailHist file = this.GetRecordData())
                             {
+                                MailHist file = this.GetRecordData();
                                 result.Add(file);
 								
                             }
@@ -209,7 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // matches "AB12 ".
                             if (buffer.MailNum.Trim().ToUpper()  == commonObject.MailNum.Trim().ToUpper() ) 
                             {
-                                using (MailHist file = this.GetRecordData())
+                                MailHist file = this.GetRecordData();
                                 {
                                     result.Add(file);
                                 }
@@ -222,7 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (buffer.SSN.Trim().ToUpper()  == commonObject.SSN.Trim().ToUpper() ) 
                             {
-                                using (MailHist file = this.GetRecordData())
+                                MailHist file = this.GetRecordData();
                                 {
                                     result.Add(file);
                                 }
@@ -360,11 +360,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private MailHist GetRecordData()
         {
-            using (MailHist result = new MailHist())
-            {
-                result.tRecBuffer = this._datFile.Record.ValueRaw;
-                return result;
-            }
+            MailHist result = new MailHist();
+            result.tRecBuffer = this._datFile.Record.ValueRaw;
+            return result;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MailHist commonObject, short keyNumber = 0)
