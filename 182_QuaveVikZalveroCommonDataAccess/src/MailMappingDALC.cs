@@ -133,10 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Key -1 adds the record unfiltered.
-                            using (MailMapping temp = this.GetRecordData())
-                            {
-                                list.Add(temp);
-                            }
+                            list.Add(this.GetRecordData());
                             break;
                         case 0:
                             // LogOnID, OfficerID and System are compared trimmed and
@@ -157,10 +154,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     found = false;
                                     break;
                                 }
-                                using (MailMapping temp = this.GetRecordData())
-                                {
-                                    list.Add(temp);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -171,10 +165,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 1 filters on LogOnID only.
                             if (current.LogOnID.Trim().ToUpper() == commonObject.LogOnID.Trim().ToUpper())
                             {
-                                using (MailMapping temp = this.GetRecordData())
-                                {
-                                    list.Add(temp);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -191,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     found = false;
                                     break;
                                 }
-                                using (MailMapping temp = this.GetRecordData())
-                                {
-                                    list.Add(temp);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -280,11 +268,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MailMapping GetRecordData()
         {
-            using (MailMapping commonObject = new MailMapping())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            MailMapping commonObject = new MailMapping();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MailMapping commonObject, short keyNumber = 0)
