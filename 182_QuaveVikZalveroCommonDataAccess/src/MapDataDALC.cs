@@ -222,10 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 					case -1:
 					{
-						using (MapData recordData = GetRecordData())
-						{
-							list.Add(recordData);
-						}
+						list.Add(GetRecordData());
 						break;
 					}
 					case 0:
@@ -261,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							bFlag = false;
 							break;
 						}
-						using (MapData recordData = GetRecordData())
-						{
-							list.Add(recordData);
-						}
+						list.Add(GetRecordData());
 						break;
 					}
 					case 1:
@@ -275,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							bFlag = false;
 							break;
 						}
-						using (MapData recordData = GetRecordData())
-						{
-							list.Add(recordData);
-						}
+						list.Add(GetRecordData());
 						break;
 					}
 					case 2:
@@ -295,10 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							bFlag = false;
 							break;
 						}
-						using (MapData recordData = GetRecordData())
-						{
-							list.Add(recordData);
-						}
+						list.Add(GetRecordData());
 						break;
 					}
 					default:
@@ -422,13 +410,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private MapData GetRecordData()
 		{
-			using (MapData mapDatum = new MapData()
+			return new MapData()
 			{
 				tRecBuffer = _datFile.Record.ValueRaw
-			})
-			{
-				return mapDatum;
-			}
+			};
 		}
 
 		/// <summary>
