@@ -141,10 +141,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (MapSet cs = GetRecordData())
-                            {
-                                commonObjects.Add(cs);
-                            }
+                            commonObjects.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 matches on DataType, then MapID, then MappingCode. Comparisons
@@ -166,10 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (MapSet cs2 = GetRecordData())
-                                    {
-                                        commonObjects.Add(cs2);
-                                    }
+                                    commonObjects.Add(GetRecordData());
                                 }
                             }
                             else
@@ -181,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 1 needs an AutoId match after trimming and upper-casing.
                             if (co.AutoId.Trim().ToUpper() == commonObject.AutoId.Trim().ToUpper())
                             {
-                                using (MapSet cs1 = GetRecordData())
-                                {
-                                    commonObjects.Add(cs1);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -203,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (MapSet cs3 = GetRecordData())
-                                    {
-                                        commonObjects.Add(cs3);
-                                    }
+                                    commonObjects.Add(GetRecordData());
                                 }
                             }
                             else
@@ -290,11 +278,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MapSet GetRecordData()
         {
-            using (MapSet commonObject = new MapSet())
-            {
-                commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            MapSet commonObject = new MapSet();
+            commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
