@@ -360,7 +360,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// keeps the status that ended the loop. If the first read fails, the list is empty.
 			while (_btrStatus == BtrStatus.NoError)
 			{
-				using (MbMessage tempObj = new MbMessage())
+				MbMessage tempObj = new MbMessage();
 				{
 					tempObj.RecordByteArray = _datFile.Record.ValueByteArray;
 
