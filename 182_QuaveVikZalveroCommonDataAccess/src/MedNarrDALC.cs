@@ -145,8 +145,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         switch (keyNumber)
                         {
                             case -1:
-                                using (MedNarr mNarr = GetRecordData())
-                                    records.Add(mNarr);
+                                records.Add(GetRecordData());
 
                                 break;
                             case 0:
@@ -162,8 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         isValid = false;
                                     }
                                     else
-                                        using (MedNarr mNarr = GetRecordData())
-                                            records.Add(mNarr);
+                                        records.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -263,7 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private MedNarr GetRecordData()
         {
-            using (MedNarr med = new MedNarr())
+            MedNarr med = new MedNarr();
             {
                 med.tRecBuffer = _datFile.Record.ValueRaw;
                 return med;
