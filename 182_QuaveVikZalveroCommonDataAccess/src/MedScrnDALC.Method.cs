@@ -201,20 +201,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1: //first key
-							using (var retConfig = GetRecordData())
-							{
-								output.Add(retConfig);
-							}
+							output.Add(GetRecordData());
 							break;
 						case 0: //searching on key 0
 							// Matching ignores surrounding blanks and letter case, e.g. "ab12 "
 							// equals "AB12".
 							if (record.ScreenNum.Trim().ToUpper() == commonObject.ScreenNum.Trim().ToUpper())
 							{
-								using (var retConfig = GetRecordData())
-								{
-									output.Add(retConfig);
-								}
+								output.Add(GetRecordData());
 							}
 							else
 							{
@@ -224,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1: //searching on key 1
 							if (record.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
 							{
-								using (var retConfig = GetRecordData())
-								{
-									output.Add(retConfig);
-								}
+								output.Add(GetRecordData());
 							}
 							else
 							{
@@ -237,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2: //searching on key 2
 							if (record.Casenum.Trim().ToUpper() == commonObject.Casenum.Trim().ToUpper())
 							{
-								using (var retConfig = GetRecordData())
-								{
-									output.Add(retConfig);
-								}
+								output.Add(GetRecordData());
 							}
 							else
 							{
@@ -260,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (var retConfig = GetRecordData())
-								{
-									output.Add(retConfig);
-								}
+								output.Add(GetRecordData());
 							}
 							else
 							{
@@ -288,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (var retConfig = GetRecordData())
-								{
-									output.Add(retConfig);
-								}
+								output.Add(GetRecordData());
 							}
 							else
 							{
@@ -301,10 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 5: //searching on key 5
 							if (record.MedicalDate.Trim().ToUpper() == commonObject.MedicalDate.Trim().ToUpper())
 							{
-								using (var retConfig = GetRecordData())
-								{
-									output.Add(retConfig);
-								}
+								output.Add(GetRecordData());
 							}
 							else
 							{
@@ -430,11 +409,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private MedScrn GetRecordData()
 		{
-			using (var config = new MedScrn())
-			{
-				config.tRecBuffer = _datFile.Record.ValueRaw;
-				return config;
-			}
+			var config = new MedScrn();
+			config.tRecBuffer = _datFile.Record.ValueRaw;
+			return config;
 		}
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MedScrn commonObject, short keyNumber = 0)
 		{
