@@ -137,10 +137,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (MiscFee tmp = GetRecordData())
-                        {
-                            list.Add(tmp);
-                        }
+                        MiscFee tmp = GetRecordData();
+                        list.Add(tmp);
                     }
                     else if (keyNumber == 0)
                     {
@@ -151,10 +149,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (MiscFee tmp = GetRecordData())
-                                {
-                                    list.Add(tmp);
-                                }
+                                MiscFee tmp = GetRecordData();
+                                list.Add(tmp);
                             }
                         }
                         else
@@ -230,12 +226,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private MiscFee GetRecordData()
         {
-            using (MiscFee commonObject = new MiscFee())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                
-                return commonObject;
-            }
+            MiscFee commonObject = new MiscFee();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+
+            return commonObject;
         }
 
         /// <summary>
