@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (MlogXA local16 = GetRecordData())
+                            MlogXA local16 = GetRecordData();
                             {
                                 list.Add(local16);
                                 break;
@@ -154,7 +154,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     {
                                         if ((local.Seq.Trim().ToUpper() == commonObject.Seq.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.Seq.Trim()))
                                         {
-                                            using (MlogXA local13 = GetRecordData())
+                                            MlogXA local13 = GetRecordData();
                                             {
                                                 list.Add(local13);
                                                 break;
@@ -188,7 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         {
                                             if ((local.Seq.Trim().ToUpper() == commonObject.Seq.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.Seq.Trim()))
                                             {
-                                                using (MlogXA local12 = GetRecordData())
+                                                MlogXA local12 = GetRecordData();
                                                 {
                                                     list.Add(local12);
                                                     break;
@@ -240,7 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 pass = false;
                                 break;
                             }
-                            using (MlogXA local11 = GetRecordData())
+                            MlogXA local11 = GetRecordData();
                             {
                                 list.Add(local11);
                                 break;
@@ -277,7 +277,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 pass = false;
                                 break;
                             }
-                            using (MlogXA local10 = GetRecordData())
+                            MlogXA local10 = GetRecordData();
                             {
                                 list.Add(local10);
                                 break;
@@ -291,7 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 pass = false;
                                 break;
                             }
-                            using (MlogXA local9 = GetRecordData())
+                            MlogXA local9 = GetRecordData();
                             {
                                 list.Add(local9);
                                 break;
@@ -369,7 +369,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MlogXA GetRecordData()
         {
-            using (var local = new MlogXA())
+            var local = new MlogXA();
             {
                 local.tRecBuffer = _datFile.Record.ValueRaw;
                 return local;
