@@ -221,7 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (MlogexpA tmpCommonObject = GetRecordData()) {
+                            { MlogexpA tmpCommonObject = GetRecordData();
 
                                 records.Add(tmpCommonObject);
 
@@ -261,7 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (MlogexpA tmpCommonObject = GetRecordData()) {
+                                { MlogexpA tmpCommonObject = GetRecordData();
 
                                     records.Add(tmpCommonObject);
 
@@ -307,7 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (MlogexpA tmpCommonObject = GetRecordData()) {
+                                { MlogexpA tmpCommonObject = GetRecordData();
 
                                     records.Add(tmpCommonObject);
 
@@ -351,7 +351,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (MlogexpA tmpCommonObject = GetRecordData()) {
+                                { MlogexpA tmpCommonObject = GetRecordData();
 
                                     records.Add(tmpCommonObject);
 
@@ -395,7 +395,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (MlogexpA tmpCommonObject = GetRecordData()) {
+                                { MlogexpA tmpCommonObject = GetRecordData();
 
                                     records.Add(tmpCommonObject);
 
@@ -411,7 +411,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (cmpCommonObject.AutoIncID.Trim().ToUpper() == commonObject.AutoIncID.Trim().ToUpper())
                             {
-                                using (MlogexpA tmpCommonObject = GetRecordData()) {
+                                { MlogexpA tmpCommonObject = GetRecordData();
 
                                     records.Add(tmpCommonObject);
 
@@ -527,11 +527,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MlogexpA GetRecordData()
         {
-            using (var commonObject = new MlogexpA())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new MlogexpA();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MlogexpA commonObject, short keyNumber = 0)
