@@ -142,10 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						#region Key -1 - ALL Records
 
 						case -1:
-							using (Mlogexp mlogexp = GetRecordData())
-							{
-								objectList.Add(mlogexp);
-							}
+							objectList.Add(GetRecordData());
 							break;
 						#endregion Key -1
 
@@ -167,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									addRecord = false;
 									break;
 								}
-								using (Mlogexp mlogexp = GetRecordData())
-								{
-									objectList.Add(mlogexp);
-								}
+								objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -202,10 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Mlogexp mlogexp = GetRecordData())
-								{
-									objectList.Add(mlogexp);
-								}
+								objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -237,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Mlogexp mlogexp = GetRecordData())
-								{
-									objectList.Add(mlogexp);
-								}
+								objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -272,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Mlogexp mlogexp = GetRecordData())
-								{
-									objectList.Add(mlogexp);
-								}
+								objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -291,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// and a blank AutoIncID is not treated as a wildcard.
 							if (currentRecord.AutoIncID.Trim().ToUpper() == commonObject.AutoIncID.Trim().ToUpper())
 							{
-								using (Mlogexp mlogexp = GetRecordData())
-								{
-									objectList.Add(mlogexp);
-								}
+								objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -374,11 +356,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region Support
 		private Mlogexp GetRecordData()
 		{
-			using (Mlogexp mlogexp = new Mlogexp())
-			{
-				mlogexp.tRecBuffer = _datFile.Record.ValueRaw;
-				return mlogexp;
-			}
+			Mlogexp mlogexp = new Mlogexp();
+			mlogexp.tRecBuffer = _datFile.Record.ValueRaw;
+			return mlogexp;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Mlogexp commonObject, short keyNumber = 0)
