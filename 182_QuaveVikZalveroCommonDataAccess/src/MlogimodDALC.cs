@@ -216,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //Ignore common object properties.
-                            using (Mlogimod co1 = GetRecordData())
-                            {
-                                returnValue.Add(co1);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
                         case 0:
                             // MsgServerID must always match; the later fields only narrow the
@@ -252,10 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     bLoadData = false;
                                     break;
                                 }
-                                using (Mlogimod co1 = GetRecordData())
-                                {
-                                    returnValue.Add(co1);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -290,10 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     bLoadData = false;
                                     break;
                                 }
-                                using (Mlogimod co1 = GetRecordData())
-                                {
-                                    returnValue.Add(co1);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -328,10 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     bLoadData = false;
                                     break;
                                 }
-                                using (Mlogimod co1 = GetRecordData())
-                                {
-                                    returnValue.Add(co1);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -366,10 +354,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     bLoadData = false;
                                     break;
                                 }
-                                using (Mlogimod co1 = GetRecordData())
-                                {
-                                    returnValue.Add(co1);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -382,10 +367,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // after trimming.
                             if (co.AutoIncID.Trim().ToUpper() == commonObject.AutoIncID.Trim().ToUpper())
                             {
-                                using (Mlogimod co1 = GetRecordData())
-                                {
-                                    returnValue.Add(co1);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -535,11 +517,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Mlogimod GetRecordData()
         {
-            using (Mlogimod commonObject = new Mlogimod())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Mlogimod commonObject = new Mlogimod();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Mlogimod commonObject, Int16 keyNumber = 0)
