@@ -213,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Primary key - always matches
-                            using (var c = this.GetRecordData())
-                            {
-                                cols.Add(c);
-                            }
+                            cols.Add(this.GetRecordData());
                             break;
 
                         case 0:
@@ -245,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var d = this.GetRecordData())
-                                    {
-                                        cols.Add(d);
-                                    }
+                                    cols.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -282,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var d = this.GetRecordData())
-                                    {
-                                        cols.Add(d);
-                                    }
+                                    cols.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -319,10 +310,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var d = this.GetRecordData())
-                                    {
-                                        cols.Add(d);
-                                    }
+                                    cols.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -356,10 +344,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var d = this.GetRecordData())
-                                    {
-                                        cols.Add(d);
-                                    }
+                                    cols.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -373,10 +358,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // blank criterion matches only blank stored values.
                             if ((tempObj.AutoIncID.Trim().ToUpper() == commonObject.AutoIncID.Trim().ToUpper()))
                             {
-                                using (var c = this.GetRecordData())
-                                {
-                                    cols.Add(c);
-                                }
+                                cols.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -509,11 +491,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The object is filled from the current file buffer, so the file must be positioned on
             // the wanted record before the call.
-            using (var commonObject = new QuaveVik.Zalvero.Common.Objects.Mlogmail())
-	        {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new QuaveVik.Zalvero.Common.Objects.Mlogmail();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
 
