@@ -312,9 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // record is added, which also ends the loop.
                     switch (keyNumber){
                         case -1:
-                            using (Mlogncic returnMlogncic = GetRecordData()){
-                                itemList.Add(returnMlogncic);
-                            }
+                            itemList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -350,9 +348,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mlogncic returnMlogncic = GetRecordData()){
-                                    itemList.Add(returnMlogncic);
-                                }
+                                itemList.Add(GetRecordData());
                             } else {
                                 matches = false;
                             }
@@ -393,9 +389,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mlogncic returnMlogncic = GetRecordData()){
-                                    itemList.Add(returnMlogncic);
-                                }
+                                itemList.Add(GetRecordData());
                             } else {
                                 matches = false;
                             }
@@ -436,9 +430,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mlogncic returnMlogncic = GetRecordData()){
-                                    itemList.Add(returnMlogncic);
-                                }
+                                itemList.Add(GetRecordData());
                             } else {
                                 matches = false;
                             }
@@ -479,9 +471,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mlogncic returnMlogncic = GetRecordData()){
-                                    itemList.Add(returnMlogncic);
-                                }
+                                itemList.Add(GetRecordData());
                             } else {
                                 matches = false;
                             }
@@ -492,9 +482,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // no wildcard. A blank filter AutoIncID matches only records whose
                             // trimmed AutoIncID is also blank.
                             if (localMlogncic.AutoIncID.Trim().ToUpper() == commonObject.AutoIncID.Trim().ToUpper()){
-                                using (Mlogncic returnMlogncic = GetRecordData()){
-                                    itemList.Add(returnMlogncic);
-                                }
+                                itemList.Add(GetRecordData());
                             } else {
                                 matches = false;
                             }
@@ -683,10 +671,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // This reads whatever record _datFile holds now, so it is only meaningful right after
             // a successful get.
-            using (Mlogncic returnMlogncic = new Mlogncic()){
-                returnMlogncic.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnMlogncic;
-            }
+            Mlogncic returnMlogncic = new Mlogncic();
+            returnMlogncic.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnMlogncic;
         }
 
         /// <summary>
