@@ -228,8 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
 	                    // In a whole-file walk, every record is taken with no field test.
 	                    case _BaseDALC.NO_KEY_NUMBER:
-			                    using (Mlogsys recordObj = GetRecordData())
-			                        retList.Add(recordObj);
+			                    retList.Add(GetRecordData());
 			                    break;
                         case _FIRST_KEY_NUMBER:
                             // MsgServerID must always match, compared trimmed and
@@ -251,8 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordsAreCorrect = false;
                                     break;
                                 }
-                                using (Mlogsys recordObj = GetRecordData())
-                                    retList.Add(recordObj);
+                                retList.Add(GetRecordData());
                             }
                             else recordsAreCorrect = false;
                             break;
@@ -276,8 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordsAreCorrect = false;
                                     break;
                                 }
-                                using (Mlogsys recordObj = GetRecordData())
-                                    retList.Add(recordObj);
+                                retList.Add(GetRecordData());
                             }
                             else recordsAreCorrect = false;
                             break;
@@ -301,8 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordsAreCorrect = false;
                                     break;
                                 }
-                                using (Mlogsys recordObj = GetRecordData())
-                                    retList.Add(recordObj);
+                                retList.Add(GetRecordData());
                             }
                             else recordsAreCorrect = false;
                             break;
@@ -326,8 +322,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordsAreCorrect = false;
                                     break;
                                 }
-                                using (Mlogsys recordObj = GetRecordData())
-                                    retList.Add(recordObj);
+                                retList.Add(GetRecordData());
                             }
                             else recordsAreCorrect = false;
                             break;
@@ -336,8 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // matches only records whose AutoIncID is also blank after trimming.
                             if (testObj.AutoIncID.Trim().ToUpper() == commonObject.AutoIncID.Trim().ToUpper())
                             {
-                                using (Mlogsys recordObj = GetRecordData())
-                                    retList.Add(recordObj);
+                                retList.Add(GetRecordData());
                             }
                             else recordsAreCorrect = false;
                             break;
@@ -453,7 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Mlogsys GetRecordData()
         {
-            using( Mlogsys retObj = new Mlogsys() )
+            Mlogsys retObj = new Mlogsys();
             {
                 retObj.tRecBuffer = _datFile.Record.ValueRaw;
 
