@@ -138,10 +138,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newData = GetRecordData())
-                            {
-                                thisList.Add(newData);
-                            }
+                            thisList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -150,10 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (tmpRec.UnitCode.Trim().ToUpper() ==
                                 commonObject.UnitCode.Trim().ToUpper())
                             {
-                                using (var newData = GetRecordData())
-                                {
-                                    thisList.Add(newData);
-                                }
+                                thisList.Add(GetRecordData());
                             }
                             else
                             {
@@ -176,10 +170,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newData = GetRecordData())
-                                    {
-                                        thisList.Add(newData);
-                                    }
+                                    thisList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -192,10 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (tmpRec.ForCallNum.Trim().ToUpper() ==
                                 commonObject.ForCallNum.Trim().ToUpper())
                             {
-                                using (var newData = GetRecordData())
-                                {
-                                    thisList.Add(newData);
-                                }
+                                thisList.Add(GetRecordData());
                             }
                             else
                             {
@@ -278,11 +266,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MoveInfo GetRecordData()
         {
-            using (var returnCO = new MoveInfo())
-            {
-                returnCO.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnCO;
-            }
+            var returnCO = new MoveInfo();
+            returnCO.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnCO;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MoveInfo commonObject, short keyNumber = 0)
