@@ -120,10 +120,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Mpsd02 local2 = this.GetRecordData())
-                            {
-                                list.Add(local2);
-                            }
+                            list.Add(this.GetRecordData());
                             break;
 
                         case 0:
@@ -167,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (Mpsd02 local3 = this.GetRecordData())
-                                {
-                                    list.Add(local3);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             break;
 
@@ -186,10 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (Mpsd02 local4 = this.GetRecordData())
-                                {
-                                    list.Add(local4);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             break;
 
@@ -266,11 +257,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Mpsd02 GetRecordData()
         {
-            using (Mpsd02 local = new Mpsd02())
-            {
-                local.tRecBuffer = this._datFile.Record.ValueRaw;
-                return local;
-            }
+            Mpsd02 local = new Mpsd02();
+            local.tRecBuffer = this._datFile.Record.ValueRaw;
+            return local;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Mpsd02 commonObject, short keyNumber = 0)
@@ -374,16 +363,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool InsertOrUpdate(Mpsd02 commonObject, short keyNumber = 0)
         {
             // Exists overwrites commonObject with the stored record, or clears it on a miss, so
-            // the caller's values are copied first and that copy is what gets written.
+            // the lookup uses a copy and the caller's object is what gets written.
             Mpsd02 local = new Mpsd02 {
                 tRecBuffer = commonObject.tRecBuffer
             };
-            if (this.Exists(ref commonObject, keyNumber))
+            if (this.Exists(ref local, keyNumber))
             {
                 // The update relies on the position left by Exists on the matching record.
-                return (this.Update(ref local) == BtrStatus.Ok);
+                return (this.Update(ref commonObject) == BtrStatus.Ok);
             }
-            return (this.Insert(ref local) == BtrStatus.Ok);
+            return (this.Insert(ref commonObject) == BtrStatus.Ok);
         }
 
         public BtrStatus SaveAndLockMulti(Mpsd02 commonObject, short keyNumber = 0)
