@@ -211,10 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Mpsd03 currentRecordObject = GetRecordData())
-                            {
-                                objectList.Add(currentRecordObject);
-                            }
+                            objectList.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 requires Troop to match. The other fields act as filters only
@@ -240,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     blnAddObject = false;
                                 else
                                 {
-                                    using (Mpsd03 currentRecordObject = GetRecordData())
-                                    {
-                                        objectList.Add(currentRecordObject);
-                                    }
+                                    objectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -260,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     blnAddObject = false;
                                 else
                                 {
-                                    using (Mpsd03 currentRecordObject = GetRecordData())
-                                    {
-                                        objectList.Add(currentRecordObject);
-                                    }
+                                    objectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -396,11 +387,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Mpsd03 GetRecordData()
         {
-            using (var recordObject = new Mpsd03())
-            {
-                recordObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordObject;
-            }
+            var recordObject = new Mpsd03();
+            recordObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Mpsd03 commonObject, short keyNumber = 0)
