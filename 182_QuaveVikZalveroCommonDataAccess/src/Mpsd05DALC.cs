@@ -228,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             #region Get All Records
 
-                            using (var commonData = GetRecordData())
-                            {
-                                commonObjects.Add(commonData);
-                            }
+                            commonObjects.Add(GetRecordData());
                             break;
                         #endregion Get All Records
 
@@ -278,10 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var commonData = GetRecordData())
-                                    {
-                                        commonObjects.Add(commonData);
-                                    }
+                                    commonObjects.Add(GetRecordData());
                                 }
                             }
                             else
@@ -307,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var commonData = GetRecordData())
-                                    {
-                                        commonObjects.Add(commonData);
-                                    }
+                                    commonObjects.Add(GetRecordData());
                                 }
                             }
                             else
@@ -455,11 +446,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private Mpsd05 GetRecordData()
         {
-            using (var obj = new Mpsd05())
-            {
-                obj.tRecBuffer = _datFile.Record.ValueRaw;
-                return obj;
-            }
+            var obj = new Mpsd05();
+            obj.tRecBuffer = _datFile.Record.ValueRaw;
+            return obj;
         }
 
         /// <summary>
