@@ -202,10 +202,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         //	BR #10364
                         case -1:
-                            using (var commonObject1 = GetRecordData())
-                            {
-                                _commonObjects.Add(commonObject1);
-                            }
+                            _commonObjects.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -284,10 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var commonObject1 = GetRecordData())
-                                {
-                                    _commonObjects.Add(commonObject1);
-                                }
+                                _commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -307,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var commonObject1 = GetRecordData())
-                                {
-                                    _commonObjects.Add(commonObject1);
-                                }
+                                _commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -408,12 +399,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Mpsd06 GetRecordData()
         {
-            using (var clone = new Mpsd06())
-            {
-                clone.tRecBuffer = _datFile.Record.ValueRaw;
+            var clone = new Mpsd06();
+            clone.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return clone;
-            }
+            return clone;
         }
 
         /// <summary>
