@@ -236,8 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch(keyNumber)
                     {
                         case -1:
-                            using(var foundRecord = GetRecordData())
-                                results.Add(foundRecord);
+                            results.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -266,8 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using(var foundRecord = GetRecordData())
-                                results.Add(foundRecord);
+                            results.Add(GetRecordData());
                             break;
 
                         case 1:
@@ -298,8 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using(var foundRecord = GetRecordData())
-                                results.Add(foundRecord);
+                            results.Add(GetRecordData());
                             break;
 
                         case 2:
@@ -311,8 +308,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using(var foundRecord = GetRecordData())
-                                results.Add(foundRecord);
+                            results.Add(GetRecordData());
                             break;
 
                         default:
@@ -436,8 +432,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns><see cref="Mpsd07"/> commonObject with data from active cursor position.</returns>
         private Mpsd07 GetRecordData()
         {
-            using(var recordData = new Mpsd07 {tRecBuffer = _datFile.Record.ValueRaw})
-                return recordData;
+            return new Mpsd07 {tRecBuffer = _datFile.Record.ValueRaw};
         }
 
         /// <summary>
