@@ -207,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var loadedObject = GetRecordData())
-                            {
-                                returnObjects.Add(loadedObject);
-                            }
+                            returnObjects.Add(GetRecordData());
                             break;
                         case 0:
                             // SiteJur must always match (trimmed, case-insensitive), even when
@@ -246,10 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mpsd08 loadedObject = GetRecordData())
-                                {
-                                    returnObjects.Add(loadedObject);
-                                }
+                                returnObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -279,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mpsd08 loadedObject = GetRecordData())
-                                {
-                                    returnObjects.Add(loadedObject);
-                                }
+                                returnObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -305,10 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mpsd08 loadedObject = GetRecordData())
-                                {
-                                    returnObjects.Add(loadedObject);
-                                }
+                                returnObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -320,10 +308,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // matches only records whose date trims to empty.
                             if (innerCommonObject.PaymentDate.Trim().ToUpper() == commonObject.PaymentDate.Trim().ToUpper())
                             { 
-                                using (Mpsd08 loadedObject = GetRecordData())
-                                {
-                                    returnObjects.Add(loadedObject);
-                                }
+                                returnObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -449,11 +434,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Mpsd08 GetRecordData()
         {
-            using (Mpsd08 returnObject = new Mpsd08())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnObject;
-            }
+            Mpsd08 returnObject = new Mpsd08();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnObject;
         }
 
 
