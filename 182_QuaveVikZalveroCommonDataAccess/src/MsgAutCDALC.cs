@@ -328,12 +328,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:	// Get all records
-                            using (var recordData = GetRecordData())
-                            {
-                                returnVal.Add(
-                                    recordData
-                                    );
-                            }
+                            returnVal.Add(
+                                GetRecordData()
+                                );
                             break;
 
                         // This relies on key 0 keeping records with the same AutoID together. The
@@ -361,12 +358,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // because wantsRecord is false.
                                     break;
                                 }
-                                using (var recordData = GetRecordData())
-                                {
-                                    returnVal.Add(
-                                        recordData
-                                        );
-                                }
+                                returnVal.Add(
+                                    GetRecordData()
+                                    );
                             }
                             else
                             {
@@ -381,12 +375,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 testObject.AutoID.Trim().ToUpper() ==
                                 commonObject.AutoID.Trim().ToUpper())
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    returnVal.Add(
-                                        recordData
-                                        );
-                                }
+                                returnVal.Add(
+                                    GetRecordData()
+                                    );
                             }
                             else
                             {
@@ -561,11 +552,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private MsgAutC GetRecordData()
         {
-            using (var returnVal = new MsgAutC())
-            {
-                returnVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnVal;
-            }
+            var returnVal = new MsgAutC();
+            returnVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnVal;
         }
 
         /// <summary>
