@@ -216,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch ( keyNumber )
 					{
 					case -1:
-						using ( MsgAutCR record = GetRecordData() )
-						{
-							items.Add(record);
-						}
+						items.Add(GetRecordData());
 						break;
 					case 0:
 						if ( item.AutoID.Trim().ToUpper() == commonObject.AutoID.Trim().ToUpper() )
@@ -231,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								cont = false;
 							else
 							{
-								using ( MsgAutCR record = GetRecordData() )
-								{
-									items.Add(record);
-								}
+								items.Add(GetRecordData());
 							}
 						}
 						else
@@ -243,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					case 1:
 						if ( item.AutoID.Trim().ToUpper() == commonObject.AutoID.Trim().ToUpper() )
 						{
-							using ( MsgAutCR record = GetRecordData() )
-							{
-								items.Add(record);
-							}
+							items.Add(GetRecordData());
 						}
 						else
 							cont = false;
@@ -351,11 +342,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Object holding the current record buffer</returns>
 		private MsgAutCR GetRecordData()
 		{
-			using ( MsgAutCR tempMsgAutCR = new MsgAutCR() )
-			{
-				tempMsgAutCR.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempMsgAutCR;
-			}
+			MsgAutCR tempMsgAutCR = new MsgAutCR();
+			tempMsgAutCR.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempMsgAutCR;
 		}
 
 		/// <summary>
