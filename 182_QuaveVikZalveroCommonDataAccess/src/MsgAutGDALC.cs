@@ -254,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					// Key -1 adds every record without comparing anything, so the list covers the
 					// whole file in key 0 order.
 					case -1: // allow us to retrieve the whole list
-						using (var msg = GetRecordData())
-						{
-							list.Add(msg);
-						}
+						list.Add(GetRecordData());
 
 						break;
 
@@ -276,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								break;
 							}
 
-							using (var msg = GetRecordData())
-							{
-								list.Add(msg);
-							}
+							list.Add(GetRecordData());
 						}
 						else
 						{
@@ -294,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					case 1:
 						if (tempMessage.AutoID.Trim().ToUpper() == commonObject.AutoID.Trim().ToUpper())
 						{
-							using (var msg = GetRecordData())
-							{
-								list.Add(msg);
-							}
+							list.Add(GetRecordData());
 						}
 						else
 						{
@@ -436,10 +427,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private MsgAutG GetRecordData()
 		{
-			using (var tempMessage = new MsgAutG {tRecBuffer = _datFile.Record.ValueRaw})
-			{
-				return tempMessage;
-			}
+			return new MsgAutG {tRecBuffer = _datFile.Record.ValueRaw};
 		}
 
 		/// <summary>
