@@ -244,7 +244,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch(keyNumber)
 					{
             case -1:
-              using(var tmpRecordData = GetRecordData())
+              var tmpRecordData = GetRecordData();
               {
                 list.Add(tmpRecordData);
               }
@@ -266,7 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 isOk = false;
                 break;
               }
-              using(var tmpRecordData = GetRecordData())
+              tmpRecordData = GetRecordData();
               {
                 list.Add(tmpRecordData);
               }
@@ -277,7 +277,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 isOk = false;
                 break;
               }
-              using(var tmpRecordData = GetRecordData())
+              tmpRecordData = GetRecordData();
               {
                 list.Add(tmpRecordData);
               }
@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private MsgAutSR GetRecordData()
 		{
-			using(var lookupObject = new MsgAutSR())
+			var lookupObject = new MsgAutSR();
 			{
 				lookupObject.tRecBuffer = _datFile.Record.ValueRaw;
 				return lookupObject;
