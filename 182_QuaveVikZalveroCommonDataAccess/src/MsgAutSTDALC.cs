@@ -307,9 +307,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					// an empty list without throwing.
 					switch (keyNumber) {
 						case -1:
-							using (MsgAutST tmpCommonObject2 = this.GetRecordData()) {
-								resultList.Add(tmpCommonObject2);
-							}
+							MsgAutST tmpCommonObject2 = this.GetRecordData();
+							resultList.Add(tmpCommonObject2);
 							break;
 						case 0:
 							// 	 Check if the record's keys match the passed in record, but also try and limit the records brought in...
@@ -325,9 +324,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								if (tmpCommonObject.SiteNumber.Trim().ToUpper() != commonObject.SiteNumber.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.SiteNumber.Trim())) {									isMatch = false;
 									break;
 								}
-								using (MsgAutST tmpCommonObject3 = this.GetRecordData()) {
-									resultList.Add(tmpCommonObject3);
-								}
+								MsgAutST tmpCommonObject3 = this.GetRecordData();
+								resultList.Add(tmpCommonObject3);
 							}
 							else { //The keys don't match, time to stop processing records in the file.
 								isMatch = false;
@@ -336,9 +334,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							// 		 Check if the AutoID keys match the passed in record
 							if (tmpCommonObject.AutoID.Trim().ToUpper() == commonObject.AutoID.Trim().ToUpper()) {
-								using (MsgAutST tmpCommonObject4 = this.GetRecordData()) {
-									resultList.Add(tmpCommonObject4);
-								}
+								MsgAutST tmpCommonObject4 = this.GetRecordData();
+								resultList.Add(tmpCommonObject4);
 							}
 							else { //The keys don't match, time to stop processing records in the file.
 								isMatch = false;
@@ -510,12 +507,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </returns>
 		private MsgAutST GetRecordData()
 		{
-			using (MsgAutST data = new MsgAutST()) {
-				// The new object takes a copy of the record the file is currently on, which is the
-				// record just matched in GetList.
-				data.tRecBuffer = this._datFile.Record.ValueRaw;
-				return data;
-			}
+			MsgAutST data = new MsgAutST();
+			// The new object takes a copy of the record the file is currently on, which is the
+			// record just matched in GetList.
+			data.tRecBuffer = this._datFile.Record.ValueRaw;
+			return data;
 		}
 
 		/// <summary>
