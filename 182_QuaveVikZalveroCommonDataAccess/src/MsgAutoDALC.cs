@@ -227,9 +227,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 using (MsgAuto item = new MsgAuto()) {
                     item.tRecBuffer = _datFile.Record.ValueRaw;
                     if (keyNumber == -1) {
-                        using (MsgAuto result = GetRecordData()) {
-                            srchItems.Add(result);
-                        }
+                        MsgAuto result = GetRecordData();
+                        srchItems.Add(result);
                     } else if (keyNumber == 0) {
                         // Key 0 is walked in order from the given ID, so the first record whose ID
                         // differs ends the loop. The comparison trims and upper-cases both sides,
@@ -237,9 +236,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                         if (item.ID.Trim().ToUpper() != commonObject.ID.Trim().ToUpper()) {
                             itemMatchesCriteria = false;
                         } else {
-                            using (MsgAuto result = GetRecordData()) {
-                                srchItems.Add(result);
-                            }
+                            MsgAuto result = GetRecordData();
+                            srchItems.Add(result);
                         }
                     } else {
                         // This is reached only after a record has been read, so an unsupported key
@@ -343,10 +341,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <returns></returns>
         private MsgAuto GetRecordData() {
-            using(MsgAuto result = new MsgAuto()) {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            MsgAuto result = new MsgAuto();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         /// <summary>
