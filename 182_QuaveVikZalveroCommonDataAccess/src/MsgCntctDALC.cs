@@ -166,10 +166,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // keeping all records for one ContactID next to each other.
                                 if (tempCommonObject.ContactID.Trim().ToUpper() == commonObject.ContactID.Trim().ToUpper())
                                 {
-                                    using (var tempMsgCmnt = GetRecordData())
-                                    {
-                                        list.Add(tempMsgCmnt);
-                                    }
+                                    var tempMsgCmnt = GetRecordData();
+                                    list.Add(tempMsgCmnt);
                                 }
                                 else
                                     continueTraverseRecordsAfterKeyNumZero = false;
@@ -183,10 +181,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     }
                     else
                     {
-                        using (var msgCmnt = GetRecordData())
-                        {
-                            list.Add(msgCmnt);
-                        }
+                        var msgCmnt = GetRecordData();
+                        list.Add(msgCmnt);
                     } // else
                 } // using - tempCommonObject
 
@@ -275,12 +271,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MsgCntct GetRecordData()
         {
-            using (var tempRecordData = new MsgCntct())
-            {
-                tempRecordData.tRecBuffer = _datFile.Record.ValueRaw;
+            var tempRecordData = new MsgCntct();
+            tempRecordData.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return tempRecordData;
-            }
+            return tempRecordData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MsgCntct commonObject, short keyNumber = 0)
