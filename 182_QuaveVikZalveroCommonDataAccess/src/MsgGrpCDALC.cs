@@ -230,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1: //Entire File -- retrieve all
-							using (var tCommon = GetRecordData ())
-							{
-								list.Add (tCommon);
-							}
+							list.Add (GetRecordData ());
 							break;
 
 						// Group and contact compare case-insensitively after trimming. With a
@@ -250,10 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									// ends the while loop.
 									break;
 								}
-								using (var tCommon = GetRecordData ())
-								{
-									list.Add (tCommon);
-								}
+								list.Add (GetRecordData ());
 							}
 							else
 							{
@@ -264,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1: //GroupId
 							if (tCommonObject.GroupID.Trim ().ToUpper () == commonObject.GroupID.Trim ().ToUpper ())
 							{
-								using (var tCommon = GetRecordData ())
-								{
-									list.Add (tCommon);
-								}
+								list.Add (GetRecordData ());
 							}
 							else
 							{
@@ -278,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2: //ContactId
 							if (tCommonObject.ContactID.Trim ().ToUpper () == commonObject.ContactID.Trim ().ToUpper ())
 							{
-								using (var tCommon = GetRecordData ())
-								{
-									list.Add (tCommon);
-								}
+								list.Add (GetRecordData ());
 							}
 							else
 							{
@@ -412,11 +400,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region Private Methods
 		private MsgGrpC GetRecordData ()
 		{
-			using (var tCommonObject = new MsgGrpC ())
-			{
-				tCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return tCommonObject;
-			}
+			var tCommonObject = new MsgGrpC ();
+			tCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return tCommonObject;
 		}
 
 
