@@ -268,20 +268,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // random access mode
-                            using (MsgPage rec = GetRecordData())
-                            {
-                                items.Add(rec);
-                            }
+                            items.Add(GetRecordData());
                             break;
                         case 0:
                             // Matching ignores case and leading or trailing spaces, so " ab12 "
                             // matches "AB12".
                             if (tempRec.MessageID.Trim().ToUpper() == commonObject.MessageID.Trim().ToUpper())
                             {
-                                using (MsgPage rec = GetRecordData())
-                                {
-                                    items.Add(rec);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -301,10 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (MsgPage rec = GetRecordData())
-                                    {
-                                        items.Add(rec);
-                                    }
+                                    items.Add(GetRecordData());
                                 }
                             }
                             else
@@ -452,11 +443,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private MsgPage GetRecordData()
         {
-            using (MsgPage temp = new MsgPage())
-            {
-                temp.tRecBuffer = _datFile.Record.ValueRaw;
-                return temp;
-            }
+            MsgPage temp = new MsgPage();
+            temp.tRecBuffer = _datFile.Record.ValueRaw;
+            return temp;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MsgPage commonObject, short keyNumber = 0)
