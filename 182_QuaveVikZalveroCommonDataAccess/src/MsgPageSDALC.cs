@@ -195,7 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // StepFirst/Next: do nothing.
-                            using (MsgPageS recordData = GetRecordData()) { returnObj.Add(recordData); }
+                            returnObj.Add(GetRecordData());
                             break;
 
                         case 0:  // PK Index Key Number..(1 column[s])
@@ -203,7 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // stored "ab  " matches a requested "AB".
                             if (tmpObject.MessageID.Trim().ToUpper() == commonObject.MessageID.Trim().ToUpper())
                             {
-                                using (MsgPageS recordData = GetRecordData()) { returnObj.Add(recordData); }
+                                returnObj.Add(GetRecordData());
                             }
                             else
                             {
@@ -214,7 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:  // Index Key Number..(1 column[s])
                             if (tmpObject.ContactID.Trim().ToUpper() == commonObject.ContactID.Trim().ToUpper())
                             {
-                                using (MsgPageS recordData = GetRecordData()) { returnObj.Add(recordData); }
+                                returnObj.Add(GetRecordData());
                             }
                             else
                             {
@@ -234,7 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (tmpObject.StatusTime.Trim().ToUpper() == commonObject.StatusTime.Trim().ToUpper() ||
                                     String.IsNullOrEmpty(commonObject.StatusTime.Trim()))
                                 {
-                                    using (MsgPageS recordData = GetRecordData()) { returnObj.Add(recordData); }
+                                    returnObj.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -348,11 +348,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MsgPageS GetRecordData()
         {
-            using (MsgPageS tmpObject = new MsgPageS())
-            {
-                tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmpObject;
-            }
+            MsgPageS tmpObject = new MsgPageS();
+            tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmpObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MsgPageS commonObject, Int16 keyNumber = 0)
