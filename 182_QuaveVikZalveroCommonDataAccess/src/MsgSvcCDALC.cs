@@ -212,10 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var recordData = GetRecordData())
-                            {
-                                items.Add(recordData);
-                            }
+                            items.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 matches on ContactID, then SequenceNumber; a blank
@@ -235,10 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    items.Add(recordData);
-                                }
+                                items.Add(GetRecordData());
                             }
                             break;
                         case 1:
@@ -249,10 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    items.Add(recordData);
-                                }
+                                items.Add(GetRecordData());
                             }
                             break;
                         case 2:
@@ -269,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    items.Add(recordData);
-                                }
+                                items.Add(GetRecordData());
                             }
                             break;
                         default:
@@ -376,11 +364,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Objects.MsgSvcC GetRecordData()
         {
-            using (var commonObject = new Objects.MsgSvcC())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new Objects.MsgSvcC();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         #endregion
