@@ -151,18 +151,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (MsgSvc recordData = GetRecordData())
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             if (newItem.ServiceID.Trim().ToUpper() == commonObject.ServiceID.Trim().ToUpper())
                             {
-                                using (MsgSvc recordData = GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -258,11 +252,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MsgSvc GetRecordData()
         {
-            using (MsgSvc commonObject = new MsgSvc())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            MsgSvc commonObject = new MsgSvc();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
