@@ -141,10 +141,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							// All records match
-							using (Msgwks dataObject = GetRecordData())
-							{
-								output.Add(dataObject);
-							}
+							output.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -158,10 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Msgwks dataObject = GetRecordData())
-									{
-										output.Add(dataObject);
-									}
+									output.Add(GetRecordData());
 								}
 							}
 							else
@@ -173,10 +167,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (currentCommonObject.IPAddress.Trim().ToUpper() == commonObject.IPAddress.Trim().ToUpper())
 							{
-								using (Msgwks dataObject = GetRecordData())
-								{
-									output.Add(dataObject);
-								}
+								output.Add(GetRecordData());
 							}
 							else
 							{
@@ -187,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2:
 							if (currentCommonObject.UnitIDRef.Trim().ToUpper() == commonObject.UnitIDRef.Trim().ToUpper())
 							{
-								using (Msgwks dataObject = GetRecordData())
-								{
-									output.Add(dataObject);
-								}
+								output.Add(GetRecordData());
 							}
 							else
 							{
@@ -209,10 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Msgwks dataObject = GetRecordData())
-									{
-										output.Add(dataObject);
-									}
+									output.Add(GetRecordData());
 								}
 							}
 							else
@@ -301,12 +286,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Msgwks GetRecordData()
 		{
-			using (Msgwks currentCommonObject = new Msgwks())
-			{
-				currentCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			Msgwks currentCommonObject = new Msgwks();
+			currentCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return currentCommonObject;
-			}
+			return currentCommonObject;
 		}
 
 		/// <summary>
