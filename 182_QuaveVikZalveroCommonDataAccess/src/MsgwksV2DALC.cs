@@ -246,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // In a full scan every record is added, with no comparison.
                         case -1:
                             {
-                                using (MsgwksV2 tRecordData = GetRecordData())
-                                {
-                                    tDataList.Add(tRecordData);
-                                }
+                                tDataList.Add(GetRecordData());
                                 break;
                             }
                         case 0:
@@ -271,10 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (MsgwksV2 tRecordData = GetRecordData())
-                                    {
-                                        tDataList.Add(tRecordData);
-                                    }
+                                    tDataList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -286,10 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recordObject.IPAddress.Trim().ToUpper() == commonObject.IPAddress.Trim().ToUpper())
                                 {
-                                    using (MsgwksV2 tRecordData = GetRecordData())
-                                    {
-                                        tDataList.Add(tRecordData);
-                                    }
+                                    tDataList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -301,10 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recordObject.UnitIDRef.Trim().ToUpper() == commonObject.UnitIDRef.Trim().ToUpper())
                                 {
-                                    using (MsgwksV2 tRecordData = GetRecordData())
-                                    {
-                                        tDataList.Add(tRecordData);
-                                    }
+                                    tDataList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -327,10 +315,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (MsgwksV2 tRecordData = GetRecordData())
-                                    {
-                                        tDataList.Add(tRecordData);
-                                    }
+                                    tDataList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -342,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recordObject.IPv6Address.Trim().ToUpper() == commonObject.IPv6Address.Trim().ToUpper())
                                 {
-                                    using (MsgwksV2 tRecordData = GetRecordData())
-                                    {
-                                        tDataList.Add(tRecordData);
-                                    }
+                                    tDataList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -500,12 +482,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private MsgwksV2 GetRecordData()
         {
-            using (MsgwksV2 tRecordData = new MsgwksV2())
-            {
-                tRecordData.tRecBuffer = _datFile.Record.ValueRaw;
+            MsgwksV2 tRecordData = new MsgwksV2();
+            tRecordData.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return tRecordData;
-            }
+            return tRecordData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MsgwksV2 commonObject, short keyNumber = 0)
