@@ -163,10 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (N5_11b recordData = GetRecordData())
-                            {
-                                objectList.Add(recordData);
-                            }
+                            objectList.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 is read in ascending order from the first record greater than
@@ -200,10 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (N5_11b recordData = GetRecordData())
-                                    {
-                                        objectList.Add(recordData);
-                                    }
+                                    objectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -319,12 +313,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_11b GetRecordData()
         {
-            using (N5_11b returnValue = new N5_11b())
-            {
-                returnValue.tRecBuffer = this._datFile.Record.ValueRaw;
+            N5_11b returnValue = new N5_11b();
+            returnValue.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return returnValue;
-            }
+            return returnValue;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref N5_11b commonObject, short keyNumber = 0)
