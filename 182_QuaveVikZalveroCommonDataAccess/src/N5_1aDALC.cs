@@ -245,12 +245,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // No search key is provided.  Return all records in the database file.
-                            using (var newObject = GetRecordData())
-                            {
-                                // Key -1 adds every record without any comparison, so the scan
-                                // only ends when GetNext stops returning Success.
-                                newObjectList.Add(newObject);
-                            }
+                            // Key -1 adds every record without any comparison, so the scan
+                            // only ends when GetNext stops returning Success.
+                            newObjectList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -288,10 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var newObject = GetRecordData())
-                            {
-                                newObjectList.Add(newObject);
-                            }
+                            newObjectList.Add(GetRecordData());
                             break;
 
                         case 1:
@@ -302,10 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 recordMatches = false;
                                 break;
                             }
-                            using (var newObject = GetRecordData())
-                            {
-                                newObjectList.Add(newObject);
-                            }
+                            newObjectList.Add(GetRecordData());
                             break;
 
                         case 2:
@@ -326,10 +317,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var newObject = GetRecordData())
-                            {
-                                newObjectList.Add(newObject);
-                            }
+                            newObjectList.Add(GetRecordData());
                             break;
 
                         case 3:
@@ -355,10 +343,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var newObject = GetRecordData())
-                            {
-                                newObjectList.Add(newObject);
-                            }
+                            newObjectList.Add(GetRecordData());
                             break;
 
                         case 4:
@@ -380,10 +365,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var newObject = GetRecordData())
-                            {
-                                newObjectList.Add(newObject);
-                            }
+                            newObjectList.Add(GetRecordData());
                             break;
 
                         default:
@@ -529,11 +511,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>N5_1a object.</returns>
         private N5_1a GetRecordData()
         {
-            using (var commonObject = new N5_1a())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return (commonObject);
-            }
+            var commonObject = new N5_1a();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return (commonObject);
         }
 
         /// <summary>Gets data record in the N5_1a.DAT file, based on the specified operation.</summary>
