@@ -151,10 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (N5_1b tmpN5_1b = GetRecordData())
-                            {
-                                tmpList.Add(tmpN5_1b);
-                            }
+                            tmpList.Add(GetRecordData());
                             break;
                         case 0:
                             // With key 0 the scan stops at the first record that breaks the filter
@@ -196,10 +193,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (N5_1b tmpN5_1b = GetRecordData())
-                                    {   
-                                        tmpList.Add(tmpN5_1b);
-                                    }
+                                    tmpList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -292,7 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_1b GetRecordData()
         {
-            using (N5_1b tmpN5_1b = new N5_1b())
+            N5_1b tmpN5_1b = new N5_1b();
             {
                 tmpN5_1b.tRecBuffer = _datFile.Record.ValueRaw;
                 return tmpN5_1b;
