@@ -233,10 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                          */
                         case -1:
                             // For key -1, every record read is added without any filter check.
-                            using (var recordData = this.GetRecordData())
-                            {
-                                returnList.Add(recordData);
-                            }
+                            returnList.Add(this.GetRecordData());
                             break;
                         case 0:
                             // The state is always compared, even when it is blank in the filter. A
@@ -286,10 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             }
 
-                            using (var recordData = this.GetRecordData())
-                            {
-                                returnList.Add(recordData);
-                            }
+                            returnList.Add(this.GetRecordData());
                             break;
                         case 1:
                             // On key 1 the modified date must always match, while a blank modified
@@ -307,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             }
 
-                            using (var recordData = this.GetRecordData())
-                            {
-                                returnList.Add(recordData);
-                            }
+                            returnList.Add(this.GetRecordData());
                             break;
                         default:
                             throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber + "]");
@@ -431,11 +422,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private N5_1b_T GetRecordData()
         {
             // This builds a new object from the record buffer as it stands after the current read.
-            using (N5_1b_T recordData = new N5_1b_T())
-            {
-                recordData.tRecBuffer = this._datFile.Record.ValueRaw;
-                return recordData;
-            }
+            N5_1b_T recordData = new N5_1b_T();
+            recordData.tRecBuffer = this._datFile.Record.ValueRaw;
+            return recordData;
         }
 
         /// <summary>
