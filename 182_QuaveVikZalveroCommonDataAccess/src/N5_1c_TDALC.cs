@@ -165,10 +165,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (N5_1c_T NewRecord = GetRecordData())
-                            {
-                                ResultList.Add(NewRecord);
-                            }
+                            ResultList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -206,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 PassedFilters = false;
                                 break;
                             }
-                            using (N5_1c_T NewRecord = GetRecordData())
-                            {
-                                ResultList.Add(NewRecord);
-                            }
+                            ResultList.Add(GetRecordData());
                             break;
                         case 1:
                             // For key 1, ModifiedDate must always match. ModifiedTime is compared
@@ -224,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 PassedFilters = false;
                                 break;
                             }
-                            using (N5_1c_T NewRecord = GetRecordData())
-                            {
-                                ResultList.Add(NewRecord);
-                            }
+                            ResultList.Add(GetRecordData());
                             break;
                         // A key number above 1 throws only once a record has been read. If the
                         // start position finds nothing, an empty list is returned instead.
@@ -324,11 +315,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_1c_T GetRecordData()
         {
-            using (N5_1c_T Data = new N5_1c_T())
-            {
-                Data.tRecBuffer = _datFile.Record.ValueRaw;
-                return Data;
-            }
+            N5_1c_T Data = new N5_1c_T();
+            Data.tRecBuffer = _datFile.Record.ValueRaw;
+            return Data;
         }
 
         #endregion Private Methods
