@@ -188,10 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case -1:
 						{
 							//Return all records.
-							using (N5_2_T temp = GetRecordData())
-							{
-								retVal.Add(temp);
-							}
+							retVal.Add(GetRecordData());
 							break;
 						}
 						case 0:
@@ -213,10 +210,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (N5_2_T temp = GetRecordData())
-									{
-										retVal.Add(temp);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							else
@@ -237,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (N5_2_T temp = GetRecordData())
-									{
-										retVal.Add(temp);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							else
@@ -360,12 +351,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private N5_2_T GetRecordData()
 		{
-			using (N5_2_T tempObject = new N5_2_T())
-			{
-				tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+			N5_2_T tempObject = new N5_2_T();
 
-				return tempObject;
-			}
+			tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+
+			return tempObject;
 		}
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref N5_2_T commonObject, short keyNumber = 0)
 		{
