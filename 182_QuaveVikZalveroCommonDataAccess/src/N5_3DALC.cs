@@ -158,10 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (N5_3 d = GetRecordData())
-                                {
-                                    rv.Add(d);
-                                }
+                                rv.Add(GetRecordData());
 
                                 break;
                             }
@@ -203,10 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
 
                                     //If we get here, all criteria was good.  Add the record.
-                                    using (N5_3 d = GetRecordData())
-                                    {
-                                        rv.Add(d);
-                                    }
+                                    rv.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -294,11 +288,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_3 GetRecordData()
         {
-            using (N5_3 tempCommonObject = new N5_3())
-            {
-                tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempCommonObject;
-            }
+            N5_3 tempCommonObject = new N5_3();
+            tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempCommonObject;
         }
 
         /// <summary>
