@@ -174,7 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 // Each added object is built from Record as it stands now, before
                                 // GetNext moves the file to the next record.
-                                using (N5_3_T newCommonObject = GetRecordData())
+                                N5_3_T newCommonObject = GetRecordData();
                                 {
                                     commonObjects.Add(newCommonObject);
                                 }
@@ -197,7 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (cObj.IncidentNum.Trim().ToUpper() != commonObject.IncidentNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.IncidentNum.Trim())) { listFilterOk = false; break; }
                                     if (cObj.Exposure.Trim().ToUpper() != commonObject.Exposure.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Exposure.Trim())) { listFilterOk = false; break; }
 
-                                    using (N5_3_T newCommonObject = GetRecordData())
+                                    N5_3_T newCommonObject = GetRecordData();
                                     {
                                         commonObjects.Add(newCommonObject);
                                     }
@@ -217,7 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
                                     if (cObj.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ModifiedTime.Trim())) { listFilterOk = false; break; }
 
-                                    using (N5_3_T newCommonObject = GetRecordData())
+                                    N5_3_T newCommonObject = GetRecordData();
                                     {
                                         commonObjects.Add(newCommonObject);
                                     }
@@ -316,11 +316,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_3_T GetRecordData()
         {
-            using (N5_3_T obj = new N5_3_T())
-            {
-                obj.tRecBuffer = _datFile.Record.ValueRaw;
-                return obj;
-            }
+            N5_3_T obj = new N5_3_T();
+            obj.tRecBuffer = _datFile.Record.ValueRaw;
+            return obj;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref N5_3_T commonObject, short keyNumber = (short)Key.Key0)
