@@ -229,8 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							{
-								using (N5_4 recordData = GetRecordData())
-									resultList.Add(recordData);
+								resultList.Add(GetRecordData());
 							}
 							break;
 						case 0:
@@ -270,8 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 									else
 									{
-										using (N5_4 recordData = GetRecordData())
-											resultList.Add(recordData);
+										resultList.Add(GetRecordData());
 									}
 								}
 								else
@@ -405,11 +403,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private N5_4 GetRecordData()
 		{
-			using (N5_4 returnData = new N5_4())
-			{
-				returnData.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnData;
-			}
+			N5_4 returnData = new N5_4();
+			returnData.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnData;
 		}
 
 		/// <summary>
