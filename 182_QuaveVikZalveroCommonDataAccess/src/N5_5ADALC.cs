@@ -265,10 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // return all records in file
                         case -1:
                         {
-                            using (N5_5A atd = this.GetRecordData())
-                            {
-                                recs.Add(atd);
-                            }
+                            recs.Add(this.GetRecordData());
                         }
                         break;
                         // return matching records; blank criteria match any value
@@ -309,10 +306,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                             }
                                             else
                                             {
-                                                using (N5_5A atd = this.GetRecordData())
-                                                {
-                                                    recs.Add(atd);
-                                                }
+                                                recs.Add(this.GetRecordData());
                                             }
                                         }
                                     }
@@ -456,11 +450,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_5A GetRecordData()
         {
-            using (N5_5A tblData = new N5_5A())
-            {
-                tblData.tRecBuffer = _datFile.Record.ValueRaw;
-                return tblData;
-            }
+            N5_5A tblData = new N5_5A();
+            tblData.tRecBuffer = _datFile.Record.ValueRaw;
+            return tblData;
         }
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation,
                             ref N5_5A commonObject,
