@@ -154,10 +154,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (N5_5b locResultRecord = GetRecordData())
-                            {
-                                listResults.Add(locResultRecord);
-                            }
+                            listResults.Add(GetRecordData());
                             break;
                         case 0:
                             // DeptState must always match, trimmed and case-insensitive. A blank
@@ -181,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 if (blnKeyStateMatch)
                                 {
-                                    using (N5_5b locResultRecord = GetRecordData())
-                                    {
-                                        listResults.Add(locResultRecord);
-                                    }
+                                    listResults.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -215,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 if (blnKey1StateMatch)
                                 {
-                                    using (N5_5b locResultRecord = GetRecordData())
-                                    {
-                                        listResults.Add(locResultRecord);
-                                    }
+                                    listResults.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -307,11 +298,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_5b GetRecordData()
         {
-            using (N5_5b locReturnData = new N5_5b())
-            {
-                locReturnData.tRecBuffer = _datFile.Record.ValueRaw;
-                return locReturnData;
-            }
+            N5_5b locReturnData = new N5_5b();
+            locReturnData.tRecBuffer = _datFile.Record.ValueRaw;
+            return locReturnData;
         }
 
         /// <summary>
