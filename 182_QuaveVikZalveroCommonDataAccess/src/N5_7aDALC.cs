@@ -206,7 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (var aRecord = GetRecordData()) { records.Add(aRecord); }
+                                records.Add(GetRecordData());
                                 break;
                             }
                         case 0:
@@ -242,7 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         matched = false; //done retrieving this key populated record
                                         break;
                                     }
-                                    using (var aRecord = GetRecordData()) { records.Add(aRecord); }
+                                    records.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -355,14 +355,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Objects.N5_7a GetRecordData()
         {
-            using (
-                var recordActual = new Objects.N5_7a
-                {
-                    tRecBuffer = _datFile.Record.ValueRaw
-                })
+            var recordActual = new Objects.N5_7a
             {
-                return recordActual;
-            }
+                tRecBuffer = _datFile.Record.ValueRaw
+            };
+            return recordActual;
         }
 
         private Enumerations.BtrStatus ExecuteBtrieveGetOperation( 
