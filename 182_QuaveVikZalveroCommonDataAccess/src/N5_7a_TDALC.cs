@@ -225,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							//  If no Key Number specified, we have to build our results accordingly.
-							using (N5_7a_T rowData = GetRecordData())
-							{
-								records.Add(rowData);
-							}
+							records.Add(GetRecordData());
 							break;
 						// All comparisons trim and upper-case both sides, so " ab" matches "AB".
 						// DeptState must always match. DeptFDID, IncidentNum and Exposure filter
@@ -253,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									match = false;
 									break;
 								}
-								using (N5_7a_T rowData = GetRecordData())
-								{
-									records.Add(rowData);
-								}
+								records.Add(GetRecordData());
 								break;
 							}
 							match = false;
@@ -271,10 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									match = false;
 									break;
 								}
-								using (N5_7a_T rowData = GetRecordData())
-								{
-									records.Add(rowData);
-								}
+								records.Add(GetRecordData());
 								break;
 							}
 							match = false;
@@ -389,10 +380,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private N5_7a_T GetRecordData()
 		{
-			using (var temp = new N5_7a_T {tRecBuffer = _datFile.Record.ValueRaw})
-			{
-				return temp;
-			}
+			var temp = new N5_7a_T {tRecBuffer = _datFile.Record.ValueRaw};
+			return temp;
 		}
 
 		/// <summary>
