@@ -115,10 +115,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					n5_7b.tRecBuffer = base._datFile.Record.ValueRaw;
 					if (keyNumber == -1)
 					{
-						using (N5_7b recordData = this.GetRecordData())
-						{
-							nums.Add(recordData);
-						}
+						nums.Add(this.GetRecordData());
 					}
 					else if (keyNumber == 0)
 					{
@@ -144,10 +141,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						}
 						else if (n5_7b.SeqTime.Trim().ToUpper() == commonObject.SeqTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.SeqTime.Trim()))
 						{
-							using (N5_7b n5_7b1 = this.GetRecordData())
-							{
-								nums.Add(n5_7b1);
-							}
+							nums.Add(this.GetRecordData());
 						}
 						else
 						{
@@ -223,11 +217,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private N5_7b GetRecordData()
 		{
-			using (N5_7b n5_7b = new N5_7b())
-			{
-				n5_7b.tRecBuffer = base._datFile.Record.ValueRaw;
-				return n5_7b;
-			}
+			N5_7b n5_7b = new N5_7b();
+			n5_7b.tRecBuffer = base._datFile.Record.ValueRaw;
+			return n5_7b;
 		}
 
 		/// <summary>
