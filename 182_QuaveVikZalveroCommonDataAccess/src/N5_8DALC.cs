@@ -130,10 +130,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // Grab all records
-                            using (N5_8 currentRecordData = this.GetRecordData())
-                            {
-                                retList.Add(currentRecordData);
-                            }
+                            retList.Add(this.GetRecordData());
                             break;
                         case 0:
                             // If the key combination can't be matched then it's time to get out of here.
@@ -156,10 +153,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (isValidCombination)
                             {
-                                using (N5_8 currentRecordData = this.GetRecordData())
-                                {
-                                    retList.Add(currentRecordData);
-                                }
+                                retList.Add(this.GetRecordData());
                             }
                             break;
 
@@ -247,11 +241,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <remarks>This should be used in cases where a new object needs to be created to hold the values of the currently loaded record.</remarks>
         private N5_8 GetRecordData()
         {
-            using (N5_8 retObject = new N5_8())
-            {
-                retObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return retObject;
-            }
+            N5_8 retObject = new N5_8();
+            retObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return retObject;
         }
 
         /// <summary>
