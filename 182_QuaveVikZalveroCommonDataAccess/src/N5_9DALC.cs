@@ -285,10 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (short)BtrIndex.All:
-                            using (N5_9 record = this.GetRecordData())
-                            {
-                                dataList.Add(record);
-                            }
+                            dataList.Add(this.GetRecordData());
                             break;
 
                         case 0:
@@ -318,10 +315,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
                                     // Reached only when every non-blank criterion equals the
                                     // record's value.
-                                    using (N5_9 record = this.GetRecordData())
-                                    {
-                                        dataList.Add(record);
-                                    }
+                                    dataList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -357,10 +351,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                   }
                                   else
                                   {
-                                      using (N5_9 record = this.GetRecordData())
-                                      {
-                                          dataList.Add(record);
-                                      }
+                                      dataList.Add(this.GetRecordData());
                                   }
                               }
                               else
@@ -510,11 +501,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Builds an object from the buffer at the file's current position, so call it only
             // right after a successful read.
-            using (N5_9 dataObject = new N5_9())
-            {
-                dataObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return dataObject;
-            }
+            N5_9 dataObject = new N5_9();
+            dataObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return dataObject;
         }
 
         /// <summary>
