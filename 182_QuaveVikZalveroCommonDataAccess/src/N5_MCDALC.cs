@@ -213,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (N5_MC recordData = this.GetRecordData())
-							{
-								list.Add(recordData);
-							}
+							list.Add(this.GetRecordData());
 							break;
 
 						case 0:
@@ -277,10 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								} // end if
 
-								using (N5_MC recordData = this.GetRecordData())
-								{
-									list.Add(recordData);
-								}
+								list.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -413,12 +407,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private N5_MC GetRecordData()
 		{
-			using (N5_MC dataObject = new N5_MC())
-			{
-				dataObject.tRecBuffer = _datFile.Record.ValueRaw;
+			N5_MC dataObject = new N5_MC();
 
-				return dataObject;
-			} // end using
+			dataObject.tRecBuffer = _datFile.Record.ValueRaw;
+
+			return dataObject;
 		} // end GetRecordData()
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref N5_MC commonObject, short keyNumber = 0)
