@@ -70,5 +70,29 @@ namespace Data.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AnOperatorSignsInWithHisOwnPasswordAfterAnotherWasToldToChangeHis()
+        {
+            using (var sample = new TempSample())
+            {
+                var environment = new QuasaLin(sample.Folder + "/");
+                var logon = new LOGON { LogOnID = "OTHER", Password = "OTHERPW", ExpDate = "99999999", ActiveYN = "Y", EnabledYN = "Y", AccountLockedYN = "N", NumberOfConsecutiveFailures = "0", ForcePasswordChangeYN = "Y" };
+                var officer = new FFCodes { ID = "200", LogOnID = "OTHER" };
+                var security = new Security { ID = "200", SysType = "*" };
+                using (var dalc = new LOGONDALC(environment.DataFilePath("LOGON"))) Assert.Equal(BtrStatus.OK, dalc.Insert(ref logon));
+                using (var dalc = new FFCodesDALC(environment.DataFilePath("FFCODES"))) Assert.Equal(BtrStatus.OK, dalc.Insert(ref officer));
+                using (var dalc = new SecurityDALC(environment.DataFilePath("SECURITY"))) Assert.Equal(BtrStatus.OK, dalc.Insert(ref security));
+
+                // One helper, two operators in turn with no logoff: OTHER must change his password first, SAMPLE signs in.
+                using (var login = new LoginHelper(environment, string.Empty))
+                {
+                    Assert.False(login.ZalveroLogin("OTHER", "OTHERPW"));
+                    Assert.True(login.ChangePassword);
+                    Assert.True(login.ZalveroLogin("SAMPLE", "SAMPLEPW"));
+                    Assert.False(login.ChangePassword);
+                }
+            }
+        }
     }
 }
