@@ -3,6 +3,7 @@ using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
+using QuaveVik.Zalvero.Sample;
 using Xunit;
 
 namespace Data.Tests
@@ -91,6 +92,29 @@ namespace Data.Tests
                     Assert.True(login.ChangePassword);
                     Assert.True(login.ZalveroLogin("SAMPLE", "SAMPLEPW"));
                     Assert.False(login.ChangePassword);
+                }
+            }
+        }
+
+        [Fact]
+        public void InsertOrUpdateLeavesTheCallersRecordAsSaved()
+        {
+            using (var sample = new TempSample())
+            {
+                string fileName = Path.Combine(sample.Folder, "DATA", "MPSD02.ZUR");
+                SampleBuilder.CreateFile(fileName, typeof(Mpsd02), typeof(Mpsd02DALC), new[] { "Troop+Barracks+ForYear+ForMonth+Reason+HourOfDay+Jur+Service", "ForYear+ForMonth*" });
+                using (var dalc = new Mpsd02DALC(fileName, "TESTER"))
+                {
+                    var count = new Mpsd02 { Troop = "A", Barracks = "1", ForYear = "2026", ForMonth = "12", Occurences = "3" };
+                    Assert.True(dalc.InsertOrUpdate(count));
+                    Assert.Equal("3", count.Occurences.Trim());
+                    count.Occurences = "4";
+                    Assert.True(dalc.InsertOrUpdate(count));
+                    Assert.Equal("4", count.Occurences.Trim());
+
+                    var stored = new Mpsd02 { Troop = "A", Barracks = "1", ForYear = "2026", ForMonth = "12" };
+                    Assert.Equal(BtrStatus.Ok, dalc.GetEqual(ref stored));
+                    Assert.Equal("4", stored.Occurences.Trim());
                 }
             }
         }
