@@ -565,18 +565,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>A value indicating that the specified object was successfully inserted/updated.</returns>
 		public bool InsertOrUpdate( StQryReq commonObject, short keyNumber = 0 )
 		{
-			// The copy is taken before Exists because a failed lookup clears commonObject and a
+			// Exists runs on a copy because a failed lookup clears the object it is given and a
 			// match overwrites it with the stored record. Insert or Update must work from the
-			// caller's original values.
+			// caller's original values, which commonObject keeps.
 			StQryReq localCopy = new StQryReq() { tRecBuffer = commonObject.tRecBuffer };
 
-			if (Exists(ref commonObject, keyNumber) )
+			if (Exists(ref localCopy, keyNumber) )
 			{
-				return Update(ref localCopy) == BtrStatus.OK;
+				return Update(ref commonObject) == BtrStatus.OK;
 			}
 			else
 			{
-				return Insert(ref localCopy) == BtrStatus.OK;
+				return Insert(ref commonObject) == BtrStatus.OK;
 			}
 		}
 
