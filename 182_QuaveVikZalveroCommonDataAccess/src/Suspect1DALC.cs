@@ -655,21 +655,20 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             //need to copy the table object cause the Exists checks below
             //have the side effect of changing the original table object
             Suspect1 tempObj = new Suspect1();
-            // Update and Insert are given this copy, so the values the caller supplied are the
-            // ones written. The caller's own object keeps whatever Exists left in it and does not
-            // receive the refreshed buffer.
+            // Exists is given this copy, so the caller's object keeps the values it supplied;
+            // those are the ones written, and it receives the refreshed buffer.
             tempObj.tRecBuffer = commonObject.tRecBuffer;
 
             //Operate
-            if (this.Exists(ref commonObject, keyNumber))
+            if (this.Exists(ref tempObj, keyNumber))
             {
                 // Update acts on the current position, which the GetEqual inside Exists has just
                 // set on the matching record.
-                return (this.Update(ref tempObj) == BtrStatus.NoError);
+                return (this.Update(ref commonObject) == BtrStatus.NoError);
             }
             else
             {
-                return (this.Insert(ref tempObj) == BtrStatus.NoError);
+                return (this.Insert(ref commonObject) == BtrStatus.NoError);
             }
         }
 
