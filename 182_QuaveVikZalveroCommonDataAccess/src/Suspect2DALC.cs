@@ -403,12 +403,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public bool InsertOrUpdate(Suspect2 commonObject, short keyNumber = 0)
         {
-            // Exists overwrites or clears commonObject, so the caller's values are copied first.
-            // The update or insert then writes those values, not the looked-up record.
+            // Exists overwrites or clears the object it is given, so it runs on a copy.
+            // The update or insert then writes the caller's values, not the looked-up record.
             Suspect2 tempcommonObject = new Suspect2();
             tempcommonObject.tRecBuffer = commonObject.tRecBuffer;
             // Update relies on the position set by Exists.
-            return Exists(ref commonObject, keyNumber) ? (Update(ref tempcommonObject) == BtrStatus.NoError) : (Insert(ref tempcommonObject) == BtrStatus.NoError);
+            return Exists(ref tempcommonObject, keyNumber) ? (Update(ref commonObject) == BtrStatus.NoError) : (Insert(ref commonObject) == BtrStatus.NoError);
         }
         
         public BtrStatus SaveAndLockMulti(Suspect2 commonObject, short keyNumber = 0)
