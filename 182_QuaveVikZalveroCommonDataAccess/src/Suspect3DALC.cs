@@ -294,15 +294,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		public bool InsertOrUpdate(Suspect3 commonObject, short keyNumber = 0)
 		{
-			// The data is copied first because Exists overwrites commonObject with the stored
-			// record, or clears it when no record is found. Update or Insert then writes the
-			// caller's values. Update relies on the position that Exists just set.
+			// Exists runs on a copy because it overwrites the object with the stored record, or
+			// clears it when no record is found. Update or Insert then writes the caller's
+			// values. Update relies on the position that Exists just set.
 			var tempValue = new Suspect3();
 			tempValue.tRecBuffer = commonObject.tRecBuffer;
-			if (Exists(ref commonObject, keyNumber))
-				return Update(ref tempValue) == BtrStatus.Ok;
+			if (Exists(ref tempValue, keyNumber))
+				return Update(ref commonObject) == BtrStatus.Ok;
 			else
-				return Insert(ref tempValue) == BtrStatus.Ok;
+				return Insert(ref commonObject) == BtrStatus.Ok;
 		}
 
 		public BtrStatus SaveAndLockMulti(Suspect3 commonObject, short keyNumber = 0)
