@@ -681,19 +681,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>True if the insert or update succeeds, false otherwise</returns>
         public bool InsertOrUpdate(Victim commonObject, short keyNumber = 0)
         {
-            // Exists overwrites commonObject with the stored record on a hit and clears it on a
-            // miss. The copy keeps the caller's values so that they, and not the result of the
-            // lookup, are written.
+            // Exists overwrites the object it is given with the stored record on a hit and clears
+            // it on a miss. The lookup uses the copy, so the caller's values, and not the result of
+            // the lookup, are written.
             Victim tempObject = new Victim();
-            // make copy for Insert/Update
+            // make copy for Exists
             tempObject.tRecBuffer = commonObject.tRecBuffer;
 
             // The existence check uses the caller's key number. The update that follows is made on
             // the record this lookup found.
-            if (this.Exists(ref commonObject, keyNumber))
+            if (this.Exists(ref tempObject, keyNumber))
             {
                 // try update
-                if (this.Update(ref tempObject) == BtrStatus.NoError)
+                if (this.Update(ref commonObject) == BtrStatus.NoError)
                 {
                     return true;
                 }
@@ -705,7 +705,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             else
             {
                 // try insert
-                if (this.Insert(ref tempObject) == BtrStatus.NoError)
+                if (this.Insert(ref commonObject) == BtrStatus.NoError)
                 {
                     return true;
                 }
