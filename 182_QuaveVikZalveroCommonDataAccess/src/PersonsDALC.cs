@@ -569,19 +569,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <remarks>This method will return false if multiple copies of the same record are inserted due to the select key not being unique.  Care must be taken to only use the Save method on keys that are guaranteed to be unique or true, otherwise unpredictable results may occur.</remarks>
 		public bool InsertOrUpdate(Persons commonObject, short keyNumber = 0)
 		{
-			// Exists writes the found record into commonObject, or clears it on a miss, so the
-			// caller's data is copied into newObject first and that copy is what gets written.
+			// Exists writes the found record into the object it is given, or clears it on a miss,
+			// so the lookup uses the copy newObject and commonObject is what gets written.
 			Persons newObject = new Persons();
 			newObject.tRecBuffer = commonObject.tRecBuffer;
 			// Exists leaves the record it found as the current one, and the update that follows
 			// acts on that record. A miss on keyNumber leads to an insert instead.
-			if (this.Exists(ref commonObject, keyNumber))
+			if (this.Exists(ref newObject, keyNumber))
 			{
-				return (this.Update(ref newObject) == BtrStatus.Ok);
+				return (this.Update(ref commonObject) == BtrStatus.Ok);
 			}
 			else
 			{
-				return (this.Insert(ref newObject) == BtrStatus.Ok);
+				return (this.Insert(ref commonObject) == BtrStatus.Ok);
 			}
 
 		}
