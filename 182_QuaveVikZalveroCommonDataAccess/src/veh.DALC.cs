@@ -477,18 +477,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public bool InsertOrUpdate(Veh commonObject, short keyNumber = 0)
 		{
 			Veh tmpcommon = new Veh();
-			// The buffer is copied first because Exists overwrites commonObject with the stored
-			// record, or clears it on a miss. Afterwards the caller's object holds that result,
-			// not the values that were written.
+			// The buffer is copied first because Exists overwrites the object it is given with the
+			// stored record, or clears it on a miss. The lookup uses the copy, so the caller's
+			// object holds the values that were written.
 			tmpcommon.tRecBuffer = commonObject.tRecBuffer;
 
-			if (Exists(ref commonObject, keyNumber))
+			if (Exists(ref tmpcommon, keyNumber))
 			{
-				return (Update(ref tmpcommon) == BtrStatus.Success);
+				return (Update(ref commonObject) == BtrStatus.Success);
 			}
 			else
 			{
-				return (Insert(ref tmpcommon) == BtrStatus.Success);
+				return (Insert(ref commonObject) == BtrStatus.Success);
 			}
 		}
 
