@@ -311,18 +311,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public bool InsertOrUpdate(NarrHead commonObject, short keyNumber = 0)
         {
-            // The copy is taken before Exists because Exists overwrites commonObject with the
-            // stored record on a hit and clears it on a miss. temp keeps the caller's values, and
-            // Update relies on that GetEqual having positioned the file.
+            // Exists runs on the copy because it overwrites the object it is given with the
+            // stored record on a hit and clears it on a miss. commonObject keeps the caller's
+            // values, and Update relies on that GetEqual having positioned the file.
             NarrHead temp = new NarrHead();
             temp.tRecBuffer = commonObject.tRecBuffer;
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref temp, keyNumber))
             {
-                return ((Update(ref temp) == BtrStatus.Success));
+                return ((Update(ref commonObject) == BtrStatus.Success));
             }
             else
             {
-                return ((Insert(ref temp) == BtrStatus.Success));
+                return ((Insert(ref commonObject) == BtrStatus.Success));
             }
         }
 
