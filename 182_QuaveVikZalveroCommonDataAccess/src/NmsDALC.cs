@@ -741,22 +741,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool InsertOrUpdate(Objects.Nms commonObject, short keyNumber = 0)
         {
             Objects.Nms tempObject = new Objects.Nms();
-            // The caller's buffer is copied first because Exists reads into commonObject and
-            // replaces its buffer with the stored record, or clears it on a miss. The data to be
-            // written survives only in tempObject, and the caller's object ends up holding the
-            // stored record or a cleared buffer.
+            // The caller's buffer is copied first because Exists reads into the object it is
+            // given and replaces its buffer with the stored record, or clears it on a miss. The
+            // lookup uses tempObject, so the caller's object keeps the data that is written.
             tempObject.tRecBuffer = commonObject.tRecBuffer;
 
             // A hit leaves the file on the stored record, and Update depends on that read, as its
             // summary requires. keyNumber therefore decides which field identifies the same
             // record.
-            if (this.Exists(ref commonObject, keyNumber))
+            if (this.Exists(ref tempObject, keyNumber))
             {
-                return Update(ref tempObject) == BtrStatus.Success;
+                return Update(ref commonObject) == BtrStatus.Success;
             }
             else
             {
-                return Insert(ref tempObject) == BtrStatus.Success;
+                return Insert(ref commonObject) == BtrStatus.Success;
             }
         }
 
