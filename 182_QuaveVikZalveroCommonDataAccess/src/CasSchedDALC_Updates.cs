@@ -72,21 +72,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>True if successful; otherwise false.</returns>
         public bool InsertOrUpdate(CasSched commonObject, short keyNumber = 0)
         {
-            // The caller's data is copied before Exists runs, because Exists overwrites
-            // commonObject with the stored record, or clears it on a miss. The copy, not
-            // commonObject, is what gets written.
+            // Exists runs on a copy of the caller's data, because it overwrites the object it is
+            // given with the stored record, or clears it on a miss. commonObject, not the copy,
+            // is what gets written.
             var m_CasSched = new CasSched();
             m_CasSched.tRecBuffer = commonObject.tRecBuffer;
 
             //  If this record doesn't exist in the datafile, then insert it...
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref m_CasSched, keyNumber))
             {
                 // Update writes to the record Exists just read, so nothing may run between them.
-                return (Update(ref m_CasSched) == BtrStatus.NoError);
+                return (Update(ref commonObject) == BtrStatus.NoError);
             }
             else
             {
-                return (Insert(ref m_CasSched) == BtrStatus.NoError);
+                return (Insert(ref commonObject) == BtrStatus.NoError);
             }
         }
 
