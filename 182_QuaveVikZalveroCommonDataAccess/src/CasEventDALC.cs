@@ -417,19 +417,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		public Boolean InsertOrUpdate(CasEvent commonObject, short keyNumber = 0)
 		{
-			// The buffer is taken before Exists, because Exists replaces or clears commonObject's
-			// fields. The values to write come from this copy.
+			// Exists runs on this copy, because it replaces or clears the fields of the object it
+			// is given. The values to write come from commonObject.
 			CasEvent updateOrInsertObject = new CasEvent();
 			updateOrInsertObject.tRecBuffer = commonObject.tRecBuffer;
 
-			if (Exists(ref commonObject, keyNumber) == true)
+			if (Exists(ref updateOrInsertObject, keyNumber) == true)
 			{
 				// Update acts on the record that the GetEqual inside Exists just positioned on.
-				return (Update(ref updateOrInsertObject) == BtrStatus.Success);
+				return (Update(ref commonObject) == BtrStatus.Success);
 			}
 			else
 			{
-				return (Insert(ref updateOrInsertObject) == BtrStatus.Success);
+				return (Insert(ref commonObject) == BtrStatus.Success);
 			}
 		}
 
