@@ -781,13 +781,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         
         public bool InsertOrUpdate(Crash commonObject, short keyNumber = 0)
         {
-			// The copy must be taken before Exists runs, because Exists reads the stored record
-			// into commonObject, or clears it on a miss, and would wipe the caller's new values.
-			// The write then uses the copy, and Update relies on the lookup having just positioned
-			// on the existing record.
+			// Exists runs on a copy, because it reads the stored record into the object it is
+			// given, or clears it on a miss, and would wipe the caller's new values.
+			// The write then uses commonObject, and Update relies on the lookup having just
+			// positioned on the existing record.
 			var tempObject = new Crash {tRecBuffer = commonObject.tRecBuffer};
 
-			return Exists(ref commonObject, keyNumber) ? (Update(ref tempObject) == BtrStatus.NoError) : (Insert(ref tempObject) == BtrStatus.NoError);
+			return Exists(ref tempObject, keyNumber) ? (Update(ref commonObject) == BtrStatus.NoError) : (Insert(ref commonObject) == BtrStatus.NoError);
         }
         
 		/// <summary>
