@@ -638,19 +638,17 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public bool InsertOrUpdate(Arrest commonObject, short keyNumber = 0)
 		{
 			// The buffer is copied before Exists runs, because Exists replaces or clears the
-			// caller's buffer. Without the copy the caller's values would be lost before the
-			// write.
+			// buffer it is given. The lookup uses the copy, so the caller's values are kept for
+			// the write.
 			Arrest newCommonObject = new Arrest();
 			newCommonObject.tRecBuffer = commonObject.tRecBuffer;
 			// Besides choosing between update and insert, this GetEqual also positions the cursor
 			// that Update relies on.
-			if (Exists(ref commonObject, keyNumber))
+			if (Exists(ref newCommonObject, keyNumber))
 			{
-				// Only newCommonObject receives the stored result. The caller's object holds
-				// whatever Exists left in it.
-				return (Update(ref newCommonObject) == BtrStatus.NoError);
+				return (Update(ref commonObject) == BtrStatus.NoError);
 			}
-			return (Insert(ref newCommonObject) == BtrStatus.NoError);
+			return (Insert(ref commonObject) == BtrStatus.NoError);
 		}
 
 		#endregion InsertOrUpdate
