@@ -597,22 +597,22 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Optimization of Get+Update will mean ValueRaw has been populated and will "still exist" for our processing
             Cithead reusableObject = new Cithead();
-            // The copy is taken before Exists runs because Exists overwrites commonObject with the
-            // stored record on a hit and clears it on a miss. The copy keeps the caller's values,
-            // and those are what Update or Insert writes. The caller's commonObject is left
-            // holding whatever Exists put there, not the written record.
+            // The copy is taken before Exists runs because Exists overwrites the object it is
+            // given with the stored record on a hit and clears it on a miss. The lookup uses the
+            // copy, so commonObject keeps the caller's values, and those are what Update or
+            // Insert writes.
             reusableObject.tRecBuffer = commonObject.tRecBuffer;
 
             // 1. Try to find the sp that we are specifying.
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref reusableObject, keyNumber))
             {
                 // 2. Perform an update operation.
-                return (Update(ref reusableObject) == BtrStatus.NoError);
+                return (Update(ref commonObject) == BtrStatus.NoError);
             }
             else
             {
                 // 3. Perform an insert operation.
-                return (Insert(ref reusableObject) == BtrStatus.NoError);
+                return (Insert(ref commonObject) == BtrStatus.NoError);
             }
         }
 		
