@@ -404,17 +404,17 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public bool InsertOrUpdate(FI commonObject, short keyNumber = 0)
         {
-            // The copy is taken before Exists because Exists overwrites commonObject with the
-            // stored record, or clears it when none is found. The copy keeps the caller's values
-            // for the write.
+            // The copy is taken before Exists because Exists overwrites the object it is given
+            // with the stored record, or clears it when none is found. The lookup uses the copy,
+            // so commonObject keeps the caller's values for the write.
             FI tmpCommonObject = new FI();
             tmpCommonObject.tRecBuffer = commonObject.tRecBuffer;
 
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref tmpCommonObject, keyNumber))
             {
-                return (Update(ref tmpCommonObject) == BtrStatus.Success);
+                return (Update(ref commonObject) == BtrStatus.Success);
             }
-            return (Insert(ref tmpCommonObject) == BtrStatus.Success);
+            return (Insert(ref commonObject) == BtrStatus.Success);
         }
 
         public BtrStatus SaveAndLockMulti(FI commonObject, short keyNumber = 0)
