@@ -602,19 +602,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Returns TRUE if successful</returns>
 		public bool InsertOrUpdate(Incident commonObject, short keyNumber = 0)
 		{
-			// The copy is taken before Exists because Exists overwrites commonObject's buffer with
-			// the stored record, or clears it on a miss. The copy keeps the caller's values to be
-			// written.
+			// The copy is taken before Exists because Exists overwrites the buffer it is given with
+			// the stored record, or clears it on a miss. The lookup uses the copy, so commonObject
+			// keeps the caller's values to be written.
 			Incident saveObject = new Incident();
 			saveObject.tRecBuffer = commonObject.tRecBuffer;
 
-			if (Exists(ref commonObject, keyNumber))
+			if (Exists(ref saveObject, keyNumber))
 			{
-				return (Update(ref saveObject) == BtrStatus.Okay);
+				return (Update(ref commonObject) == BtrStatus.Okay);
 			}
 			else
 			{
-				return (Insert(ref saveObject) == BtrStatus.Okay);
+				return (Insert(ref commonObject) == BtrStatus.Okay);
 			}
 		}
 		#endregion
