@@ -587,18 +587,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="keyNumber">OPTIONAL: The key number to use to determine which fields must match (Default: 0).</param>
         /// <returns>True if successful transaction, false otherwise.</returns>
         public bool InsertOrUpdate(Casetrak commonObject, short keyNumber = 0) {
-            // The caller's values are copied aside first because Exists overwrites commonObject
-            // with the stored record on a match and clears it on a miss. The copy is what gets
-            // written. A successful Exists also leaves the file positioned on the stored record
-            // that Update replaces.
+            // The caller's values are copied aside first because Exists overwrites the object it
+            // is given with the stored record on a match and clears it on a miss. The lookup uses
+            // the copy and commonObject is what gets written. A successful Exists also leaves the
+            // file positioned on the stored record that Update replaces.
             Casetrak tempObject = new Casetrak();
             tempObject.tRecBuffer = commonObject.tRecBuffer;
 
-            if (Exists(ref commonObject, keyNumber)) {
-                return (Update(ref tempObject) == BtrStatus.Ok);
+            if (Exists(ref tempObject, keyNumber)) {
+                return (Update(ref commonObject) == BtrStatus.Ok);
             }
 
-            return (Insert(ref tempObject) == BtrStatus.Ok);
+            return (Insert(ref commonObject) == BtrStatus.Ok);
         }
 
         #endregion
