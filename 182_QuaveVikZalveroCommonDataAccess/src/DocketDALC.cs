@@ -618,21 +618,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool InsertOrUpdate(Docket commonObject, short keyNumber = (short)0)
         {
             // The second object takes the caller's data before Exists runs. Exists replaces
-            // commonObject's buffer with the stored record on a match, or clears it on a miss, so
-            // the update or insert must use the copy.
+            // the buffer it is given with the stored record on a match, or clears it on a miss, so
+            // the lookup uses the copy and the update or insert uses commonObject.
             Docket commonObject2 = new Docket();
 
             commonObject2.tRecBuffer = commonObject.tRecBuffer;
 
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref commonObject2, keyNumber))
             {
                 // Update writes at the position Exists just established, so nothing may touch the
                 // file between the two calls.
-                return (Update(ref commonObject2) == BtrStatus.NoError);
+                return (Update(ref commonObject) == BtrStatus.NoError);
             }
             else
             {
-                return (Insert(ref commonObject2) == BtrStatus.NoError);
+                return (Insert(ref commonObject) == BtrStatus.NoError);
             }
         }
 
