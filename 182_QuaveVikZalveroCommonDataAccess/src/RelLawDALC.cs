@@ -654,18 +654,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       public bool InsertOrUpdate(RelLaw commonObject, short keyNumber = 0)
       {
          // The caller's buffer is read into a separate object before Exists runs, because Exists
-         // replaces commonObject's record with the stored one on a hit and clears it on a miss.
-         // Update and Insert then write the caller's values from the copy. The update also relies
-         // on Exists having just positioned the file on the matching record.
+         // replaces the record it is given with the stored one on a hit and clears it on a miss.
+         // The lookup uses the copy, and Update and Insert write the caller's values from
+         // commonObject. The update also relies on Exists having just positioned the file on
+         // the matching record.
          RelLaw copyCommonObject = new RelLaw();
          copyCommonObject.tRecBuffer = commonObject.tRecBuffer;
 
-        if ( Exists( ref commonObject, keyNumber ) )
+        if ( Exists( ref copyCommonObject, keyNumber ) )
          {
-            return ( ( Update( ref copyCommonObject ) == BtrStatus.Ok ) );
+            return ( ( Update( ref commonObject ) == BtrStatus.Ok ) );
          }
 
-         return ( ( Insert( ref copyCommonObject ) == BtrStatus.Ok ) );
+         return ( ( Insert( ref commonObject ) == BtrStatus.Ok ) );
       }
 
       /// <summary>
