@@ -595,20 +595,20 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>True if successful, otherwise False.</returns>
 		public bool InsertOrUpdate(Assign commonObject, short keyNumber = (short)AssignKeys.Troop)
 		{
-			// The copy is taken before Exists because Exists works on commonObject's buffer. It
+			// The copy is taken before Exists because Exists works on the buffer it is given. It
 			// overwrites it with the stored record on a hit and clears it on a miss. Using temp
-			// makes sure the caller's own data is what gets written.
+			// for the lookup makes sure the caller's own data is what gets written.
 			Assign temp		= new Assign();
 			temp.tRecBuffer = commonObject.tRecBuffer;
 			
-			if (Exists(ref commonObject, keyNumber))
+			if (Exists(ref temp, keyNumber))
 			{
 				// Exists has just positioned on the matching record, so the update writes temp
 				// over that record.
-				return (Update(ref temp) == BtrStatus.Ok);
+				return (Update(ref commonObject) == BtrStatus.Ok);
 			}
 
-			return (Insert(ref temp) == BtrStatus.Ok);
+			return (Insert(ref commonObject) == BtrStatus.Ok);
 		}
 
 		/// <summary>
