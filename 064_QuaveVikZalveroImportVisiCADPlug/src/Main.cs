@@ -656,9 +656,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                     fileName = _dbHelper.QuasaLin.DataFilePath("DISPATCH");
                     using (DispatchDALC dispatchDALC = new DispatchDALC(fileName, " ", true, BtrFileMode.Normal, -1, " "))
                     {
-                        // A copy is saved: InsertOrUpdate's lookup overwrites the object it is given, and the
-                        // call number and call taker are read from dispatchRecord below.
-                        if (!dispatchDALC.InsertOrUpdate(new Dispatch { tRecBuffer = dispatchRecord.tRecBuffer }, 0))
+                        if (!dispatchDALC.InsertOrUpdate(dispatchRecord, 0))
                         {
                             throw new Exception("Failed to save the Dispatch record for '" + dispatchRecord.CallNum + "'");
                         }

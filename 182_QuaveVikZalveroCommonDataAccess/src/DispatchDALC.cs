@@ -1180,20 +1180,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             newCommonObject.tRecBuffer = commonObject.tRecBuffer;
 
             // Check for existence of record.
-            if (this.Exists(ref commonObject, keyNumber))
+            if (this.Exists(ref newCommonObject, keyNumber))
             {
-                // Object has an existing key.  Perform an update based on the new common object.
-                results = (this.Update(ref newCommonObject) == BtrStatus.NoError);
+                // Object has an existing key.  Perform an update based on the caller's common object.
+                results = (this.Update(ref commonObject) == BtrStatus.NoError);
             }
             else
             {
                 // This record does not exist.  Perform an insert operation.
-                results = (this.Insert(ref newCommonObject) == BtrStatus.NoError);
+                results = (this.Insert(ref commonObject) == BtrStatus.NoError);
             }
 
-            // The caller's commonObject holds what Exists left, either the stored record or a
-            // cleared object, not the values that were written. Only newCommonObject receives the
-            // written record, and it is not returned.
+            // The caller's commonObject holds the values that were written; newCommonObject holds
+            // what Exists left.
             return results;
 
         }
