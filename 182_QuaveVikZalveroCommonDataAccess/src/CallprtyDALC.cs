@@ -640,23 +640,23 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>True if operation was successful, false otherwise (i.e., the record to be updated was not found or insert/update had an error).</returns>
 		public Boolean InsertOrUpdate(Callprty commonObject, short keyNumber = (short)0)
 		{
-			// The copy is taken before Exists runs, because Exists overwrites commonObject's
-			// buffer with the found record or clears it when nothing is found. The values written
-			// are therefore the caller's values.
+			// Exists runs on a copy, because it overwrites the object it is given with the found
+			// record or clears it when nothing is found. The values written are therefore the
+			// caller's values, and the caller's object keeps them.
 			Callprty tempCommonObject = new Callprty();
 			tempCommonObject.tRecBuffer = commonObject.tRecBuffer;
 
-			if (Exists(ref commonObject, keyNumber))
+			if (Exists(ref tempCommonObject, keyNumber))
 			{
 				// Exists has just positioned the file on the matching record, and the update
 				// applies to that position.
-				return (this.Update(ref tempCommonObject) == BtrStatus.NoError);
+				return (this.Update(ref commonObject) == BtrStatus.NoError);
 			}
 			else
 			{
-				// The record is inserted from the copy holding the caller's values, not from the
-				// object that Exists cleared.
-				return (this.Insert(ref tempCommonObject) == BtrStatus.NoError);
+				// The record is inserted from the caller's object, not from the copy that Exists
+				// cleared.
+				return (this.Insert(ref commonObject) == BtrStatus.NoError);
 			}
 		}
 
