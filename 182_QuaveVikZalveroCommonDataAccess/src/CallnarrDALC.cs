@@ -439,12 +439,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 			var tempObject = new Callnarr { tRecBuffer = commonObject.tRecBuffer };
 			// A hit also positions the file on the matching record, which Update needs because it
 			// writes to the current position.
-			if (Exists(ref commonObject, keyNumber)) {
+			if (Exists(ref tempObject, keyNumber)) {
 				// Update existing record
-				return (Update(ref tempObject) == BtrStatus.NoError);
+				return (Update(ref commonObject) == BtrStatus.NoError);
 			}
 			// Insert new record
-			return (Insert(ref tempObject) == BtrStatus.NoError);
+			return (Insert(ref commonObject) == BtrStatus.NoError);
 		}
 		#endregion
 
