@@ -421,19 +421,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public bool InsertOrUpdate(Callveh commonObject, short keyNumber = 0)
         {
-            // The copy has to be taken before Exists, because Exists overwrites commonObject with
-            // the stored record on a hit and clears it on a miss. The copy keeps the caller's
-            // values, and those are what get written. commonObject ends up holding what Exists
-            // left in it.
+            // Exists is given a copy, because it overwrites the object it is given with the stored
+            // record on a hit and clears it on a miss. commonObject keeps the caller's values, and
+            // those are what get written.
             Callveh oldCommonObject = new Callveh();
             oldCommonObject.tRecBuffer = commonObject.tRecBuffer;
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref oldCommonObject, keyNumber))
             {
                 // Update relies on the record position that the GetEqual inside Exists has just
                 // set.
-                return Update(ref oldCommonObject) == BtrStatus.Ok;
+                return Update(ref commonObject) == BtrStatus.Ok;
             }
-            return Insert(ref oldCommonObject) == BtrStatus.Ok;
+            return Insert(ref commonObject) == BtrStatus.Ok;
         }
 
         public BtrStatus SaveAndLockMulti(Callveh commonObject, short keyNumber = 0)
