@@ -398,16 +398,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public bool InsertOrUpdate(Calllink commonObject, Int16 keyNumber = 0)
         {
-            // The copy is taken first because Exists overwrites commonObject's buffer with the
-            // stored record, or clears it on a miss. The caller's values, not the stored ones, are
+            // Exists is given a copy because it overwrites the buffer of the object it is given with
+            // the stored record, or clears it on a miss. The caller's values, not the stored ones, are
             // what get written.
             var loCmn = new Calllink {tRecBuffer = commonObject.tRecBuffer};
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref loCmn, keyNumber))
             {
                 // Update relies on the file position that Exists just set by key.
-                return Update(ref loCmn) == BtrStatus.OK;
+                return Update(ref commonObject) == BtrStatus.OK;
             }
-            return Insert(ref loCmn) == BtrStatus.OK;
+            return Insert(ref commonObject) == BtrStatus.OK;
         }
 
         public BtrStatus SaveAndLockMulti(Calllink commonObject, Int16 keyNumber = 0)
