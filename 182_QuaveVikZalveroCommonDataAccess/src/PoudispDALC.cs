@@ -559,17 +559,17 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public bool InsertOrUpdate(Poudisp commonObject, short keyNumber = 0)
 		{
 			Poudisp updatedObject = new Poudisp();
-			// The data to write is copied first because Exists takes commonObject by ref and
-			// replaces its buffer with the stored record, or clears it when no match is found.
+			// Exists is given a copy because it takes the object by ref and replaces its buffer
+			// with the stored record, or clears it when no match is found.
 			updatedObject.tRecBuffer = commonObject.tRecBuffer;
 			// Update relies on the lookup having just positioned the file on the matching record.
-			if (Exists(ref commonObject, keyNumber))
+			if (Exists(ref updatedObject, keyNumber))
 			{
-				return (Update(ref updatedObject) == BtrStatus.Ok) ? true : false;
+				return (Update(ref commonObject) == BtrStatus.Ok) ? true : false;
 			}
 			else
 			{
-				return (Insert(ref updatedObject) == BtrStatus.Ok) ? true : false;
+				return (Insert(ref commonObject) == BtrStatus.Ok) ? true : false;
 			}
 		}
 
