@@ -527,19 +527,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Key number for record to query upon.</param>
         public bool InsertOrUpdate(OpenCall commonObject, short keyNumber = 0)
         {
-            // The copy is taken before Exists runs, because Exists overwrites commonObject's
-            // buffer with the stored record, or clears it when nothing matches. The insert or
-            // update below must write the caller's original values.
+            // Exists runs on a copy, because it overwrites the buffer of the object it is given
+            // with the stored record, or clears it when nothing matches. The insert or update
+            // below must write the caller's original values.
             OpenCall myCommon = new OpenCall();
             myCommon.tRecBuffer = commonObject.tRecBuffer;
             
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref myCommon, keyNumber))
             { 
                 // Update writes over the record the Exists lookup just positioned on, so the
                 // lookup and this write must use the same key.
-                return (Update(ref myCommon) == BtrStatus.StatusNoError);
+                return (Update(ref commonObject) == BtrStatus.StatusNoError);
             }
-            return (Insert(ref myCommon) == BtrStatus.StatusNoError);
+            return (Insert(ref commonObject) == BtrStatus.StatusNoError);
         }
 
         /// <summary>
