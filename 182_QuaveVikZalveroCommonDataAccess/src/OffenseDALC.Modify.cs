@@ -61,14 +61,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             Offense backupInputCMObject = new Offense();
             backupInputCMObject.tRecBuffer = commonObject.tRecBuffer;
 
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref backupInputCMObject, keyNumber))
             {
                 // The update applies to the record that Exists just positioned on.
-                return Update(ref backupInputCMObject) == BtrStatus.Success;
+                return Update(ref commonObject) == BtrStatus.Success;
             }
             else
             {
-                return Insert(ref backupInputCMObject) == BtrStatus.Success;
+                return Insert(ref commonObject) == BtrStatus.Success;
             }
         }
 
