@@ -518,19 +518,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The zero-based key/index of the data file to use.</param>
         public bool InsertOrUpdate(Booking commonObject, short keyNumber = 0)
         {
-            // The caller's buffer is taken into holder before Exists, because Exists overwrites
-            // commonObject with the stored record on a match and clears it on a miss. Update and
-            // Insert are given holder, so the caller's values are written, not the stored ones.
+            // The caller's buffer is taken into holder for Exists, because Exists overwrites the
+            // object it is given with the stored record on a match and clears it on a miss. Update
+            // and Insert are given commonObject, so the caller's values are written, not the stored ones.
             var holder = new Booking();
             holder.tRecBuffer = commonObject.tRecBuffer;
 
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref holder, keyNumber))
             {
-                return ((Update(ref holder)) == BtrStatus.NoError);
+                return ((Update(ref commonObject)) == BtrStatus.NoError);
             }
             else
             {
-                return ((Insert(ref holder)) == BtrStatus.NoError);
+                return ((Insert(ref commonObject)) == BtrStatus.NoError);
             }
         }
 
