@@ -301,15 +301,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             bool returnValue;
             Narr localObject = new Narr();
 
-            // The values to write go into localObject before Exists runs, because Exists
-            // overwrites commonObject with the stored record or clears it.
+            // Exists runs on localObject, because it overwrites the object it is given with the
+            // stored record or clears it; commonObject's values are what get written.
             localObject.tRecBuffer = commonObject.tRecBuffer;
 
-            if (Exists(ref commonObject, keyNumber)) {
+            if (Exists(ref localObject, keyNumber)) {
                 // Update acts on the record Exists has just positioned on.
-                returnValue = (Update(ref localObject) == BtrStatus.None);
+                returnValue = (Update(ref commonObject) == BtrStatus.None);
             } else {
-                returnValue = (Insert(ref localObject) == BtrStatus.None);
+                returnValue = (Insert(ref commonObject) == BtrStatus.None);
             }
 
             return returnValue;
