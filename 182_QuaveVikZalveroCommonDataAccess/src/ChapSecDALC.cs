@@ -616,19 +616,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Send a copy so we don't corrupt the original object.
             ChapSec commonObjCopy = new ChapSec();
-            // The copy must be taken before Exists, because Exists refills the object it is given
-            // with the stored record on a hit and clears it on a miss. The copy still holds the
-            // caller's data for the update or insert.
+            // Exists refills the object it is given with the stored record on a hit and clears it
+            // on a miss, so it gets the copy. The original still holds the caller's data for the
+            // update or insert.
             commonObjCopy.tRecBuffer = commonObject.tRecBuffer;
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref commonObjCopy, keyNumber))
             {
                 // Update relies on the file position Exists has just set, so no other file call
                 // may come between them.
-                return (Update(ref commonObjCopy) == BtrStatus.Ok);
+                return (Update(ref commonObject) == BtrStatus.Ok);
             }
             else
             {
-                return (Insert(ref commonObjCopy) == BtrStatus.Ok);
+                return (Insert(ref commonObject) == BtrStatus.Ok);
             }
         }
 
