@@ -515,19 +515,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool InsertOrUpdate(CaseLock commonObject, Int16 keyNumber = 0)
         {
             CaseLock existingRecord = new CaseLock();
-            // Take a copy of the caller's values before Exists runs. Exists overwrites
-            // commonObject with the stored record on a hit or clears it on a miss, and it is the
-            // copy that gets written. Afterwards the caller's object holds the stored or cleared
-            // record, not what was saved.
+            // Exists runs on a copy of the caller's values, because it overwrites the object it
+            // is given with the stored record on a hit or clears it on a miss. The caller's object
+            // is what gets written, so afterwards it holds what was saved.
             existingRecord.tRecBuffer = commonObject.tRecBuffer;
 
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref existingRecord, keyNumber))
             {
-                return (Update(ref existingRecord) == BtrStatus.Ok);
+                return (Update(ref commonObject) == BtrStatus.Ok);
             }
             else
             {
-                return (Insert(ref existingRecord) == BtrStatus.Ok);
+                return (Insert(ref commonObject) == BtrStatus.Ok);
             }
         }
 
