@@ -2430,10 +2430,9 @@ namespace QuaveVik.Zalvero.Business.Common {
                         }
                         // The record is written through a separate connection. When
                         // GetNextControlNumber is the caller, it saves the same object again after
-                        // the increment. A copy is handed over, since InsertOrUpdate reads the
-                        // stored record back into the object it is given.
+                        // the increment.
                         using (var nextNumDALC = new NextNumDALC(_quasaLin.DataFilePath("NEXTNUM"), _quasaLin.LoggedInID)) {
-                            nextNumDALC.InsertOrUpdate(new NextNum { tRecBuffer = recordObject.tRecBuffer });
+                            nextNumDALC.InsertOrUpdate(recordObject);
                         }
                     } else {
                         _errorMessage = EnumExtensions.GetAttribute<CaseType>(PerformEnumerationAttributeField.CaseTypeDescription, caseType) +

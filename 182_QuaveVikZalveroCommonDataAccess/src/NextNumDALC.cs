@@ -363,14 +363,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public Boolean InsertOrUpdate(NextNum commonObject, Int16 keyNumber = 0)
         {
-            // The values are copied first because Exists overwrites commonObject with the stored
+            // Exists runs on a copy because it overwrites the object it is given with the stored
             // record when it is found, and clears it when it is not. The update or insert must use
             // the caller's original values.
             var tempCommon = new NextNum();
             tempCommon.tRecBuffer = commonObject.tRecBuffer;
 
             // Check for Existing Record and Update if Exists. Otherwise, Insert.
-            return (Exists(ref commonObject, keyNumber)) ? Update(ref tempCommon) == BtrStatus.Ok : Insert(ref tempCommon) == BtrStatus.Ok;
+            return (Exists(ref tempCommon, keyNumber)) ? Update(ref commonObject) == BtrStatus.Ok : Insert(ref commonObject) == BtrStatus.Ok;
         }
 
         public BtrStatus SaveAndLockMulti(NextNum commonObject, Int16 keyNumber = 0)
