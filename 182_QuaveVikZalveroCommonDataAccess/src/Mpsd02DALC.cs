@@ -362,8 +362,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public bool InsertOrUpdate(Mpsd02 commonObject, short keyNumber = 0)
         {
-            // Exists overwrites commonObject with the stored record, or clears it on a miss, so
-            // the lookup uses a copy and the caller's object is what gets written.
+            // Exists overwrites the object it is given with the stored record, or clears it on a
+            // miss, so the lookup uses a copy and the caller's object is what gets written.
             Mpsd02 local = new Mpsd02 {
                 tRecBuffer = commonObject.tRecBuffer
             };
