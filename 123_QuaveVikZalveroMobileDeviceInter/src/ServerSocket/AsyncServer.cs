@@ -50,7 +50,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
         private ServerDataFormatType _dataFormatType;
 
         /// <summary>
-        /// Worker Socket list
+        /// Worker Socket list; the accept and receive callbacks run at once on pool threads, so the lists are changed and read under its lock
         /// </summary>
         private List<Socket> _workerSocketList = new List<Socket>();
 
@@ -327,7 +327,8 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
         public void SendAsyncToCLient(string RemoteEndPoint, byte[] bytes) {
             try {
                 if (_workerSocketList.Count > 0) {
-                    Socket _clientSocket = _workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    Socket _clientSocket;
+                    lock (_workerSocketList) _clientSocket = _workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
                     if (_clientSocket != null && _clientSocket.Connected) {
                         _clientSocket.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), _clientSocket);
                         OnSent(null, ActivityType.Information, _clientSocket.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", System.Text.Encoding.Default.GetString(bytes), _clientSocket.RemoteEndPoint.ToString()));
@@ -348,7 +349,8 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
         public void SendAsyncBroadcast(byte[] bytes) {
             try {
                 if (_workerSocketList.Count > 0) {
-                    List<Socket> _clientSocketList = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    List<Socket> _clientSocketList;
+                    lock (_workerSocketList) _clientSocketList = _workerSocketList.Where(s => s.Connected == true).ToList();
                     if (_clientSocketList != null) {
                         _clientSocketList.ForEach(s => {
                             if (s.Connected) {
@@ -497,9 +499,11 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                 Socket workerSocket = _serverSocket.EndAccept(ar);
                 LingerOption lingerOption = new LingerOption(false, 0);
                 workerSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Linger, lingerOption);
-                _workerSocketList.Add(workerSocket);
+                lock (_workerSocketList) {
+                    _workerSocketList.Add(workerSocket);
 
-                _connectedClientsList.Add(new Clients { LocalEndPoint = workerSocket.LocalEndPoint.ToString(), RemoteEndPoint = workerSocket.RemoteEndPoint.ToString() });
+                    _connectedClientsList.Add(new Clients { LocalEndPoint = workerSocket.LocalEndPoint.ToString(), RemoteEndPoint = workerSocket.RemoteEndPoint.ToString() });
+                }
                 OnClientConnected(null, ActivityType.Information, workerSocket.RemoteEndPoint.ToString());
 
                 // Start waiting for data from the connected client
@@ -571,7 +575,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
             catch (SocketException se) {
                 if (se.ErrorCode == 10054 || se.ErrorCode == 10053) {
                     string remoteEndPoint = string.Empty;
-                    try {
+                    lock (_workerSocketList) try {
                         // The end point kept in the packet at connect: a reset socket no longer gives its RemoteEndPoint.
                         remoteEndPoint = _socketData.RemoteEndPoint.ToString();
                         // One of the Client connections has been lost, so remove from both WorkSocketList and from ConnectedClientsList.
@@ -679,9 +683,12 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
         private void CleanUpConnectionsList() {
             // Close all the remote end points including the one requiring update, since we will need to recreate them again.
             if (_workerSocketList.Count > 0) {
-                List<Socket> _clientSocketList = _workerSocketList.Where(s => s.Connected == true).ToList();
-                _workerSocketList.Clear();
-                _connectedClientsList.Clear();
+                List<Socket> _clientSocketList;
+                lock (_workerSocketList) {
+                    _clientSocketList = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    _workerSocketList.Clear();
+                    _connectedClientsList.Clear();
+                }
 
                 if (_clientSocketList != null) {
                     try {
