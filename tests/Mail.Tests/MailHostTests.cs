@@ -40,7 +40,7 @@ public class MailHostTests
 
                 File.WriteAllText(flag, "");
                 Assert.True(host.WaitForExit(20000), "down flag did not stop the host");
-                Assert.Equal(0, host.ExitCode);
+                Assert.True(host.ExitCode == 0, "exit code " + host.ExitCode + "\n" + File.ReadAllText(log));
                 Assert.False(File.Exists(on));
                 // each host's session (its endpoints) and state changes are on the console
                 string console = File.ReadAllText(log);
