@@ -40,10 +40,10 @@ public class MailHostTests
 
                 File.WriteAllText(flag, "");
                 Assert.True(host.WaitForExit(20000), "down flag did not stop the host");
-                Assert.True(host.ExitCode == 0, "exit code " + host.ExitCode + "\n" + File.ReadAllText(log));
+                string console = File.ReadAllText(log);
+                Assert.True(host.ExitCode == 0, "exit code " + host.ExitCode + "\n" + console);
                 Assert.False(File.Exists(on));
                 // each host's session (its endpoints) and state changes are on the console
-                string console = File.ReadAllText(log);
                 Assert.Contains("SecurityService Session Address: net.tcp://127.0.0.1:8734/Security", console);
                 Assert.Contains("SecurityService State Opened", console);
                 Assert.Contains("SecurityService State Closed", console);
