@@ -100,8 +100,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// keyNumber -1 returns every record in key 0 order and ignores commonObject, which may be
         /// null in that case. Keys 0 and 1 seek to the caller's values and then walk forward,
-        /// stopping at the first record that does not match. Any other key only throws once a
-        /// record has been read, so an empty result returns an empty list with no exception.
+        /// stopping at the first record that does not match; on key 0 a blank field before the
+        /// mismatching one lets the walk go on to the end of the state. Any other key only throws
+        /// once a record has been read, so an empty result returns an empty list with no exception.
         /// </summary>
         public List<N5_MST_T> GetList( N5_MST_T commonObject, Int16 keyNumber )
         {
@@ -154,20 +155,17 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
                                     if( tDAL.IncidentNum.Trim().ToUpper() != commonObject.IncidentNum.Trim().ToUpper() && !string.IsNullOrEmpty( commonObject.IncidentNum.Trim()) )
                                     {
-                                        includeInList = false;
+                                        includeInList = string.IsNullOrEmpty( commonObject.DeptFDID.Trim() );
                                     }
                                     else
                                     {
                                         if( tDAL.Exposure.Trim().ToUpper() != commonObject.Exposure.Trim().ToUpper() && !string.IsNullOrEmpty( commonObject.Exposure.Trim()) )
                                         {
-                                            includeInList = false;
+                                            includeInList = string.IsNullOrEmpty( commonObject.DeptFDID.Trim() ) || string.IsNullOrEmpty( commonObject.IncidentNum.Trim() );
                                         }
                                         else
                                         {
-                                            using( N5_MST_T tM = GetRecordData() )
-                                            {
-                                                retVal.Add( tM );
-                                            }
+                                            retVal.Add( GetRecordData() );
                                         }
                                     }
                                 }
@@ -186,10 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using( N5_MST_T tM = GetRecordData() )
-                                    {
-                                        retVal.Add( tM );
-                                    }
+                                    retVal.Add( GetRecordData() );
                                 }
                             }
                             else
@@ -199,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         case -1: //get all: do nothing, no duplicate checking
-                            using( N5_MST_T tM = GetRecordData() )
-                            {
-                                retVal.Add( tM );
-                            }
+                            retVal.Add( GetRecordData() );
                             break;
 
                         default:
@@ -222,7 +214,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     }
 
                     // Key order keeps matching records together, so the first mismatch ends the
-                    // scan and the rest of the file is not read.
+                    // scan and the rest of the file is not read. On key 0 a blank DeptFDID or
+                    // IncidentNum spreads the matches over the state, so only a new state ends it.
                     if( includeInList == false )
                     {
                         break;
@@ -292,11 +285,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_MST_T GetRecordData()
         {
-            using( N5_MST_T tRecord = new N5_MST_T() )
-            {
-                tRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return tRecord;
-            }
+            N5_MST_T tRecord = new N5_MST_T();
+            tRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return tRecord;
         }
 
         /// <summary>
