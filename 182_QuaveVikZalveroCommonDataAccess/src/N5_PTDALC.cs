@@ -162,10 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1: // There is no key on the table.  We will default to looping the whole table and return ALL records in it.
-							using (N5_PT recordData = GetRecordData())
-							{
-								results.Add(recordData);
-							}
+							results.Add(GetRecordData());
 
 							break;
 						// DeptState must always match. A blank FDID, IncidentNum, SeqDate or
@@ -204,10 +201,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (N5_PT recordData = GetRecordData())
-								{
-									results.Add(recordData);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -219,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1: // StartDate.
 							if (tempObject.StartDate.Trim().ToUpper() == commonObject.StartDate.Trim().ToUpper())
 							{
-								using (N5_PT recordData = GetRecordData())
-								{
-									results.Add(recordData);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -315,11 +306,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private N5_PT GetRecordData()
 		{
-			using (N5_PT result = new N5_PT())
-			{
-				result.tRecBuffer = this._datFile.Record.ValueRaw;
-				return result;
-			}
+			N5_PT result = new N5_PT();
+			result.tRecBuffer = this._datFile.Record.ValueRaw;
+			return result;
 		}
 
 		#endregion
