@@ -192,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (NCICodes recordData = GetRecordData())
-                            {
-                                records.Add(recordData);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         /* will return all matching table instances */
                         case 0:
@@ -215,10 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 } // if
-                                using (NCICodes recordData = GetRecordData())
-                                {
-                                    records.Add(recordData);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -237,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 } // if
-                                using (NCICodes recordData = GetRecordData())
-                                {
-                                    records.Add(recordData);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -258,10 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }
-                                using (NCICodes recordData = GetRecordData())
-                                {
-                                    records.Add(recordData);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -272,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 3 keeps only records with an equal CodeAutoID, with no wildcard.
                             if (ncicode.CodeAutoID.Trim().ToUpper() == commonObject.CodeAutoID.Trim().ToUpper())
                             {
-                                using (NCICodes recordData = GetRecordData())
-                                {
-                                    records.Add(recordData);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -420,11 +405,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             /* refactored this so that it doesn't return
              * a value type. */
-            using (NCICodes commonObject = new NCICodes())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            } // using
+            NCICodes commonObject = new NCICodes();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
         #endregion
 
