@@ -253,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         //Method 1: Get the entire list.  Since keyNumber is a value smaller than INDEX_EXACT - this should be found first.                                    
                         case INDEX_AUTO:
-                            using (NEXTCIT commonObjectNew = this.GetRecordData())
-                            {
-                                commonObjectList.Add(commonObjectNew);
-                            }
+                            commonObjectList.Add(this.GetRecordData());
                             break;
 
                         //Method 2: Get records whose values match what was passed in commonObject. 
@@ -287,10 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allowAdd = false;
                                     break;
                                 }
-                                using (NEXTCIT commonObjectNew = this.GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectNew);
-                                }
+                                commonObjectList.Add(this.GetRecordData());
                                 break;
                             }
                             allowAdd = false;
@@ -313,10 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allowAdd = false;
                                     break;
                                 }
-                                using (NEXTCIT commonObjectNew = this.GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectNew);
-                                }
+                                commonObjectList.Add(this.GetRecordData());
                                 break;
                             }
                             allowAdd = false;
@@ -344,10 +335,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allowAdd = false;
                                     break;
                                 }
-                                using (NEXTCIT commonObjectNew = this.GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectNew);
-                                }
+                                commonObjectList.Add(this.GetRecordData());
                                 break;
                             }
                             allowAdd = false;
@@ -365,10 +353,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allowAdd = false;
                                     break;
                                 }
-                                using (NEXTCIT commonObjectNew = this.GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectNew);
-                                }
+                                commonObjectList.Add(this.GetRecordData());
                                 break;
                             }
                             allowAdd = false;
@@ -385,10 +370,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allowAdd = false;
                                     break;
                                 }
-                                using (NEXTCIT commonObjectNew = this.GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectNew);
-                                }
+                                commonObjectList.Add(this.GetRecordData());
                                 break;
                             }
                             allowAdd = false;
@@ -511,11 +493,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private NEXTCIT GetRecordData()
         {
-            using (NEXTCIT commonObject = new NEXTCIT())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            NEXTCIT commonObject = new NEXTCIT();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref NEXTCIT commonObject, short keyNumber = 0)
