@@ -192,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (NEXTTRAC retCommonObject = this.GetRecordData())
-                            {
-                                results.Add(retCommonObject);
-                            }
+                            results.Add(this.GetRecordData());
                             break;
 
                         case 0:
@@ -217,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (NEXTTRAC retCommonObject = this.GetRecordData())
-                                    {
-                                        results.Add(retCommonObject);
-                                    }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -320,11 +314,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             NEXTTRAC objRetVal = new NEXTTRAC();
 
-            using (objRetVal)
-            {
-                objRetVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return objRetVal;
-            }
+            objRetVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return objRetVal;
         }
 
 
