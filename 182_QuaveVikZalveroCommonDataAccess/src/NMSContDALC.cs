@@ -211,10 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //-1 for all records
-                            using (NMSCont pa = GetRecordData())
-                            {
-                                commonObjList1.Add(pa); //add a new object
-                            }
+                            commonObjList1.Add(GetRecordData()); //add a new object
                             break;
                         case 0: //SSN
                             // Comparisons trim and ignore case, so " ab " matches "AB". A blank
@@ -229,10 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {success = false; break;}
                                 if ((innerObj.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.PhoneExt.Trim())))
                                 {success = false; break;}
-                                using (NMSCont newOff = GetRecordData())
-                                {
-                                    commonObjList1.Add(newOff);
-                                }
+                                commonObjList1.Add(GetRecordData());
                             }
                             else
                             {
@@ -250,10 +244,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {success = false; break;}
                                 if ((innerObj.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.ModifiedTime.Trim())))
                                 {success = false; break;}
-                                using (NMSCont newOff = GetRecordData())
-                                {
-                                    commonObjList1.Add(newOff);
-                                }
+                                commonObjList1.Add(GetRecordData());
                             }
                             else
                             {
@@ -268,10 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {success = false; break;}
                                 if ((innerObj.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.ModifiedTime.Trim())))
                                 {success = false; break;}
-                                using (NMSCont newOff = GetRecordData())
-                                {
-                                    commonObjList1.Add(newOff);
-                                }
+                                commonObjList1.Add(GetRecordData());
                             }
                             else
                             {
@@ -283,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3: //Contact info
                             if (innerObj.ContactInfo.Trim().ToUpper() == commonObject.ContactInfo.Trim().ToUpper())
                             {
-                                using (NMSCont newOff = GetRecordData())
-                                {
-                                    commonObjList1.Add(newOff);
-                                }
+                                commonObjList1.Add(GetRecordData());
                             }
                             else
                             {
@@ -413,11 +398,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private NMSCont GetRecordData()
         {
-            using (NMSCont commonObject = new NMSCont())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            NMSCont commonObject = new NMSCont();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
