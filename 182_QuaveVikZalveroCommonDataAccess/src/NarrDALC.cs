@@ -110,7 +110,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
 
                     if (keyNumber == -1) {
-                        using (Narr rec = GetRecordData()) { returnList.Add(rec); }
+                        returnList.Add(GetRecordData());
                     } else if (keyNumber == 0) { //Get all the NARR records with this CASENUM.
                         // Comparisons ignore case and surrounding spaces.
                         if (tempRecord.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper()) {
@@ -121,7 +121,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             } else if (tempRecord.Seq.Trim().ToUpper() != commonObject.Seq.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.Seq.Trim())) {
                                 startReturningRecords = false;
                             } else {
-                                using (Narr rec = GetRecordData()) { returnList.Add(rec); }
+                                returnList.Add(GetRecordData());
                             }
                         } else {
                             startReturningRecords = false;
@@ -191,11 +191,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         }
 
         private Narr GetRecordData() {
-            using (Narr tempData = new Narr()) {
-                tempData.tRecBuffer = _datFile.Record.ValueRaw;
+            Narr tempData = new Narr();
+            tempData.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return tempData;
-            }
+            return tempData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Narr commonObject, short keyNumber = 0) {
