@@ -115,10 +115,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newRecord = GetRecordData())
-                            {
-                                records.Add(newRecord);
-                            }
+                            var listRecord = GetRecordData();
+                            records.Add(listRecord);
                             break;
                         case 0:
                             // Matches are trimmed and case-insensitive. A blank ID or Seq in
@@ -136,10 +134,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newRecord = GetRecordData())
-                                    {
-                                        records.Add(newRecord);
-                                    }
+                                    var newRecord = GetRecordData();
+                                    records.Add(newRecord);
                                 }
                             }
                             else
@@ -214,11 +210,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
         private NarrHead GetRecordData()
         {
-            using (var newRecord = new NarrHead())
-            {
-                newRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return newRecord;
-            }
+            var newRecord = new NarrHead();
+            newRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return newRecord;
         }
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref NarrHead commonObject, short keyNumber = 0)
 		{
