@@ -132,7 +132,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (var recordData = GetRecordData())
+                        var recordData = GetRecordData();
                         {
                             resultList.Add(recordData);
                         }
@@ -158,7 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var recordData = GetRecordData())
+                                var recordData = GetRecordData();
                                 {
                                     resultList.Add(recordData);
                                 }
@@ -246,7 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         // -- Private Methods --
         private NextNum GetRecordData()
         {
-            using (var returnObject = new NextNum())
+            var returnObject = new NextNum();
             {
                 returnObject.tRecBuffer = _datFile.Record.ValueRaw;
                 return returnObject;
