@@ -312,10 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //all records
-                            using (Nibrs recordData = GetRecordData())
-                            {
-                                data.Add(recordData);
-                            }
+                            data.Add(GetRecordData());
                             break;
                         // The first key column must always match; the second is compared only when
                         // the caller filled it in. Both sides are trimmed and upper-cased, so
@@ -335,10 +332,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Nibrs recordData = GetRecordData())
-                                    {
-                                        data.Add(recordData);
-                                    }
+                                    data.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -357,10 +351,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Nibrs recordData = GetRecordData())
-                                    {
-                                        data.Add(recordData);
-                                    }
+                                    data.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -378,10 +369,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Nibrs recordData = GetRecordData())
-                                    {
-                                        data.Add(recordData);
-                                    }
+                                    data.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -399,10 +387,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Nibrs recordData = GetRecordData())
-                                    {
-                                        data.Add(recordData);
-                                    }
+                                    data.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -564,11 +549,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Nibrs GetRecordData()
         {
-            using (Nibrs newData = new Nibrs())
-            {
-                newData.tRecBuffer = _datFile.Record.ValueRaw;
-                return newData;
-            }
+            Nibrs newData = new Nibrs();
+            newData.tRecBuffer = _datFile.Record.ValueRaw;
+            return newData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Nibrs commonObject, short keyNumber = _keyNumberDefault)
