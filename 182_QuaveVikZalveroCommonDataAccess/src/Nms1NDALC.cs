@@ -115,10 +115,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var cRecord = GetRecordData())
-                            {
-                                xRetVal.Add(cRecord);
-                            }
+                            xRetVal.Add(GetRecordData());
                             break;
                         // Key 0 starts at the first key at or after the given SSN. The scan ends
                         // at the first record whose SSN differs, or whose ORI or Seq differ while
@@ -142,10 +139,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var cRecord = GetRecordData())
-                                    {
-                                        xRetVal.Add(cRecord);
-                                    }
+                                    xRetVal.Add(GetRecordData());
                                 }
                             }
                             else
@@ -231,11 +225,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Nms1N GetRecordData()
         {
-            using (var cRet = new Nms1N())
-            {
-                cRet.tRecBuffer = _datFile.Record.ValueRaw;
-                return cRet;
-            }
+            var cRet = new Nms1N();
+            cRet.tRecBuffer = _datFile.Record.ValueRaw;
+            return cRet;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Nms1N commonObject, short keyNumber = 0)
