@@ -512,10 +512,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (Nms2a record = GetRecordData())
-                            {
-                                list.Add(record);
-                            }
+                            list.Add(GetRecordData());
 
                             break;
                         }
@@ -552,10 +549,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Nms2a record = GetRecordData())
-                                {
-                                    list.Add(record);
-                                }
+                                list.Add(GetRecordData());
 
                                 break;
                             }
@@ -580,10 +574,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Nms2a record = GetRecordData())
-                                {
-                                    list.Add(record);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -805,12 +796,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The buffer copy is taken from the current record. It must be called while the file
             // is still positioned on the record being listed.
-            using (var commonObject = new Nms2a())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            var commonObject = new Nms2a();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return commonObject;
-            }
+            return commonObject;
         }
 
         #endregion
