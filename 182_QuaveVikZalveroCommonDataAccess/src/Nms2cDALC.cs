@@ -260,8 +260,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Nms2c nms2c = GetRecordData())
                             {
+                                Nms2c nms2c = GetRecordData();
                                 list.Add(nms2c);
                             }
                             break;
@@ -273,10 +273,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // that differs ends the search.
                             if (nms2cObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Nms2c nms2c = GetRecordData())
-                                {
-                                    list.Add(nms2c);
-                                }
+                                Nms2c nms2c = GetRecordData();
+                                list.Add(nms2c);
                             }
                             else
                             {
@@ -412,11 +410,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>  Nms2c object representation of the current data file record.</returns>
         private Nms2c GetRecordData()
         {
-            using (var commonObject = new Nms2c())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new Nms2c();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
