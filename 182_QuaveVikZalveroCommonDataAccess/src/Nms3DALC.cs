@@ -326,10 +326,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     case -1:
                         // Add current record to result list
-                        using (Nms3 recordData = GetRecordData())
-                        {
-                            resultList.Add(recordData);
-                        }
+                        resultList.Add(GetRecordData());
                         break;
 
 // ------ SSN
@@ -349,10 +346,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else
                             {
                                 // Add current record to result list
-                                using (Nms3 recordData = GetRecordData())
-                                {
-                                    resultList.Add(recordData);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                         }
                         else
@@ -368,10 +362,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         if (tempCommonObject.Make.Trim().ToUpper() == commonObject.Make.Trim().ToUpper())
                         {
                             // Add current record to result list
-                            using (Nms3 recordData = GetRecordData())
-                            {
-                                resultList.Add(recordData);
-                            }
+                            resultList.Add(GetRecordData());
                         }
                         else
                         {
@@ -386,10 +377,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         if (tempCommonObject.Color1.Trim().ToUpper() == commonObject.Color1.Trim().ToUpper())
                         {
                             // Add current record to result list
-                            using (Nms3 recordData = GetRecordData())
-                            {
-                                resultList.Add(recordData);
-                            }
+                            resultList.Add(GetRecordData());
                         }
                         else
                         {
@@ -419,10 +407,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else
                             {
                                 // Add current record to result list
-                                using (Nms3 recordData = GetRecordData())
-                                {
-                                    resultList.Add(recordData);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                         }
                         else
@@ -452,10 +437,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else
                             {
                                 // Add current record to result list
-                                using (Nms3 recordData = GetRecordData())
-                                {
-                                    resultList.Add(recordData);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                         }
                         else
@@ -626,7 +608,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Each call gives a new object, so each list entry is a separate object from the one
             // read next.
-            using (Nms3 returnValue = new Nms3())
+            Nms3 returnValue = new Nms3();
             {
                 returnValue.tRecBuffer = _datFile.Record.ValueRaw;
                 return returnValue;
