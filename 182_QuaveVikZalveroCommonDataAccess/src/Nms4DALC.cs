@@ -234,10 +234,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Nms4 commonObjectToAdd = GetRecordData())
-                            {
-                                commonObjectList.Add(commonObjectToAdd);
-                            }
+                            Nms4 commonObjectToAdd = GetRecordData();
+                            commonObjectList.Add(commonObjectToAdd);
                             break;
                         // Key 0 stops at the first record whose SSN differs. It also stops at the
                         // first record whose associate differs, unless the search associate is
@@ -259,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Nms4 commonObjectToAdd = GetRecordData())
-                                    {
-                                        commonObjectList.Add(commonObjectToAdd);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -276,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (dataItem.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Nms4 commonObjectToAdd = GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectToAdd);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
                             else
                             {
@@ -295,10 +287,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (Nms4 commonObjectToAdd = GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectToAdd);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
                             break;
                         // Key numbers above 2 pass the first range check. They are rejected only
@@ -428,12 +417,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>New Nms4 object containing all of the data members of the row buffer</returns>
         private Nms4 GetRecordData()
         {
-            using (Nms4 newCO = new Nms4())
-            {
-                // The object is filled from whatever record the file was last positioned on.
-                newCO.tRecBuffer = _datFile.Record.ValueRaw;
-                return newCO;
-            }
+            Nms4 newCO = new Nms4();
+            // The object is filled from whatever record the file was last positioned on.
+            newCO.tRecBuffer = _datFile.Record.ValueRaw;
+            return newCO;
         }
 
         /// <summary>
