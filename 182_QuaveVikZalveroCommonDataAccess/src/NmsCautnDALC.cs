@@ -224,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             // Each stored row is built from the file's current buffer, not from
                             // the temporary record used for matching.
-                            using (NmsCautn newRec = GetRecordData())
-                            {
-                                dataRows.Add(newRec);
-                            }
+                            dataRows.Add(GetRecordData());
                             break;
 
                             #region Case: CAUT_KEY_NORM
@@ -259,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (NmsCautn newRec = GetRecordData())
-                                {
-                                    dataRows.Add(newRec);
-                                }
+                                dataRows.Add(GetRecordData());
                             }
                             else
                             {
@@ -275,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)NmsCautnKey.CAUT_KEY_SSN:
                             if (record.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (NmsCautn newRec = GetRecordData())
-                                {
-                                    dataRows.Add(newRec);
-                                }
+                                dataRows.Add(GetRecordData());
                             }
                             else
                             {
@@ -299,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (NmsCautn newRec = GetRecordData())
-                                {
-                                    dataRows.Add(newRec);
-                                }
+                                dataRows.Add(GetRecordData());
                             }
                             else
                             {
@@ -315,10 +303,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)NmsCautnKey.CAUT_KEY_GUID:
                             if (record.CautionGUID.Trim().ToUpper() == commonObject.CautionGUID.Trim().ToUpper())
                             {
-                                using (NmsCautn newRec = GetRecordData())
-                                {
-                                    dataRows.Add(newRec);
-                                }
+                                dataRows.Add(GetRecordData());
                             }
                             else
                             {
@@ -452,12 +437,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The NmsCautn object converted from the data in the DAT file record.</returns>
         private NmsCautn GetRecordData()
         {
-            using (NmsCautn commonObject = new NmsCautn())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            NmsCautn commonObject = new NmsCautn();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return commonObject;
-            }
+            return commonObject;
         }
 
         /// <summary>
