@@ -103,7 +103,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				switch (keyNumber)
 				{
 					case -1:
-					using (var recData = GetRecordData()) {
+					{ var recData = GetRecordData();
 					returnValue.Add(recData);
 					}
 					break;	
@@ -125,7 +125,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							keepLooking = false;
 							break;
 						}
-						using (var recData = GetRecordData()) {
+						{ var recData = GetRecordData();
 						returnValue.Add(recData);
 						}
 					}
@@ -149,7 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							keepLooking = false;
 							break;
 						}
-						using (var recData = GetRecordData()) {
+						{ var recData = GetRecordData();
 						returnValue.Add(recData);
 						}
 					}
@@ -216,7 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 		QuaveVik.Zalvero.Common.Objects.Nodes GetRecordData()
 		{
-			using (var recordObject = new QuaveVik.Zalvero.Common.Objects.Nodes()) {
+			{ var recordObject = new QuaveVik.Zalvero.Common.Objects.Nodes();
 			recordObject.tRecBuffer = _datFile.Record.ValueRaw;
 			return recordObject;
 			}
