@@ -302,10 +302,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (NoteHead datum = GetRecordData())
-							{
-								returnList.Add(datum);
-							}
+							returnList.Add(GetRecordData());
 							break;
 						case 0:
 							// Key 0 groups by ID. With a blank Seq every record for the ID is
@@ -320,10 +317,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (NoteHead datum = GetRecordData())
-									{
-										returnList.Add(datum);
-									}
+									returnList.Add(GetRecordData());
 								}
 							}
 							else
@@ -336,10 +330,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// and surrounding spaces.
 							if (nextData.NoteDate.Trim().ToUpper() == commonObject.NoteDate.Trim().ToUpper())
 							{
-								using (NoteHead datum = GetRecordData())
-								{
-									returnList.Add(datum);
-								}
+								returnList.Add(GetRecordData());
 							}
 							else
 							{
@@ -351,10 +342,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// case and surrounding spaces.
 							if (nextData.FollowUpDate.Trim().ToUpper() == commonObject.FollowUpDate.Trim().ToUpper())
 							{
-								using (NoteHead datum = GetRecordData())
-								{
-									returnList.Add(datum);
-								}
+								returnList.Add(GetRecordData());
 							}
 							else
 							{
@@ -482,11 +470,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private NoteHead GetRecordData()
 		{
-			using (NoteHead returnData = new NoteHead())
-			{
-				returnData.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnData;
-			}
+			NoteHead returnData = new NoteHead();
+			returnData.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnData;
 		}	//	end getRecordData
 
 		/// <summary>
