@@ -203,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // Unsorted - this is default and all records, so we don't need an equality check
-                            using (Notes tempCurrentRecord = GetRecordData())
-                            {
-                                tempRecords.Add(tempCurrentRecord);
-                            }
+                            tempRecords.Add(GetRecordData());
                             break;
                         case Key0KeyNum: // Key0 - ID + LocationNum + ContactNum + NoteDate + Reason + Seq
                             // Key 0 listing stops at the first record whose ID differs, or whose
@@ -245,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     tempValid = false;
                                     break;
                                 }
-                                using (Notes tempCurrentRecord = GetRecordData())
-                                {
-                                    tempRecords.Add(tempCurrentRecord);
-                                }
+                                tempRecords.Add(GetRecordData());
                             }
                             else
                             {
@@ -260,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // matches only blank follow-up dates.
                             if (tempCandidateRecord.FollowUpDate.Trim().ToUpper() == commonObject.FollowUpDate.Trim().ToUpper())
                             {
-                                using (Notes tempCurrentRecord = GetRecordData())
-                                {
-                                    tempRecords.Add(tempCurrentRecord);
-                                }
+                                tempRecords.Add(GetRecordData());
                             }
                             else
                             {
@@ -359,11 +350,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private Notes GetRecordData()
         {
-            using (Notes tempRecord = new Notes())
-            {
-                tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempRecord;
-            }
+            Notes tempRecord = new Notes();
+            tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempRecord;
         }
 
         /// <summary>
