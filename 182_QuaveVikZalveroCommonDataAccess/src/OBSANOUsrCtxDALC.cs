@@ -123,7 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (OBSANOUsrCtx ctx = GetRecordData())
+									OBSANOUsrCtx ctx = GetRecordData();
 									{
 										ctxs.Add(ctx);
 									}
@@ -141,7 +141,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					}
 					else
 					{
-						using (OBSANOUsrCtx recordData = GetRecordData())
+						OBSANOUsrCtx recordData = GetRecordData();
 						{
 							ctxs.Add(recordData);
 						}
@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		private OBSANOUsrCtx GetRecordData()
 		{
 			OBSANOUsrCtx obsaNoUsrCtx;
-			using (OBSANOUsrCtx ctx = new OBSANOUsrCtx())
+			OBSANOUsrCtx ctx = new OBSANOUsrCtx();
 			{
 				ctx.tRecBuffer = _datFile.Record.ValueRaw;
 				obsaNoUsrCtx = ctx;
