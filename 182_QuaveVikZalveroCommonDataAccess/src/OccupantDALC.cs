@@ -270,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Take all records into account
-                            using (Occupant defaultObject = GetRecordData())
-                            {
-                                returnList.Add(defaultObject);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0:
                             // Take only those records that match the IncidentNum.
@@ -293,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Occupant exposureSpecificObject = GetRecordData())
-                                    {
-                                        returnList.Add(exposureSpecificObject);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -455,11 +449,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Occupant GetRecordData()
         {
-            using (Occupant newOccupant = new Occupant())
-            {
-                newOccupant.tRecBuffer = _datFile.Record.ValueRaw;
-                return newOccupant;
-            }
+            Occupant newOccupant = new Occupant();
+            newOccupant.tRecBuffer = _datFile.Record.ValueRaw;
+            return newOccupant;
         }
 
         /// <summary>
