@@ -168,10 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 switch (keyNumber)
                 {
                     case -1:
-                        using (OffenQst outOffenQst = GetRecordData())
-                        {
-                            commonObjectList.Add(outOffenQst);
-                        }
+                        commonObjectList.Add(GetRecordData());
                         break;
                     case 0:
                         // Fields are compared trimmed and without regard to case, so "ab " matches
@@ -193,10 +190,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 continueOperation = false;
                                 break;
                             }
-                            using (OffenQst outOffenQst = GetRecordData())
-                            {
-                                commonObjectList.Add(outOffenQst);
-                            }
+                            commonObjectList.Add(GetRecordData());
                         }
                         else
                         {
@@ -290,11 +284,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
     private OffenQst GetRecordData()
     {
-        using (OffenQst outOffenQst = new OffenQst())
-        {
-            outOffenQst.tRecBuffer = _datFile.Record.ValueRaw;
-            return outOffenQst;
-        }
+        OffenQst outOffenQst = new OffenQst();
+        outOffenQst.tRecBuffer = _datFile.Record.ValueRaw;
+        return outOffenQst;
     }
     private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref OffenQst commonObject, Int16 keyNumber = 0)
     {
