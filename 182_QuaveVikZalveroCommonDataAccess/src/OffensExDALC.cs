@@ -148,10 +148,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (OffensEx NewRecord = GetRecordData())
-                            {
-                                list.Add( NewRecord );
-                            }
+                            list.Add( GetRecordData() );
                             break;
                         case 0:
                             if (tempObject.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
@@ -159,10 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (tempObject.Seq.Trim().ToUpper() == commonObject.Seq.Trim().ToUpper() ||
                                     string.IsNullOrEmpty(commonObject.Seq.Trim()))
                                 {
-                                    using (OffensEx NewRecord = GetRecordData())
-                                    {
-                                        list.Add( NewRecord );
-                                    }
+                                    list.Add( GetRecordData() );
                                 }
                                 else
                                 {
@@ -177,10 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tempObject.OffenseGUID.Trim().ToUpper() == commonObject.OffenseGUID.Trim().ToUpper())
                             {
-                                using (OffensEx NewRecord = GetRecordData())
-                                {
-                                    list.Add( NewRecord );
-                                }
+                                list.Add( GetRecordData() );
                             }
                             else
                             {
@@ -190,10 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (tempObject.SmartCode.Trim().ToUpper() == commonObject.SmartCode.Trim().ToUpper())
                             {
-                                using (OffensEx NewRecord = GetRecordData())
-                                {
-                                    list.Add( NewRecord );
-                                }
+                                list.Add( GetRecordData() );
                             }
                             else
                             {
@@ -203,10 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (tempObject.SIN.Trim().ToUpper() == commonObject.SIN.Trim().ToUpper())
                             {
-                                using (OffensEx NewRecord = GetRecordData())
-                                {
-                                    list.Add( NewRecord );
-                                }
+                                list.Add( GetRecordData() );
                             }
                             else
                             {
@@ -222,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     commonObject.FinalPrintTime.Trim().ToUpper() ||
                                     string.IsNullOrEmpty(commonObject.FinalPrintTime.Trim()))
                                 {
-                                    using (OffensEx NewRecord = GetRecordData())
-                                    {
-                                        list.Add( NewRecord );
-                                    }
+                                    list.Add( GetRecordData() );
                                 }
                                 else
                                 {
@@ -249,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (tempObject.Seq.Trim().ToUpper() == commonObject.Seq.Trim().ToUpper() ||
                                         string.IsNullOrEmpty(commonObject.Seq.Trim()))
                                     {
-                                        using (OffensEx NewRecord = GetRecordData())
-                                        {
-                                            list.Add( NewRecord );
-                                        }
+                                        list.Add( GetRecordData() );
                                     }
                                     else
                                     {
@@ -276,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (tempObject.SIN.Trim().ToUpper() == commonObject.SIN.Trim().ToUpper() ||
                                     string.IsNullOrEmpty(commonObject.SIN.Trim()))
                                 {
-                                    using (OffensEx NewRecord = GetRecordData())
-                                    {
-                                        list.Add( NewRecord );
-                                    }
+                                    list.Add( GetRecordData() );
                                 }
                                 else
                                 {
@@ -373,11 +349,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private OffensEx GetRecordData()
         {
-            using (OffensEx NewRecord = new OffensEx())
-            {
-                NewRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return NewRecord;
-            }
+            OffensEx NewRecord = new OffensEx();
+            NewRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return NewRecord;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref OffensEx commonObject, short keyNumber = 0)
