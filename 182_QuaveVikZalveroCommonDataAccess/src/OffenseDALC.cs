@@ -156,8 +156,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Offense inputCmObject = GetRecordData())
                             {
+                                Offense inputCmObject = GetRecordData();
                                 result.Add(inputCmObject);
                             }
                             break;
@@ -178,8 +178,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyFieldMatch = false;
                                 break;
                             }
-                            using (Offense inputCmObject = GetRecordData())
                             {
+                                Offense inputCmObject = GetRecordData();
                                 result.Add(inputCmObject);
                             }
                             break;
@@ -189,8 +189,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyFieldMatch = false;
                                 break;
                             }
-                            using (Offense inputCmObject = GetRecordData())
                             {
+                                Offense inputCmObject = GetRecordData();
                                 result.Add(inputCmObject);
                             }
                             break;
@@ -206,8 +206,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyFieldMatch = false;
                                 break;
                             }
-                            using (Offense inputCmObject = GetRecordData())
                             {
+                                Offense inputCmObject = GetRecordData();
                                 result.Add(inputCmObject);
                             }
                             break;
@@ -223,8 +223,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyFieldMatch = false;
                                 break;
                             }
-                            using (Offense inputCmObject = GetRecordData())
                             {
+                                Offense inputCmObject = GetRecordData();
                                 result.Add(inputCmObject);
                             }
                             break;
@@ -241,8 +241,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyFieldMatch = false;
                                 break;
                             }
-                            using (Offense inputCmObject = GetRecordData())
                             {
+                                Offense inputCmObject = GetRecordData();
                                 result.Add(inputCmObject);
                             }
                             break;
@@ -325,11 +325,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Offense GetRecordData()
         {
-            using (Offense commonObject = new Offense())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Offense commonObject = new Offense();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
