@@ -171,8 +171,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch ( keyNumber )
                     {
                         case BtrKey.NonKeyed:
-                            using ( Officer outOfList = GetRecordData() )
                             {
+                                Officer outOfList = GetRecordData();
                                 returnValue.Add(outOfList);
                                 break;
                             }
@@ -199,8 +199,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordMatch = false;
                                     break;
                                 }
-                                using ( Officer outOfList = GetRecordData() )
                                 {
+                                    Officer outOfList = GetRecordData();
                                     returnValue.Add(outOfList);
                                     break;
                                 }
@@ -223,8 +223,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordMatch = false;
                                     break;
                                 }
-                                using ( Officer outOfList = GetRecordData() )
                                 {
+                                    Officer outOfList = GetRecordData();
                                     returnValue.Add(outOfList);
                                     break;
                                 }
@@ -253,8 +253,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordMatch = false;
                                     break;
                                 }
-                                using (Officer outOfList = GetRecordData())
                                 {
+                                    Officer outOfList = GetRecordData();
                                     returnValue.Add(outOfList);
                                     break;
                                 }
@@ -284,8 +284,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordMatch = false;
                                     break;
                                 }
-                                using (Officer outOfList = GetRecordData())
                                 {
+                                    Officer outOfList = GetRecordData();
                                     returnValue.Add(outOfList);
                                     break;
                                 }
@@ -359,11 +359,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Officer GetRecordData()
         {
-            using (var record = new Officer())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            var record = new Officer();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Officer commonObject, Int16 keyNumber = BtrKey.KeyZero)
