@@ -124,19 +124,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					if (keyNumber == -1)
 					{
-						using (Oldalarm addRec = GetRecordData())
-						{
-							returnList.Add(addRec);
-						}
+						returnList.Add(GetRecordData());
 					}
 					else if (keyNumber == 0)
 					{
 						if (tempTableRecord.E1.Trim().ToUpper() == commonObject.E1.Trim().ToUpper())
 						{
-							using (Oldalarm addRec = GetRecordData())
-							{
-								returnList.Add(addRec);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -220,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Oldalarm GetRecordData()
 		{
-			using (var tempTableRecord = new Oldalarm {tRecBuffer = _datFile.Record.ValueRaw})
-			{
-				return tempTableRecord;
-			}
+			return new Oldalarm {tRecBuffer = _datFile.Record.ValueRaw};
 		}
 
 		/// <summary>
@@ -336,10 +327,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public bool InsertOrUpdate(Oldalarm commonObject, Int16 keyNumber = 0)
 		{
 			var tmpCommonObject = new Oldalarm {tRecBuffer = commonObject.tRecBuffer};
+			var lookupObject = new Oldalarm {tRecBuffer = commonObject.tRecBuffer};
 
-			// Only this lookup's status chooses between Update and Insert. Because it runs on the
-			// caller's object, that object is cleared when no match is found.
-			if (Exists(ref commonObject, keyNumber))
+			// Only this lookup's status chooses between Update and Insert. It runs on a separate
+			// copy, so the caller's object is left as it was passed.
+			if (Exists(ref lookupObject, keyNumber))
 			{
 				return Update(ref tmpCommonObject) == BtrStatus.Ok;
 			}
