@@ -161,16 +161,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     // and no exception.
                     switch (keyNumber) {
                     case -1:
-                        using (var recordCopy = GetRecordData()) {
-                            objs.Add(recordCopy);
-                        }
+                        objs.Add(GetRecordData());
                         break;
                     case 0:
                         //Id not set, just match first value
                         if (dataRecord.E1.Trim().ToUpper() == commonObject.E1.Trim().ToUpper()) {
-                            using (var recordCopy = GetRecordData()) {
-                                objs.Add(recordCopy);
-                            }
+                            objs.Add(GetRecordData());
                         } else {
                             bRestrictionMatched = false;
                         }
@@ -251,10 +247,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <returns></returns>
         private Oldcomp GetRecordData() {
-            using (var data = new Oldcomp()) {
-                data.tRecBuffer = _datFile.Record.ValueRaw;
-                return data;
-            }
+            var data = new Oldcomp();
+            data.tRecBuffer = _datFile.Record.ValueRaw;
+            return data;
         }
 
         /// <summary>
