@@ -228,10 +228,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case GlobalKeys.ListKeyForPhysicalSequence:
 						{
-							using (Olddisp dataObject = GetRecordData()) // Create a copy of the current record in memory.
-							{
-								dataList.Add(dataObject); // Add this current row to the list
-							}
+							Olddisp dataObject = GetRecordData(); // Create a copy of the current record in memory.
+							dataList.Add(dataObject); // Add this current row to the list
 
 							break;
 						}
@@ -254,10 +252,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Olddisp dataObject = GetRecordData())
-									{
-										dataList.Add(dataObject); // Add this current row to the list
-									}
+									Olddisp dataObject = GetRecordData();
+									dataList.Add(dataObject); // Add this current row to the list
 								}
 							}
 							else
@@ -398,11 +394,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>The instance of the Data Object.</returns>
 		private Olddisp GetRecordData()
 		{
-			using (Olddisp dataObject = new Olddisp())
-			{
-				dataObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return dataObject;
-			}
+			Olddisp dataObject = new Olddisp();
+			dataObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return dataObject;
 		}
 
 		/// <summary>
