@@ -130,20 +130,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var data = GetRecordData())
-                            {
-                                retValue.Add(data);
-                            }
+                            retValue.Add(GetRecordData());
                             break;
 						// E1 is compared trimmed and case-insensitive, so the key 0 list is every
 						// record sharing the caller's E1, read in key order.
 						case 0:
                             if (row.E1.Trim().ToUpper() == commonObject.E1.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    retValue.Add(data);
-                                }
+                                retValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -229,7 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Oldlog GetRecordData()
         {
-            using (var retValue = new Oldlog())
+            var retValue = new Oldlog();
             {
                 retValue.tRecBuffer = _datFile.Record.ValueRaw;
                 return retValue;
