@@ -243,7 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // ends because fullKeyMatch is now false.
                                     break; //our keybuffer doesn't match the requested one.
                                 }
-                                using (Oldveh newObj = GetRecordData()) list.Add(newObj); //if we got a full key match
+                                list.Add(GetRecordData()); //if we got a full key match
                             }
                             else
                             {
@@ -253,7 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         case -1: //NOKEY, no need to compare, just add to the list!
-                            using (Oldveh newObj = GetRecordData()) list.Add(newObj);
+                            list.Add(GetRecordData());
                             break;
 
                         default:
@@ -375,11 +375,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Oldveh GetRecordData()
         {
-            using (Oldveh commonObject = new Oldveh())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Oldveh commonObject = new Oldveh();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Oldveh commonObject, Int16 keyNumber = 0)
