@@ -144,10 +144,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           switch( keyNumber )
           {
             case -1:
-              using( OtAvail tempObject2 = GetRecordData() )
-              {
-                retVal.Add(tempObject2);
-              }
+              retVal.Add(GetRecordData());
               break;
             case 0:
               // Fields are trimmed and upper-cased before comparing, so padding and letter case do
@@ -164,10 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   break;
                 }
 
-                using( OtAvail tempObject2 = GetRecordData() )
-                {
-                  retVal.Add(tempObject2);
-                }
+                retVal.Add(GetRecordData());
               }
               else
               {
@@ -177,10 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             case 1:
               if( tempObject.AvailDate.Trim().ToUpper() == commonObject.AvailDate.Trim().ToUpper() )
               {
-                using( OtAvail tempObject2 = GetRecordData() )
-                {
-                  retVal.Add(tempObject2);
-                }
+                retVal.Add(GetRecordData());
               }
               else
               {
@@ -277,11 +268,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     #region Private Helper Methods
     private OtAvail GetRecordData()
     {
-      using( OtAvail tempObject = new OtAvail() )
-      {
-        tempObject.tRecBuffer = _datFile.Record.ValueRaw;
-        return tempObject;
-      }
+      OtAvail tempObject = new OtAvail();
+      tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+      return tempObject;
     }
 
     private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref OtAvail commonObject, short keyNumber = (short)0)
