@@ -166,8 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newrec = GetRecordData())
-                                results.Add(newrec);
+                            results.Add(GetRecordData());
                             break;
                         case 0:
                             if (rec.JobType.Trim().ToUpper() == commonObject.JobType.Trim().ToUpper())
@@ -188,8 +187,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var newrec = GetRecordData())
-                                    results.Add(newrec);
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -199,8 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (rec.MultiCallDate.Trim().ToUpper() == commonObject.MultiCallDate.Trim().ToUpper())
                             {
-                                using (var newrec = GetRecordData())
-                                    results.Add(newrec);
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -282,8 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private OtMulti GetRecordData()
         {
-            using (var rec = new OtMulti() { tRecBuffer = _datFile.Record.ValueRaw })
-                return rec;
+            return new OtMulti() { tRecBuffer = _datFile.Record.ValueRaw };
         }
 
         /// <summary>
