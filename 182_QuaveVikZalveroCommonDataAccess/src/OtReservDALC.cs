@@ -125,7 +125,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     otReserv.tRecBuffer = this._datFile.Record.ValueRaw;
                     if (keyNumber == -1)
                     {
-                        using (OtReserv otRecordData = this.GetRecordData())
+                        OtReserv otRecordData = this.GetRecordData();
                         {
                             list.Add(otRecordData);
                         }
@@ -142,7 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (OtReserv otRecordData2 = this.GetRecordData())
+                                OtReserv otRecordData2 = this.GetRecordData();
                                 {
                                     list.Add(otRecordData2);
                                 }
@@ -231,7 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private OtReserv GetRecordData()
         {
-            using (OtReserv otReserv = new OtReserv())
+            OtReserv otReserv = new OtReserv();
             {
                 otReserv.tRecBuffer = this._datFile.Record.ValueRaw;
                 return otReserv;
