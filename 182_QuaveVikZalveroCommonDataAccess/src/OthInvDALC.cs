@@ -139,10 +139,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                         {
                             // We are going to get all records, regardless of the referenced object data; so we add it.
-                            using (OthInv item = GetRecordData())
-                            {
-                                dataList.Add(item);
-                            }
+                            dataList.Add(GetRecordData());
                             break;
                         }
                         case 0: // InvestigativeNum, Seq
@@ -173,10 +170,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                     // We found a record that matched our search criteria.
-                                    using (OthInv item = GetRecordData())
-                                    {
-                                        dataList.Add(item);
-                                    }
+                                    dataList.Add(GetRecordData());
                             } while (false);
                             break;
                         }
@@ -253,11 +247,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private OthInv GetRecordData()
         {
-            using (OthInv tempObject = new OthInv())
-            {
-                tempObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObject;
-            } // End of using() memory clean-up block.
+            OthInv tempObject = new OthInv();
+            tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObject;
         }
 
         /// <summary>
