@@ -257,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Other item = this.GetRecordData())
-							{
-								returnValue.Add(item);
-							}
+							returnValue.Add(this.GetRecordData());
 
 							break;
 
@@ -279,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Other item = this.GetRecordData())
-								{
-									returnValue.Add(item);
-								}
+								returnValue.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -295,10 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// Only PropertyCode is compared here; this key has no secondary field.
 							if (foundReference.PropertyCode.Trim().ToUpper() == commonObject.PropertyCode.Trim().ToUpper())
 							{
-								using (Other item = this.GetRecordData())
-								{
-									returnValue.Add(item);
-								}
+								returnValue.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -316,10 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									referenceFound = false;
 									break;
 								}
-								using (Other item = this.GetRecordData())
-								{
-									returnValue.Add(item);
-								}
+								returnValue.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -339,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Other item = this.GetRecordData())
-								{
-									returnValue.Add(item);
-								}
+								returnValue.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -368,10 +353,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Other item = this.GetRecordData())
-								{
-									returnValue.Add(item);
-								}
+								returnValue.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -397,10 +379,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Other item = this.GetRecordData())
-								{
-									returnValue.Add(item);
-								}
+								returnValue.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -538,11 +517,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Other GetRecordData()
         {
-			using (Other returnValue = new Other())
-            {
-                returnValue.tRecBuffer = this._datFile.Record.ValueRaw;
-                return returnValue;
-            }
+			Other returnValue = new Other();
+            returnValue.tRecBuffer = this._datFile.Record.ValueRaw;
+            return returnValue;
 		}
 
         /// <summary>
