@@ -242,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (PCaution commonObjectTS = this.GetRecordData())
-                                {
-                                    resultObjs.Add(commonObjectTS);
-                                }
+                                resultObjs.Add(this.GetRecordData());
                             }
                             break;
                         case 0:
@@ -293,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (PCaution commonObjectTS = this.GetRecordData())
-                                    {
-                                        resultObjs.Add(commonObjectTS);
-                                    }
+                                    resultObjs.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -316,10 +310,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (PCaution commonObjectTS = this.GetRecordData())
-                                    {
-                                        resultObjs.Add(commonObjectTS);
-                                    }
+                                    resultObjs.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -454,11 +445,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
          */
         private PCaution GetRecordData()
         {
-            using(PCaution recordData = new PCaution())
-            {
-                recordData.tRecBuffer = this._datFile.Record.ValueRaw;
-                return recordData;
-            }
+            PCaution recordData = new PCaution();
+            recordData.tRecBuffer = this._datFile.Record.ValueRaw;
+            return recordData;
         }
 
         //! Executes a given Btrieve get operation using the given common PCaution object and mapped for the given key.
