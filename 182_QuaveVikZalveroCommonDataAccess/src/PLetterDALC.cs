@@ -222,10 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1: //full table scan
-							using (PLetter recordDataObj = GetRecordData())
-							{
-								items.Add(recordDataObj);
-							}
+							items.Add(GetRecordData());
 							break;
 						case 0:
 					// Comparisons ignore case and surrounding spaces. Jur must always match. A
@@ -245,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							loopCriteriaMet = false;
 							break;
 						}
-						using (PLetter recordDataObj = GetRecordData())
-						{
-							items.Add(recordDataObj);
-						}
+						items.Add(GetRecordData());
 					}
 					else
 					{
@@ -260,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					// fields.
 					if (dataObjectTemp.LetterDate.Trim().ToUpper() == commonObject.LetterDate.Trim().ToUpper())
 					{
-						using (PLetter recordDataObj = GetRecordData())
-						{
-							items.Add(recordDataObj);
-						}
+						items.Add(GetRecordData());
 					}
 					else
 					{
@@ -386,11 +377,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private PLetter GetRecordData()
 		{
-			using (PLetter resultObject = new PLetter())
-			{
-				resultObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return resultObject;
-			}
+			PLetter resultObject = new PLetter();
+			resultObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return resultObject;
 		}
 
 		/// <summary>
