@@ -228,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (PNarr sqlRec = GetRecordData())
-                        {
-                            list.Add(sqlRec);
-                        }
+                        list.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -253,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (PNarr record = GetRecordData())
-                                {
-                                    list.Add(record);
-                                }
+                                list.Add(GetRecordData());
                             }
                         }
                         else
@@ -377,11 +371,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PNarr GetRecordData()
         {
-            using (PNarr narr = new PNarr())
-            {
-                narr.tRecBuffer = _datFile.Record.ValueRaw;
-                return narr;
-            }
+            PNarr narr = new PNarr();
+            narr.tRecBuffer = _datFile.Record.ValueRaw;
+            return narr;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PNarr commonObject, short keyNumber = 0)
