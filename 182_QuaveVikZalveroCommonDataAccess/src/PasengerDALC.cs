@@ -247,11 +247,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // ADD: All
                         case -1:
                             {
-                                using (Pasenger returnData = GetRecordData())
-                                {
-                                    resultList.Add(returnData);
-                                    break;
-                                } // using()
+                                Pasenger returnData = GetRecordData();
+                                resultList.Add(returnData);
+                                break;
                             }
                         case 0:
                             {
@@ -262,11 +260,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // does not match ends the list.
                                 if (localCommonObject.PassengerNum.Trim().ToUpper() == commonObject.PassengerNum.Trim().ToUpper())
                                 {
-                                    using (Pasenger returnData = GetRecordData())
-                                    {
-                                        resultList.Add(returnData);
-                                        break;
-                                    } // using()
+                                    Pasenger returnData = GetRecordData();
+                                    resultList.Add(returnData);
+                                    break;
                                 }
 
                                 // The GetNext below is still issued once more before the loop test
@@ -280,11 +276,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // Same rule for key 1, comparing TransPortNum.
                                 if (localCommonObject.TransPortNum.Trim().ToUpper() == commonObject.TransPortNum.Trim().ToUpper())
                                 {
-                                    using (Pasenger returnData = GetRecordData())
-                                    {
-                                        resultList.Add(returnData);
-                                        break;
-                                    } // using()
+                                    Pasenger returnData = GetRecordData();
+                                    resultList.Add(returnData);
+                                    break;
                                 }
 
                                 addRecord = false;
@@ -295,11 +289,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // Same rule for key 2, comparing SSN.
                                 if (localCommonObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                                 {
-                                    using (Pasenger returnData = GetRecordData())
-                                    {
-                                        resultList.Add(returnData);
-                                        break;
-                                    } // using()
+                                    Pasenger returnData = GetRecordData();
+                                    resultList.Add(returnData);
+                                    break;
                                 }
 
                                 addRecord = false;
@@ -443,12 +435,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Pasenger GetRecordData()
         {
-            using (Pasenger returnData = new Pasenger())
-            {
-                returnData.tRecBuffer = _datFile.Record.ValueRaw;
+            Pasenger returnData = new Pasenger();
+            returnData.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return returnData;
-            } // using()
+            return returnData;
         } // GetRecordData()
         /// <summary>
         /// Shared body of the read and step methods. commonObject must not be null, since its
