@@ -223,8 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // There is no key
-                            using (PatientD pd = GetRecordData())
-                                patients.Add(pd);
+                            patients.Add(GetRecordData());
                             break;
                         case 0: // Patient1
                             // Records come back in key order, so the first record whose trimmed,
@@ -242,8 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     add = false;
                                 }
                                 else
-                                    using (PatientD pd = GetRecordData())
-                                        patients.Add(pd);
+                                    patients.Add(GetRecordData());
                             }
                             else
                             {
@@ -262,8 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     add = false;
                                 }
                                 else
-                                    using (PatientD pd = this.GetRecordData())
-                                        patients.Add(pd);
+                                    patients.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -393,11 +390,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A PatientD instance object.</returns>
         private PatientD GetRecordData()
         {
-            using (PatientD pd = new PatientD())
-            {
-                pd.tRecBuffer = this._datFile.Record.ValueRaw;
-                return pd;
-            }
+            PatientD pd = new PatientD();
+            pd.tRecBuffer = this._datFile.Record.ValueRaw;
+            return pd;
         }
 
         /// <summary>
