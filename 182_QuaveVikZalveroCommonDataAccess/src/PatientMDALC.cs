@@ -250,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var clsCurrent = GetRecordData())
-                            {
-                                list.Add(clsCurrent);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -264,10 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 (rec.seq.Trim().ToUpper() == commonObject.seq.Trim().ToUpper() || "".Equals(commonObject.seq.Trim())))
 
                             {
-                                using (var clsCurrent = GetRecordData())
-                                {
-                                    list.Add(clsCurrent);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -285,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                  "".Equals(commonObject.name.Trim())))
 
                             {
-                                using (var clsCurrent = GetRecordData())
-                                {
-                                    list.Add(clsCurrent);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -421,11 +412,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>current reocrd data</returns>        
         private PatientM GetRecordData()
         {
-            using (var clsStreets = new PatientM())
-            {
-                clsStreets.tRecBuffer = _datFile.Record.ValueRaw;
-                return clsStreets;
-            }
+            var clsStreets = new PatientM();
+            clsStreets.tRecBuffer = _datFile.Record.ValueRaw;
+            return clsStreets;
         }
         
         /// <summary>
