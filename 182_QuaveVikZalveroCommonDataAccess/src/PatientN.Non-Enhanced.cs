@@ -208,7 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     {
                         case -1 :
                             // No match required, add the record.
-                            using (PatientN localNewRecord = GetRecordData()) { retVal.Add(localNewRecord); }
+                            retVal.Add(GetRecordData());
 
                             break;
                         case 0:
@@ -226,7 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     isMatched = false;
                                 }
                                 else {
-                                    using (PatientN localNewRecord = GetRecordData()) { retVal.Add(localNewRecord); }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
                             else {
@@ -326,10 +326,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         private PatientN GetRecordData() {
 
-            using (PatientN retval = new PatientN()) {
-                retval.tRecBuffer = _datFile.Record.ValueRaw;
-                return retval;
-            }
+            PatientN retval = new PatientN();
+            retval.tRecBuffer = _datFile.Record.ValueRaw;
+            return retval;
         }
 
         #endregion
