@@ -218,8 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1: //Get all records
-							using (PatientU recordData = GetRecordData())
-								tempList.Add(recordData);
+							tempList.Add(GetRecordData());
 							break;
 
 						case 0: // Key 0
@@ -238,8 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (PatientU recordData = GetRecordData())
-									tempList.Add(recordData);
+								tempList.Add(GetRecordData());
 							}
 							else
 								addResult = false;
@@ -265,8 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (PatientU recordData = GetRecordData())
-									tempList.Add(recordData);
+								tempList.Add(GetRecordData());
 							}
 							else
 								addResult = false;
@@ -383,11 +380,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private PatientU GetRecordData()
 		{
-			using (PatientU tempRecord = new PatientU())
-			{
-				tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempRecord;
-			}
+			PatientU tempRecord = new PatientU();
+			tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempRecord;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PatientU commonObject, Int16 keyNumber = 0)
