@@ -213,8 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newItem = GetRecordData())
-                                list.Add(newItem);
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             // Text is compared after Trim and ToUpper, so case and surrounding
@@ -230,16 +229,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 && !String.IsNullOrEmpty(commonObject.ID.Trim()))
                                 exit = false;
                             else
-                                using (var newItem = GetRecordData())
-                                    list.Add(newItem);
+                                list.Add(GetRecordData());
                             break;
                         case 1:
                             // Key 1 filters on AttendCode alone.
                             if (recData.AttendCode.Trim().ToUpper() != commonObject.AttendCode.Trim().ToUpper())
                                 exit = false;
                             else
-                                using (var newItem = GetRecordData())
-                                    list.Add(newItem);
+                                list.Add(GetRecordData());
                             break;
                         case 2:
                             // Key 2 filters on AttendCode and, when it is non-blank, on ID.
@@ -249,8 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 && !String.IsNullOrEmpty(commonObject.ID.Trim()))
                                 exit = false;
                             else
-                                using (var newItem = GetRecordData())
-                                    list.Add(newItem);
+                                list.Add(GetRecordData());
                             break;
                         // Key numbers above 2 are only rejected once a record has been read. If
                         // the starting lookup finds nothing, the empty list is returned without an
@@ -370,11 +366,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>   The record data. </returns>
         private PayAttCD GetRecordData()
         {
-            using (var newItem = new PayAttCD())
-            {
-                newItem.tRecBuffer = _datFile.Record.ValueRaw;
-                return newItem;
-            }
+            var newItem = new PayAttCD();
+            newItem.tRecBuffer = _datFile.Record.ValueRaw;
+            return newItem;
         }
 
         /// <summary>   Executes the btrieve get operation. </summary>
