@@ -186,19 +186,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var obj = GetRecordData())
-                            {
-                                retList.Add(obj);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         // Key 0 matches on PayCdElletecID alone and ends at the first different ID.
                         case 0:
                             if (record.PayCdElletecID.Trim().ToUpper() == commonObject.PayCdElletecID.Trim().ToUpper())
                             {
-                                using (var obj = GetRecordData())
-                                {
-                                    retList.Add(obj);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -236,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRecord = false;
                                     break;
                                 }
-                                using (var obj = GetRecordData())
-                                {
-                                    retList.Add(obj);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -270,10 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRecord = false;
                                     break;
                                 }
-                                using (var obj = GetRecordData())
-                                {
-                                    retList.Add(obj);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -300,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRecord = false;
                                     break;
                                 }
-                                using (var obj = GetRecordData())
-                                {
-                                    retList.Add(obj);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -422,11 +407,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private PayCdElletec GetRecordData()
         {
-            using (var obj = new PayCdElletec())
-            {
-                obj.tRecBuffer = _datFile.Record.ValueRaw;
-                return obj;
-            }
+            var obj = new PayCdElletec();
+            obj.tRecBuffer = _datFile.Record.ValueRaw;
+            return obj;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PayCdElletec commonObject, short keyNumber = 0)
