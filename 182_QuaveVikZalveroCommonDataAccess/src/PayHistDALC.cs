@@ -202,13 +202,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
                     switch(keyNumber) {
                         case -1:
-                            using (PayHist newObj = GetRecordData()) { objList.Add(newObj); }
+                            objList.Add(GetRecordData());
                             break;
                         case 0: //by payment ID
                             // Comparisons ignore surrounding blanks and letter case, so " ab"
                             // matches "AB".
                             if(tmpObj.PayId.Trim().ToUpper() == commonObject.PayId.Trim().ToUpper()) {
-                                using (PayHist newObj = GetRecordData()) { objList.Add(newObj); }
+                                objList.Add(GetRecordData());
                             } else { takeEm = false; }
                             break;
                         case 1: //by payment code
@@ -217,13 +217,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                 // one. A differing Casenum ends the walk rather than skipping the
                                 // record.
                                 if ((tmpObj.Casenum.Trim().ToUpper() != commonObject.Casenum.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.Casenum.Trim()))) { takeEm = false; } else {
-                                    using (PayHist newObj = GetRecordData()) { objList.Add(newObj); }
+                                    objList.Add(GetRecordData());
                                 }
                             } else { takeEm = false; }
                             break;
                         case 2: //by status date
                             if (tmpObj.StatusDate.Trim().ToUpper() == commonObject.StatusDate.Trim().ToUpper()) {
-                                using (PayHist newObj = GetRecordData()) { objList.Add(newObj); }
+                                objList.Add(GetRecordData());
                             } else { takeEm = false; }
                             break;
                         case 3: //by last notice
@@ -232,7 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                 // for key 1. It applies only when it is non-blank, and a mismatch
                                 // ends the walk.
                                 if ((tmpObj.LastNoticeDate.Trim().ToUpper() != commonObject.LastNoticeDate.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.LastNoticeDate.Trim()))) { takeEm = false; } else {
-                                    using (PayHist newObj = GetRecordData()) { objList.Add(newObj); }
+                                    objList.Add(GetRecordData());
                                 }
                             } else { takeEm = false; }
                             break;
@@ -338,10 +338,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <returns>The newly constructed encapsulated common record object</returns>
         private PayHist GetRecordData() {
-            using (PayHist newPayHist = new PayHist()) {
-                newPayHist.tRecBuffer = _datFile.Record.ValueRaw;
-                return newPayHist;
-            }
+            PayHist newPayHist = new PayHist();
+            newPayHist.tRecBuffer = _datFile.Record.ValueRaw;
+            return newPayHist;
         }
         
         /// <summary>
