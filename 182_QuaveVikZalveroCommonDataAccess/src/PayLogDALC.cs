@@ -221,8 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
           if(dataMatch)
           {
-            using (PayLog payLog = this.GetRecordData())
-              payLogList.Add(payLog);
+            payLogList.Add(this.GetRecordData());
           }
         }
 
@@ -320,13 +319,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     private PayLog GetRecordData()
     {
-      using (PayLog payLog = new PayLog())
-      {
-        // read the data retrieved through the btr api (the _datFile's sister object)
-        // into a custom (x12 knowledgeable) data object
-        payLog.tRecBuffer = this._datFile.Record.ValueRaw;
-        return payLog;
-      }
+      PayLog payLog = new PayLog();
+      // read the data retrieved through the btr api (the _datFile's sister object)
+      // into a custom (x12 knowledgeable) data object
+      payLog.tRecBuffer = this._datFile.Record.ValueRaw;
+      return payLog;
     }
 
     /// <summary>
