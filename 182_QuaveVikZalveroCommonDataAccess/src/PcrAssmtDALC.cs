@@ -182,8 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PcrAssmt currentDatum = GetRecordData())
-                                { foundList.Add(currentDatum); }
+                            foundList.Add(GetRecordData());
                             break;
                         
                         case 0:
@@ -197,8 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (currentDataObject.seq.Trim().ToUpper() != commonObject.seq.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.seq.Trim()))
                                     { compareSuccessful = false; break; }
 
-                                using (PcrAssmt currentDatum = GetRecordData())
-                                    { foundList.Add(currentDatum); }
+                                foundList.Add(GetRecordData());
                             }
                             else
                                 { compareSuccessful = false; }
@@ -214,8 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (currentDataObject.takenTime.Trim().ToUpper() != commonObject.takenTime.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.takenTime.Trim()))
                                     { compareSuccessful = false; break; }
 
-                                using (PcrAssmt currentDatum = GetRecordData())
-                                    { foundList.Add(currentDatum); }
+                                foundList.Add(GetRecordData());
                             }
                             else 
                                 { compareSuccessful = false; }
@@ -324,11 +321,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Record Parsing
         private PcrAssmt GetRecordData()
         {
-            using (PcrAssmt recordData = new PcrAssmt())
-            {
-                recordData.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordData;
-            }
+            PcrAssmt recordData = new PcrAssmt();
+            recordData.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PcrAssmt commonObject, Int16 keyNumber = 0)
