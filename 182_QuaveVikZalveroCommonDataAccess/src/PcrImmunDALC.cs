@@ -247,10 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (short)-1:
-                            using (PcrImmun newEntry = GetRecordData())
-                            {
-                                retList.Add(newEntry);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         case (short)0:
                             {
@@ -269,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (PcrImmun newEntry = GetRecordData())
-                                        {
-                                            retList.Add(newEntry);
-                                        }
+                                        retList.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -399,11 +393,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PcrImmun GetRecordData()
         {
-            using (PcrImmun commonObject = new PcrImmun())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            PcrImmun commonObject = new PcrImmun();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
