@@ -233,8 +233,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PcrInsur insert = GetRecordData())
                             {
+                                PcrInsur insert = GetRecordData();
                                 returnObject.Add(insert);
                             }
                             break;
@@ -251,10 +251,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 { getNextRec = false; }
                                 else
                                 {
-                                    using (PcrInsur insert = GetRecordData())
-                                    {
-                                        returnObject.Add(insert);
-                                    }
+                                    PcrInsur insert = GetRecordData();
+                                    returnObject.Add(insert);
                                 }
                             }
                             else
@@ -393,11 +391,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns the create class with the record data assigned from the Btrieve Record.</returns>
         private PcrInsur GetRecordData()
         {
-            using (PcrInsur currentRecord = new PcrInsur())
-            {
-                currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return currentRecord;
-            }
+            PcrInsur currentRecord = new PcrInsur();
+            currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return currentRecord;
         }
 
         /// <summary>
