@@ -214,7 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (PcrME recordObject = this.GetRecordData())
+                                PcrME recordObject = this.GetRecordData();
                                 {
                                     objectList.Add(recordObject);
                                 }
@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // GetGreaterOrEqual start, so the first mismatch ends the run.
                                 if (tmpObject.PcrNum.Trim().ToUpper() == commonObject.PcrNum.Trim().ToUpper())
                                 {
-                                    using (PcrME recordObject = this.GetRecordData())
+                                    PcrME recordObject = this.GetRecordData();
                                     {
                                         objectList.Add(recordObject);
                                     }
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The new object receives a copy of the file's current record buffer, not the buffer
             // of any caller object.
-            using (PcrME tmpObject = new PcrME())
+            PcrME tmpObject = new PcrME();
             {
                 tmpObject.tRecBuffer = base._datFile.Record.ValueRaw;
                 return tmpObject;
