@@ -231,9 +231,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PcrMed ti = GetRecordData())
-                                returnList.Add(ti);
-                                break;
+                            returnList.Add(GetRecordData());
+                            break;
                         case 0:
                             // Both sides are trimmed and compared without case, so " ab1" matches
                             // "AB1". A blank seq in commonObject matches every seq under the same
@@ -248,8 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (PcrMed ti = GetRecordData())
-                                    returnList.Add(ti);
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -365,11 +363,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PcrMed GetRecordData()
         {
-            using (PcrMed item = new PcrMed())
-            {
-                item.tRecBuffer = _datFile.Record.ValueRaw;
-                return item;
-            }
+            PcrMed item = new PcrMed();
+            item.tRecBuffer = _datFile.Record.ValueRaw;
+            return item;
         }
 
         /// <summary>
