@@ -136,13 +136,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         }
                         else
                         {
-                            using (PcrMedDv pcrMedDV = this.GetRecordData())
+                            PcrMedDv pcrMedDV = this.GetRecordData();
                             {
                                 list.Add(pcrMedDV);
                             }
                         }
                     }else{
-                        using (PcrMedDv pcrMedDV2 = this.GetRecordData())
+                        PcrMedDv pcrMedDV2 = this.GetRecordData();
                         {
                             list.Add(pcrMedDV2);
                         }
@@ -212,7 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PcrMedDv GetRecordData()
         {
-            using (PcrMedDv pcrMedDV = new PcrMedDv())
+            PcrMedDv pcrMedDV = new PcrMedDv();
             {
                 pcrMedDV.tRecBuffer = _datFile.Record.ValueRaw;
                 return pcrMedDV;
