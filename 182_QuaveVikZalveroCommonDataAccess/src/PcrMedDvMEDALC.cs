@@ -148,7 +148,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (PcrMedDvME newRecord = GetRecordData()) { retVals.Add(newRecord); }
+                            retVals.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -164,7 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     valid = false;
                                     break;
                                 }
-                                using (PcrMedDvME newRecord = GetRecordData()) { retVals.Add(newRecord); }
+                                retVals.Add(GetRecordData());
                             }
                             else
                             {
@@ -250,11 +250,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PcrMedDvME GetRecordData()
         {
-            using (PcrMedDvME recordToAdd = new PcrMedDvME())
-            {
-                recordToAdd.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordToAdd;
-            }
+            PcrMedDvME recordToAdd = new PcrMedDvME();
+            recordToAdd.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordToAdd;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PcrMedDvME commonObject, short keyNumber = 0)
