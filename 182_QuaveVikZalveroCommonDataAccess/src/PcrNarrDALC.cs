@@ -260,7 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     if (keyNumber == -1)
                     {
                         // No key number was specified.  Get the record and move on!
-						using (var addCommon = GetRecordData())
+						var addCommon = GetRecordData();
 						{
 						    commonObjects.Add(addCommon);							
 						}
@@ -289,7 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     else
                                     {
                                         // This is a match, get the data ...
-										using (var addCommon = GetRecordData())
+										var addCommon = GetRecordData();
 										{
 											commonObjects.Add(addCommon);
 										}
@@ -451,7 +451,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
 			// The object is built from the current record buffer of the open file, which is
 			// whatever the last read left there.
-			using(var common = new PcrNarr())
+			var common = new PcrNarr();
 			{
 				common.tRecBuffer = _datFile.Record.ValueRaw;			
 				return common;
