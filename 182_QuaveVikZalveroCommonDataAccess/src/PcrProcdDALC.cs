@@ -263,8 +263,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Retrieve the next record as we don't need to check anything
-                            using (PcrProcd tempList = this.GetRecordData())
                             {
+                                PcrProcd tempList = this.GetRecordData();
                                 recordList.Add(tempList);
                             }
                             break;
@@ -283,8 +283,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (PcrProcd tempList = this.GetRecordData())
                                     {
+                                        PcrProcd tempList = this.GetRecordData();
                                         recordList.Add(tempList);
                                     }
                                 }
@@ -314,8 +314,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (PcrProcd tempList = this.GetRecordData())
                                     {
+                                        PcrProcd tempList = this.GetRecordData();
                                         recordList.Add(tempList);
                                     }
                                 }
@@ -331,8 +331,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // values.
                             if (tempObject.procedureID.Trim().ToUpper() == commonObject.procedureID.Trim().ToUpper())
                             {
-                                using (PcrProcd tempList = this.GetRecordData())
                                 {
+                                    PcrProcd tempList = this.GetRecordData();
                                     recordList.Add(tempList);
                                 }
                             }
@@ -503,8 +503,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private PcrProcd GetRecordData()
         {
             // Builds a new PcrProcd from the record buffer left by the last successful read.
-            using (PcrProcd commonObject = new PcrProcd())
             {
+                PcrProcd commonObject = new PcrProcd();
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 return commonObject;
             }
