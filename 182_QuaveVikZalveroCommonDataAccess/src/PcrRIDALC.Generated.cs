@@ -192,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (var ts = GetRecordData())
-                        {
-                            returnList.Add(ts);
-                        }
+                        returnList.Add(GetRecordData());
                     }
                     else
                     {
@@ -207,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // "ab " matches a stored "AB".
                                 if (pcrObject.PcrNum.Trim().ToUpper() == commonObject.PcrNum.Trim().ToUpper())
                                 {
-                                    using (var ts = GetRecordData())
-                                    {
-                                        returnList.Add(ts);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -328,11 +322,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private PcrRI GetRecordData()
         {
-            using (var pcrRi = new PcrRI())
-            {
-                pcrRi.tRecBuffer = _datFile.Record.ValueRaw;
-                return pcrRi;
-            }
+            var pcrRi = new PcrRI();
+            pcrRi.tRecBuffer = _datFile.Record.ValueRaw;
+            return pcrRi;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PcrRI commonObject, short keyNumber = 0)
