@@ -263,8 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						// Get all IN THE FILE!
 						case -1:
-							using ( var object1 = GetRecordData() )
-								theList.Add( object1 );
+							theList.Add( GetRecordData() );
 							break;
 
 						// Get all IN THE GROUP!
@@ -275,8 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// stops at the first record with another pcrNum.
 							if ( tempObject.pcrNum.Trim().ToUpper() == commonObject.pcrNum.Trim().ToUpper() && ( tempObject.seq.Trim().ToUpper() == commonObject.seq.Trim().ToUpper() || String.IsNullOrEmpty( commonObject.seq.Trim() ) ) )
 							{
-								using ( var object1 = GetRecordData() )
-									theList.Add( object1 );
+								theList.Add( GetRecordData() );
 							}
 							else
 							{
@@ -296,8 +294,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								( tempObject.takenDate.Trim().ToUpper() == commonObject.takenDate.Trim().ToUpper() || String.IsNullOrEmpty( commonObject.takenDate.Trim() ) ) &&
 								( tempObject.takenTime.Trim().ToUpper() == commonObject.takenTime.Trim().ToUpper() || String.IsNullOrEmpty( commonObject.takenTime.Trim() ) ) )
 							{
-								using ( var object1 = GetRecordData() )
-									theList.Add( object1 );
+								theList.Add( GetRecordData() );
 							}
 							else
 							{
@@ -431,12 +428,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///
 		private PcrVital GetRecordData()
 		{
-			using ( var object1 = new PcrVital() )
-			{
-				object1.tRecBuffer = _datFile.Record.ValueRaw;
+			var object1 = new PcrVital();
+			object1.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return object1;
-			}
+			return object1;
 		}
 
 		/// <summary>
