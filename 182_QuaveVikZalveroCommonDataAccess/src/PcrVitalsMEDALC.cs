@@ -205,11 +205,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PcrVitalsME tmp = GetRecordData())
-                            {
-                                listAuditPcr.Add(tmp);
-                                break;
-                            }
+                            listAuditPcr.Add(GetRecordData());
+                            break;
                         case 0: //Def_Pcr_k0_PcrNum
                             if (tmpPcr.PcrNum.Trim().ToUpper() == commonObject.PcrNum.Trim().ToUpper())
                             {
@@ -222,11 +219,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     readNext = false;
                                     break;
                                 }
-                                using (PcrVitalsME tmp = GetRecordData())
-                                {
-                                    listAuditPcr.Add(tmp);
-                                    break;
-                                }
+                                listAuditPcr.Add(GetRecordData());
+                                break;
                             }
                             else
                             {
@@ -334,12 +328,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PcrVitalsME GetRecordData()
         {
-            using (PcrVitalsME tmp = new PcrVitalsME())
-            {
-                tmp.tRecBuffer = _datFile.Record.ValueRaw;
+            PcrVitalsME tmp = new PcrVitalsME();
+            tmp.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return tmp;
-            }
+            return tmp;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PcrVitalsME commonObject, Int16 keyNumber = 0)
