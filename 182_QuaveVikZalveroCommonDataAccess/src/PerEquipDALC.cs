@@ -182,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PerEquip _newPerEquip = GetRecordData())
-                            {
-                                retList.Add(_newPerEquip);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         case 0:
                             if (_tempPerEquip.ID.Trim().ToUpper() != commonObject.ID.Trim().ToUpper())
@@ -206,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (PerEquip _newPerEquip = GetRecordData())
-                            {
-                                retList.Add(_newPerEquip);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         case 1:
                             if (_tempPerEquip.IssueDate.Trim().ToUpper() != commonObject.IssueDate.Trim().ToUpper())
@@ -217,10 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 continueInLoop = false;
                                 break;
                             }
-                            using (PerEquip _newPerEquip = GetRecordData())
-                            {
-                                retList.Add(_newPerEquip);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         case 2:
                             if (_tempPerEquip.InspectDate.Trim().ToUpper() !=
@@ -229,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 continueInLoop = false;
                                 break;
                             }
-                            using (PerEquip _newPerEquip = GetRecordData())
-                            {
-                                retList.Add(_newPerEquip);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         case 3:
                             if (_tempPerEquip.ReturnDate.Trim().ToUpper() != commonObject.ReturnDate.Trim().ToUpper())
@@ -240,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 continueInLoop = false;
                                 break;
                             }
-                            using (PerEquip _newPerEquip = GetRecordData())
-                            {
-                                retList.Add(_newPerEquip);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         case 4:
                             if (_tempPerEquip.InventoryDate.Trim().ToUpper() !=
@@ -252,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 continueInLoop = false;
                                 break;
                             }
-                            using (PerEquip _newPerEquip = GetRecordData())
-                            {
-                                retList.Add(_newPerEquip);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         case 5:
                             if (_tempPerEquip.ExpireDate.Trim().ToUpper() != commonObject.ExpireDate.Trim().ToUpper())
@@ -263,10 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 continueInLoop = false;
                                 break;
                             }
-                            using (PerEquip _newPerEquip = GetRecordData())
-                            {
-                                retList.Add(_newPerEquip);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         // A key above 5 throws only once a record has been found. If the file
                         // yields nothing from the start position, an empty list comes back without
@@ -359,11 +338,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PerEquip GetRecordData()
         {
-            using (PerEquip _newPerEquip = new PerEquip())
-            {
-                _newPerEquip.tRecBuffer = _datFile.Record.ValueRaw;
-                return _newPerEquip;
-            }
+            PerEquip _newPerEquip = new PerEquip();
+            _newPerEquip.tRecBuffer = _datFile.Record.ValueRaw;
+            return _newPerEquip;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PerEquip commonObject,
