@@ -152,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var thisCommonObject = GetRecordData())
-                            {
-                                objectList.Add(thisCommonObject);
-                            }
+                            objectList.Add(GetRecordData());
                             break;
                         // Fields are compared trimmed and case-insensitively. ID must always
                         // match, while a blank Category or Seq matches any value. For example, ID
@@ -175,10 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var thisCommonObject = GetRecordData())
-                                {
-                                    objectList.Add(thisCommonObject);
-                                }
+                                objectList.Add(GetRecordData());
                             }
                             break;
                         case 1: // PerEventKey1  => EventDate 
@@ -188,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var thisCommonObject = GetRecordData())
-                                {
-                                    objectList.Add(thisCommonObject);
-                                }
+                                objectList.Add(GetRecordData());
                             }
                             break;
                         case 2: // PerEventKey2  => RenewalDate
@@ -201,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var thisCommonObject = GetRecordData())
-                                {
-                                    objectList.Add(thisCommonObject);
-                                }
+                                objectList.Add(GetRecordData());
                             }
                             break;
                         default:
@@ -298,11 +286,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private PerEvent GetRecordData()
         {
-            using (var thisCommonObject = new PerEvent())
-            {
-                thisCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return thisCommonObject;
-            }
+            var thisCommonObject = new PerEvent();
+            thisCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return thisCommonObject;
         }
         #endregion
         
