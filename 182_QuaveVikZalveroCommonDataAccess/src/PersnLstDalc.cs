@@ -178,18 +178,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber) {
 						// We're after 'all' the records, no extra key matching required.
 						case -1:
-							using (PersnLst data = GetRecordData()) {
-								commonObjects.Add(data);
-							}
+							commonObjects.Add(GetRecordData());
 							break;
 						// We're checking the "PersonNumKey" key for value in commonObject.
 						case 0:
 							// The match ignores surrounding spaces and case. For example, a stored
 							// PersonNum "AB  " matches a search value " ab".
 							if (workingCommonObject.PersonNum.Trim().ToUpper() == commonObject.PersonNum.Trim().ToUpper()) {
-								using (PersnLst data = GetRecordData()) {
-									commonObjects.Add(data);
-								}
+								commonObjects.Add(GetRecordData());
 							} else {
 								// Stopping here leaves the search value out of the next read, so a
 								// run of equal keys is returned as one list, and an empty list
@@ -200,9 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						// We're checking the "ForSSNKey" key for value in commonObject.
 						case 1:
 							if (workingCommonObject.ForSSN.Trim().ToUpper() == commonObject.ForSSN.Trim().ToUpper()) {
-								using (PersnLst data = GetRecordData()) {
-									commonObjects.Add(data);
-								}
+								commonObjects.Add(GetRecordData());
 							} else {
 								moveNextRecord = false;
 							}
@@ -210,9 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						// We're checking the "SSNKey" key for value in commonObject.
 						case 2:
 							if (workingCommonObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper()) {
-								using (PersnLst data = GetRecordData()) {
-									commonObjects.Add(data);
-								}
+								commonObjects.Add(GetRecordData());
 							} else {
 								moveNextRecord = false;
 							}
@@ -329,11 +321,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private PersnLst GetRecordData()
 		{
-			using (PersnLst commonObject = new PersnLst()) {
-				// load up the object with the record data
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			PersnLst commonObject = new PersnLst();
+			// load up the object with the record data
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		/// <summary>
