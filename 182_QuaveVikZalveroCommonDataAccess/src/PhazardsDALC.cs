@@ -244,10 +244,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (Phazards listRecord = GetRecordData())
-                                {
-                                    list.Add(listRecord);
-                                }
+                                list.Add(GetRecordData());
                                 break;
                             }
                         // All comparisons trim and upper-case both sides, so a stored "ab "
@@ -292,10 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 // Add the object to the return list.
-                                using (Phazards listRecord = GetRecordData())
-                                {
-                                    list.Add(listRecord);
-                                }
+                                list.Add(GetRecordData());
                                 break;
                             }
                         default:
@@ -431,11 +425,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Phazards GetRecordData()
         {
-            using (Phazards returnObject = new Phazards())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnObject;
-            }
+            Phazards returnObject = new Phazards();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnObject;
         }
 
         /// <summary>
