@@ -160,19 +160,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PolHead record = GetRecordData())
-                            {
-                                retlist.Add(record);
-                            }
+                            retlist.Add(GetRecordData());
                             break;
 
                         case 0:
                             if (tmpObj.PolicyNumber.Trim().ToUpper() == commonObject.PolicyNumber.Trim().ToUpper())
                             {
-                                using (PolHead record = GetRecordData())
-                                {
-                                    retlist.Add(record);
-                                }
+                                retlist.Add(GetRecordData());
                             }
                             else
                             {
@@ -183,10 +177,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tmpObj.EffectiveDate.Trim().ToUpper() == commonObject.EffectiveDate.Trim().ToUpper())
                             {
-                                using (PolHead record = GetRecordData())
-                                {
-                                    retlist.Add(record);
-                                }
+                                retlist.Add(GetRecordData());
                             }
                             else
                             {
@@ -197,10 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (tmpObj.ReviewDate.Trim().ToUpper() == commonObject.ReviewDate.Trim().ToUpper())
                             {
-                                using (PolHead record = GetRecordData())
-                                {
-                                    retlist.Add(record);
-                                }
+                                retlist.Add(GetRecordData());
                             }
                             else
                             {
@@ -222,10 +210,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (PolHead record = GetRecordData())
-                                    {
-                                        retlist.Add(record);
-                                    }
+                                    retlist.Add(GetRecordData());
                                 }
                             }
                             else
@@ -311,11 +296,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PolHead GetRecordData()
         {
-            using (PolHead record = new PolHead())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            PolHead record = new PolHead();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>
