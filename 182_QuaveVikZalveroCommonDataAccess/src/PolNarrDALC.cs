@@ -236,8 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PolNarr record = GetRecordData())
-                                records.Add(record);
+                            records.Add(GetRecordData());
                             break;
                         case 0:
                             // Both sides are trimmed and upper-cased, so "ab12 " in the file
@@ -263,8 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (PolNarr record = GetRecordData())
-                                    records.Add(record);
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -398,12 +396,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Reads whatever record the last Btrieve call left in the buffer, so it must run
             // before the next Get or Step moves the position.
-            using (PolNarr polNarr = new PolNarr())
-            {
-                polNarr.tRecBuffer = _datFile.Record.ValueRaw;
+            PolNarr polNarr = new PolNarr();
+            polNarr.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return polNarr;
-            }
+            return polNarr;
         }
 
         #endregion Record retrieval methods
