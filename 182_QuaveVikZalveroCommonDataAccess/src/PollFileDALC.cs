@@ -112,9 +112,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					currentCommonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 					switch (keyNumber) {
 						case -1:
-							using (Objects.PollFile row = this.GetRecordData()) {
-								list.Add (row);
-							}
+							list.Add (this.GetRecordData ());
 							break;
 						case 0:
 							// A record matches when Action is equal, when CaseNum is equal unless
@@ -129,9 +127,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								datesAreInRange = false;
 							} else
-								using (Objects.PollFile row = this.GetRecordData()) {
-								list.Add (row);//Got one.
-							}
+								list.Add (this.GetRecordData ());//Got one.
 							break;
 
 						default:
@@ -215,10 +211,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Objects.PollFile GetRecordData ()
 		{
-			using (var row = new Objects.PollFile ()) {
-				row.tRecBuffer = this._datFile.Record.ValueRaw;
-				return row;
-			}
+			var row = new Objects.PollFile ();
+			row.tRecBuffer = this._datFile.Record.ValueRaw;
+			return row;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation (BtrOpCode operation, ref Objects.PollFile commonObject, short keyNumber = 0)
