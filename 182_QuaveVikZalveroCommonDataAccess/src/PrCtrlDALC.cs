@@ -235,10 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Get records based on all values
                         case (short)eTableIndex.GetFirst:
-                            using (PrCtrl gtLtCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(gtLtCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
                             break;
 
                         // Get records based on PropertyNumber
@@ -248,10 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(indexCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
 
                             break;
 
@@ -267,10 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								validValue = false;
 								break;
 							}
-							using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-							{
-								returnObjects.Add(indexCommonObject);
-							}
+							returnObjects.Add((PrCtrl)this.GetRecordData());
 
 							break;
 
@@ -281,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(indexCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
 
                             break;
 
@@ -295,10 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(indexCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
 
                             break;
 
@@ -309,10 +294,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(indexCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
 
                             break;
 
@@ -323,10 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(indexCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
 
                             break;
 
@@ -337,10 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(indexCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
 
                             break;
 
@@ -351,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(indexCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
 
                             break;
 
@@ -365,10 +338,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            using (PrCtrl indexCommonObject = (PrCtrl)this.GetRecordData())
-                            {
-                                returnObjects.Add(indexCommonObject);
-                            }
+                            returnObjects.Add((PrCtrl)this.GetRecordData());
 
                             break;
                         default:
@@ -484,11 +454,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>PrCtrl Common Object Data</returns>
         private PrCtrl GetRecordData()
         {
-            using (PrCtrl tempCommonObject = new PrCtrl())
-            {
-                tempCommonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return tempCommonObject;
-            }
+            PrCtrl tempCommonObject = new PrCtrl();
+            tempCommonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return tempCommonObject;
         }
 
         /// <summary>
@@ -628,12 +596,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             PrCtrl tempObject = new PrCtrl();
             tempObject.tRecBuffer = commonObject.tRecBuffer;
-            if (this.Exists(ref commonObject, keyNumber))
+            if (this.Exists(ref tempObject, keyNumber))
             {
-                return this.Update(ref tempObject) == BtrStatus.NormalCompletion;
+                return this.Update(ref commonObject) == BtrStatus.NormalCompletion;
             }
             else
-                return this.Insert(ref tempObject) == BtrStatus.NormalCompletion;
+                return this.Insert(ref commonObject) == BtrStatus.NormalCompletion;
         }
         #endregion
 
