@@ -256,7 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case -1:
 						{
 							// Get the record data
-							using (var result = GetRecordData())
+							var result = GetRecordData();
 							{
 								// Add the object to the list.
 								commonList.Add(result);
@@ -290,7 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								else
 								{
 									// Get the record data
-									using (var result = GetRecordData())
+									var result = GetRecordData();
 									{
 										// Add the object to the list.
 										commonList.Add(result);
@@ -317,7 +317,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							if (newCommonObject.StorageID.Trim().ToUpper() == commonObject.StorageID.Trim().ToUpper())
 							{
 								// Get the record data
-								using (var result = GetRecordData())
+								var result = GetRecordData();
 								{
 									// Add the object to the list.
 									commonList.Add(result);
@@ -491,7 +491,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		private PrTrack GetRecordData()
 		{
 			// Special case method returns a created object
-			using (var newCommonObject = new PrTrack())
+			var newCommonObject = new PrTrack();
 			{
 				// Assign the buffer.
 				newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
