@@ -321,10 +321,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Builds a separate object from the current buffer for the list instead of
                         // adding currentRecord.
-                        using (PresHist record = GetRecordData())
-                        {
-                            returnList.Add(record);
-                        }
+                        PresHist record = GetRecordData();
+                        returnList.Add(record);
                     }
 
                 }
@@ -467,13 +465,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private PresHist GetRecordData()
         {
             //  Build object from current record
-            using (PresHist currentRecord = new PresHist())
-            {
-                // Takes the raw buffer of whatever record the file is positioned on at the time of
-                // the call.
-                currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return currentRecord;
-            }
+            PresHist currentRecord = new PresHist();
+            // Takes the raw buffer of whatever record the file is positioned on at the time of
+            // the call.
+            currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return currentRecord;
         }
 
         //-----------------------------------------------------------------------------------------------------------
