@@ -122,8 +122,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case (short)_DATIndexes.IndexKeyType.AllRecords:
-							using (var recordData = GetRecordData())
 							{
+								var recordData = GetRecordData();
 								list.Add(recordData);
 							}
 							break;
@@ -132,8 +132,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// case differences still count as a match.
 							if (tmpObj.PriorNmsGuid.Trim().ToUpper() == commonObject.PriorNmsGuid.Trim().ToUpper())
 							{
-								using (var recordData = GetRecordData())
 								{
+									var recordData = GetRecordData();
 									list.Add(recordData);
 								}
 							}
@@ -145,8 +145,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case (short)_DATIndexes.IndexKeyType.PriorSSN:
 							if (tmpObj.PriorSSN.Trim().ToUpper() == commonObject.PriorSSN.Trim().ToUpper())
 							{
-								using (var recordData = GetRecordData())
 								{
+									var recordData = GetRecordData();
 									list.Add(recordData);
 								}
 							}
@@ -158,8 +158,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case (short)_DATIndexes.IndexKeyType.PriorLastname:
 							if (tmpObj.PriorLastname.Trim().ToUpper() == commonObject.PriorLastname.Trim().ToUpper())
 							{
-								using (var recordData = GetRecordData())
 								{
+									var recordData = GetRecordData();
 									list.Add(recordData);
 								}
 							}
@@ -171,8 +171,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case (short)_DATIndexes.IndexKeyType.PriorAliasSSN:
 							if (tmpObj.PriorAliasSSN.Trim().ToUpper() == commonObject.PriorAliasSSN.Trim().ToUpper())
 							{
-								using (var recordData = GetRecordData())
 								{
+									var recordData = GetRecordData();
 									list.Add(recordData);
 								}
 							}
@@ -255,11 +255,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private PriorNms GetRecordData()
 		{
-			using (var tmpObj = new PriorNms())
-			{
-				tmpObj.tRecBuffer = _datFile.Record.ValueRaw;
-				return tmpObj;
-			}
+			var tmpObj = new PriorNms();
+			tmpObj.tRecBuffer = _datFile.Record.ValueRaw;
+			return tmpObj;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid)
