@@ -131,10 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PrjGroup group2 = GetRecordData())
-                            {
-                                list.Add(group2);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -146,10 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (PrjGroup group3 = GetRecordData())
-                                {
-                                    list.Add(group3);
-                                }
+                                list.Add(GetRecordData());
                             }
                             break;
 
@@ -226,11 +220,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PrjGroup GetRecordData()
         {
-            using (PrjGroup group = new PrjGroup())
-            {
-                group.tRecBuffer = _datFile.Record.ValueRaw;
-                return group;
-            }
+            PrjGroup group = new PrjGroup();
+            group.tRecBuffer = _datFile.Record.ValueRaw;
+            return group;
         }
 
         /// <summary>
