@@ -179,8 +179,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tempCommonObject = GetRecordData())
                             {
+                                var tempCommonObject = GetRecordData();
                                 commonObjectList.Add(tempCommonObject);
                             }
                             break;
@@ -192,8 +192,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // at the first record that differs.
                             if (tempObject.PermitType.Trim().ToUpper() == commonObject.PermitType.Trim().ToUpper())
                             {
-                                using (var tempCommonObject = GetRecordData())
                                 {
+                                    var tempCommonObject = GetRecordData();
                                     commonObjectList.Add(tempCommonObject);
                                 }
                                 // This break leaves only the switch, so matchesSearch stays true
@@ -213,8 +213,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (tempObject.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() ||
                                     string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                 {
-                                    using (var tempCommonObject = GetRecordData())
                                     {
+                                        var tempCommonObject = GetRecordData();
                                         commonObjectList.Add(tempCommonObject);
                                     }
                                     break;
@@ -255,11 +255,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PrmtType GetRecordData()
         {
-            using (var commonObject = new PrmtType())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new PrmtType();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PrmtType commonObject, short keyNumber = 0)
