@@ -118,5 +118,27 @@ namespace Data.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AStateListWithABlankDepartmentFindsTheIncidentUnderEveryDepartment()
+        {
+            using (var sample = new TempSample())
+            {
+                string fileName = Path.Combine(sample.Folder, "DATA", "N5_MST_T.ZUR");
+                SampleBuilder.CreateFile(fileName, typeof(N5_MST_T), typeof(N5_MST_TDALC), new[] { "DeptState+DeptFDID+IncidentNum+Exposure", "ModifiedDate+ModifiedTime*" });
+                using (var dalc = new N5_MST_TDALC(fileName, "TESTER"))
+                {
+                    foreach (string key in new[] { "NY 11 100 0", "NY 11 200 0", "NY 22 100 1", "NY 33 100 0", "TX 44 100 0" })
+                    {
+                        string[] field = key.Split(' ');
+                        var record = new N5_MST_T { DeptState = field[0], DeptFDID = field[1], IncidentNum = field[2], Exposure = field[3] };
+                        Assert.Equal(BtrStatus.NoError, dalc.Insert(ref record));
+                    }
+
+                    var search = new N5_MST_T { DeptState = "NY", DeptFDID = "", IncidentNum = "100", Exposure = "0" };
+                    Assert.Equal(new[] { "11", "33" }, dalc.GetList(search, 0).ConvertAll(found => found.DeptFDID.Trim()));
+                }
+            }
+        }
     }
 }
