@@ -327,17 +327,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public bool InsertOrUpdate(Oldalarm commonObject, Int16 keyNumber = 0)
 		{
 			var tmpCommonObject = new Oldalarm {tRecBuffer = commonObject.tRecBuffer};
-			var lookupObject = new Oldalarm {tRecBuffer = commonObject.tRecBuffer};
 
-			// Only this lookup's status chooses between Update and Insert. It runs on a separate
-			// copy, so the caller's object is left as it was passed.
-			if (Exists(ref lookupObject, keyNumber))
+			// Only this lookup's status chooses between Update and Insert. It runs on a copy, so
+			// the caller's object is what gets written.
+			if (Exists(ref tmpCommonObject, keyNumber))
 			{
-				return Update(ref tmpCommonObject) == BtrStatus.Ok;
+				return Update(ref commonObject) == BtrStatus.Ok;
 			}
 			else
 			{
-				return Insert(ref tmpCommonObject) == BtrStatus.Ok;
+				return Insert(ref commonObject) == BtrStatus.Ok;
 			}
 		}
 
