@@ -134,10 +134,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (QuaveVik.Zalvero.Common.Objects.ProgHist addCommonObject = GetRecordData())
-                            {
-                                tempList.Add(addCommonObject);
-                            }
+                            tempList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -145,10 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // ab12 " in the criteria matches "AB12" in the file.
                             if (tempObject.EnrollNum.Trim().ToUpper() == commonObject.EnrollNum.Trim().ToUpper())
                             {
-                                using (QuaveVik.Zalvero.Common.Objects.ProgHist addCommonObject = GetRecordData())
-                                {
-                                    tempList.Add(addCommonObject);
-                                }
+                                tempList.Add(GetRecordData());
                             }
                             else
                             {
@@ -168,10 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else // we have a match
                                 {
-                                    using (QuaveVik.Zalvero.Common.Objects.ProgHist addCommonObject = GetRecordData())
-                                    {
-                                        tempList.Add(addCommonObject);
-                                    }
+                                    tempList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -185,10 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // lists only records whose flag is blank.
                             if (tempObject.CurrentlyEnrolledY.Trim().ToUpper() == commonObject.CurrentlyEnrolledY.Trim().ToUpper()) // if scanning key 2 we only care about this field
                             {
-                                using (QuaveVik.Zalvero.Common.Objects.ProgHist addCommonObject = GetRecordData())
-                                {
-                                    tempList.Add(addCommonObject);
-                                }
+                                tempList.Add(GetRecordData());
                             }
                             else
                             {
@@ -199,10 +187,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (tempObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (QuaveVik.Zalvero.Common.Objects.ProgHist addCommonObject = GetRecordData())
-                                {
-                                    tempList.Add(addCommonObject);
-                                }
+                                tempList.Add(GetRecordData());
                             }
                             else
                             {
@@ -287,11 +272,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private QuaveVik.Zalvero.Common.Objects.ProgHist GetRecordData()
         {
-            using (QuaveVik.Zalvero.Common.Objects.ProgHist tempCommonObject = new QuaveVik.Zalvero.Common.Objects.ProgHist())
-            {
-                tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempCommonObject;
-            }
+            QuaveVik.Zalvero.Common.Objects.ProgHist tempCommonObject = new QuaveVik.Zalvero.Common.Objects.ProgHist();
+            tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempCommonObject;
         }
 
         /// <summary>
