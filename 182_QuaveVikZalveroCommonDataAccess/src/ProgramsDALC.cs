@@ -257,20 +257,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: // All records requested
                             // Key -1 adds every record without comparing anything.
-                            using (Programs tempRecordObject = this.GetRecordData())
-                            {
-                                recordList.Add(tempRecordObject);
-                            }
+                            recordList.Add(this.GetRecordData());
                             break;
                         case 0: // Program Code
                             // The comparison ignores case and surrounding spaces, so a stored code
                             // "ab  " matches a search value "AB".
                             if (recordObject.ProgCode.Trim().ToUpper() == commonObject.ProgCode.Trim().ToUpper())
                             {
-                                using (Programs tempRecordObject = this.GetRecordData())
-                                {
-                                    recordList.Add(tempRecordObject);
-                                }
+                                recordList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -280,10 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: // Active flag
                             if (recordObject.Active.Trim().ToUpper() == commonObject.Active.Trim().ToUpper())
                             {
-                                using (Programs tempRecordObject = this.GetRecordData())
-                                {
-                                    recordList.Add(tempRecordObject);
-                                }
+                                recordList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -293,10 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: // StartDate
                             if (recordObject.StartDate.Trim().ToUpper() == commonObject.StartDate.Trim().ToUpper())
                             {
-                                using (Programs tempRecordObject = this.GetRecordData())
-                                {
-                                    recordList.Add(tempRecordObject);
-                                }
+                                recordList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -327,10 +315,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Programs tempRecordObject = this.GetRecordData())
-                                    {
-                                        recordList.Add(tempRecordObject);
-                                    }
+                                    recordList.Add(this.GetRecordData());
                                 }
                                 #endregion
                             }
@@ -491,12 +476,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>An instance of the specific type created from the Record buffer in the DAT file.</returns>
         private Programs GetRecordData()
         {
-            using (Programs returnData = new Programs())
-            {
-                returnData.tRecBuffer = this._datFile.Record.ValueRaw;
+            Programs returnData = new Programs();
+            returnData.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return returnData;
-            }
+            return returnData;
         }
 
         /// <summary>
