@@ -242,20 +242,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           switch (keyNumber)
           {
             case -1:
-              using (var record = GetRecordData())
-              {
-                recordsMatched.Add(record);
-              }
+              recordsMatched.Add(GetRecordData());
               break;
             case 0:
               // GroupID is compared trimmed and upper-cased. "ab " and "AB" therefore count as the
               // same group, even where the index would order them apart.
               if (compareRecord.GroupID.Trim().ToUpper() == commonObject.GroupID.Trim().ToUpper()) //If the GroupID matches, perfect, get the record.
               {
-                using (var record = GetRecordData())
-                {
-                  recordsMatched.Add(record);
-                }
+                recordsMatched.Add(GetRecordData());
               }
               else //The GroupID is not equal so stop the while loop.
               {
@@ -273,10 +267,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
                 else
                 {
-                  using (var record = GetRecordData())
-                  {
-                    recordsMatched.Add(record);
-                  }
+                  recordsMatched.Add(GetRecordData());
                 }
               }
               else
@@ -404,11 +395,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <returns>Project</returns>
     private Project GetRecordData()
     {
-      using (var commonObjectToReturn = new Project())
-      {
-        commonObjectToReturn.tRecBuffer = _datFile.Record.ValueRaw;
-        return commonObjectToReturn;
-      }
+      var commonObjectToReturn = new Project();
+      commonObjectToReturn.tRecBuffer = _datFile.Record.ValueRaw;
+      return commonObjectToReturn;
     }
 
     /// <summary>
