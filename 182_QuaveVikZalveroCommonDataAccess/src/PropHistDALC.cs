@@ -143,19 +143,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newRecord = GetRecordData())
-                            {
-                                functionReturnValue.Add(newRecord);
-                            }
+                            functionReturnValue.Add(GetRecordData());
                             break;
                         case 0:
                             // Values are compared trimmed and upper-cased, so "ab " matches "AB".
                             if (currentCommonObject.PropNum.Trim().ToUpper() == commonObject.PropNum.Trim().ToUpper())
                             {
-                                using (var newRecord = GetRecordData())
-                                {
-                                    functionReturnValue.Add(newRecord);
-                                }
+                                functionReturnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -165,10 +159,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (currentCommonObject.JailNum.Trim().ToUpper() == commonObject.JailNum.Trim().ToUpper())
                             {
-                                using (var newRecord = GetRecordData())
-                                {
-                                    functionReturnValue.Add(newRecord);
-                                }
+                                functionReturnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -198,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var newRecord = GetRecordData())
-                                {
-                                    functionReturnValue.Add(newRecord);
-                                }
+                                functionReturnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -211,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (currentCommonObject.IssueDate.Trim().ToUpper() == commonObject.IssueDate.Trim().ToUpper())
                             {
-                                using (var newRecord = GetRecordData())
-                                {
-                                    functionReturnValue.Add(newRecord);
-                                }
+                                functionReturnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -234,10 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var newRecord = GetRecordData())
-                                {
-                                    functionReturnValue.Add(newRecord);
-                                }
+                                functionReturnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -317,11 +299,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PropHist GetRecordData()
         {
-            using (var results = new PropHist())
-            {
-                results.tRecBuffer = _datFile.Record.ValueRaw;
-                return (results);
-            }
+            var results = new PropHist();
+            results.tRecBuffer = _datFile.Record.ValueRaw;
+            return (results);
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PropHist commonObject, short keyNumber = 0)
