@@ -115,9 +115,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
                     switch (keyNumber) {
                         case -1:
-                            using (PropTake recordData = GetRecordData()) {
-                                returnList.Add(recordData);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0://Case number & sequence
                             // Key 0 runs in case-number order from the first record at or after
@@ -131,9 +129,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
 
-                                using (PropTake recordData = GetRecordData()) {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             } else {
                                 dataMatched = false;
                             }
@@ -153,9 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
 
-                                using (PropTake recordData = GetRecordData()) {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             } else {
                                 dataMatched = false;
                             }
@@ -214,10 +208,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         }
 
         private PropTake GetRecordData() {
-            using (PropTake obj = new PropTake()) {
-                obj.tRecBuffer = _datFile.Record.ValueRaw;
-                return obj;
-            }
+            PropTake obj = new PropTake();
+            obj.tRecBuffer = _datFile.Record.ValueRaw;
+            return obj;
         }
         /// <summary>
         /// Get operations take their key value from the record buffer, so the caller's record is
