@@ -152,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // all records = no filter
                         case (-1):
-                            using (Propgrp dalcToCOMMON = GetRecordData())
-                            {
-                                returnList.Add(dalcToCOMMON);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
 
                         // by group code = possible filter for canteen code
@@ -170,10 +167,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRecord = false;
                                     break;
                                 }
-                                using (Propgrp dalcToCOMMON = GetRecordData())
-                                {
-                                    returnList.Add(dalcToCOMMON);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else    // It's greater.  Stop processing because we know they're sorted in index order.
                             {
@@ -261,11 +255,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Propgrp GetRecordData()
         {
-            using (Propgrp tempObject = new Propgrp())
-            {
-                tempObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObject;
-            }
+            Propgrp tempObject = new Propgrp();
+            tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Propgrp commonObject, short keyNumber = 0)
