@@ -214,9 +214,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch( keyNumber )
 					{
 						case ( short )-1:
-							using(Pticket rs = GetRecordData() )   
 							{
-								result.Add(rs);
+								result.Add(GetRecordData());
 							}	
 							break;
 						case ( short )0:
@@ -224,9 +223,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// caller's, in key order.
 							if (record.TicketNum.Trim().ToUpper() == commonObject.TicketNum.Trim().ToUpper())
 							{
-								using(Pticket rs = GetRecordData() )   
 								{
-									result.Add(rs);
+									result.Add(GetRecordData());
 								}
 							}
 							else
@@ -238,9 +236,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case ( short )1:
 							if (record.IssueDate.Trim().ToUpper() == commonObject.IssueDate.Trim().ToUpper())
 							{
-								using(Pticket rs = GetRecordData() )   
 								{
-									result.Add(rs);
+									result.Add(GetRecordData());
 								}
 							}
 							else
@@ -264,9 +261,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using(Pticket rs = GetRecordData() )   
 									{
-										result.Add(rs);
+										result.Add(GetRecordData());
 									}
 								}
 							}
@@ -279,9 +275,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case ( short )3:
 							if (record.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
 							{
-								using(Pticket rs = GetRecordData() )   
 								{
-									result.Add(rs);
+									result.Add(GetRecordData());
 								}
 							}
 							else
@@ -304,9 +299,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using(Pticket rs = GetRecordData() )   
 									{
-										result.Add(rs);
+										result.Add(GetRecordData());
 									}
 								}
 							}
@@ -330,9 +324,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using(Pticket rs = GetRecordData() )   
 									{
-										result.Add(rs);
+										result.Add(GetRecordData());
 									}
 								}
 							}
@@ -345,9 +338,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case ( short )6:
 							if (record.CallNum.Trim().ToUpper() == commonObject.CallNum.Trim().ToUpper())
 							{
-								using(Pticket rs = GetRecordData() )   
 								{
-									result.Add(rs);
+									result.Add(GetRecordData());
 								}
 							}
 							else
@@ -359,9 +351,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case ( short )7:
 							if (record.DecalNum.Trim().ToUpper() == commonObject.DecalNum.Trim().ToUpper())
 							{
-								using(Pticket rs = GetRecordData() )   
 								{
-									result.Add(rs);
+									result.Add(GetRecordData());
 								}
 							}
 							else
@@ -491,7 +482,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private QuaveVik.Zalvero.Common.Objects.Pticket GetRecordData()
 		{	
-			using (Pticket record = new Pticket())
+			Pticket record = new Pticket();
 			{
 				record.tRecBuffer = _datFile.Record.ValueRaw;
 				return record;
