@@ -218,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var recordData = GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(GetRecordData());
 
                             break;
                         // Key 0 starts at the first record at or after the filter's key values. It
@@ -244,10 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var recordData = GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(GetRecordData());
 
                             break;
                         // Key 1 works the same way on ModifiedDate, and on ModifiedTime when that
@@ -266,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var recordData = GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(GetRecordData());
 
                             break;
                         // An unsupported key throws only once the seek has found a record. If the
@@ -398,11 +389,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PvswCode GetRecordData()
         {
-            using (var commonObject = new PvswCode())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new PvswCode();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
