@@ -338,7 +338,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					if ( keyNumber == -1 )
 					{
-						using ( QsTables recordData = this.GetRecordData() )
+						QsTables recordData = this.GetRecordData();
 						{
 							ret.Add( recordData );
 						}
@@ -361,7 +361,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using ( QsTables recordData = this.GetRecordData() )
+								QsTables recordData = this.GetRecordData();
 								{
 									ret.Add( recordData );
 								}
@@ -590,7 +590,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Returns an object holding the current record's data.</returns>
 		private QsTables GetRecordData()
 		{
-			using ( QsTables result = new QsTables() )
+			QsTables result = new QsTables();
 			{
 				result.tRecBuffer = this._datFile.Record.ValueRaw;
 
