@@ -165,8 +165,8 @@ public class LapSetsDALC : _BaseDALC
             {
                 case -1:
                     //all records should qualify if the key is set to '-1', so no "if" blocks are required
-                    using (LapSets newCmnFile = GetRecordData())
                     {
+                    LapSets newCmnFile = GetRecordData();
                     list.Add(newCmnFile);
                     }
                 break;
@@ -199,8 +199,8 @@ public class LapSetsDALC : _BaseDALC
 							isMatch = false;
 							break;
 						}
-						using (LapSets newCmnFile = GetRecordData())
 						{
+						LapSets newCmnFile = GetRecordData();
 						list.Add(newCmnFile);
 						}
 					}
@@ -219,8 +219,8 @@ public class LapSetsDALC : _BaseDALC
 							isMatch = false;
 							break;
 						}
-						using (LapSets newCmnFile = GetRecordData())
 						{
+						LapSets newCmnFile = GetRecordData();
 						list.Add(newCmnFile);
 						}
 					}
@@ -319,7 +319,7 @@ public class LapSetsDALC : _BaseDALC
 
     private LapSets GetRecordData()
     {
-        using (LapSets dataInRecord = new LapSets())
+        LapSets dataInRecord = new LapSets();
         {
         dataInRecord.tRecBuffer = _datFile.Record.ValueRaw;
         return dataInRecord;
