@@ -94,9 +94,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 					commonObjectToCheck.tRecBuffer = this._datFile.Record.ValueRaw;
 					switch (keyNumber) {
 						case -1:
-							using (N5_6 commonDataTimestampRecData = this.GetRecordData()) {
-								aList.Add(commonDataTimestampRecData);
-							}
+							N5_6 commonDataTimestampRecData = this.GetRecordData();
+							aList.Add(commonDataTimestampRecData);
 							break;
 						case PRIMARY_KEY:
 							// DeptState is always compared, even when the criterion is blank. A
@@ -130,9 +129,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 								break;
 							}
 
-							using (N5_6 commonDataPrimaryRecData = this.GetRecordData()) {
-								aList.Add(commonDataPrimaryRecData);
-							}
+							N5_6 commonDataPrimaryRecData = this.GetRecordData();
+							aList.Add(commonDataPrimaryRecData);
 							break;
 						// Any other key number throws only after a record has been read. If the
 						// GreaterOrEqual start fails, an empty list is returned instead.
@@ -189,10 +187,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		}
 
 		private N5_6 GetRecordData() {
-			using (N5_6 commonData = new N5_6()) {
-				commonData.tRecBuffer = this._datFile.Record.ValueRaw;
-				return (commonData);
-			}
+			N5_6 commonData = new N5_6();
+			commonData.tRecBuffer = this._datFile.Record.ValueRaw;
+			return (commonData);
 		}
 
 
