@@ -186,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (RpTables recordFileByLibrary = GetRecordData())
-							{
-								returnList.Add(recordFileByLibrary);
-							}
+							returnList.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -210,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (RpTables recordFileByLibrary = GetRecordData())
-									{
-										returnList.Add(recordFileByLibrary);
-									}
+									returnList.Add(GetRecordData());
 								}
 							}
 							break;
@@ -234,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (RpTables recordFileByLibrary = GetRecordData())
-									{
-										returnList.Add(recordFileByLibrary);
-									}
+									returnList.Add(GetRecordData());
 								}
 							}
 							break;
@@ -319,11 +310,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private RpTables GetRecordData()
 		{
-			using (RpTables returnObj = new RpTables())
-			{
-				returnObj.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnObj;
-			}
+			RpTables returnObj = new RpTables();
+			returnObj.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnObj;
 		}
 
 		/// <summary>
