@@ -52,20 +52,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
 
-                            using (var record = GetRecordData())
-                            {
-                                recordList.Add(record);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         case BtrKeyNumbers.Key0:
 
                             // The match is trimmed and case-insensitive, so " ab1 " equals "AB1".
                             if (checkRecord.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
                             {
-                                using (var record = GetRecordData())
-                                {
-                                    recordList.Add(record);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -84,10 +78,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     includeRecord = false;
                                     break;
                                 }
-                                using (var record = GetRecordData())
-                                {
-                                    recordList.Add(record);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
