@@ -167,11 +167,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         [SuppressMessage("ReSharper", "UseObjectOrCollectionInitializer")]
         private UCRCLASA GetRecordData()
         {
-            using (var record = new UCRCLASA())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            var record = new UCRCLASA();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>
