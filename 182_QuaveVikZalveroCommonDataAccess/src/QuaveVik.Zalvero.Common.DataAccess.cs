@@ -241,7 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case SEQUENCE_NUMBER_KEY:
                             {
-                                using (OtTotal listItem = GetRecordData())
+                                OtTotal listItem = GetRecordData();
                                 {
                                     lstItems.Add(listItem);
                                 }
@@ -266,7 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (OtTotal listItem = GetRecordData())
+                                        OtTotal listItem = GetRecordData();
                                         {
                                             lstItems.Add(listItem);
                                         }
@@ -394,7 +394,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A object that contains the current data for this record.</returns>
         private OtTotal GetRecordData()
         {
-            using (OtTotal recordData = new OtTotal())
+            OtTotal recordData = new OtTotal();
             {
                 //Save this record's data
                 recordData.tRecBuffer = _datFile.Record.ValueRaw;
