@@ -48,11 +48,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_2 GetRecordData()
         {
-            using (N5_2 commonObject = new N5_2())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            N5_2 commonObject = new N5_2();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
@@ -225,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             // A fresh object is filled from the current record for each match, so
                             // list entries do not share a buffer.
-                            using (N5_2 rawItem = GetRecordData())
-                            {
-                                resultSet.Add(rawItem);
-                            }
+                            resultSet.Add(GetRecordData());
                             break;
                         case 0:
                             // Trimmed, upper-cased compares, so padding and case are ignored.
@@ -265,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     process = false;
                                     break;
                                 }
-                                using (N5_2 rawItem = GetRecordData())
-                                {
-                                    resultSet.Add(rawItem);
-                                }
+                                resultSet.Add(GetRecordData());
                             }
                             else
                             {
