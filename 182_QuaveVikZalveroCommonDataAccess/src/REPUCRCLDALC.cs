@@ -122,7 +122,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (REPUCRCL repucrcl2 = this.GetRecordData())
+                            REPUCRCL repucrcl2 = this.GetRecordData();
                             {
                                 list.Add(repucrcl2);
                             }
@@ -137,7 +137,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (REPUCRCL repucrcl3 = this.GetRecordData())
+                                REPUCRCL repucrcl3 = this.GetRecordData();
                                 {
                                     list.Add(repucrcl3);
                                 }
@@ -158,7 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (REPUCRCL repucrcl4 = this.GetRecordData())
+                                REPUCRCL repucrcl4 = this.GetRecordData();
                                 {
                                     list.Add(repucrcl4);
                                 }
@@ -239,7 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private REPUCRCL GetRecordData()
         {
-            using (REPUCRCL repucrcl = new REPUCRCL())
+            REPUCRCL repucrcl = new REPUCRCL();
             {
                 repucrcl.tRecBuffer = this._datFile.Record.ValueRaw;
                 return repucrcl;
