@@ -216,20 +216,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (RMSCautn copyRMSCautn = this.GetRecordData())
-                            {
-                                items.Add(copyRMSCautn);
-                            }
+                            items.Add(this.GetRecordData());
                             break;
                         case 0:
                             // All comparisons in this switch trim both sides and ignore case. For
                             // example, " ab12 " matches "AB12".
                             if (tempRMSCautn.CautionGUID.Trim().ToUpper() == commonObject.CautionGUID.Trim().ToUpper())
                             {
-                                using (RMSCautn copyRMSCautn = this.GetRecordData())
-                                {
-                                    items.Add(copyRMSCautn);
-                                }
+                                items.Add(this.GetRecordData());
                             }
                             else { addItem = false; }
                             break;
@@ -263,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addItem = false;
                                     break;
                                 }
-                                using (RMSCautn copyRMSCautn = this.GetRecordData())
-                                {
-                                    items.Add(copyRMSCautn);
-                                }
+                                items.Add(this.GetRecordData());
                             }
                             else { addItem = false; }
                             break;
@@ -279,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addItem = false;
                                     break;
                                 }
-                                using (RMSCautn copyRMSCautn = this.GetRecordData())
-                                {
-                                    items.Add(copyRMSCautn);
-                                }
+                                items.Add(this.GetRecordData());
                             }
                             else { addItem = false; }
                             break;
@@ -295,10 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addItem = false;
                                     break;
                                 }
-                                using (RMSCautn copyRMSCautn = this.GetRecordData())
-                                {
-                                    items.Add(copyRMSCautn);
-                                }
+                                items.Add(this.GetRecordData());
                             }
                             else { addItem = false; }
                             break;
@@ -316,20 +301,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addItem = false;
                                     break;
                                 }
-                                using (RMSCautn copyRMSCautn = this.GetRecordData())
-                                {
-                                    items.Add(copyRMSCautn);
-                                }
+                                items.Add(this.GetRecordData());
                             }
                             else { addItem = false; }
                             break;
                         case 5:
                             if (tempRMSCautn.NmsCautionGUID.Trim().ToUpper() == commonObject.NmsCautionGUID.Trim().ToUpper())
                             {
-                                using (RMSCautn copyRMSCautn = this.GetRecordData())
-                                {
-                                    items.Add(copyRMSCautn);
-                                }
+                                items.Add(this.GetRecordData());
                             }
                             else { addItem = false; }
                             break;
@@ -448,11 +427,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private RMSCautn GetRecordData()
         {
-            using (RMSCautn copyRMSCautn = new RMSCautn())
-            {
-                copyRMSCautn.tRecBuffer = _datFile.Record.ValueRaw;
-                return copyRMSCautn;
-            }
+            RMSCautn copyRMSCautn = new RMSCautn();
+            copyRMSCautn.tRecBuffer = _datFile.Record.ValueRaw;
+            return copyRMSCautn;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref RMSCautn commonObject, short keyNumber = 0)
