@@ -140,10 +140,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         //All records
                         case -1:
                             {
-                                using (RacePass tRecordData = GetRecordData())
-                                {
-                                    recordList.Add(tRecordData);
-                                }
+                                recordList.Add(GetRecordData());
                                 break;
                             }
 
@@ -161,10 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // records.
                                 if (tCommonObject.Seq.ToUpper().Trim() == commonObject.Seq.ToUpper().Trim() || String.IsNullOrEmpty(commonObject.Seq.Trim()))
                                 {
-                                    using (RacePass tRecordData = GetRecordData())
-                                    {
-                                        recordList.Add(tRecordData);
-                                    }
+                                    recordList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -254,11 +248,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private RacePass GetRecordData()
         {
-            using (var commonObject = new RacePass())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new RacePass();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
 
