@@ -124,10 +124,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (RaceProf tmpObject = GetRecordData())
-                            {
-                                objects.Add(tmpObject);
-                            }
+                            objects.Add(GetRecordData());
                             break;
                         case 0:
                             // Matching ignores surrounding spaces and letter case, so "ab1 "
@@ -135,10 +132,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (tempObject.CaseNum.Trim().ToUpper() ==
                                commonObject.CaseNum.Trim().ToUpper())
                             {
-                                using (RaceProf tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             }
                             else
                             {
@@ -149,10 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (tempObject.CitationNum.Trim().ToUpper() ==
                                commonObject.CitationNum.Trim().ToUpper())
                             {
-                                using (RaceProf tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             }
                             else
                             {
@@ -195,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     include = false;
                                     break;
                                 }
-                                using (RaceProf tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             }
                             else
                             {
@@ -217,10 +205,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     include = false;
                                     break;
                                 }
-                                using (RaceProf tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             }
                             else
                             {
@@ -294,7 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private RaceProf GetRecordData()
         {
-            using (RaceProf tmpObject = new RaceProf())
+            RaceProf tmpObject = new RaceProf();
             {
                 tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
                 return tmpObject;
