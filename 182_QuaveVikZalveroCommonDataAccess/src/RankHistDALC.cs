@@ -262,8 +262,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case SEARCH_ALL_RECORDS:
-                            using (RankHist tmpObj = this.GetRecordData())
                             {
+                                RankHist tmpObj = this.GetRecordData();
                                 resultsList.Add(tmpObj);
                             }
                             break;
@@ -277,8 +277,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                  && (dbRecObj.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ID.Trim()))
                                  && (dbRecObj.StartDate.Trim().ToUpper() == commonObject.StartDate.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.StartDate.Trim())))
                             {
-                                using (RankHist tmpObj = this.GetRecordData())
                                 {
+                                    RankHist tmpObj = this.GetRecordData();
                                     resultsList.Add(tmpObj);
                                 }
                             }
@@ -297,8 +297,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                  && (dbRecObj.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ID.Trim()))
                                  && (dbRecObj.Current.Trim().ToUpper() == commonObject.Current.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.Current.Trim())))
                             {
-                                using (RankHist tmpObj = this.GetRecordData())
                                 {
+                                    RankHist tmpObj = this.GetRecordData();
                                     resultsList.Add(tmpObj);
                                 }
                             }
@@ -314,8 +314,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (dbRecObj.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper()
                                  && (dbRecObj.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim())))
                             {
-                                using (RankHist tmpObj = this.GetRecordData())
                                 {
+                                    RankHist tmpObj = this.GetRecordData();
                                     resultsList.Add(tmpObj);
                                 }
                             }
@@ -483,11 +483,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private RankHist GetRecordData()
         {
-            using (RankHist gtObject = new RankHist())
-            {
-                gtObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return gtObject;
-            }
+            RankHist gtObject = new RankHist();
+            gtObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return gtObject;
         }
 
         /// <summary>
