@@ -169,19 +169,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (RecLinks recordData = this.GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(this.GetRecordData());
                             break;
                         case 0:
                             // Field comparisons ignore surrounding spaces and letter case.
                             if (fileData.VoidGuid.Trim().ToUpper() == commonObject.VoidGuid.Trim().ToUpper())
                             {
-                                using (RecLinks recordData = this.GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -200,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (RecLinks recordData = this.GetRecordData())
-                                    {
-                                        results.Add(recordData);
-                                    }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -223,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (RecLinks recordData = this.GetRecordData())
-                                    {
-                                        results.Add(recordData);
-                                    }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -309,7 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private RecLinks GetRecordData()
         {
-            using (RecLinks newItem = new RecLinks())
+            RecLinks newItem = new RecLinks();
             {
                 newItem.tRecBuffer = this._datFile.Record.ValueRaw;
                 return newItem;
