@@ -155,10 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Reg objectToAdd = GetRecordData())
-							{
-								list.Add(objectToAdd);
-							}
+							list.Add(GetRecordData());
 							break;
 						case 0:
 							// KeyPath #0 = RegistrationCategory + RegistrationNum
@@ -172,10 +169,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (Reg objectToAdd = GetRecordData())
-								{
-									list.Add(objectToAdd);
-								}
+								list.Add(GetRecordData());
 							}
 							break;
 						case 1:
@@ -190,10 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (Reg objectToAdd = GetRecordData())
-								{
-									list.Add(objectToAdd);
-								}
+								list.Add(GetRecordData());
 							}
 							break;
 						case 2:
@@ -208,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (Reg objectToAdd = GetRecordData())
-								{
-									list.Add(objectToAdd);
-								}
+								list.Add(GetRecordData());
 							}
 							break;
 						case 3:
@@ -234,10 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (Reg objectToAdd = GetRecordData())
-								{
-									list.Add(objectToAdd);
-								}
+								list.Add(GetRecordData());
 							}
 							break;
 						case 4:
@@ -260,10 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (Reg objectToAdd = GetRecordData())
-								{
-									list.Add(objectToAdd);
-								}
+								list.Add(GetRecordData());
 							}
 							break;
 						case 5:
@@ -278,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (Reg objectToAdd = GetRecordData())
-								{
-									list.Add(objectToAdd);
-								}
+								list.Add(GetRecordData());
 							}
 							break;
 						case 6:
@@ -296,10 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (Reg objectToAdd = GetRecordData())
-								{
-									list.Add(objectToAdd);
-								}
+								list.Add(GetRecordData());
 							}
 							break;
 						default:
@@ -379,12 +355,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Reg GetRecordData()
 		{
-			using (var co = new Reg())
-			{
-				co.tRecBuffer = _datFile.Record.ValueRaw;
+			var co = new Reg();
+			co.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return co;
-			}
+			return co;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Reg commonObject, short keyNumber = 0)
