@@ -217,11 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // the last GetNext(0).
                         case -1:
                             // Add the data as a new object to the generic list of objects.
-                            using (RegNames resultCommonObject = this.GetRecordData())
-                            {
-                                commonList.Add(resultCommonObject);
-
-                            }
+                            commonList.Add(this.GetRecordData());
                             break;
 
                         // Matching records sit side by side in the index, so the first mismatch
@@ -232,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (fileCommonObject.RegName.Trim().ToUpper() == commonObject.RegName.Trim().ToUpper())
                             {
                                 // This could be a match.  Add the data as a new object to the generic list of objects.
-                                using (RegNames resultCommonObject = this.GetRecordData())
-                                {
-                                    commonList.Add(resultCommonObject);
-                                }
+                                commonList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -262,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     //  This could be a match.  Add the data as a new object to the generic list of objects.
-                                    using (RegNames resultCommonObject = this.GetRecordData())
-                                    {
-                                        commonList.Add(resultCommonObject);
-                                    }
+                                    commonList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -395,7 +385,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private RegNames GetRecordData()
         {
-            using (RegNames tempObject = new RegNames())
+            RegNames tempObject = new RegNames();
             {
                 tempObject.tRecBuffer = _datFile.Record.ValueRaw;
                 return tempObject;
