@@ -180,10 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (short)ReguImgsDefs.Keys.All:
-                            using (ReguImgs lTemp = GetRecordData())
-                            {
-                                lCommonObjectList.Add(lTemp);
-                            }
+                            lCommonObjectList.Add(GetRecordData());
                             break;
                         case (short)ReguImgsDefs.Keys.RegBook_RefNum_Seq:
                             // Matching trims and ignores case. A blank RefNum or Seq in the filter
@@ -203,10 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (ReguImgs lTemp = GetRecordData())
-                                    {
-                                        lCommonObjectList.Add(lTemp);
-                                    }
+                                    lCommonObjectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -226,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (ReguImgs lTemp = GetRecordData())
-                                    {
-                                        lCommonObjectList.Add(lTemp);
-                                    }
+                                    lCommonObjectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -325,11 +316,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private ReguImgs GetRecordData()
         {
-            using (ReguImgs lCommonObject = new ReguImgs())
-            {
-                lCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return lCommonObject;
-            }
+            ReguImgs lCommonObject = new ReguImgs();
+            lCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return lCommonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(
