@@ -162,10 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           {
             case -1:
               {
-                using (Regulatn record = GetRecordData())
-                {
-                  items.Add(record);
-                }
+                items.Add(GetRecordData());
                 break;
               }
             case 0:
@@ -184,10 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   more = false;
                   break;
                 }
-                using (Regulatn record = GetRecordData())
-                {
-                  items.Add(record);
-                }
+                items.Add(GetRecordData());
                 break;
               }
             case 1:
@@ -207,10 +201,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   more = false;
                   break;
                 }
-                using (Regulatn record = GetRecordData())
-                {
-                  items.Add(record);
-                }
+                items.Add(GetRecordData());
                 break;
               }
             case 2:
@@ -232,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   more = false;
                   break;
                 }
-                using (Regulatn record = GetRecordData())
-                {
-                  items.Add(record);
-                }
+                items.Add(GetRecordData());
                 break;
               }
             case 3:
@@ -252,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   more = false;
                   break;
                 }
-                using (Regulatn record = GetRecordData())
-                {
-                  items.Add(record);
-                }
+                items.Add(GetRecordData());
                 break;
               }
 
@@ -356,11 +341,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     #region Private Routines
     private Regulatn GetRecordData()
     {
-      using (Regulatn tempObject = new Regulatn())
-      {
-        tempObject.tRecBuffer = _datFile.Record.ValueRaw;
-        return tempObject;
-      }
+      Regulatn tempObject = new Regulatn();
+      tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+      return tempObject;
     }
 
     /// <summary>
