@@ -233,8 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     if (keyNumber == -1)
                     {
                         //Save this off, then continue with GETNEXT operation
-                        using (Remind newObject = GetRecordData())
-                            list.Add(newObject);
+                        list.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -260,8 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else
                             {
                                 //Save this off, then continue with GETNEXT operation
-                                using (Remind newObject = GetRecordData())
-                                    list.Add(newObject);
+                                list.Add(GetRecordData());
                             }
                         }
                         else
@@ -408,11 +406,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Remind GetRecordData()
         {
-            using (Remind commonObject = new Remind())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Remind commonObject = new Remind();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
