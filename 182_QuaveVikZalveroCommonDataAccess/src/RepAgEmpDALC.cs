@@ -222,10 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					recordObject.tRecBuffer = _datFile.Record.ValueRaw;
 					if (keyNumber == -1)
 					{
-						using (var common = GetRecordData())
-						{
-							retVal.Add(common);
-						}
+						retVal.Add(GetRecordData());
 					}
 					else if (keyNumber == 0)
 					{
@@ -242,10 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						}
 						else
 						{
-							using (var common = GetRecordData())
-							{
-								retVal.Add(common);
-							}
+							retVal.Add(GetRecordData());
 						}
 					}
 					else
@@ -375,11 +369,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// The new object is filled from the record currently in the file buffer, so it
 			// reflects the last successful read.
-			using (var commonObject = new RepAgEmp())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			var commonObject = new RepAgEmp();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		/// <summary>
