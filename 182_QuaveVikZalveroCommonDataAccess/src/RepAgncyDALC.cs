@@ -137,10 +137,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (RepAgncy tmpCo = this.GetRecordData())
-                                {
-                                    commonObjects.Add(tmpCo);
-                                }
+                                commonObjects.Add(this.GetRecordData());
                                 break;
                             }
                         case 0:
@@ -154,10 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (RepAgncy tmpCo = this.GetRecordData())
-                                    {
-                                        commonObjects.Add(tmpCo);
-                                    }
+                                    commonObjects.Add(this.GetRecordData());
                                     break;
                                 }
                             }
@@ -170,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (RepAgncy tmpCo = this.GetRecordData())
-                                    {
-                                        commonObjects.Add(tmpCo);
-                                    }
+                                    commonObjects.Add(this.GetRecordData());
                                     break;
                                 }
                             }
@@ -251,11 +242,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private RepAgncy GetRecordData()
         {
             RepAgncy tRecord = new RepAgncy();
-            using (tRecord)
-            {
-                tRecord.tRecBuffer = this._datFile.Record.ValueRaw;
-                return tRecord;
-            }
+            tRecord.tRecBuffer = this._datFile.Record.ValueRaw;
+            return tRecord;
         }
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref RepAgncy commonObject, short keyNumber = (short)0)
         {
