@@ -133,10 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						{
 							//Adds every record from the database
 
-							using (var o = GetRecordData())
-							{
-								l.Add(o);
-							}
+							l.Add(GetRecordData());
 							break;
 						}
 						case 0:
@@ -145,10 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 							if (c.ReqInfoID.Trim().ToUpper() == commonObject.ReqInfoID.Trim().ToUpper())
 							{
-								using (var o = GetRecordData())
-								{
-									l.Add(o);
-								}
+								l.Add(GetRecordData());
 							}
 							else
 							{
@@ -167,10 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeItem = false;
 									break;
 								}
-								using (var o = GetRecordData())
-								{
-									l.Add(o);
-								}
+								l.Add(GetRecordData());
 							}
 							else
 							{
@@ -192,10 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     includeItem = false;
                                     break;
                                 }
-								using (var o = GetRecordData())
-								{
-									l.Add(o);
-								}
+								l.Add(GetRecordData());
 							}
 							else
 							{
@@ -280,11 +268,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region Private Methods
 		private ReqInfo GetRecordData()
 		{
-			using (var o = new ReqInfo())
-			{
-				o.tRecBuffer = _datFile.Record.ValueRaw;
-				return (o);
-			}
+			var o = new ReqInfo();
+			o.tRecBuffer = _datFile.Record.ValueRaw;
+			return (o);
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ReqInfo commonObject, short keyNumber = 0)
