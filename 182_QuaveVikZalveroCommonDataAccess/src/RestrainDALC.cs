@@ -648,16 +648,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 tRecBuffer = commonObject.tRecBuffer
             };
-            // Exists is given commonObject itself, so that object's buffer is replaced by the
-            // stored record or cleared. The clone keeps the caller's original data for the write
-            // that follows.
-            if (Exists(ref commonObject, keyNumber))
+            // Exists is given the clone, so only the clone's buffer is replaced by the stored
+            // record or cleared. The caller's object keeps its original data for the write that
+            // follows.
+            if (Exists(ref clone, keyNumber))
             {
                 // Update applies to the record that Exists just positioned on, written with the
-                // clone's data.
-                return (Update(ref clone) == BtrStatus.NoError);
+                // caller's data.
+                return (Update(ref commonObject) == BtrStatus.NoError);
             }
-            return (Insert(ref clone) == BtrStatus.NoError);
+            return (Insert(ref commonObject) == BtrStatus.NoError);
         }
 
         /// <summary>
