@@ -185,10 +185,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // For KeyNumber == -1 assume get first and go for all records
-                            using (var newObj = GetRecordData())
-                            {
-                                ObjectList.Add(newObj);
-                            }
+                            ObjectList.Add(GetRecordData());
                             break;
                         case 0:
                             // Trimmed and upper-cased on both sides, so "ab1 " matches "AB1".
@@ -198,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newObj = GetRecordData())
-                                {
-                                    ObjectList.Add(newObj);
-                                }
+                                ObjectList.Add(GetRecordData());
                             }
                             break;
                         case 1:
@@ -211,10 +205,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newObj = GetRecordData())
-                                {
-                                    ObjectList.Add(newObj);
-                                }
+                                ObjectList.Add(GetRecordData());
                             }
                             break;
                         default:
@@ -293,11 +284,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MsgBoard.RiskHist GetRecordData()
         {
-            using (var refObj = new MsgBoard.RiskHist())
-            {
-                refObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return refObj;
-            }
+            var refObj = new MsgBoard.RiskHist();
+            refObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return refObj;
         }
 
         /// <summary>
