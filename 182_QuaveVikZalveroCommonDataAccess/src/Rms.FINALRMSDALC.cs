@@ -231,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:// No Key
-							using (FINALRMS record = GetRecordData())
-							{
-								matchingFINALRMS.Add(record);
-							}
+							matchingFINALRMS.Add(GetRecordData());
 							// No need to match any values
 							break;
 						case 0:	// Case 0 - Key 0
@@ -256,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (FINALRMS record = GetRecordData())
-									{
-										matchingFINALRMS.Add(record);
-									}
+									matchingFINALRMS.Add(GetRecordData());
 								}
 							}
 							else
@@ -279,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (FINALRMS record = GetRecordData())
-									{
-										matchingFINALRMS.Add(record);
-									}
+									matchingFINALRMS.Add(GetRecordData());
 								}
 							}
 							else
@@ -385,11 +376,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private FINALRMS GetRecordData()
 		{
-			using (FINALRMS fINALRMS = new FINALRMS())
-			{
-				fINALRMS.tRecBuffer = _datFile.Record.ValueRaw;
-				return fINALRMS;
-			}
+			FINALRMS fINALRMS = new FINALRMS();
+			fINALRMS.tRecBuffer = _datFile.Record.ValueRaw;
+			return fINALRMS;
 		}
 
 		/// <summary>
