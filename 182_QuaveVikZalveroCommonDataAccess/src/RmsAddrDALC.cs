@@ -227,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						// Get every record in this DAT file.
 						case -1:
-							using (RmsAddr newCommonObject = this.GetRecordData())
-							{
-								returnList.Add(newCommonObject);
-							}
+							returnList.Add(this.GetRecordData());
 							break;
 
 							// Get a list of records that match the key value and key number provided.
@@ -257,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			    	
 
 								// Add this row to the data row list to return.
-								using (RmsAddr newCommonObject = this.GetRecordData())
-								{
-									returnList.Add(newCommonObject);
-							    }
+								returnList.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -294,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			    
 
 								// Add this row to the data row list to return.
-								using (RmsAddr newCommonObject = this.GetRecordData())
-								{
-									returnList.Add(newCommonObject);
-							    }
+								returnList.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -425,7 +416,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// not take a reference to a specific RmsAddr object to fill.</remarks>
 		private RmsAddr GetRecordData()
 		{
-			using (RmsAddr commonObject = new RmsAddr())
+			RmsAddr commonObject = new RmsAddr();
 			{
 				// The object is filled from whichever record the file is currently positioned on.
 				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
