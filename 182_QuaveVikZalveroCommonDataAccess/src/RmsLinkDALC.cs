@@ -173,10 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             // get all
                             
-                            using(RmsLink record = GetRecordData())
-                            {
-                                RmsLinkCollection.Add(record);
-                            }
+                            RmsLinkCollection.Add(GetRecordData());
 
                             break;
 
@@ -198,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using(RmsLink record = GetRecordData())
-                                {
-                                    RmsLinkCollection.Add(record);
-                                }
+                                RmsLinkCollection.Add(GetRecordData());
                             }
                             else
                             {
@@ -216,10 +210,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             
                             if(testClass.LinkedCaseGUID.Trim().ToUpper() == commonObject.LinkedCaseGUID.Trim().ToUpper())
                             {
-                                using(RmsLink record = GetRecordData())
-                                {
-                                    RmsLinkCollection.Add(record);
-                                }
+                                RmsLinkCollection.Add(GetRecordData());
                             }
                             else
                             {
@@ -241,10 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using(RmsLink record = GetRecordData())
-                                {
-                                    RmsLinkCollection.Add(record);
-                                }
+                                RmsLinkCollection.Add(GetRecordData());
                             }
                             else
                             {
@@ -339,12 +327,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private RmsLink GetRecordData()
         {
-            using(RmsLink record = new RmsLink())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
+            RmsLink record = new RmsLink();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return record;
-            }
+            return record;
         }
 
         #endregion Public Methods
