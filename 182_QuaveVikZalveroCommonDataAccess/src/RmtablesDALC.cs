@@ -227,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Rmtables objectData = this.GetRecordData())
-                            {
-                                objectList.Add(objectData);
-                            }
+                            objectList.Add(this.GetRecordData());
                             break;
 
                         case 0:
@@ -249,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Rmtables objectData = this.GetRecordData())
-                                    {
-                                        objectList.Add(objectData);
-                                    }
+                                    objectList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -274,10 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Rmtables objectData = this.GetRecordData())
-                                    {
-                                        objectList.Add(objectData);
-                                    }
+                                    objectList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -403,11 +394,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns the Common object whose properties are populated with the relevant data.</returns>
         private Rmtables GetRecordData()
         {
-            using (Rmtables objectData = new Rmtables())
-            {
-                objectData.tRecBuffer = _datFile.Record.ValueRaw;
-                return objectData;
-            }
+            Rmtables objectData = new Rmtables();
+            objectData.tRecBuffer = _datFile.Record.ValueRaw;
+            return objectData;
         }
 
         /// <summary>
