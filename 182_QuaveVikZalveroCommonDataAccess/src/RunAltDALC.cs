@@ -136,10 +136,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var foundRecord = GetRecordData())
-                            {
-                                list.Add(foundRecord);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -147,10 +144,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // spaces.
                             if (record.GUID.Trim().ToUpper() == commonObject.GUID.Trim().ToUpper())
                             {
-                                using (var foundRecord = GetRecordData())
-                                {
-                                    list.Add(foundRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -174,10 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     include = false;
                                     break;
                                 }
-                                using (var foundRecord = GetRecordData())
-                                {
-                                    list.Add(foundRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -198,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     include = false;
                                     break;
                                 }
-                                using (var foundRecord = GetRecordData())
-                                {
-                                    list.Add(foundRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -217,10 +205,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     include = false;
                                     break;
                                 }
-                                using (var foundRecord = GetRecordData())
-                                {
-                                    list.Add(foundRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -294,11 +279,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private RunAlt GetRecordData()
         {
-            using (var newRecord = new RunAlt())
-            {
-                newRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return newRecord;
-            }
+            var newRecord = new RunAlt();
+            newRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return newRecord;
         }
 
         /// <summary>
