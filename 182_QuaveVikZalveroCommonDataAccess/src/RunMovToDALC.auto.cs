@@ -158,10 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             case -1:
                                 // Enumerate the whole file, add this to our list of records
-                                using (var tempObject2 = GetRecordData())
-                                {
-                                    recordsFound.Add(tempObject2);
-                                }
+                                recordsFound.Add(GetRecordData());
 
                                 // Next
                                 break;
@@ -212,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         partialBuffer = false;
                                         break;
                                     }
-                                    using (var tempObject2 = GetRecordData())
-                                    {
-                                        recordsFound.Add(tempObject2);
-                                    }
+                                    recordsFound.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -265,10 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         partialBuffer = false;
                                         break;
                                     }
-                                    using (var tempObject2 = GetRecordData())
-                                    {
-                                        recordsFound.Add(tempObject2);
-                                    }
+                                    recordsFound.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -283,10 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         partialBuffer = false;
                                         break;
                                     }
-                                    using (var tempObject2 = GetRecordData())
-                                    {
-                                        recordsFound.Add(tempObject2);
-                                    }
+                                    recordsFound.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -389,11 +377,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private RunMovTo GetRecordData()
         {
-            using (var tempObject2 = new RunMovTo())
-            {
-                tempObject2.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObject2;
-            }
+            var tempObject2 = new RunMovTo();
+            tempObject2.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObject2;
         }
 
         /// <summary>
