@@ -258,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 						{
 						case -1:
-							using (RunMove retObj = GetRecordData())
-								{
-								list.Add(retObj);
-								}
+							list.Add(GetRecordData());
 							break;
 						// All fields are compared case-insensitively with leading and trailing
 						// spaces trimmed. A template value of "e12 " matches a stored "E12".
@@ -305,11 +302,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								break;
 							}
 
-							using (RunMove retObj = GetRecordData())
-								{
-								// Add this entry to the List<RunMove> we will return to the caller.
-								list.Add(retObj);
-								}
+							// Add this entry to the List<RunMove> we will return to the caller.
+							list.Add(GetRecordData());
 							break;
 						case 1:
 							// ModifiedDate must always match. ModifiedTime is ignored when the
@@ -325,11 +319,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								break;
 								}
 
-							using (RunMove retObj = GetRecordData())
-								{
-								// Add this entry to the List<RunMove> we will return to the caller.
-								list.Add(retObj);
-								}
+							// Add this entry to the List<RunMove> we will return to the caller.
+							list.Add(GetRecordData());
 							break;
 						default:
 							throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber + "]");
@@ -466,11 +457,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			{
 			// Builds the object from whatever record the cursor currently sits on, so the cursor
 			// must be positioned before this is called.
-			using (RunMove item = new RunMove())
-				{
-				item.tRecBuffer = _datFile.Record.ValueRaw;
-				return item;
-				}
+			RunMove item = new RunMove();
+			item.tRecBuffer = _datFile.Record.ValueRaw;
+			return item;
 			}
 
 		/// <summary>
