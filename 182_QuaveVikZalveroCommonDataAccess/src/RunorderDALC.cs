@@ -119,10 +119,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (QuaveVik.Zalvero.Common.Objects.Runorder entry1 = GetRecordData())
-                        {
-                            myList.Add(entry1);
-                        }
+                        myList.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -145,10 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else if (localObject.DayTime.Trim().ToUpper() != commonObject.DayTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.DayTime.Trim())) { okToAdd = false; }
                             else
                             {
-                                using (QuaveVik.Zalvero.Common.Objects.Runorder entry1 = GetRecordData())
-                                {
-                                    myList.Add(entry1);
-                                }
+                                myList.Add(GetRecordData());
                             }
 
                         }
@@ -227,7 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             QuaveVik.Zalvero.Common.Objects.Runorder commonObject = null;
 
-            using (QuaveVik.Zalvero.Common.Objects.Runorder myRecord = new Zalvero.Common.Objects.Runorder())
+            QuaveVik.Zalvero.Common.Objects.Runorder myRecord = new Zalvero.Common.Objects.Runorder();
             {
                 myRecord.tRecBuffer = _datFile.Record.ValueRaw;
                 commonObject = myRecord;
