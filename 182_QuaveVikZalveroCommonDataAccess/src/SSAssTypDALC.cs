@@ -222,20 +222,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case -1: // no key specified, get the whole thang.
 							// For -1 every record is added, so the scan runs to the end of the
 							// file.
-							using (var retrievedRecord = this.GetRecordData( ))
-							{
-								recordsToReturn.Add( retrievedRecord );
-							}
+							recordsToReturn.Add( this.GetRecordData( ) );
 							break;
 						case 0: // [ AssociatedTypeID ]
 							// Both sides are trimmed and upper-cased, so padding and case
 							// differences still match, e.g. "ab " equals "AB".
 							if (comparisonObject.AssociatedTypeID.Trim( ).ToUpper() == commonObject.AssociatedTypeID.Trim( ).ToUpper())
 							{
-								using (var retrievedRecord = this.GetRecordData( ))
-								{
-									recordsToReturn.Add( retrievedRecord );
-								}
+								recordsToReturn.Add( this.GetRecordData( ) );
 							}
 							else
 							{
@@ -268,10 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (var retrievedRecord = this.GetRecordData( ))
-									{
-										recordsToReturn.Add( retrievedRecord );
-									}
+									recordsToReturn.Add( this.GetRecordData( ) );
 								}
 							}
 							else
@@ -289,10 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (var retrievedRecord = this.GetRecordData( ))
-									{
-										recordsToReturn.Add( retrievedRecord );
-									}
+									recordsToReturn.Add( this.GetRecordData( ) );
 								}
 							}
 							else
@@ -303,10 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 3: // [ CodeID ]
 							if (comparisonObject.CodeID.Trim( ).ToUpper() == commonObject.CodeID.Trim( ).ToUpper())
 							{
-								using (var retrievedRecord = this.GetRecordData( ))
-								{
-									recordsToReturn.Add( retrievedRecord );
-								}
+								recordsToReturn.Add( this.GetRecordData( ) );
 							}
 							else
 							{
@@ -438,11 +423,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private SSAssTyp GetRecordData( )
 		{
-			using (var result = new SSAssTyp( ))
-			{
-				result.tRecBuffer = _datFile.Record.ValueRaw;
-				return result;
-			}
+			var result = new SSAssTyp( );
+			result.tRecBuffer = _datFile.Record.ValueRaw;
+			return result;
 		}
 		
 		private BtrStatus ExecuteBtrieveGetOperation( BtrOpCode operation, ref SSAssTyp commonObject, short keyNumber = 0 )
