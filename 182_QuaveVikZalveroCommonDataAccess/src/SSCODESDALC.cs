@@ -203,20 +203,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: /*include all records*/
-                            using (SSCODES recordData = GetRecordData())
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
-                        // Only CodeID is compared here, trimmed and upper-cased on both sides.
+                        // StudyCode and CodeID are both compared here, trimmed and upper-cased on both sides.
                         case 0: /* Study Code and Code Id */
-                            if (record.CodeID.Trim().ToUpper() == commonObject.CodeID.Trim().ToUpper())
+                            if (record.StudyCode.Trim().ToUpper() == commonObject.StudyCode.Trim().ToUpper() && record.CodeID.Trim().ToUpper() == commonObject.CodeID.Trim().ToUpper())
                             {
-                                using (SSCODES recordData = GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -227,10 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: /* Study Code */
                             if (record.StudyCode.Trim().ToUpper() == commonObject.StudyCode.Trim().ToUpper())
                             {
-                                using (SSCODES recordData = GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -249,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (SSCODES recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -281,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (SSCODES recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -409,11 +394,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private SSCODES GetRecordData()
         {
-            using (SSCODES record = new SSCODES())
-            {
-                record.tRecBuffer = this._datFile.Record.ValueRaw;
-                return record;
-            }
+            SSCODES record = new SSCODES();
+            record.tRecBuffer = this._datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>
