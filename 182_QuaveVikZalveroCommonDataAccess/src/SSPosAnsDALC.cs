@@ -157,19 +157,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						{
 							// all records
 							case (short)-1:
-								using (SSPosAns newCommonObject = GetRecordData())
-								{
-									returnList.Add(newCommonObject);
-								}
+								returnList.Add(GetRecordData());
 								break;
 
 							case (short)0:
 								if (tmpCommonObject.AnswerID.Trim().ToUpper() == commonObject.AnswerID.Trim().ToUpper())
 								{
-									using (SSPosAns newCommonObject = GetRecordData())
-									{
-										returnList.Add(newCommonObject);
-									}
+									returnList.Add(GetRecordData());
 								}
 								else
 								{
@@ -180,10 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							case (short)1:
 								if (tmpCommonObject.QuestionID.Trim().ToUpper() == commonObject.QuestionID.Trim().ToUpper())
 								{
-									using (SSPosAns newCommonObject = GetRecordData())
-									{
-										returnList.Add(newCommonObject);
-									}
+									returnList.Add(GetRecordData());
 								}
 								else
 								{
@@ -203,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 									else
 									{
-										using (SSPosAns newCommonObject = GetRecordData())
-										{
-											returnList.Add(newCommonObject);
-										}
+										returnList.Add(GetRecordData());
 									}
 								}
 								else
@@ -301,11 +289,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			private SSPosAns GetRecordData()
 			{
-				using (SSPosAns commonObject = new SSPosAns())
-				{
-					commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-					return commonObject;
-				}
+				SSPosAns commonObject = new SSPosAns();
+				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+				return commonObject;
 			}
 
 
