@@ -225,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: // NO KEY MATCHING
                             {
-                                using (SSQUESTN rd = GetRecordData())
-                                {
-                                    theList.Add(rd);
-                                }
+                                theList.Add(GetRecordData());
                                 break;
                             }
                         case  0:
@@ -237,10 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // count as the same question ID.
                                 if (tRec.QuestionID.Trim().ToUpper() == commonObject.QuestionID.Trim().ToUpper())
                                 {
-                                    using (SSQUESTN rd = GetRecordData())
-                                    {
-                                        theList.Add(rd);
-                                    }
+                                    theList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -252,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (tRec.CodeID.Trim().ToUpper() == commonObject.CodeID.Trim().ToUpper())
                                 {
-                                    using (SSQUESTN rd = GetRecordData())
-                                    {
-                                        theList.Add(rd);
-                                    }
+                                    theList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -273,10 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (tRec.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() ||
                                         string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                     {
-                                        using (SSQUESTN rd = GetRecordData())
-                                        {
-                                            theList.Add(rd);
-                                        }
+                                        theList.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -417,11 +405,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private SSQUESTN GetRecordData()
         {
-            using (SSQUESTN rd = new SSQUESTN())
-            {
-                rd.tRecBuffer = _datFile.Record.ValueRaw;
-                return rd;
-            }
+            SSQUESTN rd = new SSQUESTN();
+            rd.tRecBuffer = _datFile.Record.ValueRaw;
+            return rd;
         }
 
         /// <summary>
