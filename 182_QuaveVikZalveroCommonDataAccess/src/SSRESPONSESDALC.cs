@@ -223,14 +223,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var o = GetRecordData()) { results.Add(o); }
+                            results.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparisons ignore surrounding whitespace and letter case, so " ab"
                             // and "AB " match.
                             if (temp.ResponseID.Trim().ToUpper() == commonObject.ResponseID.Trim().ToUpper())
                             {
-                                using (var o = GetRecordData()) { results.Add(o); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var o = GetRecordData()) { results.Add(o); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -285,7 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (temp.QuestionID.Trim().ToUpper() == commonObject.QuestionID.Trim().ToUpper())
                             {
-                                using (var o = GetRecordData()) { results.Add(o); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -295,7 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (temp.AnswerID.Trim().ToUpper() == commonObject.AnswerID.Trim().ToUpper())
                             {
-                                using (var o = GetRecordData()) { results.Add(o); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -305,7 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (temp.CodeID.Trim().ToUpper() == commonObject.CodeID.Trim().ToUpper())
                             {
-                                using (var o = GetRecordData()) { results.Add(o); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -434,11 +434,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The common object based on the current row in the data file.</returns>
         private SSRESPONSES GetRecordData()
         {
-            using (var commonObject = new SSRESPONSES())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new SSRESPONSES();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
