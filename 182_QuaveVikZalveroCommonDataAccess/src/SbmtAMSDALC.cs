@@ -209,15 +209,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 						case -1:
 							// The object built here reflects the record the file is positioned on
 							// now, so it must be built before the next GetNext moves the position.
-							using (SbmtAMS obj = GetRecordData()) {
-								list.Add(obj);
-							}
+							list.Add(GetRecordData());
 							break;
 						case 0:
 							if (loadedCommonObject.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper()) {
-								using (SbmtAMS obj = GetRecordData()) {
-									list.Add(obj);
-								}
+								list.Add(GetRecordData());
 							} else {
 								isMatch = false;
 							}
@@ -231,9 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 								if (loadedCommonObject.TransactionStatus.Trim().ToUpper() != commonObject.TransactionStatus.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.TransactionStatus.Trim())) {
 									isMatch = false;
 								} else {
-									using (SbmtAMS obj = GetRecordData()) {
-										list.Add(obj);
-									}
+									list.Add(GetRecordData());
 								}
 							} else {
 								isMatch = false;
@@ -244,9 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 								if (loadedCommonObject.SubmissionTime.Trim().ToUpper() != commonObject.SubmissionTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.SubmissionTime.Trim())) {
 									isMatch = false;
 								} else {
-									using (SbmtAMS obj = GetRecordData()) {
-										list.Add(obj);
-									}
+									list.Add(GetRecordData());
 								}
 							} else {
 								isMatch = false;
@@ -257,9 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 								if (loadedCommonObject.CreatedTime.Trim().ToUpper() != commonObject.CreatedTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.CreatedTime.Trim())) {
 									isMatch = false;
 								} else {
-									using (SbmtAMS obj = GetRecordData()) {
-										list.Add(obj);
-									}
+									list.Add(GetRecordData());
 								}
 							} else {
 								isMatch = false;
@@ -274,9 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 								} else if (loadedCommonObject.TransactionType.Trim().ToUpper() != commonObject.TransactionType.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.TransactionType.Trim())) {
 									isMatch = false;
 								} else {
-									using (SbmtAMS obj = GetRecordData()) {
-										list.Add(obj);
-									}
+									list.Add(GetRecordData());
 								}
 							} else {
 								isMatch = false;
@@ -291,9 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 								} else if (loadedCommonObject.TransactionStatus.Trim().ToUpper() != commonObject.TransactionStatus.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.TransactionStatus.Trim())) {
 									isMatch = false;
 								} else {
-									using (SbmtAMS obj = GetRecordData()) {
-										list.Add(obj);
-									}
+									list.Add(GetRecordData());
 								}
 							} else {
 								isMatch = false;
@@ -308,9 +294,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 								} else if (loadedCommonObject.CreatedTime.Trim().ToUpper() != commonObject.CreatedTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.CreatedTime.Trim())) {
 									isMatch = false;
 								} else {
-									using (SbmtAMS obj = GetRecordData()) {
-										list.Add(obj);
-									}
+									list.Add(GetRecordData());
 								}
 							} else {
 								isMatch = false;
@@ -423,11 +407,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 
 		private SbmtAMS GetRecordData()
         {
-            using (SbmtAMS commonObject = new SbmtAMS())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            SbmtAMS commonObject = new SbmtAMS();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
 
