@@ -111,18 +111,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
           short num = keyNumber;
           switch (num) {
             case -1: {
-              using (SbtErAMS recordData = GetRecordData()) {
-                sbtErAMSes.Add(recordData);
-              }
+              SbtErAMS recordData = GetRecordData();
+              sbtErAMSes.Add(recordData);
               break;
             }
             case 0: {
               // SubmissionId is compared trimmed and upper-cased, so "ab1 " matches "AB1".
               if (sbtErAM.SubmissionId.Trim().ToUpper() == commonObject.SubmissionId.Trim().ToUpper()) {
-                using (SbtErAMS sbtErAM1 = GetRecordData()) {
-                  sbtErAMSes.Add(sbtErAM1);
-                  break;
-                }
+                SbtErAMS sbtErAM1 = GetRecordData();
+                sbtErAMSes.Add(sbtErAM1);
+                break;
               }
               else {
                 flag = false;
@@ -135,10 +133,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
               } else if (sbtErAM.ErrorType.Trim().ToUpper() != commonObject.ErrorType.Trim().ToUpper() && (!string.IsNullOrEmpty(commonObject.ErrorType.Trim()))) {
                 flag = false;
               } else {
-                using (SbtErAMS sbtErAM2 = GetRecordData()) {
-                  sbtErAMSes.Add(sbtErAM2);
-                  break;
-                }
+                SbtErAMS sbtErAM2 = GetRecordData();
+                sbtErAMSes.Add(sbtErAM2);
+                break;
               }
               break;
             }
@@ -197,10 +194,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
     }
 
     private SbtErAMS GetRecordData() {
-      using (SbtErAMS sbtErAM = new SbtErAMS()) {
-        sbtErAM.tRecBuffer = (_datFile).Record.ValueRaw;
-        return sbtErAM;
-      }
+      SbtErAMS sbtErAM = new SbtErAMS();
+      sbtErAM.tRecBuffer = (_datFile).Record.ValueRaw;
+      return sbtErAM;
     }
 
     /// <summary>
