@@ -172,19 +172,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // If keyNumber is -1, return the whole file.
-                            using (Search co = GetRecordData())
-                            {
-                                retVal.Add(co);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
                         case 0:                           
                             // Make sure the IDs are exact matches.
                             if ((nextCO.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper()))
                             {
-                                using (Search co = GetRecordData())
-                                {
-                                    retVal.Add(co);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -290,11 +284,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Search GetRecordData()
         {
-            using (Search rec = new Search())
-            {
-                rec.tRecBuffer = _datFile.Record.ValueRaw;
-                return rec;
-            }            
+            Search rec = new Search();
+            rec.tRecBuffer = _datFile.Record.ValueRaw;
+            return rec;
         }
 
         
