@@ -207,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Security record = this.GetRecordData())
-                            {
-                                list.Add(record);
-                            }
+                            list.Add(this.GetRecordData());
                             break;
 
                         case 0:
@@ -226,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (Security record = this.GetRecordData())
-                                {
-                                    list.Add(record);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             break;
 
@@ -246,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (Security record = this.GetRecordData())
-                                {
-                                    list.Add(record);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             break;
 
@@ -286,11 +277,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Security GetRecordData()
         {
-            using (Security security = new Security())
-            {
-                security.tRecBuffer = this._datFile.Record.ValueRaw;
-                return security;
-            }
+            Security security = new Security();
+            security.tRecBuffer = this._datFile.Record.ValueRaw;
+            return security;
         }
 
         /// <summary>
