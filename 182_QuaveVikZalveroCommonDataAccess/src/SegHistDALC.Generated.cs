@@ -425,8 +425,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case (short)KeyName.Sequential:
-							using (SegHist tempCommonObject = GetRecordData())
 							{
+								SegHist tempCommonObject = GetRecordData();
 								list.Add(tempCommonObject);
 								break;
 							}
@@ -438,8 +438,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// search value, which keeps equal keys adjacent.
 							if (tempObject.SegNum.Trim().ToUpper().Equals(commonObject.SegNum.Trim().ToUpper()))
 							{
-							using (SegHist tempCommonObject = GetRecordData())
 							{
+								SegHist tempCommonObject = GetRecordData();
 								list.Add(tempCommonObject);
 								break;
 							}
@@ -452,8 +452,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// record ends the scan and is not added.
 							if (tempObject.SSN.Trim().ToUpper().Equals(commonObject.SSN.Trim().ToUpper()))
 							{
-							using (SegHist tempCommonObject = GetRecordData())
 							{
+								SegHist tempCommonObject = GetRecordData();
 								list.Add(tempCommonObject);
 								break;
 							}
@@ -689,13 +689,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private SegHist GetRecordData()
 		{
-			using (var commonObject = new SegHist())
-			{
-				// The new object takes its values from the record buffer as the file last filled
-				// it.
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			var commonObject = new SegHist();
+			// The new object takes its values from the record buffer as the file last filled
+			// it.
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 		
 		/// <summary>
