@@ -179,10 +179,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var record = GetRecordData())
-                            {
-                                returnList.Add(record);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0:
                             if (temp.Prefix.Trim().ToUpper() == commonObject.Prefix.Trim().ToUpper())
@@ -199,10 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // record.
                                     break;
                                 }
-                                using (var record = GetRecordData())
-                                {
-                                    returnList.Add(record);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -212,10 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (temp.CreateDate.Trim().ToUpper() == commonObject.CreateDate.Trim().ToUpper())
                             {
-                                using (var record = GetRecordData())
-                                {
-                                    returnList.Add(record);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -225,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (temp.DemoYN.Trim().ToUpper() == commonObject.DemoYN.Trim().ToUpper())
                             {
-                                using (var record = GetRecordData())
-                                {
-                                    returnList.Add(record);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -245,10 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }
-                                using (var record = GetRecordData())
-                                {
-                                    returnList.Add(record);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -354,11 +339,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Serial GetRecordData()
         {
-            using (var temp = new Serial())
-            {
-                temp.tRecBuffer = _datFile.Record.ValueRaw; //	Populate the Common Object record buffer with data from the DAL record buffer.
-                return temp;
-            }
+            var temp = new Serial();
+            temp.tRecBuffer = _datFile.Record.ValueRaw; //	Populate the Common Object record buffer with data from the DAL record buffer.
+            return temp;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Serial commonObject, short keyNumber = 0)
