@@ -215,10 +215,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (QuaveVik.Zalvero.Common.Objects.SerialNm recordData = GetRecordData())
-                            {
-                                dataList.Add(recordData);
-                            }
+                            dataList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -235,10 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (QuaveVik.Zalvero.Common.Objects.SerialNm recordData = GetRecordData())
-                                    {
-                                        dataList.Add(recordData);
-                                    }
+                                    dataList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -259,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (QuaveVik.Zalvero.Common.Objects.SerialNm recordData = GetRecordData())
-                                    {
-                                        dataList.Add(recordData);
-                                    }
+                                    dataList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -383,11 +374,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>SerialNm class.</returns>
         private QuaveVik.Zalvero.Common.Objects.SerialNm GetRecordData()
         {
-            using (QuaveVik.Zalvero.Common.Objects.SerialNm newData = new QuaveVik.Zalvero.Common.Objects.SerialNm())
-            {
-                newData.tRecBuffer = _datFile.Record.ValueRaw;
-                return newData;
-            }
+            QuaveVik.Zalvero.Common.Objects.SerialNm newData = new QuaveVik.Zalvero.Common.Objects.SerialNm();
+            newData.tRecBuffer = _datFile.Record.ValueRaw;
+            return newData;
         }
 
         /// <param name="operation">Btrieve get operation to execute.</param>
