@@ -239,10 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var record = GetRecordData())
-							{
-								list.Add(record);
-							}
+							list.Add(GetRecordData());
 							break;
 						case 0:
 							// Names are compared trimmed and upper-cased, so "abc " and "ABC"
@@ -258,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (var record = GetRecordData())
-									{
-										list.Add(record);
-									}
+									list.Add(GetRecordData());
 								}
 
 							}
@@ -273,10 +267,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (tcommonObject.ServiceName.Trim().ToUpper() == commonObject.ServiceName.Trim().ToUpper())
 							{
-								using (var record = GetRecordData())
-								{
-									list.Add(record);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -401,11 +392,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Services</returns>
 		private Services GetRecordData()
 		{
-			using (var tcommonObject = new Services())
-			{
-				tcommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return tcommonObject;
-			}
+			var tcommonObject = new Services();
+			tcommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return tcommonObject;
 		}
 
 
