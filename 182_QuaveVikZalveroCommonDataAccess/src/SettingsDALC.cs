@@ -116,9 +116,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
                     switch (keyNumber) {
                         case -1:
-                            using (Settings tempObject = GetRecordData()) {
-                                recList.Add(tempObject);
-                            }
+                            recList.Add(GetRecordData());
 
                             break;
                         // Key 0 filter: AgencyCode must always match, and UserID, System,
@@ -154,9 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
 
-                                using (Settings tempObject = GetRecordData()) {
-                                    recList.Add(tempObject);
-                                }
+                                recList.Add(GetRecordData());
                             }
                             else {
                                 addRecord = false;
@@ -173,9 +169,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
 
-                                using (Settings tempObject = GetRecordData()) {
-                                    recList.Add(tempObject);
-                                }
+                                recList.Add(GetRecordData());
                             }
                             else {
                                 addRecord = false;
@@ -208,9 +202,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
                                 
-                                using (Settings tempObject = GetRecordData()) {
-                                    recList.Add(tempObject);
-                                }
+                                recList.Add(GetRecordData());
                             }
                             else {
                                 addRecord = false;
@@ -243,9 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
                                 
-                                using (Settings tempObject = GetRecordData()) {
-                                    recList.Add(tempObject);
-                                }
+                                recList.Add(GetRecordData());
                             }
                             else {
                                 addRecord = false;
@@ -318,10 +308,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         }
 
         private Settings GetRecordData() {
-            using (Settings tempObject = new Settings()) {
-                tempObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObject;
-            }
+            Settings tempObject = new Settings();
+            tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObject;
         }
 
         /// <summary>
