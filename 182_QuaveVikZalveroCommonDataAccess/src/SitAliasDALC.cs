@@ -225,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							{
-								using (SitAlias result = GetRecordData())
-								{
-									commonObjectList.Add(result);
-								}
+								commonObjectList.Add(GetRecordData());
 								break;
 							}
 						case 0:
@@ -243,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										break;
 									}
 
-									using (SitAlias result = GetRecordData())
-									{
-										commonObjectList.Add(result);
-									}
+									commonObjectList.Add(GetRecordData());
 								}
 								else
 								{
@@ -258,10 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if (recordData.SiteAlias.Trim().ToUpper() == commonObject.SiteAlias.Trim().ToUpper())
 								{
-									using (SitAlias result = GetRecordData())
-									{
-										commonObjectList.Add(result);
-									}
+									commonObjectList.Add(GetRecordData());
 								}
 								else
 								{
@@ -279,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										break;
 									}
 
-									using (SitAlias result = GetRecordData())
-									{
-										commonObjectList.Add(result);
-									}
+									commonObjectList.Add(GetRecordData());
 								}
 								else
 								{
@@ -308,10 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										break;
 									}
 
-									using (SitAlias result = GetRecordData())
-									{
-										commonObjectList.Add(result);
-									}
+									commonObjectList.Add(GetRecordData());
 								}
 								else
 								{
@@ -329,10 +314,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										break;
 									}
 
-									using (SitAlias result = GetRecordData())
-									{
-										commonObjectList.Add(result);
-									}
+									commonObjectList.Add(GetRecordData());
 								}
 								else
 								{
@@ -462,11 +444,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private SitAlias GetRecordData()
 		{
-			using (SitAlias recordData = new SitAlias())
-			{
-				recordData.tRecBuffer = _datFile.Record.ValueRaw;
-				return recordData;
-			}
+			SitAlias recordData = new SitAlias();
+			recordData.tRecBuffer = _datFile.Record.ValueRaw;
+			return recordData;
 		}
 		/// <summary>
 		/// Any call through here loads the caller's buffer first so keyed operations search on its
