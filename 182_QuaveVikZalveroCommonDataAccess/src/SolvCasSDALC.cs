@@ -142,10 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (SolvCasS _o = GetRecordData())
-                            {
-                                _list.Add(_o);
-                            }
+                            _list.Add(GetRecordData());
                             break;
 
                         case 0:     // CaseNum
@@ -153,10 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // matches a requested "AB12".
                             if (_tempO.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
                             {
-                                using (SolvCasS _o = GetRecordData())
-                                {
-                                    _list.Add(_o);
-                                }
+                                _list.Add(GetRecordData());
                             }
                             else
                                 _keysMatch = false;
@@ -174,10 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (SolvCasS _o = GetRecordData())
-                                    {
-                                        _list.Add(_o);
-                                    }
+                                    _list.Add(GetRecordData());
                                 }                                    
                             }
                             else
@@ -195,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (SolvCasS _o = GetRecordData())
-                                    {
-                                        _list.Add(_o);
-                                    }
+                                    _list.Add(GetRecordData());
                                 }                                
                             }
                             else
@@ -208,10 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:     // SolvabilityScore
                             if (_tempO.SolvabilityScore.Trim().ToUpper() == commonObject.SolvabilityScore.Trim().ToUpper())
                             {
-                                using (SolvCasS _o = GetRecordData())
-                                {
-                                    _list.Add(_o);
-                                }
+                                _list.Add(GetRecordData());
                             }
                             else
                                 _keysMatch = false;
@@ -301,11 +286,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
      
         private SolvCasS GetRecordData()
         {
-            using (SolvCasS _o = new SolvCasS())
-            {
-                _o.tRecBuffer = _datFile.Record.ValueRaw;
-                return _o;
-            }
+            SolvCasS _o = new SolvCasS();
+            _o.tRecBuffer = _datFile.Record.ValueRaw;
+            return _o;
         }
 
         /// <summary>
