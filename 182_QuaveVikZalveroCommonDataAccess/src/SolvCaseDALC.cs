@@ -216,8 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //Key is -1, so return all records in the file.
-                            using (SolvCase obj = GetRecordData())
-                                list.Add(obj);
+                            list.Add(GetRecordData());
                             break;
 
                         case 0: //Key is 0, so we're getting by SOLVABILITY_CASE_GUID
@@ -226,7 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // matches "ABC ".
                             if (tempObject.SolvabilityCaseGUID.Trim().ToUpper() == commonObject.SolvabilityCaseGUID.Trim().ToUpper())
                             {
-                                using (SolvCase obj = GetRecordData())
+                                SolvCase obj = GetRecordData();
                                 {
                                     list.Add(obj);
                                 }
@@ -246,7 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // record whose SolvabilityCritGUID differs.
                                 if ((tempObject.SolvabilityCritGUID.Trim().ToUpper() == commonObject.SolvabilityCritGUID.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.SolvabilityCritGUID.Trim()))
                                 {
-                                    using (SolvCase obj = GetRecordData())
+                                    SolvCase obj = GetRecordData();
                                     {
                                         list.Add(obj);
                                     }
@@ -270,7 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // the matching ModifiedDate.
                                 if ((tempObject.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                 {
-                                    using (SolvCase obj = GetRecordData())
+                                    SolvCase obj = GetRecordData();
                                     {
                                         list.Add(obj);
                                     }
@@ -290,7 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (tempObject.SolvabilityCritGUID.Trim().ToUpper() == commonObject.SolvabilityCritGUID.Trim().ToUpper())
                             {
-                                using (SolvCase obj = GetRecordData())
+                                SolvCase obj = GetRecordData();
                                 {
                                     list.Add(obj);
                                 }
@@ -423,11 +422,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>SOLVCASE with a copy of the DAT structure</returns>
         private SolvCase GetRecordData()
         {
-            using (SolvCase commonObject = new SolvCase())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            SolvCase commonObject = new SolvCase();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
