@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                     case -1:
-                        using (SolvCrit recordData = this.GetRecordData())
+                        SolvCrit recordData = this.GetRecordData();
                         {
                             list.Add(recordData);
                         }
@@ -139,7 +139,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     case 0:
                         if (solvCrit.SolvabilityCritGUID.Trim().ToUpper() == commonObject.SolvabilityCritGUID.Trim().ToUpper())
                         {
-                            using (SolvCrit recordData2 = this.GetRecordData())
+                            SolvCrit recordData2 = this.GetRecordData();
                             {
                                 list.Add(recordData2);
                             }
@@ -163,7 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (SolvCrit recordData3 = this.GetRecordData())
+                                SolvCrit recordData3 = this.GetRecordData();
                                 {
                                     list.Add(recordData3);
                                 }
@@ -185,7 +185,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (SolvCrit recordData4 = this.GetRecordData())
+                                SolvCrit recordData4 = this.GetRecordData();
                                 {
                                     list.Add(recordData4);
                                 }
@@ -271,7 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private SolvCrit GetRecordData()
         {
-            using (SolvCrit solvCrit = new SolvCrit())
+            SolvCrit solvCrit = new SolvCrit();
             {
                 solvCrit.tRecBuffer = this._datFile.Record.ValueRaw;
                 return solvCrit;
