@@ -132,8 +132,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (SorcDest newCommonObject = GetRecordData())
                             {
+                                SorcDest newCommonObject = GetRecordData();
                                 list.Add(newCommonObject);
                             }
                             break;
@@ -142,8 +142,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // matches a requested "AB". The first mismatch ends the scan, which
                             // relies on matching IDs being adjacent in key 0 order.
                             if (newObject.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper())
-                                using (SorcDest newCommonObject = GetRecordData())
                                 {
+                                    SorcDest newCommonObject = GetRecordData();
                                     list.Add(newCommonObject);
                                 }
                                 else
@@ -220,11 +220,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private SorcDest GetRecordData()
         {
-            using (SorcDest commonObject = new SorcDest())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            SorcDest commonObject = new SorcDest();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref SorcDest commonObject, short keyNumber = 0)
