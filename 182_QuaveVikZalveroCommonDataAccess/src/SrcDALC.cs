@@ -191,7 +191,7 @@ public class SrcDALC : _BaseDALC
                             switch (keyNumber)
                             {
                                 case -1:
-                                    using (Src newCommonObjectAssignment = GetRecordData())
+                                    Src newCommonObjectAssignment = GetRecordData();
                                     {
                                         result.Add(newCommonObjectAssignment);
                                     }
@@ -203,9 +203,9 @@ public class SrcDALC : _BaseDALC
                                     // matches "AB".
                                     if (foundCommonObject.Casenum.Trim().ToUpper() == commonObject.Casenum.Trim().ToUpper())
                                     {
-                                        using (Src newCommonObjectAssignment = GetRecordData())
+                                        Src matchedCommonObjectAssignment = GetRecordData();
                                         {
-                                            result.Add(newCommonObjectAssignment);
+                                            result.Add(matchedCommonObjectAssignment);
                                         }
                                     }
                                     else
@@ -300,7 +300,7 @@ public class SrcDALC : _BaseDALC
 
                     private Src GetRecordData()
                     {
-                        using (Src newCommonObjectAssignment = new Src())
+                        Src newCommonObjectAssignment = new Src();
                         {
                             newCommonObjectAssignment.tRecBuffer = _datFile.Record.ValueRaw;
                             return newCommonObjectAssignment;
