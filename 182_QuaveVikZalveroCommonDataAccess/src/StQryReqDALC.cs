@@ -194,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch( keyNumber )
 					{
 						case -1: // No filtering.
-							using( StQryReq tempRecordData = GetRecordData() )
-							{
-								returnValue.Add( tempRecordData );
-							}
+							returnValue.Add( GetRecordData() );
 							break;
 
 						
@@ -214,10 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using( StQryReq tempRecordData = GetRecordData() )
-									{
-										returnValue.Add( tempRecordData );
-									}
+									returnValue.Add( GetRecordData() );
 								}
 							}
 							else
@@ -238,10 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using( StQryReq tempRecordData = GetRecordData() )
-									{
-										returnValue.Add( tempRecordData );
-									}
+									returnValue.Add( GetRecordData() );
 								}
 							}
 							else
@@ -262,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using( StQryReq tempRecordData = GetRecordData() )
-									{
-										returnValue.Add( tempRecordData );
-									}
+									returnValue.Add( GetRecordData() );
 								}
 							}
 							else
@@ -285,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using( StQryReq tempRecordData = GetRecordData() )
-									{
-										returnValue.Add( tempRecordData );
-									}
+									returnValue.Add( GetRecordData() );
 								}
 							}
 							else
@@ -317,10 +302,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using( StQryReq tempRecordData = GetRecordData() )
-									{
-										returnValue.Add( tempRecordData );
-									}
+									returnValue.Add( GetRecordData() );
 								}
 							}
 							else
@@ -419,11 +401,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>A copy of the currently loaded record data.</returns>
 		private StQryReq GetRecordData()
 		{
-			using(StQryReq tempReq = new StQryReq() )
-			{
-				tempReq.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempReq;
-			}
+			StQryReq tempReq = new StQryReq();
+			tempReq.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempReq;
 		}
 
 		/// <summary>
