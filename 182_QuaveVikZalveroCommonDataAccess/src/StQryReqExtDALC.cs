@@ -155,10 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber) 
                     {
                         case -1:
-                            using (StQryReqExt objectToAdd = GetRecordData())
-                            {
-                                list.Add(objectToAdd);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         // Key 0 range is AgencyID, optionally narrowed by CorrelationID. Both are
                         // compared trimmed and upper-cased. A blank CorrelationID lists every
@@ -174,10 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // ends the while loop.
                                     break;
                                 }
-                                using (StQryReqExt objectToAdd = GetRecordData())
-                                {
-                                    list.Add(objectToAdd);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -199,10 +193,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     condition = false;
                                     break;
                                 }
-                                using (StQryReqExt objectToAdd = GetRecordData())
-                                {
-                                    list.Add(objectToAdd);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -301,11 +292,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private StQryReqExt GetRecordData()
         {
-            using (var tempStQryReqExt = new StQryReqExt())
-            {
-                tempStQryReqExt.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempStQryReqExt;
-            }
+            var tempStQryReqExt = new StQryReqExt();
+            tempStQryReqExt.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempStQryReqExt;
         }
 
         /// <summary>
