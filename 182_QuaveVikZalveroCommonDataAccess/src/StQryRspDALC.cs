@@ -174,8 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var datRec = GetRecordData())
-                                dataList.Add(datRec);
+                            dataList.Add(GetRecordData());
                             break;
                         
                             
@@ -189,8 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 (curRecord.MessageType.Trim().ToUpper() == commonObject.MessageType.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.MessageType.Trim())) &&
                                 (curRecord.Seq.Trim().ToUpper() == commonObject.Seq.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.Seq.Trim())))
                             {
-                                using (var datRec = GetRecordData())
-                                    dataList.Add(datRec);
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -206,8 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (curRecord.OfficerId.Trim().ToUpper() == commonObject.OfficerId.Trim().ToUpper() &&
                                 (curRecord.CreatedDate.Trim().ToUpper() == commonObject.CreatedDate.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.CreatedDate.Trim())))
                             {
-                                using (var datRec = GetRecordData())
-                                    dataList.Add(datRec);
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -223,8 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (curRecord.StateORIFrom.Trim().ToUpper() == commonObject.StateORIFrom.Trim().ToUpper() &&
                                 (curRecord.CreatedDate.Trim().ToUpper() == commonObject.CreatedDate.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.CreatedDate.Trim())))
                             {
-                                using (var datRec = GetRecordData())
-                                    dataList.Add(datRec);
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -240,8 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (curRecord.AgencyId.Trim().ToUpper() == commonObject.AgencyId.Trim().ToUpper() &&
                                 (curRecord.CorrelationId.Trim().ToUpper() == commonObject.CorrelationId.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.CorrelationId.Trim())))
                             {
-                                using (var datRec = GetRecordData())
-                                    dataList.Add(datRec);
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -275,11 +270,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private StQryRsp GetRecordData()
         {
-            using (var curRecord = new StQryRsp())
-            {
-                curRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return curRecord;
-            }
+            var curRecord = new StQryRsp();
+            curRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return curRecord;
         }
 
         /// <summary>  Retrieves the next record.
