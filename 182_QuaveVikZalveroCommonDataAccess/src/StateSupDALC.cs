@@ -133,10 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (StateSup retObject = GetRecordData())
-							{
-								results.Add(retObject);
-							}
+							results.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -153,10 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (StateSup retObject = GetRecordData())
-								{
-									results.Add(retObject);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -242,12 +236,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private StateSup GetRecordData()
 		{
-			using (StateSup retObject = new StateSup())
-			{
-				retObject.tRecBuffer = _datFile.Record.ValueRaw;
+			StateSup retObject = new StateSup();
+			retObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return retObject;
-			}
+			return retObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref StateSup commonObject, Int16 keyNumber = 0)
