@@ -140,5 +140,26 @@ namespace Data.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AListOfOneStudyCodeAndCodeLeavesOutTheSameCodeOfTheNextStudy()
+        {
+            using (var sample = new TempSample())
+            {
+                string fileName = Path.Combine(sample.Folder, "DATA", "SSCODES.ZUR");
+                SampleBuilder.CreateFile(fileName, typeof(SSCODES), typeof(SSCODESDALC), new[] { "StudyCode+CodeID" });
+                using (var dalc = new SSCODESDALC(fileName, "TESTER"))
+                {
+                    foreach (string study in new[] { "STOP", "TRAF" })
+                    {
+                        var record = new SSCODES { StudyCode = study, CodeID = "01" };
+                        Assert.Equal(BtrStatus.NoError, dalc.Insert(ref record));
+                    }
+
+                    var search = new SSCODES { StudyCode = "STOP", CodeID = "01" };
+                    Assert.Equal(new[] { "STOP" }, dalc.GetList(search, 0).ConvertAll(found => found.StudyCode.Trim()));
+                }
+            }
+        }
     }
 }
