@@ -222,10 +222,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (Structur nextStructur = GetRecordData())
-                        {
-                            structurList.Add(nextStructur);
-                        }
+                        Structur nextStructur = GetRecordData();
+                        structurList.Add(nextStructur);
                     }
                     else if (keyNumber == 0)
                     {
@@ -243,10 +241,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (Structur nextStructur = GetRecordData())
-                                {
-                                    structurList.Add(nextStructur);
-                                }
+                                Structur nextStructur = GetRecordData();
+                                structurList.Add(nextStructur);
                             }
                         }
                         else
@@ -374,11 +370,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private QuaveVik.Zalvero.Common.Objects.Structur GetRecordData()
         {
-            using (Structur newObject = new Structur())
-            {
-                newObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return newObject;
-            }
+            Structur newObject = new Structur();
+            newObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return newObject;
         }
 
         /// <summary>
