@@ -166,10 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case -1:
 
 							// No search criteria, return all the records in the database
-							using (Study dataItem = GetRecordData())
-							{
-								dataList.Add(dataItem);
-							}
+							dataList.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -190,10 +187,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Study dataItem = GetRecordData())
-								{
-									dataList.Add(dataItem);
-								}
+								dataList.Add(GetRecordData());
 							}
 							else
 							{
@@ -214,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Study dataItem = GetRecordData())
-								{
-									dataList.Add(dataItem);
-								}
+								dataList.Add(GetRecordData());
 							}
 							else
 							{
@@ -302,11 +293,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Study GetRecordData()
 		{
-			using (var commonObject = new Study())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			var commonObject = new Study();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation,
