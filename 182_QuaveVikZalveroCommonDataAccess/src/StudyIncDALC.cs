@@ -196,7 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // order.
                         case -1: // Get all records
                             {
-                                using (StudyInc so = GetRecordData())
+                                StudyInc so = GetRecordData();
                                 {
                                     ret.Add(so);
                                 }
@@ -216,7 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     {
                                         if (tmpRec.IncidentType.Trim().ToUpper() == commonObject.IncidentType.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.IncidentType.Trim()))
                                         {
-                                            using (StudyInc so = GetRecordData())
+                                            StudyInc so = GetRecordData();
                                             {
                                                 ret.Add(so);
                                             }
@@ -240,7 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (tmpRec.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                 {
-                                    using (StudyInc so = GetRecordData())
+                                    StudyInc so = GetRecordData();
                                     {
                                         ret.Add(so);
                                     }
@@ -367,7 +367,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Each call builds its object from whatever record the last file operation left in the
             // buffer.
-            using (StudyInc so = new StudyInc())
+            StudyInc so = new StudyInc();
             {
                 so.tRecBuffer = _datFile.Record.ValueRaw;
                 return so;
