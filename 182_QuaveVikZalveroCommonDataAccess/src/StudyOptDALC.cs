@@ -234,9 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					co.tRecBuffer = _datFile.Record.ValueRaw;
 					switch (keyNumber) {
 					case -1:
-						using (StudyOpt item = GetRecordData ()) {
-							lst.Add (item);
-						}
+						lst.Add (GetRecordData ());
 						break;
 					// DeptState must always match. The other key fields match only when they are
 					// filled in the criteria. All comparisons ignore surrounding spaces and letter
@@ -264,9 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							keysMatch = false;
 							break;
 						}
-						using (StudyOpt item = GetRecordData ()) {
-							lst.Add (item);
-						}
+						lst.Add (GetRecordData ());
 						break;
 					case 1:
 						// Key 1 works the same way. ModifiedDate must match, and ModifiedTime is a
@@ -279,9 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							keysMatch = false;
 							break;
 						}
-						using (StudyOpt item = GetRecordData ()) {
-							lst.Add (item);
-						}
+						lst.Add (GetRecordData ());
 						break;
 					default:
 						// This check is reached only after a record has been read, so the list
@@ -408,10 +402,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///--------------------------------------------------
 		private StudyOpt GetRecordData ()
 		{
-			using (StudyOpt co = new StudyOpt ()) {
-				co.tRecBuffer = _datFile.Record.ValueRaw;
-				return co;
-			}
+			StudyOpt co = new StudyOpt ();
+			co.tRecBuffer = _datFile.Record.ValueRaw;
+			return co;
 		}
 		///--------------------------------------------------
 		/// <summary>
