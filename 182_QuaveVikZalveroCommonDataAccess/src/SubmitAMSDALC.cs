@@ -194,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 switch (keyNumber)
                 {
                     case -1: //all records
-                        using (var statusObj = GetRecordData())
-                        {
-							commonObjects.Add(statusObj);
-						}
+                        commonObjects.Add(GetRecordData());
                         break;
                     case 0: //by submission id                          
                         // Trimming and upper-casing both sides makes the match ignore padding and
@@ -205,10 +202,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // not be null, or Trim throws.
                         if (tempObject.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
                         {
-                            using (var statusObj = GetRecordData())
-                            {
-                                commonObjects.Add(statusObj);
-                            }
+                            commonObjects.Add(GetRecordData());
                         }
                         else
                         {
@@ -231,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var statusObj = GetRecordData())
-                                {
-                                    commonObjects.Add(statusObj);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                         }
                         else
@@ -256,10 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var statusObj = GetRecordData())
-                                {
-                                    commonObjects.Add(statusObj);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                         }
                         else
@@ -280,10 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var statusObj = GetRecordData())
-                                {
-                                    commonObjects.Add(statusObj);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                         }
                         else
@@ -321,10 +306,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var statusObj = GetRecordData())
-                                {
-                                    commonObjects.Add(statusObj);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
 							}
                             }
@@ -359,10 +341,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var statusObj = GetRecordData())
-                                {
-                                    commonObjects.Add(statusObj);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
 							}
                             }
@@ -400,10 +379,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (var statusObj = GetRecordData())
-                                        {
-                                            commonObjects.Add(statusObj);
-                                        }
+                                        commonObjects.Add(GetRecordData());
                                     }
                                 }
                             }
@@ -527,11 +503,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private SubmitAMS GetRecordData()
         {
-            using (var commonObject = new SubmitAMS())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new SubmitAMS();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
