@@ -233,10 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Submit itemToExport = GetRecordData())
-							{
-								results.Add(itemToExport);
-							}
+							results.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -244,10 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// are ignored. For example, "ab12 " matches "AB12".
 							if (itemToEvaluate.SubmissionId.Trim().ToUpper() == commonObject.SubmissionId.Trim().ToUpper())
 							{
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -270,10 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									// still reads one more record, then exits on includeRecord.
 									break;
 								}
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -290,10 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeRecord = false;
 									break;
 								}
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -310,10 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeRecord = false;
 									break;
 								}
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -342,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeRecord = false;
 									break;
 								}
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -374,10 +356,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeRecord = false;
 									break;
 								}
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -406,10 +385,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeRecord = false;
 									break;
 								}
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -420,10 +396,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 7:
 							if (itemToEvaluate.StateTransactionID.Trim().ToUpper() == commonObject.StateTransactionID.Trim().ToUpper())
 							{
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -440,10 +413,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeRecord = false;
 									break;
 								}
-								using (Submit itemToExport = GetRecordData())
-								{
-									results.Add(itemToExport);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -577,11 +547,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Submit</returns>
 		private Submit GetRecordData()
 		{
-			using (Submit commonObject = new Submit())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			Submit commonObject = new Submit();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		/// <summary>
