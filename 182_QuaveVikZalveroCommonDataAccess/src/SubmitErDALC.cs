@@ -176,7 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: // specifically all records
                             {
-                                using ( var recordData = this.GetRecordData() )
+                                var recordData = this.GetRecordData();
                                 {
                                     returnObjectList.Add( recordData );
                                 }
@@ -188,7 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // looser than the key positioning it follows.
                                 if ( thisRecord.SubmissionId.Trim().ToUpper() == commonObject.SubmissionId.Trim().ToUpper() )
                                 {
-                                    using ( var recordData = this.GetRecordData() )
+                                    var recordData = this.GetRecordData();
                                     {
                                         returnObjectList.Add( recordData );
                                     }
@@ -213,7 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using ( var recordData = this.GetRecordData() )
+                                        var recordData = this.GetRecordData();
                                         {
                                             returnObjectList.Add( recordData );
                                         }
@@ -346,7 +346,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private SubmitEr GetRecordData()
         {
-            using ( var commonObject = new SubmitEr() )
+            var commonObject = new SubmitEr();
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
                 return commonObject;
