@@ -341,10 +341,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (var returnObject = GetRecordData())
-                            {
-                                dataList.Add(returnObject);
-                            }
+                            dataList.Add(GetRecordData());
                         }
                         break;
 
@@ -358,11 +355,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             )
                             {
                                 // CaseType, ItemType and ItemID filter only when they are filled
-                                // in; a blank value accepts any value. A mismatch ends the whole
-                                // scan instead of skipping the record. For example, with CaseType
-                                // blank and ItemType "X", the first record of the case whose
-                                // ItemType is not "X" stops the list, even if later records have
-                                // "X".
+                                // in; a blank value accepts any value. A CaseType mismatch ends the
+                                // whole scan, while an ItemType or ItemID mismatch skips only that
+                                // record, so later records of the case can still be listed.
                                 if (
                                     (tempCommonObject.CaseType.Trim().ToUpper() != commonObject.CaseType.Trim().ToUpper()) &&
                                     !String.IsNullOrEmpty(commonObject.CaseType.Trim())
@@ -376,7 +371,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     !String.IsNullOrEmpty(commonObject.ItemType.Trim())
                                 )
                                 {
-                                    continueFetching = false;
+                                    continueFetching = true;
                                 }
                                 else
                                 if (
@@ -384,14 +379,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     !String.IsNullOrEmpty(commonObject.ItemID.Trim())
                                 )
                                 {
-                                    continueFetching = false;
+                                    continueFetching = true;
                                 }
                                 else
                                 {
-                                   using (var returnObject = GetRecordData())
-                                   {
-                                       dataList.Add(returnObject);
-                                   }
+                                   dataList.Add(GetRecordData());
                                 }                                       
                             }
                             else
@@ -557,7 +549,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A new instance containing any data in the fetchBuffer that was returned from the Fetch operation.</returns>
         private SubmitIQ GetRecordData()
         {
-            using (SubmitIQ retVal = new SubmitIQ())
+            SubmitIQ retVal = new SubmitIQ();
             {
                 retVal.tRecBuffer = _datFile.Record.ValueRaw;
                 return retVal;
