@@ -134,7 +134,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							{
-								using (Suicide recordData = GetRecordData())
+								Suicide recordData = GetRecordData();
 								{
 									recordList.Add(recordData);
 								}
@@ -145,7 +145,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if (tmpCommonObject.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper())
 								{
-									using (Suicide recordData = GetRecordData())
+									Suicide recordData = GetRecordData();
 									{
 										recordList.Add(recordData);
 									}
@@ -239,7 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Suicide GetRecordData()
 		{
-			using (Suicide retVal = new Suicide())
+			Suicide retVal = new Suicide();
 			{
 				retVal.tRecBuffer = _datFile.Record.ValueRaw;
 				return retVal;
