@@ -270,8 +270,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // No filter is applied, so every record read by the key 0 walk is added.
                         case -1:
                             //Simply return the entire table contents
-                            using (Suspect1 temp = this.GetRecordData())
                             {
+                                Suspect1 temp = this.GetRecordData();
                                 //Add this record to the list of suspects
                                 listItem.Add(temp);
                             }
@@ -294,8 +294,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Suspect1 temp = this.GetRecordData())
                                 {
+                                    Suspect1 temp = this.GetRecordData();
                                     //Add this record to the list of suspects
                                     listItem.Add(temp);
                                 }
@@ -311,8 +311,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // compared without regard to case.
                             if (currentRecord.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
-                                using (Suspect1 temp = this.GetRecordData())
                                 {
+                                    Suspect1 temp = this.GetRecordData();
                                     //Add this record to the list of suspects
                                     listItem.Add(temp);
                                 }
@@ -328,8 +328,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // without regard to case.
                             if (currentRecord.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Suspect1 temp = this.GetRecordData())
                                 {
+                                    Suspect1 temp = this.GetRecordData();
                                     //Add this record to the list of suspects
                                     listItem.Add(temp);
                                 }
@@ -486,8 +486,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private Suspect1 GetRecordData()
         {
             //Retrieve the record according to the record buffer's current content
-            using (Suspect1 commonObject = new Suspect1())
             {
+                Suspect1 commonObject = new Suspect1();
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
 
