@@ -159,10 +159,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Suspect2 listRecord = GetRecordData())
-                            {
-                                retVal.Add(listRecord);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparisons trim both sides and ignore case. A blank optional field
@@ -193,10 +190,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isAMatch = false;
                                     break;
                                 }
-                                using (Suspect2 listRecord = GetRecordData())
-                                {
-                                    retVal.Add(listRecord);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                                 isAMatch = false;
@@ -213,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isAMatch = false;
                                     break;
                                 }
-                                using (Suspect2 listRecord = GetRecordData())
-                                {
-                                    retVal.Add(listRecord);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                                 isAMatch = false;
@@ -291,11 +282,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Suspect2 GetRecordData()
         {
-            using (Suspect2 retVal = new Suspect2())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            Suspect2 retVal = new Suspect2();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         /// <summary>
