@@ -117,10 +117,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						default:
 							throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber + "]");
 						case -1:
-							using (var dataObject = GetRecordData())
-							{
-								returnList.Add(dataObject);
-							}
+							returnList.Add(GetRecordData());
 							break;
 						case 0:
 							if (valueRaw.IncidentNum.Trim().ToUpper() == commonObject.IncidentNum.Trim().ToUpper())
@@ -133,10 +130,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									isListUpToDate = false;
 									break;
 								}
-								using (var dataObject = GetRecordData())
-								{
-									returnList.Add(dataObject);
-								}
+								returnList.Add(GetRecordData());
 							}
 							else
 								isListUpToDate = false;
@@ -202,11 +196,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Suspect3 GetRecordData()
 		{
-			using (var tempValue = new Suspect3())
-			{
-				tempValue.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempValue;
-			}
+			var tempValue = new Suspect3();
+			tempValue.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempValue;
 		}
 
 		/// <summary>
