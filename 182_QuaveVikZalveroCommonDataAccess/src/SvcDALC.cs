@@ -273,7 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             {
                                 // Normal "physical" file scan.
-                                using (Svc theAddedObject = this.GetRecordData())
+                                Svc theAddedObject = this.GetRecordData();
                                 {
                                     objectCollection.Add(theAddedObject);
                                 }
@@ -285,7 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // matches "ABC".
                                 if (theQueriedObject.ServiceGUID.Trim().ToUpper() == commonObject.ServiceGUID.Trim().ToUpper())
                                 {
-                                    using (Svc theAddedObject = this.GetRecordData())
+                                    Svc theAddedObject = this.GetRecordData();
                                     {
                                         objectCollection.Add(theAddedObject);
                                     }
@@ -330,7 +330,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         addObjectToCollection = false;
                                         break;
                                     }
-                                    using (Svc theAddedObject = this.GetRecordData())
+                                    Svc theAddedObject = this.GetRecordData();
                                     {
                                         objectCollection.Add(theAddedObject);
                                     }
@@ -475,7 +475,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Svc GetRecordData()
         {
-            using (Svc commonObject = new Svc())
+            Svc commonObject = new Svc();
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
                 return commonObject;
