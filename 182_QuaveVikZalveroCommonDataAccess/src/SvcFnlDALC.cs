@@ -148,10 +148,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         //Note: This is the default list query
                         case -1:
-                            using (SvcFnl item = GetRecordData())
-							{
-								dataList.Add(item);
-							}
+                            dataList.Add(GetRecordData());
                             break;
 
 						// Records are taken while the case number matches, ignoring case and
@@ -167,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								listIsActive = false;
                                 break;
 							}
-                            using (SvcFnl item = GetRecordData())
-							{
-								dataList.Add(item);
-							}
+                            dataList.Add(GetRecordData());
                             break;
 
                         // Records are taken while the disposition date matches. A blank
@@ -186,10 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								listIsActive = false;
                                 break;
 							}
-                            using (SvcFnl item = GetRecordData())
-							{
-								dataList.Add(item);
-							}
+                            dataList.Add(GetRecordData());
                             break;
 
 						default:
@@ -266,11 +257,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region Private Methods
         private SvcFnl GetRecordData() 
         {
-            using (SvcFnl item = new SvcFnl())
-            {
-                item.tRecBuffer = _datFile.Record.ValueRaw;
-                return item;
-            }
+            SvcFnl item = new SvcFnl();
+            item.tRecBuffer = _datFile.Record.ValueRaw;
+            return item;
         }
 
 		/// <summary>
