@@ -155,10 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (SwVendor retrievedCommonObject = this.GetRecordData())  // Grab the Raw data from the record which should always have the data we are looking for ATM
-							{
-								returnList.Add(retrievedCommonObject);
-							}
+							returnList.Add(this.GetRecordData());  // Grab the Raw data from the record which should always have the data we are looking for ATM
 
 							break;
 						case 0:		                        // SwVendor_k0_VendorID
@@ -166,10 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// field matches a trimmed search value.
 							if (checkRetrievedCommonObject.VendorID.Trim().ToUpper() == commonObject.VendorID.Trim().ToUpper())
 							{
-								using (SwVendor retrievedCommonObject = this.GetRecordData())  // Grab the Raw data from the record which should always have the data we are looking for ATM
-								{
-									returnList.Add(retrievedCommonObject);
-								}
+								returnList.Add(this.GetRecordData());  // Grab the Raw data from the record which should always have the data we are looking for ATM
 							}
 							else
 							{
@@ -179,10 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:		                        // SwVendor_k1_VendorNam
 							if (checkRetrievedCommonObject.VendorName.Trim().ToUpper() == commonObject.VendorName.Trim().ToUpper())
 							{
-								using (SwVendor retrievedCommonObject = this.GetRecordData())  // Grab the Raw data from the record which should always have the data we are looking for ATM
-								{
-									returnList.Add(retrievedCommonObject);
-								}
+								returnList.Add(this.GetRecordData());  // Grab the Raw data from the record which should always have the data we are looking for ATM
 							}
 							else
 							{
@@ -275,11 +266,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private SwVendor GetRecordData()
 		{
-			using (SwVendor retrievedCommonObject = new SwVendor())
-			{
-				retrievedCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return retrievedCommonObject;
-			}
+			SwVendor retrievedCommonObject = new SwVendor();
+			retrievedCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return retrievedCommonObject;
 		}
 
 		#region GET operations
