@@ -329,10 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     switch (keyNumber)
                     {
                       case (short)-1:
-                            using (var data = GetRecordData())
-                            {
-                                list.Add(data);
-                            }
+                            list.Add(GetRecordData());
                             break;
                     case (short)0:
                             // Both sides are trimmed and upper-cased, so " ab12 " and "AB12" count
@@ -340,10 +337,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             // the rest of the file.
                             if (item.SSn.Trim().ToUpper() == commonObject.SSn.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    list.Add(data);
-                                }
+                                list.Add(GetRecordData());
                             } 
                             else
                             {
@@ -518,11 +512,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         {
             // Builds a Test from whatever the file's record buffer holds, which is the record left
             // there by the last Get or GetNext.
-            using (var item = new Test())
-            {
-                item.tRecBuffer = this._datFile.Record.ValueRaw;
-                return item;
-            }
+            var item = new Test();
+            item.tRecBuffer = this._datFile.Record.ValueRaw;
+            return item;
         }
 
         #endregion GetRecordData
