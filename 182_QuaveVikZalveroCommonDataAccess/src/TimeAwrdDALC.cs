@@ -130,10 +130,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (TimeAwrd recordData = GetRecordData())
-                            {
-                                recordList.Add(recordData);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         case 0:
                             // The match ignores case and surrounding spaces, so "AB" and "ab "
@@ -141,10 +138,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // which relies on key 0 keeping equal codes next to each other.
                             if (workOrder.AwardCode.Trim().ToUpper() == commonObject.AwardCode.Trim().ToUpper())
                             {
-                                using (TimeAwrd recordData = GetRecordData())
-                                {
-                                    recordList.Add(recordData);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else { getNext = false; }
                             break;
@@ -218,11 +212,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
         private TimeAwrd GetRecordData()
         {
-            using (TimeAwrd exceptionCode = new TimeAwrd())
-            {
-                exceptionCode.tRecBuffer = _datFile.Record.ValueRaw;
-                return exceptionCode;
-            }
+            TimeAwrd exceptionCode = new TimeAwrd();
+            exceptionCode.tRecBuffer = _datFile.Record.ValueRaw;
+            return exceptionCode;
         }
 
         /// <summary>
