@@ -136,8 +136,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // result from the first read returns an empty list instead.
                     if (keyNumber == -1)
                     {
-                        using (var recordData = GetRecordData())
-                            returnValues.Add(recordData);
+                        returnValues.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -151,8 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             okToReturn = false;
                         else
                         {
-                            using (var recordData = GetRecordData())
-                                returnValues.Add(recordData);
+                            returnValues.Add(GetRecordData());
                         }
                     }
                     else
@@ -218,11 +216,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private TimeEnrl GetRecordData()
         {
-            using (var result = new TimeEnrl())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            var result = new TimeEnrl();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         /// <summary>
