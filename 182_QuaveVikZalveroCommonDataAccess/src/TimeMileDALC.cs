@@ -154,9 +154,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 					adatObject.tRecBuffer = _datFile.Record.ValueRaw;
 					switch (keyNumber) {
 						case BtrConstants.TABLE_SCAN_KEY_NUM: {
-								using (TimeMile fdatObject = GetRecordData()) {
-									returnList.Add(fdatObject);
-								}
+								TimeMile fdatObject = GetRecordData();
+								returnList.Add(fdatObject);
 								break;
 							}
 						case BtrConstants.COMPOSITE_INDEX_NUM: {
@@ -176,9 +175,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 										break;
 									}
 
-									using (TimeMile fdatObject = GetRecordData()) {
-										returnList.Add(fdatObject);
-									}
+									TimeMile fdatObject = GetRecordData();
+									returnList.Add(fdatObject);
 								} else {
 									addRecord = false;
 								}
@@ -245,10 +243,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		}
 
 		private TimeMile GetRecordData() {
-			using (TimeMile adatObject = new TimeMile()) {
-				adatObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return adatObject;
-			}
+			TimeMile adatObject = new TimeMile();
+			adatObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return adatObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref TimeMile commonObject, short keyNumber = 0) {
