@@ -639,14 +639,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool InsertOrUpdate(TimeTot commonObject, short keyNumber = 0)
         {
             // Exists takes the object by reference and clears it when no match is found, so the
-            // record is copied first. The copy is what gets written, which leaves the caller's
-            // data intact for either branch.
+            // record is copied first. One copy is used for the lookup and another is what gets
+            // written, which leaves the caller's data intact for either branch.
             var tmpCommonObject = new TimeTot();
             tmpCommonObject.tRecBuffer = commonObject.tRecBuffer;
+            var lookupCommonObject = new TimeTot();
+            lookupCommonObject.tRecBuffer = commonObject.tRecBuffer;
 
             // The lookup also sets the file position. Update then rewrites the record just found,
             // so no other file operation may come between the two calls.
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref lookupCommonObject, keyNumber))
             {
                 return (Update(ref tmpCommonObject) == BtrStatus.Success);
             }
