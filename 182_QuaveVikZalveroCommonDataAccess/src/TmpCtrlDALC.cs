@@ -202,20 +202,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1: //Any key requested.
-							using (var foundRecord = GetRecordData())
-							{
-								results.Add(foundRecord);
-							}
+							results.Add(GetRecordData());
 							break;
 						case 0:
 							// Key 0 matches on UniqueId, ignoring surrounding spaces and case. For
 							// example, " ab " matches "AB".
 							if (temp.UniqueId.Trim().ToUpper().Equals(commonObject.UniqueId.Trim().ToUpper()))
 							{
-								using (var foundRecord = GetRecordData())
-								{
-									results.Add(foundRecord);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -226,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// Key 1 matches on ControlNumber with the same trimming and case rule.
 							if (temp.ControlNumber.Trim().ToUpper().Equals(commonObject.ControlNumber.Trim().ToUpper()))
 							{
-								using (var foundRecord = GetRecordData())
-								{
-									results.Add(foundRecord);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -344,11 +335,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <para>Common Object with corresponding data.</para></returns>
 		private TmpCtrl GetRecordData()
 		{
-			using (var foundRecord = new TmpCtrl())
-			{
-				foundRecord.tRecBuffer = _datFile.Record.ValueRaw;
-				return foundRecord;
-			}
+			var foundRecord = new TmpCtrl();
+			foundRecord.tRecBuffer = _datFile.Record.ValueRaw;
+			return foundRecord;
 		}
 
 		/// <summary>Executes a get operations and acts accordingly to the result.</summary>
