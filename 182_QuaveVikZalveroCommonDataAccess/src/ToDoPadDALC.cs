@@ -281,7 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     //Get all records
                     if (keyNumber == -1)
                     {
-                        using (ToDoPad tempRecord = GetRecordData())
+                        ToDoPad tempRecord = GetRecordData();
                         {
                             retrievedPadList.Add(tempRecord);
                         }
@@ -300,7 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (currentRecord.Seq.Trim().ToUpper() == commonObject.Seq.Trim().ToUpper()
                                     || string.IsNullOrEmpty(commonObject.Seq.Trim()))
                                 {
-                                    using (ToDoPad tempRecord = GetRecordData())
+                                    ToDoPad tempRecord = GetRecordData();
                                     {
                                         retrievedPadList.Add(tempRecord);
                                     }
@@ -335,7 +335,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (currentRecord.Priority.Trim().ToUpper() == commonObject.Priority.Trim().ToUpper()
                                             || string.IsNullOrEmpty(commonObject.Priority.Trim()))
                                     {
-                                        using (ToDoPad tempRecord = GetRecordData())
+                                        ToDoPad tempRecord = GetRecordData();
                                         {
                                             retrievedPadList.Add(tempRecord);
                                         }
@@ -534,7 +534,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The record at the current position.</returns>
         private ToDoPad GetRecordData()
         {
-            using (var retrievedData = new ToDoPad())
+            var retrievedData = new ToDoPad();
             {
                 retrievedData.tRecBuffer = _datFile.Record.ValueRaw;
                 return retrievedData;
