@@ -204,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (TrackAct data = GetRecordData())
-                            {
-                                list.Add(data);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
                         case 0: // key=0    ActivityDate + TrackingCode + ID + ActivityType
@@ -234,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (TrackAct data = GetRecordData())
-                                    {
-                                        list.Add(data);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -268,10 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (TrackAct data = GetRecordData())
-                                    {
-                                        list.Add(data);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -299,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (TrackAct data = GetRecordData())
-                                    {
-                                        list.Add(data);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -393,11 +381,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private TrackAct GetRecordData()
         {
-            using (TrackAct data = new TrackAct())
-            {
-                data.tRecBuffer = _datFile.Record.ValueRaw;
-                return data;
-            }
+            TrackAct data = new TrackAct();
+            data.tRecBuffer = _datFile.Record.ValueRaw;
+            return data;
         }
 
         /// <summary>
