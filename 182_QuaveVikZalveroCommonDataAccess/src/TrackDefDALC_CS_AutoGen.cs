@@ -647,9 +647,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             Common.Objects.TrackDef recordCheck = new QuaveVik.Zalvero.Common.Objects.TrackDef();
             recordCheck.tRecBuffer = commonObject.tRecBuffer;
 
-            if (this.Exists(ref commonObject, keyNumber))
-                return (this.Update(ref recordCheck) == Common.Enumerations.BtrStatus.OK);
-            return (this.Insert(ref recordCheck) == Common.Enumerations.BtrStatus.OK);
+            if (this.Exists(ref recordCheck, keyNumber))
+                return (this.Update(ref commonObject) == Common.Enumerations.BtrStatus.OK);
+            return (this.Insert(ref commonObject) == Common.Enumerations.BtrStatus.OK);
         }
 
         /// <summary>
