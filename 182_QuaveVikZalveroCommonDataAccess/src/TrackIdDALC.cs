@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   case -1: //sequential (no index)
                         {
 
-                            using (TrackId obj = GetRecordData())
+                            TrackId obj = GetRecordData();
                             {
                                 mList.Add(obj);
                             }
@@ -251,7 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                              break;
                          }
 
-                         using (TrackId obj = GetRecordData())
+                         TrackId obj = GetRecordData();
                          {
                             mList.Add(obj);
                          }
@@ -274,7 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                              break;
                          }
 
-                               using (TrackId obj = GetRecordData())
+                               TrackId obj = GetRecordData();
                                {
                             mList.Add(obj);
                                }
@@ -400,7 +400,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
       private TrackId GetRecordData()
       {
-            using (TrackId pComObj = new TrackId())
+            TrackId pComObj = new TrackId();
             {
                   pComObj.tRecBuffer = _datFile.Record.ValueRaw;
                   return pComObj;
