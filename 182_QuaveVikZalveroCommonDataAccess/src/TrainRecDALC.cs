@@ -232,9 +232,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						// Get all
 						case -1:
-							using(Objects.TrainRec recordData = GetRecordData())
+							Objects.TrainRec allRecordData = GetRecordData();
 							{
-								commonObjectList.Add(recordData);
+								commonObjectList.Add(allRecordData);
 							}
 							break;
 
@@ -260,7 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using(Objects.TrainRec recordData = GetRecordData())
+									Objects.TrainRec recordData = GetRecordData();
 									{
 										commonObjectList.Add(recordData);
 									}
@@ -280,9 +280,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if(currentRecord.RefresherDate.Trim().ToUpper() == commonObject.RefresherDate.Trim().ToUpper())
 							{
-								using(Objects.TrainRec recordData = GetRecordData())
+								Objects.TrainRec refresherRecordData = GetRecordData();
 								{
-									commonObjectList.Add(recordData);
+									commonObjectList.Add(refresherRecordData);
 								}
 							}
 							else
@@ -438,7 +438,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private TrainRec GetRecordData()
 		{
-			using(TrainRec currentRecord = new TrainRec() { tRecBuffer = this._datFile.Record.ValueRaw })
+			TrainRec currentRecord = new TrainRec() { tRecBuffer = this._datFile.Record.ValueRaw };
 			{
 				return currentRecord;
 			}
