@@ -273,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case LIST_ALL_INDEX:
                             // List-all adds every record without filtering.
-                            using (TranCode tempRecord = GetRecordData())
-                            {
-                                records.Add(tempRecord);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         case 0:
                             // All comparisons trim and ignore case. The leading field has no blank
@@ -286,34 +283,28 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 matched = true;
                                 // A blank filter field matches any value. A mismatch on a
-                                // non-blank filter field ends the whole scan instead of skipping
-                                // one record, so later matches are never reached. Example: ForApi
+                                // non-blank filter field skips only that record, so later
+                                // matches are still reached. Example: ForApi
                                 // "A" and Table "T1" over records read as A/T1, A/T2, A/T1 returns
-                                // only the first.
+                                // the first and the third.
                                 if(tempCommonObj.Table.Trim().ToUpper() != commonObject.Table.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Table.Trim()))
                                 {
 
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if(tempCommonObj.YourCode.Trim().ToUpper() != commonObject.YourCode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.YourCode.Trim()))
                                 {
 
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if(tempCommonObj.TheirCode.Trim().ToUpper() != commonObject.TheirCode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.TheirCode.Trim()))
                                 {
 
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if(matched)
                                 {
-                                    using (TranCode tempRecord = GetRecordData())
-                                    {
-                                        records.Add(tempRecord);
-                                    }
+                                    records.Add(GetRecordData());
                                 }
                             }
                             else
@@ -330,26 +321,20 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if(tempCommonObj.Table.Trim().ToUpper() != commonObject.Table.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Table.Trim()))
                                 {
 
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if(tempCommonObj.YourCode.Trim().ToUpper() != commonObject.YourCode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.YourCode.Trim()))
                                 {
 
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if (tempCommonObj.PrimaryGoingOutYN.Trim().ToUpper() != commonObject.PrimaryGoingOutYN.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.PrimaryGoingOutYN.Trim()))
                                 {
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if(matched)
                                 {
-                                    using (TranCode tempRecord = GetRecordData())
-                                    {
-                                        records.Add(tempRecord);
-                                    }
+                                    records.Add(GetRecordData());
                                 }
 
                             }
@@ -370,27 +355,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (tempCommonObj.PrimaryCodeYN.Trim().ToUpper() != commonObject.PrimaryCodeYN.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.PrimaryCodeYN.Trim()))
                                 {
 
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if(tempCommonObj.ForApi.Trim().ToUpper() != commonObject.ForApi.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ForApi.Trim()))
                                 {
 
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if(tempCommonObj.Table.Trim().ToUpper() != commonObject.Table.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Table.Trim()))
                                 {
 
-                                    ownRecord = false;
                                     matched = false;
                                 }
                                 if(matched)
                                 {
-                                    using (TranCode tempRecord = GetRecordData())
-                                    {
-                                        records.Add(tempRecord);
-                                    }
+                                    records.Add(GetRecordData());
                                 }
 
                             }
@@ -413,10 +392,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 if(matched)
                                 {
-                                    using (TranCode tempRecord = GetRecordData())
-                                    {
-                                        records.Add(tempRecord);
-                                    }
+                                    records.Add(GetRecordData());
                                 }
                             }
                             else
@@ -566,11 +542,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private TranCode GetRecordData()
         {
             // Builds a TranCode from the record the file is currently positioned on.
-            using(TranCode commonObject = new TranCode())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            TranCode commonObject = new TranCode();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         #endregion
