@@ -158,7 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							// Add every record to the list.
-							using (var dataObject = GetRecordData()) { retVal.Add(dataObject); }
+							retVal.Add(GetRecordData());
 							break;
 						case 0:
 							// Keep on adding the records to the list as long as the date stays the same.
@@ -173,7 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									isMatch = false;
 									break;
 								}
-								using (var dataObject = GetRecordData()) { retVal.Add(dataObject); }
+								retVal.Add(GetRecordData());
 								break;
 							}
 							// A record with a different date ends the loop, because key 0 keeps
@@ -271,11 +271,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Trans GetRecordData()
 		{
-			using (var retVal = new Trans())
-			{
-				retVal.tRecBuffer = _datFile.Record.ValueRaw;
-				return retVal;
-			}
+			var retVal = new Trans();
+			retVal.tRecBuffer = _datFile.Record.ValueRaw;
+			return retVal;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Trans commonObject, short keyNumber = 0)
