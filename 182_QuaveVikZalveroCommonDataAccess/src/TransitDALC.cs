@@ -265,10 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber + "]");
 
 						case -1:
-							using (QuaveVik.Zalvero.Common.Objects.Transit record = GetRecordData())
-							{
-								retVal.Add(record);
-							}
+							retVal.Add(GetRecordData());
 							break;
 
 						// Example: searching incident "abcd " with a blank exposure over ABCD/1,
@@ -293,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (var record = GetRecordData())
-									{
-										retVal.Add(record);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							else
@@ -428,11 +422,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private Transit GetRecordData()
 		{
-			using (var record = new Transit())
-			{
-				record.tRecBuffer = _datFile.Record.ValueRaw;
-				return record;
-			}
+			var record = new Transit();
+			record.tRecBuffer = _datFile.Record.ValueRaw;
+			return record;
 		}
 
 		/// <summary>
