@@ -155,8 +155,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     case -1:
                         //**************Get all records************
-                        using (Transprt recordObject = GetRecordData())
                         {
+                            Transprt recordObject = GetRecordData();
                             lstObjects.Add(recordObject);
                         }
                         break;
@@ -165,7 +165,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         //**************primary key : Primary Key is Not Blank************
                         if (rowObject.TransPortNum.Trim().ToUpper() == commonObject.TransPortNum.Trim().ToUpper())
                         {
-                            using (Transprt recordObject = GetRecordData())
+                            Transprt recordObject = GetRecordData();
                             {
                                 lstObjects.Add(recordObject);
                             }
@@ -183,7 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         if (rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper())
                         {
 
-                            using (Transprt recordObject = GetRecordData())
+                            Transprt recordObject = GetRecordData();
                             {
                                 lstObjects.Add(recordObject);
                             }
@@ -203,7 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //*****Not Blank
                             if ((rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.DepartStartDate.Trim()))
                             {
-                                using (Transprt recordObject = GetRecordData())
+                                Transprt recordObject = GetRecordData();
                                 {
                                     lstObjects.Add(recordObject);
                                 }
@@ -226,7 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //*****Not Blank
                             if ((rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.DepartStartDate.Trim()))
                             {
-                                using (Transprt recordObject = GetRecordData())
+                                Transprt recordObject = GetRecordData();
                                 {
                                     lstObjects.Add(recordObject);
                                 }
@@ -249,7 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //*****Not Blank
                             if ((rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.DepartStartDate.Trim()))
                             {
-                                using (Transprt recordObject = GetRecordData())
+                                Transprt recordObject = GetRecordData();
                                 {
                                     lstObjects.Add(recordObject);
                                 }
@@ -272,7 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //*****Not Blank
                             if ((rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.DepartStartDate.Trim()))
                             {
-                                using (Transprt recordObject = GetRecordData())
+                                Transprt recordObject = GetRecordData();
                                 {
                                     lstObjects.Add(recordObject);
                                 }
@@ -295,7 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //*****Not Blank
                             if ((rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.DepartStartDate.Trim()))
                             {
-                                using (Transprt recordObject = GetRecordData())
+                                Transprt recordObject = GetRecordData();
                                 {
                                     lstObjects.Add(recordObject);
                                 }
@@ -318,7 +318,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //*****Not Blank
                             if ((rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.DepartStartDate.Trim()))
                             {
-                                using (Transprt recordObject = GetRecordData())
+                                Transprt recordObject = GetRecordData();
                                 {
                                     lstObjects.Add(recordObject);
                                 }
@@ -341,7 +341,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //*****Not Blank
                             if ((rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.DepartStartDate.Trim()))
                             {
-                                using (Transprt recordObject = GetRecordData())
+                                Transprt recordObject = GetRecordData();
                                 {
                                     lstObjects.Add(recordObject);
                                 }
@@ -369,7 +369,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 //*****Not Blank
                                 if ((rowObject.DepartStartDate.Trim().ToUpper() == commonObject.DepartStartDate.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.DepartStartDate.Trim()))
                                 {
-                                    using (Transprt recordObject = GetRecordData())
+                                    Transprt recordObject = GetRecordData();
                                     {
                                         lstObjects.Add(recordObject);
                                     }
@@ -490,7 +490,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       private Transprt GetRecordData()
       {
           // Builds a new Transprt from the record buffer of the last successful read.
-          using (Transprt rowObject = new Transprt())
+          Transprt rowObject = new Transprt();
           {
               rowObject.tRecBuffer = _datFile.Record.ValueRaw;
               return rowObject;
