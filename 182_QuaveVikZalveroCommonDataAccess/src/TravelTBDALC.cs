@@ -173,10 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tempData = GetRecordData())
-                            {
-                                results.Add(tempData);
-                            }
+                            results.Add(GetRecordData());
                             break;
 
 
@@ -198,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                 }
 
-                                using (var tempData = GetRecordData())
-                                {
-                                    results.Add(tempData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -212,10 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: //CourtCode
                             if (rowData.CourtCode.Trim().ToUpper() == commonObject.CourtCode.Trim().ToUpper())
                             {
-                                using (var tempData = GetRecordData())
-                                {
-                                    results.Add(tempData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -226,10 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: //ModifiedDate
                             if (rowData.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper())
                             {
-                                using (var tempData = GetRecordData())
-                                {
-                                    results.Add(tempData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -316,11 +304,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private TravelTB GetRecordData()
         {
-            using (var rowData = new TravelTB())
-            {
-                rowData.tRecBuffer = _datFile.Record.ValueRaw;
-                return rowData;
-            }
+            var rowData = new TravelTB();
+            rowData.tRecBuffer = _datFile.Record.ValueRaw;
+            return rowData;
         }
 
         /// <summary>
