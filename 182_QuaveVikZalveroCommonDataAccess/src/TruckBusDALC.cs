@@ -226,10 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (TruckBus result = GetRecordData())
-							{
-								utraResult.Add(result);
-							}
+							utraResult.Add(GetRecordData());
 							break;
 						case 0:
 							//Check for conditions to exit loop
@@ -248,10 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								break;
 							}
 							//add matching accidents and matching vehiclebust records
-							using (TruckBus result = GetRecordData())
-							{
-								utraResult.Add(result);
-							}
+							utraResult.Add(GetRecordData());
 							break;
 						// Keys above 0 are rejected only inside the loop. If the first read fails,
 						// an empty list comes back instead of an exception.
@@ -378,11 +372,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region Private Functions
 		private TruckBus GetRecordData()
 		{
-			using (TruckBus truckBusResult = new TruckBus())
-			{
-				truckBusResult.tRecBuffer = _datFile.Record.ValueRaw;
-				return truckBusResult;
-			}
+			TruckBus truckBusResult = new TruckBus();
+			truckBusResult.tRecBuffer = _datFile.Record.ValueRaw;
+			return truckBusResult;
 		}
 
 		/// <summary>
