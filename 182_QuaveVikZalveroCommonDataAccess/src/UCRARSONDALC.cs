@@ -165,18 +165,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // No Key, return whole file
-                            using (UCRARSON retRecord = GetRecordData())
-                            {
-                                records.Add(retRecord);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         case 0:
                             if (tempCommonObject.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
                             {
-                                using (UCRARSON retRecord = GetRecordData())
-                                {
-                                    records.Add(retRecord);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -193,10 +187,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (UCRARSON retRecord = GetRecordData())
-                                    {
-                                        records.Add(retRecord);
-                                    }
+                                    records.Add(GetRecordData());
                                 }
                             }
                             else
@@ -292,11 +283,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private UCRARSON GetRecordData()
         {
-            using (UCRARSON commonObject = new UCRARSON())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            UCRARSON commonObject = new UCRARSON();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
