@@ -135,19 +135,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
                    case -1:
-                            using (UCRASR ucrasrobj = this.GetRecordData())
-                            {
-                                rArr.Add(ucrasrobj);
-                            }
+                            rArr.Add(this.GetRecordData());
 							break;
 
 						case 0:
                             if (tempObject.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
                             {
-                                using (UCRASR ucrasrobj = this.GetRecordData())
-                                {
-                                    rArr.Add(ucrasrobj);
-                                }
+                                rArr.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -171,10 +165,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 // Add to our list
-                                using (UCRASR ucrasrobj = this.GetRecordData())
-                                {
-                                    rArr.Add(ucrasrobj);
-                                }
+                                rArr.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -260,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private UCRASR GetRecordData()
         {
-            using (UCRASR obj = new UCRASR() { tRecBuffer = _datFile.Record.ValueRaw })
-            {
-                return obj;
-            }
+            return new UCRASR() { tRecBuffer = _datFile.Record.ValueRaw };
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref UCRASR commonObject, short keyNumber = 0)
