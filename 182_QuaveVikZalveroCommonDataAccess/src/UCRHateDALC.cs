@@ -121,10 +121,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:	//Get all items in ordered index (ie no filter).
-                            using (UCRHate record = GetRecordData())
-                            {
-                                list.Add(record);
-                            }
+                            list.Add(GetRecordData());
                             break;
                                 
                         // Filtering stops at the first record whose SubmissionID differs, which
@@ -133,10 +130,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 0:	//Get items based on SubmissionID filter
                             if (checkObject.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
                             {
-                                using (UCRHate record = GetRecordData())
-                                {
-                                    list.Add(record);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -157,10 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (UCRHate record = GetRecordData())
-                                    {
-                                        list.Add(record);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -251,11 +242,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private UCRHate GetRecordData()
         {
-            using (var commonObject = new UCRHate())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new UCRHate();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref UCRHate commonObject, short keyNumber = 0)
