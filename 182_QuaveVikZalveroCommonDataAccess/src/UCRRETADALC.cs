@@ -162,15 +162,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           switch (keyNumber)
           {
             case -1:
-              using (UCRRETA retaData = GetRecordData())
-                commonObjects.Add(retaData);
+              commonObjects.Add(GetRecordData());
               break;
             case 0:
               // Matching trims and ignores case, so a stored " ab " equals a requested "AB".
               if (tempCommonObject.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
               {
-                using (UCRRETA retaData = GetRecordData())
-                  commonObjects.Add(retaData);
+                commonObjects.Add(GetRecordData());
               }
               else
                 recordMatches = false;
@@ -186,8 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
                 else
                 {
-                  using (UCRRETA retaData = GetRecordData())
-                    commonObjects.Add(retaData);
+                  commonObjects.Add(GetRecordData());
                 }
               }
               else
@@ -270,11 +267,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
     private UCRRETA GetRecordData()
     {
-      using (UCRRETA commonObject = new UCRRETA())
-      {
-        commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-        return commonObject;
-      }
+      UCRRETA commonObject = new UCRRETA();
+      commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+      return commonObject;
     }
 
     private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, 
