@@ -135,10 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (UCRSUPA newRecord = GetRecordData())
-                            {
-                                retValue.Add(newRecord);
-                            }
+                            retValue.Add(GetRecordData());
                             break;
                         case 0:
                             if (dbValue.SubmissionID.Trim().ToUpper() != commonObject.SubmissionID.Trim().ToUpper())
@@ -148,10 +145,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // the while loop.
                                 break;
                             }
-                            using (UCRSUPA newRecord = GetRecordData())
-                            {
-                                retValue.Add(newRecord);
-                            }
+                            retValue.Add(GetRecordData());
                             break;
                         case 1:
                             if (dbValue.SubmissionID.Trim().ToUpper() != commonObject.SubmissionID.Trim().ToUpper())
@@ -165,10 +159,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 databaseValueMatchesRequest = false;
                                 break;
                             }
-                            using (UCRSUPA newRecord = GetRecordData())
-                            {
-                                retValue.Add(newRecord);
-                            }
+                            retValue.Add(GetRecordData());
                             break;
                         default:
                             throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber.ToString() + "]");
@@ -247,11 +238,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private UCRSUPA GetRecordData()
         {
-            using (UCRSUPA newRecord = new UCRSUPA())
-            {
-                newRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return newRecord;
-            }
+            UCRSUPA newRecord = new UCRSUPA();
+            newRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return newRecord;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref UCRSUPA commonObject, Int16 keyNumber = 0)
