@@ -112,11 +112,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // that final status rather than OK. An empty file yields an empty list.
             while (_btrStatus == BtrStatus.OK && continueReading)
             {
-                using (var data = new User())
-                {
-                    data.RecordByteArray = _datFile.Record.ValueByteArray;
-                    list.Add(data);
-                }
+                var data = new User();
+                data.RecordByteArray = _datFile.Record.ValueByteArray;
+                list.Add(data);
 
                 if (keyNumber == -1)
                 {
