@@ -339,10 +339,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newData = GetRecordData())
-                            {
-                                list.Add(newData);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -362,10 +359,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newData = GetRecordData())
-                                    {
-                                        list.Add(newData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -545,10 +539,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         private UserPref GetRecordData()
         {
-            using (var data = new UserPref {tRecBuffer = _datFile.Record.ValueRaw})
-            {
-                return data;
-            }
+            return new UserPref {tRecBuffer = _datFile.Record.ValueRaw};
         }
 
         /// <summary>
