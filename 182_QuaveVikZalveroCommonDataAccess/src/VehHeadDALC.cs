@@ -146,10 +146,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (VehHead item = GetRecordData())
-							{
-								recordList.Add(item);
-							}
+							recordList.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -158,10 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// are adjacent.
 							if (readItem.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper())
 							{
-								using (VehHead item = GetRecordData())
-								{
-									recordList.Add(item);
-								}
+								recordList.Add(GetRecordData());
 							}
 							else
 								isMatch = false;
@@ -254,11 +248,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region GetRecordData
 		private VehHead GetRecordData()
 		{
-			using (VehHead commonObject = new VehHead())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			VehHead commonObject = new VehHead();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 		#endregion
 
