@@ -182,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Don't break, have to read through the rest of the file.
-                            using (var recordData = GetRecordData())
-                            {
-                                allRecords.Add(recordData);
-                            }
+                            allRecords.Add(GetRecordData());
                             break;
                         case 0:
                             // The key 0 range ends at the first record whose InvestigativeNum
@@ -202,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // so only the run of records with that Seq is returned.
                             if ((commonObject.Seq.Trim().ToUpper() == currentRecord.Seq.Trim().ToUpper()) || (string.IsNullOrEmpty(commonObject.Seq.Trim())))
                                 {
-                                    using (var recordData = GetRecordData())
-                                    {
-                                        allRecords.Add(recordData);
-                                    }
+                                    allRecords.Add(GetRecordData());
                             }
                             else
                             {
@@ -348,11 +342,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private VehInv GetRecordData()
         {
-            using (var commonObject = new VehInv())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new VehInv();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
 		#region Private Methods
