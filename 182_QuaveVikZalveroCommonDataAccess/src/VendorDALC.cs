@@ -157,18 +157,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using(Vendor item = GetRecordData())
             {
-                              result.Add(item);
+                              result.Add(GetRecordData());
                             } 
                             break;
 
                         case 0: // VendorID
                             if (ditem.VendorID.Trim().ToUpper() == commonObject.VendorID.Trim().ToUpper())
                             {
-                                using(Vendor item= GetRecordData())
                                 {
-                                    result.Add(item);
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else include = false;
@@ -182,9 +180,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using(Vendor item = GetRecordData())
                                     {
-                                        result.Add(item);  
+                                        result.Add(GetRecordData());
                                     }
                                 }
                             }
@@ -199,9 +196,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {  
-                                    using(Vendor item = GetRecordData())
                                     {
-                                        result.Add(item);  
+                                        result.Add(GetRecordData());
                                     }
                                 }
                             }
@@ -210,9 +206,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3: // SiteNumber
                             if (ditem.SiteNumber.Trim().ToUpper() == commonObject.SiteNumber.Trim().ToUpper())
                             {
-                                using(Vendor item = GetRecordData())
                                 {
-                                    result.Add(item);  
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else include = false;
@@ -226,9 +221,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {    
-                                    using(Vendor item = GetRecordData())
                                     {
-                                        result.Add(item);  
+                                        result.Add(GetRecordData());
                                     }
                                 }
                             }
@@ -237,9 +231,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5: // StreetName
                             if (ditem.StreetName.Trim().ToUpper() == commonObject.StreetName.Trim().ToUpper())
                             {
-                                using(Vendor item = GetRecordData())
                                 {
-                                    result.Add(item);  
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else include = false;
@@ -253,9 +246,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {    
-                                    using(Vendor item = GetRecordData())
                                     {
-                                        result.Add(item);  
+                                        result.Add(GetRecordData());
                                     }
                                 }
                             }
@@ -278,9 +270,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {    
-                                    using(Vendor item = GetRecordData())
                                     {
-                                        result.Add(item);  
+                                        result.Add(GetRecordData());
                                     }
                                 }
                             }
@@ -289,9 +280,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 8: // Location
                             if (ditem.Location.Trim().ToUpper() == commonObject.Location.Trim().ToUpper())
                             {
-                                using(Vendor item = GetRecordData())
                                 {
-                                    result.Add(item);  
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else include = false;
@@ -380,12 +370,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Vendor GetRecordData()
         {
-            using(Vendor ditem = new Vendor())
-            {
-              ditem.tRecBuffer = _datFile.Record.ValueRaw;
+            Vendor ditem = new Vendor();
+            ditem.tRecBuffer = _datFile.Record.ValueRaw;
 
-              return ditem;
-            }
+            return ditem;
         }
 
         /// <summary>
