@@ -250,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (VendorEM newRecord = GetRecordData())
-                            {
-                                list.Add(newRecord);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -274,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // because matchFound is now false.
                                     break;
                                 }
-                                using (VendorEM newRecord = GetRecordData())
-                                {
-                                    list.Add(newRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -296,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matchFound = false;
                                     break;
                                 }
-                                using (VendorEM newRecord = GetRecordData())
-                                {
-                                    list.Add(newRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -316,10 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matchFound = false;
                                     break;
                                 }
-                                using (VendorEM newRecord = GetRecordData())
-                                {
-                                    list.Add(newRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -336,10 +324,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matchFound = false;
                                     break;
                                 }
-                                using (VendorEM newRecord = GetRecordData())
-                                {
-                                    list.Add(newRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -464,11 +449,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private VendorEM GetRecordData()
         {
-            using (var commObj = new VendorEM())
-            {
-                commObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return commObj;
-            }
+            var commObj = new VendorEM();
+            commObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return commObj;
         }
         #endregion Helper Functions
 
