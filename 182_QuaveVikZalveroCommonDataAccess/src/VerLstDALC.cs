@@ -319,10 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tempRecordData = this.GetRecordData())
-                            {
-                                returnValue.Add(tempRecordData);
-                            }
+                            returnValue.Add(this.GetRecordData());
 
                             break;
                         case 0:
@@ -330,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // " ab12 " matches "AB12".
                             if (tempRecord.KBItemID.Trim().ToUpper() == commonObject.KBItemID.Trim().ToUpper())
                             {
-                                using (var tempRecordData = this.GetRecordData())
-                                {
-                                    returnValue.Add(tempRecordData);
-                                }
+                                returnValue.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -366,10 +360,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var tempRecordData = this.GetRecordData())
-                                {
-                                    returnValue.Add(tempRecordData);
-                                }
+                                returnValue.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -586,11 +577,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <CreatedUsing>1.0</CreatedUsing>
         private VerLst GetRecordData()
         {
-            using (var latestObject = new VerLst())
-            {
-                latestObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return latestObject;
-            }
+            var latestObject = new VerLst();
+            latestObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return latestObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref VerLst commonObject, short keyNumber = 0)
