@@ -286,9 +286,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             //IncidentNum     - Primary key - full list
                             // If full list, just return the record
-                            using (Victim recordData = GetRecordData())
                             {
-                                resultList.Add(recordData);
+                                resultList.Add(GetRecordData());
                                 // break out of switch and move to the next object
                                 break;
                             }
@@ -310,9 +309,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     ConcatResults = false; // stop after this loop
                                     break; // break out of switch and skip adding to list
                                 }
-                                using (Victim recordData = GetRecordData())
                                 {
-                                    resultList.Add(recordData);
+                                    resultList.Add(GetRecordData());
                                     // break out of switch
                                     break;
                                 }
@@ -332,9 +330,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //Name            - Name for search of LastName
                             if (checkObject.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
-                                using (Victim recordData = GetRecordData())
                                 {
-                                    resultList.Add(recordData);
+                                    resultList.Add(GetRecordData());
                                     // break out of switch
                                     break;
                                 }
@@ -349,9 +346,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //SSN             - Key number 2
                             if (checkObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Victim recordData = GetRecordData())
                                 {
-                                    resultList.Add(recordData);
+                                    resultList.Add(GetRecordData());
                                     // break out of switch
                                     break;
                                 }
@@ -366,9 +362,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //BusinessName    - Key number 3
                             if (checkObject.BusinessName.Trim().ToUpper() == commonObject.BusinessName.Trim().ToUpper())
                             {
-                                using (Victim recordData = GetRecordData())
                                 {
-                                    resultList.Add(recordData);
+                                    resultList.Add(GetRecordData());
                                     // break out of switch
                                     break;
                                 }
@@ -529,7 +524,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Victim GetRecordData()
         {
-            using (Victim resultObject = new Victim())
+            Victim resultObject = new Victim();
             {
                 resultObject.tRecBuffer = this._datFile.Record.ValueRaw;
                 return resultObject;
