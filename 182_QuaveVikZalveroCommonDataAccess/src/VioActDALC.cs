@@ -251,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // get all
-                            using (VioAct action = GetRecordData())
-                            {
-                                data.Add(action);
-                            }
+                            data.Add(GetRecordData());
                             break;
                         case 0: // Violation Number
                             // Comparisons ignore surrounding spaces and letter case, so "ab12 "
@@ -266,10 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // Return data based on Sequence Number
                                 if (localCommonObject.Seq.Trim().ToUpper() == commonObject.Seq.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.Seq.Trim()))
                                 {
-                                    using (VioAct action = GetRecordData())
-                                    {
-                                        data.Add(action);
-                                    }
+                                    data.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -285,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: // Activity Date
                             if (localCommonObject.ActivityDate.Trim().ToUpper() == commonObject.ActivityDate.Trim().ToUpper())
                             {
-                                using (VioAct action = GetRecordData())
-                                {
-                                    data.Add(action);
-                                }
+                                data.Add(GetRecordData());
                             }
                             else
                             {
@@ -298,10 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: // Activity Type
                             if (localCommonObject.ActivityType.Trim().ToUpper() == commonObject.ActivityType.Trim().ToUpper())
                             {
-                                using (VioAct action = GetRecordData())
-                                {
-                                    data.Add(action);
-                                }
+                                data.Add(GetRecordData());
                             }
                             else
                             {
@@ -441,7 +429,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private VioAct GetRecordData()
         {
-            using (VioAct localCommonObject = new VioAct())
+            VioAct localCommonObject = new VioAct();
             {
                 localCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 return localCommonObject;
