@@ -229,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case BaseDatFile.NoIndex:
-                            using (var rec = GetRecordData())
-                            {
-                                recs.Add(rec);
-                            }
+                            recs.Add(GetRecordData());
                             break;
                         case VioCodeIndex.ViolationSeq:
                             // Fields are compared trimmed and upper-cased, so " a1" matches "A1".
@@ -249,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // record past the first mismatch.
                                     break;
                                 }
-                                using (var rec = GetRecordData())
-                                {
-                                    recs.Add(rec);
-                                }
+                                recs.Add(GetRecordData());
                             }
                             else
                             {
@@ -270,10 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keyOK = false;
                                     break;
                                 }
-                                using (var rec = GetRecordData())
-                                {
-                                    recs.Add(rec);
-                                }
+                                recs.Add(GetRecordData());
                             }
                             else
                             {
@@ -397,11 +388,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>VioCode object.</returns>
         private VioCode GetRecordData()
         {
-            using (var curItem = new VioCode())
-            {
-                curItem.tRecBuffer = _datFile.Record.ValueRaw;
-                return curItem;
-            }
+            var curItem = new VioCode();
+            curItem.tRecBuffer = _datFile.Record.ValueRaw;
+            return curItem;
            
         }
         /// <summary>
