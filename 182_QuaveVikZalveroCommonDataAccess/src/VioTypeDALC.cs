@@ -177,9 +177,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 						case 0: {
 								// Matching ignores case and leading or trailing spaces.
 								if ( compareCommonObject.ViolationType.Trim().ToUpper() == commonObject.ViolationType.Trim().ToUpper() ) {
-									using ( var recordData = GetRecordData() ) {
-										list.Add( recordData );
-									}
+									list.Add( GetRecordData() );
 								} else {
 									fetchData = false;
 								}
@@ -192,9 +190,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 									// record for that date, while date plus time returns only
 									// exact matches.
 									if ( compareCommonObject.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || string.IsNullOrEmpty( commonObject.ModifiedTime.Trim() ) ) {
-										using ( var recordData = GetRecordData() ) {
-											list.Add( recordData );
-										}
+										list.Add( GetRecordData() );
 									} else {
 										fetchData = false;
 									}
@@ -204,9 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 							}
 							break;
 						case -1:
-							using ( var recordData = GetRecordData() ) {
-								list.Add( recordData ); // Allways place record data in list.
-							}
+							list.Add( GetRecordData() ); // Allways place record data in list.
 							break;
 						default:
 							// Throw exception for invalid keynumber.
@@ -305,10 +299,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// get.
 		/// </summary>
 		private VioType GetRecordData() {
-			using ( var common = new VioType() ) {
-				common.tRecBuffer = _datFile.Record.ValueRaw;
-				return common;
-			}
+			var common = new VioType();
+			common.tRecBuffer = _datFile.Record.ValueRaw;
+			return common;
 		}
 
 		/// <summary>
