@@ -158,7 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1: 
 							{
-								using (Warrant listDataObject = GetRecordData())
+								Warrant listDataObject = GetRecordData();
 								{
 									returnList.Add(listDataObject);
 									break;
@@ -167,7 +167,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 0: // WarrantNum
 							if (dataObject.WarrantNum.Trim().ToUpper() == commonObject.WarrantNum.Trim().ToUpper())
 							{
-								using (Warrant listDataObject = GetRecordData())
+								Warrant listDataObject = GetRecordData();
 								{
 									returnList.Add(listDataObject);
 									break;
@@ -195,7 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeRecord = false;
 									break;
 								}
-								using (Warrant listDataObject = GetRecordData())
+								Warrant listDataObject = GetRecordData();
 								{
 									returnList.Add(listDataObject);
 									break;
@@ -210,7 +210,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2: // ApplicationDate
 							if (dataObject.ApplicationDate.Trim().ToUpper() == commonObject.ApplicationDate.Trim().ToUpper())
 							{
-								using (Warrant listDataObject = GetRecordData())
+								Warrant listDataObject = GetRecordData();
 								{
 									returnList.Add(listDataObject);
 									break;
@@ -225,7 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 3: // IncidentNum
 							if (dataObject.IncidentNum.Trim().ToUpper() == commonObject.IncidentNum.Trim().ToUpper())
 							{
-								using (Warrant listDataObject = GetRecordData())
+								Warrant listDataObject = GetRecordData();
 								{
 									returnList.Add(listDataObject);
 									break;
@@ -247,7 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									includeRecord = false;
 									break;
 								}
-								using (Warrant listDataObject = GetRecordData())
+								Warrant listDataObject = GetRecordData();
 								{
 									returnList.Add(listDataObject);
 									break;
@@ -337,7 +337,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Warrant GetRecordData()
 		{
-			using (Warrant dataObject = new Warrant())
+			Warrant dataObject = new Warrant();
 			{
 				dataObject.tRecBuffer = _datFile.Record.ValueRaw;
 				return dataObject;
