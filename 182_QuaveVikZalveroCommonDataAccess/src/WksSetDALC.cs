@@ -242,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case _GET_ALL:
-                            using (var tempCommonObject = GetRecordData())
-                            {
-                                resultList.Add(tempCommonObject);
-                            }
+                            resultList.Add(GetRecordData());
                             break;
 
                         case _KEY0:
@@ -291,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var tempCommonObject = GetRecordData())
-                                {
-                                    resultList.Add(tempCommonObject);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -342,10 +336,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var tempCommonObject = GetRecordData())
-                                {
-                                    resultList.Add(tempCommonObject);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -462,11 +453,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private WksSet GetRecordData()
         {
-            using (var tempCommonObject = new WksSet())
-            {
-                tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempCommonObject;
-            }
+            var tempCommonObject = new WksSet();
+            tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempCommonObject;
         }
 
         /// <summary>
