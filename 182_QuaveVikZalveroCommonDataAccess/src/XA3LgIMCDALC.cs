@@ -123,9 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
           switch (keyNumber) {
             // Return all records
             case -1:
-              using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                toReturn.Add(objectFromRecord);
-              }
+              toReturn.Add(GetRecordData());
               break;
             case 0:
               if (record.MessageID.Trim().ToUpper() != commonObject.MessageID.Trim().ToUpper()) {
@@ -139,9 +137,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                   recordIsMatch = false;
                   break;
                 }
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             case 1:
@@ -157,9 +153,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                   recordIsMatch = false;
                   break;
                 }
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             case 2:
@@ -167,9 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 recordIsMatch = false;
                 break;
               } else {
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             case 3:
@@ -181,9 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                   recordIsMatch = false;
                   break;
                 }
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             case 4:
@@ -195,9 +185,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                   recordIsMatch = false;
                   break;
                 }
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             case 5:
@@ -205,9 +193,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 recordIsMatch = false;
                 break;
               } else {
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             case 6:
@@ -215,9 +201,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 recordIsMatch = false;
                 break;
               } else {
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             case 7:
@@ -225,9 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 recordIsMatch = false;
                 break;
               } else {
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             case 8:
@@ -235,9 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 recordIsMatch = false;
                 break;
               } else {
-                using (XA3LgZALVERO objectFromRecord = GetRecordData()) {
-                  toReturn.Add(objectFromRecord);
-                }
+                toReturn.Add(GetRecordData());
               }
               break;
             default:
@@ -303,10 +283,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
     }
 
     private XA3LgZALVERO GetRecordData() {
-      using (XA3LgZALVERO objectFromRecord = new XA3LgZALVERO()) {
-        objectFromRecord.tRecBuffer = _datFile.Record.ValueRaw;
-        return objectFromRecord;
-      }
+      XA3LgZALVERO objectFromRecord = new XA3LgZALVERO();
+      objectFromRecord.tRecBuffer = _datFile.Record.ValueRaw;
+      return objectFromRecord;
     }
 
     /// <summary>
