@@ -171,8 +171,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (var tmpRec = GetRecordData())
-                            list.Add(tmpRec);
+                        var tmpRec = GetRecordData();
+                        list.Add(tmpRec);
                     }
                     else
                     {
@@ -184,8 +184,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // in key order, so the first mismatch ends the run of equal keys.
                                 if (currentCommonObject.IDName.Trim().ToUpper() == commonObject.IDName.Trim().ToUpper())
                                 {
-                                    using (var tmpRec = GetRecordData())
-                                        list.Add(tmpRec);
+                                    var tmpRec = GetRecordData();
+                                    list.Add(tmpRec);
                                 }
                                 else
                                 {
@@ -312,11 +312,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private XA3NxNum GetRecordData()
         {
-            using (var tmpRec = new XA3NxNum())
-            {
-                tmpRec.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmpRec;
-            }
+            var tmpRec = new XA3NxNum();
+            tmpRec.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmpRec;
         }
 
 
