@@ -70,11 +70,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private XAIDDef GetRecordData()
 		{
-			using (var tCommonObject = new XAIDDef())
-			{
-				tCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return tCommonObject;
-			}
+			var tCommonObject = new XAIDDef();
+			tCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return tCommonObject;
 		}
 
 		#endregion
@@ -226,20 +224,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (XAIDDef tCommonObject = GetRecordData())
-							{
-								commonObjectList.Add(tCommonObject);
-							}
+							commonObjectList.Add(GetRecordData());
 							break;
 						case 0:
 							// Both sides are trimmed and upper-cased, so padding and case do not
 							// affect a match.
 							if (commonObjectHolder.XAID.Trim().ToUpper() == commonObject.XAID.Trim().ToUpper())
 							{
-								using (XAIDDef tCommonObject = GetRecordData())
-								{
-									commonObjectList.Add(tCommonObject);
-								}
+								commonObjectList.Add(GetRecordData());
 							}
 							else
 								evaluate = false;
@@ -259,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									// that extra read.
 									break;
 								}
-								using (XAIDDef tCommonObject = GetRecordData())
-								{
-									commonObjectList.Add(tCommonObject);
-								}
+								commonObjectList.Add(GetRecordData());
 							}
 							else
 								evaluate = false;
@@ -270,10 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2:
 							if (commonObjectHolder.OrigSwitchID.Trim().ToUpper() == commonObject.OrigSwitchID.Trim().ToUpper())
 							{
-								using (XAIDDef tCommonObject = GetRecordData())
-								{
-									commonObjectList.Add(tCommonObject);
-								}
+								commonObjectList.Add(GetRecordData());
 							}
 							else
 								evaluate = false;
