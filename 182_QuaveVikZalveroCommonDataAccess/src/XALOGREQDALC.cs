@@ -178,8 +178,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using(XALOGREQ tRecordData = GetRecordData())
                             {
+                                XALOGREQ tRecordData = GetRecordData();
                                 retVal.Add(tRecordData);
                             }
                             break;
@@ -215,8 +215,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (XALOGREQ tRecordData = GetRecordData())
                                         {
+                                            XALOGREQ tRecordData = GetRecordData();
                                             retVal.Add(tRecordData);
                                         }
                                     }
@@ -247,8 +247,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (XALOGREQ tRecordData = GetRecordData())
                                         {
+                                            XALOGREQ tRecordData = GetRecordData();
                                             retVal.Add(tRecordData);
                                         }
                                     }
@@ -272,8 +272,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (XALOGREQ tRecordData = GetRecordData())
                                     {
+                                        XALOGREQ tRecordData = GetRecordData();
                                         retVal.Add(tRecordData);
                                     }
                                 }
@@ -291,8 +291,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (XALOGREQ tRecordData = GetRecordData())
                                 {
+                                    XALOGREQ tRecordData = GetRecordData();
                                     retVal.Add(tRecordData);
                                 }
                             }
@@ -321,8 +321,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (XALOGREQ tRecordData = GetRecordData())
                                         {
+                                            XALOGREQ tRecordData = GetRecordData();
                                             retVal.Add(tRecordData);
                                         }
                                     }
@@ -353,8 +353,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (XALOGREQ tRecordData = GetRecordData())
                                         {
+                                            XALOGREQ tRecordData = GetRecordData();
                                             retVal.Add(tRecordData);
                                         }
                                     }
@@ -450,7 +450,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private XALOGREQ GetRecordData()
         {
             // Takes the record the file is positioned on without moving the position.
-            using (XALOGREQ commonObject = new XALOGREQ())
+            XALOGREQ commonObject = new XALOGREQ();
             {
 
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;
