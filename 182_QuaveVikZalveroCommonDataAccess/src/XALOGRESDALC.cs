@@ -234,10 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (XALOGRES record = GetRecordData())
-							{
-								resultsList.Add(record);
-							}
+							resultsList.Add(GetRecordData());
 							break;
 						case 0:
 							// Fields are compared after trimming and upper-casing, so padding and
@@ -257,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (XALOGRES record = GetRecordData())
-									{
-										resultsList.Add(record);
-									}
+									resultsList.Add(GetRecordData());
 								}
 							}
 							else
@@ -280,10 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (XALOGRES record = GetRecordData())
-									{
-										resultsList.Add(record);
-									}
+									resultsList.Add(GetRecordData());
 								}
 							}
 							else
@@ -305,10 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (XALOGRES record = GetRecordData())
-									{
-										resultsList.Add(record);
-									}
+									resultsList.Add(GetRecordData());
 								}
 							}
 							else
@@ -326,10 +314,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (XALOGRES record = GetRecordData())
-									{
-										resultsList.Add(record);
-									}
+									resultsList.Add(GetRecordData());
 								}
 							}
 							else
@@ -456,11 +441,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private XALOGRES GetRecordData()
 		{
-			using (XALOGRES instance = new XALOGRES())
-			{
-				instance.tRecBuffer = _datFile.Record.ValueRaw;
-				return instance;
-			}
+			XALOGRES instance = new XALOGRES();
+			instance.tRecBuffer = _datFile.Record.ValueRaw;
+			return instance;
 		}
 
 
