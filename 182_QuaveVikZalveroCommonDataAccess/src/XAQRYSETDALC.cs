@@ -220,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // We want all records
-                            using (XAQRYSET internalUseRecord = GetRecordData())
-                            {
-                                results.Add(internalUseRecord);
-                            }
+                            results.Add(GetRecordData());
                             break;
                         case 0:
                         {
@@ -255,10 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                 }
-                                using (XAQRYSET internalUseRecord = GetRecordData())
-                                {
-                                    results.Add(internalUseRecord);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -280,10 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                 }
-                                using (XAQRYSET internalUseRecord = GetRecordData())
-                                {
-                                    results.Add(internalUseRecord);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -406,11 +397,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         //*****************************************************
         private XAQRYSET GetRecordData()
         {
-            using (XAQRYSET currentCommonObject = new XAQRYSET())
-            {
-                currentCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return currentCommonObject;
-            }
+            XAQRYSET currentCommonObject = new XAQRYSET();
+            currentCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return currentCommonObject;
         }
         /// <summary>
         /// Shared body of the Get and Step wrappers. On entry commonObject supplies the search key;
