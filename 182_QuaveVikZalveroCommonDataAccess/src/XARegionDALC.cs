@@ -253,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           {
             case -1: // all records
               {
-                using (XARegion result = GetRecordData())
-                {
-                  list.Add(result);
-                }
+                list.Add(GetRecordData());
               }
               break;
 
@@ -279,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   }
                   else
                   {
-                    using (XARegion result = GetRecordData())
-                    {
-                      list.Add(result);
-                    }
+                    list.Add(GetRecordData());
                   }
                 }
                 else
@@ -304,10 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   }
                   else
                   {
-                    using (XARegion result = GetRecordData())
-                    {
-                      list.Add(result);
-                    }
+                    list.Add(GetRecordData());
                   }
                 }
                 else
@@ -322,10 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // Only the region is compared, so every node under a matching region is listed.
                 if (foundCommonObject.XARegionID.Trim().ToUpper() == commonObject.XARegionID.Trim().ToUpper())
                 {
-                  using (XARegion result = GetRecordData())
-                  {
-                    list.Add(result);
-                  }
+                  list.Add(GetRecordData());
                 }
                 else
                 {
@@ -464,11 +452,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     private XARegion GetRecordData()
     {
-      using (XARegion result = new XARegion())
-      {
-        result.tRecBuffer = _datFile.Record.ValueRaw;
-        return result;
-      }
+      XARegion result = new XARegion();
+      result.tRecBuffer = _datFile.Record.ValueRaw;
+      return result;
     }
 
     /// <summary>
