@@ -224,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Xtraserv lData = this.GetRecordData())
-                            {
-                                lReturnList.Add(lData);
-                            }
+                            lReturnList.Add(this.GetRecordData());
                             break;
 
                         case 0:
@@ -251,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     lMatchFound = false;
                                     break;
                                 }
-                                using (Xtraserv lData = this.GetRecordData())
-                                {
-                                    lReturnList.Add(lData);
-                                }
+                                lReturnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -384,12 +378,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Xtraserv GetRecordData()
         {
-            using (Xtraserv lRecord = new Xtraserv())
-            {
-                lRecord.tRecBuffer = this._datFile.Record.ValueRaw;
+            Xtraserv lRecord = new Xtraserv();
+            lRecord.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return lRecord;
-            }
+            return lRecord;
         }
 
         /// <summary>
