@@ -151,10 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (XtrnlIDs match = GetRecordData())
-                                {
-                                    matches.Add(match);
-                                }
+                                matches.Add(GetRecordData());
                                 break;
                             }
                         case 0:
@@ -179,10 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (XtrnlIDs match = GetRecordData())
-                                        {
-                                            matches.Add(match);
-                                        }
+                                        matches.Add(GetRecordData());
                                         break;
                                     }
 
@@ -205,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (XtrnlIDs match = GetRecordData())
-                                        {
-                                            matches.Add(match);
-                                        }
+                                        matches.Add(GetRecordData());
                                         break;
                                     }
 
@@ -224,10 +215,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // Key 2 compares ID alone.
                                 if ((myCommonObject.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper()))
                                 {
-                                    using (XtrnlIDs match = GetRecordData())
-                                    {
-                                        matches.Add(match);
-                                    }
+                                    matches.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -249,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (XtrnlIDs match = GetRecordData())
-                                        {
-                                            matches.Add(match);
-                                        }
+                                        matches.Add(GetRecordData());
                                         break;
                                     }
 
@@ -345,11 +330,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private XtrnlIDs GetRecordData()
         {
-            using (XtrnlIDs match = new XtrnlIDs())
-            {
-                match.tRecBuffer = _datFile.Record.ValueRaw;
-                return match;
-            }
+            XtrnlIDs match = new XtrnlIDs();
+            match.tRecBuffer = _datFile.Record.ValueRaw;
+            return match;
         }
 
         /// <summary>
