@@ -208,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //get all records
-                            using (ZalveroField tempField = GetRecordData())
-                            {
-                                resultSet.Add(tempField);
-                            }
+                            resultSet.Add(GetRecordData());
                             break;
 
                         case 0: //TableName + FieldName
@@ -228,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // next read below.
                                     break;
                                 }
-                                using (ZalveroField tempField = GetRecordData())
-                                {
-                                    resultSet.Add(tempField);
-                                }
+                                resultSet.Add(GetRecordData());
                             }
                             else
                             {
@@ -242,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: //TableName
                             if (currObject.TableName.Trim().ToUpper() == commonObject.TableName.Trim().ToUpper())
                             {
-                                using (ZalveroField tempField = GetRecordData())
-                                {
-                                    resultSet.Add(tempField);
-                                }
+                                resultSet.Add(GetRecordData());
                             }
                             else
                             {
@@ -258,10 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // names must sit together in key 2's order.
                             if (currObject.FieldName.Trim().ToUpper() == commonObject.FieldName.Trim().ToUpper())
                             {
-                                using (ZalveroField tempField = GetRecordData())
-                                {
-                                    resultSet.Add(tempField);
-                                }
+                                resultSet.Add(GetRecordData());
                             }
                             else
                             {
@@ -282,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     validRecord = false;
                                     break;
                                 }
-                                using (ZalveroField tempField = GetRecordData())
-                                {
-                                    resultSet.Add(tempField);
-                                }
+                                resultSet.Add(GetRecordData());
                             }
                             else
                             {
@@ -422,7 +407,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The populated object.</returns>
         private ZalveroField GetRecordData()
         {
-            using (var tempClass = new ZalveroField())
+            var tempClass = new ZalveroField();
             {
                 // This copies whatever the last positioning call left in the record buffer. Call
                 // it only right after a read that returned BtrOK.
