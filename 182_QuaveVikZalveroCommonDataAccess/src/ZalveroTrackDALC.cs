@@ -185,10 +185,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //Key -1 means to retrieve all records, disregarding key comparisons
-                            using (var commonObjectFromRecord = GetRecordData())
-                            {
-                                retVal.Add(commonObjectFromRecord);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -233,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var commonObjectFromRecord = GetRecordData())
-                                {
-                                    retVal.Add(commonObjectFromRecord);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -256,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var commonObjectFromRecord = GetRecordData())
-                                {
-                                    retVal.Add(commonObjectFromRecord);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -287,10 +278,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var commonObjectFromRecord = GetRecordData())
-                                {
-                                    retVal.Add(commonObjectFromRecord);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -381,11 +369,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private ZalveroTrack GetRecordData()
         {
-            using (var retVal = new ZalveroTrack())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            var retVal = new ZalveroTrack();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation,
