@@ -285,10 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Load All
                         case -1:
-                            using (CDkeyLog _tmpItem = GetRecordData())
-                            {
-                                _list.Add(_tmpItem);
-                            }
+                            _list.Add(GetRecordData());
                             break;
 
                         // Key 0
@@ -325,10 +322,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (CDkeyLog _tmpItem = GetRecordData())
-                                    {
-                                        _list.Add(_tmpItem);
-                                    }
+                                    CDkeyLog _tmpItem = GetRecordData();
+                                    _list.Add(_tmpItem);
                                 }
                             }
                             else
@@ -368,10 +363,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (CDkeyLog _tmpItem = GetRecordData())
-                                    {
-                                        _list.Add(_tmpItem);
-                                    }
+                                    CDkeyLog _tmpItem = GetRecordData();
+                                    _list.Add(_tmpItem);
                                 }
                             }
                             else
@@ -546,11 +539,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private CDkeyLog GetRecordData()
         {
-            using (CDkeyLog _tmpItem = new CDkeyLog())
-            {
-                _tmpItem.tRecBuffer = _datFile.Record.ValueRaw;
-                return _tmpItem;
-            }
+            CDkeyLog _tmpItem = new CDkeyLog();
+            _tmpItem.tRecBuffer = _datFile.Record.ValueRaw;
+            return _tmpItem;
         }
 
 
