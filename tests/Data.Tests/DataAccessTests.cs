@@ -161,5 +161,26 @@ namespace Data.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AnExternalCodeIsTranslatedForItsApiWhenAnotherApiUsesTheSameCodeFirst()
+        {
+            using (var sample = new TempSample())
+            {
+                string fileName = Path.Combine(sample.Folder, "DATA", "TRANCODE.ZUR");
+                SampleBuilder.CreateFile(fileName, typeof(TranCode), typeof(TranCodeDALC), new[] { "ForApi+Table+YourCode", "ForApi+Table+YourCode+PrimaryGoingOutYN*", "TheirCode+PrimaryCodeYN*" });
+                using (var dalc = new TranCodeDALC(fileName, "TESTER"))
+                {
+                    foreach (string api in new[] { "NCI", "NIB" })
+                    {
+                        var record = new TranCode { ForApi = api, Table = "SEX", YourCode = api + "M", TheirCode = "1", PrimaryCodeYN = "Y" };
+                        Assert.Equal(BtrStatus.NoError, dalc.Insert(ref record));
+                    }
+
+                    var search = new TranCode { ForApi = "NIB", Table = "SEX", TheirCode = "1", PrimaryCodeYN = "Y" };
+                    Assert.Equal(new[] { "NIBM" }, dalc.GetList(search, 2).ConvertAll(found => found.YourCode.Trim()));
+                }
+            }
+        }
     }
 }
