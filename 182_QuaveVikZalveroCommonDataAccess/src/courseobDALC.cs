@@ -146,10 +146,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (courseob toAdd = GetRecordData())
-                            {
-                                target.Add(toAdd);
-                            }
+                            target.Add(GetRecordData());
                             break;
                         // CourseDate
                         case 0:
@@ -171,10 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     notDone = false;
                                     break;
                                 }
-                                using (courseob toAdd = GetRecordData())
-                                {
-                                    target.Add(toAdd);
-                                }
+                                target.Add(GetRecordData());
                             }
                             else
                             {
@@ -186,10 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (obj.ObjectiveCode.Trim().ToUpper() == commonObject.ObjectiveCode.Trim().ToUpper()) // Exact Match
                             {
-                                using (courseob toAdd = GetRecordData())
-                                {
-                                    target.Add(toAdd);
-                                }
+                                target.Add(GetRecordData());
                             }
                             else
                             {
@@ -276,11 +267,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region private methods
         private courseob GetRecordData()
         {
-            using (courseob toAdd = new courseob())
-            {
-                toAdd.tRecBuffer = _datFile.Record.ValueRaw;
-                return toAdd;
-            }
+            courseob toAdd = new courseob();
+            toAdd.tRecBuffer = _datFile.Record.ValueRaw;
+            return toAdd;
         }
 
         /// <summary>
