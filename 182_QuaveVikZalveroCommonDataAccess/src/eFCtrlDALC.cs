@@ -155,20 +155,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (eFCtrl resultObject = GetRecordData())
-                            {
-                                result.Add(resultObject);
-                            }
+                            result.Add(GetRecordData());
                             break;
                         case 0:
                             // All comparisons ignore case and surrounding spaces, so "ab " matches
                             // "AB".
                             if (curCommonObject.eFileID.Trim().ToUpper() == commonObject.eFileID.Trim().ToUpper())
                             {
-                                using(eFCtrl resultObject = GetRecordData())
-                                {
-                                    result.Add(resultObject);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -198,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (eFCtrl resultObject = GetRecordData())
-                                {
-                                    result.Add(resultObject);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -229,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (eFCtrl resultObject = GetRecordData())
-                                {
-                                    result.Add(resultObject);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -248,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (eFCtrl resultObject = GetRecordData())
-                                {
-                                    result.Add(resultObject);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -272,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (eFCtrl resultObject = GetRecordData())
-                                {
-                                    result.Add(resultObject);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -363,11 +345,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private eFCtrl GetRecordData()
         {
-            using (eFCtrl tmpObject = new eFCtrl())
-            {
-                tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmpObject;
-            }
+            eFCtrl tmpObject = new eFCtrl();
+            tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmpObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref eFCtrl commonObject, Int16 keyNumber = 0)
