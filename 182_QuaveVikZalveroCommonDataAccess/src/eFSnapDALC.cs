@@ -254,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // All records
                         case -1:
                             // With -1 every record read is added, with no field filtering.
-                            using (eFSnap localCommonObject = GetRecordData())
-                            {
-                                retList.Add(localCommonObject);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         // eFile ID
                         case 0:
@@ -308,10 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     doRetrieveChildren = false;
                                     break;
                                 }
-                                using (eFSnap localCommonObject = GetRecordData())
-                                {
-                                    retList.Add(localCommonObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -333,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     doRetrieveChildren = false;
                                     break;
                                 }
-                                using (eFSnap localCommonObject = GetRecordData())
-                                {
-                                    retList.Add(localCommonObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -488,11 +479,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The returned object is built from the buffer of the record the engine last read. It
             // is valid only straight after a successful read.
-            using (eFSnap commonObject = new eFSnap())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            eFSnap commonObject = new eFSnap();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>
