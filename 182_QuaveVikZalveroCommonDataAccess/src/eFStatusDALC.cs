@@ -129,7 +129,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (eFStatus tempRec = this.GetRecordData()) { list.Add(tempRec); }
+                                list.Add(this.GetRecordData());
                                 break;
                             }
                         case 0:
@@ -139,21 +139,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (tempData.CaseNum.Trim().ToUpper() != commonObject.CaseNum.Trim().ToUpper()) { add = false; break; }
                                 if (tempData.eFileModule.Trim().ToUpper() != commonObject.eFileModule.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.eFileModule.Trim()))
                                 { add = false; break; }
-                                using (eFStatus tempRec = this.GetRecordData()) { list.Add(tempRec); }
+                                list.Add(this.GetRecordData());
                                 break;
                             }
                         case 1:
                             {
                                 if (tempData.eFileModule.Trim().ToUpper() != commonObject.eFileModule.Trim().ToUpper()) { add = false; break; }
                                 if (tempData.ModifiedYN.Trim().ToUpper() != commonObject.ModifiedYN.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ModifiedYN.Trim())) { add = false; break; }
-                                using (eFStatus tempRec = this.GetRecordData()) { list.Add(tempRec); }
+                                list.Add(this.GetRecordData());
                                 break;
                             }
                         case 2:
                             {
                                 if (tempData.eFileModule.Trim().ToUpper() != commonObject.eFileModule.Trim().ToUpper()) { add = false; break; }
                                 if (tempData.ForcedYN.Trim().ToUpper() != commonObject.ForcedYN.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ForcedYN.Trim())) { add = false; break; }
-                                using (eFStatus tempRec = this.GetRecordData()) { list.Add(tempRec); }
+                                list.Add(this.GetRecordData());
                                 break;
                             }
                         // An unsupported key only throws once a first record is found. If nothing
@@ -233,7 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private eFStatus GetRecordData()
         {
-            using (eFStatus returnData = new eFStatus())
+            eFStatus returnData = new eFStatus();
             {
                 returnData.tRecBuffer = _datFile.Record.ValueRaw;
                 return returnData;
