@@ -271,7 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
 
             // Records come back in key order from the starting key, so the first record that fails
-            // the filter ends the scan. Later records are never examined.
+            // the filter ends the scan, except a street suffix mismatch under key 2, which is skipped.
             while ((_btrStatus == BtrStatus.StatusOK) && (recordMatches))
             {
                 using (fctrl tempcommonObject = new fctrl())
@@ -286,8 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // has no filters
                         case -1:
-                            using (fctrl recordData = GetRecordData())
-                            { records.Add(recordData); }
+                            records.Add(GetRecordData());
                             break;
 
                         // filters IncidentNum and ExposureNum
@@ -299,8 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if ((tempcommonObject.ExposureNum.Trim().ToUpper() != commonObject.ExposureNum.Trim().ToUpper()) &&
                                     !String.IsNullOrEmpty(commonObject.ExposureNum.Trim()))
                                 { recordMatches = false; break; }
-                                using (fctrl recordData = GetRecordData())
-                                { records.Add(recordData); }
+                                records.Add(GetRecordData());
                             }
                             else
                             { recordMatches = false; }
@@ -310,8 +308,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tempcommonObject.AlarmDate.Trim().ToUpper() == commonObject.AlarmDate.Trim().ToUpper())
                             {
-                                using (fctrl recordData = GetRecordData())
-                                { records.Add(recordData); }
+                                records.Add(GetRecordData());
                             }
                             else
                             { recordMatches = false; }
@@ -326,9 +323,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 { recordMatches = false; break; }
                                 if ((tempcommonObject.StreetSuf.Trim().ToUpper() != commonObject.StreetSuf.Trim().ToUpper()) &&
                                     !String.IsNullOrEmpty(commonObject.StreetSuf.Trim()))
-                                { recordMatches = false; break; }
-                                using (fctrl recordData = GetRecordData())
-                                { records.Add(recordData); }
+                                { break; }
+                                records.Add(GetRecordData());
                             }
                             else
                             { recordMatches = false; }
@@ -338,8 +334,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (tempcommonObject.NFIRSModifyDate.Trim().ToUpper() == commonObject.NFIRSModifyDate.Trim().ToUpper())
                             {
-                                using (fctrl recordData = GetRecordData())
-                                { records.Add(recordData); }
+                                records.Add(GetRecordData());
                             }
                             else
                             { recordMatches = false; }
@@ -352,8 +347,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if ((tempcommonObject.AlarmDate.Trim().ToUpper() != commonObject.AlarmDate.Trim().ToUpper()) &&
                                     !String.IsNullOrEmpty(commonObject.AlarmDate.Trim()))
                                 { recordMatches = false; break; }
-                                using (fctrl recordData = GetRecordData())
-                                { records.Add(recordData); }
+                                records.Add(GetRecordData());
                             }
                             else
                             { recordMatches = false; }
@@ -522,7 +516,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private fctrl GetRecordData()
         {
-            using (fctrl recordData = new fctrl())
+            fctrl recordData = new fctrl();
             {
                 recordData.tRecBuffer = _datFile.Record.ValueRaw;
                 return recordData;
