@@ -233,20 +233,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // get all - just add it and break
-                            using (rTest data = GetRecordData())
-                            {
-                                results.Add(data);
-                            }
+                            results.Add(GetRecordData());
                             break;
                         case 0: // by permitnum
                             // Matching ignores surrounding blanks and letter case, so " ab1 " and
                             // "AB1" count as the same permitnum.
                             if (testRecord.permitnum.Trim().ToUpper() == commonObject.permitnum.Trim().ToUpper())
                             {
-                                using (rTest data = GetRecordData())
-                                {
-                                    results.Add(data);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -262,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (testRecord.modifiedtime.Trim().ToUpper() == commonObject.modifiedtime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.modifiedtime.Trim()))
                                 {
-                                    using (rTest data = GetRecordData())
-                                    {
-                                        results.Add(data);
-                                    }
+                                    results.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -404,11 +395,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>An rTest object containing the objects from Btrieve</returns>
         private rTest GetRecordData()
         {
-            using (rTest recordData = new rTest())
-            {
-                recordData.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordData;
-            }
+            rTest recordData = new rTest();
+            recordData.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordData;
         }
 
         /// <summary>
