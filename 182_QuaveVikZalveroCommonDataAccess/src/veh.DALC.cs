@@ -123,8 +123,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Veh data = GetRecordData())
 							{
+								Veh data = GetRecordData();
 								returnData.Add(data);
 							}
 							break;
@@ -141,8 +141,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Veh data = GetRecordData())
 								{
+									Veh data = GetRecordData();
 									returnData.Add(data);
 								}
 							}
@@ -154,8 +154,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (tmpCommon.NIBRSPropertyCode.Trim().ToUpper() == commonObject.NIBRSPropertyCode.Trim().ToUpper())
 							{
-								using (Veh data = GetRecordData())
 								{
+									Veh data = GetRecordData();
 									returnData.Add(data);
 								}
 							}
@@ -174,8 +174,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Veh data = GetRecordData())
 								{
+									Veh data = GetRecordData();
 									returnData.Add(data);
 								}
 							}
@@ -196,8 +196,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Veh data = GetRecordData())
 								{
+									Veh data = GetRecordData();
 									returnData.Add(data);
 								}
 							}
@@ -223,8 +223,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Veh data = GetRecordData())
 								{
+									Veh data = GetRecordData();
 									returnData.Add(data);
 								}
 							}
@@ -250,8 +250,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Veh data = GetRecordData())
 								{
+									Veh data = GetRecordData();
 									returnData.Add(data);
 								}
 							}
@@ -277,8 +277,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Veh data = GetRecordData())
 								{
+									Veh data = GetRecordData();
 									returnData.Add(data);
 								}
 							}
@@ -304,8 +304,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Veh data = GetRecordData())
 								{
+									Veh data = GetRecordData();
 									returnData.Add(data);
 								}
 							}
@@ -368,7 +368,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Veh GetRecordData()
 		{
-			using (Veh data = new Veh())
+			Veh data = new Veh();
 			{
 				data.tRecBuffer = _datFile.Record.ValueRaw;
 				return (data);
