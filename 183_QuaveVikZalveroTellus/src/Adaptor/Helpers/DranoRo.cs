@@ -592,7 +592,8 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 								        if (agency.DepartFilePath.ToUpper() == _quasaLin.Disk(10).ToUpper())
 								        {
 									        ZalveroAgencyData zalveroEMSAgencyData = new ZalveroAgencyData();
-									        zalveroEMSAgencyData.ZalveroAgency = agency;
+									        zalveroEMSAgencyData.ZalveroAgency = new Agency();
+									        zalveroEMSAgencyData.ZalveroAgency.tRecBuffer = agency.tRecBuffer;
 									        zalveroEMSAgencyData.EDepart = _quasaLin.EDepart;
 									        zalveroEMSAgencyData.PForE = agency.PorF;
 									        zalveroEMSAgencyData.TellusAgencyID = "E-" + _quasaLin.EDepart.DefaultJur.Trim();
@@ -620,7 +621,8 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 									        }
 
 									        ZalveroAgencyData zalveroAgencyDataEDept = new ZalveroAgencyData();
-									        zalveroAgencyDataEDept.ZalveroAgency = agency;
+									        zalveroAgencyDataEDept.ZalveroAgency = new Agency();
+									        zalveroAgencyDataEDept.ZalveroAgency.tRecBuffer = agency.tRecBuffer;
 									        zalveroAgencyDataEDept.EDepart = remoteDepart;
 									        zalveroAgencyDataEDept.PForE = agency.PorF;
 									        zalveroAgencyDataEDept.TellusAgencyID = "E-" + remoteDepart.DefaultJur.Trim();
@@ -1117,7 +1119,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 				        zalveroCallnarrRec.tClone(rCallnarr);
 
 				        retVal.Add(zalveroCallnarrRec);
-				        zalveroCallnarrRec.Dispose();
+				        zalveroCallnarrRec = null;
 
 				        _CallnarrDALC.GetNext(ref rCallnarr);
 			        }
@@ -1176,7 +1178,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 					        zalveroCallPrtyRec.tClone(rCallprty);
 
 					        retVal.Add(zalveroCallPrtyRec);
-					        zalveroCallPrtyRec.Dispose();
+					        zalveroCallPrtyRec = null;
 				        }
 
 				        _CallprtyDALC.GetNext(ref rCallprty);
@@ -1698,6 +1700,10 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 			        if (dNow.Subtract(checkedDate).TotalMinutes > Convert.ToInt32(rFireInfo.MINTOWARN))
 			        {
 				        retVal = "K";
+			        }
+			        else
+			        {
+				        retVal = rFireInfo.CurrentUnitStatus;
 			        }
 		        }
 		        else
