@@ -142,7 +142,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Tellus
                 }
                 // Subscribers get the full call and unit lists in one event after both have been
                 // converted.
-                TellusStartUpFinished(isInitialized, tellusCalls, tellusUnits);
+                TellusStartUpFinished?.Invoke(isInitialized, tellusCalls, tellusUnits);
             }
         }
        
@@ -206,7 +206,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Tellus
         {
             // The mapped unit can be null and is raised as it is.
             Unit unit = MapToTellusUnit(responderDTO);
-            TellusUnitUpdated(unit);
+            TellusUnitUpdated?.Invoke(unit);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Tellus
             // Calls that fail to map are dropped here rather than raised as null.
             if (c != null)
             {
-                TellusCallUpdated(c);
+                TellusCallUpdated?.Invoke(c);
             }
         }
         #endregion
@@ -257,7 +257,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Tellus
         private void _dbAccess_HeartBeatRaised(bool isTriggered)
         {
             // The flag is passed through unchanged.
-            TellusHeartBeat(isTriggered);
+            TellusHeartBeat?.Invoke(isTriggered);
         }
 
         /// <summary>
