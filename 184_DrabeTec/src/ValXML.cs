@@ -54,10 +54,10 @@ namespace DrabeTec
         public delegate void ProgressEventHandler(string Status, double Percent);
         private bool m_MissingBody;
         /// <summary>
-        /// Static, so shared by every instance: while any instance's loader runs, another
-        /// instance's loader returns at once.
+        /// Per instance: while this instance's loader runs, another loader of the same
+        /// instance returns at once.
         /// </summary>
-        private static bool bInLoadSchemaInTheBackground;
+        private bool bInLoadSchemaInTheBackground;
         /// <summary>
         /// Static count of files added across all instances; it feeds only the console output.
         /// </summary>
@@ -165,7 +165,8 @@ namespace DrabeTec
         }
         public bool IsValid(string MyDoc)
         {
-            LoadSchemaThread.Join(); // Wait for schema loading thread to finish
+            if ((LoadSchemaThread.ThreadState & ThreadState.Unstarted) == 0)
+                LoadSchemaThread.Join(); // Wait for schema loading thread to finish
             Validate(MyDoc);
             return (int)m_success > (int)SuccessFlag.Failure;
         }
@@ -173,8 +174,9 @@ namespace DrabeTec
         {
             // The request is queued first, so the thread joined below is the loader that
             // LoadSchema may just have started.
-            LoadSchema(SchemaPath);
-            LoadSchemaThread.Join(); // Wait for schema loading thread to finish
+            LoadSchema(SchemaNamespace + "|" + SchemaPath);
+            if ((LoadSchemaThread.ThreadState & ThreadState.Unstarted) == 0)
+                LoadSchemaThread.Join(); // Wait for schema loading thread to finish
             Validate(MyDoc);
             return (int)m_success > (int)SuccessFlag.Failure;
         }
@@ -297,7 +299,7 @@ namespace DrabeTec
             {
                 // no longer running
                 bInLoadSchemaInTheBackground = false;
-                LoadSchemaThread.Abort();
+                // the thread ends when this method returns
             }
         }
         /// <summary>
@@ -546,8 +548,10 @@ namespace DrabeTec
         }
         private void ValidationCallBack(object sender, ValidationEventArgs args)
         {
-            // use "Has incomplete content. Expected following children" to flag complete vs. incomplete vs. invalid messages
-            if (args.Exception.ToString().Split("CJISRequestBody".ToCharArray())[0].IndexOf("has incomplete content. Expected") >= 0)
+            // use "has incomplete content", then the expected children ("Expected ..." or "List of possible elements expected: ..."),
+            // naming CJISRequestBody, to flag complete vs. incomplete vs. invalid messages
+            string[] pieces = args.Exception.ToString().Split(new string[] { "CJISRequestBody" }, StringSplitOptions.None);
+            if ((pieces.Length > 1) && (pieces[0].IndexOf("has incomplete content.") >= 0) && (pieces[0].IndexOf("xpected") >= 0))
             {
                 m_MissingBody = true;
             }
