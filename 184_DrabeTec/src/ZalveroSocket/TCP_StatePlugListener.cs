@@ -139,7 +139,13 @@ namespace DrabeTec.ZalveroSocket
             {
                 m_connectionStatus = enmZALVEROConnectionStatus.TryingToConnect;
                 m_SocketState = ZALVEROSocketState.Closed;
+                if (m_ZALVEROClients == null)
+                {
+                    m_ZALVEROClients = new ZALVEROSocketClientList();
+                }
                 m_ZALVEROClients.Clear();
+                m_ZALVEROStopServer = false;
+                m_ZALVEROStopPurging = false;
 
                 IPEndPoint localEndPoint;
                 if (m_IMCIPAddress.Contains("."))
@@ -259,7 +265,7 @@ namespace DrabeTec.ZalveroSocket
         {
             m_SocketState = ZALVEROSocketState.Closing;
             m_ZALVEROStopServer = true;
-            if ((m_ZALVEROListener != null) && (m_ZALVEROListener.Blocking))
+            if ((m_ZALVEROListener != null) && (m_ZALVEROListener.Blocking) && (m_ZALVEROListener.IsBound))
             {
                 using (Socket tempSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
                 {
