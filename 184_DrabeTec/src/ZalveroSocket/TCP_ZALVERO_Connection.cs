@@ -184,6 +184,12 @@ namespace DrabeTec.ZalveroSocket {
 		}
 		public void Send( byte[] bytData, bool blnAddDelims ) {
 			this.ZALVEROSendCounter += 1;
+			if ( blnAddDelims ) {
+				List<byte> framed = new List<byte>( new ASCIIEncoding().GetBytes( this._msgStartDelim ) );
+				framed.AddRange( bytData );
+				framed.AddRange( new ASCIIEncoding().GetBytes( this._msgEndDelim ) );
+				bytData = framed.ToArray();
+			}
 			this.m_socket.Send( bytData );
 
 		} // end public void Send( byte[] bytData, bool blnAddDelims )
@@ -636,7 +642,7 @@ namespace DrabeTec.ZalveroSocket {
         #region "Event Call-Throughs"
         private void onZALVEROSocketDataReceived( object sender, ZALVEROSocketDataReceivedEventArgs e ) {
 			if ( this.ZALVEROSocketDataReceived != null ) {
-				ZALVEROSocketDataReceivedEventArgs args = new ZALVEROSocketDataReceivedEventArgs( e.ZALVEROClientDataReceived, this.m_ZALVEROClients.Count );
+				ZALVEROSocketDataReceivedEventArgs args = new ZALVEROSocketDataReceivedEventArgs( e.ZALVEROClientDataReceived, e.ZALVEROClientNumber );
 				this.ZALVEROSocketDataReceived( this, args );
 			}
 		}
