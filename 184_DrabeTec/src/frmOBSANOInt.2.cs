@@ -222,6 +222,11 @@ namespace DrabeTec
                 // Report Message to Sender
                 EnqueueStatusResultV2("Web Service Client Error Processing Query!", exc.Message, QueryMessage);
                 StatsErrors++;
+
+                // Display Query Stats
+                UpdateStatusDisplay();
+                xmlHelper.Dispose();
+                return;
             }
 
             /* ******************************************************
@@ -766,6 +771,11 @@ namespace DrabeTec
               // Report Message to Sender
               EnqueueStatusResultV3("Web Service Client Error Processing Query!", exc.Message, QueryMessage);
               StatsErrors++;
+
+              // Display Query Stats
+              UpdateStatusDisplay();
+              xmlHelper.Dispose();
+              return;
             }
 
             /* ******************************************************
