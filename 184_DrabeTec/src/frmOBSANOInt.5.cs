@@ -404,6 +404,8 @@ namespace DrabeTec
             }
         }
 
+        private readonly List<FileSystemWatcher> _shutdownWatchers = new List<FileSystemWatcher>();
+
         private void checkForZalveroDown(string watcherPath, string filterFile)
         {
             // The watcher only reports files created after it starts, so flag files that already
@@ -421,8 +423,10 @@ namespace DrabeTec
                 Close();
             }
 
-            using (var watcher = new FileSystemWatcher())
+            var watcher = new FileSystemWatcher();
             {
+                _shutdownWatchers.Add(watcher);
+                watcher.SynchronizingObject = this;
                 watcher.Path = watcherPath;
                 watcher.Created += shutdownWatcher_OnCreated;
                 watcher.EnableRaisingEvents = true;
@@ -458,6 +462,14 @@ namespace DrabeTec
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                foreach (var shutdownWatcher in _shutdownWatchers)
+                {
+                    shutdownWatcher.Dispose();
+                }
+                _shutdownWatchers.Clear();
+            }
             base.Dispose(disposing);
             // The flag is set only after base.Dispose has returned.
             _isDisposed = true;
