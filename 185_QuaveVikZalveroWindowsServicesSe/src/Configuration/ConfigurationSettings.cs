@@ -234,10 +234,9 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service.Configuration
                 {
                     xdoc.Load(ConfigurationFile);
                 }
-                catch (Exception e)
+                catch (XmlException e)
                 {
-                    if (e.Message == "Root element is missing.")
-                        throw new Exception("Invalid configuration file found.");
+                    throw new Exception("Invalid configuration file found.", e);
                 }
 
                 // This assigns the field directly and bypasses the RmsPath setter. The loaded
