@@ -66,6 +66,22 @@ namespace QuaveVik.Zalvero.Common
             return "Running";
         }
 
+        /// <summary>
+        /// Compares two version strings component by component; falls back to string.Compare
+        /// when either cannot be read as a version.
+        /// </summary>
+        public static int CompareVersions(string left, string right)
+        {
+            try
+            {
+                return new Version(left).CompareTo(new Version(right));
+            }
+            catch
+            {
+                return string.Compare(left, right);
+            }
+        }
+
         public string GetServiceVersion(string serviceName)
         {
             serviceName = serviceName.Trim();

@@ -181,10 +181,10 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
                                             using (FileHelper fileHelper = new FileHelper())
                                             {
                                                 // An upgrade happens only when the package's
-                                                // ProductVersion sorts after the installed service's
-                                                // version under string.Compare. An equal or lower
+                                                // ProductVersion is higher than the installed service's
+                                                // version under CompareVersions. An equal or lower
                                                 // value leaves the service untouched.
-                                                if (string.Compare(fileHelper.GetMSIFileProperty(service.ServiceMSI, "ProductVersion"), serviceHelper.GetServiceVersion(service.ServiceName)) > 0)
+                                                if (ServiceHelper.CompareVersions(fileHelper.GetMSIFileProperty(service.ServiceMSI, "ProductVersion"), serviceHelper.GetServiceVersion(service.ServiceName)) > 0)
                                                 {
                                                     updateService = true;
                                                 }
@@ -606,10 +606,10 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
                             _executableName + ".exe")));
 
                         string currentVersion = fileVersionInfo.FileVersion;
-                        // If the copy on the work disk has a file version that sorts after the
+                        // If the copy on the work disk has a file version higher than the
                         // running assembly's, all services are stopped, Updating is reported and
                         // the updater takes over instead of service management.
-                        if (string.Compare(currentVersion, _productVersion) > 0)
+                        if (ServiceHelper.CompareVersions(currentVersion, _productVersion) > 0)
                         {
                             using (ServiceHelper serviceHelper = new ServiceHelper())
                             {
