@@ -378,6 +378,13 @@ namespace QuaveVik.Zalvero.Deployment.GeneralService
         private bool removeActiveXLibrary(String fileName)
         {
             Boolean wasRemoved = true;
+
+            if (Path.GetFileName(fileName) != fileName)
+            {
+                logger.WriteEntry("Invalid ActiveX Library file name: " + fileName, EventLogEntryType.Warning);
+                return false;
+            }
+
             String existingFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), fileName);
 
             if (File.Exists(existingFile) == true)
@@ -454,7 +461,7 @@ namespace QuaveVik.Zalvero.Deployment.GeneralService
 
                                             try
                                             {
-                                                if (Path.GetFileName(typeLibValue).ToLower().EndsWith(fileName.ToLower()) == true)
+                                                if (Path.GetFileName(typeLibValue).ToLower().Equals(fileName.ToLower()) == true)
                                                 {
                                                     try
                                                     {
