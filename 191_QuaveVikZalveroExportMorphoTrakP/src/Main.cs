@@ -608,6 +608,10 @@ namespace QuaveVik.Zalvero.Export.MorphoTrak.Plugin
 
                     // Send it off and then check the result to determine if it was OK
                     result = DeliverViaFTP(package, ftpSettings, ref errorMessage);
+                    if (!result)
+                    {
+                        break; // the XML export was not delivered, so the photos are not sent
+                    }
 
                     // Get the photos created for the MorphoTrak Office Livescan
                     foreach (Image img in package.ImageList)
