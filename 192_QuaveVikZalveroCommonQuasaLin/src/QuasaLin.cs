@@ -700,11 +700,12 @@ namespace QuaveVik.Zalvero.Common.QuasaLin
 
             /* COMMON FILES */
             int li = 1;
-            // Only the default code is upper-cased. A code supplied by the caller is compared as
-            // given, so it must already be upper case ("MPS", not "Mps") to match the cases below.
+            // The default code is the current system's SystemAbbreviation attribute. A code supplied by
+            // the caller is compared as given, so it must already be upper case ("MPS", not "Mps")
+            // to match the cases below.
             if (string.IsNullOrEmpty(useThisSystem))
             {
-                useThisSystem = Enum.GetName(typeof(ZalveroSystem), CurrentSystem).ToUpper();
+                useThisSystem = EnumExtensions.GetAttribute<ZalveroSystem>(PerformEnumerationAttributeField.SystemAbbreviation, CurrentSystem);
             }
             datFileName = datFileName.ToUpper();
             // GetFileNameWithoutExtension also drops any directory part, so only the bare
@@ -760,7 +761,7 @@ namespace QuaveVik.Zalvero.Common.QuasaLin
                         case "MPS":
                             if (string.IsNullOrEmpty(Disk(13)) == false)
                             {
-                                li = 10;
+                                li = 13;
                             }
                             break;
                         case "RMS":
