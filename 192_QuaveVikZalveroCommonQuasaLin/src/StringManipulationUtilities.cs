@@ -56,7 +56,7 @@ namespace QuaveVik.Zalvero.Common.QuasaLin
             Encoding encoding = System.Text.Encoding.GetEncoding(1252);
             Byte[] serverKey = new Byte[value1.Length];
             // The bytes of value1 come before those of value2, so swapping the arguments gives a
-            // different hash. A null argument throws and the caller gets an empty string.
+            // different hash. A null argument throws and the exception reaches the caller.
             List<Byte> ls = new List<Byte>(encoding.GetBytes(value1));
             ls.AddRange(encoding.GetBytes(value2));
             
@@ -66,6 +66,7 @@ namespace QuaveVik.Zalvero.Common.QuasaLin
          }
          catch (Exception)
          {
+            throw;
          }
          return value;
       }
