@@ -56,10 +56,11 @@ namespace QuaveVik.Zalvero.Common.QuasaLin
                 networkInterfaceType = intf.NetworkInterfaceType.ToString();
                 physicalAddress = intf.GetPhysicalAddress().ToString();
                 // gatewayAddress is only assigned when the interface has a gateway. An interface
-                // without one repeats the last value seen, or empty if none yet.
+                // without one reports an empty gateway.
+                gatewayAddress = string.Empty;
                 if (gatewayInfo != null)
                 {
-                    gatewayAddress = gatewayInfo.ToString();
+                    gatewayAddress = gatewayInfo.Address.ToString();
                 }
 
                 // Not implemented
