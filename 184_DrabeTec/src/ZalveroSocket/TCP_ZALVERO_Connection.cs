@@ -518,7 +518,12 @@ namespace DrabeTec.ZalveroSocket {
         public bool StartZALVEROServer() {
 			if ( this.m_connectionStatus == enmWebServiceConnectionStatus.NotConnected ) {
 				this.m_connectionStatus = enmWebServiceConnectionStatus.TryingToConnect;
+				if ( this.m_ZALVEROClients == null ) {
+					this.m_ZALVEROClients = new ZALVEROSocketClientList();
+				}
 				this.m_ZALVEROClients.Clear();
+				this.m_ZALVEROStopServer = false;
+				this.m_ZALVEROStopPurging = false;
 				System.Net.IPEndPoint ePoint;
 
 				// see if they have specified an IP address or leave it at the default of any address
@@ -596,7 +601,7 @@ namespace DrabeTec.ZalveroSocket {
 		private void closeServer( bool killServer, enmSessionShutdownReason enmShutDownReason ) {
 			this.m_ZALVEROStopServer = true;
 			if ( this.m_ZALVEROListener != null ) {
-				if ( this.m_ZALVEROListener.Blocking ) {
+				if ( this.m_ZALVEROListener.Blocking && this.m_ZALVEROListener.IsBound ) {
 					using ( System.Net.Sockets.Socket s = new System.Net.Sockets.Socket( AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp ) ) {
 						s.Connect( this.m_IMCIPAddress, this.m_ZALVEROPort );
 						s.Shutdown( System.Net.Sockets.SocketShutdown.Both );
