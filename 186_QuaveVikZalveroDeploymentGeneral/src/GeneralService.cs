@@ -617,6 +617,13 @@ namespace QuaveVik.Zalvero.Deployment.GeneralService
         private bool removeCcwAssembly(String folderName, String versionFolder)
         {
             Boolean wasUpdated = true;
+
+            if ((Path.GetFileName(folderName) != folderName) || Path.IsPathRooted(versionFolder) || versionFolder.Split('\\', '/').Contains(".."))
+            {
+                logger.WriteEntry("Invalid CCW Assembly name: " + versionFolder + @"\" + folderName, EventLogEntryType.Warning);
+                return false;
+            }
+
             String assemblyFolder = Path.Combine(Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), _zalveroProgramFilesFolderConstant), _ccwAssembliesSubFolderConstant), versionFolder), folderName);
             String assemblyFile = Path.Combine(assemblyFolder, folderName);
 
