@@ -145,13 +145,12 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent
                                     {
                                         // determine if the installed version is the same as the current version of the application                                        
                                         string installedVersion = sh.GetServiceVersion(Properties.Settings.Default.ServiceManagerName);
-                                        // Versions are compared as plain text with String.Compare,
-                                        // not as version numbers. The update is offered only when
-                                        // the installed string sorts before
-                                        // Application.ProductVersion. An equal or later-sorting
-                                        // string skips the update and goes straight to the
+                                        // Versions are compared component by component, as version
+                                        // numbers. The update is offered only when the installed
+                                        // version is lower than Application.ProductVersion. An equal
+                                        // or higher version skips the update and goes straight to the
                                         // configuration form.
-                                        if (String.Compare(installedVersion, Application.ProductVersion) < 0)
+                                        if (ServiceHelper.CompareVersions(installedVersion, Application.ProductVersion) < 0)
                                         {
                                             //offer to update the service
                                             if (MessageBox.Show(string.Format("{0} is not up to date.{1}The installed version is {2}, and the Service Manager Agent version is {3}. {4}{5}Do you want to update it now?",

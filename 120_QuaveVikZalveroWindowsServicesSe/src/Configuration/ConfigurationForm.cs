@@ -927,7 +927,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
                                         if (String.IsNullOrEmpty(version) || (status == _ServiceNotInstalled)) {
                                             version = "--";
                                         }
-                                        else if (String.Compare(version, currentAssemblyVersion) < 0) {
+                                        else if (ServiceHelper.CompareVersions(version, currentAssemblyVersion) < 0) {
                                             outOfDateServices.Add(String.Format("{0} <{1}>", sh.GetServiceDisplayName(serviceName), version));
                                         }
 
