@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using System.Xml.Schema;
 using DrabeTec;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Objects;
@@ -180,6 +181,37 @@ namespace StateGateway.Tests
                 validate.PerformClick();
             }
             Assert.Contains("QQQ111", File.ReadAllText(Path.Combine(Application.StartupPath, "OBSANOErrorLog.txt")));
+        }
+
+        // The XML check (ValXML) against a schema set that the caller hands in, and against a schema file named with its
+        // namespace: a whole request is valid, one without its body is valid and flagged as such, a wrong element is not.
+        [Fact]
+        public void ValXMLChecksARequestAgainstAGivenSchemaAndFlagsAMissingBody()
+        {
+            const string ns = "http://schemas.example/cjx/1.0";
+            string xsd = Path.Combine(Path.GetTempPath(), "ValXMLTest.xsd");
+            File.WriteAllText(xsd, "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema' elementFormDefault='qualified' targetNamespace=\"" + ns + "\">" +
+                "<xs:element name='CJISRequestTransaction'><xs:complexType><xs:sequence><xs:element name='CJISRequestHeader' type='xs:string'/>" +
+                "<xs:element name='CJISRequestBody' type='xs:string'/></xs:sequence></xs:complexType></xs:element></xs:schema>");
+            string header = "<CJISRequestTransaction xmlns='" + ns + "'><CJISRequestHeader>H</CJISRequestHeader>";
+            string whole = header + "<CJISRequestBody>B</CJISRequestBody></CJISRequestTransaction>";
+            try
+            {
+                XmlSchemaSet schemas = new XmlSchemaSet();
+                schemas.Add(ns, xsd);
+                ValXML given = new ValXML(schemas);
+                Assert.True(given.IsValid(whole), given.Details());
+                Assert.True(given.IsValid(header + "</CJISRequestTransaction>"), given.Details());
+                Assert.True(given.IsMissingBody());
+                Assert.False(given.IsValid(header + "<Other/></CJISRequestTransaction>"));
+
+                ValXML named = new ValXML();
+                Assert.True(named.IsValid(whole, ns, xsd), named.Details());
+            }
+            finally
+            {
+                File.Delete(xsd);
+            }
         }
     }
 }
