@@ -131,6 +131,15 @@ namespace ExportPlugins.Tests
                     Assert.Equal(((int)SubmissionStatus.Submitted).ToString(), done.TransactionStatus);
                     Assert.Contains("<CASE_NUMBER>24A1-00000031-AR</CASE_NUMBER>", File.ReadAllText(Path.Combine(root, "0000000031.xml")));
                     Assert.Equal(File.ReadAllBytes(images + "MUG1.JPG"), File.ReadAllBytes(Path.Combine(root, "MUG1.JPG")));
+
+                    // Sent again while the server refuses the XML file (a folder holds its name): the photo is not sent
+                    // after it, and the submission fails instead of being marked submitted.
+                    File.Delete(Path.Combine(root, "0000000031.xml"));
+                    Directory.CreateDirectory(Path.Combine(root, "0000000031.xml"));
+                    File.Delete(Path.Combine(root, "MUG1.JPG"));
+                    done = ServiceLoop.Process(sample, export, ServiceLoop.AddSubmission(sample, export, "24A1-00000031-AR", CaseType.Arrest), out package);
+                    Assert.NotEqual(((int)SubmissionStatus.Submitted).ToString(), done.TransactionStatus);
+                    Assert.False(File.Exists(Path.Combine(root, "MUG1.JPG")));
                 }
             }
             finally
