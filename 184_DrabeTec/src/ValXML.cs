@@ -172,13 +172,10 @@ namespace DrabeTec
         }
         public bool IsValid(string MyDoc, string SchemaNamespace, string SchemaPath)
         {
-            // The request is queued first, so the thread joined below is the loader that
+            // The request is queued first, so the thread joined in IsValid is the loader that
             // LoadSchema may just have started.
             LoadSchema(SchemaNamespace + "|" + SchemaPath);
-            if ((LoadSchemaThread.ThreadState & ThreadState.Unstarted) == 0)
-                LoadSchemaThread.Join(); // Wait for schema loading thread to finish
-            Validate(MyDoc);
-            return (int)m_success > (int)SuccessFlag.Failure;
+            return IsValid(MyDoc);
         }
         public string Details()
         {
