@@ -72,14 +72,12 @@ namespace QuaveVik.Zalvero.Common
         /// </summary>
         public static int CompareVersions(string left, string right)
         {
-            try
+            Version leftVersion, rightVersion;
+            if (Version.TryParse(left, out leftVersion) && Version.TryParse(right, out rightVersion))
             {
-                return new Version(left).CompareTo(new Version(right));
+                return leftVersion.CompareTo(rightVersion);
             }
-            catch
-            {
-                return string.Compare(left, right);
-            }
+            return string.Compare(left, right);
         }
 
         public string GetServiceVersion(string serviceName)
