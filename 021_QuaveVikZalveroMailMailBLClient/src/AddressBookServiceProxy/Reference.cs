@@ -48,7 +48,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/Ping", ReplyAction="http://tempuri.org/IAddressBookServiceContract/PingResponse")]
         bool Ping();
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/Ping", ReplyAction="http://tempuri.org/IAddressBookServiceContract/PingResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/Ping", ReplyAction="http://tempuri.org/IAddressBookServiceContract/PingResponse")]
         System.IAsyncResult BeginPing(System.AsyncCallback callback, object asyncState);
         
         bool EndPing(System.IAsyncResult result);
@@ -56,7 +56,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactListResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.ContactListItem> GetContactList(QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactListResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetContactList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactListResponse")]
         System.IAsyncResult BeginGetContactList(QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.ContactListItem> EndGetContactList(System.IAsyncResult result);
@@ -64,7 +64,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContact", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactResponse")]
         QuaveVik.Zalvero.Dto.AddressBook.Contact GetContact(System.Guid contactId, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContact", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetContact", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactResponse")]
         System.IAsyncResult BeginGetContact(System.Guid contactId, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         QuaveVik.Zalvero.Dto.AddressBook.Contact EndGetContact(System.IAsyncResult result);
@@ -72,7 +72,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactByURL", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactByURLResponse")]
         QuaveVik.Zalvero.Dto.AddressBook.Contact GetContactByURL(string url, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactByURL", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactByURLResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetContactByURL", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactByURLResponse")]
         System.IAsyncResult BeginGetContactByURL(string url, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         QuaveVik.Zalvero.Dto.AddressBook.Contact EndGetContactByURL(System.IAsyncResult result);
@@ -80,7 +80,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetCredentialContact", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetCredentialContactResponse")]
         QuaveVik.Zalvero.Dto.AddressBook.Contact GetCredentialContact(QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetCredentialContact", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetCredentialContactResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetCredentialContact", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetCredentialContactResponse")]
         System.IAsyncResult BeginGetCredentialContact(QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         QuaveVik.Zalvero.Dto.AddressBook.Contact EndGetCredentialContact(System.IAsyncResult result);
@@ -88,7 +88,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetAddressList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetAddressListResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.AddressList> GetAddressList(QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetAddressList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetAddressListResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetAddressList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetAddressListResponse")]
         System.IAsyncResult BeginGetAddressList(QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.AddressList> EndGetAddressList(System.IAsyncResult result);
@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetOrganizations", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetOrganizationsResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.Security.Organization> GetOrganizations(QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetOrganizations", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetOrganizationsResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetOrganizations", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetOrganizationsResponse")]
         System.IAsyncResult BeginGetOrganizations(QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.Security.Organization> EndGetOrganizations(System.IAsyncResult result);
@@ -104,7 +104,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetGroupList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.GroupListItem> GetGroupList(QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetGroupList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetGroupList", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListResponse")]
         System.IAsyncResult BeginGetGroupList(QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.GroupListItem> EndGetGroupList(System.IAsyncResult result);
@@ -112,7 +112,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetGroupListByGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListByGroupResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.GroupListItem> GetGroupListByGroup(System.Guid groupID, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetGroupListByGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListByGroupResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetGroupListByGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListByGroupResponse")]
         System.IAsyncResult BeginGetGroupListByGroup(System.Guid groupID, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.GroupListItem> EndGetGroupListByGroup(System.IAsyncResult result);
@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetGroupListByOrganization", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListByOrganizationResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.GroupListItem> GetGroupListByOrganization(System.Guid organizationID, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetGroupListByOrganization", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListByOrganizationResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetGroupListByOrganization", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetGroupListByOrganizationResponse")]
         System.IAsyncResult BeginGetGroupListByOrganization(System.Guid organizationID, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.GroupListItem> EndGetGroupListByOrganization(System.IAsyncResult result);
@@ -128,7 +128,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactsByGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactsByGroupResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.ContactListItem> GetContactsByGroup(System.Guid groupId, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactsByGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactsByGroupResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetContactsByGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactsByGroupResponse")]
         System.IAsyncResult BeginGetContactsByGroup(System.Guid groupId, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.ContactListItem> EndGetContactsByGroup(System.IAsyncResult result);
@@ -136,7 +136,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactsByOrganization", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactsByOrganizationResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.ContactListItem> GetContactsByOrganization(System.Guid organizationId, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactsByOrganization", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactsByOrganizationResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetContactsByOrganization", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactsByOrganizationResponse")]
         System.IAsyncResult BeginGetContactsByOrganization(System.Guid organizationId, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.ContactListItem> EndGetContactsByOrganization(System.IAsyncResult result);
@@ -144,7 +144,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/ModifyGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyGroupResponse")]
         bool ModifyGroup(QuaveVik.Zalvero.Dto.AddressBook.MailGroup mailGroup, QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy.ModifyGroupType modifyGroupType, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/ModifyGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyGroupResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/ModifyGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyGroupResponse")]
         System.IAsyncResult BeginModifyGroup(QuaveVik.Zalvero.Dto.AddressBook.MailGroup mailGroup, QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy.ModifyGroupType modifyGroupType, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         bool EndModifyGroup(System.IAsyncResult result);
@@ -152,7 +152,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/ModifyContactWithinGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyContactWithinGroupResponse")]
         bool ModifyContactWithinGroup(System.Guid contactID, System.Guid groupID, QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy.ModifyGroupType modifyGroupType, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/ModifyContactWithinGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyContactWithinGroupResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/ModifyContactWithinGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyContactWithinGroupResponse")]
         System.IAsyncResult BeginModifyContactWithinGroup(System.Guid contactID, System.Guid groupID, QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy.ModifyGroupType modifyGroupType, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         bool EndModifyContactWithinGroup(System.IAsyncResult result);
@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/ModifyGroupWithinGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyGroupWithinGroupResponse")]
         bool ModifyGroupWithinGroup(System.Guid exisitngGroupID, System.Guid groupID, QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy.ModifyGroupType modifyGroupType, QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/ModifyGroupWithinGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyGroupWithinGroupResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/ModifyGroupWithinGroup", ReplyAction="http://tempuri.org/IAddressBookServiceContract/ModifyGroupWithinGroupResponse")]
         System.IAsyncResult BeginModifyGroupWithinGroup(System.Guid exisitngGroupID, System.Guid groupID, QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy.ModifyGroupType modifyGroupType, QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         bool EndModifyGroupWithinGroup(System.IAsyncResult result);
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.AddressBookServiceProxy {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactByOrgGroupContacts", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactByOrgGroupContactsResponse")]
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.OrgGroupContactListItem> GetContactByOrgGroupContacts(QuaveVik.Zalvero.Dto.Security.Credential userCredential);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAddressBookServiceContract/GetContactByOrgGroupContacts", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactByOrgGroupContactsResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAddressBookServiceContract/GetContactByOrgGroupContacts", ReplyAction="http://tempuri.org/IAddressBookServiceContract/GetContactByOrgGroupContactsResponse")]
         System.IAsyncResult BeginGetContactByOrgGroupContacts(QuaveVik.Zalvero.Dto.Security.Credential userCredential, System.AsyncCallback callback, object asyncState);
         
         System.Collections.Generic.List<QuaveVik.Zalvero.Dto.AddressBook.OrgGroupContactListItem> EndGetContactByOrgGroupContacts(System.IAsyncResult result);
