@@ -396,7 +396,12 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business {
         /// Abort is used so that disposing never throws, even when the channel has faulted.
         /// </summary>
         public void Dispose() {
+            _reconnectTimer.Elapsed -= OnProxyReconnectTimerElapsed;
+            _reconnectTimer.Dispose();
+
             if (_proxy != null) {
+                ((ICommunicationObject)_proxy).Closed -= OnProxyClosed;
+                ((ICommunicationObject)_proxy).Faulted -= OnProxyFaulted;
                 _proxy.Abort();
             }
         }
