@@ -206,8 +206,8 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
         private void StartProxy()
         {
             // Disabling first stops the auto-resetting timer from firing again every 5000 ms while
-            // this attempt runs. The timer is re-armed only by the Faulted or Closed handlers
-            // below.
+            // this attempt runs. The timer is re-armed by the Faulted or Closed handlers below, or
+            // by the timer handler after a failed attempt.
             _reconnectTimer.Enabled = false;
 
             // Old proxy and callback are torn down before anything new is built. CloseCallback
@@ -269,11 +269,15 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
             }
         }
         /// <summary>
-        /// Each tick makes one full rebuild attempt. A failed ping leaves the timer disabled.
+        /// Each tick makes one full rebuild attempt. A failed ping re-arms the timer for another attempt.
         /// </summary>
         private void OnProxyReconnectTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             StartProxy();
+            if (!_proxyIsConnected)
+            {
+                _reconnectTimer.Enabled = true;
+            }
         }
 
         #endregion
@@ -2270,9 +2274,11 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
         /// </summary>
         public void Dispose()
         {
+            _reconnectTimer.Enabled = false;
+
             if (_proxy != null)
             {
-                _proxy.Abort();
+                CloseProxy();
             }
 
             if (_callBackProxy != null)
