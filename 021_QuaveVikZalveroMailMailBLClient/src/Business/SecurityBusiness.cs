@@ -93,6 +93,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
         private void StartProxy()
         {
             _reconnectTimer.Enabled = false;
+            _isInReconnect = false;
             CloseProxy();
             CreateProxy();
             OpenProxy();
@@ -172,9 +173,11 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
 
         public void Dispose()
         {
+            _reconnectTimer.Elapsed -= OnProxyReconnectTimerElapsed;
+            _reconnectTimer.Dispose();
             if (_proxy != null)
             {
-                _proxy.Abort();
+                StopProxy();
             }
         }
 
