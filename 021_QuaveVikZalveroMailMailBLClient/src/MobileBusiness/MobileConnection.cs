@@ -117,7 +117,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.MobileBusiness
 
                     
                     //Only attempt to process the message sent if the complete messages has been sent we are ready to process
-                    if (allContent.ToString().Contains(_endOfMessage))
+                    while (allContent.ToString().Contains(_endOfMessage))
                     {
                         //Get one characteristic message(upto _endOfMessage)------------------
                         int indexOfEOM = allContent.ToString().IndexOf(_endOfMessage);
@@ -168,6 +168,22 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.MobileBusiness
             catch (Exception exc)
             {
                 System.Diagnostics.EventLog.WriteEntry(_eventLogSourceConstant, exc.ToString(), System.Diagnostics.EventLogEntryType.Error);
+
+                try
+                {
+                    if (_client != null)
+                    {
+                        _client.Close();
+                        _client = null;
+                        notifyDisconnected();
+                    }
+
+                    _listener.BeginAcceptTcpClient(new AsyncCallback(onAcceptTcpClient), null);
+                }
+                catch (Exception acceptExc)
+                {
+                    System.Diagnostics.EventLog.WriteEntry(_eventLogSourceConstant, acceptExc.ToString(), System.Diagnostics.EventLogEntryType.Error);
+                }
             }
         }
 
