@@ -43,7 +43,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.AddressBook
                 if (value != _dto.Url)
                 {
                     _dto.Url = value;
-                    notifyPropertyChanged("URL");
+                    notifyPropertyChanged("Url");
                 }
             }
         }
