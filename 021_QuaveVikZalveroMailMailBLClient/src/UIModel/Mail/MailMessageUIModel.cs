@@ -295,7 +295,11 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             get { return _messageStatus; }
             set
             {
-                _messageStatus = value;
+                if (value != _messageStatus)
+                {
+                    _messageStatus = value;
+                    notifyPropertyChanged("MessageStatus");
+                }
             }
         }
         public MailboxMessageStatusTypeUIModel MbMessageStatus
@@ -341,7 +345,6 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Mail
             get { return _sendAction; }
             set
             {
-                _sendAction = value;
                 if (value != _sendAction)
                 {
                     _sendAction = value;
