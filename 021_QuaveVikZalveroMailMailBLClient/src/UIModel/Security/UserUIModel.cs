@@ -51,7 +51,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.UIModel.Security
             _dto.UserName = this._userName;
 
             // as of 7/21/2014, the d4.security service only returns one here
-            if (_dto.Organizations.Count == 0)
+            if (_dto.Organizations.Count == 0 && this._organization != null)
                 _dto.Organizations.Add(this._organization.UIModelToDto());
 
             return _dto;
