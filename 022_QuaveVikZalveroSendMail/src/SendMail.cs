@@ -206,7 +206,8 @@ namespace QuaveVik.Zalvero.SendMail
             // and text in ErrorMessage instead of an exception.
             try
             {
-                MailMessage m = new MailMessage();
+                using (MailMessage m = new MailMessage())
+                {
                this.SetupMessage(m, To, From, Cc, Bcc, Subject, Body);
 
                 // Setup any attachments
@@ -232,6 +233,7 @@ namespace QuaveVik.Zalvero.SendMail
                 else
                 {
                     throw new NotImplementedException("Only SMTP Mail is currently implemented");
+                }
                 }
             }
             catch (Exception deepDive)
