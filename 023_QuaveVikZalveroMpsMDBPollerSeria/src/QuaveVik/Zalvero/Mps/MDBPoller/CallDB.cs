@@ -694,7 +694,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
         /// </summary>
         private string GetCurrentDateTimeYMD()
         {
-            return DateTime.Now.ToString("yyyyMMddhhmm");
+            return DateTime.Now.ToString("yyyyMMddHHmm");
         }
         
         public void EventBoard_EventPosted(Object sender, EventArgs e)
