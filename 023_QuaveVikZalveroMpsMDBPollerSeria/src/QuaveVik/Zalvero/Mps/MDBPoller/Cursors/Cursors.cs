@@ -26,7 +26,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Cursors
 
         #region IEventBoardSubscriberImplementation
 
-        private bool _disposed = true;
+        private bool _disposed = false;
 
         public PoliceResponderCursor(EventBoard eventBoard, string mpsDataPath)
         {
@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Cursors
         private string _mpsDataPath = string.Empty;
         private EventBoard _eventBoard;
         private bool _traceOn;
-        private int recentCallCheckDateTime;
+        private long recentCallCheckDateTime;
 
         private const string cFileName = "Dispatch.ZUR";
         private const int cDefaultNumHours = 24;
@@ -284,7 +284,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Cursors
 
         #region IEventBoardSubscriberImplementation
 
-        private bool _disposed = true;
+        private bool _disposed = false;
 
         public RecentCallCursor(EventBoard eventBoard, string mpsDataPath)
         {
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Cursors
             {
                 // The cutoff is fixed here for the whole walk. MoveNext compares against this
                 // stored value, so the window only moves when MoveFirst runs again.
-                recentCallCheckDateTime = int.Parse(GetRecentCallCheckDateTime());
+                recentCallCheckDateTime = long.Parse(GetRecentCallCheckDateTime());
                 // Seeds the search key with the current date and time so GetLessOrEqual lands on
                 // the latest call at or before now. The short date and time formats follow the
                 // current culture, so they must match how the file stores these fields.
@@ -343,7 +343,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Cursors
                 {
                     // A match older than the cutoff gives false, so the caller does not walk
                     // further.
-                    if (((int.Parse(rDispatch.CallDate + rDispatch.CallTime) >= recentCallCheckDateTime) && (int.Parse(rDispatch.CallDate + rDispatch.CallTime) <= int.Parse(DateTime.Now.ToString()))))
+                    if (((long.Parse(rDispatch.CallDate + rDispatch.CallTime) >= recentCallCheckDateTime) && (long.Parse(rDispatch.CallDate + rDispatch.CallTime) <= long.Parse(DateTime.Now.ToString("yyyyMMdd") + DateTime.Now.ToString("HHmm")))))
                     {
                         bReturn = true;
                     }
@@ -380,7 +380,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Cursors
                 {
                     // Returns false at the first call older than the cutoff, so the caller can
                     // stop there.
-                    if ((int.Parse(rDispatch.CallDate + rDispatch.CallTime) >= recentCallCheckDateTime))
+                    if ((long.Parse(rDispatch.CallDate + rDispatch.CallTime) >= recentCallCheckDateTime))
                     {
                         bReturn = true;
                     }
@@ -410,7 +410,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Cursors
             {
                 // Calls with CompleteYN "N" are excluded even inside the window. Any other value,
                 // including empty, counts as recent.
-                if (rDispatch.CompleteYN != "N" && int.Parse(rDispatch.CallDate + rDispatch.CallTime) >= recentCallCheckDateTime) 
+                if (rDispatch.CompleteYN != "N" && long.Parse(rDispatch.CallDate + rDispatch.CallTime) >= recentCallCheckDateTime) 
                 {
                     bReturn = true;
                 }
