@@ -366,6 +366,8 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
                         RemoveCall(callNumber);
                     }
                 }
+
+                success = true;
             }
             catch (Exception exc)
             {
@@ -407,6 +409,8 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
                         RemoveCall(callNumber);
                     }
                 }
+
+                success = true;
             }
             catch (Exception exc)
             {
@@ -450,6 +454,8 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
                         RemoveCall(callNumber);
                     }
                 }
+
+                success = true;
             }
             catch (Exception exc)
             {
