@@ -410,7 +410,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
                         {
                             if (mInitialActiveCallPoll)
                             {
-                                loopCount = cInitialActiveCallPollInterval;
+                                loopCount = cInitialActiveCallPollProcessNumber;
                             }// if (mInitialActiveCallPoll)
                             else
                             {
