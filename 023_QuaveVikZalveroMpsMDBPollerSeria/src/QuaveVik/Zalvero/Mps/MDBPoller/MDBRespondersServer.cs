@@ -68,6 +68,10 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
 
         public void EventBoard_EventPosted(Object sender, EventArgs e)
         {
+            if (_disposed)
+            {
+                return;
+            }
             if (e is TraceOnEventArgs)
             {
                 OnTraceOn(sender, (TraceOnEventArgs)e);
@@ -395,6 +399,11 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
                 if (disposing &&
                     colResponders != null)
                 {
+                        foreach (MDBResponderServer responder in colResponders.Values)
+                        {
+                            responder.Dispose();
+                        }
+                        colResponders.Clear();
                         colResponders = null;
                 }
 
