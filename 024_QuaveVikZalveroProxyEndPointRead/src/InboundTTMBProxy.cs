@@ -129,14 +129,12 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
             {
                 if (ProxyStatus != null)
                 {
-                    OnProxyStatus(new ProxyStatusEventArgs { CommunicationState = InboundServiceClient.ChannelFactory.State, Message = ex.ToString(), ProxyId = InboundServiceClientName });
+                    OnProxyStatus(new ProxyStatusEventArgs { CommunicationState = InboundServiceClient != null ? InboundServiceClient.ChannelFactory.State : CommunicationState.Closed, Message = ex.ToString(), ProxyId = InboundServiceClientName });
                 }
                 retValue = false;
 
-                // The flag is cleared and a full rebuild starts from inside this catch, so a new
-                // client may already be open by the time false is returned.
+                // The flag is cleared and false is returned, so the open step is skipped.
                 _openingInbound = false;
-                ReconnectInboundServiceClient();
             }
 
             return retValue;
@@ -177,10 +175,8 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                 }
                 retValue = false;
 
-                // Each failure reports status and then runs the whole close, create and open cycle
-                // again from inside this call.
+                // Each failure reports status and returns false to the caller.
                 _openingInbound = false;
-                ReconnectInboundServiceClient();
             }
             catch (TimeoutException ex)
             {
@@ -191,7 +187,6 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                 retValue = false;
 
                 _openingInbound = false;
-                ReconnectInboundServiceClient();
             }
             catch (Exception ex)
             {
@@ -202,7 +197,6 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                 retValue = false;
 
                 _openingInbound = false;
-                ReconnectInboundServiceClient();
             }
 
             return retValue;
@@ -214,8 +208,7 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
         /// <returns>True if the event service client was reconnected.</returns>
         private bool ReconnectInboundServiceClient()
         {
-            // Same sequence as DoStartInboundServiceClient. The event handlers and catch blocks
-            // use it.
+            // Same sequence as DoStartInboundServiceClient. The event handlers use it.
             return CloseInboundServiceClient() && CreateInboundServiceClient() && OpenInboundServiceClient();
         }
 
@@ -364,11 +357,11 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
             }
             catch (Exception ex)
             {
-                // Unlike the inbound client, a failure here only reports status and returns false.
+                // As with the inbound client, a failure here only reports status and returns false.
                 // No reconnect starts from this method.
                 if (ProxyStatus != null)
                 {
-                    OnProxyStatus(new ProxyStatusEventArgs { CommunicationState = InboundSubscribeServiceClient.ChannelFactory.State, Message = ex.ToString(), ProxyId = InboundSubscribeServiceClientName });
+                    OnProxyStatus(new ProxyStatusEventArgs { CommunicationState = InboundSubscribeServiceClient != null ? InboundSubscribeServiceClient.ChannelFactory.State : CommunicationState.Closed, Message = ex.ToString(), ProxyId = InboundSubscribeServiceClientName });
                 }
 
                 retValue = false;
@@ -389,7 +382,7 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                     try
                     {
                         // Stops the Faulted and Closed handlers from reconnecting while Open runs.
-                        // The catch blocks below rebuild the client on failure.
+                        // The catch blocks below report a failure and return false.
                         _openingInboundSubscription = true;
                         InboundSubscribeServiceClient.Open();
                     }
@@ -409,7 +402,6 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                 retValue = false;
 
                 _openingInboundSubscription = false;
-                ReconnectInboundSubscribeServiceClient();
             }
             catch (TimeoutException ex)
             {
@@ -421,7 +413,6 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                 retValue = false;
 
                 _openingInboundSubscription = false;
-                ReconnectInboundSubscribeServiceClient();
             }
             catch (Exception ex)
             {
@@ -433,7 +424,6 @@ namespace QuaveVik.Zalvero.ProxyEndPointReader
                 retValue = false;
 
                 _openingInboundSubscription = false;
-                ReconnectInboundSubscribeServiceClient();
             }
 
             return retValue;
