@@ -1179,7 +1179,9 @@ namespace LInX_Interface.CustomControls
 
             if (PassPhraseTextbox.Text.Trim() != PassPhraseConfirmTextbox.Text.Trim())
             {
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
                 MessageBox.Show("Pass phrases do not match", "Pass phrase", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
 
             SshKeys key = new SshKeys();
