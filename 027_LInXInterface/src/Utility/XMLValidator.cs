@@ -54,6 +54,8 @@ namespace LInX_Interface.Utility
         return string.Empty;
       }
       string message = string.Empty;
+      _errorCount = 0;
+      _errorMessage = string.Empty;
       try
       {
         XmlSchemaSet schemaSet = new XmlSchemaSet();
