@@ -393,8 +393,10 @@ namespace QuaveVik.Zalvero.Mail.MailBL
                         foreach (Organization org in userCredential.User.Organizations)
                         {
                             mb = _mailboxRepository.NewGetMailbox(thisFolder.MailboxId, org.Id, userCredential.User.Id);
+                            if (mb != null && mb.Id != Guid.Empty)
+                                break;
                         }
-                        if (mb.Id == Guid.Empty)
+                        if (mb == null || mb.Id == Guid.Empty)
                             return false;
                         if (thisFolder.ParentMailboxFolderId != Guid.Empty)
                         {
@@ -1352,10 +1354,15 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             {
                 if (_security.ValidateUser(userCredential))
                 {
-                    Mailbox mb = _mailboxRepository.GetUserMailbox(userCredential.User.Id, userCredential.User.Organizations[0].Id, userCredential.User.Id);
-                    if (mb == null)
-                        throw new Exception(string.Format("{0} : Mailbox null", "NewMailExists"));
-                    if (_mailboxRepository.GetUnReadMailCount(mb.Id, userCredential.User.Id) > 0)
+                    Guid mbId = mailboxId;
+                    if (mbId == Guid.Empty)
+                    {
+                        Mailbox mb = _mailboxRepository.GetUserMailbox(userCredential.User.Id, userCredential.User.Organizations[0].Id, userCredential.User.Id);
+                        if (mb == null)
+                            throw new Exception(string.Format("{0} : Mailbox null", "NewMailExists"));
+                        mbId = mb.Id;
+                    }
+                    if (_mailboxRepository.GetUnReadMailCount(mbId, userCredential.User.Id) > 0)
                     {
                         return true;
                     }
