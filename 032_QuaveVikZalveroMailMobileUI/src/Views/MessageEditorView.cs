@@ -304,6 +304,22 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
             }
         }
 
+        /// <summary>
+        /// True when one of the ';'-separated addresses in the text is the URL itself or ends with it in angle brackets
+        /// </summary>
+        private static bool containsAddress(string text, string url)
+        {
+            foreach (string address in text.Split(';'))
+            {
+                if (address.Trim() == url || address.Trim().EndsWith("<" + url + ">"))
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
         #endregion
 
         #region Event Handling
@@ -322,14 +338,19 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
 
                 //Build up the list of recipients.
                 //Make a note of which addresses are To, Cc etc by matching them against the 3rd control on the screen
+                var previousRecipients = new List<RecipientUIModel>();
+                foreach (RecipientUIModel r in _message.Recipients)
+                {
+                    previousRecipients.Add(r);
+                }
                 _message.Recipients.Clear();
-                // The recipients were cleared just above and are rebuilt only from address-book
-                // entries. Each field whose text contains an entry's URL as a substring adds one
-                // recipient, so one entry can become To, Cc and Bcc, and typed text matching no
-                // entry adds nothing.
+                // The recipients were cleared just above and are rebuilt from address-book
+                // entries and from the earlier recipients still shown in the fields. Each field
+                // whose text holds an entry's URL as a whole address adds one recipient, so one
+                // entry can become To, Cc and Bcc, and typed text matching no entry adds nothing.
                 foreach (AutoCompleteEntry c in localAddressCollection)
                 {
-                    if (autoCompleteAddressBarTo.Text.Contains(c.Url))
+                    if (containsAddress(autoCompleteAddressBarTo.Text, c.Url))
                     {
                            var ui = new RecipientUIModel(new Recipient());
                            ui.RecipientType = RecipientTypeUIModel.To;
@@ -342,7 +363,7 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
                            _message.Recipients.Add(ui);
                     }
 
-                    if (autoCompleteAddressBarCc.Text.Contains(c.Url))
+                    if (containsAddress(autoCompleteAddressBarCc.Text, c.Url))
                     {
                            var ui = new RecipientUIModel(new Recipient());
                            ui.RecipientType = RecipientTypeUIModel.Cc;
@@ -352,7 +373,7 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
                            _message.Recipients.Add(ui);
                     }
 
-                    if (autoCompleteAddressBarBcc.Text.Contains(c.Url))
+                    if (containsAddress(autoCompleteAddressBarBcc.Text, c.Url))
                     {
                         var ui = new RecipientUIModel(new Recipient());
                         ui.RecipientType = RecipientTypeUIModel.Bcc;
@@ -360,6 +381,33 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
                         ui.Description   = ((Contact) c.ContactObj).SelectedAddress.Description;
 
                         _message.Recipients.Add(ui);
+                    }
+                }
+
+                foreach (RecipientUIModel r in previousRecipients)
+                {
+                    string fieldText = r.RecipientType == RecipientTypeUIModel.To ? autoCompleteAddressBarTo.Text
+                        : r.RecipientType == RecipientTypeUIModel.Cc ? autoCompleteAddressBarCc.Text
+                        : r.RecipientType == RecipientTypeUIModel.Bcc ? autoCompleteAddressBarBcc.Text
+                        : string.Empty;
+
+                    if (!containsAddress(fieldText, r.Url))
+                    {
+                        continue;
+                    }
+
+                    bool present = false;
+                    foreach (RecipientUIModel m in _message.Recipients)
+                    {
+                        if (m.RecipientType == r.RecipientType && m.Url == r.Url)
+                        {
+                            present = true;
+                        }
+                    }
+
+                    if (!present)
+                    {
+                        _message.Recipients.Add(r);
                     }
                 }
 
