@@ -69,6 +69,7 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
       SendCallback = new AsyncCallback(SendCompleteMethod);
       ReceiveCallback = new AsyncCallback(ReceiveMethod);
       KeepAliveTimer = new System.Threading.Timer(new TimerCallback(KeepAliveTimeoutCallback), null, -1, -1);
+      RetryConnectTimer = new System.Threading.Timer(new TimerCallback(RetryConnectTimeoutCallback), null, -1, -1);
     }
 
     #region private, static thread handler
@@ -282,6 +283,7 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
     int KeepAliveIncomingCount = 0; //number of rx bytes since last check
     int KeepAliveOutgoingCount = 0; //number of tx bytes since last check
     System.Threading.Timer KeepAliveTimer; //this is a timer object to signal the ProcessKeepAliveFlag to proceed
+    System.Threading.Timer RetryConnectTimer; //timer to signal another connection attempt
     bool KeepAlivePending = false; //Boolean to check if a keepalive message has been sent and we're waiting for a reply
     byte[] KeepAliveMsg;//keep alive message to be sent (random bytes)
     const byte KeepAliveHeader = 7;
@@ -491,17 +493,20 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
       }
       if (CurrentSend == null)
       {
-        if (SendArray.Count > 0)
+        lock (SendArray)
         {
-          //get the first entry
-          CurrentSend = (SendingTransaction)SendArray[0];
-          //remove first entry
-          SendArray.Remove(CurrentSend);
-        }
-        else
-        {//nothing to sent and no active send transaction
-          return;
-        }
+          if (SendArray.Count > 0)
+          {
+            //get the first entry
+            CurrentSend = (SendingTransaction)SendArray[0];
+            //remove first entry
+            SendArray.Remove(CurrentSend);
+          }
+          else
+          {//nothing to sent and no active send transaction
+            return;
+          }
+        }//critical section
       }//send transaction check
       byte[] buffer = CurrentSend.buffer;
       try
@@ -666,9 +671,10 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
     {
       try
       {
-        Console.WriteLine(m_socket.Connected.ToString());
-        if (Connected && m_socket != null)
+        Socket socket = m_socket;
+        if (Connected && socket != null)
         {
+          Console.WriteLine(socket.Connected.ToString());
           ReceiveResult = ar;
           RecvFlag = true;
           EventSignal.Set();
@@ -1140,8 +1146,8 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
             Logging.Send(Log.Level.CRITICAL, "UNEXPECTED ERROR:" + ee.ToString());
           }
           //wait before trying again
-          Thread.Sleep(5000);
-          continue;
+          RetryConnectTimer.Change(5000, -1);
+          return;
         }//catch
         break;
       }
@@ -1152,6 +1158,22 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
         ConnectionCallback(Status.CONNECTED, ReceiveAndStatusObject);
       }
     }//ExecuteConnection
+
+    /// <summary>
+    /// Callback method to signal another connection attempt
+    /// </summary>
+    /// <param name="obj"></param>
+    private void RetryConnectTimeoutCallback(Object obj)
+    {
+      if (!Connected)
+      {
+        ConnectFlag = true;
+        if (EventSignal != null)
+        {
+          EventSignal.Set();
+        }
+      }
+    }
 
     #region Recover Methods
 
