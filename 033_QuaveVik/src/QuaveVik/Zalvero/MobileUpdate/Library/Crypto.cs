@@ -108,6 +108,11 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
 					m_encryptionEngine.SetKey(encrypt, pkey);
 
 				}
+				else
+				{
+					m_decryptionEngine.SetKey(decryptionKey, pkey);
+					m_encryptionEngine.SetKey(encryptionKey, pkey);
+				}
 
 			}
 			else
