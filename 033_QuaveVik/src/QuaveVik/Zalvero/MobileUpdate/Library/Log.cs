@@ -127,7 +127,7 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
 					DateTime now = DateTime.Now;
 					if(now <= m_dLastMsgTime)
 					{
-						m_dLastMsgTime = Convert.ToDateTime(m_sLastMsgTime).AddMilliseconds(1);
+						m_dLastMsgTime = m_dLastMsgTime.AddMilliseconds(1);
 						m_sLastMsgTime = m_dLastMsgTime.ToString(DATE_FORMAT);
 					}
 					else
