@@ -160,6 +160,8 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library.Threading
 			if(m_Queue.Count==0)
 			{
 				m_QueueEvent.Reset();
+				if(m_Queue.Count > 0)
+					m_QueueEvent.Set();
 			}
 		}
 
