@@ -190,6 +190,10 @@ namespace SelsaNia
                     {
                         if (PopUpThisWarningWindow == true)
                         {
+                            if (this.WindowState == FormWindowState.Minimized)
+                            {
+                                this.WindowState = FormWindowState.Normal;
+                            }
                             this.ShowWarningWindow();
                         }
                     }
