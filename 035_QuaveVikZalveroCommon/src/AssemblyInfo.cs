@@ -9,16 +9,16 @@ namespace QuaveVik.Zalvero.Common
   {
     #region Fields
 
-    private static AssemblyTitleAttribute _titleAttribute;
-    private static AssemblyDescriptionAttribute _descriptionAttribute;
-    private static AssemblyCompanyAttribute _companyAttribute;
-    private static AssemblyProductAttribute _productAttribute;
-    private static AssemblyCopyrightAttribute _copyrightAttribute;
-    private static AssemblyTrademarkAttribute _trademarkAttribute;
-    private static AssemblyVersionAttribute _versionAttribute;
-    private static AssemblyFileVersionAttribute _fileVersionAttribute;
-    private static string _executablePath = string.Empty;
-    private static string _executableName = string.Empty;
+    [NonSerialized] private AssemblyTitleAttribute _titleAttribute;
+    [NonSerialized] private AssemblyDescriptionAttribute _descriptionAttribute;
+    [NonSerialized] private AssemblyCompanyAttribute _companyAttribute;
+    [NonSerialized] private AssemblyProductAttribute _productAttribute;
+    [NonSerialized] private AssemblyCopyrightAttribute _copyrightAttribute;
+    [NonSerialized] private AssemblyTrademarkAttribute _trademarkAttribute;
+    [NonSerialized] private AssemblyVersionAttribute _versionAttribute;
+    [NonSerialized] private AssemblyFileVersionAttribute _fileVersionAttribute;
+    [NonSerialized] private string _executablePath = string.Empty;
+    [NonSerialized] private string _executableName = string.Empty;
 
     private bool _disposed;
 
@@ -34,7 +34,7 @@ namespace QuaveVik.Zalvero.Common
       _productAttribute = (AssemblyProductAttribute)Attribute.GetCustomAttribute(whichAssembly, typeof(AssemblyProductAttribute));
       _copyrightAttribute = (AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(whichAssembly, typeof(AssemblyCopyrightAttribute));
       _trademarkAttribute = (AssemblyTrademarkAttribute)Attribute.GetCustomAttribute(whichAssembly, typeof(AssemblyTrademarkAttribute));
-      _versionAttribute = (AssemblyVersionAttribute)Attribute.GetCustomAttribute(whichAssembly, typeof(AssemblyVersionAttribute));
+      _versionAttribute = new AssemblyVersionAttribute(whichAssembly.GetName().Version.ToString());
       _fileVersionAttribute = (AssemblyFileVersionAttribute)Attribute.GetCustomAttribute(whichAssembly, typeof(AssemblyFileVersionAttribute));
       _executablePath = Path.GetDirectoryName(whichAssembly.Location);
       if (!_executablePath.EndsWith(@"\"))
