@@ -72,11 +72,11 @@ namespace QuaveVik.Zalvero.Common
       int i = -1;
       // Accepts "true"/"false" in any case, then "0"/"1". Other integers fall through to
       // ChangeType, and any failure yields null.
-      if (Boolean.TryParse((string)value, out b))
+      if (Boolean.TryParse(value as string, out b))
       {
         return b;
       }
-      if (Int32.TryParse((string)value, out i))
+      if (Int32.TryParse(value as string, out i))
       {
         if ((i == 0) || (i == 1))
         {
@@ -231,7 +231,7 @@ namespace QuaveVik.Zalvero.Common
           totalSeconds %= 60;
           seconds = totalSeconds;
 
-          degreesValue = degrees.ToString();
+          degreesValue = (((degrees == 0) && (Math.Round(value * 3600) < 0)) ? "-" : "") + degrees.ToString();
           minutesValue = minutes.ToString();
           secondsValue = seconds.ToString();
 
