@@ -262,7 +262,7 @@ namespace QuaveVik.Zalvero.Common
       var database = IntPtr.Zero;
       IntPtr view;
       var record = IntPtr.Zero;
-      var value = new StringBuilder();
+      var value = new StringBuilder(255);
       var size = 255;
 
       MsiOpenDatabase(fileName, IntPtr.Zero, out database);
@@ -282,7 +282,10 @@ namespace QuaveVik.Zalvero.Common
       if (propertyName == "ProductVersion")
       {
         var versionParts = returnValue.Split('.');
-        returnValue = versionParts[0] + "." + versionParts[1] + ".0." + versionParts[2];
+        if (versionParts.Length >= 3)
+        {
+          returnValue = versionParts[0] + "." + versionParts[1] + ".0." + versionParts[2];
+        }
       }
 
       return returnValue;
