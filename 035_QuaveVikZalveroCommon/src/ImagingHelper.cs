@@ -43,7 +43,7 @@ namespace QuaveVik.Zalvero.Common
             {
                 // Only the first two bytes are read, as a 16-bit value in the machine's byte
                 // order.
-                return BitConverter.ToInt16(image.PropertyItems[index].Value, 0);
+                return BitConverter.ToUInt16(image.PropertyItems[index].Value, 0);
             }
         }
 
