@@ -465,9 +465,9 @@ namespace QuaveVik.Zalvero.Common
 		{
 			using (FileHelper fileHelper = new FileHelper())
 			{
-				// lineIndex counts from 1. Any index past the last line gives an empty string,
-				// which the FullDB branches treat as "not configured".
-				if (lineIndex > _diskValue.Count)
+				// lineIndex counts from 1. Any index below 1 or past the last line gives an empty
+				// string, which the FullDB branches treat as "not configured".
+				if (lineIndex < 1 || lineIndex > _diskValue.Count)
 				{
 					return "";
 				}
