@@ -43,6 +43,7 @@ namespace QuaveVik.Zalvero.Common
             }
             catch
             {
+                throw;
             }
 
             return outString;
