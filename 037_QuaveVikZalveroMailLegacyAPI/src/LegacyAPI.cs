@@ -359,7 +359,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
                     //First look up the Mail user id
                     var parameters = new Dictionary<string, object>
                                          {
-                                             { "LogOnID",UserId },					// We won't be needing this
+                                             { "LogOnID",LogOnId },					// Look up by the given logon id
                                              { "OfficerId", UserId },              // We're leveraging the Officer ID parameter to send NULL here
                                              { "System", "" }
                                          };
@@ -593,7 +593,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
 
                         TS.TraceEvent(TraceEventType.Information, 2, string.Format("{0}:{1}  {2}:{3}  {4}:{5}", "Trace Message", "CreateUserMailbox: " + userMapping.UserGuid, "MailboxId", "<" + MailboxId.ToString() + ">", "EmailUserID", "<" + EmailUserId + ">"));
 
-                        if (userMapping.UserGuid != "")
+                        if (userMapping.UserGuid != "" && MailboxId != Guid.Empty)
                         {
                             TS.TraceEvent(TraceEventType.Information, 2, string.Format("{0}:{1}", "Trace Message", "if (userMapping.UserGuid != '' && MailboxId != Guid.Empty) is True"));
                             if (SaveMailUserMapping(userMapping))
