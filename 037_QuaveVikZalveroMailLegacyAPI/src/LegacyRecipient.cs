@@ -100,7 +100,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
         {
             get
             {
-                if (_repliedTime != string.Empty)
+                if (_repliedDate != string.Empty)
                 {
                     return ZalveroDateFunctions.ZalveroTimeToUTC(_repliedDate, _repliedTime);
                 }
