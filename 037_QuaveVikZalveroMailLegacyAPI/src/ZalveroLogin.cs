@@ -297,7 +297,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
                                 _lastErrorMessage = this._lastError.GetEnumItemDescription();
                                 
                                 //   If we have user we should have found an officerid (logon mismatch with P&P)
-                                if (_sqlPersonnelRepository.ExecuteReturnIntSQL("select count(*) from FFCodes") != 0)
+                                if (_sqlPersonnelRepository.ExecuteReturnIntSQL("select count(*) from FFCodes") == 0)
                                 {
                                     _securityCanActivate = false;
                                     return idValid;
@@ -329,7 +329,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
                     }
                     else
                     {
-                        if (_sqlCmnRepository.ExecuteReturnIntSQL("select count(*) from Logon") != 0)
+                        if (_sqlCmnRepository.ExecuteReturnIntSQL("select count(*) from Logon") == 0)
                         {
                             _securityCanActivate = false;
                             return idValid;	
