@@ -61,6 +61,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
                 TS.TraceEvent(TraceEventType.Error, 1, "{0}:{1}  {2}:{3}",
                       new object[] { "Error Message", ex.Message, "ChangesSince", ChangesSince }
                   );
+                throw;
             }
             return personnelTable;
         }
