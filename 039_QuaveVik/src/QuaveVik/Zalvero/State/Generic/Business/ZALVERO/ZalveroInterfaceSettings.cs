@@ -346,6 +346,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                                 _MsgIntUseIPv6Address = ((msgWksV2.UseIPv6AddressYN == "Y") || (msgWksV2.UseDeviceIPv6YN == "Y"));
 								// A count of zero or less still gives one slot, so CreateSemaphore
 								// always has at least slot 1 to try.
+								msgWksV2.NumStateIntMod = CheckForNullOrEmpty(msgWksV2.NumStateIntMod);
 								if(Convert.ToInt32(msgWksV2.NumStateIntMod ) > 0)
 								{
 									_MsgMaxStateInterfaces = Convert.ToInt32(msgWksV2.NumStateIntMod );
@@ -428,6 +429,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 							// The older record has no IPv6 flags, so a match here always turns
 							// IPv6 off.
 							_MsgIntUseIPv6Address = false;
+							_msgwks.NumStateIntMod = CheckForNullOrEmpty(_msgwks.NumStateIntMod);
 							if(Convert.ToInt32(_msgwks.NumStateIntMod ) > 0)
 							{
 								_MsgMaxStateInterfaces = Convert.ToInt32(_msgwks.NumStateIntMod );
