@@ -308,16 +308,16 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                 _stQryReq.CorrelationId = stateReply.srCorrelationID;
 
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs("<>ZalveroQueryMsgProcessor", "ProcessMsgArrival", "_stQryReq.AgencyId : " + _stQryReq.AgencyId + ", stateReply.srCorrelationID : " + stateReply.srCorrelationID, TraceLevel.Info));
-                if (_usePhantomGroups)
-                {
-                    phantomGroup = _stQryReq.PhantomGroup;
-                }
                 // The stored request is found by AgencyId plus CorrelationId, which are set just
                 // above. When it is found, it supplies the unit, the case data and the original
                 // request text for hit checks.
                 if (_stQryReqDALC.Get(ref _stQryReq))
                 {
                     _eventBoard.PostEvent(this, new TraceWriteEventArgs("<>ZalveroQueryMsgProcessor", "ProcessMsgArrival", "Got _stQryReq.tRecBuffer : " + _stQryReq.tRecBuffer, TraceLevel.Info));
+                    if (_usePhantomGroups)
+                    {
+                        phantomGroup = _stQryReq.PhantomGroup;
+                    }
 
                     string deviceIdFrom = _stQryReq.UnitId;
 
@@ -731,7 +731,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                                         _mpscodesDALC = new MpscodesDALC(_quasaLin.DataFilePath("MPSCODES"), "ZALVERO", true, BtrFileMode.Normal, -1, " ");
                                         _mpscodes.Table = "CR";
                                         _mpscodes.KeyCode = strMsgHeaders.mhUnitID;
-                                        if (!_mpscodesDALC.Get(ref _mpscodes))
+                                        if (_mpscodesDALC.Get(ref _mpscodes))
                                         {
                                             _stQryReq.PhantomGroup = _mpscodes.A5.Trim();
                                         }
@@ -1405,7 +1405,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
                             stQryRsp.PhantomGroup = phantomGroup;
                         }
 
-                        stQryRsp.VarPortion = varPortion;
+                        stQryRsp.VarPortion = varPortion.Substring(0, Math.Min(_cVarLength, varPortion.Length));
 
                         for (int j = 1; j <= 99; j++)
                         {
