@@ -545,7 +545,7 @@ namespace QuaveVik.Zalvero.InstallationConfig
                 {
                     foreach (DictionaryEntry a in commandLine)
                     {
-                        sb.AppendLine(String.Format("{0}:{1}", a.Key.ToString(), a.Value.ToString()));
+                        sb.AppendLine(String.Format("{0}:{1}", a.Key, a.Value));
                     }
                 }
                 else
