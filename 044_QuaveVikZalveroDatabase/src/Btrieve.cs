@@ -1164,9 +1164,10 @@ namespace QuaveVik.Zalvero.Database
             // An object that is already open is left as it is and returns false.
             if (_fileIsOpen == false)
             {
-                // The position block is rebuilt from the string with the current code page. Its
-                // length follows the string length, not the usual 128 bytes.
-                this._positionBlock = fncStrToByteArray(sessionPositionBlock);
+                // The position block is rebuilt from the string with the current code page, or
+                // with 28591 when no file name is set yet. Its length follows the string length,
+                // not the usual 128 bytes.
+                this._positionBlock = Encoding.GetEncoding(CodePage == 0 ? CODEPAGE_28591 : CodePage).GetBytes(sessionPositionBlock);
     
                 // The state is reset as if the file had just been opened here: no locks, key 0, no
                 // cache timeout. The file name is not set.
