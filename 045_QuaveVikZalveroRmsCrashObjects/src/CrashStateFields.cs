@@ -63,7 +63,8 @@ namespace QuaveVik.Zalvero.Rms.Crash.Objects
             // included, takes the single-state path.
             if (state != string.Empty)
             {
-                LoadStateFormat(state, states.Element(stateNodeConstant));
+                LoadStateFormat(state, states.Descendants(stateNodeConstant)
+                    .FirstOrDefault(e => (string)e.Attribute(idAttributeConstant) == state));
             }
             else
             {
