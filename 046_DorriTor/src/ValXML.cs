@@ -127,7 +127,8 @@ namespace DorriTor
 
         public bool IsValid(string MyDoc)
         {
-            LoadSchemaThread.Join();
+            if ((LoadSchemaThread.ThreadState & ThreadState.Unstarted) == 0)
+                LoadSchemaThread.Join();
             Validate(MyDoc);
             return (m_success != SuccessFlag.Failure);
         }
@@ -307,6 +308,10 @@ namespace DorriTor
                             // On this message the last path segment is reused as a search pattern
                             // within its parent folder.
                             SchemaDirPaths = Directory.GetDirectories(SchemaPath.Substring(0, SchemaPath.LastIndexOf("\\")), SchemaPath.Substring(checked(SchemaPath.LastIndexOf("\\") + 1)));
+                            foreach (string SchemaDirPath in SchemaDirPaths)
+                            {
+                                LoadSchemaDirectoryInTheBackground(SchemaNamespace, SchemaDirPath, IncludeSubdirectoriesToDepth);
+                            }
                         }
                         else
                         {
@@ -488,10 +493,12 @@ namespace DorriTor
         private void ValidationCallBack(Object sender, ValidationEventArgs args)
         {
             // Only the text before the first occurrence of CJISRequestBody is searched for the
-            // incomplete-content phrase; when that name is absent the whole exception text is
-            // searched. A match sets m_MissingBody and leaves m_success untouched, so the document
+            // incomplete-content phrase and the expected children ("Expected ..." or "List of
+            // possible elements expected: ..."); when that name is absent the error is recorded as
+            // a failure. A match sets m_MissingBody and leaves m_success untouched, so the document
             // can still count as valid.
-            if (Strings.InStr(Strings.Split(args.Exception.ToString(), "CJISRequestBody", -1, CompareMethod.Binary)[0], "has incomplete content. Expected", CompareMethod.Binary) != 0)
+            string[] Pieces = Strings.Split(args.Exception.ToString(), "CJISRequestBody", -1, CompareMethod.Binary);
+            if (Pieces.Length > 1 && Strings.InStr(Pieces[0], "has incomplete content.", CompareMethod.Binary) != 0 && Strings.InStr(Pieces[0], "xpected", CompareMethod.Binary) != 0)
             {
                 m_MissingBody = true; //don't flag this as a failure, just pass it as info
             }
