@@ -464,7 +464,7 @@ namespace DorriTor
             {
                 // When both stamps are still equal, as before any poll has completed, a retrieve
                 // is sent immediately.
-                if ((DateTime.Compare(LastWSAccessEndTime, LastWSAccessStartTime) == 0) | DateAndTime.Now.Subtract(LastWSAccessStartTime).Seconds >= NextWebRequestInterval)
+                if ((DateTime.Compare(LastWSAccessEndTime, LastWSAccessStartTime) == 0) | DateAndTime.Now.Subtract(LastWSAccessStartTime).TotalSeconds >= NextWebRequestInterval)
                 {
 
                     //double our timing for the number of tries
