@@ -81,11 +81,11 @@ namespace DorriTor
 								}
 							}
 
-							bwTime.Write("\r\n\r\n==== " + GetDateTime() + " ====\r\n");
-							bwTime.Write("============================ " + HeadingText + " ===========================\r\n");
+							bwTime.Write(("\r\n\r\n==== " + GetDateTime() + " ====\r\n").ToCharArray());
+							bwTime.Write(("============================ " + HeadingText + " ===========================\r\n").ToCharArray());
 							BodyText += "\r\n";
-							bwTime.Write(BodyText);
-							bwTime.Write("=============================================================================\r\n");
+							bwTime.Write(BodyText.ToCharArray());
+							bwTime.Write("=============================================================================\r\n".ToCharArray());
 						}
 						catch (Exception ex)
 						{
@@ -156,11 +156,11 @@ namespace DorriTor
 							{
 								HeadingText = "<ERROR> " + HeadingText;
 								ShowText(HeadingText + "-" + BodyText);
-								bwError.Write("\r\n\r\n==== " + GetDateTime() + " ====\r\n");
-								bwError.Write("============================ " + HeadingText + " ===========================\r\n");
+								bwError.Write(("\r\n\r\n==== " + GetDateTime() + " ====\r\n").ToCharArray());
+								bwError.Write(("============================ " + HeadingText + " ===========================\r\n").ToCharArray());
 								BodyText += "\r\n";
-								bwError.Write(BodyText);
-								bwError.Write("=============================================================================\r\n");
+								bwError.Write(BodyText.ToCharArray());
+								bwError.Write("=============================================================================\r\n".ToCharArray());
 							}
 						}
 						catch (Exception ex)
