@@ -89,6 +89,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager
 
             _foxTalkMessageQueue.SocketConnected += new SocketConnectedEventHandler(OnSocketConnected);
             _foxTalkMessageQueue.SocketError += new SocketErrorEventHandler(OnSocketError);
+            _foxTalkMessageQueue.SocketSent += new SocketSentEventHandler(OnSocketSent);
 
             _foxTalkMessageQueue.ReceiveMessageInfo += new ReceiveMessageInfoEventHandler(OnReceiveMessageInfo);
             _foxTalkMessageQueue.SentMessageInfo += new SentMessageInfoEventHandler(OnSentMessageInfo);
