@@ -69,8 +69,8 @@ namespace QuaveVik.Zalvero.FoxTalkManager
         private uint _minorVersion;
 
         /// <summary>
-        /// Frames of an incomplete multi-frame M message, kept across socket reads and cleared only
-        /// when the end-of-message frame arrives.
+        /// Frames of an incomplete multi-frame M message, kept across socket reads and cleared
+        /// when the end-of-message frame arrives or the socket disconnects.
         /// </summary>
         private List<string> _parsedMessageParts = new List<string>();
 
@@ -232,7 +232,10 @@ namespace QuaveVik.Zalvero.FoxTalkManager
                         _foxTalkMessageParser.Dispose();
                     }
 
-                    _tracelistener.Dispose();
+                    if (_tracelistener != null)
+                    {
+                        _tracelistener.Dispose();
+                    }
 
                     if (_sendQueueTimer != null)
                     {
@@ -789,7 +792,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager
         /// </summary>
         private void OnDefaultTimeoutTimedEvent(object source, StopWatchElapsedEventArgs e)
         {
-            if (_defaultTimeoutTimer.ElapsedTime.Seconds == _connectionParamters.DefaultTimeout)
+            if ((_defaultTimeoutTimer.ElapsedTime.Minutes * 60) + _defaultTimeoutTimer.ElapsedTime.Seconds >= _connectionParamters.DefaultTimeout)
             {
                 Disconnect();
             }
@@ -1185,8 +1188,10 @@ namespace QuaveVik.Zalvero.FoxTalkManager
         {
             int foxTalkExchangeID = _foxTalkMessageParser.GetFTExchangeID(foxTalkFormattedMessage);
 
-            // E messages are acknowledged only; no receive event is raised here.
+            // E messages are acknowledged, then raised; the payload is decrypted in OnReceiveMessageInfo.
             DoACK(Convert.ToString(foxTalkExchangeID));
+
+            OnReceiveMessageInfo("", foxTalkFormattedMessage, Convert.ToString(foxTalkExchangeID), "E");
         }
 
         private void ProcessNMessages(string foxTalkFormattedMessage)
@@ -1253,7 +1258,8 @@ namespace QuaveVik.Zalvero.FoxTalkManager
 
         /// <summary>
         /// The public SocketConnected event is raised before the handshake timer starts. On
-        /// disconnect only the connect flags are cleared; the K flags are cleared only by Connect.
+        /// disconnect the connect flags, timeout timers and partial M frames are cleared; the K
+        /// flags are cleared only by Connect.
         /// </summary>
         private void OnSocketConnected(object sender, SocketConnectedEventArgs e)
         {
@@ -1273,6 +1279,9 @@ namespace QuaveVik.Zalvero.FoxTalkManager
                 _didSendConnectMessage = false;
                 _didReceiveConnectMessage = false;
                 EnableConnectMessageTimer(false);
+                EnableIdleTimeoutTimer(false);
+                EnableDefaultTimeoutTimer(false);
+                _parsedMessageParts.Clear();
             }
         }
 
@@ -1306,6 +1315,11 @@ namespace QuaveVik.Zalvero.FoxTalkManager
                     if (!string.IsNullOrEmpty(msg))
                     {
                         string frame = _startOfText + msg;
+                        if (_foxTalkMessageParser.GetFTMessageType(frame) != FoxTalkMessageType.M)
+                        {
+                            PushMessageOnReceiveQueue(frame);
+                            continue;
+                        }
                         _parsedMessageParts.Add(frame);
                         if (_foxTalkMessageParser.GetFTIsEOM(frame))
                         {
