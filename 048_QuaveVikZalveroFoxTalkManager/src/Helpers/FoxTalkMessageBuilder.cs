@@ -43,6 +43,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager.Helpers
         {
             _tracelistener = tracelistener;
             _traceOn = traceOn;
+            _deviceID = deviceID;
             _xmlConfig = xmlConfig;
             _configFileType = configFileType;
             _converter = new FoxTalkConverter(_tracelistener, _traceOn);
@@ -686,7 +687,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager.Helpers
                     case OFMLType.FREEFORM:
 
                         //READ TDAC VALUE
-                        daceEventSvcValue = _settingsConfig.GetSetting("FOXTALKCON", "TDAC", SettingClassType.STRING);
+                        daceEventSvcValue = _settingsConfig != null ? _settingsConfig.GetSetting("FOXTALKCON", "TDAC", SettingClassType.STRING) : null;
                         
                         //CHECK FOR NULL OR EMPTY - TO COVER BASECOACH XML WORKSPACE
                         if (!string.IsNullOrEmpty(daceEventSvcValue))
@@ -773,7 +774,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager.Helpers
                         }
 
                         //READ TDAC VALUE
-                        daceEventSvcValue = _settingsConfig.GetSetting("FOXTALKCON", "TDAC", SettingClassType.STRING);
+                        daceEventSvcValue = _settingsConfig != null ? _settingsConfig.GetSetting("FOXTALKCON", "TDAC", SettingClassType.STRING) : null;
 
                         if (string.IsNullOrEmpty(daceEventSvcValue))
                         {
@@ -818,7 +819,7 @@ namespace QuaveVik.Zalvero.FoxTalkManager.Helpers
                         }
 
                         //READ TDAC VALUE
-                        daceEventSvcValue = _settingsConfig.GetSetting("FOXTALKCON", "TDAC", SettingClassType.STRING);
+                        daceEventSvcValue = _settingsConfig != null ? _settingsConfig.GetSetting("FOXTALKCON", "TDAC", SettingClassType.STRING) : null;
 
                         if (string.IsNullOrEmpty(daceEventSvcValue))
                         {
