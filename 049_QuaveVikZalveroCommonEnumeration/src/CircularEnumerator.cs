@@ -31,9 +31,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
 
         public IEnumerator<T> GetEnumerator()
         {
-            // Returns itself, so every loop shares one position, and foreach disposes it, which
-            // drops the list after one pass.
-            return this;
+            // Returns a fresh enumerator over the same items and start, so each loop has its own
+            // position and disposing it leaves this list in place.
+            return new CircularEnumerator<T>(_items, _startIndex);
         }
 
         IEnumerator IEnumerable.GetEnumerator()
@@ -63,6 +63,9 @@ namespace QuaveVik.Zalvero.Common.Enumerations
 
         public bool MoveNext()
         {
+            if (_items.Count == 0)
+                return false;
+
             // get the index of the next instance
             _index = GetNextIndex(_index);
 
