@@ -72,9 +72,8 @@ namespace QuaveVik.Zalvero.Common.Enumerations
 			//Get the type from the value parameter
 			Type type=value.GetType();
 
-			// The base type must be exactly PerformEnumerationAttribute, so only a direct subclass
-			// passes; PerformEnumerationAttribute itself, whose base is Attribute, is rejected.
-			if (typeof(T).BaseType!=typeof(PerformEnumerationAttribute))
+			// T must be PerformEnumerationAttribute or a type derived from it.
+			if (!typeof(PerformEnumerationAttribute).IsAssignableFrom(typeof(T)))
 			{
 				throw new ArgumentException("T must be an attribute");
 			}
