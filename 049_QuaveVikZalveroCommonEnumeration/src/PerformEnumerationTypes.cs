@@ -221,7 +221,7 @@ namespace QuaveVik.Zalvero.Common.Enumerations
         OVL = 36,
         [PerformEnumeration("", "PHP")]
         PHP = 37,
-        [PerformEnumeration("", "PLF")]
+        [PerformEnumeration("", "PIF")]
         PIF = 38,
         [PerformEnumeration("", "PL")]
         PL = 39,
