@@ -603,9 +603,9 @@ namespace QuaveVik.Zalvero.Interface.Messaging
                                     {
                                         recipients.Add(docket.CourtOfficerID);
                                     }
-                                    if (_notificationConfig.WarrantNotificationRoleRequesting == "Y" && !string.IsNullOrEmpty(docket.ArrestingID) && !recipients.Contains(docket.BookingId))
+                                    if (_notificationConfig.WarrantNotificationRoleRequesting == "Y" && !string.IsNullOrEmpty(docket.ArrestingID) && !recipients.Contains(docket.ArrestingID))
                                     {
-                                        recipients.Add(docket.BookingId);
+                                        recipients.Add(docket.ArrestingID);
                                     }
                                     if (_notificationConfig.WarrantNotificationRoleComplaining == "Y" && !string.IsNullOrEmpty(docket.ComplainingID) && !recipients.Contains(docket.ComplainingID))
                                     {
