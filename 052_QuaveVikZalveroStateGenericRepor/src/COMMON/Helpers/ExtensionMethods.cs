@@ -59,14 +59,27 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Helpers
         /// </summary>
         public static void SetImage(Image image)
         {
+            Exception error = null;
             Thread t = new Thread((ThreadStart)(() =>
             {
-                Clipboard.SetImage(image);
+                try
+                {
+                    Clipboard.SetImage(image);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
             }));
 
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             t.Join();
+
+            if (error != null)
+            {
+                throw error;
+            }
         }
 
         public static void SetDataObject(IDataObject dataObject)
