@@ -538,6 +538,12 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
                 {
                     _eventBoard.PostEvent(this, new TraceListener.EventArgs.TraceWriteEventArgs("HostView", "OnResponseReportWorkerThreadDoWork - Exception", exc.ToString(), TraceLevel.Error));
                 }
+
+                e.Result = new List<StQryRsp>();
+                ExecuteSecure(() =>
+                {
+                    MessageBox.Show("The search could not be completed", _titleBar, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                });
             }
         }
 
@@ -632,6 +638,12 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
                 {
                     _eventBoard.PostEvent(this, new TraceListener.EventArgs.TraceWriteEventArgs("HostView", "OnRequestReportWorkerThreadDoWork - Exception", exc.ToString(), TraceLevel.Error));
                 }
+
+                e.Result = new List<StQryReq>();
+                ExecuteSecure(() =>
+                {
+                    MessageBox.Show("The search could not be completed", _titleBar, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                });
             }
         }
 
