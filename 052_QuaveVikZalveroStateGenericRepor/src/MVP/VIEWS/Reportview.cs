@@ -68,6 +68,8 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
         private Boolean _suppressEvents = false;
         private Boolean _isDirty;
 
+        private PrinterSettings _printerSettings;
+
         #endregion
 
         #region IReportView Members
@@ -126,8 +128,10 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
 
             // Assigning Document lets the dialog edit that document's printer settings. The dialog
             // result is not used, and nothing prints here.
+            if (_printerSettings != null) document.PrinterSettings = _printerSettings;
             printDialog.Document = document;
             printDialog.ShowDialog();
+            _printerSettings = document.PrinterSettings;
         }
 
         private void buttonPrintPreview_Click(object sender, EventArgs e)
@@ -138,6 +142,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
                 document.Header = "\t - " + Constants.Constants.ReportViewerTitle + " " + _reportType.ToString() + " Report - \r\n";
                 document.Footer = String.Format("{0}\t{1}\tPage [page] of [pages]", DateTime.Today.ToShortDateString(), DateTime.Now.ToShortTimeString());
 
+                if (_printerSettings != null) document.PrinterSettings = _printerSettings;
                 using (PrintPreviewDialog dialog = new PrintPreviewDialog())
                 {
                     dialog.Document = document;
@@ -158,6 +163,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
             document.Header = "\t - " + Constants.Constants.ReportViewerTitle + " " + _reportType.ToString() + " Report - \r\n";
             document.Footer = String.Format("{0}\t{1}\tPage [page] of [pages]", DateTime.Today.ToShortDateString(), DateTime.Now.ToShortTimeString());
 
+            if (_printerSettings != null) document.PrinterSettings = _printerSettings;
             printDialog.Document = document;
             // The document prints only when the user confirms, and the choices made in the dialog
             // reach it through its printer settings.
