@@ -1636,6 +1636,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
             }
             catch (Exception ex)
             {
+                boolResult = false;
                 LogMessages(TraceEventType.Error, ex.ToString());
             }
             return boolResult;
