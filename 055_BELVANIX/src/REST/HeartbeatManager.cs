@@ -89,7 +89,7 @@ namespace BELVANIX.REST
 
             if (!string.IsNullOrWhiteSpace(heartbeatEventArgs.Heartbeat.RequestToken))
             {
-                SendHeartbeat(heartbeatEventArgs.Heartbeat.RequestToken);
+                SendHeartbeatResponse(heartbeatEventArgs.Heartbeat.RequestToken);
             }
         }
 
@@ -122,6 +122,18 @@ namespace BELVANIX.REST
             {
                 Status = m_localSystemStatus.ToString(),
                 RequestToken = requestToken
+            }).ContinueWith((antecedentTask) =>
+            {
+                UpdateConnectionStatus(GetConnectionStatusFromHeartbeatResponseTask(antecedentTask));
+            });
+        }
+
+        private void SendHeartbeatResponse(string responseToken)
+        {
+            m_heartbeatClient.SendHeartbeat(new HeartbeatMessage()
+            {
+                Status = m_localSystemStatus.ToString(),
+                ResponseToken = responseToken
             }).ContinueWith((antecedentTask) =>
             {
                 UpdateConnectionStatus(GetConnectionStatusFromHeartbeatResponseTask(antecedentTask));
