@@ -25,6 +25,8 @@ namespace BELVANIX.REST.Models
             // One compiled initializer is kept per runtime type, built by reflection on the first
             // construction only.
             Action<DeltaFieldContainer> initializer;
+            lock (DeltaFieldContainer.s_initializers)
+            {
             if (!DeltaFieldContainer.s_initializers.TryGetValue(key, out initializer))
             {
                 // First assign the parameter to a property and since we know what kind of properties to expect to be initialized,
@@ -61,6 +63,7 @@ namespace BELVANIX.REST.Models
                 // fields and an empty body.
                 initializer = DeltaFieldContainer.s_initializers[key] =
                     Expression.Lambda<Action<DeltaFieldContainer>>(body, selfParameter).Compile();
+            }
             }
 
             // Runs from the base constructor. Assignments in a derived constructor body replace
