@@ -39,7 +39,7 @@ namespace BELVANIX
         public T this[int index]
         {
             get { return m_elements[index]; }
-            set { m_elements[index] = value; }
+            set { m_elements.RemoveAt(index); Add(value); }
         }
 
         public void Add(T item)
