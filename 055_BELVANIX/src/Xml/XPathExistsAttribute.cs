@@ -28,7 +28,7 @@ namespace BELVANIX.Xml
             // selects at least one node.
             if (node == null || t != typeof(bool))
                 return false;
-            return node.SelectSingleNode(this.XPath) != null;
+            return node.SelectSingleNode(this.XPath, serializer != null ? serializer.Manager : null) != null;
         }
 
         public override XmlNode Serialize(XmlSerializer serializer, XmlNode node, string xpath, System.Type t, object currentValue, bool allowMultiple, Dictionary<string, XmlNode> branches)
