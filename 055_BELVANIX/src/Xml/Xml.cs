@@ -237,9 +237,9 @@ namespace BELVANIX.Xml
             paths.Add("commentTimestamp", new XPath(servCallKey + "ext:ServiceCallAugmentation/ext:Comment/ext:CommentDateTime/nc:DateTime"));
             paths.Add("commentText", new XPath(servCallKey + "ext:ServiceCallAugmentation/ext:Comment/nc:CommentText"));
             paths.Add("agencyId", new XPath(servCallKey + "ext:ServiceCallAugmentation/ext:Agency/nc:IdentificationID"));
-            paths.Add("originatingAgency", new XPath("cf:CADfusion/extDetailedCFSInformation/ext:ServiceCall/ext:ServiceCallAugmentation/ext:Agency[nc:IdentificationCategoryText='Originator']/nc:IdentificationID"));
-            paths.Add("submittingAgency", new XPath("cf:CADfusion/extDetailedCFSInformation/ext:ServiceCall/ext:ServiceCallAugmentation/ext:Agency[nc:IdentificationCategoryText='Submitter']/nc:IdentificationID"));
-            paths.Add("destinationAgency", new XPath("cf:CADfusion/extDetailedCFSInformation/ext:ServiceCall/ext:ServiceCallAugmentation/ext:Agency[nc:IdentificationCategoryText='Destination']/nc:IdentificationID"));
+            paths.Add("originatingAgency", new XPath("cf:CADfusion/ext:DetailedCFSInformation/ext:ServiceCall/ext:ServiceCallAugmentation/ext:Agency[nc:IdentificationCategoryText='Originator']/nc:IdentificationID"));
+            paths.Add("submittingAgency", new XPath("cf:CADfusion/ext:DetailedCFSInformation/ext:ServiceCall/ext:ServiceCallAugmentation/ext:Agency[nc:IdentificationCategoryText='Submitter']/nc:IdentificationID"));
+            paths.Add("destinationAgency", new XPath("cf:CADfusion/ext:DetailedCFSInformation/ext:ServiceCall/ext:ServiceCallAugmentation/ext:Agency[nc:IdentificationCategoryText='Destination']/nc:IdentificationID"));
             // These read the attribute without a namespace. The Strict variants below require it
             // to be in the cf namespace.
             paths.Add("transactionKey", new XPath("cf:CADfusion/@transactionKey"));
