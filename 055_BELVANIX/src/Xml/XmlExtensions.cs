@@ -182,9 +182,9 @@ namespace BELVANIX.Xml
                 else
                     curNodes = nextNodes;
             }
-            // A fully matched path returns root, not the deepest match, and leaves remainingPath
+            // A fully matched path returns the first deepest match and leaves remainingPath
             // null.
-            return root;
+            return curNodes[0];
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace BELVANIX.Xml
 
             if (path.EndsWith("]"))
             {
-                var reg = new Regex(@"\[(.+)\]$");
+                var reg = new Regex(@"\[([^\[\]]+)\]$");
                 var match = reg.Match(xpath.Path);
                 // A trailing predicate is kept and combined with the marker. "x[@t='1']" becomes
                 // "x[@<marker>='<guid>' and @t='1']", so the created node also gets t="1".
@@ -480,7 +480,7 @@ namespace BELVANIX.Xml
                         throw new XmlExtensionException("attribute xpath components must be the last component provided");
 
                     // Get the attribute
-                    XmlAttribute attr = ret.Attributes[tmp];
+                    XmlAttribute attr = ret.Attributes[tmp.Substring(1)];
                     if (attr == null)
                     {
                         // Create the attribute
@@ -583,7 +583,7 @@ namespace BELVANIX.Xml
                 var right = default(string);
                 // Each term is read as left=right. A term without '=' names a node to create and
                 // leaves its text unset.
-                var pieces = path.Split('=');
+                var pieces = path.Split(new[] { '=' }, 2);
                 if (pieces.Length > 1)
                 {
                     left = pieces[0];
