@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Xml;
@@ -74,13 +75,13 @@ namespace BELVANIX.Xml {
                     if (primitiveType == typeof(bool)) return Convert.ToBoolean(s);
                     if (primitiveType == typeof(string)) return s;
                     if (primitiveType == typeof(int)) return Convert.ToInt32(s);
-                    if (primitiveType == typeof(double)) return Convert.ToDouble(s);
+                    if (primitiveType == typeof(double)) return Convert.ToDouble(s, CultureInfo.InvariantCulture);
                     if (primitiveType == typeof(char)) return Convert.ToChar(s);
                     if (primitiveType == typeof(byte)) return Convert.ToByte(s);
                     if (primitiveType == typeof(short)) return Convert.ToInt16(s);
                     if (primitiveType == typeof(long)) return Convert.ToInt64(s);
-                    if (primitiveType == typeof(float)) return Convert.ToSingle(s);
-                    if (primitiveType == typeof(decimal)) return Convert.ToDecimal(s);
+                    if (primitiveType == typeof(float)) return Convert.ToSingle(s, CultureInfo.InvariantCulture);
+                    if (primitiveType == typeof(decimal)) return Convert.ToDecimal(s, CultureInfo.InvariantCulture);
                     if (primitiveType == typeof(sbyte)) return Convert.ToSByte(s);
                     if (primitiveType == typeof(ushort)) return Convert.ToUInt16(s);
                     if (primitiveType == typeof(uint)) return Convert.ToUInt32(s);
