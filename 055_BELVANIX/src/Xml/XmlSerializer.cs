@@ -329,7 +329,7 @@ namespace BELVANIX.Xml {
                         var xAtt = att as XPathAttribute;
                         if (xAtt != null) {
                             var memberInfo = GetMemberDeserializer(info, xAtt);
-                            members.Add(memberInfo);
+                            if (memberInfo != null) members.Add(memberInfo);
                         }
                     }
                 }
