@@ -127,7 +127,7 @@ namespace Zalvero.Mvvm.Paging.ClientII.ViewModels
                 if (App.visibleErrorCount == 0)
                 {
                     App.visibleErrorCount++;
-                    messageBoxService.ShowError("Error resolving services. See error Log for details.");
+                    MessageBox.Show("Error resolving services. See error Log for details.");
                 }
                 // Execution continues after Shutdown, so the constructor returns here and leaves
                 // the commands unassigned.
@@ -247,6 +247,14 @@ namespace Zalvero.Mvvm.Paging.ClientII.ViewModels
 
         void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                string msg = "Load contacts and groups Error : " + GetExceptionMessage(e.Error) + " Error Details : " + GetExceptionSummary(e.Error);
+                TS.TraceEvent(TraceEventType.Error, 1, "{0}:{1}", "Error Message", msg);
+                UpdatePrimaryStatusInStatusBar("(contacts load failed)");
+                WriteItSpecial("LoadContactsAndGroupsOnceBackground", "Load Work Failed");
+                return;
+            }
             // A TimeSpan prints like 00:00:04.2500000, so the text reads "(contacts load
             // time=00:00:04.2500000) >> ..." followed by the kept status.
             UpdatePrimaryStatusInStatusBar("(contacts load time=" + (System.DateTime.Now - contactLoadStartTime).ToString() + ")");
