@@ -712,7 +712,10 @@ namespace QuaveVik.Zalvero.Mail.UI.Containers
 		{
 			e.Cancel = _doingAgencyFolderUpdate;
 			base.OnClosing(e);
-			_business.Unsubscribe();
+			if (!e.Cancel)
+			{
+				_business.Unsubscribe();
+			}
 		}
 
 		/// <summary>
