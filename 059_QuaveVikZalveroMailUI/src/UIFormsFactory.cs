@@ -167,11 +167,12 @@ namespace QuaveVik.Zalvero.Mail.UI
 		}
 
 		/// <summary>
-		/// Takes every row of the organization, whether grouped or not.
+		/// Takes the first row of each contact of the organization, whether grouped or not.
 		/// </summary>
 		private List<IContact> GetContactListByOrgNew(Guid organizationId)
 		{
 			var allItems = listOrgGroupContact.Where(item => item.OrganizationID == organizationId)
+				.GroupBy(item => item.ContactID).Select(g => g.First())
 				.ToList();
 			var contacts = new List<IContact>();
 			foreach (OrgGroupContactListItemUIModel item in allItems)
