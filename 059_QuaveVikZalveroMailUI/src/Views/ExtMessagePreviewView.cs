@@ -30,6 +30,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
         private SenderUIModel _sender;
         private QuaveVik.Zalvero.Mail.MailBLClient.UIState.Cache.IMailboxCache _mailboxCache;
         private Guid _lastViewedMbMessageId = new Guid();
+        private bool _previewPending;
 
         #endregion Fields
 
@@ -41,6 +42,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
 
             _getDetailsWorker.DoWork += onGetDetailsDoWork;
             _getPreviewWorker.DoWork += onGetPreviewDoWork;
+            _getPreviewWorker.RunWorkerCompleted += onGetPreviewCompleted;
             _markMessageReadWorker.DoWork += onMarkMessageReadDoWork;
             _setStatusToReadWorker.DoWork += onSetStatusToReadDoWork;
 
@@ -173,10 +175,14 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                 // prompt stale details for active tab
                 if (tabsView.SelectedTab == tabMessage)
                 {
-                    // A request that arrives while the worker is busy is dropped, not queued.
+                    // A request that arrives while the worker is busy runs once the worker completes.
                     if (!_getPreviewWorker.IsBusy)
                     {
                         _getPreviewWorker.RunWorkerAsync(this._message);
+                    }
+                    else
+                    {
+                        _previewPending = true;
                     }
                 }
                 else if (!_getDetailsWorker.IsBusy)
@@ -197,6 +203,18 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             if (newMessageSelected)
             {
                 tabsView.SelectedTab = tabMessage;
+            }
+        }
+
+        private void onGetPreviewCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (_previewPending)
+            {
+                _previewPending = false;
+                if (_message != null && tabsView.SelectedTab == tabMessage && !_getPreviewWorker.IsBusy)
+                {
+                    _getPreviewWorker.RunWorkerAsync(this._message);
+                }
             }
         }
 
@@ -284,7 +302,14 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
 
         private void SetRTF(RichTextBox rtb, string text)
         {
-            rtb.Rtf = text;
+            try
+            {
+                rtb.Rtf = text;
+            }
+            catch (ArgumentException)
+            {
+                rtb.Text = text;
+            }
         }
 
         private void GetCombo(ComboBox cmb, string text)
