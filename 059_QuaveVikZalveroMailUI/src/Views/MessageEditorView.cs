@@ -270,13 +270,13 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             {
                 _message.Recipients.Clear();
 
-                // Recipients are rebuilt only from address-book entries whose Url occurs as a
-                // substring of a bar's text. Typed addresses not in the book never become
+                // Recipients are rebuilt only from address-book entries whose Url, enclosed in
+                // angle brackets, occurs in a bar's text. Typed addresses not in the book never become
                 // recipients. One contact is added under several types if its Url appears in
                 // several bars.
                 foreach (AutoCompleteEntry s in localAddressCollection)
                 {
-                    if (autoCompleteAddressBarTo.Text.Contains(s.Url))
+                    if (autoCompleteAddressBarTo.Text.Contains("<" + s.Url + ">"))
                     {
                         RecipientUIModel rec = new RecipientUIModel(_factory);
                         rec.RecipientType = RecipientTypeUIModel.TO;
@@ -285,7 +285,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                         _message.Recipients.Add(rec);
                     }
 
-                    if (autoCompleteAddressBarCc.Text.Contains(s.Url))
+                    if (autoCompleteAddressBarCc.Text.Contains("<" + s.Url + ">"))
                     {
                         RecipientUIModel rec = new RecipientUIModel(_factory);
                         rec.RecipientType = RecipientTypeUIModel.CC;
@@ -294,7 +294,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                         _message.Recipients.Add(rec);
                     }
 
-                    if (autoCompleteAddressBarBcc.Text.Contains(s.Url))
+                    if (autoCompleteAddressBarBcc.Text.Contains("<" + s.Url + ">"))
                     {
                         RecipientUIModel rec = new RecipientUIModel(_factory);
                         rec.RecipientType = RecipientTypeUIModel.BCC;
@@ -359,9 +359,9 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
 
             richTextToCopy.Print();
 
-            // MailboxMessageId must have a value; .Value throws InvalidOperationException when it
-            // is null.
-            this._mailBusiness.NotifyMessagePrinted(message.MailboxMessageId.Value);
+            // The print is reported only when the message already has a MailboxMessageId.
+            if (message.MailboxMessageId.HasValue)
+                this._mailBusiness.NotifyMessagePrinted(message.MailboxMessageId.Value);
         }
 
         private void toolStripButtonPrint_Click(object sender, EventArgs e)
