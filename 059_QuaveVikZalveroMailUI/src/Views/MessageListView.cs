@@ -357,7 +357,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
         {
             foreach (ListViewItem lvi in this.lvwMessages.SelectedItems)
             {
-                if (((MailBLClient.FolderListItems.Folder)this._currentSelection).Type == MailFolderTypeUIModel.Trash)
+                if (this._currentSelection is MailBLClient.FolderListItems.Folder && ((MailBLClient.FolderListItems.Folder)this._currentSelection).Type == MailFolderTypeUIModel.Trash)
                 {
                     this._business.DeleteSelectedMailMessage(((MailMessageListItemUIModel)lvi.Tag).MailboxMessageId);
                 }
@@ -466,11 +466,13 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
 
         private void onMessageAdded(object sender, MessageAddedEventArgs e)
         {
+            Folder folder = this._currentSelection as Folder;
+            IFolderCache currentCache = folder != null ? this._mailboxCache.GetFolderCache(folder.MailboxFolderId) : null;
             foreach (IFolderCache fc in this._mailboxCache.GetFolderCachesContainingMessage(e.MbMessageId))
             {
                 // Stops at the first cache holding a list item so the message is added only once.
                 IMessageCache mc = fc.GetMessageCache(e.MbMessageId);
-                if (mc != null && mc.MessageListItem != null)
+                if (mc != null && mc.MessageListItem != null && currentCache != null && fc == currentCache)
                 {
                     this.addMessageToList(mc.MessageListItem);
                     break;
