@@ -52,6 +52,8 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             InitializeComponent();
             _getDetailsWorker.DoWork           += onGetDetailsDoWork;
             _getPreviewWorker.DoWork           += onGetPreviewDoWork;
+            _getPreviewWorker.RunWorkerCompleted += onGetPreviewCompleted;
+            _getDetailsWorker.RunWorkerCompleted += onGetDetailsCompleted;
             _markMessageReadWorker.DoWork      += onMarkMessageReadDoWork;
             _setStatusToReadWorker.DoWork      += onSetStatusToReadDoWork;
 
@@ -321,6 +323,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
         private void onGetPreviewDoWork(object sender, DoWorkEventArgs e)
         {
             MailMessageUIModel message = e.Argument as MailMessageUIModel;
+            e.Result = message;
             if (message != null)
             {
                 string rtf = null;
@@ -354,6 +357,25 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                                            }
                                        });
 
+            }
+        }
+
+        private void onGetPreviewCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null && _message != null && tabsView.SelectedTab == tabMessage
+                && !ReferenceEquals(e.Result, _message) && !_getPreviewWorker.IsBusy)
+            {
+                _getPreviewWorker.RunWorkerAsync(_message);
+            }
+        }
+
+        private void onGetDetailsCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                _wait.Enabled = false;
+                richDetails.Clear();
+                MessageBox.Show(e.Error.Message);
             }
         }
 
