@@ -68,6 +68,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
         private FloatingContactList _floatingContactList;
         private FolderListLoader loader;
         private BackgroundWorker getSearchResultsBackgroundWorker = new BackgroundWorker();
+        private Search _runningSearch;
         private delegate void WaitEnabled(bool enabled);
 
         public SearchCriteriaView()
@@ -159,12 +160,12 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // Results are appended, so btnFindNow_Click clears them before starting.
             // ModifyCriteriaMode is turned off before posting, so onSearchModified in this view
             // does not reload the controls. A null list posts nothing.
-            List<MailMessageListItemUIModel> list = (List<MailMessageListItemUIModel>)e.Result;
+            List<MailMessageListItemUIModel> list = e.Error == null ? (List<MailMessageListItemUIModel>)e.Result : null;
             if (list != null)
             {
-                _search.Results.AddRange(list);
-                _search.ModifyCriteriaMode = false;
-                _eventBoard.PostEvent(this, new SearchModifiedEventArgs(_search));
+                _runningSearch.Results.AddRange(list);
+                _runningSearch.ModifyCriteriaMode = false;
+                _eventBoard.PostEvent(this, new SearchModifiedEventArgs(_runningSearch));
             }
         }
 
@@ -317,6 +318,23 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             _search.ShowAdvanced = chkAdvanced.Checked;
         }
 
+        private static bool containsEntry(string text, AutoCompleteEntry entry)
+        {
+            foreach (string part in text.Split(';'))
+            {
+                string token = part.Trim();
+                if (token.Length == 0)
+                {
+                    continue;
+                }
+                if (token == entry.DisplayName + " <" + entry.Url + ">" || token == "<" + entry.Url + ">" || token == entry.Url || token == entry.DisplayName)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private void persistValues()
         {
             if (_search != null)
@@ -334,7 +352,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                 this._search.Criteria.RecipientUrls.Clear();
                 foreach(AutoCompleteEntry entry in this.autoCompleteAddressBarRecipients.Items)
                 {
-                    if (this.autoCompleteAddressBarRecipients.Text.Contains(entry.DisplayName) || this.autoCompleteAddressBarRecipients.Text.Contains(entry.Url))
+                    if (containsEntry(this.autoCompleteAddressBarRecipients.Text, entry))
                     {
                         this._search.Criteria.RecipientUrls.Add(((Contact)entry.ContactObj).SelectedAddress.Url);
                     }
@@ -343,16 +361,18 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                 this._search.Criteria.SenderUrls.Clear();
                 foreach (AutoCompleteEntry entry in this.autoCompleteAddressBarSender.Items)
                 {
-                    if (this.autoCompleteAddressBarSender.Text.Contains(entry.DisplayName) || this.autoCompleteAddressBarSender.Text.Contains(entry.Url))
+                    if (containsEntry(this.autoCompleteAddressBarSender.Text, entry))
                     {
                         this._search.Criteria.SenderUrls.Add(((Contact)entry.ContactObj).SelectedAddress.Url);
                     }
                 }
 
                 _search.Criteria.SearchText = this.txtFind.Text;
-                // A selection in cboSearchIn is required here, because the cast reads SelectedItem
-                // directly.
-                _search.Criteria.SearchIn = (SearchInUIModel)((ValueItem)cboSearchIn.SelectedItem).Value;
+                // Without a selection in cboSearchIn the previous SearchIn value is kept.
+                if (cboSearchIn.SelectedItem != null)
+                {
+                    _search.Criteria.SearchIn = (SearchInUIModel)((ValueItem)cboSearchIn.SelectedItem).Value;
+                }
                 _search.Criteria.StartDate = getDateTimePickerValue(this.dateFrom);
                 _search.Criteria.EndDate = getDateTimePickerValue(this.dateTo);
 
@@ -399,6 +419,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             this._search.Results.Clear();
             if (getSearchResultsBackgroundWorker.IsBusy == false)
             {
+                _runningSearch = this._search;
                 this.getSearchResultsBackgroundWorker.RunWorkerAsync(this._search.Criteria);
             }
         }
