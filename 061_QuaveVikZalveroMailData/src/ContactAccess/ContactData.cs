@@ -563,7 +563,15 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
         /// </summary>
         internal List<OrgGroupContactListItem> GetContactsForGroup(Guid groupId, Guid useThisGroupGuid, String useThisGroupDescription)
         {
+            return GetContactsForGroup(groupId, useThisGroupGuid, useThisGroupDescription, new HashSet<Guid>());
+        }
+
+        private List<OrgGroupContactListItem> GetContactsForGroup(Guid groupId, Guid useThisGroupGuid, String useThisGroupDescription, HashSet<Guid> expandedGroups)
+        {
             List<OrgGroupContactListItem> returnCollection = new List<OrgGroupContactListItem>();
+            // A group already expanded in this call chain is not expanded again.
+            if (!expandedGroups.Add(groupId))
+                return returnCollection;
 
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("Select MailGroupList.ItemID,");
@@ -590,7 +598,7 @@ namespace QuaveVik.Zalvero.Mail.Data.ContactAccess
                 }
                 else if (row["ItemType"].ToString() == "2") //Group (recursive call)
                 {
-                    foreach (OrgGroupContactListItem newContact in GetContactsForGroup((Guid)row["ItemID"], useThisGroupGuid, useThisGroupDescription))
+                    foreach (OrgGroupContactListItem newContact in GetContactsForGroup((Guid)row["ItemID"], useThisGroupGuid, useThisGroupDescription, expandedGroups))
                     {
                         // Results from the nested call were already filtered on AddressURL at that
                         // level, so only duplicates are checked here.
