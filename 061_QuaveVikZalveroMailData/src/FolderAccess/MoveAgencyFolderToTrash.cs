@@ -114,7 +114,9 @@ namespace QuaveVik.Zalvero.Mail.Data.FolderAccess {
             // Other members are skipped when the snapshot is empty; the mover's copy and the
             // master are still handled below.
             if (_mbFoldersListBeforeUpdate.Count > 0 && userMailbox.Id != Guid.Empty) {
-                 UpdateAllUsersExceptPersonWhoMoved(userAgencyFolderMoved, userMailbox.Id);
+                 if (!UpdateAllUsersExceptPersonWhoMoved(userAgencyFolderMoved, userMailbox.Id)) {
+                     return false;
+                 }
             }
 
             if (userMailbox.Id != Guid.Empty) {
@@ -213,7 +215,7 @@ namespace QuaveVik.Zalvero.Mail.Data.FolderAccess {
                         folderConvertCount ++;
                     }
                 }
-                return result;
+                return true;
             } catch {
                 ConversionCompleted(true);
                 return false;
