@@ -446,6 +446,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
                         folder = new MailboxMessageFolder();
 
                         //add folder properties
+                        folderID = (Guid)dataRow["MbFolderID"];
                         folder.MailboxFolderId = folderID;
                         if (!DBNullHelper.IsDBNull(dataRow["MbFolderName"]))
                         {
@@ -463,6 +464,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
                         action = new MailboxMessageAction();
 
                         //add action properties
+                        actionID = (Guid)dataRow["MbMessageActionId"];
                         if (!DBNullHelper.IsDBNull(dataRow["MbMessageActionType"]))
                         {
                             action.ActionType = (MailboxMessageActionType)dataRow["MbMessageActionType"];
@@ -596,6 +598,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
                         folder = new MailboxMessageFolder();
 
                         //add folder properties
+                        folderID = dataRecord.GetGuid(5);
                         folder.MailboxFolderId = folderID;
                         // The typed getters throw when the column holds a database null. This
                         // overload therefore needs every positional column to be non-null, unlike
@@ -613,6 +616,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
                         action = new MailboxMessageAction();
 
                         //add action properties
+                        actionID = dataRecord.GetGuid(8);
                         action.ActionType = (MailboxMessageActionType)dataRecord.GetInt32(9);
                         action.ActionTimeUTC = dataRecord.GetDateTime(10);
                         action.Description = action.ActionType.ToString();
