@@ -65,7 +65,7 @@ namespace QuaveVik.Zalvero.Mail.Data.MailMessageAccess
                 sqlParameters.Add("MessageAddresseeID", mailAddresseeID);
                 sqlParameters.Add("MessageID", mailMessageID);
                 sqlParameters.Add("AddressURLID", addressID);
-                sqlParameters.Add("AddresseeType", mailGroupID);
+                sqlParameters.Add("AddresseeType", recipientType);
                 // Status is always sent as null, so callers cannot pass a status value to the
                 // procedure.
                 sqlParameters.Add("Status", null);
