@@ -150,10 +150,10 @@ namespace QuaveVik.Zalvero.Mail.Data.MailboxAccess
 			else
 				_params.Add("EndDate", null);
 			
-			// Null text is not equal to "" and reaches ToUpper. Other text is uppercased and
+			// Null text is treated like empty text. Other text is uppercased and
 			// wrapped for a LIKE match, so "fire" becomes "%FIRE%". Empty text sends SearchBody 0
 			// and a null SearchText.
-			if (search.SearchText != "") {
+			if (!string.IsNullOrEmpty(search.SearchText)) {
 				switch (search.SearchIn) {
 					case SearchIn.SubjectOnly:
 						// SearchBody tells the procedure where to match the text: 0 is the subject
