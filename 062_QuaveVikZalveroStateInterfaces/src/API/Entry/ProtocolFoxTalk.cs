@@ -453,7 +453,8 @@ namespace QuaveVik.Zalvero.State.Interfaces.API.Entry
             if (traceOn == true)
                 WriteTrace("ProtocolFoxTalk", "StatusCheck", string.Format("{0}", "Request from interface to send status check"), "Information");
 
-            _foxTalkMessageManager.DoStatusCheck();
+            if (_foxTalkMessageManager != null)
+                _foxTalkMessageManager.DoStatusCheck();
         }
 
         [ComVisible(true)]
@@ -842,10 +843,16 @@ namespace QuaveVik.Zalvero.State.Interfaces.API.Entry
         #region IDisposible
 
         /// <summary>
-        /// This only flushes and closes the log stream. It does not disconnect.
+        /// This removes the log listener and flushes and closes the log stream. It does not disconnect.
         /// </summary>
         public void Dispose()
         {
+            if (_tracelistener != null)
+            {
+                Trace.Listeners.Remove(_tracelistener);
+                _tracelistener = null;
+            }
+
             if (_fs != null)
             {
                 _fs.Flush();
