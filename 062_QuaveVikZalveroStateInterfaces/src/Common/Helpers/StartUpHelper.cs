@@ -32,7 +32,7 @@ namespace QuaveVik.Zalvero.State.Interfaces.Common.Helpers
             {
                 File.Copy(configFileInstallLocation + configFileName, 
                           configFileRunningProcessLocation + configFileName);
-                if (!File.Exists(configFileRunningProcessLocation + configFileName))
+                if (File.Exists(configFileRunningProcessLocation + configFileName))
                 {
                     returnValue = true;
                 }
