@@ -34,8 +34,8 @@
             private StringBuilder sb = null;
 
             /// <summary>
-            /// Starting capacity of the log buffer. AddMessage compares against sb.Capacity, so
-            /// this is the size at which the log first clears itself.
+            /// Starting capacity of the log buffer. AddMessage compares against this value, so
+            /// this is the size at which the log clears itself.
             /// </summary>
             private const int DEFAULT_BUFFER_SIZE = 32767;
 
@@ -110,7 +110,19 @@
             /// </summary>
             private void buttonConnect_Click(object sender, EventArgs e)
             {
+                FoxTalkMessageManager oldManager = _foxTalkMessageManager;
                 CleanUp();
+                if (oldManager != null)
+                {
+                    try
+                    {
+                        oldManager.DoDisconnect();
+                    }
+                    catch (System.Exception ex)
+                    {
+                        WriteTrace("ProtocolFoxTalk", "Connect", String.Format("{0}-{1}", "Exception", ex.ToString()), "Error");
+                    }
+                }
                 SetUp();
 
                 //connect the server
@@ -180,13 +192,17 @@
             }
 
             /// <summary>
-            /// This only drops the reference. It neither disconnects the manager nor detaches the
-            /// event handlers.
+            /// This detaches the event handlers and drops the reference. It does not disconnect
+            /// the manager.
             /// </summary>
             private void CleanUp()
             {
                 if (_foxTalkMessageManager != null)
                 {
+                    _foxTalkMessageManager.SocketConnected -= OnSocketConnected;
+                    _foxTalkMessageManager.SocketError -= OnSocketError;
+                    _foxTalkMessageManager.ReceiveMessageInfo -= OnReceiveMessageInfo;
+                    _foxTalkMessageManager.SentMessageInfo -= OnSentMessageInfo;
                     _foxTalkMessageManager = null;
                 }
             }
@@ -258,7 +274,7 @@
 
             /// <summary>
             /// Safe to call from any thread; the display update is marshalled onto the UI thread.
-            /// When a message would push the count past sb.Capacity, the buffer is cleared and
+            /// When a message would push the count past DEFAULT_BUFFER_SIZE, the buffer is cleared and
             /// restarts with that message. Example: count 32700 plus a 100-character message gives
             /// 32800, which is over 32767, so the log now holds only that message and the count is
             /// 100.
@@ -267,7 +283,7 @@
             {
                 int lenLogMessageLine = message.Length;
 
-                if (_currentIndex + lenLogMessageLine > sb.Capacity)
+                if (_currentIndex + lenLogMessageLine > DEFAULT_BUFFER_SIZE)
                 {
                     sb.Length = 0;
                     _currentIndex = 0;
