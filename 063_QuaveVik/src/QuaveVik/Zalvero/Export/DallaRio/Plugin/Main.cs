@@ -605,7 +605,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
                 // if citation is valid, use its information
                 if (!String.IsNullOrEmpty(citationNum))
                 {
-                    // A citation that cannot be loaded is dropped without a message, and the
+                    // A citation that cannot be loaded is dropped with a case error, and the
                     // report is rebuilt from the call data alone.
                     try
                     {
@@ -620,6 +620,7 @@ namespace QuaveVik.Zalvero.Export.DallaRio.Plugin
                     catch (Exception ex)
                     {
                         citationExport = null;
+                        errorList.Add(new ImportExportError("Citation " + citationNum + " could not be loaded: " + ex.Message));
                     }
                 }
 
