@@ -173,6 +173,7 @@ namespace QuaveVik.Zalvero.AsyncTcpClient.Common.Communications
                     _lingerOption = new System.Net.Sockets.LingerOption(true, 0);
                     _clientSocket.LingerState = _lingerOption;
 
+                    _connectDone.Reset();
                     _clientSocket.BeginConnect(_remoteEndPoint,
                                            new AsyncCallback(ConnectCallback), _clientSocket);
 
@@ -471,7 +472,10 @@ namespace QuaveVik.Zalvero.AsyncTcpClient.Common.Communications
                 {
                     WriteTrace("SocketClient", "Close", "", "Information");
                 }
-                _clientSocket.Shutdown(SocketShutdown.Both);
+                if (_clientSocket.Connected)
+                {
+                    _clientSocket.Shutdown(SocketShutdown.Both);
+                }
                 _clientSocket.Close();
                 ProcessSocketConnected("", false);
             }
