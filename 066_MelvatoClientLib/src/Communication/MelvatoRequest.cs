@@ -106,7 +106,7 @@ namespace Melvato.Client.Lib.Communication
         {
             // Writes all arguments as a single JSON string under the key the deserialization
             // constructor reads.
-            info.AddValue("Arguments", JsonUtils.DeterministicSerialize(Arguments));
+            info.AddValue("Arguments", _needsDeserializing ? JsonUtils.DeterministicSerialize(_serializedArguments) : JsonUtils.DeterministicSerialize(Arguments));
         }
     }
 }
