@@ -19,7 +19,7 @@ namespace Melvato.Client.Lib.Enums
             // The key is the enum's full type name plus the member text, e.g. "Ns.Color:Red", so
             // members with the same name in different enums do not collide.
             var lookupKey = enumKey.GetType() + ":" + enumKey;
-            if (_lookupCache.TryGetValue(lookupKey, out var cachedType)) return cachedType;
+            lock (_lookupCache) { if (_lookupCache.TryGetValue(lookupKey, out var cachedType)) return cachedType; }
 
             // A value with no named member, such as (Color)99 or a combination of flags, yields no
             // MemberInfo, so null is cached and returned.
@@ -27,7 +27,7 @@ namespace Melvato.Client.Lib.Enums
 
             if (memInfo == null)
             {
-                _lookupCache[lookupKey] = null;
+                lock (_lookupCache) _lookupCache[lookupKey] = null;
                 return null;
             }
 
@@ -35,7 +35,7 @@ namespace Melvato.Client.Lib.Enums
             // its Type.
             var attribute = memInfo.GetCustomAttributes(typeof(TextAttribute), false).FirstOrDefault() as TextAttribute;
             var result = attribute?.Value;
-            _lookupCache[lookupKey] = result;
+            lock (_lookupCache) _lookupCache[lookupKey] = result;
             return result;
         }
 
@@ -46,12 +46,12 @@ namespace Melvato.Client.Lib.Enums
         public static string Get(Enum enumKey, Enum type)
         {
             var lookupKey = enumKey.GetType() + ":" + enumKey + ":" + type;
-            if (_lookupCachePerType.TryGetValue(lookupKey, out var cachedType)) return cachedType;
+            lock (_lookupCachePerType) { if (_lookupCachePerType.TryGetValue(lookupKey, out var cachedType)) return cachedType; }
 
             var memInfo = enumKey.GetType().GetMember(enumKey.ToString()).FirstOrDefault();
             if (memInfo == null)
             {
-                _lookupCachePerType[lookupKey] = null;
+                lock (_lookupCachePerType) _lookupCachePerType[lookupKey] = null;
                 return null;
             }
 
@@ -66,7 +66,7 @@ namespace Melvato.Client.Lib.Enums
             var attributeAsType = enumerable.FirstOrDefault(x => ((TextAttribute)x).Type == type.ToString()) as TextAttribute;
 
             var result = attributeAsType?.Value;
-            _lookupCachePerType[lookupKey] = result;
+            lock (_lookupCachePerType) _lookupCachePerType[lookupKey] = result;
             return result;
         }
     }
