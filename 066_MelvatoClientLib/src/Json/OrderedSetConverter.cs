@@ -31,8 +31,8 @@ namespace Melvato.Client.Lib.Json
                 throw new JsonReaderException("Invalid starting type token", reader.Path, -1, -1, null);
             }
 
-            // The result is always a SortedSet<T> ordered by AsStringComparer, whichever set type
-            // was asked for.
+            // The elements are read into a SortedSet<T> ordered by AsStringComparer, which is copied
+            // into a HashSet<T> when that was asked for.
             var typeArg = objectType.GenericTypeArguments[0];
             var backingType = typeof(SortedSet<>).MakeGenericType(objectType.GenericTypeArguments);
 
@@ -53,7 +53,9 @@ namespace Melvato.Client.Lib.Json
                 add.Invoke(backingSet, new []{ serializer.Deserialize(reader, typeArg) });
             }
 
-            return backingSet;
+            return objectType.GetGenericTypeDefinition() == typeof(HashSet<>)
+                ? Activator.CreateInstance(objectType, backingSet)
+                : backingSet;
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
