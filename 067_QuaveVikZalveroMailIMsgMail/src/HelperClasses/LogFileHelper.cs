@@ -569,7 +569,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.HelperClasses
                     try
                     {
                         // Lock the file access
-                        tcpConnectionFileLock.AcquireWriterLock(1000);
+                        logFileLock.AcquireWriterLock(1000);
 
                         System.Text.StringBuilder sbConnectionLog = new StringBuilder();
 
@@ -616,14 +616,14 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.HelperClasses
                             sw.Close();
                         }
 
-                        tcpConnectionFileLock.ReleaseWriterLock();
+                        logFileLock.ReleaseWriterLock();
                     }
                     catch
                     {
-                        if (tcpConnectionFileLock.IsWriterLockHeld)
+                        if (logFileLock.IsWriterLockHeld)
                         {
                             // Make sure we unlock the file
-                            tcpConnectionFileLock.ReleaseWriterLock();
+                            logFileLock.ReleaseWriterLock();
                         }
                     }
                 }
