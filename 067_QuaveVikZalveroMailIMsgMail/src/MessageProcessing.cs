@@ -1380,6 +1380,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                     else
                     {
                         WriteToNewLog("LogonID " + loginID, LogFileHelper.FormatGeneralMessage("Information", "MessageProcessing.cs", "markMailboxMessageRead", "userCache mailBusiness is null"), false);
+                        allFailed = true;
                     }
                 }
                 if (!allFailed)
@@ -1522,6 +1523,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                     else
                     {
                         WriteToNewLog("LogonID " + loginID, LogFileHelper.FormatGeneralMessage("Information", "MessageProcessing.cs", "updateMailboxMessageStatus", "userCache mailBusiness is null"), false);
+                        allFailed = true;
                     }
                 }
                 if (!allFailed)
@@ -1600,6 +1602,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                     else
                     {
                         WriteToNewLog("LogonID " + loginID, LogFileHelper.FormatGeneralMessage("Information", "MessageProcessing.cs", "moveMailMessageToFolder", "userCache mailBusiness is null"), false);
+                        allFailed = true;
                     }
                 }
                 if (!allFailed)
@@ -2151,8 +2154,14 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail
                     string loginIDandSystemKey = string.Format("{0}~{1}", returnUserCache.LoginID.Trim(), returnUserCache.System.Trim());
                     string tmpUserCacheKey = rIncomingMessage.mhZALVERORoutingAgencyFrom.Trim() + "~" + rIncomingMessage.mhDeviceIDFrom.Trim();
                     string userCacheKey = string.Format("{0}~{1}", tmpUserCacheKey, officerID);
-                    loginIDandSystemList.Add(loginIDandSystemKey, userCacheKey);
-                    userCacheList.Add(userCacheKey, returnUserCache);
+                    loginIDandSystemList[loginIDandSystemKey] = userCacheKey;
+                    UserCache oldUserCache;
+                    if (userCacheList.TryGetValue(userCacheKey, out oldUserCache) && oldUserCache != null && oldUserCache != returnUserCache)
+                    {
+                        oldUserCache.NewMailExists -= new ZALVEROUserCacheNewMailExistsEventHandler(tmpUserCache_NewMailExists);
+                        oldUserCache.Dispose();
+                    }
+                    userCacheList[userCacheKey] = returnUserCache;
                     callUserListUpdated();
                 }
                 catch (Exception exp)
