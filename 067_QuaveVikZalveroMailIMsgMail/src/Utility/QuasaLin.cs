@@ -275,14 +275,16 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
         {
             if (File.Exists(fileName))
             {
-                StreamReader filePath = new StreamReader(fileName);
-                string line;
-                for (int i = 1; i <= _diskValue.GetUpperBound(0); i++)
+                using (StreamReader filePath = new StreamReader(fileName))
                 {
-                    line = filePath.ReadLine();
-                    if (line != string.Empty)
+                    string line;
+                    for (int i = 1; i <= _diskValue.GetUpperBound(0); i++)
                     {
-                        _diskValue[i] = line;
+                        line = filePath.ReadLine();
+                        if (line != string.Empty)
+                        {
+                            _diskValue[i] = line;
+                        }
                     }
                 }
             }
