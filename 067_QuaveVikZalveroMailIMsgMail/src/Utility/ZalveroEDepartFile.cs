@@ -133,7 +133,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
 
 		public 	string	MaximumFileSize
 		{
-			get{return encoder.GetString( recordBuffer, 160, 3 );}
+			get{return encoder.GetString( recordBuffer, 158, 3 );}
 		}
 
 		public 	string	FileSizeUnitType
