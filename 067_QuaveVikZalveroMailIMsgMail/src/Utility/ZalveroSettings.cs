@@ -334,7 +334,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
 
             // This check runs before the trailing separator is added. Returning here leaves the
             // environment and all depart objects null and IsConfigured false.
-            if (startUpPath == string.Empty || !File.Exists(startUpPath + "DISK.DAT"))
+            if (startUpPath == string.Empty || !File.Exists(startUpPath + (("" + startUpPath).EndsWith(@"\") ? "" : @"\") + "DISK.DAT"))
             {
                 MessageBox.Show("Invalid StartUp path '" + startUpPath + "' specified in configuration file.");
                 return;
@@ -343,6 +343,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
             {
                 startUpPath += @"\";
             }
+            curDir = startUpPath;
 
             // Everything after this depends on CurrentSystem as read from the environment at this
             // path.
