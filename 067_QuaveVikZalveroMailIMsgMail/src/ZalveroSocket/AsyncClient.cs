@@ -25,6 +25,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket
         
         //  These are the server to which we will connect.
         private StringBuilder localMessageCopy = new StringBuilder();
+        private System.Text.Decoder _byteDecoder = new System.Text.UnicodeEncoding(false, false).GetDecoder();
         private string msgStartDelim = string.Empty;
         private string msgEndDelim = string.Empty;
         private string hostIP = "127.0.0.1";
@@ -635,6 +636,8 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket
                 int iRx = currWorkerSocket.EndReceive(ar);
 
                 //  Be Good and Parse it!
+                lock (localMessageCopy)
+                {
                 WriteToNewLog("Async Client Receive", HelperClasses.LogFileHelper.FormatGeneralMessage("BeforeAppend", "AsyncClient.cs", "ReceiveCallBack", localMessageCopy.ToString()), false);
                 // EndReceive returns 0 once the remote side has shut down; only then is OnClosed
                 // raised and no further receive posted for this socket.
@@ -652,10 +655,10 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket
                             localMessageCopy.Append(System.Text.Encoding.ASCII.GetString(theSocPkt.buffer, 0, iRx));
                             break;
                         case DataFormatType.BYTE:
-                            // Decoded as UTF-16 little-endian to match Send; each chunk is decoded
-                            // on its own.
-                            System.Text.Encoding enc = new System.Text.UnicodeEncoding(false, false);
-                            localMessageCopy.Append(enc.GetString(theSocPkt.buffer, 0, iRx));
+                            // Decoded as UTF-16 little-endian to match Send; a byte left over at
+                            // the end of a chunk is carried into the next one.
+                            char[] decodedChars = new char[_byteDecoder.GetCharCount(theSocPkt.buffer, 0, iRx)];
+                            localMessageCopy.Append(decodedChars, 0, _byteDecoder.GetChars(theSocPkt.buffer, 0, iRx, decodedChars, 0));
                             break;
                     }
 
@@ -663,6 +666,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket
                     bool hadData = true;
                     while (hadData)
                     {
+                        int lengthBefore = localMessageCopy.Length;
                         try
                         {
                             // Both delimiters are searched from the start of the buffer, not from
@@ -724,10 +728,10 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket
                         }
                         finally
                         {
-                            // This runs after every pass, so the loop body runs once per received
-                            // chunk. At most one frame is delivered or one piece discarded, and
-                            // any further complete frame waits in the buffer for the next chunk.
-                            hadData = false;
+                            // This runs after every pass, so the loop goes on only while a pass
+                            // removed text from the buffer, and every complete frame in the
+                            // buffer is handled before the next receive.
+                            hadData = hadData && localMessageCopy.Length < lengthBefore;
                         }
                     }
                     //  Save the mother! Start it up again.
@@ -744,7 +748,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket
                     // Parse out between start and end delims.
                     if (localMessageCopy.Length > 1)
                     {
-                        if (localMessageCopy.ToString().IndexOf(msgStartDelim) > 0) // Is not -1 and is at least the beginning .. trim it.
+                        if (localMessageCopy.ToString().IndexOf(msgStartDelim) >= 0) // Is not -1 and is at least the beginning .. trim it.
                         {
                             int startRemove = localMessageCopy.ToString().IndexOf(msgStartDelim);
                             if (localMessageCopy.ToString().IndexOf(msgEndDelim) > localMessageCopy.ToString().IndexOf(msgStartDelim))
@@ -760,6 +764,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket
                             localMessageCopy.Remove(0, localMessageCopy.Length - 1);
                         }
                     }
+                }
                 }
             }
             catch (ObjectDisposedException oE)
