@@ -217,7 +217,7 @@ namespace QuaveVik.Zalvero.Rms
                                 // age of 17 gives "Y" and 18 leaves the value empty. A stored
                                 // value, "N" included, is never recalculated.
                                 int age;
-                                int.TryParse(persons.Age, out age);
+                                bool ageParsed = int.TryParse(persons.Age, out age);
                                 int juvenileAge;
                                 if (string.IsNullOrEmpty(_quasaLin.Depart.JuvenileAge))
                                 {
@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Rms
                                 {
                                     int.TryParse(_quasaLin.Depart.JuvenileAge, out juvenileAge);
                                 }
-                                if (age <= juvenileAge)
+                                if (ageParsed && age <= juvenileAge)
                                 {
                                     persons.Juvenile = "Y";
                                 }
