@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.FIPS
                     cryptService = new TripleDESCryptoServiceProvider();
                     break;
                 case CryptographyTypes.AES_Rijndael:
-                    cryptService = new RijndaelManaged();
+                    cryptService = new AesCryptoServiceProvider();
                     break;
                 default:
                     throw new NotImplementedException("The cryptography type " + cryptType.ToString() + " is not yet implemented.");
