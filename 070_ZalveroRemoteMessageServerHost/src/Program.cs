@@ -45,6 +45,8 @@ namespace Zalvero.RemoteMessage.Server.Host
         const string cZalveroSQLStopFile = "imcsqldb.flg";
         const string cZalveroFlagFileFilter = "imc*.flg";
         static FileSystemWatcher shutdownWatcher = null;
+        static readonly object shutdownLock = new object();
+        static bool bServerStopped = false;
 
         /// <summary>
         /// Order matters: single-instance check, CMNData lookup, flag check and watcher setup, then
@@ -132,10 +134,17 @@ namespace Zalvero.RemoteMessage.Server.Host
                 }
             }
 
-            // A flag-file shutdown stops the server from the watcher thread, but this loop keeps
-            // waiting for console input either way, so Stop can be reached a second time here.
-            Console.WriteLine("Quitting now.");
-            myRemoteMessageServer.Stop();
+            // A flag-file shutdown stops the server from the watcher thread and ends the process;
+            // the shared lock keeps Stop from running a second time here.
+            lock (shutdownLock)
+            {
+                if (!bServerStopped)
+                {
+                    bServerStopped = true;
+                    Console.WriteLine("Quitting now.");
+                    myRemoteMessageServer.Stop();
+                }
+            }
         }
 
         private static string getCMNDataFolder()
@@ -388,18 +397,26 @@ namespace Zalvero.RemoteMessage.Server.Host
 
         private static void ShutDownApp()
         {
-            Console.WriteLine("Quitting now.");
-
-            // Stop the service.
-            if (shutdownWatcher != null)
+            lock (shutdownLock)
             {
-                // Removing with new delegate instances works because delegates compare equal by
-                // target and method; this stops later events from calling ShutDownApp again.
-                shutdownWatcher.Changed -= new FileSystemEventHandler(zalveroStopFileWatcher_OnChanged);
-                shutdownWatcher.Created -= new FileSystemEventHandler(zalveroStopFileWatcher_OnCreated);
-                shutdownWatcher.Renamed -= new RenamedEventHandler(zalveroStopFileWatcher_OnRenamed);
+                if (bServerStopped)
+                    return;
+                bServerStopped = true;
+
+                Console.WriteLine("Quitting now.");
+
+                // Stop the service.
+                if (shutdownWatcher != null)
+                {
+                    // Removing with new delegate instances works because delegates compare equal by
+                    // target and method; this stops later events from calling ShutDownApp again.
+                    shutdownWatcher.Changed -= new FileSystemEventHandler(zalveroStopFileWatcher_OnChanged);
+                    shutdownWatcher.Created -= new FileSystemEventHandler(zalveroStopFileWatcher_OnCreated);
+                    shutdownWatcher.Renamed -= new RenamedEventHandler(zalveroStopFileWatcher_OnRenamed);
+                }
+                myRemoteMessageServer.Stop();
             }
-            myRemoteMessageServer.Stop();
+            Environment.Exit(0);
         }
 
         static bool AppIsAlreadyRunning()
