@@ -10,7 +10,7 @@ namespace QuaveVik.Zalvero.Xslt
     public class XsdValidator
     {
         /// <summary>
-        /// Messages build up across calls on the same instance, because nothing here clears them.
+        /// Messages collected during the current validation call; cleared at the start of each call.
         /// </summary>
         private string _errorMessages = "";
 
@@ -35,6 +35,8 @@ namespace QuaveVik.Zalvero.Xslt
         /// <returns>The collected validation messages</returns>
         public string ValidateXmlToXsd(string xmlData, string xsdFilePath, string xsdNamespace)
         {
+            _errorMessages = "";
+
             //Setup validation
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.ValidationType = ValidationType.Schema;
