@@ -1783,13 +1783,12 @@ namespace QuaveVik.Zalvero.Common.Data.DatabaseHelper
 
                                                     foreach (KeyValuePair<string, object> parameter in spd.Parameters)
                                                     {
-                                                        if (result > 0)
                                                         {
                                                             // A parameter whose value reads @@ID is bound to the
                                                             // first procedure's output. With an output of 42,
                                                             // "@@ID" is sent as 42. Other values pass through
                                                             // unchanged.
-                                                            if (parameter.Value.ToString() == "@@ID")
+                                                            if (result > 0 && parameter.Value != null && parameter.Value.ToString() == "@@ID")
                                                                 command.Parameters.Add(CreateParameter(command, parameter.Key, result));
                                                             else
                                                                 command.Parameters.Add(CreateParameter(command, parameter.Key, parameter.Value));
