@@ -83,7 +83,7 @@ namespace QuaveVik.Zalvero.State.Generic.TraceListener.MVP.SERVICES
 
                 // The record key is setting TRACESETUP, system CMN, user DEFAULT, the current
                 // department's agency and the application type.
-                SaveSetting("TRACESETUP", traceSetupData.tRecBuffer, "", "DEFAULT", "", true, seqOrCode);
+                retVal = SaveSetting("TRACESETUP", traceSetupData.tRecBuffer, "", "DEFAULT", "", true, seqOrCode);
                 
             }
             catch (Exception ex)
