@@ -524,7 +524,7 @@ namespace QuaveVik.Zalvero.State.Generic.TraceListener.MVP.VIEWS
     {
       // Invalid paths keep the view dirty so the user can correct the path and save again. The
       // text is selected and focused for editing.
-      if (!Directory.Exists(Path.GetFullPath(textBoxTraceFileLocation.Text.Trim())))
+      if (string.IsNullOrEmpty(textBoxTraceFileLocation.Text.Trim()) || !Directory.Exists(Path.GetFullPath(textBoxTraceFileLocation.Text.Trim())))
       {
         MessageBox.Show("Must be a valid directory path", string.Format("{0} Tracing", "ZALVERO"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         _isDirty = true;
