@@ -220,6 +220,9 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                 // call.
                 if (_settingsDALC != null)
                 {
+                    if (_settingsDALC.FileIsOpen)
+                        _settingsDALC.CloseFile();
+
                     _settingsDALC = null;
                 }
 
