@@ -391,6 +391,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                             // Here is the message that gets sent to the device...
                             zalveroMMString = ZalveroMsgProcessor.ProcessReplyHeaders(zalveroImsgString);
                             ZalveroMsgProcessor.SendMessageToServer(ZalveroInterfaceSettingsStruct.MsgStartDelim, zalveroMMString.tRecBuffer, ZalveroInterfaceSettingsStruct.MsgEndDelim);
+                            hitRequestSent = true;
 
                             // Dispose of unnecessary packets...
                             if (zalveroImsgString != null)
@@ -544,9 +545,11 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                                     // re-created here.
                                     if (_stQryReqDALC.Get(ref _stQryReq, 0))
                                     {
+                                        _stQryReq.QueryStatus = "0"; // Completed
                                         _stQryReqDALC.InsertOrUpdate(_stQryReq, 0);
                                     }
                                 }
+                                hitRequestSent = true;
                             }
                             else
                             {
@@ -1035,6 +1038,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                         msgZALVEROMessageString = ZalveroMsgProcessor.ProcessReplyHeaders(zalveroImsgString);
                         ZalveroMsgProcessor.SendMessageToServer(ZalveroInterfaceSettingsStruct.MsgStartDelim, msgZALVEROMessageString.tRecBuffer, ZalveroInterfaceSettingsStruct.MsgEndDelim);
                         AddItemToInfoList("Query Response", sessionId + " for " + stQryRsp.CorrelationId, "", "OUT");
+                        break;
                     }
 
                     // Sent only when nothing was returned for this correlation id. The id is
