@@ -375,7 +375,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
 
                 foreach (AutoCompleteEntry s in localAddressCollection)
                 {
-                    if (autoCompleteAddressBarTo.Text.Contains(s.Url))
+                    if (autoCompleteAddressBarTo.Text.Contains("<" + s.Url + ">"))
                     {
                         RecipientUIModel rec = new RecipientUIModel(_factory);
                         rec.RecipientType = RecipientTypeUIModel.TO;
@@ -384,7 +384,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                         _message.Recipients.Add(rec);
                     }
 
-                    if (autoCompleteAddressBarCc.Text.Contains(s.Url))
+                    if (autoCompleteAddressBarCc.Text.Contains("<" + s.Url + ">"))
                     {
                         RecipientUIModel rec = new RecipientUIModel(_factory);
                         rec.RecipientType = RecipientTypeUIModel.CC;
@@ -393,7 +393,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                         _message.Recipients.Add(rec);
                     }
 
-                    if (autoCompleteAddressBarBcc.Text.Contains(s.Url))
+                    if (autoCompleteAddressBarBcc.Text.Contains("<" + s.Url + ">"))
                     {
                         RecipientUIModel rec = new RecipientUIModel(_factory);
                         rec.RecipientType = RecipientTypeUIModel.BCC;
