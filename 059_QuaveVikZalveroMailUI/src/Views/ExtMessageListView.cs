@@ -391,7 +391,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             {
                 // Messages already in Trash are deleted outright. Elsewhere they are moved to the
                 // trash folder, and only if CanMessageBeDeleted allows it.
-                if(((Folder)_currentSelection).Type == MailFolderTypeUIModel.Deleted)
+                if(_currentSelection is Folder && ((Folder)_currentSelection).Type == MailFolderTypeUIModel.Deleted)
                 {
                     _business.DeleteSelectedMailMessage(((MailMessageListItemUIModel)item.Tag).MailboxMessageId);
                 }
