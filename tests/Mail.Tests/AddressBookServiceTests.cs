@@ -81,6 +81,11 @@ public class AddressBookServiceTests
                 Assert.True(book.ModifyGroupWithinGroup(all.Id.Value, day.Id.Value, ModifyGroupType.Add, john));
                 Assert.Equal(new[] { "/John Doe jdoe@law.ag1.mail", "/Mary Smith msmith@law.ag1.mail", "All Shifts/Mary Smith msmith@law.ag1.mail", "Day Shift/Mary Smith msmith@law.ag1.mail" },
                     book.GetContactByOrgGroupContacts(john).Select(i => i.GroupName + "/" + i.DisplayName + " " + i.AddressURL).OrderBy(i => i, StringComparer.Ordinal));
+
+                // two groups each inside the other: the list is the same
+                Assert.True(book.ModifyGroupWithinGroup(day.Id.Value, all.Id.Value, ModifyGroupType.Add, john));
+                Assert.Equal(new[] { "/John Doe jdoe@law.ag1.mail", "/Mary Smith msmith@law.ag1.mail", "All Shifts/Mary Smith msmith@law.ag1.mail", "Day Shift/Mary Smith msmith@law.ag1.mail" },
+                    book.GetContactByOrgGroupContacts(john).Select(i => i.GroupName + "/" + i.DisplayName + " " + i.AddressURL).OrderBy(i => i, StringComparer.Ordinal));
             }
             finally { book.Abort(); }
         }

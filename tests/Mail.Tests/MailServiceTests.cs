@@ -68,6 +68,9 @@ public class MailServiceTests
                 Assert.Equal(item.MailboxMessageId, mail.SearchMailMessages(search, mary).Single().MailboxMessageId);
                 search.SearchIn = SearchIn.SubjectOnly;
                 Assert.Empty(mail.SearchMailMessages(search, mary));
+                // with no text set, the dates alone find it
+                search = new MailSearchCriteria { StartDate = DateTime.UtcNow.AddDays(-1), SearchIn = SearchIn.SubjectAndBody };
+                Assert.Equal(item.MailboxMessageId, mail.SearchMailMessages(search, mary).Single().MailboxMessageId);
 
                 // read, filed in a new folder, then moved to the trash (once its status is read) and the trash emptied
                 Assert.True(mail.MarkMailRead(item.MailboxMessageId, mary));

@@ -147,7 +147,10 @@ public class SecureMailWindowTests
             Form reply = s.OpenForm("the reply's editor", f => f.GetType().Name == "FloatingMessageEditor");
             Assert.Equal("John Doe <jdoe@law.ag1.mail>; ", On(() => reply.Controls.Find("autoCompleteAddressBarTo", true)[0].Text));
             Assert.Equal("Re: Shift change", On(() => reply.Controls.Find("txtSubject", true)[0].Text));
+            // Dan Doe's address is part of John's: the reply goes to John alone
+            Control editor = (Control)On(() => { Control v = reply.Controls.Find("txtSubject", true)[0]; while (v.GetType().Name != "MessageEditorView") v = v.Parent; return v; });
             Send(s, reply);
+            Assert.Equal(new[] { "jdoe@law.ag1.mail" }, ((MailMessageUIModel)editor.GetType().GetField("_message", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).Recipients.Select(r => r.Url));
             Wait("John gets the reply", () => s.John.GetMailListItems(Inbox(s.John), null, false).Count() == 1);
 
             // a forward's address is completed from the address book as it is typed
@@ -170,7 +173,8 @@ public class SecureMailWindowTests
             On(() => { Click(s, "Shift change"); s.Menu("mnuDelete").PerformClick(); return null; });
             Wait("the message leaves the list", () => (bool)On(() => s.List.Items.Count == 1));
             Assert.Equal("Road closed", On(() => s.List.Items[0].SubItems[1].Text));
-        });
+        }, "INSERT INTO Contact (ContactID, OrganizationID, DisplayName) SELECT 'd0e00000-0000-0000-0000-000000000001', OrganizationID, 'Dan Doe' FROM Organization;" +
+            " INSERT INTO ContactAddress (ContactID, AddressURL, Description) VALUES ('d0e00000-0000-0000-0000-000000000001', 'doe@law.ag1.mail', 'Dan Doe')");
     }
 
     [Fact]
