@@ -84,14 +84,27 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Helpers
 
         public static void SetDataObject(IDataObject dataObject)
         {
+            Exception error = null;
             Thread t = new Thread((ThreadStart)(() =>
             {
-                Clipboard.SetDataObject(dataObject);
+                try
+                {
+                    Clipboard.SetDataObject(dataObject);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
             }));
 
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             t.Join();
+
+            if (error != null)
+            {
+                throw error;
+            }
         }
 
 
