@@ -1722,6 +1722,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
             }
             catch (Exception ex)
             {
+                boolResult = false;
                 LogMessages(TraceEventType.Error, ex.ToString());
             }
             return boolResult;
@@ -1804,6 +1805,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
             }
             catch (Exception ex)
             {
+                boolResult = false;
                 LogMessages(TraceEventType.Error, ex.ToString());
             }
             return boolResult;
@@ -1886,6 +1888,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
             }
             catch (Exception ex)
             {
+                boolResult = false;
                 LogMessages(TraceEventType.Error, ex.ToString());
             }
             return boolResult;
@@ -1968,6 +1971,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.Forms
             }
             catch (Exception ex)
             {
+                boolResult = false;
                 LogMessages(TraceEventType.Error, ex.ToString());
             }
             return boolResult;
