@@ -207,6 +207,14 @@ namespace QuaveVik.Zalvero.State.Interfaces.API.Entry
                 if (traceOn == true)
                     WriteTrace("ProtocolFoxTalk", "Connect", string.Format("{0}", "Request from interface to connect to state"), "Information");
 
+                if (_foxTalkMessageManager != null)
+                {
+                    _foxTalkMessageManager.SocketConnected -= OnSocketConnected;
+                    _foxTalkMessageManager.ReceiveMessageInfo -= OnReceiveMessageInfo;
+                    _foxTalkMessageManager.DoDisconnect();
+                    IsConnected = false;
+                }
+
                 CleanUp();
                 // SetUp must run before DoConnect because it sets the version numbers that
                 // DoConnect is passed.
