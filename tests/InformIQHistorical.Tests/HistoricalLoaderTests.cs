@@ -85,6 +85,14 @@ public class HistoricalLoaderTests
                 Assert.Equal(new[] { "I20-1", "I20-3" }, pending.Select(p => p.Casenumber.Trim()).OrderBy(n => n));
                 string incidentType = ((int)CaseType.Incident).ToString();
                 Assert.All(pending, p => Assert.Equal(new[] { "24", "0", "0", incidentType }, new[] { p.SubmissionType.Trim(), p.TransactionType.Trim(), p.TransactionStatus.Trim(), p.CaseType.Trim() }));
+
+                // A scan that fails partway (here on a malformed incident date) leaves the window to be run again.
+                using (var incidents = new IncidentDALC(sample.Environment.DataFilePath("INCIDENT")))
+                {
+                    var incident = new Incident { IncidentNum = "I20-4", IncidentDate = "2020011X" };
+                    Assert.Equal(BtrStatus.OK, incidents.Insert(ref incident));
+                }
+                Assert.False((bool)Call(form, "CreatePendingIncidentSubmissions", january));
             }
         }
     }

@@ -38,6 +38,10 @@ public class ProtocolFoxTalkTests : IDisposable
         fox.FoxTalkStateAdminMsg += e => events.Add("state " + e.StateReply.VarPortion);
         string disk = string.Join("|", folder, folder, folder + Path.DirectorySeparatorChar, "", "", "", "", "", "", "", folder, "", "", "", "", folder);
         Assert.True(fox.InitSession(disk, "Cmn", false, "TEST", false, true, false, "ID", "AGENCY"));
+        fox.StatusCheck();
+        Assert.True(fox.Connect());
+        Thread.Sleep(3000);
+        // A second Connect replaces the first link: each admin message below arrives once.
         Assert.True(fox.Connect());
         Thread.Sleep(3000);
         string next;
