@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Xml.Linq;
@@ -8,6 +9,7 @@ using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Mps.MDBPoller;
+using QuaveVik.Zalvero.Mps.MDBPoller.Cursors;
 using QuaveVik.Zalvero.Mps.MDBPoller.Serializer;
 using QuaveVik.Zalvero.Mps.MDBPoller.Triggers;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
@@ -64,6 +66,41 @@ public class PollerTests
             XElement call = XDocument.Parse(CallReportHelper.CreateXMLFromCallReport(new CallMDBExtractor(board, new CallDB(board, files.Folder)).GetCallData("C100"))).Root;
             Assert.Equal("1", call.Element("CALLLINKCOUNT").Attribute("Value").Value);
             Assert.Equal("2026000123", call.Element("CALLLINKCOUNT").Element("recCalllink").Element("CONTROLNUM").Attribute("Value").Value);
+        }
+    }
+
+    // The recent-call cursor that the poller walks finds a call of the last hour, its twelve-digit date and time
+    // compared as a number with the cutoff. Its search key takes the short date and time, here in the file's format.
+    [Fact]
+    public void RecentCallCursor_FindsACallOfTheLastHour()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        CultureInfo fileFormat = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        fileFormat.DateTimeFormat.ShortDatePattern = "yyyyMMdd";
+        fileFormat.DateTimeFormat.ShortTimePattern = "HHmm";
+        Thread.CurrentThread.CurrentCulture = fileFormat;
+        try
+        {
+            using (DataFiles files = CadFiles.Create())
+            {
+                DateTime called = DateTime.Now.AddHours(-1);
+                files.Insert("DISPATCH", new Dispatch { CallNum = "C100", CallDate = called.ToString("yyyyMMdd"), CallTime = called.ToString("HHmm"), CallSec = "00", CompleteYN = "Y" });
+                RecentCallCursor cursor = new RecentCallCursor(new EventBoard(), files.Folder);
+                try
+                {
+                    Assert.True(cursor.MoveFirst());
+                    Assert.Equal("C100", cursor.Current.CallNum.Trim());
+                    Assert.True(cursor.IsRecentCall());
+                }
+                finally
+                {
+                    cursor.Dispose();
+                }
+            }
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
         }
     }
 }

@@ -104,4 +104,19 @@ public class ProtocolTTMBTests : IDisposable
         Assert.Equal("sent 41 False", Next());
         Assert.Empty(broker.Received);
     }
+
+    // With nothing listening at the configured address, starting the inbound client reports the failure and returns
+    // false to its caller (085's Connect, which then reports the proxy not opened).
+    [Fact]
+    public void StartingTheInboundClientWithNoBrokerListeningReturnsFalse()
+    {
+        File.WriteAllText(Path.Combine(Path.GetDirectoryName(new Uri(typeof(InboundTTMBProxy).Assembly.CodeBase).LocalPath), "QuaveVik.Zalvero.ProxyEndpointReader.DLL.config"),
+            "<configuration><appSettings><add key=\"ProxyUri\" value=\"net.tcp://127.0.0.1:" + FreePortPair() + "/InboundService\" /><add key=\"ProxyMode\" value=\"None\" /></appSettings></configuration>");
+        using (InboundTTMBProxy proxy = new InboundTTMBProxy())
+        {
+            int reports = 0;
+            proxy.ProxyStatus += (s, e) => { if (++reports > 20) throw new InvalidOperationException("Still reconnecting after 20 reports"); };
+            Assert.False(proxy.DoStartInboundServiceClient());
+        }
+    }
 }
