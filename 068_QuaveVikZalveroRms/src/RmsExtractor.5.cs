@@ -169,20 +169,20 @@ namespace QuaveVik.Zalvero.Rms
                                 victimPerson.BirthYearText = victim.DOB.Substring(0, 4);
                             victimPerson.Age = victim.Age;
 
-                            // A blank or non-numeric age parses to 0. Such a victim is therefore
+                            // A blank or non-numeric age is not known, so such a victim is not
                             // marked juvenile.
                             int personAge;
-                            int.TryParse(victimPerson.Age, out personAge);
+                            bool ageParsed = int.TryParse(victimPerson.Age, out personAge);
                             int juvenileAge;
                             // With no department setting the cutoff is 17, inclusive, so age "17"
                             // is juvenile and "18" is not. A non-numeric setting parses to 0, so
-                            // then only ages of 0 or unparsed ages count as juvenile.
+                            // then only an age of 0 counts as juvenile.
                             if (string.IsNullOrEmpty (_quasaLin.Depart.JuvenileAge))
                                 juvenileAge = 17;
                             else
                                 int.TryParse(_quasaLin.Depart.JuvenileAge, out juvenileAge);
                             
-                            if (personAge <= juvenileAge)
+                            if (ageParsed && personAge <= juvenileAge)
                                 victimPerson.Juvenile = true;
                             else
                                 victimPerson.Juvenile = false;

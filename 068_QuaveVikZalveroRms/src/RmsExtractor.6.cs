@@ -159,7 +159,7 @@ namespace QuaveVik.Zalvero.Rms
                     offender.Runaway = StringHelper.GetBooleanValue(suspect1.RunawayYN);
 
                     // The juvenile flag is derived only when the stored flag is blank. An age that
-                    // does not parse leaves age at 0 and so counts as juvenile. The comparison is
+                    // does not parse is not known and leaves the flag blank. The comparison is
                     // inclusive: with the default threshold of 17, age "17" sets "Y" and age "18"
                     // leaves the flag blank.
                     if (string.IsNullOrEmpty(suspect1.Juvenile))
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Rms
 
                         int juvie;
 
-                        int.TryParse(suspect1.Age, out age);
+                        bool ageParsed = int.TryParse(suspect1.Age, out age);
 
                         if (string.IsNullOrEmpty(_quasaLin.Depart.JuvenileAge))
                         {
@@ -177,12 +177,12 @@ namespace QuaveVik.Zalvero.Rms
                         else
                         {
                             // If the department's juvenile age is set but not numeric, TryParse
-                            // leaves the threshold at 0. Then only an age of 0 or an unparseable
-                            // age counts as juvenile.
+                            // leaves the threshold at 0. Then only an age of 0 counts as
+                            // juvenile.
                             int.TryParse(_quasaLin.Depart.JuvenileAge, out juvie);
                         }
 
-                        if (age <= juvie)
+                        if (ageParsed && age <= juvie)
                         {
                             suspect1.Juvenile = "Y";
                         }
