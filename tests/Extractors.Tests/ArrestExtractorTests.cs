@@ -28,6 +28,13 @@ namespace Extractors.Tests
                     var arrest = new Arrest { ArrestNum = "24A1-00000031-AR", Troop = "SPD", Barracks = "001", ArrestDate = "20240601", ArrestTime = "2210", TypeOfArrest = "O", MANS = "M123" };
                     Assert.Equal(BtrStatus.Ok, dalc.Insert(ref arrest));
                 }
+                // An involved person whose age is not known, and no juvenile flag stored.
+                sample.AddFile<Nms, NmsDALC>("NMS", "SSN");
+                using (var dalc = new PersonsDALC(quasaLin.DataFilePath("PERSONS")))
+                {
+                    var person = new Persons { Casenum = "24A1-00000031-AR", Seq = "001", LastName = "DOE", FirstName = "JOHN" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref person));
+                }
 
                 // As 029's, 141's and 191's export plug-ins call it.
                 ArrestExportReport export;
@@ -43,6 +50,9 @@ namespace Extractors.Tests
                 Assert.Contains("<CaseNumber>24A1-00000031-AR</CaseNumber>", xml);
                 Assert.Contains("<ArrestDate>20240601</ArrestDate>", xml);
                 Assert.Contains("<StateTrackingNumber>M123</StateTrackingNumber>", xml);
+                // The person is extracted, and not counted a juvenile for an unknown age.
+                Assert.Contains("<LastName>DOE</LastName>", xml);
+                Assert.DoesNotContain("<Juvenile>true</Juvenile>", xml);
             }
         }
     }

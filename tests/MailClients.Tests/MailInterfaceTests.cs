@@ -263,3 +263,51 @@ public class MailInterfaceSettingsTests
         }
     }
 }
+
+// 067's socket to the switch (ASCII, STX/ETX frames, as frmMSGInt opens it): two whole frames that come in one read
+// both reach the interface at once, not the second only when more data follows.
+public class MailInterfaceSwitchSocketTests
+{
+    sealed class Frames
+    {
+        public readonly System.Collections.Concurrent.BlockingCollection<string> Got = new System.Collections.Concurrent.BlockingCollection<string>();
+
+        public void On(object sender, EventArgs e)
+        {
+            Got.Add(System.Text.Encoding.ASCII.GetString((byte[])e.GetType().GetProperty("ZALVEROClientDataReceived").GetValue(e)));
+        }
+    }
+
+    [Fact]
+    public void TwoFramesInOneReadAreBothDelivered()
+    {
+        Assembly imsgMail = Assembly.LoadFrom(Path.Combine(MailServer.Root, "067_QuaveVikZalveroMailIMsgMail", "bin", "Debug", "net48", "QuaveVik.Zalvero.Mail.IMsgMail.exe"));
+        Type clientType = imsgMail.GetType("QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket.AsyncClient", true);
+        Type formatType = imsgMail.GetType("QuaveVik.Zalvero.Mail.IMsgMail.ZalveroSocket.DataFormatType", true);
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        try
+        {
+            object client = Activator.CreateInstance(clientType, Enum.Parse(formatType, "ASCII"), "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "\u0002", "\u0003");
+            Frames frames = new Frames();
+            EventInfo received = clientType.GetEvent("ZALVEROSocketDataReceived");
+            received.AddEventHandler(client, Delegate.CreateDelegate(received.EventHandlerType, frames, typeof(Frames).GetMethod("On")));
+            clientType.GetMethod("StartClient").Invoke(client, null);
+            using (TcpClient switchSide = listener.AcceptTcpClient())
+            {
+                byte[] both = System.Text.Encoding.ASCII.GetBytes("\u0002ONE\u0003\u0002TWO\u0003");
+                switchSide.GetStream().Write(both, 0, both.Length);
+                string first, second;
+                Assert.True(frames.Got.TryTake(out first, 10000));
+                Assert.Equal("\u0002ONE\u0003", first);
+                Assert.True(frames.Got.TryTake(out second, 10000), "the second frame was not delivered");
+                Assert.Equal("\u0002TWO\u0003", second);
+                clientType.GetMethod("StopClient").Invoke(client, null);
+            }
+        }
+        finally
+        {
+            listener.Stop();
+        }
+    }
+}

@@ -54,4 +54,22 @@ public class TunnelTests
             client.Kill();
         }
     }
+
+    // A shutdown flag file in CMNData (its .exe.config: the program folder) stops 070 and ends it, so an update can go on.
+    [Fact]
+    public void ShutdownFlagFileEndsTheServer()
+    {
+        string flag = Path.Combine(Root, "070_ZalveroRemoteMessageServerHost", "bin", "Debug", "net48", "imcshut.flg");
+        Process server = Start("070_ZalveroRemoteMessageServerHost", "Zalvero.RemoteMessage.Server.Host.exe", "Type 'Q'");
+        try
+        {
+            File.WriteAllText(flag, "");
+            Assert.True(server.WaitForExit(20000), "the server still runs after the flag file appeared");
+        }
+        finally
+        {
+            File.Delete(flag);
+            if (!server.HasExited) server.Kill();
+        }
+    }
 }
