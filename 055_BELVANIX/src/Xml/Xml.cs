@@ -655,9 +655,8 @@ namespace BELVANIX.Xml
                 }
                 else
                 {
-                    // ToString uses the current culture, which affects how decimals and similar
-                    // values are written.
-                    toReturn.InnerText = converted.ToString();
+                    // Written in the invariant culture, as ConvertToPrimitive reads numbers back.
+                    toReturn.InnerText = System.Convert.ToString(converted, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             else if (!serializer.EnsureSerializer(t).Invoke(toReturn, converted, t, actuallyAllowMultiple, (isRoot ? new Dictionary<string, XmlNode>(branches) : null))
