@@ -428,7 +428,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                 {
                     string msg = "Failed importing file " + filenameOnly
                        + ": Could not move file to Working folder.";
-                    MoveFile(filename, _workFolder, _errorsFolder);
+                    MoveFile(filenameOnly, Path.GetDirectoryName(filename), _errorsFolder);
                     SendNotification(NotificationEventType.Error, msg, NotificationCaseType.NoAction, string.Empty, string.Empty);
                 }
             }
@@ -704,7 +704,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(_errorMessage))
+                        if (!string.IsNullOrEmpty(dataRow.comments.Trim()) && !string.IsNullOrEmpty(_errorMessage))
                         {
                             throw new Exception(_errorMessage);
                         }
@@ -768,6 +768,10 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                             throw new Exception("Failed to save the Poudisp record for '" + poudispRecord.CallNum + "'");
                         }
                     }
+                }
+                else
+                {
+                    throw new Exception(_errorMessage);
                 }
             }
             catch
@@ -1035,6 +1039,10 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
                     callnarrRecord.CreatedID = createdByID;
 
                     callnarrRecord.VarPortion = callDataRow.comments.Trim();
+                }
+                else
+                {
+                    callnarrRecord = null;
                 }
             }
             catch (Exception ex)
