@@ -55,6 +55,16 @@ namespace ImportService.Tests
                 {
                     Assert.Equal("DOE", dalc.GetList(new Callprty { CallNum = "2024-000456" }, 0)[0].LastName.Trim());
                 }
+
+                // A call taken without comments is imported with no narrative.
+                WritePackage(file, "INC01", new DOCROW { master_incident_number = "2024-000458", response_date = "2024-05-02 15:10:00", agency_type = "Police",
+                    problem = "NOISE", caller_name = "JOHN ROE", calltaking_performed_by = "JSMITH" });
+                File.Move(file, Path.Combine(importFolder, "quiet.xml"));
+                Assert.True(Service.Arrives(Path.Combine(importFolder, "Completed", "quiet.xml")));
+                using (var dalc = new CallnarrDALC(sample.Environment.DataFilePath("CALLNARR")))
+                {
+                    Assert.Equal("2024-000456", Assert.Single(dalc.GetList(null, -1)).CallNum.Trim());
+                }
             }
         }
 

@@ -71,6 +71,22 @@ namespace MpsInterfaces.Tests
             Assert.Contains(_service.Received, m => (string)m["path"] == "system/heartbeat");
         }
 
+        // 055's HeartbeatManager: a heartbeat from CADfusion that asks for an answer (a request token) is answered with
+        // that token as the response token, not sent back as a new request.
+        [Fact]
+        public async Task AHeartbeatAskingForAnAnswerIsAnsweredWithItsToken()
+        {
+            var listen = "http://127.0.0.1:" + _listenPort + "/";
+            new AdapterFactory().WithToken("token").WithSecret("secret").WithUri(_service.BaseUrl).WithListenPrefix(listen).Build<PublishingAdapter>();
+
+            await new BELVANIX.REST.Client("token", "secret", listen).SendHeartbeat(new BELVANIX.REST.Models.HeartbeatMessage { RequestToken = "R-77" });
+            Func<bool> answered = () => { lock (_service.Received) return _service.Received.Any(m => (string)m["responseToken"] == "R-77" && m["requestToken"] == null); };
+            for (int i = 0; i < 100 && !answered(); i++)
+                await Task.Delay(100);
+
+            Assert.True(answered());
+        }
+
         // 183 + 108: the Tellus interface (108's definition) reads its connector setting (TELLUSCON, written by
         // the Tellus connector configuration screen) and builds the Tellus adaptor, which connects to CADfusion,
         // polls the CAD files through 023's MDBPoller and pushes the open call and its responder.
