@@ -37,11 +37,22 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void AssemblyInfoReportsItsOwnAssembly()
+        {
+            var core = new AssemblyInfo(typeof(object).Assembly);
+            new AssemblyInfo(typeof(Uri).Assembly);
+
+            Assert.Equal("mscorlib.dll", core.Title);
+            Assert.Equal(typeof(object).Assembly.GetName().Version.ToString(), core.Version);
+        }
+
+        [Fact]
         public void ConvertHelperReadsLooseValues()
         {
             Assert.True(ConvertHelper.Convert2Bool("TRUE"));
             Assert.False(ConvertHelper.Convert2Bool("0"));
             Assert.Null(ConvertHelper.Convert2Bool("2"));
+            Assert.True(ConvertHelper.Convert2Bool(true));   // a database bit value, boxed
             Assert.Equal(new DateTime(2020, 3, 5, 14, 7, 9), ConvertHelper.Convert2DateTime("2020-03-05 14:07:09"));
             Assert.Equal(new DateTime(2020, 1, 1), ConvertHelper.Convert2DateTime("2020"));
             Assert.Null(ConvertHelper.Convert2DateTime("not a date"));
@@ -51,6 +62,8 @@ namespace Data.Tests
             string degrees, minutes, seconds;
             Assert.True(ConvertHelper.ConvertDecimalToSexagesimal("-12.5", out degrees, out minutes, out seconds));
             Assert.Equal("-12 30 0", degrees + " " + minutes + " " + seconds);
+            Assert.True(ConvertHelper.ConvertDecimalToSexagesimal("-0.5", out degrees, out minutes, out seconds));
+            Assert.Equal("-0 30 0", degrees + " " + minutes + " " + seconds);
             Assert.Equal(-40.5m, ConvertHelper.ConvertLatitudeDMSToDecimal(40, 30, 0, "s"));
             Assert.Equal(-73.25m, ConvertHelper.ConvertLongitudeDMSToDecimal(-73, 15));
             Assert.Throws<ArgumentException>(() => ConvertHelper.ConvertLatitudeDMSToDecimal(40, 0, 0, "E"));

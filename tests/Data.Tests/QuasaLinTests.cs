@@ -1,3 +1,4 @@
+using System.IO;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
@@ -26,6 +27,19 @@ namespace Data.Tests
                 Assert.Equal("PA", environment.GetDepartmentState());
                 Assert.False(environment.StatePolice);
                 Assert.Equal("", environment.GetDepartmentBarracks());
+            }
+        }
+
+        [Fact]
+        public void InventoryInstallationStarts()
+        {
+            using (var sample = new TempSample())
+            {
+                // Disk(1) holds INVCTRL and no ARREST: an INV installation, whose COMPANY file has no disk line.
+                foreach (string arrest in Directory.GetFiles(Path.Combine(sample.Folder, "DATA"), "*rrest.ZUR")) File.Delete(arrest);
+                File.WriteAllText(Path.Combine(sample.Folder, "DATA", "invctrl.ZUR"), "");
+
+                Assert.Equal(ZalveroSystem.Inv, new QuasaLin(sample.Folder).CurrentSystem);
             }
         }
 

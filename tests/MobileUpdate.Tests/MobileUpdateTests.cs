@@ -145,6 +145,25 @@ public class MobileUpdateTests : IDisposable
         Assert.Equal("SUCCESS", Update("Agency1").Last());
         Assert.True(File.Exists(Path.Combine(client, "agency.cfg.new")));
     }
+
+    [Fact]
+    public void ServerThatIsDownDoesNotHoldUpOtherConnections()
+    {
+        TcpListener gone = new TcpListener(IPAddress.Loopback, 0);
+        gone.Start();
+        int deadPort = ((IPEndPoint)gone.LocalEndpoint).Port;
+        gone.Stop();
+        Connection dead = new Connection(new Log(), new Crypto(), null);
+        dead.Connect(RegId, "127.0.0.1", deadPort, (msg, state) => { }, (status, state) => { }, null, -1);
+        try
+        {
+            Assert.Equal("SUCCESS", Update("Agency1").Last());
+        }
+        finally
+        {
+            dead.Release();
+        }
+    }
 }
 
 // The rule the sessions rest on: Crypto compresses (zlib), pads and encrypts with the algorithm the client picks
