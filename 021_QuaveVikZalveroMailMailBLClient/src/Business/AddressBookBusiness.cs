@@ -91,6 +91,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business {
         /// </summary>
         private void StartProxy() {
             _reconnectTimer.Enabled = false;
+            _isInReconnect = false;
 
             CloseProxy();
             CreateProxy();
@@ -119,8 +120,8 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business {
         }
 
         protected void OnProxyFaulted(object sender, EventArgs e) {
-            // The flag stays set until OnProxyOpened clears it, so only the first Closed or
-            // Faulted after an open arms the timer.
+            // The flag stays set until OnProxyOpened or StartProxy clears it, so only the first
+            // Closed or Faulted after an open or a rebuild arms the timer.
             if (!_isInReconnect) {
                 _isInReconnect = true;
                 _reconnectTimer.Enabled = true;
