@@ -151,8 +151,53 @@ public class MobileMailTests
                 MobileMessage sent = next(MobileMessageTypes.SendMessage);
                 Assert.Contains("dispatch@agency", sent.Payload);
                 Assert.Contains("Unit 12 clear", sent.Payload);
+
+                // A reply goes to its sender also when the sender is no contact of the personnel list.
+                message = new MailMessageContent
+                {
+                    MailboxMessageId = Guid.NewGuid(), MessageId = Guid.NewGuid(), SubjectText = "Tow on scene", Body = "Truck 4 is at 5th.",
+                    SenderDescription = "County Tow", SenderUrl = "tow@county", SentTimeUTC = DateTime.UtcNow,
+                    MbMessageStatus = MailboxMessageStatusTypeUIModel.Received, Recipients = new RecipientContent[0]
+                };
+                send(new MobileMessage(MobileMessageTypes.MessagesInFolderRefresh)
+                {
+                    Payload = MobileMailBusiness.SerializeObject(new MessagesInFolderContent { MailboxFolderId = inbox, Messages = new[] { message } })
+                });
+                Pump(() => messages.Items.Count == 1 && messages.Items[0].SubItems[1].Text == "Tow on scene");
+                messages.Items[0].Selected = true;
+                Find<ToolStrip>(window.Controls.Find("viewToolbar", true)[0]).Items["Reply"].PerformClick();
+                Pump(() => (editor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FloatingMessageEditor")) != null);
+                ((ToolStrip)editor.Controls.Find("tsMain", true)[0]).Items["stbutSend"].PerformClick();
+                Assert.Contains("tow@county", next(MobileMessageTypes.SendMessage).Payload);
             }
             window.Close();
         });
+    }
+
+    // Two requests that reach the link in one read are both handed on.
+    [Fact]
+    public void TwoMessagesInOneReadAreBothReceived()
+    {
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        IMobileConnection connection = new MailBLClientFactory().NewMobileConnection();
+        connection.IPAddress = IPAddress.Loopback;
+        connection.Port = port;
+        connection.StartOfMessage = Start;
+        connection.EndOfMessage = End;
+        var received = new System.Collections.Concurrent.ConcurrentQueue<MobileMessageTypes>();
+        connection.MessageReceived += (sender, e) => received.Enqueue(e.Message.Type);
+        connection.Start();
+        using (TcpClient peer = new TcpClient())
+        {
+            peer.Connect(IPAddress.Loopback, port);
+            byte[] bytes = Encoding.ASCII.GetBytes(Start + new MobileMessage(MobileMessageTypes.RequestMailboxDefinition).MessageBuffer + End
+                + Start + new MobileMessage(MobileMessageTypes.RequestMessagesInFolder).MessageBuffer + End);
+            peer.GetStream().Write(bytes, 0, bytes.Length);
+            for (int i = 0; i < 100 && received.Count < 2; i++) Thread.Sleep(50);
+            Assert.Equal(new[] { MobileMessageTypes.RequestMailboxDefinition, MobileMessageTypes.RequestMessagesInFolder }, received.ToArray());
+        }
     }
 }
