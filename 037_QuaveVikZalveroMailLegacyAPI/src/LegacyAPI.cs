@@ -66,7 +66,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
                 sb.AppendLine();
                 foreach (DictionaryEntry entry in args)
                 {
-                    sb.AppendLine(string.Format("{0}:{1}", entry.Key.ToString(), entry.Value.ToString()));
+                    sb.AppendLine(string.Format("{0}:{1}", entry.Key, entry.Value));
                 }
 
                 TS.TraceEvent(TraceEventType.Error, 1, string.Format("{0}:{1}  {2}:{3}", "Error Message", ex.Message, "Command Line", sb.ToString()));
