@@ -699,11 +699,11 @@ namespace DorriTor
                             // The prefix marks XML-log entries in the on-screen text.
                             HeadingText = "<XML Log> " + HeadingText;
                             ShowText(HeadingText + "-" + BodyText);
-                            writer.Write("\r\n\r\n==== " + GetDateTime() + " ====\r\n");
-                            writer.Write("============================ " + HeadingText +
-                                         " ===========================\r\n");
-                            writer.Write(BodyText + "\r\n");
-                            writer.Write("=============================================================================\r\n");
+                            writer.Write(("\r\n\r\n==== " + GetDateTime() + " ====\r\n").ToCharArray());
+                            writer.Write(("============================ " + HeadingText +
+                                         " ===========================\r\n").ToCharArray());
+                            writer.Write((BodyText + "\r\n").ToCharArray());
+                            writer.Write("=============================================================================\r\n".ToCharArray());
                         }
                         catch (Exception ex)
                         {
@@ -771,11 +771,11 @@ namespace DorriTor
                             HeadingText = "<Winsock Log> " + HeadingText;
                             ShowText(HeadingText + "-" + BodyText);
 
-                            writer.Write("\r\n\r\n==== " + GetDateTime() + " ====\r\n");
-                            writer.Write("============================ " + HeadingText +
-                                         " ===========================\r\n");
-                            writer.Write(BodyText + "\r\n");
-                            writer.Write("=============================================================================\r\n");
+                            writer.Write(("\r\n\r\n==== " + GetDateTime() + " ====\r\n").ToCharArray());
+                            writer.Write(("============================ " + HeadingText +
+                                         " ===========================\r\n").ToCharArray());
+                            writer.Write((BodyText + "\r\n").ToCharArray());
+                            writer.Write("=============================================================================\r\n".ToCharArray());
                         }
                         catch (Exception ex)
                         {
