@@ -99,6 +99,8 @@ namespace StateGateway.Tests
             {
                 XDocument status = XDocument.Parse(Read(stream, "Access to CJIS is currently unavailable."));
                 Assert.Contains("XYZ999", status.Root.Value);
+                // The error log is plain text: each entry starts with its own line, no length byte before it.
+                Assert.StartsWith("\r\n\r\n==== ", Log(folder, "OBSANOErrorLog.txt", "<ERROR>"));
             });
         }
 
@@ -110,9 +112,30 @@ namespace StateGateway.Tests
             Relay(true, (stream, folder) =>
             {
                 Read(stream, "REG XYZ999 2019 FORD BLUE OWNER DOE JOHN");
-                Assert.Contains("Added to ResultQueue-count-", Log(folder, "CHSBXMLLog.txt", "Added to ResultQueue-count-"));
+                string xmlLog = Log(folder, "CHSBXMLLog.txt", "Added to ResultQueue-count-");
+                Assert.Contains("Added to ResultQueue-count-", xmlLog);
+                Assert.StartsWith("\r\n\r\n==== ", xmlLog);
                 Assert.Contains("Connection to ZALVERO established", Log(folder, "CHSBWSockLog.txt", "Connection to ZALVERO established"));
             });
+        }
+
+        // The gateway's XML check (ValXML) against a schema set that the caller hands in: a whole request is valid, one
+        // without its body is valid and flagged as such, one whose header lacks a child is not.
+        [Fact]
+        public void ValXMLChecksARequestAgainstAGivenSchemaAndFlagsAMissingBody()
+        {
+            const string ns = "http://schemas.example/cjx/1.0";
+            var schemas = new System.Xml.Schema.XmlSchemaSet();
+            schemas.Add(ns, System.Xml.XmlReader.Create(new StringReader("<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema' elementFormDefault='qualified' targetNamespace='" + ns + "'>" +
+                "<xs:element name='CJISRequestTransaction'><xs:complexType><xs:sequence><xs:element name='CJISRequestHeader'><xs:complexType><xs:sequence>" +
+                "<xs:element name='UUID' type='xs:string'/></xs:sequence></xs:complexType></xs:element><xs:element name='CJISRequestBody' type='xs:string'/>" +
+                "</xs:sequence></xs:complexType></xs:element></xs:schema>")));
+            string open = "<CJISRequestTransaction xmlns='" + ns + "'>", header = "<CJISRequestHeader><UUID>U</UUID></CJISRequestHeader>";
+            DorriTor.ValXML check = new DorriTor.ValXML(schemas);
+            Assert.True(check.IsValid(open + header + "<CJISRequestBody>B</CJISRequestBody></CJISRequestTransaction>"), check.Details());
+            Assert.True(check.IsValid(open + header + "</CJISRequestTransaction>"), check.Details());
+            Assert.Equal("True", check.IsMissingBody());
+            Assert.False(check.IsValid(open + "<CJISRequestHeader/><CJISRequestBody>B</CJISRequestBody></CJISRequestTransaction>"));
         }
 
         // A log's text once it holds text (the gateway may still be writing it), or as it stands after 5 s.
