@@ -89,7 +89,7 @@ namespace BELVANIX.REST
 
             if (!string.IsNullOrWhiteSpace(heartbeatEventArgs.Heartbeat.RequestToken))
             {
-                SendHeartbeatResponse(heartbeatEventArgs.Heartbeat.RequestToken);
+                SendHeartbeat(responseToken: heartbeatEventArgs.Heartbeat.RequestToken);
             }
         }
 
@@ -116,23 +116,12 @@ namespace BELVANIX.REST
             SendHeartbeat();
         }
 
-        private void SendHeartbeat(string requestToken = null)
+        private void SendHeartbeat(string requestToken = null, string responseToken = null)
         {
             m_heartbeatClient.SendHeartbeat(new HeartbeatMessage()
             {
                 Status = m_localSystemStatus.ToString(),
-                RequestToken = requestToken
-            }).ContinueWith((antecedentTask) =>
-            {
-                UpdateConnectionStatus(GetConnectionStatusFromHeartbeatResponseTask(antecedentTask));
-            });
-        }
-
-        private void SendHeartbeatResponse(string responseToken)
-        {
-            m_heartbeatClient.SendHeartbeat(new HeartbeatMessage()
-            {
-                Status = m_localSystemStatus.ToString(),
+                RequestToken = requestToken,
                 ResponseToken = responseToken
             }).ContinueWith((antecedentTask) =>
             {
