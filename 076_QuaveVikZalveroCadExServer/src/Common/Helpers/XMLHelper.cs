@@ -703,7 +703,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                 try
                 {
                     if (!NodeIsNull(doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationCountyName")))
-                        fields.Add("LocationCountyName ", doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationCountyName").Value);
+                        fields.Add("LocationCountyName", doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationCountyName").Value);
                 }
                 catch { fields.Add("LocationCountyName", ""); }
 
@@ -711,7 +711,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                 try
                 {
                     if (!NodeIsNull(doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationStateUSPostalServiceCode")))
-                        fields.Add("LocationStateUSPostalServiceCode ", doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationStateUSPostalServiceCode").Value);
+                        fields.Add("LocationStateUSPostalServiceCode", doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationStateUSPostalServiceCode").Value);
                 }
                 catch { fields.Add("LocationStateUSPostalServiceCode", ""); }
 
@@ -719,7 +719,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                 try
                 {
                     if (!NodeIsNull(doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationPostalCode")))
-                        fields.Add("LocationPostalCode ", doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationPostalCode").Value);
+                        fields.Add("LocationPostalCode", doc.Root.Element("Body").Element(nsBody + "PremiseInvolvementQueryRequest").Element(nsExt + "PremiseAddress").Element(nsCore + "StructuredAddress").Element(nsCore + "LocationPostalCode").Value);
                 }
                 catch { fields.Add("LocationPostalCode", ""); }
                 
@@ -1957,37 +1957,37 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                 string longitude = string.Empty;
                 try
                 {
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue")))
                     {
-                        latitude = latitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue").Value;
+                        latitude = latitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue").Value;
                     }
                     // Latitude is stored before longitude is read, so a failure in the longitude
                     // lookups keeps the latitude.
                     fields.Add("Latitude", latitude);
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue")))
                     {
-                        longitude = longitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue").Value;
+                        longitude = longitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceCaller").ElementAt(index).Element(nsExt + "Caller").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue").Value;
                     }
                     fields.Add("Longitude", longitude);
                 }
@@ -2383,35 +2383,35 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                 string longitude = string.Empty;
                 try
                 {
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue")))
                     {
-                        latitude = latitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue").Value;
+                        latitude = latitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue").Value;
                     }
                     fields.Add("Latitude", latitude);
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue")))
                     {
-                        longitude = longitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue").Value;
+                        longitude = longitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceSubject").ElementAt(index).Element(nsExt + "Subject").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue").Value;
                     }
                     fields.Add("Longitude", longitude);
                 }
@@ -2692,35 +2692,35 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                 string longitude = string.Empty;
                 try
                 {
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue")))
                     {
-                        latitude = latitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue").Value;
+                        latitude = latitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue").Value;
                     }
                     fields.Add("Latitude", latitude);
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue")))
                     {
-                        longitude = longitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue").Value;
+                        longitude = longitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceVictim").ElementAt(index).Element(nsExt + "Victim").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue").Value;
                     }
                     fields.Add("Longitude", longitude);
                 }
@@ -3001,35 +3001,35 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                 string longitude = string.Empty;
                 try
                 {
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue")))
                     {
-                        latitude = latitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue").Value;
+                        latitude = latitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Latitude").Element(nsCore + "AngularSecondValue").Value;
                     }
                     fields.Add("Latitude", latitude);
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue")))
                     {
-                        longitude = longitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue").Value;
+                        longitude = longitude + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsCore + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(nsRoot + "ClosedCallForService").Elements(nsExt + "CallForServiceWitness").ElementAt(index).Element(nsExt + "Witness").Element(nsExt + "PersonAddress").Element(nsExt + "LocationCoordinates").Element(nsExt + "Longitude").Element(nsCore + "AngularSecondValue").Value;
                     }
                     fields.Add("Longitude", longitude);
                 }
