@@ -107,6 +107,13 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.TcpClient
                             _clientSocket.BeginSend(byteData, 0, byteData.Length, SocketFlags.None, SendCallback, _clientSocket);
                         }
                         break;
+                    case DataFormatType.HEX:
+                        {
+                            byte[] byteData = HexToByteArray(data);
+                            SentPacket = data;
+                            _clientSocket.BeginSend(byteData, 0, byteData.Length, SocketFlags.None, SendCallback, _clientSocket);
+                        }
+                        break;
                     case DataFormatType.BYTE:
                         {
                             byte[] byteData = new UnicodeEncoding(false, false).GetBytes(data);
@@ -266,6 +273,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.TcpClient
         {
             try
             {
+                _connectDone.Reset();
                 IPAddress[] addressList = Dns.GetHostEntry(hostName).AddressList;
 
                 _remoteEndPoint = new IPEndPoint(addressList[addressList.Length - 1], port);
@@ -293,6 +301,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.TcpClient
         {
             try
             {
+                _connectDone.Reset();
                 _remoteEndPoint = new IPEndPoint(IPAddress.Parse(iPAddress), port);
                 _clientSocket = new Socket(_remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
 
