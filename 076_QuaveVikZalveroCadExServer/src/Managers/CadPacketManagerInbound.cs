@@ -803,10 +803,10 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
                         //Grab jurisdiction from the Message
                         string jurisdictionValue = xdmessage.Root.Element("DispatchRec").Element("JURISDICTION").Attribute("Value").Value;
 
-                        // Location comes from the database, keyed by the header jurisdiction. A
+                        // Location comes from the database, keyed by the message jurisdiction. A
                         // key that is not returned leaves the matching element with an empty
                         // Value.
-                        foreach (KeyValuePair<string, string> kvp in dbHelper.GetCityStateZipCounty(jurisdiction))
+                        foreach (KeyValuePair<string, string> kvp in dbHelper.GetCityStateZipCounty(jurisdictionValue))
                         {
                             switch (kvp.Key.ToString().Trim())
                             {
