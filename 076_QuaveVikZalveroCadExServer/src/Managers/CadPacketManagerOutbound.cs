@@ -395,14 +395,12 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
                                 if (!string.IsNullOrEmpty(responderDataFromDb))
                                 {
                                     docSource = XDocument.Parse(ackResponderPacket);
-                                    // Each configured node name must exist under CurInfoRec in
-                                    // both copies, because Remove on a missing element throws; the
-                                    // catch below then logs it, and the packet is neither stored
-                                    // nor sent.
-                                    _responderNodeList.ForEach(n => docSource.Root.Element("CurInfoRec").Element(n).Remove());
+                                    // A configured node name that is missing under CurInfoRec in
+                                    // either copy is simply skipped.
+                                    _responderNodeList.ForEach(n => docSource.Root.Element("CurInfoRec").Elements(n).Take(1).Remove());
 
                                     docTarget = XDocument.Parse(responderDataFromDb);
-                                    _responderNodeList.ForEach(n => docTarget.Root.Element("CurInfoRec").Element(n).Remove());
+                                    _responderNodeList.ForEach(n => docTarget.Root.Element("CurInfoRec").Elements(n).Take(1).Remove());
 
                                     XmlDiff xmlDiff = new XmlDiff(_options);
                                     xmlDiff.Algorithm = _algorithm;
