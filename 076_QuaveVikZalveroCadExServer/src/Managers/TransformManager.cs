@@ -217,7 +217,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
                             string[] namesArray = personName.Split(new char[] { ' ' });
                             firstname = namesArray[1];
                             lastname = namesArray[0];
-                            middlename = namesArray[2];
+                            middlename = namesArray.Length > 2 ? namesArray[2] : string.Empty;
                         }
                         docCurrent.Root.Add(new XElement("RESPONDERNAME"));
                         docCurrent.Root.Element("RESPONDERNAME").Add(new XElement("FIRSTNAME", new XAttribute("Value", firstname)));
@@ -444,7 +444,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
                                                     {
                                                         //CURRENT_FIRE_UNIT
                                                     }
-                                                    docCurrent.Root.Element("CurInfoRec").Element("EventNumber").Attribute("Value").SetValue(callNumber);
+                                                    element.Element(element.Element("CurInfoRec").HasElements ? "CurInfoRec" : "FireInfoRec").Element("EventNumber").Attribute("Value").SetValue(callNumber);
                                                     #endregion Fire
                                                 }
                                                 else
@@ -466,7 +466,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
                                         if (responder != null)
                                         {
                                             SerMDBResponder responderX;
-                                            var key = responder.Element(responder.Element("RESPONDERTABLE").Attribute("Value").Value).Element("RESPONDERUNIQUE").Attribute("Value").Value;
+                                            var key = responder.Element(GetResponderRecName(responder.Element("RESPONDERTABLE").Attribute("Value").Value)).Element("RESPONDERUNIQUE").Attribute("Value").Value;
                                             if (responderList.TryGetValue(key, out responderX))
                                             {
                                                 #region CadOnline 11.8 DataXml Keyword is Leveraged to Determine Responder Mobility
@@ -502,10 +502,10 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
                                             if (rdr != null)
                                             {
                                                 SerMDBResponder responderX;
-                                                var key = rdr.Element(rdr.Element("RESPONDERTABLE").Attribute("Value").Value).Element("RESPONDERUNIQUE").Attribute("Value").Value;
-                                                if (responderList.TryGetValue(key, out responderX))
+                                                var key = rdr.Element(GetResponderRecName(rdr.Element("RESPONDERTABLE").Attribute("Value").Value)).Element("RESPONDERUNIQUE").Attribute("Value").Value;
+                                                if (responderList.TryGetValue(key, out responderX) && "" == responderX.Guid)
                                                 {
-                                                    rdr.Element(rdr.Element("RESPONDERTABLE").Attribute("Value").Value).Element("DATAXML").Value = string.Empty;
+                                                    rdr.Element(GetResponderRecName(rdr.Element("RESPONDERTABLE").Attribute("Value").Value)).Element("DATAXML").Value = string.Empty;
                                                 }
                                             }
                                         }
@@ -514,7 +514,8 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
                             }
                         }
 
-                        callNumber = docCurrent.Root.Element("DataArea").Element("CurInfoRec").Element("EventNumber").Attribute("Value").Value;
+                        XElement curEventNumber = docCurrent.Root.Element("DataArea").Element("CurInfoRec").Element("EventNumber");
+                        callNumber = curEventNumber != null ? curEventNumber.Attribute("Value").Value : string.Empty;
                         if (string.IsNullOrEmpty((callNumber)))
                         {
                             callNumber = docCurrent.Root.Element("DataArea").Element("FireInfoRec").Element("EventNumber").Attribute("Value").Value;
@@ -592,6 +593,19 @@ namespace QuaveVik.Zalvero.CadEx.Server.Managers
             {
                 _traceLogSource.TraceEvent(TraceEventType.Error, 1, "{0}:{1}  {2}:{3}  {4}:{5}", "ClassName", "TransformManager", "MethodName", "GetTransformedXML", "Exception", ex.Message);
                 return (string.Empty);
+            }
+        }
+
+        private static string GetResponderRecName(string responderTable)
+        {
+            switch (responderTable)
+            {
+                case "1":
+                    return "CurInfoRec";
+                case "2":
+                    return "FireInfoRec";
+                default:
+                    return responderTable;
             }
         }
 
