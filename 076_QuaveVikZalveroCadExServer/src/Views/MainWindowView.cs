@@ -554,6 +554,13 @@ namespace QuaveVik.Zalvero.CadEx.Server.Views
             ToggleStartStop(true);
             StartServer();
 
+            if (this.Text != "MelmeDor Server - Started")
+            {
+                StopServer();
+                ToggleStartStop(false);
+                return;
+            }
+
             if (_interfacePoller != null)
             {
                 _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.ACTIVE);
