@@ -96,13 +96,13 @@ namespace QuaveVik.Zalvero.Common.About.Popups
             try
             {
                 Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
-                // Marked handled only after the start succeeds. A failure is rethrown, wrapped
+                // Marked handled only after the start succeeds. A failure is shown to the user
                 // with a message.
                 e.Handled = true;
             }
             catch (Exception ex)
             {
-                throw new Exception("Default mail client could not be started.", ex);
+                MessageBox.Show(this, "Default mail client could not be started.\n" + ex.Message);
             }
         }
 
@@ -118,7 +118,7 @@ namespace QuaveVik.Zalvero.Common.About.Popups
             }
             catch (Exception ex)
             {
-                throw new Exception("Could not start default browser application.", ex);
+                MessageBox.Show(this, "Could not start default browser application.\n" + ex.Message);
             }
         }
 
