@@ -68,6 +68,7 @@ namespace QuaveVik.Zalvero.DataObjects
     /// <summary>
     /// The InmateRestriction class will contain a list of restrictions associated with the inmate data object
     /// </summary>
+    [Serializable]
     public class InmateRestriction : DataObject, IDisposable
     {
         #region Private variables
