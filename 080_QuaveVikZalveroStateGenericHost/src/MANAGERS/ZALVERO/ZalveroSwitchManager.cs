@@ -554,6 +554,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MANAGERS.ZALVERO
                 // This is cleared before Disconnect so that the disconnected event does not re-arm
                 // the retry timer during a requested shutdown.
                 _isStartUp = false;
+                EnableRetryTimer(false);
 
                 if(_tcpClient != null)
                 {
