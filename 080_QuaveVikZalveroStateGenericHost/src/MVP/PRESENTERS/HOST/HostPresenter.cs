@@ -188,7 +188,8 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.PRESENTERS.HOST
             {
                 // Errors from the service or the path helper are reported at Error level through
                 // the board.
-                _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Initialize - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                if (_eventBoard != null)
+                    _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Initialize - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
             }
         }
 
@@ -224,7 +225,8 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.PRESENTERS.HOST
             }
             catch (Exception ex)
             {
-                _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Model_PropertyChanged - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                if (_eventBoard != null)
+                    _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Model_PropertyChanged - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
             }
         }
 
