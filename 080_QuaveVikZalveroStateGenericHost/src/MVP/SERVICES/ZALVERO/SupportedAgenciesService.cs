@@ -325,7 +325,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.SERVICES.ZALVERO
                         // On an RMS host no depart file is loaded for an "E" row.
                         if (_utils.GetSystem().ToUpper() != "RMS")
                         {
-                            if (_utils.QuasaLin.Disk(10).ToUpper() != this._oldDepartFilePath.ToUpper())
+                            if (sPath.ToUpper() != this._oldDepartFilePath.ToUpper())
                             {
                                 oldDepartStringMethod.tClearRec();
                                 sFilePathFMS = this._oldDepartFilePath;
