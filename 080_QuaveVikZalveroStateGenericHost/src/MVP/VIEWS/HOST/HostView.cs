@@ -116,12 +116,21 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
 
             foreach (var process in System.Diagnostics.Process.GetProcessesByName(currentProcess.ProcessName))
             {
-                if ((process.Id != currentProcess.Id) &&
-                    (process.MainModule.FileName.ToLower().Equals(currentProcess.MainModule.FileName.ToLower())))
+                try
                 {
-                    SetForegroundWindow(process.MainWindowHandle);
+                    if ((process.Id != currentProcess.Id) &&
+                        (process.MainModule.FileName.ToLower().Equals(currentProcess.MainModule.FileName.ToLower())))
+                    {
+                        SetForegroundWindow(process.MainWindowHandle);
 
-                    return true;
+                        return true;
+                    }
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
 
@@ -264,10 +273,10 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
                     SetupHostPresenterEmpty();
                 }
 
-                if (_interfacePoller != null)
+                if (_interfacePoller != null && !_isRunning)
                 {
-                    // Runs after either setup, so this is the last status the constructor posts,
-                    // after any status set by auto start.
+                    // Runs after either setup; it posts Stopped unless auto start left the
+                    // interface running.
                     _interfacePoller.SetInterfaceStatusOutsideTimer(enInterfaceStatus.Stopped);
                 }
             }
@@ -1549,7 +1558,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
         {
             if (tabControlPerformConfig.SelectedTab == tabPageMsgSwitchStateHit)
             {
-                if (_stateHitView.DefaultsUsed)
+                if (_stateHitView != null && _stateHitView.DefaultsUsed)
                 {
                     if (MessageBox.Show("You have not saved these hit definitions\nDo you wish to save them now?", "Defaults Not Saved", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
@@ -1563,7 +1572,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
             }
             else if (tabControlPerformConfig.SelectedTab == tabPageMsgSwitchNcicHit)
             {
-                if (_ncicHitView.DefaultsUsed)
+                if (_ncicHitView != null && _ncicHitView.DefaultsUsed)
                 {
                     if (MessageBox.Show("You have not saved these hit definitions\nDo you wish to save them now?", "Defaults Not Saved", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
@@ -1586,7 +1595,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.HOST
         {
             if (tabControlPerformConfig.SelectedTab == tabPageMsgSwitchNcicHit)
             {
-                if (_ncicHitView.DefaultsUsed)
+                if (_ncicHitView != null && _ncicHitView.DefaultsUsed)
                 {
                     if (MessageBox.Show("You have not saved these hit definitions\nDo you wish to save them now?", "Defaults Not Saved", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
