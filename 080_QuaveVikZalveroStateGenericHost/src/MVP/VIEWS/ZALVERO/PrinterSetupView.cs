@@ -337,9 +337,8 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
             get { return multiAgency; }
             set
             {
-                ExecuteSecure(() => multiAgency = value);
-                multiColumnComboBoxAgencyList.Visible = multiAgency;
-                label6.Visible = multiAgency;
+                multiAgency = value;
+                ExecuteSecure(() => { multiColumnComboBoxAgencyList.Visible = value; label6.Visible = value; });
             }
         }
 
@@ -512,9 +511,10 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
         private void LoadPrintersRecords()
         {
 
-            var i = 0;
-            while (i < printers.Count)
+            var k = 0;
+            while (k < printers.Count)
             {
+                var i = k;
                 switch (i)
                 {
                     case 0:
@@ -559,7 +559,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
                         break;
 
                 }
-                i += 1;
+                k += 1;
             }
         }
 
