@@ -361,9 +361,8 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO {
             if (_suppressEvents) {
                 return;
             }
-            // Each selected item flips the edit state and overwrites the text boxes. With several
-            // rows selected, the last one wins and the final mode depends on how many were
-            // selected.
+            // Each selected item puts the view in edit mode and overwrites the text boxes. With
+            // several rows selected, the last one wins.
             ListView.SelectedListViewItemCollection selections = listViewIdentifier.SelectedItems;
             if (selections != null) {
                 foreach (ListViewItem item in selections) {
@@ -375,7 +374,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO {
                         ToggleButtons(_isEnabled);
                     }
                     else if (_isEnabled) {
-                        _isEnabled = false;
+                        _isEnabled = true;
                         ToggleButtons(_isEnabled);
                     }
 
