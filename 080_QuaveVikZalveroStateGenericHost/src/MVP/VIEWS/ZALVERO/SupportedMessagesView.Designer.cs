@@ -218,11 +218,6 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
                         _isEnabled = true;
                         ToggleButtons(_isEnabled);
                     }
-                    else if (_isEnabled)
-                    {
-                        _isEnabled = false;
-                        ToggleButtons(_isEnabled);
-                    }
                 }
             }
         }
