@@ -255,15 +255,15 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
                 switch (value.Trim().ToUpper())
                 {
                     case "CONNECTED":
-                        // Hides only from the Normal state. On disconnect it shows again only if
-                        // the window is not in the Normal state, such as when minimized.
+                        // Hides only from the Normal state. On disconnect it shows again if the
+                        // window is hidden or not in the Normal state, such as when minimized.
                         if( ( _mainWindowHandle != null ) && ( _mainWindowHandle.WindowState == FormWindowState.Normal ) )
                         {
                             ExecuteSecure( () => _mainWindowHandle.Hide() );
                         }
                         break;
                     case "DISCONNECTED":
-                        if( ( _mainWindowHandle != null ) && ( _mainWindowHandle.WindowState != FormWindowState.Normal ) )
+                        if( ( _mainWindowHandle != null ) && ( !_mainWindowHandle.Visible || _mainWindowHandle.WindowState != FormWindowState.Normal ) )
                         {
                             ExecuteSecure( () => _mainWindowHandle.Show() );
                         }
@@ -416,8 +416,17 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
             _isDirty = false;
             EnableDisableSaveCancelButton(_isDirty);
             // Reloads the presenter's state first, then reapplies the last recorded server ID.
-            _presenter.Initialize();
-            _presenter.OnMsgServerIDSelectedChanged(_currentlySelectedServerID);
+            var wasSuppressed = _suppressEvents;
+            _suppressEvents = true;
+            try
+            {
+                _presenter.Initialize();
+                _presenter.OnMsgServerIDSelectedChanged(_currentlySelectedServerID);
+            }
+            finally
+            {
+                _suppressEvents = wasSuppressed;
+            }
         }
 
         private void EnableDisableSaveCancelButton(bool isDirty)
