@@ -86,6 +86,15 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
             {
                 IPAddress ip;
                 bool isValidIP = IPAddress.TryParse(hostName, out ip);
+                if (!isValidIP)
+                {
+                    IPAddress[] addresses = Dns.GetHostAddresses(hostName);
+                    if (addresses.Length > 0)
+                    {
+                        ip = addresses[0];
+                        isValidIP = true;
+                    }
+                }
                 if (isValidIP)
                 {
                     _remoteEndPoint = new IPEndPoint(ip, port);
@@ -96,6 +105,8 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
                     _clientSocket.LingerState = _lingerOption;
 
                     if (_traceOn) _eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "Connect", "Connecting to RemoteEndPoint by Hostname: " + _remoteEndPoint.ToString(), TraceLevel.Info));
+
+                    _connectDone.Reset();
 
                     _clientSocket.BeginConnect(_remoteEndPoint, new AsyncCallback(ConnectCallback), _clientSocket);
 
@@ -149,6 +160,8 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
                     _clientSocket.LingerState = _lingerOption;
 
                     if (_traceOn) _eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "Connect", "Connecting to RemoteEndPoint by IP: " + _remoteEndPoint.ToString(), TraceLevel.Info));
+
+                    _connectDone.Reset();
 
                     _clientSocket.BeginConnect(_remoteEndPoint, new AsyncCallback(ConnectCallback), _clientSocket);
 
