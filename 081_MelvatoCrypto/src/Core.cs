@@ -193,7 +193,7 @@ namespace Melvato.Crypto
                     // passphrase is rejected without running the cipher. A mismatch throws before
                     // the overwrite below, so the caller's passphrase array is left unchanged in
                     // that case.
-                    if (!encryptedPayloadHash.SequenceEqual(hashBytes))
+                    if (!FixedTimeEquals(encryptedPayloadHash, hashBytes))
                     {
                         throw new CryptographicException("Calculated HMAC-SHA-256 hash does not match the encrypted messages hash");
                     }
@@ -278,6 +278,19 @@ namespace Melvato.Crypto
 
             Buffer.BlockCopy(key, 0, aesKey, 0, 32);
             Buffer.BlockCopy(key, 32, hmacKey, 0, 32);
+        }
+
+        /// <summary>
+        /// Compares two byte arrays in time that depends only on their length, not their contents.
+        /// </summary>
+        private static bool FixedTimeEquals(byte[] left, byte[] right)
+        {
+            if (left.Length != right.Length)
+                return false;
+            int difference = 0;
+            for (int i = 0; i < left.Length; i++)
+                difference |= left[i] ^ right[i];
+            return difference == 0;
         }
 
         private static void ValidateFileEncryptionKey(byte[] key)
