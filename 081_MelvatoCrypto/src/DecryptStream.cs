@@ -86,6 +86,16 @@ namespace Melvato.Crypto
             _rsa = null;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
         public override void Flush()
         {
             _wrappedStream.Flush();
