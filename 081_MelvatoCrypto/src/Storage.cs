@@ -21,7 +21,7 @@ namespace Melvato.Crypto
         /// </summary>
         public static byte[] CalculateChecksum(string filePath)
         {
-            using (FileStream stream = new FileStream(filePath, FileMode.Open))
+            using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 return CalculateChecksum(stream);
             }
