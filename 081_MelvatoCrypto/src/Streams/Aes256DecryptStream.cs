@@ -98,7 +98,17 @@ namespace Melvato.Crypto.Streams
 
             // BlockSize is 128 bits, so the IV prefix is 16 bytes.
             byte[] ivPrefix = new byte[_encryptionAlgorithm.BlockSize / 8];
-            _underlyingStream.Read(ivPrefix, 0, _encryptionAlgorithm.BlockSize / 8);
+            int ivRead = 0;
+            while (ivRead < ivPrefix.Length)
+            {
+                int n = _underlyingStream.Read(ivPrefix, ivRead, ivPrefix.Length - ivRead);
+                if (n <= 0)
+                {
+                    break;
+                }
+
+                ivRead += n;
+            }
 
             _encryptionAlgorithm.IV = ivPrefix;
             _streamMode = mode;
