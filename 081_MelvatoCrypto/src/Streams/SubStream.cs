@@ -58,6 +58,8 @@ namespace Melvato.Crypto.Streams
 					{
 						throw new IndexOutOfRangeException();
 					}
+					offset += _length;
+					origin = SeekOrigin.Begin;
 					break;
 			}
 
