@@ -126,8 +126,6 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON
             _stQryReq = new StQryReq();
             try
             {
-                _stQryReqDal = new StQryReqDALC(_utils.QuasaLin.DataFilePath("STQRYREQ"), "ZALVERO", true);
-                _stQryReq = new StQryReq();
                 // Walks each calendar day from StartDate to EndDate inclusive, comparing dates
                 // only. For example, the 3rd at 23:00 to the 5th at 01:00 covers three days. If
                 // EndDate is before StartDate, no day is searched.
@@ -171,6 +169,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON
             {
                 if (_stQryReqDal != null)
                 {
+                    _stQryReqDal.Dispose();
                     _stQryReqDal = null;
                 }
                 if (_stQryReq != null)
@@ -233,10 +232,12 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON
             {
                 if (_stQryRspDal != null)
                 {
+                    _stQryRspDal.Dispose();
                     _stQryRspDal = null;
                 }
                 if (_stQryReqDal != null)
                 {
+                    _stQryReqDal.Dispose();
                     _stQryReqDal = null;
                 }
                 if (_stQryRsp != null)
