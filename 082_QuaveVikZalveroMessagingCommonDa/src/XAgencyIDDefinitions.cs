@@ -51,17 +51,16 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON
                                 {
                                     if (matchCode)
                                     {
-                                        // Compares the ID prefix ignoring case. Substring throws
-                                        // if a stored value is shorter than matchID, and nothing
-                                        // here catches that.
-                                        if (string.Compare(rec.XAID.Substring(0, matchID.Length), matchID, true) == 0) match = true;
+                                        // Compares the ID prefix ignoring case. A stored value
+                                        // shorter than matchID does not match.
+                                        if (rec.XAID.Length >= matchID.Length && string.Compare(rec.XAID.Substring(0, matchID.Length), matchID, true) == 0) match = true;
                                     }
                                     else
                                     {
                                         // Compares the upper-cased description, so matchID must be
                                         // upper case. For example, "AB" matches "Abcdef", but "ab"
                                         // does not.
-                                        if (string.Compare(rec.XAIDDesc.ToUpper().Substring(0, matchID.Length), matchID) == 0) match = true;
+                                        if (rec.XAIDDesc.Length >= matchID.Length && string.Compare(rec.XAIDDesc.ToUpper().Substring(0, matchID.Length), matchID) == 0) match = true;
                                     }
                                 }
                                 else
