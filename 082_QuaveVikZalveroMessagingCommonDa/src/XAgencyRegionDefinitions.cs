@@ -49,15 +49,15 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON
                                 {
                                     if (matchCode)
                                     {
-                                        // Compares the region ID prefix ignoring case. Substring
-                                        // throws when a stored value is shorter than matchID.
-                                        if (string.Compare(rec.XARegionID.Substring(0, matchID.Length), matchID, true) == 0) match = true;
+                                        // Compares the region ID prefix ignoring case. A stored
+                                        // value shorter than matchID does not match.
+                                        if (rec.XARegionID.Length >= matchID.Length && string.Compare(rec.XARegionID.Substring(0, matchID.Length), matchID, true) == 0) match = true;
                                     }
                                     else
                                     {
                                         // Compares the upper-cased description, so only an
                                         // upper-case matchID can match.
-                                        if (string.Compare(rec.XARegionDesc.ToUpper().Substring(0, matchID.Length), matchID) == 0) match = true;
+                                        if (rec.XARegionDesc.ToUpper().Length >= matchID.Length && string.Compare(rec.XARegionDesc.ToUpper().Substring(0, matchID.Length), matchID) == 0) match = true;
                                     }
                                 }
                                 else
