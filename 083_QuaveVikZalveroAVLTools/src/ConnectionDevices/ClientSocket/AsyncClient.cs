@@ -464,6 +464,9 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ClientSocket
                 // another receive.
                 if (bytesRead > 0)
                 {
+                    string strFrame = null;
+                    lock (_localMessageCopy)
+                    {
                     // There might be more data, so store the data received so far.
                     _localMessageCopy.Append(Encoding.ASCII.GetString(socketData.buffer,0, bytesRead));
 
@@ -481,11 +484,15 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ClientSocket
                     if (startPos >= 0 && endPos > 0)
                     {
                         // get the message between the end and start 
-                        string strFrame = _localMessageCopy.ToString().Substring(startPos, endPos + msgEndDelim.Length - startPos);
+                        strFrame = _localMessageCopy.ToString().Substring(startPos, endPos + msgEndDelim.Length - startPos);
 
                         // remove the obtained message from message copy
                         _localMessageCopy.Remove(0, endPos + msgEndDelim.Length);
+                    }
+                    }
 
+                    if (strFrame != null)
+                    {
                         content = strFrame;
 
                         GetMessage(content);
@@ -497,6 +504,8 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ClientSocket
                 else
                 {
                     // send whatever left in the copy string to render>
+                    lock (_localMessageCopy)
+                    {
                     if (_localMessageCopy.Length > 1)
                     {
                         // copy from local copy
@@ -504,7 +513,11 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ClientSocket
 
                         // remove from local copy
                         _localMessageCopy.Remove(0, _localMessageCopy.Length - 1);
+                    }
+                    }
 
+                    if (content.Length > 1)
+                    {
                         // send this message to server
                         GetMessage(content);
                     
