@@ -221,6 +221,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.SerialPort
             //create a byte array the length of the 
             //divided by 2 (Hex is 2 characters in length)
             msg = msg.Replace(" ", "");
+            if (msg.Length % 2 != 0) throw new FormatException("Hex string must contain an even number of digits.");
             byte[] comBuffer = new byte[msg.Length / 2];
             for (int i = 0; i < msg.Length; i += 2)
             {
