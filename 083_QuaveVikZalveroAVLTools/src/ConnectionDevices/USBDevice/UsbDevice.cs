@@ -34,10 +34,9 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.USBDevice
         private FileStream fileStreamDeviceData;
         private bool transferInProgress;
         /// <summary>
-        /// This field is static, so every UsbDevice shares it. Each constructor replaces it with a
-        /// new timer.
+        /// Each UsbDevice has its own timer, created by its constructor.
         /// </summary>
-        private static System.Timers.Timer _continuousDataCollect ;
+        private System.Timers.Timer _continuousDataCollect ;
         string vendorID;
         string productID;
         Guid hidGUID;
@@ -186,6 +185,9 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.USBDevice
             {
                 if (!hidHandle.IsInvalid)
                 {
+                    if (_continuousDataCollect != null) _continuousDataCollect.Enabled = false;
+                    if (fileStreamDeviceData != null) fileStreamDeviceData.Dispose();
+                    hidHandle.Close();
                     AvlUsbDevice.CloseCommunications();
                     OnDisplayData(AvlUsbDevice, MessageType.Close, string.Format("Close"));
                 }
@@ -345,9 +347,8 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.USBDevice
         }
 
         /// <summary>
-        /// Completion callback for BeginRead. transferInProgress is cleared only when EndRead and
-        /// the display succeed; after an exception it stays true, and later ticks start no new
-        /// read.
+        /// Completion callback for BeginRead. transferInProgress is cleared after the display
+        /// and also after an exception, so later ticks can start a new read.
         /// </summary>
         private void GetInputReportData(IAsyncResult ar)
         {
@@ -372,6 +373,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.USBDevice
             }
             catch (Exception ioe)
             {
+                transferInProgress = false;
                 OnDisplayData(AvlUsbDevice, MessageType.Error, string.Format("error {0}", ioe.Message));
             }
         }
