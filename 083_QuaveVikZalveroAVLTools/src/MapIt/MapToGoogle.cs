@@ -453,8 +453,8 @@ namespace QuaveVik.Zalvero.AVL.Tools.MapIt
         /// </summary>
         private string MakeAddressHTMLFriendly(string Addr)
         {
-            Addr = Addr.Replace("'", "&apos");
             Addr = Addr.Replace("&", "&amp");
+            Addr = Addr.Replace("'", "&apos");
             Addr = Addr.Replace("<", "&lt");
             Addr = Addr.Replace(">", "&gt");
             Addr = Addr.Replace("º", "&deg;");
@@ -585,6 +585,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.MapIt
 
             // The one-minute timer is started before navigation, so the loading frame is hidden
             // even if nothing else hides it.
+            _browserTimer.SynchronizingObject = mWBGoogle;
             _browserTimer.Enabled = true;
 
             // mCmnPath must end with a path separator. "C:\App\" gives
@@ -763,7 +764,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.MapIt
             // this works almost a combination because we want to have the color and the shape
             // right there in a dictionary. So we can color and shape individually or together
 
-            string colorNShape = Color + Shape;
+            string colorNShape = Shape == "AROF" ? Shape : Color + Shape;
             string rtnIconPath = "";
             // Custom icons use this base plus "/"; the stock map icon sets use IconPath and
             // IconPath2.
@@ -772,8 +773,8 @@ namespace QuaveVik.Zalvero.AVL.Tools.MapIt
             string IconPath = @"http://maps.google.com/mapfiles/ms/micons/";
             string IconPath2 = @"http://maps.google.com/mapfiles/kml/paddle/";
 
-            // The key is Color and Shape joined and compared case-sensitively, so ("Red",
-            // "Pushpin") matches "RedPushpin". Unknown combinations fall through to the default
+            // The key is Color and Shape joined (or just "AROF" for that shape) and compared
+            // case-sensitively, so ("Red", "Pushpin") matches "RedPushpin". Unknown combinations fall through to the default
             // pink icon.
             switch (colorNShape)
             {
@@ -987,7 +988,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.MapIt
                     }
                 case "CallP3Previous":
                     {
-                        return rtnIconPath + sDelimitedPath + "CallP2Previous.png";
+                        return rtnIconPath + sDelimitedPath + "CallP3Previous.png";
                     }
                 case "CallP3Pending":
                     {
@@ -1147,7 +1148,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.MapIt
                     }
                 case "AROF":
                     {
-                        // This case is reached only when Color and Shape together spell "AROF".
+                        // This case is reached when Shape is "AROF".
                         // The returned file is named after Color as given.
                         string key = Color.ToUpper();
 
@@ -1411,7 +1412,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.MapIt
         }
 
         /// <summary>
-        /// System.Timers raises Elapsed on a thread-pool thread, not the form's thread.
+        /// Elapsed is raised on the browser's thread through the timer's SynchronizingObject.
         /// </summary>
         private void OnBrowserTimerTick(object source, ElapsedEventArgs e)
         {
