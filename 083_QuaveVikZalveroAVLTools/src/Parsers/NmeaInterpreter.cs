@@ -284,9 +284,14 @@ namespace QuaveVik.Zalvero.AVL.Tools.Parsers
             string[] words = GetWords(sentence);
 
             #region Status
-            // Any status other than A returns before any event. An empty status is let through.
+            // Any status other than A returns before position, time, speed or course, and V raises
+            // FixLost first. An empty status is let through.
             if (!string.IsNullOrEmpty(words[2]) && words[2].Trim() != "A")
             {
+                if (words[2].Trim() == "V" && FixLost != null)
+                {
+                    FixLost();
+                }
                 return false;
             }
             #endregion
@@ -614,9 +619,9 @@ namespace QuaveVik.Zalvero.AVL.Tools.Parsers
             string[] words = GetWords(sentence);
 
             #region Gps Status
-            // Only quality 1 or an empty field gets past here. Every other value returns false
+            // Only quality 1, 2 or an empty field gets past here. Every other value returns false
             // before any event.
-            if (!string.IsNullOrEmpty(words[6]) && words[6].Trim() != "1")
+            if (!string.IsNullOrEmpty(words[6]) && words[6].Trim() != "1" && words[6].Trim() != "2")
             {
                 return false;
             }
