@@ -15,7 +15,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2 {
     /// mapped to an error list throw APIException.
     /// </summary>
     public class APIClient : IDisposable {
-        private static HttpClient _client;
+        private HttpClient _client;
 
         public APIClient(string baseAddress, string vendorKey) {
 
@@ -108,6 +108,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2 {
         /// </summary>
         public virtual APIResponse<TResult> Post<TRequest, TResult>(string uri, TRequest request, string authToken) {
 
+            _client.DefaultRequestHeaders.Remove("AuthorizationToken");
             _client.DefaultRequestHeaders.Add("AuthorizationToken", authToken);
 
             return _client.Post<TRequest, TResult>(uri, request, (response) => response.Content.ReadAsAsync<TResult>().Result);
@@ -381,7 +382,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2 {
             var contentObj = JsonConvert.DeserializeAnonymousType(content, anonType);
 
             // annoying errors in the modelstate
-            if (contentObj.ModelState != null) {
+            if (contentObj != null && contentObj.ModelState != null) {
 
                 // Yields one error per message. For example, ModelState { "Vin": ["a", "b"] }
                 // gives two errors, both with Property "Vin".
@@ -395,7 +396,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Oh2 {
             var result = JsonConvert.DeserializeObject<System.Collections.Generic.Dictionary<string, string>>(content);
             // Every value must be a string here, or DeserializeObject throws. A Message key, if
             // present, becomes an error with Property "Message".
-            return result.Select(e => new PropertyError { Property = e.Key, ErrorMessage = e.Value}).ToList();
+            return result?.Select(e => new PropertyError { Property = e.Key, ErrorMessage = e.Value}).ToList() ?? new System.Collections.Generic.List<PropertyError>();
         }
         #endregion
 
