@@ -168,6 +168,7 @@ namespace QuaveVik.Zalvero.VelleBex
         /// </summary>
         public TTMBMessageQueue()
         {
+            SetupQueues();
             _inboundTTMBProxy = new InboundTTMBProxy();
             if (_inboundTTMBProxy != null)
             {
