@@ -21,6 +21,7 @@ using QuaveVik.Zalvero.AVL.Tools.DTO.Settings;
 using System.Diagnostics;
 using System.Threading;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 namespace QuaveVik.Zalvero.AVL.Server
 {
@@ -72,6 +73,7 @@ namespace QuaveVik.Zalvero.AVL.Server
         private System.Timers.Timer _serverAVLBufferTimer = new System.Timers.Timer(150);
         private BtrAVLHist AVLHistAccess;
         private bool bUseSQLConnection = false;
+        private bool _closeOnLoad = false;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ListView lvAVLUnits;
@@ -212,7 +214,7 @@ namespace QuaveVik.Zalvero.AVL.Server
                         aVlData.unitID = lvAVLUnits.Items[i].SubItems[1].Text;	//UnitID
                         aVlData.unitStatus = "REMOVE";
                     }
-                    if (DateTime.TryParse(lvAVLUnits.Items[i].SubItems[6].Text, out lastGPSTime))	//Last Recv Date/Time
+                    if (DateTime.TryParseExact(lvAVLUnits.Items[i].SubItems[6].Text, "MM/dd/yyyy HH:mm:ss", CultureInfo.CurrentCulture, DateTimeStyles.None, out lastGPSTime))	//Last Recv Date/Time
                     {
                         if (statusLast == "Disconnected")
                         {
@@ -290,10 +292,16 @@ namespace QuaveVik.Zalvero.AVL.Server
             _serverAVLBufferTimer.Enabled = false;	//freeze timer at start of function  
             try
             {
-                while (_serverAVLSocketBuffer.Count > 0)
+                while (true)
                 {
-                    ProcessAVLServerDataReceived(_serverAVLSocketBuffer[0].ReceivedMsg, _serverAVLSocketBuffer[0].RemoteEndPoint);
-                    _serverAVLSocketBuffer.RemoveAt(0);
+                    ServerDataReceivedEventArgs item;
+                    lock (_serverAVLbufferLock)
+                    {
+                        if (_serverAVLSocketBuffer.Count == 0) break;
+                        item = _serverAVLSocketBuffer[0];
+                        _serverAVLSocketBuffer.RemoveAt(0);
+                    }
+                    ProcessAVLServerDataReceived(item.ReceivedMsg, item.RemoteEndPoint);
                 }
             }
             catch (System.Exception ex)
@@ -801,11 +809,11 @@ namespace QuaveVik.Zalvero.AVL.Server
             switch (serverName)
             {
                 case "AVL Server":
-                    _serverAVLSocketBuffer.Add(e);
+                    lock (_serverAVLbufferLock) { _serverAVLSocketBuffer.Add(e); }
                     break;
 
                 case "AVL IPv6 Server":
-                    _serverAVLSocketBuffer.Add(e);
+                    lock (_serverAVLbufferLock) { _serverAVLSocketBuffer.Add(e); }
                     break;
             }
         }
@@ -1020,6 +1028,11 @@ namespace QuaveVik.Zalvero.AVL.Server
 
         private void AVLServer_Load(object sender, EventArgs e)
         {
+            if (_closeOnLoad)
+            {
+                this.Close();
+                return;
+            }
             StartServer(true, true);//default configuration Start Both
         }
 
@@ -1030,12 +1043,12 @@ namespace QuaveVik.Zalvero.AVL.Server
             // if the file does exist, go ahead and shut down
             if (File.Exists(watcherPath + _zalveroDownFile))
             {
-                this.Close();
+                _closeOnLoad = true;
             }
             // if the file does exist, go ahead and shut down
             if (File.Exists(watcherPath + _zalveroUpdateFile))
             {
-                this.Close();
+                _closeOnLoad = true;
             }
 
             FileSystemWatcher shutdownWatcher = new FileSystemWatcher() { Path = watcherPath };
@@ -1050,7 +1063,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             {
                 case _zalveroDownFile:
                 case _zalveroUpdateFile:
-                    this.Close();
+                    this.BeginInvoke(new MethodInvoker(this.Close));
                     break;
                 case _zalveroShutFile:
                     break;
