@@ -37,6 +37,7 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
 
         #region Data Format Fields
         private DataFormatType _dataFormatType;
+        private Decoder _byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
         #endregion
 
         #region Timer Fields
@@ -265,6 +266,7 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
             {
                 TcpPacket state = new TcpPacket();
                 state._workSocket = client;
+                _byteDecoder.Reset();
                 client.BeginReceive(state._buffer, 0, TcpPacket._bufferSize, 0, new AsyncCallback(ReceiveCallback), state);
             }
             catch (SocketException sEx)
@@ -301,8 +303,9 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
                             break;
 
                         case DataFormatType.BYTE:
-                            Encoding unicodeReceive = new UnicodeEncoding(false, false);
-                            state._sb.Append(unicodeReceive.GetString(state._buffer, 0, bytesRead));
+                            char[] unicodeChars = new char[_byteDecoder.GetCharCount(state._buffer, 0, bytesRead)];
+                            int unicodeCount = _byteDecoder.GetChars(state._buffer, 0, bytesRead, unicodeChars, 0);
+                            state._sb.Append(unicodeChars, 0, unicodeCount);
                             break;
                     }
 
@@ -445,6 +448,7 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
                     {
                         _eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "Connect", "Connecting to RemoteEndPoint by Hostname: " + _remoteEndPoint.ToString(), TraceLevel.Info));
                     }
+                    _connectDone.Reset();
                     _clientSocket.BeginConnect(_remoteEndPoint, new AsyncCallback(ConnectCallback), _clientSocket);
                     _connectDone.WaitOne();
                     // Read only after the wait, because the local endpoint is assigned once the
@@ -488,6 +492,7 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
                     {
                         _eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "Connect", "Connecting to RemoteEndPoint by IPAddress: " + _remoteEndPoint.ToString(), TraceLevel.Verbose));
                     }
+                    _connectDone.Reset();
                     _clientSocket.BeginConnect(_remoteEndPoint, new AsyncCallback(ConnectCallback), _clientSocket);
                     _connectDone.WaitOne();
                     _listenIPAddress = ((IPEndPoint)_clientSocket.LocalEndPoint).Address.ToString();
