@@ -513,7 +513,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 						string message = "Failed importing file " + sourceNameOnly + ": Could not move file to Working folder.";
 						// REM Create a record of the submission, and link it to a blank case.
 						_submissionManager.FailSubmission(submissionId, message, SubmissionError.General);
-						MoveFile(filename, _workFolder, _errorsFolder);
+						MoveFile(Path.GetFileName(filename), Path.GetDirectoryName(filename), _errorsFolder);
 						SendNotification(NotificationEventType.Error, message, NotificationCaseType.None, string.Empty, string.Empty);
 					}
 				}
@@ -865,7 +865,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 							}
 
 							// REM Assign SSN if SSN not on file.
-							if(!StringHelper.IsValidSSN(operatorSSN, ref errorMessage))
+							if(!StringHelper.IsValidSSN(cithead.OperatorSSN.Trim(), ref errorMessage))
 							{
 								Troubleshoot.LogProgress("SSN '" + cithead.OperatorSSN.Trim() + "' is invalid - a system assigned # will be generated.");
 								if(errorMessage != "")
@@ -981,7 +981,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 												docketFromDataFile.tClearRec();
 												docketFromDataFile.tRecBuffer = currDocket.tRecBuffer;
 												docketFromDataFile.Casenum = caseNum;
-												currDocket.TypeOfCase_AROC = "C";
+												docketFromDataFile.TypeOfCase_AROC = "C";
 												docketFromDataFile.OffenseNum = seq.ToString();
 												if (docketDALC.Insert(ref docketFromDataFile) != BtrStatus.OK)
 												{
@@ -1528,7 +1528,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 						}
 						// TL subsections lose one leading zero, reversing the zero GetDCJSCode
 						// adds.
-						if(subSection.Substring(0, 1) == "0")
+						if(subSection.StartsWith("0"))
 						{
 							subSection = subSection.Substring(1);
 						}
@@ -1861,7 +1861,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 								if(numericSubSection != "")
 								{
 									Int32.TryParse(numericSubSection, out articleNumber);
-									if((articleNumber > 47) && (articleNumber < 58))
+									if((subSection[0] > 47) && (subSection[0] < 58))
 									{
 										subSection = "0" + subSection;
 									}
