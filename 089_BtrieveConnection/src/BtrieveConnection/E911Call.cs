@@ -454,7 +454,8 @@ namespace BtrieveConnection
                             startE911TimeDate = BuildStartE911Time(e911Call.RebidTime);
                             endE911TimeDate = BuildEndE911Time(startE911TimeDate, reBidInterval);
 
-                            if (TimeBetween(currentE911TimeDate, startE911TimeDate, endE911TimeDate))
+                            if (TimeBetween(currentE911TimeDate, startE911TimeDate, endE911TimeDate) &&
+                                RebidDateMatches(currentE911TimeDate, e911Call.RebidDate, e911Call.RebidTime, reBidInterval))
                             {
                                 existing911CallRecord = true;
 
@@ -506,7 +507,8 @@ namespace BtrieveConnection
                             //get the end time
                             endE911TimeDate = BuildEndE911Time(startE911TimeDate, reBidInterval);
 
-                            if (TimeBetween(currentE911TimeDate, startE911TimeDate, endE911TimeDate))
+                            if (TimeBetween(currentE911TimeDate, startE911TimeDate, endE911TimeDate) &&
+                                RebidDateMatches(currentE911TimeDate, e911Call.RebidDate, e911Call.RebidTime, reBidInterval))
                             {
                                 existing911CallRecord = true;
 
@@ -1020,6 +1022,17 @@ namespace BtrieveConnection
                 return start <= now && now <= end;
             // start is after end, so do the inverse comparison
             return !(end < now && now < start);
+        }
+
+        /// <summary>
+        /// True when the call's date falls between the date of the stored rebid stamp and the date
+        /// at the end of its window.
+        /// </summary>
+        private bool RebidDateMatches(DateTime datetime, string rebidDate, string rebidTime, string rebidInterval)
+        {
+            DateTime start = BuildCurrentE911DateTime(rebidDate, rebidTime);
+            DateTime end = start.AddSeconds(System.Convert.ToInt16(rebidInterval));
+            return start.Date <= datetime.Date && datetime.Date <= end.Date;
         }
 
         /// <summary>
