@@ -152,11 +152,13 @@ namespace BtrieveConnection
                 // case the caller used; a null value throws here.
                 mpsDataPath = value.Trim().ToUpper();
 
-                if (mpsDataPath.EndsWith("MPSDATA\\"))
+                string tmpDataPath = mpsDataPath.EndsWith("\\") ? mpsDataPath : mpsDataPath + "\\";
+
+                if (tmpDataPath.EndsWith("MPSDATA\\"))
                 {
                     // Replace removes every occurrence, not only the trailing one; for
                     // D:\APP\MPSDATA\ this leaves D:\APP\ as the root given to the environment.
-                    mpsPath = mpsDataPath.Replace("MPSDATA\\", "");
+                    mpsPath = tmpDataPath.Replace("MPSDATA\\", "");
                 }
 
                 // Every assignment builds a fresh environment from mpsPath, replacing the one that
