@@ -513,6 +513,7 @@ namespace TraCS_Data_Share.ZALVEROConvertToXML
                                                             switch (node.ChildNodes.Item((int)childIndex).Attributes["NodeType"].Value.ToUpper())
                                                             {
                                                                 case "ELEMENT":
+                                                                    fieldText = this.ReplaceControlCharacters(fieldText);
                                                                     this.Writer.WriteString(Strings.Trim(fieldText));
                                                                     break;
 
@@ -715,7 +716,7 @@ namespace TraCS_Data_Share.ZALVEROConvertToXML
                                         lengthText = line.Substring(position + 5, 10);
                                         imageLength = this.ConvertToDecimal(lengthText);
                                         imageHeader = line.Substring(position + 15, 12);
-                                        imageData = line.Substring(position + 27, (int)imageLength);
+                                        imageData = line.Substring(position + 27, (int)Math.Min(imageLength, (long)(line.Length - (position + 27))));
                                         while (imageData.Length != imageLength)
                                         {
                                             imageData = imageData + this.strReader.ReadLine().ToString();
@@ -725,7 +726,7 @@ namespace TraCS_Data_Share.ZALVEROConvertToXML
                                     }
                                     else if (this.strReader.Peek() != separator)
                                     {
-                                        while (this.strReader.Peek() != separator)
+                                        while (this.strReader.Peek() != separator && this.strReader.Peek() > -1)
                                         {
                                             if (this.strReader.Peek() == 91)
                                             {
