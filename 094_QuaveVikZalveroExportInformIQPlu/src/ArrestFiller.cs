@@ -164,6 +164,9 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 		{
 			// Returns null only when all three lists are null, or when all three are empty.
 			if (offenderList == null && victimList == null && involvedList == null) { return null; }
+			offenderList = offenderList ?? new List<Offender>();
+			victimList = victimList ?? new List<InvolvedEntity>();
+			involvedList = involvedList ?? new List<InvolvedEntity>();
 			if (offenderList.Count == 0 && victimList.Count == 0 && involvedList.Count == 0) { return null; }
 			
 			ICollection<Person> lstPerson = new List<Person>();
@@ -198,6 +201,8 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
 		private static ICollection<Property> GetArrestInvolvedProperty(List<PropertyDrug> drugList, List<PropertyOther> otherList)
 		{
 			if (drugList == null && otherList == null) { return null; }
+			drugList = drugList ?? new List<PropertyDrug>();
+			otherList = otherList ?? new List<PropertyOther>();
 			// Returns null only when both lists are empty.
 			if (drugList.Count == 0 && otherList.Count == 0) { return null; }
 			
