@@ -73,7 +73,7 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                 IQ.Api.Domain.SubEvent.Charge newCharge = new IQ.Api.Domain.SubEvent.Charge
                 {
                     FelonyOrMisdemeanorCode = offense.OffenseCharge.FelonyMisdemeanor.GetStringOrNull(),
-                    SentenceText = offense.Docket.Sentence.GetStringOrNull(),
+                    SentenceText = offense.Docket?.Sentence.GetStringOrNull(),
                     StatuteCode1 = offense.ChargeExpunged ? null : (offense.OffenseCharge.Chapter + " " + offense.OffenseCharge.Section).Trim().GetStringOrNull(),
                     StatuteText1 = offense.ChargeExpunged ? "EXPUNGED" : offense.OffenseCharge.Description.GetStringOrNull(),
                     UCRCode1 = offense.OffenseCharge.IbrClassificationCode.GetStringOrNull()
