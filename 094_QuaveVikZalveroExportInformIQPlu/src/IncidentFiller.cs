@@ -192,6 +192,9 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             string contributorCode)
         {
             if (offenderList == null && victimList == null && involvedList == null) return null;
+            offenderList = offenderList ?? new List<Offender>();
+            victimList = victimList ?? new List<InvolvedEntity>();
+            involvedList = involvedList ?? new List<InvolvedEntity>();
             if (offenderList.Count == 0 && victimList.Count == 0 && involvedList.Count == 0) return null;
 
             var involvedPeople = new List<QuaveVik.IQ.Api.Domain.SubEvent.Person>();
@@ -272,6 +275,8 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
             // Drug property is added before other property. Null items and items the filler cannot
             // map are skipped.
             if (drugList == null && otherList == null) return null;
+            drugList = drugList ?? new List<PropertyDrug>();
+            otherList = otherList ?? new List<PropertyOther>();
             if (drugList.Count == 0 && otherList.Count == 0) return null;
 
             var involvedProperties = new List<QuaveVik.IQ.Api.Domain.SubEvent.Property>();
