@@ -1231,8 +1231,9 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                         {
                             case 9: // Add a masternames item to the event list so we can delete it below
                                 var mne = MasterNameFiller.GetIQMasterName(record.ItemID, _quasaLin, _pluginSettings);
-                                if(mne != null)
-                                    iqSubmitItems.Add(mne);
+                                if(mne == null)
+                                    break;
+                                iqSubmitItems.Add(mne);
                                 // The log tag shows the master name's first and last name, to
                                 // identify which person lacks a key.
                                 VerifyEventKey(mne.EventKey, nameof(MasterName), $" [{mne.FirstName} {mne.LastName}]");
@@ -1240,8 +1241,12 @@ namespace QuaveVik.Zalvero.Export.InformIQ.Plugin
                                 // The row's ItemID is rewritten to the master name's event
                                 // SourceKey. DeleteSubmitIQRecord later matches on that same key
                                 // (personId) once the master name has been posted.
-                                criteria.ItemID = mne.EventKey.SourceKey;
-                                dalSubmitIQ.Update(ref criteria);
+                                Objects.SubmitIQ updateRecord = record;
+                                if (dalSubmitIQ.Get(ref updateRecord))
+                                {
+                                    updateRecord.ItemID = mne.EventKey.SourceKey;
+                                    dalSubmitIQ.Update(ref updateRecord);
+                                }
                                 break;
 
                             // A 32-character ItemID is rebuilt as an EventKey under the master
