@@ -137,7 +137,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
             shutdownWatcher.Path = _quasaLin.Disk(15).Trim() ;
             shutdownWatcher.Created += new FileSystemEventHandler(shutdownWatcher_OnCreated);
             shutdownWatcher.EnableRaisingEvents = true;
-            shutdownWatcher.Filter = _zalveroDownFile;
+            shutdownWatcher.Filter = _zalveroFlagFile;
 
         }
         #endregion Constructor
@@ -629,7 +629,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
 
                     // A blank configured unit ID falls back to the workstation record, which
                     // yields empty if no record is found.
-                    if (String.IsNullOrWhiteSpace(_unitID.Trim()))
+                    if (String.IsNullOrWhiteSpace(_unitID))
                     {
                         _unitID = getMobileUnitID();
                     }
@@ -894,6 +894,13 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
         /// </summary>
         private void StartGISParsingInterface(string AVLServerID, AVLLocalClientSettings clientLocalSettings, string maxHDOP)
         {
+            if (this._gisParserManager == null)
+            {
+                _gisParserManager = new GISParserManager();
+                _gisParserManager.GISParserManagerUpdateDescription += new GISParserManagerUpdateTextEventHandler(OnGISParserManagerUpdateDescription);
+                _gisParserManager.GISParserManagerUpdateTextAndColor += new GISParserManagerUpdateTextAndColorEventHandler(OnGISManagerUpdateTextAndColor);
+                _gisParserManager.SetUpEventBoard(_eventBoard);
+            }
             this._gisParserManager.StartUpGISParserManager();
 
             string strData = AVLWksSetAccess.LoadSetting(WorkStation.getID(_quasaLin.Disk(2).Trim()), AVLServerID, AVLSettingConstants.AVLClientComPortSettings);
