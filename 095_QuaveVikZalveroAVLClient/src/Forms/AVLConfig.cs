@@ -308,7 +308,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
 
             // The cases are the designer's three input source items in upper case; renaming an
             // item requires changing these cases and the ones in the selection handler.
-            switch (devSetcboInputSource.SelectedItem.ToString().ToUpper())
+            switch (Convert.ToString(devSetcboInputSource.SelectedItem).ToUpper())
             {
                 case "SERIAL PORT":
                     AVLComPortConfig comPortSetting = new AVLComPortConfig();
@@ -327,12 +327,14 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
                     AVLUSBConfig usbSetting = new AVLUSBConfig();
                     char[] strArr = { ':', '-' };
                     // Splitting on ':' and '-' turns "Manufacturer:0ABC - Model:0123" into
-                    // "Manufacturer", "0ABC ", " Model", "0123". Items 1 and 3, trimmed, are the
-                    // two IDs. This is the entry form built for standard system devices in
-                    // findDevices.
-                    string[] items = devSetcboUSBDevice.SelectedItem.ToString().Split(strArr);
-                    usbSetting.ManufacturerID = items[1].Trim();
-                    usbSetting.ProductID = items[3].Trim();
+                    // "Manufacturer", "0ABC ", " Model", "0123". The third from last and the last
+                    // items, trimmed, are the two IDs. Every entry built in findDevices ends in
+                    // this form.
+                    string[] items = devSetcboUSBDevice.Text.Split(strArr);
+                    if (items.Length < 4)
+                        break;
+                    usbSetting.ManufacturerID = items[items.Length - 3].Trim();
+                    usbSetting.ProductID = items[items.Length - 1].Trim();
                     string t = xmlHelper.Serialize(usbSetting);
                     AVLWksSetAccess.SaveSetting(WorkStation.getID(MPSExePath), AVLServerID, AVLSettingConstants.AVLClientComPortSettings, t);
                     break;
@@ -712,14 +714,14 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
                                 string productID = deviceIDArray[1].Split('_')[1];
                                 manufacturer = MyDriveObject2["Manufacturer"].ToString();
                                 // Generic devices are shown by vendor ID; others are shown by
-                                // manufacturer name.
+                                // manufacturer name followed by vendor ID.
                                 if (manufacturer.ToUpper() == "(STANDARD SYSTEM DEVICES)")
                                 {
                                     devSetcboUSBDevice.Items.Add("Manufacturer:" + manufacturerID + " - Model:" + productID);
                                 }
                                 else
                                 {
-                                    devSetcboUSBDevice.Items.Add(manufacturer + " - Model:" + productID);
+                                    devSetcboUSBDevice.Items.Add(manufacturer + " - Manufacturer:" + manufacturerID + " - Model:" + productID);
 
                                 }
                             }
