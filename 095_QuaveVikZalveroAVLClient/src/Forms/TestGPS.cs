@@ -110,18 +110,25 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
         }
 
         /// <summary>
-        /// double.Parse follows the current culture and throws on empty or non-numeric text. HDOP
-        /// is fixed at "4" and the timestamp is local time.
+        /// Values are parsed with the current culture; empty or non-numeric text is reported and
+        /// nothing is sent. HDOP is fixed at "4" and the timestamp is local time.
         /// </summary>
         private void btnSendTestData_Click(object sender, System.EventArgs e)
         {
             // Create the testing AVLData object
+            double latitude, longitude, heading, speed;
+            if (!double.TryParse(txtLatitude.Text, out latitude) || !double.TryParse(txtLongitude.Text, out longitude)
+                || !double.TryParse(txtHeading.Text, out heading) || !double.TryParse(txtSpeed.Text, out speed))
+            {
+                MessageBox.Show("Enter numeric values for latitude, longitude, speed and heading");
+                return;
+            }
             QuaveVik.Zalvero.AVL.Tools.DTO.AVLData avlData = new QuaveVik.Zalvero.AVL.Tools.DTO.AVLData();
-            avlData.decimalLatitude = double.Parse(txtLatitude.Text);
-            avlData.decimalLongitude = double.Parse(txtLongitude.Text);
-            avlData.heading = double.Parse(txtHeading.Text);
+            avlData.decimalLatitude = latitude;
+            avlData.decimalLongitude = longitude;
+            avlData.heading = heading;
             avlData.headingSpecified = true;
-            avlData.speed = double.Parse(txtSpeed.Text);
+            avlData.speed = speed;
             avlData.speedSpecified = true;
             avlData.sampleDateTime = DateTime.Now;
             avlData.timeStampSpecified = true;
@@ -160,6 +167,11 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
         {
             // E.g. "EN - EnRoute" gives "EN". SelectedItem is null until a status is picked. The
             // unit ID is sent empty.
+            if (cboStatus.SelectedItem == null)
+            {
+                MessageBox.Show("Pick a status first");
+                return;
+            }
             string status = cboStatus.SelectedItem.ToString().Substring(0, 2);
             string unitId = "";
             _eventBoard.PostEvent(this, new UnitStatusUpdateEventArgs(unitId, status));
@@ -221,7 +233,10 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
 
         private void btnStopFile_Click(object sender, EventArgs e)
         {
-            _logReader.Close();
+            if (_logReader != null)
+            {
+                _logReader.Close();
+            }
             btnStartFile.Enabled = true;
             btnStopFile.Enabled = false;
             _gisDataTimer.Enabled = false;
