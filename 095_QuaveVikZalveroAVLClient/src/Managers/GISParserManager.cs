@@ -97,6 +97,9 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 		/// Guards _clientSocketBuffer.
 		/// </summary>
 		private object _bufferLock = new object();
+
+		private object _timerLock = new object();
+		private bool _bReceiving = false;
 		#endregion
 
 		#region Event declarations
@@ -146,7 +149,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 		{
 			// System.Timers.Timer raises Elapsed on pool threads. Disabling it here stops a second
 			// parse from starting when InitialParse takes longer than 25 ms. The finally block
-			// turns it back on even when parsing throws.
+			// turns it back on while receiving, even when parsing throws.
 			_bufferTimer.Enabled = false;
 			try
 			{
@@ -159,7 +162,10 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 			}
 			finally
 			{
-				_bufferTimer.Enabled = true;
+				lock (_timerLock)
+				{
+					if (_bReceiving) _bufferTimer.Enabled = true;
+				}
 			}
 
 		}
@@ -188,7 +194,10 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 			}
 			finally
 			{
-				_gisTimer.Enabled = true;
+				lock (_timerLock)
+				{
+					if (_bReceiving) _gisTimer.Enabled = true;
+				}
 			}
 		}
 
@@ -408,6 +417,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 
 			// The timers are enabled only after OpenPort, so parsing and posting begin once the
 			// port is set up.
+			_bReceiving = true;
 			_bufferTimer.Enabled = true;
 			_gisTimer.Enabled = true;
 
@@ -436,6 +446,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 
 			_testUsbDevice.OpenUsbDevice();
 
+			_bReceiving = true;
 			_bufferTimer.Enabled = true;
 			_gisTimer.Enabled = true;
 
@@ -465,6 +476,10 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 			_ipPort = Convert.ToInt32(IPSetting.IPPort);
 
 			StartClientConnection();
+
+			_bReceiving = true;
+			_bufferTimer.Enabled = true;
+			_gisTimer.Enabled = true;
 			if (clientLocalSettings.UseNMEAParsing == "T")
 			{
 			}
@@ -494,8 +509,12 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 				StopClientConnection(false);
 			}
 
-			_bufferTimer.Enabled = false;
-			_gisTimer.Enabled = false;
+			lock (_timerLock)
+			{
+				_bReceiving = false;
+				_bufferTimer.Enabled = false;
+				_gisTimer.Enabled = false;
+			}
 		}
 		#endregion
 
@@ -585,6 +604,10 @@ namespace QuaveVik.Zalvero.AVL.Client.Managers
 				// so the first chunk needs no special case. The lock keeps concurrent appends from
 				// losing data.
 				_clientSocketBuffer = _clientSocketBuffer + e.ClientDataReceived;
+
+				// send buffered data to parser
+				_nmeaInterpreter.PreParse(_clientSocketBuffer);
+				_clientSocketBuffer = null;
 			}
 		}
 
