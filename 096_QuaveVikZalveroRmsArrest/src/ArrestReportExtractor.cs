@@ -161,6 +161,7 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                     if (_ignoreExclusions || !_ignoreExclusions && arrest.ExcludeFromDataShare != "Y")
                     {
                         //Should we exclude officer information from the transaction?
+                        _excludeOfficerInformation = false;
                         if (!_ignoreExclusions && arrest.ExcludeOfficerInfoDataShare == "Y")
                         {
                             _excludeOfficerInformation = true;
