@@ -137,6 +137,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 		/// updates the schedule text displayed
 		public static void updateSchedText(string newText)
 		{
+			string sourceText = newText;
 			// "Immediately" and "None" pass through as they are. Any other text must parse as a
 			// date, and a time already past is shown as "Immediately".
 			if(newText != "Immediately" && newText != "None")
@@ -154,10 +155,10 @@ namespace JALDANIX.SoftwarUpdate.Server
 			}
 			if(textBoxScheduler1.InvokeRequired)
 			{
-                // The marshalled call re-runs this method with the formatted text, so the
-                // "MM/dd/yyyy HH:mm" output must stay readable by Convert.ToDateTime.
+                // The marshalled call re-runs this method with the text as it was received, so
+                // the "MM/dd/yyyy HH:mm" output is never parsed again.
                 updateSchedTextDelegate updateSchedText = new updateSchedTextDelegate(Form1.updateSchedText);
-				textBoxScheduler1.Invoke(updateSchedText, new object[]{newText});
+				textBoxScheduler1.Invoke(updateSchedText, new object[]{sourceText});
 			}
 			else
 			{
@@ -181,8 +182,12 @@ namespace JALDANIX.SoftwarUpdate.Server
 				//thread is writing to the file.
 				System.Threading.Thread.Sleep(1000);
 				StreamReader srZSchedule = new StreamReader(arg.FullPath);
-				updateSchedText(srZSchedule.ReadLine().Trim());
+				string line = srZSchedule.ReadLine();
 				srZSchedule.Close();
+				if (line != null)
+				{
+					updateSchedText(line.Trim());
+				}
 			}
 		}
 		public static void FileWatcherZSchedule_OnRenamed(object source, RenamedEventArgs e)
@@ -313,7 +318,7 @@ namespace JALDANIX.SoftwarUpdate.Server
                 // Any config failure lands here, including a missing file, too few lines, or a
                 // non-numeric port or block length.
                 MessageBox.Show("There is a problem with the application configuration file: SoftwareUpdate.cfg" + System.Environment.NewLine + exc.Message + System.Environment.NewLine + "Please fix it, then start the application again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, 0);
-                Application.Exit();
+                System.Environment.Exit(1);
             }
 		}
 
@@ -802,13 +807,12 @@ namespace JALDANIX.SoftwarUpdate.Server
 		/// Mirrors the above delegate
 		private void ListUpdate(ListViewItem item, int index, string val, object state)
 		{
-			// While refresh is stopped every update is dropped, including completions and
-			// download-count events.
-			if (this.StopRefresh == true)
+			// While refresh is stopped only display updates are dropped; completions and
+			// download-count events are still processed.
+			if (this.StopRefresh == false)
 			{
-				return;
+				this.textBoxSessionCount.Text = this.Sessions.Count.ToString();
 			}
-			this.textBoxSessionCount.Text = this.Sessions.Count.ToString();
 			// Index 66 carries the registration id in val, and sub-item 1 is the Client column.
 			if ( index == 66 )	// detect new upd package download request
 			{
@@ -822,7 +826,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			else 
 			{
                 // Rows that already have a Result sub-item are left unchanged.
-                if (item.SubItems.Count < 6)
+                if (this.StopRefresh == false && item.SubItems.Count < 6)
                     item.SubItems[index] = new ListViewItem.ListViewSubItem(item, val);
 			}
 		}
@@ -989,8 +993,11 @@ namespace JALDANIX.SoftwarUpdate.Server
 				StreamReader srZSchedule = new StreamReader(m_softwareUpdatesFolderName + "\\Shared\\zschedule.txt");
 				string sSchedule = srZSchedule.ReadLine();
 				srZSchedule.Close();
-				sSchedule = sSchedule.Trim();
-				updateSchedText(sSchedule);
+				if (sSchedule != null)
+				{
+					sSchedule = sSchedule.Trim();
+					updateSchedText(sSchedule);
+				}
 			}
 			else
 			{
