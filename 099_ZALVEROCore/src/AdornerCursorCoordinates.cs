@@ -49,7 +49,9 @@ namespace ZALVERO.Core
                     12,  
                     brushColor);  
 
-            Rect textRect = new Rect(new Point(m_mousePoint.X + radius * 0.7, -m_mousePoint.Y + radius * 0.7), new Size(ftext.Width, ftext.Height));  
+            Rect textRect = new Rect(new Point(m_mousePoint.X + radius * 0.7, m_mousePoint.Y + radius * 0.7), new Size(ftext.Width, ftext.Height));  
+
+            drawingContext.DrawText(ftext, textRect.Location);
         }
 
         public Point MousePoint
