@@ -78,7 +78,7 @@ namespace ZALVERO.Core
 
         public string FileVersion
         {
-            get { return m_AssemblyInfo.Location.ToString(); }
+            get { return System.Diagnostics.FileVersionInfo.GetVersionInfo(m_AssemblyInfo.Location).FileVersion; }
         }
 
         #endregion
