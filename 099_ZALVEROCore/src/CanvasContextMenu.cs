@@ -203,6 +203,7 @@ namespace ZALVERO.Core
             this.Items.Add(m_ZoomIn);
             this.Items.Add(m_ZoomOut);
             this.Items.Add(m_Seperator);
+            this.Items.Add(m_SelectAll);
             this.Items.Add(m_SelectNone);
             this.Items.Add(m_Seperator2);
             this.Items.Add(m_Paste);
