@@ -253,6 +253,7 @@ namespace ZALVERO.Core
         private double m_currentCanvasTop = 0;
         private Point m_transformOrigin;
         private double m_angle;
+        private Dictionary<FrameworkElement, double[]> m_shapeInitialValues = new Dictionary<FrameworkElement, double[]>();
         private FrameworkElement m_parentItem;
         public delegate void UndoManagerModifiedEventHandler(bool IsModified);
         public static event UndoManagerModifiedEventHandler UndoManagerModified;
@@ -385,6 +386,7 @@ namespace ZALVERO.Core
         private void ResizeThumb_DragStarted(object sender, DragStartedEventArgs e)
         {
             this.ParentItem = null;
+            m_shapeInitialValues.Clear();
             foreach (FrameworkElement Shape in m_ShapeGroup)
             {
                 this.ParentItem = Shape;
@@ -399,6 +401,7 @@ namespace ZALVERO.Core
                     // TransformGroup.ChildrenProperty. When it is non-empty, the rotation is read
                     // from index 2, so it must hold at least three children.
                     TransformCollection c = (TransformCollection)ParentItem.RenderTransform.GetValue(TransformGroup.ChildrenProperty);
+                    m_angle = 0;
                     if (c.Count > 0)
                     {
                         Transform t = c[0];
@@ -413,6 +416,7 @@ namespace ZALVERO.Core
                     }
                     m_initialCanvasLeft = Canvas.GetLeft(ParentItem);
                     m_initialCanvasTop = Canvas.GetTop(ParentItem);
+                    m_shapeInitialValues[ParentItem] = new double[] { m_initialWidth, m_initialHeight, m_initialCanvasLeft, m_initialCanvasTop, m_angle };
                 }
             }
         }
@@ -424,6 +428,7 @@ namespace ZALVERO.Core
                 this.ParentItem = Shape;
                 if (ParentItem != null)
                 {
+                    LoadInitialValues(ParentItem);
                     double deltaVertical;
                     double deltaHorizontal;
                     // This thumb's own alignments pick which edges it moves. Corner thumbs match
@@ -504,6 +509,9 @@ namespace ZALVERO.Core
             foreach (FrameworkElement Shape in m_ShapeGroup)
             {
                 this.ParentItem = Shape;
+                LoadInitialValues(ParentItem);
+                m_currentWidth = ParentItem.Width;
+                m_currentHeight = ParentItem.Height;
                 m_currentCanvasLeft = Canvas.GetLeft(ParentItem);
                 m_currentCanvasTop = Canvas.GetTop(ParentItem);
 
@@ -518,6 +526,18 @@ namespace ZALVERO.Core
                 if (UndoManagerModified != null)
                     UndoManagerModified(true);
             }
+        }
+
+        private void LoadInitialValues(FrameworkElement shape)
+        {
+            double[] v;
+            if (!m_shapeInitialValues.TryGetValue(shape, out v))
+                return;
+            m_initialWidth = v[0];
+            m_initialHeight = v[1];
+            m_initialCanvasLeft = v[2];
+            m_initialCanvasTop = v[3];
+            m_angle = v[4];
         }
 
         private void RaiseOnWidthHeightChanged(FrameworkElement shape, double ElementWidth, double ElementHeight, double CanvasLeft, double CanvasTop)
