@@ -18,6 +18,8 @@ namespace ZALVERO.Core
         private FrameworkElement m_MyOwner;
         private Double m_initialAngle = 0;
         private Double m_lastAngle = 0;
+        private Double m_lastSweep = 0;
+        private Dictionary<FrameworkElement, Double> m_initialAngles = new Dictionary<FrameworkElement, Double>();
         private Vector m_startVector;
         private Point m_centerPoint;
         private FrameworkElement m_parentItem;
@@ -67,9 +69,10 @@ namespace ZALVERO.Core
             this.DragStarted += new DragStartedEventHandler(RotateThumb_DragStarted);
             this.DragCompleted += new DragCompletedEventHandler(RotateThumb_DragCompleted);
             
-            // Every constructed thumb adds a handler to this static event and does not remove it
-            // here. So each Undo or Redo is relayed through OnGroupRotationChanged once per thumb
-            // created so far.
+            // Every thumb hands this static event the same static handler, removing it first. So
+            // each Undo or Redo is relayed through OnGroupRotationChanged once, and no thumb is
+            // kept alive by the event.
+            RotateCommand.ICommandOnShapeRotationChanged -= new EventHandler<RotateEventArgs>(LocalRaiseOnRotationChanged);
             RotateCommand.ICommandOnShapeRotationChanged += new EventHandler<RotateEventArgs>(LocalRaiseOnRotationChanged);       
         }
        
@@ -84,13 +87,18 @@ namespace ZALVERO.Core
             // sweep since the drag began, not an increment.
             this.m_startVector = Point.Subtract(Mouse.GetPosition(m_canvas), m_centerPoint);
 
-            // Each pass overwrites m_initialAngle, so the base angle is the one read from the last
-            // shape in the group. An empty group keeps the previous drag's value, which is 0 on
-            // the first drag.
+            // Each shape's base angle is read from its RotateTransform, alone or the last one in a
+            // TransformGroup, and kept per shape. m_initialAngle holds the last shape's value; an
+            // empty group keeps the previous drag's value, which is 0 on the first drag.
+            m_initialAngles.Clear();
+            m_lastSweep = 0;
             foreach (FrameworkElement ele in m_ShapeGroup)
             {
-                m_initialAngle = Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(ele.GetValue(RotateTransform.AngleProperty));
-                
+                RotateTransform rotateTransform = ele.RenderTransform as RotateTransform;
+                foreach (Transform tran in (TransformCollection)ele.RenderTransform.GetValue(TransformGroup.ChildrenProperty))
+                    if (tran is RotateTransform) rotateTransform = (RotateTransform)tran;
+                m_initialAngle = rotateTransform != null ? rotateTransform.Angle : 0;
+                m_initialAngles[ele] = m_initialAngle;
             }
             
         }
@@ -106,7 +114,8 @@ namespace ZALVERO.Core
                 {
                     // Rounded to whole degrees, with ties going to even. For example, a base of 30
                     // and a sweep of 44.6 give 75.
-                    m_lastAngle = m_initialAngle + Math.Round(angle, 0);
+                    m_lastSweep = Math.Round(angle, 0);
+                    m_lastAngle = m_initialAngles[ele] + m_lastSweep;
                     // Replaces the whole RenderTransform, so any other transform previously set on
                     // the shape is discarded.
                     ele.RenderTransform = new RotateTransform(m_lastAngle, 0.5, 0.5);
@@ -118,13 +127,14 @@ namespace ZALVERO.Core
         }
         private void RotateThumb_DragCompleted(object sender, DragCompletedEventArgs e)
         {
-            // Every command stores the same start and end angles. Undoing a group rotation
+            // Every command stores its own shape's start and end angles. Undoing a group rotation
             // therefore takes one Undo per shape.
             foreach (FrameworkElement ele in m_ShapeGroup)
             {
                 Point m_currentCenterPoint = new Point(0.5, 0.5);
                 Point m_initialCenterPoint = new Point(0.5, 0.5);
-                RotateCommand rotateCommand = new RotateCommand(ele, m_currentCenterPoint, m_initialCenterPoint, m_lastAngle, m_initialAngle);
+                Double initialAngle = m_initialAngles[ele];
+                RotateCommand rotateCommand = new RotateCommand(ele, m_currentCenterPoint, m_initialCenterPoint, initialAngle + m_lastSweep, initialAngle);
                 UndoManager.UndoStack.Push(rotateCommand);
                 // Index 0 of UndoStackInfo mirrors the top of UndoStack, so the two are always
                 // added together.
@@ -215,7 +225,7 @@ namespace ZALVERO.Core
             if (OnGroupRotationChanged != null)
                 OnGroupRotationChanged(null, new RotateEventArgs(shape, RotationAngle));
         }
-        private void LocalRaiseOnRotationChanged(object sender, RotateEventArgs e)
+        private static void LocalRaiseOnRotationChanged(object sender, RotateEventArgs e)
         {
             if (OnGroupRotationChanged != null)
                 OnGroupRotationChanged(null, new RotateEventArgs(e.Shape, e.RotationAngle));
