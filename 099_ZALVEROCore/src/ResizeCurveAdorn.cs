@@ -131,6 +131,7 @@ namespace ZALVERO.Core
         private System.Windows.Shapes.Rectangle m_MainRec;
         private System.Windows.Shapes.Line m_ControlPointOneLine;
         private System.Windows.Shapes.Line m_ControlPointTwoLine;
+        private bool m_BezierPointsInvalid;
         #endregion
 
         #region Helpers
@@ -223,6 +224,15 @@ namespace ZALVERO.Core
             BuildBezierPoint1Adorner(ref m_BezierPoint1Thumb, ref m_ControlPointOneLine, Cursors.Hand);
             BuildBezierPoint2Adorner(ref m_BezierPoint2Thumb, ref m_ControlPointTwoLine, Cursors.Hand);
             BuildBezierEndPointAdorner(ref m_BezierEndPointThumb, Cursors.Hand);
+
+            // Handles stay inert when the points could not be read, so the curve is not rewritten.
+            if (m_BezierPointsInvalid)
+            {
+                m_BezierStartPointThumb.IsEnabled = false;
+                m_BezierPoint1Thumb.IsEnabled = false;
+                m_BezierPoint2Thumb.IsEnabled = false;
+                m_BezierEndPointThumb.IsEnabled = false;
+            }
 
             // Add handler for DragStarted and DragCompleted
             // This event occurs when the user starts dragging the thumb with the mouse.
@@ -574,7 +584,7 @@ namespace ZALVERO.Core
 
         /// <summary>
         /// Reads the four curve points from the text form of the adorned Path's Data. This expects
-        /// a single move followed by a single cubic segment, with numbers separated by commas. Any
+        /// a single move followed by a single cubic segment, with numbers separated by commas or spaces. Any
         /// parse failure is swallowed. Points already assigned keep their values, and the rest stay
         /// at their defaults.
         /// </summary>
@@ -610,7 +620,7 @@ namespace ZALVERO.Core
                         // The six values are read in order: control point 1, control point 2, then
                         // end point. With fewer than six values the index throws once the earlier
                         // points are already set, and the catch below hides it.
-                        string[] controlPointString = str.Split(',');
+                        string[] controlPointString = str.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
                         double controlX = Convert.ToDouble(Convert.ToDouble(controlPointString[0]).ToString());
                         double controlY = Convert.ToDouble(Convert.ToDouble(controlPointString[1]).ToString());
                         BezierPoint1 = new System.Windows.Point(controlX, controlY);
@@ -627,6 +637,7 @@ namespace ZALVERO.Core
             }
             catch(Exception)
             {
+                m_BezierPointsInvalid = true;
             }
         }
 
