@@ -26,6 +26,7 @@ namespace ZALVERO.Core
         private double m_currentCanvasLeft = 0;
         private double m_currentCanvasTop = 0;        
         private TransformCollection m_TransformCollection;
+        private static bool s_commandRelayAdded = false;
         public static event EventHandler<WidthHeightEventArgs> OnShapeWidthHeightChanged;
 
 
@@ -59,9 +60,13 @@ namespace ZALVERO.Core
             this.DragDelta += new DragDeltaEventHandler(ResizeThumb_DragDelta);
             this.DragCompleted += new DragCompletedEventHandler(ResizeThumb_DragCompleted);
             this.IsMouseDirectlyOverChanged += new DependencyPropertyChangedEventHandler(ResizeThumb_IsMouseDirectlyOverChanged);
-            // Each instance adds a handler to this static event and does not remove it here. So
-            // every Undo or Redo is relayed once per ResizeThumb created so far.
-            ResizeShapeCommand.ICommandOnShapeWidthHeightChanged += new EventHandler<WidthHeightEventArgs>(LocalRaiseOnWidthHeightChanged);
+            // Only the first instance adds a handler to this static event, so every Undo or
+            // Redo is relayed once.
+            if (!s_commandRelayAdded)
+            {
+                ResizeShapeCommand.ICommandOnShapeWidthHeightChanged += new EventHandler<WidthHeightEventArgs>(LocalRaiseOnWidthHeightChanged);
+                s_commandRelayAdded = true;
+            }
         }
         private void ResizeThumb_IsMouseDirectlyOverChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
@@ -76,6 +81,8 @@ namespace ZALVERO.Core
                 m_transformOrigin = ParentItem.RenderTransformOrigin;
                 m_initialWidth = ParentItem.Width;
                 m_initialHeight = ParentItem.Height;
+                m_currentWidth = m_initialWidth;
+                m_currentHeight = m_initialHeight;
                 // Expects RenderTransform to be a TransformGroup. The last RotateTransform among
                 // its children sets m_angle; with none, m_angle keeps the previous drag's value.
                 m_TransformCollection = (TransformCollection)ParentItem.RenderTransform.GetValue(TransformGroup.ChildrenProperty);
@@ -170,6 +177,8 @@ namespace ZALVERO.Core
         }
         private void ResizeThumb_DragCompleted(object sender, DragCompletedEventArgs e)
         {
+            if (ParentItem == null)
+                return;
             // Start values come from DragStarted; end values are read from the shape as it is now.
             m_currentCanvasLeft = Canvas.GetLeft(ParentItem);
             m_currentCanvasTop = Canvas.GetTop(ParentItem);
