@@ -149,6 +149,7 @@ namespace ZALVERO.Core
                         this.m_initialAngle = ((RotateTransform)tran).Angle;
                     }
                 }
+                this.m_lastAngle = this.m_initialAngle;
 
             }
         }
