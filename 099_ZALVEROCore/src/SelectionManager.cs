@@ -154,9 +154,9 @@ namespace ZALVERO.Core
         /// <param name="shape">shape to be unselected</param>
         public static void UnselectShape(FrameworkElement shape)
         {
-            // Only whether shape is null is checked. The adorner removed is the current
+            // Only whether shape and the current selection are null is checked. The adorner removed is the current
             // selection's, and the selection is then cleared.
-            if (null != shape)
+            if (null != shape && null != m_SelectedShape)
             {
                 RemoveAdorner(m_SelectedShape);
                 m_SelectedShape = null;
