@@ -130,15 +130,18 @@ namespace ZALVERO.Core
             // Each later rotation thumb is the same shape turned a further 90 degrees, going
             // clockwise round the corners: top-left 0, top-right 90, bottom-right 180, bottom-left
             // 270.
-            m_TopRightRotationThumb.RenderTransform = new RotateTransform(90, 0.5, 0.5);
+            m_TopRightRotationThumb.RenderTransformOrigin = new Point(0.5, 0.5);
+            m_TopRightRotationThumb.RenderTransform = new RotateTransform(90);
 
             BuildRotationAdorner(ref m_BottomRightRotationThumb, Cursors.Hand);
             m_BottomRightRotationThumb.ThumbGeometry = rotationThumbShape;
-            m_BottomRightRotationThumb.RenderTransform = new RotateTransform(180, 0.5, 0.5);
+            m_BottomRightRotationThumb.RenderTransformOrigin = new Point(0.5, 0.5);
+            m_BottomRightRotationThumb.RenderTransform = new RotateTransform(180);
 
             BuildRotationAdorner(ref m_BottomLeftRotationThumb, Cursors.Hand);
             m_BottomLeftRotationThumb.ThumbGeometry = rotationThumbShape;
-            m_BottomLeftRotationThumb.RenderTransform = new RotateTransform(270, 0.5, 0.5);
+            m_BottomLeftRotationThumb.RenderTransformOrigin = new Point(0.5, 0.5);
+            m_BottomLeftRotationThumb.RenderTransform = new RotateTransform(270);
             #endregion
 
             #region Middle Thumbs
