@@ -13,6 +13,7 @@ using System.Windows.Media.Effects;
 using System.Windows.Shapes;
 using ZALVERO.Database.Helpers;
 using System.Xml;
+using System.Globalization;
 using System.Windows.Media.Animation;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -260,6 +261,7 @@ namespace ZALVERO.Core
                 else if (ApplicationDatabaseSettings.ApplicationMode == ApplicationDatabaseSettings.AppMode.UsingSQLServer)
                 {
                     symbolpath = creator.Create(pt, SymbolPath);
+                    ShapeManager.AddShape(symbolpath, type);
                 }
             }
         }
@@ -445,13 +447,13 @@ namespace ZALVERO.Core
                 String firstPoint = "M" + Conversions.ToString(0) + "," + Conversions.ToString(0);
                 double CP1 = bezierControlPoint1.X - bezierStartPoint.X;
                 double CP1Y = bezierControlPoint1.Y - bezierStartPoint.Y;
-                String firstControlPoint = "C" + Conversions.ToString(CP1) + "," + Conversions.ToString(CP1Y);
+                String firstControlPoint = "C" + CP1.ToString(CultureInfo.InvariantCulture) + "," + CP1Y.ToString(CultureInfo.InvariantCulture);
                 double CP2 = bezierControlPoint2.X - bezierStartPoint.X;
                 double CP2Y = bezierControlPoint2.Y - bezierStartPoint.Y;
-                String secondControlPoint = "," + Conversions.ToString(CP2) + "," + Conversions.ToString(CP2Y);
+                String secondControlPoint = "," + CP2.ToString(CultureInfo.InvariantCulture) + "," + CP2Y.ToString(CultureInfo.InvariantCulture);
                 double EPX = bezierEndPoint.X - bezierStartPoint.X;
                 double EPY = bezierEndPoint.Y - bezierStartPoint.Y;
-                String endPoint = "," + Conversions.ToString(EPX) + "," + Conversions.ToString(EPY);
+                String endPoint = "," + EPX.ToString(CultureInfo.InvariantCulture) + "," + EPY.ToString(CultureInfo.InvariantCulture);
                 Geometry line;
                 line = Geometry.Parse(firstPoint + firstControlPoint + secondControlPoint + endPoint);
                 Path bezierCurve = new Path();
