@@ -101,12 +101,12 @@ namespace ZALVERO.Core
 					}
 
 					//Add and apply the transforms
-					m_TransformGroup.Children.Add(m_RotateTransform);
+					m_TransformGroup.Children.Add(m_RotateTransform ?? (m_RotateTransform = new RotateTransform(0.0)));
 					// The group is rebuilt in the same fixed order, whatever order the existing
 					// children had.
-					m_TransformGroup.Children.Add(m_ScaleTransform);
-					m_TransformGroup.Children.Add(m_SkewTransform);
-					m_TransformGroup.Children.Add(m_TranslateTransform);
+					m_TransformGroup.Children.Add(m_ScaleTransform ?? (m_ScaleTransform = new ScaleTransform(1.0, 1.0)));
+					m_TransformGroup.Children.Add(m_SkewTransform ?? (m_SkewTransform = new SkewTransform(0.0, 0.0)));
+					m_TransformGroup.Children.Add(m_TranslateTransform ?? (m_TranslateTransform = new TranslateTransform(0.0, 0.0)));
 					m_Element.RenderTransform = m_TransformGroup;
 				}
 			}
