@@ -95,11 +95,11 @@ namespace ZALVERO.Core
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
             // make a regular expression of what we want to match
-            string strRegExp = "^([1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-9][0-9]|3[0-9][0-9]|4[0-3][0-9])$";
+            string strRegExp = "^([1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-9][0-9]|3[0-9][0-9]|40[0-8])$";
 
             if (Regex.IsMatch(Conversions.ToString(value), strRegExp) == false)
             {
-                return new ValidationResult(false, "Value must be numeric and from 1 to 439");
+                return new ValidationResult(false, "Value must be numeric and from 1 to 408");
             }
             else
             {
@@ -120,7 +120,7 @@ namespace ZALVERO.Core
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
             // make a regular expression of what we want to match
-            string strRegExp = "^([1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-9][0-9]|3[0-9][0-9]|4[0-9][0-9]|5[0-2][0-9])$";
+            string strRegExp = "^([1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-9][0-9]|3[0-9][0-9]|4[0-9][0-9]|5[0-1][0-9]|52[0-8])$";
 
             if (Regex.IsMatch(Conversions.ToString(value), strRegExp) == false)
             {
