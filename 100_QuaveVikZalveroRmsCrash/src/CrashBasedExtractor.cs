@@ -269,10 +269,12 @@ namespace QuaveVik.Zalvero.Rms.Crash
             {
                 var linkedKey = new RmsLink { CaseNum = caseNum };
                 // The scan starts at the first record on key 2 that is greater than or equal to
-                // the case number and follows GetNext while the status stays Success.
+                // the case number and follows GetNext while the status stays Success and the
+                // record still belongs to this case number.
                 rmsLinkDalc.GetGreaterOrEqual(ref linkedKey, 2);
 
-                while (rmsLinkDalc.LastStatus == BtrStatus.Success)
+                while (rmsLinkDalc.LastStatus == BtrStatus.Success &&
+                       linkedKey.CaseNum.Trim() == caseNum.Trim())
                 {
                     var guid = linkedKey.LinkedCaseGUID;
                     using (var rmsLinkDalc2 = new RmsLinkDALC(_quasaLin.DataFilePath("RMSLINK")))
