@@ -1114,6 +1114,12 @@ namespace QuaveVik.Zalvero.Rms.Crash
                     {
                         CrashPersonInvolved person = this.GetCrashPersonInvolved(caseNumber, link.EntityNum, type);
 
+                        // A link whose entity has no ACENTITY record is skipped.
+                        if (person == null)
+                        {
+                            continue;
+                        }
+
                         AcMAUnit acmaunitDto = new AcMAUnit();
                         acmaunitDto.AutoTrimFields = true;
                         acmaunitDto.AccidentNum = caseNumber;
