@@ -807,7 +807,7 @@ namespace JALDANIX.SoftwareUpdate.Client
             foreach (FileInfo fileInfo in fileInfos)
             {
                 strFileName = fileInfo.Name;
-                iPostFixStartIndex = strFileName.LastIndexOf(PostFix);
+                iPostFixStartIndex = strFileName.LastIndexOf(PostFix, StringComparison.OrdinalIgnoreCase);
 
                 if (iPostFixStartIndex != -1 && iPostFixStartIndex == (strFileName.Length - PostFix.Length))// file present
                 {
@@ -892,7 +892,7 @@ namespace JALDANIX.SoftwareUpdate.Client
                 while ((fileInfo = GetNextNewFile(dirInfo, NewPostfix)) != null)
                 {
                     string strFilePath = fileInfo.FullName;
-                    int iPostFixStartIndex = strFilePath.LastIndexOf(NewPostfix);
+                    int iPostFixStartIndex = strFilePath.LastIndexOf(NewPostfix, StringComparison.OrdinalIgnoreCase);
                     string strDestPath = fileInfo.FullName.Substring(0, iPostFixStartIndex);
                     strNewFilePath = strDestPath;
                     // Check if this file is to be excluded or not
@@ -1032,7 +1032,7 @@ namespace JALDANIX.SoftwareUpdate.Client
 
                 while ((fileInfo = GetNextNewFile(dirInfo, OldPostfix)) != null)
                 {
-                    string strOldFilePath = fileInfo.FullName.ToUpper();
+                    string strOldFilePath = fileInfo.FullName;
                     DeleteFile(strOldFilePath);
                 }
             }
