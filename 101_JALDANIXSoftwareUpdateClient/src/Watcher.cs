@@ -7,6 +7,8 @@ namespace JALDANIX.SoftwareUpdate.Client
 {
 	public class Watcher
 	{
+		private static FileSystemWatcher _watcher;
+
 		public Watcher(string sFilePath)
 		{
 			// Watching is held by Run; this instance keeps no state.
@@ -35,6 +37,7 @@ namespace JALDANIX.SoftwareUpdate.Client
 				watcher.Deleted += new FileSystemEventHandler(OnChanged);
 				watcher.Renamed += new RenamedEventHandler(OnRenamed);
 				watcher.EnableRaisingEvents = true;
+				_watcher = watcher;
 			}
 			catch (Exception Ex) { MessageBox.Show("Error (FileWatcher.Run): " + Environment.NewLine + Ex.ToString()); }
 		}
