@@ -110,13 +110,12 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                 }
 
                 // Read the settings available
-                if (_pluginSettingsAvailable != null && _pluginSettingsAvailable.Count > _pluginSettingsCollection.Count)
+                if (_pluginSettingsAvailable != null)
                 {
                     // available settings are newer than the settings from the database.
                     foreach (KeyValuePair<string, ImportExportSetting> pair in _pluginSettingsAvailable)
                     {
-                        // This merge runs only when the plugin offers more settings than were
-                        // stored. Equal counts with different names add nothing.
+                        // Any available setting not yet stored is added.
                         if (!_pluginSettingsCollection.ContainsKey(pair.Key))
                         {
                             _pluginSettingsCollection.Add(pair.Key, pair.Value);
@@ -126,7 +125,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                 // Remove settings not required
                 SortedDictionary<string, ImportExportSetting> pluginSettingsCollectionClone = new SortedDictionary<string, ImportExportSetting>();
                 // Drops names the plugin no longer offers. Example: stored A,B and available B,C
-                // leave only B. The available set must be non-null.
+                // leave B and C. The available set must be non-null.
                 foreach (KeyValuePair<string, ImportExportSetting> pair in _pluginSettingsCollection)
                 {
                     if (_pluginSettingsAvailable.ContainsKey(pair.Key))
