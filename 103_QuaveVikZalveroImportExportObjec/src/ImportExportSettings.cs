@@ -237,8 +237,8 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
             }
 
             // Credentials are read with encryptValue true. A stored encrypted value is decrypted.
-            // A plain value is returned as is, but in xdoc it is replaced by its ciphertext, an
-            // Encrypted attribute is added if the node has none, and m_settingsUpdated is raised.
+            // A plain value is returned as is, but in xdoc it is replaced by its ciphertext, the
+            // Encrypted attribute is set to true (added if the node has none), and m_settingsUpdated is raised.
             // Both reads must stay before the save check below, or the encrypted form never
             // reaches the file.
             zalveroSettings.m_username = ReadSetting(zalveroSettings, xdoc, "Username", true);
@@ -406,8 +406,8 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
         {
             // Reads the text under /Settings/{settingName}. A missing element, an Encrypted
             // attribute that is not a boolean, or a failed decryption all give an empty string, so
-            // callers cannot tell absence from failure. Values come from InnerXml, so escaped
-            // markup stays escaped: a stored a&amp;b is returned as "a&amp;b", not "a&b".
+            // callers cannot tell absence from failure. Plain values come from InnerText, so escaped
+            // markup is unescaped: a stored a&amp;b is returned as "a&b".
             SecurityHelper securityHelper = new SecurityHelper();
             string settingValue = string.Empty;
             bool encrypted = false;
@@ -437,7 +437,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                     else
                     {
                         // Read non-encrypted value
-                        settingValue = xnode.InnerXml;
+                        settingValue = xnode.InnerText;
 
                         // With encryptValue the plain value is encrypted in xdoc even when it is
                         // empty, and settings.m_settingsUpdated tells CreateInstance to save. This
@@ -446,6 +446,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                         {
                             // Update the value of the Encrypted attribute to true
                             AddAttribute(xdoc, xnode, "Encrypted", "true");
+                            xnode.Attributes["Encrypted"].Value = "true";
 
                             // Encrypt the value
                             xnode.InnerXml = securityHelper.Encrypt(settingValue);
@@ -499,8 +500,8 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
             XmlNode xnode = null;
             XmlNode xZALVERO = null;
 
-            // Values go through InnerXml, which parses them as XML. A value such as "R&D" or "a<b"
-            // throws XmlException, and the catch turns that into false.
+            // Plain values go through InnerText, so a value such as "R&D" or "a<b" is escaped in
+            // the file rather than parsed as XML.
             try
             {
                 // Select the parent node of this setting
@@ -536,7 +537,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                     {
                         // Reset the attribute to notencrypted
                         xnode.Attributes["Encrypted"].Value = "false";
-                        xnode.InnerXml = settingValue;
+                        xnode.InnerText = settingValue;
                     }
                 }
                 else
@@ -562,7 +563,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                     else
                     {
                         // No attribute for unencrypted values
-                        xnode.InnerXml = settingValue;
+                        xnode.InnerText = settingValue;
                     }
                 }
 
