@@ -174,10 +174,16 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                 foreach (KeyValuePair<string, ImportExportSetting> item in items)
                 {
                     ImportExportSetting importSetting = item.Value;
-                    // Each key must match a direct child element of the root, or Element returns
-                    // null and the assignment throws. Only values are written; the Type attribute
+                    // A key with no direct child element of the root gets a new element, typed
+                    // like the template. Otherwise only values are written; the Type attribute
                     // keeps what it had.
-                    _xeleImportWebServiceSettings.Element(item.Key).Value = importSetting.Value;
+                    XElement settingElement = _xeleImportWebServiceSettings.Element(item.Key);
+                    if (settingElement == null)
+                    {
+                        settingElement = new XElement(item.Key, new XAttribute("Type", importSetting.Type.ToString()));
+                        _xeleImportWebServiceSettings.Add(settingElement);
+                    }
+                    settingElement.Value = importSetting.Value;
                 }
             }
 
