@@ -87,7 +87,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.Cad2Cad2
             {
                 if (string.IsNullOrEmpty(xmlFileName) == false)
                 {
-                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                     {
                         objectToDeSerialize = (Cad2CadConfig)_serializer.Deserialize(fileStream);
                     }
