@@ -319,9 +319,9 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 narr.CreatedSec = narrSec;
 
                 // GetGreaterOrEqual gives the first note whose key is at or after the one given.
-                // The result can therefore be a later note, or a note from another call if this
-                // call has none at or after the timestamp.
-                if (_callnarrDALC.GetGreaterOrEqual(ref narr) == BtrStatus.Success)
+                // The result can therefore be a later note of this call. A note from another call
+                // is not returned.
+                if (_callnarrDALC.GetGreaterOrEqual(ref narr) == BtrStatus.Success && narr.CallNum == callNum)
                 {
                     narrText = narr.tRecBuffer;
                 }
