@@ -211,6 +211,14 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             catch (Exception e)
             {
                 handledSuccessfully = false;
+                return handledSuccessfully;
+            }
+            finally
+            {
+                if ((assignDalc != null))
+                {
+                    assignDalc.Dispose();
+                }
             }
 
             // Only police assignments ("P") go on to update current status and history. For them
@@ -920,7 +928,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
         /// </summary>
         private void CheckCurInfoStatus(ref int EFlag, ref string errorText, string temp, string currentUnitStatus, string shift, string keyCode)
         {
-            if (currentUnitStatus.Contains("OCDEA"))
+            if (!string.IsNullOrEmpty(currentUnitStatus) && "OCDEA".Contains(currentUnitStatus))
             {
                 if (temp == "Assign" && currentUnitStatus != "O")
                 { EFlag = 0; }
@@ -1071,7 +1079,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     if (LibCuInfo.GetEqual(ref objCuInfo, 2) != BtrStatus.Normal)
                     {
                         objCuInfo.Officer2 = txtTheKey;
-                        if (LibCuInfo.GetEqual(ref objCuInfo, 3) == BtrStatus.Normal)
+                        if (LibCuInfo.GetEqual(ref objCuInfo, 3) != BtrStatus.Normal)
                         {
                             if (strUseMessageBoxes) { errorText = txtTheKey + "Is Not Currently Assigned, Do An Assignment Instead"; }
                             Eflag = -2;
@@ -1207,7 +1215,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                         EUnitType = mpsCodeObj2.A1;
                         if (EUnitType == "I")
                         {
-                            KeyCode1 = "U";
+                            KeyType1 = "U";
                         }
                         ERadioModem = mpsCodeObj2.B1;
                         if (string.IsNullOrEmpty(txtJuris))
