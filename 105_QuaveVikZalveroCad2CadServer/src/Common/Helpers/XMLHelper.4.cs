@@ -352,6 +352,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 }
                 catch
                 {
+                    if (!resultList.ContainsKey("Latitude"))
+                    {
+                        resultList.Add("Latitude", "");
+                    }
                     resultList.Add("Longitude", "");
                 }
                 #endregion
