@@ -401,32 +401,32 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     // NodeIsNull is reached only when every element above the leaf exists. If
                     // LocationCoordinates or Latitude itself is absent, the Element call on null
                     // throws first and control goes to the catch.
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularDegreeValue")))
 
-                        lat += doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularDegreeValue").Value;
+                        lat += doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularDegreeValue").Value;
                     // The parts are joined with dots, not converted, so 44 degrees, 18 minutes and
                     // 30 seconds give "44.18.30" rather than a decimal degree value. A skipped
                     // part drops its dot as well: degrees alone give "44", and a missing degree
                     // part gives ".18.30".
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularMinuteValue")))
 
-                        lat = lat + "." + doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularMinuteValue").Value;
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularSecondValue")))
+                        lat = lat + "." + doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularMinuteValue").Value;
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularSecondValue")))
 
-                        lat = lat + "." + doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularSecondValue").Value;
+                        lat = lat + "." + doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Latitude").Element(niemCore + "AngularSecondValue").Value;
 
                     // Added even when all three parts were skipped, in which case the value is "".
                     dict.Add("Latitude", lat);
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularDegreeValue")))
 
-                        lon += doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularDegreeValue").Value;
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularMinuteValue")))
+                        lon += doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularDegreeValue").Value;
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularMinuteValue")))
 
-                        lon = lon + "." + doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularMinuteValue").Value;
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularSecondValue")))
+                        lon = lon + "." + doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularMinuteValue").Value;
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularSecondValue")))
 
-                        lon = lon + "." + doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(niemCore + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularSecondValue").Value;
+                        lon = lon + "." + doc.Root.Element("Body").Element(ns1 + "ClosedCallForService").Elements(ns2 + "CallForServiceSubject").ElementAt(index).Element(ns2 + "Subject").Element(ns2 + "PersonAddress").Element(ns2 + "LocationCoordinates").Element(ns2 + "Longitude").Element(niemCore + "AngularSecondValue").Value;
                     dict.Add("Longitude", lon);
                 }
                 catch
