@@ -366,8 +366,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
             }
             catch
             {
-               // An exception anywhere in this block adds only Longitude here; Latitude is present
-               // only if it was added above before the exception.
+               // An exception anywhere in this block adds Longitude here, and Latitude too unless
+               // it was added above before the exception.
+               if (!witnessInfo.ContainsKey("Latitude"))
+                  witnessInfo.Add("Latitude", "");
                witnessInfo.Add("Longitude", "");
             }
          }
