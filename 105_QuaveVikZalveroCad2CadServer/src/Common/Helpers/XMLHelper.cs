@@ -842,7 +842,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 {
                     if (!NodeIsNull(doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationCountyName")))
                     {
-                        dcFields.Add("LocationCountyName ", doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationCountyName").Value);
+                        dcFields.Add("LocationCountyName", doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationCountyName").Value);
                     }
                 }
                 catch (Exception)
@@ -854,7 +854,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 {
                     if (!NodeIsNull(doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationStateUSPostalServiceCode")))
                     {
-                        dcFields.Add("LocationStateUSPostalServiceCode ", doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationStateUSPostalServiceCode").Value);
+                        dcFields.Add("LocationStateUSPostalServiceCode", doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationStateUSPostalServiceCode").Value);
                     }
                 }
                 catch (Exception)
@@ -866,7 +866,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 {
                     if (!NodeIsNull(doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationPostalCode")))
                     {
-                        dcFields.Add("LocationPostalCode ", doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationPostalCode").Value);
+                        dcFields.Add("LocationPostalCode", doc.Root.Element("Body").Element(xmlns + "PremiseInvolvementQueryRequest").Element(ext + "PremiseAddress").Element(nc + "StructuredAddress").Element(nc + "LocationPostalCode").Value);
                     }
                 }
                 catch (Exception)
