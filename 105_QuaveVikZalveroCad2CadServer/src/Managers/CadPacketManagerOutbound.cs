@@ -42,8 +42,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
         public bool _isInitializing;
 
-        private bool _canDoResponderUpdate;
-        private bool _canDoCallUpdate;
+        [ThreadStatic]
+        private static bool _canDoResponderUpdate;
+        [ThreadStatic]
+        private static bool _canDoCallUpdate;
         private XmlDiffAlgorithm _algorithm;
         private XmlDiffOptions _options;
         private ConcurrentDictionary<string, DateTime> _inboundFromCad2CadCalls;
@@ -481,7 +483,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                         callNumber = doc.Root.Element("CALLNUM").Attribute("Value").Value;
                         if (!String.IsNullOrEmpty(callNumber))
                         {
-                            // This flag is an instance field, not a local. It is reset here and
+                            // This flag is kept per thread, not a local. It is reset here and
                             // again in finally, so a failed pass cannot leave it true for the next
                             // record.
                             _canDoCallUpdate = false;
@@ -806,13 +808,16 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                         }
                                         else
                                         {
-                                            if (!isResync)
+                                            if (_modelApi.Filters.Items != null && _modelApi.Filters.Items.Count == 0)
                                             {
-                                                _transformManager.DoTransformCall(callData, respondersOnCall, submissionID, false);
-                                            }
-                                            else
-                                            {
-                                                _transformManager.DoTransformCall(callData, respondersOnCall, submissionID, true);
+                                                if (!isResync)
+                                                {
+                                                    _transformManager.DoTransformCall(callData, respondersOnCall, submissionID, false);
+                                                }
+                                                else
+                                                {
+                                                    _transformManager.DoTransformCall(callData, respondersOnCall, submissionID, true);
+                                                }
                                             }
                                         }
                                     }
@@ -1066,7 +1071,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                 if (docTarget != null)
                     docTarget = null;
 
-                // Reset here so a failed pass cannot leave the shared flag set for the next
+                // Reset here so a failed pass cannot leave the per-thread flag set for the next
                 // record.
                 _canDoResponderUpdate = false;
             }
