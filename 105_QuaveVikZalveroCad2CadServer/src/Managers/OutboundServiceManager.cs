@@ -211,6 +211,9 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
     /// </summary>
     private void ThreadProc()
     {
+      // A packet taken from the queue while the endpoint was disconnected is held here until the
+      // next connection.
+      XMLData pending = null;
       while (!_done)
       {
         try
@@ -226,7 +229,13 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
               break;
             }
               
-            XMLData o = (XMLData)_outboundQueue.Dequeue();
+            XMLData o = pending ?? (XMLData)_outboundQueue.Dequeue();
+            pending = null;
+            if (!_isEndPointConnected)
+            {
+              pending = o;
+              continue;
+            }
 
             // Null items are skipped.
             if (o != null)
