@@ -638,17 +638,20 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
             try
             {
                 // The list loads on first open. Later opens reload it so new table codes appear,
-                // keeping the chosen text across the rebind.
+                // keeping the chosen item across the rebind.
                 if (comboBoxJurisdictionDefault.Items.Count == 0)
                 {
                     SetControlDataSource((ComboBox)sender, LoadDropdownListItems(_presenter.GetDefaultDataItems("MPSCODES", "JR", _agencyCode)));
                 }
                 else if (comboBoxJurisdictionDefault.Items.Count > 0)
                 {
-                    var selected = comboBoxJurisdictionDefault.SelectedText;
+                    var selected = comboBoxJurisdictionDefault.SelectedItem;
                     SetControlDataSource((ComboBox)sender, LoadDropdownListItems(_presenter.GetDefaultDataItems("MPSCODES", "JR", _agencyCode)));
-                    // Rebinding replaces the items, so the previous text is put back by hand.
-                    comboBoxJurisdictionDefault.SelectedText = selected;
+                    // Rebinding replaces the items, so the previous item is put back by hand.
+                    if (selected != null)
+                    {
+                        comboBoxJurisdictionDefault.SelectedItem = selected;
+                    }
                 }
             }
             catch (Exception ex)
