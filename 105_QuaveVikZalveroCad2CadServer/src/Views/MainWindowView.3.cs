@@ -99,6 +99,18 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                     case "Edit Filter":
                         //call the methods to fill all the items needed to edit.
                         listViewFilters.ContextMenuStrip.Visible = false;
+                        // Read the stored codes before the boxes are cleared, because each uncheck
+                        // raises ItemCheck, which edits this row.
+                        List<string> jrItemsToCheck = new List<string> { };
+                        List<string> reasonItemsToCheck = new List<string> { };
+                        List<string> unitItemsToCheck = new List<string> { };
+
+                        // Sub item layout is 0 active Y/N, 1 name, 2 jurisdiction, 3 call reason,
+                        // 4 unit. Because of the trailing comma, Split always ends with an empty
+                        // entry, and the IsNullOrEmpty test below skips it.
+                        jrItemsToCheck.AddRange(_currentlySelectedFilterItemToEdit.SubItems[2].Text.Split(new char[] { ',' })); //jurisdiction.
+                        reasonItemsToCheck.AddRange(_currentlySelectedFilterItemToEdit.SubItems[3].Text.Split(new char[] { ',' })); //call reason.
+                        unitItemsToCheck.AddRange(_currentlySelectedFilterItemToEdit.SubItems[4].Text.Split(new char[] { ',' })); //unit.
                         //empty out all check board items first.
                         for (int jrIndex = 0; jrIndex < checkedListBoxFilterJurisdiction.Items.Count; jrIndex++)
                         {
@@ -116,17 +128,6 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                         //set all controls to item selected
                         checkBoxFilterActive.Checked = _currentlySelectedFilterItemToEdit.SubItems[0].Text == "Y" ? true : false;
                         textBoxFilterName.Text = _currentlySelectedFilterItemToEdit.SubItems[1].Text;
-
-                        List<string> jrItemsToCheck = new List<string> { };
-                        List<string> reasonItemsToCheck = new List<string> { };
-                        List<string> unitItemsToCheck = new List<string> { };
-
-                        // Sub item layout is 0 active Y/N, 1 name, 2 jurisdiction, 3 call reason,
-                        // 4 unit. Because of the trailing comma, Split always ends with an empty
-                        // entry, and the IsNullOrEmpty test below skips it.
-                        jrItemsToCheck.AddRange(_currentlySelectedFilterItemToEdit.SubItems[2].Text.Split(new char[] { ',' })); //jurisdiction.
-                        reasonItemsToCheck.AddRange(_currentlySelectedFilterItemToEdit.SubItems[3].Text.Split(new char[] { ',' })); //call reason.
-                        unitItemsToCheck.AddRange(_currentlySelectedFilterItemToEdit.SubItems[4].Text.Split(new char[] { ',' })); //unit.
 
                         //load original data source again and all all.
                         this.SetCheckboxListControlDataSource(checkedListBoxFilterJurisdiction, this.LoadDropdownListItems(this._presenter.GetDefaultDataItems("MPSCODES", "JR", _agencyCode))); 
@@ -370,6 +371,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
         /// </summary>
         private void checkedListBoxFilterJurisdiction_ItemCheck(object sender, ItemCheckEventArgs e)
         {
+            if (_currentlySelectedFilterItemToEdit == null)
+                return;
             KeyValuePair<string, string> item = (KeyValuePair<string, string>)checkedListBoxFilterJurisdiction.Items[e.Index];
             string itemKey = item.Key;
             string itemValue = item.Value;
@@ -445,6 +448,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
         /// </summary>
         private void checkedListBoxFilterReason_ItemCheck(object sender, ItemCheckEventArgs e)
         {
+            if (_currentlySelectedFilterItemToEdit == null)
+                return;
             KeyValuePair<string, string> item = (KeyValuePair<string, string>)checkedListBoxFilterReason.Items[e.Index];
             string itemKey = item.Key;
             string itemValue = item.Value;
@@ -519,6 +524,8 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
         /// </summary>
         private void checkedListBoxFilterUnit_ItemCheck(object sender, ItemCheckEventArgs e)
         {
+            if (_currentlySelectedFilterItemToEdit == null)
+                return;
             KeyValuePair<string, string> item = (KeyValuePair<string, string>)checkedListBoxFilterUnit.Items[e.Index];
             string itemKey = item.Key;
             string itemValue = item.Value;
