@@ -15,7 +15,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin {
     public class NibrsUCTMap {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("itemsField")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public NibrsUCTMapRow[] itemsField;
         
         /// <remarks/>
@@ -41,12 +41,16 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
     public class NibrsUCTMapRow {
         
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string sMART_CODEField;
         
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string nIBRS_CODEField;
         
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string eFFECTIVE_DATEField;
         
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public string dbIdField;
         
         /// <remarks/>
@@ -107,15 +111,15 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin {
     public class UCTExport {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("uniformChargeCodeField")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public UCTExportRow[] uniformChargeCodeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("sentenceEnhancerField")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public UCTExportRow1[] sentenceEnhancerField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("inchoateField")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public UCTExportRow2[] inchoateField;
         
         /// <remarks/>
