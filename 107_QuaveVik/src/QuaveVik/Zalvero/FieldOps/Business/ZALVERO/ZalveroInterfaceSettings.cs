@@ -309,6 +309,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                                     _msgwksV2.NumStateIntMod = CheckForNullOrEmpty(_msgwksV2.NumStateIntMod.Trim());
                                     _msgwksV2.NumEMSInt = CheckForNullOrEmpty(_msgwksV2.NumEMSInt.Trim());
                                     _msgwksV2.NumXAINT = CheckForNullOrEmpty(_msgwksV2.NumXAINT.Trim());
+                                    _msgwksV2.NumFieldOpsInt = CheckForNullOrEmpty(_msgwksV2.NumFieldOpsInt.Trim());
 
                                     // With NumFMSINT "2", NumRMSINT "1" and the others "0", the
                                     // total is 3, so the workstation is accepted. A total of 0
@@ -340,6 +341,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                             _MsgIntUseIPV6Address = (_msgwksV2.UseIPv6AddressYN == "Y" || _msgwksV2.UseDeviceIPv6YN == "Y");
                             // A module count of 0 or less still allows one slot. "0" gives 1, and
                             // "4" gives 4 slots to search in CreateSemaphore.
+                            _msgwksV2.NumStateIntMod = CheckForNullOrEmpty(_msgwksV2.NumStateIntMod.Trim());
                             if (Convert.ToInt32(_msgwksV2.NumStateIntMod) > 0)
                             {
                                 _MsgMaxStateInterfaces = Convert.ToInt32(_msgwksV2.NumStateIntMod);
@@ -423,6 +425,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                             _MsgIntWksID = _msgwks.WorkstationID;
                             _MsgIntStateORI = _msgwks.AssignedORI;
                             _MsgIntWKSServerID = _msgwks.MsgSvrIDRef;
+                            _msgwks.NumStateIntMod = CheckForNullOrEmpty(_msgwks.NumStateIntMod.Trim());
                             if (Convert.ToInt32(_msgwks.NumStateIntMod) > 0)
                             {
                                 _MsgMaxStateInterfaces = Convert.ToInt32(_msgwks.NumStateIntMod);
