@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                     // stacked in.
                     key = Convert.ToString(_msgHeadersCol.ListItems.Count + 1);
                     // A buffer shorter than tFixedRecLen makes Substring throw. The exception is
-                    // traced, and the partly filled object is still returned.
+                    // traced, and null is returned.
                     object[] buf1 = { receivedMessageFields.tRecBuffer.Substring(0, (int)receivedMessageFields.tFixedRecLen) };
                     _msgHeadersCol.ListItems.Add(ref key, ref buf1);
                     receivedMessageFields.tRecBuffer = receivedMessageFields.VarPortion;
@@ -145,6 +145,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             catch (Exception ex)
             {
                 _eventBoard.PostEvent(this, new C.TraceWriteEventArgs("ZalveroMsgProcessor", "ProcessMsgHeaders - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                receivedMessageFields = null;
             }
 
 
