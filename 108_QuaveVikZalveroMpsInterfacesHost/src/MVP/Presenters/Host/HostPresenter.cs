@@ -202,7 +202,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Presenters.Host
                         // Only the exact string "Y" turns tracing on. "y", "N", an empty string or
                         // null all post false. Every assignment posts, even when the value is
                         // unchanged.
-                        _eventBoard.PostEvent(this, new TraceOnEventArgs(_model.Tracing == "Y" ? true : false));
+                        _eventBoard?.PostEvent(this, new TraceOnEventArgs(_model.Tracing == "Y" ? true : false));
                         break;
                     case "InterfaceStatus":
                         _view.InterfaceStatus = _model.InterfaceStatus;
