@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Services.Host
             HostModel hostModel = null;
             try
             {
-                string recBuf = _zalveroSettings.GetSetting(settingID, "MPS", "DEFAULT", "", Convert.ToString(1), true);
+                string recBuf = _zalveroSettings.GetSetting(settingID, "", "DEFAULT", "", Convert.ToString(1), true);
 
                 if (!string.IsNullOrEmpty(recBuf))
                 {
