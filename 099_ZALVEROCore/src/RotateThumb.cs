@@ -101,9 +101,9 @@ namespace ZALVERO.Core
             this.DragCompleted += new DragCompletedEventHandler(RotateThumb_DragCompleted);
 
             // Every instance relays RotateCommand's undo and redo events onto
-            // OnShapeRotationChanged. A single Undo or Redo therefore reaches
-            // OnShapeRotationChanged once for each RotateThumb that has subscribed here. With four
-            // rotation thumbs per ShapeAdorner, that is at least four times per adorned shape.
+            // OnShapeRotationChanged through the same static handler, removed first. A single Undo
+            // or Redo therefore reaches OnShapeRotationChanged once, and no thumb is kept alive.
+            RotateCommand.ICommandOnShapeRotationChanged -= new EventHandler<RotateEventArgs>(LocalRaiseOnRotationChanged);
             RotateCommand.ICommandOnShapeRotationChanged += new EventHandler<RotateEventArgs>(LocalRaiseOnRotationChanged);
             
             
@@ -237,7 +237,7 @@ namespace ZALVERO.Core
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void LocalRaiseOnRotationChanged(object sender, RotateEventArgs e)
+        private static void LocalRaiseOnRotationChanged(object sender, RotateEventArgs e)
         {
             // COPY
             EventHandler<RotateEventArgs> handler = OnShapeRotationChanged;
