@@ -424,10 +424,10 @@ namespace ZALVERO.Core
             public FrameworkElement Create(Point quadraticStartPoint, Point quadraticControlPoint, Point quadraticEndPoint)
             {
 
-                String firstPoint="M"+ Conversions.ToString(quadraticStartPoint.X)+ "," + Conversions.ToString(quadraticStartPoint.Y);
+                String firstPoint="M"+ quadraticStartPoint.X.ToString(CultureInfo.InvariantCulture)+ "," + quadraticStartPoint.Y.ToString(CultureInfo.InvariantCulture);
                 Geometry line;
-                String centralPoint="Q"+ Conversions.ToString(quadraticControlPoint.X)+","+ Conversions.ToString(quadraticControlPoint.Y) ;
-                String secondPoint=","+ Conversions.ToString(quadraticEndPoint.X)+ ","+Conversions.ToString(quadraticEndPoint.Y) ;
+                String centralPoint="Q"+ quadraticControlPoint.X.ToString(CultureInfo.InvariantCulture)+","+ quadraticControlPoint.Y.ToString(CultureInfo.InvariantCulture) ;
+                String secondPoint=","+ quadraticEndPoint.X.ToString(CultureInfo.InvariantCulture)+ ","+quadraticEndPoint.Y.ToString(CultureInfo.InvariantCulture) ;
                  line = Geometry.Parse(firstPoint+centralPoint+secondPoint);
                  Path quadraticCurve = new Path();
                 quadraticCurve.Stroke = Brushes.Black;
