@@ -91,10 +91,9 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
             {
                 if (!String.IsNullOrEmpty(xmlFileName))
                 {
-                    // This FileStream overload asks for read and write access and shares only
-                    // reading. A read-only file, or one another process holds open for writing,
-                    // fails here and lands in the catch below.
-                    using (var stream = new FileStream(xmlFileName, FileMode.Open))
+                    // Opened for reading, sharing only reading: a file another process holds
+                    // open for writing fails here and lands in the catch below.
+                    using (var stream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                     {
                         // Elements missing from the file keep the values set by the DTO
                         // constructors, because the serializer constructs each object before

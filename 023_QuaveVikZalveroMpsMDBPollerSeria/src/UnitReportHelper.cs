@@ -92,9 +92,9 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
             {
                 if (!String.IsNullOrEmpty(xmlFileName))
                 {
-                    // This open asks for read and write access and shares only reading, so a
-                    // read-only file or one held open for writing fails into the catch.
-                    using (var stream = new FileStream(xmlFileName, FileMode.Open))
+                    // This open asks for read access and shares only reading, so a file held
+                    // open for writing fails into the catch.
+                    using (var stream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                     {
                         unitReport = (UnitReportDTO) _serializer.Deserialize(stream);
                     }

@@ -81,7 +81,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.Cad2Cad2
                 // A null or empty path skips the file and returns a default-constructed DTO.
                 if (string.IsNullOrEmpty(xmlFileName) == false)
                 {
-                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                     {
                         objectToDeSerialize = (AssignReportDTO)_serializer.Deserialize(fileStream);
                     }

@@ -79,7 +79,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.Cad2Cad2
                 // A null or empty path returns a default DTO without opening any file.
                 if (string.IsNullOrEmpty(xmlFileName) == false)
                 {
-                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                     {
                         objectToDeSerialize = (CallReportDTO)_serializer.Deserialize(fileStream);
                     }

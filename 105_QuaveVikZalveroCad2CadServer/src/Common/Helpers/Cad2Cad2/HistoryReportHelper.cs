@@ -80,7 +80,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.Cad2Cad2
                 // A null or empty path yields a default-constructed DTO and no file is opened.
                 if (string.IsNullOrEmpty(xmlFileName) == false)
                 {
-                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                     {
                         objectToDeSerialize = (HistoryReportDTO)_serializer.Deserialize(fileStream);
                     }

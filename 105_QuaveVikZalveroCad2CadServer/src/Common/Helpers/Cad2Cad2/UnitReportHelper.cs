@@ -79,7 +79,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers.Cad2Cad2
                 // A null or empty path gives a default DTO without touching the file system.
                 if (string.IsNullOrEmpty(xmlFileName) == false)
                 {
-                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
                     {
                         objectToDeSerialize = (UnitReportDTO)_serializer.Deserialize(fileStream);
                     }
