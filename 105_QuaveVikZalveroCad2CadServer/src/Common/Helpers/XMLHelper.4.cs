@@ -310,19 +310,19 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     // 26 and second 46 give the string "40.26.46", not a decimal degree value. A
                     // part that is absent is skipped with its dot, so a missing degree leaves a
                     // leading dot, as in ".26.46".
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularDegreeValue")))
                     {
-                        latitude = latitude + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularDegreeValue").Value;
+                        latitude = latitude + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularMinuteValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularMinuteValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularSecondValue")))
                     {
-                        latitude = latitude + "." + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularSecondValue").Value;
+                        latitude = latitude + "." + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Latitude").Element(nc + "AngularSecondValue").Value;
                     }
 
                     // Latitude is added before any longitude lookup runs.
@@ -332,19 +332,19 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                     #region "Longitude"
                     // Longitude is built the same way as latitude, as dot-joined degree, minute
                     // and second text.
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularDegreeValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularDegreeValue")))
                     {
-                        longitude = longitude + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularDegreeValue").Value;
+                        longitude = longitude + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularDegreeValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularMinuteValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularMinuteValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularMinuteValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularMinuteValue").Value;
                     }
 
-                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularSecondValue")))
+                    if (!NodeIsNull(doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularSecondValue")))
                     {
-                        longitude = longitude + "." + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(nc + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularSecondValue").Value;
+                        longitude = longitude + "." + doc.Root.Element("Body").Element(csaCAD + "ClosedCallForService").Elements(exCAD + "CallForServiceCaller").ElementAt(index).Element(exCAD + "Caller").Element(exCAD + "PersonAddress").Element(exCAD + "LocationCoordinates").Element(exCAD + "Longitude").Element(nc + "AngularSecondValue").Value;
                     }
 
                     resultList.Add("Longitude", longitude);

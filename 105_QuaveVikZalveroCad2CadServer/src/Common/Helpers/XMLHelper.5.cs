@@ -389,10 +389,9 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 #region "Lat/Lon Values"
 
                 // Latitude and longitude share one try block. If anything above a latitude leaf is
-                // missing, the chain throws before "Latitude" is added, and the catch adds only
-                // "Longitude" with an empty value, so callers must not rely on a "Latitude" key
-                // being present. A failure on the longitude side after latitude succeeded leaves
-                // "Latitude" filled and "Longitude" empty.
+                // missing, the chain throws before "Latitude" is added, and the catch adds both
+                // keys with empty values. A failure on the longitude side after latitude
+                // succeeded leaves "Latitude" filled and "Longitude" empty.
                 string lat = string.Empty;
                 string lon = string.Empty;
 
@@ -431,6 +430,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 }
                 catch
                 {
+                    if (!dict.ContainsKey("Latitude"))
+                    {
+                        dict.Add("Latitude", "");
+                    }
                     dict.Add("Longitude", "");
                 }
 
