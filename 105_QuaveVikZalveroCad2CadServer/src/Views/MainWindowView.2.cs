@@ -698,9 +698,12 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                 }
                 else if (comboBoxDispatchZoneDefault.Items.Count > 0)
                 {
-                    var selected = comboBoxDispatchZoneDefault.SelectedText;
+                    var selected = comboBoxDispatchZoneDefault.SelectedItem;
                     SetControlDataSource((ComboBox)sender, LoadDropdownListItems(_presenter.GetDefaultDataItems("MPSCODES", "ZO", _agencyCode)));
-                    comboBoxDispatchZoneDefault.SelectedText = selected;
+                    if (selected != null)
+                    {
+                        comboBoxDispatchZoneDefault.SelectedItem = selected;
+                    }
                 }
             }
             catch (Exception ex)
@@ -738,9 +741,12 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                 }
                 else if (comboBoxSpecialReportingAreaDefault.Items.Count > 0)
                 {
-                    var selected = comboBoxSpecialReportingAreaDefault.SelectedText;
+                    var selected = comboBoxSpecialReportingAreaDefault.SelectedItem;
                     SetControlDataSource((ComboBox)sender, LoadDropdownListItems(_presenter.GetDefaultDataItems("MPSCODES", "SA", _agencyCode)));
-                    comboBoxSpecialReportingAreaDefault.SelectedText = selected;
+                    if (selected != null)
+                    {
+                        comboBoxSpecialReportingAreaDefault.SelectedItem = selected;
+                    }
                 }
             }
             catch (Exception ex)
@@ -777,9 +783,12 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
                 }
                 else if (comboBoxCallReasonDefault.Items.Count > 0)
                 {
-                    var selected = comboBoxCallReasonDefault.SelectedText;
+                    var selected = comboBoxCallReasonDefault.SelectedItem;
                     SetControlDataSource((ComboBox)sender, LoadDropdownListItems(_presenter.GetDefaultDataItems("MPSCODES", "DS", _agencyCode)));
-                    comboBoxCallReasonDefault.SelectedText = selected;
+                    if (selected != null)
+                    {
+                        comboBoxCallReasonDefault.SelectedItem = selected;
+                    }
                 }
             }
             catch (Exception ex)

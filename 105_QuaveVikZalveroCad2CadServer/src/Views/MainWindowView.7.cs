@@ -305,9 +305,12 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Views
             try
             {
                 ComboBox comboBox = (ComboBox)sender;
-                string selected = comboBox.SelectedText;
+                object selected = comboBox.SelectedItem;
                 SetControlDataSource(comboBox, LoadDropdownListItems(_presenter.GetDefaultDataItems("MPSCODES", codeType, _agencyCode)));
-                comboBox.SelectedText = selected;
+                if (selected != null)
+                {
+                    comboBox.SelectedItem = selected;
+                }
             }
             catch (Exception ex)
             {
