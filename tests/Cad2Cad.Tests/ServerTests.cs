@@ -339,6 +339,32 @@ namespace Cad2Cad.Tests
             }
         }
 
+        // Our call L1, held after the partner's update of it ("local" entry) and now past the 20 seconds' interval, goes
+        // out only through the API's routing filter, as on every other path: J1/R1 matches the filter, J1/R2 does not.
+        [Theory]
+        [InlineData("R1", 1)]
+        [InlineData("R2", 0)]
+        public void HeldCall_SentOnlyWhenTheRoutingFilterMatches(string reason, int expected)
+        {
+            using (var sample = new Sample())
+            {
+                AddLinksAndSubmissions(sample);
+                var api = new Api { Name = "P2" };
+                api.Filters.Items.Add(new Filter { Name = "F1", Active = "true", Jurisdiction = "J1", CallReason = "R1" });
+                var held = new ConcurrentDictionary<string, DateTime>();
+                held["localL1"] = DateTime.Now.AddMinutes(-1);
+                var outbound = new CadPacketManagerOutbound("", sample.Environment, held, new ConcurrentDictionary<string, DateTime>(), new ConcurrentDictionary<string, string>(),
+                    new ConcurrentDictionary<string, string>(), new TransformManager(sample.Environment, api), api);
+                int sent = 0;
+                outbound.PropertyChanged += (s, e) => { if (e.PropertyName == "SendPacket") Interlocked.Increment(ref sent); };
+                outbound.ProcessCallData("<MDBCall><CALLNUM Value=\"L1\" /><RecType Value=\"E\" /><DispatchRec><JURISDICTION Value=\"J1\" /><REASONCODE Value=\"" + reason + "\" />"
+                    + "<EXTAGENCYREFNUM Value=\"\" /></DispatchRec><CallInfoRec><CALLNUM Value=\"L1\" /><CREATEDID Value=\"OP1\" /><CREATEDDATE Value=\"20261213\" />"
+                    + "<CREATEDTIME Value=\"1000\" /><CREATEDSEC Value=\"05\" /></CallInfoRec><RESPONDER_REC><COMMONCADKEY Value=\"P12\" /><CUR_STATUS Value=\"D\" /></RESPONDER_REC></MDBCall>");
+                Assert.Equal(expected, sent);
+                Assert.False(held.ContainsKey("localL1"));
+            }
+        }
+
         // A message from the partner's unit D7 to our operator OP1 is handed to the chat link (TcpClientManager) as
         // the switch's chat message.
         [Fact]
@@ -616,6 +642,57 @@ namespace Cad2Cad.Tests
                     }
                     Assert.Equal("B1", written.Barracks.Trim());
                     Assert.Equal("0800", written.StartTime.Trim());
+                }
+                finally
+                {
+                    sender.Dispose();
+                    manager.CleanUpCad2CadServiceHost(manager._cad2CadServiceHost);
+                }
+            }
+        }
+
+        // A police unassignment (type P, U) of the officer OF1 from our unit U7, submitted through 134's client to a
+        // partner 105 (here this server's own inbound side): refused, and its submission failed, while the unit is
+        // dispatched (D); done while the unit is available (P).
+        [Theory]
+        [InlineData("D", SubmissionStatus.Failed)]
+        [InlineData("P", SubmissionStatus.Success)]
+        public void PoliceUnassign_RefusedWhileTheUnitIsBusy(string status, SubmissionStatus result)
+        {
+            using (var sample = new Sample())
+            {
+                AddTranslations(sample);
+                AddLinksAndSubmissions(sample);
+                sample.AddFile<Assign, AssignDALC>("ASSIGN", "Troop+Barracks+AssignDate+Division+SubDivision+Seq");
+                sample.AddFile<AuditLog, AuditLogDALC>("AUDITLOG", "AuditLogID", "UserID*", "TableName+PrimaryKey*");
+                sample.AddFile<Curinfo, CurinfoDALC>("CURINFO", "CODETYPE+KeyCode+Shift", "Unit*", "Officer1*", "Officer2*");
+                sample.AddFile<History, HistoryDALC>("HISTORY", "HistoryDate+HistoryTime+CodeType+Shift+Keycode");
+                using (var trancode = new TranCodeDALC(sample.Environment.DataFilePath("TRANCODE")))
+                using (var curinfo = new CurinfoDALC(sample.Environment.DataFilePath("CURINFO")))
+                {
+                    var row = new TranCode { ForApi = "P2", Table = "PID", YourCode = "OF1", TheirCode = "OF1", PrimaryCodeYN = "Y" };
+                    trancode.Insert(ref row);
+                    var unit = new Curinfo { CODETYPE = "U", KeyCode = "U7", Unit = "U7", Officer1 = "OF1", CurrentUnitStatus = status };
+                    curinfo.Insert(ref unit);
+                }
+                var api = new Api { Name = "P2" };
+                CadPacketManagerOutbound outbound;
+                var manager = Start(sample, api, new ConcurrentDictionary<string, string>(), out _, out outbound);
+                var sender = Connect(sample, api, outbound);
+                try
+                {
+                    outbound.ProcessAssignUpdate("<MDBAssign><ASSIGN><TROOP Value=\"T1\" /><BARRACKS Value=\"B1\" /><ASSIGNDATE Value=\"20261213\" /><SEQ Value=\"1\" />"
+                        + "<ID Value=\"OF1\" /></ASSIGN></MDBAssign>", "U", "P", "20261213", "0800", "A", "S1");
+                    var submission = new SubmtMPS();
+                    for (int i = 0; i < 100 && (submission.TransactionStatus.Trim() == "" || submission.TransactionStatus.Trim() == ((int)SubmissionStatus.Pending).ToString()); i++, Thread.Sleep(100))
+                    {
+                        using (var file = new SubmtMPSDALC(sample.Environment.DataFilePath("SUBMTMPS")))
+                        {
+                            submission = new SubmtMPS();
+                            file.GetFirst(ref submission);
+                        }
+                    }
+                    Assert.Equal(((int)result).ToString(), submission.TransactionStatus.Trim());
                 }
                 finally
                 {
