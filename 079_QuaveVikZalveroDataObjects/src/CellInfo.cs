@@ -4,6 +4,7 @@ namespace QuaveVik.Zalvero.DataObjects
     /// <summary>
     /// CellInfo identifies what cell or cells a particular inmate date object is in
     /// </summary>
+    [Serializable]
     public class CellInfo : DataObject, IDisposable
     {
         #region IDisposable Members
