@@ -169,6 +169,51 @@ public class MelmeDorTests
         }
     }
 
+    // A call query from the MelmeDor side (its own jurisdiction MD in the header) is answered with the call found
+    // through the CAD bus and the city of the call's own jurisdiction (HFD, MPSCODES "JR").
+    [Fact]
+    public void CallForServiceQuery_AnsweredWithTheCityOfTheCallsJurisdiction()
+    {
+        using (var sample = new Sample())
+        using (var files = new DataFiles())
+        {
+            sample.AddFile<Mpscodes, MpscodesDALC>("MPSCODES", "Table+KeyCode");
+            using (var codes = new MpscodesDALC(sample.Environment.DataFilePath("MPSCODES")))
+            {
+                var code = new Mpscodes { Table = "JR", KeyCode = "HFD", Desc = "HARTFORD", AorI = "A" };
+                codes.Insert(ref code);
+            }
+            files.Create("DISPATCH", new Dispatch(), "CallNum");
+            files.Insert("DISPATCH", new Dispatch { CallNum = "C400", Jurisdiction = "HFD" });
+            Environment.SetEnvironmentVariable("ZalveroDataPath", files.Folder);
+            var transform = new TransformManager(sample.Environment);
+            string answer = null;
+            var got = new ManualResetEvent(false);
+            transform.PropertyChanged += (s, e) => { answer = transform.SendPacket; got.Set(); };
+            var inbound = new InboundServiceManager(new CadPacketManagerInbound(sample.Environment, "ZALVERO", FromCalls, FromResponders, Calls, Responders, transform));
+            inbound.CreateMelmedorServiceHost();
+            inbound.OpenMelmedorServiceHost();
+            try
+            {
+                using (var client = new MelmedorClientHost("BasicHttpBinding_ICadExchange", 1000))
+                {
+                    client.OpenChannel();
+                    client.Channel.RMSQuery("<CadPacket xmlns:x=\"http://ralbevik.gov/dps/CADInformationExchange/CallForServiceQueryRequest/Extension/1.0\" "
+                        + "xmlns:nc=\"http://niem.gov/niem/niem-core/2.0\"><MessageType>CallForServiceQueryRequest</MessageType><Header><TransID>79</TransID><QueryType>Request</QueryType>"
+                        + "<FromID>MD55</FromID><Jurisdiction>MD</Jurisdiction><TimeStamp>" + DateTime.Now.ToString("s") + "</TimeStamp></Header><Body><x:CallForServiceQueryRequest>"
+                        + "<x:CallForServiceQueryParameters><nc:ActivityIdentification><nc:IdentificationID>C400</nc:IdentificationID></nc:ActivityIdentification>"
+                        + "</x:CallForServiceQueryParameters></x:CallForServiceQueryRequest></Body></CadPacket>");
+                }
+                Assert.True(got.WaitOne(20000));
+                Assert.Contains("<CITY Value=\"HARTFORD\" />", answer);
+            }
+            finally
+            {
+                inbound.CleanUpMelmedorServiceHost(inbound._melmedorServiceHost);
+            }
+        }
+    }
+
     // The MelmeDor side reports its unit U8 (our responder P13, by the MDB's responder list) dispatched to our call C100:
     // the CAD bus puts P13 on C100 in CURINFO and gives it its POUDISP entry.
     [Fact]
@@ -249,6 +294,49 @@ public class MelmeDorTests
         }
     }
 
+    // With SINCEORCHECKEDTIME among the nodes left out of the comparison, a unit whose cached packet lacks that node
+    // still has its status change sent.
+    [Fact]
+    public void ResponderUpdate_SentWhenTheCachedPacketLacksAnIgnoredNode()
+    {
+        using (var sample = new Sample())
+        {
+            var partner = new MelmedorServiceHost<CadExchange>(new CadExchange());
+            var got = new ManualResetEvent(false);
+            partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+            partner.Open();
+            AppConfigIO.SetXMLSetting("ResponderNodesToRemove", "SINCEORCHECKEDTIME");
+            CadPacketManagerOutbound outbound;
+            try
+            {
+                outbound = new CadPacketManagerOutbound(FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment));
+            }
+            finally
+            {
+                AppConfigIO.SetXMLSetting("ResponderNodesToRemove", "");
+            }
+            var sender = new OutboundServiceManager(outbound);
+            try
+            {
+                sender.CreateMelmedorClientHost();
+                sender.OpenMelmedorClientHost();
+                string unit = "<MDBResponder><RESPONDERID Value=\"P16\" /><RESPONDERCODE Value=\"P16\" /><RESPONDERTABLE Value=\"1\" /><CurInfoRec><ONCALLNUM Value=\"\" />";
+                Responders["P16"] = unit + "<CURRENTUNITSTATUS Value=\"4\" /></CurInfoRec></MDBResponder>";
+                outbound.ProcessResponderData(unit + "<CURRENTUNITSTATUS Value=\"E\" /><SINCEORCHECKEDTIME Value=\"1015\" /></CurInfoRec></MDBResponder>");
+                Assert.True(got.WaitOne(20000));
+                var fields = new XMLHelper().GetFieldsFromUnitStatusUpdate(partner.ReceivedPacket);
+                Assert.Equal("P16", fields["IdentificationID"]);
+                Assert.Equal("E", fields["StatusText"]);
+            }
+            finally
+            {
+                sender.CleanUpMelmedorClientHost(sender._melmedorClientHost);
+                sender.Dispose();
+                partner.Close();
+            }
+        }
+    }
+
     // A new call from the MDB (call 42, no unit on it yet) goes through the page template to the MelmeDor side (here a
     // second 168 host) on the call channel: a ClosedCallForService packet whose header says ADD, to MELMEDOR01.
     [Fact]
@@ -275,6 +363,40 @@ public class MelmeDorTests
                 Assert.Equal("ADD", header["QueryType"]);
                 Assert.Equal("MELMEDOR01", header["ToID"]);
                 Assert.Contains("<EventNumber Value=\"000000000000042\" />", partner.ReceivedPacket);
+            }
+            finally
+            {
+                sender.CleanUpMelmedorClientHost(sender._melmedorClientHost);
+                sender.Dispose();
+                partner.Close();
+            }
+        }
+    }
+
+    // Fire calls from the MDB (the unit record FireInfoRec, CurInfoRec empty), new and closed, go out on the call
+    // channel with their event number.
+    [Theory]
+    [InlineData("43", "<dispo Value=\"\" /><CurInfoRec /><FireInfoRec><EventNumber Value=\"\" /><ONCALLNUM Value=\"\" /></FireInfoRec>", "ADD")]
+    [InlineData("44", "<dispo Value=\"CLOSED\"><CODE Value=\"CLOSED\" /></dispo><CurInfoRec /><FireInfoRec><EventNumber Value=\"\" /><ONCALLNUM Value=\"\" /></FireInfoRec>", "UPDATE")]
+    public void FireCalls_SentOnTheCallChannel(string callNumber, string dataArea, string queryType)
+    {
+        using (var sample = new Sample())
+        {
+            var partner = new MelmedorServiceHost<CadExchange>(new CadExchange());
+            var got = new ManualResetEvent(false);
+            partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+            partner.Open();
+            var outbound = new CadPacketManagerOutbound(FromCalls, FromResponders, Calls, Responders, new TransformManager(sample.Environment));
+            var sender = new OutboundServiceManager(outbound);
+            try
+            {
+                sender.CreateMelmedorClientHost();
+                sender.OpenMelmedorClientHost();
+                outbound.ProcessCallData("<MDBCall><CALLNUM Value=\"" + callNumber + "\" /><DispatchRec><EXTAGENCYREFNUM Value=\"\" /></DispatchRec><DataArea><callrecord><callnumber Value=\""
+                    + callNumber + "\" /></callrecord>" + dataArea + "</DataArea></MDBCall>");
+                Assert.True(got.WaitOne(20000));
+                Assert.Equal(queryType, new XMLHelper().GetHeaderFromCadPacket(partner.ReceivedPacket)["QueryType"]);
+                Assert.Contains("<EventNumber Value=\"0000000000000" + callNumber + "\" />", partner.ReceivedPacket);
             }
             finally
             {
