@@ -146,7 +146,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Popups
             }
             catch (Exception ex)
             {
-                throw new System.Exception("Could not start default browser application.", ex);
+                MessageBox.Show(this, "Could not start default browser application.\n" + ex.Message);
             }
         }
 
@@ -166,7 +166,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Popups
             }
             catch (Exception ex)
             {
-                throw new System.Exception("Default mail client could not be started.", ex);
+                MessageBox.Show(this, "Default mail client could not be started.\n" + ex.Message);
             }
 
         }
