@@ -232,7 +232,8 @@ namespace Melvato.Crypto.Aes256HmacSha2
                 // Read the SHA2 256 hash from the end of the file
                 encryptedStream.Seek(-Constants.HASH_SIZE, SeekOrigin.End);
                 var hash = new byte[Constants.HASH_SIZE];
-                await encryptedStream.ReadAsync(hash, 0, Constants.HASH_SIZE).ConfigureAwait(false);
+                for (int read = 0, n = 1; read < Constants.HASH_SIZE && n > 0; read += n)
+                    n = await encryptedStream.ReadAsync(hash, read, Constants.HASH_SIZE - read).ConfigureAwait(false);
                 encryptedStream.Seek(0, SeekOrigin.Begin);
 
                 // Make sure we only calculate the HMAC of IV + Encrypted Content
