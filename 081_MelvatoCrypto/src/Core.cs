@@ -283,7 +283,7 @@ namespace Melvato.Crypto
         /// <summary>
         /// Compares two byte arrays in time that depends only on their length, not their contents.
         /// </summary>
-        private static bool FixedTimeEquals(byte[] left, byte[] right)
+        internal static bool FixedTimeEquals(byte[] left, byte[] right)
         {
             if (left.Length != right.Length)
                 return false;

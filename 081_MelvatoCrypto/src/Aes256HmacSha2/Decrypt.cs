@@ -57,7 +57,7 @@ namespace Melvato.Crypto.Aes256HmacSha2
                 // checked before any AES work, so altered input never reaches decryption or
                 // padding removal.
                 var expectedHmac = hmac.ComputeHash(encryptedPayload, 0, encryptedPayload.Length - Constants.HASH_SIZE);
-                if (!FixedTimeEquals(hash, expectedHmac))
+                if (!Core.FixedTimeEquals(hash, expectedHmac))
                     throw new CryptographicException("Calculated HMAC-SHA-256 hash does not match the encrypted messages hash");
             }
 
@@ -175,7 +175,7 @@ namespace Melvato.Crypto.Aes256HmacSha2
                 {
                     // Check the HMAC appended to the file matches the HMAC of the file
                     var expectedHmac = hmac.ComputeHash(payload);
-                    if (!FixedTimeEquals(hash, expectedHmac))
+                    if (!Core.FixedTimeEquals(hash, expectedHmac))
                         throw new CryptographicException("Calculated HMAC-SHA-256 hash does not match the encrypted messages hash");
                 }
 
@@ -243,7 +243,7 @@ namespace Melvato.Crypto.Aes256HmacSha2
                 using (var hmac = new HMACSHA256(hmacKey))
                 {
                     var isHashValid = hmac.ComputeHash(encryptedStream);
-                    if (!FixedTimeEquals(hash, isHashValid))
+                    if (!Core.FixedTimeEquals(hash, isHashValid))
                         throw new CryptographicException("Calculated HMAC-SHA-256 hash does not match the encrypted messages hash");
                 }
 
@@ -272,19 +272,6 @@ namespace Melvato.Crypto.Aes256HmacSha2
                 random.GetBytes(encryptKey);
                 random.GetBytes(hmacKey);
             }
-        }
-
-        /// <summary>
-        /// Compares two byte arrays in time that depends only on their length.
-        /// </summary>
-        private static bool FixedTimeEquals(byte[] left, byte[] right)
-        {
-            if (left.Length != right.Length)
-                return false;
-            var diff = 0;
-            for (var i = 0; i < left.Length; i++)
-                diff |= left[i] ^ right[i];
-            return diff == 0;
         }
     }
 }
