@@ -64,7 +64,7 @@ namespace Melvato.Crypto
         /// The FileStream opened here is owned by this instance and closed by Dispose.
         /// </summary>
         public DecryptStream(string file, X509Certificate2 certificate, byte[] encryptedSharedKey)
-            : this(new FileStream(file, FileMode.Open), certificate, encryptedSharedKey)
+            : this(new FileStream(file, FileMode.Open, FileAccess.Read), certificate, encryptedSharedKey)
         {
         }
 

@@ -51,7 +51,7 @@ namespace Melvato.Crypto
         }
 
         public EncryptStream(string file, CryptoParameters sharedKey = null)
-            : this(new FileStream(file, FileMode.Open), sharedKey)
+            : this(new FileStream(file, FileMode.Open, FileAccess.Read), sharedKey)
         {
         }
 
