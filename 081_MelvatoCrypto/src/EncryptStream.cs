@@ -85,6 +85,16 @@ namespace Melvato.Crypto
             _encryptionAlgorithm.Dispose();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
         public override void Flush()
         {
             _wrappedStream.Flush();
