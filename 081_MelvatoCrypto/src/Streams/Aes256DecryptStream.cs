@@ -33,7 +33,6 @@ namespace Melvato.Crypto.Streams
 
         public override void Flush()
         {
-            _wrappedStream?.FlushFinalBlock();
             _wrappedStream?.Flush();
         }
 
