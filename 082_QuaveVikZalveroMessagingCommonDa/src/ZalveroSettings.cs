@@ -117,6 +117,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON
             {
                 if (settings !=null)
                 {
+                    settings.Dispose();
                     settings = null;
                 }
                 if (settingsObject != null)
@@ -176,6 +177,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON
             {
                 if (settings != null)
                 {
+                    settings.Dispose();
                     settings = null;
                 }
                 if (settingsObject != null)
