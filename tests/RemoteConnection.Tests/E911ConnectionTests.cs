@@ -23,9 +23,9 @@ namespace RemoteConnection.Tests
     public class E911ConnectionTests
     {
         /// <summary>One record in the shipped layout: STX, type 2, APU, MM/dd, HH:mm, phone, name, house, street, city, state, class of service, ETX.</summary>
-        private static byte[] AniAli(string time, string classOfService)
+        private static byte[] AniAli(string time, string classOfService, string date = "12/13")
         {
-            return Encoding.ASCII.GetBytes("\x02" + "2" + "01" + "12/13" + time + "5555550123" + "JOHN SMITH".PadRight(20) + "100".PadRight(6)
+            return Encoding.ASCII.GetBytes("\x02" + "2" + "01" + date + time + "5555550123" + "JOHN SMITH".PadRight(20) + "100".PadRight(6)
                 + "MAIN".PadRight(20) + "SAMPLETOWN".PadRight(15) + "PA" + classOfService.PadRight(4) + "\x03");
         }
 
@@ -115,11 +115,13 @@ namespace RemoteConnection.Tests
         }
 
         /// <summary>
-        /// The rebid window (300 s here) ends: the same caller six minutes later is a new call,
-        /// active and not marked as a rebid.
+        /// The rebid window (300 s here) ends: the same caller six minutes later, or a minute later by the clock
+        /// on the next day, is a new call, active and not marked as a rebid.
         /// </summary>
-        [Fact]
-        public void RepeatAfterTheRebidWindowIsANewCall()
+        [Theory]
+        [InlineData("12/13", "10:06")]
+        [InlineData("12/14", "10:01")]
+        public void RepeatAfterTheRebidWindowIsANewCall(string date, string time)
         {
             WithRunningConnection((sample, line) =>
             {
@@ -127,7 +129,7 @@ namespace RemoteConnection.Tests
                 Assert.Equal(new byte[] { 0x06, 0x06 }, line.Read(2));
                 Assert.Single(Calls(sample, 1));
 
-                line.Write(AniAli("10:06", "WPH2"));
+                line.Write(AniAli(time, "WPH2", date));
                 Assert.Equal(new byte[] { 0x06, 0x06 }, line.Read(2));
                 E911Call later = Calls(sample, 2)[1];
                 Assert.Equal("Y", later.ActiveYN.Trim());
