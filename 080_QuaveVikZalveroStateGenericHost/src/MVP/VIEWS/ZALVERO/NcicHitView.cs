@@ -375,8 +375,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
             
 
             // SelectedItems is never null. When several rows are selected, the last one wins. Each
-            // pass flips _isEnabled, so selecting a row while editing is already on turns the edit
-            // controls off again.
+            // pass puts the view in edit mode.
             if (itemSelected != null)
             {
                 foreach (ListViewItem item in itemSelected)
@@ -396,7 +395,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
                     {
                         if (_isEnabled)
                         {
-                            _isEnabled = false;
+                            _isEnabled = true;
                             ToggleButtons(_isEnabled);
                         }
                     }
