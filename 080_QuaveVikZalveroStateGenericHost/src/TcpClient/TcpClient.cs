@@ -27,6 +27,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
         IPEndPoint _remoteEndPoint;
 
         DataFormatType _dataFormatType;
+        Decoder _byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
 
         /// <summary>
         /// Each connect blocks on _connectDone until ConnectCallback signals it, on success or
@@ -409,6 +410,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
                 // Create the state object.
                 TcpPacket packet = new TcpPacket();
                 packet._workSocket = client;
+                _byteDecoder.Reset();
 
                 client.BeginReceive(packet._buffer, 0, TcpPacket._bufferSize, 0,
                     new AsyncCallback(ReceiveCallback), packet);
@@ -469,8 +471,9 @@ namespace QuaveVik.Zalvero.State.Generic.Host.TcpClient
                             packet._sb.Append(Encoding.ASCII.GetString(packet._buffer, 0, bytesRead));
                             break;
                         case DataFormatType.BYTE:
-                            Encoding ascii = new UnicodeEncoding(false, false);
-                            packet._sb.Append(ascii.GetString(packet._buffer, 0, bytesRead));
+                            char[] unicodeChars = new char[_byteDecoder.GetCharCount(packet._buffer, 0, bytesRead)];
+                            int unicodeCount = _byteDecoder.GetChars(packet._buffer, 0, bytesRead, unicodeChars, 0);
+                            packet._sb.Append(unicodeChars, 0, unicodeCount);
                             break;
                     }
                     
