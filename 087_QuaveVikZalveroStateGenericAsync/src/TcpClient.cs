@@ -427,15 +427,15 @@ namespace QuaveVik.Zalvero.State.Generic.AsyncTcpClient
         }
 
         /// <summary>
-        /// Accepts only a literal IP address and does no name lookup; any other text posts an error
-        /// trace. Blocks the caller until the connect attempt succeeds or fails.
+        /// Accepts a literal IP address or a host name, which is looked up in DNS; a name that does
+        /// not resolve posts an error. Blocks the caller until the connect attempt succeeds or fails.
         /// </summary>
         public void ConnectByHostName(string hostName, int port)
         {
             try
             {
                 IPAddress ipAddress;
-                if (IPAddress.TryParse(hostName, out ipAddress))
+                if (IPAddress.TryParse(hostName, out ipAddress) || (ipAddress = Dns.GetHostAddresses(hostName).FirstOrDefault()) != null)
                 {
                     _remoteEndPoint = new IPEndPoint(ipAddress, port);
                     _clientSocket = new Socket(_remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
