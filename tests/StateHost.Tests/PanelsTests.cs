@@ -176,6 +176,44 @@ namespace StateHost.Tests
             }
         }
 
+        [Fact]
+        public void HitListRowsStayEditableAsTheUserMovesFromRowToRow()
+        {
+            using (var sample = new Sample())
+            {
+                var board = new EventBoard();
+                var utils = new Utils(board, sample.Folder);
+                var slot = new ZalveroInterfaceSettingsStruct { ModuleID = 1, MsgIntWKSServerID = "01" };
+                using (var form = new Form())
+                using (var state = new StateHitView(utils, board, slot))
+                using (var ncic = new NcicHitView(utils, board, slot))
+                {
+                    form.Controls.Add(state);
+                    form.Controls.Add(ncic);
+                    form.Show();
+                    foreach (Control view in new Control[] { state, ncic })
+                    {
+                        Func<string, Control> find = name => view.Controls.Find(name, true)[0];
+                        foreach (string code in new[] { "H1", "H2" })
+                        {
+                            ((Button)find("buttonFooterAdd")).PerformClick();
+                            find("textBoxHitIdentifier").Text = code;
+                            find("textBoxDescription").Text = "HIT " + code;
+                            ((Button)find("buttonFooterSave")).PerformClick();
+                        }
+                        var list = (ListView)find("listViewIdentifier");
+                        foreach (int row in new[] { 0, 1, 0 })
+                        {
+                            list.SelectedItems.Clear();
+                            list.Items[row].Selected = true;
+                            Assert.Equal("H" + (row + 1), find("textBoxHitIdentifier").Text);
+                            Assert.True(find("buttonFooterSave").Enabled, view.Name + " row " + row);
+                        }
+                    }
+                }
+            }
+        }
+
         /// <summary>The user opens the combo's list, picks the record and closes the list (a printer this machine may lack is listed first).</summary>
         private static void Pick(MultiColumnComboBox combo, string record)
         {

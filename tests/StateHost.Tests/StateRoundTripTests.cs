@@ -112,6 +112,35 @@ namespace StateHost.Tests
             }
         }
 
+        [Fact]
+        public void StoppingBeforeTheFirstRetryLeavesTheSwitchUnconnected()
+        {
+            int switchPort = FreePort();
+            var listener = new TcpListener(System.Net.IPAddress.Loopback, switchPort);
+            listener.Start();
+            try
+            {
+                using (var sample = new Sample())
+                {
+                    OwnStateLog(sample);
+                    var utils = new Utils(new EventBoard(), sample.Folder);
+                    var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
+                    server.ModulePort = switchPort.ToString();
+                    utils.SaveSetting("MsgSvrDef", server.tRecBuffer, "MSG", "#AGENCY", "", true, "01");
+                    var switchView = new SwitchConnectionView(utils, new EventBoard());
+                    // Start arms the retry timer (5 s); Stop comes during that wait.
+                    Assert.True(switchView.DoStartup());
+                    Assert.True(switchView.DoShutdown());
+                    Thread.Sleep(7000);
+                    Assert.False(listener.Pending(), "connected to the switch after Stop");
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
         /// <summary>Points DISK.DAT slot 10, where an RMS installation keeps its state query log (STQRYREQ), at the sample's
         /// folder, where SampleBuilder makes it. Blank, it is the working folder, which every test and earlier run shares.</summary>
         internal static void OwnStateLog(Sample sample)

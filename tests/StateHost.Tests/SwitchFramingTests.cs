@@ -35,6 +35,23 @@ namespace StateHost.Tests
             SendFrames(port => client.ConnectByIPAddress("127.0.0.1", port), client.Close);
         }
 
+        [Fact]
+        public void HostClientReconnectsAndJoinsACharacterSplitBetweenReads()
+        {
+            var client = new Host.TcpClient(Host.Enums.DataFormatType.BYTE, new EventBoard()) { StartOfText = "\u0002", EndOfText = "\u0003" };
+            client.TcpClientDataReceived += e => _received.Add(e.DataReceived);
+            SendSplitCharacter(port => client.ConnectByIPAddress("127.0.0.1", port), () => client.IsConnected, client.Close);
+        }
+
+        [Fact]
+        public void AsyncClientReconnectsAndJoinsACharacterSplitBetweenReads()
+        {
+            var eventBoard = new EventBoard();
+            eventBoard.AddSubscriber(this);
+            var client = new Async.TcpClient(Async.Enums.DataFormatType.BYTE, eventBoard) { StartOfText = "\u0002", EndOfText = "\u0003" };
+            SendSplitCharacter(port => client.ConnectByIPAddress("127.0.0.1", port), () => client.IsConnected, client.Close);
+        }
+
         public void EventBoard_EventPosted(object sender, EventArgs e)
         {
             if (e is Async.EventArgs.TcpClientDataReceivedEventArgs) _received.Add(((Async.EventArgs.TcpClientDataReceivedEventArgs)e).DataReceived);
@@ -59,6 +76,39 @@ namespace StateHost.Tests
                         Assert.True(_received.TryTake(out message, 10000), "no message " + expected);
                         Assert.Equal("\u0002ZALVERO" + expected + "CMI\u0003", message);
                     }
+                    close();
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        /// <summary>A refused connect, then one to a peer that sends a UTF-16 message split inside a character.</summary>
+        private void SendSplitCharacter(Action<int> connect, Func<bool> isConnected, Action close)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            connect(port);
+            Assert.False(isConnected());
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            try
+            {
+                connect(port);
+                Assert.True(isConnected(), "connected when the second connect returns");
+                using (Socket peer = listener.AcceptSocket())
+                {
+                    byte[] data = Encoding.Unicode.GetBytes("\u0002CAF\u00c9\u0003");
+                    peer.Send(data, 7, SocketFlags.None);
+                    Thread.Sleep(500);
+                    peer.Send(data, 7, data.Length - 7, SocketFlags.None);
+                    string message;
+                    Assert.True(_received.TryTake(out message, 10000), "no message");
+                    Assert.Equal("\u0002CAF\u00c9\u0003", message);
                     close();
                 }
             }
