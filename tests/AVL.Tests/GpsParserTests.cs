@@ -74,5 +74,21 @@ namespace AVL.Tests
             nmea.InitialParse();
             Assert.Empty(got);
         }
+
+        [Fact]
+        public void VoidFixReportsTheFixLostAndADifferentialFixGivesThePosition()
+        {
+            NmeaInterpreter nmea = new NmeaInterpreter();
+            List<double[]> got = Positions(nmea);
+            List<string> fix = new List<string>();
+            nmea.FixLost += () => fix.Add("lost");
+            nmea.FixObtained += () => fix.Add("obtained");
+            nmea.PreParse("$GPRMC,123519,V,4807.038,N,01131.000,E,022.4,084.4,230394,003.1,W*7D\r\n");
+            nmea.InitialParse();
+            nmea.PreParse("$GPGGA,123519,4807.038,N,01131.000,E,2,08,0.9,545.4,M,46.9,M,,*44\r\n");
+            nmea.InitialParse();
+            Assert.Equal(new[] { "lost", "obtained" }, fix);
+            Assert.Single(got);
+        }
     }
 }

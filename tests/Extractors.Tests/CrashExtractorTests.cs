@@ -131,6 +131,107 @@ namespace Extractors.Tests
             }
         }
 
+        /// <summary>
+        /// A crash's linked cases are its own RMSLINK rows only: the next crash's link, after it on key 2, is not
+        /// listed with them.
+        /// </summary>
+        [Fact]
+        public void CrashLinkedCasesAreTheCaseOwnLinksOnly()
+        {
+            using (var sample = new Sample())
+            {
+                QuasaLin quasaLin = sample.Environment;
+                quasaLin.Depart.State = "CT";
+                quasaLin.SaveDepartFile();
+                File.Copy("CrashStateFields.xml", quasaLin.StartingPath + "CrashStateFields.xml");
+                sample.AddCaseFiles();
+                sample.AddReportFiles();
+                sample.AddFile<Crash, CrashDALC>("CRASH", "CaseNum");
+                sample.AddFile<Officer, OfficerDALC>("OFFICER", "CaseNum+CaseType+OfficerType+OfficerTypeRankingNumber", "OfficerID+OfficerType+OfficerTypeRankingNumber*");
+                sample.AddFile<RmsLink, RmsLinkDALC>("RMSLINK", "CaseGUID+LinkedCaseGUID", "LinkedCaseGUID*", "CaseNum+CaseType*");
+                sample.AddFile<CrSteDat, CrSteDatDALC>("CRSTEDAT", "CaseNum+State+StateVersionID+StateFieldID+OccurranceItemNumber");
+                sample.AddFile<CrLoc, CrLocDALC>("CRLOC", "ObjectGUID+LocationReferenceType+RelativeLocationYN+RelLocRefPointCode+OrderIndex");
+                sample.AddFile<CrUnit, CrUnitDALC>("CRUNIT", "CaseNum+StateFormUnitNumber");
+                sample.AddFile<CrPerInv, CrPerInvDALC>("CRPERINV", "CrPersonGUID+PersonInvolvementTypeCode+CrUnitGUID", "CrUnitGUID+PersonInvolvementTypeCode*", "NonMotrStrikingCrUnitGUID*", "CaseNum*");
+                sample.AddFile<CrPerson, CrPersonDALC>("CRPERSON", "CrPersonGUID");
+                sample.AddFile<CrProp, CrPropDALC>("CRPROP", "CaseNum+StateFormItemNumber");
+                sample.AddFile<DIAGDATA, DIAGDATADALC>("DIAGDATA", "CaseNumber+CaseType+Version+Seq");
+                sample.AddFile<AccDiag, AccDiagDALC>("ACCDIAG", "AccidentNum");
+                using (var dalc = new CrashDALC(quasaLin.DataFilePath("CRASH")))
+                {
+                    var crash = new Crash { CaseNum = "24A1-00000014-AC", Troop = "SPD", Barracks = "001", CrashDate = "20240502", CrashTime = "1415" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref crash));
+                }
+                // Each crash links to its call; each call has its own row.
+                using (var dalc = new RmsLinkDALC(quasaLin.DataFilePath("RMSLINK")))
+                {
+                    foreach (string[] row in new[] { new[] { "24A1-00000014-AC", "C24-000001" }, new[] { "24A1-00000015-AC", "C24-000002" } })
+                    {
+                        string callGuid = Guid.NewGuid().ToString("N").ToUpper();
+                        var link = new RmsLink { CaseGUID = Guid.NewGuid().ToString("N").ToUpper(), LinkedCaseGUID = callGuid, CaseNum = row[0], CaseType = ((int)CaseType.Crsh).ToString() };
+                        Assert.Equal(BtrStatus.Ok, dalc.Insert(ref link));
+                        var call = new RmsLink { CaseGUID = callGuid, CaseNum = row[1], CaseType = ((int)CaseType.Call).ToString() };
+                        Assert.Equal(BtrStatus.Ok, dalc.Insert(ref call));
+                    }
+                }
+
+                using (var extractor = new CrashReportExtractor(quasaLin, SubmissionType.CrashReport))
+                {
+                    CrashReport report = extractor.GetCrashData("24A1-00000014-AC", false, false);
+                    Assert.Equal("C24-000001", Assert.Single(report.LinkedCases).CaseNum);
+                }
+            }
+        }
+
+        /// <summary>A Massachusetts unit's ACLINK entry whose person has no ACENTITY record is left out; the rest is extracted.</summary>
+        [Fact]
+        public void MassachusettsLinkWithoutItsEntityIsLeftOut()
+        {
+            using (var sample = new Sample())
+            {
+                QuasaLin quasaLin = sample.Environment;
+                quasaLin.Depart.State = "MA";
+                quasaLin.SaveDepartFile();
+                sample.AddCaseFiles();
+                sample.AddReportFiles();
+                sample.AddFile<DIAGDATA, DIAGDATADALC>("DIAGDATA", "CaseNumber+CaseType+Version+Seq");
+                sample.AddFile<AccDiag, AccDiagDALC>("ACCDIAG", "AccidentNum");
+                sample.AddFile<ACtrl, ACtrlDALC>("ACTRL", "AccidentNum", "AccidentDate*", "Troop+Barracks+AccidentDate*");
+                sample.AddFile<AcVeh, AcVehDALC>("ACVEH", "AccidentNum+UnitNum");
+                sample.AddFile<AcLink, AcLinkDALC>("ACLINK", "AccidentNum+EntityType+EntityNum", "AccidentNum+EntityNum*", "AccidentNum+EntityType+EntityNum*", "AccidentNum+UnitNum+EntityType*");
+                sample.AddFile<AcEntity, AcEntityDALC>("ACENTITY", "AccidentNum+EntityNum");
+                sample.AddFile<AcMACtrl, AcMACtrlDALC>("ACMACTRL", "AccidentNum");
+                sample.AddFile<AcMAProp, AcMAPropDALC>("ACMAPROP", "AccidentNum+OtherPropertyNum");
+                sample.AddFile<AcMAUnit, AcMAUnitDALC>("ACMAUNIT", "AccidentNum+UnitNum");
+                sample.AddFile<AcMATruk, AcMATrukDALC>("ACMATRUK", "AccidentNum+UnitNum");
+                sample.AddFile<AcMAEnty, AcMAEntyDALC>("ACMAENTY", "AccidentNum+EntityNum");
+                using (var dalc = new ACtrlDALC(quasaLin.DataFilePath("ACTRL")))
+                {
+                    var control = new ACtrl { AccidentNum = "24A1-00000016-AC", Troop = "SPD", Barracks = "001", AccidentDate = "20240503", FormVersion = "3" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref control));
+                }
+                using (var dalc = new AcMAUnitDALC(quasaLin.DataFilePath("ACMAUNIT")))
+                {
+                    var unit = new AcMAUnit { AccidentNum = "24A1-00000016-AC", UnitNum = "1", UnitType = "V", AlcoholSuspected = "N" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref unit));
+                }
+                using (var dalc = new AcLinkDALC(quasaLin.DataFilePath("ACLINK")))
+                {
+                    var link = new AcLink { AccidentNum = "24A1-00000016-AC", UnitNum = "1", EntityNum = "1", EntityType = "O" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref link));
+                }
+
+                CrashReport report;
+                using (var extractor = new CrashReportExtractor(quasaLin, SubmissionType.CrashReport))
+                {
+                    report = extractor.GetCrashData("24A1-00000016-AC", false, false);
+                }
+                CrashUnit unitOut = Assert.Single(report.Units);
+                Assert.Equal(enCrashUnitType.MotorVehicle, unitOut.UnitType);
+                Assert.Empty(unitOut.Vehicle.Persons);
+            }
+        }
+
         [Fact]
         public void CrashDeleteCarriesTheDeleteTransactionWithoutReadingTheCase()
         {

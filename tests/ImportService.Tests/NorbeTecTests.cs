@@ -96,6 +96,35 @@ namespace ImportService.Tests
             }
         }
 
+        /// <summary>A Transportation Law charge without a subsection ("TL 140 ABC") is imported, its docket typed C.</summary>
+        [Fact]
+        public void TransportationLawTicketWithoutSubsectionIsImportedWithItsDocket()
+        {
+            using (var sample = new Sample())
+            {
+                string importFolder;
+                BehindTheLicenceCheck(sample, out importFolder);
+
+                Service.Drop(importFolder, "ticket4.xml", "<Contents><Ticket><PrdHeader><TicketNumber>TR00012347</TicketNumber></PrdHeader>"
+                    + "<Motorist><FirstName>JANE</FirstName><LastName>DOE</LastName></Motorist><Violation><ViolationDate>2024-05-02T14:15:00</ViolationDate>"
+                    + "<ViolationCharged>TL 140 ABC</ViolationCharged><LawSection>140</LawSection></Violation></Ticket></Contents>");
+                Assert.True(Service.Arrives(Path.Combine(importFolder, "Completed", "ticket4.xml")));
+
+                using (var dalc = new CitDetDALC(sample.Environment.DataFilePath("CITDET")))
+                {
+                    var charge = new CitDet { CitationNum = "TR00012347", Seq = "1" };
+                    Assert.True(dalc.Get(ref charge));
+                    Assert.Equal("TL", charge.Chapter.Trim());
+                }
+                using (var dalc = new DocketDALC(sample.Environment.DataFilePath("DOCKET")))
+                {
+                    var docket = new Docket { Casenum = "TR00012347", OffenseNum = "1" };
+                    Assert.True(dalc.Get(ref docket));
+                    Assert.Equal("C", docket.TypeOfCase_AROC.Trim());
+                }
+            }
+        }
+
         [Fact]
         public void TicketWithoutViolationDateFailsItsSubmission()
         {
