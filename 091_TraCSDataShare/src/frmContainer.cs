@@ -719,9 +719,8 @@ namespace TraCS_Data_Share
 			// Constructed only for its side effects; no reference is kept.
 			new SelsaNia.SelsaNia();
 
-			// Loaded from a file relative to the working directory, so starting from another
-			// folder makes this fail.
-			NotifyIcon.Icon = new Icon("ZalveroDown 2.ico", 16, 16);
+			// Loaded from a file in the application's folder.
+			NotifyIcon.Icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalveroDown 2.ico"), 16, 16);
 			NotifyIcon.Visible = true;
 
 			// Order matters. The trace writer and semaphore must exist before anything logs, and
@@ -951,7 +950,7 @@ namespace TraCS_Data_Share
 				{
 					boolStartedOn = true;
 
-					NotifyIcon.Icon = new Icon("zalvero.ico", 16, 16);
+					NotifyIcon.Icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zalvero.ico"), 16, 16);
 
 					myMessage = "Auto Upload On";
 					LogMessages(TraceEventType.Information, myMessage);
@@ -964,7 +963,7 @@ namespace TraCS_Data_Share
 				{
 					boolStartedOn = false;
 
-					NotifyIcon.Icon = new Icon("ZalveroDown 2.ico", 16, 16);
+					NotifyIcon.Icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalveroDown 2.ico"), 16, 16);
 
 					myMessage = "Auto Upload Off";
 					LogMessages(TraceEventType.Information, myMessage);
@@ -1030,7 +1029,7 @@ namespace TraCS_Data_Share
 			// The status is set before StopWatch runs and does not depend on what it returns.
 			if (_interfacePoller != null)
 			{
-				_interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.eError);
+				_interfacePoller.SetInterfaceStatusOutsideTimer(QuaveVik.Zalvero.Business.Common.InterfaceStatus.enInterfaceStatus.eStopped);
 			}
 			return localFileWatcher.StopWatch();
 		}
