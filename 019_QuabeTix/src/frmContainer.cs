@@ -493,7 +493,7 @@ namespace QuabeTix
 
             // The tray starts with the stopped icon; StartStop switches it to the started icon and
             // back.
-            NotifyIcon.Icon = new Icon("ZalveroDown 2.ico", 16, 16);
+            NotifyIcon.Icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalveroDown 2.ico"), 16, 16);
             NotifyIcon.Visible = true;
             InitializeLocalClasses();
             InitializePanels();
@@ -687,7 +687,7 @@ namespace QuabeTix
                     if (boolReturn)
                     {
                         boolStartedOn = true;
-                        NotifyIcon.Icon = new Icon("zalvero.ico", 16, 16);
+                        NotifyIcon.Icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zalvero.ico"), 16, 16);
                         Message = "Auto Upload On";
                         LogMessages(TraceEventType.Information, Message);
                     }
@@ -699,7 +699,7 @@ namespace QuabeTix
                 if (boolReturn)
                 {
                     boolStartedOn = false;
-                    NotifyIcon.Icon = new Icon("ZalveroDown 2.ico", 16, 16);
+                    NotifyIcon.Icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalveroDown 2.ico"), 16, 16);
                     Message = "Auto Upload Off";
                     LogMessages(TraceEventType.Information, Message);
                 }
