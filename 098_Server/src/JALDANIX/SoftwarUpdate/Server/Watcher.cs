@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Security.Permissions;
 
@@ -5,6 +6,9 @@ namespace JALDANIX.SoftwarUpdate.Server
 {
     public class Watcher
     {
+        // Holds every watcher started by Run, so none is collected while the server runs.
+        private static readonly List<FileSystemWatcher> _watchers = new List<FileSystemWatcher>();
+
         /// <summary>
         /// Only starts watching; the instance itself keeps no state.
         /// </summary>
@@ -52,6 +56,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 
             // Begin watching.
             watcher.EnableRaisingEvents = true;
+            _watchers.Add(watcher);
         }
     }
 }
