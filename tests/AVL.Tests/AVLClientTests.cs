@@ -152,6 +152,40 @@ namespace AVL.Tests
         }
 
         [Fact]
+        public void ClientStoppedAndStartedAgainFromTheFileMenuSendsPositionsAgain()
+        {
+            string link = Path.Combine(Path.GetTempPath(), "gps-" + Guid.NewGuid().ToString("N"));
+            using (Sample s = new Sample())
+            using (Socat gps = new Socat(link))
+            {
+                TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+                server.Start();
+                Configure(s, link, ((IPEndPoint)server.LocalEndpoint).Port, AVLServerTests.FreePort());
+                Form form = RunClient();
+                try
+                {
+                    server.Server.ReceiveTimeout = 15000;
+                    using (TcpClient toServer = server.AcceptTcpClient())
+                    {
+                        Assert.Contains("<DECLAT>48.1173", NextPosition(gps, toServer));
+                    }
+                    form.Invoke(new Action(() => MenuItem(form, "fileStopMenuItem").PerformClick()));
+                    form.Invoke(new Action(() => MenuItem(form, "fileStartMenuItem").PerformClick()));
+                    using (TcpClient toServer = server.AcceptTcpClient())
+                    {
+                        Assert.Contains("<DECLAT>48.1173", NextPosition(gps, toServer));
+                    }
+                }
+                finally
+                {
+                    form.Invoke(new Action(() => MenuItem(form, "fileStopMenuItem").PerformClick()));
+                    form.Invoke(new Action(form.Close));
+                    server.Stop();
+                }
+            }
+        }
+
+        [Fact]
         public void PositionAndStatusTypedInTheGpsTestFormGoToTheServer()
         {
             string link = Path.Combine(Path.GetTempPath(), "gps-" + Guid.NewGuid().ToString("N"));

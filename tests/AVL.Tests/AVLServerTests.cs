@@ -142,6 +142,27 @@ namespace AVL.Tests
         }
     
         [Fact]
+        public void ServerStartedWhileTheDownFlagIsPresentEndsWithoutAnError()
+        {
+            using (Sample s = new Sample())
+            {
+                Configure(s, FreePort(), FreePort());
+                System.IO.File.WriteAllText(s.Environment.Disk(15).Trim() + "ZalveroDown.flg", "");
+                Exception error = null;
+                Thread ui = new Thread(() =>
+                {
+                    try { Application.Run(new AVLServer()); }
+                    catch (Exception e) { error = e; }
+                });
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.IsBackground = true;
+                ui.Start();
+                Assert.True(ui.Join(30000), "AVL server window did not close");
+                Assert.Null(error);
+            }
+        }
+
+        [Fact]
         public void VehicleAddressSavedInTheConfigWindowIsWhereTheServerListens()
         {
             using (Sample s = new Sample())

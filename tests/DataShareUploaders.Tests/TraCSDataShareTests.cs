@@ -46,7 +46,8 @@ namespace DataShareUploaders.Tests
 
         private string Convert(ZALVERO_XMLConversion conversion, string name, string text)
         {
-            File.WriteAllText(Path.Combine(_root, "Source", name), text);
+            // TraCS on Windows writes its exports in the ANSI code page, Windows-1252.
+            File.WriteAllText(Path.Combine(_root, "Source", name), text, System.Text.Encoding.GetEncoding(1252));
             string outcome = null;
             var done = new ManualResetEventSlim();
             conversion.Complete += file => { outcome = "done " + file; done.Set(); };
@@ -121,6 +122,21 @@ namespace DataShareUploaders.Tests
                     Assert.Equal("SPEEDING 70/55", record.SelectSingleNode("Violation/Description").InnerText);
                 }
             }
+        }
+
+        [Fact]
+        public void ExportEndingOnARecordLineIsConverted()
+        {
+            var conversion = NewConversion(Path.Combine(Output, "XML Rules", "TraCSParseRules.xml"));
+            // No "[END DATA SUBMISSION]" line: the file ends on an ordinary record.
+            var outcome = Convert(conversion, "CN20261202.txt", "[HEADER]\n\u00fbCITATIONNUMBER,B7654321\n\u00fbVIOLATION,46.2-862    SPEEDING 70/55\n");
+
+            Assert.Equal("done CN20261202.xml", outcome);
+            var document = new XmlDocument();
+            document.Load(Path.Combine(_root, "Destination", "ticket20261202.xml"));
+            var record = document.SelectSingleNode("/ZALVERO/Record[@Type='CN']");
+            Assert.Equal("B7654321", record.SelectSingleNode("CitationNumber").InnerText);
+            Assert.Equal("SPEEDING 70/55", record.SelectSingleNode("Violation/Description").InnerText);
         }
 
         [Fact]

@@ -23,7 +23,7 @@ public class MobileUpdateTests : IDisposable
     readonly string baseName = "updates-" + Guid.NewGuid().ToString("N");
     readonly string client;
     readonly int port;
-    readonly Process server;
+    Process server;
 
     static MobileUpdateTests()
     {
@@ -45,6 +45,11 @@ public class MobileUpdateTests : IDisposable
         free.Stop();
         Directory.CreateDirectory(Path.Combine(work, "config"));
         File.WriteAllText(Path.Combine(work, "config", "SoftwareUpdate.cfg"), baseName + "\n127.0.0.1\n" + port + "\n1048576\nUpdate Server\nLogEnabled=true\n");
+        StartServer();
+    }
+
+    void StartServer()
+    {
         ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(ExeDir, "JALDANIX.SoftwareUpdate.Server.exe") + "\"");
         start.WorkingDirectory = work;
         start.UseShellExecute = false;
@@ -144,6 +149,17 @@ public class MobileUpdateTests : IDisposable
         Thread.Sleep(2000);
         Assert.Equal("SUCCESS", Update("Agency1").Last());
         Assert.True(File.Exists(Path.Combine(client, "agency.cfg.new")));
+    }
+
+    [Fact]
+    public void ServerStartedWithAnEmptyScheduleFileServes()
+    {
+        server.Kill();
+        server.WaitForExit();
+        File.WriteAllText(Path.Combine(ExeDir, baseName, "Shared", "zschedule.txt"), "");
+        StartServer();
+
+        Assert.Equal("SUCCESS", Update("Agency1").Last());
     }
 
     [Fact]
