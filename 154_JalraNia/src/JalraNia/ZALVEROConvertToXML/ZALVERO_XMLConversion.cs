@@ -826,7 +826,7 @@ namespace JalraNia.ZALVEROConvertToXML
                                         // nor '[' (91) continues on that line. Continuation lines
                                         // are joined with newlines, so a multi-line value becomes
                                         // one record.
-                                        while (strReader.Peek() != 251)
+                                        while (strReader.Peek() != 251 && strReader.Peek() > -1)
                                         {
                                             if (strReader.Peek() == 91)
                                             {
@@ -1362,6 +1362,7 @@ namespace JalraNia.ZALVEROConvertToXML
                                                             switch (xmlNode.ChildNodes.Item((int)num2).Attributes["NodeType"].Value.ToUpper())
                                                             {
                                                                 case "ELEMENT":
+                                                                    text3 = ReplaceControlCharacters(text3);
                                                                     Writer.WriteString(text3.Trim());
                                                                     break;
                                                                 case "CDATA":
