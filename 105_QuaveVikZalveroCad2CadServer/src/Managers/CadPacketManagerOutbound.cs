@@ -963,11 +963,9 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                                 _responderNodeList.ForEach(n =>
                                 {
-                                    // Every configured node name must exist under CurInfoRec in
-                                    // both the new and the stored record. A missing one makes
-                                    // Remove throw on null; the exception is logged and the update
-                                    // is neither stored nor sent.
-                                    docSource.Root.Element("CurInfoRec").Element(n).Remove();
+                                    // A configured node name that is missing under CurInfoRec in
+                                    // either the new or the stored record is simply skipped.
+                                    docSource.Root.Element("CurInfoRec").Elements(n).Take(1).Remove();
                                 });
                                 // The stored record normally carries a MODIFIEDSEC added here,
                                 // while incoming data may not. It is removed from both sides so
@@ -979,7 +977,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                                 _responderNodeList.ForEach(n =>
                                 {
-                                    docTarget.Root.Element("CurInfoRec").Element(n).Remove();
+                                    docTarget.Root.Element("CurInfoRec").Elements(n).Take(1).Remove();
                                 });
                                 if (docTarget.Root.Element("CurInfoRec").Element("MODIFIEDSEC") != null)
                                     docTarget.Root.Element("CurInfoRec").Element("MODIFIEDSEC").Remove();
