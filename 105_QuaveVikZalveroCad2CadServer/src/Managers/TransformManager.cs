@@ -282,13 +282,14 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                     {
                         // The stored name is split on single spaces as last, first, middle. "LAST
                         // FIRST MIDDLE" gives FIRSTNAME FIRST, MIDDLENAME MIDDLE and LASTNAME
-                        // LAST. Fewer than three parts makes the indexing throw, which ends the
-                        // task without publishing. Any part after the third is ignored.
+                        // LAST. A name with no middle part gets an empty MIDDLENAME instead of
+                        // throwing and ending the task unpublished. Any part after the third is
+                        // ignored.
                         char[] delim = { ' ' };
                         string[] partialResObj = fullName.Split(delim);
                         firstName = partialResObj[1];
                         lastName = partialResObj[0];
-                        middleName = partialResObj[2];
+                        middleName = partialResObj.Length > 2 ? partialResObj[2] : string.Empty;
                     }
                     // The name elements are always added, with empty values when no name was
                     // found.
@@ -527,14 +528,13 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                             if (!string.IsNullOrEmpty(fullName))
                             {
                                 // Same split as the responder path: part 0 is the last name, part
-                                // 1 the first and part 2 the middle. At least three
-                                // space-separated parts are needed, or the task ends without
-                                // publishing.
+                                // 1 the first and part 2 the middle. A name with no middle part
+                                // gets an empty middle name instead of ending the task unpublished.
                                 char[] delim = { ' ' };
                                 string[] partialResObj = fullName.Split(delim);
                                 firstName = partialResObj[1];
                                 lastName = partialResObj[0];
-                                middleName = partialResObj[2];
+                                middleName = partialResObj.Length > 2 ? partialResObj[2] : string.Empty;
                             }
                             XElement xResponderName = new XElement("RESPONDERNAME");
                             xResponderName.Add(new XElement("FIRSTNAME", new XAttribute("Value", firstName)));
