@@ -222,8 +222,8 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
 
         /// <summary>
         /// Positions at the first narrative whose key is at or after the call number and timestamp.
-        /// CreatedID is not set here, so narrID does not affect the search. The record found is
-        /// returned without comparing it to callNum, so it can be a later entry.
+        /// CreatedID is not set here, so narrID does not affect the search. The record found can
+        /// be a later entry of this call; an entry of another call is not returned.
         /// </summary>
         public string GetCallNarrFromCallNumByTimeStamp(string callNum, string narrDate, string narrTime, string narrSec, string narrID, string varPortion)
         {
@@ -239,7 +239,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                     callnarr.CreatedDate = narrDate;
                     callnarr.CreatedTime = narrTime;
                     callnarr.CreatedSec = narrSec;
-                    if (_callnarrDALC.GetGreaterOrEqual(ref callnarr, (int)Callnarr.CallnarrKeyIndex.CallNum) == BtrStatus.Success)
+                    if (_callnarrDALC.GetGreaterOrEqual(ref callnarr, (int)Callnarr.CallnarrKeyIndex.CallNum) == BtrStatus.Success && callnarr.CallNum == callNum)
                     {
                         callNarrRecord = callnarr.tRecBuffer;
                     }
