@@ -1499,7 +1499,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                     }
                     fields.Add("Longitude", longitude);
                 }
-                catch { fields.Add("Longitude", ""); }
+                catch { if (!fields.ContainsKey("Latitude")) fields.Add("Latitude", ""); fields.Add("Longitude", ""); }
             }
             catch (Exception ex)
             {
@@ -1991,7 +1991,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                     }
                     fields.Add("Longitude", longitude);
                 }
-                catch {  fields.Add("Longitude", ""); }
+                catch { if (!fields.ContainsKey("Latitude")) fields.Add("Latitude", ""); fields.Add("Longitude", ""); }
 
             }
             catch (Exception ex)
@@ -2415,7 +2415,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                     }
                     fields.Add("Longitude", longitude);
                 }
-                catch { fields.Add("Longitude", ""); }
+                catch { if (!fields.ContainsKey("Latitude")) fields.Add("Latitude", ""); fields.Add("Longitude", ""); }
 
             }
             catch (Exception ex)
@@ -2724,7 +2724,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                     }
                     fields.Add("Longitude", longitude);
                 }
-                catch { fields.Add("Longitude", ""); }
+                catch { if (!fields.ContainsKey("Latitude")) fields.Add("Latitude", ""); fields.Add("Longitude", ""); }
 
             }
             catch (Exception ex)
@@ -3033,7 +3033,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.Helpers
                     }
                     fields.Add("Longitude", longitude);
                 }
-                catch { fields.Add("Longitude", ""); }
+                catch { if (!fields.ContainsKey("Latitude")) fields.Add("Latitude", ""); fields.Add("Longitude", ""); }
 
             }
             catch (Exception ex)

@@ -292,9 +292,9 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 #endregion
 
                 #region Latitude
-                // Latitude and longitude share one try block. If a latitude part throws, no
-                // Latitude key is added and Longitude is set to empty. If a longitude part throws,
-                // the Latitude already added is kept.
+                // Latitude and longitude share one try block. If a latitude part throws, both
+                // keys are added empty. If a longitude part throws, the Latitude already added
+                // is kept.
                 String latTemp = String.Empty; String longtemp = String.Empty;
                 try
                 {
@@ -322,6 +322,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.Helpers
                 }
                 catch
                 {
+                    if (!fields.ContainsKey("Latitude"))
+                    {
+                        fields.Add("Latitude", "");
+                    }
                     fields.Add("Longitude", "");
                 }
                 #endregion
