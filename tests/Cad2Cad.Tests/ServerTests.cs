@@ -980,5 +980,48 @@ namespace Cad2Cad.Tests
                 }
             }
         }
+
+        // With SINCEORCHECKEDTIME among the nodes left out of the comparison, a unit whose cached packet lacks that
+        // node, and whose officer has no middle name, still has its status change sent, under the officer's name.
+        [Fact]
+        public void ResponderUpdate_SentWhenTheCachedPacketLacksAnIgnoredNodeAndTheOfficerHasNoMiddleName()
+        {
+            using (var sample = new Sample())
+            {
+                sample.AddFile<FFCodes, FFCodesDALC>("FFCODES", "ID", "LastName*", "Troop+Barracks*", "MobileID*", "ModifiedDate+ModifiedTime*", "LogOnID*");
+                using (var officers = new FFCodesDALC(sample.Environment.DataFilePath("FFCODES")))
+                {
+                    var officer = new FFCodes { ID = "P16", LastName = "Doe", FirstName = "John" };
+                    officers.Insert(ref officer);
+                }
+                var partner = new Cad2CadServiceHost<Cad2CadExchange>(new Cad2CadExchange());
+                var got = new ManualResetEvent(false);
+                partner.PropertyChanged += (s, e) => { if (e.PropertyName == "ReceivedPacket") got.Set(); };
+                partner.Open();
+                var api = new Api { Name = "PARTNER" };
+                api.SystemSettings.ResponderNodesToRemove.Value = "SINCEORCHECKEDTIME";
+                var responders = new ConcurrentDictionary<string, string>();
+                var outbound = new CadPacketManagerOutbound("", sample.Environment, new ConcurrentDictionary<string, DateTime>(), new ConcurrentDictionary<string, DateTime>(),
+                    new ConcurrentDictionary<string, string>(), responders, new TransformManager(sample.Environment, api), api);
+                var sender = Connect(sample, api, outbound);
+                try
+                {
+                    string unit = "<MDBResponder><RESPONDERID Value=\"P P16\" /><RESPONDERCODE Value=\"P16\" /><RESPONDERTABLE Value=\"1\" /><CurInfoRec><ONCALLNUM Value=\"\" />";
+                    responders["P P16"] = unit + "<CURRENTUNITSTATUS Value=\"4\" /><JURISDICTION Value=\"J1\" /><ZONE Value=\"Z1\" /></CurInfoRec></MDBResponder>";
+                    outbound.ProcessResponderData(unit + "<CURRENTUNITSTATUS Value=\"E\" /><JURISDICTION Value=\"J1\" /><ZONE Value=\"Z1\" />"
+                        + "<SINCEORCHECKEDDATE Value=\"20261213\" /><SINCEORCHECKEDTIME Value=\"1015\" /></CurInfoRec></MDBResponder>");
+                    Assert.True(got.WaitOne(20000));
+                    var fields = new XMLHelper().GetFieldsFromUnitStatusUpdate(partner.ReceivedPacket);
+                    Assert.Equal("P16", fields["IdentificationID"]);
+                    Assert.Equal("E", fields["StatusText"]);
+                    Assert.Equal("DOE", fields["Surname"]);
+                }
+                finally
+                {
+                    sender.Dispose();
+                    partner.Abort();
+                }
+            }
+        }
     }
 }
