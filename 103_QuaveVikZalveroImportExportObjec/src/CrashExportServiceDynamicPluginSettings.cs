@@ -108,14 +108,12 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                 }
 
                 // Read the settings available
-                if (_pluginSettingsAvailable != null && _pluginSettingsAvailable.Count > _pluginSettingsCollection.Count)
+                if (_pluginSettingsAvailable != null)
                 {
                     // available settings are newer than the settings from the database.
                     foreach (KeyValuePair<string, ImportExportSetting> pair in _pluginSettingsAvailable)
                     {
-                        // Missing names are added with the plugin's values only when the plugin
-                        // offers more settings than were stored. Equal counts with different names
-                        // add nothing.
+                        // Missing names are added with the plugin's values.
                         if (!_pluginSettingsCollection.ContainsKey(pair.Key))
                         {
                             _pluginSettingsCollection.Add(pair.Key, pair.Value);
@@ -125,8 +123,7 @@ namespace QuaveVik.Zalvero.ImportExport.Objects
                 // Remove settings not required
                 SortedDictionary<string, ImportExportSetting> pluginSettingsCollectionClone = new SortedDictionary<string, ImportExportSetting>();
                 // Keeps only names the plugin still offers. Example: stored A,B and available B,C
-                // give counts 2 and 2, so nothing is merged and only B remains. The available set
-                // must be non-null here.
+                // leave B and C. The available set must be non-null here.
                 foreach (KeyValuePair<string, ImportExportSetting> pair in _pluginSettingsCollection)
                 {
                     if (_pluginSettingsAvailable.ContainsKey(pair.Key))
