@@ -7,6 +7,7 @@ using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.ImportExport.Objects;
+using QuaveVik.Zalvero.Sample;
 using Xunit;
 
 namespace ExportPlugins.Tests
@@ -91,6 +92,70 @@ namespace ExportPlugins.Tests
                 Assert.Equal(((int)SubmissionStatus.Submitted).ToString(), done.TransactionStatus);
                 string json = File.ReadAllText(Assert.Single(Directory.GetFiles(_iq.Received)));
                 Assert.Contains("24A1-00000031-AR", json);
+            }
+        }
+
+        [Fact]
+        public void LeftoverMasterNameRowOfAPersonNoLongerOnFileIsSkipped()
+        {
+            using (var sample = new Sample())
+            {
+                IExport export = BehindTheLicenceCheck(sample, _iq.Url + "/connect/token");
+                string id = AddArrest(sample, export, "24A1-00000033-AR");
+                // A master name row of an earlier delivery of this case, for an SSN that NMS no longer holds.
+                sample.AddFile<Nms, NmsDALC>("NMS", "SSN");
+                using (var dalc = new SubmitIQDALC(sample.Environment.DataFilePath("SUBMITIQ")))
+                {
+                    var row = new SubmitIQ { Casenumber = "24A1-00000033-AR", CaseType = ((int)CaseType.Arrest).ToString(), ItemType = "M", ItemID = "123456789" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref row));
+                }
+
+                DeliveryPackage package;
+                Submit done = ServiceLoop.Process(sample, export, id, out package);
+
+                Assert.Empty(package.Errors);
+                Assert.Equal(((int)SubmissionStatus.Submitted).ToString(), done.TransactionStatus);
+            }
+        }
+
+        [Fact]
+        public void LeftoverMasterNameRowsAreRemovedOnceTheirPeopleArePosted()
+        {
+            using (var sample = new Sample())
+            {
+                IExport export = BehindTheLicenceCheck(sample, _iq.Url + "/connect/token");
+                string id = AddArrest(sample, export, "24A1-00000034-AR");
+                // Master name rows of an earlier delivery of this case, rewritten to the person's key on the next one.
+                sample.AddFile<SubmitIQ, SubmitIQDALC>("SUBMITIQ", "Casenumber+CaseType+ItemType+ItemID*");
+                sample.AddFile<Nms, NmsDALC>("NMS", "SSN");
+                // The other master name files that GetMasterPerson reads, empty.
+                foreach (Type[] file in new[] { new[] { typeof(NMSCont), typeof(NMSContDALC) }, new[] { typeof(Alias1), typeof(Alias1DALC) }, new[] { typeof(Nms1), typeof(Nms1DALC) },
+                    new[] { typeof(Nms2a), typeof(Nms2aDALC) }, new[] { typeof(Nms2c), typeof(Nms2cDALC) }, new[] { typeof(Nms3), typeof(Nms3DALC) }, new[] { typeof(Nms4), typeof(Nms4DALC) } })
+                {
+                    SampleBuilder.CreateFile(sample.Environment.DataFilePath(file[0].Name.ToUpper()), file[0], file[1], new[] { "SSN*", "SSN*" });
+                }
+                foreach (string ssn in new[] { "111223333", "444556666" })
+                {
+                    using (var dalc = new NmsDALC(sample.Environment.DataFilePath("NMS")))
+                    {
+                        var person = new Nms { SSN = ssn, PersonId = "P" + ssn, LastName = "DOE" };
+                        Assert.Equal(BtrStatus.Ok, dalc.Insert(ref person));
+                    }
+                    using (var dalc = new SubmitIQDALC(sample.Environment.DataFilePath("SUBMITIQ")))
+                    {
+                        var row = new SubmitIQ { Casenumber = "24A1-00000034-AR", CaseType = ((int)CaseType.Arrest).ToString(), ItemType = "M", ItemID = ssn };
+                        Assert.Equal(BtrStatus.Ok, dalc.Insert(ref row));
+                    }
+                }
+
+                DeliveryPackage package;
+                Submit done = ServiceLoop.Process(sample, export, id, out package);
+
+                Assert.Equal(((int)SubmissionStatus.Submitted).ToString(), done.TransactionStatus);
+                using (var dalc = new SubmitIQDALC(sample.Environment.DataFilePath("SUBMITIQ")))
+                {
+                    Assert.Empty(dalc.GetList(new SubmitIQ { Casenumber = "24A1-00000034-AR" }, 0));
+                }
             }
         }
 

@@ -159,6 +159,24 @@ namespace ExportService.Tests
         }
 
         [Fact]
+        public void SettingStoredUnderAnOldNameIsReplacedByThePluginsOwn()
+        {
+            using (Sample sample = new Sample())
+            {
+                string folder = Path.Combine(sample.Folder, "reports");
+                Configure(sample, ExportDeliveryType.File, folder, "");
+                // As many stored settings as the plug-in offers, one of them under a name it no longer has.
+                using (SettingsManager settings = new SettingsManager(sample.Environment))
+                {
+                    string xml = settings.GetSetting("AUDITRPT", "RMS", "#AGENCY", "#CURRENT AGENCY#").Replace("FtpPassword", "FtpPass");
+                    settings.SaveSetting("AUDITRPT", xml, "RMS", "#AGENCY", "#CURRENT AGENCY#", true);
+                }
+                IExport export = Load(sample);
+                Assert.Equal(folder, ((FileSettings)export.DeliveryMethod.Settings).ServerFolder);
+            }
+        }
+
+        [Fact]
         public void UnconfiguredPluginDoesNotInitialize()
         {
             using (Sample sample = new Sample())

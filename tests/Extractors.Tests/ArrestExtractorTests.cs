@@ -55,5 +55,39 @@ namespace Extractors.Tests
                 Assert.DoesNotContain("<Juvenile>true</Juvenile>", xml);
             }
         }
+
+        [Fact]
+        public void OfficerExclusionOfOneArrestDoesNotCarryOverToTheNext()
+        {
+            using (var sample = new Sample())
+            {
+                QuasaLin quasaLin = sample.Environment;
+                sample.AddCaseFiles();
+                sample.AddReportFiles();
+                sample.AddFile<Search, SearchDALC>("SEARCH", "ArrestNum");
+                sample.AddFile<Booking, BookingDALC>("BOOKING", "ArrestNum");
+                sample.AddFile<Docket, DocketDALC>("DOCKET", "Casenum+OffenseNum", "CourtDate*", "Dispdate*");
+                sample.AddFile<XtrnlIDs, XtrnlIDsDALC>("XTRNLIDS", "IDType+ExternalID+ID", "ID+IDType*", "ID*", "ModifiedDate+ModifiedTime*");
+                using (var dalc = new FFCodesDALC(quasaLin.DataFilePath("FFCODES")))
+                {
+                    var officer = new FFCodes { ID = "101", LastName = "SMITH" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref officer));
+                }
+                using (var dalc = new ArrestDALC(quasaLin.DataFilePath("ARREST")))
+                {
+                    var excluded = new Arrest { ArrestNum = "24A1-00000041-AR", Troop = "SPD", ArrestingID = "101", ExcludeOfficerInfoDataShare = "Y" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref excluded));
+                    var shared = new Arrest { ArrestNum = "24A1-00000042-AR", Troop = "SPD", ArrestingID = "101" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref shared));
+                }
+
+                // One extractor for both cases, honouring the case's exclusion flags.
+                using (var extractor = new ArrestReportExtractor(quasaLin, SubmissionType.GenericRMS))
+                {
+                    Assert.Empty(extractor.GetArrestData("24A1-00000041-AR", false, "", "", false, true).Officers);
+                    Assert.Contains(extractor.GetArrestData("24A1-00000042-AR", false, "", "", false, true).Officers, o => o.OfficerId == "101");
+                }
+            }
+        }
     }
 }

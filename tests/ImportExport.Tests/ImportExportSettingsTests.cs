@@ -56,10 +56,28 @@ namespace ImportExport.Tests
                 var xml = new XmlDocument();
                 xml.Load(file);
                 Assert.Equal("true", xml.SelectSingleNode("/Settings/Username").Attributes["Encrypted"].Value);
-                // An Encrypted="false" already there stays, while the value is stored encrypted.
-                Assert.Equal("false", xml.SelectSingleNode("/Settings/Password").Attributes["Encrypted"].Value);
+                // An Encrypted="false" already there is set to true, as the value is stored encrypted.
+                Assert.Equal("true", xml.SelectSingleNode("/Settings/Password").Attributes["Encrypted"].Value);
                 Assert.NotEqual("plain", xml.SelectSingleNode("/Settings/Password").InnerXml);
                 Assert.Equal("importer", ImportExportSettings.CreateInstance(file).Username);
+                Assert.Equal("plain", ImportExportSettings.CreateInstance(file).Password);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void FolderWithAnAmpersandIsSavedAndReadBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                File.WriteAllText(file, "<Settings />");
+                var written = new ExportServiceSettings { ExeFolder = "/opt/R&D/", Username = "exporter", Password = "pw", PollingInterval = 30 };
+                Assert.True(ImportExportSettings.SaveExportSettings(written, file));
+                Assert.Equal("/opt/R&D/", ImportExportSettings.CreateInstance(file).ExeFolder);
             }
             finally
             {

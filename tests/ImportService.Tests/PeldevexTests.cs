@@ -168,5 +168,19 @@ namespace ImportService.Tests
                 Assert.True(Service.Arrives(Path.Combine(importFolder, "Errors", "other.xml")));
             }
         }
+
+        /// <summary>106's COM factory, as a VB6 screen loads a legacy Uniform Charge Table with it.</summary>
+        [Fact]
+        public void LegacyUniformChargeTableIsLoadedWithItsRows()
+        {
+            using (var sample = new Sample())
+            {
+                string file = Path.Combine(sample.Folder, "uct.xml");
+                File.WriteAllText(file, "<UCTExport xmlns=\"http://www.nh.gov/rms/1.0\"><UniformChargeCode><row id=\"7\"><SMART_CODE>1234</SMART_CODE>"
+                    + "<DESCRIPTOR>CRIMINAL TRESPASS</DESCRIPTOR></row></UniformChargeCode><SentenceEnhancer /><Inchoate /></UCTExport>");
+                var laws = new Quavevik.Zalvero.Import.Peldevex.Interop.UctObjectsFactory().LoadLaws(file);
+                Assert.Equal("1234", Assert.Single(laws.UniformChargeCode).SMART_CODE);
+            }
+        }
     }
 }

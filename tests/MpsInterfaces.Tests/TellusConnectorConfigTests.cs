@@ -3,6 +3,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using QuaveVik.Zalvero.FieldOps.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Mps.Interfaces.Host;
+using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Models.Host;
+using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Services.Host;
 using QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
@@ -51,6 +53,23 @@ namespace MpsInterfaces.Tests
                     Assert.Equal("30", connector.Heartbeat.Trim());
                     Assert.Equal("Verbose", connector.LogLevel.Trim());
                 }
+            }
+        }
+
+        // The host setup record: Save on the host page writes it, and the presenter loads it by the interface's setting ID.
+        [Fact]
+        public void SavedHostSetupIsLoadedByTheInterfacesSettingId()
+        {
+            using (var sample = new Sample())
+            {
+                var board = new EventBoard();
+                var service = new HostService(new Utils(board, sample.Folder), board);
+                Assert.True(service.SaveRecord(new HostModel { AutoStart = "Y", Tracing = "Y" }));
+
+                HostModel loaded = service.LoadRecord(new TellusInterfaceDefinition().HostSetupSettingConstant);
+                Assert.NotNull(loaded);
+                Assert.Equal("Y", loaded.AutoStart.Trim());
+                Assert.Equal("Y", loaded.Tracing.Trim());
             }
         }
     }
