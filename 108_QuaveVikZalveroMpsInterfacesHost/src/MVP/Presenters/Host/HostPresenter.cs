@@ -182,7 +182,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Presenters.Host
             }
             catch (Exception ex)
             {
-                _eventBoard.PostEvent(this, new TraceWriteEventArgs(nameof(HostPresenter), "Initialize - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                _eventBoard?.PostEvent(this, new TraceWriteEventArgs(nameof(HostPresenter), "Initialize - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
             }
         }
 
@@ -221,7 +221,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Presenters.Host
             {
                 // The model already holds the new value when this runs, so a failed file write is
                 // traced while the model keeps the new path.
-                _eventBoard.PostEvent(this, new TraceWriteEventArgs(nameof(HostPresenter), "Model_PropertyChanged - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
+                _eventBoard?.PostEvent(this, new TraceWriteEventArgs(nameof(HostPresenter), "Model_PropertyChanged - Exception", ex.ToString(), System.Diagnostics.TraceLevel.Error));
             }
         }
 
