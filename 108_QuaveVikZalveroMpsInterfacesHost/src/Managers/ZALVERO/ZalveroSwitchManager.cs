@@ -583,6 +583,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.Managers.ZALVERO
 				// The flag is cleared before disconnecting, so the disconnected event raised by
 				// this call does not schedule a reconnect.
 				_isStartUp = false;
+				EnableRetryTimer(false);
 
 				if (_tcpClient != null)
 				{
