@@ -92,6 +92,7 @@ namespace QuaveVik.Zalvero.AsyncTcpClient.Common.Communications
         private LingerOption _lingerOption;
         private IPEndPoint _remoteEndPoint;
         private DataFormatType _dataFormatType;
+        private Decoder _byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
 
         /// <summary>
         /// The format is fixed per instance and decides both how Send encodes text and how received
@@ -149,8 +150,8 @@ namespace QuaveVik.Zalvero.AsyncTcpClient.Common.Communications
         }
 
         /// <summary>
-        /// Only numeric IP addresses are accepted. A host name fails TryParse and is traced as an
-        /// error without raising SocketError. Blocks until the connect attempt completes.
+        /// Accepts a numeric IP address or a host name, which is looked up in DNS; a name that does
+        /// not resolve raises SocketError. Blocks until the connect attempt completes.
         /// </summary>
         public void Connect(String hostName, int port)
         {
@@ -163,7 +164,7 @@ namespace QuaveVik.Zalvero.AsyncTcpClient.Common.Communications
 
                 IPAddress ipAddress;
 
-                if (IPAddress.TryParse(hostName, out ipAddress))
+                if (IPAddress.TryParse(hostName, out ipAddress) || (ipAddress = Dns.GetHostAddresses(hostName).FirstOrDefault()) != null)
                 {
                     _remoteEndPoint = new IPEndPoint(ipAddress, port);
 
@@ -314,6 +315,7 @@ namespace QuaveVik.Zalvero.AsyncTcpClient.Common.Communications
                 // Create the state object.
                 StateObject state = new StateObject();
                 state.workSocket = client;
+                _byteDecoder.Reset();
 
                 // Begin receiving the data from the remote device.
                 client.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0,
@@ -363,8 +365,9 @@ namespace QuaveVik.Zalvero.AsyncTcpClient.Common.Communications
                             state.sb.Append(Encoding.ASCII.GetString(state.buffer, 0, bytesRead));
                             break;
                         case (DataFormatType.BYTE):
-                            var byteEncoding = new UnicodeEncoding(false, false);
-                            state.sb.Append(byteEncoding.GetString(state.buffer, 0, bytesRead));
+                            char[] unicodeChars = new char[_byteDecoder.GetCharCount(state.buffer, 0, bytesRead)];
+                            int unicodeCount = _byteDecoder.GetChars(state.buffer, 0, bytesRead, unicodeChars, 0);
+                            state.sb.Append(unicodeChars, 0, unicodeCount);
                             break;
                     }
 
