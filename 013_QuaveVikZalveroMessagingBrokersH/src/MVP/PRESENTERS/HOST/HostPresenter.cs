@@ -145,7 +145,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.PRESENTERS.HOST
                     }
                 }
             }
-			catch (Exception ex) {_eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Initialize - Exception", ex.ToString(), TraceLevel.Error));}
+			catch (Exception ex) {if (_eventBoard != null) _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Initialize - Exception", ex.ToString(), TraceLevel.Error));}
 		}
 
 		//Model property changed - also raise service events

@@ -126,7 +126,8 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Presenters.Host
             }
             catch (Exception exception)
             {
-                _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Initialize - Exception", exception.ToString(), TraceLevel.Error));
+                if (_eventBoard != null)
+                    _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Initialize - Exception", exception.ToString(), TraceLevel.Error));
             }
         }
 
@@ -158,7 +159,8 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Presenters.Host
             }
             catch (Exception exception)
             {
-                _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Model_PropertyChanged - Exception", exception.ToString(), TraceLevel.Error));
+                if (_eventBoard != null)
+                    _eventBoard.PostEvent(this, new TraceWriteEventArgs("HostPresenter", "Model_PropertyChanged - Exception", exception.ToString(), TraceLevel.Error));
             }
         }
 
