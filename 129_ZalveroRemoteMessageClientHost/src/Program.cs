@@ -357,9 +357,18 @@ namespace Zalvero.RemoteMessage.Client.Host
 
             foreach (Process process in Process.GetProcessesByName(currentProcess.ProcessName))
             {
-                if (process.Id != currentProcess.Id &&
-                    process.MainModule.FileName.ToLower().Equals(currentProcess.MainModule.FileName.ToLower()))
-                    return true;
+                try
+                {
+                    if (process.Id != currentProcess.Id &&
+                        process.MainModule.FileName.ToLower().Equals(currentProcess.MainModule.FileName.ToLower()))
+                        return true;
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
 
             return false;

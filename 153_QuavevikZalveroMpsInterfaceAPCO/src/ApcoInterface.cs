@@ -151,10 +151,19 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO
             {
                 // The current process is skipped by Id, and paths are compared without regard to
                 // case, since Windows paths are case-insensitive.
-                if ((process.Id != currentProcess.Id) && (process.MainModule.FileName.ToLower().Equals(currentProcess.MainModule.FileName.ToLower())))
+                try
                 {
-                    ApcoInterface.SetForegroundWindow(process.MainWindowHandle);
-                    return true;
+                    if ((process.Id != currentProcess.Id) && (process.MainModule.FileName.ToLower().Equals(currentProcess.MainModule.FileName.ToLower())))
+                    {
+                        ApcoInterface.SetForegroundWindow(process.MainWindowHandle);
+                        return true;
+                    }
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
             return false;

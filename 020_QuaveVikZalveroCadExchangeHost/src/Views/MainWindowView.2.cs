@@ -484,15 +484,24 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
             // second instance.
             foreach (Process process in Process.GetProcessesByName(currentProcess.ProcessName))
             {
-                if ((process.Id != currentProcess.Id) &&
-                    (process.MainModule.FileName.ToLower().Equals(
-                              currentProcess.MainModule.FileName.ToLower())))
+                try
                 {
-                    // MainWindowHandle is zero when the other instance has no visible main window,
-                    // as when it sits hidden in the tray. Then no window is brought forward, but
-                    // this instance still exits.
-                    SetForegroundWindow(process.MainWindowHandle);
-                    return true;
+                    if ((process.Id != currentProcess.Id) &&
+                        (process.MainModule.FileName.ToLower().Equals(
+                                  currentProcess.MainModule.FileName.ToLower())))
+                    {
+                        // MainWindowHandle is zero when the other instance has no visible main window,
+                        // as when it sits hidden in the tray. Then no window is brought forward, but
+                        // this instance still exits.
+                        SetForegroundWindow(process.MainWindowHandle);
+                        return true;
+                    }
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
       

@@ -72,12 +72,21 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.HOST
                 // Matching on the full executable path, ignoring case, lets a copy started from
                 // another folder run alongside this one. Only a second start of the same file is
                 // refused.
-                if ((process.Id != thisProcess.Id) && (process.MainModule.FileName.ToLower().Equals(thisProcess.MainModule.FileName.ToLower())))
+                try
                 {
-                    // The running copy is brought to the front before this one quits, so a second
-                    // launch acts as a request to show the existing instance.
-                    SetForegroundWindow(process.MainWindowHandle);
-                    return true;
+                    if ((process.Id != thisProcess.Id) && (process.MainModule.FileName.ToLower().Equals(thisProcess.MainModule.FileName.ToLower())))
+                    {
+                        // The running copy is brought to the front before this one quits, so a second
+                        // launch acts as a request to show the existing instance.
+                        SetForegroundWindow(process.MainWindowHandle);
+                        return true;
+                    }
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
 

@@ -446,12 +446,21 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
                 // compared without case, counts as a running instance.
                 if (process.Id != current.Id)
                 {
-                    // Make sure that the process is running from the exe file.
-                    if (process.MainModule.FileName.ToLower().Equals(current.MainModule.FileName.ToLower()))
+                    try
                     {
-                        // Return the other process instance.
-                        SetForegroundWindow(process.MainWindowHandle);
-                        return true;
+                        // Make sure that the process is running from the exe file.
+                        if (process.MainModule.FileName.ToLower().Equals(current.MainModule.FileName.ToLower()))
+                        {
+                            // Return the other process instance.
+                            SetForegroundWindow(process.MainWindowHandle);
+                            return true;
+                        }
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
                     }
                 }
             }
