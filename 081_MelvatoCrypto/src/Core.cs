@@ -293,6 +293,23 @@ namespace Melvato.Crypto
             return difference == 0;
         }
 
+        /// <summary>
+        /// Reads exactly count bytes, however few each read hands out; a stream that ends first throws.
+        /// </summary>
+        internal static async Task ReadExactAsync(Stream stream, byte[] buffer, int count)
+        {
+            int offset = 0;
+            while (offset < count)
+            {
+                int read = await stream.ReadAsync(buffer, offset, count - offset).ConfigureAwait(false);
+                if (read == 0)
+                {
+                    throw new EndOfStreamException();
+                }
+                offset += read;
+            }
+        }
+
         private static void ValidateFileEncryptionKey(byte[] key)
         {
             if (key == null)

@@ -232,8 +232,7 @@ namespace Melvato.Crypto.Aes256HmacSha2
                 // Read the SHA2 256 hash from the end of the file
                 encryptedStream.Seek(-Constants.HASH_SIZE, SeekOrigin.End);
                 var hash = new byte[Constants.HASH_SIZE];
-                for (int read = 0, n = 1; read < Constants.HASH_SIZE && n > 0; read += n)
-                    n = await encryptedStream.ReadAsync(hash, read, Constants.HASH_SIZE - read).ConfigureAwait(false);
+                await Core.ReadExactAsync(encryptedStream, hash, Constants.HASH_SIZE).ConfigureAwait(false);
                 encryptedStream.Seek(0, SeekOrigin.Begin);
 
                 // Make sure we only calculate the HMAC of IV + Encrypted Content

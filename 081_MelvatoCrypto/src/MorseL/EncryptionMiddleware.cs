@@ -81,12 +81,12 @@ namespace Melvato.Crypto.MorseL
                 if (SupportsIvRotation)
                 {
                     var encryptionIvLen = new byte[1];
-                    await ReadExactAsync(context.Stream, encryptionIvLen, 1);
+                    await Core.ReadExactAsync(context.Stream, encryptionIvLen, 1);
 
                     byte len = encryptionIvLen[0];
                     var encryptionIv = new byte[len];
 
-                    await ReadExactAsync(context.Stream, encryptionIv, len);
+                    await Core.ReadExactAsync(context.Stream, encryptionIv, len);
                     iv = Convert.FromBase64String(Encoding.UTF8.GetString(encryptionIv));
                     encryptionIv = null;
                     encryptionIvLen = null;
@@ -106,20 +106,6 @@ namespace Melvato.Crypto.MorseL
             {
                 _logger.LogError(ex, ex.Message);
                 throw;
-            }
-        }
-
-        private static async Task ReadExactAsync(Stream stream, byte[] buffer, int count)
-        {
-            int offset = 0;
-            while (offset < count)
-            {
-                int read = await stream.ReadAsync(buffer, offset, count - offset);
-                if (read == 0)
-                {
-                    throw new EndOfStreamException();
-                }
-                offset += read;
             }
         }
 
