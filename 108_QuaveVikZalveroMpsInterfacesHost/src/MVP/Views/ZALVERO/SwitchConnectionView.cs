@@ -324,9 +324,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.ZALVERO
                 // showing the last item of value.
                 foreach (string item in value)
                 {
-                    this.ExecuteSecure(() => { this.comboBoxMsgServerID.Items.Add(item); });
-
-                    this.comboBoxMsgServerID.Text = item;
+                    this.ExecuteSecure(() => { this.comboBoxMsgServerID.Items.Add(item); this.comboBoxMsgServerID.Text = item; });
                 }
             }
         }
