@@ -797,6 +797,12 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.Managers.ZALVERO
 					// Automatically reconnect
 					_tcpClient.ConnectByIPAddress(_zalveroInterfaceSettingsStruct.OtherSvrIPAddress, _zalveroInterfaceSettingsStruct.OtherSvrPort);
 				}
+				else
+				{
+					// The data socket dropped while the client stayed up. Dropping the client as
+					// well lets the reconnect restart the data listener.
+					_tcpClient.Disconnect(true);
+				}
 			}
 		}
 		#endregion
