@@ -271,6 +271,8 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
         /// </summary>
         private List<Socket> _workerSocketList = new List<Socket>();
 
+        private readonly object _listLock = new object();
+
         public List<Socket> WorkerSocketList
         {
             get { return _workerSocketList; }
@@ -328,7 +330,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                 try
                 {
 
-                    if (_serverSocket.Poll(0, SelectMode.SelectError))
+                    if (_serverSocket == null || _serverSocket.Poll(0, SelectMode.SelectError))
                     {
                         //something wrong with socket - close socket should reopen it
                         ServerClose();
@@ -411,11 +413,11 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
         {
             try
             {
-                if (socketData.sb.Length > 0)
+                while (socketData.sb.Length > 0)
                 {
                     //get any well formed messages from queue
                     var startDelim = socketData.sb.ToString().IndexOf(_msgStartDelim);
-                    var endDelim = socketData.sb.ToString().IndexOf(_msgEndDelim);
+                    var endDelim = startDelim >= 0 ? socketData.sb.ToString().IndexOf(_msgEndDelim, startDelim + _msgStartDelim.Length) : -1;
 
                     if (startDelim >= 0)
                     {
@@ -424,13 +426,15 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                             if (endDelim > startDelim)
                             {
                                 var sb = socketData.sb.ToString().Substring(startDelim + _msgStartDelim.Length, endDelim - startDelim - _msgStartDelim.Length);
-                                socketData.sb.Remove(startDelim, endDelim - startDelim + _msgEndDelim.Length);
+                                socketData.sb.Remove(0, endDelim + _msgEndDelim.Length);
                                 //Notify that data was received from one of the clients
                                 OnClientDataReceived(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), sb);
                                 OnStatus(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), "Data received-" + sb);
+                                continue;
                             }
                         }
                     }
+                    break;
                 }
 
             }
@@ -456,7 +460,11 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
             {
                 if (_workerSocketList.Count > 0)
                 {
-                    var wsocket = _workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    Socket wsocket;
+                    lock (_listLock)
+                    {
+                        wsocket = _workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    }
 
                     if (wsocket != null)
                     {
@@ -492,7 +500,11 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                 if (_workerSocketList.Count > 0)
                 {
 
-                    var SocketsToBroadcast = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    List<Socket> SocketsToBroadcast;
+                    lock (_listLock)
+                    {
+                        SocketsToBroadcast = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    }
                     if (SocketsToBroadcast != null)
                     {
                         SocketsToBroadcast.ForEach(s =>
@@ -557,7 +569,11 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
             {
                 if (_workerSocketList.Count > 0)
                 {
-                    var wsocket = _workerSocketList.Where(s => s.RemoteEndPoint == client.RemoteEndPoint).First();
+                    Socket wsocket;
+                    lock (_listLock)
+                    {
+                        wsocket = _workerSocketList.Where(s => s.RemoteEndPoint == client.RemoteEndPoint).First();
+                    }
 
                     if (wsocket != null)
                     {
@@ -593,7 +609,11 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                 if (_workerSocketList.Count > 0)
                 {
 
-                    var SocketsToBroadcast = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    List<Socket> SocketsToBroadcast;
+                    lock (_listLock)
+                    {
+                        SocketsToBroadcast = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    }
                     if (SocketsToBroadcast != null)
                     {
                         SocketsToBroadcast.ForEach(s =>
@@ -660,19 +680,29 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
 
             try
             {
-                var selectedClient = _connectedClientsList.Where(c => c.RemoteEndPoint == RemoteEndPoint).First();
-                if (selectedClient != null)
+                lock (_listLock)
                 {
-                    _connectedClientsList.Remove(selectedClient);
+                    var selectedClient = _connectedClientsList.Where(c => c.RemoteEndPoint == RemoteEndPoint).First();
+                    if (selectedClient != null)
+                    {
+                        _connectedClientsList.Remove(selectedClient);
+                    }
                 }
 
-                var selectedSocket = _workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                Socket selectedSocket;
+                lock (_listLock)
+                {
+                    selectedSocket = _workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                }
                 if (selectedSocket != null)
                 {
                     try
                     {
                         selectedSocket.Shutdown(SocketShutdown.Both);
-                        _workerSocketList.Remove(selectedSocket);
+                        lock (_listLock)
+                        {
+                            _workerSocketList.Remove(selectedSocket);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -707,29 +737,53 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                 if (_serverSocket == null)
                     return;
 
-                //Get the client socket which made connection
-                Socket clientSocket = _serverSocket.EndAccept(ar);
+                Socket clientSocket = null;
+                try
+                {
+                    //Get the client socket which made connection
+                    clientSocket = _serverSocket.EndAccept(ar);
 
-                // Disable lingering when the client socket is closed.
-                LingerOption lOption = new LingerOption(false, 0);
-                clientSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Linger, lOption);
+                    // Disable lingering when the client socket is closed.
+                    LingerOption lOption = new LingerOption(false, 0);
+                    clientSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Linger, lOption);
 
-                _workerSocketList.Add(clientSocket);
+                    lock (_listLock)
+                    {
+                        _workerSocketList.Add(clientSocket);
 
-                _connectedClientsList.Add(new Clients() { 
-                    LocalEndPoint= clientSocket.LocalEndPoint.ToString(), 
-                    RemoteEndPoint =  clientSocket.RemoteEndPoint.ToString()
-                });
+                        _connectedClientsList.Add(new Clients() { 
+                            LocalEndPoint= clientSocket.LocalEndPoint.ToString(), 
+                            RemoteEndPoint =  clientSocket.RemoteEndPoint.ToString()
+                        });
+                    }
 
 
 
-                //Calls the ClientConnected Event
-                OnClientConnected(null, ActivityType.Information, clientSocket.RemoteEndPoint.ToString());
+                    //Calls the ClientConnected Event
+                    OnClientConnected(null, ActivityType.Information, clientSocket.RemoteEndPoint.ToString());
 
                  
 
-                //Start listening to the data asynchronously on this client socket
-                WaitForData(clientSocket, clientSocket.RemoteEndPoint);
+                    //Start listening to the data asynchronously on this client socket
+                    WaitForData(clientSocket, clientSocket.RemoteEndPoint);
+                }
+                catch (ObjectDisposedException)
+                {
+                    throw;
+                }
+                catch (Exception ex)
+                {
+                    OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", ex.Message));
+
+                    if (clientSocket != null)
+                    {
+                        lock (_listLock)
+                        {
+                            _workerSocketList.Remove(clientSocket);
+                        }
+                        clientSocket.Close();
+                    }
+                }
 
                 //Start Accepting new connections.
                 _serverSocket.BeginAccept(OnClientConnect, null);
@@ -827,21 +881,37 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                     try
                     {
 
-                        RemoteEndpoing = tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString();
-                        var client = _connectedClientsList.Where(c => c.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString()).First();
-                        if (client != null)
+                        RemoteEndpoing = tmpSocketPacket.RemoteEndPoint.ToString();
+                        lock (_listLock)
                         {
-                            _connectedClientsList.Remove(client);
+                            var client = _connectedClientsList.Where(c => c.RemoteEndPoint == RemoteEndpoing).First();
+                            if (client != null)
+                            {
+                                _connectedClientsList.Remove(client);
+                            }
                         }
 
                         // Remove the reference to the worker socket of the closed client  
                         // so that this object will get garbage collected 
-                        var socket = _workerSocketList.Where(s => s.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint).First();
+                        Socket socket;
+                        lock (_listLock)
+                        {
+                            socket = _workerSocketList.Where(s => s == tmpSocketPacket.CurrentSocket).First();
+                            if (socket != null)
+                            {
+                                _workerSocketList.Remove(socket);
+                            }
+                        }
                         if (socket != null)
                         {
-                            socket.Shutdown(SocketShutdown.Both);
-                            _workerSocketList.Remove(socket);
-                            socket.Close();
+                            try
+                            {
+                                socket.Shutdown(SocketShutdown.Both);
+                            }
+                            finally
+                            {
+                                socket.Close();
+                            }
                         }
 
 
@@ -1001,10 +1071,14 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
         {
             if (_workerSocketList.Count > 0)
             {
-                var ConnectedWorkerSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
+                List<Socket> ConnectedWorkerSockets;
+                lock (_listLock)
+                {
+                    ConnectedWorkerSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
 
-                _workerSocketList.Clear();
-                _connectedClientsList.Clear();
+                    _workerSocketList.Clear();
+                    _connectedClientsList.Clear();
+                }
 
                 if (ConnectedWorkerSockets != null)
                 {
@@ -1021,8 +1095,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                     {
                         if (sex.ErrorCode == 10057)
                         {
-                            _serverSocket.Close();
-                            _serverSocket = null;
+                            ConnectedWorkerSockets.ForEach(s => s.Close());
                         }
                     }
                     catch (Exception ex)
