@@ -2264,10 +2264,11 @@ namespace Zalvero.DataAccess.Calendar
                                 train = new Training();
                                 train.CourseNumber = rec.EventNum.Trim();
                                 // The start takes its day from the attendance record and its time
-                                // from the course record. A time that is not four digits throws,
-                                // and nothing in this method catches it, so the exception reaches
-                                // the caller.
-                                train.CourseStart = this.getDateTimeFromZALVERODateTimes(rec.CourseDate, Course_rec.Time);
+                                // from the course record. A blank time, as left by a missing
+                                // course, gives midnight. Any other time that is not four digits
+                                // throws, and nothing in this method catches it, so the exception
+                                // reaches the caller.
+                                train.CourseStart = string.IsNullOrWhiteSpace(Course_rec.Time) ? this.getDateTimeFromZALVERODate(rec.CourseDate) : this.getDateTimeFromZALVERODateTimes(rec.CourseDate, Course_rec.Time);
                                 train.CourseCategory = Ccodes_rec.Desc.Trim();
                                 // Only an exact "Y" after trimming counts as true, so "y" or a
                                 // blank value gives false.
@@ -2696,7 +2697,7 @@ namespace Zalvero.DataAccess.Calendar
                         for (int i = 7; i <= 12; i++)
                         {
                             Personnel aPersonnel = new Personnel();
-                            aPersonnel.PersonnelID = this.cleanStringNulls(rw.GetString(i));
+                            aPersonnel.PersonnelID = rw.IsDBNull(i) ? string.Empty : this.cleanStringNulls(rw.GetString(i));
                             if (!string.IsNullOrEmpty(aPersonnel.PersonnelID))
                             {
                                 unitPersonnels.Add(aPersonnel);
@@ -2754,7 +2755,7 @@ namespace Zalvero.DataAccess.Calendar
                         for (int i = 7; i <= 12; i++)
                         {
                             Personnel aPersonnel = new Personnel();
-                            aPersonnel.PersonnelID = this.cleanStringNulls(rw.GetString(i));
+                            aPersonnel.PersonnelID = rw.IsDBNull(i) ? string.Empty : this.cleanStringNulls(rw.GetString(i));
                             if (!string.IsNullOrEmpty(aPersonnel.PersonnelID.Trim()))
                             {
                                 unitPersonnels.Add(aPersonnel);
@@ -3208,21 +3209,18 @@ namespace Zalvero.DataAccess.Calendar
                 if (pcrNumKey == this.cleanStringNulls(rw.GetString(0)))
                 {
                     //Just add the new unit number
-                    if (unitNumberKey != this.cleanStringNulls(rw.GetString(7)))
+                    if (unitNumberKey != this.cleanStringNulls(rw.GetString(7)) && !aPCR.Units.ContainsKey(this.cleanStringNulls(rw.GetString(7))))
                     {
-                        // A unit is skipped only when it equals the unit on the row just before.
-                        // Rows for the same unit must therefore stay adjacent within a PCR, or the
-                        // unit is added again.
+                        // A unit already listed for this PCR is skipped.
                         aPCR.Units.Add(this.cleanStringNulls(rw.GetString(7)), string.Empty);
                         unitNumberKey = this.cleanStringNulls(rw.GetString(7));
                     }
                     
                     //Adding an extra personnel member
-                    if (pcrMedicKey != this.cleanStringNulls(rw.GetString(20)))
+                    if (pcrMedicKey != this.cleanStringNulls(rw.GetString(20)) && !aPCR.PersonnelIDs.ContainsKey(this.cleanStringNulls(rw.GetString(20))))
                     {
-                        // A medic is skipped only when equal to the medic on the row before, so
-                        // each medic's rows must stay adjacent. The name costs one personnel query
-                        // per medic added.
+                        // A medic already listed for this PCR is skipped. The name costs one
+                        // personnel query per medic added.
                         aPCR.PersonnelIDs.Add(this.cleanStringNulls(rw.GetString(20)), this.GetFirePersonnel(this.cleanStringNulls(rw.GetString(20))).NameWithRank);
                         pcrMedicKey = this.cleanStringNulls(rw.GetString(20));
                     }
@@ -3268,7 +3266,7 @@ namespace Zalvero.DataAccess.Calendar
                     aPCR.PrimaryRoleCode = this.cleanStringNulls(rw.GetString(10));
                     aPCR.ReportedComplaintCode = this.cleanStringNulls(rw.GetString(11));
                     aPCR.ChiefComplaint = this.cleanStringNulls(rw.GetString(12));
-                    aPCR.Jurisdiction = this.cleanStringNulls(rw.GetString(4));
+                    aPCR.Jurisdiction = this.cleanStringNulls(rw.GetString(13));
                     aPCR.Location = this.cleanStringNulls(rw.GetString(14));
                     aPCR.StreetAddress = this.cleanStringNulls(rw.GetString(15));
                     aPCR.SiteNum = this.cleanStringNulls(rw.GetString(16));
