@@ -193,7 +193,8 @@ namespace VelnoLix
             }
             finally
             {
-                tnListen.Shutdown(SocketShutdown.Both);
+                if (tnListen != null)
+                    tnListen.Close();
             }
 
             // Reached only after a SocketException, since the accept loop never ends by itself.
