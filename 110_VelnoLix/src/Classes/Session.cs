@@ -166,7 +166,7 @@ namespace VelnoLix.Classes
 		/// <summary>
 		/// Stores the reply we are building to return to the ZALVERO Main Server.
 		/// </summary>
-		private StringBuilder stateReply;
+		private StringBuilder stateReply = new StringBuilder();
 
 		private StringBuilder otherReply = new StringBuilder();
 
@@ -484,15 +484,10 @@ namespace VelnoLix.Classes
 			m_LastProcessedTime = DateTime.Now;
 			updateStatus();
 
-			// A parser is kept across requests only if it accepts the new request type. Otherwise
-			// a fresh one is chosen below. A kept parser carries state from the last request,
-			// hence resetClass.
-			if( currentParser== null || !currentParser.willHandleRequest(m_Request.RequestType))
-			{
-				currentParser = null;
-			}
-
-			if (currentParser != null)
+			// A parser serves the new request only if it accepts the new request type. Otherwise
+			// a fresh one is chosen below; for an unsupported type the current one stays for later
+			// screens. A kept parser carries state from the last request, hence resetClass.
+			if( currentParser!= null && currentParser.willHandleRequest(m_Request.RequestType))
 			{
 				GoodRequest = true;
 			}
@@ -1114,13 +1109,16 @@ namespace VelnoLix.Classes
 			foreach (RW3270Field field in rw3270Terminal.Fields)
 			{
 				string tempLine = new string(field.DisplayChars).Trim();
-				if (tempLine.Contains(m_LUName))
+				if (m_LUName.Length > 0 && tempLine.Contains(m_LUName))
 				{
 					// The reference is the text after the LU name and after the next "LH", up to
-					// any further "LH". The field must contain "LH" after the LU name, or index
-					// [1] throws IndexOutOfRangeException. There is no break, so the last matching
-					// field wins.
-					replyLine = tempLine.Split(new string[] { m_LUName }, StringSplitOptions.None)[1].Split(new string[] { "LH" }, StringSplitOptions.None)[1];
+					// any further "LH". A field without "LH" after the LU name is skipped. There
+					// is no break, so the last matching field wins.
+					string[] afterLU = tempLine.Split(new string[] { m_LUName }, StringSplitOptions.None)[1].Split(new string[] { "LH" }, StringSplitOptions.None);
+					if (afterLU.Length > 1)
+					{
+						replyLine = afterLU[1];
+					}
 				}
 			}
 
@@ -1178,10 +1176,14 @@ namespace VelnoLix.Classes
 				string tempLine = new string(field.DisplayChars).Trim();
 				if (tempLine.StartsWith("*") && replyLine == string.Empty)
 				{
-					// Only the first field starting with "*" is used. It must contain "LH", or
-					// index [1] throws IndexOutOfRangeException.
-					replyLine = tempLine.Split(new string[] { "LH" }, StringSplitOptions.None)[1];
-					break;
+					// Only the first field starting with "*" and containing "LH" is used; a field
+					// without "LH" is skipped.
+					string[] afterStar = tempLine.Split(new string[] { "LH" }, StringSplitOptions.None);
+					if (afterStar.Length > 1)
+					{
+						replyLine = afterStar[1];
+						break;
+					}
 				}
 			}
 
