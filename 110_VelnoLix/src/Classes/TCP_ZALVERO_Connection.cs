@@ -202,6 +202,8 @@ namespace VelnoLix.Classes
                 }
 
                 m_ZALVEROListener.Listen(10);
+                m_ZALVEROStopServer = false;
+                m_ZALVEROStopPurging = false;
                 m_ZALVEROServerThread = new Thread(new ThreadStart(ServerThreadStart));
                 
                 m_ZALVEROServerThread.Name = "ZALVEROServerThread";
