@@ -146,7 +146,7 @@ namespace VelnoLix.Classes
                     // kept.
                     string[] tParse = sTest2.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     int page;
-                    if ((tParse[0] == "TERMINAL") && (tParse[tParse.Length - 2] == "PAGE") &&
+                    if ((tParse.Length > 1) && (tParse[0] == "TERMINAL") && (tParse[tParse.Length - 2] == "PAGE") &&
                         (int.TryParse(tParse[tParse.Length - 1], out page)) && (page > 1))
                     {
                         sTest2 = "";
@@ -246,10 +246,10 @@ namespace VelnoLix.Classes
 
                             frmStatusMessageHelper.incrementMessageCounter(frmStatusMessageHelper.enumFrmStatusMessageType.ZALVEROMessageReceived);
 
-                            // m_byBuffLen still counts the leading zero bytes, so it exceeds
-                            // finalBuff.Length whenever intZeroCount is above zero.
-                            LogFileHelper.writeLog(finalBuff, m_byBuffLen, this.ZALVEROReceiveCounter, LogFileHelper.writeLogDataType.ZALVERO_INTERFACE_RECEIVE, this.ZALVEROClientNumber);
-                            this.dataReceived(finalBuff, m_byBuffLen);
+                            // m_byBuffLen still counts the leading zero bytes, so finalBuff.Length
+                            // is the length passed on.
+                            LogFileHelper.writeLog(finalBuff, finalBuff.Length, this.ZALVEROReceiveCounter, LogFileHelper.writeLogDataType.ZALVERO_INTERFACE_RECEIVE, this.ZALVEROClientNumber);
+                            this.dataReceived(finalBuff, finalBuff.Length);
                         }
                     }
                     else
