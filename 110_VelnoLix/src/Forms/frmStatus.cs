@@ -968,18 +968,18 @@ namespace VelnoLix.Forms
             var zalveroDownPath = watcherPath + _zalveroDownFile;
             var zalveroUpdatePath = watcherPath + _zalveroUpdateFile;
 
-            // A down or update flag already present at startup closes the form before the
+            // A down or update flag already present at startup ends the process before the
             // connection is assigned or resetForm runs.
             if (File.Exists(zalveroDownPath))
             {
                 _performExit = true;
-                this.Close();
+                Environment.Exit(-1);
             }
 
             if (File.Exists(zalveroUpdatePath))
             {
                 _performExit = true;
-                this.Close();
+                Environment.Exit(-1);
             }
 
             FileSystemWatcher WatchFile = new FileSystemWatcher();
