@@ -264,7 +264,7 @@ namespace VelnoLix.StateQueries
                 {
                     if (new String(field.DisplayChars).Trim().Contains(this.strBadTransaction) == true)
                     {
-                        m_parserState = Terminal_Constants.ParserState.WAIT_FOR_MORE_DATA;
+                        m_parserState = Terminal_Constants.ParserState.PROBLEM_ENTERING_DATA;
                     }
                 }
                 // Seeing the screen title means the blank query screen is up and ready for input.
