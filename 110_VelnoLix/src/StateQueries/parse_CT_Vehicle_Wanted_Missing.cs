@@ -320,7 +320,7 @@ namespace VelnoLix.StateQueries
                 {
                     if (new String(field.DisplayChars).Trim().Contains(this.strBadTransaction) == true)
                     {
-                        m_parserState = Terminal_Constants.ParserState.WAIT_FOR_MORE_DATA;
+                        m_parserState = Terminal_Constants.ParserState.PROBLEM_ENTERING_DATA;
                     }
                 }
                 if (field.checkFieldForString(this.ScreenName) != -1)
