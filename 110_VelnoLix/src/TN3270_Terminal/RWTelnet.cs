@@ -480,7 +480,9 @@ namespace VelnoLix.TN3270_Terminal
                 // A read starting with 0xFF 0xF5 goes whole to the line-mode path: the two bytes
                 // are skipped, the rest broadcast as text, and the telnet state machine never sees
                 // this read.
-                receiveMessage(inBuf);
+                byte[] lineBuf = new byte[inBufLen];
+                Array.Copy(inBuf, lineBuf, inBufLen);
+                receiveMessage(lineBuf);
                 inBufLen = 0;
                 return;
             }
@@ -1174,9 +1176,9 @@ namespace VelnoLix.TN3270_Terminal
             byt[1] = (byte)tnCmd;
             byt[2] = (byte)tnOption;
 
-            // In TN3270E mode option 6 goes out raw; every other command passes through Send,
-            // which adds a TN3270E header once the mode is on.
-            if (TN3270E_Enhanced && tnOption == 0x06)
+            // In TN3270E mode every telnet command goes out raw, without a TN3270E header;
+            // otherwise it passes through Send.
+            if (TN3270E_Enhanced)
             {
                 this.SendWithNoTN3270HeaderRecord(byt);
             }
