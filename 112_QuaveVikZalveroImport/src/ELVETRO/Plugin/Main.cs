@@ -354,7 +354,8 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                         }
                         catch (FileNotFoundException)
                         {
-                            System.Threading.Thread.Sleep(500);
+                            // The file was already taken by an earlier event or the scan.
+                            return;
                         }
                         catch (IOException)
                         {
@@ -2279,6 +2280,8 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
             // System.Timers.Timer would otherwise raise Elapsed again on another thread.
             _poller.Stop();
 
+            try
+            {
             if (_firstTimerFire)
             {
                 _firstTimerFire = false;
@@ -2315,7 +2318,11 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 }
             }
 
-            _poller.Start();
+            }
+            finally
+            {
+                _poller.Start();
+            }
         }
 
         /// <summary>
