@@ -101,7 +101,13 @@ namespace QuaveVik.Zalvero.Import.Tools
         {
             if (o == null) throw new ArgumentNullException("o");
 
+            return GetAllSubElements(o, new List<object>());
+        }
+
+        private static List<KeyValuePair<PropertyInfo, string>> GetAllSubElements(object o, List<object> ancestors)
+        {
             List<KeyValuePair<PropertyInfo, string>> result = new List<KeyValuePair<PropertyInfo, string>>();
+            ancestors.Add(o);
 
             // A failing getter ends the walk at this level and returns the pairs already
             // collected. A nested call has its own catch, so a failure there truncates only that
@@ -123,7 +129,10 @@ namespace QuaveVik.Zalvero.Import.Tools
                             }
                             else
                             {
-                                result.AddRange(GetAllSubElements(po));
+                                if (!ancestors.Any(a => ReferenceEquals(a, po)))
+                                {
+                                    result.AddRange(GetAllSubElements(po, ancestors));
+                                }
                             }
                         }
                     }
@@ -132,6 +141,7 @@ namespace QuaveVik.Zalvero.Import.Tools
             catch
             { }
 
+            ancestors.RemoveAt(ancestors.Count - 1);
             return result;
         }
 
