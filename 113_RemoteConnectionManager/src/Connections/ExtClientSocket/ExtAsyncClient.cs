@@ -229,10 +229,18 @@ namespace RemoteConnectionManager.Connections.ExtClientSocket
                 if (socketData.thisSocket.Connected)
                 {
                     int bytesReceived = socketData.thisSocket.EndReceive(ar);
+                    if (bytesReceived == 0)
+                    {
+                        if (socketData.thisSocket == clientSocket)
+                        {
+                            SocketDisconnect();
+                        }
+                        return;
+                    }
                     char[] chars = new char[bytesReceived + 1];
                     System.Text.Decoder decoder = System.Text.Encoding.UTF8.GetDecoder();
-                    decoder.GetChars(socketData.dataBuffer, 0, bytesReceived, chars, 0);
-                    string receivedMsg = new System.String(chars);
+                    int charCount = decoder.GetChars(socketData.dataBuffer, 0, bytesReceived, chars, 0);
+                    string receivedMsg = new System.String(chars, 0, charCount);
                     OnDataReceived(this, receivedMsg);
 
                     // SocketClose and SocketDisconnect null clientSocket, which stops re-arming
