@@ -81,9 +81,8 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
         private bool useChecksum;
         private string checksumType;
         /// <summary>
-        /// Updated by reference from SaveMessageToDatabase and read later by ForwardMessage. The
-        /// forwarding lookup therefore uses whatever values the most recently saved message left
-        /// here.
+        /// Updated by reference from SaveMessageToDatabase. PushMessageOnForwardingQueue copies them
+        /// onto each queued message, and ForwardMessage reads them from there.
         /// </summary>
         private string APU = string.Empty;
         private string ESN = string.Empty;
@@ -414,6 +413,8 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
             ForwardingMessage fwdmsg = new ForwardingMessage();
             fwdmsg.Message = message;
             fwdmsg.Guid = guid;
+            fwdmsg.APU = this.APU;
+            fwdmsg.ESN = this.ESN;
 
             _forwardingQueue.Enqueue(fwdmsg);
             if (!_forwardingQueueTimer.Enabled)
@@ -1113,19 +1114,24 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
                                 ProcessIncomingType9Message(data);
                                 break;
                             case "H":
-                                // No worker runs for a heartbeat, so no completed handler will
-                                // restart the timer; it is restarted here. "E", " " and "T" do not
-                                // restart it, and the next push does.
+                                // No worker runs for a heartbeat, "E", " " or "T", so no completed
+                                // handler will restart the timer; it is restarted here.
                                 ProcessIncomingHeartbeat();
                                 break;
                             case "E":
                                 ProcessIncomingDisconnect();
+                                if (!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
+                                    EnablelockingReceiveQueueTimer(true);
                                 break;
                             case " ":
                                 ProcessNoMessageTypeFound();
+                                if (!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
+                                    EnablelockingReceiveQueueTimer(true);
                                 break;
                             case "T":
                                 ProcessTDDTTYTypeFound();
+                                if (!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
+                                    EnablelockingReceiveQueueTimer(true);
                                 break;
                             case "[":
                                 ProcessIncomingInformCADMessage(data);
@@ -1341,6 +1347,8 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
         // Worker bee completed event handlers
         protected void OnType1WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                OnDisplayData(this.comPort, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message);
             // The receive timer was turned off when this message was popped, so draining resumes
             // from here. The completed handlers below do the same.
             if(!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
@@ -1349,30 +1357,40 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
 
         protected void OnType2WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                OnDisplayData(this.comPort, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message);
             if (!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
                 EnablelockingReceiveQueueTimer(true);
         }
 
         protected void OnType3WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                OnDisplayData(this.comPort, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message);
             if (!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
                 EnablelockingReceiveQueueTimer(true);
         }
 
         protected void OnType5WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                OnDisplayData(this.comPort, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message);
             if (!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
                 EnablelockingReceiveQueueTimer(true);
         }
 
         protected void OnType9WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                OnDisplayData(this.comPort, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message);
             if (!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
                 EnablelockingReceiveQueueTimer(true);
         }
 
         protected void OnTypeInformCADWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                OnDisplayData(this.comPort, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message);
             if (!_receiveQueue.IsEmpty && !_receiveQueueTimer.Enabled)
                 EnablelockingReceiveQueueTimer(true);
         }
@@ -1652,8 +1670,7 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
         }
 
         /// <summary>
-        /// Looks up the destination from the current APU and ESN fields, which hold the values from
-        /// the last save, not values carried with the queued message.
+        /// Looks up the destination from the APU and ESN carried with the queued message.
         /// </summary>
         protected void ForwardMessage(ForwardingMessage forwardingMessage)
         {
@@ -1690,7 +1707,7 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
                                 {
                                     // Exact, case-sensitive comparison; the first matching Field
                                     // in a table wins.
-                                    if (field.Attributes.Count > 0 && field.Attributes.GetNamedItem("APU").Value == this.APU)
+                                    if (field.Attributes.Count > 0 && field.Attributes.GetNamedItem("APU").Value == forwardingMessage.APU)
                                     {
                                         tmpComputerName = field.Attributes.GetNamedItem("ComputerName").Value;
                                         tmpIPAddress = field.Attributes.GetNamedItem("AvailableIP").Value;
@@ -1713,7 +1730,7 @@ namespace RemoteConnectionManager.Connections.ExtSerialPort
                                 OnDisplayData(this.comPort, TraceOptionType.Outgoing, TraceLevelType.Information, "Forward Type is ESN");
                                 foreach (XmlNode field in fieldNodeList)
                                 {
-                                    if (field.Attributes.Count > 0 && field.Attributes.GetNamedItem("ESN").Value == this.ESN)
+                                    if (field.Attributes.Count > 0 && field.Attributes.GetNamedItem("ESN").Value == forwardingMessage.ESN)
                                     {
                                         tmpComputerName = field.Attributes.GetNamedItem("ComputerName").Value;
                                         tmpIPAddress = field.Attributes.GetNamedItem("AvailableIP").Value;
