@@ -325,6 +325,7 @@ namespace RemoteConnectionManager.Connections.Screens
                                 else
                                 {
                                     bSkipStart = true;
+                                    break;
                                 }
                             }
 
@@ -397,23 +398,29 @@ namespace RemoteConnectionManager.Connections.Screens
                         if (isReady)
                         {
                             isReady = false;
-                            // The file name is built from the ID column, so the group's XML must
-                            // be saved as "<ID>.xml" in the custom device folder.
-                            xmlDoc.Load(paths.CustomDevicePath + e.Item.SubItems[2].Text + ".xml");
-                            if (xmlDoc.DocumentElement != null)
+                            try
                             {
-                                currentlyLoadedXMLDoc = paths.CustomDevicePath + e.Item.SubItems[2].Text + ".xml";
-
-                                XmlNode childNode = xmlDoc.DocumentElement.SelectSingleNode("/ConnectionGroup");
-                                if ((childNode != null) && (childNode.Attributes.Count > 0))
+                                // The file name is built from the ID column, so the group's XML must
+                                // be saved as "<ID>.xml" in the custom device folder.
+                                xmlDoc.Load(paths.CustomDevicePath + e.Item.SubItems[2].Text + ".xml");
+                                if (xmlDoc.DocumentElement != null)
                                 {
-                                    // The edited cell text is written verbatim to the AutoStart
-                                    // attribute; the change goes to disk only.
-                                    childNode.Attributes.GetNamedItem("AutoStart").Value = e.DisplayText;
+                                    currentlyLoadedXMLDoc = paths.CustomDevicePath + e.Item.SubItems[2].Text + ".xml";
+
+                                    XmlNode childNode = xmlDoc.DocumentElement.SelectSingleNode("/ConnectionGroup");
+                                    if ((childNode != null) && (childNode.Attributes.Count > 0))
+                                    {
+                                        // The edited cell text is written verbatim to the AutoStart
+                                        // attribute; the change goes to disk only.
+                                        childNode.Attributes.GetNamedItem("AutoStart").Value = e.DisplayText;
+                                    }
+                                    xmlDoc.Save(currentlyLoadedXMLDoc);
                                 }
-                                xmlDoc.Save(currentlyLoadedXMLDoc);
                             }
-                            isReady = true;
+                            finally
+                            {
+                                isReady = true;
+                            }
                         }
                     }
                     break;
@@ -422,22 +429,28 @@ namespace RemoteConnectionManager.Connections.Screens
                         if (isReady)
                         {
                             isReady = false;
-                            // Convert.ToBoolean accepts "true" or "false" in any case; other text
-                            // throws FormatException.
-                            if (Convert.ToBoolean(e.DisplayText))
+                            try
                             {
-                                if (!ConnectionManager.StartConnectionGroup(e.Item.SubItems[2].Text, _autoTrace, _traceConnection, _eventBoard))
+                                // Convert.ToBoolean accepts "true" or "false" in any case; other text
+                                // throws FormatException.
+                                if (Convert.ToBoolean(e.DisplayText))
                                 {
-                                    // A failed start puts "false" back into the cell, so the list
-                                    // does not show the group as active.
-                                    e.DisplayText = "false";
+                                    if (!ConnectionManager.StartConnectionGroup(e.Item.SubItems[2].Text, _autoTrace, _traceConnection, _eventBoard))
+                                    {
+                                        // A failed start puts "false" back into the cell, so the list
+                                        // does not show the group as active.
+                                        e.DisplayText = "false";
+                                    }
+                                }
+                                else
+                                {
+                                    ConnectionManager.StopConnectionGroup(e.Item.SubItems[2].Text, _autoTrace, _traceConnection);
                                 }
                             }
-                            else
+                            finally
                             {
-                                ConnectionManager.StopConnectionGroup(e.Item.SubItems[2].Text, _autoTrace, _traceConnection);
+                                isReady = true;
                             }
-                            isReady = true;
                         }
                     }
                     break;
