@@ -28,13 +28,13 @@ namespace RemoteConnectionManager.CustomControls
         {
 
             Size tSize = TextRenderer.MeasureText(Text, Font);
-            Rectangle borderRectangle = e.ClipRectangle;
+            Rectangle borderRectangle = ClientRectangle;
             // Lowers the top edge by half the caption height, e.g. 7 for 14-pixel text, so the
             // line runs through the caption's middle.
             borderRectangle.Y = (borderRectangle.Y + (tSize.Height / 2));
             borderRectangle.Height = (borderRectangle.Height - (tSize.Height / 2));
             ControlPaint.DrawBorder(e.Graphics, borderRectangle, _borderColor, ButtonBorderStyle.Solid);
-            Rectangle textRectangle = e.ClipRectangle;
+            Rectangle textRectangle = ClientRectangle;
             textRectangle.X = (textRectangle.X + 6);
             textRectangle.Width = tSize.Width;
             textRectangle.Height = tSize.Height;
