@@ -515,9 +515,10 @@ namespace RemoteConnectionManager.CustomControls
         #region IDisposable Members
 
         /// <summary>
-        /// The fields released here are static, so disposing any instance releases the editors and
-        /// tooltip shared by every caller. It also disposes the list view from the last GetEditor
-        /// call. _isDisposed is per instance and stops only a second release through the same
+        /// The fields released here are static, so disposing any instance releases the editors
+        /// shared by every caller and clears the tooltip's texts. It also drops the reference to
+        /// the list view from the last GetEditor call without disposing it, since the caller owns
+        /// it. _isDisposed is per instance and stops only a second release through the same
         /// instance.
         /// </summary>
         protected virtual void Dispose(bool disposing)
@@ -533,9 +534,9 @@ namespace RemoteConnectionManager.CustomControls
                     if (comboBoxEditor2 != null)
                         comboBoxEditor2.Dispose();
                     if (toolTip != null)
-                        toolTip.Dispose();
+                        toolTip.RemoveAll();
                     if (extendedListView != null)
-                        extendedListView.Dispose();
+                        extendedListView = null;
                 }
 
                 _isDisposed = true;
