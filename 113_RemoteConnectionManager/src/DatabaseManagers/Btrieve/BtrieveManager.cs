@@ -249,8 +249,8 @@ namespace RemoteConnectionManager.DatabaseManagers.Btrieve
 
         /// <summary>
         /// Saves the record with msg through E911.Save911Record. When tmpRecord is null the bridge
-        /// is not called, and nothing reports it. Failures go only to PathLog.txt, and only if that
-        /// file exists.
+        /// is not called, and nothing reports it. Failures go to PathLog.txt, only if that file
+        /// exists, and to BTRMessage.log.
         /// </summary>
         public void Save911Message(string msg)
         {
@@ -321,6 +321,8 @@ namespace RemoteConnectionManager.DatabaseManagers.Btrieve
                         sw.WriteLine((DateTime.Now).ToString() + " - ERROR [BtrieveManager][Save911Message] : " + ex.ToString());
                     }
                 }
+
+                WriteToBtrErrorLog(DateTime.Now.ToString() + " " + ex.ToString());
             }
         }
 
