@@ -32,14 +32,14 @@ namespace RemoteConnectionManager.Helpers
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void CopyFile(string sourcePath, string destinationPath)
         {
-            // Any exception is swallowed, so the caller cannot tell whether the copy happened.
+            // Any exception is passed on to the caller.
             try
             {
                 // before copy make sure the file doesn't exist in both folders
                 // if it does, notify the user then delete the secure file
                 bool destExists = File.Exists(destinationPath);
 
-                if (destExists)
+                if (destExists && File.Exists(sourcePath))
                 {
                     // don't show the pop up if the the last four characters are 'Temp'
                     int lastSlash = destinationPath.LastIndexOf("\\");
@@ -69,7 +69,7 @@ namespace RemoteConnectionManager.Helpers
             }
             catch (Exception)
             {
-                //sink..
+                throw;
             }
         }
 
@@ -81,7 +81,7 @@ namespace RemoteConnectionManager.Helpers
         public static void DeleteFile(string path)
         {
             // A missing file is a no-op. Other failures propagate, and CopyFile and MoveFile
-            // swallow them.
+            // pass them on.
             if (File.Exists(path))
             {
                 // Delete the file
@@ -97,14 +97,14 @@ namespace RemoteConnectionManager.Helpers
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void MoveFile(string sourceFileName, string destinationFileName)
         {
-            // Any exception is swallowed, so a failed move is silent.
+            // Any exception is passed on to the caller.
             try
             {
                 // before move make sure the file doesn't exist in both folders
                 // if it does, notify the user then delete the file in the non-secure folder
                 bool destExists = File.Exists(destinationFileName);
 
-                if (destExists)
+                if (destExists && File.Exists(sourceFileName))
                 {
                     // don't show the pop up if the the last four characters are 'Temp'
                     int lastSlash = destinationFileName.LastIndexOf("\\");
@@ -129,7 +129,7 @@ namespace RemoteConnectionManager.Helpers
             }
             catch (Exception)
             {
-                //sink..
+                throw;
             }
         }
 
