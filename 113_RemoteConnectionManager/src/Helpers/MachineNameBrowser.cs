@@ -59,9 +59,9 @@ namespace RemoteConnectionManager.Helpers
                 int ret = NetServerEnum(null, 100, ref buffer, MAX_PREFERRED_LENGTH, out entriesRead, out totalEntries, SV_TYPE_WORKSTATION | SV_TYPE_SERVER, null, out resHandle);
                 if (ret == 0)
                 {
-                    string[] strParents = new string[totalEntries];
+                    string[] strParents = new string[entriesRead];
 
-                    for (int i = 0; i < totalEntries; i++)
+                    for (int i = 0; i < entriesRead; i++)
                     {      
                         // The address is built through ToInt64 so the pointer arithmetic works for
                         // both 32-bit and 64-bit address sizes.
