@@ -4169,10 +4169,6 @@ namespace RemoteConnectionManager.Screens.Screen
                             tmpDefaultParser = "";
                             break;
                         case ScreenType.OutputDeviceID:
-                            tmpOutputDeviceId = "";
-                            tmpOutputDeviceDescription = "";
-                            tmpOutputDevicePort = "";
-                            tmpOutputDeviceType = DeviceType.ExtClientSocket;
                             xmlManager.SaveOutputDeviceID(tmpOutputDeviceId, tmpOutputDeviceDescription, tmpOutputDeviceType, tmpOutputDeviceAutospawn, tmpOutputDevicePort, tmpOutputAPUTable, tmpOutputESNTable);
                             tmpInputDeviceType = DeviceType.None;
                             break;
@@ -4575,7 +4571,6 @@ namespace RemoteConnectionManager.Screens.Screen
                     // shown again.
                     tmpOutputAPUTable = "";
                     tmpOutputESNTable = "";
-                    eventArgs.JumpAheadToScreen = ScreenType.SaveAndExit;
                 }
                 else if (ScreenType == ScreenType.SaveAndExit)
                 {
