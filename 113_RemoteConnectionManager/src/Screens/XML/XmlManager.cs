@@ -1537,11 +1537,11 @@ namespace RemoteConnectionManager.Screens.XML
                                 }
                             }
                             // With no PROVIDER field, ProviderStartColumn and ProviderLength on
-                            // DefaultMapping are set to empty strings whichever map this is.
+                            // DefaultMapping are set to empty strings when this is the default map.
                             if (!hasProvider)
                             {
                                 XmlNode defaultNode = xmlDoc.DocumentElement.SelectSingleNode("/descendant::Providers/DefaultMapping");
-                                if (defaultNode != null)
+                                if (defaultNode != null && defaultNode.Attributes.GetNamedItem("DatabaseMapID") != null && defaultNode.Attributes.GetNamedItem("DatabaseMapID").Value == currentlySelectedNode.Attributes.GetNamedItem("ID").Value)
                                 {
                                     attrib = xmlDoc.CreateAttribute("ProviderStartColumn");
                                     attrib.Value = "";
