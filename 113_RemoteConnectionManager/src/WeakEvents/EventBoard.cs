@@ -17,11 +17,12 @@ namespace RemoteConnectionManager.WeakEvents
 		{
 			List<System.WeakReference> deadrefs = new List<System.WeakReference>();
 
-			// Any exception, including one thrown by a subscriber, ends delivery and the pruning,
-			// and is discarded.
+			// An exception thrown by a subscriber is discarded and does not stop delivery to the
+			// others or the pruning. A copy of the list is enumerated, so subscribing during delivery
+			// is safe.
 			try
 			{
-                foreach (System.WeakReference weakRef in _subscribers)
+                foreach (System.WeakReference weakRef in new List<System.WeakReference>(_subscribers))
 				{
 					if (weakRef == null)
 						continue;
@@ -32,7 +33,13 @@ namespace RemoteConnectionManager.WeakEvents
                         // check.
                         IEventBoardSubscriber subscriber = weakRef.Target as IEventBoardSubscriber;
 						if (subscriber != null)
-							subscriber.EventBoard_EventPosted(sender, e);
+						{
+							try
+							{
+								subscriber.EventBoard_EventPosted(sender, e);
+							}
+							catch { }
+						}
 					}
 					else
 					{
