@@ -38,6 +38,7 @@ namespace Zalvero.DataModel.Calendar
         /// lacks DisplayTime reads false.
         /// </summary>
         bool displayTime = true;
+        bool deserializing;
         EntryDefinition entryDefinition;
         LocationDefinition locationDefinition;
         ObservableCollection<PersonnelDefinition> personnelDefinition;
@@ -53,11 +54,12 @@ namespace Zalvero.DataModel.Calendar
            get { return startDate; }
            set 
            {
-               // Setting StartDate also overwrites DisplayStartDate, so a different display start
-               // must be assigned after StartDate. For example, setting DisplayStartDate to the
-               // 3rd and then StartDate to the 1st leaves both at the 1st.
+               // Outside deserialization, setting StartDate also overwrites DisplayStartDate, so a
+               // different display start must be assigned after StartDate. For example, setting
+               // DisplayStartDate to the 3rd and then StartDate to the 1st leaves both at the 1st.
                startDate = value;
-               displayStartDate = startDate;
+               if (!deserializing)
+                   displayStartDate = startDate;
            }
        }
         /// <summary>
@@ -72,7 +74,8 @@ namespace Zalvero.DataModel.Calendar
                // Same coupling as StartDate: a different DisplayEndDate must be assigned after
                // EndDate, or it is lost.
                endDate = value;
-               displayEndDate = endDate;
+               if (!deserializing)
+                   displayEndDate = endDate;
            }
        }
         /// <summary>
@@ -177,6 +180,18 @@ namespace Zalvero.DataModel.Calendar
        {
            get { return unitDefinition; }
            set { unitDefinition = value; } 
+       }
+
+       [OnDeserializing]
+       private void OnDeserializing(StreamingContext context)
+       {
+           deserializing = true;
+       }
+
+       [OnDeserialized]
+       private void OnDeserialized(StreamingContext context)
+       {
+           deserializing = false;
        }
         #endregion
     }
