@@ -643,6 +643,7 @@ namespace QuaveVik.Zalvero.Export.AuditReport.Plugin
                                         break;
                                     }
 
+                                ORI = string.Empty;
                                 if (tblSubmit.Troop.Trim() != string.Empty && tblSubmit.Barracks.Trim() != string.Empty)
                                     {
                                     using (AgencyDALC agencyDalc = new AgencyDALC(_quasaLin.DataFilePath("AGENCY"), " ", true, BtrFileMode.Open, -1, " "))
