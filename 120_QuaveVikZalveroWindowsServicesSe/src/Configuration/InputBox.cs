@@ -100,6 +100,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration
                 }
 
                 // The form is hidden rather than closed so the caller can still read RMSFolder.
+                this.DialogResult = DialogResult.OK;
                 Hide();
             }
         }
@@ -148,7 +149,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration
             // 
             // ButtonOk
             // 
-            ButtonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            ButtonOk.DialogResult = System.Windows.Forms.DialogResult.None;
             ButtonOk.Enabled = false;
             ButtonOk.Location = new System.Drawing.Point(230, 58);
             ButtonOk.Name = "ButtonOk";
