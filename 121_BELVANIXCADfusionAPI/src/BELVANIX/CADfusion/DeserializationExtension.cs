@@ -58,6 +58,8 @@ namespace BELVANIX.CADfusion
                     XmlNode callNode = null;
 
                     var uccmsg = (serializer.EnsureDeserializer(typeof(UpdateCallMessage)).Invoke(NODE) as UpdateCallMessage);
+                    if (uccmsg == null)
+                        yield break;
 
                     string zone = uccmsg.Call.Zone;
 
