@@ -2,6 +2,7 @@ using BELVANIX.REST.Models;
 using BELVANIX.Xml;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 
@@ -91,12 +92,12 @@ namespace BELVANIX.CADfusion
             if (!int.TryParse(lxMinute.InnerText, out mval))
                 return null;
             double sval;
-            if (!double.TryParse(lxSecond.InnerText, out sval))
+            if (!double.TryParse(lxSecond.InnerText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out sval))
                 return null;
 
             // Only the degree carries a sign, so a negative degree gives minutes and seconds the
             // same sign. Example: -77, 30, 36 gives -77 - 0.5 - 0.01 = -77.51.
-            if (dval < 0)
+            if (dval < 0 || lxDegree.InnerText.Trim().StartsWith("-"))
             {
                 mval *= -1;
                 sval *= -1;
@@ -159,7 +160,7 @@ namespace BELVANIX.CADfusion
             min.InnerText = mval.ToString();
             // Fifteen decimals keep the seconds close enough that reading them back returns nearly
             // the same decimal value.
-            sec.InnerText = sval.ToString("F15");
+            sec.InnerText = sval.ToString("F15", CultureInfo.InvariantCulture);
 
             AddIfNotPresent(serializer, new XPath(xpath).Branch, subnode, node, branches);
             return subnode;
