@@ -2,6 +2,7 @@ using BELVANIX.REST.Models;
 using BELVANIX.Xml;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 
 namespace BELVANIX.CADfusion
@@ -37,7 +38,7 @@ namespace BELVANIX.CADfusion
             var val = new DeltaField<double?>();
             string units = child.GetXPathValue("nc:MeasureUnitText", serializer.Manager);
             double dval;
-            if (!double.TryParse(child.GetXPathValue("nc:MeasureText", serializer.Manager), out dval))
+            if (!double.TryParse(child.GetXPathValue("nc:MeasureText", serializer.Manager), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dval))
                 return null;
 
             // Speeds are stored in knots. Example: 60 MPH * 0.868976242 is about 52.14 knots.
@@ -90,7 +91,7 @@ namespace BELVANIX.CADfusion
             var measure = child.GetOrCreateNode("nc:MeasureText", serializer.Manager);
             if (measure == null)
                 return null;
-            measure.InnerText = val.Value.ToString();
+            measure.InnerText = val.Value.HasValue ? val.Value.Value.ToString(CultureInfo.InvariantCulture) : "";
             child.AppendChild(measure);
 
             AddIfNotPresent(serializer, new XPath(xpath).Branch, child, node, branches);
