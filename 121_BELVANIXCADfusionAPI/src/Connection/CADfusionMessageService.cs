@@ -145,8 +145,8 @@ namespace BELVANIX.CADfusion.API.Connection
         private void ProcessSendQueue()
         {
             // Kept outside the loop so a batch taken just before a pause is sent after Resume
-            // instead of being lost. A batch whose sending threw stays set and is sent again on
-            // the next pass.
+            // instead of being lost. A batch whose sending threw is dropped, so it is not sent
+            // again on the next pass.
             CADfusionMessageWithSendInformation[] messages = null;
             while (!m_cancellationTokenSource.IsCancellationRequested)
             {
@@ -181,6 +181,7 @@ namespace BELVANIX.CADfusion.API.Connection
                 catch (Exception ex)
                 {
                     ((ICanLogMessage)this).Log(LogMessageSeverity.Info, "An error occurred while processing a message in the CADfusionMessageService", ex);
+                    messages = null;
                 }
             }
         }
