@@ -159,13 +159,20 @@ namespace BELVANIX.CADfusion.API.Connection
             var refresh = m_refreshFactory.CreateTryRefreshObject(m_cadfusionConnection.CADfusionClient, calls, units, m_aggregator, m_conflictChecker, m_maxSendAttempts, m_delayBetweenSendAttempts, reference);
             // Only the latest refresh is sent. A pending older one has its task canceled, so its
             // caller sees cancellation instead of a result.
-            if (m_nextRefresh != null)
+            lock (m_refreshMessageLockObj)
             {
-                m_nextRefresh.TaskCompletionSource.TrySetCanceled();
-            }
+                if (m_nextRefresh != null)
+                {
+                    m_nextRefresh.TaskCompletionSource.TrySetCanceled();
+                    if (m_nextRefresh == m_currentPiecemealRefresh)
+                    {
+                        m_currentPiecemealRefresh = null;
+                    }
+                }
 
-            m_nextRefresh = refresh;
-            m_processRefresh.Set();
+                m_nextRefresh = refresh;
+                m_processRefresh.Set();
+            }
 
             // Returns null when the factory gives no refresh or no TaskCompletionSource.
             return refresh == null || refresh.TaskCompletionSource == null
@@ -229,10 +236,14 @@ namespace BELVANIX.CADfusion.API.Connection
                                                                                                 m_delayBetweenSendAttempts);
                 }
 
-                // Unlike SendRefreshMessage, this never cancels or replaces a pending refresh. It
-                // only queues the piecemeal refresh when nothing is pending.
-                if (m_nextRefresh == null)
+                // As in SendRefreshMessage, a piecemeal refresh created here replaces any pending
+                // refresh. An existing one was queued when it was created.
+                if (startProcess)
                 {
+                    if (m_nextRefresh != null)
+                    {
+                        m_nextRefresh.TaskCompletionSource.TrySetCanceled();
+                    }
                     m_nextRefresh = m_currentPiecemealRefresh;
                 }
 
@@ -276,21 +287,35 @@ namespace BELVANIX.CADfusion.API.Connection
             {
                 // The slot is cleared before sending, so a refresh queued during TryRefresh waits
                 // for the next pass rather than being lost.
-                var refresh = m_nextRefresh;
+                ITryRefresh refresh;
+                lock (m_refreshMessageLockObj)
+                {
+                    refresh = m_nextRefresh;
+                    m_nextRefresh = null;
+                }
                 if (refresh != null)
                 {
-                    m_nextRefresh = null;
                     ((ICanLogMessage)this).Log(LogMessageSeverity.Info, "Sending Refresh to CADFusion", null);
                     // Cancellation is checked only here, before TryRefresh starts.
                     m_cancellationTokenSource.Token.ThrowIfCancellationRequested();
                     // Blocks this thread for every send attempt of the refresh.
-                    var success = refresh.TryRefresh();
-
-                    lock (m_refreshMessageLockObj)
+                    bool success;
+                    try
                     {
-                        // Cleared only after TryRefresh returns. Piecemeal messages that arrive
-                        // during the send go to the refresh in flight.
-                        m_currentPiecemealRefresh = null;
+                        success = refresh.TryRefresh();
+                    }
+                    finally
+                    {
+                        lock (m_refreshMessageLockObj)
+                        {
+                            // Cleared only after TryRefresh returns or throws, and only when it is
+                            // the refresh just sent. Piecemeal messages that arrive during the send
+                            // go to the refresh in flight.
+                            if (m_currentPiecemealRefresh == refresh)
+                            {
+                                m_currentPiecemealRefresh = null;
+                            }
+                        }
                     }
                     
                     CompleteRefresh(success);
