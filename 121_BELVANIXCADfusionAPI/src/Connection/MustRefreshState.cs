@@ -131,7 +131,15 @@ namespace BELVANIX.CADfusion.API.Connection
         {
             // Lowering the counter re-arms the once-only guard so a later message or delay event
             // can request a refresh again.
-            Interlocked.Decrement(ref NumberOfTimesFireRefreshHasBeenRun);
+            int current;
+            do
+            {
+                current = Interlocked.CompareExchange(ref NumberOfTimesFireRefreshHasBeenRun, 0, 0);
+                if (current <= 0)
+                {
+                    break;
+                }
+            } while (Interlocked.CompareExchange(ref NumberOfTimesFireRefreshHasBeenRun, current - 1, current) != current);
             return this;
         }
     }
