@@ -119,7 +119,7 @@ namespace BELVANIX.CADfusion.API.Connection.QueuingUtils
             // Note that this call to TryTake is a non-blocking call to this queue. This removes the possible message from the queue.
             // Messages keep being taken until one conflicts with the batch, the batch is full or the queue is empty.
             return m_messages.TryTake(out message)
-                   && batchMessages.Count <= m_chunkSize + 1
+                   && batchMessages.Count < m_chunkSize
                    && !conflictChecker.ConflictsWithAny(message, batchMessages);
         }
 
