@@ -15,9 +15,9 @@ namespace BELVANIX.CADfusion.API.Connection.QueuingUtils
             }
 
             var callMessageToCheck = messageToCheck.Message as UpdateCallMessage;
-            // This is deferred. When it is enumerated, every element's Message must be an
-            // UpdateCallMessage or null, or Cast throws.
-            var updateCallMessagesToCheckAgainst = messagesToCheckAgainst.Select(m => m.Message).Cast<UpdateCallMessage>();
+            // This is deferred. When it is enumerated, messages that are not an
+            // UpdateCallMessage are skipped.
+            var updateCallMessagesToCheckAgainst = messagesToCheckAgainst.Select(m => m.Message).OfType<UpdateCallMessage>();
 
             if (callMessageToCheck == null || callMessageToCheck.Call == null)
             {
