@@ -20,7 +20,7 @@ namespace BELVANIX.CADfusion.API.Connection.QueuingUtils
             var unitMessageToCheck = messageToCheck.Message as UpdateUnitMessage;
 
             // This sequence is lazy and is only enumerated by Any below.
-            var messagesToCheckAgainstAsUnits = messagesToCheckAgainst.Select(m => m.Message).Cast<UpdateUnitMessage>();
+            var messagesToCheckAgainstAsUnits = messagesToCheckAgainst.Select(m => m.Message).OfType<UpdateUnitMessage>();
 
             // Only unit updates that carry a unit can conflict.
             if (unitMessageToCheck == null || unitMessageToCheck.Unit == null)
