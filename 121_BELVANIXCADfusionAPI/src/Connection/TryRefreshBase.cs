@@ -113,7 +113,7 @@ namespace BELVANIX.CADfusion.API.Connection
 
             // The first message's reference tags the log for the whole chunk; an empty chunk logs
             // with no reference.
-            if (ProcessResponse(response, cadfusionMessages.Any() ? cadfusionMessages.First().MessageExchangeReference : null, out error))
+            if (ProcessResponse(response, cadfusionMessages.Any() && cadfusionMessages.First() != null ? cadfusionMessages.First().MessageExchangeReference : null, out error))
             {
                 result.Success = true;
                 // These are 'unique' messages, so add them to the count right away.
@@ -306,8 +306,9 @@ namespace BELVANIX.CADfusion.API.Connection
         {
             var response = SendMessage<T>(cadfusionMessage.Message);
             ErrorMessage error;
+            bool isSuccessful;
 
-            while (!ProcessResponse(response, cadfusionMessage.Message.MessageExchangeReference, out error) && error == null &&
+            while (!(isSuccessful = ProcessResponse(response, cadfusionMessage.Message.MessageExchangeReference, out error)) && error == null &&
                    cadfusionMessage.NumSendAttempts < MaxSendAttempts)
             {
                 // Let's keep a log for better debugging...
@@ -320,11 +321,15 @@ namespace BELVANIX.CADfusion.API.Connection
                 cadfusionMessage.NumSendAttempts++;
             }
 
-            // No error and a count below the limit mean the loop ended because ProcessResponse
-            // succeeded.
-            if (error == null && cadfusionMessage.NumSendAttempts < MaxSendAttempts)
+            // The loop ended because ProcessResponse succeeded.
+            if (isSuccessful)
             {
                 (this as ICanLogMessage).Log(LogMessageSeverity.Debug, "Message response received without errors.", null, cadfusionMessage.Message.MessageExchangeReference);
+
+                if (cadfusionMessage.TaskCompletionSource != null)
+                {
+                    cadfusionMessage.TaskCompletionSource.TrySetResult(response);
+                }
 
                 Interlocked.Increment(ref SuccessfulTasksCount);
 
