@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace BELVANIX.CADfusion.API
 {
@@ -13,6 +14,7 @@ namespace BELVANIX.CADfusion.API
       // "a\"b\\c".
       string jsonString = s.Replace( @"\", @"\\" );
       jsonString = jsonString.Replace( "\"", "\\\"" );
+      jsonString = Regex.Replace( jsonString, @"[\u0000-\u001F]", m => "\\u" + ( (int)m.Value[0] ).ToString( "x4" ) );
 
       return "\"" + jsonString + "\"";
     }
