@@ -616,6 +616,7 @@ namespace BELVANIX.CADfusion.API.Models
 			evt.EventType = HistoryEventType.Comment;
 			evt.EventTimeUTC = commentTimeUTC;
 			evt.Text = commentText;
+			if ( m_events == null ) m_events = new List<HistoryEvent>();
 			m_events.Add( evt );
 			return evt;
 		}
@@ -638,6 +639,7 @@ namespace BELVANIX.CADfusion.API.Models
 		[XmlInvoke( "ext:ServiceCallAugmentation/ext:Comment", 0, XInvokeWhen.ApplyNoDeletedChildren )]
 		public virtual void AddHistoryEvent( [XPath( "." )] HistoryEvent e )
 		{
+			if ( m_events == null ) m_events = new List<HistoryEvent>();
 			m_events.Add( e );
 		}
 
