@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 using Newtonsoft.Json;
 using BELVANIX.REST.Models;
 
@@ -27,13 +28,14 @@ namespace BELVANIX.CADfusion.API.Models
 		}
 
 		/// <summary>
-		/// List&lt;Error&gt; does not override Equals, so this is reference equality. Two messages
-		/// with separate but identical warning lists compare unequal, and the base metadata is not
-		/// compared here.
+		/// List&lt;Error&gt; does not override Equals, so warning lists are compared element by
+		/// element. The base metadata is compared as well.
 		/// </summary>
 		protected bool Equals(CADfusionResponseMessage other)
 		{
-			return object.Equals(Warnings, other.Warnings);
+			return base.Equals(other)
+				&& (ReferenceEquals(Warnings, other.Warnings)
+					|| (Warnings != null && other.Warnings != null && Warnings.SequenceEqual(other.Warnings)));
 		}
 
 		public override bool Equals(object obj)
@@ -57,8 +59,16 @@ namespace BELVANIX.CADfusion.API.Models
 		{
 			unchecked
 			{
-				// Reference-based list hash, consistent with the reference comparison in Equals.
-				return (Warnings != null ? Warnings.GetHashCode() : 0);
+				// Element-based list hash, consistent with the element comparison in Equals.
+				int hash = base.GetHashCode();
+				if (Warnings != null)
+				{
+					foreach (var warning in Warnings)
+					{
+						hash = (hash * 397) ^ (warning != null ? warning.GetHashCode() : 0);
+					}
+				}
+				return hash;
 			}
 		}
 	}
