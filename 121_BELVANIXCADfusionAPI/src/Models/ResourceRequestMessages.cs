@@ -89,7 +89,7 @@ namespace BELVANIX.CADfusion.API.Models
 				/// only when the Local-tagged id is missing or empty.
 				/// </summary>
 				public const string OLD_CALL_UNIQUEID = "ext:Resource/em:ResourceInformation/em:ResourceOrderIdentification/nc:IdentificationID";
-				public const string REPORT_NUMBER = "ext:Resource/ext:ResourceKeywordValue[em:ValueListURN='Report Number']";
+				public const string REPORT_NUMBER = "ext:Resource/ext:ResourceKeywordValue[em:ValueListURN='Report Number']/em:ValueText";
 				public const string STYLE = "ext:Resource/em:ResourceInformation/em:RequestResponse/em:ResponseCode";
 				public const string CAPABILITY = "ext:Resource/ext:ResourceKeywordValue[em:ValueListURN='Capability']/em:ValueText";
 				public const string UNIT_KEY = "ext:Resource/em:ResourceIdentification/nc:IdentificationID";
@@ -152,7 +152,7 @@ namespace BELVANIX.CADfusion.API.Models
 				};
 			else
 			{
-				var capability = node.SelectSingleNode(XPaths.Leaves.CAPABILITY, serializer.Manager).InnerText;
+				var capability = node.GetXPathValue(XPaths.Leaves.CAPABILITY, serializer.Manager);
 				// Picks the CapabilityRequest constructor without a call id when all three call id
 				// lookups came back empty.
 				if(string.IsNullOrEmpty(callUniqueId))
