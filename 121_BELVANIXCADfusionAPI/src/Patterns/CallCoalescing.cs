@@ -120,7 +120,7 @@ namespace BELVANIX.CADfusion.API.Patterns
                             else
                             {
                                 iState = 11;
-                                foreach ( KeyValuePair<string, DeltaField<string>> pair in new[] { cl3rdPartyCallUpdateCustomFields.Source, clUpdate.Source }.SelectMany( dict => dict ).ToLookup( pair => pair.Key, pair => pair.Value ).ToDictionary( group => group.Key, group => group.First( ) ) )
+                                foreach ( KeyValuePair<string, DeltaField<string>> pair in new[] { cl3rdPartyCallUpdateCustomFields.Source, clUpdate.Source }.SelectMany( dict => dict ).ToLookup( pair => pair.Key, pair => pair.Value ).ToDictionary( group => group.Key, group => group.Last( ) ) )
                                 {
                                     cl3rdPartyCallUpdateCustomFields[pair.Key] = pair.Value;
                                 }
