@@ -300,7 +300,15 @@ namespace BELVANIX.CADfusion.API.Patterns
 
             // Send initial snapshot.
             obj.m_refreshReason = "Starting up.";
-            obj.SendSnapshots();
+            try
+            {
+                obj.SendSnapshots();
+            }
+            catch (Exception ex)
+            {
+                obj.Log(LogMessageSeverity.Error, "ERROR sending snapshot", ex);
+                obj.m_sendFailureTime = DateTime.Now;
+            }
 
             // The starting status is connected unless a send failure is already recorded.
             var cStatus = obj.m_sendFailureTime.HasValue ?
@@ -757,7 +765,16 @@ namespace BELVANIX.CADfusion.API.Patterns
 
             if (sendRefresh)
             {
-                SendSnapshots();
+                try
+                {
+                    SendSnapshots();
+                    m_sendFailureTime = null;
+                }
+                catch (Exception ex)
+                {
+                    Log(LogMessageSeverity.Error, "ERROR sending snapshot", ex);
+                    m_sendFailureTime = DateTime.Now;
+                }
             }
         }
 
