@@ -146,8 +146,9 @@ namespace BELVANIX.CADfusion.API.Patterns
             // Either clause admits the tick. The second ignores m_currentlyPolling, so an admitted
             // tick may wait on the lock. Example: with a five-minute idle time, a tick three
             // minutes after the last snapshot is skipped and one six minutes after proceeds.
-            if ((!m_currentlyPolling && MinimumIdleTimeBetweenSnapshots == TimeSpan.Zero) ||
-                ((DateTimeOffset.UtcNow - m_lastPollCompletedTime) > MinimumIdleTimeBetweenSnapshots))
+            if ((!m_currentlyPolling && MinimumIdleTimeBetweenSnapshots <= TimeSpan.Zero) ||
+                (MinimumIdleTimeBetweenSnapshots > TimeSpan.Zero &&
+                 (DateTimeOffset.UtcNow - m_lastPollCompletedTime) > MinimumIdleTimeBetweenSnapshots))
             {
                 lock (m_pollingLock)
                 {
