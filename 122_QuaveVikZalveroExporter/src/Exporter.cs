@@ -156,6 +156,8 @@ namespace QuaveVik.Zalvero.Exporter
             // LoggedInId must be set before Initialize, because the environment takes the value
             // only here.
             _quasaLin = new QuasaLin(executablePath) { LoggedInID = _loggedInId };
+            _exportInterface = null;
+            _stateValidationImplemented = false;
 
             // The plug-in depends on both the agency state and the submission type. Any state
             // other than NH or OH leaves no plug-in, so the case methods return empty arrays or
