@@ -587,7 +587,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             string decryptError = String.Empty;
 
             string credentialStr = CryptoManager.Decrypt(encryptedCredential, mobileDeviceID, out decryptError);
-            if (credentialStr.Length  > 0)
+            if (credentialStr.Length >= 10)
             {
                 logOnID = credentialStr.Substring(0, 10).Trim();
                 password = credentialStr.Substring(10);
@@ -609,11 +609,12 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
         {
             StringManipulationUtilities stringMan = new StringManipulationUtilities();
             LOGON logon2 = null;
+            LOGONDALC logonDalc2 = null;
             string cjis = String.Empty;
             string result = String.Empty;
             try
             {
-                LOGONDALC logonDalc2 = new LOGONDALC(_utils.QuasaLin.FullDB("LOGON", true, false, ""), " ", true, BtrFileMode.Normal, -1, " ");
+                logonDalc2 = new LOGONDALC(_utils.QuasaLin.FullDB("LOGON", true, false, ""), " ", true, BtrFileMode.Normal, -1, " ");
                 logon2 = new LOGON();
                 logon2.LogOnID = ID.ToUpper();
                 if (logonDalc2.Get(ref logon2, 0))
@@ -631,6 +632,8 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             {
                 if (stringMan != null)
                     stringMan = null;
+                if (logonDalc2 != null)
+                    logonDalc2.Dispose();
             }
 
         }
@@ -658,6 +661,11 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
                         retVal = true;
             }
             catch { }
+            finally
+            {
+                if (ffCodeAccess != null)
+                    ffCodeAccess.Dispose();
+            }
             return retVal;
         }
 
@@ -706,11 +714,11 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             finally
             {
                 if (logonDalc != null)
-                    logonDalc = null;
+                    logonDalc.Dispose();
                 if (logon != null)
                     logon = null;
                 if (ffCodeAccess != null)
-                    ffCodeAccess = null;
+                    ffCodeAccess.Dispose();
                 if (ffCode != null)
                     ffCode = null;
             }
@@ -726,7 +734,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
 
             if (!string.IsNullOrEmpty(enteredPassword))
             {
-                if (Advanced(logonID))
+                if (Advanced(m_officerId))
                 {
                     if (PasswordChanged(logonID, logon.tRecBuffer, enteredPassword))
                         retVal = false;
@@ -753,7 +761,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
             try
             {
                 logonRecord.tRecBuffer = logonBuffer;
-                if (Advanced(logOnID))
+                if (Advanced(m_officerId))
                 {
                     if (!string.IsNullOrEmpty(password))
                     {
