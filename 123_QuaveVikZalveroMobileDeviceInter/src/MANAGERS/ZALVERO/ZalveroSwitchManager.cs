@@ -635,6 +635,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.ZALVERO
                 // re-arm the retry timer. Without this, shutdown would start reconnecting again
                 // 5000 ms later.
                 _isStartUp = false;
+                EnableRetryTimer(false);
                 if (_tcpClient != null)
                 {
                     if (_tcpClient.IsConnected)
