@@ -440,10 +440,12 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
         {
             if (_suppressEvents)
                 return;
+            if (listViewIdentifier.SelectedItems.Count == 0)
+                return;
             _isDirty = true;
 
-            // With no row selected, deviceID and deviceIDDesc keep whatever they last held when
-            // the delete goes ahead.
+            // deviceID and deviceIDDesc are taken from the selected row before the delete goes
+            // ahead.
             if (listViewIdentifier.SelectedItems.Count > 0)
             {
                 ListViewItem listViewItem = listViewIdentifier.SelectedItems[0];
@@ -463,8 +465,8 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
         {
             if (_suppressEvents)
                 return;
-            // Edit mode is set even when the entry area is being closed, so the next save updates
-            // the selected row instead of adding one.
+            // Edit mode is cleared when the entry area is being closed, so a later save adds a
+            // row instead of updating the selected one.
             this._editMode = true;
             if (!_isEnabled)
             {
@@ -475,6 +477,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
             {
                 groupBoxBottomLeft.Enabled = false;
                 _isEnabled = false;
+                this._editMode = false;
             }
 
             if (listViewIdentifier.SelectedItems.Count > 0)
@@ -485,10 +488,14 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
                 this.activeYN = listViewItem.SubItems[2].Text;
                 textBoxHitIdentifier.Text = this.deviceID;
                 textBoxDescription.Text = this.deviceIDDesc;
-                // Only "Y" checks the box; the box is not cleared here for other values.
+                // Only "Y" checks the box; other values clear it.
                 if (activeYN == "Y")
                 {
                     cbActiveYN.Checked = true;
+                }
+                else
+                {
+                    cbActiveYN.Checked = false;
                 }
             }
             else
@@ -496,6 +503,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MVP.VIEWS.ZALVERO
                 MessageBox.Show("One item in the list must be selected to edit.");
                 groupBoxBottomLeft.Enabled = false;
                 _isEnabled = false;
+                this._editMode = false;
             }
         }
 
