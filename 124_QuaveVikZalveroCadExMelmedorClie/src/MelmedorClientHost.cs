@@ -19,6 +19,7 @@ namespace QuaveVik.Zalvero.CadEx.MelmedorClientHost
         private string _receivedPacket;
         private string _communicationState;
         private string _error;
+        private int _timerBusy;
 
         public double ConnectTimerSpan
         {
@@ -203,6 +204,10 @@ namespace QuaveVik.Zalvero.CadEx.MelmedorClientHost
 
         protected void OnTimedEvent(Object source, ElapsedEventArgs e)
         {
+            if (System.Threading.Interlocked.CompareExchange(ref _timerBusy, 1, 0) != 0)
+            {
+                return;
+            }
             try
             {
                 OpenChannel();
@@ -215,6 +220,10 @@ namespace QuaveVik.Zalvero.CadEx.MelmedorClientHost
                 }
                 Exception exception = new Exception("MelmedorClientHost - OnTimedEvent : Exception " + exc.ToString());
                 Error = exception.Message;
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref _timerBusy, 0);
             }
         }
 
