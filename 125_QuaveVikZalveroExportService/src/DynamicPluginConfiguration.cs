@@ -369,7 +369,7 @@ namespace QuaveVik.Zalvero.Export.Service
                 // row, so the stored value has no outer spaces.
                 if ((cell.EditedFormattedValue.ToString().StartsWith(" ")) || ((cell.EditedFormattedValue.ToString().EndsWith(" "))))
                 {
-                    this.ds.Tables["SettingsTable"].Rows[cell.RowIndex]["Value"] = cell.EditedFormattedValue.ToString().Trim();
+                    ((DataRowView)cell.OwningRow.DataBoundItem).Row["Value"] = cell.EditedFormattedValue.ToString().Trim();
                 }
             }
         }
@@ -403,7 +403,7 @@ namespace QuaveVik.Zalvero.Export.Service
 
             DataGridViewCell cell = ((DataGridView)sender).CurrentCell;
 
-            DataRow dr = this.ds.Tables["SettingsTable"].Rows[cell.RowIndex];
+            DataRow dr = ((DataRowView)cell.OwningRow.DataBoundItem).Row;
 
             // Check to see if this setting exists in the collection
             // build spaces out of the camelcase setting and remove any spaces the end user may have added to their entry.
@@ -489,7 +489,7 @@ namespace QuaveVik.Zalvero.Export.Service
                             tempTime = "0" + tempTime.Substring(0, 1) + ":" + tempTime.Substring(1,2);
                         }
 
-                        if (tempTime.Length == 4)
+                        if (tempTime.Length == 4 && !tempTime.Contains(":"))
                         {
                             // Convert "0800" to "08:00"
                             tempTime = tempTime.Substring(0, 2) + ":" + tempTime.Substring(2, 2);
