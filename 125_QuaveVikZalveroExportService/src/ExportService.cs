@@ -564,8 +564,8 @@ namespace QuaveVik.Zalvero.Export.Service
 					{
 						_errorMessage = string.Empty;
 						_submit.AutoTrimFields = true;
-						// The plugin keeps the troop environment for the following submissions in
-						// this pass until another troop match initializes it again.
+						// The plugin is given the troop environment on a troop match and the
+						// service environment otherwise.
 						if (_export.PluginId == "ELVETRO" && !string.IsNullOrWhiteSpace(_submit.Troop))
 						{
 							// Environment is no longer going to be created from the troop maincode, use the plugins systemcode to 
@@ -588,11 +588,21 @@ namespace QuaveVik.Zalvero.Export.Service
 								QuasaLin _checkQuasaLin = new QuasaLin(_troopExePath, true);
 								_export.Initialize(_checkQuasaLin);
 							}
+							else
+							{
+								_export.Initialize(this._quasaLin);
+							}
+						}
+						else if (_export.PluginId == "ELVETRO")
+						{
+							_export.Initialize(this._quasaLin);
 						}
 
 						// Mark the submissions as processing after any plugin settings and initialization
 						// has completed.  This indicates that the system has picked up the submission to process.
 						this.UpdateSubmissionStatus(_submit.SubmissionId, SubmissionStatus.Processing);
+						try
+						{
 
 						SubmissionStatus _status = SubmissionStatus.Processing;
 						DeliveryPackage _package = null;
@@ -721,6 +731,14 @@ namespace QuaveVik.Zalvero.Export.Service
 						{
 							// set the submission to failed
 							this._submissionManager.FailSubmission(_submit.SubmissionId, "while processing, status=" + _status.ToString() + " Error: " + _export.ErrorMessage, SubmissionError.Delivery);
+						}
+
+						}
+						catch (Exception ex)
+						{
+							this._notificationManager.SendNotification(NotificationEventType.Error, ex.ToString());
+							this._notificationManager.StandardLogMessage(NotificationEventType.Error, ex.ToString());
+							this._submissionManager.FailSubmission(_submit.SubmissionId, ex.Message, SubmissionError.Export);
 						}
 
 						// increment counter and if throttle is set and we've hit the throttle value, jump
