@@ -93,7 +93,10 @@ namespace QuaveVik.SystemOverride.ComponentModel.Design
                 if (values != null)
                 {
                     ((IList)value).Clear();
-                    values.CopyTo(value as Array, 0);
+                    foreach (object obj in values)
+                    {
+                        ((IList)value).Add(obj);
+                    }
                 }
             }
             catch
