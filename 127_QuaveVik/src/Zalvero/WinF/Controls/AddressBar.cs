@@ -47,7 +47,8 @@ namespace QuaveVik.Zalvero.WinF.Controls
         #region collection event handling
 
         /// <summary>
-        /// Reset and Move actions match no case, so they leave the tokens as they are.
+        /// Move actions match no case, so they leave the tokens as they are. Reset rebuilds the
+        /// tokens from Items.
         /// </summary>
         private void itemsChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -75,6 +76,17 @@ namespace QuaveVik.Zalvero.WinF.Controls
                     foreach (object obj in e.OldItems)
                     {
                         removeItem(obj);
+                    }
+                    break;
+
+                case NotifyCollectionChangedAction.Reset:
+                    foreach (AddressBarItem a in this.flowBar.Controls.OfType<AddressBarItem>().ToList())
+                    {
+                        this.flowBar.Controls.Remove(a);
+                    }
+                    foreach (object obj in _items)
+                    {
+                        addItem(obj);
                     }
                     break;
             }
