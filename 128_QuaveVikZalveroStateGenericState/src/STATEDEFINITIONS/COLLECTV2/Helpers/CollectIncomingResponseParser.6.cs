@@ -708,6 +708,12 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
 
                     foreach (MultipleCaseDocketFileHitListType caseDocketFileHitList in caseFileQueryResponseType.CaseDocketFileHitList)
                     {
+                        _fileNumber = string.Empty;
+                        _fileSub = string.Empty;
+                        _messageNumber = string.Empty;
+                        _orgId = string.Empty;
+                        _trackingId = string.Empty;
+
                         if (!string.IsNullOrEmpty(caseDocketFileHitList.FileNumber))
                         {
                             _fileNumber = caseDocketFileHitList.FileNumber;
@@ -776,6 +782,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 if ((caseFileQueryResponseType.CasePVFileHitList != null) &&
                                 (caseFileQueryResponseType.CasePVFileHitList.Count() > 0))
                 {
+                    string docketSection = resultSet;
                     resultSet = string.Empty;
 
                     string _fileNumber = string.Empty;
@@ -790,6 +797,13 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
 
                     foreach (MultipleCasePVFileHitListType casePVFileHitList in caseFileQueryResponseType.CasePVFileHitList)
                     {
+                        _fileNumber = string.Empty;
+                        _fileSub = string.Empty;
+                        _messageNumber = string.Empty;
+                        _orgId = string.Empty;
+                        _entryDate = string.Empty;
+                        _expirationDate = string.Empty;
+
                         if (!string.IsNullOrEmpty(casePVFileHitList.FileNumber))
                         {
                             _fileNumber = casePVFileHitList.FileNumber;
@@ -854,6 +868,8 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                     }
 
                     this._eventBoard.PostEvent(this, new TraceWriteEventArgs("IncomingResponseParser", "GetCaseFileResponseAsTEXT - FormattedString", resultSet, TraceLevel.Info));
+
+                    resultSet = docketSection + resultSet;
                 }
             }
             catch (Exception ex)
