@@ -33,9 +33,9 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 {
                     // Null name parts become empty and the rest are trimmed, so padding from the
                     // service cannot make a blank part look present to the IsNullOrEmpty checks.
-                    string lastName = rapSheetResponseType.RapSheet.Person.PersonName.PersonLastName != null ? rapSheetResponseType.RapSheet.Person.PersonName.PersonLastName.Trim() : string.Empty;
-                    string middleName = rapSheetResponseType.RapSheet.Person.PersonName.PersonMiddleName != null ? rapSheetResponseType.RapSheet.Person.PersonName.PersonMiddleName.Trim() : string.Empty;
-                    string firstName = rapSheetResponseType.RapSheet.Person.PersonName.PersonGivenName != null ? rapSheetResponseType.RapSheet.Person.PersonName.PersonGivenName.Trim() : string.Empty;
+                    string lastName = rapSheetResponseType.RapSheet.Person.PersonName != null && rapSheetResponseType.RapSheet.Person.PersonName.PersonLastName != null ? rapSheetResponseType.RapSheet.Person.PersonName.PersonLastName.Trim() : string.Empty;
+                    string middleName = rapSheetResponseType.RapSheet.Person.PersonName != null && rapSheetResponseType.RapSheet.Person.PersonName.PersonMiddleName != null ? rapSheetResponseType.RapSheet.Person.PersonName.PersonMiddleName.Trim() : string.Empty;
+                    string firstName = rapSheetResponseType.RapSheet.Person.PersonName != null && rapSheetResponseType.RapSheet.Person.PersonName.PersonGivenName != null ? rapSheetResponseType.RapSheet.Person.PersonName.PersonGivenName.Trim() : string.Empty;
 
                     // With a last name the display is "Last, First Middle". For example, "SMITH",
                     // "JOHN" and no middle name give "NAME: SMITH, JOHN" with a trailing space.
