@@ -19,7 +19,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
   /// Builds outgoing state-service request objects from dot-delimited inquiry strings. Each value
   /// is found by its tag text, such as "LIC/" or "NAM/", and runs to the next delimiter. Parsed
   /// name parts are kept in instance fields. One instance must therefore not parse two queries at
-  /// once, and a value from an earlier query stays in place whenever a later query lacks that part.
+  /// once, and a first or last name from an earlier query stays in place whenever a later query lacks it.
   /// </summary>
   public class CollectOutgoingRequestBuilder : IEventBoardSubscriber
   {
@@ -29,7 +29,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
     /// <summary>
     /// Scratch state for the person-name helpers. GetName fills _name, and GetFirstName,
     /// GetMiddleName and GetLastName then read it, so GetName must run first. Each helper writes
-    /// its field only when it finds its part, and nothing here is reset between queries.
+    /// its field only when it finds its part, except that GetMiddleName first clears the middle name and suffix.
     /// </summary>
     private string _name = string.Empty;
     private string _firstName = string.Empty;
@@ -1960,15 +1960,15 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
             string atn = fld.Substring(fld.IndexOf("ATN/") + 4).Trim();
             if (!string.IsNullOrEmpty(atn))
             {
-              // ATN has the form "last|first|middle" and needs at least three '|' parts.
+              // ATN has the form "last|first|middle", and missing parts are left empty.
               // "ATN/LAST|FIRST|MID" gives last name "LAST", given name "FIRST" and middle name
               // "MID".
               string[] atnFields = atn.Split(new char[] { '|' });
               if (atnFields != null && atnFields.Count() >= 1)
               {
                 stateSearchMsgOut.PersonLookupRecord.Requester = new StatePolicePersonLookupQueryProxy.PersonNameType();
-                stateSearchMsgOut.PersonLookupRecord.Requester.PersonGivenName = (!string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
-                stateSearchMsgOut.PersonLookupRecord.Requester.PersonMiddleName = (!string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
+                stateSearchMsgOut.PersonLookupRecord.Requester.PersonGivenName = (atnFields.Length > 1 && !string.IsNullOrEmpty(atnFields[1])) ? atnFields[1].Trim() : string.Empty;
+                stateSearchMsgOut.PersonLookupRecord.Requester.PersonMiddleName = (atnFields.Length > 2 && !string.IsNullOrEmpty(atnFields[2])) ? atnFields[2].Trim() : string.Empty;
                 stateSearchMsgOut.PersonLookupRecord.Requester.PersonLastName = (!string.IsNullOrEmpty(atnFields[0])) ? atnFields[0].Trim() : string.Empty;
               }
             }
@@ -2302,7 +2302,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
           if (fld.Contains("ZIP/"))
           {
             zip = fld.Substring(fld.IndexOf("ZIP/") + 4);
-            stateSearchMsgOut.Building = (!string.IsNullOrEmpty(zip)) ? zip.Trim() : string.Empty;
+            zip = (!string.IsNullOrEmpty(zip)) ? zip.Trim() : string.Empty;
           }
 
           //IMQ - Interstate IMQ Flag (True/False)
@@ -2492,7 +2492,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
     /// Branches on the number of spaces in the whole name, last name included, so the split assumes
     /// the last name has no spaces. With one space, the rest becomes the middle name, or the suffix
     /// if it is exactly "JR" or "SR". With two, the middle name lies between the spaces and the
-    /// suffix follows the second. With zero, or three or more, the middle name is left as it was.
+    /// suffix follows the second. With zero, or three or more, the middle name is left empty.
     /// "LAST,FIRST JR" gives suffix "JR". "LAST,FIRST MID JR" gives middle name "MID" and suffix
     /// "JR".
     /// </summary>
@@ -2500,6 +2500,9 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
     {
       int indexOfName = 0;
       int indexOfName1 = 0;
+
+      _middleName = string.Empty;
+      _suffName = string.Empty;
 
       switch (NameContainsMiddleAndSuffix(query))
       {
