@@ -82,8 +82,10 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
 
                 _presenter.Initialize();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                this.Enabled = false;
                 success = false;
             }
 
