@@ -696,10 +696,10 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
             Boolean fromAutoQuery = true;
             replyMessage = this.GetStateReplyMessage(receivedMessage);
             _eventBoard.PostEvent(this, new TraceWriteEventArgs("DMPP2020SessionManager", "replyMessage - varportion",replyMessage.VarPortion , System.Diagnostics.TraceLevel.Info));
-            // The client ORI is the text before the first '.'. A payload with no '.' makes IndexOf
-            // return -1 and Substring throw. Because RouteResponse forwards before it
-            // acknowledges, that reply is then never acknowledged.
-            clientORI = replyMessage.VarPortion.Substring(0, replyMessage.VarPortion.IndexOf('.')).Trim();
+            // The client ORI is the text before the first '.'. A payload with no '.' gives an
+            // empty ORI.
+            Int32 firstDot = replyMessage.VarPortion.IndexOf('.');
+            clientORI = (firstDot >= 0) ? replyMessage.VarPortion.Substring(0, firstDot).Trim() : String.Empty;
             _eventBoard.PostEvent(this, new TraceWriteEventArgs("DMPP2020SessionManager", "clientORI", clientORI, System.Diagnostics.TraceLevel.Info));
             // _quasaLin is null when the constructor got no utils, and reply handling reads
             // it here.
@@ -710,7 +710,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
             {
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs("DMPP2020SessionManager", "State is MT", "", System.Diagnostics.TraceLevel.Info));
                 clientORI = String.Empty;
-                clientMnemonic = replyMessage.VarPortion.Substring(0, replyMessage.VarPortion.IndexOf('.')).Trim();
+                clientMnemonic = (firstDot >= 0) ? replyMessage.VarPortion.Substring(0, firstDot).Trim() : String.Empty;
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs("DMPP2020SessionManager", "clientMnemonic", clientMnemonic, System.Diagnostics.TraceLevel.Info));
             }
             // The reply is posted with no sender and is always marked as coming from an auto
