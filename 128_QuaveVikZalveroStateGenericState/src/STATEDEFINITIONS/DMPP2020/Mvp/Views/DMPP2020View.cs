@@ -434,7 +434,15 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
             // Cancel discards edits by reloading every widget from the presenter.
             _isDirty = false;
             EnableDisableSaveCancelButton(_isDirty);
-            _presenter.Initialize();
+            _suppressEvents = true;
+            try
+            {
+                _presenter.Initialize();
+            }
+            finally
+            {
+                _suppressEvents = false;
+            }
         }
 
         /// <summary>
