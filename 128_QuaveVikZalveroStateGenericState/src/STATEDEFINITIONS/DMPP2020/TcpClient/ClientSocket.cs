@@ -95,6 +95,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
                     string infoConnect = "Connecting to RemoteEndPoint by Hostname: " + _remoteEndPoint.ToString();
                     this._eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "Connect", infoConnect, TraceLevel.Info));
 
+                    _connectDone.Reset();
                     _clientSocket.BeginConnect(_remoteEndPoint, new AsyncCallback(ConnectCallback), _clientSocket);
                     // Blocks the calling thread with no timeout until ConnectCallback signals,
                     // whether the connect succeeds or fails.
@@ -144,6 +145,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
                     _clientSocket.LingerState = _lingerOption;
 
                     string infoConnect = "Connecting to RemoteEndPoint by IP: " + _remoteEndPoint.ToString();
+                    _connectDone.Reset();
                     this._eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "Connect", infoConnect, TraceLevel.Info));
                     _clientSocket.BeginConnect(_remoteEndPoint, 
                         new AsyncCallback(ConnectCallback), _clientSocket);
@@ -455,10 +457,11 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
                                         string check = string.Empty;
                                         // The text after the end marker is inspected only when the
                                         // string runs more than 8 characters past end_Index. A
-                                        // shorter tail counts as the end of the message.
-                                        if (response.Length > end_Index + 8)
+                                        // shorter tail, or one with no room for both markers,
+                                        // counts as the end of the message.
+                                        if (response.Length > end_Index + 8 && response.Length >= end_Index + this.EndOfText.Length + this.StartOfText.Length)
                                         {
-                                            check = response.Substring(end_Index + this.StartOfText.Length, this.StartOfText.Length);
+                                            check = response.Substring(end_Index + this.EndOfText.Length, this.StartOfText.Length);
                                         }
 
                                         // A match is accepted when nothing is inspected after it
@@ -469,10 +472,10 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
                                             // Delivers text from the first StartOfText, then cuts
                                             // the delivered part from both response and the buffer
                                             // so the next read appends to the remainder.
-                                            e.DataReceived = response.Substring(start_Index, end_Index + this.StartOfText.Length);
+                                            e.DataReceived = response.Substring(start_Index, end_Index + this.EndOfText.Length - start_Index);
                                             TcpClientDataReceived(e);
-                                            response = response.Substring(end_Index + this.StartOfText.Length);
-                                            tp._sb.Remove(0, e.DataReceived.Length);
+                                            response = response.Substring(end_Index + this.EndOfText.Length);
+                                            tp._sb.Remove(0, end_Index + this.EndOfText.Length);
                                             needResponse = true;
                                             consumed = true;
                                         }
@@ -480,7 +483,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
                                         {
                                             // If no later EndOfText exists, the loop stops and the
                                             // text stays buffered for the next read.
-                                            int nextSearch = end_Index + this.StartOfText.Length;
+                                            int nextSearch = end_Index + this.EndOfText.Length;
                                             end_Index = nextSearch <= response.Length ? response.IndexOf(this.EndOfText, nextSearch) : -1;
                                             if (end_Index < 0)
                                             {
