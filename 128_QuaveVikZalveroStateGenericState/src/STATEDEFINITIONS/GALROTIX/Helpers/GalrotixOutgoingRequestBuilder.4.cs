@@ -518,7 +518,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                 string commaST5 = query.Substring(indexOfCommaSTT5 - 1, 1);
                 if(commaST5!=",")
                 {
-                    st5 = query.Substring(indexOfCommaSTT4 - 2, 2).Replace(".", "").Trim();
+                    st5 = query.Substring(indexOfCommaSTT5 - 3, 2).Replace(".", "").Trim();
                 }
 
                 string actionValue = string.Empty;
