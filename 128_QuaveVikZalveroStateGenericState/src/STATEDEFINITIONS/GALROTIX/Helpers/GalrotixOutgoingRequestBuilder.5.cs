@@ -212,9 +212,9 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
 
                 int ST1Start = query.IndexOf("NAM/", 0);
                 // This reads the two characters three places ahead of "NAM/", such as "ON" in
-                // "ON.NAM/...". If NAM/ is absent or starts within the first three characters, the
-                // index is negative, Substring throws and the method returns null.
-                string ST1SubString = query.Substring(ST1Start - 3, 2);
+                // "ON.NAM/...". If NAM/ is absent or starts within the first three characters,
+                // there is no free text ahead of it and ST1 stays empty.
+                string ST1SubString = ST1Start >= 3 ? query.Substring(ST1Start - 3, 2) : "";
                 if (ST1SubString != "") //does not start with NAM/ free text
                 {
                     ST1 = (query.Substring(ST1Start - 3, 2).Replace(".", "").Trim());
