@@ -91,7 +91,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                     new XElement("AgencyORI", agencyORI),
                     new XElement("HistoryIndicator", HistoryIndicator),
                     new XElement("LIC", lic),
-                    new XElement("LIT", ST1),
+                    new XElement("LIT", lit),
                     new XElement("MIS", mis)
                 )
                 )
@@ -209,7 +209,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                 string strSplitST5 = query.Substring(intST5 - 1, 1);
                 if (strSplitST5 != ",")
                 {
-                    ST5 = query.Substring(intST4 - 2, 2).Replace(".", "").Trim();
+                    ST5 = query.Substring(intST5 - 3, 2).Replace(".", "").Trim();
                 }
 
 
@@ -591,7 +591,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                 string strSplitST5 = query.Substring(intST5 - 1, 1);
                 if (strSplitST5 != ",")
                 {
-                    ST5 = query.Substring(intST4 - 2, 2).Replace(".", "").Trim();
+                    ST5 = query.Substring(intST5 - 3, 2).Replace(".", "").Trim();
                 }
 
 
