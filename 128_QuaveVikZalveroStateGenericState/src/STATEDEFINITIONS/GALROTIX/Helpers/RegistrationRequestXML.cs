@@ -58,7 +58,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
             new XElement(nysCommon + "SourceORI", headerSourceORI),
             new XElement(nysCommon + "DestinationORI", ""),
             new XElement(nysCommon + "PayloadFormat", "cXml"),
-            new XElement(nysCommon + "FuturePath", "https://commsrv.example:4443/IJServices/GALROTIX/IJPResponse</nysCommon:FuturePath"),
+            new XElement(nysCommon + "FuturePath", "https://commsrv.example:4443/IJServices/GALROTIX/IJPResponse"),
             new XElement(nysCommon + "PastPath", ""),
             new XElement(nysCommon + "DelayedResponsePath", ""),
             new XElement(nysCommon + "LogLevel", "ERROR"),
