@@ -112,7 +112,10 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                             _miscDomainWSProxy.sendIJPMiscellaneousRequest(queuedMessage.Message);
                             break;
                     }
-            } catch (Exception){}
+            } catch (Exception ex)
+            {
+                _eventBoard.PostEvent(this, new TraceWriteEventArgs(GetType().Name, "ThreadProc - Exception", ex.ToString(), TraceLevel.Error));
+            }
           }
         }
 
@@ -223,6 +226,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                     endPointConfig = GetServiceEndpoint(NYResponseWSServiceURL);
                     _responseWSHost = new ServiceHostBase<ResponseWS>(typeof(ResponseWS), new Uri[] { endPointConfig.Address });
 
+                    ResponseWS.ReceivedPacket -= new EventHandler<QuaveVik.Zalvero.State.Generic.StatesLibrary.COMMON.EVENTARGS.ServiceReceivedPacketEventArgs>(OnResponseWSReceivedPacket);
                     ResponseWS.ReceivedPacket += new EventHandler<QuaveVik.Zalvero.State.Generic.StatesLibrary.COMMON.EVENTARGS.ServiceReceivedPacketEventArgs>(OnResponseWSReceivedPacket);
                     _responseWSHost.ServiceCommunicationState += new EventHandler<QuaveVik.Zalvero.State.Generic.StatesLibrary.COMMON.EVENTARGS.ServiceCommunicationStateEventArgs>(OnResponseWSHostServiceCommunicationState);
                     _responseWSHost.ServiceError += new EventHandler<QuaveVik.Zalvero.State.Generic.StatesLibrary.COMMON.EVENTARGS.ServiceErrorEventArgs>(OnResponseWSHostServiceError);
@@ -703,7 +707,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
             }
             catch (Exception ex)
             {
-                _eventBoard.PostEvent(null, new StateConnectedEventArgs());
+                _eventBoard.PostEvent(null, new StateDisconnectedEventArgs());
                 this.IsConnected = false;
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs(GetType().Name, "DoConnect - Exception", ex.ToString(), TraceLevel.Error));
             }
@@ -1564,6 +1568,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
 
         private void BuildAutoDriverLookup(string clientOri, string correlationID, string lastName, string firstName, string middleName, string suffix, string dob, string sex, string state)
         {
+            if (string.IsNullOrEmpty(middleName)) suffix = string.Empty;
             MSGStateRequestString msgStateRequestString = new MSGStateRequestString();
             msgStateRequestString.srZALVEROMsgType = "502";
             msgStateRequestString.srMsgKey = "DLIC";
@@ -1679,6 +1684,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
 
         private void BuildDGRPLookup(string clientOri, string correlationID, string lastName, string firstName, string middleName, string suffix, string dob, string sex, string state)
         {
+            if (string.IsNullOrEmpty(middleName)) suffix = string.Empty;
             MSGStateRequestString msgStateRequestString = new MSGStateRequestString();
             msgStateRequestString.srZALVEROMsgType = "502";
             msgStateRequestString.srMsgKey = "DLIC";
