@@ -470,7 +470,15 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
         {
             _isDirty = false;
             EnableDisableSaveCancelButton(_isDirty);
-            _presenter.Initialize();
+            _suppressEvents = true;
+            try
+            {
+                _presenter.Initialize();
+            }
+            finally
+            {
+                _suppressEvents = false;
+            }
         }
 
         private void EnableDisableSaveCancelButton(bool isDirty)
