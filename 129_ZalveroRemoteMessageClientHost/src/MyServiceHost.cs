@@ -32,7 +32,11 @@ namespace Zalvero.RemoteMessage.Client.Host
         internal static void StopService()
         {
             // Call StopService from your shutdown logic (i.e. dispose method)
-            if (myServiceHost.State != CommunicationState.Closed)
+            if (myServiceHost.State == CommunicationState.Faulted)
+            {
+                myServiceHost.Abort();
+            }
+            else if (myServiceHost.State != CommunicationState.Closed)
             {
                 myServiceHost.Close();
             }
