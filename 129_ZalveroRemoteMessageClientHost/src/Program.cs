@@ -148,8 +148,10 @@ namespace Zalvero.RemoteMessage.Client.Host
             string tmpCurDir = "";
             tmpCurDir = Environment.CurrentDirectory;
             // Strips the last four segments of the working directory, e.g. C:\A\B\C\D\E becomes
-            // C:\A\, then looks for C:\A\CMNData\. Needs at least four backslashes, or Substring
-            // gets -1.
+            // C:\A\, then looks for C:\A\CMNData\. With fewer than four backslashes there is
+            // nothing to strip, so "" is returned.
+            if (tmpCurDir.Split('\\').Length < 5)
+                return "";
             int i = tmpCurDir.LastIndexOf(@"\");
             tmpCurDir = tmpCurDir.Substring(0, i);
             i = tmpCurDir.LastIndexOf(@"\");
@@ -166,6 +168,7 @@ namespace Zalvero.RemoteMessage.Client.Host
                 Configuration configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 // Persisting the found path means later starts take the config branch above. This
                 // branch is reached only when the key is missing or empty.
+                configFile.AppSettings.Settings.Remove("CMNDataFolder");
                 configFile.AppSettings.Settings.Add("CMNDataFolder", tmpCmnDataPath);
                 configFile.Save(ConfigurationSaveMode.Modified);
                 // Without the refresh, AppSettings would keep returning the cached section loaded
