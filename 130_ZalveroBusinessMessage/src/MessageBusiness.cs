@@ -814,6 +814,7 @@ namespace Zalvero.Business.Message
                     {
 
                         ServiceMessage myServiceMessage = myServiceMessages.Dequeue();
+                        List<MessageStatus> failedStatuses = new List<MessageStatus>();
                         // A batch whose Protocol is neither "SMTP" nor "SMPP" is dequeued with no
                         // status reported. This happens, for example, when the service detail
                         // table had no rows.
@@ -884,6 +885,10 @@ namespace Zalvero.Business.Message
                                 // The percentage is unused. The status travels as UserState, and
                                 // the ProgressChanged handler adds it to the collection.
                                 _Worker.ReportProgress(0, resultMsgStatus);
+                                if (processMultipleSend)
+                                {
+                                    failedStatuses.Add(resultMsgStatus);
+                                }
                             }
                         }
                         else if (myServiceMessage.Protocol == "SMPP")
@@ -892,7 +897,7 @@ namespace Zalvero.Business.Message
                             // Only EndpointNotFoundException is caught for SMPP. Any other
                             // exception leaves DoWork and ends the loop, so the batches still
                             // queued are not sent. BackgroundWorker then passes the exception to
-                            // RunWorkerCompleted, which still reports "Finished" and logs.
+                            // RunWorkerCompleted, which reports it as an error status and logs.
                             try
                             {
                                 smppResults = pagingProxy.SendMessagePageSMPP(myServiceMessage);
@@ -948,24 +953,26 @@ namespace Zalvero.Business.Message
                                     }
                                 }
                                 _Worker.ReportProgress(0, resultMsgStatus);
+                                if (processMultipleSend)
+                                {
+                                    failedStatuses.Add(resultMsgStatus);
+                                }
                             }
                         }
-                        // Only the last status processed for this batch decides whether a
-                        // follow-up is queued. It is queued only when that status counted as
-                        // failed and came from a ConcurrentServices contact, and the follow-up
-                        // goes to that one contact.
-                        if ((processMultipleSend) && (resultMsgStatus.ContactSendMode == MessageTransmissionModeType.ConcurrentServices))
+                        // Every status of this batch that counted as failed and came from a
+                        // ConcurrentServices contact queues a follow-up for that contact.
+                        foreach (MessageStatus failedStatus in failedStatuses.Where(f => f.ContactSendMode == MessageTransmissionModeType.ConcurrentServices))
                         {
                             foreach (MessageContact iMessageContact in this._ThisPagingMessage.Contacts)
                             {
-                                if (iMessageContact.ID == resultMsgStatus.ContactID)
+                                if (iMessageContact.ID == failedStatus.ContactID)
                                 {
                                     // The next service is the one whose SequenceNumber is one
                                     // above the one that failed, so a failure on sequence 1 queues
                                     // the contact's sequence 2 service. When no service has that
                                     // number the chain stops there. When several services share
                                     // it, each one is queued.
-                                    int seqNumber = int.Parse(resultMsgStatus.ServiceSeqNumber) + 1;
+                                    int seqNumber = int.Parse(failedStatus.ServiceSeqNumber) + 1;
                                     foreach (MessageContactService iMessContactService in iMessageContact.Services)
                                     {
                                         if (iMessContactService.SequenceNumber == seqNumber)
@@ -1019,6 +1026,13 @@ namespace Zalvero.Business.Message
                         myMessageStatus.Status = MessageStatusType.InformationBegun;
                         myMessageStatus.SeverityLevel = MessageStatusSeverityType.Informational;
                         myMessageStatus.Description = "Finished sending message(s).";
+                        if (args.Error != null)
+                        {
+                            myMessageStatus.Status = MessageStatusType.Unknown;
+                            myMessageStatus.SeverityLevel = MessageStatusSeverityType.Error;
+                            myMessageStatus.Description = string.Format("Sending stopped by an unexpected error; {0} batch(es) not sent - {1}", this.myServiceMessages.Count, args.Error.Message);
+                            WriteItSpecial("_Worker.DoWork", "Error: " + args.Error.ToString());
+                        }
                         if (this._MessageStatusCollection != null)
                         {
                             _MessageStatusCollection.Add(myMessageStatus);
@@ -1060,9 +1074,24 @@ namespace Zalvero.Business.Message
             }
             catch (Exception ex)
             {
-                // Every exception during setup ends here. With special logging off, nothing
-                // records it, and the caller sees no exception.
+                // Every exception during setup ends here. It is reported as an error status
+                // through PagingStatusChanged, and the caller sees no exception.
                 WriteItSpecial("SendMessage", "Error: " + ex.ToString());
+                MessageStatus errorStatus = new MessageStatus();
+                if (this._ThisPagingMessage != null)
+                {
+                    errorStatus.MessageID = this._ThisPagingMessage.ID;
+                }
+                errorStatus.DateTime = DateTime.Now;
+                errorStatus.Source = this.ToString();
+                errorStatus.Status = MessageStatusType.Unknown;
+                errorStatus.SeverityLevel = MessageStatusSeverityType.Error;
+                errorStatus.Description = string.Format("Unexpected error while preparing the message(s) - {0}", ex.Message);
+                _MessageStatusCollection.Add(errorStatus);
+                if (PagingStatusChanged != null)
+                {
+                    PagingStatusChanged(this, new PagingStatusEventArgs(errorStatus));
+                }
             }
 
             }
@@ -1121,7 +1150,7 @@ namespace Zalvero.Business.Message
                 // address, port, SSL flag, long-message flag, maximum length, return address (11)
                 // and per-session limit (12). Port, maximum length and a non-empty limit must
                 // parse as integers or int.Parse throws.
-                if (((serviceData != null) & (serviceData.Tables[0].Rows.Count > 0)))
+                if (((serviceData != null) && (serviceData.Tables[0].Rows.Count > 0)))
                 {
                     DataRow serviceDetail = serviceData.Tables[0].Rows[0];
                     thisServiceMessage.Protocol = (serviceDetail[2]).ToString();
