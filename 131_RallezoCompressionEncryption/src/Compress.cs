@@ -68,7 +68,7 @@ namespace Rallezo.CompressionEncryption
 			Stream outStream = new MemoryStream() ;
 
 			//convert the string into an IO.Stream type
-			byte[] data =  Encoding.ASCII.GetBytes (stringToCompress) ;
+			byte[] data =  Encoding.UTF8.GetBytes (stringToCompress) ;
 			Stream inStream =  new MemoryStream (data);
 			
 			//get the compressed stream
