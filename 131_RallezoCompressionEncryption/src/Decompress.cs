@@ -58,7 +58,7 @@ namespace Rallezo.CompressionEncryption
 		public Stream DecompressData (string stringToDecompress)
 		{
 
-			byte[] data =  Encoding.ASCII.GetBytes (stringToDecompress) ;
+			byte[] data =  Encoding.GetEncoding ("iso-8859-1").GetBytes (stringToDecompress) ;
 			Stream inStream =  new MemoryStream (data);
 			
 			Stream outStream = getDecompressStream (inStream) ;
