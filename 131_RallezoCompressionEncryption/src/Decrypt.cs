@@ -129,7 +129,7 @@ namespace Rallezo.CompressionEncryption
 		/// <returns>Stream containing the decrypted data.  <see cref="System.IO.Stream"></see></returns>
 		public Stream DecryptData(string stringToDecrypt , int keyIndex , byte[] iv )
 		{
-			byte[] data =  System.Text.Encoding.ASCII.GetBytes (stringToDecrypt) ;
+			byte[] data =  Convert.FromBase64String (stringToDecrypt) ;
 			Stream inputStream =  new MemoryStream (data);
 
 			byte[] key = Helper.RetrieveKey (alogrithm , keyIndex) ;
@@ -165,7 +165,7 @@ namespace Rallezo.CompressionEncryption
 		/// <returns>Stream to the plaintext which was encrypted.</returns>
 		public Stream DecryptData(string stringToDecrypt , int keyIndex , string iv)
 		{
-			byte[] data =  System.Text.Encoding.ASCII.GetBytes (stringToDecrypt) ;
+			byte[] data =  Convert.FromBase64String (stringToDecrypt) ;
 			Stream inputStream =  new MemoryStream (data);
 
 			byte[] key = Helper.RetrieveKey (alogrithm , keyIndex) ;
