@@ -134,7 +134,7 @@ namespace Rallezo.CompressionEncryption
 			keyIndex = Helper.GetRandomDigit ();
 			byte[] key = Helper.RetrieveKey (alogrithm, keyIndex) ;
 			
-			byte[] data =  System.Text.Encoding.ASCII.GetBytes (stringToEncrypt) ;
+			byte[] data =  System.Text.Encoding.UTF8.GetBytes (stringToEncrypt) ;
 			Stream inputStream =  new MemoryStream (data);
 
 			Stream outputStream = encryptData (inputStream , key , out iv ) ;
