@@ -129,6 +129,8 @@ namespace Zalvero.RemoteMessage.Client.Service
             //
             foreach (var recipient in thisPage.Recipient)
             {
+                if (recipient.Status != SmtpMessageStatusType.Scheduled)
+                    continue;
 
                 // Send Sender and update status
                 //
@@ -631,7 +633,8 @@ namespace Zalvero.RemoteMessage.Client.Service
             string stripMessageReplace = string.Format(cSTripReplace);
 
             var messageNorm = message.Replace(stripMessageToken, stripMessageReplace).Replace("\r", "");
-            int messageClean = messageNorm.LastIndexOf("\n\n~~") + 4;
+            int messageClean = messageNorm.LastIndexOf("\n\n~~");
+            messageClean = messageClean < 0 ? 0 : messageClean + 4;
             int messageSize = messageNorm.Length - messageClean;
             var messageEcho = messageNorm.Substring(messageClean, messageSize);
             return messageEcho;
@@ -666,6 +669,9 @@ namespace Zalvero.RemoteMessage.Client.Service
 
             foreach (var recipient in thisPage.Recipient)
             {
+                if (recipient.Status != SmtpMessageStatusType.Scheduled)
+                    continue;
+
                 try
                 {
                     sendMessage.SendMessage(recipient.UserID, thisPage.SenderReturnAddress, thisPage.Subject, clean);
