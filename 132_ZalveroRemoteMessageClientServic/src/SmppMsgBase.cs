@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace Zalvero.RemoteMessage.Client.Service
@@ -243,13 +244,13 @@ namespace Zalvero.RemoteMessage.Client.Service
 
         protected string TimeSpanToProtocolString(TimeSpan thisTimeSpan)
         {
-            return string.Format("{0:yyMMddHHmmss000R}", thisTimeSpan);
+            return string.Format("0000{0:ddhhmmssf}00R", thisTimeSpan);
         }
 
         /// <summary>
         /// Strings shorter than 16 characters give DateTime.MinValue. Only the first 13 are used
         /// and the century is fixed at 20, so "240315103000000+" becomes "03/15/2024 10:30:00.0".
-        /// TryParse uses the current culture, and a failed parse gives DateTime.MinValue.
+        /// The text is parsed with the invariant culture, and a failed parse gives DateTime.MinValue.
         /// </summary>
         protected DateTime ProtocolStringToDateTime(string thisString)
         {
@@ -277,7 +278,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 
             // Validate format
             DateTime tempDateTime;
-            if(DateTime.TryParse(tempString.ToString(), out tempDateTime))
+            if(DateTime.TryParseExact(tempString.ToString(), "MM/dd/yyyy HH:mm:ss.f", CultureInfo.InvariantCulture, DateTimeStyles.None, out tempDateTime))
             {
                 return tempDateTime;
             }
@@ -293,12 +294,8 @@ namespace Zalvero.RemoteMessage.Client.Service
         protected TimeSpan ProtocolStringToTimeSpan(string thisString)
         {
             StringBuilder tempString = new StringBuilder();
-            tempString.Append(thisString.Substring(2, 2));
-            tempString.Append("/");
             tempString.Append(thisString.Substring(4, 2));
-            tempString.Append("/");
-            tempString.Append(thisString.Substring(0, 2));
-            tempString.Append(" ");
+            tempString.Append(".");
             tempString.Append(thisString.Substring(6, 2));
             tempString.Append(":");
             tempString.Append(thisString.Substring(8, 2));
@@ -309,9 +306,14 @@ namespace Zalvero.RemoteMessage.Client.Service
 
             // Validate format
             TimeSpan tempTimeSpan;
-            if (TimeSpan.TryParse(tempString.ToString(), out tempTimeSpan))
+            int years, months;
+            if (TimeSpan.TryParse(tempString.ToString(), CultureInfo.InvariantCulture, out tempTimeSpan)
+                && int.TryParse(thisString.Substring(0, 2), out years)
+                && int.TryParse(thisString.Substring(2, 2), out months))
             {
-                return tempTimeSpan;
+                // Years and months have no fixed length, so count them from now
+                DateTime now = DateTime.Now;
+                return now.AddYears(years).AddMonths(months) - now + tempTimeSpan;
             }
             
             // Else not valid
