@@ -48,9 +48,8 @@ namespace Zalvero.RemoteMessage.Client.Service
             this.m_Index = 4;
             this.CommandId = this.GetUInt();
             this.CommandStatus = (int)this.GetUInt();
-            // The sequence number is not read from the input. After parsing it is zero, so a
-            // rebuild writes zero there.
-            this.SequenceNumber = 0;
+            // The sequence number is read from the input, so a rebuild writes it back.
+            this.SequenceNumber = this.GetUInt();
         }
 
         private byte[] BuildMessage()
