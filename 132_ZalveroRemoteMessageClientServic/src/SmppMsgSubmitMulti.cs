@@ -342,6 +342,7 @@ namespace Zalvero.RemoteMessage.Client.Service
             m_SourceAddrNpi = (NumberPlanIndicator) GetByte();
             m_SourceAddress = GetString();
             // The destination count is a single byte, so at most 255 entries can be listed.
+            Destinations = new List<SmppMultiDestination>();
             count = GetByte();
             for (int i = 1; i <= count; i++)
             {
