@@ -41,6 +41,11 @@ namespace Zalvero.RemoteMessage.Client.Service
                 // The list is replaced before parsing so repeated assignments do not accumulate
                 // entries from earlier messages.
                 UnsuccessfulDestinations = new List<SmppMultiUnsucessfullDestination>();
+                m_AdditionalStatusInfoText = null;
+                m_DeliveryFailureReason = null;
+                m_DeliveryPendingFlagResult = null;
+                m_NetworkErrorType = null;
+                m_NetworkErrorCode = null;
                 m_Message = value;
                 ParseMessage();
             }
@@ -137,7 +142,9 @@ namespace Zalvero.RemoteMessage.Client.Service
                 // Type and code are written as one TLV only when the code has a value, so setting
                 // the type alone supplies a zero code to get the TLV written.
                 m_NetworkErrorType = value;
-                if (!m_NetworkErrorCode.HasValue)
+                if (!value.HasValue)
+                    m_NetworkErrorCode = null;
+                else if (!m_NetworkErrorCode.HasValue)
                     m_NetworkErrorCode = (ushort) 0;
             }
         }
