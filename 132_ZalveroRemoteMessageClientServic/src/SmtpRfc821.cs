@@ -122,13 +122,20 @@ namespace Zalvero.RemoteMessage.Client.Service
 
         private String Receive()
         {
-            return networkReader.ReadLine();
+            String line = networkReader.ReadLine();
+
+            while (line != null && line.Length > 3 && line[3] == '-')
+            {
+                line = networkReader.ReadLine();
+            }
+
+            return line;
         }
 
         /// <summary>
         /// A missing connection is reported as a synthetic 997, 998 or 999 reply instead of an
         /// exception, so callers must check ReplyCode. Otherwise the command is sent with CRLF
-        /// appended and exactly one reply line is read.
+        /// appended and the whole reply is read, keeping its final line.
         /// </summary>
         private SmtpReply SendMessage(String message)
         {
@@ -261,7 +268,7 @@ namespace Zalvero.RemoteMessage.Client.Service
             // The 16-byte digest becomes 32 hex characters.
             for (Int32 i = 0; i < hash.Hash.Length; i++)
             {
-                userPass.Append(hash.Hash[i].ToString("X02"));
+                userPass.Append(hash.Hash[i].ToString("x2"));
             }
             // Inserting at index 0 in this order yields "user digest", which is then
             // base64-encoded as the response.
