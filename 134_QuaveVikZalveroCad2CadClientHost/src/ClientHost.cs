@@ -150,6 +150,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.ClientHost
                     
                     if (_channel != null)
                     {
+                        _channel.Opened -= new EventHandler(OnChannelOpened);
+                        _channel.Closed -= new EventHandler(OnChannelClosed);
+                        _channel.Faulted -= new EventHandler(OnChannelFaulted);
+                        _channel.Abort();
                         _channel = null;
                     }
 
