@@ -82,7 +82,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.TraceLog.MVP.SERVICES
 
                 // The user part is the literal DEFAULT. The empty system and agency are filled in
                 // by SaveSetting.
-                SaveSetting("TRACESETUP", settingsTraceString.tRecBuffer, "", "DEFAULT", "", true, seqOrCode);
+                retVal = SaveSetting("TRACESETUP", settingsTraceString.tRecBuffer, "", "DEFAULT", "", true, seqOrCode);
             }
             catch (Exception ex)
             {
