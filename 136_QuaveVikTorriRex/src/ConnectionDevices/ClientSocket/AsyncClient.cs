@@ -417,7 +417,7 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ClientSocket
         #region Private Methods
         /// <summary>
         /// Extracts at most one message per call: from the first start delimiter through the first
-        /// end delimiter. For "xx&lt;S&gt;abc&lt;E&gt;yy" with delimiters "&lt;S&gt;" and
+        /// end delimiter found at or after it. For "xx&lt;S&gt;abc&lt;E&gt;yy" with delimiters "&lt;S&gt;" and
         /// "&lt;E&gt;": StartPos 2, EndPos 8, length 8+3-2=9. That gives "&lt;S&gt;abc&lt;E&gt;"
         /// and leaves "xxyy" buffered.
         /// </summary>
@@ -426,17 +426,18 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ClientSocket
             if (socketData.sb.Length > 0)
             {
                 int StartPos = socketData.sb.ToString().IndexOf(_msgStartDelim);
-                int EndPos = socketData.sb.ToString().IndexOf(_msgEndDelim);
-                // An end delimiter found before the start delimiter, or at position 0, blocks
+                int EndPos = StartPos >= 0 ? socketData.sb.ToString().IndexOf(_msgEndDelim, StartPos) : -1;
+                // End delimiters before the start delimiter are skipped. One at position 0 blocks
                 // extraction until more data arrives.
                 if ((StartPos >= 0) && ((EndPos > 0) && (EndPos > StartPos)))
                 {
                     string strbuff = socketData.sb.ToString().Substring(StartPos, (EndPos + _msgEndDelim.Length - StartPos));
                     socketData.sb.Remove(StartPos, (EndPos + _msgEndDelim.Length - StartPos));
                     Encoding _Encoding = new UnicodeEncoding(false, false);
-                    // The bytes are UTF-16, but the length passed is the character count. A
-                    // 9-character message gives 18 bytes with length 9.
-                    OnDataReceived(null, _Encoding.GetBytes(strbuff), strbuff.Length,0);    
+                    // The bytes are UTF-16 and the length passed is their byte count. A
+                    // 9-character message gives 18 bytes with length 18.
+                    byte[] msgBytes = _Encoding.GetBytes(strbuff);
+                    OnDataReceived(null, msgBytes, msgBytes.Length,0);    
                 }
             }
         }
@@ -521,12 +522,12 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ClientSocket
                     theSockId.sb.Append(strMessage_Recieved);
                     Console.WriteLine(theSockId.sb.ToString());
                     ProcessReceivedBytesQueue(theSockId);
-                    // A second message may be taken from the same read. This one is handed on as
-                    // Encoding.Default bytes, with the byte count as length. Any further complete
-                    // messages wait for the next read.
+                    // Further messages may be taken from the same read. These are handed on as
+                    // Encoding.Default bytes, with the byte count as length, until no complete
+                    // message remains.
                     int StartPos = theSockId.sb.ToString().IndexOf(_msgStartDelim);
-                    int EndPos = theSockId.sb.ToString().IndexOf(_msgEndDelim);
-                    if (StartPos >= 0 && EndPos > 0 && EndPos > StartPos)
+                    int EndPos = StartPos >= 0 ? theSockId.sb.ToString().IndexOf(_msgEndDelim, StartPos) : -1;
+                    while (StartPos >= 0 && EndPos > 0 && EndPos > StartPos)
                     {
                         string strbuff = theSockId.sb.ToString().Substring(StartPos, (EndPos + _msgEndDelim.Length - StartPos));
                         // Remove from InputStream
@@ -534,6 +535,8 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ClientSocket
                         // Get the Message For processing
                         byteMessage = System.Text.Encoding.Default.GetBytes(strbuff);
                         GetMessage(byteMessage);
+                        StartPos = theSockId.sb.ToString().IndexOf(_msgStartDelim);
+                        EndPos = StartPos >= 0 ? theSockId.sb.ToString().IndexOf(_msgEndDelim, StartPos) : -1;
                     }
                     // Re-posting on the same packet keeps partial text in sb across reads.
                     workerSocket.BeginReceive(theSockId.dataBuffer, 0, theSockId.dataBuffer.Length, SocketFlags.None, _pfnCallBack, theSockId);
