@@ -1223,10 +1223,9 @@ namespace QuaveVik.TorriRex
 		{
 			string returnString = string.Empty;
 
-			// The seed is Ticks divided by 2147483646, and a tick is 100 ns, so the seed only
-			// changes about every 214.7 seconds. Even DateTime.MaxValue.Ticks (about 3.16e18)
-			// divided this way gives about 1.47e9, so the cast to int cannot overflow.
-			RandomStringGenerator _myStringGenerator = new RandomStringGenerator((int)(DateTime.Now.Ticks / 2147483646L));
+			// The seed is taken from a new Guid's hash code, so each call normally gets a
+			// different seed, even for calls made in quick succession.
+			RandomStringGenerator _myStringGenerator = new RandomStringGenerator(Guid.NewGuid().GetHashCode());
 			returnString = _myStringGenerator.NextString(length);
 
 			return returnString;
