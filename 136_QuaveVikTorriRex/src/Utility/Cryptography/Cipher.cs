@@ -36,10 +36,10 @@ namespace QuaveVik.TorriRex.Utility.Cryptography
             {
 
                 case Enums.enmEncryptionType.None:
-                    return Convert.FromBase64String(message);
+                    return utf8.GetBytes(message);
 
                 case Enums.enmEncryptionType.XML:
-                    return Convert.FromBase64String(message);
+                    return utf8.GetBytes(message);
 
                 case Enums.enmEncryptionType.AES_Rijndael:
                     return CCryptographyHelper.EncryptByteArray(CryptographyTypes.AES_Rijndael, keySize, key, iv, utf8.GetBytes(message));
@@ -51,13 +51,13 @@ namespace QuaveVik.TorriRex.Utility.Cryptography
                     return CCryptographyHelper.EncryptByteArray(CryptographyTypes.AES_Crypto, keySize, key, iv, utf8.GetBytes(message));
 
                 case Enums.enmEncryptionType.Other:
-                    return Convert.FromBase64String(message);
+                    return utf8.GetBytes(message);
 
                 case Enums.enmEncryptionType.Unknown:
-                    return Convert.FromBase64String(message);
+                    return utf8.GetBytes(message);
 
                 default:
-                    return Convert.FromBase64String(message);
+                    return utf8.GetBytes(message);
 
             }
         }
