@@ -136,6 +136,7 @@ namespace QuaveVik.TorriRex.Utility.Cryptography
                 _symmetricKey.Key = _byteDeriver.GetBytes(_symmetricKey.KeySize / 8);
             }
 
+            _symmetricKey.GenerateIV();
             sTemp = encryptXMLMessage(message, elementName);
 
             return sTemp;
@@ -343,6 +344,7 @@ namespace QuaveVik.TorriRex.Utility.Cryptography
             catch (System.Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                return encXmlMessage;
             }
 
             return xmlDoc.InnerXml;
