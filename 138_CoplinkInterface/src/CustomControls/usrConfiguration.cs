@@ -565,7 +565,7 @@ namespace Coplink_Interface.CustomControls  {
       else {
         // The text is normalised to "hh:mm tt", which drops any seconds: "15:05:30" becomes "03:05
         // PM". The stored value and the box always share this form.
-        c.Text = Convert.ToDateTime(c.Text).ToString("hh:mm tt");
+        c.Text = Convert.ToDateTime(c.Text.Replace('.', ':')).ToString("hh:mm tt");
         errorProvider.SetError(c, "");
         m_startTime = c.Text;
         EventArgs eventArgs = new EventArgs();
@@ -582,11 +582,11 @@ namespace Coplink_Interface.CustomControls  {
         errorProvider.SetError(c, "Enter a valid End Time in the format HH:MM AM/PM");
       }
       else {
-        c.Text = Convert.ToDateTime(c.Text).ToString("hh:mm tt");
+        c.Text = Convert.ToDateTime(c.Text.Replace('.', ':')).ToString("hh:mm tt");
         // The start is read from StartTimeTextBox.Text, not from m_startTime, and both times parse
         // onto the same day. A window therefore cannot cross midnight: start 10:00 PM with end
         // 02:00 AM is rejected. Equal start and end times are accepted.
-        if (DateTime.Compare(Convert.ToDateTime(StartTimeTextBox.Text), Convert.ToDateTime(c.Text)) > 0) {
+        if (DateTime.Compare(Convert.ToDateTime(StartTimeTextBox.Text.Replace('.', ':')), Convert.ToDateTime(c.Text)) > 0) {
           errorProvider.SetError(c, "End Time must occur after the Start Time");
           e.Cancel = true;
         }
