@@ -73,8 +73,8 @@ namespace Coplink_Interface.Utility
 
         public void Disk(int lineIndex, string pathValue)
         {
-            // Only values set through this overload are normalised. Lines loaded from DISK.DAT are
-            // stored exactly as read.
+            // Values set through this overload are normalised, the same way as lines loaded from
+            // DISK.DAT.
             m_diskValue[lineIndex] = FixPath(pathValue);
         }
 
@@ -220,7 +220,7 @@ namespace Coplink_Interface.Utility
                         // so a skipped line does not shift the paths after it.
                         if (!string.IsNullOrEmpty(path))
                         { 
-                            m_diskValue[i] = path;
+                            m_diskValue[i] = FixPath(path);
                         }
                     }
                 }
