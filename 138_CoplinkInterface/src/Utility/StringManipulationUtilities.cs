@@ -55,7 +55,7 @@ namespace Coplink_Interface.Utility
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return result;
