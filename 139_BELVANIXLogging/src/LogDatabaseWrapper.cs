@@ -449,9 +449,7 @@ namespace BELVANIX.Logging
                 m_semaphore.WaitOne();
                 try
                 {
-                    work = Work.Count > 0
-                               ? Work.Last.Value.ContinueWith(finished => operation().Wait())
-                               : FireAndCleanup(operation);
+                    work = FireAndCleanup(operation, Work.Count > 0 ? Work.Last.Value : TryCreateTable());
                     // The task is added while the semaphore is still held. The cleanup in
                     // FireAndCleanup must take the same semaphore, so it cannot run before the
                     // task is in the list.
@@ -464,11 +462,11 @@ namespace BELVANIX.Logging
                 return work;
             }
 
-            private Task FireAndCleanup(Func<Task> operation)
+            private Task FireAndCleanup(Func<Task> operation, Task previous)
             {
-                // The operation waits for this type's table-creation attempt and is then retried
-                // until it succeeds.
-                var result = TryCreateTable().ContinueWith(x => DoUntilSuccessAsync(operation).Wait());
+                // The operation waits for the previous write (the first, for this type's
+                // table-creation attempt) and is then retried until it succeeds.
+                var result = previous.ContinueWith(x => DoUntilSuccessAsync(operation).Wait());
                 result.ContinueWith(finished =>
                                         {
                                             m_semaphore.WaitOne();
