@@ -18,8 +18,8 @@ namespace BELVANIX.Logging.Types
         public List<ExceptionData> InnerExceptions { get; set; }
 
         /// <summary>
-        /// Returns null for a null exception. A non-null InnerException becomes the only child. The
-        /// aggregate's list is used only when InnerException is null.
+        /// Returns null for a null exception. For an aggregate, all of its inner exceptions become
+        /// children; otherwise a non-null InnerException becomes the only child.
         /// </summary>
         public static ExceptionData FromException(Exception e)
         {
@@ -30,15 +30,12 @@ namespace BELVANIX.Logging.Types
             result.Message = e.Message;
             result.StackTrace = e.StackTrace;
 
-            if (e.InnerException != null)
-                result.InnerExceptions = new List<ExceptionData>() { FromException(e.InnerException) };
-            else
-            {
-                var aggregate = e as AggregateException;
+            var aggregate = e as AggregateException;
 
-                if (aggregate != null)
-                    result.InnerExceptions = aggregate.InnerExceptions.Select(FromException).ToList();
-            }
+            if (aggregate != null)
+                result.InnerExceptions = aggregate.InnerExceptions.Select(FromException).ToList();
+            else if (e.InnerException != null)
+                result.InnerExceptions = new List<ExceptionData>() { FromException(e.InnerException) };
 
             return result;
         }
