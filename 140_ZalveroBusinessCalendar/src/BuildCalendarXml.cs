@@ -1172,9 +1172,9 @@ namespace Zalvero.Business.Calendar
         apparatusNode.Add(new XElement(SubGroupElement,
             new XAttribute(IDAttribute, EnumManager.GetEnumItemDescription(Enums.CalendarEntryFireSubGroups.ApparatusPurchase)),
             new XAttribute(EnabledAttribute, HasViewRight(apparatusAccess))));
-        // "Apparatus" matches no case in AddSystemFilters, so every system filter of this group is
-        // emitted with Enabled false.
-        apparatusNode.Add(AddSystemFilters("Apparatus"));
+        // The "Vehicles" system filters apply to this group, so only Unit and Personnel are
+        // enabled.
+        apparatusNode.Add(AddSystemFilters("Vehicles"));
 
         apparatusNode.Add(new XElement(TypeFiltersElement,
             new XElement(TypeFilterElement,
