@@ -313,12 +313,14 @@ namespace Zalvero.Business.Calendar
                             break;
                         case CalendarEntryFireSubGroups.Assignment:
                             OnJournalEntriesLoading(null, EnumManager.GetEnumItemDescription(CalendarEntryFireSubGroups.Assignment));
+                            calendarEntryList = new List<CalendarEntry>();
 
                             // event for loaded journal
                             OnJournalEntriesAvailable(null, calendarEntryList, EnumManager.GetEnumItemDescription(CalendarEntryFireSubGroups.Assignment));
                             break;
                         case CalendarEntryFireSubGroups.Attendance:
                             OnJournalEntriesLoading(null, EnumManager.GetEnumItemDescription(CalendarEntryFireSubGroups.Attendance));
+                            calendarEntryList = new List<CalendarEntry>();
 
                             // event for loaded journal
                             OnJournalEntriesAvailable(null, calendarEntryList, EnumManager.GetEnumItemDescription(CalendarEntryFireSubGroups.Attendance));
@@ -898,7 +900,7 @@ namespace Zalvero.Business.Calendar
                     {
                         calendarEntry.EndDate = (DateTime)row[11];
                     }
-                    else
+                    else if (row[10].ToString() != "")
                     {
                         calendarEntry.EndDate = (DateTime)row[10];
                     }
