@@ -1592,7 +1592,7 @@ namespace QuaveVik.Zalvero.Export.ELVETRO.Plugin
                                         {
                                             // Only victims whose PersonInformation is flagged as
                                             // injured qualify.
-                                            if (curVictim.RelatedOffenseSeqNumList.Contains(offenseToCheck.SequenceNumber.ToString()) && curVictim.PersonInformation.Injured == true)
+                                            if (curVictim.RelatedOffenseSeqNumList.Contains(offenseToCheck.SequenceNumber.ToString()) && curVictim.PersonInformation != null && curVictim.PersonInformation.Injured == true)
                                             {
                                                 tokenResponse = curVictim.PersonInformation.FirstName + " " +
                                                 curVictim.PersonInformation.MiddleName + " " +
