@@ -131,9 +131,20 @@ namespace TorraNex.CustomControls
 				{
 					System.IO.File.Delete(fileName);
 				}
-				CreateFile(fileName, newXMLData);
+				try
+				{
+					CreateFile(fileName, newXMLData);
+				}
+				catch (Exception ex)
+				{
+					LogMessages(System.Diagnostics.TraceEventType.Error, "UploadXMLFile:CreateFile - " + ex.Message);
+					responseMessage = "CreateFile - " + ex.Message;
+				}
 			}
-            responseMessage = UploadFileWebService(fileName);
+			if (string.IsNullOrEmpty(responseMessage))
+			{
+				responseMessage = UploadFileWebService(fileName);
+			}
 			if (string.IsNullOrEmpty(responseMessage))
 			{
 				WebServiceXMLUploadProgress.Invoke(caseNumber, submissionid, Enums.SubmissionStatus.Submitted, "");
@@ -272,6 +283,7 @@ namespace TorraNex.CustomControls
 			}
 			catch
 			{
+				throw;
 			}
 			finally
 			{
