@@ -154,8 +154,8 @@ namespace FusionAdapterTools
         private async Task<ResourceRequest> RunResourceRequestThroughVendorAdapter(ResourceRequestEventArgs e)
         {
             // Built from the request first, so a throwing vendor still yields a response that
-            // echoes the request. No failure code is set in the catch, unlike the call and unit
-            // paths.
+            // echoes the request. The catch marks it with a failure code, as the call and unit
+            // paths do.
             var response = new ResourceRequestMessageResponse(e.Message as ResourceRequestMessage);
             try
             {
@@ -173,6 +173,7 @@ namespace FusionAdapterTools
             {
                 Logger.LogErrorWithCode(ErrorCodeExtensions.ErrorCode(ApiControllerRuntimeErrors.VendorMethodExecException), "Vendor code NotifyOfResourceRequest threw: {0} - {1}",
                     ex.GetType().Name, ex.Message);
+                ((IFusionResponse)response).ResultCode = ResponseCodes.Errors_APIMessageErrorOccurred;
             }
             return response;
         }
@@ -527,7 +528,7 @@ namespace FusionAdapterTools
                  var vA = m_vendorAdapter as IRefresh;
                  var command = new FusionRefreshCallCommand()
                  {
-                     Call = new CallUpdate() {}, //empty to avoid a later type check in APIController,then add each item,
+                     Call = call as APIModels.Call, //the given call, handed on to the vendor
                      APIConfiguration = ConfigurationManager.AppSettings.ToDictionary(),
                      CallNumber = reference.CallNumber,
                      LogReferenceId = reference.LogReferenceId,
@@ -559,7 +560,7 @@ namespace FusionAdapterTools
                 var vA = m_vendorAdapter as IRefresh;
                 var command = new FusionRefreshUnitCommand()
                 {
-                    Unit = new UnitUpdate() { }, //empty to avoid a later type check in APIController,then add each item,
+                    Unit = unit as Unit, //the given unit, handed on to the vendor
                     APIConfiguration = ConfigurationManager.AppSettings.ToDictionary(),
                     UnitNumber = reference.UnitNumber,
                     LogReferenceId = reference.LogReferenceId,
@@ -808,8 +809,9 @@ namespace FusionAdapterTools
 
                 CallUpdated methodResp = null;
                 // Adapters are tried in the order snapshot, then ICreateCall, then IUpdateCall. An
-                // adapter that implements both create and update always takes the create branch
-                // here, and the create reply is not merged into the response. An adapter with none
+                // adapter that implements both create and update takes the update branch; a
+                // create-only adapter takes the create branch, and the create reply is not merged
+                // into the response. An adapter with none
                 // of these fails the IUpdateCall cast with InvalidCastException, which ends in an
                 // error response.
                 if (m_vendorAdapter is ISnapshotCalls)
@@ -825,7 +827,7 @@ namespace FusionAdapterTools
                     methodResp = new CallUpdated(new UpdateCallMessage(callUpdate), subscriberToken, responseToken);
                     await Task.Delay(1);
                 }
-                else if (m_vendorAdapter is ICreateCall)
+                else if (m_vendorAdapter is ICreateCall && !(m_vendorAdapter is IUpdateCall))
                 {
                     await ((ICreateCall)m_vendorAdapter).CreateCall(command.CallUpdate as UpdateCallMessage);
                     methodResp = new CallUpdated(command.CallUpdate as UpdateCallMessage, callUpdate.RequestToken, callUpdate.ResponseToken);
