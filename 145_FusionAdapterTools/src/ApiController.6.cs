@@ -44,7 +44,10 @@ namespace FusionAdapterTools
                 var secret = "****" + m_secret;
                 secret = "****" + secret.Substring(secret.Length - 4);
 
-                Logger.LogTrace("HeartbeatTest: Sending Heartbeat request. Uri: {0} Token: {1} Secret: *****{2}", m_uri, m_token, secret);
+                var token = "****" + m_token;
+                token = "****" + token.Substring(token.Length - 4);
+
+                Logger.LogTrace("HeartbeatTest: Sending Heartbeat request. Uri: {0} Token: {1} Secret: *****{2}", m_uri, token, secret);
 
                 string callback = null;
                 HttpListener preResetCallbackListener = null;
