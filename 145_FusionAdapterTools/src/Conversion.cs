@@ -557,20 +557,26 @@ namespace FusionAdapterTools
                             PriorValues = isCommentAdd ? null : new CommonCommentBase(),
                         };
                         
-                        // Once User is present, its UserId, WorkstationId and Name must all be
-                        // set, since each is read without a check.
+                        // Once User is present, its Name must be set, since it is read without a
+                        // check.
                         if (comment.User != null)
                         {
-                            commonComment.CurrentValues.AuthorId = new CommonId()
+                            if (comment.User.UserId != null)
                             {
-                                CadId = comment.User.UserId.Value,
-                                FusionId = comment.User.UserId.CommonValue,
-                            };
-                            commonComment.CurrentValues.AuthorWorkstationId = new CommonId()
+                                commonComment.CurrentValues.AuthorId = new CommonId()
+                                {
+                                    CadId = comment.User.UserId.Value,
+                                    FusionId = comment.User.UserId.CommonValue,
+                                };
+                            }
+                            if (comment.User.WorkstationId != null)
                             {
-                                CadId = comment.User.WorkstationId.Value,
-                                FusionId = comment.User.WorkstationId.CommonValue,
-                            };
+                                commonComment.CurrentValues.AuthorWorkstationId = new CommonId()
+                                {
+                                    CadId = comment.User.WorkstationId.Value,
+                                    FusionId = comment.User.WorkstationId.CommonValue,
+                                };
+                            }
                             commonComment.CurrentValues.AuthorName = comment.User.Name.Value;
 
                             if (commonComment.PriorValues != null)
@@ -924,16 +930,26 @@ namespace FusionAdapterTools
             // An existing user is updated in place, so earlier fields on it that are not
             // overwritten here survive.
             APIUser ret = existingUser ?? new APIUser();
-            ret.Name = name;
+            if (ret.Name == null)
+            {
+                ret.Name = new APIDeltaField();
+            }
+            setField(ret.Name, name);
             if(userId != null)
             {
-                ret.UserId = new APIDeltaField();
+                if (ret.UserId == null)
+                {
+                    ret.UserId = new APIDeltaField();
+                }
                 setField(ret.UserId, userId.CadId);
                 setCommonField(ret.UserId, userId.FusionId);
             }
             if(workstationId != null)
             {
-                ret.WorkstationId = new APIDeltaField();
+                if (ret.WorkstationId == null)
+                {
+                    ret.WorkstationId = new APIDeltaField();
+                }
                 setField(ret.WorkstationId, workstationId.CadId);
                 setCommonField(ret.WorkstationId, workstationId.FusionId);
             }
