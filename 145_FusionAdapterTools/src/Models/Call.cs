@@ -199,7 +199,7 @@ namespace FusionAdapterTools.Models
 
             // Each comment comes from its update's CurrentValues alone. It gets a fresh Id with
             // null CadId and FusionId, and the update's CommentId is not used.
-            Comments = update.CommentUpdates.Select(commentUpdate => new Comment(commentUpdate.CurrentValues));
+            Comments = update.CommentUpdates.Select(commentUpdate => new Comment(commentUpdate.CurrentValues)).ToArray();
 
             TransactionInitiatingInterface = update.TransactionInitiatingInterface;
         }
@@ -246,15 +246,15 @@ namespace FusionAdapterTools.Models
 
             if (id != null)
             {
-                comment = m_comments.FirstOrDefault(x => x.Id != null && x.Id.CadId == id);
+                comment = Comments.FirstOrDefault(x => x.Id != null && x.Id.CadId == id);
                 // The sequence is replaced with a Concat instead of being changed in place, so a
                 // collection passed to the Comments setter is never modified.
                 if (comment == null)
-                    m_comments = m_comments.Concat(new[] {comment = new Comment(id)});
+                    m_comments = Comments.Concat(new[] {comment = new Comment(id)});
             }
             else
             {
-                m_comments = m_comments.Concat(new[] {comment = new Comment(id)});
+                m_comments = Comments.Concat(new[] {comment = new Comment(id)});
             }
 
             if (text != null)
