@@ -67,13 +67,13 @@ namespace FusionAdapterTools.Models
 
             if (id != null)
             {
-                comment = m_comments.FirstOrDefault(x => x.CommentId != null && x.CommentId.CadId == id);
+                comment = CommentUpdates.FirstOrDefault(x => x.CommentId != null && x.CommentId.CadId == id);
                 if (comment == null)
-                    m_comments = m_comments.Concat(new[] { comment = new CommentUpdate(id) });
+                    m_comments = CommentUpdates.Concat(new[] { comment = new CommentUpdate(id) });
             }
             else
             {
-                m_comments = m_comments.Concat(new[] { comment = new CommentUpdate(id) });
+                m_comments = CommentUpdates.Concat(new[] { comment = new CommentUpdate(id) });
             }
 
             if (text != null)
