@@ -47,7 +47,7 @@ namespace FusionAdapterTools.Models
             IsSignedOn = other.IsSignedOn;
             IsVirtual = other.IsVirtual;
             // Custom gets its own dictionary, so edits to the copy do not reach the source.
-            Custom = other.Custom.ToDictionary(pair => pair.Key, pair => pair.Value);
+            Custom = other.Custom.ToDictionary(pair => pair.Key, pair => pair.Value, StringComparer.OrdinalIgnoreCase);
         }
 
         public String Agency { get; set; }
@@ -237,18 +237,18 @@ namespace FusionAdapterTools.Models
 
             if (AssignedCallId != null && call.Id != null)
             {
-                if (AssignedCallId.CadId == call.Id.CadId)
+                if (AssignedCallId.CadId != null && AssignedCallId.CadId == call.Id.CadId)
                 {
                     return true;
                 }
 
-                if (AssignedCallId.FusionId == call.Id.FusionId)
+                if (AssignedCallId.FusionId != null && AssignedCallId.FusionId == call.Id.FusionId)
                 {
                     return true;
                 }
             }
 
-            return AssignedCallNumber == call.CallNumber;
+            return AssignedCallNumber != null && AssignedCallNumber == call.CallNumber;
         }
     }
 
