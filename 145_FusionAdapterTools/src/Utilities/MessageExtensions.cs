@@ -24,11 +24,8 @@ namespace FusionAdapterTools.Utilities
                 }
             }
 
-            // Error messages contribute only their warnings.
+            // Sent error messages contribute only their warnings.
             if (message is CADErrorMessage)
-                return currentResponse;
-
-            if (message is CADErrorResponseMessage)
                 return currentResponse;
 
             if (message is CompositeMessage)
