@@ -1050,13 +1050,13 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                     if (oDalc != null)
                     {
-                        for (int i = 0; i < 1000; i++)
+                        for (int i = 1; i < 1000; i++)
                         {
                             o.Casenum = rArrest.ArrestNum;
                             o.Seq = i.ToString().Trim();
-                            if ((oDalc.GetEqual(ref o) != BtrStatus.Success) && (i == 1))
+                            if (oDalc.GetEqual(ref o) != BtrStatus.Success)
                             {
-                                cantView = false;
+                                if (i == 1) cantView = false;
                                 break;
                             }
                             if (o.ExpungedYN != "Y")
@@ -1160,7 +1160,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
             // if you're the reporting, assisting or booking for this case
             OfficerManager o1Man = new OfficerManager(_quasaLin);
-            string detectiveAssigned = o1Man.GetIdString(_caseNumber, CaseType.Incident, OfficerType.Assisting);
+            string detectiveAssigned = o1Man.GetIdString(_caseNumber, CaseType.Arrest, OfficerType.Assisting);
             o1Man.Dispose();
 
             // RMS - if not ok to edit/view, 1-check edit/view rights, 2- is not assigned officer in the arrest, 3- detective is assigned, 4 - is first supplement record
@@ -1525,7 +1525,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 if (_secRMS.EditOthersFieldInterviews != "1")
                 {
                     // make sure it's not someone else's
-                    if (!string.IsNullOrEmpty(rFI.AssistingID) && (rFI.InterviewingId != _personnelID))
+                    if (!string.IsNullOrEmpty(rFI.InterviewingId + rFI.AssistingID) && (rFI.InterviewingId != _personnelID))
                     {
                         if (rFI.AssistingID != _personnelID)
                         {
@@ -1937,6 +1937,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     return (accessAllowed, noAccessMessage, moreInfo);
                 }
 
+                accessAllowed = true;
                 return (accessAllowed, noAccessMessage, moreInfo);
             }
 
@@ -2095,7 +2096,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     {
                         //look up the reporting officer
                         f.ID = _personnelID;
-                        if ( (fDALC.GetEqual(ref f) == BtrStatus.Success) && ((f.Troop + f.Barracks) != (troop + barracks)) && (_caseNumber != "NEW")) // so: if the officer logged in is not assigned to the reporting officers troop/brk (and likewise the brk being worked on) and it's not a new case
+                        bool officerFound = (fDALC.GetEqual(ref f) == BtrStatus.Success);
+                        if ( officerFound && ((f.Troop + f.Barracks) != (troop + barracks)) && (_caseNumber != "NEW")) // so: if the officer logged in is not assigned to the reporting officers troop/brk (and likewise the brk being worked on) and it's not a new case
                         {
                             bool checkAccess = false;
                             if (reportingID == string.Empty) checkAccess = true; // if the reporting officer is null
@@ -2128,6 +2130,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             }
                             else allOk = true;
                         }
+                        else if (officerFound || _caseNumber == "NEW") allOk = true;
                     }
                 }
                 catch(Exception ex)
