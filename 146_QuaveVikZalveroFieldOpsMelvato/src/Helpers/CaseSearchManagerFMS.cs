@@ -1040,9 +1040,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     if (inspCtrlDalc.GetGreaterOrEqual(ref rInspCtrl, (short)InspCtrl.KeyIndex.Completed_Date_Start_Time) == BtrStatus.Success)
                     {
                         list.Add(new KeyValuePair<int, string>(Convert.ToInt32(rInspCtrl.CompletedDate), "IS"));
-                        // "<= 0" lets a later file win a tie. If IN and IS both start at date 100,
-                        // reading starts with IS.
-                        if (string.Compare(rInspCtrl.CompletedDate, endTime) <= 0)
+                        // "< 0" keeps the earlier file on a tie. If IN and IS both start at date 100,
+                        // reading starts with IN.
+                        if (string.Compare(rInspCtrl.CompletedDate, endTime) < 0)
                         {
                             endTime = rInspCtrl.CompletedDate;
                             caseT = "IS";
@@ -1073,7 +1073,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     if (complaintDalc.GetGreaterOrEqual(ref rComplaint, (short)Cmplaint.KeyIndex.Dt_Reported_Time) == BtrStatus.Success)
                     {
                         list.Add(new KeyValuePair<int, string>(Convert.ToInt32(rComplaint.DateReported), "CC"));
-                        if (string.Compare(rComplaint.DateReported, endTime) <= 0)
+                        if (string.Compare(rComplaint.DateReported, endTime) < 0)
                         {
                             endTime = rComplaint.DateReported;
                             caseT = "CC";
@@ -1104,7 +1104,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     if (prmtCtrlDalc.GetGreaterOrEqual(ref rPermitCtrl, (short)PrmtCtrl.KeyIndex.Applied_Date) == BtrStatus.Success)
                     {
                         list.Add(new KeyValuePair<int, string>(Convert.ToInt32(rPermitCtrl.AppliedDate), "PM"));
-                        if (string.Compare(rPermitCtrl.AppliedDate, endTime) <= 0)
+                        if (string.Compare(rPermitCtrl.AppliedDate, endTime) < 0)
                         {
                             endTime = rPermitCtrl.AppliedDate;
                             caseT = "PM";
@@ -1135,7 +1135,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     if (violationCtrlDalc.GetGreaterOrEqual(ref rViolationCtrl, (short)VioCtrl.KeyIndex.Discovered_Date) == BtrStatus.Success)
                     {
                         list.Add(new KeyValuePair<int, string>(Convert.ToInt32(rViolationCtrl.DiscoveredDate), "VN"));
-                        if (string.Compare(rViolationCtrl.DiscoveredDate, endTime) <= 0)
+                        if (string.Compare(rViolationCtrl.DiscoveredDate, endTime) < 0)
                         {
                             endTime = rViolationCtrl.DiscoveredDate;
                             caseT = "VN";
@@ -1172,6 +1172,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 //time to get the cases.
                 while (string.Compare(endTime, endDate) <= 0 && totalRecords <= fMSListLimit)
                 {
+                    tempTime = string.Empty;
                     switch (caseT)
                     {
                         case "IN":
@@ -1197,10 +1198,11 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     n5_1aDalc.GetNext(ref rN5_1a, (short)N5_1a.KeyIndex.Year_Type_Num);
                                 }
                                 // tempTime changes only on a successful read. After a failed read
-                                // it keeps the value from an earlier pass.
+                                // it stays empty for this pass.
                                 if (isInfire)
                                 {
-                                    n5_1aDalc.GetNext(ref rN5_1a, (short)N5_1a.KeyIndex.Year_Type_Num);
+                                    if (n5_1aDalc.LastStatus == BtrStatus.Success)
+                                        n5_1aDalc.GetGreaterOrEqual(ref rN5_1a, (short)N5_1a.KeyIndex.Year_Type_Num);
                                     if (n5_1aDalc.LastStatus == BtrStatus.Success)
                                     {
                                         tempTime = rN5_1a.IncidentDate;
@@ -1283,7 +1285,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     totalRecords++;
                                     complaintDalc.GetNext(ref rComplaint, (short)Cmplaint.KeyIndex.Dt_Reported_Time);
                                 }
-                                complaintDalc.GetNext(ref rComplaint, (short)Cmplaint.KeyIndex.Dt_Reported_Time);
+                                if (complaintDalc.LastStatus == BtrStatus.Success)
+                                    complaintDalc.GetGreaterOrEqual(ref rComplaint, (short)Cmplaint.KeyIndex.Dt_Reported_Time);
                                 if (complaintDalc.LastStatus == BtrStatus.Success)
                                 {
                                     tempTime = rComplaint.DateReported;
@@ -1310,7 +1313,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     casesFound.Add(ncase);
                                     prmtCtrlDalc.GetNext(ref rPermitCtrl, (short)PrmtCtrl.KeyIndex.Applied_Date);
                                 }
-                                prmtCtrlDalc.GetNext(ref rPermitCtrl, (short)PrmtCtrl.KeyIndex.Applied_Date);
+                                if (prmtCtrlDalc.LastStatus == BtrStatus.Success)
+                                    prmtCtrlDalc.GetGreaterOrEqual(ref rPermitCtrl, (short)PrmtCtrl.KeyIndex.Applied_Date);
                                 if (prmtCtrlDalc.LastStatus == BtrStatus.Success)
                                 {
                                     tempTime = rPermitCtrl.AppliedDate;
@@ -1337,7 +1341,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     totalRecords++;
                                     violationCtrlDalc.GetNext(ref rViolationCtrl, (short)VioCtrl.KeyIndex.Discovered_Date);
                                 }
-                                violationCtrlDalc.GetNext(ref rViolationCtrl, (short)VioCtrl.KeyIndex.Discovered_Date);
+                                if (violationCtrlDalc.LastStatus == BtrStatus.Success)
+                                    violationCtrlDalc.GetGreaterOrEqual(ref rViolationCtrl, (short)VioCtrl.KeyIndex.Discovered_Date);
                                 if (violationCtrlDalc.LastStatus == BtrStatus.Success)
                                 {
                                     tempTime = rViolationCtrl.DiscoveredDate;
@@ -1356,16 +1361,17 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     // then requeued at tempTime.
                     list.Remove(smallest);
                     // A file that has no further date is requeued at the day after endDate.
-                    if (string.IsNullOrEmpty(tempTime))
+                    bool noNextDate = string.IsNullOrEmpty(tempTime);
+                    if (noNextDate)
                     {
                         tempTime = endDate;
                     }
 
-                    // A next date equal to endDate is also moved to the following day. Example:
+                    // Such a file is moved to the following day. Example:
                     // endDate D is requeued as D plus one day. That entry sorts after every
                     // in-range date, so the end-of-range check below stops the loop once it
                     // becomes the earliest.
-                    if (tempTime == endDate)
+                    if (noNextDate)
                     {
                         var tempdate = DateTimeHelper.ConvertZalveroDate(tempTime);
                         var tempendDate = DateTimeHelper.ConvertToZalveroDate(tempdate.AddDays(1));
