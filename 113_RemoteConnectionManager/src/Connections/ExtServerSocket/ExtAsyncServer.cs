@@ -19,6 +19,7 @@ using RemoteConnectionManager.Connections.Timers;
 using RemoteConnectionManager.Connections.Manager;
 using RemoteConnectionManager.Connections.ExtClientSocket;
 using RemoteConnectionManager.Connections.ExtServerSocket;
+using RemoteConnectionManager.Connections.RawMessages;
 using RemoteConnectionManager.DatabaseManagers.Btrieve;
 
 namespace RemoteConnectionManager.Connections.ExtServerSocket
@@ -71,7 +72,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         private System.Timers.Timer _receiveQueueTimer = new System.Timers.Timer();
         private double _receiveQueueInterval;
 
-        private LockingQueue<string> _forwardingQueue = new LockingQueue<string>(100);
+        private LockingQueue<ForwardingMessage> _forwardingQueue = new LockingQueue<ForwardingMessage>(100);
         private System.Timers.Timer _forwardingQueueTimer = new System.Timers.Timer();
         private double _forwardingQueueInterval;
 
@@ -134,7 +135,12 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         public void PushMessageOnForwardingQueue(string message)
         {
             OnDisplayData(serverSocket, TraceOptionType.Outgoing, TraceLevelType.Information, "Message Queued: " + message);
-            _forwardingQueue.Enqueue(message);
+            //the APU and ESN of this message's save go with it, as later saves overwrite the fields
+            ForwardingMessage fwdmsg = new ForwardingMessage();
+            fwdmsg.Message = message;
+            fwdmsg.APU = APU;
+            fwdmsg.ESN = ESN;
+            _forwardingQueue.Enqueue(fwdmsg);
 
             if (!(_forwardingQueueTimer.Enabled) && !(_forwardingQueue.IsEmpty))
             {
@@ -144,15 +150,15 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
 
         private void PopMessageOnForwardingQueue()
         {
-            string MessageString = null;
+            ForwardingMessage fwdmsg = null;
 
-            if (_forwardingQueue.TryDequeue(100, out MessageString) && MessageString != null && !(string.IsNullOrEmpty(MessageString)) == true)
+            if (_forwardingQueue.TryDequeue(100, out fwdmsg) && fwdmsg != null && !(string.IsNullOrEmpty(fwdmsg.Message)) == true)
             {
-                OnDisplayData(serverSocket, TraceOptionType.Outgoing, TraceLevelType.Information, "Message Forwarding: " + MessageString);
-                ForwardMessage(MessageString);
+                OnDisplayData(serverSocket, TraceOptionType.Outgoing, TraceLevelType.Information, "Message Forwarding: " + fwdmsg.Message);
+                ForwardMessage(fwdmsg.Message, fwdmsg.APU, fwdmsg.ESN);
             }
 
-            MessageString = null;
+            fwdmsg = null;
 
             if (!(_forwardingQueue.IsEmpty) && !(_forwardingQueueTimer.Enabled))
             {
@@ -1111,6 +1117,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         private void ProcessIncomingDisconnect()
         {
             OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Information, "Disconnect received from vendor");
+            if (!(_receiveQueue.IsEmpty)) { EnablelockingReceiveQueueTimer(true); }
         }
 
         //This method processes messages when it can't identify the type
@@ -1118,6 +1125,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         {
             OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Information, "No Message Type found in received message");
             OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Information, "Unable to process received message");
+            if (!(_receiveQueue.IsEmpty)) { EnablelockingReceiveQueueTimer(true); }
         }
 
         //This method determines how to process the data as InformCAD data
@@ -1255,6 +1263,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         //This event handler gets called upon completion of a type 1 work task
         protected void OnType1WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message); }
             if (!(_receiveQueue.IsEmpty) && !(_receiveQueueTimer.Enabled))
             {
                 EnablelockingReceiveQueueTimer(true);
@@ -1264,6 +1273,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         //This event handler gets called upon completion of a type 2 work task
         protected void OnType2WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message); }
             if (!(_receiveQueue.IsEmpty) && !(_receiveQueueTimer.Enabled))
             {
                 EnablelockingReceiveQueueTimer(true);
@@ -1273,6 +1283,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         //This event handler gets called upon completion of a type 3 work task
         protected void OnType3WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message); }
             if (!(_receiveQueue.IsEmpty) && !(_receiveQueueTimer.Enabled))
             {
                 EnablelockingReceiveQueueTimer(true);
@@ -1282,6 +1293,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         //This event handler gets called upon completion of a type 5 work task
         protected void OnType5WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message); }
             if (!(_receiveQueue.IsEmpty) && !(_receiveQueueTimer.Enabled))
             {
                 EnablelockingReceiveQueueTimer(true);
@@ -1291,6 +1303,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         //This event handler gets called upon completion of a type 9 work task
         protected void OnType9WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message); }
             if (!(_receiveQueue.IsEmpty) && !(_receiveQueueTimer.Enabled))
             {
                 EnablelockingReceiveQueueTimer(true);
@@ -1300,6 +1313,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         //This event handler gets called upon completion of a type informcad work task
         protected void OnTypeInformCADWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { OnDisplayData(serverSocket, TraceOptionType.Incoming, TraceLevelType.Error, "Error processing message\n" + e.Error.Message); }
             if (!(_receiveQueue.IsEmpty) && !(_receiveQueueTimer.Enabled))
             {
                 EnablelockingReceiveQueueTimer(true);
@@ -1554,7 +1568,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
         }
 
         //This class forwards the message to the appropriate client
-        protected void ForwardMessage(string msg)
+        protected void ForwardMessage(string msg, string apu, string esn)
         {
             tmpComputerName = string.Empty;
             tmpIPAddress = string.Empty;
@@ -1586,7 +1600,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
                                     {                                        
                                         if (xmlNode.Attributes.Count > 0)
                                         {
-                                            if (xmlNode.Attributes.GetNamedItem("APU").Value == APU)
+                                            if (xmlNode.Attributes.GetNamedItem("APU").Value == apu)
                                             {
                                                 tmpComputerName = xmlNode.Attributes.GetNamedItem("ComputerName").Value;
                                                 tmpIPAddress = xmlNode.Attributes.GetNamedItem("AvailableIP").Value; 
@@ -1612,7 +1626,7 @@ namespace RemoteConnectionManager.Connections.ExtServerSocket
                                     {                                        
                                         if (xmlNode.Attributes.Count > 0)
                                         {
-                                            if (xmlNode.Attributes.GetNamedItem("ESN").Value == ESN)
+                                            if (xmlNode.Attributes.GetNamedItem("ESN").Value == esn)
                                             {
                                                 tmpComputerName = xmlNode.Attributes.GetNamedItem("ComputerName").Value;
                                                 tmpIPAddress = xmlNode.Attributes.GetNamedItem("AvailableIP").Value;
