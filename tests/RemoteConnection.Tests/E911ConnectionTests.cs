@@ -138,6 +138,23 @@ namespace RemoteConnection.Tests
         }
 
         /// <summary>
+        /// A call that the controller sends right after its disconnect message (type E), while that message
+        /// waits in the receive queue, is stored without more data on the line.
+        /// </summary>
+        [Fact]
+        public void AniAliRightAfterADisconnectMessageIsStored()
+        {
+            WithRunningConnection((sample, line) =>
+            {
+                line.Write(Encoding.ASCII.GetBytes("\x02" + "E" + "\x03"));
+                Assert.Equal(new byte[] { 0x06, 0x06 }, line.Read(2));
+                line.Write(AniAli("10:00", "RESD"));
+                Assert.Equal(new byte[] { 0x06, 0x06 }, line.Read(2));
+                Assert.Equal("RESD", Calls(sample, 1).Single().ClassofService.Trim());
+            });
+        }
+
+        /// <summary>
         /// The TCP server connection of CustomDevice\E911Tcp.xml acknowledges the heartbeat of a device connected to
         /// its port and stores what the device sends, as the serial connection does.
         /// </summary>
