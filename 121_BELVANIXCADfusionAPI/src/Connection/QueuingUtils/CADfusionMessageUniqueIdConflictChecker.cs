@@ -20,9 +20,8 @@ namespace BELVANIX.CADfusion.API.Connection.QueuingUtils
                 {
                     // Only compare against other call updates
                     var uniqueIdComparer = new UpdateCallMessageUniqueIdConflictChecker();
-                    // Filtering out nulls and other types first is required, because the call
-                    // checker reads Message from every element and casts it to UpdateCallMessage,
-                    // so a mixed list would throw.
+                    // Filtering out nulls first is required, because the call checker reads
+                    // Message from every element, so a null element would throw.
                     return uniqueIdComparer.ConflictsWithAny(
                         messageToCheck,
                         messagesToCheckAgainst.Where(message => message != null && message.Message is UpdateCallMessage));                    
