@@ -36,6 +36,11 @@ namespace ExportService.Tests
                 Exception error = Record.Exception(() => exporter.Initialize(sample.Folder, (int)SubmissionType.ECitation));
                 Assert.True(error == null ? exporter.StateValidationImplemented : error.StackTrace.Contains("PeldevexCitation.Plugin.Main.Initialize"), error?.ToString());
 
+                // Initialized again for a submission type NH has no plug-in for, the citation plug-in is not kept.
+                exporter.Initialize(sample.Folder, (int)SubmissionType.MatrixPointe);
+                Assert.False(exporter.StateValidationImplemented);
+                Assert.Empty(exporter.GetCaseExportErrors("2026000123"));
+
                 Assert.Throws<ArgumentException>(() => exporter.Initialize(sample.Folder, 98));
             }
         }
