@@ -57,6 +57,11 @@ namespace Zalvero.RemoteMessage.Client.Service
             get { return BuildMessage(); }
             set
             {
+                m_AlertOnMessageDelivery = null;
+                m_CallbackNum = null;
+                m_CallbackNumATag = null;
+                m_MoreMessagesToSend = null;
+                m_QosTimeToLive = null;
                 m_Message = value;
                 ParseMessage();
             }

@@ -27,6 +27,11 @@ namespace Zalvero.RemoteMessage.Client.Service
 			}
 			set
 			{
+				m_AlertOnMessageDelivery = null;
+				m_CallbackNum = null;
+				m_CallbackNumATag = null;
+				m_MoreMessagesToSend = null;
+				m_QosTimeToLive = null;
 				m_Message = value;
 				ParseMessage();
 			}

@@ -25,6 +25,11 @@ namespace Zalvero.RemoteMessage.Client.Service
 			}
 			set
 			{
+				m_AdditionalStatusInfoText = null;
+				m_DeliveryFailureReason = null;
+				m_DeliveryPendingFlagResult = null;
+				m_NetworkErrorType = null;
+				m_NetworkErrorCode = null;
 				m_Message = value;
 				ParseMessage();
 			}
@@ -136,7 +141,8 @@ namespace Zalvero.RemoteMessage.Client.Service
 				m_NetworkErrorType = value;
 				// BuildMessage writes type and code as one TLV, keyed on the code. Setting either
 				// one gives the other a 0 default so the TLV is complete.
-				if (!m_NetworkErrorCode.HasValue) m_NetworkErrorCode = 0;
+				if (!value.HasValue) m_NetworkErrorCode = null;
+				else if (!m_NetworkErrorCode.HasValue) m_NetworkErrorCode = 0;
 			}
 		}
 		
