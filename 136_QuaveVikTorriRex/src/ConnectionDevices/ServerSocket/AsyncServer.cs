@@ -287,7 +287,7 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
             {
                 // we have {my message to show that we are about to finish no matter whar bit pattern we have} for example
                 int startMsgPos = socketData.sb.ToString().IndexOf(_msgStartDelim);
-                int endMsgPos = socketData.sb.ToString().IndexOf(_msgEndDelim);
+                int endMsgPos = startMsgPos >= 0 ? socketData.sb.ToString().IndexOf(_msgEndDelim, startMsgPos) : -1;
                 if (startMsgPos >= 0 && endMsgPos > 0 && endMsgPos > startMsgPos)
                 {
                     // We have a valid message to work with
