@@ -137,4 +137,66 @@ public class PagingTests
             File.Delete(kept);
         }
     }
+
+    // Two contacts in mode "C" (one service at a time) share their first service, mail, which refuses both: each goes on
+    // to its second service, SMS.
+    [Fact]
+    public void EachContactWhoseFirstServiceFailsIsPagedOnItsNextService()
+    {
+        string kept = Path.GetTempFileName();
+        Process tunnel = TunnelTests.Start("129_ZalveroRemoteMessageClientHost", "Zalvero.RemoteMessage.Client.Host.exe", "Type 'Q'");
+        Process smpp = StartSmpp(kept);
+        TcpListener smtp = new TcpListener(IPAddress.Loopback, 0);
+        smtp.Start();
+        try
+        {
+            SmtpPageTests.Listen(smtp, "450 mailbox busy", new List<string>());
+            using (var sample = new Sample())
+            {
+                Add(sample, ((IPEndPoint)smtp.LocalEndpoint).Port, int.Parse(smpp.StandardOutput.ReadLine().Split(':').Last()));
+                using (var dalc = new MsgCntctDALC(sample.Environment.DataFilePath("MSGCNTCT")))
+                    foreach (var id in new[] { "C4", "C5" })
+                    {
+                        var c = new MsgCntct { ContactID = id, DisplayName = "Officer " + id, OfficerID = "O" + id, PorF = "P", SendMode = "C", ActiveYN = "Y" };
+                        Assert.Equal(BtrStatusOk, dalc.Insert(ref c));
+                    }
+                using (var dalc = new MsgSvcCDALC(sample.Environment.DataFilePath("MSGSVCC")))
+                    foreach (var link in new[] { "C4 1 MAIL 4@pager.test", "C4 2 SMS 5554444", "C5 1 MAIL 5@pager.test", "C5 2 SMS 5555555" })
+                    {
+                        string[] f = link.Split(' ');
+                        var s = new MsgSvcC { ContactID = f[0], SequenceNumber = f[1], ServiceID = f[2], UserID = f[3], UserPassword = "", ActiveYN = "Y" };
+                        Assert.Equal(BtrStatusOk, dalc.Insert(ref s));
+                    }
+                var user = new UserCredential { UserId = "DISPATCH", ServerName = "127.0.0.1", DatabaseName = "ZALVERO" };
+                var page = new Zalvero.DataModel.Message.Message { Text = "Unit 12 respond", Subject = "Page", CreateTime = DateTime.Now };
+                page.User = user;
+                page.Contacts.Add(new MessageContact { ID = "C4" });
+                page.Contacts.Add(new MessageContact { ID = "C5" });
+                int count = 0;
+                var finished = new ManualResetEvent(false);
+                var business = new MessageBusiness(sample.Environment, new ContactParameters { User = user });
+                business.PagingStatusChanged += (s, e) => { Interlocked.Increment(ref count); if (e.PagingMessageStatus.Description == "Finished sending message(s).") finished.Set(); };
+                business.SendMessage(page);
+                Assert.True(finished.WaitOne(60000));
+
+                string[] sms = File.ReadAllLines(kept);
+                Assert.Equal(2, sms.Length);
+                Assert.Contains(sms, l => l.EndsWith("\t5554444\tUnit 12 respond"));
+                Assert.Contains(sms, l => l.EndsWith("\t5555555\tUnit 12 respond"));
+                // 166 logs the statuses after the Finished event: the DAL stays open until it has.
+                List<MsgPageS> logged = new List<MsgPageS>();
+                for (int i = 0; i < 40 && logged.Count < count; i++, Thread.Sleep(250))
+                    using (var dalc = new MsgPageSDALC(sample.Environment.DataFilePath("MSGPAGES")))
+                        logged = dalc.GetList(new MsgPageS { MessageID = page.ID.ToString() }, 0);
+                business.Dispose();
+            }
+        }
+        finally
+        {
+            smtp.Stop();
+            smpp.Kill();
+            tunnel.Kill();
+            File.Delete(kept);
+        }
+    }
 }

@@ -11,7 +11,7 @@ using Xunit;
 public class SmtpPageTests
 {
     // Answers one session; rcptReply is the reply to RCPT. Returns everything the client sent.
-    internal static Thread Listen(TcpListener listener, string rcptReply, List<string> seen)
+    internal static Thread Listen(TcpListener listener, string rcptReply, List<string> seen, string greeting = "220 127.0.0.1 ready")
     {
         Thread t = new Thread(() =>
         {
@@ -19,7 +19,7 @@ public class SmtpPageTests
             using (StreamReader r = new StreamReader(c.GetStream()))
             using (StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
             {
-                w.WriteLine("220 127.0.0.1 ready");
+                w.WriteLine(greeting);
                 bool data = false;
                 string line;
                 while ((line = r.ReadLine()) != null)
@@ -57,13 +57,13 @@ public class SmtpPageTests
         return page;
     }
 
-    static List<SmtpMessageStatus> Send(string rcptReply, List<string> seen)
+    static List<SmtpMessageStatus> Send(string rcptReply, List<string> seen, string greeting = "220 127.0.0.1 ready")
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         try
         {
-            Thread t = Listen(listener, rcptReply, seen);
+            Thread t = Listen(listener, rcptReply, seen, greeting);
             ServiceMessage page = Page(((IPEndPoint)listener.LocalEndpoint).Port);
             List<SmtpMessageStatus> result = new RemoteMessageTunnelService().SendMessagePageSMTP(page);
             t.Join(10000);
@@ -85,6 +85,14 @@ public class SmtpPageTests
         Assert.Equal("C1", result[0].ContactID);
         Assert.Contains(seen, l => l.StartsWith("RCPT") && l.Contains("5551234@pager.test"));
         Assert.Contains(seen, l => l.Contains("Unit 12 respond to 100 Main St"));
+    }
+
+    // A greeting of several lines ("220-" lines, then "220 ") is one reply: HELO gets its own.
+    [Fact]
+    public void MultiLineGreetingIsReadAsOneReply()
+    {
+        List<SmtpMessageStatus> result = Send("250 ok", new List<string>(), "220-127.0.0.1 welcome\r\n220 ready");
+        Assert.Equal(SmtpMessageStatusType.MessageSent, Assert.Single(result).Status);
     }
 
     [Fact]
