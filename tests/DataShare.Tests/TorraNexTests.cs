@@ -172,6 +172,18 @@ public class TorraNexTests
         }
     }
 
+    // The document is compressed and encrypted as the window publishes it and opened as the listener opens it (131):
+    // accented letters come back as they were.
+    [Fact]
+    public void PublishedDocumentKeepsItsAccentedLetters()
+    {
+        int keyIndex;
+        byte[] iv;
+        string document = "<j:PersonSurName>Pe\u00f1a</j:PersonSurName><j:PersonGivenName>Jos\u00e9</j:PersonGivenName>";
+        string sent = new Rallezo.CompressionEncryption.Encrypt().CompressAndEncrypt(document, out keyIndex, out iv);
+        Assert.Equal(document, new Rallezo.CompressionEncryption.Decrypt().DecryptAndDecompress(sent, keyIndex, Convert.ToBase64String(iv)));
+    }
+
     [Fact]
     public void AnUnreachableListenerFailsTheSubmission()
     {
