@@ -141,6 +141,21 @@ public class TorriRexTests
     }
 
     [Fact]
+    public void AQueryAfterAStrayEndMarkIsRelayed()
+    {
+        WithRelay((relay, workstation, xmlPort) =>
+        {
+            // An ETX with no frame before it (the end of a frame cut short) does not hold back the peer's next query.
+            using (var peer = new TcpClient("127.0.0.1", xmlPort) { ReceiveTimeout = 10000 })
+            {
+                byte[] stray = Unicode.GetBytes("\u0003");
+                peer.GetStream().Write(stray, 0, stray.Length);
+                Assert.True(System.Threading.Tasks.Task.Run(() => Ask(peer, workstation, "SMITH")).Wait(20000), "the query did not reach the switch");
+            }
+        });
+    }
+
+    [Fact]
     public void ServesThePeersAfterOneResetItsConnectionWhileAnotherWasServed()
     {
         WithRelay((relay, workstation, xmlPort) =>
