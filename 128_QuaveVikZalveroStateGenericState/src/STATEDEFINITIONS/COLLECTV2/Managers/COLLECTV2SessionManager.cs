@@ -465,6 +465,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
                 isConnected = true;
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs("COLLECTV2SessionManager", "DoConnect - Exception", ex.ToString(), TraceLevel.Error));
                 isConnected = false;
+                _eventBoard.PostEvent(null, new StateDisconnectedEventArgs());
             }
         }
 
