@@ -525,12 +525,19 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            // The flag is cleared before Initialize runs and _suppressEvents is not set, so
-            // TextChanged events raised during the reload go through the dirty-flag handlers as
-            // usual.
+            // The flag is cleared before Initialize runs, and _suppressEvents keeps the
+            // TextChanged events raised during the reload from marking the panel dirty again.
             _isDirty = false;
             EnableDisableSaveCancelButton(_isDirty);
-            _presenter.Initialize();
+            _suppressEvents = true;
+            try
+            {
+                _presenter.Initialize();
+            }
+            finally
+            {
+                _suppressEvents = false;
+            }
         }
 
         private void buttonFooterClearList_Click(object sender, EventArgs e)
