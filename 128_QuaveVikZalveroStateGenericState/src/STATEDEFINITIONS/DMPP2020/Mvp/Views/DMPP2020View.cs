@@ -79,10 +79,12 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
                 //Populate the Widgets
                 _presenter.Initialize();
             }
-            catch
+            catch (System.Exception ex)
             {
                 // Any exception from constructing the presenter or from its first Initialize is
-                // swallowed here and reported only as false.
+                // traced, the view is disabled and false is returned.
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                this.Enabled = false;
                 retCode = false;
             }
             return retCode;

@@ -59,8 +59,8 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
         }
 
         /// <summary>
-        /// Any exception from building or initializing the presenter is swallowed and reported as
-        /// false.
+        /// Any exception from building or initializing the presenter is traced, the view is
+        /// disabled and false is returned.
         /// </summary>
         private bool SetupGALROTIXPresenter()
         {
@@ -71,8 +71,10 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                 _presenter = new GALROTIXPresenter(this, new GALROTIXModel(), new GALROTIXService(_utils, _eventBoard), _eventBoard);
                 _presenter.Initialize();
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                this.Enabled = false;
                 sucess = false;
             }
 
