@@ -57,6 +57,37 @@ namespace StateHost.Tests
         }
 
         [Fact]
+        public void NameQueryWithoutMiddleNameSendsNoneAfterAQueryWithOne()
+        {
+            WithTheInterfaceRunning(0, (state, ask, next) =>
+            {
+                Assert.Contains("PersonMiddleName=Q", ask("QW", "QW.NAM/SMITH,JOHN Q.DOB/19700101")[1].VarPortion);
+                // The next person's search carries only the name parts that its own query gives.
+                string answer = ask("QW", "QW.NAM/DOE,JANE.DOB/19800101")[1].VarPortion;
+                Assert.Contains("PersonGivenName=JANE PersonLastName=DOE", answer);
+                Assert.DoesNotContain("PersonMiddleName", answer);
+            });
+        }
+
+        [Fact]
+        public void CaseFileReplyKeepsTheDocketHitsBesideThePVHitsWithEachRowsOwnFields()
+        {
+            var reply = new QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy.CaseFileQueryResponseType
+            {
+                CaseDocketFileHitList = new[]
+                {
+                    new QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy.MultipleCaseDocketFileHitListType { FileNumber = "D1", CaseTrackingID = "T1" },
+                    new QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy.MultipleCaseDocketFileHitListType { FileNumber = "D2" }
+                },
+                CasePVFileHitList = new[] { new QuaveVik.Zalvero.State.Generic.StatesLibrary.CaseFileQueryProxy.MultipleCasePVFileHitListType { FileNumber = "P1" } }
+            };
+            string text = new QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.COLLECTV2.Helpers.CollectIncomingResponseParser(new EventBoard()).GetCaseFileResponseAsTEXT(reply);
+            Assert.Contains("D2", text);
+            Assert.Contains("P1", text);
+            Assert.Single(Regex.Matches(text, "T1"));
+        }
+
+        [Fact]
         public void WorkstationNameQueryIsAnsweredByTheCriminalHistoryServiceAtTheUrlOfTheExeConfig()
         {
             // 128 reads this URL from 080's .exe.config (the test host's own config here); the stand-in takes its port.

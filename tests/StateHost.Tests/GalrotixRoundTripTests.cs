@@ -116,6 +116,20 @@ namespace StateHost.Tests
             }
         }
 
+        [Fact]
+        public void PlateAndOutOfStateRequestsCarryThePlateTypeAndTheFifthState()
+        {
+            var builder = new QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX.Helpers.GalrotixOutgoingRequestBuilder(new EventBoard());
+            System.Func<System.Xml.XmlDocument, string, string> field = (request, name) =>
+                System.Xml.Linq.XDocument.Parse(request.OuterXml).Descendants().Single(e => e.Name.LocalName == name).Value;
+
+            Assert.Equal("PC", field(builder.GetRVEHInState("RVEH.LIC/ABC123.LIT/PC.MOR/Y.MIS/X", "RVEH", "NYSP", "NY0591001", "NY0591000", "1", "http://127.0.0.1:8462/ResponseWS"), "LIT"));
+            var plate = builder.GetRVEHOutOfState("RVEH LETS.NJ,PA,NY,CT,MA.LIC/ABC123.LIY/2024.LIT/PC.MIS/X", "RVEH", "NYSP", "NY0591001", "NY0591000", "2", "http://127.0.0.1:8462/ResponseWS");
+            Assert.Equal(new[] { "CT", "MA" }, new[] { field(plate, "ST4"), field(plate, "ST5") });
+            var person = builder.GetDLICByPersonOutOfStateRequest("DLIC LETS.NJ,PA,NY,CT,MA.NAM/SMITH,JOHN.DOB/01011970.SEX/M.MIS/X", "DLIC", "NYSP", "NY0591001", "NY0591000", "3", "http://127.0.0.1:8462/ResponseWS");
+            Assert.Equal(new[] { "CT", "MA" }, new[] { field(person, "ST4"), field(person, "ST5") });
+        }
+
         public void EventBoard_EventPosted(object sender, System.EventArgs e)
         {
             if (e is StateConnectedEventArgs) _stateConnected.Set();
