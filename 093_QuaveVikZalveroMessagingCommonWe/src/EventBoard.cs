@@ -9,7 +9,8 @@ namespace QuaveVik.Zalvero.Messaging.Common.WeakEvents
         private List<WeakReference> _subscribers = new List<WeakReference>();
      
 		/// <summary>
-		/// An exception ends the post; later subscribers and dead-entry removal are skipped.
+		/// An exception thrown by a subscriber is discarded; later subscribers still get the post and
+		/// dead entries are still removed. A copy of the list is enumerated, so subscribing during a post is safe.
 		/// </summary>
 		public void PostEvent(object sender, EventArgs e)
 		{
@@ -18,7 +19,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.WeakEvents
 
             try
             {
-                foreach (WeakReference wr in _subscribers)
+                foreach (WeakReference wr in new List<WeakReference>(_subscribers))
                 {
                     if (wr != null)
                     {
@@ -28,7 +29,13 @@ namespace QuaveVik.Zalvero.Messaging.Common.WeakEvents
                             // Target may be collected after IsAlive; a later post drops it.
                             if (subscriber != null)
                             {
-                                subscriber.EventBoard_EventPosted(sender, e);
+                                try
+                                {
+                                    subscriber.EventBoard_EventPosted(sender, e);
+                                }
+                                catch
+                                {
+                                }
                             }
                         }
                         else

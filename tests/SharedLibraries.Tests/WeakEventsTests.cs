@@ -50,7 +50,7 @@ namespace SharedLibraries.Tests
         }
 
         [Fact]
-        public void SubscriberThatThrowsEndsThePostForLaterOnes()
+        public void SubscriberThatThrowsDoesNotEndThePostForLaterOnes()
         {
             var board = new EventBoard();
             var first = new MessagingListener();
@@ -60,7 +60,7 @@ namespace SharedLibraries.Tests
 
             board.PostEvent(this, new UnhandledExceptionEventArgs(new object(), false));
 
-            Assert.Empty(later.Received);
+            Assert.Single(later.Received);
         }
 
         [Fact]
