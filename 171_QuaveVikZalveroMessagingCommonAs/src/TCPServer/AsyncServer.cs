@@ -419,7 +419,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 if ((socketData.sb.Length > 0))
                 {
                     int startDelimPos = socketData.sb.ToString().IndexOf(_msgStartDelim);
-                    int endDelimPos = socketData.sb.ToString().IndexOf(_msgEndDelim);
+                    int endDelimPos = startDelimPos >= 0 ? socketData.sb.ToString().IndexOf(_msgEndDelim, startDelimPos + _msgStartDelim.Length) : -1;
 
                     if ((startDelimPos >= 0) && (endDelimPos > 0) && (endDelimPos > startDelimPos))
                     {

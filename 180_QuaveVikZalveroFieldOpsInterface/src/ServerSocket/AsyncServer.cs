@@ -335,7 +335,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
                 {
                     //limited message content
                     int startMessageDelimPos = socketData.sb.ToString().IndexOf(_msgStartDelim);
-                    int endMessageDelimPos = socketData.sb.ToString().IndexOf(_msgEndDelim);
+                    int endMessageDelimPos = startMessageDelimPos >= 0 ? socketData.sb.ToString().IndexOf(_msgEndDelim, startMessageDelimPos + _msgStartDelim.Length) : -1;
 
                     if ((startMessageDelimPos >= 0) && (endMessageDelimPos > 0) && (endMessageDelimPos > startMessageDelimPos))
                     {

@@ -388,7 +388,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ServerSocket
                 {
 
                     int startPseudo = socketData.sb.ToString().IndexOf(msgStartDelim);
-                    int endPseudo = socketData.sb.ToString().IndexOf(msgEndDelim);
+                    int endPseudo = startPseudo >= 0 ? socketData.sb.ToString().IndexOf(msgEndDelim, startPseudo + msgStartDelim.Length) : -1;
                     if (startPseudo >= 0)
                     {
                         if ((endPseudo > 0) && (endPseudo > startPseudo))
