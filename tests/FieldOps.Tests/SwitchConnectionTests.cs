@@ -116,6 +116,19 @@ namespace FieldOps.Tests
             });
         }
 
+        /// <summary>A stray end mark ahead of a chat (line noise) does not hold back that chat in 180's client socket.</summary>
+        [Fact]
+        public void ChatAfterAStrayEndMarkIsRelayed()
+        {
+            Relay((chatUser, users, client, eventBoard) =>
+            {
+                client.GetStream().Write(new byte[] { 3 }, 0, 1);
+                SendChat(client, "UNIT12", "UNIT 12 AT SCENE");
+                var inner = new MsgZALVEROMessageString { tRecBuffer = Next(users).Body };
+                Assert.Equal("UNIT 12 AT SCENE", new MsgChatDataString { tRecBuffer = inner.VarPortion }.VarPortion.Trim());
+            });
+        }
+
         /// <summary>A switch message that 107's query processor has no case for is answered with a status message through
         /// ZalveroMsgProcessor.SendMessageToServer, addressed back to its sender.</summary>
         [Fact]
