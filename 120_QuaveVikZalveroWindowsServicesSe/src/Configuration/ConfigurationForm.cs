@@ -775,7 +775,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
             finally {
                 // Setting this flag before Close lets FormClosing skip its confirmation prompt.
                 _shutdownInProgress = true;
-                Close();
+                CloseForm();
             }
         }
 
@@ -1160,6 +1160,11 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
         private void UpdateServiceLoginInfo() {
             if (_loginInfoUpdated) {
                 string username = string.Empty;
+                if (!String.IsNullOrEmpty(DomainTextBox.Text)) {
+                    username += DomainTextBox.Text;
+                    username += @"\";
+                }
+                username += UsernameTextBox.Text;
 
                 string servicesFile = _quasaLin.DataFilePath("SERVICES");
 
@@ -1172,12 +1177,6 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
                         List<Services> servicesList = SDALC.GetList(BP, (short)0);
                         if (servicesList.Count > 0) {
                             string serviceName = string.Empty;
-                            username = string.Empty;
-                            if (!String.IsNullOrEmpty(DomainTextBox.Text)) {
-                                username += DomainTextBox.Text;
-                                username += @"\";
-                            }
-                            username += UsernameTextBox.Text;
 
                             foreach (Services BPL in servicesList) {
                                 BPL.AutoTrimFields = true;
@@ -1440,6 +1439,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
             DomainTextBox.Size = new Size(159, 20);
             DomainTextBox.TabIndex = 1;
             DomainTextBox.Tag = "Domain";
+            DomainTextBox.TextChanged += new EventHandler(TextBox_TextChanged);
             // 
             // DomainLabel
             // 
@@ -1458,6 +1458,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
             PasswordTextBox.Size = new Size(166, 20);
             PasswordTextBox.TabIndex = 5;
             PasswordTextBox.Tag = "Password";
+            PasswordTextBox.TextChanged += new EventHandler(TextBox_TextChanged);
             // 
             // UsernameTextBox
             // 
@@ -1467,6 +1468,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
             UsernameTextBox.Size = new Size(159, 20);
             UsernameTextBox.TabIndex = 3;
             UsernameTextBox.Tag = "Username";
+            UsernameTextBox.TextChanged += new EventHandler(TextBox_TextChanged);
             // 
             // UsernameLabel
             // 
@@ -1555,6 +1557,9 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
             LocalServiceListView.TabIndex = 0;
             LocalServiceListView.UseCompatibleStateImageBehavior = false;
             LocalServiceListView.View = View.Details;
+            LocalServiceListView.Click += new EventHandler(ServiceListView_Click);
+            LocalServiceListView.KeyUp += new KeyEventHandler(ServiceListView_KeyUp);
+            LocalServiceListView.SelectedIndexChanged += new EventHandler(ServiceListView_SelectedIndexChanged);
             // 
             // ServiceNameColumn
             // 
