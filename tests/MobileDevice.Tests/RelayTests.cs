@@ -178,6 +178,34 @@ namespace MobileDevice.Tests
             });
         }
 
+        /// <summary>An officer whose password is stored hashed (LogonUUID set): the device's credential with the plain
+        /// password is accepted, as for a plain password.</summary>
+        [Fact]
+        public void DeviceCredentialOfAHashedPasswordIsAccepted()
+        {
+            const string deviceID = "MOBILE-UNIT-0002";
+            using (var sample = new Sample())
+            {
+                sample.AddFile<FFCodes, FFCodesDALC>("FFCODES", "ID", "LastName*", "Troop+Barracks*", "MobileID*", "ModifiedDate+ModifiedTime*", "LogOnID*");
+                string hash = new QuaveVik.Zalvero.Common.StringManipulationUtilities().InString("secret", "UUID2");
+                using (var logons = new LOGONDALC(sample.Environment.DataFilePath("LOGON")))
+                using (var officers = new FFCodesDALC(sample.Environment.DataFilePath("FFCODES")))
+                {
+                    var logon = new LOGON { LogOnID = "OFC2", LogonUUID = "UUID2", Password = hash.Substring(0, 25), LogonUID = hash.Substring(25) };
+                    var officer = new FFCodes { ID = "O2", LogOnID = "OFC2" };
+                    Assert.Equal(BtrStatus.OK, logons.Insert(ref logon));
+                    Assert.Equal(BtrStatus.OK, officers.Insert(ref officer));
+                }
+                var board = new EventBoard();
+                Type type = typeof(SwitchConnectionView).Assembly.GetType("QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web.WebReceiveMsgProcessor");
+                object processor = Activator.CreateInstance(type, new Utils(board, sample.Folder), board);
+                string error;
+                object[] args = { CryptoManager.Encrypt("OFC2      secret", deviceID, out error), deviceID, null };
+                Assert.True((bool)type.GetMethod("ValidateCredential", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(processor, args));
+                Assert.Equal("OFC2", args[2]);
+            }
+        }
+
         /// <summary>A device's chat user list request goes to the switch as a user list request (116) from the device's
         /// socket; the switch user's list (2008, MSG-delimited ID and description) comes back to that device as a RESPONSE.</summary>
         [Fact]

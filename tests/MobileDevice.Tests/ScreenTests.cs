@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -37,6 +38,34 @@ namespace MobileDevice.Tests
 
                 var saved = new SupportedDeviceIDsService(utils, board).LoadRecord("MOBILE-UNIT-0001");
                 Assert.Equal(new[] { "MOBILE-UNIT-0001", "UNIT 12 LAPTOP", "Y" }, new[] { saved.DeviceID.Trim(), saved.DeviceIDDesc.Trim(), saved.ActiveYN });
+            }
+        }
+
+        /// <summary>Delete with no row selected deletes nothing: the device last opened for edit stays in MDEVICE.</summary>
+        [Fact]
+        public void DeleteWithNoRowSelectedKeepsTheSavedDevice()
+        {
+            using (var sample = new Sample())
+            {
+                sample.AddFile<MDevice, MDeviceDALC>("MDEVICE", "LicenseType+SystemCode+SerialNum+DeviceID", "ActiveYN+LicenseType+SystemCode+SerialNum+DeviceID", "DeviceID");
+                var board = new EventBoard();
+                var utils = new Utils(board, sample.Folder);
+                var view = new SupportedDeviceIDsView(utils, board);
+                Control<TextBox>(view, "textBoxHitIdentifier").Text = "MOBILE-UNIT-0001";
+                Click(view, "buttonAddIdentifier_Click");
+                Click(view, "buttonSaveIdentifier_Click");
+                // Edit opened on the saved device's row (as the list load shows it; Mono selects only in a list with a handle)
+                // and closed again, then the row unselected.
+                ListView list = Control<ListView>(view, "listViewIdentifier");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                ListViewItem row = list.Items.Add(new ListViewItem(new[] { "MOBILE-UNIT-0001", "", "N" }));
+                row.Selected = true;
+                Click(view, "buttonEditIdentifier_Click");
+                Click(view, "buttonEditIdentifier_Click");
+                row.Selected = false;
+                Click(view, "buttonDeleteIdentifier_Click");
+
+                Assert.Equal("MOBILE-UNIT-0001", new SupportedDeviceIDsService(utils, board).LoadRecord("MOBILE-UNIT-0001").DeviceID?.Trim());
             }
         }
 
