@@ -52,5 +52,28 @@ namespace ServiceManager.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        /// <summary>Typing the three credentials turns on OK and Apply, through which SaveConfiguration saves them.</summary>
+        [Fact]
+        public void TypedCredentialsTurnOnApply()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "agent-" + Guid.NewGuid().ToString("N"));
+            SampleBuilder.Build(folder);
+            try
+            {
+                using (var form = new ConfigurationForm(new QuasaLin(folder + "/", true), false, folder))
+                {
+                    ((TextBox)Field(form, "DomainTextBox")).Text = "PC1";
+                    ((TextBox)Field(form, "UsernameTextBox")).Text = "svcuser";
+                    ((TextBox)Field(form, "PasswordTextBox")).Text = "Secret#1";
+                    Assert.True(((Button)Field(form, "ApplyButton")).Enabled);
+                    Assert.True(((Button)Field(form, "OkButton")).Enabled);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
