@@ -66,9 +66,10 @@ namespace StateGateway.Tests
             }
         }
 
-        private static void Send(NetworkStream plug, string message)
+        // heartbeats: zero bytes the plug sends ahead of the message, in the same write.
+        private static void Send(NetworkStream plug, string message, string heartbeats = "")
         {
-            byte[] bytes = Encoding.ASCII.GetBytes("\x02" + message + "\x03");
+            byte[] bytes = Encoding.ASCII.GetBytes(heartbeats + "\x02" + message + "\x03");
             plug.Write(bytes, 0, bytes.Length);
         }
 
@@ -88,7 +89,7 @@ namespace StateGateway.Tests
 
         // Runs one request from the state plug through the gateway and the mainframe and returns the reply.
         // hostOptions: the stand-in's further options; parameters: PARAMETERS settings after the ones every test sends.
-        private static string Query(string request, string until, string password = "SECRET", string hostOptions = "", string parameters = "")
+        private static string Query(string request, string until, string password = "SECRET", string hostOptions = "", string parameters = "", string heartbeats = "")
         {
             string records = Path.GetTempFileName();
             File.WriteAllText(records, "ABC123|OWNER JOHN DOE 2019 HONDA CIVIC\nDOE,JOHN|WANTED: HARTFORD PD WARRANT 24-118\nD1234567|LICENSE VALID CLASS 2 EXP 20290101\n");
@@ -103,7 +104,7 @@ namespace StateGateway.Tests
                     NetworkStream stream = plug.GetStream();
                     Send(stream, "PARAMETERS~MAXSESSIONS/1~STATESERVERIPADDRESS/127.0.0.1~STATESERVERPORT/" + hostPort + "~STATEUSERID/OFFICER1~STATEPASSWORD/" + password + "~LULIST/CTLU0001" + parameters);
                     Thread.Sleep(3000);
-                    Send(stream, request);
+                    Send(stream, request, heartbeats);
                     return ReadUntil(stream, until);
                 }
             }
@@ -149,6 +150,13 @@ namespace StateGateway.Tests
             Assert.Contains("DR.CTLIC0000.ORI001.REQ*0004.OFFICER1", reply);
             Assert.Contains("DRIVER D1234567", reply);
             Assert.Contains("LICENSE VALID CLASS 2 EXP 20290101", reply);
+        }
+
+        [Fact]
+        public void RequestBehindHeartbeatsInTheSameReadIsRun()
+        {
+            string reply = Query("RQ.ORI001.CT.REQ*0007.OFFICER1.TXTLIC/ABC123.LIS/CT", "END OF INQUIRY", heartbeats: "\0\0");
+            Assert.Contains("OWNER JOHN DOE 2019 HONDA CIVIC", reply);
         }
 
         // PARAMETERS without SESSIONTIMEOUT keep the session timeout (30 s): a host that takes 3 s to answer is waited for,
