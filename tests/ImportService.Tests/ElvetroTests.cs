@@ -89,5 +89,31 @@ namespace ImportService.Tests
                 }
             }
         }
+
+        [Fact]
+        public void FileCopiedInIsTakenOnceAndDoesNotHoldUpTheNext()
+        {
+            using (var sample = new Sample())
+            {
+                string importFolder;
+                Service.Start(sample, "MAEACCIMPT", "QuaveVik.Zalvero.Import.ELVETRO.Plugin.dll", out importFolder);
+                string errors = Path.Combine(importFolder, "Errors");
+
+                // A copy raises Created and then Changed for the same file; the later event finds it already taken.
+                string first = Path.Combine(sample.Folder, "first.ECC");
+                File.WriteAllText(first, Response("24-00000013-AR", "Held"));
+                File.Copy(first, Path.Combine(importFolder, "first.ECC"));
+                for (int i = 0; i < 120 && Directory.GetFiles(errors).Length == 0; i++)
+                {
+                    System.Threading.Thread.Sleep(250);
+                }
+                Service.Drop(importFolder, "second.ECC", Response("24-00000014-AR", "Held"));
+                for (int i = 0; i < 80 && Directory.GetFiles(errors).Length < 2; i++)
+                {
+                    System.Threading.Thread.Sleep(250);
+                }
+                Assert.Equal(2, Directory.GetFiles(errors, "*.ECC").Length);
+            }
+        }
     }
 }
