@@ -28,14 +28,14 @@ namespace ExportService.Tests
     {
         private static readonly DateTime Yesterday = DateTime.Today.AddDays(-1);
 
-        private static void AddSubmission(Sample sample, string id, SubmissionType type, SubmissionStatus status, DateTime created)
+        private static void AddSubmission(Sample sample, string id, SubmissionType type, SubmissionStatus status, DateTime created, string troop = "", string barracks = "")
         {
             // Without timestamps, so that the record keeps the created date it is given.
             using (SubmitDALC dalc = new SubmitDALC(sample.Environment.DataFilePath("SUBMIT"), " ", false, BtrFileMode.Normal, -1, " "))
             {
                 Submit submit = new Submit { SubmissionId = id, SubmissionType = ((int)type).ToString(), TransactionStatus = ((int)status).ToString(),
                     TransactionType = "0", Casenumber = "2026000" + id.Length, CaseType = ((int)CaseType.Arrest).ToString(),
-                    CreatedDate = DateTimeHelper.ConvertToZalveroDate(created), CreatedTime = DateTimeHelper.ConvertToZalveroTime(created) };
+                    CreatedDate = DateTimeHelper.ConvertToZalveroDate(created), CreatedTime = DateTimeHelper.ConvertToZalveroTime(created), Troop = troop, Barracks = barracks };
                 Assert.True(dalc.InsertOrUpdate(submit, 0));
             }
         }
@@ -104,6 +104,25 @@ namespace ExportService.Tests
                 Assert.Contains("<CreatedTime>1000</CreatedTime>", report);
                 Assert.Contains("<J1OrganizationOri>PA0000000</J1OrganizationOri>", report);
                 Assert.Single(System.Text.RegularExpressions.Regex.Matches(report, "<Transaction>").Cast<object>());
+            }
+        }
+
+        // The first submission (no troop) carries the agency's ORI; the next one's troop and barracks match no AGENCY record.
+        [Fact]
+        public void SubmissionWhoseTroopHasNoAgencyRecordGetsNoOriFromTheOneBefore()
+        {
+            using (Sample sample = new Sample())
+            {
+                string folder = Path.Combine(sample.Folder, "reports");
+                Configure(sample, ExportDeliveryType.File, folder, "");
+                AddSubmission(sample, "CASE1", SubmissionType.ECitation, SubmissionStatus.Success, Yesterday.AddHours(10));
+                AddSubmission(sample, "CASE22", SubmissionType.ECitation, SubmissionStatus.Success, Yesterday.AddHours(11), "SPD", "001");
+                DeliveryPackage package;
+                Assert.Equal("", Run(Load(sample), "REPORT", out package));
+
+                string report = File.ReadAllText(Directory.GetFiles(folder).Single());
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(report, "<AgencyOri>PA0000000</AgencyOri>").Cast<object>());
+                Assert.Contains("<AgencyOri />", report);
             }
         }
 
