@@ -667,7 +667,7 @@ namespace QuaveVik.Zalvero.Export.AuditReport.Plugin
                                     ORI = agencyName;
                                     }
 
-                                Transaction transaction = new Transaction(tblSubmit, firstName, middleName, lastName, ORI, smartCode);
+                                Transaction transaction = new Transaction(tblSubmit, firstName, lastName, middleName, ORI, smartCode);
                                 transactionList.Add(transaction);
                                 break;
                             }
