@@ -323,7 +323,7 @@ namespace TorraNex.CustomControls
             }
             else
             {
-                ctrl.Text = Convert.ToDateTime(ctrl.Text).ToString("hh:mm tt");
+                ctrl.Text = Convert.ToDateTime(ctrl.Text.Replace('.', ':')).ToString("hh:mm tt");
                 errorProvider.SetError(ctrl, string.Empty);
                 m_startTime = ctrl.Text;
                 
@@ -350,9 +350,9 @@ namespace TorraNex.CustomControls
             }
             else
             {
-                ctrl.Text = Convert.ToDateTime(ctrl.Text).ToString("hh:mm tt");
+                ctrl.Text = Convert.ToDateTime(ctrl.Text.Replace('.', ':')).ToString("hh:mm tt");
                 //ensure that the time entered for the end of process time is later than the beginning of process
-                if (System.DateTime.Compare(Convert.ToDateTime(StartTimeTextBox.Text), Convert.ToDateTime(ctrl.Text)) > 0)
+                if (System.DateTime.Compare(Convert.ToDateTime(StartTimeTextBox.Text.Replace('.', ':')), Convert.ToDateTime(ctrl.Text)) > 0)
                 {
                     errorProvider.SetError(ctrl, "End Time must occur after the Start Time");
                     e.Cancel = true;
