@@ -71,6 +71,24 @@ namespace MpsInterfaces.Tests
             Assert.Contains(_service.Received, m => (string)m["path"] == "system/heartbeat");
         }
 
+        // A change of call taker goes out with the new name as the value and the old one as the previous value.
+        [Fact]
+        public async Task ACallTakerChangeIsPublishedWithTheNewName()
+        {
+            var adapter = new AdapterFactory().WithToken("token").WithSecret("secret").WithUri(_service.BaseUrl).Build<PublishingAdapter>();
+            var update = new CallUpdate("19-000124");
+            update.CurrentValues.CallNumber = "19-000124";
+            update.CurrentValues.CallTakerName = "SMITH";
+            update.PriorValues.CallTakerName = "JONES";
+
+            var sent = adapter.Calls.UpdateCall(update, null);
+            Assert.Same(sent, await Task.WhenAny(sent, Task.Delay(60000)));
+
+            var callTaker = _service.Calls["19-000124"]["callTaker"]["name"];
+            Assert.Equal("SMITH", (string)callTaker["value"]);
+            Assert.Equal("JONES", (string)callTaker["previousValue"]);
+        }
+
         // 055's HeartbeatManager: a heartbeat from CADfusion that asks for an answer (a request token) is answered with
         // that token as the response token, not sent back as a new request.
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using BELVANIX.Logging;
 using BELVANIX.Logging.Data;
@@ -53,6 +54,41 @@ namespace MpsInterfaces.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        // A database whose second insert fails once, while the first is still being written.
+        class OneFailureDatabase : IDatabaseImplementation
+        {
+            public readonly List<string> Stored = new List<string>();
+            int inserts;
+            public async Task InsertAsync<T>(T record)
+            {
+                int n = Interlocked.Increment(ref inserts);
+                if (n == 1) await Task.Delay(300);
+                if (n == 2) throw new IOException("database is locked");
+                lock (Stored) Stored.Add(((Log)(object)record).Message);
+            }
+            public Task CreateTableAsync<T>() where T : new() { return Task.FromResult(0); }
+            public Task<List<int>> GetFirst100LogIdsOlderThan(DateTime terminusAdQuem) { return Task.FromResult(new List<int>()); }
+            public Task<int> DropLog(int id) { return Task.FromResult(0); }
+            public Task UpdateIntAsync<T>(string queryFieldName, string queryValue, string updateFieldName, int value) { return Task.FromResult(0); }
+            public Task UpdateLongAsync<T>(string queryFieldName, string queryValue, string updateFieldName, long value) { return Task.FromResult(0); }
+        }
+
+        [Fact]
+        public async Task AWriteQueuedBehindAnotherIsRetriedAfterAFailure()
+        {
+            var database = new OneFailureDatabase();
+            var db = LogDatabaseWrapper.TryCreate(database, new LogDatabaseOptions { RetryFailedTransactionDelayMs = 10 });
+            var tasks = new List<Task>();
+            db.LogStarted += t => tasks.Add(t);
+            ILogService log = db;
+
+            log.Log(LogMessageSeverity.Error, "first", null, null, "E-1");
+            log.Log(LogMessageSeverity.Error, "second", null, null, "E-1");
+            await Task.WhenAny(Task.WhenAll(tasks.ToArray()), Task.Delay(10000));
+
+            Assert.Equal(new[] { "first", "second" }, database.Stored.ToArray());
         }
     }
 }
