@@ -312,5 +312,29 @@ namespace FieldOps.Tests
             Assert.Equal("2026-AR-000007", (string)Assert.Single(answer[0])["CaseNumber"]);
             Assert.Equal("device-connection", (string)answer[1]);
         });
+
+        /// <summary>An officer without the expunged right may not open an arrest whose offenses (sequences from 1) are all expunged.</summary>
+        [Fact]
+        public void AnArrestWithOnlyExpungedOffensesIsRefusedWithoutTheRight()
+        {
+            using (var sample = new Sample())
+            {
+                sample.AddFile<Offense, OffenseDALC>("OFFENSE", "Casenum+Seq");
+                using (var arrests = new ArrestDALC(sample.Environment.DataFilePath("ARREST")))
+                using (var offenses = new OffenseDALC(sample.Environment.DataFilePath("OFFENSE")))
+                {
+                    var arrest = new Arrest { ArrestNum = "2026-AR-000009", ArrestDate = "20261210", ArrestingID = "OFC1" };
+                    Assert.Equal(BtrStatus.OK, arrests.Insert(ref arrest));
+                    var offense = new Offense { Casenum = "2026-AR-000009", Seq = "1", ExpungedYN = "Y" };
+                    Assert.Equal(BtrStatus.OK, offenses.Insert(ref offense));
+                }
+                using (var access = new QuaveVik.Zalvero.FieldOps.Melvato.Helpers.CaseAccessManagerRMS(sample.Environment, new QuaveVik.Zalvero.State.Generic.WeakEvents.EventBoard()))
+                {
+                    var (allowed, message, _) = access.CheckCaseNarrAccess(CaseType.Arrest, ZalveroSystem.RMS, new SecRmsString(), "OFC1", "2026-AR-000009", true, false, true, false, false);
+                    Assert.False(allowed);
+                    Assert.Equal("Not authorized to access expunged cases", message);
+                }
+            }
+        }
     }
 }
