@@ -86,6 +86,55 @@ public class CalendarEntriesTests
                 Assert.Equal("Smoke odor", entry.EntryDefinition.EntryType);
                 Assert.Equal(new DateTime(2026, 3, 2, 9, 30, 0), entry.StartDate);
                 Assert.Contains("D1", entry.LocationDefinition.District);
+
+                // Assignments, which load no entries here, come back empty after a type that had some.
+                var delivered = new Dictionary<string, int>();
+                calendar.JournalEntriesAvailable += (s, e) => delivered[e.entryType] = e.calendarEntryList.Count;
+                Assert.True(calendar.GetEntries(new DateTime(2026, 3, 1), new DateTime(2026, 3, 8), user, new List<string> { "Complaints", "Assignments" }));
+                Assert.Equal(1, delivered["Complaints"]);
+                Assert.Equal(0, delivered["Assignments"]);
+            }
+        }
+        finally
+        {
+            if (File.Exists(dir + "/data/postmaster.pid")) Run(PgBin + "pg_ctl", "-D " + dir + "/data -m immediate -w stop", true);
+            Directory.Delete(dir, true);
+        }
+    }
+
+    // A fire call whose units have fewer than six crew (the unused crew columns null) loads with each unit's crew.
+    [Fact]
+    public void FireCallUnitsWithFewerThanSixCrewLoad()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        string dir = Path.Combine(Path.GetTempPath(), "pg" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        if (Environment.UserName == "root") Run("chown", "nobody " + dir);
+        try
+        {
+            Run(PgBin + "initdb", "-D " + dir + "/data -U postgres -A trust", true);
+            Run(PgBin + "pg_ctl", "-D " + dir + "/data -o \"-h 127.0.0.1 -p " + port + " -k " + dir + "\" -l " + dir + "/log -w start", true, true);
+            File.WriteAllText(Path.Combine(dir, "calls.sql"), "CREATE FUNCTION usp_GetFireDispatchCalls(\"pstartdate\" text, \"penddate\" text, \"AgencyCode\" text) " +
+                "RETURNS TABLE (c0 text, c1 text, c2 text, c3 timestamp, c4 timestamp, c5 text, c6 text, c7 text, c8 text, c9 text, c10 text, c11 text, c12 text, " +
+                "c13 text, c14 text, c15 text, c16 text, c17 text, c18 text, c19 text, c20 text, c21 timestamp) AS $$ " +
+                "VALUES ('F-1', 'FIRE', 'Structure fire', '2026-03-02 09:30'::timestamp, NULL::timestamp, 'E1', '', 'P1', 'P2', NULL, NULL, NULL, NULL, 'J100', 'Mall', '1 Main St', '', 'D1', '', '', '', NULL::timestamp), " +
+                "('F-1', 'FIRE', 'Structure fire', '2026-03-02 09:30', NULL, 'L1', '', 'P3', NULL, NULL, NULL, NULL, NULL, 'J100', 'Mall', '1 Main St', '', 'D1', '', '', '', NULL) $$ LANGUAGE sql;");
+            Run(PgBin + "psql", "-h 127.0.0.1 -p " + port + " -U postgres -d postgres -c \"CREATE ROLE software LOGIN\" -c \"CREATE DATABASE zalvero OWNER software\"");
+            Run(PgBin + "psql", "-v ON_ERROR_STOP=1 -h 127.0.0.1 -p " + port + " -U software -d zalvero -f " + Path.Combine(dir, "calls.sql"));
+            string db = "server=\"127.0.0.1:" + port + "\" provider=\"Pervasive.Data.SqlClient\">zalvero</Database>";
+            File.WriteAllText(Path.Combine(dir, "installation.config"), "<Installations><Installation path=\"" + dir + "\">" +
+                "<Database type=\"COMMON\" system=\"CMN\" datapath=\"cmndata\" " + db + "<Database type=\"SYSTEM\" system=\"MPS\" datapath=\"mpsdata\" " + db +
+                "</Installation></Installations>");
+
+            // Through 109 itself: 140's GetEntries shows a message box on a failed load.
+            using (Sample sample = new Sample())
+            {
+                var dal = new Zalvero.DataAccess.Calendar.CalendarDAL("AG1", new installationConfig(dir), sample.Folder);
+                var call = Assert.Single(dal.GetFireDispatchCalls(new DateTime(2026, 3, 1), new DateTime(2026, 3, 8), "AG1"));
+                Assert.Equal(new[] { "P1", "P2", "P3" }, call.Units.SelectMany(u => u.Personnel).Select(p => p.PersonnelID));
             }
         }
         finally
