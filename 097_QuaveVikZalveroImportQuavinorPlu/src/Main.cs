@@ -807,6 +807,8 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
         {
             // Stopping the timer during the scan keeps a long scan from overlapping the next tick.
             _retryPoller.Stop();
+            try
+            {
             if (_initialRetryPollStarted)
             {
                 _initialRetryPollStarted = false;
@@ -855,7 +857,11 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                 }
             }
 
-            _retryPoller.Start();
+            }
+            finally
+            {
+                _retryPoller.Start();
+            }
         }
 
         private BasicHttpBinding ConfigureWebServiceBinding(BasicHttpSecurityMode securityMode)

@@ -385,8 +385,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     bool bValidFileFound = false;
 
                     // Makes up to 120 attempts 500 ms apart, about one minute, for the writer to
-                    // finish and release the file. Missing-file, in-use and access errors are all
-                    // retried.
+                    // finish and release the file. In-use and access errors are retried; a missing
+                    // file was already taken.
                     while (fileMovedIntoWorkingFolderRetryCount < 120)
                     {
                         try
@@ -402,7 +402,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                         }
                         catch (System.IO.FileNotFoundException ex)
                         {
-                            System.Threading.Thread.Sleep(500);
+                            // The file was already taken by an earlier event or the scan.
+                            return;
                         }
                         catch (System.IO.IOException ex)
                         {
@@ -3904,6 +3905,8 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
             // The timer is stopped first because System.Timers.Timer would otherwise raise the
             // next tick on another thread while this one is still running.
             _poller.Stop();
+            try
+            {
             if (_firstTimerFire)
             {
                 _firstTimerFire = false;
@@ -3932,7 +3935,11 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                     }
                 }
             }
-            _poller.Start();
+            }
+            finally
+            {
+                _poller.Start();
+            }
         }
 
         /// <summary>
