@@ -169,9 +169,8 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
          {
             foreach (string item in value)
             {
-               ExecuteSecure(() => comboBoxMsgServerID.Items.Add(item));
                // Setting Text on a DropDownList combo selects the matching item, if one exists.
-               comboBoxMsgServerID.Text = item;
+               ExecuteSecure(() => { comboBoxMsgServerID.Items.Add(item); comboBoxMsgServerID.Text = item; });
             }
          }
       }

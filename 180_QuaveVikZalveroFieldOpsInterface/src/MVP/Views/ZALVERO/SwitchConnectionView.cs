@@ -229,8 +229,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 // An empty list adds nothing; a null list throws when the loop starts.
                 foreach (string item in value)
                 {
-                    ExecuteSecure(() => this.comboBoxMsgServerID.Items.Add(item));
-                    this.comboBoxMsgServerID.Text = item;
+                    ExecuteSecure(() => { this.comboBoxMsgServerID.Items.Add(item); this.comboBoxMsgServerID.Text = item; });
                 }
             }
 
