@@ -1021,6 +1021,12 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.ZALVERO
                     _tcpClient.ConnectByIPAddress(_zalveroInterfaceSettingsStruct.OtherSvrIPAddress, _zalveroInterfaceSettingsStruct.OtherSvrPort);
 
                 }
+                else
+                {
+                    // The data socket dropped while the client stayed up. Dropping the client as
+                    // well lets the reconnect restart the data listener.
+                    _tcpClient.Disconnect(true);
+                }
             }
         }
 

@@ -909,6 +909,12 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.ZALVERO
                     // TcpClientConnectedEventArgs on the event board.
                     _tcpClient.ConnectByIPAddress(_zalveroInterfaceSettingsStruct.OtherSvrIPAddress, _zalveroInterfaceSettingsStruct.OtherSvrPort);
                 }
+                else
+                {
+                    // The data socket dropped while the client stayed up. Dropping the client as
+                    // well lets the reconnect restart the data listener.
+                    _tcpClient.Disconnect(true);
+                }
             }
             
         }
