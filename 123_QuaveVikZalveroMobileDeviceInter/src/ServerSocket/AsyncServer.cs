@@ -249,7 +249,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
             _socketTimer.Enabled = false;
             if (!_bSocketIsClosing) {
                 try {
-                    if (_serverSocket.Poll(0, SelectMode.SelectError) == true) {
+                    if (_serverSocket == null || _serverSocket.Poll(0, SelectMode.SelectError) == true) {
                         ServerClose();
                         ServerStartListening(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                     }
@@ -305,7 +305,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
         /// </summary>
         private void ProcessReceivedBytesQueue(SocketPacket socketData) {
             try {
-                if (socketData.sb.Length > 0) {
+                while (socketData.sb.Length > 0) {
                     string message;
                     int startpos = socketData.sb.ToString().IndexOf(_msgStartDelim);
                     int endpos = socketData.sb.ToString().IndexOf(_msgEndDelim);
@@ -314,7 +314,9 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                         socketData.sb.Remove(startpos, endpos - startpos + _msgEndDelim.Length);
                         OnClientDataReceived(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), message);
                         OnStatus(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), string.Format("Data received-{0}", message));
+                        continue;
                     }
+                    break;
                 }
             }
             catch (Exception) {
@@ -701,8 +703,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                     catch (SocketException se) {
                         if (se.ErrorCode == 10057)
                         {
-                            _serverSocket.Close();
-                            _serverSocket = null;
+                            _clientSocketList.ForEach(s => { s.Close(); });
                         }
                     }
                     catch (Exception ex) {

@@ -235,7 +235,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
         {
             try
             {
-                if (socketData.sb.Length > 0)
+                while (socketData.sb.Length > 0)
                 {
                     int intIndexOfStartDelim = socketData.sb.ToString().IndexOf(this._msgStartDelim);
                     int intIndexOfEndDelim = socketData.sb.ToString().IndexOf(this._msgEndDelim);
@@ -245,7 +245,9 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                         socketData.sb.Remove(intIndexOfStartDelim, intIndexOfEndDelim - intIndexOfStartDelim + this._msgEndDelim.Length);
                         this.OnClientDataReceived(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), strActualBytesReceived);
                         this.OnStatus(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), string.Concat("Data received-", strActualBytesReceived));
+                        continue;
                     }
+                    break;
                 }
             }
             catch (Exception)
@@ -652,16 +654,16 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                     string remoteEndPoint = string.Empty;
                     try
                     {
-                        remoteEndPoint = tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString();
+                        remoteEndPoint = tmpSocketPacket.RemoteEndPoint.ToString();
 
-                        Clients connectedClient = this._connectedClientsList.Where(c => c.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint.ToString()).First();
+                        Clients connectedClient = this._connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
 
                         if (connectedClient != null)
                         {
                             this._connectedClientsList.Remove(connectedClient);
                         }
 
-                        Socket socket2 = this._workerSocketList.Where(s => s.RemoteEndPoint == tmpSocketPacket.CurrentSocket.RemoteEndPoint).First();
+                        Socket socket2 = this._workerSocketList.Where(s => s == tmpSocketPacket.CurrentSocket).First();
                         if (socket2 != null)
                         {
                             socket2.Shutdown(SocketShutdown.Both);
@@ -802,8 +804,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                     {
                         if (exSE.ErrorCode == 10057)// A request to send or receive data was disallowed because the socket is not connected and (when sending on a datagram socket using a sendto call) no address was supplied
                         {
-                            this._serverSocket.Close();
-                            this._serverSocket = null;
+                            currentWorkerSocketList.ForEach(s => s.Close());
                         }
                     }
                     catch (Exception ex)

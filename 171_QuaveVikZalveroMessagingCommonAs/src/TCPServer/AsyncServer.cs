@@ -327,15 +327,12 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 {
                     if (!_bSocketIsClosing)
                     {
-                        if (_serverSocket != null)
+                        if ((_serverSocket == null) || (_serverSocket.Poll(0, SelectMode.SelectError) == true))
                         {
-                            if ((_serverSocket.Poll(0, SelectMode.SelectError) == true))
-                            {
 
-                                ServerClose();
-                                ServerStartListening(AddressFamily.InterNetwork, SocketType.Stream,
-                                                     ProtocolType.Tcp);
-                            }
+                            ServerClose();
+                            ServerStartListening(AddressFamily.InterNetwork, SocketType.Stream,
+                                                 ProtocolType.Tcp);
                         }
                     }
 
@@ -416,7 +413,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
         {
             try
             {
-                if ((socketData.sb.Length > 0))
+                while ((socketData.sb.Length > 0))
                 {
                     int startDelimPos = socketData.sb.ToString().IndexOf(_msgStartDelim);
                     int endDelimPos = startDelimPos >= 0 ? socketData.sb.ToString().IndexOf(_msgEndDelim, startDelimPos + _msgStartDelim.Length) : -1;
@@ -429,7 +426,9 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
 
                         OnClientDataReceived(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), processedMessage);
                         OnStatus(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), "Data received-" + processedMessage);
+                        continue;
                     }
+                    break;
                 }
 
             }
@@ -985,8 +984,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                     {
                         if (se.ErrorCode == 10057)
                         {
-                            _serverSocket.Close();
-                            _serverSocket = null;
+                            connectedSockets.ForEach(s => { s.Close(); });
 
                         }
                     }

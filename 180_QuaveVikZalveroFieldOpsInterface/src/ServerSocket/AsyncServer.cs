@@ -259,7 +259,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
             {
                 try
                 {
-                    if (_serverSocket.Poll(0, SelectMode.SelectError))
+                    if (_serverSocket == null || _serverSocket.Poll(0, SelectMode.SelectError))
                     {
                         ServerClose();
                         ServerStartListening(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
         {
             try
             {
-                if (socketData.sb.Length > 0)
+                while (socketData.sb.Length > 0)
                 {
                     //limited message content
                     int startMessageDelimPos = socketData.sb.ToString().IndexOf(_msgStartDelim);
@@ -346,7 +346,9 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
 
                         OnClientDataReceived(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), messageContent);
                         OnStatus(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), "Data received-" + messageContent);
+                        continue;
                     }
+                    break;
                 }
             }
             catch (Exception)
@@ -891,8 +893,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
                         //socket 10057:has shutdown and setting to NULL 
                         if (ex.ErrorCode == 10057)
                         {
-                            _serverSocket.Close();
-                            _serverSocket = null;
+                            worketSocketList.ForEach(s => s.Close());
                         }
                     }
                     catch (Exception ex)
