@@ -177,6 +177,31 @@ namespace FieldOps.Tests
             });
         }
 
+        /// <summary>Both messages that one read of 180's socket server brings (BYTE format, as its data socket reads) are handed on.</summary>
+        [Fact]
+        public void EachMessageOfOneReadIsHandedOn()
+        {
+            int port = FreePort();
+            var server = new QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket.AsyncServer(QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket.Enums.ServerDataFormatType.BYTE) { ListenIPAddress = "127.0.0.1", ListenPort = port, MsgStartDelim = "<", MsgEndDelim = ">" };
+            var received = new List<string>();
+            server.ServerDataReceived += (s, e) => { lock (received) received.Add(e.ReceivedMsg); };
+            server.ServerStartListening(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            try
+            {
+                using (var client = new TcpClient("127.0.0.1", port))
+                {
+                    byte[] bytes = Encoding.Unicode.GetBytes("<A><B>");
+                    client.GetStream().Write(bytes, 0, bytes.Length);
+                    SpinWait.SpinUntil(() => { lock (received) return received.Count == 2; }, 5000);
+                    lock (received) Assert.Equal(new[] { "A", "B" }, received);
+                }
+            }
+            finally
+            {
+                server.ServerClose();
+            }
+        }
+
         /// <summary>Set when 180's client socket has let a client go.</summary>
         private class ClientGone : QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces.IEventBoardSubscriber
         {

@@ -118,6 +118,31 @@ public class WebClientTests
         });
     }
 
+    [Fact]
+    public void TwoQueriesEndingInOneReadBothGoToTheSwitch()
+    {
+        WithHub((hub, records, reader) =>
+        {
+            using (var client = new TcpClient("127.0.0.1", hub.ServerListenPort))
+            {
+                Func<string, string> query = lastName => hub.MsgStartDelim + new SimplePersonListQuery { Credential = "P1", DeviceID = "D1", MessageType = "SimplePersonListQuery", LastName = lastName }.ToXML() + hub.MsgEndDelim;
+                string first = query("DOE"), second = query("ROE");
+                // The hub reads 1024 bytes at most: the first query less its last byte, then that byte and the whole second query.
+                Assert.True(second.Length < 1024);
+                foreach (var part in new[] { first.Substring(0, first.Length - 1), first.Substring(first.Length - 1) + second })
+                {
+                    var data = Encoding.ASCII.GetBytes(part);
+                    client.GetStream().Write(data, 0, data.Length);
+                    System.Threading.Thread.Sleep(500);
+                }
+                foreach (var lastName in new[] { "DOE", "ROE" })
+                {
+                    Assert.Equal(lastName, new MSGMNXASRequestString { tRecBuffer = new MsgZALVEROMessageString { tRecBuffer = Receive(reader).Body }.VarPortion }.mrLastName.Trim());
+                }
+            }
+        });
+    }
+
     /// <summary>The client's person list query, and the records side's answer to it on the switch.</summary>
     private static void AskAndAnswer(TcpClient client, ZalveroInterfaceSettingsStruct hub, FrameReader reader, TcpClient records, string lastName)
     {
