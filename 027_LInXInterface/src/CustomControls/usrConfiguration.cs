@@ -736,7 +736,7 @@ namespace LInX_Interface.CustomControls
             {
                 // Rewritten as "hh:mm tt", which drops any seconds. The 8-character result fits
                 // the box's MaxLength of 8, and EndTimeTextBox_Validating parses this text back.
-                tb.Text = Convert.ToDateTime(tb.Text).ToString("hh:mm tt");
+                tb.Text = Convert.ToDateTime(tb.Text.Replace('.', ':')).ToString("hh:mm tt");
                 errorProvider.SetError(tb, "");
                 m_startTime = tb.Text;
                 EventArgs eChanged = new EventArgs();
@@ -760,11 +760,11 @@ namespace LInX_Interface.CustomControls
             }
             else
             {
-                tb.Text = Convert.ToDateTime(tb.Text).ToString("hh:mm tt");
+                tb.Text = Convert.ToDateTime(tb.Text.Replace('.', ':')).ToString("hh:mm tt");
                 // Both texts parse onto the same day, so only the time of day is compared. Equal
                 // times pass. An end earlier than the start is refused, so the window cannot run
                 // past midnight.
-                int timeComparison = DateTime.Compare(Convert.ToDateTime(StartTimeTextBox.Text), Convert.ToDateTime(tb.Text));
+                int timeComparison = DateTime.Compare(Convert.ToDateTime(StartTimeTextBox.Text.Replace('.', ':')), Convert.ToDateTime(tb.Text));
                 if (timeComparison > 0)
                 {
                     errorProvider.SetError(tb, "End Time must occur after the Start Time");

@@ -521,7 +521,7 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.CustomControls
             {
                 // Normalises to zero-padded 12-hour time without seconds, for example "15:05:30"
                 // becomes "03:05 PM". m_startTime always holds this form after an edit.
-                tb.Text = Convert.ToDateTime(tb.Text).ToString("hh:mm tt");
+                tb.Text = Convert.ToDateTime(tb.Text.Replace('.', ':')).ToString("hh:mm tt");
                 errorProvider.SetError(tb, "");
                 m_startTime = tb.Text;
                 EventArgs ev = new EventArgs();
@@ -547,11 +547,11 @@ namespace QuaveVik.Zalvero.InformIQ.Historical.CustomControls
             }
             else
             {
-                tb.Text = Convert.ToDateTime(tb.Text).ToString("hh:mm tt");
+                tb.Text = Convert.ToDateTime(tb.Text.Replace('.', ':')).ToString("hh:mm tt");
                 // Both times are compared as times on the same day. A window that crosses midnight
                 // is rejected, for example start 10:00 PM with end 02:00 AM. Equal start and end
                 // times are allowed.
-                if (DateTime.Compare(Convert.ToDateTime(this.StartTimeTextBox.Text), Convert.ToDateTime(tb.Text)) > 0)
+                if (DateTime.Compare(Convert.ToDateTime(this.StartTimeTextBox.Text.Replace('.', ':')), Convert.ToDateTime(tb.Text)) > 0)
                 {
                     this.errorProvider.SetError(tb, "End Time must occur after the Start Time");
                     e.Cancel = true;
