@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
         }
 
         /// <summary>
-        /// Unlike values loaded from DISK.DAT, set values get a trailing backslash.
+        /// Set values get a trailing backslash, as values loaded from DISK.DAT do.
         /// </summary>
         public void Disk(int lineIndex, string pathValue)
         {
@@ -231,7 +231,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
 
         /// <summary>
         /// A name containing a drive colon or a backslash is returned unchanged. Otherwise it is
-        /// joined to Disk(1), which must already end in a backslash because loaded lines skip
+        /// joined to Disk(1), which ends in a backslash because loaded lines go through
         /// FixPath. For example, "arrest" gives Disk(1) + "arrest.ZUR", and "arrest.dat" gives
         /// Disk(1) + "arrest.dat".
         /// </summary>
@@ -268,7 +268,7 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
 
         /// <summary>
         /// Line n of the file goes into slot n, so Disk(1) is the first line and slot 0 is never
-        /// filled. Lines are stored as read, without FixPath. A missing file, an empty line or a
+        /// filled. Lines are stored through FixPath. A missing file, an empty line or a
         /// file with fewer than 49 lines leaves those slots null.
         /// </summary>
         private void LoadDiskDat(string fileName)
@@ -281,9 +281,9 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
                     for (int i = 1; i <= _diskValue.GetUpperBound(0); i++)
                     {
                         line = filePath.ReadLine();
-                        if (line != string.Empty)
+                        if (!string.IsNullOrEmpty(line))
                         {
-                            _diskValue[i] = line;
+                            _diskValue[i] = FixPath(line);
                         }
                     }
                 }

@@ -113,14 +113,14 @@ namespace QuaveVik.Zalvero.AVL.Tools.Utility
         // Value with a "/".
         public string Disk(int lineIndex)
         {
-            // Index must be 0 to 49 or this throws. The value is the raw file line, null if that
-            // line was blank or absent.
+            // Index must be 0 to 49 or this throws. The value is the file line with a trailing "\",
+            // null if that line was blank or absent.
             return _diskValue[lineIndex];
         }
 
         public void Disk(int lineIndex, string pathValue)
         {
-            // Values stored through this overload always end with "\" unless empty, unlike lines
+            // Values stored through this overload always end with "\" unless empty, like lines
             // loaded from the file.
             _diskValue[lineIndex] = FixPath(pathValue);
         }
@@ -291,9 +291,9 @@ namespace QuaveVik.Zalvero.AVL.Tools.Utility
                         strTmp = objInStream.ReadLine();
                         // Blank lines leave their slot null rather than empty. Past end of file
                         // ReadLine returns null, which also leaves slots null.
-                        if (strTmp != string.Empty)
+                        if (!string.IsNullOrEmpty(strTmp))
                         {
-                            _diskValue[i] = strTmp;
+                            _diskValue[i] = FixPath(strTmp);
                         }
                     }
                 }
