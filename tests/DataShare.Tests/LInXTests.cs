@@ -168,4 +168,17 @@ public class LInXTests
             }
         }
     }
+
+    /// <summary>A start time typed with a dot, which the time pattern accepts, is read as that time.</summary>
+    [Fact]
+    public void AStartTimeTypedWithADotIsReadAsThatTime()
+    {
+        using (var configuration = new LInX_Interface.CustomControls.usrConfiguration())
+        {
+            var box = (System.Windows.Forms.Control)typeof(LInX_Interface.CustomControls.usrConfiguration).GetField("StartTimeTextBox", Private).GetValue(configuration);
+            box.Text = "10.30 AM";
+            configuration.GetType().GetMethod("StartTimeTextBox_Validating", Private).Invoke(configuration, new object[] { box, new System.ComponentModel.CancelEventArgs() });
+            Assert.Equal("10:30 AM", box.Text);
+        }
+    }
 }
