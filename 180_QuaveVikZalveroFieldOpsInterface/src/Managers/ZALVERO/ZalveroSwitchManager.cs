@@ -691,6 +691,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.ZALVERO
                 // The flag is cleared before disconnecting, so a disconnected event reported after
                 // this point does not re-arm the retry timer.
                 _isStartUp = false; //start up, or user choice
+                EnableRetryTimer(false);
                 
                 if (_tcpClient != null)
                 {
