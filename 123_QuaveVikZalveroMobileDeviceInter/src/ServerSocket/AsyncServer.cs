@@ -308,7 +308,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                 while (socketData.sb.Length > 0) {
                     string message;
                     int startpos = socketData.sb.ToString().IndexOf(_msgStartDelim);
-                    int endpos = socketData.sb.ToString().IndexOf(_msgEndDelim);
+                    int endpos = startpos >= 0 ? socketData.sb.ToString().IndexOf(_msgEndDelim, startpos + _msgStartDelim.Length) : -1;
                     if (startpos >= 0 && endpos > 0 && endpos > startpos) {
                         message = socketData.sb.ToString().Substring(startpos + _msgStartDelim.Length, endpos - startpos - _msgStartDelim.Length);
                         socketData.sb.Remove(startpos, endpos - startpos + _msgEndDelim.Length);

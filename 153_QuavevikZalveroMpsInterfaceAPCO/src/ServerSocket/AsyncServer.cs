@@ -238,7 +238,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                 while (socketData.sb.Length > 0)
                 {
                     int intIndexOfStartDelim = socketData.sb.ToString().IndexOf(this._msgStartDelim);
-                    int intIndexOfEndDelim = socketData.sb.ToString().IndexOf(this._msgEndDelim);
+                    int intIndexOfEndDelim = intIndexOfStartDelim >= 0 ? socketData.sb.ToString().IndexOf(this._msgEndDelim, intIndexOfStartDelim + this._msgStartDelim.Length) : -1;
                     if (intIndexOfStartDelim >= 0 && intIndexOfEndDelim > 0 && intIndexOfEndDelim > intIndexOfStartDelim)
                     {
                         string strActualBytesReceived = socketData.sb.ToString().Substring(intIndexOfStartDelim + this._msgStartDelim.Length, intIndexOfEndDelim - intIndexOfStartDelim - this._msgStartDelim.Length);
@@ -666,9 +666,15 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                         Socket socket2 = this._workerSocketList.Where(s => s == tmpSocketPacket.CurrentSocket).First();
                         if (socket2 != null)
                         {
-                            socket2.Shutdown(SocketShutdown.Both);
                             this._workerSocketList.Remove(socket2);
-                            socket2.Close();
+                            try
+                            {
+                                socket2.Shutdown(SocketShutdown.Both);
+                            }
+                            finally
+                            {
+                                socket2.Close();
+                            }
                         }
                     }
                     catch (Exception)

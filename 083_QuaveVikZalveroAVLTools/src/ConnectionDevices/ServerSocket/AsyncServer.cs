@@ -824,8 +824,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ServerSocket
                     {
                         if (exp.ErrorCode == 10057)
                         {
-                            serverSocket.Close();
-                            serverSocket = null;
+                            tmpWorkerSocketList.ForEach(s => s.Close());
                         }
                     }
                     catch (Exception exp)

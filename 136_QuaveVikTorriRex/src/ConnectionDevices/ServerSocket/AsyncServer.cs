@@ -283,7 +283,7 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
         private void ProcessReceivedBytesQueue(SocketPacket socketData)
         {
             // here we will look at it as a simple start and end delim message
-            if (socketData.sb.Length > 0)
+            while (socketData.sb.Length > 0)
             {
                 // we have {my message to show that we are about to finish no matter whar bit pattern we have} for example
                 int startMsgPos = socketData.sb.ToString().IndexOf(_msgStartDelim);
@@ -297,7 +297,9 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
                     OnClientDataReceived(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), encoding.GetBytes(completeReceivedBytes));
                     OnStatus(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), "String Data received-" + completeReceivedBytes);
                     OnStatus(null, ActivityType.Incoming, socketData.CurrentSocket.RemoteEndPoint.ToString(), "Unicde ByteEncoder Byte Data received-" + BitConverter.ToString(encoding.GetBytes(completeReceivedBytes)));
+                    continue;
                 }
+                break;
             }
         }
         #endregion
@@ -687,7 +689,7 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
                     {
                         if (sex.ErrorCode == 10057)
                         {
-                            _serverSocket.Close();
+                            socketList.ForEach(s => s.Close());
                         }
                     }
                     catch (Exception ex)
