@@ -156,6 +156,26 @@ public class TorriRexTests
     }
 
     [Fact]
+    public void BothQueriesOfOneWriteAreRelayed()
+    {
+        WithRelay((relay, workstation, xmlPort) =>
+        {
+            // A peer that sends two queries at once: the second reaches the switch without waiting for more data.
+            using (var peer = new TcpClient("127.0.0.1", xmlPort))
+            {
+                string frame = "\u0002<ZalveroCrossAgencyExchangeSearchPersonQuery><RoutingInformation><EndPointTo><EndPointID>WS1</EndPointID></EndPointTo>"
+                    + "</RoutingInformation><MessageBody>LAST={0}</MessageBody></ZalveroCrossAgencyExchangeSearchPersonQuery>\u0003";
+                byte[] frames = Unicode.GetBytes(string.Format(frame, "SMITH") + string.Format(frame, "JONES"));
+                peer.GetStream().Write(frames, 0, frames.Length);
+                Assert.Equal("LAST=SMITH", workstation.Receive().Body.Trim());
+                var second = System.Threading.Tasks.Task.Run(() => workstation.Receive());
+                Assert.True(second.Wait(20000), "the second query did not reach the switch");
+                Assert.Equal("LAST=JONES", second.Result.Body.Trim());
+            }
+        });
+    }
+
+    [Fact]
     public void ServesThePeersAfterOneResetItsConnectionWhileAnotherWasServed()
     {
         WithRelay((relay, workstation, xmlPort) =>
