@@ -19,6 +19,13 @@ using Xunit;
 // to stubs/Smpp; each recipient's status comes back through PagingStatusChanged and 166 logs it in MSGPAGES.
 public class PagingTests
 {
+    // Runs what is posted one at a time, in the order posted.
+    class InOrderContext : SynchronizationContext
+    {
+        System.Threading.Tasks.Task last = System.Threading.Tasks.Task.FromResult(0);
+        public override void Post(SendOrPostCallback d, object state) { lock (this) last = last.ContinueWith(_ => d(state)); }
+    }
+
     internal static void Add(Sample sample, int smtpPort, int smppPort)
     {
         sample.AddFile<MsgCntct, MsgCntctDALC>("MSGCNTCT", "ContactID");
@@ -100,7 +107,11 @@ public class PagingTests
                     lock (statuses) statuses.Add(e.PagingMessageStatus);
                     if (e.PagingMessageStatus.Description == "Finished sending message(s).") finished.Set();
                 };
+                // The worker's progress and completion run in order, as on the UI thread of the program's window (058).
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new InOrderContext());
                 business.SendMessage(page);
+                SynchronizationContext.SetSynchronizationContext(context);
                 Assert.True(finished.WaitOne(60000));
                 t.Join(10000);
 
