@@ -119,6 +119,10 @@ namespace StateHost.Tests
         [Fact]
         public void PlateAndOutOfStateRequestsCarryThePlateTypeAndTheFifthState()
         {
+            // The request template where the builder looks, as in the round trip above.
+            string template = System.AppDomain.CurrentDomain.BaseDirectory + "STATEDEFINITIONS/GALROTIX/StyleSheets/GALROTIXTemplate.xslt";
+            Directory.CreateDirectory(Path.GetDirectoryName(template));
+            File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "STATEDEFINITIONS/GALROTIX/StyleSheets/GALROTIXTemplate.xslt"), template, true);
             var builder = new QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX.Helpers.GalrotixOutgoingRequestBuilder(new EventBoard());
             System.Func<System.Xml.XmlDocument, string, string> field = (request, name) =>
                 System.Xml.Linq.XDocument.Parse(request.OuterXml).Descendants().Single(e => e.Name.LocalName == name).Value;
