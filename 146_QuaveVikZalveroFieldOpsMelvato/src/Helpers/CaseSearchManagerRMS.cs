@@ -1040,6 +1040,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 else
                 {
                     nextDate = Convert.ToString(next.Key);
+                    if (string.Compare(nextDate, endDate, StringComparison.Ordinal) > 0) nextDate = endDate;
                 }
 
                 AddToLog("FindAllRMSCasesAscending", "First Lowest Date- " + lowestDate + " caseType- " + suffix + " NextDate- " + nextDate + " endDate- " + endDate, TraceLevel.Info);
@@ -1076,10 +1077,10 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     listCount++;
                                     actrlDalc.GetNext(ref rActrl, 2);
                                 }
-                                // Steps one record past the record the inner loop stopped on.
-                                // foundDate takes that record's date only when the step succeeds
+                                // Seeks again on the record the inner loop stopped on, if any.
+                                // foundDate takes that record's date only when the seek succeeds
                                 // and the record is still in the officer's unit.
-                                actrlDalc.GetNext(ref rActrl, 2);
+                                if (actrlDalc.LastStatus == BtrStatus.Success) actrlDalc.GetGreaterOrEqual(ref rActrl, 2);
                                 if (actrlDalc.LastStatus == BtrStatus.Success &&  rActrl.Troop == troop && rActrl.Barracks == barracks)
                                 {
                                     foundDate = rActrl.AccidentDate;
@@ -1172,7 +1173,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
                                 arrestDalc.GetNext(ref rArrest, 6);
                             }
-                            arrestDalc.GetNext(ref rArrest, 6);
+                            if (arrestDalc.LastStatus == BtrStatus.Success) arrestDalc.GetGreaterOrEqual(ref rArrest, 6);
                             if (arrestDalc.LastStatus == BtrStatus.Success && rArrest.Troop == troop && rArrest.Barracks == barracks)
                             {
                                 foundDate = rArrest.ArrestDate;
@@ -1196,7 +1197,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 listCount++;
                                 fiDalc.GetNext(ref rFI, 2);
                             }
-                            fiDalc.GetNext(ref rFI, 2);
+                            if (fiDalc.LastStatus == BtrStatus.Success) fiDalc.GetGreaterOrEqual(ref rFI, 2);
                             if (fiDalc.LastStatus == BtrStatus.Success && (rFI.Troop == troop && rFI.Barracks == barracks))
                             {
                                 foundDate = rFI.InterviewedDate;
@@ -1219,7 +1220,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 listCount++;
                                 warrantDalc.GetNext(ref rWarrant, 1);
                             }
-                            warrantDalc.GetNext(ref rWarrant, 1);
+                            if (warrantDalc.LastStatus == BtrStatus.Success) warrantDalc.GetGreaterOrEqual(ref rWarrant, 1);
                             if (warrantDalc.LastStatus == BtrStatus.Success && rWarrant.Troop == troop && rWarrant.Barracks == barracks)
                             {
                                 foundDate = rWarrant.ApplicationDate;
@@ -1243,7 +1244,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 listCount++;
                                 restrainDalc.GetNext(ref rRestrain, 2);
                             }
-                            restrainDalc.GetNext(ref rRestrain, 2);
+                            if (restrainDalc.LastStatus == BtrStatus.Success) restrainDalc.GetGreaterOrEqual(ref rRestrain, 2);
                             if (restrainDalc.LastStatus == BtrStatus.Success && rRestrain.Troop == troop && rRestrain.Barracks == barracks)
                             {
                                 foundDate = rRestrain.OrderEffectiveDate;
@@ -1287,7 +1288,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 }
                                 citheadDalc.GetNext(ref rCithead, 6);
                             }
-                            citheadDalc.GetNext(ref rCithead, 6);
+                            if (citheadDalc.LastStatus == BtrStatus.Success) citheadDalc.GetGreaterOrEqual(ref rCithead, 6);
                             if (citheadDalc.LastStatus == BtrStatus.Success && rCithead.Troop == troop && rCithead.Barracks == barracks)
                             {
                                 foundDate = rCithead.CitationDate;
@@ -1300,7 +1301,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     }
 
                     //remove the smallest from the list, add the next smallest
-                    cases.Remove(smallest);
+                    cases.RemoveAll(c => c.Value == suffix);
                     //If we don't have anything left in the list, lets bail the date is null, so make it endDate
                     if (string.IsNullOrEmpty(foundDate))
                     {
@@ -1321,6 +1322,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     {
                         cases.Add(new KeyValuePair<int, string>(Convert.ToInt32(foundDate), suffix));
                     }
+                    foundDate = string.Empty;
 
                     smallest = cases.OrderBy(n => n.Key).FirstOrDefault();
 
@@ -1347,6 +1349,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         else
                         {
                             nextDate = Convert.ToString(next.Key);
+                            if (string.Compare(nextDate, endDate, StringComparison.Ordinal) > 0) nextDate = endDate;
                         }
                     }
                     // Stops once the smallest pending key is past endDate or carries the XX end
