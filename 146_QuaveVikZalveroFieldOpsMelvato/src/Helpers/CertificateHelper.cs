@@ -21,6 +21,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             var retVal = false;
             var message = string.Empty;
             var certMap = new Dictionary<string, string>();
+            var missing = false;
 
 
             try
@@ -83,13 +84,14 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 // untrusted counts as not found.
                                 if (store.Certificates.Find(X509FindType.FindByThumbprint, cert.Key, true).Count > 0)
                                 {
-                                    // The result turns true once any one certificate is found.
-                                    // Later misses only extend the message, so true can come back
-                                    // with a non-empty message.
-                                    retVal = true;
+                                    // The result is true only while no certificate has been
+                                    // missed so far.
+                                    retVal = !missing;
                                 }
                                 else
                                 {
+                                    missing = true;
+                                    retVal = false;
                                     message = message + " Unable to find certificate in " + cert.Value;
                                 }
                                 store.Close();
