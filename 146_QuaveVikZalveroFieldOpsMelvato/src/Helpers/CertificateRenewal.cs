@@ -201,9 +201,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 if (renewed != null)
                 {
                     
-                    // X509ContentType.Cert exports the certificate alone, without the private key,
-                    // and this overwrites the file at CertName.
-                    byte[] certBytes = renewed.Export(X509ContentType.Cert);
+                    // X509ContentType.Pfx exports the certificate with its private key, protected
+                    // with CertPassword, and this overwrites the file at CertName.
+                    byte[] certBytes = renewed.Export(X509ContentType.Pfx, fieldOpsConnConfigString.CertPassword);
                     
                     File.WriteAllBytes(fieldOpsConnConfigString.CertName, certBytes);
                     
@@ -238,6 +238,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
         private async Task<X509Certificate2> RequestCertificateRenewal(FieldOpsRenewCertConfigString fieldOpsRenewCertConfigString, string csr, byte[] privateKey, string certPhrase)
         {
+            string privateKeyPath = null;
             try
             {
                 //Request Renewal
@@ -275,7 +276,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 }
 
                 //Use OpenSSL to parse the certificate and the key, and convert to .p12
-                var privateKeyPath = Path.GetTempFileName();
+                privateKeyPath = Path.GetTempFileName();
 
                 File.WriteAllBytes(privateKeyPath, privateKey);
 
@@ -309,6 +310,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             }
             catch (Exception e)
             {
+                if (privateKeyPath != null) File.Delete(privateKeyPath);
+
                 _eventBoard.PostEvent(this,
                     new TraceWriteEventArgs(nameof(CertificateRenewal), nameof(RequestCertificateRenewal), $"Exception-{e.ToString()}",
                         System.Diagnostics.TraceLevel.Error));
@@ -445,6 +448,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 // privateKeyPath.
                 await ShellExecuteAsync(openSSLPath, $"pkcs12 -in \"{fileTemp}\" -clcerts -nodes -nocerts -password {QuoteArgument("pass:" + importPassword)} -out \"{privateKeyPath}\"", _eventBoard, this).ConfigureAwait(false);
 
+                File.Delete(fileTemp);
+
                 // Rewrites the key file in place in RSA form. Input and output are the same path.
                 await ShellExecuteAsync(openSSLPath, $"rsa -in \"{privateKeyPath}\" -out \"{privateKeyPath}\"", _eventBoard, this).ConfigureAwait(false);
 
@@ -505,11 +510,12 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     UseShellExecute = false
                 };
 
-                var p = System.Diagnostics.Process.Start(processInfo);
+                var p = new System.Diagnostics.Process { StartInfo = processInfo };
                 var tcs = new System.Threading.Tasks.TaskCompletionSource<object>();
 
                 p.EnableRaisingEvents = true;
                 p.Exited += (sender, args) => tcs.TrySetResult(default(object));
+                p.Start();
 
                 // A default token can never be cancelled, so registration is skipped for it.
                 if (ct != default(System.Threading.CancellationToken))
