@@ -446,7 +446,6 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             }
 
                                             validUsers.Add(ffCodesTemp.ID.Trim(), aUser);
-                                            ffCodesTemp.Dispose();
                                             ffCodesTemp = null;
                                         }
 
@@ -491,7 +490,6 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                         }
 
                                         validUsers.Add(ffCodesTemp.ID.Trim(), aUser);
-                                        ffCodesTemp.Dispose();
                                         ffCodesTemp = null;
                                     }
                                 }
@@ -547,7 +545,6 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
 
                                     validUsers.Add(ffCodesTemp.ID.Trim(), aUser);
-                                    ffCodesTemp.Dispose();
                                     ffCodesTemp = null;
                                 }
                             }
