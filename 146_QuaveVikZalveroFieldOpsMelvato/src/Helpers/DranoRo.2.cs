@@ -223,6 +223,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers {
                         // Other agencies pass their key as the ID; each builder then adds the "-"
                         // itself.
                         codeSuffix = agency.Key;
+                        dispatchFire = false;
+                        dispatchEMS = false;
+                        fireSys = false;
                         // PForE "P" reads both flags from the agency's Depart settings, while "F"
                         // and "E" set only the matching flag.
                         if (agency.Value.PForE == "P") {
