@@ -83,7 +83,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     // Depart or _quasaLin throws here, and the catch turns that into a
                     // false return with nothing from this block added.
                     if (_quasaLin.Depart.DispatchAnyDutyYN == "Y" && _quasaLin.Depart.DispatchAlreadyOnYN == "Y")
-                        allowedStatus = new List<string>() { "P", "C", "4", "K", "H", "Y", "X", "S", "D", "E", "O" };
+                        allowedStatus = new List<string>() { "P", "C", "4", "K", "H", "Y", "X", "S", "D", "E", "A", "O" };
                     else if (_quasaLin.Depart.DispatchAnyDutyYN == "Y")
                         allowedStatus = new List<string>() { "P", "C", "4", "K", "H", "Y", "X", "S", "O" };
                     else if (_quasaLin.Depart.DispatchAlreadyOnYN == "Y")
