@@ -335,7 +335,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             }
             finally
             {
-                loginHelper.Dispose();
+                loginHelper?.Dispose();
                 loginHelper = null;
             }
             return (loginSuccessful, logonError, updateResponderActivity, logonResult);
@@ -490,7 +490,6 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                         zalveroUserData.SecFieldOps.tRecBuffer = SecurityRights;
                                     }
                                     modifiedUsers.Add(ffCodesRecord2.ID.Trim(), zalveroUserData);
-                                    ffCodesRecord2.Dispose();
                                     ffCodesRecord2 = null;
                                 }
                             }
