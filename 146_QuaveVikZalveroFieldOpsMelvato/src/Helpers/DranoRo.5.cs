@@ -79,6 +79,15 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             isAssigned = true;
                             assignmentStatus = "No unit selected. Device will operate in a view only mode.";
                             _modifiedPoliceUserList.TryAdd(userName[1], userName[1]);
+                            if (curInfoDalc.FileIsOpen)
+                            {
+                                curInfoDalc.CloseFile();
+                                curInfoDalc.Dispose();
+                                curInfoDalc = null;
+                            }
+
+                            curInfo.Dispose();
+                            curInfo = null;
                             return (isAssigned, assignmentStatus);
                         }
 
