@@ -590,7 +590,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     }
                 }
 
-                if ((retString != string.Empty) && openCallRec.EmsCallYN == "Y")
+                if ((retString != string.Empty || (openCallRec.PoliceCallYN != "Y" && openCallRec.FireCallYN != "Y")) && openCallRec.EmsCallYN == "Y")
                 {
                     if (openCallRec.EmsStatus == "V")
                     {
