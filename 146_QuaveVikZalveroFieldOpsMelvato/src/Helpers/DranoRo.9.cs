@@ -273,8 +273,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 						string fileExt = MaskedImageNames.ReturnMaskedImageFileExtension(mediaRequest.FileExtension);
 						string copyFileTo = imageFileName + "." + fileExt;
 						// File.Copy does not overwrite, so an existing target throws. A failed
-						// copy is only logged, and the Images record below is still inserted with
-						// this file name.
+						// copy is logged and returns Error before any Images record is inserted.
 						try
 						{
 							File.Copy(mediaFileName, imageLocation + copyFileTo);
@@ -282,6 +281,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 						catch (Exception ex)
 						{
 							AddToLog("ProcessMediaImage", "FileCopy Exception-" + ex.ToString(), TraceLevel.Error);
+							returnType = MediaProcessResultType.Error;
+							details = "Unable to copy image file " + copyFileTo;
+							return (returnType, details);
 						}
 
 						string formattedCaseNumber = string.Empty;
