@@ -425,7 +425,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 {
                     AddToLog("LoadZalveroAgencyList", "zalveroAgencyDataDefault is null", System.Diagnostics.TraceLevel.Info);
                 }
-                zalveroAgencyDataDefault.ConThemeCtrl = GetConsoleTheme(zalveroAgencyDataDefault.FieldOpsConfig.ConsoleTheme.Trim());
+                if (zalveroAgencyDataDefault.FieldOpsConfig != null)
+                    zalveroAgencyDataDefault.ConThemeCtrl = GetConsoleTheme(zalveroAgencyDataDefault.FieldOpsConfig.ConsoleTheme.Trim());
                 zalveroAgencyDataDefault.FieldOpsConnectorConfig = GetFieldOpsConnectorConfig();
 
                 // add the default agency to the agency list
@@ -607,7 +608,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             {
                                                 zalveroAgencyDataLB.ConThemeCtrl = GetConsoleTheme(zalveroAgencyDataLB.FieldOpsConfig.ConsoleTheme.Trim());
                                             }
-                                            zalveroAgencyDataLB.ZalveroAgency = zalveroAgency;
+                                            zalveroAgencyDataLB.ZalveroAgency = new Agency();
+                                            zalveroAgencyDataLB.ZalveroAgency.tRecBuffer = zalveroAgency.tRecBuffer;
                                             zalveroAgencyDataLB.EDepart = this._quasaLin.EDepart;
                                             zalveroAgencyDataLB.PForE = zalveroAgency.PorF;
                                             if (!_zalveroAgencyList.TryAdd(zalveroAgency.FieldOpsID, zalveroAgencyDataLB))
@@ -638,7 +640,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                             {
                                                 zalveroAgencyDataLB.ConThemeCtrl = GetConsoleTheme(zalveroAgencyDataLB.FieldOpsConfig.ConsoleTheme.Trim());
                                             }
-                                            zalveroAgencyDataLB.ZalveroAgency = zalveroAgency;
+                                            zalveroAgencyDataLB.ZalveroAgency = new Agency();
+                                            zalveroAgencyDataLB.ZalveroAgency.tRecBuffer = zalveroAgency.tRecBuffer;
                                             zalveroAgencyDataLB.EDepart = edepart;
                                             zalveroAgencyDataLB.PForE = zalveroAgency.PorF;
                                             if (!_zalveroAgencyList.TryAdd(zalveroAgency.FieldOpsID, zalveroAgencyDataLB))
