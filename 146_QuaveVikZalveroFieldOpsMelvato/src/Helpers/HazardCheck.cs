@@ -754,6 +754,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
 
         private void GetTheMailAddressLineList(int listLimit)
         {
+            if (TxtMailAddrLine1.Trim() == "")
+                return;
 
             rNMSAddr.tClearRec();
 
@@ -862,8 +864,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 v_TEMPStreetApt = rNMSAddr.StreetNum.PadLeft(6, ' ');
                                 if (rNMSAddr.StreetApt != "")
                                     v_TEMPStreetApt += " (" + rNMSAddr.StreetApt + ")";
-                                else
-                                    v_TEMPStreetApt = rNMSAddr.StreetApt;
+                            }
+                            else
+                                v_TEMPStreetApt = rNMSAddr.StreetApt;
 
                                 if (!hazardList.ContainsKey(rNMS.SSN))
                                 {
@@ -887,7 +890,6 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     if (listLimit > 0 && hazardList.Count == listLimit)
                                         break;
                                 }
-                            }
                         }
                     }
                 }
