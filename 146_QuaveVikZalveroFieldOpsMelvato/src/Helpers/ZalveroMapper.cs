@@ -470,8 +470,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 }
 
                 incidentRecord.PriorityExternalId = rDispatch.Priority;
-                incidentRecord.IncidentCode       = rDispatch.ReasonText;
-                incidentRecord.IncidentCodeDescription = rDispatch.ReasonCode;
+                incidentRecord.IncidentCode       = rDispatch.ReasonCode;
+                incidentRecord.IncidentCodeDescription = rDispatch.ReasonText;
                 // The incident time combines CallTime with CreatedSec as its time argument, while
                 // CreatedOn below uses CreatedDate and CreatedTime, so the two can differ.
                 incidentRecord.IncidentDateTime   = DateTimeHelper.ConvertZalveroDate(rDispatch.CallDate
