@@ -28,8 +28,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
         /// <param name="interfaceConfiguration"></param>
         public override void Initialize(IInterface<RunContext> face, ILogger logger, InterfaceConfiguration interfaceConfiguration)
         {
-            // Every failure path below returns without throwing, so _dranoRo stays null and
-            // the caller cannot tell from this call that setup did not finish.
+            // Every failure path below logs and throws, so the caller can tell from this call
+            // that setup did not finish.
             try
             { //Instantiate the Database Access
               //Get the Startup_Path File Path...
@@ -44,13 +44,13 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
                 else
                 {
                     AddToLog("Initialize", "Unable to find StartUpPath to use. Unable to start the Melvato Interface.", TraceLevel.Error);
-                    return;
+                    throw new InvalidOperationException("Unable to find StartUpPath to use. Unable to start the Melvato Interface.");
                 }
                 // Check if the String is empty or null ..
                 if (string.IsNullOrEmpty(PathUsed))
                 {
                     AddToLog("Initialize", "StartUpFile path is empty. Unable to start the Melvato Interface.", TraceLevel.Error);
-                    return;
+                    throw new InvalidOperationException("StartUpFile path is empty. Unable to start the Melvato Interface.");
                 }
                 //Now Create the DB Access /Data Access to ZALVERO...
                 this._dranoRo = new DranoRo(logger, PathUsed);
@@ -58,9 +58,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             catch (Exception ex)
             {
                 // Exceptions from the path helper or the DranoRo constructor are logged and
-                // swallowed here.
+                // rethrown here.
                 AddToLog("Initialize", ex.ToString(), TraceLevel.Error);
-                return;
+                throw;
             }
 
 
