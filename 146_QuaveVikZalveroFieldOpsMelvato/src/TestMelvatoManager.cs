@@ -81,8 +81,8 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
                 Serilog.Log.Information("Starting Test Melvato Delegate Interface");
                 //Create the Delegate
                 this._testMelvatoDelegate = new ZalveroMelvatoDelegate();
-                // No interface is passed. Initialize swallows its own failures, so reaching rc =
-                // true does not prove the database access was created.
+                // No interface is passed. Initialize throws when the database access cannot be
+                // created, so rc stays false then.
                 this._testMelvatoDelegate.Initialize(null, logger, configuration);
                 rc = true;
             }

@@ -55,20 +55,20 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
 
                 var startupPathHelper = new StartupPathHelper();
 
-                // Both early returns leave _dranoRo null. After that, every callback that
-                // uses it throws inside its own try and ends in its catch block.
+                // Both failure paths below throw, so the caller can tell from this call that
+                // _dranoRo was not created.
                 if (startupPathHelper.StartUpPathFileExists())
                     mpsPath = startupPathHelper.MpsPath;
                 else
                 {
                     AddToLog("Initialize", "Unable to find StartUpPath to use. Unable to start the ZALVERO Melvato Interface.", TraceLevel.Error);
-                    return;
+                    throw new InvalidOperationException("Unable to find StartUpPath to use. Unable to start the ZALVERO Melvato Interface.");
                 }
 
                 if (string.IsNullOrEmpty(mpsPath))
                 {
                     AddToLog("Initialize", "StartUpFile path is empty. Unable to start the ZALVERO Melvato Interface.", TraceLevel.Error);
-                    return;
+                    throw new InvalidOperationException("StartUpFile path is empty. Unable to start the ZALVERO Melvato Interface.");
                 }
 
                 AddToLog("Initialize", "StartupPath=" + mpsPath, TraceLevel.Info);
@@ -83,7 +83,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
                 // error is logged only after that.
                 System.Windows.Forms.MessageBox.Show("Unable to initialize Melvato Delegate-" + e.ToString());
                 AddToLog("Initialize", e.ToString(), TraceLevel.Error);
-                return;
+                throw;
             }
         }
 
@@ -103,7 +103,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
                     TraceLevel.Info);
 
                 // Connection details are stored before the base call. If storing them throws, the
-                // base OnConnectedAsync is not called.
+                // error is logged and the base OnConnectedAsync is still called.
                 _dranoRo.UpdateConnectionInfo(customerAgency, customerAgencyId, customerInterfaceId);
 
                 return base.OnConnectedAsync(customerAgency, customerAgencyId, customerInterfaceId);
@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato
             catch (Exception e)
             {
                 AddToLog("OnConnectedAsync", e.ToString(), TraceLevel.Error);
-                return null;
+                return base.OnConnectedAsync(customerAgency, customerAgencyId, customerInterfaceId);
             }
         }
 
