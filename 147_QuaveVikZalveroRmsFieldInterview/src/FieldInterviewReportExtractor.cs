@@ -103,13 +103,13 @@ namespace QuaveVik.Zalvero.Rms.FieldInterview
         #region Report Extraction Begins Here
 
         /// <summary>
-        /// Every call fills and returns the same _report instance held by this extractor. A second
-        /// call overwrites fields but keeps any it does not set, such as offenders left by an
-        /// earlier call before a delete call. excludeRecords must not be null.
+        /// Every call fills and returns a new report instance held by this extractor, so no
+        /// fields from an earlier call remain. excludeRecords must not be null.
         /// </summary>
         public FieldInterviewReport GetFieldInterviewData(string caseNumber, bool isDelete = false, string agencyCode = "", string excludeRecords = "")
         {
             var hasImages = false;
+            _report = new FieldInterviewReport();
 
             //If no Agency Code was passed in, use the one off the Case Number.
             if (string.IsNullOrWhiteSpace(agencyCode))
@@ -276,18 +276,22 @@ namespace QuaveVik.Zalvero.Rms.FieldInterview
             {
                 // An officer is added only when a non-empty OfficerId comes back. The list order
                 // is trained officer, assisting officer, then additional officers.
-                using (var officer = common.GetOfficer(fieldInterview.InterviewingId, OfficerType.Trained, "1"))
                 {
+                    var officer = common.GetOfficer(fieldInterview.InterviewingId, OfficerType.Trained, "1");
                     if (!string.IsNullOrEmpty(officer.OfficerId))
                     {
                         officerList.Add(officer);
+                    }
+                    else
+                    {
+                        officer.Dispose();
                     }
                 }
 
                 // Additional officers are fetched only when an assisting officer exists. With no
                 // assisting ID, none are collected.
-                using (var officer = common.GetOfficer(fieldInterview.AssistingID, OfficerType.Assisting, "1"))
                 {
+                    var officer = common.GetOfficer(fieldInterview.AssistingID, OfficerType.Assisting, "1");
                     if (!string.IsNullOrEmpty(officer.OfficerId))
                     {
                         //Add the additional Officer...
@@ -295,6 +299,10 @@ namespace QuaveVik.Zalvero.Rms.FieldInterview
 
                         //Get the other Additional Officers...
                         common.GetAdditionalOfficers(fieldInterview.FieldNum, OfficerType.Assisting, ref officerList);
+                    }
+                    else
+                    {
+                        officer.Dispose();
                     }
                 }
             }
