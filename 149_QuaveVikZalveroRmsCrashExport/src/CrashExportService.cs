@@ -733,10 +733,29 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
             }
             finally
             {
-                _submit = null;
-                _submitDal = null;
-                _submitEr = null;
-                _submitErDal = null;
+                if (_submit != null)
+                {
+                    _submit.Dispose();
+                    _submit = null;
+                }
+
+                if (_submitDal != null)
+                {
+                    _submitDal.Dispose();
+                    _submitDal = null;
+                }
+
+                if (_submitEr != null)
+                {
+                    _submitEr.Dispose();
+                    _submitEr = null;
+                }
+
+                if (_submitErDal != null)
+                {
+                    _submitErDal.Dispose();
+                    _submitErDal = null;
+                }
             }
         }
 
