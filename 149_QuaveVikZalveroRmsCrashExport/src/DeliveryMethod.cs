@@ -298,8 +298,16 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
             _emailSettings.FromAddress = txtFromAddress.Text;
                          
             _emailSettings.SmtpServer = txtServer.Text;
-            // int.Parse throws FormatException on empty or non-numeric port text.
-            _emailSettings.SmtpPort = int.Parse(txtPort.Text);
+            // On failure the previous port is kept, and the flag stops Save from closing.
+            if (int.TryParse(txtPort.Text, out result))
+            {
+                _emailSettings.SmtpPort = result;
+            }
+            else
+            {
+                _validationError = true;
+                MessageBox.Show("Port must be a valid number.");
+            }
 
             // On failure the previous timeout is kept, and the flag stops Save from closing. Each
             // failing field shows its own message box.
@@ -374,9 +382,19 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
             _ftpSettings.User = txtEitherFTPUsername.Text;
             _ftpSettings.Password = txtEitherFTPPassword.Text;
             _ftpSettings.HostName = txtSFTPHostName.Text;
-            // Convert.ToInt32 throws FormatException on an empty box. The key filter restricts
-            // typed input to digits.
-            _ftpSettings.PortNumber = Convert.ToInt32(txtSFTPPortNumber.Text);
+            // An empty or invalid box keeps the previous port; with secure FTP, where the box is
+            // shown, it also stops Save from closing. The key filter restricts typed input to
+            // digits.
+            int port;
+            if (int.TryParse(txtSFTPPortNumber.Text, out port))
+            {
+                _ftpSettings.PortNumber = port;
+            }
+            else if (chkUseSecureFTP.Checked)
+            {
+                _validationError = true;
+                MessageBox.Show("Port Number must be a valid number.");
+            }
             _ftpSettings.TransmitterID = txtTransmitterID.Text;
         }
 
