@@ -93,9 +93,28 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
 
         foreach (FileInfo f in dir.GetFiles("*.dll"))
         {
-          assembly = Assembly.LoadFile(f.FullName);
+          Type[] types;
 
-          foreach (Type t in assembly.GetTypes())
+          // A file that is not a managed assembly, or whose types cannot load, lists no plugins.
+          try
+          {
+            assembly = Assembly.LoadFile(f.FullName);
+            types = assembly.GetTypes();
+          }
+          catch (BadImageFormatException)
+          {
+            continue;
+          }
+          catch (ReflectionTypeLoadException)
+          {
+            continue;
+          }
+          catch (IOException)
+          {
+            continue;
+          }
+
+          foreach (Type t in types)
           {
             // Matched by full interface name, so an assembly with several implementing types adds
             // one row per type, all with the same file name.
