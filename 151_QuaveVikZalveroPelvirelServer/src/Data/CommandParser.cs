@@ -110,12 +110,13 @@ namespace QuaveVik.Zalvero.PelvirelServer.Data
 						packet.NumberOfBytes = _packetDefinition[5];
 						packet.PrintData = _packetDefinition[6];
 
-						// The range starts at offset 6, the same byte as PrintData, and spans
-						// Length - 9 bytes. For a 12-byte definition it covers offsets 6 to 8, and
+						// The range starts at offset 7, after PrintData, and spans
+						// Length - 10 bytes. For a 12-byte definition it covers offsets 7 to 8, and
 						// LastData is offset 9, the byte before ETX and CKSUM.
-						string tmpMoreData = Encoding.Default.GetString(_packetDefinition, 6, _packetDefinition.Length - 2 - 7);
-						packet.MoreData.AddRange(Encoding.Default.GetBytes(tmpMoreData));
-						packet.LastData = _packetDefinition[6 + packet.MoreData.Count];
+						byte[] tmpMoreData = new byte[_packetDefinition.Length - 3 - 7];
+						System.Array.Copy(_packetDefinition, 7, tmpMoreData, 0, tmpMoreData.Length);
+						packet.MoreData.AddRange(tmpMoreData);
+						packet.LastData = _packetDefinition[7 + packet.MoreData.Count];
 
 						break;
 					}
