@@ -387,6 +387,13 @@ namespace QuaveVik.Zalvero.PelvirelServer.Managers
                     _numberOfLLRetries = 0;
                     _LLTimerStarted = false;
                     _commandLLRetryTimer.Stop();
+
+                    if (_queueManager.CommandQueueCount > 0)
+                    {
+                        _queueManager.DequeueCommand();
+                    }
+
+                    ProcessCommandQueue();
                 }
                 else
                 {
@@ -411,6 +418,13 @@ namespace QuaveVik.Zalvero.PelvirelServer.Managers
                     _numberOfHLRetries = 0;
                     _HLTimerStarted = false;
                     _commandHLRetryTimer.Stop();
+
+                    if (_queueManager.CommandQueueCount > 0)
+                    {
+                        _queueManager.DequeueCommand();
+                    }
+
+                    ProcessCommandQueue();
                 }
                 else
                 {
