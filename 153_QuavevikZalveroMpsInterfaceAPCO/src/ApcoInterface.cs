@@ -106,14 +106,15 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO
             };
 
 
-            // If any argument is given, all three are read in fixed order: MPS path, workstation
-            // name, then interface port. They are stored in the static properties before the form
-            // is built, because the constructor reads them.
+            // If any argument is given, they are read in fixed order: MPS path, workstation
+            // name, then interface port; a missing name or port takes the same default as below.
+            // They are stored in the static properties before the form is built, because the
+            // constructor reads them.
             if (args.Length != 0)
             {
                 ApcoInterface.MpsPathFromCommandLine = args[0].ToString();
-                ApcoInterface.WorkstationNameFromCommandLine = args[1].ToString();
-                ApcoInterface.InterfacePortFromCommandLine = args[2].ToString();
+                ApcoInterface.WorkstationNameFromCommandLine = args.Length > 1 ? args[1].ToString() : Environment.MachineName;
+                ApcoInterface.InterfacePortFromCommandLine = args.Length > 2 ? args[2].ToString() : "9050";
                 // The shared environment is created from the MPS path before the form exists.
                 // Every manager and converter receives it in the constructor.
                 _quasaLin = new QuasaLin(ApcoInterface.MpsPathFromCommandLine);
