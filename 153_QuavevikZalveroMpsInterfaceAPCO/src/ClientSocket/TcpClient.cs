@@ -327,20 +327,19 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket
 					if (_traceOn)
 						_eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "ReceiveCallback", "Received data : " + response, TraceLevel.Info));
 
-					// A frame is taken only when both markers occur somewhere in the accumulated
-					// text. Every occurrence of each marker is removed, so two frames arriving in
-					// one read are queued as one joined string. Any text after the end marker is
-					// included with them.
-					if (response.Contains(StartOfText) && response.Contains(EndOfText))
+					// Each text between a start marker and the next end marker is queued as its
+					// own frame. Any text after the last end marker is kept for the next read.
+					int startIndex = response.IndexOf(StartOfText);
+					int endIndex = startIndex >= 0 ? response.IndexOf(EndOfText, startIndex + StartOfText.Length) : -1;
+					while (startIndex >= 0 && endIndex >= 0)
 					{
-						response=response.Replace(StartOfText, "");
-						response = response.Replace(EndOfText, "");
-
-						_receiveQueue.Enqueue(response);
+						_receiveQueue.Enqueue(response.Substring(startIndex + StartOfText.Length, endIndex - startIndex - StartOfText.Length));
 						_receiveDone.Set();
+						response = response.Substring(endIndex + EndOfText.Length);
 						packet._sb.Length = 0;
-						response = string.Empty;
-
+						packet._sb.Append(response);
+						startIndex = response.IndexOf(StartOfText);
+						endIndex = startIndex >= 0 ? response.IndexOf(EndOfText, startIndex + StartOfText.Length) : -1;
 					}
 
 					// The next read is posted only after this one is handled. After an exception
@@ -419,9 +418,9 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket
 			try
 			{
 				IPAddress _iPAddress;
-				// Only a literal IP address is accepted. A host name fails TryParse and is
-				// reported as a trace, with no lookup attempted.
-				if (IPAddress.TryParse(hostName, out _iPAddress))
+				// A literal IP address is used as it is; otherwise the host name is looked up and
+				// its first address is used.
+				if (IPAddress.TryParse(hostName, out _iPAddress) || (_iPAddress = Dns.GetHostAddresses(hostName).FirstOrDefault()) != null)
 				{
 					_remoteEndPoint = new IPEndPoint(_iPAddress, port);
 					_clientSocket = new Socket(_remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
@@ -434,6 +433,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket
 					if (_traceOn)
 						_eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "Connect", "Connecting to RemoteEndPoint by Hostname: " + _remoteEndPoint.ToString(), TraceLevel.Info));
 
+					_connectDone.Reset();
 					_clientSocket.BeginConnect(_remoteEndPoint, new AsyncCallback(ConnectCallback), _clientSocket);
 					// Blocks the caller until ConnectCallback sets the event, on success or on
 					// failure.
@@ -469,6 +469,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket
 					if (_traceOn)
 						_eventBoard.PostEvent(this, new TraceWriteEventArgs("TcpClient", "Connect", "Connecting to RemoteEndPoint by IPAddress: " + _remoteEndPoint.ToString(), TraceLevel.Info));
 
+					_connectDone.Reset();
 					_clientSocket.BeginConnect(_remoteEndPoint, new AsyncCallback(ConnectCallback), _clientSocket);
 					_connectDone.WaitOne();
 				}
