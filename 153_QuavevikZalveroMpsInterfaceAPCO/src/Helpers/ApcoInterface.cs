@@ -57,6 +57,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Helpers
                 {
                     path = path.Remove(path.Length - 7);
                 }
+                spath = path;
                 Configuration config = ConfigurationManager.OpenExeConfiguration(path);
                 // On first use with no section in the file, a section with default values is added
                 // and written back, so the config file changes on disk.
