@@ -459,8 +459,9 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Helpers
                         "CaseConverter", "caseCreateRequest - Exception",
                         exception.ToString(),
                         TraceLevel.Error));
+                caseCreateResponse = null;
             }
-            // Returned even after an exception. caseId is read from the record but only returned
+            // After an exception the request is returned as null. caseId is read from the record but only returned
             // here; it is never added to the request.
             return (cadId,msgType,caseId,caseCreateResponse);
         }
