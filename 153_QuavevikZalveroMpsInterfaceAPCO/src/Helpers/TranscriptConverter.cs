@@ -180,9 +180,9 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Helpers
                                         // Split(':') keeps only the text before a second colon in
                                         // the value. Because s contains ':', keyValue always has
                                         // at least two parts. A key repeated within one entry, or
-                                        // across two "CAD Information" entries, makes Add throw,
-                                        // and nothing is saved.
-                                        cadInfo.Add(keyValue[0].Trim(), keyValue[1].Trim());
+                                        // across two "CAD Information" entries, keeps the last
+                                        // value seen.
+                                        cadInfo[keyValue[0].Trim()] = keyValue[1].Trim();
                                     }
                                 }
                             }
@@ -200,13 +200,17 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Helpers
                     }
                     else if (transcript.transcriptMessage.Contains("New Card")) // eg. transcriptMessage : "New Card:  All Callers from ... "
                     {
-                        // The length only lands on "from" when the message starts with "New Card".
+                        // The card text runs from just after "New Card" up to the next "from".
                         // For "New Card:  All Callers from X", "from" is at 23, the length is 23 -
                         // 9 = 14, and the substring from 9 trims to "All Callers". A message
-                        // without "from" gives a negative length, which throws and fails the whole
-                        // conversion.
-                        var trimStart = transcript.transcriptMessage.IndexOf("from") - 9;
-                        cardMessage = transcript.transcriptMessage.Substring(transcript.transcriptMessage.IndexOf("New Card") + 9, trimStart);
+                        // without a later "from" takes the rest of the text.
+                        var cardStart = Math.Min(transcript.transcriptMessage.IndexOf("New Card") + 9, transcript.transcriptMessage.Length);
+                        var trimStart = transcript.transcriptMessage.IndexOf("from", cardStart) - cardStart;
+                        if (trimStart < 0)
+                        {
+                            trimStart = transcript.transcriptMessage.Length - cardStart;
+                        }
+                        cardMessage = transcript.transcriptMessage.Substring(cardStart, trimStart);
                         cardMessage = cardMessage.Trim();
                         if (!string.IsNullOrEmpty(cardMessage))
                         {
