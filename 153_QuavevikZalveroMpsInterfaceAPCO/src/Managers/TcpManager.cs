@@ -130,6 +130,17 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
                     // Only a later successful connect (OnClientConnected) enables this timer
                     // again.
                     _heeartBeatIntervalTimer.Enabled = false;
+
+                    if (_tcpClient != null)
+                    {
+                        _tcpClient.Close();
+                    }
+
+                    // The retry timer drives the reconnect.
+                    if (_tcpRetryTimer != null && !_tcpRetryTimer.Enabled)
+                    {
+                        _tcpRetryTimer.Enabled = true;
+                    }
                     
                 }
             }
@@ -472,7 +483,10 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
 
                     if (_tcpRetryTimer != null)
                     {
-                        // Only the reference is dropped here.
+                        // The timer is stopped and disposed before the reference is dropped.
+                        _tcpRetryTimer.Stop();
+                        _tcpRetryTimer.Elapsed -= OnTcpRetryTimerElapsed;
+                        _tcpRetryTimer.Dispose();
                         _tcpRetryTimer = null;
                     }
                 }
