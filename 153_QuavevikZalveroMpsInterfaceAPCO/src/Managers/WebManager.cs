@@ -77,6 +77,10 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
         /// transcript. Its string length is the baseline for change detection.
         /// </summary>
         public Dictionary<String, String> _openCaseList = new Dictionary<String, String>();
+        /// <summary>
+        /// Guards both case maps between the timer thread and event handlers.
+        /// </summary>
+        private readonly object _caseListLock = new object();
 
         public WebManager(EventBoard eventBoard, QuasaLin quasaLin, bool traceOn)
         {
@@ -101,15 +105,27 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
         /// </summary>
         private void OnGetCasePollingTimerElapsed(object sender, ElapsedEventArgs e)
         {
-            if (_openCaseListPoller != null && _openCaseListPoller.Count > 0)
+            // A tick that finds the previous one still running is skipped.
+            if (!System.Threading.Monitor.TryEnter(_caseListLock))
             {
-                // The poller is copied before the loop because GetCaseTranscript removes completed
-                // cases from _openCaseListPoller; removing from a Dictionary while enumerating it
-                // directly throws InvalidOperationException.
-                foreach (KeyValuePair<string, string> pair in _openCaseListPoller.ToList())
+                return;
+            }
+            try
+            {
+                if (_openCaseListPoller != null && _openCaseListPoller.Count > 0)
                 {
-                    GetCaseTranscript(pair.Key);
+                    // The poller is copied before the loop because GetCaseTranscript removes completed
+                    // cases from _openCaseListPoller; removing from a Dictionary while enumerating it
+                    // directly throws InvalidOperationException.
+                    foreach (KeyValuePair<string, string> pair in _openCaseListPoller.ToList())
+                    {
+                        GetCaseTranscript(pair.Key);
+                    }
                 }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(_caseListLock);
             }
         }
 
@@ -367,6 +383,8 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
                                     // transcript poll adds it through the final else branch, with
                                     // the transcript as the stored baseline. A null caseId makes
                                     // ContainsKey throw, and the catch below logs it.
+                                    lock (_caseListLock)
+                                    {
                                     if (_openCaseList != null && !_openCaseList.ContainsKey(caseCreateResponse.caseId) && !retVal.Contains("href"))
                                     {
                                         if (_traceOn)
@@ -386,6 +404,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
                                         // The poller maps caseId to cadId. Only keys present here
                                         // are fetched by the timer.
                                         _openCaseListPoller.Add(caseCreateResponse.caseId, cadId);
+                                    }
                                     }
                                     if (_traceOn)
                                     {
