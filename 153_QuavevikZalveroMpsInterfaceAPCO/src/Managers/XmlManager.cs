@@ -170,11 +170,12 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
                 {
                     using (FileHelper fileHelper = new FileHelper())
                     {
-                        // The file is read only to check that it is not empty. Load below reads it
-                        // again from the path. Because that happens on every call, edits to the
-                        // stylesheet take effect without a restart.
-                        _xsltFile = fileHelper.ReadFile(_xsltFilePath);
-                        if (!string.IsNullOrEmpty(_xsltFile))
+                        // The file is read to check that it is not empty and to see whether it
+                        // changed. Load below reads it again from the path only when the contents
+                        // differ from the last load, so edits to the stylesheet take effect without
+                        // a restart.
+                        string xsltFile = fileHelper.ReadFile(_xsltFilePath);
+                        if (!string.IsNullOrEmpty(xsltFile))
                         {
                             XsltArgumentList xsltArgumentList = new XsltArgumentList();
                             using (StringReader xmlToReader =
@@ -189,9 +190,14 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Managers
                                     using (MemoryStream memoryStream =
                                         new MemoryStream())
                                     {
-                                        _xsltCompiledTransform.Load(
-                                            _xsltFilePath, _xsltSettings,
-                                            new XmlUrlResolver());
+                                        if (xsltFile != _xsltFile)
+                                        {
+                                            _xsltFile = string.Empty;
+                                            _xsltCompiledTransform.Load(
+                                                _xsltFilePath, _xsltSettings,
+                                                new XmlUrlResolver());
+                                            _xsltFile = xsltFile;
+                                        }
                                         xsltArgumentList.AddParam(
                                             "ApcoUpdate", "", isUpdate);
                                         xsltArgumentList.AddParam(
