@@ -1283,6 +1283,7 @@ namespace JalraNia.ZALVEROConvertToXML
                                                 xmlNode = null;
                                             }
 
+                                            flag = false;
                                             // Unknown record names match no rule and are skipped
                                             // without output.
                                             xmlNode = XMLParseRules.DocumentElement.SelectSingleNode(text);
