@@ -799,6 +799,9 @@ namespace JalraNia
             m_zalveroSettings.EndTime = usrConfiguration1.EndTime;
             m_zalveroSettings.PollingInterval = usrConfiguration1.PollingInterval;
             m_zalveroSettings.DeleteFiles = usrConfiguration1.DeleteFilesOnOff;
+            My.MySettings.Default.ExportPath = usrConfiguration1.ExportPath;
+            My.MySettings.Default.ZALVEROGenericSource = usrConfiguration1.ZALVEROGenericSourcePath;
+            My.MySettings.Default.DestinationPath = usrConfiguration1.DestinationPath;
             m_zalveroSettings.SubmissionByTimePeriod = usrConfiguration1.SubmissionByTimePeriod;
             m_zalveroSettings.DurationDays = usrConfiguration1.DurationDays;
             m_zalveroSettings.SubmissionByApproval = usrConfiguration1.SubmissionByApproval;
