@@ -217,8 +217,8 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                 if (_RequiredRetentionHours > 0)
                 {
 
-                    // The citation is held back while its ready date and time is still in the
-                    // future.
+                    // The citation is held back while its ready date and time plus the
+                    // retention hours is still in the future.
                     if (!SubmissionRetentionHoursHavePassed(submission.ReadyDate, submission.ReadyTime))
                     {
                         WriteDebugFilesToDisk(PluginId, submission.Casenumber, MethodBase.GetCurrentMethod().Name, "reset to Pending "
@@ -454,7 +454,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
         {
             bool pass = false;
 
-            if (DateTimeHelper.ConvertZalveroDate(ReadyDate, ReadyTime) <= DateTime.Now)
+            if (IncrementBy(DateTimeHelper.ConvertZalveroDate(ReadyDate, ReadyTime), 0, _RequiredRetentionHours, 0) <= DateTime.Now)
                 pass = true;
             else
                 pass = false;
@@ -1102,6 +1102,7 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
                                                                         caseNumber, "1");
                         WriteDebugFilesToDisk(PluginId, caseNumber, MethodBase.GetCurrentMethod().Name,
                                       _errorMessage, NotificationEventType.Error);
+                        throw;
                     }
                     catch (Exception ex)
                     {
@@ -1116,14 +1117,13 @@ namespace QuaveVik.Zalvero.Export.PeldevexCitation.Plugin
 
                         WriteDebugFilesToDisk(PluginId, caseNumber, MethodBase.GetCurrentMethod().Name,
                                       _errorMessage, NotificationEventType.Error);
-
+                        throw;
                     }
                 }
                 finally
                 {
-                    // The out parameters are assigned in finally, so callers get whatever
-                    // transformation result and errors existed when a step failed, even if the
-                    // inner catch swallowed the exception.
+                    // The out parameters are assigned in finally, so they are set on every
+                    // path, including when a step fails and the exception is rethrown.
                     resultData = transformationResult;
                     errorList = errors;
                 }
