@@ -253,10 +253,11 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin.Classes
         {
             get
             {
-                // The stored priority must be numeric: int.Parse throws FormatException on a blank
-                // or non-numeric field. Values above 3 are capped, so "7" reads as "3" while "2"
+                // A blank or non-numeric priority is returned as it stands. Values above 3 are
+                // capped, so "7" reads as "3" while "2"
                 // passes through unchanged.
-                if (int.Parse(_callPriority) > 3)
+                int priority;
+                if (int.TryParse(_callPriority, out priority) && priority > 3)
                 {
                     return "3";
                 }
