@@ -60,6 +60,7 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
         private CallvehDALC _callVehDAL;
         private PoudispDALC _pouDispDAL;
         private object _objLock = new object();
+        private FileSystemWatcher _watcher;
 
         /// <summary>
         /// These unit status codes are compared against the translated status in ProcessUnitStatus,
@@ -271,6 +272,7 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin
                 // through _objLock.
                 watch.Created += OnFileCreated;
                 watch.EnableRaisingEvents = true;
+                _watcher = watch;
 
                 // Process the existing files
                 this.ProcessExistingFiles(_importFolder);
