@@ -148,10 +148,11 @@ namespace QuaveVik.Zalvero.Rms.Incident
                     {
                         //If incident is set to exclude officer information from datashares should
                         //we be including officer information.
+                        _excludeOfficerInformation = false;
                         if (_ignoreExclusions == false && incident.ExcludeOfficerInfoDataShare == "Y")
                         {
                             // This must be set before GetCaseOfficers and GetOffenses run below,
-                            // because both read it. With exclusions ignored it is never set here.
+                            // because both read it. With exclusions ignored it stays false here.
                             _excludeOfficerInformation = true;
                         }
                         
