@@ -32,13 +32,15 @@ namespace Melvato.Lib.Helpers
             var presignedUrl = await uploadUriAsync(resourceIdentifier);
             if (presignedUrl == null)
                 throw new NullReferenceException($"{nameof(presignedUrl)} returned a null upload Uri");
-            var uploadResponse = await UploadObject(presignedUrl, stream, httpVerb, contentType, headers);
-            // UploadObject returns error responses instead of throwing, so the status is checked
-            // here.
-            if ((int)uploadResponse.StatusCode < 200 || (int)uploadResponse.StatusCode >= 300)
+            using (var uploadResponse = await UploadObject(presignedUrl, stream, httpVerb, contentType, headers))
             {
-                var webExcEx = new WebException(uploadResponse.StatusDescription);
-                throw new Exception(await new StreamReader(uploadResponse.GetResponseStream()).ReadToEndAsync(), webExcEx);
+                // UploadObject returns error responses instead of throwing, so the status is checked
+                // here.
+                if ((int)uploadResponse.StatusCode < 200 || (int)uploadResponse.StatusCode >= 300)
+                {
+                    var webExcEx = new WebException(uploadResponse.StatusDescription);
+                    throw new Exception(await new StreamReader(uploadResponse.GetResponseStream()).ReadToEndAsync(), webExcEx);
+                }
             }
         }
 
@@ -81,11 +83,11 @@ namespace Melvato.Lib.Helpers
                 {
                     do
                     {
-                        // A read shorter than the buffer is taken as end of stream and ends both
+                        // A read of zero bytes is taken as end of stream and ends both
                         // this part and the upload. With the default 1024-byte buffer, a 5 MiB
                         // part takes 5120 reads.
-                        var bytesToWrite = stream.Read(buffer, 0, buffer.Length);
-                        isDone = bytesToWrite < buffer.Length;
+                        var bytesToWrite = stream.Read(buffer, 0, Math.Min(buffer.Length, multiPartRequestSize - totalBytesWritten));
+                        isDone = bytesToWrite == 0;
                         await dataStream.WriteAsync(buffer, 0, bytesToWrite);
                         totalBytesWritten += bytesToWrite;
                     } while (totalBytesWritten < multiPartRequestSize && !isDone);
@@ -117,7 +119,7 @@ namespace Melvato.Lib.Helpers
                 ++partNumber;
             }
 
-            // Runs only after the short read that ended the last part.
+            // Runs only after the empty read that ended the last part.
             await completeMultipartUploadAsync(resourceIdentifier, multipartUploadId, partNumberETags);
         }
 
