@@ -22,8 +22,8 @@ namespace Melvato.Lib.Patching.Patchers
             var jOriginal = JsonUtils.Clone(original);
             documentPatch.Patch.ApplyTo(jOriginal);
             return Task.FromResult(
-                original is JObject originalObject
-                    ? originalObject.ToObject<T>()
+                jOriginal is JObject patchedObject
+                    ? patchedObject.ToObject<T>()
                     : jOriginal);
         }
 
@@ -238,7 +238,7 @@ namespace Melvato.Lib.Patching.Patchers
                 for (var j = i + 1; j < optimizedMoves.Length; j++)
                 {
                     var affected = optimizedMoves[j];
-                    if (pair.x.Position >= affected.x.Position) continue;
+                    if (pair.x.Position >= affected.x.Position || affected.x.Position > pair.i) continue;
                     affected.x.Position--;
                 }
             }
