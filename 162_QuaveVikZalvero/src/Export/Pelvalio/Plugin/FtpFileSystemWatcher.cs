@@ -120,10 +120,11 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                 {
                     // AutoReset is off and the timer is re-enabled in finally. Polls therefore
                     // never overlap, and each interval counts from the end of the previous poll.
-                    _ftpPoller = new Timer(_pollingInterval * 1000);
-                    _ftpPoller.AutoReset = false;
-                    _ftpPoller.Enabled = false;
-                    _ftpPoller.Elapsed += (sender, e) =>
+                    Timer poller = new Timer(_pollingInterval * 1000);
+                    _eventsPoller = poller;
+                    poller.AutoReset = false;
+                    poller.Enabled = false;
+                    poller.Elapsed += (sender, e) =>
                     {
                         List<string> fileNames = null;
                         try
@@ -134,9 +135,8 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                                 if (!string.IsNullOrEmpty(fileName))
                                 {
                                     // The baseline starts as an empty list, so the first poll
-                                    // reports every matching file. After a failed poll the
-                                    // baseline becomes null; the next poll then reports nothing
-                                    // and only records a new baseline.
+                                    // reports every matching file. A failed poll keeps the
+                                    // previous baseline.
                                     if (priorRemoteFileList != null && !priorRemoteFileList.Contains(fileName))
                                     {
                                         // Keeps only the last segment in case listing lines
@@ -159,11 +159,22 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                         {
                             // Restarts even after an error, so an unreachable server is retried
                             // every interval.
-                            _ftpPoller.Enabled = true;
-                            priorRemoteFileList = fileNames;
+                            if (poller == _eventsPoller)
+                            {
+                                poller.Enabled = true;
+                            }
+                            if (fileNames != null)
+                            {
+                                priorRemoteFileList = fileNames;
+                            }
                         }
                     };
-                    _ftpPoller.Start();
+                    poller.Start();
+                }
+                else if (_eventsPoller != null)
+                {
+                    _eventsPoller.Dispose();
+                    _eventsPoller = null;
                 }
             }
         }
@@ -343,6 +354,11 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
                         _ftpPoller.Dispose();
                         _ftpPoller = null;
                     }
+                    if (_eventsPoller != null)
+                    {
+                        _eventsPoller.Dispose();
+                        _eventsPoller = null;
+                    }
                 }
                 _disposed = true;
             }
@@ -352,6 +368,7 @@ namespace QuaveVik.Zalvero.Export.Pelvalio.Plugin
         #region Private & Protected Members
 
         private Timer _ftpPoller;
+        private Timer _eventsPoller;
 
         // Properites
         private string _remotePath = string.Empty;
