@@ -156,7 +156,7 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                         sourceFile = fileHelper.GetRandomTempFile();
                     }
                     // GetFtpFile and PutFtpFile swallow WebException and return false, so a failed
-                    // transfer ends here with no exception.
+                    // upload ends here with no exception; a failed download raises a WebException.
                     if (GetFtpFile(destFILTERFolder, Path.GetFileName(sourceFileName), sourceFolder, sourceFile))
                     {
                         if (PutFtpFile(destFolder, destFilter, sourceFolder, sourceFile))
@@ -165,6 +165,10 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                             // it stays in the temp folder.
                             File.Delete(sourceFile);
                         }
+                    }
+                    else
+                    {
+                        throw new WebException("The source file could not be downloaded.");
                     }
                 }
             }
@@ -200,8 +204,19 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                     {
                         DeleteFolder(destinationPath, true, true);
                     }
-                    Directory.Move(sourcePath, destinationPath);
-                    return true;
+                    Directory.CreateDirectory(destinationPath);
+                    foreach (string file in Directory.GetFiles(sourcePath))
+                    {
+                        File.Copy(file, Path.Combine(destinationPath, Path.GetFileName(file)), overwriteFiles);
+                    }
+                    foreach (string folder in Directory.GetDirectories(sourcePath))
+                    {
+                        if (!CopyFolder(folder, Path.Combine(destinationPath, Path.GetFileName(folder)), overwriteFiles, ignoreErrors))
+                        {
+                            isFolderCreated = true;
+                        }
+                    }
+                    return !isFolderCreated;
                 }
 
                 // In FTP mode this is null when the listing fails, and the loop then throws inside
@@ -217,7 +232,7 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                             // A true value records a failed step; the method returns its negation.
                             isFolderCreated = true;
                         }
-                        else if (!CreateFolder(sourcePath + fileName))
+                        else if (!CreateFolder(destinationPath + fileName))
                         {
                             isFolderCreated = true;
                         }
@@ -510,7 +525,7 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
             //  note: filter works a bit differently between file system (*.* == wildcard match; and FTP (*.* == regex::*.* or equivalent)
             //
             List<string> fileNames = new List<string>();
-            Regex regex = new Regex(_filterRegexPattern);
+            Regex regex = new Regex(string.IsNullOrEmpty(filter) ? "^.*$" : "^" + filter.Replace(@"\", @"\\").Replace(".", @"\.").Replace("*", @".*").Replace("?", ".") + "$");
             if (!_viaFtp)
             {
                 // The path is split into folder and wildcard. "C:\out\*.txt" gives folder "C:\out"
@@ -655,12 +670,9 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                 FtpWebRequest request = InitializeFtpRequest(Path.Combine(remotePath, remoteFilename));
                 request.Method = WebRequestMethods.Ftp.UploadFile;
 
-                StreamReader reader = new StreamReader(Path.Combine(localPath, localFilename));
-                byte[] buffer = System.Text.Encoding.UTF8.GetBytes(reader.ReadToEnd());
+                byte[] buffer = File.ReadAllBytes(Path.Combine(localPath, localFilename));
 
-                reader.Close();
-
-                // ContentLength is the UTF-8 byte count, not the character count.
+                // ContentLength is the file's byte count.
                 request.ContentLength = buffer.Length;
                 Stream stream = request.GetRequestStream();
                 stream.Write(buffer, 0, buffer.Length);
@@ -668,9 +680,8 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
 
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
 
-                // Success is judged by the server's reply text containing "TRANSFER OK" in any
-                // case. A success reply worded otherwise returns false.
-                recordWritten = response.StatusDescription.ToUpper().Contains("TRANSFER OK");
+                // Success is judged by the server's transfer-complete or file-action-ok reply code.
+                recordWritten = response.StatusCode == FtpStatusCode.ClosingData || response.StatusCode == FtpStatusCode.FileActionOK;
 
                 response.Close();
             }
@@ -700,10 +711,8 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
             if (!_viaFtp)
             {
                 byte[] data = File.ReadAllBytes(path);
-                // Local files are decoded as ASCII, so bytes above 127 become '?'. The FTP branch
-                // decodes with StreamReader's default, so the two modes can differ for non-ASCII
-                // text.
-                buffer = System.Text.Encoding.ASCII.GetString(data);
+                // Local files are decoded with StreamReader's default, as in the FTP branch.
+                buffer = new StreamReader(new MemoryStream(data)).ReadToEnd();
                 return buffer;
             }
             else
@@ -774,14 +783,16 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                     fileHelper.OverwriteFile(tempFilename, text);
                 }
 
-                // The temp file is deleted only on a successful upload. The returned count is the
-                // same whether or not the upload succeeded.
+                // The temp file is deleted only on a successful upload. A failed upload returns -1.
                 if (PutFtpFile(folder, filename, System.IO.Path.GetTempPath(), tempFilename))
                 {
                     File.Delete(tempFilename);
+                    bytesWritten = text.Length;
                 }
-
-                bytesWritten = text.Length;
+                else
+                {
+                    bytesWritten = -1;
+                }
             }
             return bytesWritten;
         }
