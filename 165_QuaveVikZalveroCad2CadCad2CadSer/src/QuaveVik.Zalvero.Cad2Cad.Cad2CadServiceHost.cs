@@ -165,7 +165,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Cad2CadServiceHost
 		        case "SubmitHeartbeat": if (_service != null) HeartbeatPacket = _service.HeartbeatPacket; break;
 		        case "ReceivedPacket": if (_service != null) ReceivedPacket = _service.ReceivedPacket; break;
 		        case "Error": if (_service != null) Error = _service.Error; break;
-		        case "InfoForTrace": if (_service != null) Error = _service.InfoForTrace; break;
+		        case "InfoForTrace": if (_service != null) InfoForTrace = _service.InfoForTrace; break;
 			
 		        default:
 			        break;
@@ -303,6 +303,10 @@ namespace QuaveVik.Zalvero.Cad2Cad.Cad2CadServiceHost
             {
                 if (disposing)
                 {
+                    if (State == System.ServiceModel.CommunicationState.Faulted)
+                        Abort();
+                    else
+                        Close();
                     if (_service != null)
                     {
                         _service.Dispose();
