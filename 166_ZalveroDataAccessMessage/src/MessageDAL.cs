@@ -662,8 +662,10 @@ namespace Zalvero.DataAccess.Message
                     MsgAuto thisMsgAuto = new MsgAuto();
                     try
                     {
-                        MsgAutCRDALC msgAutCRDALC = new MsgAutCRDALC(_quasaLin.DataFilePath("MSGAUTCR"), _quasaLin.LoggedInID, true);
-                        thisMsgAutCRList = msgAutCRDALC.GetList(paramMsgAutCR, -1);
+                        using (MsgAutCRDALC msgAutCRDALC = new MsgAutCRDALC(_quasaLin.DataFilePath("MSGAUTCR"), _quasaLin.LoggedInID, true))
+                        {
+                            thisMsgAutCRList = msgAutCRDALC.GetList(paramMsgAutCR, -1);
+                        }
                         // Every MSGAUTCR record is loaded once here and reused by all four tiers.
                         if (thisMsgAutCRList.Count < 1) return null;
                     }
@@ -963,6 +965,8 @@ namespace Zalvero.DataAccess.Message
                 throw new Exception("Error opening MsgAutFD DALC in GetSituationMerged", e);
             }
 
+            try
+            {
             //first find all active and mergable situations
             paramMsgAuto.tClearRec();
             foreach (MsgAuto thisMsgAuto in msgAutoDALC.GetList(paramMsgAuto, -1))
@@ -1105,6 +1109,15 @@ namespace Zalvero.DataAccess.Message
                         }
                     }
                 }
+            }
+            }
+            finally
+            {
+                if (msgAutoDALC != null) msgAutoDALC.Dispose();
+                if (msgAutCRDALC != null) msgAutCRDALC.Dispose();
+                if (msgAutSRDALC != null) msgAutSRDALC.Dispose();
+                if (msgAutSTDALC != null) msgAutSTDALC.Dispose();
+                if (msgAutFDDALC != null) msgAutFDDALC.Dispose();
             }
 
             
