@@ -253,7 +253,10 @@ namespace QuaveVik.Zalvero.Rms.Crash.Exporter
                     {
                         logMessage = "Delivery failed. Errors: " + resultInformation;
                     }
-                    throw (new Exception(logMessage));
+                    if (!isSuccessful)
+                    {
+                        throw (new Exception(logMessage));
+                    }
                 }
             }
             else
