@@ -220,7 +220,8 @@ namespace QuaveVik.Zalvero.CadEx.MelmedorServiceHost
         }
 
         /// <summary>
-        /// Only the service instance is released here. _disposed makes repeated calls do nothing.
+        /// The host is closed (or aborted) and the service instance is released here. _disposed
+        /// makes repeated calls do nothing.
         /// </summary>
         protected virtual void Dispose( bool disposing )
         {
@@ -228,6 +229,21 @@ namespace QuaveVik.Zalvero.CadEx.MelmedorServiceHost
             {
                 if (disposing)
                 {
+                    try
+                    {
+                        if (State == System.ServiceModel.CommunicationState.Faulted)
+                            Abort();
+                        else
+                            Close();
+                    }
+                    catch (CommunicationException)
+                    {
+                        Abort();
+                    }
+                    catch (TimeoutException)
+                    {
+                        Abort();
+                    }
                     if (_service != null)
                     {
                         _service.Dispose();
