@@ -872,6 +872,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
                     if (crashObj != null) //so let's unlock it
                     {
                         crashObj.UnlockSingleRecord();
+                        crashObj.Dispose();
                     }
                     crashObj = null;
                     crash = null;
