@@ -54,6 +54,7 @@ namespace QuaveVik.Zalvero.MobileDevice.WebPortal
                     swsocket.ReceiveTimeout = 60000;
                     // Set the timer to timeout after 60 seconds if the switch never responds
                     System.Timers.Timer timeoutTimer = new System.Timers.Timer(60000);
+                    timeoutTimer.AutoReset = false;
                     timeoutTimer.Elapsed += new ElapsedEventHandler(timeoutTimer_Elapsed);
                     timeoutTimer.Start();
                     // Establish connection
@@ -73,6 +74,11 @@ namespace QuaveVik.Zalvero.MobileDevice.WebPortal
                     {
                         // still waiting ... wait for more data
                         int received = swsocket.Receive(receiveBuffer);
+                        if (received == 0)
+                        {
+                            timeoutTimer.Dispose();
+                            throw new IOException("The switch server closed the connection before a complete response was received.");
+                        }
                         messageFromVehicle += System.Text.Encoding.ASCII.GetString(receiveBuffer, 0, received);
 
                         if (messageFromVehicle.Length > 0)
@@ -96,6 +102,7 @@ namespace QuaveVik.Zalvero.MobileDevice.WebPortal
                     }
 
                     // Cleanup connection
+                    timeoutTimer.Dispose();
                     swsocket.Shutdown(SocketShutdown.Both);
                     swsocket.Close();
                 }
