@@ -47,6 +47,8 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPClient
         private LingerOption _lingerOption;
         private IPEndPoint _remoteEndPoint = null;
         private DataFormatType _dataFormatType;
+        // Keeps a trailing odd byte between reads in BYTE mode, so a character split across reads is decoded whole.
+        private Decoder _byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
 
         #region Send Queue
         private LockingQueue<string> _sendQueue = new LockingQueue<string>(100);
@@ -354,6 +356,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPClient
                 // Create the state object.
                 TcpPacket currentPacket = new TcpPacket();
                 currentPacket._workSocket = client;
+                _byteDecoder.Reset();
                 // The packet's _buffer must hold at least 2048 bytes, because each read may fill
                 // up to that many.
                 client.BeginReceive(currentPacket._buffer, 0, 2048, SocketFlags.None, new AsyncCallback(ReceiveCallback), currentPacket);
@@ -408,8 +411,9 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPClient
                            
                             // This is UTF-16 little-endian with no byte order mark, so every
                             // character takes two bytes.
-                            Encoding byteEncoding = new UnicodeEncoding(false, false);
-                            currentPacket._sb.Append(byteEncoding.GetString(currentPacket._buffer, 0, bytesRead));
+                            char[] byteChars = new char[_byteDecoder.GetCharCount(currentPacket._buffer, 0, bytesRead)];
+                            int charCount = _byteDecoder.GetChars(currentPacket._buffer, 0, bytesRead, byteChars, 0);
+                            currentPacket._sb.Append(byteChars, 0, charCount);
                             
               
                             break;
