@@ -163,12 +163,14 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
 					officer.AutoTrimFields = true;
 					// int.Parse throws if OfficerType is not numeric. Officers whose lookup
 					// returns an empty OfficerId are left out.
-					using (QuaveVik.Zalvero.DataObjects.Officer crashOfficer = commonExtractor.GetOfficer(officer.OfficerID, (QuaveVik.Zalvero.Common.Enumerations.OfficerType)int.Parse(officer.OfficerType), officer.OfficerTypeRankingNumber))
+					QuaveVik.Zalvero.DataObjects.Officer crashOfficer = commonExtractor.GetOfficer(officer.OfficerID, (QuaveVik.Zalvero.Common.Enumerations.OfficerType)int.Parse(officer.OfficerType), officer.OfficerTypeRankingNumber);
+					if (!string.IsNullOrEmpty(crashOfficer.OfficerId))
 					{
-						if (!string.IsNullOrEmpty(crashOfficer.OfficerId))
-						{
-							officers.Add(crashOfficer);
-						}
+						officers.Add(crashOfficer);
+					}
+					else
+					{
+						crashOfficer.Dispose();
 					}
 				}
 			}
