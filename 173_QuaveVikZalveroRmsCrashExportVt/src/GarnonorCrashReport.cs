@@ -324,7 +324,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt {
             private static System.Collections.Generic.Dictionary<string, string> map = new System.Collections.Generic.Dictionary<string, string>();
             private static System.Collections.Generic.Dictionary<string, string> remap = new System.Collections.Generic.Dictionary<string, string>();
 
-            public REFPLATETYPEtext() {
+            static REFPLATETYPEtext() {
                 Add("A", "Autos");
                 Add("B", "Trucks");
                 Add("C", "Trailers");
@@ -390,7 +390,9 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt {
 
             public void Add(string code, string text) {
                 map.Add(code, text);
-                remap.Add(text, code);
+                if (!remap.ContainsKey(text)) {
+                    remap.Add(text, code);
+                }
             }
         }
 
