@@ -203,9 +203,10 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
         this.LoadRecords("ACLINK", this.AddNewAcLink);
         this.LoadRecords("OTHER", this.AddNewOther);
       }
-      catch
+      catch (Exception e)
       {
-        // The exception is dropped here. Callers learn of the failure only from the false result.
+        // The reason is kept in ErrorListing. Callers learn of the failure from the false result.
+        _errorListing += e.Message + (e.InnerException != null ? ": " + e.InnerException.Message : "");
         hasError = true;
       }
 
