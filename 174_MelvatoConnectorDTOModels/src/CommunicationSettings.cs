@@ -3,8 +3,8 @@ using System.ComponentModel.DataAnnotations;
 namespace Melvato.Connector.DTO.Models
 {
     /// <summary>
-    /// The Range attributes below are evaluated on their own and do not read
-    /// DisableDefaultTimeoutCheck. A timeout of 30_000 fails validation whatever that flag holds.
+    /// The timeout check below reads DisableDefaultTimeoutCheck and skips its minimum when that
+    /// flag is true. A timeout of 30_000 fails validation only while that flag is false.
     /// Both defaults (45_000 ms, 3 delays) lie inside their ranges.
     /// </summary>
     public class CommunicationSettings
@@ -43,7 +43,7 @@ namespace Melvato.Connector.DTO.Models
         /// If DisableDefaultTimeoutCheck is true, it will override MINIMUM_MELVATO_TIMEOUT_IN_MILLISECONDS as the minimum value possible
         /// </summary>
         [Required]
-        [Range(MINIMUM_MELVATO_TIMEOUT_IN_MILLISECONDS, int.MaxValue)]
+        [MinimumTimeoutUnlessDisabled]
         public int MelvatoResponseTimeoutInMilliSeconds { get; set; } = MINIMUM_MELVATO_TIMEOUT_IN_MILLISECONDS;
 
         /// <summary>
@@ -57,6 +57,19 @@ namespace Melvato.Connector.DTO.Models
         /// Defaults to true and has no validation attribute.
         /// </summary>
         public bool AllowMelvatoToRequestMoreTime { get; set; } = true;
+
+        private sealed class MinimumTimeoutUnlessDisabledAttribute : ValidationAttribute
+        {
+            protected override ValidationResult IsValid(object value, ValidationContext validationContext)
+            {
+                var range = new RangeAttribute(MINIMUM_MELVATO_TIMEOUT_IN_MILLISECONDS, int.MaxValue);
+                if (validationContext == null)
+                    return range.IsValid(value) ? ValidationResult.Success : new ValidationResult(range.FormatErrorMessage(nameof(MelvatoResponseTimeoutInMilliSeconds)));
+                if (validationContext.ObjectInstance is CommunicationSettings settings && settings.DisableDefaultTimeoutCheck)
+                    return ValidationResult.Success;
+                return range.GetValidationResult(value, validationContext);
+            }
+        }
 
     }
 }
