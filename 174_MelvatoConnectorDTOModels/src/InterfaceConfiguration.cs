@@ -153,6 +153,7 @@ namespace Melvato.Connector.DTO.Models
             PushIntervalInMilliseconds = config.PushIntervalInMilliseconds,
             SqlLitePath = config.SqlLitePath,
             SupportedInterfaceFeatures = config.SupportedInterfaceFeatures,
+            CustomerDisabledInterfaceFeatures = config.CustomerDisabledInterfaceFeatures,
             Version = config.Version,
             GzipCompressionLevel = config.GzipCompressionLevel,
             ConnectorImplementationVersion = config.ConnectorImplementationVersion,
