@@ -146,6 +146,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                 /*********************************  START PERMIT PROCESSING  *********************************/
                 if (GetCountOfCautions() + GetCountOfComments() == 0)  // no Cautions found
                 {
+                    ClearCautions();
                     rPermit.Jur = siteJur;
                     rPermit.SiteNum = siteNum;
                     // The permit is looked up by jurisdiction and site only; the agency plays no
