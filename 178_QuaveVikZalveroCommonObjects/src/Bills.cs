@@ -371,8 +371,8 @@ namespace QuaveVik.Zalvero.Common.Objects
 			get {return _amountPaid;}
 			set
 			{
-				// Amounts are held as text. With AutoTrimFields on, "    125.00" is stored as
-				// "125.00" because the trim also takes leading spaces. With it off, the text is
+				// Amounts are held as text. With AutoTrimFields on, "    125.00" keeps its
+				// leading spaces because only trailing spaces are trimmed. With it off, the text is
 				// kept and padded.
 				if (value.Length > 10)
 				{
@@ -1107,8 +1107,8 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if (_autoTrimFields == true)
 			{
-				// Trim removes leading as well as trailing white space.
-				return fieldValue.Trim();
+				// Only trailing white space is removed; leading spaces are kept.
+				return fieldValue.TrimEnd();
 			}
 			else
 			{
