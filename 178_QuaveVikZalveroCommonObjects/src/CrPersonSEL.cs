@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if (fieldLength > 0)
 					{
-						resultBuilder = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
+						resultBuilder = _recordToSplit.Substring(_nextStartField - 1, System.Math.Min(fieldLength, _recordToSplit.Length - (_nextStartField - 1)));
 						_nextStartField += fieldLength;
 						// Past the end means no later field has data. A record that ends exactly
 						// at a field boundary also stops here.
@@ -56,9 +56,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			catch
 			{
-				// Substring throws when the record is too short for this field, and that field and
-				// every later one come back empty. Example: a 630-character record loses Filler,
-				// because 445 + 186 = 631.
+				// Substring throws when the record cannot be read, and that field and every later
+				// one come back empty. A record too short for a field returns the characters it
+				// has for that field, e.g. a 630-character record keeps 185 of Filler's 186.
 				_nextStartField = -1;
 				return string.Empty;
 			}
