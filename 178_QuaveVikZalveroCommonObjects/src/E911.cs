@@ -1231,7 +1231,7 @@ private string _filler = string.Empty;
                         // The source is only known as object, so its line is read through
                         // reflection. If it has no public tRecBuffer, GetProperty returns null,
                         // the call throws and the catch below clears this record.
-                        tRecBuffer = (string)GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, null);
+                        tRecBuffer = (string)sourceRecObj.GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, null);
                     }
                     else
                     {
