@@ -2601,11 +2601,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// <returns></returns>
 		private string GetAutoTrimmedField(string fieldValue, short fieldLength)
 		{
-			// Trim removes leading as well as trailing whitespace, so with the flag on a value
-			// loses its leading spaces too. With the flag off, a short value is padded to the
+			// TrimEnd removes only trailing whitespace, so with the flag on a value keeps its
+			// leading spaces. With the flag off, a short value is padded to the
 			// field's width. For example, an empty State becomes two spaces and "AB" for ID
 			// becomes "AB" followed by five spaces.
-			return (_autoTrimFields) ? fieldValue.Trim() : fieldValue.PadRight(fieldLength);
+			return (_autoTrimFields) ? fieldValue.TrimEnd() : fieldValue.PadRight(fieldLength);
 		}
 		
 		/// <summary>
