@@ -67,9 +67,9 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (fieldLength > 0)
                     {
-                        // A field running past the end throws here. The catch returns it as empty
-                        // and stops all later reads.
-                        rStr = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
+                        // A field running past the end returns the characters present, and all
+                        // later reads return empty.
+                        rStr = _recordToSplit.Substring(_nextStartField - 1, Math.Min(fieldLength, _recordToSplit.Length - (_nextStartField - 1)));
                         _nextStartField = (short)(_nextStartField + fieldLength);
                         if (_nextStartField > _recordToSplit.Length)
                         {
