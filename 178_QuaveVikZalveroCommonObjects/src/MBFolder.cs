@@ -55,7 +55,11 @@ namespace QuaveVik.Zalvero.Common.Objects
         // for Get and Set functions
         private byte[] _recordByteArray = null;
 
-        public bool AutoTrimFields { get; set; }
+        public bool AutoTrimFields
+        {
+            get { return _autoTrimFields; }
+            set { _autoTrimFields = value; }
+        }
 
         public int tFieldCount
         {
@@ -596,9 +600,10 @@ namespace QuaveVik.Zalvero.Common.Objects
                     // namespace passes this test, but GetValue then throws and the catch applies.
                     if (sourceRecObj.GetType().Name == this.GetType().Name)
                     {
-                        // The getter returns the source's own array, so both instances now share
-                        // one buffer.
-                        this.RecordByteArray = (byte[])this.GetType().GetProperty("RecordByteArray").GetValue(sourceRecObj, null);
+                        // The getter returns the source's own array, so it is copied before use
+                        // and the two instances keep separate buffers.
+                        byte[] sourceBytes = (byte[])this.GetType().GetProperty("RecordByteArray").GetValue(sourceRecObj, null);
+                        this.RecordByteArray = sourceBytes == null ? null : (byte[])sourceBytes.Clone();
                     }
                     else
                     {
