@@ -64,8 +64,12 @@ namespace QuaveVik.Zalvero.Common.Objects {
     /// should come back stripped of all leading AND trailing spaces. The default is FALSE.
     /// </summary>
     public Boolean AutoTrimFields {
-      get;
-      set;
+      get {
+        return this._autoTrimFields;
+      }
+      set {
+        this._autoTrimFields = value;
+      }
     }
     # endregion autoTrimFields flag...
     # region tField... members
@@ -210,9 +214,9 @@ namespace QuaveVik.Zalvero.Common.Objects {
       try {
         if (sourceRecObj != null) {
           if (sourceRecObj.GetType().Name == this.GetType().Name) {
-            // The source's array instance is assigned, not duplicated, so both objects then hold
-            // the same array. Assigning it also re-decodes every field.
-            this.RecordByteArray = ((Byte[])this.GetType().GetProperty("RecordByteArray").GetValue(sourceRecObj, null));
+            // A copy of the source's array is assigned, so each object holds its own array.
+            // Assigning it also re-decodes every field.
+            this.RecordByteArray = (Byte[])((Byte[])this.GetType().GetProperty("RecordByteArray").GetValue(sourceRecObj, null)).Clone();
           } else {
             this.RecordByteArray = new Byte[0];
           }
