@@ -39,7 +39,11 @@ namespace QuaveVik.Zalvero.Common.Objects
         // for Get and Set functions
         private byte[] _recordByteArray = null;
 
-        public bool AutoTrimFields { get; set; }
+        public bool AutoTrimFields
+        {
+            get { return _autoTrimFields; }
+            set { _autoTrimFields = value; }
+        }
 
         public int tFieldCount
         {
@@ -398,8 +402,8 @@ namespace QuaveVik.Zalvero.Common.Objects
                     // GetValue and falls to the catch.
                     if (sourceRecObj.GetType().Name == this.GetType().Name)
                     {
-                        // Both instances now share the source's array.
-                        this.RecordByteArray = (byte[])this.GetType().GetProperty("RecordByteArray").GetValue(sourceRecObj, null);
+                        // This instance takes its own copy of the source's array.
+                        this.RecordByteArray = (byte[])((byte[])this.GetType().GetProperty("RecordByteArray").GetValue(sourceRecObj, null)).Clone();
                     }
                     else
                     {
