@@ -895,7 +895,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if ( fieldLength > 0 )
 					{
-						ret = this._recordToSplit.Substring( ( this._nextStartField - 1 ), ( int ) ( fieldLength ) );
+						ret = this._recordToSplit.Substring( ( this._nextStartField - 1 ), Math.Min( ( int ) ( fieldLength ), this._recordToSplit.Length - ( this._nextStartField - 1 ) ) );
 						this._nextStartField += fieldLength;
 						if ( this._nextStartField > this._recordToSplit.Length )
 						{
