@@ -796,8 +796,9 @@ namespace QuaveVik.Zalvero.Common.Objects
       }
       catch
       {
+        string remainder = (_recordToSplit != null && _nextStartField > 0 && _nextStartField - 1 <= _recordToSplit.Length) ? _recordToSplit.Substring(_nextStartField - 1) : string.Empty;
         _nextStartField = -1;
-        return string.Empty;
+        return remainder;
       }
       return returnValue;
     }
