@@ -96,11 +96,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// consulted. Field order and tFieldLength therefore decide the layout.
 				for (short i = 0; i <= tFieldCount - 1; i++)
 				{
-					if (tFieldName(i) != "VarPortion")
+					if (tFieldName(i) != "Variable")
 					{
 						tSetFieldValue(i, GetField(tFieldLength(i)));
 					}
-					else if (tFieldName(i) == "VarPortion")
+					else if (tFieldName(i) == "Variable")
 					{
 						tSetFieldValue(i, GetField(-1));			//last record var protion, do not padvalue
 					}
