@@ -112,8 +112,8 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _displayName; }
             set 
             {
-                if (value.Length > 36)  { _displayName = value.Substring(0, 36); }
-                else { _displayName = GetAutoTrimmedField(value, 36); }
+                if (value.Length > 250)  { _displayName = value.Substring(0, 250); }
+                else { _displayName = GetAutoTrimmedField(value, 250); }
             }
         }
 
