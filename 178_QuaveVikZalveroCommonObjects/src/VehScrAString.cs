@@ -106,11 +106,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 
         for (short f = 0; f <= this.tFieldCount - 1; f++)
         {
-          if (this.tFieldName(f) != "VarPortion")
+          if (this.tFieldName(f) != "Variable")
           {
             this.tSetFieldValue(f, this.GetField(this.tFieldLength(f)));
           }
-          else if (this.tFieldName(f) == "VarPortion")
+          else if (this.tFieldName(f) == "Variable")
           {
             this.tSetFieldValue(f, this.GetField(-1));
           }
