@@ -246,6 +246,7 @@ namespace Melvato.Connector
                     catch (Exception e)
                     {
                         Logger.Error(e, "Failure while calling interface delegate's {DelegateMethod} method.", $"Resolve{documentType.ToString().Replace("V1","")}MergeConflictAsync");
+                        failedPatchCreations.Add(original.ExternalId);
                     }
 
                 }
@@ -297,7 +298,7 @@ namespace Melvato.Connector
                     {
                         Logger.Error(pce, "Error generating patch for {DocumentType}:{ExternalId}:{Path}", documentType, source.ExternalId, pce.Path);
                         Logger.Warning("Skipping failed document {DocumentType}:{ExternalId}", documentType, source.ExternalId);
-                        throw;
+                        failedPatchCreations.Add(source.ExternalId);
                     }
 
                 }
@@ -411,28 +412,28 @@ namespace Melvato.Connector
             return connection;
         }
 
-        private Task StoreTransitionType(string externalId, TransitionTypeV1 type)
+        private async Task StoreTransitionType(string externalId, TransitionTypeV1 type)
         {
             using var d = new DataAccess(Logger, Configuration.SqlLitePath);
-            return d.StoreTransitionTypeAsync(externalId, type);
+            await d.StoreTransitionTypeAsync(externalId, type);
         }
 
-        private Task<TransitionTypeV1> GetTransitionType(string externalId)
+        private async Task<TransitionTypeV1> GetTransitionType(string externalId)
         {
             using var d = new DataAccess(Logger, Configuration.SqlLitePath);
-            return d.RetrieveTransitionType(externalId);
+            return await d.RetrieveTransitionType(externalId);
         }
 
-        private Task UpdateTransitionGlobalConfigurationMap(string globalConfigurationExternalId, string externalId)
+        private async Task UpdateTransitionGlobalConfigurationMap(string globalConfigurationExternalId, string externalId)
         {
             using var d = new DataAccess(Logger, Configuration.SqlLitePath);
-            return d.UpdateTransitionGlobalConfigurationMap(globalConfigurationExternalId, externalId);
+            await d.UpdateTransitionGlobalConfigurationMap(globalConfigurationExternalId, externalId);
         }
 
-        private Task ClearTransitionGlobalConfigurationMap(string globalConfigurationExternalId)
+        private async Task ClearTransitionGlobalConfigurationMap(string globalConfigurationExternalId)
         {
             using var d = new DataAccess(Logger, Configuration.SqlLitePath);
-            return d.ClearTransitionGlobalConfigurationMap(globalConfigurationExternalId);
+            await d.ClearTransitionGlobalConfigurationMap(globalConfigurationExternalId);
         }
 
         /// <summary>
@@ -468,14 +469,14 @@ namespace Melvato.Connector
             return context;
         }
 
-        private Task ClearLastRunContext(DocumentTypeV1 type)
+        private async Task ClearLastRunContext(DocumentTypeV1 type)
         {
             using var dataAccess = new DataAccess(Logger, Configuration.SqlLitePath);
             // Storing default clears the saved context, so the next read has no previous run.
-            return dataAccess.SetRunContext<TRunContext>(type.ToString(), default);
+            await dataAccess.SetRunContext<TRunContext>(type.ToString(), default);
         }
 
-        private Task SetLastRunContext(DocumentTypeV1 type, TRunContext runContext)
+        private async Task SetLastRunContext(DocumentTypeV1 type, TRunContext runContext)
         {
             // A null context is replaced with a new one. Offset is always overwritten with the
             // current UTC time, whatever the caller set.
@@ -483,7 +484,7 @@ namespace Melvato.Connector
             runContext.Offset = DateTimeOffset.UtcNow;
             using var dataAccess = new DataAccess(Logger, Configuration.SqlLitePath);
 
-            return dataAccess.SetRunContext(type.ToString(), runContext);
+            await dataAccess.SetRunContext(type.ToString(), runContext);
         }
     }
 }
