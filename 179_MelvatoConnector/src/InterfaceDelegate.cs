@@ -371,7 +371,7 @@ namespace Melvato.Connector
             dispatchDocument.AllowRecordQuery |= otherDocument.AllowRecordQuery;
             dispatchDocument.AllowViewingClosedCalls |= otherDocument.AllowViewingClosedCalls;
 
-            if (dispatchDocument.Authentication != null)
+            if (dispatchDocument.Authentication != null && otherDocument.Authentication != null)
             {
                 // LDAP stays required only when both sides require it.
                 dispatchDocument.Authentication.RequireLdapAuthentication &= otherDocument.Authentication.RequireLdapAuthentication;
@@ -417,7 +417,7 @@ namespace Melvato.Connector
             _mediaRequestCts = new CancellationTokenSource();
             _mediaRequests = new ConcurrentOrderedDictionary<Guid, Tuple<MediaProcessRequestV1, DownloadMediaFileCallback, ConfirmMediaProcessedCallback>>();
             _mediaRetries = new ConcurrentDictionary<Guid, int>();
-            _mediaRequestHandler = new Task(async () =>
+            var mediaRequestHandler = new Task<Task>(async () =>
             {
                 while (!_mediaRequestCts.IsCancellationRequested)
                 {
@@ -439,7 +439,7 @@ namespace Melvato.Connector
                     // Picks the earliest queued request whose document has no media in progress.
                     // Media for one document are processed one at a time and in arrival order,
                     // while requests for other documents can pass them.
-                    var requestCallbacks = _mediaRequests.Values.FirstOrDefault(v => !_documentExternalIdsForMediaInProcess.Contains(v.Item1.ExternalDocumentId));
+                    var requestCallbacks = _mediaRequests.Values.FirstOrDefault(v => { lock (_documentExternalIdsForMediaInProcess) return !_documentExternalIdsForMediaInProcess.Contains(v.Item1.ExternalDocumentId); });
 
                     // If TryRemove fails, the request was taken out after it was chosen. The loop
                     // then waits and picks again, so no request is processed twice.
@@ -458,7 +458,8 @@ namespace Melvato.Connector
                 }
             });
 
-            _mediaRequestHandler.Start();
+            mediaRequestHandler.Start();
+            _mediaRequestHandler = mediaRequestHandler.Unwrap();
         }
 
         /// <summary>
@@ -495,7 +496,8 @@ namespace Melvato.Connector
         /// </summary>
         internal virtual async Task ProcessMediaRequestAsync(MediaProcessRequestV1 mediaRequest, DownloadMediaFileCallback downloadMediaFileCallback, ConfirmMediaProcessedCallback confirmMediaProcessedCallback)
         {
-            _documentExternalIdsForMediaInProcess.Add(mediaRequest.ExternalDocumentId);
+            lock (_documentExternalIdsForMediaInProcess)
+                _documentExternalIdsForMediaInProcess.Add(mediaRequest.ExternalDocumentId);
 
             try
             {
@@ -506,7 +508,8 @@ namespace Melvato.Connector
                 Logger.Error(ex, "Unhandled exception thrown by InternalProcessMediaRequestAsync");
             }
             
-            _documentExternalIdsForMediaInProcess.Remove(mediaRequest.ExternalDocumentId);
+            lock (_documentExternalIdsForMediaInProcess)
+                _documentExternalIdsForMediaInProcess.Remove(mediaRequest.ExternalDocumentId);
             Interlocked.Decrement(ref _mediaRequestProcessorCount);
         }
 
