@@ -140,7 +140,10 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Presenters.Host
                     case "Tracing":
                         // Only the exact string "Y" turns tracing on. Any other value, including
                         // "y" or null, posts false to every subscriber on the board.
-                        _eventBoard.PostEvent(this, new TraceOnEventArgs(_model.Tracing == "Y" ? true : false));
+                        if (_eventBoard != null)
+                        {
+                            _eventBoard.PostEvent(this, new TraceOnEventArgs(_model.Tracing == "Y" ? true : false));
+                        }
                         break;
                     case "InterfaceStatus":
                         _view.InterfaceStatus = _model.InterfaceStatus;
@@ -171,7 +174,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Presenters.Host
         /// </summary>
         public bool Save()
         {
-            if (!_view.IsDirty)
+            if (!_view.IsDirty || _service == null)
             {
                 return false;
             }
