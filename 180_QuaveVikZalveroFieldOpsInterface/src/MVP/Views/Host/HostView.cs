@@ -593,6 +593,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.Host
             // The last logon is reused for 30 minutes. A tab switch 29 minutes after a good logon
             // gets no prompt, but one 31 minutes after prompts again. Before the first logon,
             // _canSave is false, so a prompt is always shown.
+            if (_utils == null)
+            {
+                return false;
+            }
+
             TimeSpan t = DateTime.Now - _lastLogon;
             if ((t.TotalMinutes > 30) || (!_canSave))
             {
