@@ -249,9 +249,10 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             _fieldOpsConfig.AllowAddGasYN = cbAllowAddGas.Checked ? "Y" : "N";
             _fieldOpsConfig.AllowSetOnAirYN = cbAllowSetOnAir.Checked ? "Y" : "N";
             _fieldOpsConfig.AllowSetOutOfVehicleYN = cbAllowSetOutOfVehicle.Checked ? "Y" : "N";
-            // Needs a selected theme; the items are KeyValuePair entries from the bound
-            // dictionary, and the key is what gets stored.
-            _fieldOpsConfig.ConsoleTheme = ((KeyValuePair<string,string>)consoleThemeID.SelectedItem).Key;
+            // With no selected theme the current value is kept; the items are KeyValuePair entries
+            // from the bound dictionary, and the key is what gets stored.
+            if (consoleThemeID.SelectedItem != null)
+                _fieldOpsConfig.ConsoleTheme = ((KeyValuePair<string,string>)consoleThemeID.SelectedItem).Key;
             // An empty box or "0" is saved as 25, the same default SetConfigFields shows for a
             // blank limit.
             if (txtBoxSearchListLimit.Text == string.Empty || txtBoxSearchListLimit.Text == "0")
