@@ -239,7 +239,8 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             _fieldOpsConnectorConfig.URL = txtURI.Text.Trim();
             _fieldOpsConnectorConfig.CertName = txtCertName.Text.Trim();
             _fieldOpsConnectorConfig.CertPassword = txtCertPassphrase.Text.Trim();
-            _fieldOpsConnectorConfig.LogLevel = comboBoxLogLevel.SelectedItem.ToString();
+            object selectedLogLevel = comboBoxLogLevel.SelectedValue ?? comboBoxLogLevel.SelectedItem;
+            _fieldOpsConnectorConfig.LogLevel = selectedLogLevel != null ? selectedLogLevel.ToString() : comboBoxLogLevel.Text.Trim();
         }
 
         private void SetConfigFields()
