@@ -314,7 +314,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                     // always ends.
                     while(oItem != null)
                     {
-                        if(oItem.get_SubItem(4) == oDALCAgency.PorF)
+                        if(oItem.get_SubItem(4) == oDALCAgency.PorF.Trim())
                         {
                             break;
                         } else
