@@ -206,7 +206,10 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 // the catch below runs, and the method returns false.
                 new ConfigurationBuilder()
                 .AddJsonFile("appsettings.json", optional: false, reloadOnChange: false)
-                .AddJsonFile("appsettings.environment.json", optional: false);
+                .AddJsonFile("appsettings.environment.json", optional: false)
+                .Build()
+                .GetSection("InterfaceConfiguration")
+                .Bind(interfaceConfig);
 
                 //Applicable InterfaceFeatureV1 Values (the members of these values stand for them below)
                 //SupportsServiceReady                  2
@@ -248,9 +251,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
 
                 // The connector starts last, after the feature set and logger it is given are
                 // built.
-                _testMelvatoManager.StartTestMelvatoInterface(log, interfaceConfig);
-
-                successful = true;
+                successful = _testMelvatoManager.StartTestMelvatoInterface(log, interfaceConfig);
 
             }
             catch (Exception ex)
@@ -435,6 +436,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
 
         private void btnAuthenticate_Click(object sender, EventArgs e)
         {
+            if (_testMelvatoManager == null)
+            {
+                MessageBox.Show("You must click the start test button first");
+                return;
+            }
             var authenticationResult = _testMelvatoManager.AuthenticateUser(txtLogonID.Text, txtPassword.Text);
 
             // The result's three items fill the MsgType, KeyValue and Message columns in that
@@ -458,6 +464,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 MessageBox.Show("Time must not contain :, just hhmm format");
                 return;
             }
+            if (_testMelvatoManager == null)
+            {
+                MessageBox.Show("You must click the start test button first");
+                return;
+            }
             var users = _testMelvatoManager.GetFieldOpsUserList(txtModifiedDate.Text, txtModifiedTime.Text);
 
             foreach(var user in users)
@@ -472,6 +483,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
         private void btnCallNumber_Click(object sender, EventArgs e)
         {
             // Today's date with time "0000" asks for everything since the start of the day.
+            if (_testMelvatoManager == null)
+            {
+                MessageBox.Show("You must click the start test button first");
+                return;
+            }
             var calls = _testMelvatoManager.GetFieldOpsCallList(QuaveVik.Zalvero.Common.DateTimeHelper.GetCurrentDateZalveroFormat(), "0000");
 
             foreach (var obj in calls)
@@ -504,7 +520,12 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
 
         private void btnStartTest_Click(object sender, EventArgs e)
         {
-            SetupTestMelvatoConnector();
+            if (!SetupTestMelvatoConnector())
+            {
+                StopTestMelvatoConnection();
+                MessageBox.Show("Test Melvato Interface could not be started");
+                return;
+            }
 
             MessageBox.Show("Test Melvato Interface Now Ready");
         }
@@ -517,7 +538,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
         private void StopTestMelvatoConnection()
         {
             // The reference is dropped after stopping. The next Start always builds a new manager.
-            _testMelvatoManager.StopMelvatoInterface();
+            _testMelvatoManager?.StopMelvatoInterface();
             _testMelvatoManager = null;
         }
     }
