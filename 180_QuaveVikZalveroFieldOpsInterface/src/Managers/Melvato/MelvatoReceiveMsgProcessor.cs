@@ -724,9 +724,9 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
 
             if (!string.IsNullOrEmpty(enteredPassword))
             {
-                if (Advanced(logonID))
+                if (Advanced(m_officerId))
                 {
-                    if (PasswordChanged(logonID, logon.tRecBuffer, enteredPassword))
+                    if (PasswordChanged(m_officerId, logon.tRecBuffer, enteredPassword))
                     {
                         bRetVal = false;
                     }
@@ -780,6 +780,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                             {
                                 tempString = GetHashedValue(logon.LogOnID, password.ToUpper());
                                 tempLogonString = logon.Password + logon.LogonUID;
+                                bRetVal = false;
 
                                 if (!utilities.CompareString(tempString, tempLogonString))
                                 {
