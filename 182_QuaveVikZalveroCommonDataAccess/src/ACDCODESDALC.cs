@@ -277,10 +277,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // In the all-records walk, each record is added without any comparison.
                         case -1:
-                            using (ACDCODES result = GetRecordData())
-                            {
-                                returnList.Add(result);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0:
                             {
@@ -322,10 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (ACDCODES result = GetRecordData())
-                                    {
-                                        returnList.Add(result);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -350,10 +344,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (ACDCODES result = GetRecordData())
-                                    {
-                                        returnList.Add(result);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -369,10 +360,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // The first different record stops the scan.
                                 if (tempElement.ACDcode.Trim().ToUpper() == commonObject.ACDcode.Trim().ToUpper())
                                 {
-                                    using (ACDCODES result = GetRecordData())
-                                    {
-                                        returnList.Add(result);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -518,11 +506,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>ACDCODES element initialized with record data.</returns>
         private ACDCODES GetRecordData()
         {
-            using (ACDCODES record = new ACDCODES())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            ACDCODES record = new ACDCODES();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>
