@@ -166,18 +166,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         switch (keyNumber)
                         {
                             case (-1):
-                                using (ACtrl currentRecord = GetRecordData())
-                                {
-                                    result.Add(currentRecord);
-                                }
+                                result.Add(GetRecordData());
                                 break;
                             case (0):
                                 if (matchObject.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper())
                                 {
-                                    using (ACtrl currentRecord = GetRecordData())
-                                    {
-                                        result.Add(currentRecord);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -187,10 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case (1):
                                 if (matchObject.AccidentDate.Trim().ToUpper() == commonObject.AccidentDate.Trim().ToUpper())
                                 {
-                                    using (ACtrl currentRecord = GetRecordData())
-                                    {
-                                        result.Add(currentRecord);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -218,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (ACtrl currentRecord = GetRecordData())
-                                        {
-                                            result.Add(currentRecord);
-                                        }
+                                        result.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -232,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case (3):
                                 if (matchObject.AccModifiedDate.Trim().ToUpper() == commonObject.AccModifiedDate.Trim().ToUpper())
                                 {
-                                    using (ACtrl currentRecord = GetRecordData())
-                                    {
-                                        result.Add(currentRecord);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -245,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case (4):
                                 if (matchObject.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper())
                                 {
-                                    using (ACtrl currentRecord = GetRecordData())
-                                    {
-                                        result.Add(currentRecord);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -258,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case (5):
                                 if (matchObject.IncidentNum.Trim().ToUpper() == commonObject.IncidentNum.Trim().ToUpper())
                                 {
-                                    using (ACtrl currentRecord = GetRecordData())
-                                    {
-                                        result.Add(currentRecord);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -271,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case (6):
                                 if (matchObject.PrimaryCitation.Trim().ToUpper() == commonObject.PrimaryCitation.Trim().ToUpper())
                                 {
-                                    using (ACtrl currentRecord = GetRecordData())
-                                    {
-                                        result.Add(currentRecord);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -386,11 +362,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private ACtrl GetRecordData()
         {
             // Builds an ACtrl from the record the file is currently positioned on.
-            using (ACtrl currentRecord = new ACtrl())
-            {
-                currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return currentRecord;
-            }
+            ACtrl currentRecord = new ACtrl();
+            currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return currentRecord;
         }
 
         /// <summary>
