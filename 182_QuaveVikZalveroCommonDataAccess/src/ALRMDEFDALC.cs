@@ -136,10 +136,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case( -1 ):
 						{
 							// No special filtering needed.  All cols match.
-							using( ALRMDEF tempRecord = GetRecordData() )
-							{
-								data.Add( tempRecord );
-							}
+							ALRMDEF tempRecord = GetRecordData();
+							data.Add( tempRecord );
 							break;
 						}
 						case( 0 ):
@@ -157,10 +155,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using( ALRMDEF tempRecord = GetRecordData() )
-									{
-										data.Add( tempRecord );
-									}
+									ALRMDEF tempRecord = GetRecordData();
+									data.Add( tempRecord );
 								}
 							}
 							else
@@ -244,11 +240,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private ALRMDEF GetRecordData()
 		{
-			using( ALRMDEF data = new ALRMDEF() )
-			{
-				data.tRecBuffer = this._datFile.Record.ValueRaw;
-				return data;
-			}
+			ALRMDEF data = new ALRMDEF();
+			data.tRecBuffer = this._datFile.Record.ValueRaw;
+			return data;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation( BtrOpCode operation, ref ALRMDEF commonObject, short keyNumber = 0 )
