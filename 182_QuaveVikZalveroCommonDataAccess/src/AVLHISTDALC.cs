@@ -140,10 +140,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                     case -1:
-                        using (var obj = GetRecordData())
-                        {
-                            ret.Add(obj);
-                        }
+                        ret.Add(GetRecordData());
 
                         break;
 
@@ -177,10 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var obj = GetRecordData())
-                            {
-                                ret.Add(obj);
-                            }
+                            ret.Add(GetRecordData());
                         }
                         else
                         {
@@ -201,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var obj = GetRecordData())
-                            {
-                                ret.Add(obj);
-                            }
+                            ret.Add(GetRecordData());
                         }
                         else
                         {
@@ -293,11 +284,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AVLHIST GetRecordData()
         {
-            using (var retObject = new AVLHIST())
-            {
-                retObject.tRecBuffer = (_datFile.Record.ValueRaw);
-                return retObject;
-            }
+            var retObject = new AVLHIST();
+            retObject.tRecBuffer = (_datFile.Record.ValueRaw);
+            return retObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AVLHIST commonObject, Int16 keyNumber = 0)
