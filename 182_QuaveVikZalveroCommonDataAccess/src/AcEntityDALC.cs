@@ -123,8 +123,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AcEntity recordData = GetRecordData())
                             {
+                                AcEntity recordData = GetRecordData();
                                 returnData.Add(recordData);
                             }
                             break;
@@ -142,8 +142,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (AcEntity recordData = GetRecordData())
                             {
+                                AcEntity recordData = GetRecordData();
                                 returnData.Add(recordData);
                             }
                             break;
@@ -151,8 +151,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (int)AcEntityKeysBtr.LastNameOrBusiness:
                             if (data.LastNameOrBusiness.Trim().ToUpper() != commonObject.LastNameOrBusiness.Trim().ToUpper()) { testValue = false; break; }
 
-                            using (AcEntity recordData = GetRecordData())
                             {
+                                AcEntity recordData = GetRecordData();
                                 returnData.Add(recordData);
                             }
                             break;
@@ -160,8 +160,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (int)AcEntityKeysBtr.SSN:
                             if (data.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper()) { testValue = false; break; }
 
-                            using (AcEntity recordData = GetRecordData())
                             {
+                                AcEntity recordData = GetRecordData();
                                 returnData.Add(recordData);
                             }
                             break;
@@ -169,8 +169,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (int)AcEntityKeysBtr.Citation1:
                             if (data.Citation1.Trim().ToUpper() != commonObject.Citation1.Trim().ToUpper()) { testValue = false; break; }
 
-                            using (AcEntity recordData = GetRecordData())
                             {
+                                AcEntity recordData = GetRecordData();
                                 returnData.Add(recordData);
                             }
                             break;
@@ -178,8 +178,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (int)AcEntityKeysBtr.Citation2:
                             if (data.Citation2.Trim().ToUpper() != commonObject.Citation2.Trim().ToUpper()) { testValue = false; break; }
 
-                            using (AcEntity recordData = GetRecordData())
                             {
+                                AcEntity recordData = GetRecordData();
                                 returnData.Add(recordData);
                             }
                             break;
@@ -261,11 +261,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         //Internal Helper Functions
         private AcEntity GetRecordData()
         {
-            using (AcEntity data = new AcEntity())
-            {
-                data.tRecBuffer = _datFile.Record.ValueRaw;
-                return data;
-            }
+            AcEntity data = new AcEntity();
+            data.tRecBuffer = _datFile.Record.ValueRaw;
+            return data;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcEntity commonObject, short keyNumber = (int)AcEntityKeysBtr.AccidentNum)
