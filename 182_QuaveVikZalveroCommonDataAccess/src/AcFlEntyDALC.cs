@@ -235,10 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tmpData = GetRecordData())
-                            {
-                                returnData.Add(tmpData);
-                            }
+                            returnData.Add(GetRecordData());
 
                             break;
 
@@ -258,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tmpData = GetRecordData())
-                                    {
-                                        returnData.Add(tmpData);
-                                    }
+                                    returnData.Add(GetRecordData());
                                 }
                             }
                             else
@@ -276,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // only records whose entity number is blank after trimming.
                             if (commonData.EntityNumber.Trim().ToUpper() == commonObject.EntityNumber.Trim().ToUpper())
                             {
-                                using (var tmpData = GetRecordData())
-                                {
-                                    returnData.Add(tmpData);
-                                }
+                                returnData.Add(GetRecordData());
                             }
                             else
                             {
@@ -416,12 +407,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private AcFlEnty GetRecordData()
         {
-            using (var commonData = new AcFlEnty())
-            {
-                commonData.tRecBuffer = _datFile.Record.ValueRaw;
+            var commonData = new AcFlEnty();
+            commonData.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return commonData;
-            }
+            return commonData;
         }
 
         /// <summary>
