@@ -167,10 +167,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                         {
                             // Return everything
-                            using (var myRecord = GetRecordData())
-                            {
-                                recordSet.Add(myRecord);
-                            }
+                            recordSet.Add(GetRecordData());
                         }
                             break;
                         case 0:
@@ -188,10 +185,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var myRecord = GetRecordData())
-                                    {
-                                        recordSet.Add(myRecord);
-                                    }
+                                    recordSet.Add(GetRecordData());
                                 }
                             }
                             else
@@ -282,11 +276,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private AcFlUnit GetRecordData()
         {
-            using (var result = new AcFlUnit())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            var result = new AcFlUnit();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         #endregion
