@@ -388,7 +388,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
 
             // Records arrive in key order. The first record that fails the checks below ends the
-            // scan, and no later record is examined.
+            // scan, and no later record is examined, except that a record of another unit on the
+            // accident/type/entity key is skipped and the scan goes on.
             while (_btrStatus == BtrStatus.Ok && gettingRecords)
             {
                 using (var dataRec = new AcLink())
@@ -402,10 +403,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // get all
-                            using (AcLink found = GetRecordData())
-                            {
-                                list.Add(found);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         // AccidentNum must always match. UnitNum, EntityNum and EntityType each
                         // filter only when non-blank after trimming; blank means any value.
@@ -418,7 +416,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else if (dataRec.UnitNum.Trim().ToUpper() != commonObject.UnitNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.UnitNum.Trim()))
                             {
-                                gettingRecords = false;
+                                // UnitNum is not part of this key, so a record of another unit is
+                                // skipped and later records of the accident are still examined.
+                                gettingRecords = true;
                             }
                             else if (dataRec.EntityNum.Trim().ToUpper() != commonObject.EntityNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.EntityNum.Trim()))
                             {
@@ -430,10 +430,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (AcLink found = GetRecordData())
-                                {
-                                    list.Add(found);
-                                }
+                                list.Add(GetRecordData());
                             }
                             break;
                         // Example: AccidentNum "A1" with EntityNum blank collects every record of
@@ -450,10 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (AcLink found = GetRecordData())
-                                {
-                                    list.Add(found);
-                                }
+                                list.Add(GetRecordData());
                             }
                             break;
                         // On this key the accident is checked, then EntityType and EntityNum when
@@ -473,10 +467,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (AcLink found = GetRecordData())
-                                {
-                                    list.Add(found);
-                                }
+                                list.Add(GetRecordData());
                             }
                             break;
                         // On this key the accident is checked, then UnitNum and EntityType when
@@ -496,10 +487,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (AcLink found = GetRecordData())
-                                {
-                                    list.Add(found);
-                                }
+                                list.Add(GetRecordData());
                             }
                             break;
                         default:
@@ -709,12 +697,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         private AcLink GetRecordData()
         {
-            using (var found = new AcLink())
-            {
-                found.tRecBuffer = _datFile.Record.ValueRaw;
+            var found = new AcLink();
+            found.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return found;
-            }
+            return found;
         }
         #endregion
 
