@@ -132,8 +132,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case - 1:
-                            using (var recordData_AcMAEnty = GetRecordData())
-                                list.Add(recordData_AcMAEnty);
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             if (temp_AcMAEnty.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper())
@@ -145,8 +144,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     readRecord = false;
                                 }
                                 else
-                                    using (var recordData_AcMAEnty = GetRecordData())
-                                        list.Add(recordData_AcMAEnty);
+                                    list.Add(GetRecordData());
                             }
                             else
                                 readRecord = false;
@@ -221,11 +219,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>AcMAEnty object with record data.</returns>
         private AcMAEnty GetRecordData()
         {
-            using (var record = new AcMAEnty())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            var record = new AcMAEnty();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>
