@@ -131,10 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (AcMAProp entry = GetRecordData())
-							{
-								list.Add(entry);
-							}
+							list.Add(GetRecordData());
 							break;
 						case 0:
 							// Comparisons trim and ignore case. Reading stops at the first
@@ -150,10 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (AcMAProp entry = GetRecordData())
-									{
-										list.Add(entry);
-									}
+									list.Add(GetRecordData());
 								}
 							}
 							else
@@ -243,11 +237,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private AcMAProp GetRecordData()
 		{
-			using (AcMAProp data = new AcMAProp())
-			{
-				data.tRecBuffer = _datFile.Record.ValueRaw;
-				return data;
-			}
+			AcMAProp data = new AcMAProp();
+			data.tRecBuffer = _datFile.Record.ValueRaw;
+			return data;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcMAProp commonObject, short keyNumber = 0)
