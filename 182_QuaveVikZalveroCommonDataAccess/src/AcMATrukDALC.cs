@@ -144,10 +144,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (AcMATruk newCommonObject = GetRecordData())
-                            {
-                                resultsList.Add(newCommonObject);
-                            }
+                            resultsList.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -166,10 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // ends up positioned past the last record examined.
                                     break;
                                 }
-                                using (AcMATruk newCommonObject = GetRecordData())
-                                {
-                                    resultsList.Add(newCommonObject);
-                                }
+                                resultsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -257,11 +251,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
  
         private AcMATruk GetRecordData()
         {
-            using (AcMATruk newCommonObject = new AcMATruk())
-            {
-                newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return newCommonObject;
-            }
+            AcMATruk newCommonObject = new AcMATruk();
+            newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return newCommonObject;
         }
  
  
