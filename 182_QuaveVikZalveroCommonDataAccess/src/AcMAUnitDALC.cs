@@ -151,11 +151,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcMAUnit GetRecordData()
         {
-            using (AcMAUnit commonObject = new AcMAUnit())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            AcMAUnit commonObject = new AcMAUnit();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
         #endregion
 
@@ -318,8 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AcMAUnit recordObject = this.GetRecordData())
-                                objectList.Add(recordObject);
+                            objectList.Add(this.GetRecordData());
                             break;
                         case 0:
                             // Key 0 listing stops at the first record whose AccidentNum differs.
@@ -339,8 +336,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keepLooping = false;
                                 break;
                             }
-                            using (AcMAUnit recordObject = this.GetRecordData())
-                                objectList.Add(recordObject);
+                            objectList.Add(this.GetRecordData());
                             break;
                         // Keys above 0 are rejected only after the first read succeeds. When no
                         // record is found at or after the start, an empty list is returned without
