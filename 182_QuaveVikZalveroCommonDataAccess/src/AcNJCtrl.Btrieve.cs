@@ -181,10 +181,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 						{
-							using ( AcNJCtrl tempRecord = this.GetRecordData() )
-							{
-								returnValue.Add( tempRecord );
-							}
+							AcNJCtrl tempRecord = this.GetRecordData();
+							returnValue.Add( tempRecord );
 							break;
 						}
 							
@@ -197,10 +195,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								// of the group.
 								if( recordData.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper() )
 								{
-									using ( AcNJCtrl tempRecord = this.GetRecordData() )
-									{
-										returnValue.Add( tempRecord );
-									}
+									AcNJCtrl tempRecord = this.GetRecordData();
+									returnValue.Add( tempRecord );
 								}
 								else
 								{
@@ -297,11 +293,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		
 		private AcNJCtrl GetRecordData()
 		{
-			using ( AcNJCtrl tempRecord = new AcNJCtrl() )
-			{
-				tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempRecord;
-			}
+			AcNJCtrl tempRecord = new AcNJCtrl();
+			tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempRecord;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation( BtrOpCode operation, ref AcNJCtrl commonObject, short keyNumber = 0 ) 
