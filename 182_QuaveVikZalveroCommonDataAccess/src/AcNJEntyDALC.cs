@@ -119,8 +119,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						switch (keyNumber)
 						{
 							case -1:
-								using (AcNJEnty recDataAcNJEnty = GetRecordData())
-									returnList.Add(recDataAcNJEnty);
+								returnList.Add(GetRecordData());
 								break;
 							case 0:
 								// The matches trim and ignore case, so "a1 " matches "A1". Records
@@ -131,8 +130,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									    !string.IsNullOrEmpty(commonObject.EntityNum.Trim()))
 										isIncorrectRec = false;
 									else
-										using (AcNJEnty recDataAcNJEnty = GetRecordData())
-											returnList.Add(recDataAcNJEnty);
+										returnList.Add(GetRecordData());
 								}
 								else
 									isIncorrectRec = false;
@@ -199,11 +197,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private AcNJEnty GetRecordData()
 		{
-			using (AcNJEnty returnAcNJEnty = new AcNJEnty())
-			{
-				returnAcNJEnty.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnAcNJEnty;
-			}
+			AcNJEnty returnAcNJEnty = new AcNJEnty();
+			returnAcNJEnty.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnAcNJEnty;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcNJEnty commonObject, short keyNumber = 0)
