@@ -168,10 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Return ALL Records
-                            using (AcNYFtal recordData = GetRecordData())
-                            {
-                                listOfRecords.Add(recordData);
-                            }
+                            listOfRecords.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparisons ignore case and surrounding spaces. A blank EntityNum or
@@ -191,10 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keyMatches = false;
                                     break;
                                 }
-                                using (AcNYFtal recordData = GetRecordData())
-                                {
-                                    listOfRecords.Add(recordData);
-                                }
+                                listOfRecords.Add(GetRecordData());
                             }
                             else
                             {
@@ -282,11 +276,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcNYFtal GetRecordData()
         {
-            using (AcNYFtal recordData = new AcNYFtal())
-            {
-                recordData.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordData;
-            }
+            AcNYFtal recordData = new AcNYFtal();
+            recordData.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcNYFtal commonObject, short keyNumber = 0)
