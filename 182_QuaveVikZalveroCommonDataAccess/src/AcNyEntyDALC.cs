@@ -343,10 +343,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AcNyEnty nyEntyRecordData = GetRecordData())
-                            {
-                                listOfObjects.Add(nyEntyRecordData);
-                            }
+                            listOfObjects.Add(GetRecordData());
 
                             break;
                         // Both sides are trimmed and upper-cased, and whole values are compared.
@@ -371,10 +368,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (AcNyEnty nyEntyRecordData = GetRecordData())
-                                    {
-                                        listOfObjects.Add(nyEntyRecordData);
-                                    }
+                                    listOfObjects.Add(GetRecordData());
                                 }
                             }
                             else
@@ -565,11 +559,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         private AcNyEnty GetRecordData()
         {
-            using (AcNyEnty record = new AcNyEnty())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            AcNyEnty record = new AcNyEnty();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>
