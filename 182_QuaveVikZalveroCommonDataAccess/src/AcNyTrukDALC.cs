@@ -116,9 +116,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					e.tRecBuffer = _datFile.Record.ValueRaw;
 					switch (keyNumber) {
 					case -1:
-						using (AcNyTruk so = GetRecordData ()) {
-							retval.Add (so);                        
-						}
+						retval.Add (GetRecordData ());
 						break;
 					case (Int16)0:
 						if (e.CaseNumber.Trim ().ToUpper () == commonObject.CaseNumber.Trim ().ToUpper ()) {
@@ -126,9 +124,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								isValidEntry = false;
 								break;
 							}
-							using (AcNyTruk so = GetRecordData ()) {
-								retval.Add (so);                            
-							}
+							retval.Add (GetRecordData ());
 						} else {
 							isValidEntry = false;
 						}
@@ -199,10 +195,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private AcNyTruk GetRecordData ()
 		{
-			using (AcNyTruk commonObject = new AcNyTruk ()) {
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			AcNyTruk commonObject = new AcNyTruk ();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		/// <summary>
