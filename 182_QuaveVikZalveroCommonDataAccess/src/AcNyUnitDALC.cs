@@ -151,10 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AcNyUnit tmpItem = GetRecordData())
-                            {
-                                rtnList.Add(tmpItem);
-                            }
+                            rtnList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -166,10 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (AcNyUnit tmpItem = GetRecordData())
-                                    {
-                                        rtnList.Add(tmpItem);
-                                    }
+                                    rtnList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -263,11 +257,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcNyUnit GetRecordData()
         {
-            using (AcNyUnit item = new AcNyUnit())
-            {
-                item.tRecBuffer = _datFile.Record.ValueRaw;
-                return item;
-            }
+            AcNyUnit item = new AcNyUnit();
+            item.tRecBuffer = _datFile.Record.ValueRaw;
+            return item;
         }
         #endregion GET METHODS
 
