@@ -119,7 +119,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AcOKCtl2 tmp = GetRecordData()) { retList.Add(tmp); }
+                            retList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -128,7 +128,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // each other.
                             if (tmpAcOKCtl2.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper())
                             {
-                                using (AcOKCtl2 tmp = GetRecordData()) { retList.Add(tmp); }
+                                retList.Add(GetRecordData());
                             }
                             else { tmpMatch = false; }
                             break;
@@ -197,8 +197,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcOKCtl2 GetRecordData()
         {
-            using (AcOKCtl2 tmpReturn = new AcOKCtl2())
-            { tmpReturn.tRecBuffer = _datFile.Record.ValueRaw; return tmpReturn; }
+            AcOKCtl2 tmpReturn = new AcOKCtl2();
+            tmpReturn.tRecBuffer = _datFile.Record.ValueRaw; return tmpReturn;
         }
 
         /// <summary>
