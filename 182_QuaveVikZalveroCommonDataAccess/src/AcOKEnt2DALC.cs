@@ -156,8 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AcOKEnt2 newObject = GetRecordData())
-                                { retlist.Add(newObject); }
+                            retlist.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -175,8 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (AcOKEnt2 newObject = GetRecordData())
-                                    { retlist.Add(newObject); }
+                                retlist.Add(GetRecordData());
                             }
                             else
                             {
@@ -244,11 +242,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcOKEnt2 GetRecordData()
         {
-            using (AcOKEnt2 tempObject = new AcOKEnt2())
-            {
-                tempObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObject;
-            }
+            AcOKEnt2 tempObject = new AcOKEnt2();
+            tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObject;
         }
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcOKEnt2 commonObject, short keyNumber = 0)
         {
