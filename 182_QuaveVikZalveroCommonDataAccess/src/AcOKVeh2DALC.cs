@@ -120,9 +120,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					switch (keyNumber) {
 						case -1:
-							using (AcOKVeh2 tempRecord = GetRecordData()) {
-								allRecords.Add(tempRecord);
-							}
+							allRecords.Add(GetRecordData());
 							break;
 						case 0:
 							// The scan ends at the first record whose AccidentNum differs, or
@@ -137,9 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									// because isFound is false.
 									break;
 								}
-								using (AcOKVeh2 tempRecord = GetRecordData()) {
-									allRecords.Add(tempRecord);
-								}
+								allRecords.Add(GetRecordData());
 							} else {
 							    isFound = false;
 							}
@@ -214,11 +210,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcOKVeh2 GetRecordData()
         {
-            using (AcOKVeh2 tempObject = new AcOKVeh2())
-            {
-                tempObject.tRecBuffer = base._datFile.Record.ValueRaw;
-                return tempObject;
-            }
+            AcOKVeh2 tempObject = new AcOKVeh2();
+            tempObject.tRecBuffer = base._datFile.Record.ValueRaw;
+            return tempObject;
         }
 
         /// <summary>
