@@ -228,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         switch (keyNumber)
                         {
                             case -1:
-                                using (AcOKWelreren2 obj = GetRecordData())
-                                {
-                                    tempList.Add(obj);
-                                }
+                                tempList.Add(GetRecordData());
 
                                 break;
                             case 0:
@@ -251,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (AcOKWelreren2 obj = GetRecordData())
-                                        {
-                                            tempList.Add(obj);
-                                        }
+                                        tempList.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -383,12 +377,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private AcOKWelreren2 GetRecordData()
         {
-            using (AcOKWelreren2 rec = new AcOKWelreren2())
-            {
-                rec.tRecBuffer = _datFile.Record.ValueRaw;
+            AcOKWelreren2 rec = new AcOKWelreren2();
+            rec.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return rec;
-            }
+            return rec;
         }
 
         #endregion  // Read
