@@ -246,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (AcOhCtrl r = GetRecordData())
-                                {
-                                    lstData.Add(r);
-                                }
+                                lstData.Add(GetRecordData());
                                 
                                 break;
                             }
@@ -262,10 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // each other after the starting position.
                                 if (record.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
                                 {
-                                    using (AcOhCtrl r = GetRecordData())
-                                    {
-                                        lstData.Add(r);
-                                    }
+                                    lstData.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -415,12 +409,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The data retrieved from the data source.</returns>
         private AcOhCtrl GetRecordData()
         {
-            using (AcOhCtrl record = new AcOhCtrl())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
+            AcOhCtrl record = new AcOhCtrl();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return record;
-            }
+            return record;
         }
 
         /// <summary>
