@@ -122,10 +122,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var t = GetRecordData())
-                            {
-                                outList.Add(t);
-                            }
+                            outList.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 reads forward from the passed key value and stops at the first
@@ -141,10 +138,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var t = GetRecordData()) 
-                                    {
-                                        outList.Add(t);
-                                    }
+                                    outList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -229,11 +223,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcOhEnty GetRecordData()
         {
-            using (var context = new AcOhEnty())
-            {
-                context.tRecBuffer = _datFile.Record.ValueRaw;
-                return context;
-            }
+            var context = new AcOhEnty();
+            context.tRecBuffer = _datFile.Record.ValueRaw;
+            return context;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcOhEnty commonObject, short keyNumber = 0)
