@@ -174,10 +174,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case -1:
                             {
                                 // Retrieve all records.
-                                using (AcOhTruk returnObject = GetRecordData())
-                                {
-                                    returnValue.Add(returnObject);
-                                }
+                                AcOhTruk returnObject = GetRecordData();
+                                returnValue.Add(returnObject);
                                 break;
                             }
                             case 0:
@@ -193,10 +191,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (AcOhTruk returnObject = GetRecordData())
-                                        {
-                                            returnValue.Add(returnObject);
-                                        }
+                                        AcOhTruk returnObject = GetRecordData();
+                                        returnValue.Add(returnObject);
                                     }
                                 }
                                 else
@@ -278,11 +274,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
         private AcOhTruk GetRecordData()
         {
-            using (AcOhTruk returnValue = new AcOhTruk())
-            {
-                returnValue.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnValue;
-            }
+            AcOhTruk returnValue = new AcOhTruk();
+            returnValue.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnValue;
         }
         /// <summary>
         /// The caller's buffer is loaded first because the get operations take their key value from
