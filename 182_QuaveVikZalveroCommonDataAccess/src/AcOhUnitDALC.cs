@@ -319,10 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var recordData = GetRecordData())
-							{
-								tempList.Add(recordData);
-							}
+							tempList.Add(GetRecordData());
 							break;
 						case 0:
 							//Case Number Is Unique
@@ -336,10 +333,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (var recordData = GetRecordData())
-									{
-										tempList.Add(recordData);
-									}
+									tempList.Add(GetRecordData());
 								}
 							}
 							else
@@ -494,11 +488,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private AcOhUnit GetRecordData()
 		{
-			using (var returnObject = new AcOhUnit())
-			{
-				returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnObject;
-			}
+			var returnObject = new AcOhUnit();
+			returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcOhUnit commonObject, short keyNumber = 0)
