@@ -1167,6 +1167,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 else
                 {
                     fireMSValue = Convert.ToString(firstDateInList.Key);
+                    if (string.Compare(fireMSValue, endDate, StringComparison.Ordinal) > 0) fireMSValue = endDate;
                 }
 
                 //time to get the cases.
@@ -1405,6 +1406,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         else
                         {
                             fireMSValue = Convert.ToString(firstDateInList.Key);
+                            if (string.Compare(fireMSValue, endDate, StringComparison.Ordinal) > 0) fireMSValue = endDate;
                         }
                     }
 
