@@ -197,6 +197,7 @@ namespace FieldOps.Tests
             Assert.Equal("SAMPLE CITY", (string)incident["Location"]["City"]);
             Assert.Equal("P-SPD-001", (string)incident["DispatchAgencyExternalId"]);
             Assert.Equal("1", (string)incident["PriorityExternalId"]);
+            Assert.Equal("ALARM", (string)incident["IncidentCodeDescription"]);
             Assert.Equal(new[] { "1A10" }, incident["ResponderEmergencyResourceExternalIds"].ToObject<string[]>());
             var unit = Document("EmergencyResource", "1A10");
             Assert.Equal("2026-000101", (string)unit["IncidentExternalId"]);

@@ -79,6 +79,8 @@ namespace FieldOps.Tests
             Assert.Contains("interface:enterprise", renewed.Subject);
             Assert.Equal(old.GetPublicKeyString(), renewed.GetPublicKeyString());
             Assert.True(renewed.NotAfter > old.NotAfter);
+            // The file keeps the private key, so the connector can still authenticate with it.
+            Assert.True(renewed.HasPrivateKey);
         });
 
         /// <summary>Test Settings asks the setup API for the customer's connectors: true with the customer's API key, false without it.</summary>
