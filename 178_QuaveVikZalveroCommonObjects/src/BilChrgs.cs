@@ -621,8 +621,8 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if (_autoTrimFields == true)
 			{
-				// Trim strips leading spaces too, so " 12" is held as "12".
-				return fieldValue.Trim();
+				// Only trailing white space is removed, so " 12" keeps its leading space.
+				return fieldValue.TrimEnd();
 			}
 			else
 			{
