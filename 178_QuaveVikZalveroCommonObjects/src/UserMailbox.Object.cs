@@ -310,7 +310,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if ((sourceRecObj.GetType().Name == GetType().Name))
                     {
-                        this.RecordByteArray = (byte[])GetType().GetProperty("RecordByteArray").GetValue(sourceRecObj, null);
+                        this.RecordByteArray = (byte[])((byte[])GetType().GetProperty("RecordByteArray").GetValue(sourceRecObj, null)).Clone();
                     }
                     else
                     {
