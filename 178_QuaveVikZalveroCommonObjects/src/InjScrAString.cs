@@ -75,20 +75,20 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				// The single read needs all 990 characters. Any shorter input, e.g. 989
-				// characters, leaves Variable empty (990 spaces with trimming off) rather than
-				// holding a partial value.
+				// The single read takes the rest of the input, so a shorter one, e.g. 989
+				// characters, gives Variable the characters it has, padded to 990 with trimming
+				// off.
 				this.PrepGetField(value);
 		
 				for (short i = 0; i <= this.tFieldCount - 1; ++i)
 				{
-					if ((this.tFieldName(i) != "VarPortion"))
+					if ((this.tFieldName(i) != "Variable"))
 					{
 						this.@tSetFieldValue(i, this.GetField(this.@tFieldLength(i)));
 					}
 					else
 					{
-						if ((this.tFieldName(i) == "VarPortion"))
+						if ((this.tFieldName(i) == "Variable"))
 						{
 							this.@tSetFieldValue(i, this.GetField(-1));
 						}
