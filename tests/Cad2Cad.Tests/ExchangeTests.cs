@@ -49,5 +49,18 @@ namespace Cad2Cad.Tests
             Exchange((host, client) =>
                 Assert.Equal(Environment.MachineName, client.SubmitHeartbeat(Environment.MachineName)));
         }
+
+        [Fact]
+        public void DisposedHostFreesItsAddressForTheNextHost()
+        {
+            using (var host = new Cad2CadServiceHost<Cad2CadExchange>(new Cad2CadExchange()))
+            {
+                host.Open();
+            }
+
+            // As 105 does on a restart: a new host on the same address.
+            Exchange((host, client) =>
+                Assert.Equal(Environment.MachineName, client.SubmitHeartbeat(Environment.MachineName)));
+        }
     }
 }

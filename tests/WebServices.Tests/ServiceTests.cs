@@ -114,4 +114,32 @@ public class MobileDeviceWebPortalTests : IClassFixture<PortalRoot>
         listener.Stop();
         Assert.Equal("ANSWER QW PLATE <ABC123>", result);
     }
+
+    [Fact]
+    public void SearchFaultsWhenTheSwitchClosesBeforeAWholeFrame()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 8995);
+        listener.Start();
+        try
+        {
+            Task.Run(() =>
+            {
+                using (TcpClient peer = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = peer.GetStream();
+                    string message = "";
+                    byte[] buffer = new byte[256];
+                    while (!message.EndsWith("\u0003")) message += Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+                    byte[] reply = Encoding.ASCII.GetBytes("\u0002PART");
+                    stream.Write(reply, 0, reply.Length);
+                }
+            });
+            XNamespace t = "http://tempuri.org/";
+
+            // The switch hangs up after half a frame: the caller gets a fault, not an empty answer.
+            WebException fault = Assert.Throws<WebException>(() => web.Call("http://tempuri.org/Search", new XElement(t + "Search", new XElement(t + "msg", "QW PLATE"))));
+            Assert.Equal(HttpStatusCode.InternalServerError, ((HttpWebResponse)fault.Response).StatusCode);
+        }
+        finally { listener.Stop(); }
+    }
 }
