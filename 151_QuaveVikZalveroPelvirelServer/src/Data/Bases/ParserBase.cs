@@ -11,7 +11,7 @@ namespace QuaveVik.Zalvero.PelvirelServer.Data.Bases
     {
         private Byte stx = 0x02;
         private Byte etx = 0x03;
-        private Byte dle = 0x0a;
+        private Byte dle = 0x10;
 
         public Byte STX
         {
