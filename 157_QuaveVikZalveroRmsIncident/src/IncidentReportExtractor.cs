@@ -351,42 +351,34 @@ namespace QuaveVik.Zalvero.Rms.Incident
             {
                 using (CommonExtractor extractor = new CommonExtractor(_quasaLin))
                 {
-                    using (Officer reportingOfficer = extractor.GetOfficer(incident.ReportingID, OfficerType.Reporting, "1"))
+                    Officer reportingOfficer = extractor.GetOfficer(incident.ReportingID, OfficerType.Reporting, "1");
+                    // A slot is added only when the lookup returns an officer ID. The list
+                    // order is reporting, assisting, approving, detective.
+                    if (!string.IsNullOrEmpty(reportingOfficer.OfficerId))
                     {
-                        // A slot is added only when the lookup returns an officer ID. The list
-                        // order is reporting, assisting, approving, detective.
-                        if (!string.IsNullOrEmpty(reportingOfficer.OfficerId))
-                        {
-                            officers.Add(reportingOfficer);
-                        }
+                        officers.Add(reportingOfficer);
                     }
 
-                    using (Officer assistingOfficer = extractor.GetOfficer(incident.AssistingID, OfficerType.Assisting, "1"))
+                    Officer assistingOfficer = extractor.GetOfficer(incident.AssistingID, OfficerType.Assisting, "1");
+                    if (!string.IsNullOrEmpty(assistingOfficer.OfficerId))
                     {
-                        if (!string.IsNullOrEmpty(assistingOfficer.OfficerId))
-                        {
-                            officers.Add(assistingOfficer);
-                            // Additional assisting officers are fetched only when a primary
-                            // assisting officer exists, and they are appended right after that
-                            // officer.
-                            extractor.GetAdditionalOfficers(incident.IncidentNum, OfficerType.Assisting, ref officers);
-                        }
+                        officers.Add(assistingOfficer);
+                        // Additional assisting officers are fetched only when a primary
+                        // assisting officer exists, and they are appended right after that
+                        // officer.
+                        extractor.GetAdditionalOfficers(incident.IncidentNum, OfficerType.Assisting, ref officers);
                     }
 
-                    using (Officer approvingOfficer = extractor.GetOfficer(incident.ApprovingID, OfficerType.Approving, "1"))
+                    Officer approvingOfficer = extractor.GetOfficer(incident.ApprovingID, OfficerType.Approving, "1");
+                    if (!string.IsNullOrEmpty(approvingOfficer.OfficerId))
                     {
-                        if (!string.IsNullOrEmpty(approvingOfficer.OfficerId))
-                        {
-                            officers.Add(approvingOfficer);
-                        }
+                        officers.Add(approvingOfficer);
                     }
 
-                    using (Officer detectiveOfficer = extractor.GetOfficer(incident.DetectiveID, OfficerType.Detective, "1"))
+                    Officer detectiveOfficer = extractor.GetOfficer(incident.DetectiveID, OfficerType.Detective, "1");
+                    if (!string.IsNullOrEmpty(detectiveOfficer.OfficerId))
                     {
-                        if (!string.IsNullOrEmpty(detectiveOfficer.OfficerId))
-                        {
-                            officers.Add(detectiveOfficer);
-                        }
+                        officers.Add(detectiveOfficer);
                     }
                 }
             }
