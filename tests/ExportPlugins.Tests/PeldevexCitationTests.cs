@@ -13,7 +13,7 @@ namespace ExportPlugins.Tests
     /// <summary>155: an eCitation as a waiting PELDEVEX submission, exported (ExportWithSubmit) to J-One XML and delivered to its DestinationPath.</summary>
     public class PeldevexCitationTests
     {
-        private static IExport Load(Sample sample)
+        private static IExport Load(Sample sample, int retentionHours = 0)
         {
             sample.SetDepart("NH", "Y");
             sample.AddCaseFiles();
@@ -24,7 +24,7 @@ namespace ExportPlugins.Tests
             sample.AddFile<OffensEx, OffensExDALC>("OFFENSEX", "CaseNum+Seq", "OffenseGUID*", "SmartCode*", "SIN*", "FinalPrintDate+FinalPrintTime*", "CaseType+CaseNum+Seq*", "CaseType+SIN*");
             string xml = "<ExportServicePluginSettings pluginId=\"NHJ1CITEXP\"><Common><DeliveryType>FileDelivery</DeliveryType><TimeDelayAfterInsert>0</TimeDelayAfterInsert>"
                 + "<TimeDelayAfterUpdate>0</TimeDelayAfterUpdate></Common><Dynamic><DestinationPath Type=\"System.String\">" + Path.Combine(sample.Folder, "out") + "</DestinationPath>"
-                + "<RequiredRetentionHours Type=\"System.Int32\">0</RequiredRetentionHours><RequireManualCitationReadiness Type=\"System.Boolean\">false</RequireManualCitationReadiness>"
+                + "<RequiredRetentionHours Type=\"System.Int32\">" + retentionHours + "</RequiredRetentionHours><RequireManualCitationReadiness Type=\"System.Boolean\">false</RequireManualCitationReadiness>"
                 + "<SendOnlyApprovedCitations Type=\"System.Boolean\">false</SendOnlyApprovedCitations></Dynamic></ExportServicePluginSettings>";
             using (SettingsManager settings = new SettingsManager(sample.Environment))
             {
@@ -61,6 +61,32 @@ namespace ExportPlugins.Tests
                 string xml = File.ReadAllText(Path.Combine(sample.Folder, "out", "24A1-00000051-CN.xml"));
                 Assert.Contains("<CaseNumber>24A1-00000051-CN</CaseNumber>", xml);
                 Assert.Contains("<Date>20240704</Date>", xml);
+            }
+        }
+
+        /// <summary>A citation made ready just now is held back as Pending while its retention hours run.</summary>
+        [Fact]
+        public void CitationIsHeldUntilItsRetentionHoursHavePassed()
+        {
+            using (var sample = new Sample())
+            {
+                IExport export = Load(sample, 7);
+                AddCitation(sample, "24A1-00000053-CN", "20240704");
+                string id = ExportServiceRun.AddSubmission(sample, export, "24A1-00000053-CN", CaseType.ECitation);
+                Submit submit;
+                using (SubmissionManager manager = new SubmissionManager(sample.Environment))
+                {
+                    submit = manager.GetSubmissionRecord(id);
+                }
+                submit.AutoTrimFields = true;
+                submit.ReadyDate = QuaveVik.Zalvero.Common.DateTimeHelper.ConvertToZalveroDate(System.DateTime.Now);
+                submit.ReadyTime = QuaveVik.Zalvero.Common.DateTimeHelper.ConvertToZalveroTime(System.DateTime.Now);
+
+                SubmissionStatus status = SubmissionStatus.Processing;
+                DeliveryPackage package = export.ExportWithSubmit(submit, ref status);
+
+                Assert.Equal(SubmissionStatus.Pending, status);
+                Assert.Null(package.Data);
             }
         }
 

@@ -109,6 +109,29 @@ namespace RemoteConnection.Tests
         }
 
         /// <summary>
+        /// A command that the controller never acknowledges is given up after its last low-level
+        /// retry, so the next client's command is the one sent, not the old one again.
+        /// </summary>
+        [Fact]
+        public void CommandGivenUpAfterItsRetriesDoesNotBlockTheNext()
+        {
+            WithRunningServer((line, communication) =>
+            {
+                using (var cad = new TcpClient("127.0.0.1", Port))
+                {
+                    cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x01, 0x03, 0xFD }, 0, 8);
+                    // The first send and its four retries, five seconds apart, go unanswered.
+                    for (int i = 0; i < 5; i++)
+                        Assert.Equal(new byte[] { 0x02, 0x00, 0x01, 0x02, 0x00, 0x01, 0x03, 0xFC }, line.Read(8));
+                    Thread.Sleep(6000);
+                    cad.GetStream().Write(new byte[] { 0x02, 0x00, 0x00, 0x02, 0x00, 0x07, 0x03, 0xF7 }, 0, 8);
+                    // HL sequence 2 goes out escaped by a DLE.
+                    Assert.Equal(new byte[] { 0x02, 0x00, 0x10, 0x02, 0x02, 0x00, 0x07, 0x03, 0xE5 }, line.Read(9));
+                }
+            });
+        }
+
+        /// <summary>
         /// A second CAD client whose host goes away (reset: linger 0) leaves the connected clients
         /// without an exception (one that ended the program before the client left the list; the
         /// test host's policy swallows it), and the client still connected gets the ACK for its
