@@ -352,7 +352,15 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                             if (s.Connected)//The current Socket is not closed but I need to check that my current client is still connected
                             {
                                 this.OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
-                                s.BeginSend(bytes, 0, bytes.Length, 0, new AsyncCallback(SendAsyncCallback), s);
+                                try
+                                {
+                                    s.BeginSend(bytes, 0, bytes.Length, 0, new AsyncCallback(SendAsyncCallback), s);
+                                }
+                                catch (SocketException exSend)
+                                {
+                                    this.OnError(null, ActivityType.Error, this._serverName, string.Format("error {0}", exSend.Message));
+                                    return;
+                                }
                                 this.OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                             }
                         }
@@ -429,7 +437,16 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                             {
                                 this.OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
 
-                                s.Send(bytes);
+                                try
+                                {
+                                    s.Send(bytes);
+                                }
+                                catch (SocketException exSend)
+                                {
+                                    // A client that dropped is reported and skipped, so the later clients still get the message
+                                    this.OnError(null, ActivityType.Error, this._serverName, string.Format("error {0}", exSend.Message));
+                                    return;
+                                }
 
                                 this.OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                             }
@@ -512,10 +529,10 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
 
                 if (socket != null)
                 {
+                    this._workerSocketList.Remove(socket);
                     try
                     {
                         socket.Shutdown(SocketShutdown.Both);
-                        this._workerSocketList.Remove(socket);
                     }
                     catch (Exception ex)
                     {
@@ -620,8 +637,9 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                             theSockId.sb.Append(Encoding.ASCII.GetString(theSockId.dataBuffer, 0, iRx));
                             break;
                         case ServerDataFormatType.BYTE:
-                            UnicodeEncoding encoding = new UnicodeEncoding(false, false);
-                            theSockId.sb.Append(encoding.GetString(theSockId.dataBuffer, 0, iRx));
+                            char[] byteChars = new char[theSockId.byteDecoder.GetCharCount(theSockId.dataBuffer, 0, iRx)];
+                            int charCount = theSockId.byteDecoder.GetChars(theSockId.dataBuffer, 0, iRx, byteChars, 0);
+                            theSockId.sb.Append(byteChars, 0, charCount);
                             break;
                     }
                     this.OnStatus(null, ActivityType.Information, theSockId.CurrentSocket.RemoteEndPoint.ToString(), string.Format("Data Currently Received {0}", theSockId.dataBuffer));
