@@ -36,6 +36,8 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket
 		LingerOption _lingerOption;
 		IPEndPoint _remoteEndPoint;
 		DataFormatType _dataFormatType;
+		// Keeps a trailing odd byte between reads in BYTE mode, so a character split across reads is decoded whole.
+		Decoder _byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
 		EventBoard _eventBoard;
 
 		BlockingQueue _sendQueue;
@@ -280,6 +282,7 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket
 			{
 				TcpPacket newPacket = new TcpPacket();
 				newPacket._workSocket = client;
+				_byteDecoder.Reset();
 				// 2048 must not exceed TcpPacket._bufferSize. One packet object is reused for the
 				// whole connection.
 				client.BeginReceive(newPacket._buffer, 0, 2048, 0, new AsyncCallback(ReceiveCallback), newPacket);
@@ -317,8 +320,9 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ClientSocket
 						break;
 
 					case DataFormatType.BYTE:
-						Encoding enc = new UnicodeEncoding(false, false);
-						packet._sb.Append(enc.GetString(packet._buffer, 0, bytesRead));
+						char[] byteChars = new char[_byteDecoder.GetCharCount(packet._buffer, 0, bytesRead)];
+						int charCount = _byteDecoder.GetChars(packet._buffer, 0, bytesRead, byteChars, 0);
+						packet._sb.Append(byteChars, 0, charCount);
 						break;
 					}
 
