@@ -491,7 +491,15 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                                 if (s.Connected == true)
                                 {
                                     OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), $"{Encoding.Default.GetString(bytes)} to client {s.RemoteEndPoint.ToString()}");
-                                    s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, SendAsyncCallback, s);
+                                    try
+                                    {
+                                        s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, SendAsyncCallback, s);
+                                    }
+                                    catch (SocketException se)
+                                    {
+                                        OnError(null, ActivityType.Error, _serverName, $"error {se.ToString()}");
+                                        return;
+                                    }
                                     OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), $"{Encoding.Default.GetString(bytes)} to client {s.RemoteEndPoint.ToString()}");
                                 }
 
@@ -589,7 +597,16 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                                 if (s.Connected == true)
                                 {
                                     OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), $"{Encoding.Default.GetString(bytes)} to client {s.RemoteEndPoint.ToString()}");
-                                    s.Send(bytes);
+                                    try
+                                    {
+                                        s.Send(bytes);
+                                    }
+                                    catch (SocketException se)
+                                    {
+                                        // A client that dropped is reported and skipped, so the later clients still get the msg
+                                        OnError(null, ActivityType.Error, _serverName, $"error {se.ToString()}");
+                                        return;
+                                    }
                                     OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), $"{Encoding.Default.GetString(bytes)} to client {s.RemoteEndPoint.ToString()}");
                                 }
 
@@ -773,8 +790,9 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                             break;
                         case DataFormatType.BYTE:
                             // BYTE format
-                            Encoding encoding = new UnicodeEncoding(false, false);
-                            theSockId1.sb.Append(encoding.GetString(theSockId1.dataBuffer, 0, iRx));
+                            char[] byteChars = new char[theSockId1.byteDecoder.GetCharCount(theSockId1.dataBuffer, 0, iRx)];
+                            int charCount = theSockId1.byteDecoder.GetChars(theSockId1.dataBuffer, 0, iRx, byteChars, 0);
+                            theSockId1.sb.Append(byteChars, 0, charCount);
                             break;
                     }
 

@@ -30,6 +30,10 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
         /// The client's end point as the accept gave it; a reset socket no longer gives its RemoteEndPoint.
         /// </summary>
         public EndPoint RemoteEndPoint;
+        /// <summary>
+        /// Keeps a trailing odd byte between reads in BYTE mode, so a character split across reads is decoded whole.
+        /// </summary>
+        public Decoder byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
 
         /// <summary>
         /// constructor of SocketPacket class
