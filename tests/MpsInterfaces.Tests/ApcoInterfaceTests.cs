@@ -83,6 +83,17 @@ namespace MpsInterfaces.Tests
                         stream.ReadTimeout = 10000;
                         for (int got = 0; got < answer.Length; ) got += stream.Read(answer, got, answer.Length - got);
                         Assert.Equal(hb, answer);
+                        // Two frames in one read are two messages, and a frame whose read ends inside a character still
+                        // reads whole: each heartbeat is answered.
+                        var twoHb = hb.Concat(hb).ToArray();
+                        stream.Write(twoHb, 0, twoHb.Length);
+                        Thread.Sleep(500);
+                        stream.Write(hb, 0, 3);
+                        Thread.Sleep(500);
+                        stream.Write(hb, 3, hb.Length - 3);
+                        var answers = new byte[3 * hb.Length];
+                        for (int got = 0; got < answers.Length; ) got += stream.Read(answers, got, answers.Length - got);
+                        Assert.Equal(twoHb.Concat(hb).ToArray(), answers);
                         Send(stream, new APCOCallDataString { MsgType = "N", CallNumber = "19-000123", CaseID = "", ServiceType = "EMD", DispatcherID = "DISP7",
                             CallReason = "CP", CallReasonDesc = "CHEST PAIN", CallerFirstName = "ANN", CallerMiddleName = "", CallerLastName = "LEE", CallerNameQualifier = "",
                             CallerPhone = "5551234567", StreetNum = "12", StreetPreDir = "", StreetName = "MAIN", StreetSuffix = "ST", StreetPostDir = "", StreetApt = "",
@@ -126,6 +137,23 @@ namespace MpsInterfaces.Tests
                             IStreetNum = "", IStreetPreDir = "", IStreetName = "", IStreetSuffix = "", IStreetPostDir = "", IStreetApt = "", Location = "", City = "SPRINGFIELD", State = "IL", ZipCode = "62701" });
                         WaitFor(() => { lock (cases.Cases) return created.updates == 1; }, "the case is updated");
                         Assert.Equal("555-987-6543", Field("callerPhone"));
+
+                        // A card line without "from" does not stop the transcript from being saved.
+                        using (var web = new WebClient())
+                        {
+                            web.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("apco:secret"));
+                            web.UploadString(cases.BaseUrl + "/v1/cases/" + created.caseId + "/transcript", "New Card: Breathing Problems");
+                            web.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("apco:secret"));
+                            web.UploadString(cases.BaseUrl + "/v1/cases/" + created.caseId + "/transcript", "CAD DISPATCH FIRE ENGINE 2");
+                        }
+                        WaitFor(() =>
+                        {
+                            using (var callProts = new CallProtDALC(sample.Environment.FullDB("CALLPROT", true), " ", true, BtrFileMode.AccessNormal, -1, " "))
+                            {
+                                var key = new CallProt { CallNumber = "19-000123", Service = "1" };
+                                return callProts.Get(ref key) && key.FireDispatchedYN == "Y";
+                            }
+                        }, "the transcript with a card line without 'from' is saved");
                     }
                     finally
                     {

@@ -53,5 +53,24 @@ namespace MpsInterfaces.Tests
                 Assert.Equal(0, cautions.GetCountOfCautions() + cautions.GetCountOfComments());
             }
         }
+
+        [Fact]
+        public void BlankPCautionRowsLeaveTheSiteToItsPermit()
+        {
+            using (var sample = NewSample())
+            {
+                using (var rows = new PCautionDALC(sample.Environment.DataFilePath("PCAUTION")))
+                {
+                    var blank = new PCaution { Jur = "01", SiteNum = "200", AgencyID = "PD", TextType = "C", ServiceType = "P", Ordinal = "1", Text = "" };
+                    Assert.Equal(BtrStatus.OK, rows.Insert(ref blank));
+                }
+                using (var cautions = new SiteCautions(sample.Environment))
+                {
+                    cautions.ReadFromDB("01", "200", "PD");
+                    Assert.Equal("Alarm wired to doors", cautions.GetCaution("P"));
+                    Assert.Equal("Gate at rear Key at office", cautions.GetCaution("G"));
+                }
+            }
+        }
     }
 }
