@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Presenters.Host
         public bool Save()
         {
             // A clean view skips the service call entirely and returns false.
-            if (_view.IsDirty == false)
+            if (_view.IsDirty == false || _service == null)
             {
                 return false;
             }
