@@ -284,6 +284,11 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.Host
             // right to save has been granted; otherwise the earlier result is reused. _lastLogon
             // starts at DateTime.MinValue, so the first visit to the config tab always prompts. A
             // logon 25 minutes ago is reused, but one 31 minutes ago prompts again.
+            if (_utils == null)
+            {
+                return false;
+            }
+
             if (((DateTime.Now - _lastLogon).TotalMinutes > 30) || !_canSave)
             {
                 // Rights are withdrawn before prompting, so a cancelled or failed logon leaves the
