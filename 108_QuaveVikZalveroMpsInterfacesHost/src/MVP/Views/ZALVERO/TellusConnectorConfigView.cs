@@ -191,9 +191,9 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.ZALVERO
 
 
         /// <summary>
-        /// Creates the held config only on first use and trims every text field. A log level must
-        /// be selected because SelectedItem is read with ToString; the drop-down list allows only
-        /// its four items.
+        /// Creates the held config only on first use and trims every text field. With no log level
+        /// selected the list's text, which is empty, is stored; the drop-down list allows only its
+        /// four items.
         /// </summary>
         private void updateConfig()
         {
@@ -205,7 +205,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.ZALVERO
             _tellusConnectorConfig.Secret = txtSecret.Text.Trim();
             _tellusConnectorConfig.ListenPrefix = txtListenPrefix.Text.Trim();
 
-            _tellusConnectorConfig.LogLevel = comboBoxLogLevel.SelectedItem.ToString();
+            _tellusConnectorConfig.LogLevel = comboBoxLogLevel.SelectedItem != null ? comboBoxLogLevel.SelectedItem.ToString() : comboBoxLogLevel.Text.Trim();
             _tellusConnectorConfig.Heartbeat = txtHeartbeat.Text.Trim();
         }
 
