@@ -195,18 +195,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var retValue = GetRecordData())
-                            {
-                                myList.Add(retValue);
-                            }
+                            myList.Add(GetRecordData());
                             break;
                         case 0:
                             if (c.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper())
                             {
-                                using (var retValue = GetRecordData())
-                                {
-                                    myList.Add(retValue);
-                                }
+                                myList.Add(GetRecordData());
                             }
                             else
                             {
@@ -323,11 +317,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		
 		private AcCond GetRecordData()
 		{
-			using (var c = new AcCond())
-			{
-				c.tRecBuffer = _datFile.Record.ValueRaw;
-				return c;
-			}
+			var c = new AcCond();
+			c.tRecBuffer = _datFile.Record.ValueRaw;
+			return c;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcCond commonObject, short keyNumber = 0)

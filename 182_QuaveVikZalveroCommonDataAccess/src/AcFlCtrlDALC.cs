@@ -146,10 +146,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     if (keyNumber == -1)
                     {
-                        using (AcFlCtrl common = GetRecordData())
-                        {
-                            records.Add(common);
-                        }
+                        records.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -157,10 +154,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // "AB12" count as the same case.
                         if (rec.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
                         {
-                            using (AcFlCtrl common = GetRecordData())
-                            {
-                                records.Add(common);
-                            }
+                            records.Add(GetRecordData());
                         }
                         else
                         {
@@ -255,10 +249,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcFlCtrl GetRecordData()
         {
-            using (var common = new AcFlCtrl {tRecBuffer = _datFile.Record.ValueRaw})
-            {
-                return common;
-            }
+            var common = new AcFlCtrl {tRecBuffer = _datFile.Record.ValueRaw};
+            return common;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcFlCtrl commonObject, short keyNumber = 0)

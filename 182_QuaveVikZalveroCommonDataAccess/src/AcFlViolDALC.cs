@@ -219,10 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AcFlViol tempLocalCommonObject = GetRecordData())
-                            {
-                                returnRecordList.Add(tempLocalCommonObject);
-                            }
+                            returnRecordList.Add(GetRecordData());
                             break;
                         case 0:
                             // Case numbers are compared trimmed and upper-cased, so " a1" matches
@@ -240,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // by the acquire check after the next read.
                                     break;
                                 }
-                                using (AcFlViol tempLocalCommonObject = GetRecordData())
-                                {
-                                    returnRecordList.Add(tempLocalCommonObject);
-                                }
+                                returnRecordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -389,11 +383,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A Common Object as defined for this LogicalFile Class.</returns>
 		private AcFlViol GetRecordData()
         {
-			using (AcFlViol localCommonObject = new AcFlViol())
-            {
-                localCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return localCommonObject;
-            }
+			AcFlViol localCommonObject = new AcFlViol();
+            localCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return localCommonObject;
         }
         #endregion
 

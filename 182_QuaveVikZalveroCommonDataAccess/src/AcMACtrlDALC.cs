@@ -208,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AcMACtrl data = GetRecordData())
-                            {
-                                items.Add(data);
-                            }
+                            items.Add(GetRecordData());
                             break;
                                 
                         case 0:
@@ -221,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // with equal accident numbers sit next to each other in key 0 order.
                             if (filePosition.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper())
                             {
-                                using (AcMACtrl data = GetRecordData())
-                                {
-                                    items.Add(data);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -355,11 +349,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The new object is filled from the current record's buffer, so GetList adds one
             // object per record read.
-            using(AcMACtrl commonObject = new AcMACtrl())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            AcMACtrl commonObject = new AcMACtrl();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -209,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tempCommonObject2 = GetRecordData())
-                            {
-                                returnList.Add(tempCommonObject2);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 groups units by accident, so the first record with a different
@@ -232,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // false is what ends the while loop after this GetNext.
                                     break;
                                 }
-                                using (var tempCommonObject2 = GetRecordData())
-                                {
-                                    returnList.Add(tempCommonObject2);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -349,12 +343,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The record is copied from the file's current buffer, so this must be called before
             // the next file operation moves the position.
-            using (var returnObject = new AcNJUnit())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            var returnObject = new AcNJUnit();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return returnObject;
-            }
+            return returnObject;
         }
 
         /// <summary>

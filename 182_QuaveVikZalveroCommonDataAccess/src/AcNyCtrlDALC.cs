@@ -239,8 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             {
                                 // dump everything  
-                                using (AcNyCtrl acNyCtrl = GetRecordData())
-                                    acNyCtrlList.Add(acNyCtrl);
+                                acNyCtrlList.Add(GetRecordData());
                                 break;
                             }
                         case 0:
@@ -250,8 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // greater than or equal to the caller's value, the first mismatch
                                 // means no later record can match, and the loop ends.
                                 if (dbDataResult.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
-                                    using (AcNyCtrl acNyCtrl = GetRecordData())
-                                        acNyCtrlList.Add(acNyCtrl);
+                                    acNyCtrlList.Add(GetRecordData());
                                 else
                                     matchingKeyValues = false;
                                 break;
@@ -396,11 +394,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         //--------------------------------------------------------------------
         private AcNyCtrl GetRecordData()
         {
-            using (AcNyCtrl commonObject = new AcNyCtrl())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            AcNyCtrl commonObject = new AcNyCtrl();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         //----------------------------------------------------------------------

@@ -223,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (AcOkCtrl tempCommonObject = GetRecordData())
-                        {
-                            localList.Add(tempCommonObject);
-                        }
+                        localList.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -235,10 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // keeping records with the same AccidentNum next to each other.
                         if (localCommonObject.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper())
                         {
-                            using (AcOkCtrl tempCommonObject = GetRecordData())
-                            {
-                                localList.Add(tempCommonObject);
-                            }
+                            localList.Add(GetRecordData());
                         }
                         else
                         {
@@ -342,11 +336,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcOkCtrl GetRecordData()
         {
-            using (AcOkCtrl localCommonObject = new AcOkCtrl())
-            {
-                localCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return localCommonObject;
-            }
+            AcOkCtrl localCommonObject = new AcOkCtrl();
+            localCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return localCommonObject;
         }
 
 

@@ -192,9 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     record.tRecBuffer = _datFile.Record.ValueRaw;
                     switch (keyNumber) {
                         case -1:
-                            using (AcOkEnty found = this.GetRecordData()) {
-                                objList.Add(found);
-                            }
+                            objList.Add(this.GetRecordData());
                             break;
                         case 0:
                             // AccidentNum is compared after trimming and upper-casing, so " ab1"
@@ -211,9 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (AcOkEnty found = this.GetRecordData()) {
-                                        objList.Add(found);
-                                    }
+                                    objList.Add(this.GetRecordData());
                                 }
                             }
                             else {
@@ -315,10 +311,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Returns the record data from the Btrieve file buffer within a QuaveVik.Objects.AcOkEnty.Common populated with the Btrieve record data.
         /// </summary>        
         private AcOkEnty GetRecordData() {
-            using (AcOkEnty record = new AcOkEnty()) {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            AcOkEnty record = new AcOkEnty();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

@@ -341,10 +341,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
           if (keyNumber == -1)
           {
-            using (AcOkTruk retObject = GetRecordData())
-            {
-              returnList.Add(retObject);
-            }
+            returnList.Add(GetRecordData());
           }
           else switch (keyNumber)
           {
@@ -373,10 +370,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // the loop sees addRec false.
                     break;
                   }
-                  using (AcOkTruk retObject = GetRecordData())
-                  {
-                    returnList.Add(retObject);
-                  }
+                  returnList.Add(GetRecordData());
                 }
                 else
                 {
@@ -539,11 +533,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
     private AcOkTruk GetRecordData()
     {
-      using (var commonObject = new AcOkTruk())
-      {
-        commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-        return commonObject;
-      }
+      var commonObject = new AcOkTruk();
+      commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+      return commonObject;
     }
 
     private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcOkTruk commonObject, short keyNumber = 0)

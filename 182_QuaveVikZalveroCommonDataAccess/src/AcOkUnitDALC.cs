@@ -234,10 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		            switch (keyNumber)
 		            {
                         case -1:
-	                    using (AcOkUnit listRecord = GetRecordData())
-	                    {
-	                        list.Add(listRecord);
-	                    }
+	                    list.Add(GetRecordData());
 
                     break;
 
@@ -257,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	                            break;
 	                        }
 
-	                        using (AcOkUnit listRecord = GetRecordData())
-	                        {
-	                            list.Add(listRecord);
-	                        }
+	                        list.Add(GetRecordData());
 	                    }
 						else
 						{
@@ -392,12 +386,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 	    /// <returns>A reference to an Record Data object</returns>
 	    private AcOkUnit GetRecordData()
 	    {
-	        using (AcOkUnit commonObject = new AcOkUnit())
-	        {
-	            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+	        AcOkUnit commonObject = new AcOkUnit();
+	        commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-	            return (commonObject);
-	        }
+	        return (commonObject);
 	    }
 
 	    /// <summary>

@@ -150,10 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newObj = GetRecordData())
-                            {
-                                rtnList.Add(newObj);
-                            }
+                            rtnList.Add(GetRecordData());
 
                             break;
                         case 0:
@@ -163,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (testObj.AccidentNum.Trim().ToUpper() ==
                                 commonObject.AccidentNum.Trim().ToUpper())
                             {
-                                using (var newObj = GetRecordData())
-                                {
-                                    rtnList.Add(newObj);
-                                }
+                                rtnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -256,11 +250,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcRICtrl GetRecordData()
         {
-            using (var commonObject = new AcRICtrl())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new AcRICtrl();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(

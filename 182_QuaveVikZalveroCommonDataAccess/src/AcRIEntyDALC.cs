@@ -300,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (AcRIEnty newObj = GetRecordData())
-                        {
-                            dtoList.Add(newObj);
-                        }
+                        dtoList.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -322,10 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (AcRIEnty newObj = GetRecordData())
-                                {
-                                    dtoList.Add(newObj);
-                                }
+                                dtoList.Add(GetRecordData());
                             }
                         }
                         else 
@@ -481,11 +475,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>AcRIEnty</returns>
         private AcRIEnty GetRecordData()
         {
-            using (AcRIEnty tempObj = new AcRIEnty())
-            {
-                tempObj.tRecBuffer = this._datFile.Record.ValueRaw;
-                return tempObj;
-            }
+            AcRIEnty tempObj = new AcRIEnty();
+            tempObj.tRecBuffer = this._datFile.Record.ValueRaw;
+            return tempObj;
         }
 
         #endregion

@@ -147,10 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case (int)BtrKeyNumber.AcRITruk_Num_Rcd:
 							{
-								using (AcRITruk tempRecord = this.GetRecordData())
-								{
-									returnList.Add(tempRecord);
-								}
+								returnList.Add(this.GetRecordData());
 								break;
 							}
 						case (int)BtrKeyNumber.AcRITruk_CAD_Incident_Key_0:
@@ -169,10 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										// rowFilter is now false.
 										break;
 									}
-									using (AcRITruk tempRecord = this.GetRecordData())
-									{
-										returnList.Add(tempRecord);
-									}
+									returnList.Add(this.GetRecordData());
 								}
 								else
 								{
@@ -268,11 +262,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private AcRITruk GetRecordData()
 		{
-			using (AcRITruk tempRecord = new AcRITruk())
-			{
-				tempRecord.tRecBuffer = this._datFile.Record.ValueRaw;
-				return (tempRecord);
-			}
+			AcRITruk tempRecord = new AcRITruk();
+			tempRecord.tRecBuffer = this._datFile.Record.ValueRaw;
+			return (tempRecord);
 		}
 
 		/// <summary>

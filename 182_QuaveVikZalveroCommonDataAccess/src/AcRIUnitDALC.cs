@@ -254,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tObject =  GetRecordData())
-                            {
-                            	list.Add(tObject);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             // The match ignores case and surrounding spaces, so " a1" and "A1 "
@@ -272,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tObject = GetRecordData())
-                	                {
-                                        list.Add(tObject);
-                                    }
+                	                list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -400,11 +394,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcRIUnit GetRecordData()
         {
-            using (var commonObject = new AcRIUnit())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new AcRIUnit();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -316,10 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tempObject = GetRecordData())
-                            {
-                                returnObject.Add(tempObject);
-                            }
+                            returnObject.Add(GetRecordData());
                             break;
                                 
                         case 0:
@@ -338,10 +335,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tempObject = GetRecordData())
-                                    {
-                                        returnObject.Add(tempObject);
-                                    }
+                                    returnObject.Add(GetRecordData());
                                 }                                   
                             }
                             else
@@ -362,10 +356,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tempObject = GetRecordData())
-                                    {
-                                        returnObject.Add(tempObject);
-                                    }
+                                    returnObject.Add(GetRecordData());
                                 }                                   
                             }
                             else
@@ -383,10 +374,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tempObject = GetRecordData())
-                                    {
-                                        returnObject.Add(tempObject);
-                                    }
+                                    returnObject.Add(GetRecordData());
                                 }                                   
                             }
                             else
@@ -404,10 +392,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tempObject = GetRecordData())
-                                    {
-                                        returnObject.Add(tempObject);
-                                    }
+                                    returnObject.Add(GetRecordData());
                                 }                                   
                             }
                             else
@@ -585,11 +570,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A common object containing the record data from the datFile.</returns>
         private AcScan GetRecordData()
         {
-            using (var finalObject = new AcScan())
-            {
-                finalObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return finalObject;
-            }
+            var finalObject = new AcScan();
+            finalObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return finalObject;
         }
 
         /// <summary>

@@ -218,8 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (AcSess recData = GetRecordData())
-                                list.Add(recData);
+                            list.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -228,8 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // For example, " ab " matches "AB".
                             if (tempObject.SessionNumber.Trim().ToUpper() == commonObject.SessionNumber.Trim().ToUpper())
                             {
-                                using (AcSess recData = GetRecordData())
-                                    list.Add(recData);
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -244,8 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             if (tempObject.Discrepancy.Trim().ToUpper() == commonObject.Discrepancy.Trim().ToUpper())
                             {
-                                using (AcSess recData = GetRecordData())
-                                    list.Add(recData);
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -267,8 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (AcSess recData = GetRecordData())
-                                    list.Add(recData);
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -288,8 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (AcSess recData = GetRecordData())
-                                    list.Add(recData);
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -403,11 +398,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private AcSess GetRecordData()
         {
-            using (AcSess accessData = new AcSess())
-            {
-                accessData.tRecBuffer = _datFile.Record.ValueRaw;
-                return accessData;
-            }
+            AcSess accessData = new AcSess();
+            accessData.tRecBuffer = _datFile.Record.ValueRaw;
+            return accessData;
         }
 
         /// <summary>

@@ -162,8 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
 
                         case -1:
-                            using(AcVTCtrl newItem = GetRecordData())
-                                list.Add(newItem);
+                            list.Add(GetRecordData());
 
                             break;
 
@@ -172,8 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // first record whose accident number differs.
                             if(obj.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper())
                             {
-                                using(AcVTCtrl newItem = GetRecordData())
-                                    list.Add(newItem);
+                                list.Add(GetRecordData());
                             }
                             else
                                 nextAsEqual = false;
@@ -259,11 +257,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcVTCtrl GetRecordData()
         {
-            using(AcVTCtrl newItem = new AcVTCtrl())
-            {
-                newItem.tRecBuffer = _datFile.Record.ValueRaw;
-                return newItem;
-            }
+            AcVTCtrl newItem = new AcVTCtrl();
+            newItem.tRecBuffer = _datFile.Record.ValueRaw;
+            return newItem;
         }
 
         /// <summary>

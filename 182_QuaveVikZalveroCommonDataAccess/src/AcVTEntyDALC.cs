@@ -152,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     dataObject.tRecBuffer = _datFile.Record.ValueRaw;
                     if (keyNumber == -1)
                     {
-                        using (AcVTEnty record = GetRecordData())
-                        {
-                            dataObjects.Add(record);
-                        }
+                        dataObjects.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -172,10 +169,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (AcVTEnty record = GetRecordData())
-                                {
-                                    dataObjects.Add(record);
-                                }
+                                dataObjects.Add(GetRecordData());
                             }
                         }
                         else
@@ -257,11 +251,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AcVTEnty GetRecordData()
         {
-            using (AcVTEnty rtnValue = new AcVTEnty())
-            {
-                rtnValue.tRecBuffer = _datFile.Record.ValueRaw;
-                return rtnValue;
-            }
+            AcVTEnty rtnValue = new AcVTEnty();
+            rtnValue.tRecBuffer = _datFile.Record.ValueRaw;
+            return rtnValue;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcVTEnty commonObject, short keyNumber = 0)

@@ -309,11 +309,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // no filter. commonObject is not used and may be null.
                         case -1:
                             // Return it
-                            using (AcVTTruk foundObject = GetRecordData())
-                            {
-                                // Return it
-                                list.Add(foundObject);
-                            }
+                            // Return it
+                            list.Add(GetRecordData());
                             break;
 
                         // Records are compared after Trim and ToUpper, so " ab1" and "AB1 " match
@@ -333,11 +330,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else
                             {
                                 // Only records that passed both key 0 checks reach the list.
-                                using (AcVTTruk foundObject = GetRecordData())
-                                {
-                                    // Return it
-                                    list.Add(foundObject);
-                                }
+                                // Return it
+                                list.Add(GetRecordData());
                             }
                             break;
 
@@ -501,14 +495,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Reads whatever _datFile fetched last, so it must be called right after a successful
             // read and before the next one moves the cursor.
-            using (AcVTTruk returnObject = new AcVTTruk())
-            {
-                // Set the return object's record buffer to what has been retrieved
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            AcVTTruk returnObject = new AcVTTruk();
+            // Set the return object's record buffer to what has been retrieved
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                // Return the data
-                return returnObject;
-            } // using(AcVTTruk returnObject...
+            // Return the data
+            return returnObject;
 
         }
 

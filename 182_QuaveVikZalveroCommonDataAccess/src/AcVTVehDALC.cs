@@ -226,7 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (var r = GetRecordData()) results.Add(r);
+                                results.Add(GetRecordData());
                                 break;
                             }
                         case 0:
@@ -245,7 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                     {
-                                        using (var r = GetRecordData()) results.Add(r);
+                                        results.Add(GetRecordData());
                                         break;
                                     }
                                 }
@@ -391,12 +391,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private AcVTVeh GetRecordData()
         {
-            using (var t = new AcVTVeh())
-            {
-                t.tRecBuffer = _datFile.Record.ValueRaw;
+            var t = new AcVTVeh();
+            t.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return t;
-            }
+            return t;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AcVTVeh commonObject, short keyNumber = 0)

@@ -233,7 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newItem = this.GetRecordData()) { results.Add(newItem); }
+                            results.Add(this.GetRecordData());
                             break;
                         case 0:
                             // Matching ignores case and surrounding spaces, so " a1" matches "A1
@@ -252,7 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newItem = this.GetRecordData()) { results.Add(newItem); }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -383,11 +383,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Object holding the current record.</returns>
         private AcVeh GetRecordData()
         {
-            using (AcVeh result = new AcVeh())
-            {
-                result.tRecBuffer = this._datFile.Record.ValueRaw;
-                return result;
-            }
+            AcVeh result = new AcVeh();
+            result.tRecBuffer = this._datFile.Record.ValueRaw;
+            return result;
         }
         /// <summary>
         /// Executes the btrieve get operation.

@@ -269,20 +269,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             // Built from the file's current record buffer, the same bytes just
                             // given to newObject.
-                            using (var newRecord = GetRecordData())
-                            {
-                                list.Add(newRecord);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             // Both sides are trimmed and upper-cased before comparing, so " ab12 "
                             // on disk matches "AB12" in the criteria.
                             if (newObject.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper())
                             {
-                                using (var newRecord = GetRecordData())
-                                {
-                                    list.Add(newRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -401,11 +395,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The data as an AccDiag type object.</returns>
         private AccDiag GetRecordData()
         {
-            using (var objRecord = new AccDiag())
-            {
-                objRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return objRecord;
-            }
+            var objRecord = new AccDiag();
+            objRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return objRecord;
         }
 
         /// <summary>

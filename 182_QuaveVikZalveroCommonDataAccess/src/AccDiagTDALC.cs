@@ -200,10 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (AccDiagT commonObjectMatch = this.GetRecordData())
-							{
-								list.Add(commonObjectMatch);
-							} // end using(AccDiagT commonObjectMatch = this.GetRecordData())
+							list.Add(this.GetRecordData());
 							break;
 
 						case 0:
@@ -211,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// "AB".
 							if (commonObject2.TemplateNum.Trim().ToUpper().Equals(commonObject.TemplateNum.Trim().ToUpper()))
 							{
-								using (AccDiagT commonObjectMatch = this.GetRecordData())
-								{
-									list.Add(commonObjectMatch);
-								} // end using(AccDiagT commonObjectMatch = this.GetRecordData())
+								list.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -237,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (AccDiagT commonObjectMatch = this.GetRecordData())
-								{
-									list.Add(commonObjectMatch);
-								} // end using(AccDiagT commonObjectMatch = this.GetRecordData())
+								list.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -261,10 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (AccDiagT commonObjectMatch = this.GetRecordData())
-								{
-									list.Add(commonObjectMatch);
-								} // end using(AccDiagT commonObjectMatch = this.GetRecordData())
+								list.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -377,11 +365,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private AccDiagT GetRecordData()
 		{
-			using (AccDiagT commonObject = new AccDiagT())
-			{
-				commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-				return (AccDiagT)commonObject;
-			}
+			AccDiagT commonObject = new AccDiagT();
+			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+			return (AccDiagT)commonObject;
 		} // end GetRecordData()
 
 

@@ -269,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
 
                         case -1:
-                            using (Actplan insertActplan = this.GetRecordData())
-                            {
-                                resultList.Add(insertActplan);
-                            }
+                            resultList.Add(this.GetRecordData());
                             break;
 
                         case 0:
@@ -305,10 +302,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }
-                                using (Actplan insertActplan = this.GetRecordData())
-                                {
-                                    resultList.Add(insertActplan);
-                                }
+                                resultList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -328,10 +322,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }
-                                using (Actplan insertActplan = this.GetRecordData())
-                                {
-                                    resultList.Add(insertActplan);
-                                }
+                                resultList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -478,12 +469,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Common Object that represents the physical file buffer.</returns>
         private Actplan GetRecordData()
         {
-            using (Actplan insertActplan = new Actplan())
-            {
-                insertActplan.tRecBuffer = _datFile.Record.ValueRaw;
+            Actplan insertActplan = new Actplan();
+            insertActplan.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return insertActplan;
-            }
+            return insertActplan;
         }
 
         /// <summary>

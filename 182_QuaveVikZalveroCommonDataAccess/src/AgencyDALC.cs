@@ -249,10 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             #region All Records
             case KEY_NUMBER_ALL:
               {
-                using (var _agency = GetRecordData())
-                {
-                  _agencyResultsList.Add(_agency);
-                }
+                _agencyResultsList.Add(GetRecordData());
                 break;
               }
             #endregion
@@ -274,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     break;
                   }
 
-                  using (var _agency = GetRecordData())
-                  {
-                    _agencyResultsList.Add(_agency);
-                  }
+                  _agencyResultsList.Add(GetRecordData());
                 }
                 else
                 {
@@ -300,10 +294,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     break;
                   }
 
-                  using (var _agency = GetRecordData())
-                  {
-                    _agencyResultsList.Add(_agency);
-                  }
+                  _agencyResultsList.Add(GetRecordData());
                 }
                 else
                 {
@@ -326,10 +317,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     break;
                   }
 
-                  using (var _agency = GetRecordData())
-                  {
-                    _agencyResultsList.Add(_agency);
-                  }
+                  _agencyResultsList.Add(GetRecordData());
                 }
                 else
                 {
@@ -470,11 +458,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <returns>New instance of an Agency object.</returns>
     private Agency GetRecordData()
     {
-      using (var _agency = new Agency())
-      {
-        _agency.tRecBuffer = _datFile.Record.ValueRaw;
-        return _agency;
-      }
+      var _agency = new Agency();
+      _agency.tRecBuffer = _datFile.Record.ValueRaw;
+      return _agency;
     }
 
     /// <summary>

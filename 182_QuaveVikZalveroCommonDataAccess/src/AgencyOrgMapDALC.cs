@@ -123,10 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					if (keyNumber == -1)
 					{
-						using (AgencyOrgMap record = GetRecordData())
-						{
-							returnList.Add(record);
-						}
+						returnList.Add(GetRecordData());
 					}
 					else if (keyNumber == 0)
 					{
@@ -144,10 +141,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (AgencyOrgMap record = GetRecordData())
-								{
-									returnList.Add(record);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -229,11 +223,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private AgencyOrgMap GetRecordData()
 		{
-			using (AgencyOrgMap returnRecord = new AgencyOrgMap())
-			{
-				returnRecord.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnRecord;
-			}
+			AgencyOrgMap returnRecord = new AgencyOrgMap();
+			returnRecord.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnRecord;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AgencyOrgMap commonObject, short keyNumber = 0)

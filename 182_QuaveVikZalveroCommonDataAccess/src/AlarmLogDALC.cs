@@ -227,9 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     // list and later records are never examined.
                     switch (keyNumber) {
                         case -1: //Get all records
-                            using (var newObject = this.GetRecordData()) {
-                                objectList.Add(newObject);
-                            }
+                            objectList.Add(this.GetRecordData());
 
                             break;
 
@@ -262,9 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
 
-                                using (var newObject = this.GetRecordData()) {
-                                    objectList.Add(newObject);
-                                }
+                                objectList.Add(this.GetRecordData());
                             } else {
                                 loopCheck = false;
                             }
@@ -279,9 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
 
-                                using (var newObject = this.GetRecordData()) {
-                                    objectList.Add(newObject);
-                                }
+                                objectList.Add(this.GetRecordData());
                             } else {
                                 loopCheck = false;
                             }
@@ -420,10 +414,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         private AlarmLog GetRecordData() {
             // Copies the current file buffer into a new object, so each list entry holds its own
             // record data.
-            using (var tmpObject = new AlarmLog()) {
-                tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmpObject;
-            }
+            var tmpObject = new AlarmLog();
+            tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmpObject;
         }
 
         /// <summary>

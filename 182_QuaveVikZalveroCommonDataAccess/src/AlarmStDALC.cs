@@ -188,10 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: //get all objects
                             {
-                                using (AlarmSt foundObj = GetRecordData())
-                                {
-                                    foundList.Add(foundObj);
-                                }//foundObj
+                                foundList.Add(GetRecordData());
                                 break;
                             }//-1
                         case 0: //alarm key
@@ -201,10 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // ends the scan.
                                 if (tempObj.AlarmStatusGUID.Trim().ToUpper() == commonObject.AlarmStatusGUID.Trim().ToUpper())
                                 {
-                                    using (AlarmSt foundObj = GetRecordData())
-                                    {
-                                        foundList.Add(foundObj);
-                                    }//foundObj
+                                    foundList.Add(GetRecordData());
                                 }//key match
                                 else
                                 {
@@ -235,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         }//box no match
                                         else
                                         {
-                                            using (AlarmSt foundObj = GetRecordData())
-                                            {
-                                                foundList.Add(foundObj);
-                                            }//foundObj
+                                            foundList.Add(GetRecordData());
                                         }
                                     }//time/box match
                                 }//date match
@@ -270,10 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         }//time no match
                                         else
                                         {
-                                            using (AlarmSt foundObj = GetRecordData())
-                                            {
-                                                foundList.Add(foundObj);
-                                            }//foundObj
+                                            foundList.Add(GetRecordData());
                                         }
                                     }//date/time match
                                 }//box match
@@ -311,10 +299,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                             }//time no match
                                             else
                                             {
-                                                using (AlarmSt foundObj = GetRecordData())
-                                                {
-                                                    foundList.Add(foundObj);
-                                                }//foundObj
+                                                foundList.Add(GetRecordData());
                                             }
                                         }//date/time match
                                     }//type/date/time match
@@ -423,11 +408,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///-------------------------------------------------------------------------------------------------
         private AlarmSt GetRecordData()
         {
-            using (AlarmSt foundObj = new AlarmSt())
-            {
-                foundObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return foundObj;
-            }//foundObj
+            AlarmSt foundObj = new AlarmSt();
+            foundObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return foundObj;
         }//GetRecordData
 
         /// <summary>

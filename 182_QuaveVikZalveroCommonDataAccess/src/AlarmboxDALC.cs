@@ -243,20 +243,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Alarmbox record = GetRecordData())
-                            {
-                                alarmboxList.Add(record);
-                            }
+                            alarmboxList.Add(GetRecordData());
                             break;
                         case 0:
                             // Box numbers are compared trimmed and in upper case, so " ab1 "
                             // matches "AB1" even if the key itself is compared differently.
                             if (tempAlarmbox.BoxNum.Trim().ToUpper() == commonObject.BoxNum.Trim().ToUpper())
                             {
-                                using (Alarmbox record = GetRecordData())
-                                {
-                                    alarmboxList.Add(record);
-                                }
+                                alarmboxList.Add(GetRecordData());
                             }
                             else
                             {
@@ -390,11 +384,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Alarmbox GetRecordData()
         {
-            using (Alarmbox tempAlarmbox = new Alarmbox())
-            {
-                tempAlarmbox.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempAlarmbox;
-            }
+            Alarmbox tempAlarmbox = new Alarmbox();
+            tempAlarmbox.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempAlarmbox;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(

@@ -152,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == unknownKeyNumber)
                     {
-                        using (Alarmdev newCommonObject = GetRecordData())
-                        {
-                            retList.Add(newCommonObject);
-                        }
+                        retList.Add(GetRecordData());
                     }
                     else
                     {
@@ -182,10 +179,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                             inRange = false;
                                             break;
                                         }
-                                        using (Alarmdev newCommonObject = GetRecordData())
-                                        {
-                                            retList.Add(newCommonObject);
-                                        }
+                                        retList.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -204,10 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                             inRange = false;
                                             break;
                                         }
-                                        using (Alarmdev newCommonObject = GetRecordData())
-                                        {
-                                            retList.Add(newCommonObject);
-                                        }
+                                        retList.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -274,12 +265,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Alarmdev GetRecordData()
         {
-            using (var tmpCommonObject = new Alarmdev())
-            {
-                tmpCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            var tmpCommonObject = new Alarmdev();
+            tmpCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return tmpCommonObject;
-            }
+            return tmpCommonObject;
         }
 
         #endregion

@@ -431,8 +431,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var retAlert = GetRecordData())
-                            { returnList.Add(retAlert); }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0:
                             // Key values are compared after trimming and upper-casing on both
@@ -440,8 +439,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // therefore do not end the run early.
                             if (obj.AlertNum.Trim().ToUpper() == commonObject.AlertNum.Trim().ToUpper())
                             {
-                                using (var retAlert = GetRecordData())
-                                { returnList.Add(retAlert); }
+                                returnList.Add(GetRecordData());
                             }
                             else
                                 bMatchFound = false;
@@ -449,8 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (obj.JailNum.Trim().ToUpper() == commonObject.JailNum.Trim().ToUpper())
                             {
-                                using (var retAlert = GetRecordData())
-                                { returnList.Add(retAlert); }
+                                returnList.Add(GetRecordData());
                             }
                             else
                                 bMatchFound = false;
@@ -458,8 +455,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (obj.ActiveY.Trim().ToUpper() == commonObject.ActiveY.Trim().ToUpper())
                             {
-                                using (var retAlert = GetRecordData())
-                                { returnList.Add(retAlert); }
+                                returnList.Add(GetRecordData());
                             }
                             else
                                 bMatchFound = false;
@@ -467,8 +463,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (obj.ForDate.Trim().ToUpper() == commonObject.ForDate.Trim().ToUpper())
                             {
-                                using (var retAlert = GetRecordData())
-                                { returnList.Add(retAlert); }
+                                returnList.Add(GetRecordData());
                             }
                             else
                                 bMatchFound = false;
@@ -493,8 +488,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     bMatchFound = false;
                                     break;
                                 }
-                                using (var retAlert = GetRecordData())
-                                { returnList.Add(retAlert); }
+                                returnList.Add(GetRecordData());
                                 break;
                             }
                             // This is reached only when Troop itself differs, meaning the index
@@ -702,11 +696,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Alert GetRecordData()
         {
-            using (var returnAlert = new Alert())
-            {
-                returnAlert.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnAlert;
-            }
+            var returnAlert = new Alert();
+            returnAlert.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnAlert;
         }
 
         /// <summary>

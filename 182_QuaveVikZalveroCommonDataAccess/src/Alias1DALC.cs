@@ -195,8 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             { // no key
-                                using (Alias1 temp = GetRecordData())
-                                    l.Add(temp);
+                                l.Add(GetRecordData());
                                 break; //	select all records from the file for reporting purposes
                             }
                         case 0:
@@ -215,8 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (Alias1 temp = GetRecordData())
-                                            l.Add(temp);
+                                        l.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -229,8 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             { // SoundexKey, Dups
                                 if (curRec.SoundexKey.Trim().ToUpper() == commonObject.SoundexKey.Trim().ToUpper())
                                 {
-                                    using (Alias1 temp = GetRecordData())
-                                        l.Add(temp);
+                                    l.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -242,8 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             { // AliasLast, Dups
                                 if (curRec.AliasLast.Trim().ToUpper() == commonObject.AliasLast.Trim().ToUpper())
                                 {
-                                    using (Alias1 temp = GetRecordData())
-                                        l.Add(temp);
+                                    l.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -366,11 +362,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Alias1 GetRecordData()
         {
-            using (Alias1 curRecBuffer = new Alias1())
-            {
-                curRecBuffer.tRecBuffer = _datFile.Record.ValueRaw;
-                return curRecBuffer;
-            }
+            Alias1 curRecBuffer = new Alias1();
+            curRecBuffer.tRecBuffer = _datFile.Record.ValueRaw;
+            return curRecBuffer;
         }
 
         /// <summary>

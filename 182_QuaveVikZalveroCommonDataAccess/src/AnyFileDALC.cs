@@ -293,12 +293,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A populated commonObject holding the record data.</returns>
         private AnyFile GetRecordData()
         {
-            using (AnyFile recData = new AnyFile())
-            {
-                recData.tRecBuffer = _datFile.Record.ValueRaw;
+            AnyFile recData = new AnyFile();
+            recData.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return recData;
-            }
+            return recData;
         }
 
         /// <summary>

@@ -184,9 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					// so a blank leading field only matches blank records.
 					switch (keyNumber) {
 						case -1:
-							using (ApiTrans returnObject = GetRecordData()) {
-								returnObjects.Add(returnObject);
-							}
+							returnObjects.Add(GetRecordData());
 							break;
 						case 0:
 							//check for key 0 matches here
@@ -213,9 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									match = false;
 									break;
 								}
-								using (ApiTrans returnObject = GetRecordData()) {
-									returnObjects.Add(returnObject);
-								}
+								returnObjects.Add(GetRecordData());
 							} else {
 								match = false;
 							}
@@ -235,9 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									match = false;
 									break;
 								}
-								using (ApiTrans returnObject = GetRecordData()) {
-									returnObjects.Add(returnObject);
-								}
+								returnObjects.Add(GetRecordData());
 							} else {
 								match = false;
 							}
@@ -249,9 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									match = false;
 									break;
 								}
-								using (ApiTrans returnObject = GetRecordData()) {
-									returnObjects.Add(returnObject);
-								}
+								returnObjects.Add(GetRecordData());
 							} else {
 								match = false;
 							}
@@ -263,9 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									match = false;
 									break;
 								}
-								using (ApiTrans returnObject = GetRecordData()) {
-									returnObjects.Add(returnObject);
-								}
+								returnObjects.Add(GetRecordData());
 							} else {
 								match = false;
 							}
@@ -384,10 +374,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private ApiTrans GetRecordData()
 		{
-			using (ApiTrans returnObject = new ApiTrans()) {
-				returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnObject;
-			}
+			ApiTrans returnObject = new ApiTrans();
+			returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ApiTrans commonObject, short keyNumber = 0)

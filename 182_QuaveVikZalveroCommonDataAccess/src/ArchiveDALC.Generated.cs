@@ -252,10 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case -1:
 						{
 							//	Use the entire dat file contents.
-							using (Archive record = GetRecordData())
-							{
-								list.Add(record);
-							}
+							list.Add(GetRecordData());
 							break;
 						}
 						case 0:
@@ -263,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								//	Use the default key.
 								if (tillData.SesionNum.Trim().ToUpper() == commonObject.SesionNum.Trim().ToUpper())
 								{
-									using (Archive record = GetRecordData())
-									{
-										list.Add(record);
-									}
+									list.Add(GetRecordData());
 								}
 								else
 								{
@@ -406,11 +400,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private Archive GetRecordData()
 		{
-			using (Archive result = new Archive())
-			{
-				result.tRecBuffer = _datFile.Record.ValueRaw;
-				return result;
-			}
+			Archive result = new Archive();
+			result.tRecBuffer = _datFile.Record.ValueRaw;
+			return result;
 		}
 
 		/// <summary>

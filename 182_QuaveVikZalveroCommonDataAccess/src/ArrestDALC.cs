@@ -319,10 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					if (matches)
 					{
-						using (Arrest obj = GetRecordData())
-						{
-							arrlist.Add(obj);
-						}
+						arrlist.Add(GetRecordData());
 					}
 					else
 					{
@@ -478,13 +475,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Instantiated Arrest object.</returns>
 		private Arrest GetRecordData()
 		{
-			using (Arrest responseObject = new Arrest())
-			{
-				// After step next we need to populate the response object.
-				// This puts us in sync for zero byte detection below.
-				responseObject.tRecBuffer = this._datFile.Record.ValueRaw;
-				return responseObject;
-			}
+			Arrest responseObject = new Arrest();
+			// After step next we need to populate the response object.
+			// This puts us in sync for zero byte detection below.
+			responseObject.tRecBuffer = this._datFile.Record.ValueRaw;
+			return responseObject;
 		}
 
 		/// <summary>

@@ -242,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				switch (keyNumber)
 				{
 					case -1:
-						using ( Assign record = GetRecordData() )
-						{
-							returnValue.Add( record );
-						}
+						returnValue.Add( GetRecordData() );
 						break;
 
 					// All comparisons ignore case and surrounding spaces. Blank criteria act as
@@ -285,10 +282,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{	// All fields match
-								using ( Assign record = GetRecordData() )
-								{
-									returnValue.Add(record);
-								}
+								returnValue.Add(GetRecordData());
 							}
 						}
 						else
@@ -309,10 +303,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{	// All fields match
-								using ( Assign record= GetRecordData() )
-								{
-									returnValue.Add( record );
-								}
+								returnValue.Add( GetRecordData() );
 							}
 						}
 						else
@@ -333,10 +324,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using ( Assign record= GetRecordData() )
-								{
-									returnValue.Add( record );
-								}
+								returnValue.Add( GetRecordData() );
 							}
 						}
 						else
@@ -463,11 +451,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </returns>
 		private Assign GetRecordData()
 		{
-			using ( Assign returnValue = new Assign() )
-			{
-				returnValue.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnValue;
-			}
+			Assign returnValue = new Assign();
+			returnValue.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnValue;
 		}
 		
 		/// <summary>

@@ -127,10 +127,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             case -1:
                                 {
-                                    using (AttLinks retRecord = GetRecordData())
-                                    {
-                                        list.Add(retRecord);
-                                    }
+                                    list.Add(GetRecordData());
                                     break;
                                 }
                             case 0:
@@ -159,10 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         keyIsOkay = false;
                                         break;
                                     }
-                                    using (AttLinks retRecord = GetRecordData())
-                                    {
-                                        list.Add(retRecord);
-                                    }
+                                    list.Add(GetRecordData());
                                     break;
                                 }
                             case 1:
@@ -171,10 +165,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // blank GUID matches only records whose GUID is also blank.
                                     if (tempObject.AttachmentGUID.Trim().ToUpper() == commonObject.AttachmentGUID.Trim().ToUpper())
                                     {
-                                        using (AttLinks retRecord = GetRecordData())
-                                        {
-                                            list.Add(retRecord);
-                                        }
+                                        list.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -266,11 +257,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private AttLinks GetRecordData()
         {
-            using (AttLinks retRecord = new AttLinks())
-            {
-                retRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return retRecord;
-            }
+            AttLinks retRecord = new AttLinks();
+            retRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return retRecord;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AttLinks commonObject, short keyNumber = 0)

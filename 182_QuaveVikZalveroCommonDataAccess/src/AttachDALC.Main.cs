@@ -143,10 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         #region ALL
                         case -1:
                             {
-                                using (Attach tempObj = GetRecordData())
-                                {
-                                    retList.Add(tempObj);
-                                }
+                                retList.Add(GetRecordData());
                                 break;
                             }
                         // ATTACHID
@@ -162,10 +159,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 // same as current object.  Add it...
 
-                                using (Attach tempObj = GetRecordData())
-                                {
-                                    retList.Add(tempObj);
-                                }
+                                retList.Add(GetRecordData());
                                 break;
                             }
                         // Issue id
@@ -179,10 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 // same as current object.  Add it...
 
-                                using (Attach tempObj = GetRecordData())
-                                {
-                                    retList.Add(tempObj);
-                                }
+                                retList.Add(GetRecordData());
                                 break;
                             }
                         #endregion
@@ -272,11 +263,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Attach GetRecordData()
         {
-            using (Attach retObj = new Attach())
-            {
-                retObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return retObj;
-            }
+            Attach retObj = new Attach();
+            retObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return retObj;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Attach commonObject, short keyNumber = 0)

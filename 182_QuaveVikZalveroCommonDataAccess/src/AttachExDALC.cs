@@ -221,10 +221,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                         // when GetNext stops returning NoError.
                         case (short)-1: { // Physical Order, No Need to Evaluate
                             // Create the object to return
-                            using(AttachEx cmpRetVal = GetRecordData()){
-                                // Add the comparison object to the list
-                                retVal.Add(cmpRetVal);
-                            }
+                            // Add the comparison object to the list
+                            retVal.Add(GetRecordData());
                                 break;
                             }
                         // CaseNumber must always match. CaseType and AttachmentGUID act as filters
@@ -244,10 +242,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     isValid = false;
                                 } else {
                                     // Create the object to return
-                                    using(AttachEx cmpRetVal = GetRecordData()){
-                                        // Add the comparison object to the list
-                                        retVal.Add(cmpRetVal);
-                                    }
+                                    // Add the comparison object to the list
+                                    retVal.Add(GetRecordData());
                                 }
                             } else {
                                 // All keys must match
@@ -261,10 +257,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             // If AttachmentGUID values match
                             if(cmpRecord.AttachmentGUID.Trim().ToUpper() == commonObject.AttachmentGUID.Trim().ToUpper()) {
                                 // Create the object to return
-                                using(AttachEx cmpRetVal = GetRecordData()){
-                                    // Add the comparison object to the list
-                                    retVal.Add(cmpRetVal);
-                                }
+                                // Add the comparison object to the list
+                                retVal.Add(GetRecordData());
                             } else {
                                 // All keys must match
                                 isValid = false;
@@ -283,10 +277,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     isValid = false;
                                 } else {
                                     // Create the object to return
-                                    using(AttachEx cmpRetVal = GetRecordData()){
-                                        // Add the comparison object to the list
-                                        retVal.Add(cmpRetVal);
-                                    }
+                                    // Add the comparison object to the list
+                                    retVal.Add(GetRecordData());
                                 }
                             } else {
                                 // All keys must match
@@ -414,11 +406,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <returns>A new CommonObject Class instance.</returns>
         private AttachEx GetRecordData() {
             // Instantiate the commonObject instance for return
-            using (AttachEx retVal = new AttachEx()) {
-                // Update all applicable properties
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            AttachEx retVal = new AttachEx();
+            // Update all applicable properties
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         /// <summary>

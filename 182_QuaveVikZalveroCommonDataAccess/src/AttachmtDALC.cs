@@ -133,8 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 tempValues.tRecBuffer = _datFile.Record.ValueRaw;
                 if (keyNumber == -1)
                 {
-                	using(Attachmt rowData = GetRecordData())
-                    	resultValues.Add(rowData);
+                	resultValues.Add(GetRecordData());
             	}
             	else if (keyNumber == (short)0)
                 {
@@ -142,8 +141,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 	// as the same attachment.
                 	if (tempValues.AttachmentGUID.Trim().ToUpper() == commonObject.AttachmentGUID.Trim().ToUpper())
                 	{
-                		using(Attachmt rowData = GetRecordData())
-                    		resultValues.Add(rowData);
+                		resultValues.Add(GetRecordData());
                     }
                 	else
                 		stillValid = false;
@@ -221,11 +219,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		
 		private Attachmt GetRecordData()
         {
-        	using(Attachmt resultValues = new Attachmt())
-            {
-            	resultValues.tRecBuffer = _datFile.Record.ValueRaw;
-            	return resultValues;
-            }
+        	Attachmt resultValues = new Attachmt();
+            resultValues.tRecBuffer = _datFile.Record.ValueRaw;
+            return resultValues;
         }
         
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Attachmt commonObject, short keyNumber = 0)

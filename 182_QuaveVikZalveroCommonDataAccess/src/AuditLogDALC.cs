@@ -219,11 +219,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:    //ALL records in DAT file. DO NOT CHECK ANY FIELDS
-                            using (AuditLog tempo = GetRecordData())
-                            {
-                                rtnList.Add(tempo);
-                                break;
-                            }
+                            rtnList.Add(GetRecordData());
+                            break;
                         case 0://AuditLogID
                             // All comparisons trim and upper-case both sides, so "abc " matches
                             // "ABC". An AuditLogID of null on either side throws rather than
@@ -233,11 +230,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 recMatch = false;
                                 break;
                             }
-                            using (AuditLog tempo = GetRecordData())
-                            {
-                                rtnList.Add(tempo);
-                                break;
-                            }
+                            rtnList.Add(GetRecordData());
+                            break;
                         case 1://UserAction
                             // On key 1 the UserID must always match. ComputerName, UserAction and
                             // ActionDate act as filters only when the search object holds a
@@ -262,11 +256,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 recMatch = false;
                                 break;
                             }
-                            using (AuditLog tempo = GetRecordData())
-                            {
-                                rtnList.Add(tempo);
-                                break;
-                            }
+                            rtnList.Add(GetRecordData());
+                            break;
                         case 2://LogDetails
                             // On key 2 the TableName must always match. A blank PrimaryKey accepts
                             // every record for that table.
@@ -280,11 +271,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 recMatch = false;
                                 break;
                             }
-                            using (AuditLog tempo = GetRecordData())
-                            {
-                                rtnList.Add(tempo);
-                                break;
-                            }
+                            rtnList.Add(GetRecordData());
+                            break;
 						case 3://TableName
 							// On key 3 the TableName must always match. Each of date, time,
 							// seconds and milliseconds filters only when non-blank. For example, a
@@ -315,11 +303,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								recMatch = false;
 								break;
 							}
-							using (AuditLog tempo = GetRecordData())
-							{
-								rtnList.Add(tempo);
-								break;
-							}
+							rtnList.Add(GetRecordData());
+							break;
                         default:
                             throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber.ToString() + "]");
                     }
@@ -437,11 +422,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private AuditLog GetRecordData()
         {
-            using (AuditLog rtnVal = new AuditLog())
-            {
-                rtnVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return rtnVal;
-            }
+            AuditLog rtnVal = new AuditLog();
+            rtnVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return rtnVal;
         }
 
 		/// <summary>

@@ -145,10 +145,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (AutoSave newDataRecord = GetRecordData())
-                            {
-                                listAutoSaves.Add(newDataRecord);
-                            }
+                            listAutoSaves.Add(GetRecordData());
                             break;
 
                         case (short)KeyType.Primary:
@@ -196,10 +193,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (AutoSave newDataRecord = GetRecordData())
-                                {
-                                    listAutoSaves.Add(newDataRecord);
-                                }
+                                listAutoSaves.Add(GetRecordData());
                             }
                             else
                             {
@@ -294,11 +288,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns a AutoSave object that is equal to the current record.</returns>
         private AutoSave GetRecordData()
         {
-            using (AutoSave autoSaveData = new AutoSave())
-            {
-                autoSaveData.tRecBuffer = _datFile.Record.ValueRaw;
-                return autoSaveData;
-            }
+            AutoSave autoSaveData = new AutoSave();
+            autoSaveData.tRecBuffer = _datFile.Record.ValueRaw;
+            return autoSaveData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AutoSave commonObject, short keyNumber = (short)KeyType.Primary)

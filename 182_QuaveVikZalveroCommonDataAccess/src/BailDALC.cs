@@ -202,10 +202,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         //Key was -1, meaning the user just wants everything returned so continue until _btrStatus no longer equals "Success"
                         case -1:
                             //IMPORTANT: DO NOT modify the object being returned. Doing so will modify the cursor to be returned in future calls.
-                            using (Bail newBail = GetRecordData())
-                            {
-                                retVal.Add(newBail);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
                         case 0:
                             // The comparison trims and upper-cases both sides, so "ab " and "AB"
@@ -219,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else
                             {
                                 //IMPORTANT: DO NOT modify the object being returned. Doing so will modify the cursor to be returned in future calls.
-                                using (Bail newBail = GetRecordData())
-                                {
-                                    retVal.Add(newBail);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             break;
                         case 1:
@@ -235,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else
                             {
                                 //IMPORTANT: DO NOT modify the object being returned. Doing so will modify the cursor to be returned in future calls.
-                                using (Bail newBail = GetRecordData())
-                                {
-                                    retVal.Add(newBail);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             break;
                         default:
@@ -327,11 +318,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>BailDataClass.</returns>
         private Bail GetRecordData()
         {
-            using (Bail tempObject = new Bail())
-            {
-                tempObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObject;
-            }
+            Bail tempObject = new Bail();
+            tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObject;
         }
 
         /// <summary>

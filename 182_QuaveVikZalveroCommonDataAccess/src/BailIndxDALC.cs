@@ -205,16 +205,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 					// "ab12", then stops at "AB13".
 					switch (keyNumber) {
 						case -1:
-							using (BailIndx item = GetRecordData()) {
-								dataRowList.Add(item);
-							}
+							dataRowList.Add(GetRecordData());
 							break;
 
 						case 0:
 							if (testObject.BailRecordIndexID.Trim().ToUpper() == commonObject.BailRecordIndexID.Trim().ToUpper()) {
-								using (BailIndx item = GetRecordData()) {
-									dataRowList.Add(item);
-								}
+								dataRowList.Add(GetRecordData());
 							}
 							else {
 								keysAreEqual = false;
@@ -223,9 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
 						case 1:
 							if (testObject.CaseNumberIndex.Trim().ToUpper() == commonObject.CaseNumberIndex.Trim().ToUpper()) {
-								using (BailIndx item = GetRecordData()) {
-									dataRowList.Add(item);
-								}
+								dataRowList.Add(GetRecordData());
 							}
 							else {
 								keysAreEqual = false;
@@ -234,9 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
 						case 2:
 							if (testObject.BailIndexID.Trim().ToUpper() == commonObject.BailIndexID.Trim().ToUpper()) {
-								using (BailIndx item = GetRecordData()) {
-									dataRowList.Add(item);
-								}
+								dataRowList.Add(GetRecordData());
 							}
 							else {
 								keysAreEqual = false;
@@ -357,10 +349,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// </summary>
 		/// <returns>BailIndx instance</returns>
 		private BailIndx GetRecordData() {
-			using (BailIndx obj = new BailIndx()) {
-				obj.tRecBuffer = _datFile.Record.ValueRaw;
-				return obj;
-			}
+			BailIndx obj = new BailIndx();
+			obj.tRecBuffer = _datFile.Record.ValueRaw;
+			return obj;
 		}
 
 		/// <summary>

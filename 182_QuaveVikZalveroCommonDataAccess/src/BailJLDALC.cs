@@ -197,10 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (var commonItem = GetRecordData())
-                        {
-                            list.Add(commonItem);
-                        }
+                        list.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -219,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var commonItem = GetRecordData())
-                                {
-                                    list.Add(commonItem);
-                                }
+                                list.Add(GetRecordData());
                             }
                         }
                         else
@@ -344,11 +338,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Helper Functions
         private BailJL GetRecordData()
         {
-            using (BailJL commObject = new BailJL())
-            {
-                commObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commObject;
-            }
+            BailJL commObject = new BailJL();
+            commObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commObject;
         }
 
         /// <summary>

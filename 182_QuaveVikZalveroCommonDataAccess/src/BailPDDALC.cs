@@ -162,10 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (BailPD newCommonObject = GetRecordData())
-                            {
-                                foundRecords.Add(newCommonObject);
-                            }
+                            foundRecords.Add(GetRecordData());
                          break;
                         case 0:
                             // ArrestNum Key
@@ -180,10 +177,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (BailPD newCommonObject = GetRecordData())
-                                    {
-                                        foundRecords.Add(newCommonObject);
-                                    }
+                                    foundRecords.Add(GetRecordData());
                                 }
                             }
                             else
@@ -286,11 +280,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private BailPD GetRecordData()
         {
-            using (BailPD commonObject = new BailPD())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            BailPD commonObject = new BailPD();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref BailPD commonObject /* in/out */, short keyNumber = 0)

@@ -162,19 +162,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (BailPost thisObject = GetRecordData())
-                            {
-                                resultList.Add(thisObject);
-                            }
+                            resultList.Add(GetRecordData());
                             break;
 
                         case 0: // BailRefID
                             if (tmpObject.BailRefID.Trim().ToUpper() == commonObject.BailRefID.Trim().ToUpper())
                             {
-                                using (BailPost thisObject = GetRecordData())
-                                {
-                                    resultList.Add(thisObject);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -195,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allMatch = false;
                                     break;
                                 }
-                                using (BailPost thisObject = GetRecordData())
-                                {
-                                    resultList.Add(thisObject);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -209,10 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: // AutoBailPostID
                             if (tmpObject.AutoBailPostID.Trim().ToUpper() == commonObject.AutoBailPostID.Trim().ToUpper())
                             {
-                                using (BailPost thisObject = GetRecordData())
-                                {
-                                    resultList.Add(thisObject);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -223,10 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3: // RealBailPostID
                             if (tmpObject.RealBailPostID.Trim().ToUpper() == commonObject.RealBailPostID.Trim().ToUpper())
                             {
-                                using (BailPost thisObject = GetRecordData())
-                                {
-                                    resultList.Add(thisObject);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -324,11 +309,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The BailPost instance holding the current record buffer.</returns>
         private BailPost GetRecordData()
         {
-            using (BailPost recordObject = new BailPost())
-            {
-                recordObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordObject;
-            }
+            BailPost recordObject = new BailPost();
+            recordObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordObject;
         }
 
         /// <summary>

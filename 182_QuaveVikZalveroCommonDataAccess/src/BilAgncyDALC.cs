@@ -249,10 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // -- No need to check anything if we are to get all records.
-                            using (BilAgncy item = this.GetRecordData())
-                            {
-                                result.Add(item);
-                            }
+                            result.Add(this.GetRecordData());
                             break;
                         case 0: // BilAgncy_Key0
                             // The scan stops at the first record whose trimmed, upper-cased ID
@@ -261,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // also matches a stored "AB".
                             if (itemToLoad.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper())
                             {
-                                using (BilAgncy item = this.GetRecordData())
-                                {
-                                    result.Add(item);
-                                }
+                                result.Add(this.GetRecordData());
                             }
                             else
                             { // Return results now.
@@ -418,12 +412,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // -- This object MUST BE OWN OBJECT TO ALLOW for multiple instances of this to clone each other.
 
-                using (var commonObject = new BilAgncy())
-                {
-                    commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+                var commonObject = new BilAgncy();
+                commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                    return commonObject;
-                }
+                return commonObject;
 
         }
 

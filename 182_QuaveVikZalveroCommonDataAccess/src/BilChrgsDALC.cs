@@ -299,10 +299,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 						{
-							using(BilChrgs listedObject = GetRecordData())
-							{
-								results.Add(listedObject);
-							}		
+							results.Add(GetRecordData());
 
 							break;
 						}
@@ -325,10 +322,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-								using(BilChrgs listedObject = GetRecordData())
-								{
-									results.Add(listedObject);
-								}		
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -476,12 +470,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private BilChrgs GetRecordData()
 		{
-			using(BilChrgs recordData = new BilChrgs())
-			{
-				recordData.tRecBuffer = _datFile.Record.ValueRaw;
+			BilChrgs recordData = new BilChrgs();
+			recordData.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return recordData;
-			}
+			return recordData;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref BilChrgs commonObject, short keyNumber = 0)

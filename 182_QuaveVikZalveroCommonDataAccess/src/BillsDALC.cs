@@ -271,19 +271,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (-1):
-                            using (Bills cObject = GetRecordData())
-                            {
-                                result.Add(cObject);
-                            }
+                            result.Add(GetRecordData());
                             break;
                         // Key 0 matches on BillNumber only.
                         case (0):
                             if (temp.BillNumber.Trim().ToUpper() == commonObject.BillNumber.Trim().ToUpper())
                             {
-                                using (Bills cObject = GetRecordData())
-                                {
-                                    result.Add(cObject);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                                 exact = false;
@@ -299,10 +293,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     exact = false;
                                 else
                                 {
-                                    using (Bills cObject = GetRecordData())
-                                    {
-                                        result.Add(cObject);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -312,10 +303,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (2):
                             if (temp.DateBilled.Trim().ToUpper() == commonObject.DateBilled.Trim().ToUpper())
                             {
-                                using (Bills cObject = GetRecordData())
-                                {
-                                    result.Add(cObject);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                                 exact = false;
@@ -328,10 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     exact = false;
                                 else
                                 {
-                                    using (Bills cObject = GetRecordData())
-                                    {
-                                        result.Add(cObject);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -352,10 +337,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     exact = false;
                                 else
                                 {
-                                    using (Bills cObject = GetRecordData())
-                                    {
-                                        result.Add(cObject);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -372,10 +354,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     exact = false;
                                 else
                                 {
-                                    using (Bills cObject = GetRecordData())
-                                    {
-                                        result.Add(cObject);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -385,10 +364,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (6):
                             if (temp.StatusDate.Trim().ToUpper() == commonObject.StatusDate.Trim().ToUpper())
                             {
-                                using (Bills cObject = GetRecordData())
-                                {
-                                    result.Add(cObject);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                                 exact = false;
@@ -401,10 +377,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     exact = false;
                                 else
                                 {
-                                    using (Bills cObject = GetRecordData())
-                                    {
-                                        result.Add(cObject);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -531,11 +504,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Bills GetRecordData()
         {
-            using (Bills record = new Bills())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            Bills record = new Bills();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         #endregion

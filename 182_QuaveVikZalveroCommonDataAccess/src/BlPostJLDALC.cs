@@ -171,10 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var commonObj = GetRecordData())
-                            {
-                                items.Add(commonObj);
-                            }
+                            items.Add(GetRecordData());
                             break;
 
                         case 0:// Key0:
@@ -215,10 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                 }
 
-                                using (var commonObj = GetRecordData())
-                                {
-                                    items.Add(commonObj);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -240,10 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                 }
 
-                                using (var commonObj = GetRecordData())
-                                {
-                                    items.Add(commonObj);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -338,12 +329,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private BlPostJL GetRecordData()
         {
-            using (var commonObject = new BlPostJL())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            var commonObject = new BlPostJL();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 
-                return commonObject;
-            }
+            return commonObject;
         }
 
         /// <summary>

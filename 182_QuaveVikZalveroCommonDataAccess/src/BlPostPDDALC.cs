@@ -152,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (BlPostPD QueryResult = GetRecordData())
-                            {
-                                list.Add(QueryResult);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                              // Comparisons ignore case and surrounding spaces, so " a12 " matches
@@ -186,10 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     match = false;
                                     break;
                                 }
-                                using (BlPostPD QueryResult = GetRecordData())
-                                {
-                                    list.Add(QueryResult);
-                                }
+                                list.Add(GetRecordData());
                               }
                              else
                              {
@@ -205,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     match = false;
                                     break;
                                 }
-                                using (BlPostPD QueryResult = GetRecordData())
-                                {
-                                    list.Add(QueryResult);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -287,11 +278,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private BlPostPD GetRecordData()
         {
-            using (BlPostPD datum = new BlPostPD())
-            {
-                datum.tRecBuffer = _datFile.Record.ValueRaw;
-                return datum;
-            }
+            BlPostPD datum = new BlPostPD();
+            datum.tRecBuffer = _datFile.Record.ValueRaw;
+            return datum;
         }
 
         /// <summary>

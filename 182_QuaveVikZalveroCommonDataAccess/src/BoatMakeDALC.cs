@@ -226,20 +226,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //retrieves a sequential list of all records
-                            using (BoatMake item = GetRecordData())
-                            {
-                                _dataList.Add(item);
-                            }
+                            _dataList.Add(GetRecordData());
                             break;
                         case 0:
 						    // Comparison ignores case and surrounding spaces. For example, " abc"
 						    // in the file matches "ABC " in the search object.
 						    if (temp.BoatID.Trim().ToUpper() == commonObject.BoatID.Trim().ToUpper())
 						    {
-                                using (BoatMake item = GetRecordData())
-                                {
-                                    _dataList.Add(item);
-                                }
+                                _dataList.Add(GetRecordData());
                             }
 						    else 
 						    {
@@ -249,10 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
 						    if (temp.BoatCode.Trim().ToUpper() == commonObject.BoatCode.Trim().ToUpper())
 						    {
-                                using (BoatMake item = GetRecordData())
-                                {
-                                    _dataList.Add(item);
-                                }
+                                _dataList.Add(GetRecordData());
                             }
 						    else 
 						    {
@@ -262,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
 						    if (temp.BoatName.Trim().ToUpper() == commonObject.BoatName.Trim().ToUpper())
 						    {
-                                using (BoatMake item = GetRecordData())
-                                {
-                                    _dataList.Add(item);
-                                }
+                                _dataList.Add(GetRecordData());
                             }
 						    else 
 						    {
@@ -280,10 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // with a different time ends the scan.
                                 if (temp.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                 {
-                                    using (BoatMake item = GetRecordData())
-                                    {
-                                        _dataList.Add(item);
-                                    }
+                                    _dataList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -419,11 +404,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A new common object loaded with data from the common buffer.</returns>
         private BoatMake GetRecordData()
         {
-            using ( BoatMake record = new BoatMake() )
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            BoatMake record = new BoatMake();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

@@ -248,8 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // No filter
-                            using (Booking record = GetRecordData())
-                                resultList.Add(record);
+                            resultList.Add(GetRecordData());
                             break;
                         case 0: // Use ArrestNum
                             // Key 0 is read in ascending order from the first key at or after the
@@ -258,8 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // both sides, so " ab12 " matches "AB12".
                             if (target.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper())
                             {
-                                using (Booking record = GetRecordData())
-                                    resultList.Add(record);
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -384,11 +382,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Booking GetRecordData()
         {
-            using (var target = new Booking())
-            {
-                target.tRecBuffer = _datFile.Record.ValueRaw;
-                return target;
-            }
+            var target = new Booking();
+            target.tRecBuffer = _datFile.Record.ValueRaw;
+            return target;
         }
 
 

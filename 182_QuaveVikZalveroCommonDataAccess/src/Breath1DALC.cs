@@ -145,20 +145,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using(Breath1 tempBreath1 = GetRecordData())
-                            {
-                                 list.Add(tempBreath1);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         }
                         case 0:
                         {
                             if (compObject.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper())
                             {
-                                using(Breath1 tempBreath1 = GetRecordData())
-                                {
-                                     list.Add(tempBreath1);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -249,10 +243,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Breath1 GetRecordData()
 		{
-			using(Breath1 breath1 = new Breath1 {tRecBuffer = _datFile.Record.ValueRaw})
-			{
-			   return breath1;
-			}
+			Breath1 breath1 = new Breath1 {tRecBuffer = _datFile.Record.ValueRaw};
+			return breath1;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Breath1 commonObject, Int16 keyNumber = 0)

@@ -248,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // List all objects -- cannot be invalid, so add to list
-                            using (Breath2 listObject = GetRecordData())
-                            {
-                                listOfObjects.Add(listObject);
-                            }
+                            listOfObjects.Add(GetRecordData());
                             break;
                         // Matching trims and uppercases both sides, so "ab12 " and "AB12" match.
                         // The scan stops at the first record with a different ArrestNum, so it
@@ -259,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 0:
                             if (obj.ArrestNum.Trim().ToUpper().Equals(commonObject.ArrestNum.Trim().ToUpper()))
                             {
-                                using (Breath2 listObject = GetRecordData())
-                                {
-                                    listOfObjects.Add(listObject);
-                                }
+                                listOfObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -400,11 +394,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns> A new Common Object with the values set to the current db record. </returns>
         private Breath2 GetRecordData()
         {
-            using (var commonObject = new Breath2())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new Breath2();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         #endregion Public Methods

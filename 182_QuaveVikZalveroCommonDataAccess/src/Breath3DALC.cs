@@ -633,10 +633,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						// filtering.
 						case CommonConstants.KeyNumberPhysical :
 						{
-							using (Breath3 recordData = this.GetRecordData())
-							{
-								objBreath3s.Add( recordData );
-							}
+							objBreath3s.Add( this.GetRecordData() );
 							break;
 						}
 						case CommonConstants.KeyNumberPrimary :
@@ -646,10 +643,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// "AB12" in the search object.
 							if(objBreath3.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper())
 							{
-								using (Breath3 recordData = this.GetRecordData())
-								{
-									objBreath3s.Add( recordData );
-								}
+								objBreath3s.Add( this.GetRecordData() );
 							}
 							else
 							{
@@ -978,12 +972,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private Breath3 GetRecordData()
 		{
-			using (Breath3 objBreath3 = new Breath3())
-			{
-				objBreath3.tRecBuffer = _datFile.Record.ValueRaw;
+			Breath3 objBreath3 = new Breath3();
+			objBreath3.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return objBreath3;
-			}
+			return objBreath3;
 		}
 		#endregion
 

@@ -267,10 +267,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tempRecordData = GetRecordData())
-                            {
-                                returnList.Add(tempRecordData);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -281,10 +278,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // records.
                             if (b2RecordData.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper())
                             {
-                                using (var tempRecordData = GetRecordData())
-                                {
-                                    returnList.Add(tempRecordData);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -406,11 +400,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Brth2Ext GetRecordData()
         {
-            using (var tempRecordData = new Brth2Ext())
-            {
-                tempRecordData.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempRecordData;
-            }
+            var tempRecordData = new Brth2Ext();
+            tempRecordData.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempRecordData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Brth2Ext commonObject, Int16 keyNumber = 0)

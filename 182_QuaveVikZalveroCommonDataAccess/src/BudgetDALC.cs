@@ -226,10 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var obj = GetRecordData())
-                            {
-                                retVal.Add(obj);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
 
                         case _databaseObjectDefaults.KeyNumber.BudgetPrimary:
@@ -251,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 valid = false;
                                 break;
                             }
-                            using (var obj = GetRecordData())
-                            {
-                                retVal.Add(obj);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
 
                         case _databaseObjectDefaults.KeyNumber.BudgetLedgerCode:
@@ -266,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 valid = false;
                                 break;
                             }
-                            using (var obj = GetRecordData())
-                            {
-                                retVal.Add(obj);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
 
                         // This throws only once at least one record has been read. An unsupported
@@ -415,10 +406,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Builds a Budget from the record currently held in the file buffer. It must be called
             // before the next file operation replaces that buffer.
-            using (var retVal = new Budget { tRecBuffer = _datFile.Record.ValueRaw })
-            {
-                return retVal;
-            }
+            var retVal = new Budget { tRecBuffer = _datFile.Record.ValueRaw };
+            return retVal;
         }
 
         /// <summary>

@@ -260,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Iterate through all records in the DAT file.
-                            using (CADImage tempCommonObject = GetRecordData())
-                            {
-                                commonObjectList.Add(tempCommonObject);
-                            }
+                            commonObjectList.Add(GetRecordData());
 
                             break;
 
@@ -299,10 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 // Add temporary CommonObject to the list.
-                                using (CADImage tempCommonObject = GetRecordData())
-                                {
-                                    commonObjectList.Add(tempCommonObject);
-                                }
+                                commonObjectList.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -339,10 +333,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 // Add temporary CommonObject to the list.
-                                using (CADImage tempCommonObject = GetRecordData())
-                                {
-                                    commonObjectList.Add(tempCommonObject);
-                                }
+                                commonObjectList.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -389,10 +380,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 // Add temporary CommonObject to the list.
-                                using (CADImage tempCommonObject = GetRecordData())
-                                {
-                                    commonObjectList.Add(tempCommonObject);
-                                }
+                                commonObjectList.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -435,10 +423,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 // Add temporary CommonObject to the list.
-                                using (CADImage tempCommonObject = GetRecordData())
-                                {
-                                    commonObjectList.Add(tempCommonObject);
-                                }
+                                commonObjectList.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -455,10 +440,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (compareObject.FileName.Trim().ToUpper() == commonObject.FileName.Trim().ToUpper())
                             {
                                 // Add temporary CommonObject to the list.
-                                using (CADImage tempCommonObject = GetRecordData())
-                                {
-                                    commonObjectList.Add(tempCommonObject);
-                                }
+                                commonObjectList.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -604,11 +586,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Details of the data in the buffer stored in a corresponding common object.</returns>
         private CADImage GetRecordData()
         {
-            using (CADImage commonObject = new CADImage())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            CADImage commonObject = new CADImage();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -117,11 +117,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (CADTOINT cADTOINT = this.GetRecordData())
-							{
-								list.Add(cADTOINT);
-								break;
-							}
+							list.Add(this.GetRecordData());
+							break;
 						case 0:
 							// Comparisons ignore case and surrounding blanks, so " ab" matches
 							// "AB".
@@ -136,11 +133,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (CADTOINT cADTOINT1 = this.GetRecordData())
-									{
-										list.Add(cADTOINT1);
-										break;
-									}
+									list.Add(this.GetRecordData());
+									break;
 								}
 							}
 							else
@@ -151,11 +145,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if ((objectToCheck.ExternalRefNumber.Trim().ToUpper() == commonObject.ExternalRefNumber.Trim().ToUpper()))
 							{
-								using (CADTOINT cADTOINT2 = this.GetRecordData())
-								{
-									list.Add(cADTOINT2);
-									break;
-								}
+								list.Add(this.GetRecordData());
+								break;
 							}
 							else
 							{
@@ -232,11 +223,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		
 		private CADTOINT GetRecordData()
 		{
-			using (CADTOINT cADTOINT = new CADTOINT())
-			{
-				cADTOINT.tRecBuffer = _datFile.Record.ValueRaw;
-				return cADTOINT;
-			}
+			CADTOINT cADTOINT = new CADTOINT();
+			cADTOINT.tRecBuffer = _datFile.Record.ValueRaw;
+			return cADTOINT;
 		}
 		
 		/// <summary>

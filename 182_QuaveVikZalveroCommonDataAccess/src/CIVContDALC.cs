@@ -147,10 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var recordData = GetRecordData())
-                            {
-                                intermediateList.Add(recordData);
-                            }
+                            intermediateList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -192,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var recordData = GetRecordData())
-                                {
-                                    intermediateList.Add(recordData);
-                                }
+                                intermediateList.Add(GetRecordData());
                             }
                             else
                             {
@@ -227,10 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var recordData = GetRecordData())
-                                {
-                                    intermediateList.Add(recordData);
-                                }
+                                intermediateList.Add(GetRecordData());
                             }
                             else
                             {
@@ -317,11 +308,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CIVCont GetRecordData()
         {
-            using (var commonObject = new CIVCont())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new CIVCont();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

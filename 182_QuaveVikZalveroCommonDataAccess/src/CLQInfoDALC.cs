@@ -229,8 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // List all of the records...
-                            using (CLQInfo newTestObject = this.GetRecordData())
-                                returnList.Add(newTestObject);
+                            returnList.Add(this.GetRecordData());
                             break;
 
                         case 0: // Match Criterion
@@ -265,8 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CLQInfo newTestObject = this.GetRecordData())
-                                    returnList.Add(newTestObject);
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -297,8 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CLQInfo newTestObject = this.GetRecordData())
-                                    returnList.Add(newTestObject);
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -323,8 +320,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CLQInfo newTestObject = this.GetRecordData())
-                                    returnList.Add(newTestObject);
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -361,8 +357,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CLQInfo newTestObject = this.GetRecordData())
-                                    returnList.Add(newTestObject);
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -398,8 +393,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CLQInfo newTestObject = this.GetRecordData())
-                                    returnList.Add(newTestObject);
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -435,8 +429,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CLQInfo newTestObject = this.GetRecordData())
-                                    returnList.Add(newTestObject);
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -563,14 +556,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private CLQInfo GetRecordData()
         {
-            using (CLQInfo newTestObject = new CLQInfo())
-            {
-                // Each list entry is built from the file's current record buffer at the moment it
-                // is read.
-                newTestObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            CLQInfo newTestObject = new CLQInfo();
+            // Each list entry is built from the file's current record buffer at the moment it
+            // is read.
+            newTestObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return newTestObject;
-            }
+            return newTestObject;
         }
 
         /// <summary>

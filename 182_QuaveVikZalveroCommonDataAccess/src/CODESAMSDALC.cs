@@ -355,9 +355,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     // exception is thrown.
                     switch (keyNumber) {
                         case -1:
-                            using (var recordData = GetRecordData()) {
-                                outputList.Add(recordData);
-                            }
+                            outputList.Add(GetRecordData());
 
                             break;
                         case 0:
@@ -377,9 +375,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     addIt = false;
                                     break;
                                 }
-                                using (var recordData = GetRecordData()) {
-                                    outputList.Add(recordData);
-                                }
+                                outputList.Add(GetRecordData());
                             }
                             else {
                                 addIt = false;
@@ -394,9 +390,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     addIt = false;
                                     break;
                                 }
-                                using (var recordData = GetRecordData()) {
-                                    outputList.Add(recordData);
-                                }
+                                outputList.Add(GetRecordData());
                             }
                             else {
                                 addIt = false;
@@ -427,10 +421,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <returns></returns>
         private CODESAMS GetRecordData() {
-            using (var candidate = new CODESAMS()) {
-                candidate.tRecBuffer = _datFile.Record.ValueRaw;
-                return candidate;
-            }
+            var candidate = new CODESAMS();
+            candidate.tRecBuffer = _datFile.Record.ValueRaw;
+            return candidate;
         }
 
         /// <summary>

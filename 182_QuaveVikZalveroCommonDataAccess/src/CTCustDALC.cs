@@ -318,10 +318,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             // Each matching record is added as its own object, not as the filter
                             // object.
-                            using (CTCust readRecord = GetRecordData())
-                            {
-                                returnList.Add(readRecord);
-                            }
+                            returnList.Add(GetRecordData());
 
                             break;
 
@@ -330,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // only in case or padding count as equal.
                         if (readCommonObject.CustomerID.Trim().ToUpper() == commonObject.CustomerID.Trim().ToUpper())
                         {
-                            using (CTCust readRecord = GetRecordData())
-                            {
-                                returnList.Add(readRecord);
-                             }
+                            returnList.Add(GetRecordData());
                         }
                         else
                         {
@@ -353,10 +347,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                     using (CTCust readRecord = GetRecordData())
-                                     {
-                                         returnList.Add(readRecord);
-                                     }
+                                     returnList.Add(GetRecordData());
                                     }
                             }
                             else
@@ -552,15 +543,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private CTCust GetRecordData()
         {
 
-            using (CTCust modifiedCommonObject = new CTCust())
-            {
+            CTCust modifiedCommonObject = new CTCust();
 
-                // Return the data from the record:
-                modifiedCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            // Return the data from the record:
+            modifiedCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return modifiedCommonObject;
+            return modifiedCommonObject;
 
-            }
 
         }
 

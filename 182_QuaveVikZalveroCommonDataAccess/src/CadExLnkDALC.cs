@@ -129,10 +129,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 switch (keyNumber)
                 {
                     case -1:
-                    using(var tempCadExLnk = GetRecordData())
-                        {
-                            records.Add(tempCadExLnk);
-                        }
+                        records.Add(GetRecordData());
                         break;
                     case 0:
                           // Comparisons are trimmed and case-insensitive. CallNum must match.
@@ -178,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keepGoing = false;
                                     break;
                                 }
-                                using (var tempCadExLnk = GetRecordData())
-                                {
-                                    records.Add(tempCadExLnk);
-                                }
+                                records.Add(GetRecordData());
                           }
                           else
                           {
@@ -192,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     case 1:
                           if (sentinel.ExternalGUID.Trim().ToUpper() == commonObject.ExternalGUID.Trim().ToUpper())
                           {
-                                using (var tempCadExLnk = GetRecordData())
-                                {
-                                    records.Add(tempCadExLnk);
-                                }
+                                records.Add(GetRecordData());
                           }
                           else
                           {
@@ -232,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
                                 
-                                using (var tempCadExLnk = GetRecordData())
-                                {
-                                    records.Add(tempCadExLnk);
-                                }                                                                                                    
+                                records.Add(GetRecordData());
                           }
                           else
                           {
@@ -319,11 +307,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
     private CadExLnk GetRecordData()
     {
-        using (var returnObject = new CadExLnk())
-        {
-            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-            return returnObject;
-        }
+        var returnObject = new CadExLnk();
+        returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+        return returnObject;
     }
 
 	/// <summary>

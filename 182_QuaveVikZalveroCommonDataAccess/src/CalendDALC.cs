@@ -248,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						#region Case -1
 						// Used when listing all records for the DAT.
 						case -1:
-							using (Calend tList = GetRecordData())
-							{
-								list.Add(tList);
-							}
+							list.Add(GetRecordData());
 							break;
 						#endregion
 
@@ -278,10 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Calend tList = GetRecordData())
-								{
-									list.Add(tList);
-								}
+								list.Add(GetRecordData());
 							} 
 							else
 							{
@@ -297,10 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// == Get Calend records for a for date for all locations
 							if (tData.ForDate.Trim().ToUpper() == commonObject.ForDate.Trim().ToUpper() )
 							{
-								using (Calend tList = GetRecordData())
-								{
-									list.Add(tList);
-								}
+								list.Add(GetRecordData());
 							} 
 							else
 							{
@@ -315,10 +306,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// == Get Calend records for a followup for date for all locations
 							if (tData.FollowUpDate.Trim().ToUpper() == commonObject.FollowUpDate.Trim().ToUpper() )
 							{
-								using (Calend tList = GetRecordData())
-								{
-									list.Add(tList);
-								}
+								list.Add(GetRecordData());
 							} 
 							else
 							{
@@ -333,10 +321,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// == Get Calend records for a withdirectory
 							if (tData.WithDirectory.Trim().ToUpper() == commonObject.WithDirectory.Trim().ToUpper() )
 							{
-								using (Calend tList = GetRecordData())
-								{
-									list.Add(tList);
-								}
+								list.Add(GetRecordData());
 							} 
 							else
 							{
@@ -364,10 +349,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Calend tList = GetRecordData())
-								{
-									list.Add(tList);
-								}
+								list.Add(GetRecordData());
 							} 
 							else
 							{
@@ -505,11 +487,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private Calend GetRecordData()
 		{
-			using (Calend commonObject = new Calend())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			Calend commonObject = new Calend();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Calend commonObject, short keyNumber = 0)

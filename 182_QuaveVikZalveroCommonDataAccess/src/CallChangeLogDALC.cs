@@ -136,7 +136,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // Key -1 adds every record without filtering and never reads commonObject,
                         // so commonObject may be null.
                         case -1:
-                            using (var recordDataObject = GetRecordData()) { returnArray.Add(recordDataObject); }
+                            returnArray.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparisons are trimmed and upper-cased, so "ab1 " matches "AB1".
@@ -154,7 +154,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else if (current.ChangeType.Trim().ToUpper() != commonObject.ChangeType.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ChangeType.Trim())) { isValid = false; }
                                 else
                                 {
-                                    using (var recordDataObject = GetRecordData()) { returnArray.Add(recordDataObject); }
+                                    returnArray.Add(GetRecordData());
                                 }
                             }
                             else { isValid = false; }
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else if (current.ChangeType.Trim().ToUpper() != commonObject.ChangeType.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ChangeType.Trim())) { isValid = false; }
                                 else
                                 {
-                                    using (var recordDataObject = GetRecordData()) { returnArray.Add(recordDataObject); }
+                                    returnArray.Add(GetRecordData());
                                 }
                             }
                             else { isValid = false; }
@@ -181,7 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else if (current.ChangeSec.Trim().ToUpper() != commonObject.ChangeSec.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ChangeSec.Trim())) { isValid = false; }
                                 else
                                 {
-                                    using (var recordDataObject = GetRecordData()) { returnArray.Add(recordDataObject); }
+                                    returnArray.Add(GetRecordData());
                                 }
                             }
                             else { isValid = false; }
@@ -192,7 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (current.ChangeID.Trim().ToUpper() != commonObject.ChangeID.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ChangeID.Trim())) { isValid = false; } 
                                 else
                                 {
-                                    using (var recordDataObject = GetRecordData()) { returnArray.Add(recordDataObject); }
+                                    returnArray.Add(GetRecordData());
                                 }
                             }
                             else { isValid = false; }
@@ -204,7 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else if (current.ChangeSec.Trim().ToUpper() != commonObject.ChangeSec.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ChangeSec.Trim())) { isValid = false; }
                                 else
                                 {
-                                    using (var recordDataObject = GetRecordData()) { returnArray.Add(recordDataObject); }
+                                    returnArray.Add(GetRecordData());
                                 }
                             }
                             else { isValid = false; }
@@ -215,7 +215,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (current.ChangeType.Trim().ToUpper() != commonObject.ChangeType.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ChangeType.Trim())) { isValid = false; }
                                 else
                                 {
-                                    using (var recordDataObject = GetRecordData()) { returnArray.Add(recordDataObject); }
+                                    returnArray.Add(GetRecordData());
                                 }
                             }
                             else { isValid = false; }
@@ -357,11 +357,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Private Methods
         private CallChangeLog GetRecordData()
         {
-            using (var dataObject = new CallChangeLog())
-            {
-                dataObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return dataObject;
-            }
+            var dataObject = new CallChangeLog();
+            dataObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return dataObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref CallChangeLog commonObject, short keyNumber = 0)

@@ -230,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch ( keyNumber )
                     {
                         case -1:
-                            using ( Call tmpCallObject = GetRecordData() )
-                            {
-                                returnList.Add( tmpCallObject );
-                            }
+                            returnList.Add( GetRecordData() );
 
                             break;
 
@@ -242,10 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // "ab  " matches a search value of "AB".
                             if ( tmpObject.CallID.Trim().ToUpper() == commonObject.CallID.Trim().ToUpper() )
                             {
-                                using ( Call tmpCallObject = GetRecordData() )
-                                {
-                                    returnList.Add( tmpCallObject );
-                                }
+                                returnList.Add( GetRecordData() );
                             }
                             else
                             {
@@ -256,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if ( tmpObject.CallDate.Trim().ToUpper() == commonObject.CallDate.Trim().ToUpper() )
                             {
-                                using ( Call tmpCallObject = GetRecordData() )
-                                {
-                                    returnList.Add( tmpCallObject );
-                                }
+                                returnList.Add( GetRecordData() );
                             }
                             else
                             {
@@ -282,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using ( Call tmpCallObject = GetRecordData() )
-                                {
-                                    returnList.Add( tmpCallObject );
-                                }
+                                returnList.Add( GetRecordData() );
                             }
                             else
                             {
@@ -305,10 +293,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using ( Call tmpCallObject = GetRecordData() )
-                                {
-                                    returnList.Add( tmpCallObject );
-                                }
+                                returnList.Add( GetRecordData() );
                             }
                             else
                             {
@@ -334,10 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using ( Call tmpCallObject = GetRecordData() )
-                                {
-                                    returnList.Add( tmpCallObject );
-                                }
+                                returnList.Add( GetRecordData() );
                             }
                             else
                             {
@@ -348,10 +330,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5:
                             if ( tmpObject.EmployeeID.Trim().ToUpper() == commonObject.EmployeeID.Trim().ToUpper() )
                             {
-                                using ( Call tmpCallObject = GetRecordData() )
-                                {
-                                    returnList.Add( tmpCallObject );
-                                }
+                                returnList.Add( GetRecordData() );
                             }
                             else
                             {
@@ -482,13 +461,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Call GetRecordData()
         {
-            using ( Call tmpCallObject = new Call() )
-            {
-                tmpCallObject.tRecBuffer = _datFile.Record.ValueRaw;
-                // The buffer copy is assigned before the using block ends, and the same instance
-                // is returned to the caller.
-                return tmpCallObject;
-            }
+            Call tmpCallObject = new Call();
+            tmpCallObject.tRecBuffer = _datFile.Record.ValueRaw;
+            // The buffer copy is assigned, and the same instance is returned to the caller.
+            return tmpCallObject;
         }
 
         /// <summary>

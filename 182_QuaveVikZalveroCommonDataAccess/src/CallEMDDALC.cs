@@ -157,20 +157,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case (short)KeysCallEMD.List:
 							// Returning a full list -- just add the call to the list.
-							using (CallEMD newCall = this.GetRecordData())
-							{
-								returnValues.Add(newCall);
-							}
+							returnValues.Add(this.GetRecordData());
 							break;
 						case (short)KeysCallEMD.Primary:
 							#region [Filter | CallNumber]
 							// Create a callback function with key CallNumber -- Check CallNumber value equality!
 							if (tempCommonObject.CallNumber.Trim().ToUpper() == commonObject.CallNumber.Trim().ToUpper())	// Case 1 - Limiters are equal.
 							{
-								using (CallEMD newCall = this.GetRecordData())
-								{
-									returnValues.Add(newCall);
-								}
+								returnValues.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -459,11 +453,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private CallEMD GetRecordData()
 		{
-			using (CallEMD oGetData = new CallEMD())
-			{
-				oGetData.tRecBuffer = this._datFile.Record.ValueRaw;
-				return oGetData;
-			}
+			CallEMD oGetData = new CallEMD();
+			oGetData.tRecBuffer = this._datFile.Record.ValueRaw;
+			return oGetData;
 		}
 		#region [ExecuteBtrieveGetOperation]
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref CallEMD commonObject, short keyNumber = (short)KeysCallEMD.Primary)

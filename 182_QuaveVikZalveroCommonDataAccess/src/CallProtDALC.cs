@@ -181,10 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					if (keyNumber == -1)
 					{
-						using (CallProt recordData = GetRecordData())
-						{
-							result.Add(recordData);
-						}
+						result.Add(GetRecordData());
 					}
 					else if (keyNumber == 0)
 					{
@@ -199,10 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (CallProt recordData = GetRecordData())
-								{
-									result.Add(recordData);
-								}
+								result.Add(GetRecordData());
 							}
 
 						}
@@ -302,11 +296,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private CallProt GetRecordData()
 		{
-			using (CallProt result = new CallProt())
-			{
-				result.tRecBuffer = _datFile.Record.ValueRaw;
-				return result;
-			}
+			CallProt result = new CallProt();
+			result.tRecBuffer = _datFile.Record.ValueRaw;
+			return result;
 		}
 
 		/// <summary>

@@ -157,10 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var recordData = GetRecordData())
-                            {
-                                theList.Add(recordData);
-                            }
+                            theList.Add(GetRecordData());
                             break;
 
                         // Matches are case-insensitive and ignore surrounding blanks. Reading
@@ -178,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var recordData = GetRecordData())
-                                    {
-                                        theList.Add(recordData);
-                                    }
+                                    theList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -195,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (loObject.ControlNum.Trim().ToUpper() == commonObject.ControlNum.Trim().ToUpper())
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    theList.Add(recordData);
-                                }
+                                theList.Add(GetRecordData());
                             }
                             else
                             {
@@ -284,11 +275,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Calllink GetRecordData()
         {
-            using (var loCommonObject = new Calllink())
-            {
-                loCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return loCommonObject;
-            }
+            var loCommonObject = new Calllink();
+            loCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return loCommonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(

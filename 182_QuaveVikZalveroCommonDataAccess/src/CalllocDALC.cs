@@ -254,11 +254,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Explicit full table scan...
-                            using (Callloc validRecord = this.GetRecordData())
-                            {
-                                outList.Add(validRecord);
-                                break;
-                            }
+                            outList.Add(this.GetRecordData());
+                            break;
                         // On key 0, CallNum must match after trimming and case folding. Each other
                         // field must match too, unless the search value is blank; a blank field
                         // accepts anything. Example: a search with CallNum "a12 " and Seq "" takes
@@ -340,11 +337,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
 
                                     // Callnum and all fields match, process the record...
-                                    using (Callloc validRecord = this.GetRecordData())
-                                    {
-                                        outList.Add(validRecord);
-                                        break;
-                                    }
+                                    outList.Add(this.GetRecordData());
+                                    break;
                                 }
                                 else
                                 {
@@ -471,11 +465,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // This takes the buffer of the last successful read and issues no Btrieve operation
             // itself.
-            using (Callloc commonObject = new Callloc())
-            {
-                commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Callloc commonObject = new Callloc();
+            commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return commonObject;
         }  // End Private GetRecordData Method
 
         /// <summary>

@@ -173,9 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 					checkObject.tRecBuffer = _datFile.Record.ValueRaw;
 					switch (keyNumber) {
 						case -1:
-							using (var returnObject = GetRecordData()) {
-								recordSet.Add(returnObject); // add the record to the collection
-							}
+							recordSet.Add(GetRecordData()); // add the record to the collection
 							break;
 
 						case 0:
@@ -205,9 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 									break;
 								}
 
-								using (var returnObject = GetRecordData()) {
-									recordSet.Add(returnObject); // add the record to the collection
-								}
+								recordSet.Add(GetRecordData()); // add the record to the collection
 							} else {
 								retVal = false;
 							}
@@ -217,9 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 							// Key 1 collects records while the trimmed, case-insensitive created
 							// date stays equal, and stops at the first different date.
 							if (checkObject.CreatedDate.Trim().ToUpper() == commonObject.CreatedDate.Trim().ToUpper()) {
-								using (var returnObject = GetRecordData()) {
-									recordSet.Add(returnObject); // add the record to the collection
-								}
+								recordSet.Add(GetRecordData()); // add the record to the collection
 							} else {
 								retVal = false;
 							}
@@ -307,10 +301,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// <summary>Gets the record data.</summary>
 		/// <returns>Record object filled from the current record</returns>
 		private Callnarr GetRecordData() {
-			using (var returnObject = new Callnarr()) {
-				returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnObject;
-			}
+			var returnObject = new Callnarr();
+			returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnObject;
 		}
 
 		/// <summary> Internal function to execute all "Active" Btrieve get operations (one that modify the commonObject).</summary>

@@ -239,10 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Step operation: no key fields to match.
-                            using (Callprty recordData = GetRecordData())
-                            {
-                                resultList.Add(recordData);
-                            }
+                            resultList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -279,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Callprty recordData = GetRecordData())
-                                {
-                                    resultList.Add(recordData);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -301,10 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Match key field 
                             if (scratchObject.CreatedDate.Trim().ToUpper() == commonObject.CreatedDate.Trim().ToUpper())
                             {
-                                using (Callprty recordData = GetRecordData())
-                                {
-                                    resultList.Add(recordData);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -320,10 +311,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Match key field 
                             if (scratchObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Callprty recordData = GetRecordData())
-                                {
-                                    resultList.Add(recordData);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -470,11 +458,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Callprty GetRecordData()
         {
-            using (Callprty transferObject = new Callprty())
-            {
-                transferObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return transferObject;
-            }
+            Callprty transferObject = new Callprty();
+            transferObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return transferObject;
         }
 
         /// <summary>

@@ -298,9 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     queryObject.tRecBuffer = _datFile.Record.ValueRaw;
                     switch (keyNumber) {
                         case -1:
-                            using (Callsop temp = GetRecordData()) {
-                                toReturn.Add(temp);
-                            }
+                            toReturn.Add(GetRecordData());
                             break;
                         case 0:
                             // The CallReason comparison trims and ignores case, and a match on it
@@ -318,9 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     match = false;
                                     break;
                                 }
-                                using (Callsop temp = GetRecordData()) {
-                                    toReturn.Add(temp);
-                                }
+                                toReturn.Add(GetRecordData());
                             }
                             else {
                                 match = false;
@@ -335,9 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     match = false;
                                     break;
                                 }
-                                using (Callsop temp = GetRecordData()) {
-                                    toReturn.Add(temp);
-                                }
+                                toReturn.Add(GetRecordData());
                             }
                             else {
                                 match = false;
@@ -485,10 +479,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// buffer.
         /// </summary>
         private Callsop GetRecordData() {
-            using (var temp = new Callsop()) {
-                temp.tRecBuffer = _datFile.Record.ValueRaw;
-                return temp;
-            }
+            var temp = new Callsop();
+            temp.tRecBuffer = _datFile.Record.ValueRaw;
+            return temp;
         }
 
         /// <summary>

@@ -71,11 +71,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Callveh GetRecordData()
         {
-            using (Callveh retVal = new Callveh())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            Callveh retVal = new Callveh();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         public BtrStatus GetGreater(ref Callveh commonObject, short keyNumber = 0)
@@ -148,10 +146,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch ((DATKeyIndex)keyNumber)
                     {
                         case DATKeyIndex.ALL_RECORDS:
-                            using (Callveh reccommonObject = GetRecordData())
-                            {
-                                retVal.Add(reccommonObject);
-                            }
+                            retVal.Add(GetRecordData());
 
                             break;
                         case DATKeyIndex.Primary:
@@ -177,10 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Callveh reccommonObject = GetRecordData())
-                                    {
-                                        retVal.Add(reccommonObject);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
                             else
@@ -191,10 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case DATKeyIndex.CreatedDate:
                             if (record.CreatedDate.Trim().ToUpper().Equals(commonObject.CreatedDate.Trim().ToUpper()))
                             {
-                                using (Callveh reccommonObject = GetRecordData())
-                                {
-                                    retVal.Add(reccommonObject);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -210,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Callveh reccommonObject = GetRecordData())
-                                    {
-                                        retVal.Add(reccommonObject);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
                             else
@@ -224,10 +210,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case DATKeyIndex.OperatorSSN:
                             if (record.OperatorSSN.Trim().ToUpper() == commonObject.OperatorSSN.Trim().ToUpper())
                             {
-                                using (Callveh reccommonObject = GetRecordData())
-                                {
-                                    retVal.Add(reccommonObject);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -237,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case DATKeyIndex.OwnerSSN:
                             if (record.OwnerSSN.Trim().ToUpper() == commonObject.OwnerSSN.Trim().ToUpper())
                             {
-                                using (Callveh reccommonObject = GetRecordData())
-                                {
-                                    retVal.Add(reccommonObject);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {

@@ -345,10 +345,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Canteen recordData = GetRecordData())
-							{
-								myList.Add(recordData);
-							}
+							myList.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -356,10 +353,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// "ab  " matches a filter of "AB".
 							if (myRecord.CanteenCode.Trim().ToUpper() == commonObject.CanteenCode.Trim().ToUpper())
 							{
-								using (Canteen recordData = GetRecordData())
-								{
-									myList.Add(recordData);
-								}
+								myList.Add(GetRecordData());
 							}
 
 							else
@@ -379,10 +373,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Canteen recordData = GetRecordData())
-                                    {
-                                        myList.Add(recordData);
-                                    }
+                                    myList.Add(GetRecordData());
                                 }
                             }
 
@@ -396,10 +387,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// text match counts. No date parsing is done.
 							if (myRecord.StockChangeDate.Trim().ToUpper() == commonObject.StockChangeDate.Trim().ToUpper())
 							{
-								using (Canteen recordData = GetRecordData())
-								{
-									myList.Add(recordData);
-								}
+								myList.Add(GetRecordData());
 							}
 							else
 							{
@@ -410,10 +398,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (myRecord.InventoryCheckedDate.Trim().ToUpper() == commonObject.InventoryCheckedDate.Trim().ToUpper())
                             {
-                                using (Canteen recordData = GetRecordData())
-                                {
-                                    myList.Add(recordData);
-                                }
+                                myList.Add(GetRecordData());
                             }
                             else
                             {
@@ -608,13 +593,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private Canteen GetRecordData()
 		{
-			using (Canteen myRecord = new Canteen())
-			{
-				// Builds a new Canteen from the record buffer as it stands now, so it must be
-				// called before the next fetch moves the file.
-				myRecord.tRecBuffer = _datFile.Record.ValueRaw;
-				return myRecord;
-			}
+			Canteen myRecord = new Canteen();
+			// Builds a new Canteen from the record buffer as it stands now, so it must be
+			// called before the next fetch moves the file.
+			myRecord.tRecBuffer = _datFile.Record.ValueRaw;
+			return myRecord;
 		}
 
 		/// <summary>

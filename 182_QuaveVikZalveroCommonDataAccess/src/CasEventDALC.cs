@@ -211,10 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					if (valid)
 					{
-						using (CasEvent childItems = GetRecordData())
-						{
-							all.Add(childItems);
-						}
+						all.Add(GetRecordData());
 					}
 
 					if (keyNumber == -1)
@@ -297,11 +294,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private CasEvent GetRecordData()
 		{
-			using (CasEvent cObj = new CasEvent())
-			{
-				cObj.tRecBuffer = _datFile.Record.ValueRaw;
-				return cObj;
-			}
+			CasEvent cObj = new CasEvent();
+			cObj.tRecBuffer = _datFile.Record.ValueRaw;
+			return cObj;
 		}
 
 		#endregion

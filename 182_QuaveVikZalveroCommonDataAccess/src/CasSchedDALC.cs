@@ -253,11 +253,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case(-1): // return all these records, no check.
                             {
-                                using(CasSched newRecord = this.GetRecordData())
-                                {
-                                    returningList.Add(newRecord);
-                                    break;
-                                }
+                                returningList.Add(this.GetRecordData());
+                                break;
                             }
                         case (int)CasSchedDC.KeyNumberEnum.ToPersonnel:
                             {
@@ -265,10 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // file matches "AB" in commonObject.
                                 if (tempObj.ToPersonnelID.Trim().ToUpper() == commonObject.ToPersonnelID.Trim().ToUpper())
                                 {
-                                    using (CasSched newRecord = this.GetRecordData())
-                                    {
-                                        returningList.Add(newRecord);
-                                    }
+                                    returningList.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -282,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (tempObj.CaseSchedIDReal.Trim().ToUpper() == commonObject.CaseSchedIDReal.Trim().ToUpper())
                                 {
-                                    using (CasSched newRecord = this.GetRecordData())
-                                    {
-                                        returningList.Add(newRecord);
-                                    }
+                                    returningList.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -297,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (tempObj.AutoCaseSchedID.Trim().ToUpper() == commonObject.AutoCaseSchedID.Trim().ToUpper())
                                 {
-                                    using (CasSched newRecord = this.GetRecordData())
-                                    {
-                                        returningList.Add(newRecord);
-                                    }
+                                    returningList.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -312,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (tempObj.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
                                 {
-                                    using (CasSched newRecord = this.GetRecordData())
-                                    {
-                                        returningList.Add(newRecord);
-                                    }
+                                    returningList.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -329,10 +314,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
                                     if (tempObj.ToPersonnelID.Trim().ToUpper() == commonObject.ToPersonnelID.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ToPersonnelID.Trim()))
                                     {
-                                        using (CasSched newRecord = this.GetRecordData())
-                                        {
-                                            returningList.Add(newRecord);
-                                        }
+                                        returningList.Add(this.GetRecordData());
                                     }
                                     else 
                                     {
@@ -349,10 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (tempObj.ToDivision.Trim().ToUpper() == commonObject.ToDivision.Trim().ToUpper())
                                 {
-                                    using (CasSched newRecord = this.GetRecordData())
-                                    {
-                                        returningList.Add(newRecord);
-                                    }
+                                    returningList.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -366,10 +345,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
                                     if (tempObj.ToDivision.Trim().ToUpper() == commonObject.ToDivision.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ToDivision.Trim()))
                                     {
-                                        using (CasSched newRecord = this.GetRecordData())
-                                        {
-                                            returningList.Add(newRecord);
-                                        }
+                                        returningList.Add(this.GetRecordData());
                                     }
                                     else 
                                     {
@@ -511,12 +487,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private CasSched GetRecordData()
         {
-            using(CasSched obj = new CasSched())
-            {
-                // Load the values in a new buffer
-                obj.tRecBuffer = _datFile.Record.ValueRaw;
-                return obj;
-            }
+            CasSched obj = new CasSched();
+            // Load the values in a new buffer
+            obj.tRecBuffer = _datFile.Record.ValueRaw;
+            return obj;
         }
 
         /// <summary>

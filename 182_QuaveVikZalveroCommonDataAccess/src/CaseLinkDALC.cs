@@ -229,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (CaseLink commonObjectItem = GetRecordData())
-                            {
-                                commonObjectList.Add(commonObjectItem);
-                            }
+                            commonObjectList.Add(GetRecordData());
                             break;
 
                         case 0: // CaseLink.RelatedNumberType
@@ -258,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     retrievalIsValid = false;
                                     break;
                                 }
-                                using (CaseLink commonObjectItem = GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectItem);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
 							else
 							{
@@ -281,10 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     retrievalIsValid = false;
                                     break;
                                 }
-                                using (CaseLink commonObjectItem = GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectItem);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
 							else
 							{
@@ -302,10 +293,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     retrievalIsValid = false;
                                     break;
                                 }
-                                using (CaseLink commonObjectItem = GetRecordData())
-                                {
-                                    commonObjectList.Add(commonObjectItem);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
 							else
 							{
@@ -434,11 +422,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private CaseLink GetRecordData()
         {
-            using (CaseLink commonObjectItem = new CaseLink())
-            {
-                commonObjectItem.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObjectItem;
-            }
+            CaseLink commonObjectItem = new CaseLink();
+            commonObjectItem.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObjectItem;
         }
 
 

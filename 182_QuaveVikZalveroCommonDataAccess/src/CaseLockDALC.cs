@@ -165,10 +165,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             {
                                 //add record to results
-                                using (CaseLock record = GetRecordData())
-                                {
-                                    recordsFound.Add(record);
-                                }
+                                recordsFound.Add(GetRecordData());
                                 break;
                             }
 
@@ -212,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
 
                                     //add record to results
-                                    using (CaseLock record = GetRecordData())
-                                    {
-                                        recordsFound.Add(record);
-                                    }
+                                    recordsFound.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -241,10 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
 
                                     //add record to results
-                                    using (CaseLock record = GetRecordData())
-                                    {
-                                        recordsFound.Add(record);
-                                    }
+                                    recordsFound.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -346,11 +337,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>New in memory object containing a copy of the current record.</returns>
         private CaseLock GetRecordData()
         {
-            using (CaseLock item = new CaseLock())
-            {
-                item.tRecBuffer = _datFile.Record.ValueRaw;
-                return item;
-            }
+            CaseLock item = new CaseLock();
+            item.tRecBuffer = _datFile.Record.ValueRaw;
+            return item;
         }
 
         /// <summary>

@@ -139,10 +139,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tmpCommonObject = GetRecordData())
-                            {
-                                recordsList.Add(tmpCommonObject);
-                            }
+                            recordsList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -163,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     moreRecords = false;
                                     break;
                                 }
-                                using (var tmpCommonObject = GetRecordData())
-                                {
-                                    recordsList.Add(tmpCommonObject);
-                                }
+                                recordsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -245,12 +239,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Objs.CaseSeq GetRecordData()
         {
-            using (var tempObject = new Objs.CaseSeq())
-            {
-                tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+            var tempObject = new Objs.CaseSeq();
+            tempObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return tempObject;
-            }
+            return tempObject;
         }
         //Does not close the file
         private Enums.BtrStatus ExecuteBtrieveGetOperation(Enums.BtrOpCode operation, ref Objs.CaseSeq commonObject, short keyNumber = 0)

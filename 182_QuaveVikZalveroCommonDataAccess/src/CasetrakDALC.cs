@@ -252,9 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     switch (keyNumber) {
                         //Unordered
                         case -1: {
-                            using (Casetrak obj = GetRecordData()) {
-                                returnValue.Add(obj);
-                            } //End using
+                            returnValue.Add(GetRecordData());
 
                             break;
                         }
@@ -287,9 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
 
-                                using (Casetrak obj = GetRecordData()) {
-                                    returnValue.Add(obj);
-                                } //End using
+                                returnValue.Add(GetRecordData());
                             } else {
                                 shouldAdd = false;
                             }
@@ -301,9 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             // Key 1 collects the run of records whose ActionDate equals the search
                             // value; the first different date ends the scan.
                             if (currentObject.ActionDate.Trim().ToUpper() == commonObject.ActionDate.Trim().ToUpper()) {
-                                using (Casetrak obj = GetRecordData()) {
-                                    returnValue.Add(obj);
-                                } //End using
+                                returnValue.Add(GetRecordData());
                             } else {
                                 shouldAdd = false;
                             }
@@ -316,9 +310,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             // GroupControlNumber, with the same stop rule.
                             if (currentObject.GroupControlNumber.Trim().ToUpper() ==
                                 commonObject.GroupControlNumber.Trim().ToUpper()) {
-                                using (Casetrak obj = GetRecordData()) {
-                                    returnValue.Add(obj);
-                                } //End using
+                                returnValue.Add(GetRecordData());
                             } else {
                                 shouldAdd = false;
                             }
@@ -437,10 +429,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <returns>New <see cref="Casetrak"/> object populated with data from the .DAT file transaction.</returns>
         private Casetrak GetRecordData() {
-            using (Casetrak commonObject = new Casetrak()) {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Casetrak commonObject = new Casetrak();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
 

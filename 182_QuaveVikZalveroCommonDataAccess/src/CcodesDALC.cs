@@ -282,10 +282,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // Ignore the parameter.
                         case -1:
                             // With -1 every record is added without any comparison.
-                            using (var anotherNewcommonObject = GetRecordData())
-                            {
-                                commonObjectList.Add(anotherNewcommonObject);
-                            }
+                            commonObjectList.Add(GetRecordData());
                             break;
 
                         // TABLE_INDEX
@@ -306,10 +303,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var anotherNewcommonObject = GetRecordData())
-                                    {
-                                        commonObjectList.Add(anotherNewcommonObject);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -333,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var anotherNewcommonObject = GetRecordData())
-                                    {
-                                        commonObjectList.Add(anotherNewcommonObject);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -482,11 +473,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // This copies whatever buffer the last operation left in _datFile.Record. It reads
             // nothing from the file itself.
-            using (var returnVal = new Ccodes())
-            {
-                returnVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnVal;
-            }
+            var returnVal = new Ccodes();
+            returnVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnVal;
         }
 
         #region style comments

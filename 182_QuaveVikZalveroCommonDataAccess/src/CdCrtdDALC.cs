@@ -216,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							{
-								using (CdCrtd recordData = GetRecordData())
-								{
-									list.Add(recordData);
-								} // using
+								list.Add(GetRecordData());
 
 								break;
 							} // case
@@ -230,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								// count as the same ID.
 								if (recordObject.CDCreatedID.Trim().ToUpper() == commonObject.CDCreatedID.Trim().ToUpper())
 								{
-									using (CdCrtd recordData = GetRecordData())
-									{
-										list.Add(recordData);
-									} // using
+									list.Add(GetRecordData());
 								}
 								else
 								{
@@ -336,12 +330,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private CdCrtd GetRecordData()
 		{
-			using (CdCrtd recordObject = new CdCrtd())
-			{
-				recordObject.tRecBuffer = _datFile.Record.ValueRaw;
+			CdCrtd recordObject = new CdCrtd();
+			recordObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return (recordObject);
-			} // using
+			return (recordObject);
 		} // GetRecordData()
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref CdCrtd commonObject, Int16 keyNumber = 0)

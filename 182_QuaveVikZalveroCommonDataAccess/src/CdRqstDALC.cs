@@ -281,10 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // -1 asks for everything
-                            using (CdRqst resultCdRqst = GetRecordData())
-                            {
-                                resultList.Add(resultCdRqst);
-                            }
+                            resultList.Add(GetRecordData());
                             break;
 
                         case 0: // CDRequestID
@@ -296,10 +293,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (CdRqst resultCdRqst = GetRecordData())
-                                {
-                                    resultList.Add(resultCdRqst);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             break;
                         case 1: // CustomerID & CDRequestStatus
@@ -319,10 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (CdRqst resultCdRqst = GetRecordData())
-                                    {
-                                        resultList.Add(resultCdRqst);
-                                    }
+                                    resultList.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -333,10 +324,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (CdRqst resultCdRqst = GetRecordData())
-                                {
-                                    resultList.Add(resultCdRqst);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             break;
                         case 3: // CustomerID
@@ -346,10 +334,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (CdRqst resultCdRqst = GetRecordData())
-                                {
-                                    resultList.Add(resultCdRqst);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             break;
 
@@ -505,11 +490,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private CdRqst GetRecordData()
         {
             // return mapped results into a CdRqst using the raw buffer data
-            using (CdRqst results = new CdRqst())
-            {
-                results.tRecBuffer = _datFile.Record.ValueRaw;
-                return results;
-            }
+            CdRqst results = new CdRqst();
+            results.tRecBuffer = _datFile.Record.ValueRaw;
+            return results;
         }
         #endregion
 

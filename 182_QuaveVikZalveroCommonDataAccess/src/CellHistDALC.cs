@@ -215,10 +215,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							#region Key -1
-							using (CellHist tmpReturnData = GetRecordData())
-							{
-								retVal.Add(tmpReturnData);
-							}
+							retVal.Add(GetRecordData());
 							#endregion
 							break;
 						case 0:
@@ -232,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (CellHist tmpReturnData = GetRecordData())
-								{
-									retVal.Add(tmpReturnData);
-								}
+								retVal.Add(GetRecordData());
 							}
 							#endregion
 							break;
@@ -247,10 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								using (CellHist tmpReturnData = GetRecordData())
-								{
-									retVal.Add(tmpReturnData);
-								}
+								retVal.Add(GetRecordData());
 							}
 							#endregion
 							break;
@@ -273,10 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (CellHist tmpReturnData = GetRecordData())
-									{
-										retVal.Add(tmpReturnData);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							#endregion
@@ -296,10 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (CellHist tmpReturnData = GetRecordData())
-									{
-										retVal.Add(tmpReturnData);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							#endregion
@@ -319,10 +304,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (CellHist tmpReturnData = GetRecordData())
-									{
-										retVal.Add(tmpReturnData);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							#endregion
@@ -342,10 +324,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (CellHist tmpReturnData = GetRecordData())
-									{
-										retVal.Add(tmpReturnData);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							#endregion
@@ -365,10 +344,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (CellHist tmpReturnData = GetRecordData())
-									{
-										retVal.Add(tmpReturnData);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							#endregion
@@ -388,10 +364,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (CellHist tmpReturnData = GetRecordData())
-									{
-										retVal.Add(tmpReturnData);
-									}
+									retVal.Add(GetRecordData());
 								}
 							}
 							#endregion
@@ -529,11 +502,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		private CellHist GetRecordData()
 		{
 			// Copies the current record buffer into a new CellHist.
-			using (CellHist retObj = new CellHist())
-			{
-				retObj.tRecBuffer = _datFile.Record.ValueRaw;
-				return retObj;
-			}
+			CellHist retObj = new CellHist();
+			retObj.tRecBuffer = _datFile.Record.ValueRaw;
+			return retObj;
 		}
 
 		/// <summary>

@@ -217,10 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:  // All records
-                            using (ChapSec recordData = GetRecordData())
-                            {
-                                objList.Add(recordData);
-                            }
+                            objList.Add(GetRecordData());
                             break;
                         case 0:  // CourtCode, Chapter, Section, Seq, SmartCode
                             if (tmpObj.CourtCode.Trim().ToUpper() == commonObject.CourtCode.Trim().ToUpper())
@@ -259,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                 }
-                                using (ChapSec recordData = GetRecordData())
-                                {
-                                    objList.Add(recordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -272,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:  // CourtCode
                             if (tmpObj.CourtCode.Trim().ToUpper() == commonObject.CourtCode.Trim().ToUpper())
                             {
-                                using (ChapSec recordData = GetRecordData())
-                                {
-                                    objList.Add(recordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -302,10 +293,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                 }
-                                using (ChapSec recordData = GetRecordData())
-                                {
-                                    objList.Add(recordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -325,10 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                 }
-                                using (ChapSec recordData = GetRecordData())
-                                {
-                                    objList.Add(recordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -338,10 +323,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:  // SmartCode
                             if (tmpObj.SmartCode.Trim().ToUpper() == commonObject.SmartCode.Trim().ToUpper())
                             {
-                                using (ChapSec recordData = GetRecordData())
-                                {
-                                    objList.Add(recordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -385,10 +367,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                 }
-                                using (ChapSec recordData = GetRecordData())
-                                {
-                                    objList.Add(recordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -501,11 +480,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Reads the record at the current file position, so it must be called before the scan
             // moves on.
-            using (ChapSec obj = new ChapSec())
-            {
-                obj.tRecBuffer = _datFile.Record.ValueRaw;
-                return obj;
-            }
+            ChapSec obj = new ChapSec();
+            obj.tRecBuffer = _datFile.Record.ValueRaw;
+            return obj;
         }
 
         // Shared code for all of the Get methods.  Calls the actual Btrieve Get method and fills or clears the object.

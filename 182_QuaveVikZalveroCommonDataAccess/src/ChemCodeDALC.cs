@@ -263,10 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //File Listing (no criteria).
-                            using (ChemCode recordData = GetRecordData())
-                            {
-                                retRecords.Add(recordData);
-                            }
+                            retRecords.Add(GetRecordData());
                             break;
                         case 0: //Primary Unique Key
                             // Trim and ToUpper make padding and case irrelevant, so a stored "ab
@@ -287,10 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (ChemCode recordData = GetRecordData())
-                                    {
-                                        retRecords.Add(recordData);
-                                    }
+                                    retRecords.Add(GetRecordData());
                                 }
                             }
                             else
@@ -310,10 +304,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (ChemCode recordData = GetRecordData())
-                                    {
-                                        retRecords.Add(recordData);
-                                    }
+                                    retRecords.Add(GetRecordData());
                                 }
                             }
                             else
@@ -476,11 +467,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private ChemCode GetRecordData()
         {
             // Wraps the engine's current record buffer in a new ChemCode.
-            using (ChemCode record = new ChemCode())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            ChemCode record = new ChemCode();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

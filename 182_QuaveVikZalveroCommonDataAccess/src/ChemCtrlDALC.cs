@@ -346,19 +346,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						// Key Index:  Primary Index
 						case -1:
-							using (ChemCtrl newRecord = GetRecordData())
-							{
-								commonList.Add(newRecord);
-							}
+							commonList.Add(GetRecordData());
 							break;
 						case 0:
 							// Key Index:  Primary Index
 							if ((record.NOAA.Trim().ToUpper() == commonObject.NOAA.Trim().ToUpper()))
 							{
-								using (ChemCtrl newRecord = GetRecordData())
-								{
-									commonList.Add(newRecord);
-								}
+								commonList.Add(GetRecordData());
 							}
 							else
 							{
@@ -369,10 +363,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// Key Index:  ChemName
 							if ((record.ChemName.Trim().ToUpper() == commonObject.ChemName.Trim().ToUpper()))
 							{
-								using (ChemCtrl newRecord = GetRecordData())
-								{
-									commonList.Add(newRecord);
-								}
+								commonList.Add(GetRecordData());
 							}
 							else
 							{
@@ -383,10 +374,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// Key Index:  DOT
 							if ((record.DOT.Trim().ToUpper() == commonObject.DOT.Trim().ToUpper()))
 							{
-								using (ChemCtrl newRecord = GetRecordData())
-								{
-									commonList.Add(newRecord);
-								}
+								commonList.Add(GetRecordData());
 							}
 							else
 							{
@@ -404,10 +392,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									// then ends through the match flag after the next read.
 									break;
 								}
-								using (ChemCtrl newRecord = GetRecordData())
-								{
-									commonList.Add(newRecord);
-								}
+								commonList.Add(GetRecordData());
 							}
 							else
 							{
@@ -575,11 +560,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private ChemCtrl GetRecordData()
 		{
-			using (ChemCtrl commonObject = new ChemCtrl())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			ChemCtrl commonObject = new ChemCtrl();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ChemCtrl commonObject, short keyNumber = _BaseDALC.KEYNUM_0)

@@ -158,10 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == (short)-1)
                     {
-                        using (Chem record = GetRecordData())    //grab all recs
-                        {
-                            resultsSet.Add(record);
-                        }
+                        resultsSet.Add(GetRecordData());    //grab all recs
                     }
                     else if (keyNumber == (short)0)         //Primary Key
                     {
@@ -179,10 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (Chem record = GetRecordData())
-                                {
-                                    resultsSet.Add(record);
-                                }
+                                resultsSet.Add(GetRecordData());
                             }
                         }
                         else
@@ -275,11 +269,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Chem GetRecordData()
         {
-            using (Chem searchResult = new Chem())
-            {
-                searchResult.tRecBuffer = _datFile.Record.ValueRaw;
-                return searchResult;
-            }
+            Chem searchResult = new Chem();
+            searchResult.tRecBuffer = _datFile.Record.ValueRaw;
+            return searchResult;
         }
 
         /// <summary>

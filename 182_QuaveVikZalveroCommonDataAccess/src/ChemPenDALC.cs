@@ -198,10 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var newObject = GetRecordData())
-							{
-								rVal.Add(newObject);
-							}
+							rVal.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -221,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (var newObject = GetRecordData())
-								{
-									rVal.Add(newObject);
-								}
+								rVal.Add(GetRecordData());
 							}
 							else
 							{
@@ -244,10 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (var newObject = GetRecordData())
-								{
-									rVal.Add(newObject);
-								}
+								rVal.Add(GetRecordData());
 							}
 							else
 							{
@@ -383,11 +374,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private ChemPen GetRecordData()
 		{
-			using (var newObject = new ChemPen())
-			{
-				newObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return newObject;
-			}
+			var newObject = new ChemPen();
+			newObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return newObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ChemPen commonObject, Int16 keyNumber = 0)

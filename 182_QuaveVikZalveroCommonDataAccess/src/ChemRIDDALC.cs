@@ -137,10 +137,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			        switch (keyNumber)
 			        {
 				        case -1:
-					        using (ChemRID chemRID = GetRecordData())
-					        {
-						        list.Add(chemRID);
-					        }
+					        list.Add(GetRecordData());
 					        break;
 
                         case 0:
@@ -162,10 +159,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
 							    {
-								    using (ChemRID chemRID = GetRecordData())
-								    {
-									    list.Add(chemRID);
-								    }
+								    list.Add(GetRecordData());
 							    }
                             }
                             else
@@ -259,12 +253,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private ChemRID GetRecordData()
         {
-            using (ChemRID chemRID = new ChemRID())
-            {
-                chemRID.tRecBuffer = _datFile.Record.ValueRaw;
+            ChemRID chemRID = new ChemRID();
+            chemRID.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return chemRID;
-            }
+            return chemRID;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ChemRID commonObject, Int16 keyNumber = 0)

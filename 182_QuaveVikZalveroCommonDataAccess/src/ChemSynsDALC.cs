@@ -245,20 +245,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{ 
 						case -1: 
-							using (ChemSyns commonObjectRecordData = GetRecordData()) 
-							{ 
-								returnValue.Add(commonObjectRecordData); 
-							} 
+							returnValue.Add(GetRecordData()); 
 							break; 
  
 						case 0:
 							{
 								if (commonObjectTemp.ChemSyn.Trim().ToUpper() == commonObject.ChemSyn.Trim().ToUpper()) 
 								{ 
-									using (ChemSyns commonObjectRecordData = GetRecordData())  
-									{ 
-										returnValue.Add(commonObjectRecordData); 
-									} 
+									returnValue.Add(GetRecordData()); 
 								} 
 								else
 								{
@@ -283,10 +277,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										// the while loop, but only after the GetNext below.
 										break;
 									} 
-									using (ChemSyns commonObjectRecordData = GetRecordData()) 
-									{ 
-										returnValue.Add(commonObjectRecordData); 
-									} 
+									returnValue.Add(GetRecordData()); 
 								} 
 								else
 								{
@@ -414,11 +405,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Populated ChemSyns object</returns>
 		private ChemSyns GetRecordData()
 		{
-			using (ChemSyns commonObject = new ChemSyns())
-			{
-				commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			ChemSyns commonObject = new ChemSyns();
+			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		/// <summary>

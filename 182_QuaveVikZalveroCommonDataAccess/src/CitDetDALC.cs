@@ -241,8 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     //Determine if more to be retrieved
                     if (keyNumber == -1)
                     {
-                        using (CitDet recordData = GetRecordData())
-                            returnList.Add(recordData);
+                        returnList.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -264,8 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else //ok do your business
                             {
-                                using (CitDet recordData = GetRecordData())
-                                    returnList.Add(recordData);
+                                returnList.Add(GetRecordData());
                             }
                         }
                         else //sorry not any more available
@@ -413,13 +411,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private CitDet GetRecordData()
 		{
-			using (CitDet returnObject = new CitDet())
-			{
-				//Copy the record buffer
-				returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+			CitDet returnObject = new CitDet();
+			//Copy the record buffer
+			returnObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return returnObject;
-			}
+			return returnObject;
 		}
 
 		/// <summary>

@@ -148,10 +148,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // example, " ab12 " matches "AB12".
                                 if (record.CitationNum.Trim().ToUpper() == commonObject.CitationNum.Trim().ToUpper())
                                 {
-                                    using (CitHdExt recordToAdd = GetRecordData())
-                                    {
-                                        list.Add(recordToAdd);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -164,10 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // IncidentNum is matched the same way as CitationNum above.
                                 if (record.IncidentNum.Trim().ToUpper() == commonObject.IncidentNum.Trim().ToUpper())
                                 {
-                                    using (CitHdExt recordToAdd = GetRecordData())
-                                    {
-                                        list.Add(recordToAdd);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -181,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (keyNumber == -1)
                                 {
-                                    using (CitHdExt recordToAdd = GetRecordData())
-                                    {
-                                        list.Add(recordToAdd);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -267,11 +258,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CitHdExt GetRecordData()
         {
-            using (CitHdExt recordToAdd = new CitHdExt())
-            {
-                recordToAdd.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordToAdd;
-            }
+            CitHdExt recordToAdd = new CitHdExt();
+            recordToAdd.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordToAdd;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref CitHdExt commonObject, short keyNumber = 0)

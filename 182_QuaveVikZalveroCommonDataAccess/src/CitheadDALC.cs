@@ -265,13 +265,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // "ab " on the record matches "AB" in commonObject.
                     switch (keyNumber)
                     {
-                    case -1: using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } break;
-                    case 0: if (currentObject.CitationNum.Trim().ToUpper() == commonObject.CitationNum.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
-                    case 1: if (currentObject.OfficerID.Trim().ToUpper() == commonObject.OfficerID.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
-                    case 2: if (currentObject.OperatorSSN.Trim().ToUpper() == commonObject.OperatorSSN.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
-                    case 3: if (currentObject.CitationDate.Trim().ToUpper() == commonObject.CitationDate.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
-                    case 4: if (currentObject.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
-                    case 5: if (currentObject.OperatorLastName.Trim().ToUpper() == commonObject.OperatorLastName.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
+                    case -1: itemList.Add(GetRecordData()); break;
+                    case 0: if (currentObject.CitationNum.Trim().ToUpper() == commonObject.CitationNum.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
+                    case 1: if (currentObject.OfficerID.Trim().ToUpper() == commonObject.OfficerID.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
+                    case 2: if (currentObject.OperatorSSN.Trim().ToUpper() == commonObject.OperatorSSN.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
+                    case 3: if (currentObject.CitationDate.Trim().ToUpper() == commonObject.CitationDate.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
+                    case 4: if (currentObject.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
+                    case 5: if (currentObject.OperatorLastName.Trim().ToUpper() == commonObject.OperatorLastName.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
                     case 6:
                         {
                             // For key 6 the troop must match. A blank Barracks or CitationDate in
@@ -286,10 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if ((currentObject.CitationDate.Trim().ToUpper() == commonObject.CitationDate.Trim().ToUpper()) ||
                                         (string.IsNullOrEmpty(commonObject.CitationDate.Trim())))
                                     {
-                                        using (Cithead recordData = GetRecordData())
-                                        {
-                                            itemList.Add(recordData);
-                                        }
+                                        itemList.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -307,9 +304,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             break;
                         }
-                    case 7: if (currentObject.OwnerLastName.Trim().ToUpper() == commonObject.OwnerLastName.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
-                    case 8: if (currentObject.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
-                    case 9: if (currentObject.InspectionNum.Trim().ToUpper() == commonObject.InspectionNum.Trim().ToUpper()) { using (Cithead recordData = GetRecordData()) { itemList.Add(recordData); } } else { compareSuccess = false; } break;
+                    case 7: if (currentObject.OwnerLastName.Trim().ToUpper() == commonObject.OwnerLastName.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
+                    case 8: if (currentObject.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
+                    case 9: if (currentObject.InspectionNum.Trim().ToUpper() == commonObject.InspectionNum.Trim().ToUpper()) { itemList.Add(GetRecordData()); } else { compareSuccess = false; } break;
                     // This is reached only after a record has been read. If the starting
                     // GetGreaterOrEqual fails for a key above 9, the method returns an empty list
                     // instead of throwing.
@@ -440,11 +437,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns the Cithead data object with the properties of the current .DAT file.</returns>
         private Cithead GetRecordData()
         {
-            using (Cithead valuesToReturn = new Cithead())
-            {
-                valuesToReturn.tRecBuffer = _datFile.Record.ValueRaw;
-                return valuesToReturn;
-            }
+            Cithead valuesToReturn = new Cithead();
+            valuesToReturn.tRecBuffer = _datFile.Record.ValueRaw;
+            return valuesToReturn;
         }
 
         /// <summary>

@@ -240,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						// return the entire collection for keyNumber -1
 						case -1:
-							using(Civcheck recData = GetRecordData())
-							{
-								list.Add(recData);
-							}
+							list.Add(GetRecordData());
 							break;
 
 							
@@ -256,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// record does not match, the list is empty.
 							if (data.CheckNumber.Trim().ToUpper() == commonObject.CheckNumber.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -272,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (data.NeedsToPrintY.Trim().ToUpper() == commonObject.NeedsToPrintY.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -288,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2:
 							if (data.VoidedDate.Trim().ToUpper() == commonObject.VoidedDate.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -304,10 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 3:
 							if (data.ClearedDate.Trim().ToUpper() == commonObject.ClearedDate.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -320,10 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 4:
 							if (data.IssuedDate.Trim().ToUpper() == commonObject.IssuedDate.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -336,10 +318,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 5:
 							if (data.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -352,10 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 6:
 							if (data.NeedsToClearY.Trim().ToUpper() == commonObject.NeedsToClearY.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -368,10 +344,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 7:
 							if (data.PrintedDate.Trim().ToUpper() == commonObject.PrintedDate.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -384,10 +357,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 8:
 							if (data.CivilNum.Trim().ToUpper() == commonObject.CivilNum.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -400,10 +370,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 9:
 							if (data.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -416,10 +383,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 10:
 							if (data.Business.Trim().ToUpper() == commonObject.Business.Trim().ToUpper())
 							{
-								using (Civcheck recData = GetRecordData())
-								{
-									list.Add(recData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -554,11 +518,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private Civcheck GetRecordData()
 		{
-			using(Civcheck data = new Civcheck())
-			{
-				data.tRecBuffer = _datFile.Record.ValueRaw;
-				return( data );
-			}
+			Civcheck data = new Civcheck();
+			data.tRecBuffer = _datFile.Record.ValueRaw;
+			return( data );
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Civcheck commonObject, short keyNumber = 0)

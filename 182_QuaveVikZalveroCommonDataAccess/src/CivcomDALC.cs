@@ -273,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tCurrentRecord = GetRecordData())
-                            {
-                                tList.Add(tCurrentRecord);
-                            }
+                            tList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -295,10 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tCurrentRecord = GetRecordData())
-                                    {
-                                        tList.Add(tCurrentRecord);
-                                    }
+                                    tList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -464,11 +458,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Civcom GetRecordData()
         {
-            using (var tData = new Civcom())
-            {
-                tData.tRecBuffer = _datFile.Record.ValueRaw;
-                return tData;
-            }
+            var tData = new Civcom();
+            tData.tRecBuffer = _datFile.Record.ValueRaw;
+            return tData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Civcom commonObject, Int16 keyNumber = 0)

@@ -141,18 +141,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Civctrl civctrl2 = GetRecordData())
-                            {
-                                list.Add(civctrl2);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             if (civctrl.CivilNum.Trim().ToUpper() == commonObject.CivilNum.Trim().ToUpper())
                             {
-                                using (Civctrl civctrl3 = GetRecordData())
-                                {
-                                    list.Add(civctrl3);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -174,10 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Civctrl civctrl4 = GetRecordData())
-                                {
-                                    list.Add(civctrl4);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -187,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (civctrl.CustName.Trim().ToUpper() == commonObject.CustName.Trim().ToUpper())
                             {
-                                using (Civctrl civctrl5 = GetRecordData())
-                                {
-                                    list.Add(civctrl5);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -200,10 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (civctrl.Defendant.Trim().ToUpper() == commonObject.Defendant.Trim().ToUpper())
                             {
-                                using (Civctrl civctrl6 = GetRecordData())
-                                {
-                                    list.Add(civctrl6);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -213,10 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (civctrl.Plaintiff.Trim().ToUpper() == commonObject.Plaintiff.Trim().ToUpper())
                             {
-                                using (Civctrl civctrl7 = GetRecordData())
-                                {
-                                    list.Add(civctrl7);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -226,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5:
                             if (civctrl.ReceiveDate.Trim().ToUpper() == commonObject.ReceiveDate.Trim().ToUpper())
                             {
-                                using (Civctrl civctrl8 = GetRecordData())
-                                {
-                                    list.Add(civctrl8);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -239,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 6:
                             if (civctrl.InvoiceDate.Trim().ToUpper() == commonObject.InvoiceDate.Trim().ToUpper())
                             {
-                                using (Civctrl civctrl9 = GetRecordData())
-                                {
-                                    list.Add(civctrl9);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -252,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 7:
                             if (civctrl.PostingDate.Trim().ToUpper() == commonObject.PostingDate.Trim().ToUpper())
                             {
-                                using (Civctrl civctrl10 = GetRecordData())
-                                {
-                                    list.Add(civctrl10);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -277,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Civctrl civctrl11 = GetRecordData())
-                                {
-                                    list.Add(civctrl11);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -302,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Civctrl civctrl12 = GetRecordData())
-                                {
-                                    list.Add(civctrl12);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -321,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Civctrl civctrl13 = GetRecordData())
-                                {
-                                    list.Add(civctrl13);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -334,10 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 11:
                             if (civctrl.AdjustedPrePayDate.Trim().ToUpper() == commonObject.AdjustedPrePayDate.Trim().ToUpper())
                             {
-                                using (Civctrl civctrl14 = GetRecordData())
-                                {
-                                    list.Add(civctrl14);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -430,11 +391,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Civctrl GetRecordData()
         {
-            using (Civctrl civctrl = new Civctrl())
-            {
-                civctrl.tRecBuffer = _datFile.Record.ValueRaw;
-                return civctrl;
-            }
+            Civctrl civctrl = new Civctrl();
+            civctrl.tRecBuffer = _datFile.Record.ValueRaw;
+            return civctrl;
         }
 
         /// <summary>

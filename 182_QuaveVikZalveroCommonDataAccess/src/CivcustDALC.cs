@@ -143,10 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Civcust tempObject2 = GetRecordData())
-                            {
-                                list.Add(tempObject2);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             // Matching ignores case and surrounding blanks. For key 0, CustExt is
@@ -160,10 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Civcust tempObject2 = GetRecordData())
-                                    {
-                                        list.Add(tempObject2);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -174,10 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tempObject.CustName.Trim().ToUpper() == commonObject.CustName.Trim().ToUpper())
                             {
-                                using (Civcust tempObject2 = GetRecordData())
-                                {
-                                    list.Add(tempObject2);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -187,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (tempObject.DelinquentYN.Trim().ToUpper() == commonObject.DelinquentYN.Trim().ToUpper())
                             {
-                                using (Civcust tempObject2 = GetRecordData())
-                                {
-                                    list.Add(tempObject2);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -200,10 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (tempObject.AttentionTo.Trim().ToUpper() == commonObject.AttentionTo.Trim().ToUpper())
                             {
-                                using (Civcust tempObject2 = GetRecordData())
-                                {
-                                    list.Add(tempObject2);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -286,11 +271,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Civcust GetRecordData()
         {
-            using (Civcust tempObject = new Civcust())
-            {
-                tempObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObject;
-            }
+            Civcust tempObject = new Civcust();
+            tempObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObject;
         }
 
         /// <summary>

@@ -280,10 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           switch (keyNumber)
           {
             case -1:
-              using (Civilian earnedObject = GetRecordData())
-              {
-                commonObjects.Add(earnedObject);
-              }
+              commonObjects.Add(GetRecordData());
               break;
             case 0:
               // Key 0 rule: IncidentNum must be equal. ExposureNum and Seq are compared only when
@@ -303,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   matchesNotFound = false;
                   break;
                 }
-                using (Civilian earnedObject = GetRecordData())
-                {
-                  commonObjects.Add(earnedObject);
-                }
+                commonObjects.Add(GetRecordData());
               }
               else
               {
@@ -440,11 +434,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <returns>An object filled with the values from the record buffer.</returns>
     private Civilian GetRecordData()
     {
-      using (Civilian retrievedCommonObject = new Civilian())
-      {
-        retrievedCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-        return retrievedCommonObject;
-      }
+      Civilian retrievedCommonObject = new Civilian();
+      retrievedCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+      return retrievedCommonObject;
     }
 
     /// <summary>

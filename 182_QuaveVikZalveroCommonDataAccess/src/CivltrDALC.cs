@@ -160,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // Get All Records.  No filtering
-                            using (Civltr aCommonObject = this.GetRecordData())
-                            {
-                                retval.Add(aCommonObject);
-                            }
+                            retval.Add(this.GetRecordData());
                             break;
                         case 0:
 					        // All comparisons ignore surrounding spaces and letter case, so "ab "
@@ -189,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							        includeRecInList = false;
 							        break;
 						        }
-                                using (Civltr aCommonObject = this.GetRecordData())
-                                {
-					                retval.Add(aCommonObject);
-                                }
+                                retval.Add(this.GetRecordData());
 					        }
 					        else
 					        {
@@ -202,10 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
 					        if( foundEntry.CreatedDate.Trim().ToUpper() == commonObject.CreatedDate.Trim().ToUpper())
 					        {
-                                using (Civltr aCommonObject = this.GetRecordData())
-                                {
-					                retval.Add(aCommonObject);
-                                }
+                                retval.Add(this.GetRecordData());
 					        }
 					        else
 					        {
@@ -215,10 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
 					        if( foundEntry.NeedsToPrintY.Trim().ToUpper() == commonObject.NeedsToPrintY.Trim().ToUpper())
 					        {
-                                using (Civltr aCommonObject = this.GetRecordData())
-                                {
-					                retval.Add(aCommonObject);
-                                }
+                                retval.Add(this.GetRecordData());
 					        }
 					        else
 					        {
@@ -228,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
 					        if( foundEntry.PrintedDate.Trim().ToUpper() == commonObject.PrintedDate.Trim().ToUpper())
 					        {
-                                using (Civltr aCommonObject = this.GetRecordData())
-                                {
-					                retval.Add(aCommonObject);
-                                }
+                                retval.Add(this.GetRecordData());
 					        }
 					        else
 					        {
@@ -321,11 +306,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Civltr GetRecordData()
         {
-            using (Civltr dataObject = new Civltr())
-            {
-                dataObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return dataObject;
-            }
+            Civltr dataObject = new Civltr();
+            dataObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return dataObject;
         }
         
         /// <summary>

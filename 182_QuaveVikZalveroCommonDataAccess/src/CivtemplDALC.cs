@@ -249,10 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var record = GetRecordData())
-                            {
-                                returnValue.Add(record);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
                         case 0:
                             // The scan stops at the first record whose TempType differs, so it
@@ -273,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var record = GetRecordData())
-                                    {
-                                        returnValue.Add(record);
-                                    }
+                                    returnValue.Add(GetRecordData());
                                 }
                             }
                             else
@@ -414,11 +408,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         private Civtempl GetRecordData()
         {
-            using (var civtempl = new Civtempl())
-            {
-                civtempl.tRecBuffer = _datFile.Record.ValueRaw;
-                return civtempl;
-            }
+            var civtempl = new Civtempl();
+            civtempl.tRecBuffer = _datFile.Record.ValueRaw;
+            return civtempl;
         }
 
         /// <summary>

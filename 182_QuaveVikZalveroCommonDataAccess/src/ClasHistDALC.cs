@@ -221,10 +221,7 @@ public class ClasHistDALC : _BaseDALC
                     switch (keyNumber)
                     {
                         case -1:
-                            using (ClasHist classhistData = GetRecordData())
-                            {
-                                objList.Add(classhistData);
-                            }
+                            objList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -232,10 +229,7 @@ public class ClasHistDALC : _BaseDALC
                             // stored "ab12 " matches a search for "AB12".
                             if (newClasHist.ClassNum.Trim().ToUpper() == commonObject.ClassNum.Trim().ToUpper())
                             {
-                                using (ClasHist classhistData = GetRecordData())
-                                {
-                                    objList.Add(classhistData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -247,10 +241,7 @@ public class ClasHistDALC : _BaseDALC
                         case 1:
                             if (newClasHist.ClassDate.Trim().ToUpper() == commonObject.ClassDate.Trim().ToUpper())
                             {
-                                using (ClasHist classhistData = GetRecordData())
-                                {
-                                    objList.Add(classhistData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -262,10 +253,7 @@ public class ClasHistDALC : _BaseDALC
                         case 2:
                             if (newClasHist.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (ClasHist classhistData = GetRecordData())
-                                {
-                                    objList.Add(classhistData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -283,10 +271,7 @@ public class ClasHistDALC : _BaseDALC
                                 if (newClasHist.NextClassDate.Trim().ToUpper() == commonObject.NextClassDate.Trim().ToUpper()
                                     || string.IsNullOrEmpty(commonObject.NextClassDate.Trim()))
                                 {
-                                    using (ClasHist classhistData = GetRecordData())
-                                    {
-                                        objList.Add(classhistData);
-                                    }
+                                    objList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -312,10 +297,7 @@ public class ClasHistDALC : _BaseDALC
                                     if (newClasHist.ClassDate.Trim().ToUpper() == commonObject.ClassDate.Trim().ToUpper()
                                         || string.IsNullOrEmpty(commonObject.ClassDate.Trim()))
                                     {
-                                        using (ClasHist classhistData = GetRecordData())
-                                        {
-                                            objList.Add(classhistData);
-                                        }
+                                        objList.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -342,10 +324,7 @@ public class ClasHistDALC : _BaseDALC
                                 if (newClasHist.LatestClassY.Trim().ToUpper() == commonObject.LatestClassY.Trim().ToUpper()
                                     || string.IsNullOrEmpty(commonObject.LatestClassY.Trim()))
                                 {
-                                    using (ClasHist classhistData = GetRecordData())
-                                    {
-                                        objList.Add(classhistData);
-                                    }
+                                    objList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -490,11 +469,9 @@ public class ClasHistDALC : _BaseDALC
         /// <returns></returns>
         private ClasHist GetRecordData()
         {
-            using (ClasHist newClasHist = new ClasHist())
-            {
-                newClasHist.tRecBuffer = _datFile.Record.ValueRaw;
-                return newClasHist;
-            }
+            ClasHist newClasHist = new ClasHist();
+            newClasHist.tRecBuffer = _datFile.Record.ValueRaw;
+            return newClasHist;
         }
 
         /// <summary>

@@ -127,8 +127,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (ClassCom record = GetRecordData())
-                            commonObjectList.Add(record);
+                        commonObjectList.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -146,8 +145,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (ClassCom record = GetRecordData())
-                                    commonObjectList.Add(record);
+                                commonObjectList.Add(GetRecordData());
                             }
                         }
                         else
@@ -221,11 +219,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private ClassCom GetRecordData()
         {
-            using (ClassCom cc = new ClassCom())
-            {
-                cc.tRecBuffer = _datFile.Record.ValueRaw;
-                return cc;
-            }
+            ClassCom cc = new ClassCom();
+            cc.tRecBuffer = _datFile.Record.ValueRaw;
+            return cc;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ClassCom commonObject, short keyNumber = (short)0)

@@ -263,11 +263,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // The list entry is built from the raw record buffer just read.
-                            using (Closed newClosed = GetRecordData())
-                            {
-                                retList.Add(newClosed);
-                                break;
-                            }
+                            retList.Add(GetRecordData());
+                            break;
 
                         // <!-- AccessKey_UindexD_ArrestNumber
                         case 0:
@@ -283,11 +280,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keepGetting = false;
                                     break;
                                 }
-                                using (Closed newClosed = GetRecordData())
-                                {
-                                    retList.Add(newClosed);
-                                    break;
-                                }
+                                retList.Add(GetRecordData());
+                                break;
                             }
                             // Reached only on an arrest number mismatch, because the match path
                             // leaves the switch through its own break.
@@ -298,11 +292,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (newCommonObject.IncidentNum.Trim().ToUpper() == commonObject.IncidentNum.Trim().ToUpper())
                             {
-                                using (Closed newClosed = GetRecordData())
-                                {
-                                    retList.Add(newClosed);
-                                    break;
-                                }
+                                retList.Add(GetRecordData());
+                                break;
 
                             }
                             keepGetting = false;
@@ -439,11 +430,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Closed GetRecordData()
         {
-            using (Closed retVal = new Closed())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            Closed retVal = new Closed();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         /// <summary>

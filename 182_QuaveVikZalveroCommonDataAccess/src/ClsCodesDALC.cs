@@ -223,7 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (ClsCodes clsCodes = GetRecordData()) { commonObjectList.Add(clsCodes); }
+							commonObjectList.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -231,7 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// in the file matches "AB" in the filter.
 							if (newCommonObject.CodeNum.Trim().ToUpper() == commonObject.CodeNum.Trim().ToUpper())
 							{
-								using (ClsCodes clsCodes = GetRecordData()) { commonObjectList.Add(clsCodes); }
+								commonObjectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -264,7 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (ClsCodes clsCodes = GetRecordData()) { commonObjectList.Add(clsCodes); }
+									commonObjectList.Add(GetRecordData());
 								}
 							}
 							else
@@ -277,7 +277,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2:
 							if (newCommonObject.AnswerForQuestionNum.Trim().ToUpper() == commonObject.AnswerForQuestionNum.Trim().ToUpper())
 							{
-								using (ClsCodes clsCodes = GetRecordData()) { commonObjectList.Add(clsCodes); }
+								commonObjectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -409,11 +409,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///<returns>An instance of Codes populated from internally buffered record data.</returns>
 		private ClsCodes GetRecordData()
 		{
-			using (ClsCodes commonObject = new ClsCodes())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			ClsCodes commonObject = new ClsCodes();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		///<summary>

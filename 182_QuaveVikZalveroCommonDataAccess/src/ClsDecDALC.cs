@@ -136,18 +136,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
                     switch (keyNumber) {
                         case -1:
-                            using (var recordData = this.GetRecordData()) {
-                                retVal.Add(recordData);
-                            }
+                            retVal.Add(this.GetRecordData());
                             break;
                         case 0:
                             // The comparison trims and upper-cases both sides, so "ab " and "AB"
                             // count as the same key. The list ends at the first record whose
                             // KeyCode differs.
                             if (readCommonObject.KeyCode.Trim().ToUpper() == commonObject.KeyCode.Trim().ToUpper()) {
-                                using (var recordData = this.GetRecordData()) {
-                                    retVal.Add(recordData);
-                                }
+                                retVal.Add(this.GetRecordData());
                             }
                             else {
                                 // Despite its name, this flag marks that a non-matching record was
@@ -252,10 +248,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
         private ClsDec GetRecordData() {
         
-            using (var retVal = new ClsDec()) {
-                retVal.tRecBuffer = this._datFile.Record.ValueRaw;
-                return retVal;
-            }
+            var retVal = new ClsDec();
+            retVal.tRecBuffer = this._datFile.Record.ValueRaw;
+            return retVal;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ClsDec commonObject, short keyNumber = 0) {

@@ -207,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           switch (keyNumber)
           {
             case -1:             // for 'GetAll'
-              using (CmplType recordData = GetRecordData())
-              {
-                returnList.Add(recordData);
-              }
+              returnList.Add(GetRecordData());
               break;
 
             case 0:             // KeyNumber.CmplType_ComplaintType
@@ -219,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
               // This is just to reduce unnecessary btrieve calls and freeing up of resources.
               if (tempCommonObject.ComplaintType.Trim().ToUpper() == commonObject.ComplaintType.Trim().ToUpper())
               {
-                using (CmplType recordData = GetRecordData())
-                {
-                  returnList.Add(recordData);
-                }
+                returnList.Add(GetRecordData());
               }
               else
               {
@@ -244,10 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
                 else
                 {
-                  using (CmplType recordData = GetRecordData())
-                  {
-                    returnList.Add(recordData);
-                  }
+                  returnList.Add(GetRecordData());
                 }
               }
               else
@@ -366,11 +357,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <returns>The RecBuffer should not be modified by the caller.</returns>
     private CmplType GetRecordData()
     {
-      using (CmplType commonObject = new CmplType())
-      {
-        commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-        return commonObject;
-      }
+      CmplType commonObject = new CmplType();
+      commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+      return commonObject;
     }
 
 

@@ -157,8 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Whole-file listing: every record is added without comparison.
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
                             break;
                         case 0:
                             //If the current record not matching the select criteria, exit out
@@ -171,8 +170,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 1:
@@ -193,8 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 2:
@@ -212,8 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 3:
@@ -231,8 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 4:
@@ -250,8 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 5:
@@ -287,8 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 6:
@@ -305,8 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 7:
@@ -322,8 +314,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 8:
@@ -341,8 +332,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 9:
@@ -360,8 +350,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 10:
@@ -379,8 +368,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 11:
@@ -391,8 +379,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 12:
@@ -408,8 +395,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 13:
@@ -439,8 +425,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 moreResults = false;
                                 break;
                             }
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 14:
@@ -452,8 +437,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 15:
@@ -465,8 +449,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         case 16:
@@ -477,8 +460,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (var curRecordData = GetRecordData())
-                                results.Add(curRecordData);
+                            results.Add(GetRecordData());
 
                             break;
                         default:
@@ -557,11 +539,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private Cmplaint GetRecordData()
         {
             // Builds a Cmplaint from the record currently held in the file buffer.
-            using (var curRecordData = new Cmplaint())
-            {
-                curRecordData.tRecBuffer = _datFile.Record.ValueRaw;
-                return curRecordData;
-            }
+            var curRecordData = new Cmplaint();
+            curRecordData.tRecBuffer = _datFile.Record.ValueRaw;
+            return curRecordData;
         }
         private Enumerations.BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Cmplaint commonObject,
                                                      short keyNumber = 0)

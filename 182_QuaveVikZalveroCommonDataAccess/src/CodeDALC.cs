@@ -135,18 +135,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var newlyAllocatedRecord = GetRecordData())
-							{
-								listToReturn.Add(newlyAllocatedRecord); //copy it!
-							}
+							listToReturn.Add(GetRecordData()); //copy it!
 							break;
 						case 0:
 							if (currentRecord.CodeCode.Trim().ToUpper() == commonObject.CodeCode.Trim().ToUpper())
 							{
-								using (var newlyAllocatedRecord = GetRecordData())
-								{
-									listToReturn.Add(newlyAllocatedRecord); //copy it!
-								}
+								listToReturn.Add(GetRecordData()); //copy it!
 							}
 							else
 							{
@@ -156,10 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (currentRecord.KindOfCode.Trim().ToUpper() == commonObject.KindOfCode.Trim().ToUpper())
 							{
-								using (var newlyAllocatedRecord = GetRecordData())
-								{
-									listToReturn.Add(newlyAllocatedRecord); //copy it!
-								}
+								listToReturn.Add(GetRecordData()); //copy it!
 							}
 							else
 							{
@@ -178,10 +169,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (var newlyAllocatedRecord = GetRecordData())
-									{
-										listToReturn.Add(newlyAllocatedRecord); //copy it!
-									}
+									listToReturn.Add(GetRecordData()); //copy it!
 								}
 							}
 							else
@@ -271,11 +259,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		Code GetRecordData()
 		{
-			using (var recordData = new Code())
-			{
-				recordData.tRecBuffer = _datFile.Record.ValueRaw; //copy it!
-				return recordData;
-			}
+			var recordData = new Code();
+			recordData.tRecBuffer = _datFile.Record.ValueRaw; //copy it!
+			return recordData;
 		}
 
 		BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Code commonObject, short keyNumber = 0)

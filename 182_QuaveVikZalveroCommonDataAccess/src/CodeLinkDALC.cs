@@ -226,10 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             addRecordToList = true;
-                            using (CodeLink newRecord = GetRecordData())
-                            {
-                                list.Add(newRecord);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         // For key 0, TableFromType must always match, trimmed and compared without
                         // case. Each later field acts as a wildcard when it is blank in
@@ -279,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                                 else
                                                 {
                                                     addRecordToList = true;
-                                                    using (CodeLink newRecord = GetRecordData())
-                                                    {
-                                                        list.Add(newRecord);
-                                                    }
+                                                    list.Add(GetRecordData());
                                                 }
                                             }
                                         }
@@ -307,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     addRecordToList = true;
-                                    using (CodeLink newRecord = GetRecordData())
-                                    {
-                                        list.Add(newRecord);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -338,10 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     else
                                     {
                                         addRecordToList = true;
-                                        using (CodeLink newRecord = GetRecordData())
-                                        {
-                                            list.Add(newRecord);
-                                        }
+                                        list.Add(GetRecordData());
                                     }
                                 }
                             }
@@ -465,13 +453,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private CodeLink GetRecordData()
         {
-            using (CodeLink commonObject = new CodeLink())
-            {
-                // The record is built from the file's current buffer, so it reflects the last
-                // successful positioning operation.
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            CodeLink commonObject = new CodeLink();
+            // The record is built from the file's current buffer, so it reflects the last
+            // successful positioning operation.
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -254,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         //If requested key index is -1 (entire file).
                         case -1:
                             // Get the record and add it to the list.
-                            using (CodesEMS record = this.GetRecordData())
-                            {
-                                datalist.Add(record);
-                            }
+                            datalist.Add(this.GetRecordData());
 
                             break;
 
@@ -283,10 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 //Passed all the checks, got a winner!
-                                using (CodesEMS record = this.GetRecordData())
-                                {
-                                    datalist.Add(record);
-                                }
+                                datalist.Add(this.GetRecordData());
 
                                 break;
                             }
@@ -309,10 +303,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 //Passed all the checks, got a winner!
-                                using (CodesEMS record = this.GetRecordData())
-                                {
-                                    datalist.Add(record);
-                                }
+                                datalist.Add(this.GetRecordData());
 
                                 break;
                             }
@@ -452,13 +443,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>CodesEMS instance.</returns>
         private CodesEMS GetRecordData()
         {
-            using (CodesEMS ret = new CodesEMS())
-            {
-                // This copies the current record buffer of the data file into a fresh CodesEMS.
-                ret.tRecBuffer = this._datFile.Record.ValueRaw;
+            CodesEMS ret = new CodesEMS();
+            // This copies the current record buffer of the data file into a fresh CodesEMS.
+            ret.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return ret;
-            }
+            return ret;
         }
 
         /// <summary>

@@ -316,10 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // No condition/all records.
-                            using (var recordObject = GetRecordData())
-                            {
-                                returnValue.Add(recordObject);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
                         case 0: // AgencyCode + Table + KeyCode
                             // AgencyCode must always match, with no wildcard. All comparisons are
@@ -345,10 +342,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     continueLooping = false;
                                     break;
                                 }//endif
-                                using (var recordObject = GetRecordData())
-                                {
-                                    returnValue.Add(recordObject);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -365,10 +359,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     continueLooping = false;
                                     break;
                                 }//endif
-                                using (var recordObject = GetRecordData())
-                                {
-                                    returnValue.Add(recordObject);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -559,11 +550,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // This copies whatever record the last successful read left in the file buffer. It
             // must only be called right after such a read.
-            using(var returnObject = new CodesFMS())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnObject;
-            }
+            var returnObject = new CodesFMS();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnObject;
         }//endfunction
 
         /// <summary>   Executes a btrieve operation to get a record from the data source and load the data

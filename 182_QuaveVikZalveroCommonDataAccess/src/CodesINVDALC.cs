@@ -159,11 +159,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CodesINV GetRecordData()
         {
-            using (CodesINV commonObject = new CodesINV())
-            {
-                commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            CodesINV commonObject = new CodesINV();
+            commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         #endregion FuncPrivate
@@ -211,11 +209,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (CodesINV cd = GetRecordData())
-                            {
-                                records.Add(cd);
-                                break;
-                            }
+                            records.Add(GetRecordData());
+                            break;
 
                         // The scan ends at the first record whose agency code differs, or whose
                         // table or key code differs from a non-blank filter value. Comparisons
@@ -235,11 +230,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CodesINV cd = GetRecordData())
-                                {
-                                    records.Add(cd);
-                                    break;
-                                }
+                                records.Add(GetRecordData());
+                                break;
                             }
                             // Reached only when the agency code differs, because the breaks above
                             // leave the switch.
@@ -256,11 +248,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CodesINV cd = GetRecordData())
-                                {
-                                    records.Add(cd);
-                                    break;
-                                }
+                                records.Add(GetRecordData());
+                                break;
                             }
 
                             success = false;

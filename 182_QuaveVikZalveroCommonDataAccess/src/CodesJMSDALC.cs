@@ -180,10 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var codesJMS = GetRecordData())
-                            {
-                                list.Add(codesJMS);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 lists records for one agency. The scan stops at the first
@@ -209,10 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (CodesJMS codesJMS = GetRecordData())
-                                    {
-                                        list.Add(codesJMS);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -234,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (CodesJMS codesJMS = GetRecordData())
-                                    {
-                                        list.Add(codesJMS);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -357,11 +348,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CodesJMS GetRecordData()
         {
-            using (var commonObject = new CodesJMS())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new CodesJMS();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
         /// <summary>
         /// Helper method for most Btrieve get operations.

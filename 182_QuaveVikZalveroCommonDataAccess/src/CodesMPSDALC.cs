@@ -149,7 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: 
                             // Get all records.
-                            using (var tempCodesMPS1 = GetRecordData()) result.Add(tempCodesMPS1);
+                            result.Add(GetRecordData());
                             break;
                         // Example: AgencyCode "A1", Table "X", KeyCode blank returns every table X
                         // entry of agency A1, then stops at the first other table or agency.
@@ -178,7 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                            using (var tempCodesMPS2 = GetRecordData()) result.Add(tempCodesMPS2);
+                            result.Add(GetRecordData());
 
                             break;
                         // Table must match, including when blank. A blank Jur matches any
@@ -198,7 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                            using (var tempCodesMPS3 = GetRecordData()) result.Add(tempCodesMPS3);
+                            result.Add(GetRecordData());
 
                             break;
                         // Table must match. A blank Troop or Barracks matches any value.
@@ -225,7 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                            using (var tempCodesMPS4 = GetRecordData()) result.Add(tempCodesMPS4);
+                            result.Add(GetRecordData());
 
                             break;
                         // Table must match. C1, Jur, A6 and E1 each act as a wildcard when blank.
@@ -268,7 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                            using (var tempCodesMPS5 = GetRecordData()) result.Add(tempCodesMPS5);
+                            result.Add(GetRecordData());
 
                             break;
                         // The date must match exactly. A blank ModifiedTime returns every record
@@ -288,7 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                            using (var tempCodesMPS6 = GetRecordData()) result.Add(tempCodesMPS6);
+                            result.Add(GetRecordData());
 
                             break;
                         // Same rule as key 3, with D in place of C1.
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                            using (var tempCodesMPS7 = GetRecordData()) result.Add(tempCodesMPS7);
+                            result.Add(GetRecordData());
 
                             break;
                         // Reached only after a record was read, so no exception is thrown when
@@ -420,11 +420,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CodesMPS GetRecordData()
         {
-            using (var commonObject = new CodesMPS())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return (commonObject);
-            }
+            var commonObject = new CodesMPS();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return (commonObject);
         }
 
         /// <summary>

@@ -143,10 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (CodesRMS result = GetRecordData())
-                            {
-                                list.Add(result);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0: //Agency/Table/KeyCode
                             // Comparisons are trimmed and case-insensitive. AgencyCode must match;
@@ -167,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CodesRMS result = GetRecordData())
-                                {
-                                    list.Add(result);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -188,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CodesRMS result = GetRecordData())
-                                {
-                                    list.Add(result);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -273,11 +264,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CodesRMS GetRecordData()
         {
-            using (CodesRMS result = new CodesRMS())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            CodesRMS result = new CodesRMS();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         /// <summary>

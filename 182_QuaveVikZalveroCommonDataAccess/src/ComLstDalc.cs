@@ -265,10 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (ComLst com = GetRecordData())
-                            {
-                                comLsts.Add(com);
-                            }
+                            comLsts.Add(GetRecordData());
                             break;
                         case 0: // Comments of the list, optionally starting at a specific comment
                             // Matching ignores surrounding spaces and letter case, so "ab  " and
@@ -288,10 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
                                 // Get the record
-                                using (ComLst com = GetRecordData())
-                                {
-                                    comLsts.Add(com);
-                                }
+                                comLsts.Add(GetRecordData());
                             }
                             else
                             {
@@ -306,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (newComLst.CommentListID.Trim().ToUpper() == commonObject.CommentListID.Trim().ToUpper())
                             {
                                 // Get the record
-                                using (ComLst com = GetRecordData())
-                                {
-                                    comLsts.Add(com);
-                                }
+                                comLsts.Add(GetRecordData());
                             }
                             else
                             {
@@ -321,10 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (newComLst.CommentID.Trim().ToUpper() == commonObject.CommentID.Trim().ToUpper())
                             {
                                 // Get the record
-                                using (ComLst com = GetRecordData())
-                                {
-                                    comLsts.Add(com);
-                                }
+                                comLsts.Add(GetRecordData());
                             }
                             else
                             {
@@ -532,12 +520,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Template data object loaded from the current record.</returns>
         private ComLst GetRecordData()
         {
-            using (var newCommonObject = new ComLst())
-            {
-                // Get the row
-                newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return newCommonObject;
-            }
+            var newCommonObject = new ComLst();
+            // Get the row
+            newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return newCommonObject;
         }
 
         /// <summary>

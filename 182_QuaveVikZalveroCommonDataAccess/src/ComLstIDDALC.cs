@@ -399,10 +399,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           {
             case -1:
               // Each listed object is built from the record buffer as read in this pass.
-              using (ComLstID record = GetRecordData())
-              {
-                list.Add(record);
-              }
+              list.Add(GetRecordData());
               break;
 
             case 0:
@@ -412,10 +409,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
               // the same list.
               if (temporaryData.CommentListID.Trim().ToUpper() == commonObject.CommentListID.Trim().ToUpper())
               {
-                using (ComLstID record = GetRecordData())
-                {
-                  list.Add(record);
-                }
+                list.Add(GetRecordData());
               }
               else
               {
@@ -603,14 +597,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </returns>
     private ComLstID GetRecordData()
     {
-      using (ComLstID temporaryData = new ComLstID())
-      {
-        // The object is filled from the current file record buffer, that is, from the last
-        // successful read.
-        temporaryData.tRecBuffer = _datFile.Record.ValueRaw;
+      ComLstID temporaryData = new ComLstID();
+      // The object is filled from the current file record buffer, that is, from the last
+      // successful read.
+      temporaryData.tRecBuffer = _datFile.Record.ValueRaw;
 
-        return temporaryData;
-      }
+      return temporaryData;
     }
 
     /// <summary>

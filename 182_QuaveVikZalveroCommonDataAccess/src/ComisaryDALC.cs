@@ -222,8 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var rec = GetRecordData())
-                                objList.Add(rec);
+                            objList.Add(GetRecordData());
                             break;
 
                         //==================================================================
@@ -234,8 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // case do not affect a match.
                             if (recData.ComNum.Trim().ToUpper() == commonObject.ComNum.Trim().ToUpper())
                             {
-                                using (var rec = GetRecordData())
-                                    objList.Add(rec);
+                                objList.Add(GetRecordData());
                             }
                             else
                                 doesRecordMatch = false;
@@ -247,8 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (recData.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (var rec = GetRecordData())
-                                    objList.Add(rec);
+                                objList.Add(GetRecordData());
                             }
                             else
                                 doesRecordMatch = false;
@@ -269,8 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if ((recData.TransactionDate.Trim().ToUpper() != commonObject.TransactionDate.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.TransactionDate.Trim())))
                                 { doesRecordMatch = false; break; }
 
-                                using (var rec = GetRecordData())
-                                    objList.Add(rec);
+                                objList.Add(GetRecordData());
                             }
                             else
                                 doesRecordMatch = false;
@@ -282,8 +278,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (recData.TransactionDate.Trim().ToUpper() == commonObject.TransactionDate.Trim().ToUpper())
                             {
-                                using (var rec = GetRecordData())
-                                    objList.Add(rec);
+                                objList.Add(GetRecordData());
                             }
                             else
                                 doesRecordMatch = false;
@@ -299,8 +294,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if ((recData.TotalRecY.Trim().ToUpper() != commonObject.TotalRecY.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.TotalRecY.Trim())))
                                 { doesRecordMatch = false; break; }
 
-                                using (var rec = GetRecordData())
-                                    objList.Add(rec);
+                                objList.Add(GetRecordData());
 
                             }
                             else
@@ -313,8 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5:
                             if (recData.InCustodyTotalRecY.Trim().ToUpper() == commonObject.InCustodyTotalRecY.Trim().ToUpper())
                             {
-                                using (var rec = GetRecordData())
-                                    objList.Add(rec);
+                                objList.Add(GetRecordData());
                             }
                             else
                                 doesRecordMatch = false;
@@ -430,11 +423,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A copy of the DataRecord.</returns>
         private Comisary GetRecordData()
         {
-            using (Comisary data = new Comisary())
-            {
-                data.tRecBuffer = _datFile.Record.ValueRaw;
-                return data;
-            }
+            Comisary data = new Comisary();
+            data.tRecBuffer = _datFile.Record.ValueRaw;
+            return data;
         }
 
         /// <summary>

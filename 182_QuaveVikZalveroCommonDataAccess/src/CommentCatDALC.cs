@@ -281,10 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                
                if (resultIf1)
                {
-                  using (var returnRow = this.GetRecordData())
-                  {
-                     list.Add(returnRow);
-                  }
+                  list.Add(this.GetRecordData());
                }
                #region Else
                
@@ -422,11 +419,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       /// <returns>New <see cref="CommentCat"/> object that represents the current record.</returns>
       private CommentCat GetRecordData()
       {
-         using (var returnRow = new CommentCat())
-         {
-            returnRow.tRecBuffer = _datFile.Record.ValueRaw;
-            return returnRow;
-         }
+         var returnRow = new CommentCat();
+         returnRow.tRecBuffer = _datFile.Record.ValueRaw;
+         return returnRow;
       }
 
       /// <summary>

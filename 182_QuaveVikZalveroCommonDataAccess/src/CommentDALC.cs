@@ -128,10 +128,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Comment tempRec = GetRecordData())
-                            {
-                                recordList.Add(tempRec);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         case 0:
                             // Matching ignores case and surrounding spaces, so "ab " matches "AB".
@@ -140,10 +137,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // GreaterOrEqual start.
                             if (tempRecord.CommentID.Trim().ToUpper() == commonObject.CommentID.Trim().ToUpper())
                             {
-                                using (Comment tempRec = GetRecordData())
-                                {
-                                    recordList.Add(tempRec);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -221,12 +215,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Helper functions
         private Comment GetRecordData()
         {
-            using (var commonObject = new Comment())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            var commonObject = new Comment();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return commonObject;
-            }
+            return commonObject;
         }
         /// <summary>
         /// The caller's buffer is loaded first because the Get operations take their key value from

@@ -364,10 +364,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Complex comp2 = GetRecordData())
-							{
-								returnList.Add(comp2);
-							}
+							returnList.Add(GetRecordData());
 							break;
 						case 0:
 							// Incident numbers are compared ignoring case and surrounding spaces.
@@ -389,10 +386,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									// isValid check after GetNext has run once more.
 									break;
 								}
-								using (Complex comp2 = GetRecordData())
-								{
-									returnList.Add(comp2);
-								}
+								returnList.Add(GetRecordData());
 							}
 							else
 							{
@@ -570,12 +564,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </returns>
 		private Complex GetRecordData()
 		{
-			using (var comp = new Complex())
-			{
-				comp.tRecBuffer = _datFile.Record.ValueRaw;
+			var comp = new Complex();
+			comp.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return comp;
-			}
+			return comp;
 		}
 
 		/// <summary>

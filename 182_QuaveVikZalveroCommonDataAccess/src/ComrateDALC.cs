@@ -142,8 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Comrate tmpComrateRecord = GetRecordData())
-                                retVal.Add(tmpComrateRecord);
+                            retVal.Add(GetRecordData());
                             break;
                         case 0:
                             // The scan stops at the first record whose ID differs, compared
@@ -156,8 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                      !string.IsNullOrEmpty(commonObject.ServiceCategory.Trim()))
                                 addToList = false;
                             else
-                            using (Comrate tmpComrateRecord = GetRecordData())
-                                retVal.Add(tmpComrateRecord);
+                            retVal.Add(GetRecordData());
                             break;
                         default:
                             throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber + "]");
@@ -234,11 +232,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Comrate GetRecordData()
         {
-            using (Comrate retVal = new Comrate())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            Comrate retVal = new Comrate();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Comrate commonObject, short keyNumber = 0)

@@ -142,18 +142,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // Fields are compared trimmed and upper-cased, so " ab" matches "AB".
                     switch (keyNumber) {
                         case -1:
-                            using (var NewItem = GetRecordData ( ))
-                            {
-                                NewList.Add(NewItem);
-                            }
+                            NewList.Add(GetRecordData ( ));
                             break;
                         case 0:
                             if (NewRecord.ConNum.ToString().Trim().ToUpper() == commonObject.ConNum.ToString().Trim().ToUpper())
                             {
-                                using (var NewItem = GetRecordData ( ))
-                                {
-                                    NewList.Add(NewItem);
-                                }
+                                NewList.Add(GetRecordData ( ));
                             }
                             else
                             {
@@ -163,10 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (NewRecord.SSN.ToString().Trim().ToUpper() == commonObject.SSN.ToString().Trim().ToUpper())
                             {
-                                using (var NewItem = GetRecordData ( ))
-                                {
-                                    NewList.Add(NewItem);
-                                }
+                                NewList.Add(GetRecordData ( ));
                             }
                             else
                             {
@@ -184,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     WriteRecord = false;
                                     break; 
                                 }
-                                using (var NewItem = GetRecordData ( ))
-                                {
-                                    NewList.Add(NewItem);
-                                }
+                                NewList.Add(GetRecordData ( ));
                             }
                             else
                             {
@@ -197,10 +185,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (NewRecord.Active.ToString().Trim().ToUpper() == commonObject.Active.ToString().Trim().ToUpper())
                             {
-                                using (var NewItem = GetRecordData ( ))
-                                {
-                                    NewList.Add(NewItem);
-                                }
+                                NewList.Add(GetRecordData ( ));
                             }
                             else
                             {
@@ -210,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
 							if (NewRecord.StartDate.ToString().Trim().ToUpper() == commonObject.StartDate.ToString().Trim().ToUpper())
                             {
-                                using (var NewItem = GetRecordData ( ))
-                                {
-                                    NewList.Add(NewItem);
-                                }
+                                NewList.Add(GetRecordData ( ));
                             }
                             else
                             {
@@ -236,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     WriteRecord = false;
                                     break; 
                                 }
-                                using (var NewItem = GetRecordData ( ))
-                                {
-                                    NewList.Add(NewItem);
-                                }
+                                NewList.Add(GetRecordData ( ));
                             }
                             else
                             {
@@ -343,11 +322,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CommonObjects.CondHist GetRecordData()
         {
-            using (var tempCondHist = new CommonObjects.CondHist())
-            {
-                tempCondHist.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempCondHist;
-            }
+            var tempCondHist = new CommonObjects.CondHist();
+            tempCondHist.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempCondHist;
         }
 
 

@@ -268,8 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							// Whole-file mode adds every record without any filtering.
-							using (ContInfT tempContInfTObject = GetRecordData())
-								retVal.Add(tempContInfTObject);
+							retVal.Add(GetRecordData());
 						break;
 						case 0:
 							// Key 0 match: LinkType must always be equal, while Link, SubLink and
@@ -300,8 +299,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (ContInfT tempContInfTObject = GetRecordData())
-									retVal.Add(tempContInfTObject);
+								retVal.Add(GetRecordData());
 							}
 							else
 							{
@@ -330,8 +328,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (ContInfT tempContInfTObject = GetRecordData())
-									retVal.Add(tempContInfTObject);
+								retVal.Add(GetRecordData());
 							}
 							else
 							{
@@ -349,8 +346,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (ContInfT tempContInfTObject = GetRecordData())
-									retVal.Add(tempContInfTObject);
+								retVal.Add(GetRecordData());
 							}
 							else
 							{
@@ -476,11 +472,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>ContInfT containing the record's data.</returns>
 		private ContInfT GetRecordData()
 		{
-			using (ContInfT tmpRec = new ContInfT())
-			{
-				tmpRec.tRecBuffer = _datFile.Record.ValueRaw;
-				return tmpRec;
-			}
+			ContInfT tmpRec = new ContInfT();
+			tmpRec.tRecBuffer = _datFile.Record.ValueRaw;
+			return tmpRec;
 		}
 
 		/// <summary>

@@ -189,7 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             case -1:
               {
                 // Just want all the data within the db file.
-                using (ContInfo co = this.GetRecordData()) { list.Add(co); }
+                list.Add(this.GetRecordData());
                 break;
               }
 
@@ -231,7 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     }
 
                   }
-                  using (ContInfo co = this.GetRecordData()) { list.Add(co); }
+                  list.Add(this.GetRecordData());
                 }
                 else
                 {
@@ -273,7 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     }
 
                   }
-                  using (ContInfo co = this.GetRecordData()) { list.Add(co); }
+                  list.Add(this.GetRecordData());
                 }
                 else
                 {
@@ -297,7 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     }
 
                   }
-                  using (ContInfo co = this.GetRecordData()) { list.Add(co); }
+                  list.Add(this.GetRecordData());
                 }
                 else
                 {
@@ -564,11 +564,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <returns>New <see cref="QuaveVik.Zalvero.Common.Objects.ContInfo"/></returns>
     private ContInfo GetRecordData()
     {
-      using (ContInfo com = new ContInfo())
-      {
-        com.tRecBuffer = _datFile.Record.ValueRaw;
-        return com;
-      }
+      ContInfo com = new ContInfo();
+      com.tRecBuffer = _datFile.Record.ValueRaw;
+      return com;
     }
 
     /// <summary>Removes the .DAT File Object that is related to a <see cref="ContInfo"/> object and returns true or false if successful.</summary>

@@ -164,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case (-1):
                             {
-                                using (QuaveVik.Zalvero.Common.Objects.Contact tempObj = GetRecordData())
-                                {
-                                    returnValue.Add(tempObj);
-                                }
+                                returnValue.Add(GetRecordData());
                                 break;
                             }
 
@@ -177,10 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // abc" and "ABC " count as the same contact.
                                 if (keyData.ContactID.Trim().ToUpper() == commonObject.ContactID.Trim().ToUpper())
                                 {
-                                    using (QuaveVik.Zalvero.Common.Objects.Contact tempObj = GetRecordData())
-                                    {
-                                        returnValue.Add(tempObj);
-                                    }
+                                    returnValue.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -203,10 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (QuaveVik.Zalvero.Common.Objects.Contact tempObj = GetRecordData())
-                                        {
-                                            returnValue.Add(tempObj);
-                                        }
+                                        returnValue.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -320,13 +311,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private QuaveVik.Zalvero.Common.Objects.Contact GetRecordData()
         {
-            using (QuaveVik.Zalvero.Common.Objects.Contact tempObj = new QuaveVik.Zalvero.Common.Objects.Contact())
-            {
-                // This copies the record at the current file position, so it must be called before
-                // the next read moves that position.
-                tempObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObj;
-            }
+            QuaveVik.Zalvero.Common.Objects.Contact tempObj = new QuaveVik.Zalvero.Common.Objects.Contact();
+            // This copies the record at the current file position, so it must be called before
+            // the next read moves that position.
+            tempObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObj;
         }
 
         /// <summary>

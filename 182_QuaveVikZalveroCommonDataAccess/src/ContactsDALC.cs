@@ -279,7 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch ( keyNumber )
 					{
 						case -1:
-							using (Contacts tRecord = GetRecordData())	{ tList.Add(tRecord); }
+							tList.Add(GetRecordData());
 							break;
 							
 						case 0:
@@ -296,7 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Contacts tRecord = GetRecordData())	{ tList.Add(tRecord); }
+								tList.Add(GetRecordData());
 							}
 							else
 							{
@@ -307,7 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if ( tContactData.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper()  )
 							{
-								using (Contacts tRecord = GetRecordData())	{ tList.Add(tRecord); }
+								tList.Add(GetRecordData());
 							}
 							else
 							{
@@ -318,7 +318,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2:
 							if ( tContactData.FirstName.Trim().ToUpper() == commonObject.FirstName.Trim().ToUpper()  )
 							{
-								using (Contacts tRecord = GetRecordData())	{ tList.Add(tRecord); }
+								tList.Add(GetRecordData());
 							}
 							else
 							{
@@ -489,11 +489,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Contacts GetRecordData( )
         {
-            using (Contacts tRecord = new Contacts() )
-            {
-                tRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return tRecord;
-            }//using
+            Contacts tRecord = new Contacts();
+            tRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return tRecord;
         }//GetRecordData
 
 

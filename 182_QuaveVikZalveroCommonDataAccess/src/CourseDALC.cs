@@ -136,10 +136,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 flag = false;
                             } else
                             {
-                                using (Course courseData = GetRecordData())
-                                {
-                                    list.Add(courseData);
-                                }
+                                list.Add(GetRecordData());
                             }
                         } else
                         {
@@ -147,10 +144,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         }
                     } else
                     {
-                        using (Course courseData = GetRecordData())
-                        {
-                            list.Add(courseData);
-                        }
+                        list.Add(GetRecordData());
                     }
                 }
                 if (keyNumber == -1)
@@ -218,11 +212,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Course GetRecordData()
         {
-            using (Course course = new Course())
-            {
-                course.tRecBuffer = _datFile.Record.ValueRaw;
-                return course;
-            }
+            Course course = new Course();
+            course.tRecBuffer = _datFile.Record.ValueRaw;
+            return course;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Course commonObject, short keyNumber = 0)

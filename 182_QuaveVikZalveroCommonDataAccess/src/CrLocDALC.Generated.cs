@@ -228,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
                                                               
-                            using (CrLoc recordData = GetRecordData())
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 1: // LocationID
                             if (rowObject.LocationID.Trim().ToUpper() != commonObject.LocationID.Trim().ToUpper())
@@ -240,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
                              
-                            using (CrLoc recordData = GetRecordData())
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 2: // CaseNum
                             if (rowObject.CaseNum.Trim().ToUpper() != commonObject.CaseNum.Trim().ToUpper())
@@ -252,16 +246,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
                              
-                            using (CrLoc recordData = GetRecordData())
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case -1:
-                            using (CrLoc recordData = GetRecordData()) 
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         default:
                             throw new System.ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber.ToString() + "]");
@@ -362,12 +350,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>CrLoc.</returns>
         private CrLoc GetRecordData()
         {
-            using (CrLoc rowData = new CrLoc())
-            {
-                rowData.tRecBuffer = _datFile.Record.ValueRaw;
+            CrLoc rowData = new CrLoc();
+            rowData.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return rowData;
-            }
+            return rowData;
         }
 
         /// <summary>Executes 'get' and series of 'get' methods.</summary>

@@ -214,20 +214,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var item = GetRecordData())
-                            {
-                                result.Add(item);
-                            }
+                            result.Add(GetRecordData());
                             break;
                         case 0: //CROrgGUID - Duplicates are allowed
                             // Both sides are trimmed and upper-cased, so padding and letter case
                             // do not stop a match. For example, "abc  " matches "ABC".
                             if (stored.CrOrgGUID.Trim().ToUpper() == commonObject.CrOrgGUID.Trim().ToUpper())
                             {
-                                using (var item = GetRecordData())
-                                {
-                                    result.Add(item);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -237,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: //OrganizationName - Duplicates are allowed
                             if (stored.OrganizationName.Trim().ToUpper() == commonObject.OrganizationName.Trim().ToUpper())
                             {
-                                using (var item = GetRecordData())
-                                {
-                                    result.Add(item);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -250,10 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: //PrincipalPersonGUID - Duplicates are allowed
                             if (stored.PrincipalPersonGUID.Trim().ToUpper() == commonObject.PrincipalPersonGUID.Trim().ToUpper())
                             {
-                                using (var item = GetRecordData())
-                                {
-                                    result.Add(item);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -263,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3: //Case_Num - Duplicates are allowed
                             if (stored.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
                             {
-                                using (var item = GetRecordData())
-                                {
-                                    result.Add(item);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -370,11 +355,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <remarks>The user must dispose of the return value after use, or adhere to proper garbage collection.</remarks>
         private CrOrg GetRecordData()
         {
-            using (var commonObject = new CrOrg())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new CrOrg();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref CrOrg commonObject, short keyNumber = 0)
         {

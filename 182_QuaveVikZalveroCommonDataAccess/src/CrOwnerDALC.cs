@@ -220,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         //keyless
                         case (short)KeyRequirement.KeylessKey:
-                            using (var commonObjectToAdd = GetRecordData())
-                            {
-                                selectedList.Add(commonObjectToAdd);
-                            }
+                            selectedList.Add(GetRecordData());
 
                             break;
 
@@ -233,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // case never stop a match.
                             if (commonObjectToConsider.CrOwnerGUID.Trim().ToUpper() == commonObject.CrOwnerGUID.Trim().ToUpper())
                             {
-                                using (var commonObjectToAdd = GetRecordData())
-                                {
-                                    selectedList.Add(commonObjectToAdd);
-                                }
+                                selectedList.Add(GetRecordData());
                             }
                             else
                             {
@@ -264,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var commonObjectToAdd = GetRecordData())
-                                    {
-                                        selectedList.Add(commonObjectToAdd);
-                                    }
+                                    selectedList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -281,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)KeyRequirement.Key2:
                             if (commonObjectToConsider.OwnerGUID.Trim().ToUpper() == commonObject.OwnerGUID.Trim().ToUpper())
                             {
-                                using (var commonObjectToAdd = GetRecordData())
-                                {
-                                    selectedList.Add(commonObjectToAdd);
-                                }
+                                selectedList.Add(GetRecordData());
                             }
                             else
                             {
@@ -297,10 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)KeyRequirement.Key3:
                             if (commonObjectToConsider.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
                             {
-                                using (var commonObjectToAdd = GetRecordData())
-                                {
-                                    selectedList.Add(commonObjectToAdd);
-                                }
+                                selectedList.Add(GetRecordData());
                             }
                             else
                             {
@@ -445,11 +430,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns> The DatabaseRecord. </returns>
         private CrOwner GetRecordData()
         {
-            using (var record = new CrOwner())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            var record = new CrOwner();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

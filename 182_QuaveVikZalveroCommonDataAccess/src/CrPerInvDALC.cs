@@ -279,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (CrPerInv item = GetRecordData())
-							{
-								list.Add(item);
-							}
+							list.Add(GetRecordData());
 							break;
 						case 0:
 							// All comparisons trim and upper-case both sides, so padding and
@@ -298,10 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									keepReading = false;
 								else
 								{
-									using (CrPerInv item = GetRecordData())
-									{
-										list.Add(item);
-									}
+									list.Add(GetRecordData());
 								}
 							}
 							else
@@ -314,10 +308,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									keepReading = false;
 								else
 								{
-									using (CrPerInv item = GetRecordData())
-									{
-										list.Add(item);
-									}
+									list.Add(GetRecordData());
 								}
 							}
 							else
@@ -328,10 +319,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// with the same value is collected.
 							if (tmpRec.NonMotrStrikingCrUnitGUID.Trim().ToUpper() == commonObject.NonMotrStrikingCrUnitGUID.Trim().ToUpper())
 							{
-								using (CrPerInv item = GetRecordData())
-								{
-									list.Add(item);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 								keepReading = false;
@@ -339,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 3:
 							if (tmpRec.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
 							{
-								using (CrPerInv item = GetRecordData())
-								{
-									list.Add(item);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 								keepReading = false;
@@ -509,11 +494,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// Each call builds a new object from the current record buffer, so repeated calls do
 			// not share one object.
-			using (CrPerInv commonObject = new CrPerInv())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			CrPerInv commonObject = new CrPerInv();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 		/// <summary>
 		/// Executes the a Btrieve operation and updates the common object based on the results.

@@ -318,11 +318,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: // Get chronological table records list.
 
-                            using (CrPerson tmpCommonData = GetRecordData())
-                            {
-                                results.Add(tmpCommonData);
-                                break;
-                            }
+                            results.Add(GetRecordData());
+                            break;
 
                         case 0:  // CrPersonGUID
 
@@ -330,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // spaces are ignored. For example, " ab " matches "AB".
                             if (o.CrPersonGUID.Trim().ToUpper() == commonObject.CrPersonGUID.Trim().ToUpper())
                             {
-                                using (CrPerson tmpCommonData = GetRecordData())
-                                {
-                                    results.Add(tmpCommonData);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -346,10 +340,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (o.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
                             {
-                                using (CrPerson tmpCommonData = GetRecordData())
-                                {
-                                    results.Add(tmpCommonData);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -362,10 +353,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (o.PersonID.Trim().ToUpper() == commonObject.PersonID.Trim().ToUpper())
                             {
-                                using (CrPerson tmpCommonData = GetRecordData())
-                                {
-                                    results.Add(tmpCommonData);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -378,10 +366,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (o.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (CrPerson tmpCommonData = GetRecordData())
-                                {
-                                    results.Add(tmpCommonData);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -394,10 +379,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (o.SoundexKey.Trim().ToUpper() == commonObject.SoundexKey.Trim().ToUpper())
                             {
-                                using (CrPerson tmpCommonData = GetRecordData())
-                                {
-                                    results.Add(tmpCommonData);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -437,10 +419,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CrPerson tmpCommonData = GetRecordData())
-                                {
-                                    results.Add(tmpCommonData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -465,10 +444,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (CrPerson tmpCommonData = GetRecordData())
-                                {
-                                    results.Add(tmpCommonData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -654,11 +630,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Copies whatever record the last positioning call left in the file buffer. It is
             // meaningful only right after a successful get or next.
-            using (CrPerson result = new CrPerson())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            CrPerson result = new CrPerson();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         /// <summary>

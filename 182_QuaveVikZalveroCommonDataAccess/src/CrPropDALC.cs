@@ -137,10 +137,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (CrProp newCommonObj = this.GetRecordData())
-                            {
-                                returnList.Add(newCommonObj);
-                            } break;
+                            returnList.Add(this.GetRecordData()); break;
 
                         case 0:
                             if (dataRecord.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
@@ -159,10 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                 }
 
-                                using (CrProp newCommonObj = this.GetRecordData())
-                                {
-                                    returnList.Add(newCommonObj);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                             else { continueReading = false; }
                             break;
@@ -190,10 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                 }
 
-                                using (CrProp newCommonObj = this.GetRecordData())
-                                {
-                                    returnList.Add(newCommonObj);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                             else { continueReading = false; }
                             break;
@@ -277,12 +268,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region "private methods"
         private CrProp GetRecordData()
         {
-            using (var dataRecordObject = new CrProp())
-            {
-                dataRecordObject.tRecBuffer = _datFile.Record.ValueRaw;
+            var dataRecordObject = new CrProp();
+            dataRecordObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return dataRecordObject;
-            }
+            return dataRecordObject;
         }
 
         /// <summary>

@@ -177,10 +177,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:  // No filter
-                            using (CrSteDat recordData = GetRecordData())
-                            {
-                                resultsList.Add(recordData);
-                            }
+                            resultsList.Add(GetRecordData());
                             break;
                                     // The case number must match, otherwise the scan stops. Each
                                     // later field is checked only when set in the filter. A
@@ -211,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     goOn = false;
                                     break;
                                 }
-                               using (CrSteDat recordData = GetRecordData())
-                               {
-                                   resultsList.Add(recordData);
-                               }
+                               resultsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -244,10 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     goOn = false;
                                     break;
                                 }
-                               using (CrSteDat recordData = GetRecordData())
-                               {
-                                   resultsList.Add(recordData);
-                               }
+                               resultsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -268,10 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     goOn = false;
                                     break;
                                 }
-                               using (CrSteDat recordData = GetRecordData())
-                               {
-                                   resultsList.Add(recordData);
-                               }
+                               resultsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -293,10 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     goOn = false;
                                     break;
                                 }
-                               using (CrSteDat recordData = GetRecordData())
-                               {
-                                   resultsList.Add(recordData);
-                               }
+                               resultsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -401,11 +386,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private CrSteDat GetRecordData()
         {
-            using (CrSteDat resultValue = new CrSteDat())
-            {
-                resultValue.tRecBuffer = _datFile.Record.ValueRaw;
-                return resultValue;
-            }
+            CrSteDat resultValue = new CrSteDat();
+            resultValue.tRecBuffer = _datFile.Record.ValueRaw;
+            return resultValue;
         }
 
         /// <summary>

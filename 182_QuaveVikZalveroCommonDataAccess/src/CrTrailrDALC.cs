@@ -301,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						//	No search, return all records.
 						case -1:
 						{
-							using (CrTrailr tmp = GetRecordData())
-							{
-								list.Add(tmp);
-							}
+							list.Add(GetRecordData());
 
 							break;
 						}
@@ -315,10 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							//	Check equality.
 							if (tmpCrTrailr.CrTrailrGUID.Trim().ToUpper() == commonObject.CrTrailrGUID.Trim().ToUpper())
 							{
-								using (CrTrailr tmp = GetRecordData())
-								{
-									list.Add(tmp);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -345,10 +339,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (CrTrailr tmp = GetRecordData())
-									{
-										list.Add(tmp);
-									}
+									list.Add(GetRecordData());
 								}
 							}
 							else
@@ -367,10 +358,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							//	Check equality.
 							if (tmpCrTrailr.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
 							{
-								using (CrTrailr tmp = GetRecordData())
-								{
-									list.Add(tmp);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -530,13 +518,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		private CrTrailr GetRecordData()
 		{
 			//	Instantiate a CrTrailr object.
-			using (CrTrailr tmpCrTrailr = new CrTrailr())
-			{
-				//	Populate the primitive object arrays from the wrapper's Value property.
-				tmpCrTrailr.tRecBuffer = _datFile.Record.ValueRaw;
+			CrTrailr tmpCrTrailr = new CrTrailr();
+			//	Populate the primitive object arrays from the wrapper's Value property.
+			tmpCrTrailr.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return tmpCrTrailr;
-			}
+			return tmpCrTrailr;
 		}
 
 		/// <summary> 

@@ -115,7 +115,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (-1):
-                        using (CrUnit unit = GetRecordData()) {list.Add(unit);}
+                        list.Add(GetRecordData());
                         break;
                         case (0):
                         // Values are compared trimmed and upper-cased, so padding and letter case
@@ -132,21 +132,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // the while loop.
                                 break;
                             }
-                            using (CrUnit unit = GetRecordData()) {list.Add(unit);} 
+                            list.Add(GetRecordData()); 
                         }
                         else {isMatch = false;}
                         break;
                         case (1):
                         if (crUnit.CrUnitGUID.Trim().ToUpper() == commonObject.CrUnitGUID.Trim().ToUpper())
                         {
-                            using (CrUnit unit = GetRecordData()) {list.Add(unit);} 
+                            list.Add(GetRecordData()); 
                         }
                         else {isMatch = false;}
                         break;
                         case (2):
                         if (crUnit.UnitNameForNarrative.Trim().ToUpper() == commonObject.UnitNameForNarrative.Trim().ToUpper())
                         {
-                            using (CrUnit unit = GetRecordData()) {list.Add(unit);} 
+                            list.Add(GetRecordData()); 
                         }
                         else {isMatch = false;}
                         break;
@@ -221,11 +221,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CrUnit GetRecordData()
         {
-            using (CrUnit crUnit = new CrUnit()) 
-            {
-                crUnit.tRecBuffer = _datFile.Record.ValueRaw;
-                return crUnit;
-            }
+            CrUnit crUnit = new CrUnit();
+            crUnit.tRecBuffer = _datFile.Record.ValueRaw;
+            return crUnit;
         }
 
         /// <summary>

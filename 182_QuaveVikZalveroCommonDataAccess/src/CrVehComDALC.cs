@@ -270,22 +270,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             // In whole-file mode every positioned record is added without
                             // comparison.
-                            using (CrVehCom getRecord = GetRecordData())
-                            {
-                                recordList.Add(getRecord);
-                                break;
-                            }
+                            recordList.Add(GetRecordData());
+                            break;
 
                         case 0:
                             // Matching ignores case and surrounding spaces, so " ab12 " matches
                             // "AB12".
                             if (thisOne.CrUnitGUID.Trim().ToUpper() == commonObject.CrUnitGUID.Trim().ToUpper())
                             {
-                                using (CrVehCom getRecord = GetRecordData())
-                                {
-                                    recordList.Add(getRecord);
-                                    break;
-                                }
+                                recordList.Add(GetRecordData());
+                                break;
                             }
                             else
                             {
@@ -297,11 +291,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (thisOne.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
                             {
-                                using (CrVehCom getRecord = GetRecordData())
-                                {
-                                    recordList.Add(getRecord);
-                                    break;
-                                }
+                                recordList.Add(GetRecordData());
+                                break;
                             }
                             else
                             {
@@ -435,11 +426,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private CrVehCom GetRecordData()
         {
-            using (CrVehCom vehicleCommrecord = new CrVehCom())
-            {
-                vehicleCommrecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return vehicleCommrecord;
-            }
+            CrVehCom vehicleCommrecord = new CrVehCom();
+            vehicleCommrecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return vehicleCommrecord;
         }
 
         /// <summary>

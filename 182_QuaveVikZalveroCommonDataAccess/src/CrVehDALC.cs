@@ -296,19 +296,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch ( keyNumber )
 					{
 						case -1:
-							using ( CrVeh addtoList = GetRecordData() )
-							{
-								retVal.Add( addtoList );
-							}
+							retVal.Add( GetRecordData() );
 							break;
 
 						case 0:  //unique unitguid
 							if ( temp.CrUnitGUID.Trim().ToUpper() == commonObject.CrUnitGUID.Trim().ToUpper() )
 							{
-								using ( CrVeh addtoList = GetRecordData() )
-								{
-									retVal.Add( addtoList );
-								}
+								retVal.Add( GetRecordData() );
 							}
 							else
 							{
@@ -319,10 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1: //casenum
 							if ( temp.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper() )
 							{
-								using ( CrVeh addtoList = GetRecordData() )
-								{
-									retVal.Add( addtoList );
-								}
+								retVal.Add( GetRecordData() );
 							}
 							else
 							{
@@ -334,10 +325,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2:  //caseseq
 							if ( temp.VehID.Trim().ToUpper() == commonObject.VehID.Trim().ToUpper() )
 							{
-								using ( CrVeh addtoList = GetRecordData() )
-								{
-									retVal.Add( addtoList );
-								}
+								retVal.Add( GetRecordData() );
 							}
 							else
 							{
@@ -362,10 +350,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using ( CrVeh addtoList = GetRecordData() )
-									{
-										retVal.Add( addtoList );
-									}
+									retVal.Add( GetRecordData() );
 								}
 							}
 							else
@@ -377,10 +362,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 4:  //model
 							if ( temp.Model.Trim().ToUpper() == commonObject.Model.Trim().ToUpper() )
 							{
-								using ( CrVeh addtoList = GetRecordData() )
-								{
-									retVal.Add( addtoList );
-								}
+								retVal.Add( GetRecordData() );
 							}
 							else
 							{
@@ -403,10 +385,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using ( CrVeh addtoList = GetRecordData() )
-									{
-										retVal.Add( addtoList );
-									}
+									retVal.Add( GetRecordData() );
 								}
 							}
 							else
@@ -418,10 +397,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 6: //color
 							if ( temp.Color1.Trim().ToUpper() == commonObject.Color1.Trim().ToUpper() )
 							{
-								using ( CrVeh addtoList = GetRecordData() )
-								{
-									retVal.Add( addtoList );
-								}
+								retVal.Add( GetRecordData() );
 							}
 							else
 							{
@@ -609,12 +585,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </returns>
 		private CrVeh GetRecordData()
 		{
-			using ( CrVeh retVal = new CrVeh() )
-			{
-				retVal.tRecBuffer = _datFile.Record.ValueRaw;
+			CrVeh retVal = new CrVeh();
+			retVal.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return retVal;
-			}
+			return retVal;
 		}
 
 		/// <summary>

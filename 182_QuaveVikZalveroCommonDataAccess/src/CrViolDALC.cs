@@ -155,18 +155,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // there has to be a better method
-                            using (var recordData = GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(GetRecordData());
                             break;
                         case 0:
                             if (lastRec.CrViolGUID.Trim().ToUpper() == commonObject.CrViolGUID.Trim().ToUpper())
                             {
-                                using(var recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -188,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var recordData = GetRecordData())
-                                    {
-                                        results.Add(recordData);
-                                    }
+                                    results.Add(GetRecordData());
                                 }
                             }
                             else
@@ -202,10 +193,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (lastRec.CitationNum.Trim().ToUpper() == commonObject.CitationNum.Trim().ToUpper())
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -215,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (lastRec.CitationOffenseGUID.Trim().ToUpper() == commonObject.CitationOffenseGUID.Trim().ToUpper())
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -228,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (lastRec.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -313,11 +295,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private CrViol GetRecordData()
         {
-            using (var commonObject = new CrViol())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new CrViol();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref CrViol commonObject, short keyNumber = 0)

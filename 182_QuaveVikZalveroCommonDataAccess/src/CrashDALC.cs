@@ -153,10 +153,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			        {
 			            case -1: //Get All
 			            {
-			                using (Crash tempCommonObject = GetRecordData())
-			                {
-			                    resultList.Add(tempCommonObject);
-			                }
+			                resultList.Add(GetRecordData());
 			                break;
 			            }
 			
@@ -164,10 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			            {
 			                if (tempObject.CaseNum.Trim().ToUpper() == commonObject.CaseNum.Trim().ToUpper())
 			                {
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -192,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -233,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -256,10 +244,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -293,10 +278,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -316,10 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -353,10 +332,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -376,10 +352,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -413,10 +386,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -436,10 +406,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -473,10 +440,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -496,10 +460,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -533,10 +494,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			                        break;
 			                    }
 			
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -549,10 +507,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			            {
 			                if (tempObject.StateCrashCaseID.Trim().ToUpper() == commonObject.StateCrashCaseID.Trim().ToUpper())
 			                {
-			                    using (Crash tempCommonObject = GetRecordData())
-			                    {
-			                        resultList.Add(tempCommonObject);
-			                    }
+			                    resultList.Add(GetRecordData());
 			                }
 			                else
 			                {
@@ -658,11 +613,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Crash GetRecordData()
         {
-			using (var tempCommonObject = new Crash())
-			{
-			    tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-			    return tempCommonObject;
-			}
+			var tempCommonObject = new Crash();
+			tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempCommonObject;
 		}
         
         /// <summary>

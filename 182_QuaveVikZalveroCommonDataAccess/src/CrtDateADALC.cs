@@ -198,10 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (CrtDateA foundRecord = this.GetRecordData())
-                            {
-                                returnedList.Add(foundRecord);
-                            }
+                            returnedList.Add(this.GetRecordData());
                             break;
                         case 0:
                             // Comparisons trim and upper-case both sides, so " ab" and "AB "
@@ -220,10 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (CrtDateA foundRecord = this.GetRecordData())
-                                    {
-                                        returnedList.Add(foundRecord);
-                                    }
+                                    returnedList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -246,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (CrtDateA foundRecord = this.GetRecordData())
-                                    {
-                                        returnedList.Add(foundRecord);
-                                    }
+                                    returnedList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -268,10 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (CrtDateA foundRecord = this.GetRecordData())
-                                    {
-                                        returnedList.Add(foundRecord);
-                                    }
+                                    returnedList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -379,11 +367,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private CrtDateA GetRecordData()
         {
-            using (CrtDateA foundRecord = new CrtDateA())
-            {
-                foundRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return foundRecord;
-            }
+            CrtDateA foundRecord = new CrtDateA();
+            foundRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return foundRecord;
         }
 
         /// <summary>

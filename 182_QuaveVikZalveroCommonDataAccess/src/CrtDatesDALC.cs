@@ -210,20 +210,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var recordData = this.GetRecordData())
-                            {
-                                objectList.Add(recordData);
-                            }
+                            objectList.Add(this.GetRecordData());
                             break;
                         case 0:
                             // Fields are compared after trimming and upper-casing, so "ab "
                             // matches "AB".
                             if (validData.CourtDateID.Trim().ToUpper() == commonObject.CourtDateID.Trim().ToUpper())
                             {
-                                using (var recordData = this.GetRecordData())
-                                {
-                                    objectList.Add(recordData);
-                                }
+                                objectList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -242,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var recordData = this.GetRecordData())
-                                    {
-                                        objectList.Add(recordData);
-                                    }
+                                    objectList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -265,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var recordData = this.GetRecordData())
-                                    {
-                                        objectList.Add(recordData);
-                                    }
+                                    objectList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -375,10 +363,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Reads whatever record the file is currently positioned on, so the file must be
             // positioned before this is called.
-            using (var workingObject = new CrtDates { tRecBuffer = this._datFile.Record.ValueRaw })
-            {
-                return workingObject;
-            }
+            var workingObject = new CrtDates { tRecBuffer = this._datFile.Record.ValueRaw };
+            return workingObject;
         }
 
         /// <summary>

@@ -124,8 +124,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 					case -1:			// Retrieve all records
-                        using(CrtLawJr returnRecord = GetRecordData())
-						    retObject.Add(returnRecord); 
+                        retObject.Add(GetRecordData());
 					break;
 
 						// CourtCode must always match. A blank Chapter, Section, Seq or CourtJur
@@ -154,8 +153,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								addToList = false;
 								break;
 							}
-						    using (var returnRecord = GetRecordData()) 
-								retObject.Add(returnRecord);
+						    retObject.Add(GetRecordData());
                             break;
 						}
 						addToList = false;
@@ -170,8 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								addToList = false;
 								break;
 							}
-						    using (var returnRecord = GetRecordData()) 
-								retObject.Add(returnRecord);
+						    retObject.Add(GetRecordData());
                             break;
 						}
 						addToList = false;
@@ -180,8 +177,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					case 2:		// Alternate Key = CourtJur
 						if (fileObject.CourtJur.Trim().ToUpper() == commonObject.CourtJur.Trim().ToUpper())
 						{
-						    using (var returnRecord = GetRecordData()) 
-								retObject.Add(returnRecord);
+						    retObject.Add(GetRecordData());
                             break;
 						}
 						addToList = false;
@@ -261,11 +257,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region Private Methods
 		private CrtLawJr GetRecordData()
 		{
-			using(var commonObject = new CrtLawJr())
-			{
-				commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			var commonObject = new CrtLawJr();
+			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		/// <summary>

@@ -152,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var newCommonObject = GetRecordData())
-                            {
-                                retList.Add(newCommonObject);
-                            }
+                            retList.Add(GetRecordData());
 
                             break;
                         case 0:
@@ -163,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // same value.
                             if (tmpCommonObject.RecKey.Trim().ToUpper() == commonObject.RecKey.Trim().ToUpper())
                             {
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    retList.Add(newCommonObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -192,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newCommonObject = GetRecordData())
-                                    {
-                                        retList.Add(newCommonObject);
-                                    }
+                                    retList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -207,10 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (tmpCommonObject.Build.Trim().ToUpper() == commonObject.Build.Trim().ToUpper())
                             {
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    retList.Add(newCommonObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -230,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newCommonObject = GetRecordData())
-                                    {
-                                        retList.Add(newCommonObject);
-                                    }
+                                    retList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -259,10 +244,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newCommonObject = GetRecordData())
-                                    {
-                                        retList.Add(newCommonObject);
-                                    }
+                                    retList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -274,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5:
                             if (tmpCommonObject.KBIid.Trim().ToUpper() == commonObject.KBIid.Trim().ToUpper())
                             {
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    retList.Add(newCommonObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -361,11 +340,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private CtBugNf GetRecordData()
         {
-            using (var newCommonObject = new CtBugNf())
-            {
-                newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return newCommonObject;
-            }
+            var newCommonObject = new CtBugNf();
+            newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return newCommonObject;
         }
 
         /// <summary>

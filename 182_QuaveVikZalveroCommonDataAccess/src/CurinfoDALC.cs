@@ -258,9 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // added.
                         case -1:
                             // All was prescribed, we should expect to contain every record that exists within the dat file index.
-                            using (Curinfo thisObject = this.GetRecordData()) {
-                                returnList.Add(thisObject);
-                            }
+                            returnList.Add(this.GetRecordData());
                             break;
                         case 0:
                             // Both sides are trimmed and upper-cased, so trailing padding and
@@ -287,10 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Curinfo thisObject = this.GetRecordData())
-                                {
-                                    returnList.Add(thisObject);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -313,9 +308,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                    break;
                                 }
 
-                                using(Curinfo thisObject = this.GetRecordData()) {
-                                    returnList.Add(thisObject);
-                                }
+                                returnList.Add(this.GetRecordData());
 
                             }  else {
                                 detectEquality = false;
@@ -327,10 +320,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // GetGreaterOrEqual position.
                             if (tempObject.Officer1.Trim().ToUpper() == commonObject.Officer1.Trim().ToUpper()) 
                             {
-                                using (Curinfo thisObject = this.GetRecordData())
-                                {
-                                    returnList.Add(thisObject);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -340,10 +330,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (tempObject.Officer2.Trim().ToUpper() == commonObject.Officer2.Trim().ToUpper())
                             {
-                                using (Curinfo thisObject = this.GetRecordData())
-                                {
-                                    returnList.Add(thisObject);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -353,10 +340,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (tempObject.CurrentUnitStatus.Trim().ToUpper() == commonObject.CurrentUnitStatus.Trim().ToUpper()) 
                             {
-                                using (Curinfo thisObject = this.GetRecordData())
-                                {
-                                    returnList.Add(thisObject);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -366,10 +350,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5:
                             if (tempObject.ONCALLNUM.Trim().ToUpper() == commonObject.ONCALLNUM.Trim().ToUpper()) 
                             {
-                                using (Curinfo thisObject = this.GetRecordData())
-                                {
-                                    returnList.Add(thisObject);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -379,10 +360,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 6:
                             if (tempObject.Unit.Trim().ToUpper() == commonObject.Unit.Trim().ToUpper()) 
                             {
-                                using (Curinfo thisObject = this.GetRecordData())
-                                {
-                                    returnList.Add(thisObject);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -529,13 +507,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // This reads the buffer of the record the file is positioned on. It has to be called
             // before the next Get or GetNext moves that position.
-            using (Curinfo thisObject = new Curinfo())
-            {
-                // Copy the current record data.
-                thisObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+            Curinfo thisObject = new Curinfo();
+            // Copy the current record data.
+            thisObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
 
-                return thisObject;
-            }
+            return thisObject;
         }
 
         /// <summary>

@@ -201,10 +201,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           {
             case -1:
             {
-              using (Custcom rowData = GetRecordData())
-              {
-                result.Add(rowData);
-              }
+              result.Add(GetRecordData());
               break;
             }
             // Key 0 relies on records sorted by CustID. The scan starts at the first key greater
@@ -234,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   break;
                 }
               
-                using (Custcom rowData = GetRecordData())
-                {
-                  result.Add(rowData);
-                }
+                result.Add(GetRecordData());
               }
               else
               {
@@ -382,11 +376,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <returns>A disposable CommonObject.</returns>
     private Custcom GetRecordData()
     {
-      using (Custcom dbRecord = new Custcom())
-      {
-        dbRecord.tRecBuffer = _datFile.Record.ValueRaw;
-        return dbRecord;
-      }
+      Custcom dbRecord = new Custcom();
+      dbRecord.tRecBuffer = _datFile.Record.ValueRaw;
+      return dbRecord;
     }
 
     /// <summary>

@@ -237,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Each list entry is built from the current record buffer by
                         // GetRecordData.
-                        using (var newCommonObject = GetRecordData())
-                        {
-                            list.Add(newCommonObject);
-                        }
+                        list.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -269,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    list.Add(newCommonObject);
-                                }
+                                list.Add(GetRecordData());
                             }
                         }
                         else
@@ -312,10 +306,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    list.Add(newCommonObject);
-                                }
+                                list.Add(GetRecordData());
                             }
                         }
                         else
@@ -335,10 +326,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    list.Add(newCommonObject);
-                                }
+                                list.Add(GetRecordData());
                             }
                         }
                         else
@@ -459,11 +447,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private CustmCtl GetRecordData()
         {
-            using (var newCommonObject = new CustmCtl())
-            {
-                newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return newCommonObject;
-            }
+            var newCommonObject = new CustmCtl();
+            newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return newCommonObject;
         }
 
         /// <summary>

@@ -525,11 +525,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Each call returns a new CustmDat built from the current record buffer. List entries
             // therefore do not share one object.
-            using (var refCommonObj = new CustmDat())
-            {
-                refCommonObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return refCommonObj;
-            }
+            var refCommonObj = new CustmDat();
+            refCommonObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return refCommonObj;
         }
 
 

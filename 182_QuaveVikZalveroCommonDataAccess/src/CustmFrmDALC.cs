@@ -245,10 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (CustmFrm TempCommonObject = GetRecordData())
-							{
-								RetValue.Add(TempCommonObject);
-							}
+							RetValue.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -276,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									GetNextRecord = false;
 									break;
 								}
-								using (CustmFrm TempCommonObject = GetRecordData())
-								{
-									RetValue.Add(TempCommonObject);
-								}
+								RetValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -295,10 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									GetNextRecord = false;
 									break;
 								}
-								using (CustmFrm TempCommonObject = GetRecordData())
-								{
-									RetValue.Add(TempCommonObject);
-								}
+								RetValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -437,11 +428,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>A CustmFrm Object that contains all of the database record data.</returns>
 		private CustmFrm GetRecordData()
 		{
-			using (CustmFrm RetValue = new CustmFrm())
-			{
-				RetValue.tRecBuffer = _datFile.Record.ValueRaw;
-				return RetValue;
-			}
+			CustmFrm RetValue = new CustmFrm();
+			RetValue.tRecBuffer = _datFile.Record.ValueRaw;
+			return RetValue;
 		}
 
 		/// <summary>

@@ -251,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           switch ( keyNumber )
           {
             case -1 :
-              using ( CustmHlp theRecord = GetRecordData() )
-              {
-                returnThese.Add(theRecord);
-              }
+              returnThese.Add(GetRecordData());
               break;
             case 0 :
               // For key 0 the System value must match exactly, ignoring case and surrounding
@@ -309,10 +306,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   break;
                 }
                 // A record is added only when every non-blank filter field matches.
-                using ( CustmHlp theRecord = GetRecordData() )
-                {
-                  returnThese.Add(theRecord);
-                }
+                returnThese.Add(GetRecordData());
                 break;
 
               }
@@ -337,10 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   continueMatch = false;
                   break;
                 }
-                using ( CustmHlp theRecord = GetRecordData() )
-                {
-                  returnThese.Add(theRecord);
-                }
+                returnThese.Add(GetRecordData());
                 break;
 
               }
@@ -456,10 +447,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <returns>Object of the type CustmHlp.</returns>
     private CustmHlp GetRecordData()
     {
-      using ( var returnThis = new CustmHlp { tRecBuffer = _datFile.Record.ValueRaw } )
-      {
-        return returnThis;
-      }
+      var returnThis = new CustmHlp { tRecBuffer = _datFile.Record.ValueRaw };
+      return returnThis;
     }
     /// <summary>
     /// Executes the specified Btrieve operation based on the passed parameters.

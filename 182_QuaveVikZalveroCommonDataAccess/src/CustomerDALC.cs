@@ -240,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Customer recordData = GetRecordData())
-                            {
-                                returnList.Add(recordData);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
 
                         case 0:  //VendorID - [string]
@@ -253,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // key 0 in order and every matching VendorID sits in one run.
                             if (existingCommonObject.VendorID.Trim().ToUpper() == commonObject.VendorID.Trim().ToUpper())
                             {
-                                using (Customer recordData = GetRecordData())
-                                {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -370,11 +364,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Customer GetRecordData()
         {
-            using (Customer customer = new Customer())
-            {
-                customer.tRecBuffer = _datFile.Record.ValueRaw;
-                return customer;
-            }
+            Customer customer = new Customer();
+            customer.tRecBuffer = _datFile.Record.ValueRaw;
+            return customer;
             
         }
                 

@@ -275,10 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (var tempRecord2 = this.GetRecordData())
-                                    {
-                                        returnList.Add(tempRecord2);
-                                    }
+                                    returnList.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -294,10 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     }
                     else // Return all records
                     {
-                        using (var tempRecord2 = this.GetRecordData())
-                        {
-                            returnList.Add(tempRecord2);
-                        }
+                        returnList.Add(this.GetRecordData());
                     }
                 }
 
@@ -536,11 +530,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// current row indicated by the data provider.</returns>
         private DIAGDATA GetRecordData()
         {
-            using (var retObject = new DIAGDATA())
-            {
-                retObject.tRecBuffer = base._datFile.Record.ValueRaw;
-                return retObject;
-            }
+            var retObject = new DIAGDATA();
+            retObject.tRecBuffer = base._datFile.Record.ValueRaw;
+            return retObject;
         }
 
         /// <summary>

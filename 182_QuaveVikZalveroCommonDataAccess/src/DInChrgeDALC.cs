@@ -251,22 +251,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)                                                                                          /*      ELSE: the add operation happens positively. --  added = false;  The record read is ignored.        */
                     {
                         case -1:
-                            using (DInChrge result = GetRecordData())
-                            {
-                                resultList.Add(result);
-                                break;
-                            }
+                            resultList.Add(GetRecordData());
+                            break;
                         case 0:
                             // Both sides are trimmed and upper-cased, so padding and letter case
                             // do not matter. A shorter prefix of the sought ChargeNum will not
                             // match.
                             if (rowFilter.ChargeNum.Trim().ToUpper() == commonObject.ChargeNum.Trim().ToUpper())
                             {
-                                using (DInChrge result = GetRecordData())
-                                {
-                                    resultList.Add(result);
-                                    break;
-                                }
+                                resultList.Add(GetRecordData());
+                                break;
                             }
                             else
                             {
@@ -278,11 +272,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // key 1.
                             if (rowFilter.Casenum.Trim().ToUpper() == commonObject.Casenum.Trim().ToUpper())
                             {
-                                using (DInChrge result = GetRecordData())
-                                {
-                                    resultList.Add(result);
-                                    break;
-                                }
+                                resultList.Add(GetRecordData());
+                                break;
                             }
                             else
                             {
@@ -412,11 +403,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DInChrge GetRecordData()
         {
-            using (DInChrge result = new DInChrge())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            DInChrge result = new DInChrge();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
 

@@ -138,10 +138,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DInNarr jail = GetRecordData())
-                            {
-                                DInNarrs.Add(jail);
-                            }
+                            DInNarrs.Add(GetRecordData());
                             break;
                         case COMMON_DATA_ACCESS.KEY_NUMBER_0:
                             // The scan stops at the first record that does not match instead of
@@ -163,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (DInNarr jail = GetRecordData())
-                                    {
-                                        DInNarrs.Add(jail);
-                                    }
+                                    DInNarrs.Add(GetRecordData());
                                 }
                             }
                             else
@@ -253,11 +247,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DInNarr GetRecordData()
         {
-            using (DInNarr DInNarr = new DInNarr())
-            {
-                DInNarr.tRecBuffer = _datFile.Record.ValueRaw;
-                return DInNarr;
-            }
+            DInNarr DInNarr = new DInNarr();
+            DInNarr.tRecBuffer = _datFile.Record.ValueRaw;
+            return DInNarr;
         }
 
         private QuaveVik.Zalvero.Common.Enumerations.BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DInNarr commonObject, short keyNumber = COMMON_DATA_ACCESS.KEY_NUMBER_0)

@@ -184,7 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (DInPersn bufData = GetRecordData()) { list.Add(bufData); }
+							list.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -192,28 +192,28 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// "smith " matches a stored "SMITH".
 							if (output.PersonNum.Trim().ToUpper() == commonObject.PersonNum.Trim().ToUpper())
 							{
-								using (DInPersn bufData = GetRecordData()) { list.Add(bufData); }
+								list.Add(GetRecordData());
 							}
 							else { bAddRecord = false; }
 							break;
 						case 1:
 							if (output.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
 							{
-								using (DInPersn bufData = GetRecordData()) { list.Add(bufData); }
+								list.Add(GetRecordData());
 							}
 							else { bAddRecord = false; }
 							break;
 						case 2:
 							if (output.Casenum.Trim().ToUpper() == commonObject.Casenum.Trim().ToUpper())
 							{
-								using (DInPersn bufData = GetRecordData()) { list.Add(bufData); }
+								list.Add(GetRecordData());
 							}
 							else { bAddRecord = false; }
 							break;
 						case 3:
 							if (output.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
 							{
-								using (DInPersn bufData = GetRecordData()) { list.Add(bufData); }
+								list.Add(GetRecordData());
 							}
 							else { bAddRecord = false; }
 							break;
@@ -328,11 +328,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		//--------------------------------------------------
 		private DInPersn GetRecordData()
 		{
-			using (DInPersn bufferObject = new DInPersn())
-			{
-				bufferObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return bufferObject;
-			}
+			DInPersn bufferObject = new DInPersn();
+			bufferObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return bufferObject;
 		}
 
 		//--------------------------------------------------

@@ -276,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {										
                         // No filter: every record is added in key 0 order.
                         case -1:
-                            using (DInfCtrl tCurRec = GetRecordData())
-                            {
-                                retList.Add(tCurRec);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         
                         
@@ -288,10 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // "AB12". The same rule applies to keys 1 to 3.
                             if( tConvertedRec.InfractionNum.Trim().ToUpper() == commonObject.InfractionNum.Trim().ToUpper() )
                             {
-                                using (DInfCtrl tCurRec = GetRecordData())
-                                {
-                                    retList.Add(tCurRec);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -302,10 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if( tConvertedRec.OccuredDate.Trim().ToUpper() == commonObject.OccuredDate.Trim().ToUpper()  )
                             {
-                                using (DInfCtrl tCurRec = GetRecordData())
-                                {
-                                    retList.Add(tCurRec);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -338,10 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (DInfCtrl tCurRec = GetRecordData())
-                                        {
-                                            retList.Add(tCurRec);
-                                        }
+                                        retList.Add(GetRecordData());
                                     }
                                 }
                             }
@@ -354,10 +342,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if( tConvertedRec.HearingDate.Trim().ToUpper() == commonObject.HearingDate.Trim().ToUpper() )
                             {
-                                using (DInfCtrl tCurRec = GetRecordData())
-                                {
-                                    retList.Add(tCurRec);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -510,11 +495,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private DInfCtrl GetRecordData()
         {
             // Parse the record into the DInfCtrl object
-           using(DInfCtrl tRec = new DInfCtrl() )
-            {
+           DInfCtrl tRec = new DInfCtrl();
            tRec.tRecBuffer = this._datFile.Record.ValueRaw;
            return tRec;
-            }     
         }
 
         #endregion Get Methods

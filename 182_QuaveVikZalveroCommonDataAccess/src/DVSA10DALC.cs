@@ -271,7 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DVSA10 tempObject = GetRecordData()) lTempList.Add(tempObject);
+                            lTempList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -279,7 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // "ab12  " matches a search value of "AB12".
                             if (tempDVSA10.DVSAVictimID.Trim().ToUpper() == commonObject.DVSAVictimID.Trim().ToUpper())
                             {
-                                using (DVSA10 tempObject = GetRecordData()) lTempList.Add(tempObject);
+                                lTempList.Add(GetRecordData());
                             }
                             else blnMatches = false;
                             break;
@@ -287,7 +287,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tempDVSA10.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                             {
-                                using (DVSA10 tempObject = GetRecordData()) lTempList.Add(tempObject);
+                                lTempList.Add(GetRecordData());
                             }
                             else blnMatches = false;
                             break;
@@ -301,7 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // DVSANumber.
                                 if ((tempDVSA10.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper()) || string.IsNullOrEmpty(commonObject.SSN.Trim()))
                                 {
-                                    using (DVSA10 tempObject = GetRecordData()) lTempList.Add(tempObject);
+                                    lTempList.Add(GetRecordData());
                                 }
                                 else blnMatches = false;
                             }
@@ -443,8 +443,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The new object takes a copy of the current record buffer, so it reflects the record
             // at the file's current position.
-            using (DVSA10 tempDVSA10 = new DVSA10()) { tempDVSA10.tRecBuffer = _datFile.Record.ValueRaw;
-            return tempDVSA10; }
+            DVSA10 tempDVSA10 = new DVSA10();
+            tempDVSA10.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempDVSA10;
         }
 
         /// <summary>

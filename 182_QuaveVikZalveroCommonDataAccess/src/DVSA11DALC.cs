@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                         case -1:
                             {
-                            using ( DVSA11 tempData = GetRecordData() ) { retVal.Add(tempData); }
+                            retVal.Add(GetRecordData());
                             break;
                             }
                         case 0:
@@ -236,7 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // the same key here.
                             if ( dbData.DVSAWitnessID.Trim().ToUpper() == commonObject.DVSAWitnessID.Trim().ToUpper() )
                                 {
-                                using ( DVSA11 tempData = GetRecordData() ) { retVal.Add(tempData); }
+                                retVal.Add(GetRecordData());
                                 }
                             else { seekResult = false; }
 
@@ -246,7 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                             if ( dbData.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper() )
                                 {
-                                using ( DVSA11 tempData = GetRecordData() ) { retVal.Add(tempData); }
+                                retVal.Add(GetRecordData());
                                 }
                             else { seekResult = false; }
 
@@ -262,7 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if ( dbData.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper() ||
                                     String.IsNullOrEmpty(commonObject.SSN.Trim()) )
                                     {
-                                    using ( DVSA11 tempData = GetRecordData() ) { retVal.Add(tempData); }
+                                    retVal.Add(GetRecordData());
                                     }
                                 else { seekResult = false; }
                                 }
@@ -391,11 +391,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private DVSA11 GetRecordData( )
             {
-            using ( DVSA11 tempObject = new DVSA11() )
-                {
+            DVSA11 tempObject = new DVSA11();
                 tempObject.tRecBuffer = _datFile.Record.ValueRaw;
                 return tempObject;
-                }
             }
         #endregion
 

@@ -113,20 +113,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var record = GetRecordData())
-                            {
-                                retList.Add(record);
-                            }
+                            retList.Add(GetRecordData());
                             break;
 						
 						case 0:
 							// Matching trims both values and ignores case, so "ab " matches "AB".
 							if (tmpObject.DVSAWeaponID.Trim().ToUpper() == commonObject.DVSAWeaponID.Trim().ToUpper())
 							{
-								using (var record = GetRecordData())
-                                {
-                                    retList.Add(record);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
 							{
@@ -137,10 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (tmpObject.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
 							{
-								using (var record = GetRecordData())
-                                {
-                                    retList.Add(record);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
 							{
@@ -160,10 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
                                 }
 
-                                using (var record = GetRecordData())
-                                {
-                                    retList.Add(record);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
 							{
@@ -186,10 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
                                 }
 
-                                using (var record = GetRecordData())
-                                {
-                                    retList.Add(record);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
 							{
@@ -271,11 +256,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 		private DVSA12 GetRecordData()
 		{
-			using (var commonObject = new DVSA12())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+			var commonObject = new DVSA12();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
 		}
 		/// <summary>
 		/// The Step operations ignore keyNumber. On any failed read, including not found, the

@@ -264,10 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: // All records.
                         {
-                            using (var newRecord = GetRecordData())
-                            {
-                                returnValues.Add(newRecord);
-                            }
+                            returnValues.Add(GetRecordData());
                             break;
                         }
                         case 0: // Compare DVSAIncidentArrestID.
@@ -280,10 +277,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newRecord = GetRecordData())
-                                {
-                                    returnValues.Add(newRecord);
-                                }
+                                returnValues.Add(GetRecordData());
                             }
                             break;
                         }
@@ -295,10 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newRecord = GetRecordData())
-                                {
-                                    returnValues.Add(newRecord);
-                                }
+                                returnValues.Add(GetRecordData());
                             }
                             break;
                         }
@@ -314,10 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newRecord = GetRecordData())
-                                {
-                                    returnValues.Add(newRecord);
-                                }
+                                returnValues.Add(GetRecordData());
                             }
                             break;
                         }
@@ -333,10 +321,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var newRecord = GetRecordData())
-                                {
-                                    returnValues.Add(newRecord);
-                                }
+                                returnValues.Add(GetRecordData());
                             }
                             break;
                         }
@@ -491,11 +476,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // This copies the file's current record buffer into a new DVSA1, independent of any
             // criteria object.
-            using (var newRecord = new DVSA1())
-            {
-                newRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return newRecord;
-            }
+            var newRecord = new DVSA1();
+            newRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return newRecord;
         }
 
         /// <summary>

@@ -214,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (DVSA2 data = GetRecordData())
-                            {
-                                recordFound.Add(data);
-                            }
+                            recordFound.Add(GetRecordData());
                         }
                             break;
 
@@ -228,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (record.DVSAAssaultTypeID.Trim().ToUpper() ==
                                 commonObject.DVSAAssaultTypeID.Trim().ToUpper())
                             {
-                                using (DVSA2 data = GetRecordData())
-                                {
-                                    recordFound.Add(data);
-                                }
+                                recordFound.Add(GetRecordData());
                             }
                             else
                             {
@@ -244,10 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             if (record.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                             {
-                                using (DVSA2 data = GetRecordData())
-                                {
-                                    recordFound.Add(data);
-                                }
+                                recordFound.Add(GetRecordData());
                             }
                             else
                             {
@@ -271,10 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // what ends the loop after the next read.
                                     break;
                                 }
-                                using (DVSA2 data = GetRecordData())
-                                {
-                                    recordFound.Add(data);
-                                }
+                                recordFound.Add(GetRecordData());
                             }
                             else
                             {
@@ -392,11 +380,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private DVSA2 GetRecordData()
         {
-            using (var commonObject = new DVSA2())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new DVSA2();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
 

@@ -201,7 +201,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // ALL RECORDS
-                            using(CommonObjects.DVSA3 currentObject = GetRecordData()){returnList.Add(currentObject);};
+                            returnList.Add(GetRecordData());;
                             break;
                         case 0:
                             // The comparison ignores case and surrounding blanks. Records come in
@@ -209,7 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // and stops the loop.
                             if (temp.DVSAChildID.Trim().ToUpper() == commonObject.DVSAChildID.Trim().ToUpper())
                             {
-                                using(CommonObjects.DVSA3 currentObject = GetRecordData()){returnList.Add(currentObject);};
+                                returnList.Add(GetRecordData());;
                             }
                             else
                             {
@@ -219,7 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (temp.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                             {
-                                using(CommonObjects.DVSA3 currentObject = GetRecordData()){returnList.Add(currentObject);};
+                                returnList.Add(GetRecordData());;
                             }
                             else
                             {
@@ -342,11 +342,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///<returns>A DVSA3 Object</returns>
         private CommonObjects.DVSA3 GetRecordData()
         {
-            using (CommonObjects.DVSA3 tempObj = new CommonObjects.DVSA3())
-            {
-                tempObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempObj;
-            }
+            CommonObjects.DVSA3 tempObj = new CommonObjects.DVSA3();
+            tempObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempObj;
         }
 
         /// <summary>

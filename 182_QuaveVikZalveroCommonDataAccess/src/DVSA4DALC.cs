@@ -246,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // Handles the all case.
                         case -1:
                             {
-                                using (DVSA4 newDvsa = GetRecordData())
-                                {
-                                    returnList.Add(newDvsa);
-                                }
+                                returnList.Add(GetRecordData());
                                 break;
                             }
 
@@ -261,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // " equals a searched "AB1".
                                 if (localDvsa.DVSADemeanorID.Trim().ToUpper() == commonObject.DVSADemeanorID.Trim().ToUpper())
                                 {
-                                    using (DVSA4 newDvsa = GetRecordData())
-                                    {
-                                        returnList.Add(newDvsa);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -278,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (localDvsa.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                                 {
-                                    using (DVSA4 newDvsa = GetRecordData())
-                                    {
-                                        returnList.Add(newDvsa);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -304,10 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (DVSA4 newDvsa = GetRecordData())
-                                        {
-                                            returnList.Add(newDvsa);
-                                        }
+                                        returnList.Add(GetRecordData());
                                     }
 
                                 }
@@ -337,10 +325,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (DVSA4 newDvsa = GetRecordData())
-                                        {
-                                            returnList.Add(newDvsa);
-                                        }
+                                        returnList.Add(GetRecordData());
                                     }
 
                                 }
@@ -487,11 +472,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DVSA4 GetRecordData()
         {
-            using (DVSA4 locDvsa = new DVSA4())
-            {
-                locDvsa.tRecBuffer = _datFile.Record.ValueRaw;
-                return locDvsa;
-            }
+            DVSA4 locDvsa = new DVSA4();
+            locDvsa.tRecBuffer = _datFile.Record.ValueRaw;
+            return locDvsa;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DVSA4 commonObject, short keyNumber = 0)

@@ -204,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var pedata = GetRecordData())
-                            {
-                                returnValue.Add(pedata);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
                         case 0:
                             {
@@ -217,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     commonObject.DVSAOtherAssaultsID.Trim().ToUpper())
                                 {
 
-                                    using (var pedata = GetRecordData())
-                                    {
-                                        returnValue.Add(pedata);
-                                    }
+                                    returnValue.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -233,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (tmpRecord.DVSANumber.Trim().ToUpper() ==
                                     commonObject.DVSANumber.Trim().ToUpper())
                                 {
-                                    using (var pedata = GetRecordData())
-                                    {
-                                        returnValue.Add(pedata);
-                                    }
+                                    returnValue.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -259,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         // ends the whole list instead of being skipped.
                                         break;
                                     }
-                                    using (var pedata = GetRecordData())
-                                    {
-                                        returnValue.Add(pedata);
-                                    }
+                                    returnValue.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -287,10 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         addRecord = false;
                                         break;
                                     }
-                                    using (var pedata = GetRecordData())
-                                    {
-                                        returnValue.Add(pedata);
-                                    }
+                                    returnValue.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -416,11 +401,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Common object.</returns>
         private DVSA5 GetRecordData()
         {
-            using (var tmpclVituals = new DVSA5())
-            {
-                tmpclVituals.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmpclVituals;
-            }
+            var tmpclVituals = new DVSA5();
+            tmpclVituals.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmpclVituals;
         }
 
         /// <summary>

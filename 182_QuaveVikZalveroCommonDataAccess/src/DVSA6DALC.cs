@@ -303,20 +303,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DVSA6 currentRec = GetRecordData())
-                            {
-                                recordList.Add(currentRec);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         case 0:
                             // Matching ignores surrounding spaces and letter case. For example, "
                             // ab12 " matches "AB12".
                             if (testRec.DVSAPoliceContactID.Trim().ToUpper() == commonObject.DVSAPoliceContactID.Trim().ToUpper())
                             {
-                                using (DVSA6 currentRec = GetRecordData())
-                                {
-                                    recordList.Add(currentRec);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -326,10 +320,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (testRec.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                             {
-                                using (DVSA6 currentRec = GetRecordData())
-                                {
-                                    recordList.Add(currentRec);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -349,10 +340,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // isValidRecord ends the loop.
                                     break;
                                 }
-                                using (DVSA6 currentRec = GetRecordData())
-                                {
-                                    recordList.Add(currentRec);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -520,11 +508,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DVSA6 GetRecordData()
         {
-            using (var returnObject = new DVSA6())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnObject;
-            }
+            var returnObject = new DVSA6();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DVSA6 commonObject, short keyNumber = 0)

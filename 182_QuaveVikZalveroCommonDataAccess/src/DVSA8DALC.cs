@@ -218,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:	//NO COMPARISON NEEDED - JUST ADD
-							using (DVSA8 newItem = this.GetRecordData())
-							{
-								items.Add(newItem);
-							}
+							items.Add(this.GetRecordData());
 
 							break;
 						case 0:	//DVSA Suspect ID
@@ -231,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// whole listing.
 							if (compareRecord.DVSASuspectID.Trim().ToUpper() == commonObject.DVSASuspectID.Trim().ToUpper())
 							{
-								using (DVSA8 newItem = this.GetRecordData())
-								{
-									items.Add(newItem);
-								}
+								items.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -245,10 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:	//DVSA Number
 							if (compareRecord.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
 							{
-								using (DVSA8 newItem = this.GetRecordData())
-								{
-									items.Add(newItem);
-								}
+								items.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -269,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (DVSA8 newItem = this.GetRecordData())
-									{
-										items.Add(newItem);
-									}
+									items.Add(this.GetRecordData());
 								}
 							}
 							else
@@ -402,11 +390,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>The CommonObject with the current data loaded.</returns>
 		private DVSA8 GetRecordData()
 		{
-			using (DVSA8 newCommonObj = new DVSA8())
-			{
-				newCommonObj.tRecBuffer = _datFile.Record.ValueRaw;
-				return newCommonObj;
-			}
+			DVSA8 newCommonObj = new DVSA8();
+			newCommonObj.tRecBuffer = _datFile.Record.ValueRaw;
+			return newCommonObj;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DVSA8 commonObject, short keyNumber = 0)

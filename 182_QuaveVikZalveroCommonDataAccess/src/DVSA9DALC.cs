@@ -260,20 +260,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch ((DVSA9Defaults.Key)keyNumber)
                     {
                         case DVSA9Defaults.Key.ReturnUnSortedData:
-                            using (var record = GetRecordData())
-                            {
-                                dataList.Add(record);
-                            }
+                            dataList.Add(GetRecordData());
                             break;
                         case DVSA9Defaults.Key.DVSAVerbalThreatIDKey:
                             // Matching ignores case and surrounding blanks, so a stored " ab12 "
                             // matches a search for "AB12".
                             if (dataRecord.DVSAVerbalThreatID.Trim().ToUpper() == commonObject.DVSAVerbalThreatID.Trim().ToUpper())
                             {
-                                using (var record = GetRecordData())
-                                {
-                                    dataList.Add(record);
-                                }
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -284,10 +278,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case DVSA9Defaults.Key.DVSANumberKey:
                             if (dataRecord.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                             {
-                                using (var record = GetRecordData())
-                                {
-                                    dataList.Add(record);
-                                }
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -310,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var record = GetRecordData())
-                                {
-                                    dataList.Add(record);
-                                }
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -341,10 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var record = GetRecordData())
-                                {
-                                    dataList.Add(record);
-                                }
+                                dataList.Add(GetRecordData());
 
                             }
                             else
@@ -500,12 +485,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private DVSA9 GetRecordData()
         {
-            using (var record = new DVSA9())
-            {
-                // Builds a DVSA9 from whatever record the file is currently positioned on.
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            var record = new DVSA9();
+            // Builds a DVSA9 from whatever record the file is currently positioned on.
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

@@ -95,24 +95,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
                     switch (keyNumber) {
                         case -1:
-                            using (DVSA localVar = GetRecordData()) {
-                                returnList.Add(localVar);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0:
                             if (tempCommonObject.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper()) {
-                                using (DVSA localVar = GetRecordData()) {
-                                    returnList.Add(localVar);
-                                }
+                                returnList.Add(GetRecordData());
                             } else {
                                 appendToList = false;
                             }
                             break;
                         case 1:
                             if (tempCommonObject.ReportDate.Trim().ToUpper() == commonObject.ReportDate.Trim().ToUpper()) {
-                                using (DVSA localVar = GetRecordData()) {
-                                    returnList.Add(localVar);
-                                }
+                                returnList.Add(GetRecordData());
                             } else {
                                 appendToList = false;
                             }
@@ -127,9 +121,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                 } else if (tempCommonObject.ReportDate.Trim().ToUpper() != commonObject.ReportDate.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ReportDate.Trim())) {
                                     appendToList = false;
                                 } else {
-                                    using (DVSA localVar = GetRecordData()) {
-                                        returnList.Add(localVar);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             } else {
                                 appendToList = false;
@@ -190,10 +182,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         }
 
         private DVSA GetRecordData() {
-            using (DVSA returnCommonObject = new DVSA()) {
-                returnCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return (returnCommonObject);
-            }
+            DVSA returnCommonObject = new DVSA();
+            returnCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return (returnCommonObject);
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DVSA commonObject, short keyNumber = 0) {

@@ -161,20 +161,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DailyLog tmp = GetRecordData())
-                            {
-                                retVal.Add(tmp);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparisons ignore surrounding spaces and case, so a stored "ab1 "
                             // matches a search value "AB1".
                             if (tmpCommonObject.LogNum.Trim().ToUpper() == commonObject.LogNum.Trim().ToUpper())
                             {
-                                using (DailyLog tmp = GetRecordData())
-                                {
-                                    retVal.Add(tmp);
-                                }
+                                retVal.Add(GetRecordData());
                                 break;
                             }
                             keyFlag = false;
@@ -205,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keyFlag = false;
                                     break;
                                 }
-                                using (DailyLog tmp = GetRecordData())
-                                {
-                                    retVal.Add(tmp);
-                                }
+                                retVal.Add(GetRecordData());
                                 break;
                             }
                             keyFlag = false;
@@ -222,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keyFlag = false;
                                     break;
                                 }
-                                using (DailyLog tmp = GetRecordData())
-                                {
-                                    retVal.Add(tmp);
-                                }
+                                retVal.Add(GetRecordData());
                                 break;
                             }
                             keyFlag = false;
@@ -239,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keyFlag = false;
                                     break;
                                 }
-                                using (DailyLog tmp = GetRecordData())
-                                {
-                                    retVal.Add(tmp);
-                                }
+                                retVal.Add(GetRecordData());
                                 break;
                             }
                             keyFlag = false;
@@ -333,11 +318,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DailyLog GetRecordData()
         {
-            using (var commonObject = new DailyLog())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new DailyLog();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DailyLog commonObject,

@@ -215,50 +215,35 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Decal retRecordData = GetRecordData())
-                            {
-                                objList.Add(retRecordData);
-                            }
+                            objList.Add(GetRecordData());
                             break;
                         case 0:
                             // Matching ignores surrounding blanks and letter case, so " ab12 "
                             // matches "AB12".
                             if (resultRec.DecalNum.Trim().ToUpper() == commonObject.DecalNum.Trim().ToUpper())
                             {
-                                using (Decal retRecordData = GetRecordData())
-                                {
-                                    objList.Add(retRecordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else isValid = false;
                             break;
                         case 1:
                             if (resultRec.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
-                                using (Decal retRecordData = GetRecordData())
-                                {
-                                    objList.Add(retRecordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else isValid = false;
                             break;
                         case 2:
                             if (resultRec.PurchaseDate.Trim().ToUpper() == commonObject.PurchaseDate.Trim().ToUpper())
                             {
-                                using (Decal retRecordData = GetRecordData())
-                                {
-                                    objList.Add(retRecordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else isValid = false;
                             break;
                         case 3:
                             if (resultRec.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Decal retRecordData = GetRecordData())
-                                {
-                                    objList.Add(retRecordData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else isValid = false;
                             break;
@@ -388,11 +373,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Reads whatever the file buffer holds now, so call it only right after the read that
             // positioned on the wanted record.
-            using (Decal retData = new Decal())
-            {
-                retData.tRecBuffer = _datFile.Record.ValueRaw;
-                return retData;
-            }
+            Decal retData = new Decal();
+            retData.tRecBuffer = _datFile.Record.ValueRaw;
+            return retData;
         }
 
         /// <summary>

@@ -325,7 +325,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1 :
                             // No filter applies for -1. Every record is kept, in the order the
                             // key-less GetFirst and GetNext return them.
-                            using (Defend rec = GetRecordData()) { recList.Add(rec); } // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
+                            recList.Add(GetRecordData()); // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
                             break;
                         case 0 : //-- CivilNumSeq
                             // Fields are compared trimmed and upper-cased, so " smith" and "SMITH"
@@ -343,7 +343,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     condition = false;
                                     break;
                                 }
-                                using (Defend rec = GetRecordData()) { recList.Add(rec); } // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
+                                recList.Add(GetRecordData()); // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
                             }
                             else
                             {
@@ -354,7 +354,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1 : //-- LastName
                             if (tempData.LastName.Trim().ToUpper() == commonObject. LastName.Trim().ToUpper())
                             {
-                                using (Defend rec = GetRecordData()) { recList.Add(rec); } // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
+                                recList.Add(GetRecordData()); // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
                             }
                             else
                             {
@@ -365,7 +365,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2 : //-- SSN
                             if (tempData.SSN.Trim().ToUpper() == commonObject. SSN.Trim().ToUpper())
                             {
-                                using (Defend rec = GetRecordData()) { recList.Add(rec); } // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
+                                recList.Add(GetRecordData()); // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
                             }
                             else
                             {
@@ -376,7 +376,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3 : //-- Business
                             if (tempData.Business.Trim().ToUpper() == commonObject. Business.Trim().ToUpper())
                             {
-                                using (Defend rec = GetRecordData()) { recList.Add(rec); } // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
+                                recList.Add(GetRecordData()); // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
                             }
                             else
                             {
@@ -387,7 +387,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4 : //-- ServeDate
                             if (tempData.ServeDate.Trim().ToUpper() == commonObject. ServeDate.Trim().ToUpper())
                             {
-                                using (Defend rec = GetRecordData()) { recList.Add(rec); } // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
+                                recList.Add(GetRecordData()); // IMPORTANT : Always return a COPY of the current Row-data, which will get disposed upon loop's end.
                             }
                             else
                             {
@@ -545,11 +545,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Defend GetRecordData()
         {
-            using (Defend objData = new Defend())
-            {
-                objData.tRecBuffer = _datFile.Record.ValueRaw;
-                return objData;
-            }
+            Defend objData = new Defend();
+            objData.tRecBuffer = _datFile.Record.ValueRaw;
+            return objData;
         }
 
         ///

@@ -146,8 +146,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: // spec'd none --> use Key #0 without filter...
 
-                            using (DemArea record = GetRecordData())
-                                commonObjectList.Add(record);
+                            commonObjectList.Add(GetRecordData());
                             break;
 
                         case 0: // AgencyCode + State + County
@@ -171,8 +170,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 isCandidate = false;
                                 break;
                             }
-                            using (DemArea record = GetRecordData())
-                                commonObjectList.Add(record);
+                            commonObjectList.Add(GetRecordData());
                             break;
 
                         case 1:
@@ -190,8 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 isCandidate = false;
                                 break;
                             }
-                            using (DemArea record = GetRecordData())
-                                commonObjectList.Add(record);
+                            commonObjectList.Add(GetRecordData());
                             break;
 
                         default:
@@ -273,11 +270,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Between dictionary and common objects ...
         private DemArea GetRecordData()
         {
-            using (DemArea commonObject = new DemArea())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            DemArea commonObject = new DemArea();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
 

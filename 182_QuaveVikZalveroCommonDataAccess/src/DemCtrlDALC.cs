@@ -358,10 +358,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DemCtrl recordData = GetRecordData())
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
 
                             break;
 
@@ -371,10 +368,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (tempCommonObject.AgencyCode.Trim().ToUpper() ==
                                 commonObject.AgencyCode.Trim().ToUpper())
                             {
-                                using (DemCtrl recordData = GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -399,10 +393,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (DemCtrl recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -598,11 +589,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Newly populated DemCtrl object</returns>
         private DemCtrl GetRecordData()
         {
-            using (DemCtrl objectRecord = new DemCtrl())
-            {
-                objectRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return objectRecord;
-            }
+            DemCtrl objectRecord = new DemCtrl();
+            objectRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return objectRecord;
         }
         #endregion
 

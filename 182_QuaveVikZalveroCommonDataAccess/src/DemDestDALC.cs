@@ -255,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (DemDest recordData = GetRecordData())
-                                {
-                                    sDemDest.Add(recordData);
-                                }
+                                sDemDest.Add(GetRecordData());
                                 break;
                             }
                         case 0:      //index number 0 on DemDest (MainKey)
@@ -271,10 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (DemDest recordData = GetRecordData())
-                                    {
-                                        sDemDest.Add(recordData);
-                                    }
+                                    sDemDest.Add(GetRecordData());
                                 }
                                 break;
                             }
@@ -294,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (DemDest recordData = GetRecordData())
-                                    {
-                                        sDemDest.Add(recordData);
-                                    }
+                                    sDemDest.Add(GetRecordData());
                                 }
                                 break;
                             }
@@ -316,10 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (DemDest recordData = GetRecordData())
-                                    {
-                                        sDemDest.Add(recordData);
-                                    }
+                                    sDemDest.Add(GetRecordData());
                                 }
                                 break;
                             }
@@ -485,11 +473,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A new DemDest object reflecting the full current record.</returns>
         private DemDest GetRecordData()
         {
-            using (DemDest CommonObject = new DemDest())
-            {
-                CommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return CommonObject;
-            }
+            DemDest CommonObject = new DemDest();
+            CommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return CommonObject;
         }
         #endregion GetRecordData
 

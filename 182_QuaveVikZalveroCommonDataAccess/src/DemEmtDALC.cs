@@ -151,20 +151,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Get All RecordsData.
-                            using (DemEmt newCommonObject = GetRecordData())
-                            {
-                                returnValue.Add(newCommonObject);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
                         case 0:
                             // Values are trimmed and upper-cased before comparing, so padding and
                             // letter case do not end the run.
                             if (tempCommonObject.officerID.Trim().ToUpper() == commonObject.officerID.Trim().ToUpper())
                             {
-                                using (DemEmt newCommonObject = GetRecordData())
-                                {
-                                    returnValue.Add(newCommonObject);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             { keepGoing = false; }
@@ -180,10 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 { keepGoing = false; }
                                 else
                                 {
-                                    using (DemEmt newCommonObject = GetRecordData())
-                                    {
-                                        returnValue.Add(newCommonObject);
-                                    }
+                                    returnValue.Add(GetRecordData());
                                 }
                             }
                             else
@@ -266,11 +257,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A new common object with the record data.</returns>
         private DemEmt GetRecordData()
         {
-            using (var commonObject = new DemEmt())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new DemEmt();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

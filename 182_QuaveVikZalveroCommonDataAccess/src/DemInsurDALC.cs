@@ -206,20 +206,14 @@ public class DemInsurDALC : _BaseDALC
                 switch (keyNumber)
                 {
                     case -1:
-                        using (DemInsur item = GetRecordData())
-                        {
-                            records.Add(item);
-                        }
+                        records.Add(GetRecordData());
                         break;
                     case 0:
                         // The company match ignores surrounding spaces and letter case, so "abc "
                         // and "ABC" are the same company here.
                         if (candidateObject.companyID.Trim().ToUpper() == commonObject.companyID.Trim().ToUpper())
                         {
-                            using (DemInsur item = GetRecordData())
-                            {
-                                records.Add(item);
-                            }
+                            records.Add(GetRecordData());
                         }
                         else
                         {
@@ -239,10 +233,7 @@ public class DemInsurDALC : _BaseDALC
                             }
                             else
                             {
-                                using (DemInsur item = GetRecordData())
-                                {
-                                    records.Add(item);
-                                }
+                                records.Add(GetRecordData());
                             }
                         }
                         else
@@ -359,10 +350,8 @@ public class DemInsurDALC : _BaseDALC
 
     private DemInsur GetRecordData()
     {
-        using (DemInsur commonObject = new DemInsur() { tRecBuffer = _datFile.Record.ValueRaw })
-        {
-            return commonObject;
-        }
+        DemInsur commonObject = new DemInsur() { tRecBuffer = _datFile.Record.ValueRaw };
+        return commonObject;
     }
 
     private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DemInsur commonObject, short keyNumber = 0)

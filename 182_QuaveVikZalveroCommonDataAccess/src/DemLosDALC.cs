@@ -284,10 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case DemLos.KEY_NONE:
-                            using (DemLos data = GetRecordData())
-                            {
-                                records.Add(data);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         case DemLos.KEY_ZERO:
                             // Records are read in key order from the starting point, and the first
@@ -306,10 +303,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     inList = false;
                                     break;
                                 }
-                                using (DemLos data = GetRecordData())
-                                {
-                                    records.Add(data);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -328,10 +322,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     inList = false;
                                     break;
                                 }
-                                using (DemLos data = GetRecordData())
-                                {
-                                    records.Add(data);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -471,11 +462,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <remarks>This function helps to simplify the record retrieval logic to reduce duplicated code.</remarks>
         private DemLos GetRecordData()
         {
-            using (var data = new DemLos())
-            {
-                data.tRecBuffer = _datFile.Record.ValueRaw;
-                return data;
-            }
+            var data = new DemLos();
+            data.tRecBuffer = _datFile.Record.ValueRaw;
+            return data;
         }
 
         /// <summary>

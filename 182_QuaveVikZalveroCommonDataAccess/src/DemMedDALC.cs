@@ -235,10 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DemMed rd = this.GetRecordData())
-                            {
-                                results.Add(rd);
-                            }
+                            results.Add(this.GetRecordData());
                             break;
                         case 0:
                             // Agency and medication codes are compared ignoring case and
@@ -256,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (DemMed rd = this.GetRecordData())
-                                    {
-                                        results.Add(rd);
-                                    }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -278,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (DemMed rd = this.GetRecordData())
-                                    {
-                                        results.Add(rd);
-                                    }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -410,11 +401,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private DemMed GetRecordData()
         {
-            using (DemMed rd = new DemMed())
-            {
-                rd.tRecBuffer = this._datFile.Record.ValueRaw;
-                return rd;
-            }
+            DemMed rd = new DemMed();
+            rd.tRecBuffer = this._datFile.Record.ValueRaw;
+            return rd;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DemMed commonObject, Int16 keyNumber = 0)

@@ -152,8 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (DemMedDv tempCommonObject = GetRecordData())
-							{ commonObjects.Add(tempCommonObject); }
+							commonObjects.Add(GetRecordData());
 							break;
 						case 0:
 							// Stops at the first record of another agency. A blank deviceID
@@ -167,8 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								{ isOk = false; }
 								else
 								{
-									using (DemMedDv tempCommonObject = GetRecordData())
-									{ commonObjects.Add(tempCommonObject); }
+									commonObjects.Add(GetRecordData());
 								}
 							}
 							else
@@ -182,8 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								{ isOk = false; }
 								else
 								{
-									using (DemMedDv tempCommonObject = GetRecordData())
-									{ commonObjects.Add(tempCommonObject); }
+									commonObjects.Add(GetRecordData());
 								}
 							}
 							else
@@ -255,10 +252,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private DemMedDv GetRecordData()
 		{
-			using (DemMedDv commonObject = new DemMedDv())
-			{
+			DemMedDv commonObject = new DemMedDv();
 			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-			return commonObject; }
+			return commonObject;
 		}
 
 		/// <summary>Execute a Btrieve Get Operation</summary>

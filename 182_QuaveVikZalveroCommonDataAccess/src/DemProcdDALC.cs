@@ -144,7 +144,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {                    
                         //PrimaryAccess
-                        case -1: { using(DemProcd recordData = GetRecordData()) { returnList.Add(recordData); } break; }
+                        case -1: { returnList.Add(GetRecordData()); break; }
                         //Alternative1
                         case 0:
                         {
@@ -155,7 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // "a1 " with an empty procedureID returns every record whose
                                 // agency code is "A1".
                                 if ((dataObject.procedureID.Trim().ToUpper() == commonObject.procedureID.Trim().ToUpper()) || (string.IsNullOrEmpty(commonObject.procedureID.Trim())))
-                                { using(DemProcd recordData = GetRecordData()) { returnList.Add(recordData); } break; }
+                                { returnList.Add(GetRecordData()); break; }
                                 else { fieldsMatch = false; break; }
                             }
                             fieldsMatch = false;
@@ -167,7 +167,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (dataObject.AgencyCode.Trim().ToUpper() == commonObject.AgencyCode.Trim().ToUpper())
                             {
                                 if ((dataObject.NFIRS.Trim().ToUpper() == commonObject.NFIRS.Trim().ToUpper()) || (string.IsNullOrEmpty(commonObject.NFIRS.Trim())))
-                                { using(DemProcd recordData = GetRecordData()) { returnList.Add(recordData); } break; }
+                                { returnList.Add(GetRecordData()); break; }
                                 else { fieldsMatch = false; break; }
                             }
                             fieldsMatch = false;
@@ -179,7 +179,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (dataObject.modifiedDate.Trim().ToUpper() == commonObject.modifiedDate.Trim().ToUpper())
                             {
                                 if ((dataObject.modifiedTime.Trim().ToUpper() == commonObject.modifiedTime.Trim().ToUpper()) || (string.IsNullOrEmpty(commonObject.modifiedTime.Trim())))
-                                { using(DemProcd recordData = GetRecordData()) { returnList.Add(recordData); } break; }
+                                { returnList.Add(GetRecordData()); break; }
                                 else { fieldsMatch = false; break; }
                             }
                             fieldsMatch = false;
@@ -191,7 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (dataObject.AgencyCode.Trim().ToUpper() == commonObject.AgencyCode.Trim().ToUpper())
                             {
                                 if ((dataObject.CptCode.Trim().ToUpper() == commonObject.CptCode.Trim().ToUpper()) || (string.IsNullOrEmpty(commonObject.CptCode.Trim())))
-                                { using(DemProcd recordData = GetRecordData()) { returnList.Add(recordData); } break; }
+                                { returnList.Add(GetRecordData()); break; }
                                 else { fieldsMatch = false; break; }
                             }
                             fieldsMatch = false;
@@ -279,11 +279,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private DemProcd GetRecordData()
         {
-            using(DemProcd dataObject = new DemProcd())
-            {
-                dataObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return dataObject;
-            }
+            DemProcd dataObject = new DemProcd();
+            dataObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return dataObject;
         }        
         
         /// <summary>

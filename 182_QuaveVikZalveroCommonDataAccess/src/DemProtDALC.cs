@@ -227,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (short)(-1):
-                            using (DemProt result = this.GetRecordData())
-                            {
-                                list.Add(result);
-                            }
+                            list.Add(this.GetRecordData());
                             break;
                         case (short)0:
                             // Key 0 is walked in key order from the caller's agency onward, so the
@@ -249,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // more GetNext and then stops on valid.
                                     break;
                                 }
-                                using (DemProt result = this.GetRecordData())
-                                {
-                                    list.Add(result);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -270,10 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     valid = false;
                                     break;
                                 }
-                                using (DemProt result = this.GetRecordData())
-                                {
-                                    list.Add(result);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -420,14 +411,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The record is taken from the driver buffer as left by the last successful get, so
             // this must be called before the next driver operation moves it.
-            using (DemProt tEntity = new DemProt())
-            {
-                // Retrieve data from data file
-                tEntity.tRecBuffer = _datFile.Record.ValueRaw;
+            DemProt tEntity = new DemProt();
+            // Retrieve data from data file
+            tEntity.tRecBuffer = _datFile.Record.ValueRaw;
 
-                // Return Data Type
-                return tEntity;
-            }
+            // Return Data Type
+            return tEntity;
         }
 
         /// <summary>

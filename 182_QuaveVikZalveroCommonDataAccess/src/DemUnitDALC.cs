@@ -152,20 +152,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DemUnit item = GetRecordData())
-                            {
-                                items.Add(item);
-                            }
+                            items.Add(GetRecordData());
                             break;
                         case 0:
                             // Compares trimmed and upper-cased, so case and padding differences
                             // still count as a match.
                             if (tempCommonObject.UnitID.Trim().ToUpper() == commonObject.UnitID.Trim().ToUpper())
                             {
-                                using (DemUnit item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -188,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     // ASSERT:  record does match the caller's criteria for inclusion and therefore can be added to the list
-                                    using (DemUnit item = GetRecordData())
-                                    {
-                                        items.Add(item);
-                                    }
+                                    items.Add(GetRecordData());
                                 }
                             }
                             else
@@ -279,11 +270,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DemUnit GetRecordData()
         {
-            using (DemUnit item = new DemUnit())
-            {                    
-                item.tRecBuffer = _datFile.Record.ValueRaw;
-                return item;
-            }
+            DemUnit item = new DemUnit();
+            item.tRecBuffer = _datFile.Record.ValueRaw;
+            return item;
         }
 
         /// <summary>

@@ -447,10 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Return all records 
                         case -1:
-                            using (DemUnitL returnObject = GetRecordData ())
-                            {
-                                listOfReturnValues.Add(returnObject);
-                            }
+                            listOfReturnValues.Add(GetRecordData ());
                             break;
 
                         // Return records matching key 0
@@ -463,10 +460,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using(DemUnitL returnObject = GetRecordData ())
-                                {
-                                    listOfReturnValues.Add(returnObject);                                
-                                }
+                                listOfReturnValues.Add(GetRecordData ());                                
                             }
                             else
                             {
@@ -484,10 +478,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using(DemUnitL returnObject = GetRecordData ())
-                                {
-                                    listOfReturnValues.Add(returnObject);                                
-                                }
+                                listOfReturnValues.Add(GetRecordData ());                                
                             }
                             else
                             {
@@ -747,11 +738,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private DemUnitL GetRecordData()
         {
-            using (DemUnitL transObject = new DemUnitL())
-            {
-                transObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return transObject;
-            }
+            DemUnitL transObject = new DemUnitL();
+            transObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return transObject;
         }
 
         #endregion

@@ -212,10 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             //Add record to list....
-                            using (DemUnitU tempDemUnitU = GetRecordData())
-                            {
-                                demUnitUList.Add(tempDemUnitU);
-                            }
+                            demUnitUList.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 matches on UnitID, ignoring case and surrounding spaces. A
@@ -232,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     //Add record to list....
-                                    using (DemUnitU tempDemUnitU = GetRecordData())
-                                    {
-                                        demUnitUList.Add(tempDemUnitU);
-                                    }
+                                    demUnitUList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -257,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     //Add record to list....
-                                    using (DemUnitU tempDemUnitU = GetRecordData())
-                                    {
-                                        demUnitUList.Add(tempDemUnitU);
-                                    }
+                                    demUnitUList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -385,11 +376,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The record buffer is copied at the current file position. Call this only right after
             // a successful read.
-            using (DemUnitU entity = new DemUnitU())
-            {
-                entity.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
-                return entity;
-            }
+            DemUnitU entity = new DemUnitU();
+            entity.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+            return entity;
         }
 
         /// <summary>Executes a Btrieve get operation and updates the passed in DemUnitU object.</summary>

@@ -309,10 +309,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (short)UniqueKey.All: //No need to check for matches. generate and return.
-                            using (DemVL _commonObject = this.GetRecordData())
-                            {
-                                _commonObjects.Add(_commonObject);
-                            }
+                            _commonObjects.Add(this.GetRecordData());
                             break;
                         case (short)UniqueKey.AgencyCode:
                             // Trim and upper-case mirror the no-case key, so "ab " and "AB"
@@ -347,10 +344,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 //Set up the object finally
-                                using (DemVL _commonObject = this.GetRecordData())
-                                {
-                                    _commonObjects.Add(_commonObject);
-                                }
+                                _commonObjects.Add(this.GetRecordData());
                             }
                             else
                                 _matches = false;
@@ -369,10 +363,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 //Set up the common object finally.
-                                using (DemVL _commonObject = this.GetRecordData())
-                                {
-                                    _commonObjects.Add(_commonObject);
-                                }
+                                _commonObjects.Add(this.GetRecordData());
                             }
                             else
                                 _matches = false;
@@ -499,14 +490,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Still a Variant Type</returns>
         private DemVL GetRecordData()
         {
-            using (DemVL _commonObject = new DemVL())
-            {
-                //Initialized the Raw Data from the DAT buffer for this record...
-                _commonObject.tRecBuffer = _datFile.Record.ValueRaw; //Set it for reading;
+            DemVL _commonObject = new DemVL();
+            //Initialized the Raw Data from the DAT buffer for this record...
+            _commonObject.tRecBuffer = _datFile.Record.ValueRaw; //Set it for reading;
 
-                //Return a new CommonObject from the current datafile data.
-                return _commonObject;
-            }
+            //Return a new CommonObject from the current datafile data.
+            return _commonObject;
         }
 
         /// <summary>

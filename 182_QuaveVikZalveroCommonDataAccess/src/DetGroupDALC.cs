@@ -171,10 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: // ALL
                             {
-                                using (DetGroup newCommonObject = GetRecordData())
-                                {
-                                    commonObjects.Add(newCommonObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                                 break;
                             }
 
@@ -184,10 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // value, so the first mismatch ends the run.
                             if (record.GroupID.Trim().ToUpper() == commonObject.GroupID.Trim().ToUpper())
                             {
-                                using (DetGroup newCommonObject = GetRecordData())
-                                {
-                                    commonObjects.Add(newCommonObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -209,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     )
                                 )
                                 {
-                                    using (DetGroup newCommonObject = GetRecordData())
-                                    {
-                                        commonObjects.Add(newCommonObject);
-                                    }
+                                    commonObjects.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -483,11 +474,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DetGroup GetRecordData()
         {
-            using (DetGroup record = new DetGroup())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            DetGroup record = new DetGroup();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         #endregion CreateObject

@@ -240,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:  //Get all records, regardless of any key, just return the record.
-                            using (Details newRec = GetRecordData())
-                            {
-                                objectList.Add(newRec);
-                            }
+                            objectList.Add(GetRecordData());
                             break;
 
                         case 0:  //Key 0
@@ -260,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Details newRec = GetRecordData())
-                                {
-                                    objectList.Add(newRec);
-                                }
+                                objectList.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -285,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Details newRec = GetRecordData())
-                                {
-                                    objectList.Add(newRec);
-                                }
+                                objectList.Add(GetRecordData());
                                 break;
                             }
                             else
@@ -430,12 +421,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Details GetRecordData()
         {
-            using (Details newRec = new Details())
-            {
-                newRec.tRecBuffer = _datFile.Record.ValueRaw;
+            Details newRec = new Details();
+            newRec.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return newRec;
-            }
+            return newRec;
         }
 
         /// <summary>

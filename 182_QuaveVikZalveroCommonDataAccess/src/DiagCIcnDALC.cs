@@ -256,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DiagCIcn recordData = GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(GetRecordData());
                             break;
 
                         // For key 0, LibraryName must always match. Category, SubCategory, Name
@@ -304,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                             }
                                             else
                                             {
-                                                using (DiagCIcn recordData = GetRecordData())
-                                                {
-                                                    results.Add(recordData);
-                                                }
+                                                results.Add(GetRecordData());
                                                 break;
                                             }
                                         }
@@ -332,10 +326,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (DiagCIcn recordData = GetRecordData())
-                                    {
-                                        results.Add(recordData);
-                                    }
+                                    results.Add(GetRecordData());
                                     break;
                                 }
                             }
@@ -463,11 +454,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The current record in memory.</returns>
         private DiagCIcn GetRecordData()
         {
-            using (DiagCIcn commonObject = new DiagCIcn())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            DiagCIcn commonObject = new DiagCIcn();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

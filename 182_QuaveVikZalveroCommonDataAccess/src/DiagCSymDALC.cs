@@ -230,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (DiagCSym listRec = GetRecordData())
-                            {
-                                recordList.Add(listRec);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         // Key 0 requires LibraryName to match, ignoring case and surrounding
                         // spaces. Category, SubCategory, Name and Seq act as filters only when the
@@ -266,10 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (DiagCSym listRec = GetRecordData())
-                                {
-                                    recordList.Add(listRec);
-                                }
+                                recordList.Add(GetRecordData());
                                 break;
                             }
                             doAdd = false;
@@ -284,10 +278,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     doAdd = false;
                                     break;
                                 }
-                                using (DiagCSym listRec = GetRecordData())
-                                {
-                                    recordList.Add(listRec);
-                                }
+                                recordList.Add(GetRecordData());
                                 break;
                             }
                             doAdd = false;
@@ -422,11 +413,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private DiagCSym GetRecordData()
         {
-            using (DiagCSym tRec = new DiagCSym())
-            {
-                tRec.tRecBuffer = _datFile.Record.ValueRaw;
-                return tRec;
-            }
+            DiagCSym tRec = new DiagCSym();
+            tRec.tRecBuffer = _datFile.Record.ValueRaw;
+            return tRec;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DiagCSym commonObject, short keyNumber = 0)

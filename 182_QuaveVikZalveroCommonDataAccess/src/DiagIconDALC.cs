@@ -288,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (DiagIcon dalcResult = GetRecordData())
-							{
-								lstResult.Add(dalcResult);
-							}
+							lstResult.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -335,10 +332,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 							
-								using (DiagIcon dalcResult = GetRecordData())
-								{
-									lstResult.Add(dalcResult);
-								}
+								lstResult.Add(GetRecordData());
 							}
 							else
 							{
@@ -358,10 +352,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 							
-								using (DiagIcon dalcResult = GetRecordData())
-								{
-									lstResult.Add(dalcResult);
-								}
+								lstResult.Add(GetRecordData());
 							}
 							else
 							{
@@ -499,11 +490,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private DiagIcon GetRecordData()
 		{
-			using (DiagIcon dalcResult = new DiagIcon())
-			{
-				dalcResult.tRecBuffer = _datFile.Record.ValueRaw;
-				return dalcResult;
-			}
+			DiagIcon dalcResult = new DiagIcon();
+			dalcResult.tRecBuffer = _datFile.Record.ValueRaw;
+			return dalcResult;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DiagIcon commonObject, short keyNumber = 0)

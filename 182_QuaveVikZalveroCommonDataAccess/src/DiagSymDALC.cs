@@ -178,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         #region Case -1
                         case -1:
                             {
-                                using (DiagSym addRecord = GetRecordData())
-                                {
-                                    list.Add(addRecord);
-                                }
+                                list.Add(GetRecordData());
                             }
                             break;
                         #endregion
@@ -216,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (DiagSym addRecord = GetRecordData())
-                                        {
-                                            list.Add(addRecord);
-                                        }
+                                        list.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -242,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (DiagSym addRecord = GetRecordData())
-                                        {
-                                            list.Add(addRecord);
-                                        }
+                                        list.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -494,11 +485,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DiagSym GetRecordData()
         {
-            using (DiagSym rc = new DiagSym())
-            {
-                rc.tRecBuffer = _datFile.Record.ValueRaw;
-                return (rc);
-            }
+            DiagSym rc = new DiagSym();
+            rc.tRecBuffer = _datFile.Record.ValueRaw;
+            return (rc);
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DiagSym commonObject, short keyNumber = 0)

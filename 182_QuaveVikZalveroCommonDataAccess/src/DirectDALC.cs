@@ -225,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tmpObject = GetRecordData())
-                            {
-                                objects.Add(tmpObject);
-                            }
+                            objects.Add(GetRecordData());
 
                             break;
                         case 0: // IdSeq
@@ -246,10 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // the loop.
                                     break;
                                 }
-                                using (var tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             } //if 
                             else
                             {
@@ -259,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: // State
                             if (temp.State.Trim().ToUpper() == commonObject.State.Trim().ToUpper())
                             {
-                                using (var tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             } //if 
                             else
                             {
@@ -272,10 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: // Zip
                             if (temp.Zip.Trim().ToUpper() == commonObject.Zip.Trim().ToUpper())
                             {
-                                using (var tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             } //if 
                             else
                             {
@@ -287,10 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // name is listed.
                             if (temp.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
-                                using (var tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             } //if 
                             else
                             {
@@ -300,10 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4: // Business
                             if (temp.Business.Trim().ToUpper() == commonObject.Business.Trim().ToUpper())
                             {
-                                using (var tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             } //if 
                             else
                             {
@@ -315,10 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // name is listed.
                             if (temp.FirstName.Trim().ToUpper() == commonObject.FirstName.Trim().ToUpper())
                             {
-                                using (var tmpObject = GetRecordData())
-                                {
-                                    objects.Add(tmpObject);
-                                }
+                                objects.Add(GetRecordData());
                             } //if 
                             else
                             {
@@ -443,11 +422,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A Direct object reference containing the Btrieve record data.</returns>
         private Direct GetRecordData()
         {
-            using (var o = new Direct())
-            {
-                o.tRecBuffer = _datFile.Record.ValueRaw;
-                return o;
-            }
+            var o = new Direct();
+            o.tRecBuffer = _datFile.Record.ValueRaw;
+            return o;
         }
 
         /// <summary>

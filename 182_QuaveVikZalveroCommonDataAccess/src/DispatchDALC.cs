@@ -411,8 +411,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     case -1: //Used to populate combo box - gets all records
                 // With keyNumber -1, every record is added without any comparison.
-                using (Dispatch tempDispatch_1 = GetRecordData()) {
-                        DispatchList.Add(tempDispatch_1);} 
+                DispatchList.Add(GetRecordData());
                         break;
                     case 0: // Key 0 is used to match Call Nubmer.
                         // The leading field of each key must always match after trimming and
@@ -421,8 +420,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // trimming.
                         if (tempDispatch.CallNum.Trim().ToUpper() == commonObject.CallNum.Trim().ToUpper())
                         {
-                using (Dispatch tempDispatch_2 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_2);}
+                DispatchList.Add( GetRecordData());
                         }
                         else
                         {
@@ -457,8 +455,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
                         {
-                           using (Dispatch tempDispatch_3 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_3);}
+                           DispatchList.Add( GetRecordData());
                         }
                         }
                         else
@@ -494,8 +491,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
                         {
-                           using (Dispatch tempDispatch_4 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_4);}
+                           DispatchList.Add( GetRecordData());
                         }
                         }
                         else
@@ -516,8 +512,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
                         {
-                           using (Dispatch tempDispatch_5 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_5);}
+                           DispatchList.Add( GetRecordData());
                         }
                         }
                         else
@@ -548,8 +543,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
                         {
-                           using (Dispatch tempDispatch_6 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_6);}
+                           DispatchList.Add( GetRecordData());
                         }
                         }
                         else
@@ -590,8 +584,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
                         {
-                           using (Dispatch tempDispatch_7 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_7);}
+                           DispatchList.Add( GetRecordData());
                         }
                         }
                         else
@@ -616,8 +609,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
                         {
-                           using (Dispatch tempDispatch_8 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_8);}
+                           DispatchList.Add( GetRecordData());
                         }
                         }
                         else
@@ -663,8 +655,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
                         {
-                           using (Dispatch tempDispatch_9 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_9);}
+                           DispatchList.Add( GetRecordData());
                         }
                         }
                         else
@@ -715,8 +706,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
                         {
-                           using (Dispatch tempDispatch_10 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_10);}
+                           DispatchList.Add( GetRecordData());
                         }
                         }
                         else
@@ -731,8 +721,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // record with a different reference.
                         if (tempDispatch.ExtAgencyRefNum.Trim().ToUpper() == commonObject.ExtAgencyRefNum.Trim().ToUpper())
                         {
-                   using (Dispatch tempDispatch_11 = GetRecordData()) {
-                            DispatchList.Add( tempDispatch_11);}
+                   DispatchList.Add( GetRecordData());
                         }
                         else
                         {
@@ -989,9 +978,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
         // Each call builds a new Dispatch from whatever record the file buffer holds at that
         // moment.
-        using (Dispatch tempCommonObject = new Dispatch()) {
-            tempCommonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-            return tempCommonObject;}
+        Dispatch tempCommonObject = new Dispatch();
+        tempCommonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+        return tempCommonObject;
         }
 
         /// <summary>

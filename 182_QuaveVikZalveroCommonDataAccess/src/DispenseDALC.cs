@@ -131,10 +131,7 @@ public class DispenseDALC : _BaseDALC
                 switch (keyNumber)
                 {
                     case -1:
-                        using (Dispense buffer3 = GetRecordData())
-                        {
-                            list.Add(buffer3);
-                        }
+                        list.Add(GetRecordData());
                         break;
 
                     case 0:
@@ -152,10 +149,7 @@ public class DispenseDALC : _BaseDALC
                             }
                             else
                             {
-                                using (Dispense buffer4 = GetRecordData())
-                                {
-                                    list.Add(buffer4);
-                                }
+                                list.Add(GetRecordData());
                             }
                         }
                         break;
@@ -167,10 +161,7 @@ public class DispenseDALC : _BaseDALC
                         }
                         else
                         {
-                            using (Dispense buffer5 = GetRecordData())
-                            {
-                                list.Add(buffer5);
-                            }
+                            list.Add(GetRecordData());
                         }
                         break;
 
@@ -195,10 +186,7 @@ public class DispenseDALC : _BaseDALC
                                 }
                                 else
                                 {
-                                    using (Dispense buffer6 = GetRecordData())
-                                    {
-                                        list.Add(buffer6);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                         }
@@ -211,10 +199,7 @@ public class DispenseDALC : _BaseDALC
                         }
                         else
                         {
-                            using (Dispense buffer7 = GetRecordData())
-                            {
-                                list.Add(buffer7);
-                            }
+                            list.Add(GetRecordData());
                         }
                         break;
 
@@ -293,11 +278,9 @@ public class DispenseDALC : _BaseDALC
     #region other get methods
     private Dispense GetRecordData()
     {
-        using (Dispense buffer = new Dispense())
-        {
-            buffer.tRecBuffer = _datFile.Record.ValueRaw;
-            return buffer;
-        }
+        Dispense buffer = new Dispense();
+        buffer.tRecBuffer = _datFile.Record.ValueRaw;
+        return buffer;
     }
     #endregion
 

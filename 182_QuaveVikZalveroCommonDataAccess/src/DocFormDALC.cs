@@ -235,10 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch ( keyNumber )
                     {
                         case -1 :
-                            using ( var tDocForm = GetRecordData ( ) )
-                            {
-                                tResult.Add ( tDocForm ) ;
-                            }
+                            tResult.Add ( GetRecordData ( ) ) ;
                             break ;
 
                             //By primary key (DocFormGUID)
@@ -247,10 +244,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // count as the same GUID.
                             if ( tRecord.DocFormGUID.Trim ( ).ToUpper ( ) == commonObject.DocFormGUID.Trim ( ).ToUpper ( ) )
                             {
-                                using ( var tDocForm = GetRecordData ( ) )
-                                {
-                                    tResult.Add ( tDocForm ) ;
-                                }
+                                tResult.Add ( GetRecordData ( ) ) ;
                             }
                             else
                             {
@@ -262,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1 :
                             if ( tRecord.Description.Trim ( ).ToUpper ( ) == commonObject.Description.Trim ( ).ToUpper ( ) )
                             {
-                                using ( var tDocForm = GetRecordData ( ) )
-                                {
-                                    tResult.Add ( tDocForm ) ;
-                                }
+                                tResult.Add ( GetRecordData ( ) ) ;
                             }
                             else
                             {
@@ -389,11 +380,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns> DocForm </returns>
         private DocForm GetRecordData ( )
         {
-            using ( var tTempDocForm = new DocForm ( ) )
-            {
-                tTempDocForm.tRecBuffer = _datFile.Record.ValueRaw ;
-                return tTempDocForm ;
-            }
+            var tTempDocForm = new DocForm ( );
+            tTempDocForm.tRecBuffer = _datFile.Record.ValueRaw ;
+            return tTempDocForm ;
         }
 
         /// <summary>

@@ -185,19 +185,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
           switch (keyNumber)
           {
             case -1:
-              using (DockHist CurrentRecord = GetRecordData())
-              {
-                Results.Add(CurrentRecord);
-              }
+              Results.Add(GetRecordData());
               break;
             case 0:
               // Key comparisons ignore surrounding spaces and letter case, so " ab " matches "AB".
               if (TestRecord.HistNum.Trim().ToUpper() == commonObject.HistNum.Trim().ToUpper())
               {
-                using (DockHist CurrentRecord = GetRecordData())
-                {
-                  Results.Add(CurrentRecord);
-                }
+                Results.Add(GetRecordData());
               }
               else
               {
@@ -212,10 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 if (TestRecord.OffenseNum.Trim().ToUpper() != commonObject.OffenseNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.OffenseNum.Trim()))
                     RecordMatches = false;
                 else
-                    using (DockHist CurrentRecord = GetRecordData())
-                    {
-                        Results.Add(CurrentRecord);
-                    }
+                    Results.Add(GetRecordData());
               }
               else
               {
@@ -225,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             case 2:
               if (TestRecord.CourtDate.Trim().ToUpper() == commonObject.CourtDate.Trim().ToUpper())
               {
-                using (DockHist CurrentRecord = GetRecordData())
-                {
-                  Results.Add(CurrentRecord);
-                }
+                Results.Add(GetRecordData());
               }
               else
               {
@@ -238,10 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             case 3:
               if (TestRecord.Dispdate.Trim().ToUpper() == commonObject.Dispdate.Trim().ToUpper())
               {
-                using (DockHist CurrentRecord = GetRecordData())
-                {
-                  Results.Add(CurrentRecord);
-                }
+                Results.Add(GetRecordData());
               }
               else
               {
@@ -326,10 +311,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
     private DockHist GetRecordData()
     {
-      using (DockHist Data = new DockHist { tRecBuffer = _datFile.Record.ValueRaw })
-      {
-        return Data;
-      }
+      DockHist Data = new DockHist { tRecBuffer = _datFile.Record.ValueRaw };
+      return Data;
     }
 
 		private BtrStatus ExecuteBtrieveGetOperation(

@@ -248,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Docket objectData = GetRecordData())
-                            {
-                                recordList.Add(objectData);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 matches on case number and, when one is given, offence number.
@@ -268,10 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Docket objectData = GetRecordData())
-                                    {
-                                        recordList.Add(objectData);
-                                    }
+                                    recordList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -284,10 +278,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // compared as trimmed, upper-cased text.
                             if (tempObject.CourtDate.Trim().ToUpper() == commonObject.CourtDate.Trim().ToUpper())
                             {
-                                using (Docket objectData = GetRecordData())
-                                {
-                                    recordList.Add(objectData);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -299,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // criteria, compared the same way.
                             if (tempObject.Dispdate.Trim().ToUpper() == commonObject.Dispdate.Trim().ToUpper())
                             {
-                                using (Docket objectData = GetRecordData())
-                                {
-                                    recordList.Add(objectData);
-                                }
+                                recordList.Add(GetRecordData());
 
                             }
                             else
@@ -469,12 +457,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Docket - structure of data relevant to the object from the database</returns>
         private Docket GetRecordData()
         {
-            using (Docket objectData = new Docket())
-            {
-                objectData.tRecBuffer = _datFile.Record.ValueRaw;
+            Docket objectData = new Docket();
+            objectData.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return objectData;
-            }
+            return objectData;
         }
 
         /// <summary>

@@ -235,20 +235,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // Everything
-                            using (Drink addedItem = GetRecordData())
-                            {
-                                ret.Add(addedItem);
-                            }
+                            ret.Add(GetRecordData());
                             break;
 
                         case 0: //DrinkGUID
                             // Both sides are trimmed and uppercased, so " abc " matches "ABC".
                             if (dataItem.DrinkGUID.Trim().ToUpper() == commonObject.DrinkGUID.Trim().ToUpper())
                             {
-                                using (Drink addedItem = GetRecordData())
-                                {
-                                    ret.Add(addedItem);
-                                }
+                                ret.Add(GetRecordData());
                             }
                             else
                                 addItem = false;
@@ -256,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: //CaseNumber
                             if (dataItem.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
                             {
-                                using (Drink addedItem = GetRecordData())
-                                {
-                                    ret.Add(addedItem);
-                                }
+                                ret.Add(GetRecordData());
                             }
                             else
                                 addItem = false;
@@ -293,10 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Drink addedItem = GetRecordData())
-                                {
-                                    ret.Add(addedItem);
-                                }
+                                ret.Add(GetRecordData());
                             }
                             else
                                 addItem = false;
@@ -304,10 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3: //LocationCode
                             if (dataItem.SiteNumber.Trim().ToUpper() == commonObject.SiteNumber.Trim().ToUpper())
                             {
-                                using (Drink addedItem = GetRecordData())
-                                {
-                                    ret.Add(addedItem);
-                                }
+                                ret.Add(GetRecordData());
                             }
                             else
                                 addItem = false;
@@ -315,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4: //LocationName
                             if (dataItem.LocationName.Trim().ToUpper() == commonObject.LocationName.Trim().ToUpper())
                             {
-                                using (Drink addedItem = GetRecordData())
-                                {
-                                    ret.Add(addedItem);
-                                }
+                                ret.Add(GetRecordData());
                             }
                             else
                                 addItem = false;
@@ -326,10 +308,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5: //AlcoholInvolvedYN
                             if (dataItem.AlcoholInvolvedYN.Trim().ToUpper() == commonObject.AlcoholInvolvedYN.Trim().ToUpper())
                             {
-                                using (Drink addedItem = GetRecordData())
-                                {
-                                    ret.Add(addedItem);
-                                }
+                                ret.Add(GetRecordData());
                             }
                             else
                                 addItem = false;
@@ -466,11 +445,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Drink object filled from the current record buffer.</returns>
         private Drink GetRecordData()
         {
-            using (Drink drinkItem = new Drink())
-            {
-                drinkItem.tRecBuffer = _datFile.Record.ValueRaw;
-                return drinkItem;
-            }
+            Drink drinkItem = new Drink();
+            drinkItem.tRecBuffer = _datFile.Record.ValueRaw;
+            return drinkItem;
         }
 
         /// <summary>

@@ -219,10 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //(All records)
-                            using (var commonObj = GetRecordData())
-                            {
-                                records.Add(commonObj);
-                            }
+                            records.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -230,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // as the same key.
                             if (record.DrinkServingGUID.Trim().ToUpper() == commonObject.DrinkServingGUID.Trim().ToUpper())
                             {
-                                using (var commonObj = GetRecordData())
-                                {
-                                    records.Add(commonObj);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                                 criteriaChecksOut = false;
@@ -242,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (record.DrinkGUID.Trim().ToUpper() == commonObject.DrinkGUID.Trim().ToUpper())
                             {
-                                using (var commonObj = GetRecordData())
-                                {
-                                    records.Add(commonObj);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                                 criteriaChecksOut = false;
@@ -254,10 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (record.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
                             {
-                                using (var commonObj = GetRecordData())
-                                {
-                                    records.Add(commonObj);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                                 criteriaChecksOut = false;
@@ -390,11 +378,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Drinks GetRecordData()
         {
-            using (var commonObject = new Drinks())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new Drinks();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -103,10 +103,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Drug RecordData = GetRecordData())
-							{
-								DrugList.Add(RecordData);
-							}
+							DrugList.Add(GetRecordData());
 							break;
 
 						// Records arrive in key order, so the first record whose leading field
@@ -126,10 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Drug RecordData = GetRecordData())
-								{
-									DrugList.Add(RecordData);
-								}
+								DrugList.Add(GetRecordData());
 							}
 							else
 								KeepReading= false;
@@ -138,10 +132,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (DataRow.PropertyCode.Trim().ToUpper() == commonObject.PropertyCode.Trim().ToUpper())
 							{
-								using (Drug RecordData = GetRecordData())
-								{
-									DrugList.Add(RecordData);
-								}
+								DrugList.Add(GetRecordData());
 							}
 							else
 								KeepReading = false;
@@ -156,10 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Drug RecordData = GetRecordData())
-								{
-									DrugList.Add(RecordData);
-								}
+								DrugList.Add(GetRecordData());
 							}
 							else
 								KeepReading= false;
@@ -174,10 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Drug RecordData = GetRecordData())
-								{
-									DrugList.Add(RecordData);
-								}
+								DrugList.Add(GetRecordData());
 							}
 							else
 								KeepReading= false;
@@ -198,10 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Drug RecordData = GetRecordData())
-								{
-									DrugList.Add(RecordData);
-								}
+								DrugList.Add(GetRecordData());
 							}
 							else
 								KeepReading= false;
@@ -222,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (Drug RecordData = GetRecordData())
-								{
-									DrugList.Add(RecordData);
-								}
+								DrugList.Add(GetRecordData());
 							}
 							else
 								KeepReading= false;
@@ -234,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 6:
 							if (DataRow.PropertyNum.Trim().ToUpper() == commonObject.PropertyNum.Trim().ToUpper())
 							{
-								using (Drug RecordData = GetRecordData())
-								{
-									DrugList.Add(RecordData);
-								}
+								DrugList.Add(GetRecordData());
 							}
 							else
 								KeepReading= false;
@@ -300,11 +276,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 		private Drug GetRecordData()
 		{
-			using (Drug Record= new Drug())
-			{
-				Record.tRecBuffer = _datFile.Record.ValueRaw;
-				return Record;
-			}
+			Drug Record= new Drug();
+			Record.tRecBuffer = _datFile.Record.ValueRaw;
+			return Record;
 		}
 		/// <summary>
 		/// On success the object receives the record read; on any failure it is cleared, so callers

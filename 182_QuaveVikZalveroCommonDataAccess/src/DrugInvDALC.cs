@@ -345,10 +345,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           {
             case -1:
               //we are to bring them all back - simple add
-              using (DrugInv tempValue = GetRecordData())
-              {
-                resultList.Add(tempValue);
-              }
+              resultList.Add(GetRecordData());
               break;
             case 0:
 
@@ -371,10 +368,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
                 else
                 {
-                  using (DrugInv tempValue = GetRecordData())
-                  {
-                    resultList.Add(tempValue);
-                  }
+                  resultList.Add(GetRecordData());
                 }
                 
               }
@@ -559,12 +553,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <returns>populated DrugInv object</returns>
     private DrugInv GetRecordData()
     {
-      using (DrugInv vehicle = new DrugInv())
-      {
-        //read working record into buffer
-        vehicle.tRecBuffer = _datFile.Record.ValueRaw;
-        return vehicle;
-      }
+      DrugInv vehicle = new DrugInv();
+      //read working record into buffer
+      vehicle.tRecBuffer = _datFile.Record.ValueRaw;
+      return vehicle;
     }
 
     /// <summary>

@@ -138,19 +138,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (E911Call newCommonObject = GetRecordData())
-							{
-								returnList.Add(newCommonObject);
-							}
+							returnList.Add(GetRecordData());
 
 							break;
 						case 0:
 							if (testCommonObject.GUID.Trim().ToUpper() == commonObject.GUID.Trim().ToUpper())
 							{
-								using (E911Call newCommonObject = GetRecordData())
-								{
-									returnList.Add(newCommonObject);
-								}
+								returnList.Add(GetRecordData());
 							}
 							else
 							{
@@ -178,10 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (E911Call newCommonObject = GetRecordData())
-								{
-									returnList.Add(newCommonObject);
-								}
+								returnList.Add(GetRecordData());
 							}
 							else
 							{
@@ -222,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (E911Call newCommonObject = GetRecordData())
-								{
-									returnList.Add(newCommonObject);
-								}
+								returnList.Add(GetRecordData());
 							}
 							else
 							{
@@ -304,11 +292,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		private E911Call GetRecordData()
 		{
 			//  This method should be called after the _datFile.Record.ValueRaw has been updated.
-			using (E911Call newCommonObject = new E911Call())
-			{
-				newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return newCommonObject;
-			}
+			E911Call newCommonObject = new E911Call();
+			newCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return newCommonObject;
 		}
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref E911Call commonObject, short keyNumber = 0)
 		{

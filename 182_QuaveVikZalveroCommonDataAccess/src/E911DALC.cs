@@ -110,17 +110,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 					// For a key of '-1', that means we want all records in order...
 					switch(keyNumber) {
 						case -1:
-							using(E911 localRecord = this.GetRecordData()) {
-								retVal.Add(localRecord);
-							}
+							retVal.Add(this.GetRecordData());
 							break;
 						case 0:
 							// For a key of '0', that means we are only interested in findings ones that are "equal", start the comparison...
 							if((testRecord.Seq.Trim().ToUpper() == commonObject.Seq.Trim().ToUpper()))
 							{
-								using(E911 localRecord = this.GetRecordData()) {
-									retVal.Add(localRecord);
-								}
+								retVal.Add(this.GetRecordData());
 							} else {
 								// The first record whose Seq differs ends the list, even if later
 								// records match again. For example, " ab " matches "AB" but the
@@ -190,10 +186,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		}
 
 		private E911 GetRecordData() {
-			using(E911 tempRecord = new E911()) {
-				tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempRecord;
-			}
+			E911 tempRecord = new E911();
+			tempRecord.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempRecord;
 		}
 
 		// Execute the passed in GET style operation code, and use the passed in keyNumber, along with the commonObject

@@ -212,7 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (E911Link temp = GetRecordData()) { results.Add(temp); }
+                            results.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 matches on E911CallGUID, and also on CallNum unless the search
@@ -228,7 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // after the next read.
                                     break;
                                 }
-                                using (E911Link temp = GetRecordData()) { results.Add(temp); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -239,7 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 1 matches on E911CallGUID alone.
                             if (tempRecord.E911CallGUID.Trim().ToUpper() == commonObject.E911CallGUID.Trim().ToUpper())
                             {
-                                using (E911Link temp = GetRecordData()) { results.Add(temp); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -250,7 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 2 matches on CallNum alone.
                             if (tempRecord.CallNum.Trim().ToUpper() == commonObject.CallNum.Trim().ToUpper())
                             {
-                                using (E911Link temp = GetRecordData()) { results.Add(temp); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -274,7 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     collect = false;
                                     break;
                                 }
-                                using (E911Link temp = GetRecordData()) { results.Add(temp); }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -411,11 +411,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>An populated object.</returns>
         private E911Link GetRecordData()
         {
-            using (E911Link newResult = new E911Link())
-            {
-                newResult.tRecBuffer = _datFile.Record.ValueRaw;
-                return newResult;
-            }
+            E911Link newResult = new E911Link();
+            newResult.tRecBuffer = _datFile.Record.ValueRaw;
+            return newResult;
         }
 
         /// <summary>

@@ -236,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1: // No key (First)
-							using (EP iPsn = GetRecordData())
-							{
-								objectList.Add(iPsn);
-							}
+							objectList.Add(GetRecordData());
 							break;
 							
 						// Incident numbers must match. Exposure and Seq are compared only when
@@ -265,10 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (EP ep = GetRecordData())
-								{
-									objectList.Add(ep);
-								}
+								objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -279,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:  // Start date
 							if (currentCommonObject.StartDate.Trim().ToUpper() == commonObject.StartDate.Trim().ToUpper())
 							{
-								using (EP ep = GetRecordData())
-								{
-									objectList.Add(ep);
-								}
+								objectList.Add(GetRecordData());
 
 							}
 							else
@@ -409,11 +400,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>EP</returns>
 		private EP GetRecordData()
 		{
-			using (EP curRecord = new EP())
-			{
-				curRecord.tRecBuffer = _datFile.Record.ValueRaw;
-				return curRecord;
-			}
+			EP curRecord = new EP();
+			curRecord.tRecBuffer = _datFile.Record.ValueRaw;
+			return curRecord;
 		}
 
 

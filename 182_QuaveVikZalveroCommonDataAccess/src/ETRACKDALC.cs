@@ -191,10 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case ALL:
                             // Unlike the keyed cases, every record reached here is added without
                             // any comparison.
-                            using (ETRACK recordData = GetRecordData())
-                            {
-                                retList.Add(recordData);
-                            }
+                            retList.Add(GetRecordData());
                             break;
                         case KEYAgencyCitationNum:
                             // Both sides are trimmed and upper-cased, so "ab1 " and "AB1" match. A
@@ -211,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (ETRACK recordData = GetRecordData())
-                                    {
-                                        retList.Add(recordData);
-                                    }
+                                    retList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -234,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (ETRACK recordData = GetRecordData())
-                                    {
-                                        retList.Add(recordData);
-                                    }
+                                    retList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -257,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (ETRACK recordData = GetRecordData())
-                                    {
-                                        retList.Add(recordData);
-                                    }
+                                    retList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -386,11 +374,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>ETRACK.</returns>
         private ETRACK GetRecordData()
         {
-            using (ETRACK tmpObject = new ETRACK())
-            {
-                tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmpObject;
-            }
+            ETRACK tmpObject = new ETRACK();
+            tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmpObject;
         }
 
         /// <summary>

@@ -195,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     //If we're just enumerating the file, no need to do the below check.
                     if (keyNumber == -1)
                     {
-                        using (Employee localCopy = GetRecordData())
-                        {
-                            list.Add(localCopy);
-                        }
+                        list.Add(GetRecordData());
                     }
                     else
                     {
@@ -211,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // scan.
                                 if (record.EmployeeID.Trim().ToUpper() == commonObject.EmployeeID.Trim().ToUpper())
                                 {
-                                    using (Employee localCopy = GetRecordData())
-                                    {
-                                        list.Add(localCopy);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -324,11 +318,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A copy of the new record</returns>
         private Employee GetRecordData()
         {
-            using (var rd = new Employee())
-            {
-                rd.tRecBuffer = _datFile.Record.ValueRaw;
-                return rd;
-            }
+            var rd = new Employee();
+            rd.tRecBuffer = _datFile.Record.ValueRaw;
+            return rd;
         }
 
         /// <summary>

@@ -238,10 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // With -1 the file is walked along key 0 from its first record, and every
                         // record is returned without filtering.
                         case -1:    // no particular return key
-                            using (var recordData = GetRecordData())
-                            {
-                                returnObject.Add(recordData);
-                            }
+                            returnObject.Add(GetRecordData());
                             break;
                         case 0:     // incident number
                             // Trimmed, upper-cased values are compared, so "ab12 " in a record
@@ -269,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var recordData = GetRecordData())
-                                {
-                                    returnObject.Add(recordData);
-                                }
+                                returnObject.Add(GetRecordData());
                             }
                             else
                             {
@@ -408,11 +402,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private Equip GetRecordData()
         {
-            using (var returnObject = new Equip())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnObject;
-            }
+            var returnObject = new Equip();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnObject;
         }
         /// <summary>
         /// Execute a specific Btrieve Get operation

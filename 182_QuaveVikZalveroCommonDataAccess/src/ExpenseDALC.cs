@@ -250,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Expense tCommonObject = GetRecordData())
-                            {
-                                ExpenseList.Add(tCommonObject);
-                            }
+                            ExpenseList.Add(GetRecordData());
                             break;
 
                         // Search by Expense Date + Sequence
@@ -273,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Expense tCommonObject = GetRecordData())
-                                    {
-                                        ExpenseList.Add(tCommonObject);
-                                    }
+                                    ExpenseList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -289,10 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tCommonRecord.InvoiceDate.Trim().ToUpper() == commonObject.InvoiceDate.Trim().ToUpper())
                             {
-                                using (Expense tCommonObject = GetRecordData())
-                                {
-                                    ExpenseList.Add(tCommonObject);
-                                }
+                                ExpenseList.Add(GetRecordData());
                             }
                             else
                             {
@@ -314,10 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Expense tCommonObject = GetRecordData())
-                                    {
-                                        ExpenseList.Add(tCommonObject);
-                                    }
+                                    ExpenseList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -328,10 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (tCommonRecord.PONum.Trim().ToUpper() == commonObject.PONum.Trim().ToUpper())
                             {
-                                using (Expense tCommonObject = GetRecordData())
-                                {
-                                    ExpenseList.Add(tCommonObject);
-                                }
+                                ExpenseList.Add(GetRecordData());
                             }
                             else
                             {
@@ -477,11 +462,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Expense GetRecordData()
         {
-            using (Expense tCommonObject = new Expense())
-            {
-                tCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tCommonObject;
-            }
+            Expense tCommonObject = new Expense();
+            tCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tCommonObject;
         }
 
         /// <summary>

@@ -178,9 +178,7 @@ public List<Export> GetList(Export commonObject, short keyNumber) {
       tmp.tRecBuffer = this._datFile.Record.ValueRaw;
       switch (keyNumber) {
         case -1:
-          using (Export rec = this.GetRecordData()) {
-            results.Add(rec);  
-          }
+          results.Add(this.GetRecordData());  
           break; 
         case 0:
           if (tmp.Jur.Trim().ToUpper() == commonObject.Jur.Trim().ToUpper()) {
@@ -191,9 +189,7 @@ public List<Export> GetList(Export commonObject, short keyNumber) {
             } else if (tmp.ThruTime.Trim().ToUpper() != commonObject.ThruTime.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.ThruTime.Trim())) {
               isValid = false;    
             } else {
-              using (Export rec = this.GetRecordData()) {
-                results.Add(rec);  
-              }
+              results.Add(this.GetRecordData());  
             }
           } else {
             isValid = false;  
@@ -292,10 +288,9 @@ public BtrStatus StepPrevious(ref Export commonObject) {
 /// Helper method to package up the values in the datFile object (fields) into a commonObject.
 /// </summary>
 private Export GetRecordData() {
-  using (Export tmpObject = new Export()) {
-    tmpObject.tRecBuffer = this._datFile.Record.ValueRaw;
-    return tmpObject;
-  }
+  Export tmpObject = new Export();
+  tmpObject.tRecBuffer = this._datFile.Record.ValueRaw;
+  return tmpObject;
 }
 
 // ------------------------------------------------------

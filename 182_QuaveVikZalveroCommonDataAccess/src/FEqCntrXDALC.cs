@@ -223,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var itemRecord = GetRecordData())
-                            {
-                                iList.Add(itemRecord);
-                            }
+                            iList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -239,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // category "ext " with EquipID "" collects all "EXT" records.
                                 if (itemCopy.EquipID.Trim().ToUpper() == commonObject.EquipID.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.EquipID.Trim()))
                                 {
-                                    using (var itemRecord = GetRecordData())
-                                    {
-                                        iList.Add(itemRecord);
-                                    }
+                                    iList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -261,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // differs.
                             if (itemCopy.ExpireDate.Trim().ToUpper() == commonObject.ExpireDate.Trim().ToUpper())
                             {
-                                using (var itemRecord = GetRecordData())
-                                {
-                                    iList.Add(itemRecord);
-                                }
+                                iList.Add(GetRecordData());
                             }
                             else
                             {
@@ -387,11 +378,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         
         private FEqCntrX GetRecordData()
         {
-            using (var commonObject = new FEqCntrX())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new FEqCntrX();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref FEqCntrX commonObject, short keyNumber = 0)

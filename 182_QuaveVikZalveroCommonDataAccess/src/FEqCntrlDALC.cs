@@ -121,8 +121,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1	:
-							using (FEqCntrl newCommonObject = GetRecordData())
-								recordList.Add(newCommonObject);
+							recordList.Add(GetRecordData());
 							break;
 						case 0 :
 							if (tmpRecord.EquipCategory.Trim().ToUpper() == commonObject.EquipCategory.Trim().ToUpper())
@@ -136,8 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (FEqCntrl newCommonObject = GetRecordData())
-										recordList.Add(newCommonObject);
+									recordList.Add(GetRecordData());
 								}
 							}
 							else
@@ -146,8 +144,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1 :
 							if (tmpRecord.InServiceDate.Trim().ToUpper() == commonObject.InServiceDate.Trim().ToUpper())
 							{
-								using (FEqCntrl newCommonObject = GetRecordData())
-									recordList.Add(newCommonObject);
+								recordList.Add(GetRecordData());
 							}
 							else
 								contMatch = false;
@@ -155,8 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2 :
 							if (tmpRecord.InspDateNext.Trim().ToUpper() == commonObject.InspDateNext.Trim().ToUpper())
 							{
-								using (FEqCntrl newCommonObject = GetRecordData())
-									recordList.Add(newCommonObject);
+								recordList.Add(GetRecordData());
 							}
 							else
 								contMatch = false;
@@ -164,8 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 3	:
 							if (tmpRecord.TestDateNext.Trim().ToUpper() == commonObject.TestDateNext.Trim().ToUpper())
 							{
-								using (FEqCntrl newCommonObject = GetRecordData())
-									recordList.Add(newCommonObject);
+								recordList.Add(GetRecordData());
 							}
 							else
 								contMatch = false;
@@ -173,8 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 4	:
 							if (tmpRecord.InvRepairDateNext.Trim().ToUpper() == commonObject.InvRepairDateNext.Trim().ToUpper())
 							{
-								using (FEqCntrl newCommonObject = GetRecordData())
-									recordList.Add(newCommonObject);
+								recordList.Add(GetRecordData());
 							}
 							else
 								contMatch = false;
@@ -182,8 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 5	:
 							if (tmpRecord.OOServiceDate.Trim().ToUpper() == commonObject.OOServiceDate.Trim().ToUpper())
 							{
-								using (FEqCntrl newCommonObject = GetRecordData())
-									recordList.Add(newCommonObject);
+								recordList.Add(GetRecordData());
 							}
 							else
 								contMatch = false;
@@ -191,8 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 6	:
 							if (tmpRecord.InvRepairDateLast.Trim().ToUpper() == commonObject.InvRepairDateLast.Trim().ToUpper())
 							{
-								using (FEqCntrl newCommonObject = GetRecordData())
-									recordList.Add(newCommonObject);
+								recordList.Add(GetRecordData());
 							}
 							else
 								contMatch = false;
@@ -267,8 +259,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private FEqCntrl GetRecordData()
 		{
-			using (FEqCntrl commonObject = new FEqCntrl() { tRecBuffer = _datFile.Record.ValueRaw })
-				return commonObject;
+			FEqCntrl commonObject = new FEqCntrl() { tRecBuffer = _datFile.Record.ValueRaw };
+			return commonObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref FEqCntrl commonObject, short keyNumber = 0)

@@ -226,8 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var recordData = GetRecordData())
-                            { list.Add(recordData); }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             // Both sides are trimmed and upper-cased, so Table " ab" matches a
@@ -242,8 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // whose Keycode differs.
                                 if (record.Keycode.Trim().ToUpper() != commonObject.Keycode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Keycode.Trim()))
                                 { matchFound = false; break; }
-                                using (var recordData = GetRecordData())
-                                { list.Add(recordData); }
+                                list.Add(GetRecordData());
                             }
                             else
                             { matchFound = false; break; }
@@ -254,8 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (record.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                 { matchFound = false; break; }
-                                using (var recordData = GetRecordData())
-                                { list.Add(recordData); }
+                                list.Add(GetRecordData());
                             }
                             else
                             { matchFound = false; break; }
@@ -372,12 +369,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private FEqCodes GetRecordData()
         {
             //Return the result.
-            using (var commonObject = new FEqCodes())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            var commonObject = new FEqCodes();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return commonObject;
-            }
+            return commonObject;
         }
 
         /// <summary>

@@ -238,7 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // returned and nothing is thrown.
                     switch (keyNumber) {//Determine if this temp matches which ever criteria is specified
                         case -1: // All
-                            using(FEqInsp tempReturnItemAll = GetRecordData()) resultList.Add(tempReturnItemAll);
+                            resultList.Add(GetRecordData());
                             break;
                         case 0: // (EquipCat, DepartID, SeqNum)
                             // All comparisons trim and upper-case both sides, so "ab " and "AB"
@@ -257,7 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matches = false;
                                     break;
                                 }
-                                using(FEqInsp tempReturnItem0 = GetRecordData()) resultList.Add(tempReturnItem0);
+                                resultList.Add(GetRecordData());
                             }
                             else
                                 matches = false;
@@ -266,7 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 1 matches on InspectionDate alone, using the same trimmed,
                             // upper-cased comparison.
                             if (temp.InspectionDate.Trim().ToUpper() == commonObject.InspectionDate.Trim().ToUpper()) {
-                                using(FEqInsp tempReturnItem1 = GetRecordData()) resultList.Add(tempReturnItem1);
+                                resultList.Add(GetRecordData());
                             }
                             else
                                 matches = false;
@@ -409,10 +409,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private FEqInsp GetRecordData() {
             // Each call builds a new FEqInsp from the current record buffer, so list entries do
             // not share one object.
-            using(FEqInsp temp = new FEqInsp()) {
-                temp.tRecBuffer = _datFile.Record.ValueRaw;
-                return temp;
-            }
+            FEqInsp temp = new FEqInsp();
+            temp.tRecBuffer = _datFile.Record.ValueRaw;
+            return temp;
         }
 
         ///<summary>Execute the Btrieve GetEqual, GetGreaterOrEqual, GetNext, GetPrevious, StepFirst, StepLast Opcode</summary>

@@ -185,10 +185,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                {
                   case -1:
                      {
-                        using (FEqRpair newRecord = this.GetRecordData())
-                        {
-                           recordList.Add(newRecord);
-                        }
+                        recordList.Add(this.GetRecordData());
                         break;
                      }
                   case 0:
@@ -216,10 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                               break;
                            }
 
-                           using (FEqRpair newRecord = this.GetRecordData())
-                           {
-                              recordList.Add(newRecord);
-                           }
+                           recordList.Add(this.GetRecordData());
                         }
                         else
                         {
@@ -233,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // date, compared trimmed and case-insensitive.
                         if (recordCheckObject.RepairedDate.Trim().ToUpper() == commonObject.RepairedDate.Trim().ToUpper())
                         {
-                           using (FEqRpair newRecord = this.GetRecordData())
-                           {
-                              recordList.Add(newRecord);
-                           }
+                           recordList.Add(this.GetRecordData());
                         }
                         else
                         {
@@ -334,12 +325,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
       private FEqRpair GetRecordData()
       {
-         using (var newRecord = new FEqRpair())
-         {
-            newRecord.tRecBuffer = this._datFile.Record.ValueRaw;
+         var newRecord = new FEqRpair();
+         newRecord.tRecBuffer = this._datFile.Record.ValueRaw;
 
-            return newRecord;
-         }
+         return newRecord;
       }
 
 

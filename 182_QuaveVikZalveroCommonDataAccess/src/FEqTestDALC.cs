@@ -403,10 +403,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tempObject = GetRecordData())
-                            {
-                                resultList.Add(tempObject);
-                            }
+                            resultList.Add(GetRecordData());
                             break;
 
                         // Segments are compared after Trim and ToUpper, so case and surrounding
@@ -439,10 +436,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 // Everything matched - store the returned data
-                                using (var tempObject = GetRecordData())
-                                {
-                                    resultList.Add(tempObject);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -468,10 +462,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
 
                                 // Everything matched - store the returned data
-                                using (var tempObject = GetRecordData())
-                                {
-                                    resultList.Add(tempObject);
-                                }
+                                resultList.Add(GetRecordData());
 
                             }
                             else
@@ -692,11 +683,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private FEqTest GetRecordData()
         {
             // Builds a new FEqTest from the record the file is currently on.
-            using (var recordData = new FEqTest())
-            {
-                recordData.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordData;
-            }
+            var recordData = new FEqTest();
+            recordData.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordData;
         }
 
         // ReSharper disable once InconsistentNaming

@@ -203,20 +203,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (FFCodes recordData = this.GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(this.GetRecordData());
                             break;
                         case 0:
                             // Comparisons ignore surrounding spaces and letter case. For example,
                             // a stored " ab1 " matches the criterion "AB1".
                             if (dalcRecord.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper())
                             {
-                                using (FFCodes recordData = this.GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -226,10 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: 
                             if (dalcRecord.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
-                                using (FFCodes recordData = this.GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -249,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (FFCodes recordData = this.GetRecordData())
-                                    {
-                                        results.Add(recordData);
-                                    }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -263,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3: 
                             if (dalcRecord.MobileID.Trim().ToUpper() == commonObject.MobileID.Trim().ToUpper())
                             {
-                                using (FFCodes recordData = this.GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -284,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (FFCodes recordData = this.GetRecordData())
-                                    {
-                                        results.Add(recordData);
-                                    }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -298,10 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5: 
                             if (dalcRecord.LogOnID.Trim().ToUpper() == commonObject.LogOnID.Trim().ToUpper())
                             {
-                                using (FFCodes recordData = this.GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -432,11 +411,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The data file's record buffer contains the data to turn into a
             // Common Object.
-            using (FFCodes commonObject = new FFCodes()) 
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            FFCodes commonObject = new FFCodes();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

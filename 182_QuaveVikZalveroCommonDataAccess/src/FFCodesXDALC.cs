@@ -230,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (FFCodesX tempItem = GetRecordData())
-							{
-								retValue.Add(tempItem);
-							}
+							retValue.Add(GetRecordData());
 							break;
 						// The range for key 0 is the run of records whose ID matches, ignoring
 						// case and surrounding spaces; for example "ab " matches "AB". Matching
@@ -243,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							//Check to make sure we are still within the range.
 							if (tempCommon.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper())
 							{
-								using (FFCodesX tempItem = GetRecordData())
-								{
-									retValue.Add(tempItem);
-								}
+								retValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -263,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								//Incoming time is filled in?
 								if (tempCommon.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
 								{
-									using (FFCodesX tempItem = GetRecordData())
-									{
-										retValue.Add(tempItem);
-									}
+									retValue.Add(GetRecordData());
 								}
 								else
 								{
@@ -404,11 +395,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>An instance of an FFCodesX object.</returns>
 		private FFCodesX GetRecordData()
 		{
-			using (FFCodesX retValue = new FFCodesX())
-			{
-				retValue.tRecBuffer = _datFile.Record.ValueRaw;
-				return retValue;
-			}
+			FFCodesX retValue = new FFCodesX();
+			retValue.tRecBuffer = _datFile.Record.ValueRaw;
+			return retValue;
 		}
 
 		/// <summary>

@@ -142,19 +142,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             //GetAll
-                            using (FI tempTempCommonObject = GetRecordData())
-                            {
-                                recordList.Add(tempTempCommonObject);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         case 0:
                             //GetList (Key(0) => Field Number)
                             if (tempCommonObject.FieldNum.Trim().ToUpper() == commonObject.FieldNum.Trim().ToUpper())
                             {
-                                using (FI tempTempCommonObject = GetRecordData())
-                                {
-                                    recordList.Add(tempTempCommonObject);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -167,10 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 tempCommonObject.InterviewedDate.Trim().ToUpper() ==
                                 commonObject.InterviewedDate.Trim().ToUpper())
                             {
-                                using (FI tempTempCommonObject = GetRecordData())
-                                {
-                                    recordList.Add(tempTempCommonObject);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -201,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (FI tempTempCommonObject = GetRecordData())
-                                {
-                                    recordList.Add(tempTempCommonObject);
-                                }
+                                recordList.Add(GetRecordData());
                             }
                             else
                             {
@@ -292,11 +280,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private FI GetRecordData()
         {
-            using (FI tempCommonObject = new FI())
-            {
-                tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempCommonObject;
-            }
+            FI tempCommonObject = new FI();
+            tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempCommonObject;
         }
 
         /// <summary>

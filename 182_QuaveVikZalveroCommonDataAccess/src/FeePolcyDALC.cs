@@ -216,9 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch ((ZALVEROConstants.FEEPOLICYKEYS) keyNumber) {
                             //ALL (All Records)
                         case ZALVEROConstants.FEEPOLICYKEYS.ALL:
-                            using (var tmpCO = GetRecordData()) {
-                                returnValue.Add(tmpCO);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
 
                             //PRI (Primary Key)
@@ -236,9 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 include = false;
                                 break;
                             }
-                            using (var tmpCO = GetRecordData()) {
-                                returnValue.Add(tmpCO);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
 
                             //ZALVERO_IA08 (Modified date and time)
@@ -253,9 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 include = false;
                                 break;
                             }
-                            using (var tmpCO = GetRecordData()) {
-                                returnValue.Add(tmpCO);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
                         default:
                             // A key with no case here throws only when the seek found at least one
@@ -368,10 +362,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private FeePolcy GetRecordData()
         {
-            using (var tmpCO = new FeePolcy()) {
-                tmpCO.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmpCO;
-            }
+            var tmpCO = new FeePolcy();
+            tmpCO.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmpCO;
         }
 
         /// <summary>

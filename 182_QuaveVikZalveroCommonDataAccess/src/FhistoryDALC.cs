@@ -268,10 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (Fhistory data = this.GetRecordData())
-                            {
-                                results.Add(data);
-                            }
+                            results.Add(this.GetRecordData());
                             break;
                         }
                         case 0:
@@ -299,10 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keepRecord = false;
                                     break;
                                 }
-                                using (Fhistory data = this.GetRecordData())
-                                {
-                                    results.Add(data);
-                                }
+                                results.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -326,10 +320,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keepRecord = false;
                                     break;
                                 }
-                                using (Fhistory data = this.GetRecordData())
-                                {
-                                    results.Add(data);
-                                }
+                                results.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -353,10 +344,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keepRecord = false;
                                     break;
                                 }
-                                using (Fhistory data = this.GetRecordData())
-                                {
-                                    results.Add(data);
-                                }
+                                results.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -483,11 +471,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Fhistory GetRecordData()
         {
-            using (Fhistory tempObject = new Fhistory())
-            {
-                tempObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return (tempObject);
-            }
+            Fhistory tempObject = new Fhistory();
+            tempObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return (tempObject);
         }
 
         /// <summary>

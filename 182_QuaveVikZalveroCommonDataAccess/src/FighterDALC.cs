@@ -232,8 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Fighter returnObject = GetRecordData())
-                                returnList.Add(returnObject);
+                            returnList.Add(GetRecordData());
                             break;
                         // Key 0 returns the contiguous run of records starting at the search key,
                         // compared trimmed and case-insensitively. The first record whose
@@ -262,8 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (Fighter returnObject = GetRecordData())
-                                returnList.Add(returnObject);
+                            returnList.Add(GetRecordData());
                             break;
                         // A key number above 0 reaches this point only after the start read
                         // succeeds. If that read finds nothing, the loop never runs and an empty
@@ -383,11 +381,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Fighter GetRecordData()
         {
-            using (Fighter returnObject = new Fighter())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnObject;
-            }
+            Fighter returnObject = new Fighter();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnObject;
         }
 
         /// <summary>

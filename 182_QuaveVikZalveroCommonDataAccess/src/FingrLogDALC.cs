@@ -261,10 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (FingrLog tempFingrLog = GetRecordData())
-                            {
-                                results.Add(tempFingrLog);
-                            }
+                            results.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparisons trim spaces and ignore case. The first record with a
@@ -294,10 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                 }
 
-                                using (FingrLog tempFingrLog = GetRecordData())
-                                {
-                                    results.Add(tempFingrLog);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
                             // Reached only when ActionDate differs.
@@ -421,10 +415,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private FingrLog GetRecordData()
         {
-            using (FingrLog tempFingrLogCommonObject = new FingrLog() { tRecBuffer = _datFile.Record.ValueRaw })
-            {
-                return tempFingrLogCommonObject;
-            }
+            FingrLog tempFingrLogCommonObject = new FingrLog() { tRecBuffer = _datFile.Record.ValueRaw };
+            return tempFingrLogCommonObject;
         }
 
         /// <summary>

@@ -224,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (FinlDisp record = GetRecordData())
-                            {
-                                returnValue.Add(record);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -251,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (FinlDisp record = GetRecordData())
-                                {
-                                    returnValue.Add(record);
-                                }
+                                returnValue.Add(GetRecordData());
 
 
 
@@ -280,10 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (FinlDisp record = GetRecordData())
-                                {
-                                    returnValue.Add(record);
-                                }
+                                returnValue.Add(GetRecordData());
 
                             }
                             else
@@ -411,11 +402,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>FinlDisp object with populated data.</returns>
         private FinlDisp GetRecordData()
         {
-            using (FinlDisp commonObject = new FinlDisp())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            FinlDisp commonObject = new FinlDisp();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

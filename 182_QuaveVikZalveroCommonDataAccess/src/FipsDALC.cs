@@ -123,10 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Fips data = GetRecordData())
-							{
-								foundRecords.Add(data);
-							}
+							foundRecords.Add(GetRecordData());
 							break;
 						case 0:
 							// Comparisons are trimmed and case-insensitive. A filter field that is
@@ -145,10 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Fips data = GetRecordData())
-									{
-										foundRecords.Add(data);
-									}
+									foundRecords.Add(GetRecordData());
 								}
 							}
 							else
@@ -167,10 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Fips data = GetRecordData())
-									{
-										foundRecords.Add(data);
-									}
+									foundRecords.Add(GetRecordData());
 								}
 							}
 							else
@@ -191,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Fips data = GetRecordData())
-									{
-										foundRecords.Add(data);
-									}
+									foundRecords.Add(GetRecordData());
 								}
 							}
 							else
@@ -279,11 +267,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Fips GetRecordData()
 		{
-			using (var data = new Fips())
-			{
-				data.tRecBuffer = _datFile.Record.ValueRaw;
-				return data;
-			}
+			var data = new Fips();
+			data.tRecBuffer = _datFile.Record.ValueRaw;
+			return data;
 		}
 
 		/// <summary>

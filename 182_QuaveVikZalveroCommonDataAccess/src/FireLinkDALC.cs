@@ -226,8 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (FireLink item = GetRecordData())
-                                commonObjectList.Add(item);
+                            commonObjectList.Add(GetRecordData());
                             break;
                         case 0:
                             
@@ -259,8 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 done = false;
                                 break;
                             }
-                            using (FireLink item = GetRecordData())
-                                commonObjectList.Add(item);
+                            commonObjectList.Add(GetRecordData());
                             break;
                         case 1:
                             // Key 1 filters on Link1Type and Link1 only, and Link2 fields are
@@ -276,8 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 done = false;
                                 break;
                             }
-                            using (FireLink item = GetRecordData())
-                                commonObjectList.Add(item);
+                            commonObjectList.Add(GetRecordData());
                             break;
                         case 2:
                             // Key 2 filters on Link2Type and Link2 only, and Link1 fields are
@@ -293,8 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 done = false;
                                 break;
                             }
-                            using (FireLink item = GetRecordData())
-                                 commonObjectList.Add(item);
+                            commonObjectList.Add(GetRecordData());
                             break;
 					    default:
                             throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber + "]");
@@ -425,11 +421,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private FireLink GetRecordData()
         {
-            using(FireLink commonObject = new FireLink())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            FireLink commonObject = new FireLink();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
         /// <summary>
         /// Provides the basis for executing get operations.

@@ -152,20 +152,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Fireinfo co = GetRecordData())
-                            {
-                                records.Add(co);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         // Every comparison in this switch trims and upper-cases both sides, so
                         // "e12 " matches "E12".
                         case 0:
                             if (tempCo.UnitCode.Trim().ToUpper() == commonObject.UnitCode.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -185,18 +179,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyOk = false; break;
                             }
 
-                            using (Fireinfo co = GetRecordData())
-                            {
-                                records.Add(co);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         case 2:
                             if (tempCo.CurrentUnitStatus.Trim().ToUpper() == commonObject.CurrentUnitStatus.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -206,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (tempCo.ONCALLNUM.Trim().ToUpper() == commonObject.ONCALLNUM.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -243,18 +228,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyOk = false; break;
                             }
 
-                            using (Fireinfo co = GetRecordData())
-                            {
-                                records.Add(co);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         case 5:
                             if (tempCo.ID1.Trim().ToUpper() == commonObject.ID1.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -264,10 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 6:
                             if (tempCo.ID2.Trim().ToUpper() == commonObject.ID2.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -277,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 7:
                             if (tempCo.ID3.Trim().ToUpper() == commonObject.ID3.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -290,10 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 8:
                             if (tempCo.ID4.Trim().ToUpper() == commonObject.ID4.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -303,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 9:
                             if (tempCo.ID5.Trim().ToUpper() == commonObject.ID5.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -316,10 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 10:
                             if (tempCo.ID6.Trim().ToUpper() == commonObject.ID6.Trim().ToUpper())
                             {
-                                using (Fireinfo co = GetRecordData())
-                                {
-                                    records.Add(co);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -351,10 +315,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyOk = false; break;
                             }
 
-                            using (Fireinfo co = GetRecordData())
-                            {
-                                records.Add(co);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         // Same rule as key 4, with AltApparatusType in place of ApparatusType.
                         case 12:
@@ -380,10 +341,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyOk = false; break;
                             }
 
-                            using (Fireinfo co = GetRecordData())
-                            {
-                                records.Add(co);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         // Same rule as key 11, with AltApparatusType in place of ApparatusType.
                         case 13:
@@ -409,10 +367,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 keyOk = false; break;
                             }
 
-                            using (Fireinfo co = GetRecordData())
-                            {
-                                records.Add(co);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         default:
                             throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber.ToString() + "]"); 
@@ -496,11 +451,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         //gets the record data from the current position
         private Fireinfo GetRecordData()
         {
-            using (Fireinfo co = new Fireinfo())
-            {
-                co.tRecBuffer = _datFile.Record.ValueRaw;
-                return co;
-            }
+            Fireinfo co = new Fireinfo();
+            co.tRecBuffer = _datFile.Record.ValueRaw;
+            return co;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Fireinfo commonObject, short keyNumber = 0)

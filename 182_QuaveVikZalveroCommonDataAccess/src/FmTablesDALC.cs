@@ -119,9 +119,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (FmTables o = GetRecordData()) {
-								objList.Add(o);
-							}
+							objList.Add(GetRecordData());
 							break;
 						case 0:
 							// Matching trims and ignores case. An empty KeyCode matches every
@@ -135,9 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									// never added.
 									break;
 								}
-								using (FmTables o = GetRecordData()) {
-									objList.Add(o);
-								}
+								objList.Add(GetRecordData());
 							}
 							else
 							{
@@ -154,9 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									checkKey = false; 
 									break;
 								}
-								using (FmTables o = GetRecordData()) {
-									objList.Add(o);
-								}
+								objList.Add(GetRecordData());
 							}
 							else
 							{
@@ -230,10 +224,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private FmTables GetRecordData()
 		{
-			using (FmTables commonObject = new FmTables()) {
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			FmTables commonObject = new FmTables();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref FmTables commonObject, short keyNumber = 0)

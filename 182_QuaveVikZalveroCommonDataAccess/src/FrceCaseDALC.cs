@@ -122,14 +122,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                     case -1:
-                        using (var tmpObject = GetRecordData()) { objList.Add(tmpObject); }
+                        objList.Add(GetRecordData());
                         break;
                     case 0:
                         // Key 0 scans are read in key order, so the first case number that differs
                         // (trimmed, case-insensitive) ends the scan rather than being skipped.
                         if (tEntity.Casenumber.Trim().ToUpper() == commonObject.Casenumber.Trim().ToUpper())
                         {
-                            using (var tmpObject = GetRecordData()) { objList.Add(tmpObject); }
+                            objList.Add(GetRecordData());
                         }
                         else matchesSearchCriteria = false;
                         break;
@@ -144,7 +144,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 matchesSearchCriteria = false;
                             }
-                            else using (var tmpObject = GetRecordData()) { objList.Add(tmpObject); }
+                            else objList.Add(GetRecordData());
                         }
                         else matchesSearchCriteria = false;
                         break;
@@ -219,11 +219,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private FrceCase GetRecordData()
         {
-            using (var tmpObject = new FrceCase())
-            {
-                tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmpObject;
-            }
+            var tmpObject = new FrceCase();
+            tmpObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmpObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref FrceCase commonObject,

@@ -149,10 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var rd = GetRecordData())
-                            {
-                                toReturn.Add(rd);
-                            }
+                            toReturn.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -175,10 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allFieldMatched = false;
                                     break;
                                 }
-                                using (var rd = GetRecordData())
-                                {
-                                    toReturn.Add(rd);
-                                }
+                                toReturn.Add(GetRecordData());
                             }
                             else
                             {
@@ -201,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allFieldMatched = false;
                                     break;
                                 }
-                                using (var rd = GetRecordData())
-                                {
-                                    toReturn.Add(rd);
-                                }
+                                toReturn.Add(GetRecordData());
                             }
                             else
                             {
@@ -221,10 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allFieldMatched = false;
                                     break;
                                 }
-                                using (var rd = GetRecordData())
-                                {
-                                    toReturn.Add(rd);
-                                }
+                                toReturn.Add(GetRecordData());
                             }
                             else
                             {
@@ -243,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     allFieldMatched = false;
                                     break;
                                 }
-                                using (var rd = GetRecordData())
-                                {
-                                    toReturn.Add(rd);
-                                }
+                                toReturn.Add(GetRecordData());
                             }
                             else
                             {
@@ -329,11 +314,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private FrceLink GetRecordData()
         {
-            using (var returnData = new FrceLink())
-            {
-                returnData.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnData;
-            }
+            var returnData = new FrceLink();
+            returnData.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref FrceLink commonObject,

@@ -189,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         //No keys used - no match checking required.
                         case -1:
-                            using (FrceOffc temp_record = GetRecordData())
-                            {
-                                matches.Add(temp_record);
-                            }
+                            matches.Add(GetRecordData());
                             break;
                         //perform key breaking logic
                         case 0:
@@ -210,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // false is what stops the while loop.
                                     break;
                                 }
-                                using (FrceOffc temp_record = GetRecordData())
-                                {
-                                    matches.Add(temp_record);
-                                }
+                                matches.Add(GetRecordData());
                             }
                             else
                             {
@@ -230,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keysMatch = false;
                                     break;
                                 }
-                                using (FrceOffc temp_record = GetRecordData())
-                                {
-                                    matches.Add(temp_record);
-                                }
+                                matches.Add(GetRecordData());
                             }
                             else
                             {
@@ -338,13 +329,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>Gets the buffered data and transfers it to the record object.</summary>
         private FrceOffc GetRecordData()
         {
-            using (FrceOffc temp = new FrceOffc())
-            {
-                // The current record buffer is copied into a new object, leaving the file position
-                // untouched.
-                temp.tRecBuffer = _datFile.Record.ValueRaw;
-                return temp;
-            }
+            FrceOffc temp = new FrceOffc();
+            // The current record buffer is copied into a new object, leaving the file position
+            // untouched.
+            temp.tRecBuffer = _datFile.Record.ValueRaw;
+            return temp;
         }
         
         /// <summary>Performs a Btrieve get operation using the operation type and data object parameters.</summary>

@@ -196,10 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Expando Key
                         case -1:
-                            using (FrceSubj rec = this.GetRecordData())
-                            {
-                                rtList.Add(rec);
-                            }
+                            rtList.Add(this.GetRecordData());
                             break;
 
                         // Primary Key - Casenumber(0) || SuspectID(0)
@@ -227,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                                using (FrceSubj rec = this.GetRecordData())
-                                {
-                                    rtList.Add(rec);
-                                };
+                                rtList.Add(this.GetRecordData());
 
                             break;
 
@@ -253,10 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                            using (FrceSubj rec = this.GetRecordData())
-                            {
-                                rtList.Add(rec);
-                            };
+                            rtList.Add(this.GetRecordData());
                             break;
 
                         // Index Key - ModifiedDate(2) || ModifiedTime(2)
@@ -278,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                             }
 
-                            using (FrceSubj rec = this.GetRecordData())
-                            {
-                                rtList.Add(rec);
-                            };
+                            rtList.Add(this.GetRecordData());
                             break;
 
                         default:
@@ -369,11 +357,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private FrceSubj GetRecordData()
         {
-            using (FrceSubj record = new FrceSubj())
-            {
-                record.tRecBuffer = this._datFile.Record.ValueRaw;
-                return record;
-            }
+            FrceSubj record = new FrceSubj();
+            record.tRecBuffer = this._datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

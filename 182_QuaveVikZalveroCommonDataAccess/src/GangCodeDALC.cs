@@ -131,18 +131,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						switch (keyNumber)
 						{
 							case -1:
-								using (var returnObject = GetRecordData())
-								{
-									results.Add(returnObject); //this is the commonObject to be added
-								}
+								results.Add(GetRecordData()); //this is the commonObject to be added
 								break;
 							case 0: //GangCodeGUID
 								if (recordObject.GangCodeGUID.Trim().ToUpper() == commonObject.GangCodeGUID.Trim().ToUpper())
 								{
-									using (var returnObject = GetRecordData())
-									{
-										results.Add(returnObject); //this is the commonObject to be added
-									}
+									results.Add(GetRecordData()); //this is the commonObject to be added
 
 								}
 								else { include = false; }
@@ -166,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 									else
 									{
-										using (var returnObject = GetRecordData())
-										{
-											results.Add(returnObject); //this is the commonObject to be added
-										}
+										results.Add(GetRecordData()); //this is the commonObject to be added
 									}
 								}
 								else { include = false; }
@@ -185,10 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 									else
 									{
-										using (var returnObject = GetRecordData())
-										{
-											results.Add(returnObject); //this is the commonObject to be added
-										}
+										results.Add(GetRecordData()); //this is the commonObject to be added
 									}
 								}
 								else { include = false; }
@@ -203,10 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 									else
 									{
-										using (var returnObject = GetRecordData())
-										{
-											results.Add(returnObject); //this is the commonObject to be added
-										}
+										results.Add(GetRecordData()); //this is the commonObject to be added
 									}
 								}
 								else { include = false; }
@@ -221,10 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 									else
 									{
-										using (var returnObject = GetRecordData())
-										{
-											results.Add(returnObject); //this is the commonObject to be added
-										}
+										results.Add(GetRecordData()); //this is the commonObject to be added
 									}
 								}
 								else { include = false; }
@@ -337,11 +319,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private GangCode GetRecordData()
 		{
-			using (GangCode _commonObject = new GangCode())
-			{
-				_commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return _commonObject;
-			}
+			GangCode _commonObject = new GangCode();
+			_commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return _commonObject;
 		}
 
 		/// <summary>

@@ -222,14 +222,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Return every record
-                            using (GangCrit cI = GetRecordData())
-                                dcCol.Add(cI);
+                            dcCol.Add(GetRecordData());
                             break;
                         case 0:
                             // Matches ignore case and padding, so "abc  " and "ABC" are equal.
                             if (gtCI.GangAssessmentCriteriaGUID.Trim().ToUpper() == commonObject.GangAssessmentCriteriaGUID.Trim().ToUpper())
-                            {using (GangCrit cI = GetRecordData())
-                                dcCol.Add(cI);
+                            {
+                                dcCol.Add(GetRecordData());
                             }
                             else
                             {
@@ -240,8 +239,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
                         case 1:
                             if (gtCI.GangAssessmentDescription.Trim().ToUpper() == commonObject.GangAssessmentDescription.Trim().ToUpper())
-                            {using (GangCrit cI = GetRecordData())
-                                dcCol.Add(cI);
+                            {
+                                dcCol.Add(GetRecordData());
                             }
                             else
                             {
@@ -262,8 +261,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     addRecord = false;
                                 }
                                 else
-                                {using (GangCrit cI = GetRecordData())
-                                        dcCol.Add(cI);
+                                {
+                                        dcCol.Add(GetRecordData());
                                 }
                             }
                             else
@@ -386,12 +385,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private GangCrit GetRecordData()
         {
-            using (GangCrit cI = new GangCrit())
-            {
-                cI.tRecBuffer = _datFile.Record.ValueRaw;
+            GangCrit cI = new GangCrit();
+            cI.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return cI;
-            }
+            return cI;
 
         }
 

@@ -130,20 +130,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Gang tempGang = GetRecordData())
-                            {
-                                tempList.Add(tempGang);
-                            }
+                            tempList.Add(GetRecordData());
                             break;
                         case 0:
                             // Fields are compared trimmed and case-insensitively, so " ab "
                             // matches "AB".
                             if (tempResults.GangGUID.Trim().ToUpper() == commonObject.GangGUID.Trim().ToUpper())
                             {
-                                using (Gang tempGang = GetRecordData())
-                                {
-                                    tempList.Add(tempGang);
-                                }
+                                tempList.Add(GetRecordData());
                             }
                             else
                             {
@@ -153,10 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tempResults.GangNumber.Trim().ToUpper() == commonObject.GangNumber.Trim().ToUpper())
                             {
-                                using (Gang tempGang = GetRecordData())
-                                {
-                                    tempList.Add(tempGang);
-                                }
+                                tempList.Add(GetRecordData());
                             }
                             else
                             {
@@ -166,10 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (tempResults.GangName.Trim().ToUpper() == commonObject.GangName.Trim().ToUpper())
                             {
-                                using (Gang tempGang = GetRecordData())
-                                {
-                                    tempList.Add(tempGang);
-                                }
+                                tempList.Add(GetRecordData());
                             }
                             else
                             {
@@ -185,10 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // whose name differs.
                                 if (tempResults.GangName.Trim().ToUpper() == commonObject.GangName.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.GangName.Trim()))
                                 {
-                                    using (Gang tempGang = GetRecordData())
-                                    {
-                                        tempList.Add(tempGang);
-                                    }
+                                    tempList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -207,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // key 3.
                                 if (tempResults.NCICSubGroupName.Trim().ToUpper() == commonObject.NCICSubGroupName.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.NCICSubGroupName.Trim()))
                                 {
-                                    using (Gang tempGang = GetRecordData())
-                                    {
-                                        tempList.Add(tempGang);
-                                    }
+                                    tempList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -229,10 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // ModifiedDate.
                                 if (tempResults.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                 {
-                                    using (Gang tempGang = GetRecordData())
-                                    {
-                                        tempList.Add(tempGang);
-                                    }
+                                    tempList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -324,12 +303,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Gang GetRecordData()
         {
-            using (Gang tempGang = new Gang())
-            {
-                tempGang.tRecBuffer = _datFile.Record.ValueRaw;
+            Gang tempGang = new Gang();
+            tempGang.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return tempGang;
-            }
+            return tempGang;
         }
 
         /// <summary>

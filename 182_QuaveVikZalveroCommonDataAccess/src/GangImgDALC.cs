@@ -156,10 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (GangImg instanceToAdd = GetRecordData())
-                            {
-                                instances.Add(instanceToAdd);
-                            }
+                            instances.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -167,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // letter case do not end the scan.
                             if (currentRecord.GangImageGUID.Trim().ToUpper() == commonObject.GangImageGUID.Trim().ToUpper())
                             {
-                                using (GangImg instanceToAdd = GetRecordData())
-                                {
-                                    instances.Add(instanceToAdd);
-                                }
+                                instances.Add(GetRecordData());
                             }
                             else
                             {
@@ -195,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matches = false;
                                     break;
                                 }
-                                using (GangImg instanceToAdd = GetRecordData())
-                                {
-                                    instances.Add(instanceToAdd);
-                                }
+                                instances.Add(GetRecordData());
                             }
                             else
                             {
@@ -216,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matches = false;
                                     break;
                                 }
-                                using (GangImg instanceToAdd = GetRecordData())
-                                {
-                                    instances.Add(instanceToAdd);
-                                }
+                                instances.Add(GetRecordData());
                             }
                             else
                             {
@@ -315,11 +303,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private GangImg GetRecordData()
         {
-            using (GangImg instanceToAdd = new GangImg())
-            {
-                instanceToAdd.tRecBuffer = _datFile.Record.ValueRaw;
-                return instanceToAdd;
-            }
+            GangImg instanceToAdd = new GangImg();
+            instanceToAdd.tRecBuffer = _datFile.Record.ValueRaw;
+            return instanceToAdd;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GangImg commonObject, short keyNumber = 0)

@@ -171,10 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Keep all of the Ganginfo records that we found
-                            using (GangInfo subGangInfo2 = GetRecordData())
-                            {
-                                gangInfos.Add(subGangInfo2);
-                            }
+                            gangInfos.Add(GetRecordData());
 
                             break;
 
@@ -183,10 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (subGangInfo.GangInfoGUID.Trim().ToUpper() == commonObject.GangInfoGUID.Trim().ToUpper())
                             {
                                 // Keep the GangInfo record that we found
-                                using (GangInfo subGangInfo3 = GetRecordData())
-                                {
-                                    gangInfos.Add(subGangInfo3);
-                                }
+                                gangInfos.Add(GetRecordData());
                             }
                             else
                             {
@@ -216,10 +210,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         || string.IsNullOrEmpty(commonObject.GangInfoSequence.Trim()))
                                         {
                                             // Keep the GangInfo record that we found
-                                            using (GangInfo subGangInfo4 = GetRecordData())
-                                            {
-                                                gangInfos.Add(subGangInfo4);
-                                            }
+                                            gangInfos.Add(GetRecordData());
                                         }
                                         else
                                         {
@@ -252,10 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                 {
                                     // Keep the GangInfo record that we found
-                                    using (GangInfo subGangInfo5 = GetRecordData())
-                                    {
-                                        gangInfos.Add(subGangInfo5);
-                                    }
+                                    gangInfos.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -278,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 || string.IsNullOrEmpty(commonObject.GangInfoDescription.Trim()))
                                 {
                                     // Keep the GangInfo record that we found
-                                    using (GangInfo subGangInfo6 = GetRecordData())
-                                    {
-                                        gangInfos.Add(subGangInfo6);
-                                    }
+                                    gangInfos.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -385,11 +370,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private GangInfo GetRecordData()
         {
-            using (GangInfo subGangInfo = new GangInfo())
-            {
-                subGangInfo.tRecBuffer = _datFile.Record.ValueRaw;
-                return subGangInfo;
-            }
+            GangInfo subGangInfo = new GangInfo();
+            subGangInfo.tRecBuffer = _datFile.Record.ValueRaw;
+            return subGangInfo;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GangInfo commonObject, short keyNumber = 0)

@@ -135,31 +135,22 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var dataObject = GetRecordData())
-							{
-								returnValue.Add(dataObject);
-								break;
-							}
+							returnValue.Add(GetRecordData());
+							break;
 						case 0:
 							if ((tmpRecord.GangLocationGUID.Trim().ToUpper() ==
 							     commonObject.GangLocationGUID.Trim().ToUpper()))
 							{
-								using (var dataObject = GetRecordData())
-								{
-									returnValue.Add(dataObject);
-									break;
-								}
+								returnValue.Add(GetRecordData());
+								break;
 							}
 							addToList = false;
 							break;
 						case 1:
 							if ((tmpRecord.GangGUID.Trim().ToUpper() == commonObject.GangGUID.Trim().ToUpper()))
 							{
-								using (var dataObject = GetRecordData())
-								{
-									returnValue.Add(dataObject);
-									break;
-								}
+								returnValue.Add(GetRecordData());
+								break;
 							}
 							addToList = false;
 							break;
@@ -175,33 +166,24 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									addToList = false;
 									break;
 								}
-								using (var dataObject = GetRecordData())
-								{
-									returnValue.Add(dataObject);
-									break;
-								}
+								returnValue.Add(GetRecordData());
+								break;
 							}
 							addToList = false;
 							break;
 						case 3:
 							if ((tmpRecord.SiteNumber.Trim().ToUpper() == commonObject.SiteNumber.Trim().ToUpper()))
 							{
-								using (var dataObject = GetRecordData())
-								{
-									returnValue.Add(dataObject);
-									break;
-								}
+								returnValue.Add(GetRecordData());
+								break;
 							}
 							addToList = false;
 							break;
 						case 4:
 							if ((tmpRecord.Location.Trim().ToUpper() == commonObject.Location.Trim().ToUpper()))
 							{
-								using (var dataObject = GetRecordData())
-								{
-									returnValue.Add(dataObject);
-									break;
-								}
+								returnValue.Add(GetRecordData());
+								break;
 							}
 							addToList = false;
 							break;
@@ -231,11 +213,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									addToList = false;
 									break;
 								}
-								using (var dataObject = GetRecordData())
-								{
-									returnValue.Add(dataObject);
-									break;
-								}
+								returnValue.Add(GetRecordData());
+								break;
 							}
 							addToList = false;
 							break;
@@ -313,11 +292,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private GangLocs GetRecordData()
 		{
-			using (var dataObject = new GangLocs())
-			{
-				dataObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return dataObject;
-			}
+			var dataObject = new GangLocs();
+			dataObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return dataObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GangLocs commonObject, short keyNumber = 0)

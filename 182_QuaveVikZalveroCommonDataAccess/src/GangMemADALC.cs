@@ -148,10 +148,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var newRecordData = GetRecordData())
-							{
-								list.Add(newRecordData);
-							}
+							list.Add(GetRecordData());
 
 							break;
 
@@ -161,10 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							if (currentRecData.GangMemberAssessmentGUID.Trim().ToUpper() == commonObject.GangMemberAssessmentGUID.Trim().ToUpper())
 							{
 
-								using (var newRecordData = GetRecordData())
-								{
-									list.Add(newRecordData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -180,10 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								// A blank criteria GUID matches every record with the same SSN.
 								if (currentRecData.GangAssessmentCriteriaGUID.Trim().ToUpper() == commonObject.GangAssessmentCriteriaGUID.Trim().ToUpper() || String.IsNullOrEmpty(commonObject.GangAssessmentCriteriaGUID.Trim()))
 								{
-									using (var newRecordData = GetRecordData())
-									{
-										list.Add(newRecordData);
-									}
+									list.Add(GetRecordData());
 								}
 								else
 								{
@@ -205,10 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								// ModifiedDate.
 								if (currentRecData.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || String.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
 								{
-									using (var newRecordData = GetRecordData())
-									{
-										list.Add(newRecordData);
-									}
+									list.Add(GetRecordData());
 								}
 								else
 								{
@@ -226,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							if (currentRecData.GangAssessmentCriteriaGUID.Trim().ToUpper() == commonObject.GangAssessmentCriteriaGUID.Trim().ToUpper())
 							{
 
-								using (var newRecordData = GetRecordData())
-								{
-									list.Add(newRecordData);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -320,11 +305,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private GangMemA GetRecordData()
 		{
-			using (var commonClass = new GangMemA())
-			{
-				commonClass.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonClass;
-			}
+			var commonClass = new GangMemA();
+			commonClass.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonClass;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GangMemA commonObject, short keyNumber = 0)

@@ -153,10 +153,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (var tCommonObject = GetRecordData())
-                            {
-                                tResultList.Add(tCommonObject);
-                            }
+                            tResultList.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -165,10 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // abc " matches "ABC".
                             if (tThisRecord.GangMemberGUID.Trim().ToUpper() == commonObject.GangMemberGUID.Trim().ToUpper())
                             {
-                                using (var tCommonObject = GetRecordData())
-                                {
-                                    tResultList.Add(tCommonObject);
-                                }
+                                tResultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -193,10 +187,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     tAddRecordToList = false;
                                     break;
                                 }
-                                using (var tCommonObject = GetRecordData())
-                                {
-                                    tResultList.Add(tCommonObject);
-                                }
+                                tResultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -213,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     tAddRecordToList = false;
                                     break;
                                 }
-                                using (var tCommonObject = GetRecordData())
-                                {
-                                    tResultList.Add(tCommonObject);
-                                }
+                                tResultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -228,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             if (tThisRecord.JoinedGangDate.Trim().ToUpper() == commonObject.JoinedGangDate.Trim().ToUpper())
                             {
-                                using (var tCommonObject = GetRecordData())
-                                {
-                                    tResultList.Add(tCommonObject);
-                                }
+                                tResultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -243,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             if (tThisRecord.LeftGangDate.Trim().ToUpper() == commonObject.LeftGangDate.Trim().ToUpper())
                             {
-                                using (var tCommonObject = GetRecordData())
-                                {
-                                    tResultList.Add(tCommonObject);
-                                }
+                                tResultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -263,10 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     tAddRecordToList = false;
                                     break;
                                 }
-                                using (var tCommonObject = GetRecordData())
-                                {
-                                    tResultList.Add(tCommonObject);
-                                }
+                                tResultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -352,11 +331,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private GangMem GetRecordData()
         {
-            using (var result = new GangMem())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            var result = new GangMem();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         /// <summary>

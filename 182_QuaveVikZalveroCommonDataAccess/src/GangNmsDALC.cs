@@ -133,10 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         switch (keyNumber)
                         {
                             case -1:
-                                using (var newRecord = this.GetRecordData())
-                                {
-                                    returnList.Add(newRecord);
-                                }
+                                returnList.Add(this.GetRecordData());
                                 break;
 
                             case 0:
@@ -146,10 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                                  commonObject.GangMemberGUID.Trim().ToUpper());
                                 if (checkKeyValue)
                                 {
-                                    using (var newRecord = this.GetRecordData())
-                                    {
-                                        returnList.Add(newRecord);
-                                    }
+                                    returnList.Add(this.GetRecordData());
                                 }
                                 break;
 
@@ -158,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                                  commonObject.SSN.Trim().ToUpper());
                                 if (checkKeyValue)
                                 {
-                                    using (var newRecord = this.GetRecordData())
-                                    {
-                                        returnList.Add(newRecord);
-                                    }
+                                    returnList.Add(this.GetRecordData());
                                 }
                                 break;
 
@@ -180,10 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 if (checkKeyValue)
                                 {
-                                    using (var newRecord = this.GetRecordData())
-                                    {
-                                        returnList.Add(newRecord);
-                                    }
+                                    returnList.Add(this.GetRecordData());
                                 }
                                 break;
 
@@ -266,11 +254,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			
 			private GangNms GetRecordData()
             {
-                using (var newRecord = new GangNms())
-                {
-                    newRecord.tRecBuffer = this._datFile.Record.ValueRaw;
-                    return newRecord;
-                }
+                var newRecord = new GangNms();
+                newRecord.tRecBuffer = this._datFile.Record.ValueRaw;
+                return newRecord;
             }
 
 			/// <summary>

@@ -191,7 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (GangRMS2 tmp = GetRecordData()) { list.Add(tmp); }
+                            list.Add(GetRecordData());
                             break;
                         //////////////////////////////////////////////////////////////////////////////////
                         // Key= 0  GangRMS2GUID                                                         //
@@ -200,7 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // The comparison ignores surrounding spaces and letter case, so "ab12
                             // " matches "AB12".
                             if (result.GangRMS2GUID.Trim().ToUpper() == commonObject.GangRMS2GUID.Trim().ToUpper())
-                                using (GangRMS2 tmp = GetRecordData()) { list.Add(tmp); }
+                                list.Add(GetRecordData());
                             else
                                 include = false;
                             break;
@@ -213,7 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // A blank Code in the caller's object matches any Code, so every
                                 // record for the Topic is listed.
                                 if (result.Code.Trim().ToUpper() == commonObject.Code.Trim().ToUpper() || String.IsNullOrEmpty(commonObject.Code.Trim()))
-                                    using (GangRMS2 tmp = GetRecordData()) { list.Add(tmp); }
+                                    list.Add(GetRecordData());
                                 else
                                     include = false;
                             }
@@ -229,7 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // A blank ModifiedTime matches any time, so every record for the
                                 // date is listed.
                                 if (result.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || String.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
-                                    using (GangRMS2 tmp = GetRecordData()) { list.Add(tmp); }
+                                    list.Add(GetRecordData());
                                 else
                                     include = false;
                             }
@@ -330,11 +330,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private GangRMS2 GetRecordData()
         {
             // Builds a new object from the record most recently read.
-            using (GangRMS2 result = new GangRMS2())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            GangRMS2 result = new GangRMS2();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         //============================================================

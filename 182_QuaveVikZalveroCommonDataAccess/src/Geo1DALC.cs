@@ -181,10 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							/* Add each record.  A specific criteria was not set. */
-							using (Geo1 geo1 = GetRecordData())
-							{
-								results.Add(geo1);
-							}
+							results.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -231,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										break;
 									}
 
-									using (Geo1 geo1 = GetRecordData())
-									{
-										results.Add(geo1);
-									}
+									results.Add(GetRecordData());
 								}
 								else
 								{
@@ -257,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 
 									
-									using (Geo1 geo1 = GetRecordData())
-									{
-										results.Add(geo1);
-									}
+									results.Add(GetRecordData());
 								}
 							  else
 								{
@@ -281,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										break;
 									}
 
-									using (Geo1 geo1 = GetRecordData())
-									{
-										results.Add(geo1);
-									}
+									results.Add(GetRecordData());
 								}
 								else
 								{
@@ -298,10 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							   Add a new item to the list only if they match */
 							if (temp.StreetName.Trim().ToUpper() == commonObject.StreetName.Trim().ToUpper())
 							{
-								using (Geo1 geo1 = GetRecordData())
-								{
-									results.Add(geo1);
-								}
+								results.Add(GetRecordData());
 								break;
 							}
 							else
@@ -315,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							   Add a new item to the list only if they match */
 							if (temp.ParsedStreetName.Trim().ToUpper() == commonObject.ParsedStreetName.Trim().ToUpper())
 							{
-								using (Geo1 geo1 = GetRecordData())
-								{
-									results.Add(geo1);
-								}
+								results.Add(GetRecordData());
 								break;
 							}
 							else
@@ -431,11 +413,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Geo1 GetRecordData()
 		{
-			using (Geo1 copy = new Geo1())
-			{
-				copy.tRecBuffer = _datFile.Record.ValueRaw;
-				return copy;
-			}
+			Geo1 copy = new Geo1();
+			copy.tRecBuffer = _datFile.Record.ValueRaw;
+			return copy;
 		}
 
 		/// <summary>

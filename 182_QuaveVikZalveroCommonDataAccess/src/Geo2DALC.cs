@@ -220,9 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             //
                             // A key number of -1 indicates select all records.
                             //
-                            using ( Geo2 recordDataObject = GetRecordData() ) {
-                                commonObjectCollection.Add( recordDataObject );
-                            }
+                            commonObjectCollection.Add( GetRecordData() );
                             break;
 
                         case 0: // Jurisdiction + StreetName + StreetSuf + StreetPreDir + StreetPostDir + iStreetName + iStreetSuf + iStreetPreDir + iStreetPostDir + Crosses + iCrosses
@@ -265,9 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                             !String.IsNullOrEmpty( commonObject.iCrosses.Trim() ) ) {
                                     checkValues = false;
                                 } else {
-                                    using ( Geo2 recordDataObject = GetRecordData() ) {
-                                        commonObjectCollection.Add( recordDataObject );
-                                    }
+                                    commonObjectCollection.Add( GetRecordData() );
                                 }
                             } else {
                                 checkValues = false;
@@ -283,9 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                      !String.IsNullOrEmpty( commonObject.ModifiedTime.Trim() ) ) {
                                     checkValues = false;
                                 } else {
-                                    using ( Geo2 recordDataObject = GetRecordData() ) {
-                                        commonObjectCollection.Add( recordDataObject );
-                                    }
+                                    commonObjectCollection.Add( GetRecordData() );
                                 }
                             } else {
                                 checkValues = false;
@@ -416,10 +410,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// If successful, the Geo2 object containing the current record data; empty/uninitialized copy of the object if search fails.
         /// </returns>
         private Geo2 GetRecordData() {
-            using ( Geo2 commonObject = new Geo2() ) {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Geo2 commonObject = new Geo2();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -175,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             {
                                 // Key -1 adds every record it reads, with no test.
-                                using (GeoAl geoAlRecord = GetRecordData())
-                                {
-                                    returnList.Add(geoAlRecord);
-                                }
+                                returnList.Add(GetRecordData());
                                 break;
                             }
                         #endregion
@@ -226,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (checkRecord.AliasToRealPostDir.Trim().ToUpper() != commonObject.AliasToRealPostDir.Trim().ToUpper() &&
                                         !string.IsNullOrEmpty(commonObject.AliasToRealPostDir.Trim()))
                                     { continueChecking = false; break; }
-                                    using (GeoAl geoAlRecord = GetRecordData())
-                                    {
-                                        returnList.Add(geoAlRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -262,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if (checkRecord.AliasToRealPostDir.Trim().ToUpper() != commonObject.AliasToRealPostDir.Trim().ToUpper() &&
                                         !string.IsNullOrEmpty(commonObject.AliasToRealPostDir.Trim()))
                                     { continueChecking = false; break; }
-                                    using (GeoAl geoAlRecord = GetRecordData())
-                                    {
-                                        returnList.Add(geoAlRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -288,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         !string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                     { continueChecking = false; break; }
 
-                                    using (GeoAl geoAlRecord = GetRecordData())
-                                    {
-                                        returnList.Add(geoAlRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -312,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         !string.IsNullOrEmpty(commonObject.ParsedStreetName.Trim()))
                                     { continueChecking = false; break; }
 
-                                    using (GeoAl geoAlRecord = GetRecordData())
-                                    {
-                                        returnList.Add(geoAlRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -333,10 +318,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (checkRecord.StreetName.Trim().ToUpper() == commonObject.StreetName.Trim().ToUpper())
                                 {
-                                    using (GeoAl geoAlRecord = GetRecordData())
-                                    {
-                                        returnList.Add(geoAlRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -354,10 +336,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (checkRecord.ParsedStreetName.Trim().ToUpper() == commonObject.ParsedStreetName.Trim().ToUpper())
                                 {
-                                    using (GeoAl geoAlRecord = GetRecordData())
-                                    {
-                                        returnList.Add(geoAlRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -473,11 +452,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private GeoAl GetRecordData()
         {
-            using (GeoAl returnValue = new GeoAl())
-            {
-                returnValue.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnValue;
-            }
+            GeoAl returnValue = new GeoAl();
+            returnValue.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnValue;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GeoAl commonObject, short keyNumber = 0)

@@ -192,11 +192,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (GeoDscrp cTemp = GetRecordData())
-							{
-								if (addRecord)
-									currentList.Add(cTemp);
-							}
+							if (addRecord)
+								currentList.Add(GetRecordData());
 							break;
 						case 0:
 							// Comparisons ignore case and surrounding spaces. Jurisdiction must
@@ -229,11 +226,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									addRecord = false;
 									break;
 								}
-								using (GeoDscrp cTemp = GetRecordData())
-								{
-									if (addRecord)
-										currentList.Add(cTemp);
-								}
+								if (addRecord)
+									currentList.Add(GetRecordData());
 							}
 							else
 								addRecord = false;
@@ -248,11 +242,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									addRecord = false;
 									break;
 								}
-								using (GeoDscrp cTemp = GetRecordData())
-								{
-									if (addRecord)
-										currentList.Add(cTemp);
-								}
+								if (addRecord)
+									currentList.Add(GetRecordData());
 							}
 							else
 								addRecord = false;
@@ -349,11 +340,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private GeoDscrp GetRecordData()
 		{
-			using (GeoDscrp internalObject = new GeoDscrp())
-			{
-				internalObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return internalObject;
-			}
+			GeoDscrp internalObject = new GeoDscrp();
+			internalObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return internalObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GeoDscrp commonObject, Int16 keyNumber = 0)

@@ -266,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch(keyNumber)
                     {
                         case -1: //No key
-                            using (GeoHist dummyItem = this.GetRecordData()) 
-                            {
-                                results.Add(dummyItem);
-                            }
+                            results.Add(this.GetRecordData());
                             break;
 
                         // ForYear must equal the probe's value, ignoring case and surrounding
@@ -332,10 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else 
                                 {
-                                    using (GeoHist dummyItem = this.GetRecordData()) 
-                                    {
-                                    results.Add(dummyItem);
-                                    }
+                                    results.Add(this.GetRecordData());
                                 }
                             }
                             else 
@@ -470,12 +464,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private GeoHist GetRecordData()
         {
-            using (GeoHist returnItem = new GeoHist())
-            {
-                returnItem.tRecBuffer = this._datFile.Record.ValueRaw;
+            GeoHist returnItem = new GeoHist();
+            returnItem.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return returnItem;
-            }
+            return returnItem;
         }
 
         /// <summary>

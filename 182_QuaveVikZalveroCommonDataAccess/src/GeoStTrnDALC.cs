@@ -224,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (GeoStTrn recordData = GetRecordData())
-                            {
-                                resultSet.Add(recordData);
-                            }
+                            resultSet.Add(GetRecordData());
                             break;
                         // Key 0 filter: TransType must match. Jur, StreetName, StreetSuf,
                         // StreetPreDir and StreetPostDir must each match unless that field is
@@ -280,10 +277,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                 }
-                                using (GeoStTrn recordData = GetRecordData())
-                                {
-                                    resultSet.Add(recordData);
-                                }
+                                resultSet.Add(GetRecordData());
                                 break;
                             }
                             passedCheck = false;
@@ -301,10 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
                                 }
-                                using (GeoStTrn recordData = GetRecordData())
-                                {
-                                    resultSet.Add(recordData);
-                                }
+                                resultSet.Add(GetRecordData());
                                 break;
                             }
                             passedCheck = false;
@@ -314,10 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (currentRecord.TransStreetName.Trim().ToUpper() == commonObject.TransStreetName.Trim().ToUpper())
                             {
-                                using (GeoStTrn recordData = GetRecordData())
-                                {
-                                    resultSet.Add(recordData);
-                                }
+                                resultSet.Add(GetRecordData());
                                 break;
                             }
                             passedCheck = false;
@@ -447,11 +435,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Takes whatever the file's record buffer holds from the most recent read; nothing new
             // is fetched here.
-            using (GeoStTrn currentRecord = new GeoStTrn())
-            {
-                currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return currentRecord;
-            }
+            GeoStTrn currentRecord = new GeoStTrn();
+            currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return currentRecord;
         }
 
         /// <summary>

@@ -156,8 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (GeoTrans tmp = this.GetRecordData())
-                            { ResultList.Add(tmp); };
+                            ResultList.Add(this.GetRecordData());
                             break;
                         case 0:
                             if (TestRec.MapID.Trim().ToUpper() == commonObject.MapID.Trim().ToUpper())
@@ -195,8 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     AddRecord = false;
                                     break;
                                 }
-                                using (GeoTrans tmp = this.GetRecordData())
-                                { ResultList.Add(tmp); };
+                                ResultList.Add(this.GetRecordData());
                                 break;
                             }
                             AddRecord = false;
@@ -211,8 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     AddRecord = false;
                                     break;
                                 }
-                                using (GeoTrans tmp = this.GetRecordData())
-                                { ResultList.Add(tmp); };
+                                ResultList.Add(this.GetRecordData());
                                 break;
                             }
                             AddRecord = false;
@@ -221,8 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 2 needs an exact AutoId match and has no wildcard field.
                             if (TestRec.AutoId.Trim().ToUpper() == commonObject.AutoId.Trim().ToUpper())
                             {
-                                using (GeoTrans tmp = this.GetRecordData())
-                                { ResultList.Add(tmp); };
+                                ResultList.Add(this.GetRecordData());
                                 break;
                             }
                             AddRecord = false;
@@ -237,8 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     AddRecord = false;
                                     break;
                                 }
-                                using (GeoTrans tmp = this.GetRecordData())
-                                { ResultList.Add(tmp); };
+                                ResultList.Add(this.GetRecordData());
                                 break;
                             }
                             AddRecord = false;
@@ -351,11 +346,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private GeoTrans GetRecordData()
         {
-            using (GeoTrans NewRecord = new GeoTrans())
-            {
-                NewRecord.tRecBuffer = this._datFile.Record.ValueRaw;
-                return NewRecord;
-            }
+            GeoTrans NewRecord = new GeoTrans();
+            NewRecord.tRecBuffer = this._datFile.Record.ValueRaw;
+            return NewRecord;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GeoTrans commonObject, short keyNumber = 0)

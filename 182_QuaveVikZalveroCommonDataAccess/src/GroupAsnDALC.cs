@@ -174,19 +174,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         switch (keyNumber)
                         {
                             case -1:
-                                using (GroupAsn nextAsn = GetRecordData())
-                                {
-                                    list.Add(nextAsn);
-                                }
+                                list.Add(GetRecordData());
                                 break;
                             case 0:
                                 // Matching trims and ignores case, so " ab " matches "AB".
                                 if (tempAsn.AssignmentID.Trim().ToUpper() == commonObject.AssignmentID.Trim().ToUpper())
                                 {
-                                    using (GroupAsn nextAsn = GetRecordData())
-                                    {
-                                        list.Add(nextAsn);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -201,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // all of officer 7's assignments.
                                     if (tempAsn.GroupID.Trim().ToUpper() == commonObject.GroupID.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.GroupID.Trim()))
                                     {
-                                        using (GroupAsn nextAsn = GetRecordData())
-                                        {
-                                            list.Add(nextAsn);
-                                        }
+                                        list.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -223,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // group.
                                     if (tempAsn.OfficerID.Trim().ToUpper() == commonObject.OfficerID.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.OfficerID.Trim()))
                                     {
-                                        using (GroupAsn nextAsn = GetRecordData())
-                                        {
-                                            list.Add(nextAsn);
-                                        }
+                                        list.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -245,10 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // the given ModifiedDate.
                                     if (tempAsn.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                                     {
-                                        using (GroupAsn nextAsn = GetRecordData())
-                                        {
-                                            list.Add(nextAsn);
-                                        }
+                                        list.Add(GetRecordData());
                                     }
                                     else
                                     {
@@ -364,11 +349,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private GroupAsn GetRecordData()
         {
-            using (GroupAsn commonObject = new GroupAsn())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            GroupAsn commonObject = new GroupAsn();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -141,10 +141,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch(keyNumber)
                     {
                         case (short)-1:
-                            using(GunMake returnObject = this.GetRecordData())   
-                            {
-                                returnList.Add(returnObject);
-                            }
+                            returnList.Add(this.GetRecordData());
                             break;
                         
                         case (short)0:
@@ -152,10 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // letter case never stop a match.
                         if(checkObject.GunID.Trim().ToUpper() == commonObject.GunID.Trim().ToUpper())
                         {
-                            using(GunMake returnObject = this.GetRecordData())   
-                            {
-                                returnList.Add(returnObject);
-                            }
+                            returnList.Add(this.GetRecordData());
                         }
                         else
                         {
@@ -166,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)1:
                         if(checkObject.GunCode.Trim().ToUpper() == commonObject.GunCode.Trim().ToUpper())
                         {
-                            using(GunMake returnObject = this.GetRecordData())   
-                            {
-                                returnList.Add(returnObject);
-                            }
+                            returnList.Add(this.GetRecordData());
                         }
                         else
                         {
@@ -180,10 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)2:
                         if(checkObject.GunOrigin.Trim().ToUpper() == commonObject.GunOrigin.Trim().ToUpper())
                         {
-                            using(GunMake returnObject = this.GetRecordData())   
-                            {
-                                returnList.Add(returnObject);
-                            }
+                            returnList.Add(this.GetRecordData());
                         }
                         else
                         {
@@ -194,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)3:
                         if(checkObject.GunName.Trim().ToUpper() == commonObject.GunName.Trim().ToUpper())
                         {
-                            using(GunMake returnObject = this.GetRecordData())   
-                            {
-                                returnList.Add(returnObject);
-                            }
+                            returnList.Add(this.GetRecordData());
                         }
                         else
                         {
@@ -218,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using(GunMake returnObject = this.GetRecordData())   
-                                {
-                                    returnList.Add(returnObject);
-                                }
+                                returnList.Add(this.GetRecordData());
                             }
                         }
                         else
@@ -309,11 +291,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private GunMake GetRecordData()
         {
-            using(GunMake returnObject = new GunMake())
-            {
-                returnObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return returnObject;
-            }
+            GunMake returnObject = new GunMake();
+            returnObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return returnObject;
         }
 
         /// <summary>

@@ -271,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                switch (keyNumber)
                {
                   case -1:    //  Return the entire list sorted by primary key
-                     using (HazIn recordData = GetRecordData())
-                     {
-                        _List.Add(recordData);
-                     }
+                     _List.Add(GetRecordData());
                      break;
                   case 0:     //  KEY_HAZIN_PRIMARY;
                      // Records come back in key 0 order from the GetGreaterOrEqual start, so all
@@ -293,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         }
                         else
                         {
-                           using (HazIn recordData = GetRecordData())
-                           {
-                              _List.Add(recordData);
-                           }
+                           _List.Add(GetRecordData());
                         }
                      }
                      else
@@ -457,13 +451,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       /// <returns></returns>
       private HazIn GetRecordData()
       {
-         using (HazIn retVal = new HazIn())
-         {
-            // The copy comes from the current record buffer, so it must be taken before the next
-            // database call replaces that buffer.
-            retVal.tRecBuffer = _datFile.Record.ValueRaw;
-            return retVal;
-         }
+         HazIn retVal = new HazIn();
+         // The copy comes from the current record buffer, so it must be taken before the next
+         // database call replaces that buffer.
+         retVal.tRecBuffer = _datFile.Record.ValueRaw;
+         return retVal;
       }
 
       private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref HazIn commonObject, Int16 keyNumber = 0)

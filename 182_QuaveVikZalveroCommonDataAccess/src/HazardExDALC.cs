@@ -235,10 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (HazardEx newObject = GetRecordData())
-                            {
-                                returnList.Add(newObject);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0:
                             // Jur must always match, after trimming and ignoring case. Each street
@@ -275,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isValidRecord = false;
                                     break;
                                 }
-                                using (HazardEx newObject = GetRecordData())
-                                {
-                                    returnList.Add(newObject);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -296,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isValidRecord = false;
                                     break;
                                 }
-                                using (HazardEx newObject = GetRecordData())
-                                {
-                                    returnList.Add(newObject);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -428,11 +419,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The new object takes its record from the file's current buffer, so it must be called
             // right after a successful read.
-            using (HazardEx returnData = new HazardEx())
-            {
-                returnData.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnData;
-            }
+            HazardEx returnData = new HazardEx();
+            returnData.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnData;
         }
         /// <summary>
         /// Private method to reduce the amount of duplicate code in the Get public methods.

@@ -207,10 +207,7 @@ public class HazmatMEDALC : _BaseDALC
                     {
                         case -1:
                             //Any record can be returned.
-                            using (HazmatME dalcObject_0 = GetRecordData())
-                            {
-                                records.Add(dalcObject_0);
-                            }
+                            records.Add(GetRecordData());
                             break;
 
                         case (short)Keys.k0_HazmatNumber:
@@ -220,10 +217,7 @@ public class HazmatMEDALC : _BaseDALC
                             // sides, so a filter of "ab" also matches a stored "AB ".
                             if (tempRecordData.HazmatNumber.Trim().ToUpper() == commonObject.HazmatNumber.Trim().ToUpper())
                             {
-                                using (HazmatME dalcObject_0 = GetRecordData())
-                                {
-                                    records.Add(dalcObject_0);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -234,10 +228,7 @@ public class HazmatMEDALC : _BaseDALC
                         case (short)Keys.k1_Description:
                             if (tempRecordData.Description.Trim().ToUpper() == commonObject.Description.Trim().ToUpper())
                             {
-                                using (HazmatME dalcObject_0 = GetRecordData())
-                                {
-                                    records.Add(dalcObject_0);
-                                }
+                                records.Add(GetRecordData());
                             }
                             else
                             {
@@ -257,10 +248,7 @@ public class HazmatMEDALC : _BaseDALC
                                 }
                                 else
                                 {
-                                	using (HazmatME dalcObject_0 = GetRecordData())
-                                	{
-                                    	records.Add(dalcObject_0);
-                                	}
+                                	records.Add(GetRecordData());
                                 }
                             }
                             else
@@ -375,12 +363,10 @@ public class HazmatMEDALC : _BaseDALC
 
         private HazmatME GetRecordData()
         {
-           using (HazmatME tempCommon = new HazmatME())
- 			{
+           HazmatME tempCommon = new HazmatME();
             //Get the Btrieve record.
             tempCommon.tRecBuffer = _datFile.Record.ValueRaw;
             return (tempCommon);
-            }
         }
 
         /// <summary>

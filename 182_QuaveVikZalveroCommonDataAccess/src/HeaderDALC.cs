@@ -175,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Get all records in the table
                         case -1:
-                            using (var recordData = GetRecordData())
-                            {
-                                headersList.Add(recordData);
-                            }
+                            headersList.Add(GetRecordData());
 
                             break;
                         // ID Based
@@ -200,10 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var recordData = GetRecordData())
-                                {
-                                    headersList.Add(recordData);
-                                }
+                                headersList.Add(GetRecordData());
 
                                 break;
                             }
@@ -214,10 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tmpObject.FollowUpDate.Trim().ToUpper() == commonObject.FollowUpDate.Trim().ToUpper())
                             {
-                                using (var recordData = GetRecordData())
-                                {
-                                    headersList.Add(recordData);
-                                }
+                                headersList.Add(GetRecordData());
 
                                 break;
                             }
@@ -323,10 +314,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Header GetRecordData()
         {
-            using (var result = new Header { tRecBuffer = _datFile.Record.ValueRaw })
-            {
-                return result;
-            }
+            var result = new Header { tRecBuffer = _datFile.Record.ValueRaw };
+            return result;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Header commonObject, short keyNumber = 0)

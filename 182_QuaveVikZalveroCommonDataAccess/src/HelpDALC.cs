@@ -258,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         #region "All records"
                         case -1:
-                            using (Help item = GetRecordData())
-                            {
-                                list.Add(item);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         #endregion
 
@@ -287,10 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     // Matched all keys, so add it.
-                                    using (Help item = GetRecordData())
-                                    {
-                                        list.Add(item);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -318,10 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     // Matched all keys, so add it.
-                                    using (Help item = GetRecordData())
-                                    {
-                                        list.Add(item);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -476,13 +467,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>The current Help Common object.</returns>
         private Help GetRecordData()
         {
-            using (Help item = new Help())
-            {
-                // Copies the current record buffer into a new Help for GetList, which reads it
-                // after positioning on each record.
-                item.tRecBuffer = _datFile.Record.ValueRaw;
-                return item;
-            }
+            Help item = new Help();
+            // Copies the current record buffer into a new Help for GetList, which reads it
+            // after positioning on each record.
+            item.tRecBuffer = _datFile.Record.ValueRaw;
+            return item;
         }
         #endregion
         #region ExecuteBtrieveGetOperation()

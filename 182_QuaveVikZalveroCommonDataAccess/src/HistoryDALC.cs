@@ -148,10 +148,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                         // compared field, so none may be null.
                         switch (keyNumber) {
                             case -1: {
-                                    using (var recordData = GetRecordData()) {
-                                        iList.Add(recordData);
-                                        break;
-                                    }
+                                    iList.Add(GetRecordData());
+                                    break;
                                 }
                             case 0: {
                                     // Key 0 example: date "20240101" with time, code type, shift
@@ -174,10 +172,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                             foundMatch = false;
                                             break;
                                         }
-                                        using (var recordData = GetRecordData()) {
-                                            iList.Add(recordData);
-                                            break;
-                                        }
+                                        iList.Add(GetRecordData());
+                                        break;
                                     } else {
                                         foundMatch = false;
                                         break;
@@ -195,10 +191,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                             foundMatch = false;
                                             break;
                                         }
-                                        using (var recordData = GetRecordData()) {
-                                            iList.Add(recordData);
-                                            break;
-                                        }
+                                        iList.Add(GetRecordData());
+                                        break;
                                     } else {
                                         foundMatch = false;
                                         break;
@@ -214,10 +208,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                             foundMatch = false;
                                             break;
                                         }
-                                        using (var recordData = GetRecordData()) {
-                                            iList.Add(recordData);
-                                            break;
-                                        }
+                                        iList.Add(GetRecordData());
+                                        break;
                                     } else {
                                         foundMatch = false;
                                         break;
@@ -233,10 +225,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                             foundMatch = false;
                                             break;
                                         }
-                                        using (var recordData = GetRecordData()) {
-                                            iList.Add(recordData);
-                                            break;
-                                        }
+                                        iList.Add(GetRecordData());
+                                        break;
                                     } else {
                                         foundMatch = false;
                                         break;
@@ -258,10 +248,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                             foundMatch = false;
                                             break;
                                         }
-                                        using (var recordData = GetRecordData()) {
-                                            iList.Add(recordData);
-                                            break;
-                                        }
+                                        iList.Add(GetRecordData());
+                                        break;
                                     } else {
                                         foundMatch = false;
                                         break;
@@ -273,10 +261,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                             foundMatch = false;
                                             break;
                                         }
-                                        using (var recordData = GetRecordData()) {
-                                            iList.Add(recordData);
-                                            break;
-                                        }
+                                        iList.Add(GetRecordData());
+                                        break;
                                     } else {
                                         foundMatch = false;
                                         break;
@@ -289,10 +275,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                             foundMatch = false;
                                             break;
                                         }
-                                        using (var recordData = GetRecordData()) {
-                                            iList.Add(recordData);
-                                            break;
-                                        }
+                                        iList.Add(GetRecordData());
+                                        break;
                                     } else {
                                         foundMatch = false;
                                         break;
@@ -362,10 +346,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// Wraps the current record buffer in a new History.
         /// </summary>
         private History GetRecordData() {
-            using (var record = new History()) {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            var record = new History();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
         /// <summary>
         /// Shared body of all get and step calls. The buffer is loaded from commonObject first

@@ -150,12 +150,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tmp1 = GetRecordData()) { commonObjectRecords.Add(tmp1); }
+                            commonObjectRecords.Add(GetRecordData());
                             break;
                         case 0: //Hold Number
                             if (filterCommonObject.HoldNum.Trim().ToUpper() == commonObject.HoldNum.Trim().ToUpper())
                             {
-                                using (var tmp2 = GetRecordData()) { commonObjectRecords.Add(tmp2); }
+                                commonObjectRecords.Add(GetRecordData());
                             }
                             else
                             {
@@ -165,7 +165,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: //SSN
                             if (filterCommonObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (var tmp3 = GetRecordData()) { commonObjectRecords.Add(tmp3); }
+                                commonObjectRecords.Add(GetRecordData());
                             }
                             else
                             {
@@ -251,11 +251,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Private Methods
         private Holds GetRecordData()
         {
-            using (var tmp2 = new Holds()) 
-            { 
-                tmp2.tRecBuffer = this._datFile.Record.ValueRaw; 
-                return tmp2;
-            }
+            var tmp2 = new Holds();
+            tmp2.tRecBuffer = this._datFile.Record.ValueRaw; 
+            return tmp2;
         }
 
         /// <summary>

@@ -224,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         switch (keyNumber)
                         {
                             case -1:
-                                using (var addHydrant = GetRecordData())
-                                {
-                                    hydrants.Add(addHydrant);
-                                }
+                                hydrants.Add(GetRecordData());
 
                                 break;
                             case 0:
@@ -236,10 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // key below.
                                 if (currentHydrant.HydrantNum.Trim().ToUpper() == commonObject.HydrantNum.Trim().ToUpper())
                                 {
-                                    using (var addHydrant = GetRecordData())
-                                    {
-                                        hydrants.Add(addHydrant);
-                                    }
+                                    hydrants.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -250,10 +244,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case 1:
                                 if (currentHydrant.LastInspectedDate.Trim().ToUpper() == commonObject.LastInspectedDate.Trim().ToUpper())
                                 {
-                                    using (var addHydrant = GetRecordData())
-                                    {
-                                        hydrants.Add(addHydrant);
-                                    }
+                                    hydrants.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -264,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case 2:
                                 if (currentHydrant.DateToInspect.Trim().ToUpper() == commonObject.DateToInspect.Trim().ToUpper())
                                 {
-                                    using (var addHydrant = GetRecordData())
-                                    {
-                                        hydrants.Add(addHydrant);
-                                    }
+                                    hydrants.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -291,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (var addHydrant = GetRecordData())
-                                        {
-                                            hydrants.Add(addHydrant);
-                                        }
+                                        hydrants.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -306,10 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             case 4:
                                 if (currentHydrant.District.Trim().ToUpper() == commonObject.District.Trim().ToUpper())
                                 {
-                                    using (var addHydrant = GetRecordData())
-                                    {
-                                        hydrants.Add(addHydrant);
-                                    }
+                                    hydrants.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -330,10 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (var addHydrant = GetRecordData())
-                                        {
-                                            hydrants.Add(addHydrant);
-                                        }
+                                        hydrants.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -459,10 +438,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             /// <returns></returns>
             private Hydrant GetRecordData()
             {
-                using (var commonObject = new Hydrant { tRecBuffer = _datFile.Record.ValueRaw })
-                {
-                    return commonObject;
-                }
+                var commonObject = new Hydrant { tRecBuffer = _datFile.Record.ValueRaw };
+                return commonObject;
             }
 
             /// <summary>

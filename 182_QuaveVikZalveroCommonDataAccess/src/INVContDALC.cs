@@ -257,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: //Key[-1] (All Names)
                         {
-                            using (INVCont foundData = GetRecordData())
-                            {
-                                results.Add(foundData);
-                            }
+                            results.Add(GetRecordData());
 
                             break;
                         }
@@ -308,10 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (INVCont foundData = GetRecordData())
-                                {
-                                    results.Add(foundData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -346,10 +340,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (INVCont foundData = GetRecordData())
-                                {
-                                    results.Add(foundData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -483,12 +474,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The object is filled from the current record buffer, so it reflects the last
             // successful read on the file.
-            using (INVCont commonObject = new INVCont())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            INVCont commonObject = new INVCont();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return (commonObject);
-            }
+            return (commonObject);
         }
 
         /// <summary>

@@ -239,10 +239,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (IbrDtExp objData = GetRecordData())							
-							{
-								objectList.Add(objData);
-							}
+							objectList.Add(GetRecordData());
 							break;
 							
 						case 0:
@@ -250,8 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// count as equal.
 							if (rec.ExportID.Trim().ToUpper() == commonObject.ExportID.Trim().ToUpper())
 							{
-							using (IbrDtExp objData = GetRecordData())							
-								objectList.Add(objData);
+							objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -294,8 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 								
-							using (IbrDtExp objData = GetRecordData())							
-								objectList.Add(objData);
+							objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -306,8 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2:
 							if (rec.TransactionID.Trim().ToUpper() == commonObject.TransactionID.Trim().ToUpper())
 							{
-							using (IbrDtExp objData = GetRecordData())							
-								objectList.Add(objData);
+							objectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -463,11 +457,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		private IbrDtExp GetRecordData()
 		{
 			// Container to hold data when including in a List object..
-			using (IbrDtExp objData = new IbrDtExp())
-			{
-				objData.tRecBuffer = _datFile.Record.ValueRaw;
-				return objData;
-			}
+			IbrDtExp objData = new IbrDtExp();
+			objData.tRecBuffer = _datFile.Record.ValueRaw;
+			return objData;
 		}
 		
 		/// <summary>

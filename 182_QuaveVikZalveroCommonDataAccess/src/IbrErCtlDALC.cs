@@ -210,20 +210,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (IbrErCtl temp = GetRecordData())
-                            {
-                                commonObjects.Add(temp);
-                            }
+                            commonObjects.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparisons are trimmed and upper-cased, so " ab" and "AB" count as
                             // equal.
                             if (record.ErrorID.Trim().ToUpper() == commonObject.ErrorID.Trim().ToUpper())
                             {
-                                using (IbrErCtl temp = GetRecordData())
-                                {
-                                    commonObjects.Add(temp);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -243,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     {
                                         if (record.ErrorTime.Trim().ToUpper() == commonObject.ErrorTime.Trim().ToUpper() || String.IsNullOrEmpty(commonObject.ErrorTime.Trim()))
                                         {
-                                            using (IbrErCtl temp = GetRecordData())
-                                            {
-                                                commonObjects.Add(temp);
-                                            }
+                                            commonObjects.Add(GetRecordData());
                                         }
                                         else { isMatch = false; }
                                     }
@@ -262,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (record.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
                             {
-                                using (IbrErCtl temp = GetRecordData())
-                                {
-                                    commonObjects.Add(temp);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -275,10 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (record.TransactionID.Trim().ToUpper() == commonObject.TransactionID.Trim().ToUpper())
                             {
-                                using (IbrErCtl temp = GetRecordData())
-                                {
-                                    commonObjects.Add(temp);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -317,11 +302,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private IbrErCtl GetRecordData()
         {
-            using (IbrErCtl commonObject = new IbrErCtl())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            IbrErCtl commonObject = new IbrErCtl();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrErCtl commonObject, short keyNumber = 0)

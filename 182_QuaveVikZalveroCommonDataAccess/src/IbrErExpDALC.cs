@@ -132,24 +132,17 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							{
-								using (IbrErExp recordData = GetRecordData())
-								{
-									list.Add(recordData);
-								}
+								list.Add(GetRecordData());
 								break;
 							}
 						case 0:
 							{
-								// Comparisons ignore case and surrounding blanks. The break inside
-								// the using block leaves the switch with isMatch still true, so
-								// the scan goes on.
+								// Comparisons ignore case and surrounding blanks. The break leaves
+								// the switch with isMatch still true, so the scan goes on.
 								if (compareRecord.ExportID.Trim().ToUpper() == commonObject.ExportID.Trim().ToUpper())
 								{
-									using (IbrErExp recordData = GetRecordData())
-									{
-										list.Add(recordData);
-										break;
-									}
+									list.Add(GetRecordData());
+									break;
 								}
 								isMatch = false;
 								break;
@@ -180,11 +173,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										isMatch = false;
 										break;
 									}
-									using (IbrErExp recordData = GetRecordData())
-									{
-										list.Add(recordData);
-										break;
-									}
+									list.Add(GetRecordData());
+									break;
 								}
 								isMatch = false;
 								break;
@@ -193,11 +183,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if (compareRecord.ErrorID.Trim().ToUpper() == commonObject.ErrorID.Trim().ToUpper())
 								{
-									using (IbrErExp recordData = GetRecordData())
-									{
-										list.Add(recordData);
-										break;
-									}
+									list.Add(GetRecordData());
+									break;
 								}
 								isMatch = false;
 								break;
@@ -288,11 +275,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region Helper Methods for the BtrGet and BtrStep Methods
 		private IbrErExp GetRecordData()
 		{
-			using (IbrErExp commonObject = new IbrErExp())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			IbrErExp commonObject = new IbrErExp();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrErExp commonObject, short keyNumber = 0)

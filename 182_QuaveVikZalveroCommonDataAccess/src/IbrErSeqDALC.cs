@@ -219,10 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (IbrErSeq rObj = GetRecordData())
-                            {
-                                objs.Add(rObj);
-                            }
+                            objs.Add(GetRecordData());
                             break;
                         case 0:
                             // The key 0 scan ends at the first record whose ErrorID differs, so
@@ -259,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (IbrErSeq rObj = GetRecordData())
-                                    {
-                                        objs.Add(rObj);
-                                    }
+                                    objs.Add(GetRecordData());
                                     break;
                                 }
                             }
@@ -388,11 +382,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>IbrErSeq.</returns>
         private IbrErSeq GetRecordData()
         {
-            using (IbrErSeq rObj = new IbrErSeq())
-            {
-                rObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return rObj;
-            }
+            IbrErSeq rObj = new IbrErSeq();
+            rObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return rObj;
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
                     switch (keyNumber) {
                         case Database.BaseDATFile.GET_ALL_RECORDS:        //Get All Records
-                            using (IbrErrTb newObject = GetRecordData()) { objectList.Add(newObject); }
+                            objectList.Add(GetRecordData());
                             break;
                         case CONST_DAT_KEY_0:   //Match ErrorCode
                             // The match trims and upper-cases both sides, so " e1" and "E1" count
@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             // later record is checked.
                             doAdd = curObject.ErrorCode.Trim().ToUpper() == commonObject.ErrorCode.Trim().ToUpper();
                             if(doAdd) {
-                                using (IbrErrTb newObject = GetRecordData()) { objectList.Add(newObject); }
+                                objectList.Add(GetRecordData());
                             } else {
                                 // This break only leaves the switch. One more GetNext still runs
                                 // before the while condition ends the loop, so _btrStatus reflects
@@ -151,7 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
         public BtrStatus StepPrevious(ref IbrErrTb commonObject) { return ExecuteBtrieveGetOperation(operation: BtrOpCode.StepPrevious, commonObject: ref commonObject); }
 
-        private IbrErrTb GetRecordData() { using (IbrErrTb commonObject = new IbrErrTb()) { commonObject.tRecBuffer = _datFile.Record.ValueRaw; return commonObject; } }
+        private IbrErrTb GetRecordData() { IbrErrTb commonObject = new IbrErrTb(); commonObject.tRecBuffer = _datFile.Record.ValueRaw; return commonObject; }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrErrTb commonObject, short keyNumber = (short)DatabaseKeyNumbers.Key0) {
             // The object's buffer is loaded first, because the key-based reads take their search

@@ -142,11 +142,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (IbrLvl0 o = GetRecordData())
-                            {
-                                // Null-key get of all records.
-                                list.Add(o);
-                            }
+                            // Null-key get of all records.
+                            list.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -174,11 +171,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (IbrLvl0 o = GetRecordData())
-                                    {
-                                        // Keep what we found and keep going.
-                                        list.Add(o);
-                                    }
+                                    // Keep what we found and keep going.
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -264,10 +258,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private IbrLvl0 GetRecordData()
         {
-            using (var o = new IbrLvl0 { tRecBuffer = _datFile.Record.ValueRaw })
-            {
-                return o;
-            }
+            var o = new IbrLvl0 { tRecBuffer = _datFile.Record.ValueRaw };
+            return o;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrLvl0 commonObject, Int16 keyNumber = 0)

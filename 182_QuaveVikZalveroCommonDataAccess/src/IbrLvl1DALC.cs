@@ -135,10 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (short)-1:
-                            using (IbrLvl1 newItem = GetRecordData())
-                            {
-                                retValue.Add(newItem);
-                            }
+                            retValue.Add(GetRecordData());
                             break;
 
                         case (short)IbrLvl1Keys.ORI_Inc:
@@ -158,10 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (IbrLvl1 newItem = GetRecordData())
-                                {
-                                    retValue.Add(newItem);
-                                }
+                                retValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -175,10 +169,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // listed.
                             if (tempRecord.IncidentDateHour.Trim().ToUpper() == commonObject.IncidentDateHour.Trim().ToUpper())
                             {
-                                using (IbrLvl1 newItem = GetRecordData())
-                                {
-                                    retValue.Add(newItem);
-                                }
+                                retValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -198,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (IbrLvl1 newItem = GetRecordData())
-                                {
-                                    retValue.Add(newItem);
-                                }
+                                retValue.Add(GetRecordData());
 
                             }
                             else
@@ -308,11 +296,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         // ------------------------------------------------------------------
         private IbrLvl1 GetRecordData()
         {
-            using (IbrLvl1 retValue = new IbrLvl1())
-            {
-                retValue.tRecBuffer = _datFile.Record.ValueRaw;
-                return retValue;
-            }
+            IbrLvl1 retValue = new IbrLvl1();
+            retValue.tRecBuffer = _datFile.Record.ValueRaw;
+            return retValue;
         }
 
 

@@ -190,10 +190,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						// No keys
 						case -1:
-							using (IbrLvl2 recData = GetRecordData())
-							{
-								list.Add(recData);
-							}
+							list.Add(GetRecordData());
 							break;
 
 						// Records come back in key 0 order from the GetGreaterOrEqual start, so
@@ -224,10 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									)
 									{		
 										// ... then get the record data and add it to the list of data that needs to be returned.
-										using (IbrLvl2 recData = GetRecordData())
-										{
-											list.Add(recData);
-										}
+										list.Add(GetRecordData());
 									}
 									else
 									{
@@ -359,11 +353,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private IbrLvl2 GetRecordData()
 		{
-			using (IbrLvl2 recData = new IbrLvl2())
-			{
-				recData.tRecBuffer = _datFile.Record.ValueRaw;
-				return recData;
-			}			
+			IbrLvl2 recData = new IbrLvl2();
+			recData.tRecBuffer = _datFile.Record.ValueRaw;
+			return recData;
 		}
 
 		/// <summary>

@@ -129,10 +129,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			  switch (keyNumber)
 			  {
                 case -1:
-                  using (IbrLvl3 retrievedCommonObject = GetRecordData())
-				  {
-					list.Add(retrievedCommonObject);
-                  }
+				  list.Add(GetRecordData());
 				  break;
 				case 0:
                   // Matching trims and ignores case. Key 0 is read in order, so the first record
@@ -155,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                       compareRecord = false;
                       break;
                     }
-                    using (IbrLvl3 retrievedCommonObject = GetRecordData())
-                    {
-                      list.Add(retrievedCommonObject);
-                    }
+                    list.Add(GetRecordData());
                   }
                   else
                   {
@@ -243,11 +237,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Retrive Support Methods
 		private IbrLvl3 GetRecordData()
 		{
-		  using(IbrLvl3 commonObject = new IbrLvl3())
-		  {
-			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-			return commonObject;
-		  }
+		  IbrLvl3 commonObject = new IbrLvl3();
+		  commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+		  return commonObject;
 		}
            
 		// Wrapper method for Btrieve get and step operations

@@ -135,11 +135,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch(keyNumber)
 					{
 						case -1:
-							using (IbrLvl4 commonObjectData = GetRecordData())
-							{
-								recordset.Add(commonObjectData);
-								break;
-							}
+							recordset.Add(GetRecordData());
+							break;
 							
 						case 0:
 							// Matching ignores case and surrounding spaces. An empty
@@ -164,11 +161,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								addMatch = false;
 								break;
 							}
-							using (IbrLvl4 commonObjectData = GetRecordData())
-							{
-								recordset.Add(commonObjectData);
-								break;
-							}
+							recordset.Add(GetRecordData());
+							break;
 						default:
 							throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber + "]");
 					}
@@ -242,11 +236,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private IbrLvl4 GetRecordData()
 		{
-			using (IbrLvl4 commonObject = new IbrLvl4())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			IbrLvl4 commonObject = new IbrLvl4();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrLvl4 commonObject, short keyNumber = 0)

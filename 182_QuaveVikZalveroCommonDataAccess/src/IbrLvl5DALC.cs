@@ -314,10 +314,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 // The file buffer still holds the record just compared, so the
                                 // copy added here is that record.
-                                using (var recordData = GetRecordData())
-                                {
-                                    returnValues.Add(recordData);
-                                }
+                                returnValues.Add(GetRecordData());
                             }
                             else
                             {
@@ -326,10 +323,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             break;
                         case -1:
-                            using (var recordData = GetRecordData())
-                            {
-                                returnValues.Add(recordData);
-                            }
+                            returnValues.Add(GetRecordData());
 
                             break;
                         default:
@@ -471,11 +465,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The record comes from the file's current buffer, so this must run right after a
             // successful read and before the next operation replaces that buffer.
-            using (var commonObject = new IbrLvl5())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new IbrLvl5();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -122,10 +122,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // Key -1 walks the whole file in key 0 order. commonObject is not used and
                         // may be null.
                         case -1:
-                            using (var recordData = this.GetRecordData())
-                            {
-                                retVal.Add(recordData);
-                            }
+                            retVal.Add(this.GetRecordData());
                             break;
                         case 0: //ORINumber-IncidentNumber-SequenceNumber
                             // Comparisons ignore surrounding spaces and letter case. A different
@@ -145,10 +142,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var recordData = this.GetRecordData())
-                                    {
-                                        retVal.Add(recordData);
-                                    }
+                                    retVal.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -161,10 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // records whose date is blank after trimming.
                             if (tempCommonObject.ArrestDate.Trim().ToUpper() == commonObject.ArrestDate.Trim().ToUpper())
                             {
-                                using (var recordData = this.GetRecordData())
-                                {
-                                    retVal.Add(recordData);
-                                }
+                                retVal.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -181,10 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var recordData = this.GetRecordData())
-                                    {
-                                        retVal.Add(recordData);
-                                    }
+                                    retVal.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -269,11 +257,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private IbrLvl6 GetRecordData()
         {
-            using (var retVal = new IbrLvl6())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            var retVal = new IbrLvl6();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrLvl6 commonObject, short keyNumber = 0)

@@ -198,10 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case (short)-1:
-							using (IbrLvl7 fullList = this.GetRecordData())
-							{
-								result.Add(fullList);
-							}
+							result.Add(this.GetRecordData());
 						break;
 					
 						// A blank ArrestNumber or SequenceNumber in commonObject matches any
@@ -226,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 								
-								using (IbrLvl7 returnValue = this.GetRecordData())
-								{
-									result.Add(returnValue);
-								}
+								result.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -242,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case (short)1:
 							if (returnedRecord.ArrestDate.Trim().ToUpper()==commonObject.ArrestDate.Trim().ToUpper())
 							{
-								using (IbrLvl7 returnValue = this.GetRecordData())
-								{
-									result.Add(returnValue);
-								}
+								result.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -264,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									validRecord = false;
 									break;
 								}
-								using (IbrLvl7 returnValue = this.GetRecordData())
-								{
-									result.Add(returnValue);
-								}
+								result.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -401,11 +389,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// The object receives a copy of the current record buffer, the one the last successful
 			// read left in the file.
-			using (IbrLvl7 result = new IbrLvl7())
-			{
-				result.tRecBuffer = this._datFile.Record.ValueRaw;
-				return result;
-			}
+			IbrLvl7 result = new IbrLvl7();
+			result.tRecBuffer = this._datFile.Record.ValueRaw;
+			return result;
 		}
 		
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrLvl7 commonObject, short keyNumber = 0)

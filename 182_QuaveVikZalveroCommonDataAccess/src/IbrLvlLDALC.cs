@@ -148,10 +148,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     if (keyNumber == -1)
                     {
-                        using (var tDataObject = GetRecordData())
-                        {
-                            tResult.Add(tDataObject);
-                        }
+                        tResult.Add(GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -167,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (var tDataObject = GetRecordData())
-                                {
-                                    tResult.Add(tDataObject);
-                                }
+                                tResult.Add(GetRecordData());
                             }
                         }
                         else
@@ -261,11 +255,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private IbrLvlL GetRecordData()
         {
-            using (var tTempObject = new IbrLvlL())
-            {
-                tTempObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tTempObject;
-            }
+            var tTempObject = new IbrLvlL();
+            tTempObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tTempObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrLvlL commonObject, short keyNumber = 0)

@@ -309,10 +309,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
                     if (keyNumber == -1)
                     {
-                        using (IbrRIDB result = GetRecordData())
-                        {
-                            list.Add(result);                         
-                        }
+                        list.Add(GetRecordData());                         
                         
                     }
                     else if (keyNumber == 0)
@@ -329,10 +326,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             // whose case is not "7".
                             if (dataObject.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.CaseNumber.Trim()))
                             {
-                                using (IbrRIDB result = GetRecordData())
-                                {
-                                    list.Add(result);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -524,10 +518,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <returns>IbrRIDB object</returns>
         private IbrRIDB GetRecordData() {
-            using (IbrRIDB dataObj = new IbrRIDB()) {
-                dataObj.tRecBuffer = _datFile.Record.ValueRaw;
-                return dataObj;
-            }
+            IbrRIDB dataObj = new IbrRIDB();
+            dataObj.tRecBuffer = _datFile.Record.ValueRaw;
+            return dataObj;
         }
 
         /// <summary>

@@ -202,20 +202,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case _Constants.BTR_KEY_NUMBER_ALL:  //All
-                            using (IbrRwCtl recordData = this.GetRecordData())
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(this.GetRecordData());
                             break;
                         case _Constants.BTR_KEY_NUMBER_0:
                             // Comparisons trim and upper-case both sides, so a stored " ab "
                             // matches criteria "AB".
                             if (tmpCObject.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper()) //Submission ID
                             {
-                                using (IbrRwCtl recordData = this.GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -244,10 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (IbrRwCtl recordData = this.GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -257,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case _Constants.BTR_KEY_NUMBER_2:
                             if (tmpCObject.VendorID.Trim().ToUpper() == commonObject.VendorID.Trim().ToUpper()) //VendorID
                             {
-                                using (IbrRwCtl recordData = this.GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -279,10 +267,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (IbrRwCtl recordData = this.GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -402,11 +387,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private IbrRwCtl GetRecordData()
         {
-            using (IbrRwCtl recordData = new IbrRwCtl())
-            {
-                recordData.tRecBuffer = this._datFile.Record.ValueRaw;
-                return recordData;
-            }
+            IbrRwCtl recordData = new IbrRwCtl();
+            recordData.tRecBuffer = this._datFile.Record.ValueRaw;
+            return recordData;
         }
 
 

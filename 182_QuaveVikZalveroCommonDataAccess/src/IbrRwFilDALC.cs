@@ -223,10 +223,7 @@ public class IbrRwFilDALC : _BaseDALC
                 switch (keyNumber)
                 {
                     case -1:
-                        using (IbrRwFil recordObject = this.GetRecordData())
-                        {
-                            ibrRwFilList.Add(recordObject);
-                        }
+                        ibrRwFilList.Add(this.GetRecordData());
                         break;
                     case 0:
                         // Both sides are trimmed and upper-cased, so "a1 " matches "A1". Records
@@ -244,10 +241,7 @@ public class IbrRwFilDALC : _BaseDALC
                             }
                             else
                             {
-                                using (IbrRwFil recordObject = this.GetRecordData())
-                                {
-                                    ibrRwFilList.Add(recordObject);
-                                }
+                                ibrRwFilList.Add(this.GetRecordData());
                             }
                         }
                         else
@@ -373,11 +367,9 @@ public class IbrRwFilDALC : _BaseDALC
 
     private IbrRwFil GetRecordData()
     {
-        using (IbrRwFil commonObject = new IbrRwFil())
-        {
-            commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-            return commonObject;
-        }
+        IbrRwFil commonObject = new IbrRwFil();
+        commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+        return commonObject;
     }
 
     private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrRwFil commonObject, short keyNumber = 0)

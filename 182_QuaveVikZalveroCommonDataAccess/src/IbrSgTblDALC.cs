@@ -272,9 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     lBreak = false;
                                     break;
                                 }
-                                using (IbrSgTbl lRecord = GetRecordData()) {
-                                    lList.Add(lRecord);
-                                }
+                                lList.Add(GetRecordData());
                             }
                             else
                             {
@@ -283,9 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             }
                             break;
                         case KEY_ALL:
-                            using (IbrSgTbl lRecord = GetRecordData()) {
-                                lList.Add(lRecord);
-                            }
+                            lList.Add(GetRecordData());
                             break;
                         default:
                             // Reached only after the first read succeeded. With a key other than
@@ -409,10 +405,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <returns>Returns a Record Data DALC Common Object consisting of the transformed record buffer data.</returns>
         private IbrSgTbl GetRecordData() {
-            using (IbrSgTbl lCommon = new IbrSgTbl()) {
-                lCommon.tRecBuffer = _datFile.Record.ValueRaw;
-                return lCommon;
-            }
+            IbrSgTbl lCommon = new IbrSgTbl();
+            lCommon.tRecBuffer = _datFile.Record.ValueRaw;
+            return lCommon;
         }
 
 

@@ -210,10 +210,7 @@ public List<IbrTsCtl> GetList(IbrTsCtl commonObject, short keyNumber)
             switch (keyNumber)
             {
                 case -1:
-                    using (var newObject = GetRecordData())
-                    {
-                        list.Add(newObject);
-                    }
+                    list.Add(GetRecordData());
                     break;
                 // Key 0 matches on TransactionID alone. Because the scan follows key order, the
                 // first different TransactionID means no later record can match, so the scan stops
@@ -223,10 +220,7 @@ public List<IbrTsCtl> GetList(IbrTsCtl commonObject, short keyNumber)
                         // matches "AB1".
                         if (tempObject.TransactionID.Trim().ToUpper() == commonObject.TransactionID.Trim().ToUpper())
                         {
-                            using (var newObject = GetRecordData())
-                            {
-                                list.Add(newObject);
-                            }
+                            list.Add(GetRecordData());
                         }
                         else
                         {
@@ -260,10 +254,7 @@ public List<IbrTsCtl> GetList(IbrTsCtl commonObject, short keyNumber)
                                 recordIsAdded = false;
                                 break;
                             }
-                            using (var newObject = GetRecordData())
-                            {
-                                list.Add(newObject);
-                            }
+                            list.Add(GetRecordData());
                         }
                         else
                         {
@@ -275,10 +266,7 @@ public List<IbrTsCtl> GetList(IbrTsCtl commonObject, short keyNumber)
                         // the first record that differs.
                         if (tempObject.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
                         {
-                            using (var newObject = GetRecordData())
-                            {
-                                list.Add(newObject);
-                            }
+                            list.Add(GetRecordData());
                         }
                         else
                         {
@@ -296,10 +284,7 @@ public List<IbrTsCtl> GetList(IbrTsCtl commonObject, short keyNumber)
                                 recordIsAdded = false;
                                 break;
                             }
-                            using (var newObject = GetRecordData())
-                            {
-                                list.Add(newObject);
-                            }
+                            list.Add(GetRecordData());
                         }
                         else
                         {
@@ -401,11 +386,9 @@ public BtrStatus StepPrevious(ref IbrTsCtl commonObject)
 }
 private IbrTsCtl GetRecordData()
 {
-    using (var newObject = new IbrTsCtl())
-    {
-        newObject.tRecBuffer = _datFile.Record.ValueRaw;
-        return newObject;
-    }
+    var newObject = new IbrTsCtl();
+    newObject.tRecBuffer = _datFile.Record.ValueRaw;
+    return newObject;
 }
 private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrTsCtl commonObject, short keyNumber = 0)
 {

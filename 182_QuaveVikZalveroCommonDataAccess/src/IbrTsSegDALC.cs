@@ -308,11 +308,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1: // No index specified, no filter.
                             {
                                 // Add all records.
-                                using (IbrTsSeg recordData = GetRecordData())
-                                {
-                                    list.Add(recordData);
-                                    // A record has been added, fall through to the bottom where get next is called.
-                                }
+                                list.Add(GetRecordData());
+                                // A record has been added, fall through to the bottom where get next is called.
                                 break;
                             }
                         // The key 0 walk starts at the first record at or after the key values
@@ -341,10 +338,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         validRecord = false;
                                         break;
                                     }
-                                    using (IbrTsSeg recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }													
+                                    list.Add(GetRecordData());
 
                                 }
                                 else
@@ -493,11 +487,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private IbrTsSeg GetRecordData()
         {
-            using (IbrTsSeg record = new IbrTsSeg())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            IbrTsSeg record = new IbrTsSeg();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

@@ -225,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Key -1 applies no filter and keeps every record it reaches.
                         case -1:
-                            using (ImageExt rec = GetRecordData())
-                            {
-                                @return.Add(rec);
-                            }
+                            @return.Add(GetRecordData());
                             break;
                         // Number must match, ignoring case and surrounding blanks. ORI and
                         // FileName are only tested when the query gives them, so a blank ORI or
@@ -251,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }
-                                using (ImageExt rec = GetRecordData())
-                                {
-                                    @return.Add(rec);
-                                }
+                                @return.Add(GetRecordData());
                             }
                             else
                             {
@@ -272,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }
-                                using (ImageExt rec = GetRecordData())
-                                {
-                                    @return.Add(rec);
-                                }
+                                @return.Add(GetRecordData());
                             }
                             else
                             {
@@ -288,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // FileName 
                             if (tmp.FileName.Trim().ToUpper().Equals(commonObject.FileName.Trim().ToUpper()))
                             {
-                                using (ImageExt rec = GetRecordData())
-                                {
-                                    @return.Add(rec);
-                                }
+                                @return.Add(GetRecordData());
                             }
                             else
                             {
@@ -419,11 +407,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private ImageExt GetRecordData()
         {
-            using (ImageExt tmp = new ImageExt())
-            {
-                tmp.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmp;
-            }
+            ImageExt tmp = new ImageExt();
+            tmp.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmp;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ImageExt commonObject, short keyNumber = 0)

@@ -155,11 +155,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Images temp = GetRecordData())
-                            {
-                                list.Add(temp);
-                                break;
-                            }
+                            list.Add(GetRecordData());
+                            break;
                         case 0:
                             // Key 0 matches on Number. ORI and FileName act as extra filters only
                             // when non-blank in commonObject, and a record that fails either one
@@ -177,10 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matchFound = false;
                                     break;
                                 }
-                                using (Images temp = GetRecordData())
-                                {
-                                    list.Add(temp);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -191,11 +185,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (record.Number.Trim().ToUpper() == commonObject.Number.Trim().ToUpper())
                             {
-                                using (Images temp = GetRecordData())
-                                {
-                                    list.Add(temp);
-                                    break;
-                                }
+                                list.Add(GetRecordData());
+                                break;
                             }
                             matchFound = false;
                             break;
@@ -203,11 +194,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (record.RecType.Trim().ToUpper() == commonObject.RecType.Trim().ToUpper())
                             {
-                                using (Images temp = GetRecordData())
-                                {
-                                    list.Add(temp);
-                                    break;
-                                }
+                                list.Add(GetRecordData());
+                                break;
                             }
                             matchFound = false;
                             break;
@@ -215,11 +203,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (record.ImageType.Trim().ToUpper() == commonObject.ImageType.Trim().ToUpper())
                             {
-                                using (Images temp = GetRecordData())
-                                {
-                                    list.Add(temp);
-                                    break;
-                                }
+                                list.Add(GetRecordData());
+                                break;
                             }
                             matchFound = false;
                             break;
@@ -227,11 +212,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (record.FileName.Trim().ToUpper() == commonObject.FileName.Trim().ToUpper())
                             {
-                                using (Images temp = GetRecordData())
-                                {
-                                    list.Add(temp);
-                                    break;
-                                }
+                                list.Add(GetRecordData());
+                                break;
                             }
                             matchFound = false;
                             break;
@@ -246,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matchFound = false;
                                     break;
                                 }
-                                using (Images temp = GetRecordData())
-                                {
-                                    list.Add(temp);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                             {
@@ -260,11 +239,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 6:
                             if (record.ImageID.Trim().ToUpper() == commonObject.ImageID.Trim().ToUpper())
                             {
-                                using (Images temp = GetRecordData())
-                                {
-                                    list.Add(temp);
-                                    break;
-                                }
+                                list.Add(GetRecordData());
+                                break;
                             }
                             matchFound = false;
                             break;
@@ -339,11 +315,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Images GetRecordData()
         {
-            using (Images record = new Images ())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            Images record = new Images ();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Images commonObject, short keyNumber = 0)

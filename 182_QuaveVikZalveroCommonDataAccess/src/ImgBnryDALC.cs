@@ -151,10 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             //get all records
-                            using (ImgBnry tmp1 = GetRecordData())
-                            {
-                                result.Add(tmp1);
-                            }
+                            result.Add(GetRecordData());
                             break;
 
                                                 case 0:
@@ -176,11 +173,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                  break;
                             }
 
-                             using (ImgBnry tmp1 = GetRecordData())
-                             {
-                                 result.Add(tmp1);
-                                 break;
-                             }
+                             result.Add(GetRecordData());
+                             break;
                         }
                         isFound = false;
                         break;
@@ -197,11 +191,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            using (ImgBnry tmp1 = GetRecordData())
-                            {
-                                result.Add(tmp1);
-                                break;
-                            }                            
+                            result.Add(GetRecordData());
+                            break;
                         }
                         isFound = false;
                         break;
@@ -286,11 +277,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private ImgBnry GetRecordData() 
         {
-            using (ImgBnry tmp = new ImgBnry())
-            {
-                tmp.tRecBuffer = _datFile.Record.ValueRaw;
-                return tmp;
-            }
+            ImgBnry tmp = new ImgBnry();
+            tmp.tRecBuffer = _datFile.Record.ValueRaw;
+            return tmp;
         }
         
 

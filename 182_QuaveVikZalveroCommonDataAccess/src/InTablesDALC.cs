@@ -88,8 +88,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (InTables newRecord = GetRecordData())
-                                    results.Add(newRecord);
+                                results.Add(GetRecordData());
                             }
                             break;
 
@@ -102,8 +101,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     includeRecord = false;
                                 else
                                 {
-                                    using (InTables newRecord = GetRecordData())
-                                        results.Add(newRecord);
+                                    results.Add(GetRecordData());
                                 }
                             }
                             else
@@ -119,8 +117,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     includeRecord = false;
                                 else
                                 {
-                                    using (InTables newRecord = GetRecordData())
-                                        results.Add(newRecord);
+                                    results.Add(GetRecordData());
                                 }
                             }
                             else
@@ -171,11 +168,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private InTables GetRecordData()
         {
-            using (InTables newRecord = new InTables())
-            {
-                newRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return newRecord;
-            }
+            InTables newRecord = new InTables();
+            newRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return newRecord;
         }
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref InTables commonObject, short keyNumber = 0)
         {

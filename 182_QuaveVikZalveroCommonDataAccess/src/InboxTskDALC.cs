@@ -286,10 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             //
                             // Grab all records.
                             //
-                            using (InboxTsk newRecord = GetRecordData())
-                            {
-                                recordCollection.Add(newRecord);
-                            }
+                            recordCollection.Add(GetRecordData());
                             break;
 
                         #region EmployeeID
@@ -300,10 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // record for another employee ends the scan.
                             if (currentRecordInCollection.EmployeeID.Trim().ToUpper() == commonObject.EmployeeID.Trim().ToUpper()) // If matches on building key part, add it to the collection.
                             {
-                                using (InboxTsk newRecord = GetRecordData())
-                                {
-                                    recordCollection.Add(newRecord);
-                                }
+                                recordCollection.Add(GetRecordData());
                             }
                             else
                             {
@@ -347,10 +341,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (InboxTsk newRecord = GetRecordData())
-                                {
-                                    recordCollection.Add(newRecord);
-                                }
+                                recordCollection.Add(GetRecordData());
                             }
                             else
                             {
@@ -377,10 +368,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (InboxTsk newRecord = GetRecordData())
-                                {
-                                    recordCollection.Add(newRecord);
-                                }
+                                recordCollection.Add(GetRecordData());
                             }
                             else
                             {
@@ -409,10 +397,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (InboxTsk newRecord = GetRecordData())
-                                {
-                                    recordCollection.Add(newRecord);
-                                }
+                                recordCollection.Add(GetRecordData());
                             }
                             else
                             {
@@ -595,13 +580,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>New fully loaded InboxTsk object with values from the file.</returns>
         private InboxTsk GetRecordData()
         {
-            using (InboxTsk recordData = new InboxTsk())
-            {
-                // This takes the buffer of whatever record the last file call read, so it has to
-                // run before the scan moves on with GetNext.
-                recordData.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordData;
-            }
+            InboxTsk recordData = new InboxTsk();
+            // This takes the buffer of whatever record the last file call read, so it has to
+            // run before the scan moves on with GetNext.
+            recordData.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordData;
         }
 
         /// <summary>

@@ -177,20 +177,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Incident getRecordData = GetRecordData())
-							{
-								returnValue.Add(getRecordData);
-							}
+							returnValue.Add(GetRecordData());
 							break;
 						case 0:
 							// Both sides are trimmed and upper-cased, so a stored "ab12 " matches
 							// a search value "AB12".
 							if (tIncident.IncidentNum.Trim().ToUpper() == commonObject.IncidentNum.Trim().ToUpper())
 							{
-								using (Incident getRecordData = GetRecordData())
-								{
-									returnValue.Add(getRecordData);
-								}
+								returnValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -200,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (tIncident.IBRreported.Trim().ToUpper() == commonObject.IBRreported.Trim().ToUpper())
 							{
-								using (Incident getRecordData = GetRecordData())
-								{
-									returnValue.Add(getRecordData);
-								}
+								returnValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -213,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 2:
 							if (tIncident.IBRmodified.Trim().ToUpper() == commonObject.IBRmodified.Trim().ToUpper())
 							{
-								using (Incident getRecordData = GetRecordData())
-								{
-									returnValue.Add(getRecordData);
-								}
+								returnValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -226,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 3:
 							if (tIncident.ReportDate.Trim().ToUpper() == commonObject.ReportDate.Trim().ToUpper())
 							{
-								using (Incident getRecordData = GetRecordData())
-								{
-									returnValue.Add(getRecordData);
-								}
+								returnValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -255,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Incident getRecordData = GetRecordData())
-									{
-										returnValue.Add(getRecordData);
-									}
+									returnValue.Add(GetRecordData());
 								}
 							}
 							else
@@ -269,10 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 5:
 							if (tIncident.IncidentDate.Trim().ToUpper() == commonObject.IncidentDate.Trim().ToUpper())
 							{
-								using (Incident getRecordData = GetRecordData())
-								{
-									returnValue.Add(getRecordData);
-								}
+								returnValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -294,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Incident getRecordData = GetRecordData())
-									{
-										returnValue.Add(getRecordData);
-									}
+									returnValue.Add(GetRecordData());
 								}
 							}
 							else
@@ -320,10 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Incident getRecordData = GetRecordData())
-									{
-										returnValue.Add(getRecordData);
-									}
+									returnValue.Add(GetRecordData());
 								}
 							}
 							else
@@ -334,10 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 8:
 							if (tIncident.StatusDate.Trim().ToUpper() == commonObject.StatusDate.Trim().ToUpper())
 							{
-								using (Incident getRecordData = GetRecordData())
-								{
-									returnValue.Add(getRecordData);
-								}
+								returnValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -347,10 +317,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 9:
 							if (tIncident.OccuredFromDate.Trim().ToUpper() == commonObject.OccuredFromDate.Trim().ToUpper())
 							{
-								using (Incident getRecordData = GetRecordData())
-								{
-									returnValue.Add(getRecordData);
-								}
+								returnValue.Add(GetRecordData());
 							}
 							else
 							{
@@ -372,10 +339,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Incident getRecordData = GetRecordData())
-									{
-										returnValue.Add(getRecordData);
-									}
+									returnValue.Add(GetRecordData());
 								}
 							}
 							else
@@ -476,11 +440,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private Incident GetRecordData()
 		{
-			using (Incident tempRecordData = new Incident())
-			{
-				tempRecordData.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempRecordData;
-			}
+			Incident tempRecordData = new Incident();
+			tempRecordData.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempRecordData;
 		}
 
         /// <summary>

@@ -236,20 +236,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var tempCommonObject = GetRecordData())
-                            {
-                                listReturn.Add(tempCommonObject);
-                            }
+                            listReturn.Add(GetRecordData());
                             break;
                         case 0:  // InformID
                             // The comparison is trimmed and case-insensitive, so padding and
                             // letter case in InformantID do not end the scan.
                             if ( opObj.InformantID.Trim().ToUpper() == commonObject.InformantID.Trim().ToUpper() )
                             {
-                                using (var tempCommonObject = GetRecordData())
-	                            {
-                                    listReturn.Add(tempCommonObject);
-	                            }
+	                            listReturn.Add(GetRecordData());
                             }
                             else
                             {
@@ -268,10 +262,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tempCommonObject = GetRecordData())
-                                    {
-                                        listReturn.Add(tempCommonObject);
-                                    }
+                                    listReturn.Add(GetRecordData());
                                 }
                             }
                             else
@@ -413,11 +404,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Inform GetRecordData()
         {
-            using (var commonObject = new Inform())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new Inform();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Inform commonObject, short keyNumber=0)

@@ -209,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (InjHist injhist = GetRecordData())
-                            {
-                                returnList.Add(injhist);
-                            }
+                            returnList.Add(GetRecordData());
 
                             break;
 
@@ -221,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // "ab " matches "AB".
                             if (currentRecord.InjuryNum.Trim().ToUpper() == commonObject.InjuryNum.Trim().ToUpper())
                             {
-                                using (InjHist injhist = GetRecordData())
-                                {
-                                    returnList.Add(injhist);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -236,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)InjHistKeys.SSN:
                             if (currentRecord.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (InjHist injhist = GetRecordData())
-                                {
-                                    returnList.Add(injhist);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -251,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (short)InjHistKeys.StartDate:
                             if (currentRecord.StartDate.Trim().ToUpper() == commonObject.StartDate.Trim().ToUpper())
                             {
-                                using (InjHist injhist = GetRecordData())
-                                {
-                                    returnList.Add(injhist);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -285,10 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (InjHist injhist = GetRecordData())
-                                {
-                                    returnList.Add(injhist);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -430,11 +415,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The object is filled straight from the file's current record buffer. It must be
             // called while the file is still on the record wanted, before the next read moves it.
-            using (var currentRecord = new InjHist())
-            {
-                currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return currentRecord;
-            }
+            var currentRecord = new InjHist();
+            currentRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return currentRecord;
         }
 
         /// <summary>

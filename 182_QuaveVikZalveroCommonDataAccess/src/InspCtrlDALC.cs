@@ -266,9 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber) {
                         // -1=Get All
                         case -1: {
-                            using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                returnList.Add(tmpInspCtrl);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         }
                         // 0=InspectionNum
@@ -276,27 +274,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Both sides are trimmed and upper-cased, so padding and case never
                             // break a match. For example, "  ab12" matches "AB12 ".
                             if (inspCtrl.InspectionNum.Trim().ToUpper() == commonObject.InspectionNum.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
                         // 1=InspectionType, InspectionNum
                         case 1: {
                             if (inspCtrl.InspectionType.Trim().ToUpper() == commonObject.InspectionType.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
                         // 2=CallNum
                         case 2: {
                             if (inspCtrl.CallNum.Trim().ToUpper() == commonObject.CallNum.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
@@ -311,9 +303,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (inspCtrl.Status.Trim().ToUpper() != commonObject.Status.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Status.Trim())) {
                                     repositionRequired = false;
                                 } else {
-                                    using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                        returnList.Add(tmpInspCtrl);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             } else { repositionRequired = false; }
                             break;
@@ -321,18 +311,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // 4=Status, ScheduleType, InspectionNum
                         case 4: {
                             if (inspCtrl.Status.Trim().ToUpper() == commonObject.Status.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
                         // 5=InspectionGroup, InspectionNum
                         case 5: {
                             if (inspCtrl.InspectionGroup.Trim().ToUpper() == commonObject.InspectionGroup.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
@@ -345,9 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (inspCtrl.SiteNum.Trim().ToUpper() != commonObject.SiteNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.SiteNum.Trim())) {
                                     repositionRequired = false;
                                 } else {
-                                    using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                        returnList.Add(tmpInspCtrl);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             } else { repositionRequired = false; }
                             break;
@@ -360,9 +344,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (inspCtrl.StartedTime.Trim().ToUpper() != commonObject.StartedTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.StartedTime.Trim())) {
                                     repositionRequired = false;
                                 } else {
-                                    using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                        returnList.Add(tmpInspCtrl);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             } else { repositionRequired = false; }
                             break;
@@ -370,18 +352,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // 8=InspectorID, InspectionNum
                         case 8: {
                             if (inspCtrl.InspectorID.Trim().ToUpper() == commonObject.InspectorID.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
                         // 9=Disposition, InspectionNum
                         case 9: {
                             if (inspCtrl.Disposition.Trim().ToUpper() == commonObject.Disposition.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
@@ -393,9 +371,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if (inspCtrl.CheckNumber.Trim().ToUpper() != commonObject.CheckNumber.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.CheckNumber.Trim())) {
                                     repositionRequired = false;
                                 } else {
-                                    using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                        returnList.Add(tmpInspCtrl);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             } else { repositionRequired = false; }
                             break;
@@ -403,9 +379,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // 11=FireDistrict, InspectionNum
                         case 11: {
                             if (inspCtrl.FireDistrict.Trim().ToUpper() == commonObject.FireDistrict.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
@@ -422,9 +396,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 } else if (inspCtrl.StreetSuf.Trim().ToUpper() != commonObject.StreetSuf.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.StreetSuf.Trim())) {
                                     repositionRequired = false;
                                 } else {
-                                    using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                        returnList.Add(tmpInspCtrl);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             } else { repositionRequired = false; }
                             break;
@@ -432,45 +404,35 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // 13=SiteNum, InspectionNum
                         case 13: {
                             if (inspCtrl.SiteNum.Trim().ToUpper() == commonObject.SiteNum.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
                         // 14=StreetName, InspectionNum
                         case 14: {
                             if (inspCtrl.StreetName.Trim().ToUpper() == commonObject.StreetName.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
                         // 15=Location, InspectionNum
                         case 15: {
                             if (inspCtrl.Location.Trim().ToUpper() == commonObject.Location.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
                         // 16=ReInspectionOfNum, InspectionNum
                         case 16: {
                             if (inspCtrl.ReInspectionOfNum.Trim().ToUpper() == commonObject.ReInspectionOfNum.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
                         // 17=InspectionCompany
                         case 17: {
                             if (inspCtrl.InspectionCompany.Trim().ToUpper() == commonObject.InspectionCompany.Trim().ToUpper()) {
-                                using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                    returnList.Add(tmpInspCtrl);
-                                }
+                                returnList.Add(GetRecordData());
                             } else { repositionRequired = false; }
                             break;
                         }
@@ -485,9 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 } else if (inspCtrl.InspectionTime.Trim().ToUpper() != commonObject.InspectionTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.InspectionTime.Trim())) {
                                     repositionRequired = false;
                                 } else {
-                                    using (InspCtrl tmpInspCtrl = GetRecordData()) {
-                                        returnList.Add(tmpInspCtrl);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             } else { repositionRequired = false; }
                             break;
@@ -623,11 +583,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns a collection of data.</returns>
         private InspCtrl GetRecordData()
         {
-            using (InspCtrl record = new InspCtrl())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            InspCtrl record = new InspCtrl();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

@@ -236,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (InspRecm iRecord = GetRecordData())
-							{
-								commonList.Add(iRecord);
-							}
+							commonList.Add(GetRecordData());
 							break;
 
 						case (short)shortKeyNumber.Zero:
@@ -256,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (InspRecm iRecord = GetRecordData())
-									{
-										commonList.Add(iRecord);
-									}
+									commonList.Add(GetRecordData());
 								}
 							}
 							else
@@ -395,11 +389,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>An InspRecm object containing the results of the GetOperation.</returns>
 		private InspRecm GetRecordData()
 		{
-			using (InspRecm iRecord = new InspRecm())
-			{
-				iRecord.tRecBuffer = _datFile.Record.ValueRaw;
-				return iRecord;
-			}
+			InspRecm iRecord = new InspRecm();
+			iRecord.tRecBuffer = _datFile.Record.ValueRaw;
+			return iRecord;
 		}
 
 

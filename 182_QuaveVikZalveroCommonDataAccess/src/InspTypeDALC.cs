@@ -280,10 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Table scan
                         case (short)KeyNumber.AllKeys:
-                            using (InspType dalcRecord = GetRecordData())
-                            {
-                                thisList.Add(dalcRecord);
-                            }
+                            thisList.Add(GetRecordData());
 
                             break;
 
@@ -293,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // "AB". The first mismatch ends the whole scan.
                             if (commonRecord.InspTypeCode.Trim().ToUpper() == commonObject.InspTypeCode.Trim().ToUpper())
                             {
-                                using (InspType dalcRecord = GetRecordData())
-                                {
-                                    thisList.Add(dalcRecord);
-                                }
+                                thisList.Add(GetRecordData());
                             }
                             else
                             {
@@ -318,10 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (InspType dalcRecord = GetRecordData())
-                                    {
-                                        thisList.Add(dalcRecord);
-                                    }    
+                                    thisList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -490,12 +481,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns><see cref = "InspType"/> object filled from the current record.</returns>
         private InspType GetRecordData()
         {
-            using (var thisRecord = new InspType())
-            {
-                thisRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            var thisRecord = new InspType();
+            thisRecord.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return thisRecord; 
-            }
+            return thisRecord; 
         }
 
         #endregion

@@ -223,10 +223,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         switch(keyNumber)
                         {
                             case -1: // No Specified Keys
-                                using(IntStat tempStat = GetRecordData())
-                                {
-                                    results.Add(tempStat);
-                                }
+                                results.Add(GetRecordData());
                                 break;
 
                             case 0: // InterfaceId
@@ -243,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // file ends positioned past the first non-matching record.
                                     break;
                                 }
-                                using(IntStat tempStat = GetRecordData())
-                                {
-                                    results.Add(tempStat);
-                                }
+                                results.Add(GetRecordData());
                                 break;
 
                             case 1: // InterfaceTypeAndStatus
@@ -266,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     continueEnumeration = false;
                                     break;
                                 }
-                                using(IntStat tempStat = GetRecordData())
-                                {
-                                    results.Add(tempStat);
-                                }
+                                results.Add(GetRecordData());
                                 break;
 
                             // Reached only when the initial seek succeeded. A key above 1 with no
@@ -309,11 +300,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>IntStat.</returns>
         private IntStat GetRecordData()
         {
-            using(IntStat tempStat = new IntStat())
-            {
-                tempStat.tRecBuffer = _datFile.Record.ValueRaw;
-                return (tempStat);
-            }
+            IntStat tempStat = new IntStat();
+            tempStat.tRecBuffer = _datFile.Record.ValueRaw;
+            return (tempStat);
         }
 
         /// <summary>

@@ -352,10 +352,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             // Add the whole list to the parameter passed in "as is" as request is to
                             // return everything
-                            using (InvCtrl addRecord = GetRecordData())
-                            {
-                                commonObjectList.Add(addRecord);
-                            }
+                            commonObjectList.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -364,10 +361,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // the investigative number is found to not match the next record
                             if (listRecord.InvestigativeNum.Trim().ToUpper() == commonObject.InvestigativeNum.Trim().ToUpper())
                             {
-                                using (InvCtrl addRecord = GetRecordData())
-                                {
-                                    commonObjectList.Add(addRecord);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
                             else
                             {
@@ -385,10 +379,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // the reported date is found to not match the next record
 													if (listRecord.ReportedDate.Trim().ToUpper() == commonObject.ReportedDate.Trim().ToUpper())
                             {
-                                using (InvCtrl addRecord = GetRecordData())
-                                {
-                                    commonObjectList.Add(addRecord);
-                                }
+                                commonObjectList.Add(GetRecordData());
                             }
                             else
                             {
@@ -593,13 +584,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>InvCtrl instance with the current record data.</returns>
         private InvCtrl GetRecordData()
         {
-            using(InvCtrl newRecord = new InvCtrl())
-            {
-                newRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                // The copy holds the buffer of the current record, so it must be taken before the
-                // next read moves the position.
-                return newRecord;
-            }
+            InvCtrl newRecord = new InvCtrl();
+            newRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            // The copy holds the buffer of the current record, so it must be taken before the
+            // next read moves the position.
+            return newRecord;
         }
 
         #endregion ADVANCED "GETS"

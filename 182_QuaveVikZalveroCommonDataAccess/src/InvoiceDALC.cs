@@ -255,8 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case (short) keyForAll:
-                            using (var invoice = GetRecordData())
-                                list.Add(invoice);
+                            list.Add(GetRecordData());
                             break;
                         case (short) Keys.InvoiceNumber:
                             // Matching ignores case and surrounding blanks, e.g. " inv01 " and
@@ -264,8 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (matchComp.InvoiceNumber.Trim().ToUpper() ==
                                 commonObject.InvoiceNumber.Trim().ToUpper())
                             {
-                                using (var invoice = GetRecordData())
-                                    list.Add(invoice);
+                                list.Add(GetRecordData());
                             }
                             else
                                 keysAreEqual = false;
@@ -274,8 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (matchComp.DateBilled.Trim().ToUpper() ==
                                 commonObject.DateBilled.Trim().ToUpper())
                             {
-                                using (var invoice = GetRecordData())
-                                    list.Add(invoice);
+                                list.Add(GetRecordData());
                             }
                             else
                                 keysAreEqual = false;
@@ -284,8 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (matchComp.Customer.Trim().ToUpper() ==
                                 commonObject.Customer.Trim().ToUpper())
                             {
-                                using (var invoice = GetRecordData())
-                                    list.Add(invoice);
+                                list.Add(GetRecordData());
                             }
                             else
                                 keysAreEqual = false;
@@ -294,8 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (matchComp.LastDateMaintained.Trim().ToUpper() ==
                                 commonObject.LastDateMaintained.Trim().ToUpper())
                             {
-                                using (var invoice = GetRecordData())
-                                    list.Add(invoice);
+                                list.Add(GetRecordData());
                             }
                             else
                                 keysAreEqual = false;
@@ -314,8 +309,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var invoice = GetRecordData())
-                                        list.Add(invoice);
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -438,11 +432,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private Invoice GetRecordData()
         {
-            using (var invoice = new Invoice())
-            {
-                invoice.tRecBuffer = _datFile.Record.ValueRaw;
-                return invoice;
-            }
+            var invoice = new Invoice();
+            invoice.tRecBuffer = _datFile.Record.ValueRaw;
+            return invoice;
         }
 
         /// <summary>

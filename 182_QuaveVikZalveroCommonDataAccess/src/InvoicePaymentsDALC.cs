@@ -133,10 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (InvoicePayments tempCommonObject = GetRecordData())
-                            {
-                                list.Add(tempCommonObject);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         case 0:
                             if (tempObject.InvoiceNumber.Trim().ToUpper() == commonObject.InvoiceNumber.Trim().ToUpper())
@@ -155,10 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     continueLoop = false;
                                     break;
                                 }
-                                using (InvoicePayments tempCommonObject = GetRecordData())
-                                {
-                                    list.Add(tempCommonObject);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                                 continueLoop = false;
@@ -166,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tempObject.InvoiceNumber.Trim().ToUpper() == commonObject.InvoiceNumber.Trim().ToUpper())
                             {
-                                using (InvoicePayments tempCommonObject = GetRecordData())
-                                {
-                                    list.Add(tempCommonObject);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                                 continueLoop = false;
@@ -177,10 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (tempObject.PaymentDate.Trim().ToUpper() == commonObject.PaymentDate.Trim().ToUpper())
                             {
-                                using (InvoicePayments tempCommonObject = GetRecordData())
-                                {
-                                    list.Add(tempCommonObject);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                                 continueLoop = false;
@@ -188,10 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (tempObject.EntryDate.Trim().ToUpper() == commonObject.EntryDate.Trim().ToUpper())
                             {
-                                using (InvoicePayments tempCommonObject = GetRecordData())
-                                {
-                                    list.Add(tempCommonObject);
-                                }
+                                list.Add(GetRecordData());
                             }
                             else
                                 continueLoop = false;
@@ -265,11 +250,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private InvoicePayments GetRecordData()
         {
-            using (InvoicePayments commonObject = new InvoicePayments())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            InvoicePayments commonObject = new InvoicePayments();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref InvoicePayments commonObject, short keyNumber = 0)

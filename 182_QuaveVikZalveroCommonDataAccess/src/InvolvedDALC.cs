@@ -188,9 +188,7 @@ public class InvolvedDALC : _BaseDALC {
 
                 switch (keyNumber) {
                     case (Int16)IndexKeys.KeyAll: {
-                            using (Involved commonObjectToAdd = GetRecordData()) {
-                                commonObjects.Add(commonObjectToAdd);
-                            }
+                            commonObjects.Add(GetRecordData());
                             break;
                         }
 
@@ -205,9 +203,7 @@ public class InvolvedDALC : _BaseDALC {
                             } else if (genericObject.Seq.Trim().ToUpper() != commonObject.Seq.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Seq.Trim())) {
                                 recordMatch = false;
                             } else {
-                                using (Involved commonObjectToAdd = GetRecordData()) {
-                                    commonObjects.Add(commonObjectToAdd);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             break;
                         }
@@ -310,10 +306,9 @@ public class InvolvedDALC : _BaseDALC {
     #region Helpers
 
     private Involved GetRecordData() {
-        using (Involved commonObjectToAdd = new Involved()) {
-            commonObjectToAdd.tRecBuffer = _datFile.Record.ValueRaw;
-            return commonObjectToAdd;
-        }
+        Involved commonObjectToAdd = new Involved();
+        commonObjectToAdd.tRecBuffer = _datFile.Record.ValueRaw;
+        return commonObjectToAdd;
     }
     #endregion 
     #region ExecuteBtrieveGetOperation()

@@ -169,20 +169,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Issue _test = this.GetRecordData())
-							{
 
-								_Issues.Add(_test);
-							}
+							_Issues.Add(this.GetRecordData());
 							break;
 
 						case 0:
 							if (_issue.IssueID.Trim().ToUpper() == commonObject.IssueID.Trim().ToUpper())
 							{
-								using (Issue _ISSUEAAA = this.GetRecordData())
-								{
-									_Issues.Add(_ISSUEAAA);
-								}
+								_Issues.Add(this.GetRecordData());
 								break;
 							}
 							flag = false;
@@ -201,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -224,10 +215,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -243,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -262,10 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -275,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 5:
 							if (_issue.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper())
 							{
-								using (Issue _ISSUEAAA = this.GetRecordData())
-								{
-									_Issues.Add(_ISSUEAAA);
-								}
+								_Issues.Add(this.GetRecordData());
 								break;
 							}
 							flag = false;
@@ -297,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -325,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -352,10 +325,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -380,10 +350,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -411,10 +378,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -431,10 +395,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -450,10 +411,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -473,10 +431,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -496,10 +451,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -519,10 +471,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -547,10 +496,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -560,10 +506,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 17:
 							if (_issue.KBItemID.Trim().ToUpper() == commonObject.KBItemID.Trim().ToUpper())
 							{
-								using (Issue _ISSUEAAA = this.GetRecordData())
-								{
-									_Issues.Add(_ISSUEAAA);
-								}
+								_Issues.Add(this.GetRecordData());
 								break;
 							}
 							flag = false;
@@ -572,10 +515,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 18:
 							if (_issue.CreatedID.Trim().ToUpper() == commonObject.CreatedID.Trim().ToUpper())
 							{
-								using (Issue _ISSUEAAA = this.GetRecordData())
-								{
-									_Issues.Add(_ISSUEAAA);
-								}
+								_Issues.Add(this.GetRecordData());
 								break;
 							}
 							flag = false;
@@ -594,10 +534,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -618,10 +555,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -641,10 +575,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -660,10 +591,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (Issue _ISSUEAAA = this.GetRecordData())
-									{
-										_Issues.Add(_ISSUEAAA);
-									}
+									_Issues.Add(this.GetRecordData());
 								}
 								break;
 							}
@@ -766,11 +694,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private Issue GetRecordData()
 		{
-			using (Issue _issue = new Issue())
-			{
-				_issue.tRecBuffer = this._datFile.Record.ValueRaw;
-				return _issue;
-			}
+			Issue _issue = new Issue();
+			_issue.tRecBuffer = this._datFile.Record.ValueRaw;
+			return _issue;
 		}
 
 		/// <summary>

@@ -150,10 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case DatKeys.KeyNone:
-                            using (IssueLst returnValue = GetRecordData())
-                            {
-                                rec.Add(returnValue);
-                            }
+                            rec.Add(GetRecordData());
                             break;
 
                         case DatKeys.Key0:
@@ -169,10 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (IssueLst returnValue = GetRecordData())
-                                    {
-                                        rec.Add(returnValue);
-                                    }
+                                    rec.Add(GetRecordData());
                                 }
                             }
                             else
@@ -184,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case DatKeys.Key1:
                             if (workingObject.CallID.Trim().ToUpper() == commonObject.CallID.Trim().ToUpper())
                             {
-                                using (IssueLst returnValue = GetRecordData())
-                                {
-                                    rec.Add(returnValue);
-                                }
+                                rec.Add(GetRecordData());
                             }
                             else
                             {
@@ -198,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case DatKeys.Key2:
                             if (workingObject.IssueID.Trim().ToUpper() == commonObject.IssueID.Trim().ToUpper())
                             {
-                                using (IssueLst returnValue = GetRecordData())
-                                {
-                                    rec.Add(returnValue);
-                                }
+                                rec.Add(GetRecordData());
                             }
                             else
                             {
@@ -286,11 +274,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Private Methods
         private IssueLst GetRecordData()
         {
-            using (IssueLst returnValue = new IssueLst())
-            {
-                returnValue.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnValue;
-            }
+            IssueLst returnValue = new IssueLst();
+            returnValue.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnValue;
         }
 
         /// <summary>

@@ -132,10 +132,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
           // GetList All None
           case -1:
-            using(JMSCont recordData = GetRecordData())
-            {
-              outputList.Add(recordData);
-            }
+            outputList.Add(GetRecordData());
                   break;
 
           // GetList 
@@ -178,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                       break;
                     }
 
-              using(JMSCont recordData = GetRecordData())
-              {
-                outputList.Add(recordData);
-              }
+              outputList.Add(GetRecordData());
             }
             else
             {
@@ -215,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                       break;
                     }
 
-              using(JMSCont recordData = GetRecordData())
-              {
-                outputList.Add(recordData);
-              }
+              outputList.Add(GetRecordData());
             }
             else
             {
@@ -300,12 +291,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     
     private JMSCont GetRecordData()
     {
-      using(JMSCont commonObject = new JMSCont())
-      {
-        commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+      JMSCont commonObject = new JMSCont();
+      commonObject.tRecBuffer = _datFile.Record.ValueRaw;
       
       return commonObject;
-    }
     }
     
     private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref JMSCont commonObject, short keyNumber = 0)

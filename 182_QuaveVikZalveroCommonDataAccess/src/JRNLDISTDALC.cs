@@ -201,8 +201,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					newObject.tRecBuffer = _datFile.Record.ValueRaw;
 					if (keyNumber == -1)
 					{
-						using (JRNLDIST newRow = GetRecordData()) 
-							list.Add(newRow);
+						list.Add(GetRecordData());
 					}
 					else 
 					if (keyNumber == 0)
@@ -218,8 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							if (newObject.District.Trim().ToUpper() != commonObject.District.Trim().ToUpper() && 
 								!string.IsNullOrEmpty(commonObject.District.Trim())) bContinue = false;
 							else
-								using (JRNLDIST newRow = GetRecordData()) 
-									list.Add(newRow);
+								list.Add(GetRecordData());
 						}
 						else
 							bContinue = false;
@@ -322,11 +320,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Object containing contents of the new row read.</returns>
 		private JRNLDIST GetRecordData()
 		{
-			using (JRNLDIST newObject = new JRNLDIST())
-			{
-				newObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return newObject;
-			}
+			JRNLDIST newObject = new JRNLDIST();
+			newObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return newObject;
 		}
 
 		/// <summary>Executes a Btrieve Get operation (internal call).</summary>

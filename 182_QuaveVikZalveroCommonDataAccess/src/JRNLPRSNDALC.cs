@@ -249,10 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				
 					if (keyNumber == -1)
 					{
-						using (JRNLPRSN copyTempJRNLPRSN = GetRecordData())
-						{
-						    commonObjects.Add(copyTempJRNLPRSN);
-						}
+						commonObjects.Add(GetRecordData());
 					}
 					else if (keyNumber == 0)
 					{
@@ -273,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						    }
 							else
 							{
-							    using (JRNLPRSN copyTempJRNLPRSN = GetRecordData())
-							    {
-							        commonObjects.Add(copyTempJRNLPRSN);
-							    }
+							    commonObjects.Add(GetRecordData());
 							}
 						}
 						else
@@ -404,11 +398,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private JRNLPRSN GetRecordData()
 		{
-      		using(JRNLPRSN tempJRNLPRSN = new JRNLPRSN())
-			{
-		        tempJRNLPRSN.tRecBuffer = _datFile.Record.ValueRaw;
-		        return tempJRNLPRSN;
-			}
+      		JRNLPRSN tempJRNLPRSN = new JRNLPRSN();
+			tempJRNLPRSN.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempJRNLPRSN;
 		}
 
 		/// <summary>

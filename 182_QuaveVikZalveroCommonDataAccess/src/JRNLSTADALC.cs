@@ -266,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using ( JRNLSTA recordData = GetRecordData() )
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -293,10 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                   }
                                   else
                                   { 
-                                      using (JRNLSTA recordData = GetRecordData())
-                                      {
-                                          list.Add(recordData);
-                                      }
+                                      list.Add(GetRecordData());
                                   }
                               }
                               else
@@ -443,11 +437,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>JOURNALSTATION common object</returns>
         private JRNLSTA GetRecordData()
         {
-            using (JRNLSTA recordData = new JRNLSTA())
-            {
-                recordData.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordData;
-            }
+            JRNLSTA recordData = new JRNLSTA();
+            recordData.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordData;
         }
 
         /// <summary>

@@ -161,9 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     // but returns an empty list if the initial positioning fails.
                     switch (keyNumber) {
                         case -1: //Retrieve the entire collection
-                            using (JRNLUNIT tempRecord = GetRecordData()) {
-                                recordList.Add(tempRecord);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         case 0: //JournalID 
                             // The comparison ignores case and surrounding spaces, so " ab "
@@ -181,9 +179,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
                             }
-                            using (JRNLUNIT tempRecord = GetRecordData()) {
-                                recordList.Add(tempRecord);
-                            }
+                            recordList.Add(GetRecordData());
                             break;
                         default: //unknown
                             throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber.ToString() + "]");
@@ -267,10 +263,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         }
 
         private JRNLUNIT GetRecordData() {
-            using (JRNLUNIT result = new JRNLUNIT()) {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            JRNLUNIT result = new JRNLUNIT();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
         #endregion Public Get Methods
 

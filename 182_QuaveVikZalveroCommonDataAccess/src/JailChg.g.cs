@@ -138,11 +138,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
                         case -1:
-                            using (JailChg tCo = GetRecordData())
-                            {
-						        ret.Add(tCo);
-                                break;
-                            }
+                            ret.Add(GetRecordData());
+                            break;
                         case 0:
                             if (tComObj.PostDate.Trim().ToUpper() == commonObject.PostDate.Trim().ToUpper())
                             {
@@ -156,11 +153,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     goodRec = false;
                                     break;
                                 }
-                                using (JailChg tCo = GetRecordData())
-                                {
-						            ret.Add(tCo);
-                                    break;
-                                }
+                                ret.Add(GetRecordData());
+                                break;
                           
 					        }
                             else
@@ -171,11 +165,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (tComObj.InvoiceNumber.Trim().ToUpper() == commonObject.InvoiceNumber.Trim().ToUpper())
                             {
-                                using (JailChg tCo = GetRecordData())
-                                {
-						            ret.Add(tCo);
-                                    break;
-                                }
+                                ret.Add(GetRecordData());
+                                break;
                           
 					        }
                             else
@@ -196,11 +187,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     goodRec = false;
                                     break;
                                 }
-                                using (JailChg tCo = GetRecordData())
-                                {
-						            ret.Add(tCo);
-                                    break;
-                                }
+                                ret.Add(GetRecordData());
+                                break;
                           
 					        }
                             else
@@ -221,11 +209,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     goodRec = false;
                                     break;
                                 }
-                                using (JailChg tCo = GetRecordData())
-                                {
-						            ret.Add(tCo);
-                                    break;
-                                }
+                                ret.Add(GetRecordData());
+                                break;
                           
 					        }
                             else
@@ -324,11 +309,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private JailChg GetRecordData()
         {
-	        using (JailChg tCo = new JailChg())
-	        {
-		       tCo.tRecBuffer = _datFile.Record.ValueRaw;
-               return tCo;
-            }
+	        JailChg tCo = new JailChg();
+	        tCo.tRecBuffer = _datFile.Record.ValueRaw;
+	        return tCo;
         }
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref JailChg commonObject, short keyNumber = 0)
 		{

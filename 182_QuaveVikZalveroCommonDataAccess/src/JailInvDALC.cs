@@ -199,18 +199,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (JailInv currRecord = GetRecordData())
-                            {
-                                returnList.Add(currRecord);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         case 0:     //InvoiceNumber
                             if (seekObject.InvoiceNumber.Trim().ToUpper() == commonObject.InvoiceNumber.Trim().ToUpper())
                             {
-                                using (JailInv currRecord = GetRecordData())
-                                {
-                                    returnList.Add(currRecord);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -220,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:     //DateBilled
                             if (seekObject.DateBilled.Trim().ToUpper() == commonObject.DateBilled.Trim().ToUpper())
                             {
-                                using (JailInv currRecord = GetRecordData())
-                                {
-                                    returnList.Add(currRecord);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -243,10 +234,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (JailInv currRecord = GetRecordData())
-                                    {
-                                        returnList.Add(currRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -266,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (JailInv currRecord = GetRecordData())
-                                    {
-                                        returnList.Add(currRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -294,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (JailInv currRecord = GetRecordData())
-                                    {
-                                        returnList.Add(currRecord);
-                                    }
+                                    returnList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -379,11 +361,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private JailInv GetRecordData()
         {
-            using (var returnObject = new JailInv())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnObject;
-            }
+            var returnObject = new JailInv();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnObject;
         }
 
         /// <summary>

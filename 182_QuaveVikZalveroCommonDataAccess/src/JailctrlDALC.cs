@@ -246,20 +246,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Jailctrl recordData = GetRecordData())
-                            {
-                                list.Add(recordData);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
                         case (int)JailctrlKeyNum.JailNum:
                             {
                                 if (compareObject.JailNum.Trim().ToUpper() == commonObject.JailNum.Trim().ToUpper())
                                 {
-                                    using (Jailctrl recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -288,10 +282,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (Jailctrl recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -304,10 +295,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (compareObject.ArriveDate.Trim().ToUpper() == commonObject.ArriveDate.Trim().ToUpper())
                                 {
-                                    using (Jailctrl recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -320,10 +308,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (compareObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                                 {
-                                    using (Jailctrl recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -336,10 +321,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (compareObject.InmateID.Trim().ToUpper() == commonObject.InmateID.Trim().ToUpper())
                                 {
-                                    using (Jailctrl recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -352,10 +334,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (compareObject.ReleaseDate.Trim().ToUpper() == commonObject.ReleaseDate.Trim().ToUpper())
                                 {
-                                    using (Jailctrl recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -381,10 +360,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (Jailctrl recordData = GetRecordData())
-                                    {
-                                        list.Add(recordData);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -531,12 +507,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Jailctrl GetRecordData()
         {
-            using (Jailctrl commonObject = new Jailctrl())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            Jailctrl commonObject = new Jailctrl();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return commonObject;
-            }
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Jailctrl commonObject, short keyNumber = 0)

@@ -202,10 +202,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             // With key -1 every record is added with no filtering, until the reads
                             // end.
-                            using (JmTables jmTablesData = GetRecordData())
-                            {
-                                objList.Add(jmTablesData);
-                            }
+                            objList.Add(GetRecordData());
                             break;
                         case 0:
                             // The match is trimmed and case-insensitive, so a stored "x  " matches
@@ -227,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // position ends one record past the last one examined.
                                     break;
                                 }
-                                using (JmTables jmTablesData = GetRecordData())
-                                {
-                                    objList.Add(jmTablesData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -248,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     keepGoing = false;
                                     break;
                                 }
-                                using (JmTables jmTablesData = GetRecordData())
-                                {
-                                    objList.Add(jmTablesData);
-                                }
+                                objList.Add(GetRecordData());
                             }
                             else
                             {
@@ -391,11 +382,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private JmTables GetRecordData()
         {
-            using (JmTables commonObject = new JmTables())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            JmTables commonObject = new JmTables();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

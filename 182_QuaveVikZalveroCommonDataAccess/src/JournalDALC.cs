@@ -250,10 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             // Default (GetFirst/GetNext) .. no special checks needed.
-                            using (Journal tempCommonObject = GetRecordData())
-                            {
-                                returnList.Add(tempCommonObject);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
 
                         case 0: //Index 1
@@ -261,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // therefore matches a search value of "AB".
             if (tempObject.JournalID.Trim().ToUpper() == commonObject.JournalID.Trim().ToUpper())
                             { 
-                                using (Journal tempCommonObject = GetRecordData())
-                                {
-                                    returnList.Add(tempCommonObject);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -292,10 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         // Field 4/4: Journal.dat 'JournalUserId' to Journal.dat '@JournalUserId' (or not specified)
                                 if ((tempObject.JournalUserId.Trim().ToUpper() == commonObject.JournalUserId.Trim().ToUpper()) || (string.IsNullOrEmpty(commonObject.JournalUserId.Trim())))
 						                {
-                                        using (Journal tempCommonObject = GetRecordData())
-                                        {
-                                            returnList.Add(tempCommonObject);
-                                        }
+                                        returnList.Add(GetRecordData());
 						                }
 						                else
 						                {
@@ -321,10 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: //Index 3
             if (tempObject.Subject.Trim().ToUpper() == commonObject.Subject.Trim().ToUpper())
                             { 
-                                using (Journal tempCommonObject = GetRecordData())
-                                {
-                                    returnList.Add(tempCommonObject);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -462,11 +450,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Journal GetRecordData()
         {
-            using (Journal tempCommonObject = new Journal())
-            {
-                tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempCommonObject;
-            }
+            Journal tempCommonObject = new Journal();
+            tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempCommonObject;
         }
 
         /// <summary>

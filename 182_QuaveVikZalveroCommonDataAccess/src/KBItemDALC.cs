@@ -170,10 +170,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (KBItem item = GetRecordData())
-                            {
-                                items.Add(item);
-                            }
+                            items.Add(GetRecordData());
                             break;
 
                         case 0:     // KBItemID
@@ -181,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // a search value of "AB12".
                             if (obj.KBItemID.Trim().ToUpper() == commonObject.KBItemID.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -198,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:     // TypeCode - duplicates allowed
                             if (obj.TypeCode.Trim().ToUpper() == commonObject.TypeCode.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -212,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:     // LastStatusCode - duplicates allowed
                             if (obj.LastStatusCode.Trim().ToUpper() == commonObject.LastStatusCode.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -226,10 +214,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:     // All - duplicates allowed
                             if (obj.All.Trim().ToUpper() == commonObject.All.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -240,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:     // AmsRef - duplicates allowed
                             if (obj.Ams.Trim().ToUpper() == commonObject.Ams.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -254,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5:     // CivRef - duplicates allowed
                             if (obj.Civ.Trim().ToUpper() == commonObject.Civ.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -268,10 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 6:     // EmsRef - duplicates allowed
                             if (obj.Ems.Trim().ToUpper() == commonObject.Ems.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -282,10 +258,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 7:     // FmsRef - duplicates allowed
                             if (obj.Fms.Trim().ToUpper() == commonObject.Fms.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -296,10 +269,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 8:     // INVRef - duplicates allowed
                             if (obj.Inv.Trim().ToUpper() == commonObject.Inv.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -310,10 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 9:     // JMSRef - duplicates allowed
                             if (obj.Jms.Trim().ToUpper() == commonObject.Jms.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -324,10 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 10:     // MobileRef - duplicates allowed
                             if (obj.Mobile.Trim().ToUpper() == commonObject.Mobile.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -338,10 +302,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 11:     // MPSRef - duplicates allowed
                             if (obj.Mps.Trim().ToUpper() == commonObject.Mps.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -352,10 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 12:     // QSTRef - duplicates allowed
                             if (obj.Qst.Trim().ToUpper() == commonObject.Qst.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -366,10 +324,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 13:     // RMSRef - duplicates allowed
                             if (obj.Rms.Trim().ToUpper() == commonObject.Rms.Trim().ToUpper())
                             {
-                                using (KBItem item = GetRecordData())
-                                {
-                                    items.Add(item);
-                                }
+                                items.Add(GetRecordData());
                             }
                             else
                             {
@@ -458,11 +413,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private KBItem GetRecordData()
         {
-            using (KBItem item = new KBItem())
-            {
-                item.tRecBuffer = _datFile.Record.ValueRaw;
-                return item;
-            }
+            KBItem item = new KBItem();
+            item.tRecBuffer = _datFile.Record.ValueRaw;
+            return item;
         }
 
         /// <summary>

@@ -182,11 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             case -1: //All Records
 
-                                using (KMLLayer
-                                           tempCommonObject = GetRecordData())
-                                {
-                                    commonObjectList.Add(tempCommonObject);
-                                }
+                                commonObjectList.Add(GetRecordData());
                                 break;
 
                             case 0:
@@ -204,11 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (KMLLayer
-                                                   tempCommonObject = GetRecordData())
-                                        {
-                                            commonObjectList.Add(tempCommonObject);
-                                        }
+                                        commonObjectList.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -230,11 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (KMLLayer
-                                                   tempCommonObject = GetRecordData())
-                                        {
-                                            commonObjectList.Add(tempCommonObject);
-                                        }
+                                        commonObjectList.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -257,11 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (KMLLayer
-                                                   tempCommonObject = GetRecordData())
-                                        {
-                                            commonObjectList.Add(tempCommonObject);
-                                        }
+                                        commonObjectList.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -365,13 +349,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private KMLLayer GetRecordData()
         {
-            using (KMLLayer
-                       recordProperties = new KMLLayer())
-            {
-                recordProperties.tRecBuffer = _datFile.Record.ValueRaw;
-                return recordProperties;
+            KMLLayer
+                       recordProperties = new KMLLayer();
+            recordProperties.tRecBuffer = _datFile.Record.ValueRaw;
+            return recordProperties;
 
-            }
 
         }
 

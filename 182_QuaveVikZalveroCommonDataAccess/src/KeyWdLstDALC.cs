@@ -143,10 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (KeyWdLst theItem = GetRecordData())
-							{
-								theList.Add(theItem);
-							}
+							theList.Add(GetRecordData());
 
 							break;
 
@@ -166,10 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						            // wantList is now false.
 						            break;
 						        }
-						        using (KeyWdLst theItem = GetRecordData())
-						        {
-						            theList.Add(theItem);
-						        }
+						        theList.Add(GetRecordData());
 						    }
 						    else
 						        wantList = false;
@@ -186,10 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						            wantList = false;
 						            break;
 						        }
-						        using (KeyWdLst theItem = GetRecordData())
-						        {
-						            theList.Add(theItem);
-						        }
+						        theList.Add(GetRecordData());
 						    }
 						    else
 						        wantList = false;
@@ -273,11 +264,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///<summary>This method handles creating a new class object instance and initializing it based on the current Record Buffer</summary>
 		KeyWdLst GetRecordData()
 		{
-			using (KeyWdLst commonObject = new KeyWdLst())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			KeyWdLst commonObject = new KeyWdLst();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 		
 		///<summary>This method handles the specific lowlevel DAT file access given the specified get operation.</summary>

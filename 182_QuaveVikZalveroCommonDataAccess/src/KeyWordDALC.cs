@@ -156,10 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case AllRecordsKey:
-                            using (KeyWord recordClone = GetRecordData())
-                            {
-                                retVal.Add(recordClone);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
 
                         case BtrieveConstants.BTR_KEY0:
@@ -167,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // abc" matches a stored "ABC  ".
                             if (record.KeyWordID.Trim().ToUpper() == commonObject.KeyWordID.Trim().ToUpper())
                             {
-                                using (KeyWord recordClone = GetRecordData())
-                                {
-                                    retVal.Add(recordClone);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -181,10 +175,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case BtrieveConstants.BTR_KEY1:
                             if (record.KeyWordCode.Trim().ToUpper() == commonObject.KeyWordCode.Trim().ToUpper())
                             {
-                                using (KeyWord recordClone = GetRecordData())
-                                {
-                                    retVal.Add(recordClone);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -195,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case BtrieveConstants.BTR_KEY2:
                             if (record.AssociatedToID.Trim().ToUpper() == commonObject.AssociatedToID.Trim().ToUpper())
                             {
-                                using (KeyWord recordClone = GetRecordData())
-                                {
-                                    retVal.Add(recordClone);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -274,11 +262,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private KeyWord GetRecordData()
         {
-            using (KeyWord retVal = new KeyWord())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            KeyWord retVal = new KeyWord();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref KeyWord commonObject, Int16 keyNumber = 0)

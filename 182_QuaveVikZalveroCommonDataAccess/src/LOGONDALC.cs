@@ -126,7 +126,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 						//
 						// Progress all records.
 						case -1:
-							using (var recordData = this.GetRecordData()) rtnObjectList.Add(recordData);
+							rtnObjectList.Add(this.GetRecordData());
 							break;
 
 						case (short)Indexes.LogonId:
@@ -134,7 +134,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 							// Trimmed, case-insensitive compare; the first differing logon ID ends
 							// the walk.
 							if (currentRecord.LogOnID.Trim().ToUpper() == commonObject.LogOnID.Trim().ToUpper())
-								using (var recordData = this.GetRecordData()) rtnObjectList.Add(recordData);
+								rtnObjectList.Add(this.GetRecordData());
 							else addToList = false;
 
 							break;
@@ -152,7 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 								// An empty source time should search the entire day
 								if (currentRecord.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
 									addToList = false;
-								else using (var recordData = this.GetRecordData()) rtnObjectList.Add(recordData);
+								else rtnObjectList.Add(this.GetRecordData());
 
 							} else addToList = false;
 
@@ -209,10 +209,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		}
 
 		private LOGON GetRecordData() {
-			using (var rtnObject = new LOGON()) { 
-				rtnObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return rtnObject;
-			}
+			var rtnObject = new LOGON();
+			rtnObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return rtnObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref LOGON commonObject, short keyNumber = 0) {

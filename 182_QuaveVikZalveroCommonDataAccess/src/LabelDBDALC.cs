@@ -138,10 +138,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (LabelDB newObject = GetRecordData())
-							{
-								commonObjectList.Add(newObject);
-							}
+							commonObjectList.Add(GetRecordData());
 							break;
 
 						// Key 0 collects records whose StyleNumber matches after trimming and
@@ -150,10 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 0:
 							if (tempObject.StyleNumber.Trim().ToUpper() == commonObject.StyleNumber.Trim().ToUpper())
 							{
-								using (LabelDB newObject = GetRecordData())
-								{
-									commonObjectList.Add(newObject);
-								}
+								commonObjectList.Add(GetRecordData());
 							}
 							else
 							{
@@ -242,11 +236,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private LabelDB GetRecordData()
 		{
-			using (LabelDB commonObject = new LabelDB())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			LabelDB commonObject = new LabelDB();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 

@@ -222,10 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Return all available data:
                         case -1:
-                            using (Ledger newRow = GetRecordData())
-                            {
-                                result.Add(newRow);
-                            }
+                            result.Add(GetRecordData());
                             break;
 
                         // Return matching LedgerCode:
@@ -235,10 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // run that starts at the seek position is returned.
                             if (currentRow.LedgerCode.Trim().ToUpper() == commonObject.LedgerCode.Trim().ToUpper())
                             {
-                                using (Ledger newRow = GetRecordData())
-                                {
-                                    result.Add(newRow);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -368,11 +362,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Ledger GetRecordData()
         {
-            using (Ledger result = new Ledger())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            Ledger result = new Ledger();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         /// <summary>

@@ -471,10 +471,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var recordData = GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(GetRecordData());
 
                             break;
                         case 0:
@@ -505,10 +502,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -754,11 +748,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         //==========================================================
         private Letters GetRecordData()
         {
-            using (var output = new Letters())
-            {
-                output.tRecBuffer = _datFile.Record.ValueRaw;
-                return output;
-            }
+            var output = new Letters();
+            output.tRecBuffer = _datFile.Record.ValueRaw;
+            return output;
         }
 
         //==========================================================

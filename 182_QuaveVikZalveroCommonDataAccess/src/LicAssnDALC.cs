@@ -229,19 +229,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (LicAssn returnObject = GetRecordData())
-                            {
-                                retVal.Add(returnObject);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
                         case 0:
                             // Key #0 - LicenseNum
                             if (tempObject.LicenseNum.Trim().ToUpper() == commonObject.LicenseNum.Trim().ToUpper())
                             {
-                                using (LicAssn returnObject = GetRecordData())
-                                {
-                                    retVal.Add(returnObject);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -272,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (LicAssn returnObject = GetRecordData())
-                                {
-                                    retVal.Add(returnObject);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -295,10 +286,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (LicAssn returnObject = GetRecordData())
-                                {
-                                    retVal.Add(returnObject);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -457,12 +445,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private LicAssn GetRecordData()
         {
-            using (LicAssn returnObject = new LicAssn())
-            {
-                returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+            LicAssn returnObject = new LicAssn();
+            returnObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return returnObject;
-            }
+            return returnObject;
         } // end GetRecordData()
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref LicAssn commonObject, short keyNumber = 0)

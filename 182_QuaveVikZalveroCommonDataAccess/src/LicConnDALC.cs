@@ -157,10 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (LicConn recordData = this.GetRecordData())
-                            {
-                                returnList.Add(recordData);
-                            }
+                            returnList.Add(this.GetRecordData());
                             break;
                         case 0: //LicenseNameKey
                             // Comparisons ignore case and surrounding spaces. For example, " ab1 "
@@ -175,10 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordAdded = false;
                                 else
                                 {
-                                    using (LicConn recordData = this.GetRecordData())
-                                    {
-                                        returnList.Add(recordData);
-                                    }
+                                    returnList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -193,10 +187,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordAdded = false;
                                 else
                                 {
-                                    using (LicConn recordData = this.GetRecordData())
-                                    {
-                                        returnList.Add(recordData);
-                                    }
+                                    returnList.Add(this.GetRecordData());
                                 }
                             }
                             else
@@ -290,12 +281,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region GetRecordData
         private LicConn GetRecordData()
         {
-            using (LicConn commonObject = new LicConn())
-            {
-                commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            LicConn commonObject = new LicConn();
+            commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return commonObject;
-            }
+            return commonObject;
         }
         #endregion
         #region ExecuteBtrieveGetOperation

@@ -251,19 +251,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var item = GetRecordData())
-							{
-								results.Add(item);
-							}
+							results.Add(GetRecordData());
 							break;
 						
 						case 0:
 							if (curObject.LicenseNum.Trim().ToUpper() == commonObject.LicenseNum.Trim().ToUpper())
 							{
-								using (var item = GetRecordData())
-								{
-									results.Add(item);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -274,10 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 1:
 							if (curObject.LicenseType.Trim().ToUpper() == commonObject.LicenseType.Trim().ToUpper())
 							{
-								using (var item = GetRecordData())
-								{
-									results.Add(item);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -298,10 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else 
 								{
-									using (var item = GetRecordData())
-									{
-										results.Add(item);
-									}
+									results.Add(GetRecordData());
 								}
 							}
 							else
@@ -313,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case 3:
 							if (curObject.DatePurchased.Trim().ToUpper() == commonObject.DatePurchased.Trim().ToUpper())
 							{
-								using (var item = GetRecordData())
-								{
-									results.Add(item);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -335,10 +320,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else 
 								{
-									using (var item = GetRecordData())
-									{
-										results.Add(item);
-									}
+									results.Add(GetRecordData());
 								}
 							}
 							else
@@ -362,10 +344,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else 
 								{
-									using (var item = GetRecordData())
-									{
-										results.Add(item);
-									}
+									results.Add(GetRecordData());
 								}
 							}
 							else
@@ -473,11 +452,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private License GetRecordData()
 		{
-			using (License result = new License())
-			{
-				result.tRecBuffer = _datFile.Record.ValueRaw;
-				return result;
-			}
+			License result = new License();
+			result.tRecBuffer = _datFile.Record.ValueRaw;
+			return result;
 		}
 
 		/// <summary>

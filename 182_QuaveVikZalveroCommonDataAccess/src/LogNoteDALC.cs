@@ -254,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (LogNote recordData = GetRecordData())
-							{
-								result.Add(recordData);
-							}
+							result.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -290,10 +287,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 														if ((dataFileRecord.Seq.Trim().ToUpper() != commonObject.Seq.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.Seq.Trim()))) { includeRecord = false; }
 														else
 														{
-															using (LogNote recordData = GetRecordData())
-															{
-																result.Add(recordData);
-															}
+															result.Add(GetRecordData());
 														}
 													}
 												}
@@ -316,10 +310,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									if ((dataFileRecord.Barracks.Trim().ToUpper() != commonObject.Barracks.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.Barracks.Trim()))) { includeRecord = false; }
 									else
 									{
-										using (LogNote recordData = GetRecordData())
-										{
-											result.Add(recordData);
-										}
+										result.Add(GetRecordData());
 									}
 								}
 							}
@@ -439,11 +430,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private LogNote GetRecordData()
 		{
-			using (var result = new LogNote())
-			{
-				result.tRecBuffer = _datFile.Record.ValueRaw;
-				return result;
-			}
+			var result = new LogNote();
+			result.tRecBuffer = _datFile.Record.ValueRaw;
+			return result;
 		}
 
 		/// <summary>

@@ -161,10 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         //When getting the complete list, do nothing and rely on GetNext to report file EOF
                         case -1:
                             //got a record so add it to the list
-                            using (MailCode result = GetRecordData())
-                            {
-                                records.Add(result);
-                            }
+                            records.Add(GetRecordData());
                             break;
                         #region GrouporCategory, Code, ID
                         case 0:
@@ -187,10 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     //found the next record so add it to the list and get the next one
-                                    using (MailCode result = GetRecordData())
-                                    {
-                                        records.Add(result);
-                                    }
+                                    records.Add(GetRecordData());
                                 }
                             }
                             else
@@ -215,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else
                                 {
                                     //found the next record so add it to the list and get the next one
-                                    using (MailCode result = GetRecordData())
-                                    {
-                                        records.Add(result);
-                                    }
+                                    records.Add(GetRecordData());
                                 }
                             }
                             else
@@ -308,11 +299,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Private Get Methods
         private MailCode GetRecordData()
         {
-            using (MailCode facData = new MailCode())
-            {
-                facData.tRecBuffer = _datFile.Record.ValueRaw;
-                return facData;
-            }
+            MailCode facData = new MailCode();
+            facData.tRecBuffer = _datFile.Record.ValueRaw;
+            return facData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MailCode commonObject, short keyNumber = 0)

@@ -250,7 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             while (_btrStatus == BtrStatus.Ok && matches)
             {
                 //Retrieves the current data raw bytes and assigns them back to the data object.//
-                using (MbFolder tmpRec = new MbFolder())
+                MbFolder tmpRec = new MbFolder();
                 {
                     tmpRec.RecordByteArray = _datFile.Record.ValueByteArray;
                     // Each case compares only the field its index is keyed on. A new index needs
@@ -425,11 +425,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private MbFolder GetRecordData()
         {
-            using (MbFolder rdata = new MbFolder())
-            {
-                rdata.RecordByteArray = _datFile.Record.ValueByteArray;
-                return rdata;
-            }
+            MbFolder rdata = new MbFolder();
+            rdata.RecordByteArray = _datFile.Record.ValueByteArray;
+            return rdata;
         }
         #endregion //Private Procedures
         #region Main Get (Equal, First, Greater, GreaterOrEqual, Last, Less, LessOrEqual, Next, Previous) Procedure (ONLY 1 per file)

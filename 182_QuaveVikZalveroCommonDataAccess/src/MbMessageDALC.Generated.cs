@@ -535,11 +535,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// ------------------------------------------------------------------------
 		private MbMessage GetRecordData()
 		{
-			using (MbMessage returnValue = new MbMessage())
-			{
-				returnValue.RecordByteArray = _datFile.Record.ValueByteArray;
-				return returnValue;
-			}
+			MbMessage returnValue = new MbMessage();
+			returnValue.RecordByteArray = _datFile.Record.ValueByteArray;
+			return returnValue;
 		}
 
 		/// ------------------------------------------------------------------------

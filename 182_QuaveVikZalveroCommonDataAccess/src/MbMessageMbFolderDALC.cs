@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             while (_btrStatus == BtrStatus.Success && matchedFound)
             {
                 // Found a greater match then the min value.  Lets go and loop through them
-                using (var tmp = new MbMessageMbFolder())
+                var tmp = new MbMessageMbFolder();
                 {
                     tmp.RecordByteArray = _datFile.Record.ValueByteArray;
 
@@ -403,12 +403,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Current record from database</returns>
         private MbMessageMbFolder GetRecordData()
         {
-            using (var results = new MbMessageMbFolder())
-            {
-                results.RecordByteArray = _datFile.Record.ValueByteArray;
+            var results = new MbMessageMbFolder();
+            results.RecordByteArray = _datFile.Record.ValueByteArray;
 
-                return results;
-            }
+            return results;
         }
 
         /// <summary>

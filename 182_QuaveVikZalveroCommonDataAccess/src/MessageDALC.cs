@@ -198,7 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             while (this._btrStatus == BtrStatus.StatusOk && getNextRecord)
             {
                 //retrieve record
-                using (Message record = new Message())
+                Message record = new Message();
                 {
                     record.RecordByteArray = this._datFile.Record.ValueByteArray;
                     returnval.Add(record); //Populate the return object
@@ -306,11 +306,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Message GetRecordData()
         {
-            using (Message record = new Message())
-            {
-                record.RecordByteArray = this._datFile.Record.ValueByteArray;
-                return record;
-            }
+            Message record = new Message();
+            record.RecordByteArray = this._datFile.Record.ValueByteArray;
+            return record;
         }
 
         #region GetOperations Helper

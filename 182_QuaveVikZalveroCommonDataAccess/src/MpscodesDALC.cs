@@ -258,8 +258,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case(-1):
 							// Key -1 adds every record without any check, so it also ignores the
 							// blank-field rule.
-							using (var rec = GetRecordData()) { // Just add it since -1 retrieves the whole list and does not need to be filtered
-								response.Add(rec); }
+							// Just add it since -1 retrieves the whole list and does not need to be filtered
+							response.Add(GetRecordData());
 							break;
 						case(0):
 							// Fields are trimmed and compared without regard to case. A blank
@@ -274,8 +274,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									// loop then ends through add being false.
 									add = false; break;
 								}
-								using(var rec = GetRecordData()) { // Add the MPSCODES if contains the defined keys
-									response.Add(rec); }
+								// Add the MPSCODES if contains the defined keys
+								response.Add(GetRecordData());
 							} else add = false;
 							break;
 						case(1):
@@ -285,8 +285,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
 									add = false; break;
 								}
-								using(var rec = GetRecordData()) { // Add the MPSCODES if contains the defined keys
-									response.Add(rec); }
+								// Add the MPSCODES if contains the defined keys
+								response.Add(GetRecordData());
 							} else add = false;
 							break;
 						case(2):
@@ -300,8 +300,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
 									add = false; break;
 								}
-								using(var rec = GetRecordData()) { // Add the MPSCODES if contains the defined keys
-									response.Add(rec); }
+								// Add the MPSCODES if contains the defined keys
+								response.Add(GetRecordData());
 							} else add = false;
 							break;
 						case(3):
@@ -323,8 +323,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
 									add = false; break;
 								}
-								using(var rec = GetRecordData()) { // Add the MPSCODES if contains the defined keys
-									response.Add(rec); }
+								// Add the MPSCODES if contains the defined keys
+								response.Add(GetRecordData());
 							} else add = false;
 							break;
 						case(4):
@@ -336,8 +336,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
 									add = false; break;
 								}
-								using(var rec = GetRecordData()) { // Add the MPSCODES if contains the defined keys
-									response.Add(rec); }
+								// Add the MPSCODES if contains the defined keys
+								response.Add(GetRecordData());
 							} else add = false;
 							break;
 						case(5):
@@ -359,8 +359,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 {
 									add = false; break;
 								}
-								using(var rec = GetRecordData()) { // Add the MPSCODES if contains the defined keys
-									response.Add(rec); }
+								// Add the MPSCODES if contains the defined keys
+								response.Add(GetRecordData());
 							} else add = false;
 							break;
 						default:
@@ -497,13 +497,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>MPSCODES</returns>
 		private Mpscodes GetRecordData()
 		{
-			using (var commonObject = new Mpscodes
+			var commonObject = new Mpscodes
 				{ 
 					tRecBuffer = _datFile.Record.ValueRaw
-				})
-            {
-				return commonObject;
-			}
+				};
+            return commonObject;
 		}
 
 		/// <summary>

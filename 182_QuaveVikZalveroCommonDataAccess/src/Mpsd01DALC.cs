@@ -194,10 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1: // ALL RECORDS
-							using (Mpsd01 newCommonObject = this.GetRecordData())
-							{
-								assemblyList.Add(newCommonObject);
-							}
+							assemblyList.Add(this.GetRecordData());
 							break;
                         
 						case 0:
@@ -248,10 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     blcomparisonPassed = false;
                                     break;
                                 }
-								using (var newCommonObject = this.GetRecordData())
-								{
-									assemblyList.Add(newCommonObject);
-								}
+								assemblyList.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -269,10 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     blcomparisonPassed = false;
                                     break;
                                 }
-								using (var newCommonObject = this.GetRecordData())
-								{
-									assemblyList.Add(newCommonObject);
-								}
+								assemblyList.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -384,10 +375,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Mpsd01 GetRecordData()
 		{
-			using (var newCommonObject = new Mpsd01 {tRecBuffer = _datFile.Record.ValueRaw})
-			{
-				return (newCommonObject);
-			}
+			var newCommonObject = new Mpsd01 {tRecBuffer = _datFile.Record.ValueRaw};
+			return (newCommonObject);
 		}
         
 		/// <summary> Internal method to assist GET operations on Btrieve data files </summary>

@@ -265,10 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Mpsd04 storeRecord = this.GetRecordData())
-                            {
-                                recordCollection.Add(storeRecord);
-                            }
+                            recordCollection.Add(this.GetRecordData());
                             break; //keyNumber == -1;
                         case 0:
                             #region Record filtering
@@ -308,10 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mpsd04 storeRecord = this.GetRecordData())
-                                {
-                                    recordCollection.Add(storeRecord);
-                                }
+                                recordCollection.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -331,10 +325,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (Mpsd04 storeRecord = this.GetRecordData())
-                                {
-                                    recordCollection.Add(storeRecord);
-                                }
+                                recordCollection.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -470,11 +461,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Mpsd04 instance of data from DAT file.</returns>
         private Mpsd04 GetRecordData()
         {
-            using (Mpsd04 returnRecord = new Mpsd04())
-            {
-                returnRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnRecord;
-            }
+            Mpsd04 returnRecord = new Mpsd04();
+            returnRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnRecord;
         }
 
         /// <summary>

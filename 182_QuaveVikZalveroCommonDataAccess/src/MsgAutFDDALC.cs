@@ -233,7 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     switch (keyNumber)
                     {
                         case -1:
-                            using (MsgAutFD tmpRecord = GetRecordData()) ret.Add(tmpRecord);
+                            ret.Add(GetRecordData());
                             break;
                         case 0:
                             // The comparison trims and ignores case, so "ab " and "AB" count as
@@ -249,7 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     hasMatchingKey = false;
                                     break;
                                 }
-                                using (MsgAutFD tmpRecord = GetRecordData()) ret.Add(tmpRecord);
+                                ret.Add(GetRecordData());
                             }
                             else
                             {
@@ -261,7 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             // different AutoID ends the scan.
                             if (tmp.AutoID.Trim().ToUpper() == commonObject.AutoID.Trim().ToUpper())
                             {
-                                using (MsgAutFD tmpRecord = GetRecordData()) ret.Add(tmpRecord);
+                                ret.Add(GetRecordData());
                             }
                             else
                             {
@@ -386,11 +386,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <returns>A MsgAutFD record from the Btr module.</returns>
         private MsgAutFD GetRecordData()
         {
-            using (MsgAutFD ret = new MsgAutFD())
-            {
-                ret.tRecBuffer = _datFile.Record.ValueRaw;
-                return ret;
-            }
+            MsgAutFD ret = new MsgAutFD();
+            ret.tRecBuffer = _datFile.Record.ValueRaw;
+            return ret;
         }
 
         /// <summary>

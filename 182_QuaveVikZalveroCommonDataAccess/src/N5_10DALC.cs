@@ -162,10 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (N5_10 CO = GetRecordData())
-							{
-								objectList.Add(CO);
-							}
+							objectList.Add(GetRecordData());
 							break;
 
                         //i2 key 0
@@ -207,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isGoodRecord = false;
                                     break;
                                 }
-                                using (N5_10 CO = GetRecordData())
-                                {
-                                    objectList.Add(CO);
-                                }
+                                objectList.Add(GetRecordData());
                             }
                             else
                             {
@@ -254,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isGoodRecord = false;
                                     break;
                                 }
-                                using (N5_10 CO = GetRecordData())
-                                {
-                                    objectList.Add(CO);
-                                }
+                                objectList.Add(GetRecordData());
                             }
                             else
                             {
@@ -368,11 +359,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private N5_10 GetRecordData()
 		{
-			using (N5_10 commonObject = new N5_10())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			N5_10 commonObject = new N5_10();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref N5_10 commonObject, Int16 keyNumber = 0)

@@ -252,10 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             //read all
-                            using (N5_11a newRec = GetRecordData())
-                            {
-                                list.Add(newRec);
-                            }
+                            list.Add(GetRecordData());
                             break;
 
                         // The scan stops at the first record that fails a filter rather than
@@ -291,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         }
                                         else
                                         {
-                                            using (N5_11a newRec = GetRecordData())
-                                            {
-                                                list.Add(newRec);
-                                            } // using
+                                            list.Add(GetRecordData());
                                         }
                                     }
                                 }
@@ -450,11 +444,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private N5_11a GetRecordData()
         {
-            using (N5_11a rec = new N5_11a())
-            {
-                rec.tRecBuffer = _datFile.Record.ValueRaw;
-                return rec;
-            }
+            N5_11a rec = new N5_11a();
+            rec.tRecBuffer = _datFile.Record.ValueRaw;
+            return rec;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref N5_11a commonObject, short keyNumber = 0)

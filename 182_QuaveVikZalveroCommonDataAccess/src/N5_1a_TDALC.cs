@@ -158,10 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         //   All Records.  The -1 will never appear in the
                         //   file's ACS.
                         case -1:
-                            using (N5_1a_T thisCommonObject = GetRecordData())
-                            {
-                                commonObjectList.Add(thisCommonObject);
-                            }
+                            commonObjectList.Add(GetRecordData());
                             break;
                         // DeptState leads. DeptFDID, IncidentNum and Exposure are tested only when
                         // non-blank in commonObject, so a blank IncidentNum with a set DeptFDID
@@ -194,10 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         includeRecord = false;
                                         break;
                                     }
-                                    using (N5_1a_T thisCommonObject = GetRecordData())
-                                    {
-                                        commonObjectList.Add(thisCommonObject);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -212,10 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 //  Equal(@)  IncidentDate
                                 if (workCommonObject.IncidentDate.Trim().ToUpper() == commonObject.IncidentDate.Trim().ToUpper())
                                 {
-                                    using (N5_1a_T thisCommonObject = GetRecordData())
-                                    {
-                                        commonObjectList.Add(thisCommonObject);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -244,10 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         includeRecord = false;
                                         break;
                                     }
-                                    using (N5_1a_T thisCommonObject = GetRecordData())
-                                    {
-                                        commonObjectList.Add(thisCommonObject);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -283,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         includeRecord = false;
                                         break;
                                     }
-                                    using (N5_1a_T thisCommonObject = GetRecordData())
-                                    {
-                                        commonObjectList.Add(thisCommonObject);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -315,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         includeRecord = false;
                                         break;
                                     }
-                                    using (N5_1a_T thisCommonObject = GetRecordData())
-                                    {
-                                        commonObjectList.Add(thisCommonObject);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -340,10 +322,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         includeRecord = false;
                                         break;
                                     }
-                                    using (N5_1a_T thisCommonObject = GetRecordData())
-                                    {
-                                        commonObjectList.Add(thisCommonObject);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -445,11 +424,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private N5_1a_T GetRecordData()
         {
-            using (N5_1a_T commonObject = new N5_1a_T())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            N5_1a_T commonObject = new N5_1a_T();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

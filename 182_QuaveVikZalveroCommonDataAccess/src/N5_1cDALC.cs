@@ -301,10 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case -1:
 							// Each listed object is built from the file's current record buffer,
 							// not from currentObject.
-							using (N5_1c recordObject = GetRecordData())
-							{
-								returnList.Add(recordObject);
-							}
+							returnList.Add(GetRecordData());
 							break;
 						case 0:
 							// Key 0 scan: DeptState must match (trimmed, case-insensitive). The
@@ -337,10 +334,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (N5_1c recordObject = GetRecordData())
-									{
-										returnList.Add(recordObject);
-									}
+									returnList.Add(GetRecordData());
 								}
 							}
 							else
@@ -377,11 +371,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// Copies the current file record into a new N5_1c. It does not touch the record buffer
 			// the caller passed in.
-			using (N5_1c returnObject = new N5_1c())
-			{
-				returnObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return returnObject;
-			}
+			N5_1c returnObject = new N5_1c();
+			returnObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return returnObject;
 		}
 		#endregion GetRecordData
 

@@ -143,10 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using(N5_7b_T recordData = GetRecordData())
-                            {
-                                returnValue.Add(recordData);
-                            }
+                            returnValue.Add(GetRecordData());
                             break;
                         }
 
@@ -181,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (N5_7b_T recordData = GetRecordData())
-                                {
-                                    returnValue.Add(recordData);
-                                }
+                                returnValue.Add(GetRecordData());
                             }
                             else
                             {
@@ -205,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (N5_7b_T recordData = GetRecordData())
-                                {
-                                    returnValue.Add(recordData);
-                                }
+                                returnValue.Add(GetRecordData());
 
                             }
                             else
@@ -300,11 +291,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private N5_7b_T GetRecordData()
         {
-            using (N5_7b_T returnValue = new N5_7b_T())
-            {
-                returnValue.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnValue;
-            }
+            N5_7b_T returnValue = new N5_7b_T();
+            returnValue.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnValue;
         }
 
         private Enumerations.BtrStatus ExecuteBtrieveGetOperation(Enumerations.BtrOpCode operation, ref N5_7b_T commonObject, short keyNumber = 0)

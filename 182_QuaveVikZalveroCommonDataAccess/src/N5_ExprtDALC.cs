@@ -160,10 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Every record is taken. No filter applies.
                         case -1:
-                            using (var newCommonObject = GetRecordData())
-                            {
-                                results.Add(newCommonObject);
-                            }
+                            results.Add(GetRecordData());
                             break;
                         // Year is the leading field. The first record with a different Year ends
                         // the scan. Each later field is a filter only when non-blank in
@@ -207,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }                                
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    results.Add(newCommonObject);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -246,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    results.Add(newCommonObject);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -291,10 +282,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isMatch = false;
                                     break;
                                 }
-                                using (var newCommonObject = GetRecordData())
-                                {
-                                    results.Add(newCommonObject);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -385,10 +373,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private N5_Exprt GetRecordData()
         {
-            using (var commonObject = new N5_Exprt {tRecBuffer = _datFile.Record.ValueRaw})
-            {
-                return commonObject;
-            }
+            var commonObject = new N5_Exprt {tRecBuffer = _datFile.Record.ValueRaw};
+            return commonObject;
         }
 
         /// <summary>

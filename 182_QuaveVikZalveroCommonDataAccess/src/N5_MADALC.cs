@@ -136,10 +136,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:                                                    // Get all records (no filter)
 
-                            using (N5_MA tempMA = GetRecordData())
-                            {
-                                commonObjects.Add(tempMA);
-                            }
+                            commonObjects.Add(GetRecordData());
                             break;
 
                         case 0:                                                     // Get by DeptState/DeptFDID/IncidentNum/Exposure
@@ -176,10 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         }
                                         else                                        // ... otherwise current is a good record ...
                                         {
-                                            using (N5_MA tempMA = GetRecordData())
-                                            {
-                                                commonObjects.Add(tempMA);          // ... so add it to collection ...
-                                            }
+                                            commonObjects.Add(GetRecordData());          // ... so add it to collection ...
                                             break;
                                         }
                                     }
@@ -259,11 +253,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
         private N5_MA GetRecordData()
         {
-            using (N5_MA tempMA = new N5_MA())
-            {
-                tempMA.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempMA;
-            }
+            N5_MA tempMA = new N5_MA();
+            tempMA.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempMA;
         }
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref N5_MA commonObject, short keyNumber = 0)
         {

@@ -204,19 +204,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							// Just get all records from first to last. (No searching requried.)
-							using (NFReq obj = this.GetRecordData())
-							{
-								results.Add(obj);
-							}
+							results.Add(this.GetRecordData());
 							break;
 						case 0:
 							// Key 0 contains NFReqID.
 							if (record.NFReqID.Trim().ToUpper() == commonObject.NFReqID.Trim().ToUpper())
 							{
-								using (NFReq obj = this.GetRecordData())
-								{
-									results.Add(obj);
-								}
+								results.Add(this.GetRecordData());
 							}
 							else
 							{
@@ -349,11 +343,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private NFReq GetRecordData()
 		{
-			using (NFReq commonObject = new NFReq())
-			{
-				commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			NFReq commonObject = new NFReq();
+			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		/// <summary>

@@ -162,10 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (NemTable record = GetRecordData())
-                            {
-                                resultList.Add(record);
-                            }
+                            resultList.Add(GetRecordData());
                             break;
                         case 0:
                             // Fields are compared trimmed and upper-cased. A blank filter field on
@@ -185,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (NemTable record = GetRecordData())
-                                {
-                                    resultList.Add(record);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -209,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (NemTable record = GetRecordData())
-                                {
-                                    resultList.Add(record);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -233,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (NemTable record = GetRecordData())
-                                {
-                                    resultList.Add(record);
-                                }
+                                resultList.Add(GetRecordData());
                             }
                             else
                             {
@@ -329,11 +317,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private NemTable GetRecordData()
         {
-            using (var record = new NemTable())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            var record = new NemTable();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

@@ -151,7 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				switch (keyNumber) 
 				{
 					case -1: {
-using (QuaveVik.Zalvero.Common.Objects.Nms1 objectFoundViaKey = GetRecordData()) { objectList.Add(objectFoundViaKey); }
+objectList.Add(GetRecordData());
 break;
 					}
 					case 0: {
@@ -163,7 +163,7 @@ if (objectKeyCheck.PersonType.Trim().ToUpper() != commonObject.PersonType.Trim()
 if (objectKeyCheck.ReferenceNum.Trim().ToUpper() != commonObject.ReferenceNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ReferenceNum.Trim())) { cminCriteriaMatched = false; break; }
 if (objectKeyCheck.Seq.Trim().ToUpper() != commonObject.Seq.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Seq.Trim())) { cminCriteriaMatched = false; break; }
 				
-				using (QuaveVik.Zalvero.Common.Objects.Nms1 objectFoundViaKey = GetRecordData()) { objectList.Add(objectFoundViaKey); }
+				objectList.Add(GetRecordData());
 				break;
 }
 cminCriteriaMatched = false;
@@ -173,7 +173,7 @@ break;
 if (objectKeyCheck.PersonType.Trim().ToUpper() == commonObject.PersonType.Trim().ToUpper()) {
 if (objectKeyCheck.ReferenceNum.Trim().ToUpper() != commonObject.ReferenceNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ReferenceNum.Trim())) { cminCriteriaMatched = false; break; }
 				
-				using (QuaveVik.Zalvero.Common.Objects.Nms1 objectFoundViaKey = GetRecordData()) { objectList.Add(objectFoundViaKey); }
+				objectList.Add(GetRecordData());
 				break;
 }
 cminCriteriaMatched = false;
@@ -185,7 +185,7 @@ if (objectKeyCheck.PersonType.Trim().ToUpper() != commonObject.PersonType.Trim()
 if (objectKeyCheck.ReferenceNum.Trim().ToUpper() != commonObject.ReferenceNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ReferenceNum.Trim())) { cminCriteriaMatched = false; break; }
 if (objectKeyCheck.Seq.Trim().ToUpper() != commonObject.Seq.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Seq.Trim())) { cminCriteriaMatched = false; break; }
 				
-				using (QuaveVik.Zalvero.Common.Objects.Nms1 objectFoundViaKey = GetRecordData()) { objectList.Add(objectFoundViaKey); }
+				objectList.Add(GetRecordData());
 				break;
 }
 cminCriteriaMatched = false;
@@ -257,11 +257,9 @@ break;
 		#region < Private/Subtending Method(s) >
 		private QuaveVik.Zalvero.Common.Objects.Nms1 GetRecordData()
 		{
-			using (QuaveVik.Zalvero.Common.Objects.Nms1 objectFoundViaKey = new QuaveVik.Zalvero.Common.Objects.Nms1())
-			{
-				objectFoundViaKey.tRecBuffer = base._datFile.Record.ValueRaw;
-				return objectFoundViaKey;
-			}
+			QuaveVik.Zalvero.Common.Objects.Nms1 objectFoundViaKey = new QuaveVik.Zalvero.Common.Objects.Nms1();
+			objectFoundViaKey.tRecBuffer = base._datFile.Record.ValueRaw;
+			return objectFoundViaKey;
 		}
 
 		/// <summary>

@@ -248,9 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 					// is returned.
 					switch ( keyNumber ) {
 						case -1:		// no indexed comparison
-							using ( NmsAddr recObject = GetRecordData() ) {
-								retval.Add(recObject);	// add the record data
-							}
+							retval.Add(GetRecordData());	// add the record data
 						break;
 							
 						case 0:		// UNIQUE_NmsAddr_SSN_SEQ
@@ -262,9 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 									compareIsGood = false;
 								}
 								else {
-									using ( NmsAddr recObject = GetRecordData() ) {
-										retval.Add(recObject);	// add the record data
-									}
+									retval.Add(GetRecordData());	// add the record data
 								}
 							}
 						break;
@@ -286,9 +282,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 											compareIsGood = false;
 										}
 										else {
-											using ( NmsAddr recObject = GetRecordData() ) {
-												retval.Add(recObject);	// add the record data
-											}
+											retval.Add(GetRecordData());	// add the record data
 										}
 									}
 								}
@@ -304,9 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 									compareIsGood = false;
 								}
 								else {
-									using ( NmsAddr recObject = GetRecordData() ) {
-										retval.Add(recObject);	// add the record data
-									}
+									retval.Add(GetRecordData());	// add the record data
 								}
 							}
 						break;
@@ -336,9 +328,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 													compareIsGood = false;
 												}
 												else {
-													using ( NmsAddr recObject = GetRecordData() ) {
-														retval.Add(recObject);	// add the record data
-													}
+													retval.Add(GetRecordData());	// add the record data
 												}
 											}
 										}
@@ -360,9 +350,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 										compareIsGood = false;
 									}
 									else {
-										using ( NmsAddr recObject = GetRecordData() ) {
-											retval.Add(recObject);	// add the record data
-										}
+										retval.Add(GetRecordData());	// add the record data
 									}
 								}
 							}
@@ -470,10 +458,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// </summary>
 		/// <returns></returns>
         private NmsAddr GetRecordData() {
-            using (NmsAddr retval = new NmsAddr()) {
-                retval.tRecBuffer = _datFile.Record.ValueRaw;
-                return retval;
-            }
+            NmsAddr retval = new NmsAddr();
+            retval.tRecBuffer = _datFile.Record.ValueRaw;
+            return retval;
 		}
 
 		/// <summary>

@@ -182,20 +182,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Objects.Nms tempList = GetRecordData())
-                            {
-                                retVal.Add(tempList);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
                         case 0:// SSN
                             // Comparisons ignore surrounding spaces and case, so " smith " matches
                             // "SMITH".
                             if (tempCommonObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Objects.Nms tempList = GetRecordData())
-                                {
-                                    retVal.Add(tempList);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -205,10 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: // SoundexKey
                             if (tempCommonObject.SoundexKey.Trim().ToUpper() == commonObject.SoundexKey.Trim().ToUpper())
                             {
-                                using (Objects.Nms tempList = GetRecordData())
-                                {
-                                    retVal.Add(tempList);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -218,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: // LastName
                             if (tempCommonObject.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
-                                using (Objects.Nms tempList = GetRecordData())
-                                {
-                                    retVal.Add(tempList);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -258,10 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Objects.Nms tempList = GetRecordData())
-                                    {
-                                        retVal.Add(tempList);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
 
@@ -286,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Objects.Nms tempList = GetRecordData())
-                                    {
-                                        retVal.Add(tempList);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
 
@@ -318,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Objects.Nms tempList = GetRecordData())
-                                    {
-                                        retVal.Add(tempList);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -351,10 +330,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Objects.Nms tempList = GetRecordData())
-                                    {
-                                        retVal.Add(tempList);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -381,10 +357,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Objects.Nms tempList = GetRecordData())
-                                    {
-                                        retVal.Add(tempList);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -411,20 +384,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Objects.Nms tempList = GetRecordData())
-                                    {
-                                        retVal.Add(tempList);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
                             break;
                         case 9: // Caution Y/N
                             if (tempCommonObject.CautionYN.Trim().ToUpper() == commonObject.CautionYN.Trim().ToUpper())
                             {
-                                using (Objects.Nms tempList = GetRecordData())
-                                {
-                                    retVal.Add(tempList);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -434,10 +401,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 10: // Suicidal Y/N
                             if (tempCommonObject.SuicidalYN.Trim().ToUpper() == commonObject.SuicidalYN.Trim().ToUpper())
                             {
-                                using (Objects.Nms tempList = GetRecordData())
-                                {
-                                    retVal.Add(tempList);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -447,10 +411,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 11: // Sex Offender Y/N
                             if (tempCommonObject.SexOffenderYN.Trim().ToUpper() == commonObject.SexOffenderYN.Trim().ToUpper())
                             {
-                                using (Objects.Nms tempList = GetRecordData())
-                                {
-                                    retVal.Add(tempList);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -500,20 +461,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (Objects.Nms tempList = GetRecordData())
-                                    {
-                                        retVal.Add(tempList);
-                                    }
+                                    retVal.Add(GetRecordData());
                                 }
                             }
                             break;
                         case 13: // Phone number
                             if (tempCommonObject.HomeTel.Trim().ToUpper() == commonObject.HomeTel.Trim().ToUpper())
                             {
-                                using (Objects.Nms tempList = GetRecordData())
-                                {
-                                    retVal.Add(tempList);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -599,11 +554,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Objects.Nms GetRecordData()
         {
-            using (Objects.Nms retVal = new Objects.Nms())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            Objects.Nms retVal = new Objects.Nms();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation

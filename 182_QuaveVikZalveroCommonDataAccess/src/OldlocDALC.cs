@@ -276,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:		// Return all items found.
 						{
-							using (Oldloc data = GetRecordData())
-							{
-								list.Add(data);
-							} //using
+							list.Add(GetRecordData());
 	
 							break;
 						} //case
@@ -290,10 +287,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							if (dalcRecord.E1.Trim().ToUpper() == commonObject.E1.Trim().ToUpper())
 
 							{
-								using (Oldloc data = GetRecordData())
-								{
-									list.Add(data);
-								} //using
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -420,11 +414,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		private Oldloc GetRecordData()
 		{
-			using (Oldloc rec = new Oldloc())
-			{
-				rec.tRecBuffer = _datFile.Record.ValueRaw;
-				return rec;
-			}
+			Oldloc rec = new Oldloc();
+			rec.tRecBuffer = _datFile.Record.ValueRaw;
+			return rec;
 		}
 
 		/// <summary>

@@ -184,10 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// the loop at once and yields an empty list.
 							if (_frhmast.E1.Trim().ToUpper() == commonObject.E1.Trim().ToUpper())
 							{
-								using (Oldrep _frhmastTemp = GetRecordData())
-								{
-									results.Add(_frhmastTemp);
-								}
+								results.Add(GetRecordData());
 							}
 							else
 							{
@@ -198,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							break;
 
 						case ALL_RECORDS: // get all records in specified key (for report usage)
-							using (Oldrep _frhmastTemp = GetRecordData())
-							{
-								results.Add(_frhmastTemp);
-							}
+							results.Add(GetRecordData());
 
 							break;
 						default:
@@ -287,11 +281,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		// performs an unmarshall operation of the byte array within datFile to the collection
 		private Oldrep GetRecordData()
 		{
-			using (Oldrep frhmast = new Oldrep())
-			{
-				frhmast.tRecBuffer = base._datFile.Record.ValueRaw;
-				return frhmast;
-			}
+			Oldrep frhmast = new Oldrep();
+			frhmast.tRecBuffer = base._datFile.Record.ValueRaw;
+			return frhmast;
 		}
 
 		// .net 3.5 auto-generated summary comment for QuaveVik.Zalvero.Common.DataAccess.OldrepDALC.ExecuteBtrieveGetOperation

@@ -236,10 +236,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // is not consulted at all.
                         case -1:
                             // --- no sort, record the new record, SEARCH CRITERIA NOT APPLIED ON THIS CALL!
-                            using (OpenCall tempOpenCall = GetRecordData())
-                            {
-                                callList.Add(tempOpenCall);
-                            }
+                            callList.Add(GetRecordData());
                             break;
                         // Key 0 orders records by troop, then barracks, then call, so the scan
                         // ends at the first troop mismatch. A blank barracks or call number in the
@@ -274,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (OpenCall tempOpenCall = GetRecordData())
-                                {
-                                    callList.Add(tempOpenCall);
-                                }
+                                callList.Add(GetRecordData());
                             }
                             else
                             {
@@ -403,11 +397,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private OpenCall GetRecordData()
         {
-            using (var newCall = new OpenCall())
-            {
-                newCall.tRecBuffer = _datFile.Record.ValueRaw;
-                return newCall;
-            }
+            var newCall = new OpenCall();
+            newCall.tRecBuffer = _datFile.Record.ValueRaw;
+            return newCall;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref OpenCall commonObject, short keyNumber = 0)

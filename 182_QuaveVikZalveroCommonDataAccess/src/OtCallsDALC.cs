@@ -279,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (OtCalls rec = GetRecordData())
-                            {
-                                tempList.Add(rec);
-                            }
+                            tempList.Add(GetRecordData());
                             break;
                         case 0:
                             // Key 0 matches on JobNum, trimmed and case-insensitive, so " ab "
@@ -300,10 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (OtCalls rec = GetRecordData())
-                                    {
-                                        tempList.Add(rec);
-                                    }
+                                    tempList.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -315,10 +309,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                using (OtCalls rec = GetRecordData())
-                                {
-                                    tempList.Add(rec);
-                                }
+                                tempList.Add(GetRecordData());
                             }
                             break;
                         case 2:
@@ -336,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (OtCalls rec = GetRecordData())
-                                    {
-                                        tempList.Add(rec);
-                                    }
+                                    tempList.Add(GetRecordData());
                                 }
                             }
                             break;
@@ -460,11 +448,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A populated OtCalls entity.</returns>
         private OtCalls GetRecordData()
         {
-            using (var commonObject = new OtCalls())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new OtCalls();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -199,19 +199,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (OtJobs tempObject = GetRecordData())
-                            {
-                                dataList.Add(tempObject);
-                            }
+                            dataList.Add(GetRecordData());
                             break;
 
                         case 0:
                             if (dataObject.JobNum.Trim().ToUpper() == commonObject.JobNum.Trim().ToUpper())
                             {
-                                using (OtJobs tempObject = GetRecordData())
-                                {
-                                    dataList.Add(tempObject);
-                                }
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -230,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     compare = false;
                                 }
                                 else
-                                using (OtJobs tempObject = GetRecordData())
-                                {
-                                    dataList.Add(tempObject);
-                                }
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -251,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     compare = false;
                                 }
                                 else
-                                using (OtJobs tempObject = GetRecordData())
-                                {
-                                    dataList.Add(tempObject);
-                                }
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -265,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (dataObject.JobStartDate.Trim().ToUpper() == commonObject.JobStartDate.Trim().ToUpper())
                             {
-                                using (OtJobs tempObject = GetRecordData())
-                                {
-                                    dataList.Add(tempObject);
-                                }
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -279,10 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (dataObject.StatusDate.Trim().ToUpper() == commonObject.StatusDate.Trim().ToUpper())
                             {
-                                using (OtJobs tempObject = GetRecordData())
-                                {
-                                    dataList.Add(tempObject);
-                                }
+                                dataList.Add(GetRecordData());
                             }
                             else
                             {
@@ -398,11 +380,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns the record data from the DAT file.</returns>
         private OtJobs GetRecordData()
         {
-            using (OtJobs commonObject = new OtJobs())
-            {
+            OtJobs commonObject = new OtJobs();
             commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             return commonObject;
-            }
         }
 
         /// <summary>

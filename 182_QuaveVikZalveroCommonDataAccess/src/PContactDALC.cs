@@ -385,10 +385,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Every record read is added, with no comparison.
                         case -1:
-                            using (PContact tempRetVal = GetRecordData()) // INT-1476
-                            {
-                                retVal.Add(tempRetVal);
-                            }
+                            retVal.Add(GetRecordData()); // INT-1476
                             break;
 
                         case 0:
@@ -413,10 +410,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordDataMatches = false;
                                     break;
                                 }
-                                using (PContact tempRetVal = GetRecordData()) // INT-1476
-                                {
-                                    retVal.Add(tempRetVal);
-                                }
+                                retVal.Add(GetRecordData()); // INT-1476
                             }
                             else
                             {
@@ -437,10 +431,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     recordDataMatches = false;
                                     break;
                                 }
-                                using (PContact tempRetVal = GetRecordData()) // INT-1476
-                                {
-                                    retVal.Add(tempRetVal);
-                                }
+                                retVal.Add(GetRecordData()); // INT-1476
                             }
                             else
                             {
@@ -630,12 +621,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         // INT-1476
         private PContact GetRecordData()
         {
-            using (PContact commonObject = new PContact())
-            {
-                commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            PContact commonObject = new PContact();
+            commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return commonObject;
-            }
+            return commonObject;
         }
 
         //

@@ -148,10 +148,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     objFile.tRecBuffer = _datFile.Record.ValueRaw;
                     if (keyNumber == -1)
                     {
-                        using (PEvacs tRecord = this.GetRecordData())
-                        {
-                            lstPEvacs.Add(tRecord);
-                        }
+                        lstPEvacs.Add(this.GetRecordData());
                     }
                     else
                     {
@@ -187,10 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         isRequestedRecord = false;
                                         break;
                                     }
-                                    using (PEvacs tRecord = this.GetRecordData())
-                                    {
-                                        lstPEvacs.Add(tRecord);
-                                    }
+                                    lstPEvacs.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -280,11 +274,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PEvacs GetRecordData()
         {
-            using (PEvacs objFile = new PEvacs())
-            {
-                objFile.tRecBuffer = _datFile.Record.ValueRaw;
-                return objFile;
-            }
+            PEvacs objFile = new PEvacs();
+            objFile.tRecBuffer = _datFile.Record.ValueRaw;
+            return objFile;
         }
 
         /// <summary>

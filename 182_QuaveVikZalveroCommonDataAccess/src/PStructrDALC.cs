@@ -241,10 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Objects.PStructr obj = GetRecordData())
-                            {
-                                commonObjectList.Add(obj);
-                            }
+                            commonObjectList.Add(GetRecordData());
                             break;
                         case 0:
                             // Jurisdiction and site are compared trimmed and upper-cased, so "ab "
@@ -257,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if ((curObject.SiteNum.Trim().ToUpper() != commonObject.SiteNum.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.SiteNum.Trim()))) { found = false; }
                                 else
                                 {
-                                    using (Objects.PStructr obj = GetRecordData())
-                                    {
-                                        commonObjectList.Add(obj);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                             }
                             else { found = false; }
@@ -382,11 +376,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A PStructr object from the current record.</returns> 
         private Objects.PStructr GetRecordData()
         {
-            using (Objects.PStructr commonObject = new Objects.PStructr())
-            {
-                commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Objects.PStructr commonObject = new Objects.PStructr();
+            commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

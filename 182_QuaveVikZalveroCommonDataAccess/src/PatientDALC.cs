@@ -158,10 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         #region AllRecords
                         case -1:
-                            using (Patient listPob = GetRecordData())
-                            {
-                                retPatients.Add(listPob);
-                            };
+                            retPatients.Add(GetRecordData());
                             break;
                         #endregion
 
@@ -169,10 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 0:
                             if (listP.PatientNum.Trim().ToUpper() == commonObject.PatientNum.Trim().ToUpper())
                             {
-                                using (Patient listPob = GetRecordData())
-                                {
-                                    retPatients.Add(listPob);
-                                };
+                                retPatients.Add(GetRecordData());
                             }
                             else
                             {
@@ -196,10 +190,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
                                
-                                using (Patient listPob = GetRecordData())
-                                {
-                                    retPatients.Add(listPob);
-                                };
+                                retPatients.Add(GetRecordData());
                             }
                             else
                             {
@@ -212,10 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (listP.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Patient listPob = GetRecordData())
-                                {
-                                    retPatients.Add(listPob);
-                                };
+                                retPatients.Add(GetRecordData());
                             }
                             else
                             {
@@ -238,10 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
                                
-                                using (Patient listPob = GetRecordData())
-                                {
-                                    retPatients.Add(listPob);
-                                };
+                                retPatients.Add(GetRecordData());
                             }
                             else
                             {
@@ -255,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (listP.streetName.Trim().ToUpper() == commonObject.streetName.Trim().ToUpper())
                             {
-                                using (Patient listPob = GetRecordData())
-                                {
-                                    retPatients.Add(listPob);
-                                };
+                                retPatients.Add(GetRecordData());
                             }
                             else
                             {
@@ -271,10 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5:
                             if (listP.caseDate.Trim().ToUpper() == commonObject.caseDate.Trim().ToUpper())
                             {
-                                using (Patient listPob = GetRecordData())
-                                {
-                                    retPatients.Add(listPob);
-                                };
+                                retPatients.Add(GetRecordData());
                             } 
                             else
                             {
@@ -364,11 +343,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Patient GetRecordData()
         {
-            using (Patient retP = new Patient())
-            {
-                retP.tRecBuffer = _datFile.Record.ValueRaw;
-                return retP;
-            }
+            Patient retP = new Patient();
+            retP.tRecBuffer = _datFile.Record.ValueRaw;
+            return retP;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Patient commonObject, Int16 keyNumber = (Int16)0)

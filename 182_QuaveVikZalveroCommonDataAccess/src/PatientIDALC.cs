@@ -268,8 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // With key -1, commonObject is never read, so it may be null. Every record
                         // reached from GetFirst through the following GetNext calls is added.
                         case -1:
-                            using (var event1 = GetRecordData())
-                                listOfPatientInformation.Add(event1);
+                            listOfPatientInformation.Add(GetRecordData());
                             break;
                         // Key 0 compares PatientNum trimmed and upper-cased, so "ab12 " in
                         // commonObject matches a stored "AB12". A blank seq in commonObject
@@ -297,7 +296,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 //If a case imports the last three years without any key fields this would pull it all.
                                 //Populate the return list with the stuff you found.  Wildcard must match also.
-                                using (var record = GetRecordData()) listOfPatientInformation.Add(record);
+                                listOfPatientInformation.Add(GetRecordData());
                             }
                             else
                             {
@@ -314,7 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (info.policyNum.Trim().ToUpper() == commonObject.policyNum.Trim().ToUpper())
                             {
                                 //Populate the return list with the stuff you found.  Wildcard must match also.
-                                using (var record = GetRecordData()) listOfPatientInformation.Add(record);
+                                listOfPatientInformation.Add(GetRecordData());
                             }
                             else
                             {
@@ -342,7 +341,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 //If a case imports the last three years without any key fields this would pull it all.
                                 //Populate the return list with the stuff you found.  Wildcard must match also.
-                                using (var record = GetRecordData()) listOfPatientInformation.Add(record);
+                                listOfPatientInformation.Add(GetRecordData());
                             }
                             else
                             {
@@ -486,10 +485,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // The object is built from the engine's current record buffer, so it reflects
             // whichever record the last file operation read.
-            using (var info = new PatientI {tRecBuffer = _datFile.Record.ValueRaw})
-            {
-                return info;
-            }
+            var info = new PatientI {tRecBuffer = _datFile.Record.ValueRaw};
+            return info;
         }
 
         /// <summary>

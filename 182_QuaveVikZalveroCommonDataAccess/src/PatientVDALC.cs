@@ -216,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						//Get all records
 						case -1:
-							using (var newRecord = this.GetRecordData())
-							{
-								list.Add(newRecord);
-							}
+							list.Add(this.GetRecordData());
 							break;
 						case 0:
 							if (record.PatientNum.Trim().ToUpper() != commonObject.PatientNum.Trim().ToUpper())
@@ -246,10 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								break;
 							}
 
-							using (var newRecord = this.GetRecordData())
-							{
-								list.Add(newRecord);
-							}
+							list.Add(this.GetRecordData());
 
 							break;
 						default:
@@ -361,12 +355,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private PatientV GetRecordData()
 		{
-			using (var commonObject = new PatientV())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			var commonObject = new PatientV();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return commonObject;
-			}
+			return commonObject;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref PatientV commonObject, short keyNumber = 0)

@@ -141,18 +141,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PcrCtrl newRow = GetRecordData())
-                            {
-                                rowList.Add(newRow);
-                            }
+                            rowList.Add(GetRecordData());
                             break;
                         case 0:
                             if (currentRow.PcrNum.Trim().ToUpper() == commonObject.PcrNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -162,10 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (currentRow.ReportID.Trim().ToUpper() == commonObject.ReportID.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -175,10 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (currentRow.TypeOfServiceRequested.Trim().ToUpper() == commonObject.TypeOfServiceRequested.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -188,10 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (currentRow.DispatchedDate.Trim().ToUpper() == commonObject.DispatchedDate.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -207,10 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // ends the whole scan.
                                 if (currentRow.ReportDate.Trim().ToUpper() == commonObject.ReportDate.Trim().ToUpper() || (String.IsNullOrEmpty(commonObject.ReportDate.Trim())))
                                 {
-                                    using (PcrCtrl newRow = GetRecordData())
-                                    {
-                                        rowList.Add(newRow);
-                                    }
+                                    rowList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -225,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5:
                             if (currentRow.ReportDate.Trim().ToUpper() == commonObject.ReportDate.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -238,10 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 6:
                             if (currentRow.StateLocalReferenceNumber.Trim().ToUpper() == commonObject.StateLocalReferenceNumber.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -251,10 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 7:
                             if (currentRow.SendingRecordNum.Trim().ToUpper() == commonObject.SendingRecordNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -264,10 +237,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 8:
                             if (currentRow.DestinationRecordNum.Trim().ToUpper() == commonObject.DestinationRecordNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -277,10 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 9:
                             if (currentRow.PatientIDBandTagNum.Trim().ToUpper() == commonObject.PatientIDBandTagNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -290,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 10:
                             if (currentRow.UnitID.Trim().ToUpper() == commonObject.UnitID.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -303,10 +267,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 11:
                             if (currentRow.CallNum.Trim().ToUpper() == commonObject.CallNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -316,10 +277,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 12:
                             if (currentRow.FireIncidentNum.Trim().ToUpper() == commonObject.FireIncidentNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -329,10 +287,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 13:
                             if (currentRow.TraumaRegistryNum.Trim().ToUpper() == commonObject.TraumaRegistryNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -342,10 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 14:
                             if (currentRow.CrashReportNum.Trim().ToUpper() == commonObject.CrashReportNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -355,10 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 15:
                             if (currentRow.SceneStreetName.Trim().ToUpper() == commonObject.SceneStreetName.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -368,10 +317,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 16:
                             if (currentRow.PatientLast.Trim().ToUpper() == commonObject.PatientLast.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -381,10 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 17:
                             if (currentRow.PatientSSN.Trim().ToUpper() == commonObject.PatientSSN.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -394,10 +337,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 18:
                             if (currentRow.PatientDriverLicenseNum.Trim().ToUpper() == commonObject.PatientDriverLicenseNum.Trim().ToUpper())
                             {
-                                using (PcrCtrl newRow = GetRecordData())
-                                {
-                                    rowList.Add(newRow);
-                                }
+                                rowList.Add(GetRecordData());
                             }
                             else
                             {
@@ -490,11 +430,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Private Methods
         PcrCtrl GetRecordData()
         {
-            using (PcrCtrl newRecord = new PcrCtrl())
-            {
-                newRecord.tRecBuffer = _datFile.Record.ValueRaw;
-                return newRecord;
-            }
+            PcrCtrl newRecord = new PcrCtrl();
+            newRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            return newRecord;
         }
 
         /// <summary>

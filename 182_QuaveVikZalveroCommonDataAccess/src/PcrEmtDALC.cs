@@ -197,8 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (PcrEmt oPcrEmtRecord = GetRecordData())
-                                oList.Add(oPcrEmtRecord);
+                            oList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -218,8 +217,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (PcrEmt oPcrEmtRecord = GetRecordData())
-                                        oList.Add(oPcrEmtRecord);
+                                    oList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -345,11 +343,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>PcrEmt</returns>
         private PcrEmt GetRecordData()
         {
-            using (PcrEmt oPcrEmt = new PcrEmt())
-            {
-                oPcrEmt.tRecBuffer = _datFile.Record.ValueRaw;
-                return oPcrEmt;
-            }
+            PcrEmt oPcrEmt = new PcrEmt();
+            oPcrEmt.tRecBuffer = _datFile.Record.ValueRaw;
+            return oPcrEmt;
         }
 
         /// <summary>

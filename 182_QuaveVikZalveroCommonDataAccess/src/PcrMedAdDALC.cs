@@ -200,10 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             {
-                                using (var tempCommonObject = this.GetRecordData())
-                                {
-                                    tempCommonObjects.Add(tempCommonObject);
-                                }
+                                tempCommonObjects.Add(this.GetRecordData());
                                 break;
                             }
                         case 0:
@@ -224,10 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (var tempCommonObject = this.GetRecordData())
-                                    {
-                                        tempCommonObjects.Add(tempCommonObject);
-                                    }
+                                    tempCommonObjects.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -254,10 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (var tempCommonObject = this.GetRecordData())
-                                    {
-                                        tempCommonObjects.Add(tempCommonObject);
-                                    }
+                                    tempCommonObjects.Add(this.GetRecordData());
                                 }
                                 else
                                 {
@@ -373,10 +364,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PcrMedAd GetRecordData()
         {
-            using (PcrMedAd tempCommonObject = new PcrMedAd() { tRecBuffer = _datFile.Record.ValueRaw })
-            {
-                return tempCommonObject;
-            }
+            PcrMedAd tempCommonObject = new PcrMedAd() { tRecBuffer = _datFile.Record.ValueRaw };
+            return tempCommonObject;
         }
 
         /// <summary>

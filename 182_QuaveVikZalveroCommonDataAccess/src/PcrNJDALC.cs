@@ -216,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1: // get all
                             {
-                                using (PcrNJ tempItem = GetRecordData())
-                                {
-                                    results.Add(tempItem);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
                         case 0: // compare pcr number
@@ -228,10 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // "AB1" count as the same PcrNum.
                                 if (localCommonObject.PcrNum.Trim().ToUpper() == commonObject.PcrNum.Trim().ToUpper())
                                 {
-                                    using (PcrNJ tempItem = GetRecordData())
-                                    {
-                                        results.Add(tempItem);
-                                    }
+                                    results.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -371,11 +365,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         private PcrNJ GetRecordData()
         {
-            using (Common.Objects.PcrNJ tempItem = new Common.Objects.PcrNJ())
-            {
-                tempItem.tRecBuffer = _datFile.Record.ValueRaw;
-                return tempItem;
-            }
+            Common.Objects.PcrNJ tempItem = new Common.Objects.PcrNJ();
+            tempItem.tRecBuffer = _datFile.Record.ValueRaw;
+            return tempItem;
         }
 
         /// <summary>

@@ -288,11 +288,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     if (keyNumber == -1)
                     {
                         // Copy the common object into the list
-                        using (PcrVL tempPcrVL = this.GetRecordData())
-                        {
-                            // With -1 every record is added in key 0 order, with no filtering.
-                            recordList.Add(tempPcrVL);
-                        } // end using - tempPcrVL
+                        // With -1 every record is added in key 0 order, with no filtering.
+                        recordList.Add(this.GetRecordData());
                     }
                     else if (keyNumber == 0)
                     {
@@ -323,14 +320,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             else
                             {
                                 // Copy the common object into the list
-                                using (PcrVL tempPcrVL = this.GetRecordData())
-                                {
-                                    // Only records passing every given criterion reach here. A
-                                    // PcrSeq, Field or Value that differs ends the whole scan
-                                    // rather than skipping that record, and a blank criterion
-                                    // matches anything.
-                                    recordList.Add(tempPcrVL);
-                                } // end using - tempPcrVL
+                                // Only records passing every given criterion reach here. A
+                                // PcrSeq, Field or Value that differs ends the whole scan
+                                // rather than skipping that record, and a blank criterion
+                                // matches anything.
+                                recordList.Add(this.GetRecordData());
                             }
                             // eof searching on primary key
                         }
@@ -469,13 +463,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A PcrVL common object holding the current record buffer.</returns>
         private PcrVL GetRecordData()
         {
-            using (PcrVL commonObject = new PcrVL())
-            {
-                // Copy buffer and retrieve the record
-                commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
+            PcrVL commonObject = new PcrVL();
+            // Copy buffer and retrieve the record
+            commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return commonObject;
-            }
+            return commonObject;
         }
 
         /// <summary>

@@ -315,10 +315,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:   // return all records
-                            using (Permit record = GetRecordData())
-                            {
-                                retValue.Add(record);
-                            }
+                            retValue.Add(GetRecordData());
                             break;
 
                         // In this and the following cases both sides are trimmed and upper-cased
@@ -329,10 +326,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (permit.Jur.Trim().ToUpper() == commonObject.Jur.Trim().ToUpper() &&
                                  (permit.SiteNum.Trim().ToUpper() == commonObject.SiteNum.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.SiteNum.Trim())))
                                 {
-                                 using (Permit record = GetRecordData())
-                                 {
-                                     retValue.Add(record);
-                                 }
+                                 retValue.Add(GetRecordData());
                              }
                              else
                              {
@@ -346,10 +340,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                  (permit.StreetSuf.Trim().ToUpper() == commonObject.StreetSuf.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.StreetSuf.Trim())) &&
                                  (permit.Business.Trim().ToUpper() == commonObject.Business.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.Business.Trim())))
                              {
-                                 using (Permit record = GetRecordData())
-                                 {
-                                     retValue.Add(record);
-                                 }
+                                 retValue.Add(GetRecordData());
                              }
                              else
                              {
@@ -361,10 +352,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                              if (permit.Jur.Trim().ToUpper() == commonObject.Jur.Trim().ToUpper() &&
                                  (permit.Business.Trim().ToUpper() == commonObject.Business.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.Business.Trim())))
                             {
-                                 using (Permit record = GetRecordData())
-                                 {
-                                     retValue.Add(record);
-                                 }
+                                 retValue.Add(GetRecordData());
                              }
                              else
                              {
@@ -377,10 +365,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:  // BoxAlarm
                              if (permit.BoxAlarm.Trim().ToUpper() == commonObject.BoxAlarm.Trim().ToUpper())
                              {
-                                 using (Permit record = GetRecordData())
-                                 {
-                                     retValue.Add(record);
-                                 }
+                                 retValue.Add(GetRecordData());
                              }
                              else
                              {
@@ -395,10 +380,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                  (permit.StreetSuf.Trim().ToUpper() == commonObject.StreetSuf.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.StreetSuf.Trim())))
                             {
 
-                                 using (Permit record = GetRecordData())
-                                 {
-                                     retValue.Add(record);
-                                 }
+                                 retValue.Add(GetRecordData());
                              }
                              else
                              {
@@ -412,10 +394,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                              if (permit.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper() &&
                                  (permit.ModifiedTime.Trim().ToUpper() == commonObject.ModifiedTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.ModifiedTime.Trim())))
                             {
-                                 using (Permit record = GetRecordData())
-                                 {
-                                     retValue.Add(record);
-                                 }
+                                 retValue.Add(GetRecordData());
                              }
                              else
                              {
@@ -427,10 +406,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                              if (permit.Jur.Trim().ToUpper() == commonObject.Jur.Trim().ToUpper() &&
                                  (permit.BorR.Trim().ToUpper() == commonObject.BorR.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.BorR.Trim())))
                             {
-                                 using (Permit record = GetRecordData())
-                                 {
-                                     retValue.Add(record);
-                                 }
+                                 retValue.Add(GetRecordData());
                              }
                              else
                              {
@@ -442,10 +418,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                              if (permit.Jur.Trim().ToUpper() == commonObject.Jur.Trim().ToUpper() &&
                                  (permit.CatCode.Trim().ToUpper() == commonObject.CatCode.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.CatCode.Trim())))
                             {
-                                 using (Permit record = GetRecordData())
-                                 {
-                                     retValue.Add(record);
-                                 }
+                                 retValue.Add(GetRecordData());
                              }
                              else
                              {
@@ -631,12 +604,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // This reads the record currently held in the file's buffer, so it must be called
             // before the next read replaces it.
-            using (Permit retValue = new Permit())
-            {
-                retValue.tRecBuffer = _datFile.Record.ValueRaw;
+            Permit retValue = new Permit();
+            retValue.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return retValue;
-            }
+            return retValue;
         }
 
         /// <summary>

@@ -228,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case -1:
 							//add this record object to the list
-							using (Persons newObject = this.GetRecordData())
-							{
-								objects.Add(newObject);
-							}
+							objects.Add(this.GetRecordData());
 							break;
 						case 0:
 							if (recordObject.Casenum.Trim().ToUpper() == commonObject.Casenum.Trim().ToUpper())
@@ -245,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 								//add this record object to the list
-								using (Persons newObject = this.GetRecordData())
-								{
-									objects.Add(newObject);
-								}
+								objects.Add(this.GetRecordData());
 								break;
 							}
 							else
@@ -260,10 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							if (recordObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
 							{
 								//add this record object to the list
-								using (Persons newObject = this.GetRecordData())
-								{
-									objects.Add(newObject);
-								}
+								objects.Add(this.GetRecordData());
 								break;
 							}
 							else
@@ -275,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							if (recordObject.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
 							{
 								//add this record object to the list
-								using (Persons newObject = this.GetRecordData())
-								{
-									objects.Add(newObject);
-								}
+								objects.Add(this.GetRecordData());
 								break;
 							}
 							else
@@ -422,11 +410,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private Persons GetRecordData()
 		{
-			using (Persons newObject = new Persons())
-			{
-				newObject.tRecBuffer = this._datFile.Record.ValueRaw;
-				return newObject;
-			}
+			Persons newObject = new Persons();
+			newObject.tRecBuffer = this._datFile.Record.ValueRaw;
+			return newObject;
 		}
 		#endregion
 

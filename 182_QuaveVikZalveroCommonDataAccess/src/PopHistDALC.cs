@@ -190,10 +190,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch(keyNumber)
                     {
                         case DAL.Key_Serial:
-                            using( var temp = GetRecordData())
-                            {
-                                list.Add(temp);
-                            }
+                            list.Add(GetRecordData());
                              break;
                         case DAL.Key0:
 
@@ -210,10 +207,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var temp = GetRecordData())
-                                    {
-                                        list.Add(temp);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -235,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var temp = GetRecordData())
-                                    {
-                                        list.Add(temp);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -266,10 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var temp = GetRecordData())
-                                    {
-                                        list.Add(temp);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -365,11 +353,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PopHist GetRecordData()
         {
-            using(var popHist = new PopHist())
-            {
-                popHist.tRecBuffer = _datFile.Record.ValueRaw;
-                return popHist;
-            }
+            var popHist = new PopHist();
+            popHist.tRecBuffer = _datFile.Record.ValueRaw;
+            return popHist;
         }
 
         /// <summary>

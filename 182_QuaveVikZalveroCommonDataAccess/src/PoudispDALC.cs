@@ -419,13 +419,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		[SuppressMessage("Microsoft.Usage", "CA2202:Do not dispose objects multiple times")]
 		private Poudisp GetRecordData()
 		{
-			using (Poudisp displayCommonObject = new Poudisp())
-			{
-				// The object receives a copy of the current file buffer, so later reads into
-				// _datFile.Record do not change records already collected.
-				displayCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return displayCommonObject;
-			}
+			Poudisp displayCommonObject = new Poudisp();
+			// The object receives a copy of the current file buffer, so later reads into
+			// _datFile.Record do not change records already collected.
+			displayCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return displayCommonObject;
 		}
 
 		/// <summary>

@@ -146,7 +146,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
 
 						case IndexKeys.AllNonDuplicates:
-                            using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                            oList.Add(GetRecordData());
                             break;
 
                         case IndexKeys.PropertyNumber:
@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								// searching "p1" with entity "E2" collects "P1 "/"E2" records only
 								// until a "P1"/"E3" record is met.
 								if ((oTempCommon.EntityNumber.Trim().ToUpper() != commonObject.EntityNumber.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.EntityNumber.Trim()))){ oDone = false; break; }
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -172,7 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case IndexKeys.EntityType:
                             if (oTempCommon.EntityType.Trim().ToUpper() == commonObject.EntityType.Trim().ToUpper())
                             {
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -184,7 +184,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case IndexKeys.SSN:
                             if (oTempCommon.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -196,7 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case IndexKeys.DOB:
                             if (oTempCommon.DOB.Trim().ToUpper() == commonObject.DOB.Trim().ToUpper())
                             {
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -208,7 +208,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case IndexKeys.BorI:
                             if (oTempCommon.BorI.Trim().ToUpper() == commonObject.BorI.Trim().ToUpper())
                             {
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -220,7 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case IndexKeys.Business:
                             if (oTempCommon.Business.Trim().ToUpper() == commonObject.Business.Trim().ToUpper())
                             {
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -232,7 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case IndexKeys.LastName:
                             if (oTempCommon.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -249,7 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								// before CreatedTime.
 								if ((oTempCommon.CreatedDate.Trim().ToUpper() != commonObject.CreatedDate.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.CreatedDate.Trim()))){ oDone = false; break; }
 								if ((oTempCommon.CreatedTime.Trim().ToUpper() != commonObject.CreatedTime.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.CreatedTime.Trim()))){ oDone = false; break; }
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								// fields above, and each is ignored when blank.
 								if ((oTempCommon.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))){ oDone = false; break; }
 								if ((oTempCommon.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))){ oDone = false; break; }
-                                using (PrEntity oRecord = GetRecordData()) { oList.Add(oRecord); }
+                                oList.Add(GetRecordData());
                                 break;
                             }
                             else 
@@ -361,13 +361,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Record data for the current record being read</returns>
         private PrEntity GetRecordData()
         {
-            using (PrEntity oCommon = new PrEntity())
-            {
-                // The new object takes the current record buffer, which is the last record read
-                // from the file.
-                oCommon.tRecBuffer = _datFile.Record.ValueRaw;
-                return oCommon;
-            }
+            PrEntity oCommon = new PrEntity();
+            // The new object takes the current record buffer, which is the last record read
+            // from the file.
+            oCommon.tRecBuffer = _datFile.Record.ValueRaw;
+            return oCommon;
         } // GetRecordData
 
 

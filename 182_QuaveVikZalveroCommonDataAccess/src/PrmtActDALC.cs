@@ -251,8 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var data = GetRecordData())
-                                list.Add(data);
+                            list.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -269,8 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var data = GetRecordData())
-                                    list.Add(data);
+                                list.Add(GetRecordData());
                             }
                             else
                                 add = false;
@@ -294,8 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var data = GetRecordData())
-                                    list.Add(data);
+                                list.Add(GetRecordData());
                             }
                             else
                                 add = false;
@@ -318,8 +315,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var data = GetRecordData())
-                                    list.Add(data);
+                                list.Add(GetRecordData());
                             }
                             else
                                 add = false;
@@ -329,8 +325,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Key 3 has a single field, so only WitnessID is compared.
                             if (searchInfo.WitnessID.Trim().ToUpper() == commonObject.WitnessID.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                    list.Add(data);
+                                list.Add(GetRecordData());
                             }
                             else
                                 add = false;
@@ -448,14 +443,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns><see cref="PrmtAct"/> containing the data.</returns>
         private PrmtAct GetRecordData()
         {
-            using (var record = new PrmtAct())
-            {
-                // ReSharper disable AccessToDisposedClosure
-                record.tRecBuffer = _datFile.Record.ValueRaw;
+            var record = new PrmtAct();
+            // ReSharper disable AccessToDisposedClosure
+            record.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return record;
-                // ReSharper restore AccessToDisposedClosure
-            }
+            return record;
+            // ReSharper restore AccessToDisposedClosure
         }
         // ReSharper restore UnusedMethodReturnValue.Local
 

@@ -229,10 +229,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:       //Full List
 
-                            using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                            {
-                                colPrmtCtrl.Add(prmtCtrlDo);
-                            }
+                            colPrmtCtrl.Add(GetRecordData());
                             break;
                         case 0:        //PermitNum
 
@@ -241,8 +238,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // match.
                             if (prmtCtrlCrit.PermitNum.Trim().ToUpper() == commonObject.PermitNum.Trim().ToUpper())
                             {//Compare Primary Key
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -251,8 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.PermitType.Trim().ToUpper() == commonObject.PermitType.Trim().ToUpper())
                             {//Compare Primary Key
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -261,8 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.AppliedDate.Trim().ToUpper() == commonObject.AppliedDate.Trim().ToUpper())
                             {//Compare Primary Key
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -271,8 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.ApprovedByDate.Trim().ToUpper() == commonObject.ApprovedByDate.Trim().ToUpper())
                             {//Compare Primary Key
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -281,8 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.CallNum.Trim().ToUpper() == commonObject.CallNum.Trim().ToUpper())
                             {//Compare Primary Key
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -291,8 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.IssuedDate.Trim().ToUpper() == commonObject.IssuedDate.Trim().ToUpper())
                             {//Compare Primary Key
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -301,8 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.ExpirationDate.Trim().ToUpper() == commonObject.ExpirationDate.Trim().ToUpper())
                             {//Compare Primary Key
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -311,8 +301,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.RevokedDate.Trim().ToUpper() == commonObject.RevokedDate.Trim().ToUpper())
                             {//Compare Primary Key
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -332,8 +321,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     saveValue = false;
                                     break;
                                 }
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -348,8 +336,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     saveValue = false;
                                     break;
                                 }
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -364,8 +351,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     saveValue = false;
                                     break;
                                 }
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -380,8 +366,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     saveValue = false;
                                     break;
                                 }
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -396,8 +381,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     saveValue = false;
                                     break;
                                 }
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -406,8 +390,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.FireDistrict.Trim().ToUpper() == commonObject.FireDistrict.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -437,8 +420,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     saveValue = false;
                                     break;
                                 }
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -447,8 +429,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.RejectedDate.Trim().ToUpper() == commonObject.RejectedDate.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -457,8 +438,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.EffectiveDate.Trim().ToUpper() == commonObject.EffectiveDate.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -467,8 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.LicenseNum.Trim().ToUpper() == commonObject.LicenseNum.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -477,8 +456,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.LocalRefNum.Trim().ToUpper() == commonObject.LocalRefNum.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -487,8 +465,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.StateRefNum.Trim().ToUpper() == commonObject.StateRefNum.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -497,8 +474,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.OtherRefNum.Trim().ToUpper() == commonObject.OtherRefNum.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -507,8 +483,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.OwnerStreetName.Trim().ToUpper() == commonObject.OwnerStreetName.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -517,8 +492,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.SiteNum.Trim().ToUpper() == commonObject.SiteNum.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -527,8 +501,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.StreetName.Trim().ToUpper() == commonObject.StreetName.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -537,8 +510,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.Location.Trim().ToUpper() == commonObject.Location.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -547,8 +519,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.RenewPermitNum.Trim().ToUpper() == commonObject.RenewPermitNum.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -557,8 +528,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                             if (prmtCtrlCrit.ApplicantStreetName.Trim().ToUpper() == commonObject.ApplicantStreetName.Trim().ToUpper())
                             {//Single or Non-Unique Key Children
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -573,8 +543,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     saveValue = false;
                                     break;
                                 }
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -589,8 +558,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     saveValue = false;
                                     break;
                                 }
-                                using (PrmtCtrl prmtCtrlDo = GetRecordData())
-                                {colPrmtCtrl.Add(prmtCtrlDo);}
+                                colPrmtCtrl.Add(GetRecordData());
                             }
                             else
                                 saveValue = false;
@@ -695,11 +663,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private PrmtCtrl GetRecordData()
         {
-            using (PrmtCtrl newObject = new PrmtCtrl())
-            {
-                newObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return newObject;
-            }
+            PrmtCtrl newObject = new PrmtCtrl();
+            newObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return newObject;
         }
 
         #endregion Bookmark Methods

@@ -204,10 +204,7 @@ enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTi
                     {
                         case -1: // Get all records
                         {
-                            using (var accObjGetAllListData = GetRecordData())
-                            {
-                                results.Add(accObjGetAllListData);
-                            }
+                            results.Add(GetRecordData());
                             break;
                         }
 
@@ -233,10 +230,7 @@ enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTi
                                     validateData = false;
                                     break;
                                 }
-                                using (var accObjGetAllListData = GetRecordData())
-                                {
-                                    results.Add(accObjGetAllListData);
-                                }
+                                results.Add(GetRecordData());
                             } 
                             else
                             {
@@ -247,10 +241,7 @@ enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTi
                         case 1:
                             if (currentData.AccidentDate.Trim().ToUpper() == commonObject.AccidentDate.Trim().ToUpper())
                             {
-                                using (var accObjGetAllListData = GetRecordData())
-                                {
-                                    results.Add(accObjGetAllListData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -260,10 +251,7 @@ enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTi
                         case 2:
                             if (currentData.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
                             {
-                                using (var accObjGetAllListData = GetRecordData())
-                                {
-                                    results.Add(accObjGetAllListData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -273,10 +261,7 @@ enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTi
                         case 3:
                             if (currentData.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (var accObjGetAllListData = GetRecordData())
-                                {
-                                    results.Add(accObjGetAllListData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -286,10 +271,7 @@ enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTi
                         case 4:
                             if (currentData.Citation1.Trim().ToUpper() == commonObject.Citation1.Trim().ToUpper())
                             {
-                                using (var accObjGetAllListData = GetRecordData())
-                                {
-                                    results.Add(accObjGetAllListData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -299,10 +281,7 @@ enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTi
                         case 5:
                             if (currentData.Citation2.Trim().ToUpper() == commonObject.Citation2.Trim().ToUpper())
                             {
-                                using (var accObjGetAllListData = GetRecordData())
-                                {
-                                    results.Add(accObjGetAllListData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -403,13 +382,11 @@ enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTi
         /// </summary>
         private AccInvld GetRecordData()
         {
-            using (var commonObject = new AccInvld
+            var commonObject = new AccInvld
             {
                 tRecBuffer = _datFile.Record.ValueRaw
-            })
-            {
-                return commonObject;
-            }
+            };
+            return commonObject;
         }
 
         /// <summary>

@@ -148,20 +148,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
 						{
-							using (DVSA7 tempCommonObjectForListAdd = GetRecordData())
-							{
-								commonList.Add(tempCommonObjectForListAdd);
-							} // DVSA7
+							commonList.Add(GetRecordData());
 						}	
                   
                         break;
                         case 0:
                         if (tempCommonObject.DVSAProtectiveOrderID.Trim().ToUpper() == commonObject.DVSAProtectiveOrderID.Trim().ToUpper())
                         {
-                            using (DVSA7 tempCommonObjectForListAdd = GetRecordData())
-                            {
-                                commonList.Add(tempCommonObjectForListAdd);
-                            } // DVSA7
+                            commonList.Add(GetRecordData());
                         }
                         else
                             ok = false;
@@ -170,10 +164,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                         if (tempCommonObject.DVSANumber.Trim().ToUpper() == commonObject.DVSANumber.Trim().ToUpper())
                         {
-                            using (DVSA7 tempCommonObjectForListAdd = GetRecordData())
-                            {
-                                commonList.Add(tempCommonObjectForListAdd);
-                            } // DVSA7
+                            commonList.Add(GetRecordData());
                         }
                         else
                             ok = false;
@@ -182,10 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                         if (tempCommonObject.ProtectionOrderNumber.Trim().ToUpper() == commonObject.ProtectionOrderNumber.Trim().ToUpper())
                         {
-                            using (DVSA7 tempCommonObjectForListAdd = GetRecordData())
-                            {
-                                commonList.Add(tempCommonObjectForListAdd);
-                            } // DVSA7
+                            commonList.Add(GetRecordData());
                         }
                         else
                             ok = false;
@@ -203,10 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 ok = false;
                                 break;
                             }
-                            using (DVSA7 tempCommonObjectForListAdd = GetRecordData())
-                            {
-                                commonList.Add(tempCommonObjectForListAdd);
-                            } // DVSA7
+                            commonList.Add(GetRecordData());
                         }
                         else
                             ok = false;
@@ -291,11 +276,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private DVSA7 GetRecordData()
         {
-            using (DVSA7 commonObject = new DVSA7())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            DVSA7 commonObject = new DVSA7();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
 

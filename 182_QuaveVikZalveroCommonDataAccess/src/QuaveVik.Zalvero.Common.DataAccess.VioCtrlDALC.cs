@@ -200,10 +200,7 @@ public class VioCtrlDALC : _BaseDALC
 				{
 					case VioCtrlConstants.Key_1:
 						//' Table scan ... no criteria.
-						using (VioCtrl candidateVioCtrl = GetRecordData())
-						{
-							returnList.Add(candidateVioCtrl);
-						}
+						returnList.Add(GetRecordData());
 						break;
 
 					case VioCtrlConstants.Key0:
@@ -211,10 +208,7 @@ public class VioCtrlDALC : _BaseDALC
 					//'Duplicate
 						if (tempVioCtrl.ViolationNum.Trim().ToUpper() == commonObject.ViolationNum.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -244,10 +238,7 @@ public class VioCtrlDALC : _BaseDALC
 							}
 							else
 							{
-								using (VioCtrl candidateVioCtrl = GetRecordData())
-								{
-									returnList.Add(candidateVioCtrl);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -274,10 +265,7 @@ public class VioCtrlDALC : _BaseDALC
 							}
 							else
 							{
-								using (VioCtrl candidateVioCtrl = GetRecordData())
-								{
-									returnList.Add(candidateVioCtrl);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -314,10 +302,7 @@ public class VioCtrlDALC : _BaseDALC
 							}
 							else
 							{
-								using (VioCtrl candidateVioCtrl = GetRecordData())
-								{
-									returnList.Add(candidateVioCtrl);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -339,10 +324,7 @@ public class VioCtrlDALC : _BaseDALC
 							}
 							else
 							{
-								using (VioCtrl candidateVioCtrl = GetRecordData())
-								{
-									returnList.Add(candidateVioCtrl);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -364,10 +346,7 @@ public class VioCtrlDALC : _BaseDALC
 							}
 							else
 							{
-								using (VioCtrl candidateVioCtrl = GetRecordData())
-								{
-									returnList.Add(candidateVioCtrl);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -389,10 +368,7 @@ public class VioCtrlDALC : _BaseDALC
 							}
 							else
 							{
-								using (VioCtrl candidateVioCtrl = GetRecordData())
-								{
-									returnList.Add(candidateVioCtrl);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -414,10 +390,7 @@ public class VioCtrlDALC : _BaseDALC
 							}
 							else
 							{
-								using (VioCtrl candidateVioCtrl = GetRecordData())
-								{
-									returnList.Add(candidateVioCtrl);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -432,10 +405,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' PlanDueDate 
 						if (tempVioCtrl.PlanDueDate.Trim().ToUpper() == commonObject.PlanDueDate.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -449,10 +419,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' ResolveByDate 
 						if (tempVioCtrl.ResolveByDate.Trim().ToUpper() == commonObject.ResolveByDate.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -473,10 +440,7 @@ public class VioCtrlDALC : _BaseDALC
 							}
 							else
 							{
-								using (VioCtrl candidateVioCtrl = GetRecordData())
-								{
-									returnList.Add(candidateVioCtrl);
-								}
+								returnList.Add(GetRecordData());
 							}
 						}
 						else
@@ -491,10 +455,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' PlanReceivedDate (DUP)
 						if (tempVioCtrl.PlanReceivedDate.Trim().ToUpper() == commonObject.PlanReceivedDate.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -508,10 +469,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' Violation Type 
 						if (tempVioCtrl.ViolationType.Trim().ToUpper() == commonObject.ViolationType.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -525,10 +483,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' StreetName + StreetNum (DUP)
 						if (tempVioCtrl.StreetName.Trim().ToUpper() == commonObject.StreetName.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -542,10 +497,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' Discovery date (DUP)
 						if (tempVioCtrl.DiscoveredDate.Trim().ToUpper() == commonObject.DiscoveredDate.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -559,10 +511,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' Other Reference (DUP)
 						if (tempVioCtrl.StateRefNum.Trim().ToUpper() == commonObject.StateRefNum.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -576,10 +525,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' Local Reference Number (DUP)
 						if (tempVioCtrl.LocalRefNum.Trim().ToUpper() == commonObject.LocalRefNum.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -593,10 +539,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' Fire Box (DUP)
 						if (tempVioCtrl.OtherRefNum.Trim().ToUpper() == commonObject.OtherRefNum.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -610,10 +553,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' Site Number 
 						if (tempVioCtrl.SiteNum.Trim().ToUpper() == commonObject.SiteNum.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -627,10 +567,7 @@ public class VioCtrlDALC : _BaseDALC
 					//' Location (DUP)
 						if (tempVioCtrl.Location.Trim().ToUpper() == commonObject.Location.Trim().ToUpper())
 						{
-							using (VioCtrl candidateVioCtrl = GetRecordData())
-							{
-								returnList.Add(candidateVioCtrl);
-							}
+							returnList.Add(GetRecordData());
 						}
 						else
 						{
@@ -782,11 +719,9 @@ public class VioCtrlDALC : _BaseDALC
 	/// </summary>
 	private VioCtrl GetRecordData()
 	{
-		using (VioCtrl tempVioCtrl = new VioCtrl())
-		{
-			tempVioCtrl.tRecBuffer = _datFile.Record.ValueRaw;
-			return tempVioCtrl;
-		}
+		VioCtrl tempVioCtrl = new VioCtrl();
+		tempVioCtrl.tRecBuffer = _datFile.Record.ValueRaw;
+		return tempVioCtrl;
 
 	}
 

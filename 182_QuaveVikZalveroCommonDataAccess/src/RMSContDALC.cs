@@ -204,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (var item_data = GetRecordData())
-								{
-									returnValues.Add(item_data);
-								}
+								returnValues.Add(GetRecordData());
 							}
 							else
 							{
@@ -238,10 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 								}
 
-								using (var item_data = GetRecordData())
-								{
-									returnValues.Add(item_data);
-								}
+								returnValues.Add(GetRecordData());
 							}
 							else
 							{
@@ -250,10 +244,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							break;
 
 						case -1: //Use default order returned from DBMS.
-							using (var item_data = GetRecordData())
-							{
-								returnValues.Add(item_data);
-							}
+							returnValues.Add(GetRecordData());
 							break;
 
 						default:
@@ -336,12 +327,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private RMSCont GetRecordData()
 		{
-			using (var item = new RMSCont())
-			{
-				item.tRecBuffer = _datFile.Record.ValueRaw;
+			var item = new RMSCont();
+			item.tRecBuffer = _datFile.Record.ValueRaw;
 
-				return (item);
-			}
+			return (item);
 		} // End GetRecordData()
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref RMSCont commonObject, short keyNumber = 0)

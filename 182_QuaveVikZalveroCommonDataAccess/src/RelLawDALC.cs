@@ -482,11 +482,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       {
          // The object is filled from the file's current record, so this must be called before the
          // next read moves the file on.
-         using ( RelLaw commonObject = new RelLaw() )
-         {
-            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-            return ( commonObject );
-         }
+         RelLaw commonObject = new RelLaw();
+         commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+         return ( commonObject );
       }
 
       /// <summary>

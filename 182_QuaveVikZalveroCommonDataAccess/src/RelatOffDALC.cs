@@ -260,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case (int)RelatOffKeyNumbers.Idx_AllKeys:
                         {
                             // get the next record regardless
-                            using (var recordData = GetRecordData())
-                            {
-                                returnList.Add(recordData);
-                            }
+                            returnList.Add(GetRecordData());
                             break;
                         }
                         case (int)RelatOffKeyNumbers.Idx_RelatOff:
@@ -335,10 +332,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var recordData = GetRecordData())
-                                {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -361,10 +355,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break; 
                                 }
 
-                                using (var recordData = GetRecordData())
-                                {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -409,10 +400,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (var recordData = GetRecordData())
-                                {
-                                    returnList.Add(recordData);
-                                }
+                                returnList.Add(GetRecordData());
                             }
                             else
                             {
@@ -530,11 +518,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Retrieval Helper Methods
         private RelatOff GetRecordData()
         {
-            using (var returnValue = new RelatOff())
-            {
-                returnValue.tRecBuffer = _datFile.Record.ValueRaw;
-                return returnValue;
-            }
+            var returnValue = new RelatOff();
+            returnValue.tRecBuffer = _datFile.Record.ValueRaw;
+            return returnValue;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref RelatOff commonObject, short keyNumber = (int)RelatOffKeyNumbers.Idx_RelatOff)

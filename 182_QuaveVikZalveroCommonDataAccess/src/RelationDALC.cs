@@ -176,10 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // All Relations
-                            using (var newRelation = GetRecordData())
-                            {
-                                retRelationList.Add(newRelation);
-                            }
+                            retRelationList.Add(GetRecordData());
                             break;
                         case 0: // Incidentnum+SuspectSeq+VictimSeq
                             // Fields are trimmed and upper-cased, so padding and case differences
@@ -198,10 +195,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newRelation = GetRecordData())
-                                    {
-                                        retRelationList.Add(newRelation);
-                                    }
+                                    retRelationList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -224,10 +218,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var newRelation = GetRecordData())
-                                    {
-                                        retRelationList.Add(newRelation);
-                                    }
+                                    retRelationList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -338,11 +329,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private Relation GetRecordData()
         {
-            using (Relation retRelation = new Relation())
-            {
-                retRelation.tRecBuffer = this._datFile.Record.ValueRaw;
-                return retRelation;
-            }
+            Relation retRelation = new Relation();
+            retRelation.tRecBuffer = this._datFile.Record.ValueRaw;
+            return retRelation;
         }
 
         /// <summary>

@@ -193,10 +193,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case ReleaseDalcIndex.keyAllRecords:
                             {
-                                using (Release rec = GetRecordData())
-                                {
-                                    commonObjectList.Add(rec);
-                                }
+                                commonObjectList.Add(GetRecordData());
                                 break;
                             }
                         case ReleaseDalcIndex.keyJailNum:
@@ -207,10 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // by, otherwise the scan stops at the wrong record.
                                 if (recData.JailNum.Trim().ToUpper() == commonObject.JailNum.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -222,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ProjectedReleaseDate.Trim().ToUpper() == commonObject.ProjectedReleaseDate.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -237,10 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ParolEligibleDate.Trim().ToUpper() == commonObject.ParolEligibleDate.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -252,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.EarlyReleaseEligibleDate.Trim().ToUpper() == commonObject.EarlyReleaseEligibleDate.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -267,10 +252,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ParoleGrantedDate.Trim().ToUpper() == commonObject.ParoleGrantedDate.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -282,10 +264,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ParoleEndDate.Trim().ToUpper() == commonObject.ParoleEndDate.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -297,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.NextParoleHearingDate.Trim().ToUpper() == commonObject.NextParoleHearingDate.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -312,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ActiveWorkReleaseY.Trim().ToUpper() == commonObject.ActiveWorkReleaseY.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -327,10 +300,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ActiveTempCustodyY.Trim().ToUpper() == commonObject.ActiveTempCustodyY.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -342,10 +312,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ActiveTrusteeAllowedToLeaveY.Trim().ToUpper() == commonObject.ActiveTrusteeAllowedToLeaveY.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -357,10 +324,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ActiveAnkleBraceletY.Trim().ToUpper() == commonObject.ActiveAnkleBraceletY.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -372,10 +336,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (recData.ActivePrisonAssignedHousingY.Trim().ToUpper() == commonObject.ActivePrisonAssignedHousingY.Trim().ToUpper())
                                 {
-                                    using (Release rec = GetRecordData())
-                                    {
-                                        commonObjectList.Add(rec);
-                                    }
+                                    commonObjectList.Add(GetRecordData());
                                 }
                                 else
                                 {
@@ -499,12 +460,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private Release GetRecordData()
         {
-            using (Release activeRecord = new Release())
-            {
-                activeRecord.tRecBuffer = _datFile.Record.ValueRaw;
+            Release activeRecord = new Release();
+            activeRecord.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return activeRecord;
-            }
+            return activeRecord;
         }
 
         /// <summary>

@@ -256,18 +256,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (var data = GetRecordData())
-                            {
-                                returnedItems.Add(data);
-                            }
+                            returnedItems.Add(GetRecordData());
                             break;
                         case 0: // Restraint Num
                             if (criteria.RestraintNum.Trim().ToUpper() == commonObject.RestraintNum.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    returnedItems.Add(data);
-                                }
+                                returnedItems.Add(GetRecordData());
                             }
                             else
                             {
@@ -278,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1: // Order Effective Date
                             if (criteria.OrderEffectiveDate.Trim().ToUpper() == commonObject.OrderEffectiveDate.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    returnedItems.Add(data);
-                                }
+                                returnedItems.Add(GetRecordData());
                             }
                             else
                             {
@@ -311,10 +302,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     shouldAdd = false;
                                     break;
                                 }
-                                using (var data = GetRecordData())
-                                {
-                                    returnedItems.Add(data);
-                                }
+                                returnedItems.Add(GetRecordData());
                             }
                             else
                             {
@@ -325,10 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3: // Call Num
                             if (criteria.CallNum.Trim().ToUpper() == commonObject.CallNum.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    returnedItems.Add(data);
-                                }
+                                returnedItems.Add(GetRecordData());
                             }
                             else
                             {
@@ -339,10 +324,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4: // Arrest Num
                             if (criteria.ArrestNum.Trim().ToUpper() == commonObject.ArrestNum.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    returnedItems.Add(data);
-                                }
+                                returnedItems.Add(GetRecordData());
                             }
                             else
                             {
@@ -353,10 +335,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 5: // Incident Num
                             if (criteria.IncidentNum.Trim().ToUpper() == commonObject.IncidentNum.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    returnedItems.Add(data);
-                                }
+                                returnedItems.Add(GetRecordData());
                             }
                             else
                             {
@@ -367,10 +346,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 6: // Served YN
                             if (criteria.ServedYN.Trim().ToUpper() == commonObject.ServedYN.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    returnedItems.Add(data);
-                                }
+                                returnedItems.Add(GetRecordData());
                             }
                             else
                             {
@@ -381,10 +357,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 7: // Order Type
                             if (criteria.OrderType.Trim().ToUpper() == commonObject.OrderType.Trim().ToUpper())
                             {
-                                using (var data = GetRecordData())
-                                {
-                                    returnedItems.Add(data);
-                                }
+                                returnedItems.Add(GetRecordData());
                             }
                             else
                             {
@@ -515,11 +488,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>A Restrain object with the data from the specified file record.</returns>
 		private Restrain GetRecordData()
 		{
-			using (var data = new Restrain())
-			{
-				data.tRecBuffer = _datFile.Record.ValueRaw;
-				return data;
-			}
+			var data = new Restrain();
+			data.tRecBuffer = _datFile.Record.ValueRaw;
+			return data;
 		}
 
 		/// <summary>

@@ -216,10 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (RunCard currentItem = GetRecordData())
-                            {
-                                values.Add(currentItem);
-                            }
+                            values.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -258,10 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     match = false;
                                     break;
                                 }
-                                using (RunCard currentItem = GetRecordData())
-                                {
-                                    values.Add(currentItem);
-                                }
+                                values.Add(GetRecordData());
                             }
                             else
                             {
@@ -282,10 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     match = false;
                                     break;
                                 }
-                                using (RunCard currentItem = GetRecordData())
-                                {
-                                    values.Add(currentItem);
-                                }
+                                values.Add(GetRecordData());
                             }
                             else
                             {
@@ -415,11 +406,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns> The object containing the record's data. </returns>
         private RunCard GetRecordData()
         {
-            using (var item = new RunCard())
-            {
-                item.tRecBuffer = _datFile.Record.ValueRaw;
-                return item;
-            }
+            var item = new RunCard();
+            item.tRecBuffer = _datFile.Record.ValueRaw;
+            return item;
         }
 
         /// <summary>

@@ -218,20 +218,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch(keyNumber)
 					{
 						case (int)Index.All:
-							using (BusinessObjects.Storage tempObject027 = this.GetRecordData())
-							{
-								returnObject.Add(tempObject027);
-							}
+							returnObject.Add(this.GetRecordData());
 							break;
 						case (int)Index.Key: //Key
 							// Comparisons ignore case and leading and trailing white space, e.g. "
 							// a1 " matches "A1".
 							if (tempObject.Key.Trim().ToUpper() == commonObject.Key.Trim().ToUpper())
 							{
-								using (BusinessObjects.Storage tempObject2 = this.GetRecordData())
-								{
-									returnObject.Add(tempObject2);
-								}
+								returnObject.Add(this.GetRecordData());
 							}
 							else
 								includeRecord = false;
@@ -239,10 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case /* 1 */ (int)Index.ParentKey:
 							if (tempObject.ParentKey.Trim().ToUpper() == commonObject.ParentKey.Trim().ToUpper())
 							{
-								using (BusinessObjects.Storage tempObject2 = this.GetRecordData())
-								{
-									returnObject.Add(tempObject2);
-								}
+								returnObject.Add(this.GetRecordData());
 							}
 							else
 								includeRecord = false;
@@ -250,10 +241,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case /* 2 */ (int)Index.StorageType:
 							if (tempObject.StorageType.Trim().ToUpper() == commonObject.StorageType.Trim().ToUpper())
 							{
-								using (BusinessObjects.Storage tempObject2 = this.GetRecordData())
-								{
-									returnObject.Add(tempObject2);
-								}
+								returnObject.Add(this.GetRecordData());
 							}
 							else
 								includeRecord = false;
@@ -261,10 +249,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case /* 3 */ (int)Index.ActiveInactive:
 							if (tempObject.ActiveInactive.Trim().ToUpper() == commonObject.ActiveInactive.Trim().ToUpper())
 							{
-								using (BusinessObjects.Storage tempObject2 = this.GetRecordData())
-								{
-									returnObject.Add(tempObject2);
-								}
+								returnObject.Add(this.GetRecordData());
 							}
 							else
 								includeRecord = false;
@@ -290,10 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										break;
 									}
 
-								using (BusinessObjects.Storage tempObject2 = this.GetRecordData())
-								{
-									returnObject.Add(tempObject2);
-								}
+								returnObject.Add(this.GetRecordData());
 							}
 							else
 								includeRecord = false;
@@ -317,10 +299,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 										break;
 									}
 
-								using (BusinessObjects.Storage tempObject2 = this.GetRecordData())
-								{
-									returnObject.Add(tempObject2);
-								}
+								returnObject.Add(this.GetRecordData());
 							}
 							else
 								includeRecord = false;
@@ -344,10 +323,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									break;
 									}
 
-								using (BusinessObjects.Storage tempObject2 = this.GetRecordData())
-								{
-									returnObject.Add(tempObject2);
-								}
+								returnObject.Add(this.GetRecordData());
 							}
 							else
 								includeRecord = false;
@@ -464,13 +440,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region GetRecordData()
 		private BusinessObjects.Storage GetRecordData()
 		{
-			using(BusinessObjects.Storage tempObject = new BusinessObjects.Storage())
-			{
-				// Copies the current record buffer, so it must be called before the next read
-				// moves the file.
-				tempObject.tRecBuffer = this._datFile.Record.ValueRaw;
-				return tempObject;
-			}
+			BusinessObjects.Storage tempObject = new BusinessObjects.Storage();
+			// Copies the current record buffer, so it must be called before the next read
+			// moves the file.
+			tempObject.tRecBuffer = this._datFile.Record.ValueRaw;
+			return tempObject;
 		}
 		#endregion
 

@@ -353,10 +353,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch ((KeyNumbers)keyNumber)
                     {
                         case KeyNumbers.Invalid:
-                            using (var addItem = this.GetRecordData())
-                            {
-                                list.Add(addItem);
-                            }
+                            list.Add(this.GetRecordData());
                             break;
 
                         case KeyNumbers.PrimaryKey:
@@ -364,10 +361,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // count as the same submission.
                             if (curCommonObject.SubmissionId.Trim().ToUpper() == commonObject.SubmissionId.Trim().ToUpper()) // SUBMISSION_ID
                             {
-                                using (var addItem = this.GetRecordData())
-                                {
-                                    list.Add(addItem);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -394,10 +388,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                 }
 
-                                using (var addItem = this.GetRecordData())
-                                {
-                                    list.Add(addItem);
-                                }
+                                list.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -612,11 +603,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Common Object.</returns>
         private SubmitErAMS GetRecordData()
         {
-            using (var addItem = new SubmitErAMS())
-            {
-                addItem.tRecBuffer = this._datFile.Record.ValueRaw;
-                return addItem;
-            }
+            var addItem = new SubmitErAMS();
+            addItem.tRecBuffer = this._datFile.Record.ValueRaw;
+            return addItem;
         }
 
         #endregion GetRecordData

@@ -289,10 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // The full walk applies no filter, and commonObject may be null here
                         // because the null check runs only for keyed walks.
                         case -1:
-                            using (SubmtMPS retObject = GetRecordData())
-                            {
-                                retList.Add(retObject);
-                            }
+                            retList.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -300,10 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // filter's.
                             if (theObject.SubmissionId.Trim().ToUpper() == commonObject.SubmissionId.Trim().ToUpper())
                             {
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -327,10 +321,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     // still runs once more before the loop sees added = false.
                                     break;
                                 }
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -349,10 +340,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     added = false;
                                     break;
                                 }
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -371,10 +359,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     added = false;
                                     break;
                                 }
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -413,10 +398,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     added = false;
                                     break;
                                 }
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -448,10 +430,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     added = false;
                                     break;
                                 }
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -482,10 +461,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     added = false;
                                     break;
                                 }
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -498,10 +474,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // filter's.
                             if (theObject.StateTransactionID.Trim().ToUpper() == commonObject.StateTransactionID.Trim().ToUpper())
                             {
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -520,10 +493,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     added = false;
                                     break;
                                 }
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -567,10 +537,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     added = false;
                                     break;
                                 }
-                                using (SubmtMPS retObject = GetRecordData())
-                                {
-                                    retList.Add(retObject);
-                                }
+                                retList.Add(GetRecordData());
                             }
                             else
                             {
@@ -716,11 +683,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // This copies the file's current record buffer into a new object, so list entries hold
             // separate buffers from the file's.
-            using (var retObject = new SubmtMPS())
-            {
-                retObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return retObject;
-            }
+            var retObject = new SubmtMPS();
+            retObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return retObject;
         }
 
         /// <summary>

@@ -209,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (TelInv recordData = GetRecordData())
-							{
-								resultList.Add(recordData);
-							}
+							resultList.Add(GetRecordData());
 							break;
 						case 0:
 							//SA01
@@ -227,10 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (TelInv recordData = GetRecordData())
-									{
-										resultList.Add(recordData);
-									}
+									resultList.Add(GetRecordData());
 								}
 							}
 							else
@@ -350,11 +344,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private TelInv GetRecordData()
 		{
-			using (TelInv recordValue = new TelInv())
-			{
-				recordValue.tRecBuffer = this._datFile.Record.ValueRaw;
-				return recordValue;
-			}
+			TelInv recordValue = new TelInv();
+			recordValue.tRecBuffer = this._datFile.Record.ValueRaw;
+			return recordValue;
 		}
 
 		/// <summary>

@@ -291,10 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
 
-                            using (var tmpListCommonObject = GetRecordData())
-                            {
-                                objectList.Add(tmpListCommonObject);
-                            }
+                            objectList.Add(GetRecordData());
 
                             break;
 
@@ -316,10 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (var tmpListCommonObject = GetRecordData())
-                                    {
-                                        objectList.Add(tmpListCommonObject);
-                                    }
+                                    objectList.Add(GetRecordData());
                                 }
                             }
                             else
@@ -476,11 +470,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A populated TimeTot object.</returns>
         private TimeTot GetRecordData()
         {
-            using (var commonObject = new TimeTot())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            var commonObject = new TimeTot();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -147,10 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (TimeTran commonObjectData = GetRecordData())
-                            {
-                                objectList.Add(commonObjectData);
-                            }
+                            objectList.Add(GetRecordData());
                             break;
                         case 0:
                             // Comparisons ignore surrounding spaces and letter case.
@@ -180,10 +177,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matchFlag = false;
                                     break;
                                 }
-                                using (TimeTran commonObjectData = GetRecordData())
-                                {
-                                    objectList.Add(commonObjectData);
-                                }
+                                objectList.Add(GetRecordData());
                             }
                             else
                             {
@@ -195,10 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // records whose date is also blank.
                             if (fileFields.TranDate.Trim().ToUpper() == commonObject.TranDate.Trim().ToUpper())
                             {
-                                using (TimeTran commonObjectData = GetRecordData())
-                                {
-                                    objectList.Add(commonObjectData);
-                                }
+                                objectList.Add(GetRecordData());
                             }
                             else
                             {
@@ -218,10 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     matchFlag = false;
                                     break;
                                 }
-                                using (TimeTran commonObjectData = GetRecordData())
-                                {
-                                    objectList.Add(commonObjectData);
-                                }
+                                objectList.Add(GetRecordData());
                             }
                             else
                             {
@@ -309,11 +297,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         // Private method for creating TimeTran Objects.
         private TimeTran GetRecordData()
         {
-            using (TimeTran commonObject = new TimeTran())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            TimeTran commonObject = new TimeTran();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref TimeTran commonObject, Int16 keyNumber = 0)

@@ -261,10 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (Tnarr tmpTnarr = GetRecordData())
-							{
-								list.Add(tmpTnarr);
-							}
+							list.Add(GetRecordData());
 							break;
 
 						case 0:
@@ -309,10 +306,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 								}
 
-								using (Tnarr tmpTnarr = GetRecordData())
-								{
-									list.Add(tmpTnarr);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -336,10 +330,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 									}
 								}
 
-								using (Tnarr tmpTnarr = GetRecordData())
-								{
-									list.Add(tmpTnarr);
-								}
+								list.Add(GetRecordData());
 							}
 							else
 							{
@@ -475,11 +466,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>filled out Tnarr object</returns>
 		private Tnarr GetRecordData()
 		{
-			using (var tmpTnarr = new Tnarr())
-			{
-				tmpTnarr.tRecBuffer = _datFile.Record.ValueRaw;
-				return tmpTnarr;
-			}
+			var tmpTnarr = new Tnarr();
+			tmpTnarr.tRecBuffer = _datFile.Record.ValueRaw;
+			return tmpTnarr;
 		}
 
 		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Tnarr commonObject, short keyNumber = 0)

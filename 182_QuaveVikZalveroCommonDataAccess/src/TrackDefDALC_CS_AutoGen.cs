@@ -316,14 +316,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                             //Since no key was specified: simply return the entire file.  We're done here.
-                            using (Common.Objects.TrackDef item = this.GetRecordData())
-                            { items.Add(item); }
+                            items.Add(this.GetRecordData());
                             break;
                         case 0:
                             if (clonedClass.TrackingCode.Trim().ToUpper() == commonObject.TrackingCode.Trim().ToUpper())
                             {
-                                using (Common.Objects.TrackDef item = this.GetRecordData())
-                                { items.Add(item); }
+                                items.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -493,11 +491,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A instance of a class that represents the current data in the dat file.</returns>
         private Common.Objects.TrackDef GetRecordData()
         {
-            using (Common.Objects.TrackDef commonObject = new Common.Objects.TrackDef())
-            {
-                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return commonObject;
-            }
+            Common.Objects.TrackDef commonObject = new Common.Objects.TrackDef();
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return commonObject;
         }
 
         /// <summary>

@@ -230,10 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Tranhist tempTranhist = GetRecordData())
-                            {
-                                list.Add(tempTranhist);
-                            }
+                            list.Add(GetRecordData());
 
                             break;
                         case 0:
@@ -259,10 +256,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (Tranhist tempTranhist = GetRecordData())
-                                    {
-                                        list.Add(tempTranhist);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
 
                                 break;
@@ -294,10 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                         break;
                                     }
 
-                                    using (Tranhist tempTranhist = GetRecordData())
-                                    {
-                                        list.Add(tempTranhist);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
 
                                 break;
@@ -426,14 +417,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Gets the record data.
         /// </summary>
         /// <returns>Tranhist.</returns>
-        [SuppressMessage("Microsoft.Reliability", "CA2000:Dispose objects before losing scope", Justification = "The using() statement handles proper disposal of our object.")]
+        [SuppressMessage("Microsoft.Reliability", "CA2000:Dispose objects before losing scope", Justification = "The record is returned to the caller, who owns it.")]
         private Tranhist GetRecordData()
         {
-            using (Tranhist tranhist = new Tranhist())
-            {
-                tranhist.tRecBuffer = _datFile.Record.ValueRaw;
-                return tranhist;
-            }
+            Tranhist tranhist = new Tranhist();
+            tranhist.tRecBuffer = _datFile.Record.ValueRaw;
+            return tranhist;
         }
 
         /// <summary>

@@ -369,10 +369,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (keyNumber == -1)
                             {
                                 // On the -1 path every record is added without any comparison.
-                                using (UCRLEOCL row = this.GetRecordData())
-                                {
-                                    returnValue.Add(row);
-                                }
+                                returnValue.Add(this.GetRecordData());
                             }
                             else
                             {
@@ -399,10 +396,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 if (exitLoop)
                                 {
-                                    using (UCRLEOCL row = this.GetRecordData())
-                                    {
-                                        returnValue.Add(row);
-                                    }
+                                    returnValue.Add(this.GetRecordData());
                                 }
                             }
                         }
@@ -605,11 +599,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             #region Function Body
 
-                using (UCRLEOCL commonObject = new UCRLEOCL())
-                {
-                    commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-                    return commonObject;
-                }
+                UCRLEOCL commonObject = new UCRLEOCL();
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+                return commonObject;
 
             #endregion
         }

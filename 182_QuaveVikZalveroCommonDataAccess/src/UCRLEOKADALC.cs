@@ -149,10 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: //All Records
-                            using (UCRLEOKA recordData = GetRecordData())
-                            {
-                                commonObjects.Add(recordData);
-                            }
+                            commonObjects.Add(GetRecordData());
                             break;
 
                         case 0: //UCRLEOKA_Key0 - SubmissionID
@@ -160,10 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // fixed-width fields still match.
                             if (record.SubmissionID.Trim().ToUpper() == commonObject.SubmissionID.Trim().ToUpper())
                             {
-                                using (UCRLEOKA recordData = GetRecordData())
-                                {
-                                    commonObjects.Add(recordData);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -184,10 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (UCRLEOKA recordData = GetRecordData())
-                                    {
-                                        commonObjects.Add(recordData);
-                                    }
+                                    commonObjects.Add(GetRecordData());
                                 }
                             }
                             else
@@ -284,11 +275,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private UCRLEOKA GetRecordData()
         {
-            using (var record = new UCRLEOKA())
-            {
-                record.tRecBuffer = _datFile.Record.ValueRaw;
-                return record;
-            }
+            var record = new UCRLEOKA();
+            record.tRecBuffer = _datFile.Record.ValueRaw;
+            return record;
         }
 
         /// <summary>

@@ -242,10 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
 
                         case -1: // no item to compare against.
-                            using (USR2GRP temp = GetRecordData())
-                            {
-                                recordsList.Add(temp);
-                            }
+                            recordsList.Add(GetRecordData());
                             break;
 
                         case 0: // GroupID_UserID
@@ -269,10 +266,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 
                                 // right term is empty or both terms are positioned on same item 
                                 // save the item
-                                using (USR2GRP temp = GetRecordData())
-                                {
-                                    recordsList.Add(temp);
-                                }
+                                recordsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -285,10 +279,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (dbItem.GroupID.Trim().ToUpper() == commonObject.GroupID.Trim().ToUpper())
                             {
                                 // save the item
-                                using (USR2GRP temp = GetRecordData())
-                                {
-                                    recordsList.Add(temp);
-                                }
+                                recordsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -301,10 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (dbItem.ID.Trim().ToUpper() == commonObject.ID.Trim().ToUpper())
                             {
                                 // save the item
-                                using (USR2GRP temp = GetRecordData())
-                                {
-                                    recordsList.Add(temp);
-                                }
+                                recordsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -326,10 +314,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }                                
 
                                 // save the item
-                                using (USR2GRP temp = GetRecordData())
-                                {
-                                    recordsList.Add(temp);
-                                }
+                                recordsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -349,10 +334,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }                                
 
                                 // save the item
-                                using (USR2GRP temp = GetRecordData())
-                                {
-                                    recordsList.Add(temp);
-                                }
+                                recordsList.Add(GetRecordData());
                             }
                             else
                             {
@@ -492,12 +474,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private USR2GRP GetRecordData()
         {
-            using (var newItem = new USR2GRP())
-            {
-                newItem.tRecBuffer = _datFile.Record.ValueRaw;
+            var newItem = new USR2GRP();
+            newItem.tRecBuffer = _datFile.Record.ValueRaw;
 
-                return newItem;
-            }
+            return newItem;
         }
 
         /// <summary>

@@ -185,11 +185,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private User GetRecordData()
         {
-            using (var currentData = new User())
-            {
-                currentData.RecordByteArray = _datFile.Record.ValueByteArray;
-                return currentData;
-            }
+            var currentData = new User();
+            currentData.RecordByteArray = _datFile.Record.ValueByteArray;
+            return currentData;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref User commonObject, short keyNumber = 0)

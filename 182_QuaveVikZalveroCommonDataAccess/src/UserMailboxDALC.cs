@@ -259,7 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             while (_btrStatus == BtrStatus.Success && recurse)
             {
                 //--check against the data passed in
-                using (UserMailbox tRec = new UserMailbox())
+                UserMailbox tRec = new UserMailbox();
                 {
                     tRec.RecordByteArray = _datFile.Record.ValueByteArray;
                     // A key number above 2 throws only after a record has been read. If
@@ -440,11 +440,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A new UserMailbox object.</returns>
         private UserMailbox GetRecordData()
         {
-            using (UserMailbox tRec = new UserMailbox())
-            {
-                tRec.RecordByteArray = _datFile.Record.ValueByteArray;
-                return tRec;
-            }
+            UserMailbox tRec = new UserMailbox();
+            tRec.RecordByteArray = _datFile.Record.ValueByteArray;
+            return tRec;
         }
 
         /// <summary>

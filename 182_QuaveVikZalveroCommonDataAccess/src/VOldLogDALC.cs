@@ -166,10 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             {
                                 // Retrieve this data into a dataset of strongly typed records
-                                using (VOldLog currentVar = GetRecordData())
-                                {
-                                    matchingList.Add(currentVar);
-                                }
+                                matchingList.Add(GetRecordData());
                                 break;
                             }
 
@@ -189,10 +186,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     }
                                     else
                                     {
-                                        using (VOldLog currentVar = GetRecordData())
-                                        {
-                                            matchingList.Add(currentVar);
-                                        }
+                                        matchingList.Add(GetRecordData());
                                     }
                                 }
                                 else
@@ -286,11 +280,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private VOldLog GetRecordData()
         {
-            using (VOldLog dataAccessObject = new VOldLog())
-            {
-                dataAccessObject.tRecBuffer = _datFile.Record.ValueRaw;
-                return dataAccessObject;
-            }
+            VOldLog dataAccessObject = new VOldLog();
+            dataAccessObject.tRecBuffer = _datFile.Record.ValueRaw;
+            return dataAccessObject;
         }
 
         /// <summary>

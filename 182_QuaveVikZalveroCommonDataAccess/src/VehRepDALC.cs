@@ -243,10 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:    //get nothing, get first
                             {
-                                using (VehRep currentObject = GetRecordData())
-                                {
-                                    results.Add(currentObject);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
 
@@ -270,10 +267,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (VehRep currentObject = GetRecordData())
-                                {
-                                    results.Add(currentObject);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
 
@@ -286,10 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (VehRep currentObject = GetRecordData())
-                                {
-                                    results.Add(currentObject);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
 
@@ -308,10 +299,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using (VehRep currentObject = GetRecordData())
-                                {
-                                    results.Add(currentObject);
-                                }
+                                results.Add(GetRecordData());
                                 break;
                             }
 
@@ -448,10 +436,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
         private VehRep GetRecordData()
         {
-            using (VehRep currentObject = new VehRep { tRecBuffer = _datFile.Record.ValueRaw })
-            {
-                return currentObject;
-            }
+            VehRep currentObject = new VehRep { tRecBuffer = _datFile.Record.ValueRaw };
+            return currentObject;
         }
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref VehRep commonObject, Int16 keyNumber = 0)
         {

@@ -212,10 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         case -1:
                         {
-                            using (VehTrack dataRow = GetRecordData())
-                            {
-                                list.Add(dataRow);
-                            }
+                            list.Add(GetRecordData());
                             break;
                         }
                         case 0:
@@ -236,10 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (VehTrack dataRow = GetRecordData())
-                                    {
-                                        list.Add(dataRow);
-                                    }
+                                    list.Add(GetRecordData());
                                 }
                             }
                             else
@@ -361,11 +355,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A VehTrack object populated with the data from the current record.</returns>
         private VehTrack GetRecordData()
         {
-            using (VehTrack retVal = new VehTrack())
-            {
-                retVal.tRecBuffer = _datFile.Record.ValueRaw;
-                return retVal;
-            }
+            VehTrack retVal = new VehTrack();
+            retVal.tRecBuffer = _datFile.Record.ValueRaw;
+            return retVal;
         }
 
         /// <summary>

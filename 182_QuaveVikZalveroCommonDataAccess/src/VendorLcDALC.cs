@@ -181,10 +181,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					{
 						case BtrKeyNumbers.GetAllRecords:
 							// special case for gettinging all records, always match, never break.
-							using (VendorLc tempCommonObject = GetRecordData())
-							{
-								returnData.Add(tempCommonObject);
-							}
+							returnData.Add(GetRecordData());
 							break;
 
 						case BtrKeyNumbers.VendorLc_vk_VendorID:
@@ -203,10 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (VendorLc tempCommonObject = GetRecordData())
-									{
-										returnData.Add(tempCommonObject);
-									}
+									returnData.Add(GetRecordData());
 								}
 							}
 							else
@@ -218,10 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						case BtrKeyNumbers.VendorLc_vk_LicenseNum:
 							if (tempCommonData.LicenseNum.Trim().ToUpper() == commonObject.LicenseNum.Trim().ToUpper())
 							{
-								using (VendorLc tempCommonObject = GetRecordData())
-								{
-									returnData.Add(tempCommonObject);
-								}
+								returnData.Add(GetRecordData());
 							}
 							else
 							{
@@ -240,10 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (VendorLc tempCommonObject = GetRecordData())
-									{
-										returnData.Add(tempCommonObject);
-									}
+									returnData.Add(GetRecordData());
 								}
 							}
 							else
@@ -359,11 +347,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		private VendorLc GetRecordData()
 		{
-			using (VendorLc tempCommonData = new VendorLc())
-			{
-				tempCommonData.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempCommonData;
-			}
+			VendorLc tempCommonData = new VendorLc();
+			tempCommonData.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempCommonData;
 		}
 
 

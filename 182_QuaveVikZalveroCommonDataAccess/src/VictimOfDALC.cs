@@ -233,10 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // In the -1 case every record is taken with no field checks, until the
                         // file runs out.
                         case -1:
-                            using (VictimOf templateCommonObject = GetRecordData())
-                            {
-                                vals.Add(templateCommonObject);
-                            }
+                            vals.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -263,10 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isFound = false;
                                     break;
                                 }
-                                using (VictimOf templateCommonObject = GetRecordData())
-                                {
-                                    vals.Add(templateCommonObject);
-                                }
+                                vals.Add(GetRecordData());
 
                             }
                             else
@@ -293,10 +287,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     isFound = false;
                                     break;
                                 }
-                                using (VictimOf templateCommonObject = GetRecordData())
-                                {
-                                    vals.Add(templateCommonObject);
-                                }
+                                vals.Add(GetRecordData());
 
                             }
                             else
@@ -435,13 +426,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		private VictimOf GetRecordData()
 		{
-			using (VictimOf tempCommonObject = new VictimOf())
-			{
-				// This copies whatever the record buffer holds at the moment. The file position is
-				// not touched.
-				tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return tempCommonObject;
-			}
+			VictimOf tempCommonObject = new VictimOf();
+			// This copies whatever the record buffer holds at the moment. The file position is
+			// not touched.
+			tempCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return tempCommonObject;
 		}
 
 		/// <summary>

@@ -75,13 +75,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private Visitor GetRecordData()
         {
             //  Get the data contained within the buffer.
-            using (Visitor objTemp = new Visitor())
-            {
-                //  De-Serialize the data.
-                objTemp.tRecBuffer = this._datFile.Record.ValueRaw;
+            Visitor objTemp = new Visitor();
+            //  De-Serialize the data.
+            objTemp.tRecBuffer = this._datFile.Record.ValueRaw;
 
-                return objTemp;
-            }
+            return objTemp;
         } //  End Method GetRecordData
 
         #endregion // De-Serialization
@@ -370,19 +368,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (Visitor recordData = GetRecordData())
-                            {
-                                results.Add(recordData);
-                            }
+                            results.Add(GetRecordData());
                             break;
 
                         case 0:
                             if (objTemp.VisitorNum.Trim().ToUpper() == commonObject.VisitorNum.Trim().ToUpper())
                             {
-                                using (Visitor recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -393,10 +385,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (objTemp.InBuildingYN.Trim().ToUpper() == commonObject.InBuildingYN.Trim().ToUpper())
                             {
-                                using (Visitor recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -407,10 +396,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (objTemp.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using (Visitor recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -421,10 +407,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 3:
                             if (objTemp.SignInDate.Trim().ToUpper() == commonObject.SignInDate.Trim().ToUpper())
                             {
-                                using (Visitor recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -435,10 +418,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 4:
                             if (objTemp.JailNum.Trim().ToUpper() == commonObject.JailNum.Trim().ToUpper())
                             {
-                                using (Visitor recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {
@@ -466,10 +446,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     continueOperation = false;
                                     break;
                                 }
-                                using (Visitor recordData = GetRecordData())
-                                {
-                                    results.Add(recordData);
-                                }
+                                results.Add(GetRecordData());
                             }
                             else
                             {

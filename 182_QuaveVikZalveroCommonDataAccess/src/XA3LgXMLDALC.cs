@@ -165,10 +165,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using ( var returnObject = GetRecordData() )
-                            {
-                                commonObjects.Add(returnObject);
-                            }
+                            commonObjects.Add(GetRecordData());
                             break;
 
                         case 0:
@@ -185,10 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using ( var returnObject = GetRecordData() )
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -216,10 +210,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using ( var returnObject = GetRecordData() )
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -230,10 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2:
                             if (dummyObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
-                                using ( var returnObject = GetRecordData() )
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -252,10 +240,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using ( var returnObject = GetRecordData() )
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -274,10 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     break;
                                 }
 
-                                using ( var returnObject = GetRecordData() )
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -289,10 +271,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             if (dummyObject.XADestinationNodeID.Trim().ToUpper() ==
                                 commonObject.XADestinationNodeID.Trim().ToUpper())
                             {
-                                using ( var returnObject = GetRecordData() )
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -303,10 +282,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 6:
                             if (dummyObject.OrigOfficerID.Trim().ToUpper() == commonObject.OrigOfficerID.Trim().ToUpper())
                             {
-                                using ( var returnObject = GetRecordData() )
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -317,10 +293,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 7:
                             if (dummyObject.MessageType.Trim().ToUpper() == commonObject.MessageType.Trim().ToUpper())
                             {
-                                using (var returnObject = GetRecordData())
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -331,10 +304,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 8:
                             if (dummyObject.OriginatingORI.Trim().ToUpper() == commonObject.OriginatingORI.Trim().ToUpper())
                             {
-                                using (var returnObject = GetRecordData())
-                                {
-                                    commonObjects.Add(returnObject);
-                                }
+                                commonObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -431,14 +401,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private XA3LgXML GetRecordData()
         {
-            using (
-                var returnObject = new XA3LgXML
+            var returnObject = new XA3LgXML
                     {
                         tRecBuffer = _datFile.Record.ValueRaw
-                    })
-            {
-                return returnObject;
-            }
+                    };
+            return returnObject;
         }
 
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref XA3LgXML commonObject, short keyNumber = 0)

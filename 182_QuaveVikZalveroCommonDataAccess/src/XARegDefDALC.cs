@@ -352,10 +352,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case -1:
                             // If we're getting all rows, it's always a match so we don't need to actually do
                             // any more processing to verify a match.
-                            using (var exemplar = GetRecordData())
-                            {
-                                retVal.Add(exemplar);
-                            }
+                            retVal.Add(GetRecordData());
                             break;
                         case 0:
                             // Both sides are trimmed and upper-cased before comparing, so an
@@ -364,10 +361,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 // If we're testing for key 0 and the current record was found to be a 
                                 // match, make a copy of it.
-                                using (var exemplar = GetRecordData())
-                                {
-                                    retVal.Add(exemplar);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -394,10 +388,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 // If we're testing for key 1 and the current record was found 
                                 // to be a match, make a copy of it.
-                                using (var exemplar = GetRecordData())
-                                {
-                                    retVal.Add(exemplar);
-                                }
+                                retVal.Add(GetRecordData());
                             }
                             else
                             {
@@ -602,11 +593,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         private XARegDef GetRecordData()
         {
-            using (var rb = new XARegDef())
-            {
-                rb.tRecBuffer = _datFile.Record.ValueRaw;
-                return rb;
-            }
+            var rb = new XARegDef();
+            rb.tRecBuffer = _datFile.Record.ValueRaw;
+            return rb;
         }
 
 

@@ -270,10 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					switch (keyNumber)
 					{
 						case -1:
-							using (var recordData = GetRecordData())
-							{
-								tList.Add(recordData);
-							}
+							tList.Add(GetRecordData());
 							break;
 						// Records arrive in key order, so the first record with a different
 						// AgencyCode ends the scan. A blank eFileModule in commonObject matches
@@ -294,10 +291,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (var recordData = GetRecordData())
-									{
-										tList.Add(recordData);
-									}
+									tList.Add(GetRecordData());
 								}
 							}
 							else
@@ -321,10 +315,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								else
 								{
-									using (var recordData = GetRecordData())
-									{
-										tList.Add(recordData);
-									}
+									tList.Add(GetRecordData());
 								}
 							}
 							else
@@ -464,11 +455,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>Returns eFModule data object</returns>
 		private eFModule GetRecordData()
 		{
-			using (var commonObject = new eFModule())
-			{
-				commonObject.tRecBuffer = _datFile.Record.ValueRaw;
-				return commonObject;
-			}
+			var commonObject = new eFModule();
+			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
+			return commonObject;
 		}
 
 		/// <summary>

@@ -114,10 +114,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            using (emtables record = GetRecordData())
-                            {
-                                returnObjects.Add(record);
-                            }
+                            returnObjects.Add(GetRecordData());
                             break;
 
                         case (short)0:
@@ -134,10 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     doGet = false;
                                     break;
                                 }
-                                using (emtables record = GetRecordData())
-                                {
-                                    returnObjects.Add(record);
-                                }
+                                returnObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -156,10 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     doGet = false;
                                     break;
                                 }
-                                using (emtables record = GetRecordData())
-                                {
-                                    returnObjects.Add(record);
-                                }
+                                returnObjects.Add(GetRecordData());
                             }
                             else
                             {
@@ -351,11 +342,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         private emtables GetRecordData()
         {
-            using (emtables entity = new emtables())
-            {
-                entity.tRecBuffer = _datFile.Record.ValueRaw;
-                return entity;
-            }
+            emtables entity = new emtables();
+            entity.tRecBuffer = _datFile.Record.ValueRaw;
+            return entity;
         }
 
         #endregion GetRecordData()

@@ -252,20 +252,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1: // Get all records, regardless of key value
-                            using (geocode tempItem = GetRecordData())
-                            {
-                                result.Add(tempItem);
-                            }
+                            result.Add(GetRecordData());
                             break;
                         case 0: // K(0) LocationText - Dup
                             // Comparisons ignore case and surrounding spaces. A stored "Main St "
                             // equals a search value of "MAIN ST".
                             if (tempClass.LocationText.Trim().ToUpper() == commonObject.LocationText.Trim().ToUpper())
                             {
-                                using (geocode tempItem = GetRecordData())
-                                {
-                                    result.Add(tempItem);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -278,10 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // value is returned.
                             if (tempClass.Latitude.Trim().ToUpper() == commonObject.Latitude.Trim().ToUpper())
                             {
-                                using (geocode tempItem = GetRecordData())
-                                {
-                                    result.Add(tempItem);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -292,10 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 2: // K(2) Longitude - Dup
                             if (tempClass.Longitude.Trim().ToUpper() == commonObject.Longitude.Trim().ToUpper())
                             {
-                                using (geocode tempItem = GetRecordData())
-                                {
-                                    result.Add(tempItem);
-                                }
+                                result.Add(GetRecordData());
                             }
                             else
                             {
@@ -341,10 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (geocode tempItem = GetRecordData())
-                                    {
-                                        result.Add(tempItem);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -388,10 +373,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (geocode tempItem = GetRecordData())
-                                    {
-                                        result.Add(tempItem);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -435,10 +417,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (geocode tempItem = GetRecordData())
-                                    {
-                                        result.Add(tempItem);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -459,10 +438,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (geocode tempItem = GetRecordData())
-                                    {
-                                        result.Add(tempItem);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -480,10 +456,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 }
                                 else
                                 {
-                                    using (geocode tempItem = GetRecordData())
-                                    {
-                                        result.Add(tempItem);
-                                    }
+                                    result.Add(GetRecordData());
                                 }
                             }
                             else
@@ -623,11 +596,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A <see cref="geocode"/> object.</returns>
         private geocode GetRecordData()
         {
-            using (geocode result = new geocode())
-            {
-                result.tRecBuffer = _datFile.Record.ValueRaw;
-                return result;
-            }
+            geocode result = new geocode();
+            result.tRecBuffer = _datFile.Record.ValueRaw;
+            return result;
         }
 
         /// <summary>

@@ -110,19 +110,13 @@ recordBuffer.tRecBuffer = _datFile.Record.ValueRaw;
 switch (keyNumber)
 {
 case -1:
-using (imcpvsw cdata = GetRecordData())
-{
-list.Add(cdata);
-}
+list.Add(GetRecordData());
 break;
 case 0:
 // Comparisons ignore surrounding spaces and letter case, so "ab " and "AB" are treated as equal.
 if (recordBuffer.LicenseNum.Trim().ToUpper() == commonObject.LicenseNum.Trim().ToUpper())
 {
-using (imcpvsw cdata = GetRecordData())
-{
-list.Add(cdata);
-}
+list.Add(GetRecordData());
 }
 else
 {
@@ -141,10 +135,7 @@ fieldValueQualifies = false;
 }
 else
 {
-using (imcpvsw cdata = GetRecordData())
-{
-list.Add(cdata);
-}
+list.Add(GetRecordData());
 }
 }
 else
@@ -155,10 +146,7 @@ break;
 case 2:
 if (recordBuffer.DatePurchased.Trim().ToUpper() == commonObject.DatePurchased.Trim().ToUpper())
 {
-using (imcpvsw cdata = GetRecordData())
-{
-list.Add(cdata);
-}
+list.Add(GetRecordData());
 }
 else
 {
@@ -168,10 +156,7 @@ break;
 case 3:
 if (recordBuffer.SerialNum.Trim().ToUpper() == commonObject.SerialNum.Trim().ToUpper())
 {
-using (imcpvsw cdata = GetRecordData())
-{
-list.Add(cdata);
-}
+list.Add(GetRecordData());
 }
 else
 {
@@ -250,11 +235,9 @@ return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject);
 
 private imcpvsw GetRecordData()
 {
-using (imcpvsw commonObject = new imcpvsw())
-{
+imcpvsw commonObject = new imcpvsw();
 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 return commonObject;
-}
 }
 
 private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref imcpvsw commonObject, Int16 keyNumber = 0)
