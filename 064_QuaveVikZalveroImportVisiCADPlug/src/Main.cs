@@ -50,6 +50,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
         private List<string> _editableSettings;
         private QuasaLin _quasaLin;
         private object _objLock = new object();
+        private FileSystemWatcher _watcher;
         private InterfacePoller _interfacePoller = null;
         private DataDirectionType _dataDirection = DataDirectionType.Import;
 
@@ -226,6 +227,7 @@ namespace QuaveVik.Zalvero.Import.VisiCAD.Plugin
 
                 // Begin watching.
                 watcher.EnableRaisingEvents = true;
+                _watcher = watcher;
 
                 // Once watching, process any existing files
                 ProcessExistingFiles(_importFolder);

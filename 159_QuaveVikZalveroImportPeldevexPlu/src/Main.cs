@@ -61,6 +61,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
         /// Serialises ProcessFile and MoveFile across the watcher, sweep and retry threads.
         /// </summary>
         private object _objLock = new object();
+        private FileSystemWatcher _importFolderWatcher;
 
         private InterfacePoller _interfacePoller = null;
 
@@ -299,6 +300,7 @@ namespace QuaveVik.Zalvero.Import.Peldevex.Plugin
                 FileSystemWatcher importFolder = new FileSystemWatcher(_importFolder);
                 importFolder.Created += new FileSystemEventHandler(OnFileCreated);
                 importFolder.EnableRaisingEvents = true; 
+                _importFolderWatcher = importFolder;
             }
             catch (Exception ex)
             {

@@ -63,6 +63,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
         private SortedDictionary<string, ImportExportSetting> _settings = new SortedDictionary<string, ImportExportSetting>(dict);
         private List<string> _editableSettings;
         private object _objLock = new object();
+        private FileSystemWatcher _fileSystemWatcher;
 
         private QuasaLin _quasaLin = null;
         private InterfacePoller _interfacePoller = null;
@@ -671,6 +672,7 @@ namespace QuaveVik.Zalvero.Import.ELVETRO.Plugin
                 // The filter limits events to "*.ECC" names, the same pattern the one-time scan
                 // uses.
                 fileSystemWatcher.Filter = _ImportFileSearchPattern;
+                _fileSystemWatcher = fileSystemWatcher;
             }
             catch (Exception ex)
             {

@@ -41,6 +41,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 
 		private DBHelper _dbHelper;
 		private object _objLock = new object();
+		private FileSystemWatcher _fsw;
 		private bool _debugMode;
 		private bool _useVB6Logging;
 		private ImportDeliveryMethod _importDeliveryMethod;
@@ -374,6 +375,7 @@ namespace QuaveVik.Zalvero.Import.NorbeTec.Plugin
 				fsw.Filter = _ImportFileSearchPattern;
 				fsw.Created += OnFileCreated;
 				fsw.EnableRaisingEvents = true;
+				_fsw = fsw;
 
 				// Existing files are processed after the watcher is enabled.
 				ProcessExistingFiles(_importFolder);
