@@ -22,7 +22,7 @@ namespace Zalvero.Mvvm.Paging.ClientII
 	/// </summary>
 	public partial class App : Application
 	{
-		#region Fields (15)
+		#region Fields (16)
 
 		private static Hashtable CommandLineArgs = new Hashtable();
 
@@ -35,6 +35,7 @@ namespace Zalvero.Mvvm.Paging.ClientII
 		public static	QuasaLin	quasaLin;
 		private static bool doSpecialLogging = false;
 		private static Queue specialLoggingQueue = new Queue();
+		private FileSystemWatcher zalveroStopFileWatcher;
 
 		// Constant fields
 		private const string cZalveroDownFile = "imcdown.flg";
@@ -177,6 +178,7 @@ namespace Zalvero.Mvvm.Paging.ClientII
 				// Watcher events arrive on thread-pool threads, not the UI thread. For this reason
 				// the handlers only queue the shutdown on the dispatcher.
 				watcher.EnableRaisingEvents = true;
+				zalveroStopFileWatcher = watcher;
 
 				return false;	// We didn't leave so watcher is looking for changes
 			}

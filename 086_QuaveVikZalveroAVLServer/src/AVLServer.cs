@@ -74,6 +74,7 @@ namespace QuaveVik.Zalvero.AVL.Server
         private BtrAVLHist AVLHistAccess;
         private bool bUseSQLConnection = false;
         private bool _closeOnLoad = false;
+        private FileSystemWatcher _shutdownWatcher;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ListView lvAVLUnits;
@@ -1055,6 +1056,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             shutdownWatcher.Created += new FileSystemEventHandler(shutdownWatcher_OnCreated);
             shutdownWatcher.EnableRaisingEvents = true;
             shutdownWatcher.Filter = filterFile;
+            _shutdownWatcher = shutdownWatcher;
         }
 
         private void shutdownWatcher_OnCreated(object sender, FileSystemEventArgs e)

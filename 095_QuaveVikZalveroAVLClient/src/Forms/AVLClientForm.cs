@@ -51,6 +51,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
         private const string _zalveroShutFile = "ZalveroShut.flg";
         private const string _zalveroFlagFile = "Zalvero*.flg";
         private bool _performExit = false;
+        private FileSystemWatcher _shutdownWatcher;
 
         private QuasaLin _quasaLin = null;
 
@@ -138,6 +139,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
             shutdownWatcher.Created += new FileSystemEventHandler(shutdownWatcher_OnCreated);
             shutdownWatcher.EnableRaisingEvents = true;
             shutdownWatcher.Filter = _zalveroFlagFile;
+            _shutdownWatcher = shutdownWatcher;
 
         }
         #endregion Constructor

@@ -41,6 +41,9 @@ namespace VelnoLix.Forms
         // Last window state for collapsing to systray
         private FormWindowState _lastState;
 
+        // Flag-file watcher, held so it is not collected while the form runs
+        private FileSystemWatcher _shutdownWatcher;
+
         #endregion
 
         #region public interface
@@ -987,6 +990,7 @@ namespace VelnoLix.Forms
             WatchFile.Created += new FileSystemEventHandler(shutdownWatcher_OnCreated);
             WatchFile.EnableRaisingEvents = true;
             WatchFile.Filter = filterFile;
+            _shutdownWatcher = WatchFile;
         }
 
         private void shutdownWatcher_OnCreated(object sender, FileSystemEventArgs e)

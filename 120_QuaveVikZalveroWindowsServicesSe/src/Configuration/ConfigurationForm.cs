@@ -45,6 +45,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
 
         private QuasaLin _quasaLin;
         private TraceWriter _traceWriter;
+        private FileSystemWatcher _fsw;
 
         private string _productName = string.Empty;
         private string _assemblyName = string.Empty;
@@ -687,6 +688,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
                 fsw.EnableRaisingEvents = true;
                 fsw.Created += new FileSystemEventHandler(fsw_Created);
                 fsw.Renamed += new RenamedEventHandler(fsw_Renamed);
+                _fsw = fsw;
             }
             catch (Exception ex) {
                 LogError(ex, true);
