@@ -441,8 +441,8 @@ namespace QuaveVik.Zalvero.Business.Common
         {
             WriteDebugFilesToDisk(_debugPluginId, _debugCaseNumber, "CommonExtractor.GetOfficer", "top");
 
-            using (QuaveVik.Zalvero.DataObjects.Officer ofDTO = new QuaveVik.Zalvero.DataObjects.Officer())
             {
+                QuaveVik.Zalvero.DataObjects.Officer ofDTO = new QuaveVik.Zalvero.DataObjects.Officer();
                 FFCodes codeDTO = new FFCodes();
                 codeDTO.AutoTrimFields = true;
 
@@ -1024,8 +1024,8 @@ namespace QuaveVik.Zalvero.Business.Common
                     // three officers get "2", "3" and "4".
                     counter++;
 
-                    using (QuaveVik.Zalvero.DataObjects.Officer ofDTO = GetOfficer(kvp.Value, officerType, counter.ToString()))
                     {
+                        QuaveVik.Zalvero.DataObjects.Officer ofDTO = GetOfficer(kvp.Value, officerType, counter.ToString());
                         // GetOfficer returns a blank OfficerId when no FFCODES record matches, so
                         // unknown officers are left out. The list is appended to, never cleared.
                         if (!string.IsNullOrEmpty(ofDTO.OfficerId))

@@ -25,11 +25,10 @@ namespace QuaveVik.Zalvero.Rms.Order
     private LookupDataManager _lookupDataManager;
 
     /// <summary>
-    /// Every call to GetOrderData fills and returns this same object. A second call on one
-    /// extractor overwrites the first result, and the delete path keeps any fields an earlier call
-    /// set.
+    /// Every call to GetOrderData fills and returns a new object, so no fields from an earlier
+    /// call remain.
     /// </summary>
-    private readonly OrderReport _report = new OrderReport();
+    private OrderReport _report = new OrderReport();
 
     private string
       _title = string.Empty,
@@ -109,6 +108,7 @@ namespace QuaveVik.Zalvero.Rms.Order
     /// <returns>Order data</returns>
     public OrderReport GetOrderData(string caseNumber, bool isDelete = false, string agencyCode = "")
     {
+      _report = new OrderReport();
       // A blank agency code is resolved from the case number. It then scopes the lookup
       // descriptions and, for deletes, supplies the agency information.
       if (string.IsNullOrWhiteSpace(agencyCode))
@@ -325,8 +325,8 @@ namespace QuaveVik.Zalvero.Rms.Order
 
       using (var commonExtractor = new CommonExtractor(_quasaLin))
       {
-        using (var officerDetailsRecord = commonExtractor.GetOfficer(order.OfficerID, OfficerType.Officer, "1"))
         {
+          var officerDetailsRecord = commonExtractor.GetOfficer(order.OfficerID, OfficerType.Officer, "1");
           if (!string.IsNullOrEmpty(officerDetailsRecord.OfficerId))
           {
             rValue.Add(officerDetailsRecord);

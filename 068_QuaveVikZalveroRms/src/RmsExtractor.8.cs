@@ -132,29 +132,29 @@ namespace QuaveVik.Zalvero.Rms
         using (QuaveVik.Zalvero.Business.Common.CommonExtractor commonExtractor = new QuaveVik.Zalvero.Business.Common.CommonExtractor(_quasaLin))
         {
           //Arresting
-          using (Officer interviewingOfficer = commonExtractor.GetOfficer(docket.ArrestingID, ZalveroEnumerations.OfficerType.Arresting, "1"))
-            if (!string.IsNullOrEmpty(interviewingOfficer.OfficerId))
-              officers.Add(interviewingOfficer);
+          Officer interviewingOfficer = commonExtractor.GetOfficer(docket.ArrestingID, ZalveroEnumerations.OfficerType.Arresting, "1");
+          if (!string.IsNullOrEmpty(interviewingOfficer.OfficerId))
+            officers.Add(interviewingOfficer);
 
           //Assisting
-          using (Officer assistingOfficer = commonExtractor.GetOfficer(docket.AssistingID, ZalveroEnumerations.OfficerType.Assisting, "1"))
-            if (!string.IsNullOrEmpty(assistingOfficer.OfficerId))
-              officers.Add(assistingOfficer);
+          Officer assistingOfficer = commonExtractor.GetOfficer(docket.AssistingID, ZalveroEnumerations.OfficerType.Assisting, "1");
+          if (!string.IsNullOrEmpty(assistingOfficer.OfficerId))
+            officers.Add(assistingOfficer);
 
           //Booking 
-          using (Officer bookingOfficer = commonExtractor.GetOfficer(docket.BookingId, ZalveroEnumerations.OfficerType.Booking, "1"))
-            if (!string.IsNullOrEmpty(bookingOfficer.OfficerId))
-              officers.Add(bookingOfficer);
+          Officer bookingOfficer = commonExtractor.GetOfficer(docket.BookingId, ZalveroEnumerations.OfficerType.Booking, "1");
+          if (!string.IsNullOrEmpty(bookingOfficer.OfficerId))
+            officers.Add(bookingOfficer);
 
           //Court
-          using (Officer courtOfficer = commonExtractor.GetOfficer(docket.CourtOfficerID, ZalveroEnumerations.OfficerType.Court, "1"))
-            if (!string.IsNullOrEmpty(courtOfficer.OfficerId))
-              officers.Add(courtOfficer);
+          Officer courtOfficer = commonExtractor.GetOfficer(docket.CourtOfficerID, ZalveroEnumerations.OfficerType.Court, "1");
+          if (!string.IsNullOrEmpty(courtOfficer.OfficerId))
+            officers.Add(courtOfficer);
 
           //Complainant
-          using (Officer complaint = commonExtractor.GetOfficer(docket.ComplainingID, ZalveroEnumerations.OfficerType.Complaint, "1"))
-            if (!string.IsNullOrEmpty(complaint.OfficerId))
-              officers.Add(complaint);
+          Officer complaint = commonExtractor.GetOfficer(docket.ComplainingID, ZalveroEnumerations.OfficerType.Complaint, "1");
+          if (!string.IsNullOrEmpty(complaint.OfficerId))
+            officers.Add(complaint);
         }
       }
 

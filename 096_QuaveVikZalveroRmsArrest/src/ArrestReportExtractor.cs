@@ -23,9 +23,7 @@ namespace QuaveVik.Zalvero.Rms.Arrest
         }
 
         /// <summary>
-        /// Every call fills and returns this same object. A second call on the same extractor
-        /// writes over its fields, keeps anything that call does not set, and returns the same
-        /// reference.
+        /// Every call fills and returns a new object, so no fields from an earlier call remain.
         /// </summary>
         private QuaveVik.Zalvero.Rms.Arrest.Objects.ArrestReport _report = new QuaveVik.Zalvero.Rms.Arrest.Objects.ArrestReport();
 
@@ -118,6 +116,7 @@ namespace QuaveVik.Zalvero.Rms.Arrest
             var relatedIncidentNumber = string.Empty;
             var noImagesBeingDisplayed = false;
             var excludeMasterNames = false;
+            _report = new QuaveVik.Zalvero.Rms.Arrest.Objects.ArrestReport();
 
 #region Check Delete Scenario
 
@@ -710,15 +709,15 @@ namespace QuaveVik.Zalvero.Rms.Arrest
             {
                 using (var commonExtractor = new QuaveVik.Zalvero.Business.Common.CommonExtractor(_quasaLin))
                 {
-                    using (var arrestingOfficer = commonExtractor.GetOfficer(arrest.ArrestingID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Arresting, "1"))
                     {
+                        var arrestingOfficer = commonExtractor.GetOfficer(arrest.ArrestingID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Arresting, "1");
                         if (!string.IsNullOrEmpty(arrestingOfficer.OfficerId))
                         {
                             officerList.Add(arrestingOfficer);
                         }
                     }
-                    using (var assistingOfficer = commonExtractor.GetOfficer(arrest.AssistingID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Assisting, "1"))
                     {
+                        var assistingOfficer = commonExtractor.GetOfficer(arrest.AssistingID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Assisting, "1");
                         if (!string.IsNullOrEmpty(assistingOfficer.OfficerId))
                         {
                             officerList.Add(assistingOfficer);
@@ -727,22 +726,22 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                             commonExtractor.GetAdditionalOfficers(arrest.ArrestNum, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Assisting, ref officerList);
                         }
                     }
-                    using (var bookingOfficer = commonExtractor.GetOfficer(arrest.BookingId, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Booking, "1"))
                     {
+                        var bookingOfficer = commonExtractor.GetOfficer(arrest.BookingId, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Booking, "1");
                         if (!string.IsNullOrEmpty(bookingOfficer.OfficerId))
                         {
                             officerList.Add(bookingOfficer);
                         }
                     }
-                    using (var approvingOfficer = commonExtractor.GetOfficer(arrest.ApprovalID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Approving, "1"))
                     {
+                        var approvingOfficer = commonExtractor.GetOfficer(arrest.ApprovalID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Approving, "1");
                         if (!string.IsNullOrEmpty(approvingOfficer.OfficerId))
                         {
                             officerList.Add(approvingOfficer);
                         }
                     }
-                    using (var detectiveOfficer = commonExtractor.GetOfficer(arrest.DetectiveID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Detective, "1"))
                     {
+                        var detectiveOfficer = commonExtractor.GetOfficer(arrest.DetectiveID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Detective, "1");
                         if (!string.IsNullOrEmpty(detectiveOfficer.OfficerId))
                         {
                             officerList.Add(detectiveOfficer);
@@ -756,36 +755,36 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                         search.ArrestNum = arrest.ArrestNum;
                         if (searchDataAccess.Get(ref search))
                         {
-                            using (var notifyingOfficer = commonExtractor.GetOfficer(search.NotifiedByID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Notifying, "1"))
                             {
+                                var notifyingOfficer = commonExtractor.GetOfficer(search.NotifiedByID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Notifying, "1");
                                 if (!string.IsNullOrEmpty(notifyingOfficer.OfficerId))
                                 {
                                     officerList.Add(notifyingOfficer);
                                 }
                             }
-                            using (var releasingOfficer = commonExtractor.GetOfficer(search.ReleasedID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Releasing, "1"))
                             {
+                                var releasingOfficer = commonExtractor.GetOfficer(search.ReleasedID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Releasing, "1");
                                 if (!string.IsNullOrEmpty(releasingOfficer.OfficerId))
                                 {
                                     officerList.Add(releasingOfficer);
                                 }
                             }
-                            using (var searchingOfficer = commonExtractor.GetOfficer(search.SearchedID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Searching, "1"))
                             {
+                                var searchingOfficer = commonExtractor.GetOfficer(search.SearchedID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Searching, "1");
                                 if (!string.IsNullOrEmpty(searchingOfficer.OfficerId))
                                 {
                                     officerList.Add(searchingOfficer);
                                 }
                             }
-                            using (var returningOfficer = commonExtractor.GetOfficer(search.ReturnedID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Returning, "1"))
                             {
+                                var returningOfficer = commonExtractor.GetOfficer(search.ReturnedID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Returning, "1");
                                 if (!string.IsNullOrEmpty(returningOfficer.OfficerId))
                                 {
                                     officerList.Add(returningOfficer);
                                 }
                             }
-                            using (var mirandaOfficer = commonExtractor.GetOfficer(search.MirandaID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Miranda, "1"))
                             {
+                                var mirandaOfficer = commonExtractor.GetOfficer(search.MirandaID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Miranda, "1");
                                 if (!string.IsNullOrEmpty(mirandaOfficer.OfficerId))
                                 {
                                     officerList.Add(mirandaOfficer);
@@ -808,15 +807,15 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                         docket.OffenseNum = "1"; // should only be one record per arrest; but set to "1" if there are more.
                         if (docketDataAccess.Get(ref docket))
                         {
-                            using (var courtOfficer = commonExtractor.GetOfficer(docket.CourtOfficerID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Court, "1"))
                             {
+                                var courtOfficer = commonExtractor.GetOfficer(docket.CourtOfficerID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Court, "1");
                                 if (!string.IsNullOrEmpty(courtOfficer.OfficerId))
                                 {
                                     officerList.Add(courtOfficer);
                                 }
                             }
-                            using (var contactOfficer = commonExtractor.GetOfficer(docket.ComplainingID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Contact, "1"))
                             {
+                                var contactOfficer = commonExtractor.GetOfficer(docket.ComplainingID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Contact, "1");
                                 if (!string.IsNullOrEmpty(contactOfficer.OfficerId))
                                 {
                                     officerList.Add(contactOfficer);
@@ -833,8 +832,8 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                         if (_quasaLin.Depart.DefaultCourtOfficer.Trim() == "Y")
                         {
                             // must be configured for default court officer.
-                            using (var contactOfficer = commonExtractor.GetOfficer(_quasaLin.Depart.CourtOfficer, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Contact, "1"))
                             {
+                                var contactOfficer = commonExtractor.GetOfficer(_quasaLin.Depart.CourtOfficer, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Contact, "1");
                                 if (!string.IsNullOrEmpty(contactOfficer.OfficerId))
                                 {
                                     officerList.Add(contactOfficer);
@@ -848,8 +847,8 @@ namespace QuaveVik.Zalvero.Rms.Arrest
                         if (!contactOfficerAdded)
                         {
                             //  No contact officer: use arresting officer.
-                            using (var contactOfficer = commonExtractor.GetOfficer(arrest.ArrestingID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Contact, "1"))
                             {
+                                var contactOfficer = commonExtractor.GetOfficer(arrest.ArrestingID, QuaveVik.Zalvero.Common.Enumerations.OfficerType.Contact, "1");
                                 if (!string.IsNullOrEmpty(contactOfficer.OfficerId))
                                 {
                                     officerList.Add(contactOfficer);

@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
         #region Private Attributes
         private bool _disposed = false;
         /// <summary>
-        /// A single report object that GetCrashData fills and returns.
+        /// A new report object that each GetCrashData call fills and returns.
         /// </summary>
         private CrashReport _report = new CrashReport();
         private CrashStateFields _stateFields;
@@ -136,6 +136,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
         /// <returns>CrashReport</returns>
         public CrashReport GetCrashData(string caseNumber)
         {
+            _report = new CrashReport();
             // Make sure that a record exists
             using (var crashDalc = new CrashDALC(_quasaLin.DataFilePath("CRASH")))
             {

@@ -33,8 +33,8 @@ namespace QuaveVik.Zalvero.Rms.Crash
 		#region Constructor(s)/Destructor(s)
 
 		/// <summary>
-		/// The environment and submission type are kept as given. The single report object made
-		/// here is what every GetCrashData call fills and returns.
+		/// The environment and submission type are kept as given. Every GetCrashData call fills
+		/// and returns a new report object.
 		/// </summary>
 		public FormBasedExtractor(QuasaLin quasaLin, SubmissionType submissionType)
 		{
@@ -113,9 +113,9 @@ namespace QuaveVik.Zalvero.Rms.Crash
 				// is treated as missing, and a plain Exception carrying the case number is thrown.
 				if (acCtrlDalc.Get(ref acRec))
 				{
-					// Every call refills and returns the same CrashReport instance created in the
-					// constructor. A report returned by an earlier call is overwritten by the next
-					// one.
+					// Every call fills and returns a new CrashReport, so no fields from an earlier
+					// call remain.
+					_report = new CrashReport();
 					_report.CaseNumber = acRec.AccidentNum;
 					_report.CaseType = CaseType.AccidentReport;
 					_report.Version = _quasaLin.GetVersionNumber();
@@ -178,13 +178,13 @@ namespace QuaveVik.Zalvero.Rms.Crash
 			{
 				using (CommonExtractor commonExtractor = new CommonExtractor(_quasaLin))
 				{
-					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.OfficerID, OfficerType.Principal, "1"))
 					{
+						QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.OfficerID, OfficerType.Principal, "1");
 						if (!string.IsNullOrEmpty(officer.OfficerId)) { m_principalOfficer.Add(officer); }
 					}
 
-					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1"))
 					{
+						QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1");
 						if (!string.IsNullOrEmpty(officer.OfficerId))
 						{
 							m_principalOfficer.Add(officer);
@@ -195,8 +195,8 @@ namespace QuaveVik.Zalvero.Rms.Crash
 						}
 					}
 
-					using (QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1"))
 					{
+						QuaveVik.Zalvero.DataObjects.Officer officer = commonExtractor.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1");
 						if (!string.IsNullOrEmpty(officer.OfficerId)) { m_principalOfficer.Add(officer); }
 					}
 				}

@@ -37,8 +37,8 @@ namespace QuaveVik.Zalvero.Rms.Crash
         private AcMATrukDALC _acmatrukDALC = null;
         private AcMAUnitDALC _acmaunitDALC = null;
         /// <summary>
-        /// The report is created once per extractor. Every GetCrashData call fills and returns this
-        /// same object.
+        /// Every GetCrashData call fills and returns a new report, so no fields from an earlier call
+        /// remain.
         /// </summary>
         private CrashReport _report = new CrashReport();
         
@@ -141,6 +141,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
         /// </summary>
         public CrashReport GetCrashData(string caseNumber)
         {
+            _report = new CrashReport();
             OpenFileACTRL();
             OpenFileACMACTRL();
             OpenFileACMAPROP();
@@ -291,16 +292,16 @@ namespace QuaveVik.Zalvero.Rms.Crash
 
             using (var commonExtractor = new CommonExtractor(_quasaLin))
             {
-                using (Officer officer = commonExtractor.GetOfficer(controlRecord.OfficerID, OfficerType.Officer, "1"))
                 {
+                    Officer officer = commonExtractor.GetOfficer(controlRecord.OfficerID, OfficerType.Officer, "1");
                     if (!string.IsNullOrWhiteSpace(officer.OfficerId))
                     {
                         officers.Add(officer);
                     }
                 }
 
-                using (Officer officer = commonExtractor.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1"))
                 {
+                    Officer officer = commonExtractor.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1");
                     if (!string.IsNullOrWhiteSpace(officer.OfficerId))
                     {
                         officers.Add(officer);
@@ -310,8 +311,8 @@ namespace QuaveVik.Zalvero.Rms.Crash
                     }
                 }
 
-                using (Officer officer = commonExtractor.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1"))
                 {
+                    Officer officer = commonExtractor.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1");
                     if (!string.IsNullOrWhiteSpace(officer.OfficerId))
                     {
                         officers.Add(officer);

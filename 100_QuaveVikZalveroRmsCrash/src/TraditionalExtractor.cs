@@ -23,10 +23,10 @@ namespace QuaveVik.Zalvero.Rms.Crash
         private QuasaLin _quasaLin;
 
         /// <summary>
-        /// Created once per extractor. Each GetCrashData call fills and returns this same instance,
-        /// so a second call overwrites the report handed out by the first.
+        /// Each GetCrashData call fills and returns a new instance, so the report handed out by an
+        /// earlier call is left as it was.
         /// </summary>
-        private readonly CrashReport _report = new CrashReport();
+        private CrashReport _report = new CrashReport();
         private bool _excludeOfficerInformation;
 
         private SubmissionType _submissionType = SubmissionType.None;
@@ -79,6 +79,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
         /// </summary>
         public CrashReport GetCrashData(string caseNumber)
         {
+            _report = new CrashReport();
             using (var acrtlDALC = new ACtrlDALC(_quasaLin.DataFilePath(ConstantCtree.ACTRL)))
             {
                 var controlRecord = new ACtrl { AutoTrimFields = true, AccidentNum = caseNumber };
@@ -138,16 +139,16 @@ namespace QuaveVik.Zalvero.Rms.Crash
             {
                 using (var dalc = new CommonExtractor(_quasaLin))
                 {
-                    using (var officer = dalc.GetOfficer(controlRecord.OfficerID, OfficerType.Primary, "1"))
                     {
+                        var officer = dalc.GetOfficer(controlRecord.OfficerID, OfficerType.Primary, "1");
                         if (!string.IsNullOrEmpty(officer.OfficerId))
                         {
                             caseOfficers.Add(officer);
                         }
                     }
 
-                    using (var officer = dalc.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1"))
                     {
+                        var officer = dalc.GetOfficer(controlRecord.AssistingID, OfficerType.Assisting, "1");
                         if (!string.IsNullOrEmpty(officer.OfficerId))
                         {
                             caseOfficers.Add(officer);
@@ -158,8 +159,8 @@ namespace QuaveVik.Zalvero.Rms.Crash
                         }
                     }
 
-                    using (var officer = dalc.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1"))
                     {
+                        var officer = dalc.GetOfficer(controlRecord.ApprovingID, OfficerType.Approving, "1");
                         if (!string.IsNullOrEmpty(officer.OfficerId))
                         {
                             caseOfficers.Add(officer);

@@ -28,9 +28,8 @@ namespace QuaveVik.Zalvero.Rms.Warrant
         private bool _excludeOfficerInformation;
 
         /// <summary>
-        /// Every GetWarrantData call on this extractor writes into this same instance and returns
-        /// it. A second call overwrites scalar fields and appends more hearing reasons to the list
-        /// already filled.
+        /// Every GetWarrantData call on this extractor fills and returns a new instance, so no
+        /// fields or hearing reasons from an earlier call remain.
         /// </summary>
         private WarrantReport _report = new WarrantReport();
 
@@ -124,6 +123,7 @@ namespace QuaveVik.Zalvero.Rms.Warrant
             //initialize
             bool includeImages = false;
             bool excludeMasterNames = false;
+            _report = new WarrantReport();
 
             // A blank agency code is derived from the case number. It feeds the delete record's
             // agency, the hearing reason lookups and the master name lookup.

@@ -28,8 +28,8 @@ namespace QuaveVik.Zalvero.Rms.Citation
 
         private LookupDataManager _lookupDataManager;
         /// <summary>
-        /// Created once per extractor and returned by every call to GetCitationData, so repeated
-        /// calls on one instance fill in and return the same report object.
+        /// Created anew by every call to GetCitationData, so no fields from an earlier call on one
+        /// instance remain.
         /// </summary>
         private CitationReport _report = new CitationReport();
 
@@ -130,6 +130,7 @@ namespace QuaveVik.Zalvero.Rms.Citation
 
             bool excludeImages = false;
             bool excludeMasterNames = false;
+            _report = new CitationReport();
 
             // A delete needs only enough to identify the case at the receiving agency. The agency
             // comes from the agencyCode argument, because no citation record is read on this path.
@@ -492,16 +493,16 @@ namespace QuaveVik.Zalvero.Rms.Citation
 
             using (CommonExtractor commonExtractor = new CommonExtractor(_quasaLin))
             {
-                using (Officer primaryOfficer = commonExtractor.GetOfficer(citeadRecord.OfficerID, OfficerType.Primary, "1"))
                 {
+                    Officer primaryOfficer = commonExtractor.GetOfficer(citeadRecord.OfficerID, OfficerType.Primary, "1");
                     if (!string.IsNullOrEmpty(primaryOfficer.OfficerId))
                     {
                         officers.Add(primaryOfficer);
                     }
                 }
 
-                using (Officer assistOfficer = commonExtractor.GetOfficer(citeadRecord.AssistingID, OfficerType.Assisting, "1"))
                 {
+                    Officer assistOfficer = commonExtractor.GetOfficer(citeadRecord.AssistingID, OfficerType.Assisting, "1");
                     if (!string.IsNullOrEmpty(assistOfficer.OfficerId))
                     {
                         officers.Add(assistOfficer);
@@ -511,24 +512,24 @@ namespace QuaveVik.Zalvero.Rms.Citation
                     }
                 }
 
-                using (Officer voidOfficer = commonExtractor.GetOfficer(voidId, OfficerType.VoidCitation, "1"))
                 {
+                    Officer voidOfficer = commonExtractor.GetOfficer(voidId, OfficerType.VoidCitation, "1");
                     if (!string.IsNullOrEmpty(voidOfficer.OfficerId))
                     {
                         officers.Add(voidOfficer);
                     }
                 }
 
-                using (Officer voidAuthOfficer = commonExtractor.GetOfficer(voidAuthorizationId, OfficerType.VoidCitationAuthorization, "1"))
                 {
+                    Officer voidAuthOfficer = commonExtractor.GetOfficer(voidAuthorizationId, OfficerType.VoidCitationAuthorization, "1");
                     if (!string.IsNullOrEmpty(voidAuthOfficer.OfficerId))
                     {
                         officers.Add(voidAuthOfficer);
                     }
                 }
 
-                using (Officer exportedOfficer = commonExtractor.GetOfficer(citeadRecord.ExportedID, OfficerType.Exporting, "1"))
                 {
+                    Officer exportedOfficer = commonExtractor.GetOfficer(citeadRecord.ExportedID, OfficerType.Exporting, "1");
                     if (!string.IsNullOrEmpty(exportedOfficer.OfficerId))
                     {
                         officers.Add(exportedOfficer);

@@ -89,7 +89,8 @@ namespace QuaveVik.Zalvero.Rms.Incident
         }
 
         /// <summary>
-        /// Builds the report in the single instance field, and every call returns that same object.
+        /// Builds a new report in the instance field on every call, so no fields from an earlier
+        /// call remain.
         /// A delete returns only the case number, type, transaction and agency fields. Throws when
         /// the case is missing, or when it is excluded and exclusions are honoured.
         /// </summary>
@@ -97,6 +98,7 @@ namespace QuaveVik.Zalvero.Rms.Incident
         {
             bool skipImages = false;
             bool skipMasterPersons = false;
+            _report = new IncidentReport();
 
             // When the caller gives no agency code, it is taken from the case number. It then
             // feeds the lookups, the delete agency details and the master persons.

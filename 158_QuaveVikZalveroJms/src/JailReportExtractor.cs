@@ -92,12 +92,12 @@ namespace QuaveVik.Zalvero.Jms
 		#endregion
 
 		/// <summary>
-		/// Throws when the jail case does not exist. Because _report is reused, fields that are set
-		/// only conditionally (arrest type, arrest offense, delivering agency) can keep values from
-		/// a previous call.
+		/// Throws when the jail case does not exist. Each call fills a new _report, so no fields
+		/// from a previous call remain.
 		/// </summary>
 		public JailReport GetJailData(string caseNumber)
 		{
+			_report = new JailReport();
 			string article = string.Empty;
 			using (JailctrlDALC jailctrlDALC = new JailctrlDALC(_quasaLin.DataFilePath("JAILCTRL")))
 			{
@@ -243,38 +243,38 @@ namespace QuaveVik.Zalvero.Jms
 
 			using (CommonExtractor commonExtractor = new CommonExtractor(_quasaLin))
 			{
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.ReceivedById, OfficerType.Receiving, "1"))
 				{
+					Officer officer = commonExtractor.GetOfficer(jailControl.ReceivedById, OfficerType.Receiving, "1");
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.BookingId, OfficerType.Booking, "1"))
 				{
+					Officer officer = commonExtractor.GetOfficer(jailControl.BookingId, OfficerType.Booking, "1");
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.AssitantBookingID, OfficerType.Assisting, "1"))
 				{
+					Officer officer = commonExtractor.GetOfficer(jailControl.AssitantBookingID, OfficerType.Assisting, "1");
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.PrintedByID, OfficerType.Printing, "1"))
 				{
+					Officer officer = commonExtractor.GetOfficer(jailControl.PrintedByID, OfficerType.Printing, "1");
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.PhotoByID, OfficerType.Photographing, "1"))
 				{
+					Officer officer = commonExtractor.GetOfficer(jailControl.PhotoByID, OfficerType.Photographing, "1");
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
 
-				using (Officer officer = commonExtractor.GetOfficer(jailControl.ApprovalID, OfficerType.Approving, "1"))
 				{
+					Officer officer = commonExtractor.GetOfficer(jailControl.ApprovalID, OfficerType.Approving, "1");
 					if (!string.IsNullOrEmpty(officer.OfficerId))
 						officers.Add(officer);
 				}
