@@ -1007,7 +1007,7 @@ namespace QuaveVik.Zalvero.Tellus.Adaptor.Helpers
 			        }
 		        }
 
-		        if (retval != string.Empty)
+		        if (retval != string.Empty || (openCallRec.PoliceCallYN != "Y" && openCallRec.FireCallYN != "Y"))
 		        {
 			        if (openCallRec.EmsCallYN == "Y")
 			        {
