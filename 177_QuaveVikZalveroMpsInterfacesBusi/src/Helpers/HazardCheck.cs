@@ -662,6 +662,9 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
             string addr = string.Empty;
             bool bMatchApt;
 
+            if (TxtMailAddrLine1.Trim() == "")
+                return;
+
             rNMSAddr.tClearRec(); //clears out the record
             rNMSAddr.Jur = TxtJur;
             rNMSAddr.AddressLine1 = TxtMailAddrLine1;
@@ -756,24 +759,23 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                                 if (bRestrain == true) { retrastr = "W"; }
                                 if (bWarrant == true) { warr = "R"; }
                                 if (bcaution == true) { caut = "C"; }
-                                // People are added here only when no street number was entered.
                                 if (TxtStreetNum.Trim() == "")
                                 {
                                     addr = rNMSAddr.StreetNum.PadLeft(6, ' ');
                                     if (rNMSAddr.StreetApt != "")
                                         addr += " (" + rNMSAddr.StreetApt + ")";
-                                    else
-                                        addr = rNMSAddr.StreetApt;
+                                }
+                                else
+                                    addr = rNMSAddr.StreetApt;
 
-                                    if (!hazardList.ContainsKey(rNMS.SSN))
-                                    {
-                                        hazardList.Add(rNMS.SSN, new ZalveroHazardData(rNMS.LastName, rNMS.FirstName, rNMS.SSN, addr, rNMS.City, RFL, want, retrastr, warr, caut, nCaList, ""));
-                                    }
-                                    nCaList = null;
-                                    if (listLimit > 0 && hazardList.Count == listLimit)
-                                    {
-                                        break;
-                                    }
+                                if (!hazardList.ContainsKey(rNMS.SSN))
+                                {
+                                    hazardList.Add(rNMS.SSN, new ZalveroHazardData(rNMS.LastName, rNMS.FirstName, rNMS.SSN, addr, rNMS.City, RFL, want, retrastr, warr, caut, nCaList, ""));
+                                }
+                                nCaList = null;
+                                if (listLimit > 0 && hazardList.Count == listLimit)
+                                {
+                                    break;
                                 }
                             }
                         }
