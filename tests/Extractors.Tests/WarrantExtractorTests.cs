@@ -61,5 +61,35 @@ namespace Extractors.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ASecondWarrantOnOneExtractorHoldsOnlyItsOwnHearingReasons()
+        {
+            using (var sample = new Sample())
+            {
+                QuasaLin quasaLin = sample.Environment;
+                sample.AddFile<Warrant, WarrantDALC>("WARRANT", "WarrantNum", "Troop+Barracks+ApplicationDate*", "ApplicationDate*", "IncidentNum*", "StatusCode+StatusDate*");
+                sample.AddCaseFiles();
+                sample.AddFile<Docket, DocketDALC>("DOCKET", "Casenum+OffenseNum", "CourtDate*", "Dispdate*");
+                sample.AddFile<Offense, OffenseDALC>("OFFENSE", "Casenum+Seq", "CitationRefNum*", "OffenseOccurDate+OffenseOccurTime*", "ReferToCase+ReferToSeq*", "ExpungedDate+ExpungedYN*");
+                using (var dalc = new WarrantDALC(quasaLin.DataFilePath("WARRANT")))
+                {
+                    foreach (var number in new[] { "24A1-00000042-WA", "24A1-00000043-WA" })
+                    {
+                        var warrant = new Warrant { WarrantNum = number, Troop = "SPD", Barracks = "001", ApplicationDate = "20240315", HearingReason = "B" };
+                        Assert.Equal(BtrStatus.Ok, dalc.Insert(ref warrant));
+                    }
+                }
+
+                using (var extractor = new WarrantReportExtractor(quasaLin, SubmissionType.Zenretor))
+                {
+                    var first = extractor.GetWarrantData("24A1-00000042-WA", false, "", "|IMAGES|NARRATIVES|MASTERNAMES|");
+                    var second = extractor.GetWarrantData("24A1-00000043-WA", false, "", "|IMAGES|NARRATIVES|MASTERNAMES|");
+
+                    Assert.Equal("24A1-00000042-WA", first.CaseNumber);
+                    Assert.Single(second.HearingReasons);
+                }
+            }
+        }
     }
 }
