@@ -512,7 +512,15 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                             if (s.Connected)
                             {
                                 OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), System.Text.Encoding.Default.GetString(bytes) + " to client " + s.RemoteEndPoint.ToString());
-                                s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, SendAsyncCallback, s);
+                                try
+                                {
+                                    s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, SendAsyncCallback, s);
+                                }
+                                catch (SocketException sex)
+                                {
+                                    OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", sex.Message));
+                                    return;
+                                }
 
                                 OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), System.Text.Encoding.Default.GetString(bytes) + " to client " + s.RemoteEndPoint.ToString());
                             }
@@ -622,7 +630,16 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                             {
                                 OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), System.Text.Encoding.Default.GetString(bytes) + " to client " + s.RemoteEndPoint.ToString());
 
-                                s.Send(bytes);
+                                try
+                                {
+                                    s.Send(bytes);
+                                }
+                                catch (SocketException sex)
+                                {
+                                    // A client that dropped is reported and skipped, so the later clients still get the message
+                                    OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", sex.Message));
+                                    return;
+                                }
 
                                 OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), System.Text.Encoding.Default.GetString(bytes) + " to client " + s.RemoteEndPoint.ToString());
                             }
@@ -847,8 +864,9 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.ServerSocket
                             currentSocketPacket.sb.Append(Encoding.ASCII.GetString(currentSocketPacket.dataBuffer, 0, bytesRead));
                             break;
                         case ServerDataFormatType.BYTE:
-                            var unicodeEncoding = new UnicodeEncoding(false, false);
-                            currentSocketPacket.sb.Append(unicodeEncoding.GetString(currentSocketPacket.dataBuffer, 0, bytesRead));
+                            var byteChars = new char[currentSocketPacket.byteDecoder.GetCharCount(currentSocketPacket.dataBuffer, 0, bytesRead)];
+                            int charCount = currentSocketPacket.byteDecoder.GetChars(currentSocketPacket.dataBuffer, 0, bytesRead, byteChars, 0);
+                            currentSocketPacket.sb.Append(byteChars, 0, charCount);
                             break;
 
                     }

@@ -357,7 +357,13 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                         _clientSocketList.ForEach(s => {
                             if (s.Connected) {
                                 OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", System.Text.Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
-                                s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), s);
+                                try {
+                                    s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), s);
+                                }
+                                catch (SocketException ex) {
+                                    OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", ex.Message));
+                                    return;
+                                }
                                 OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", System.Text.Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                             }
                         });
@@ -423,7 +429,14 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                         _clientSocketList.ForEach(s => {
                             if (s.Connected) {
                                 OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", System.Text.Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
-                                s.Send(bytes);
+                                try {
+                                    s.Send(bytes);
+                                }
+                                catch (SocketException ex) {
+                                    // A client that dropped is reported and skipped, so the later clients still get the message
+                                    OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", ex.Message));
+                                    return;
+                                }
                                 OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", System.Text.Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                             }
                         });
@@ -555,8 +568,9 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
                             socketData.sb.Append(Encoding.ASCII.GetString(socketData.dataBuffer, 0, _readBytes));
                             break;
                         case ServerDataFormatType.BYTE:
-                            Encoding encoding = new UnicodeEncoding(false, false);
-                            socketData.sb.Append(encoding.GetString(socketData.dataBuffer, 0, _readBytes));
+                            char[] byteChars = new char[socketData.byteDecoder.GetCharCount(socketData.dataBuffer, 0, _readBytes)];
+                            int charCount = socketData.byteDecoder.GetChars(socketData.dataBuffer, 0, _readBytes, byteChars, 0);
+                            socketData.sb.Append(byteChars, 0, charCount);
                             break;
                     }
 

@@ -13,6 +13,8 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket
         public EndPoint RemoteEndPoint;
         public byte[] dataBuffer = new byte[8192];
         public StringBuilder sb = new StringBuilder();
+        // Keeps a trailing odd byte between reads in BYTE mode, so a character split across reads is decoded whole.
+        public Decoder byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
 
         public SocketPacket(Socket socket, EndPoint remoteEndPoint)
         {

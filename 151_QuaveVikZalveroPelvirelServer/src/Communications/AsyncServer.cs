@@ -421,7 +421,15 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
                                 {
                                     OnStatus(null, ActivityType.Outgoing, serverName, string.Format(">> sending {0} to client {1}", bytes.ByteArrayToHex(true), s.RemoteEndPoint.ToString()));
 
-                                    s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), s);
+                                    try
+                                    {
+                                        s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), s);
+                                    }
+                                    catch (SocketException exSocket)
+                                    {
+                                        OnError(null, ActivityType.Error, serverName, string.Format("error {0}", exSocket.Message));
+                                        return;
+                                    }
 
                                     OnSent(null, ActivityType.Information, serverName, string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                                 }
@@ -502,15 +510,23 @@ namespace QuaveVik.Zalvero.PelvirelServer.Communications
 
                     if (connections != null)
                     {
-                        // A failure on one client ends the loop, so clients after it get nothing
-                        // from this call.
+                        // A failure on one client is reported and skipped, so clients after it still
+                        // get the message.
                         connections.ForEach((s) =>
                         {
                             if (s.Connected)
                             {
                                 OnStatus(null, ActivityType.Outgoing, serverName, string.Format(">> sending {0} to client {1}", bytes.ByteArrayToHex(true), s.RemoteEndPoint.ToString()));
 
-                                s.Send(bytes);
+                                try
+                                {
+                                    s.Send(bytes);
+                                }
+                                catch (SocketException exSocket)
+                                {
+                                    OnError(null, ActivityType.Error, serverName, string.Format("error {0}", exSocket.Message));
+                                    return;
+                                }
 
                                 OnSent(null, ActivityType.Information, serverName, string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                             }

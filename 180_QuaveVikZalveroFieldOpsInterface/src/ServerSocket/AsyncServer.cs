@@ -418,8 +418,16 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
                                                                                  ASCIIEncoding.Default.GetString(bytes),
                                                                                  s.RemoteEndPoint.ToString()));
 
-                                                           s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None,
-                                                                       SendAsyncCallback, s);
+                                                           try
+                                                           {
+                                                               s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None,
+                                                                           SendAsyncCallback, s);
+                                                           }
+                                                           catch (SocketException ex)
+                                                           {
+                                                               OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", ex.Message));
+                                                               return;
+                                                           }
 
                                                            OnSent(null, ActivityType.Information,
                                                                    s.RemoteEndPoint.ToString(),
@@ -517,7 +525,16 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
                                                                    string.Format("{0} to client {1}",
                                                                                  ASCIIEncoding.Default.GetString(bytes),
                                                                                  s.RemoteEndPoint.ToString()));
-                                                           s.Send(bytes);
+                                                           try
+                                                           {
+                                                               s.Send(bytes);
+                                                           }
+                                                           catch (SocketException ex)
+                                                           {
+                                                               // A client that dropped is reported and skipped, so the later clients still get the message
+                                                               OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", ex.Message));
+                                                               return;
+                                                           }
                                                            OnSent(null, ActivityType.Information,
                                                                    s.RemoteEndPoint.ToString(),
                                                                    string.Format("{0} to client {1}",
@@ -706,8 +723,9 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
                             socketData.sb.Append(System.Text.Encoding.ASCII.GetString(socketData.dataBuffer, 0, textReceived));
                             break;
                         case ServerDataFormatType.BYTE:
-                            System.Text.UnicodeEncoding encoding = new System.Text.UnicodeEncoding(false, false);
-                            socketData.sb.Append(encoding.GetString(socketData.dataBuffer, 0, textReceived));
+                            char[] byteChars = new char[socketData.byteDecoder.GetCharCount(socketData.dataBuffer, 0, textReceived)];
+                            int charCount = socketData.byteDecoder.GetChars(socketData.dataBuffer, 0, textReceived, byteChars, 0);
+                            socketData.sb.Append(byteChars, 0, charCount);
                             break;
                     }
 

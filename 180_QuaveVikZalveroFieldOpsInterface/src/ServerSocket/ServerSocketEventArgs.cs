@@ -79,5 +79,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.ServerSocket
         public EndPoint RemoteEndPoint;
         public byte[] dataBuffer = new byte[2048];
         public StringBuilder sb = new StringBuilder();
+        // Keeps a trailing odd byte between reads in BYTE mode, so a character split across reads is decoded whole.
+        public Decoder byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
     }
 }

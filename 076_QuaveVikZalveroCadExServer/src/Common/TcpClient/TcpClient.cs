@@ -22,6 +22,8 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.TcpClient
         LingerOption _lingerOption;
         IPEndPoint _remoteEndPoint;
         DataFormatType _dataFormatType;
+        // Keeps a trailing odd byte between reads in BYTE mode, so a character split across reads is decoded whole.
+        Decoder _byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
 
         TraceSource _tcpTraceLogSource;
         TraceSource _tcpErrorLogSource;
@@ -160,6 +162,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.TcpClient
             {
                 var pkt = new TcpPacket();
                 pkt._workSocket = client;
+                _byteDecoder.Reset();
                 client.BeginReceive(pkt._buffer, 0, TcpPacket._bufferSize, SocketFlags.None, ReceiveCallback, pkt);
             }
             catch (SocketException sx)
@@ -190,8 +193,9 @@ namespace QuaveVik.Zalvero.CadEx.Server.Common.TcpClient
                             pkt._sb.Append(Encoding.ASCII.GetString(pkt._buffer, 0, bytesRead));
                             break;
                         case DataFormatType.BYTE:
-                            Encoding u = new UnicodeEncoding(false, false);
-                            pkt._sb.Append(u.GetString(pkt._buffer, 0, bytesRead));
+                            var byteChars = new char[_byteDecoder.GetCharCount(pkt._buffer, 0, bytesRead)];
+                            int charCount = _byteDecoder.GetChars(pkt._buffer, 0, bytesRead, byteChars, 0);
+                            pkt._sb.Append(byteChars, 0, charCount);
                             break;
                     }
 

@@ -456,7 +456,15 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ServerSocket
                             if (s.Connected == true)
                             {
                                 OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
-                                s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), s);
+                                try
+                                {
+                                    s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendAsyncCallback), s);
+                                }
+                                catch (System.Net.Sockets.SocketException exp)
+                                {
+                                    OnError(null, ActivityType.Error, serverName, string.Format("error {0}", exp.Message));
+                                    return;
+                                }
                                 OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                             }
                         });
@@ -531,7 +539,16 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.ServerSocket
                                 if (s.Connected == true)
                                 {
                                     OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
-                                    s.Send(bytes);
+                                    try
+                                    {
+                                        s.Send(bytes);
+                                    }
+                                    catch (System.Net.Sockets.SocketException exp)
+                                    {
+                                        // A client that dropped is reported and skipped, so the later clients still get the message
+                                        OnError(null, ActivityType.Error, serverName, string.Format("error {0}", exp.Message));
+                                        return;
+                                    }
                                     OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                                 }
                             }

@@ -96,12 +96,15 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.TcpClient
         {
             StringBuilder text = new StringBuilder();
             byte[] buffer = new byte[2048];
+            // One decoder for the connection keeps a BYTE character split across reads whole.
+            Decoder decoder = TextEncoding.GetDecoder();
             try
             {
                 int read;
                 while ((read = socket.Receive(buffer)) > 0)
                 {
-                    text.Append(TextEncoding.GetString(buffer, 0, read));
+                    char[] chars = new char[decoder.GetCharCount(buffer, 0, read)];
+                    text.Append(chars, 0, decoder.GetChars(buffer, 0, read, chars, 0));
                     string received = text.ToString();
                     if (received.Contains(StartOfText) && received.Contains(EndOfText))
                     {

@@ -515,10 +515,10 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ClientSocket
                 int StrLength = workerSocket.EndReceive(ar);
                 if (StrLength > 0)
                 {
-                    System.Text.Encoding _encoding = new System.Text.UnicodeEncoding(false, false);
+                    char[] byteChars = new char[theSockId.byteDecoder.GetCharCount(theSockId.dataBuffer, 0, StrLength)];
                     // Received bytes are decoded as little-endian UTF-16, matching what Send
                     // writes.
-                    string strMessage_Recieved = _encoding.GetString(theSockId.dataBuffer, 0, StrLength);
+                    string strMessage_Recieved = new string(byteChars, 0, theSockId.byteDecoder.GetChars(theSockId.dataBuffer, 0, StrLength, byteChars, 0));
                     theSockId.sb.Append(strMessage_Recieved);
                     Console.WriteLine(theSockId.sb.ToString());
                     ProcessReceivedBytesQueue(theSockId);

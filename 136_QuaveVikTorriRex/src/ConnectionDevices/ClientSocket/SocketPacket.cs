@@ -54,6 +54,11 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ClientSocket
         /// Receive buffer.
         /// </summary>
         public byte[] dataBuffer = new byte[1024];
+
+        /// <summary>
+        /// Keeps a trailing odd byte between reads, so a character split across reads is decoded whole.
+        /// </summary>
+        public Decoder byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
         #endregion
     }
 }

@@ -17,6 +17,8 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
         public StringBuilder sb = new StringBuilder();
         public byte[] dataBuffer = new byte[1024];
         public EndPoint remoteEndPoint;
+        // Keeps a trailing odd byte between reads, so a character split across reads is decoded whole.
+        public Decoder byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
 
         public SocketPacket(Socket socket, EndPoint remoteEndPoint)
         {
@@ -466,7 +468,16 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
                             if (s.Connected)
                             {
                                 OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), string.Format("{0} to socket {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
-                                s.Send(bytes);
+                                try
+                                {
+                                    s.Send(bytes);
+                                }
+                                catch (SocketException se)
+                                {
+                                    // A client that dropped is reported and skipped, so the later clients still get the message
+                                    OnError(null, ActivityType.Error, _serverName, string.Format("error {0}", se.Message));
+                                    return;
+                                }
                                 OnSent(null, ActivityType.Information, s.RemoteEndPoint.ToString(), string.Format("{0} to socket {1}", Encoding.Default.GetString(bytes), s.RemoteEndPoint.ToString()));
                             }
                         });
@@ -542,8 +553,8 @@ namespace QuaveVik.TorriRex.ConnectionDevices.ServerSocket
                     OnStatus(null, ActivityType.Information, socketData.CurrentSocket.RemoteEndPoint.ToString(), "BytesRead-" + bytesRead.ToString() + " Bit Data-" + BitConverter.ToString(socketData.dataBuffer));
                     OnStatus(null, ActivityType.Information, socketData.CurrentSocket.RemoteEndPoint.ToString(), "UTF8 Data-" + Encoding.UTF8.GetString(socketData.dataBuffer));
                     OnStatus(null, ActivityType.Information, socketData.CurrentSocket.RemoteEndPoint.ToString(), "ASCII Data-" + Encoding.ASCII.GetString(socketData.dataBuffer));
-                    Encoding encoding = new UnicodeEncoding(false, false);
-                    string message = encoding.GetString(socketData.dataBuffer, 0, bytesRead);
+                    char[] byteChars = new char[socketData.byteDecoder.GetCharCount(socketData.dataBuffer, 0, bytesRead)];
+                    string message = new string(byteChars, 0, socketData.byteDecoder.GetChars(socketData.dataBuffer, 0, bytesRead, byteChars, 0));
                     socketData.sb.Append(message);
                     OnStatus(null, ActivityType.Information, socketData.CurrentSocket.RemoteEndPoint.ToString(), "Decoded Data-" + message);
                     // Check through the message received and remove any fragments in the buffer that are incomplete

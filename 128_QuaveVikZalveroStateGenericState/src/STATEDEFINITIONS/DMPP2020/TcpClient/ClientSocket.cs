@@ -422,10 +422,11 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
                             tp._sb.Append(Encoding.ASCII.GetString(tp._buffer, 0, read));
                             break;
                         case DataFormatType.BYTE:
-                            // Decodes each read separately, the same UTF-16 little-endian form
+                            // Decodes through the packet's decoder, the same UTF-16 little-endian form
                             // that Send uses for BYTE.
-                            System.Text.UnicodeEncoding encoding = new System.Text.UnicodeEncoding(false, false);
-                            tp._sb.Append(encoding.GetString(tp._buffer, 0, read));
+                            char[] byteChars = new char[tp._byteDecoder.GetCharCount(tp._buffer, 0, read)];
+                            int charCount = tp._byteDecoder.GetChars(tp._buffer, 0, read, byteChars, 0);
+                            tp._sb.Append(byteChars, 0, charCount);
                             break;
                     }
 
@@ -690,5 +691,8 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
 
         // StringBuilder of received data from the server.
         public StringBuilder _sb = new StringBuilder();
+
+        // Keeps a trailing odd byte between reads in BYTE mode, so a character split across reads is decoded whole.
+        public Decoder _byteDecoder = new UnicodeEncoding(false, false).GetDecoder();
     }
 }
