@@ -79,22 +79,12 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             isAssigned = true;
                             assignmentStatus = "No unit selected. Device will operate in a view only mode.";
                             _modifiedPoliceUserList.TryAdd(userName[1], userName[1]);
-                            if (curInfoDalc.FileIsOpen)
-                            {
-                                curInfoDalc.CloseFile();
-                                curInfoDalc.Dispose();
-                                curInfoDalc = null;
-                            }
-
-                            curInfo.Dispose();
-                            curInfo = null;
-                            return (isAssigned, assignmentStatus);
                         }
 
                         // The id is expected as "NU-<CODETYPE>-<KeyCode>-<Shift>", e.g.
                         // "NU-A-12-2" gives CODETYPE "A", KeyCode "12", Shift "2". With fewer than
                         // four segments the indexing below throws, and the catch logs it.
-                        if (emergencyResourceExternalId.Contains("NU-"))
+                        else if (emergencyResourceExternalId.Contains("NU-"))
                         {
                             var codeAndType = emergencyResourceExternalId.Split('-');
                             // The record still holds the Officer1 key from the failed lookup.
