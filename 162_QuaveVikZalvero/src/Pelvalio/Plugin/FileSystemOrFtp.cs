@@ -22,7 +22,6 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
         private string _username = string.Empty;
         private string _password = string.Empty;
         private string _filter = string.Empty;
-        private string _filterRegexPattern = string.Empty;
         private int _lastStatus = 0;
         private string _lastStatusText = string.Empty;
 
@@ -60,19 +59,6 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                 // . = \.
                 // \ = \\
                 _filter = value;
-                if (string.IsNullOrEmpty(_filter))
-                {
-                    // A null or empty filter matches every name.
-                    _filterRegexPattern = "^.*$";
-                }
-                else
-                {
-                    // Backslashes are doubled first so the backslashes added by the later
-                    // replacements are not doubled again. Example: "*.txt" becomes "^.*\.txt$".
-                    // Only \ . * ? are translated; any other character is used as regex syntax as
-                    // it stands.
-                    _filterRegexPattern = "^" + _filter.Replace(@"\", @"\\").Replace(".", @"\.").Replace("*", @".*").Replace("?", ".") + "$";
-                }
             }
         }
 
@@ -519,13 +505,27 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
             return GetFileNameList(path, _filter);
         }
 
+        private static string ToRegexPattern(string filter)
+        {
+            if (string.IsNullOrEmpty(filter))
+            {
+                // A null or empty filter matches every name.
+                return "^.*$";
+            }
+            // Backslashes are doubled first so the backslashes added by the later
+            // replacements are not doubled again. Example: "*.txt" becomes "^.*\.txt$".
+            // Only \ . * ? are translated; any other character is used as regex syntax as
+            // it stands.
+            return "^" + filter.Replace(@"\", @"\\").Replace(".", @"\.").Replace("*", @".*").Replace("?", ".") + "$";
+        }
+
         public List<string> GetFileNameList(string path, string filter)
         {
             //
             //  note: filter works a bit differently between file system (*.* == wildcard match; and FTP (*.* == regex::*.* or equivalent)
             //
             List<string> fileNames = new List<string>();
-            Regex regex = new Regex(string.IsNullOrEmpty(filter) ? "^.*$" : "^" + filter.Replace(@"\", @"\\").Replace(".", @"\.").Replace("*", @".*").Replace("?", ".") + "$");
+            Regex regex = new Regex(ToRegexPattern(filter));
             if (!_viaFtp)
             {
                 // The path is split into folder and wildcard. "C:\out\*.txt" gives folder "C:\out"
