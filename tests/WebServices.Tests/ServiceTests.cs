@@ -86,25 +86,28 @@ public class MobileDeviceWebPortalTests : IClassFixture<PortalRoot>
     readonly PortalRoot web;
     public MobileDeviceWebPortalTests(PortalRoot web) { this.web = web; }
 
+    /// <summary>As the switch: takes one framed message, answers it with what reply makes of it, and hangs up.</summary>
+    static Task<string> AnswerOnce(TcpListener listener, System.Func<string, string> reply) => Task.Run(() =>
+    {
+        using (TcpClient peer = listener.AcceptTcpClient())
+        {
+            NetworkStream stream = peer.GetStream();
+            string message = "";
+            byte[] buffer = new byte[256];
+            while (!message.EndsWith("\u0003")) message += Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+            byte[] answer = Encoding.ASCII.GetBytes(reply(message));
+            stream.Write(answer, 0, answer.Length);
+            return message;
+        }
+    });
+
     [Fact]
     public async Task SearchSendsFramedMessageToSwitchAndReturnsFirstReplyFrame()
     {
         // The switch address is fixed in Service1: 127.0.0.1:8995.
         TcpListener listener = new TcpListener(IPAddress.Loopback, 8995);
         listener.Start();
-        Task<string> sent = Task.Run(() =>
-        {
-            using (TcpClient peer = listener.AcceptTcpClient())
-            {
-                NetworkStream stream = peer.GetStream();
-                string message = "";
-                byte[] buffer = new byte[256];
-                while (!message.EndsWith("\u0003")) message += Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
-                byte[] reply = Encoding.ASCII.GetBytes("noise\u0002ANSWER " + message.Trim('\u0002', '\u0003') + "\u0003\u0002second\u0003");
-                stream.Write(reply, 0, reply.Length);
-                return message;
-            }
-        });
+        Task<string> sent = AnswerOnce(listener, message => "noise\u0002ANSWER " + message.Trim('\u0002', '\u0003') + "\u0003\u0002second\u0003");
         XNamespace t = "http://tempuri.org/";
 
         // HTML-encoded frame markers and entities are decoded, and the markers dropped, before sending.
@@ -122,18 +125,7 @@ public class MobileDeviceWebPortalTests : IClassFixture<PortalRoot>
         listener.Start();
         try
         {
-            Task.Run(() =>
-            {
-                using (TcpClient peer = listener.AcceptTcpClient())
-                {
-                    NetworkStream stream = peer.GetStream();
-                    string message = "";
-                    byte[] buffer = new byte[256];
-                    while (!message.EndsWith("\u0003")) message += Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
-                    byte[] reply = Encoding.ASCII.GetBytes("\u0002PART");
-                    stream.Write(reply, 0, reply.Length);
-                }
-            });
+            AnswerOnce(listener, message => "\u0002PART");
             XNamespace t = "http://tempuri.org/";
 
             // The switch hangs up after half a frame: the caller gets a fault, not an empty answer.
