@@ -350,15 +350,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public bool InsertOrUpdate(AcVTEnty commonObject, short keyNumber = 0)
         {
-            // Exists takes commonObject by ref and clears it when no match is found. The buffer is
-            // therefore copied first, so the caller's data is what gets updated or inserted.
+            // Exists takes its object by ref and clears it when no match is found. The lookup
+            // therefore runs on a copy, so the caller's data is what gets updated or inserted.
             AcVTEnty dataObject = new AcVTEnty();
             dataObject.tRecBuffer = commonObject.tRecBuffer;
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref dataObject, keyNumber))
             {
-                return (Update(ref dataObject) == BtrStatus.NoError);
+                return (Update(ref commonObject) == BtrStatus.NoError);
             }
-            return (Insert(ref dataObject) == BtrStatus.NoError);
+            return (Insert(ref commonObject) == BtrStatus.NoError);
         }
 
         public BtrStatus SaveAndLockMulti(AcVTEnty commonObject, short keyNumber = 0)
