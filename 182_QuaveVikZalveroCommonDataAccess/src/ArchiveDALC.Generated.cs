@@ -559,11 +559,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			{
 				// Update writes to the position that Exists just set, so it changes the matched
 				// record.
-				return (Update(ref workObject) == BtrStatus.NoError);
+				bool updated = (Update(ref workObject) == BtrStatus.NoError);
+				commonObject.tRecBuffer = workObject.tRecBuffer;
+				return updated;
 			}
 			else
 			{
-				return (Insert(ref workObject) == BtrStatus.NoError);
+				bool inserted = (Insert(ref workObject) == BtrStatus.NoError);
+				commonObject.tRecBuffer = workObject.tRecBuffer;
+				return inserted;
 			}
 		}
 
