@@ -323,14 +323,14 @@ break;
 
 		public bool InsertOrUpdate(QuaveVik.Zalvero.Common.Objects.Nms1 commonObject, short keyNumber = 0)
 		{
-			// The buffer is copied before Exists, because Exists overwrites or clears
-			// commonObject. The copy keeps the caller's values for the update or insert.
+			// The lookup runs on a copy, because Exists overwrites or clears the object it is
+			// given. The caller's object keeps its values and is what gets updated or inserted.
 			QuaveVik.Zalvero.Common.Objects.Nms1 objectRecheck = new QuaveVik.Zalvero.Common.Objects.Nms1();
 			objectRecheck.tRecBuffer = commonObject.tRecBuffer;
-			if ( Exists(ref commonObject, keyNumber) == true) {
-				return (Update(ref objectRecheck) == BtrStatus.NoError);
+			if ( Exists(ref objectRecheck, keyNumber) == true) {
+				return (Update(ref commonObject) == BtrStatus.NoError);
 			} else {
-				return (Insert(ref objectRecheck) == BtrStatus.NoError);
+				return (Insert(ref commonObject) == BtrStatus.NoError);
 			}
 		}
 
