@@ -868,28 +868,28 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             else
                                 v_TEMPStreetApt = rNMSAddr.StreetApt;
 
-                                if (!hazardList.ContainsKey(rNMS.SSN))
-                                {
-                                    hazardList.Add(rNMS.SSN, 
-                                                   new ZalveroHazardData(
-                                                       rNMS.LastName, 
-                                                       rNMS.FirstName, 
-                                                       rNMS.SSN, 
-                                                       v_TEMPStreetApt, 
-                                                       rNMS.City,
-                                                       v_Show_AOW_RedFlag,
-                                                       v_Show_AOW_EH_RedFlag,
-                                                       v_Show_AOW_WA_RedFlag,
-                                                       v_Show_AOW_RO_RedFlag,
-                                                       v_Show_AOW_CT_RedFlag,
-                                                       nmsCautions,
-                                                       ""));
+                            if (!hazardList.ContainsKey(rNMS.SSN))
+                            {
+                                hazardList.Add(rNMS.SSN, 
+                                               new ZalveroHazardData(
+                                                   rNMS.LastName, 
+                                                   rNMS.FirstName, 
+                                                   rNMS.SSN, 
+                                                   v_TEMPStreetApt, 
+                                                   rNMS.City,
+                                                   v_Show_AOW_RedFlag,
+                                                   v_Show_AOW_EH_RedFlag,
+                                                   v_Show_AOW_WA_RedFlag,
+                                                   v_Show_AOW_RO_RedFlag,
+                                                   v_Show_AOW_CT_RedFlag,
+                                                   nmsCautions,
+                                                   ""));
 
-                                    nmsCautions = null;
+                                nmsCautions = null;
 
-                                    if (listLimit > 0 && hazardList.Count == listLimit)
-                                        break;
-                                }
+                                if (listLimit > 0 && hazardList.Count == listLimit)
+                                    break;
+                            }
                         }
                     }
                 }
