@@ -434,13 +434,21 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             listViewMessages.Items.Clear();
         }
 
-        private void btnAuthenticate_Click(object sender, EventArgs e)
+        /// <summary>
+        /// False, after the start-first message, while no test connector has been started.
+        /// </summary>
+        private bool TestMelvatoStarted()
         {
             if (_testMelvatoManager == null)
             {
                 MessageBox.Show("You must click the start test button first");
-                return;
             }
+            return _testMelvatoManager != null;
+        }
+
+        private void btnAuthenticate_Click(object sender, EventArgs e)
+        {
+            if (!TestMelvatoStarted()) return;
             var authenticationResult = _testMelvatoManager.AuthenticateUser(txtLogonID.Text, txtPassword.Text);
 
             // The result's three items fill the MsgType, KeyValue and Message columns in that
@@ -464,11 +472,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 MessageBox.Show("Time must not contain :, just hhmm format");
                 return;
             }
-            if (_testMelvatoManager == null)
-            {
-                MessageBox.Show("You must click the start test button first");
-                return;
-            }
+            if (!TestMelvatoStarted()) return;
             var users = _testMelvatoManager.GetFieldOpsUserList(txtModifiedDate.Text, txtModifiedTime.Text);
 
             foreach(var user in users)
@@ -482,12 +486,8 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
 
         private void btnCallNumber_Click(object sender, EventArgs e)
         {
+            if (!TestMelvatoStarted()) return;
             // Today's date with time "0000" asks for everything since the start of the day.
-            if (_testMelvatoManager == null)
-            {
-                MessageBox.Show("You must click the start test button first");
-                return;
-            }
             var calls = _testMelvatoManager.GetFieldOpsCallList(QuaveVik.Zalvero.Common.DateTimeHelper.GetCurrentDateZalveroFormat(), "0000");
 
             foreach (var obj in calls)
