@@ -461,8 +461,8 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Helpers
                         TraceLevel.Error));
                 caseCreateResponse = null;
             }
-            // After an exception the request is returned as null. caseId is read from the record but only returned
-            // here; it is never added to the request.
+            // After an exception the request is returned as null. caseId is read from the record
+            // but only returned here; it is never added to the request.
             return (cadId,msgType,caseId,caseCreateResponse);
         }
         #region Dispose

@@ -254,8 +254,7 @@ namespace QuaveVik.Zalvero.Import.ZenlaVel.Plugin.Classes
             get
             {
                 // A blank or non-numeric priority is returned as it stands. Values above 3 are
-                // capped, so "7" reads as "3" while "2"
-                // passes through unchanged.
+                // capped, so "7" reads as "3" while "2" passes through unchanged.
                 int priority;
                 if (int.TryParse(_callPriority, out priority) && priority > 3)
                 {

@@ -234,7 +234,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Presenters.Host
         /// <returns></returns>
         public bool Save()
         {
-            // A clean view skips the service call entirely and returns false.
+            // A clean view, or one with no service to save through, skips the service call and returns false.
             if (_view.IsDirty == false || _service == null)
             {
                 return false;
