@@ -123,10 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            {
-                                AcEntity recordData = GetRecordData();
-                                returnData.Add(recordData);
-                            }
+                            returnData.Add(GetRecordData());
                             break;
 
                         case (int)AcEntityKeysBtr.AccidentNum:
@@ -142,46 +139,31 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 break;
                             }
 
-                            {
-                                AcEntity recordData = GetRecordData();
-                                returnData.Add(recordData);
-                            }
+                            returnData.Add(GetRecordData());
                             break;
 
                         case (int)AcEntityKeysBtr.LastNameOrBusiness:
                             if (data.LastNameOrBusiness.Trim().ToUpper() != commonObject.LastNameOrBusiness.Trim().ToUpper()) { testValue = false; break; }
 
-                            {
-                                AcEntity recordData = GetRecordData();
-                                returnData.Add(recordData);
-                            }
+                            returnData.Add(GetRecordData());
                             break;
 
                         case (int)AcEntityKeysBtr.SSN:
                             if (data.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper()) { testValue = false; break; }
 
-                            {
-                                AcEntity recordData = GetRecordData();
-                                returnData.Add(recordData);
-                            }
+                            returnData.Add(GetRecordData());
                             break;
 
                         case (int)AcEntityKeysBtr.Citation1:
                             if (data.Citation1.Trim().ToUpper() != commonObject.Citation1.Trim().ToUpper()) { testValue = false; break; }
 
-                            {
-                                AcEntity recordData = GetRecordData();
-                                returnData.Add(recordData);
-                            }
+                            returnData.Add(GetRecordData());
                             break;
 
                         case (int)AcEntityKeysBtr.Citation2:
                             if (data.Citation2.Trim().ToUpper() != commonObject.Citation2.Trim().ToUpper()) { testValue = false; break; }
 
-                            {
-                                AcEntity recordData = GetRecordData();
-                                returnData.Add(recordData);
-                            }
+                            returnData.Add(GetRecordData());
                             break;
 
                         default:
