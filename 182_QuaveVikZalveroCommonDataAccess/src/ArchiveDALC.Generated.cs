@@ -549,25 +549,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns></returns>
 		public bool InsertOrUpdate(Archive commonObject, short keyNumber = 0)
 		{
-			// The copy has to be taken before Exists runs. Exists overwrites commonObject with the
-			// stored record on a match and clears it on a miss, and only the copy still holds the
-			// caller's values.
+			// Exists overwrites the object it is given with the stored record on a match and clears
+			// it on a miss, so the lookup runs on a copy and the caller's object is what gets
+			// updated or inserted.
 			Archive workObject = new Archive();
 			workObject.tRecBuffer = commonObject.tRecBuffer;
 
-			if (Exists(ref commonObject, keyNumber))
+			if (Exists(ref workObject, keyNumber))
 			{
 				// Update writes to the position that Exists just set, so it changes the matched
 				// record.
-				bool updated = (Update(ref workObject) == BtrStatus.NoError);
-				commonObject.tRecBuffer = workObject.tRecBuffer;
-				return updated;
+				return (Update(ref commonObject) == BtrStatus.NoError);
 			}
 			else
 			{
-				bool inserted = (Insert(ref workObject) == BtrStatus.NoError);
-				commonObject.tRecBuffer = workObject.tRecBuffer;
-				return inserted;
+				return (Insert(ref commonObject) == BtrStatus.NoError);
 			}
 		}
 
