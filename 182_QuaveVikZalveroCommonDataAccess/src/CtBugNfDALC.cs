@@ -464,20 +464,20 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public Boolean InsertOrUpdate(CtBugNf commonObject, Int16 keyNumber = 0)
         {
-            // The buffer is copied out first because Exists overwrites commonObject with the
-            // stored record, or clears it when none is found. The write must use the caller's
-            // data.
+            // The buffer is copied out first because Exists overwrites the object it is given
+            // with the stored record, or clears it when none is found. The write must use the
+            // caller's data.
             var tmpCommonObject = new CtBugNf();
             tmpCommonObject.tRecBuffer = commonObject.tRecBuffer;
 
-            if (Exists(ref commonObject, keyNumber))
+            if (Exists(ref tmpCommonObject, keyNumber))
             {
                 // Update runs straight after Exists read the record by this key, so it acts on
                 // that record.
-                return (Update(ref tmpCommonObject) == BtrStatus.Success);
+                return (Update(ref commonObject) == BtrStatus.Success);
             }
 
-            return (Insert(ref tmpCommonObject) == BtrStatus.Success);
+            return (Insert(ref commonObject) == BtrStatus.Success);
         }
 
         public BtrStatus SaveAndLockMulti(CtBugNf commonObject, Int16 keyNumber = 0)
