@@ -4525,10 +4525,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             else
             {
+                // When no number was drawn, the result is empty.
                 // Call-derived numbers are complete and returned as they are. Field interviews are
                 // the exception when AllowFieldInterview is "Y": they get the department layout
                 // below.
-                if (_quasaLin.Depart.AllowCaseNumGenYNM == "C" && !(caseType == CaseType.FieldInterview && _quasaLin.Depart.AllowFieldInterview == "Y"))
+                if (maybeCaseNumber == "")
+                {
+                    retVal = string.Empty;
+                }
+                else if (_quasaLin.Depart.AllowCaseNumGenYNM == "C" && !(caseType == CaseType.FieldInterview && _quasaLin.Depart.AllowFieldInterview == "Y"))
                 {
                     retVal = maybeCaseNumber;
                 }
@@ -4620,7 +4625,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 for (int i = 0; i <= 25; i++)
                 {
-                    firstLetter = ((char)(Convert.ToInt32("A") + i)).ToString();
+                    firstLetter = ((char)('A' + i)).ToString();
                     caseNumber = convertedCaseNumber + "-" + firstLetter + caseTypeStr;
                     if (!CaseExists(caseType, caseNumber))
                     {
@@ -4636,10 +4641,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             break;
                         }
-                        firstLetter = ((char)(Convert.ToInt32("A") + i)).ToString();
+                        firstLetter = ((char)('A' + i)).ToString();
                         for (int j = 0; j <= 25; j++)
                         {
-                            secondLetter = ((char)(Convert.ToInt32("A") + j)).ToString();
+                            secondLetter = ((char)('A' + j)).ToString();
                             caseNumber = convertedCaseNumber + "-" + firstLetter + secondLetter + caseTypeStr;
                             if (!CaseExists(caseType, caseNumber))
                             {
@@ -4782,66 +4787,69 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 newNumber = string.Empty;
                                 nextNum.UnlockSingleRecord();
                             }
-                            context = context + "..GetFormattedControlNumber(" + nextNumObject.nextnumber + ")";
-                            // numberSubType is passed on so sub-typed numbers get a ".subtype"
-                            // part in the default layout.
-                            newNumber = GetFormattedControlNumber(caseType, nextNumObject.nextnumber, nextNumObject.Prefix, numberSubType);
-                            context = context + "='" + newNumber + "'";
-                            // On a collision nextnumber is not advanced and the record is
-                            // unlocked. The stored counter stays put until it is moved past the
-                            // existing number in Department File Maintenance.
-                            if (CaseExists(caseType, newNumber))
-                            {
-                                nextNum.UnlockSingleRecord();
-                                StringBuilder errorMessageBuilder = new StringBuilder();
-                                errorMessageBuilder.Append("Next ");
-                                errorMessageBuilder.Append(EnumExtensions.GetAttribute<QuaveVik.Zalvero.Common.Enumerations.CaseType>(PerformEnumerationAttributeField.Description, caseType));
-                                errorMessageBuilder.Append(" number of ");
-                                errorMessageBuilder.Append(newNumber);
-                                errorMessageBuilder.Append(" already on file!");
-                                errorMessageBuilder.Append(Environment.NewLine);
-                                switch (caseType)
-                                {
-                                    case CaseType.MasterNames:
-                                        errorMessageBuilder.Append("Cannot create a new master names entry.");
-                                        errorMessageBuilder.Append(Environment.NewLine);
-                                        break;
-                                    case CaseType.SecurityApplication:
-                                    case CaseType.VehicleRegistration:
-                                    case CaseType.OBTRegistration:
-                                    case CaseType.GangRegistration:
-                                    case CaseType.Towing:
-                                    case CaseType.TowingStolen:
-                                    case CaseType.TowingTowed:
-                                        //no add message
-                                        break;
-                                    default:
-                                        errorMessageBuilder.Append("Cannot start a new case.");
-                                        errorMessageBuilder.Append(Environment.NewLine);
-                                        break;
-                                }
-                                errorMessageBuilder.Append(
-                                    "Next number should be incremented in Department File Maintenance.");
-                                _errorMessage = errorMessageBuilder.ToString();
-                                newNumber = string.Empty;
-                            }
                             else
                             {
-                                // Advance the counter. The value goes through int, so "0041" is
-                                // written back as "42" without its leading zeros; padding happens
-                                // only when formatting.
-                                nextNumObject.nextnumber = (int.Parse(nextNumObject.nextnumber) + 1).ToString();
-                                nextNumObject.NumberLastUsedDate = DateTimeHelper.ConvertToZalveroDate(DateTime.Now);
-                                nextNumObject.NumberLastUsedTime = DateTimeHelper.ConvertToZalveroTime(DateTime.Now);
-                                if (string.IsNullOrEmpty(_userId))
+                                context = context + "..GetFormattedControlNumber(" + nextNumObject.nextnumber + ")";
+                                // numberSubType is passed on so sub-typed numbers get a ".subtype"
+                                // part in the default layout.
+                                newNumber = GetFormattedControlNumber(caseType, nextNumObject.nextnumber, nextNumObject.Prefix, numberSubType);
+                                context = context + "='" + newNumber + "'";
+                                // On a collision nextnumber is not advanced and the record is
+                                // unlocked. The stored counter stays put until it is moved past the
+                                // existing number in Department File Maintenance.
+                                if (CaseExists(caseType, newNumber))
                                 {
-                                    // A blank user id is stamped as "***". This also changes
-                                    // _userId for every later file this instance opens for
-                                    // writing.
-                                    _userId = "***";
+                                    nextNum.UnlockSingleRecord();
+                                    StringBuilder errorMessageBuilder = new StringBuilder();
+                                    errorMessageBuilder.Append("Next ");
+                                    errorMessageBuilder.Append(EnumExtensions.GetAttribute<QuaveVik.Zalvero.Common.Enumerations.CaseType>(PerformEnumerationAttributeField.Description, caseType));
+                                    errorMessageBuilder.Append(" number of ");
+                                    errorMessageBuilder.Append(newNumber);
+                                    errorMessageBuilder.Append(" already on file!");
+                                    errorMessageBuilder.Append(Environment.NewLine);
+                                    switch (caseType)
+                                    {
+                                        case CaseType.MasterNames:
+                                            errorMessageBuilder.Append("Cannot create a new master names entry.");
+                                            errorMessageBuilder.Append(Environment.NewLine);
+                                            break;
+                                        case CaseType.SecurityApplication:
+                                        case CaseType.VehicleRegistration:
+                                        case CaseType.OBTRegistration:
+                                        case CaseType.GangRegistration:
+                                        case CaseType.Towing:
+                                        case CaseType.TowingStolen:
+                                        case CaseType.TowingTowed:
+                                            //no add message
+                                            break;
+                                        default:
+                                            errorMessageBuilder.Append("Cannot start a new case.");
+                                            errorMessageBuilder.Append(Environment.NewLine);
+                                            break;
+                                    }
+                                    errorMessageBuilder.Append(
+                                        "Next number should be incremented in Department File Maintenance.");
+                                    _errorMessage = errorMessageBuilder.ToString();
+                                    newNumber = string.Empty;
                                 }
-                                nextNumObject.NumberLastUsedID = _userId;
-                                nextNum.InsertOrUpdate(nextNumObject, 0);
+                                else
+                                {
+                                    // Advance the counter. The value goes through int, so "0041" is
+                                    // written back as "42" without its leading zeros; padding happens
+                                    // only when formatting.
+                                    nextNumObject.nextnumber = (int.Parse(nextNumObject.nextnumber) + 1).ToString();
+                                    nextNumObject.NumberLastUsedDate = DateTimeHelper.ConvertToZalveroDate(DateTime.Now);
+                                    nextNumObject.NumberLastUsedTime = DateTimeHelper.ConvertToZalveroTime(DateTime.Now);
+                                    if (string.IsNullOrEmpty(_userId))
+                                    {
+                                        // A blank user id is stamped as "***". This also changes
+                                        // _userId for every later file this instance opens for
+                                        // writing.
+                                        _userId = "***";
+                                    }
+                                    nextNumObject.NumberLastUsedID = _userId;
+                                    nextNum.InsertOrUpdate(nextNumObject, 0);
+                                }
                             }
                         }
                     }
