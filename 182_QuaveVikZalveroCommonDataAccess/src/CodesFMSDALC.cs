@@ -339,7 +339,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // KeyCode, this returns every code in that table for the agency.
                                 if (readObject.KeyCode.Trim().ToUpper() != commonObject.KeyCode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.KeyCode.Trim()))
                                 {
-                                    continueLooping = false;
+                                    // With a blank Table, matching codes may sit in later tables,
+                                    // so the record is skipped and the scan goes on.
+                                    continueLooping = string.IsNullOrEmpty(commonObject.Table.Trim());
                                     break;
                                 }//endif
                                 returnValue.Add(GetRecordData());
