@@ -315,9 +315,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if ((tConvertedRec.Barracks.Trim().ToUpper() != commonObject.Barracks.Trim().ToUpper()) 
                                      && (commonObject.Barracks.Trim()!= ""))
                                 {
-                                    // A mismatch on any of the three fields ends the whole scan
-                                    // instead of skipping this one record, so later records that
-                                    // would match again are never reached.
+                                    // A mismatch on Troop or Barracks ends the whole scan. A date
+                                    // mismatch only skips this record when Barracks is blank,
+                                    // since later barracks of the troop may match again.
                                     bValidSearch = false;
                                 }
                                 else
@@ -325,7 +325,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                     if ((tConvertedRec.OccuredDate.Trim().ToUpper() != commonObject.OccuredDate.Trim().ToUpper())
                                        && (commonObject.OccuredDate.Trim() != ""))
                                     {
-                                        bValidSearch = false;
+                                        bValidSearch = (commonObject.Barracks.Trim() == "");
                                     }
                                     else
                                     {
