@@ -1503,7 +1503,7 @@ namespace QuaveVik.Zalvero.Business.Common {
                         insertastrx = true;
                     }
                 } 
-                if(!insertastrx) {
+                if(!insertastrx && newCaseNum != "") {
                     // Prefix layout: the first two CasePrefix characters, then troop and barracks
                     // for state police outside MA, barracks only in MA, and troop for other
                     // central agencies. Without the central database the whole CasePrefix is used.
