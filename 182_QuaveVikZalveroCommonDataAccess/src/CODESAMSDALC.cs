@@ -363,7 +363,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             // upper-cased on both sides. Table and KeyCode narrow the match only
                             // when the search object's value is not blank. The first mismatch ends
                             // the walk, so only the run of consecutive matches starting at the
-                            // GetGreaterOrEqual position is returned. For example, agency " ab"
+                            // GetGreaterOrEqual position is returned; a KeyCode mismatch under a
+                            // blank Table only skips the record. For example, agency " ab"
                             // with blank table and code matches a record holding "AB ", and the
                             // walk goes on until a record for another agency.
                             if (candidate.AgencyCode.Trim().ToUpper() == commonObject.AgencyCode.Trim().ToUpper()) {
@@ -372,7 +373,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                                     break;
                                 }
                                 if (candidate.KeyCode.Trim().ToUpper() != commonObject.KeyCode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.KeyCode.Trim())) {
-                                    addIt = false;
+                                    addIt = string.IsNullOrEmpty(commonObject.Table.Trim());
                                     break;
                                 }
                                 outputList.Add(GetRecordData());

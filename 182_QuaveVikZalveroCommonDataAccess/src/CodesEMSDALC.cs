@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 //This check will cause sorted key lookups to stop when all viable data within this node has been read.
                                 if (tmpCommonObject.KeyCode.Trim().ToUpper() != commonObject.KeyCode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.KeyCode.Trim()))
                                 {
-                                    searchKeys = false;
+                                    searchKeys = string.IsNullOrEmpty(commonObject.Table.Trim());
                                     break;
                                 }
 

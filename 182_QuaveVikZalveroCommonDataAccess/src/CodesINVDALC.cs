@@ -213,8 +213,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             break;
 
                         // The scan ends at the first record whose agency code differs, or whose
-                        // table or key code differs from a non-blank filter value. Comparisons
-                        // ignore case and surrounding spaces.
+                        // table or key code differs from a non-blank filter value; a key code
+                        // under a blank table only skips the record. Comparisons ignore case and
+                        // surrounding spaces.
                         case 0:
                             if (currentCommonObject.AgencyCode.Trim().ToUpper() == commonObject.AgencyCode.Trim().ToUpper())
                             {
@@ -226,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 if (currentCommonObject.KeyCode.Trim().ToUpper() != commonObject.KeyCode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.KeyCode.Trim()))
                                 {
-                                    success = false;
+                                    success = string.IsNullOrEmpty(commonObject.Table.Trim());
                                     break;
                                 }
 

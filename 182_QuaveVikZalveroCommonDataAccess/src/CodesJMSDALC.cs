@@ -193,7 +193,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // example, with agency "ABC", table "" and keycode "", every
                                 // record from the start position is listed until the agency
                                 // changes. A non-blank value that differs ends the scan rather
-                                // than skipping the record.
+                                // than skipping the record, except a KeyCode under a blank Table,
+                                // whose matches may sit in later tables.
                                 if (rec.Table.Trim().ToUpper() != commonObject.Table.Trim().ToUpper() &&
                                     !String.IsNullOrEmpty(commonObject.Table.Trim()))
                                 {
@@ -202,7 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 else if (rec.KeyCode.Trim().ToUpper() != commonObject.KeyCode.Trim().ToUpper() &&
                                          !String.IsNullOrEmpty(commonObject.KeyCode.Trim()))
                                 {
-                                    recordMatch = false;
+                                    recordMatch = String.IsNullOrEmpty(commonObject.Table.Trim());
                                 }
                                 else
                                 {

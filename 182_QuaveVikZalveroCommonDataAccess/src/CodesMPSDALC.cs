@@ -173,7 +173,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (!String.IsNullOrEmpty(commonObject.KeyCode.Trim()))
                                 {
-                                    isMatch = false;
+                                    isMatch = String.IsNullOrEmpty(commonObject.Table.Trim());
                                     break;
                                 }
                             }

@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 if (tempCommonObject.KeyCode.Trim().ToUpper() != commonObject.KeyCode.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.KeyCode.Trim()))
                                 {
-                                    useResults = false;
+                                    useResults = string.IsNullOrEmpty(commonObject.Table.Trim());
                                     break;
                                 }
 
