@@ -113,8 +113,9 @@ namespace QuaveVik.Zalvero.Business.Common
             tempNms.SSN = suspect1.SSN.Trim();
             try {
                 // LockMultiRecord also reads the record, and LastStatus afterwards tells whether
-                // the SSN already exists. The lock message lands in LastError either way, but only
-                // attended callers get the exception rethrown.
+                // the SSN already exists. The lock message lands in LastError either way; attended
+                // callers get the exception rethrown, unattended ones stop only for a record held by
+                // another.
                 if (nmsDalc.LockMultiRecord(ref tempNms, 0) == false) {
                     throw new RecordLockedException(_lastError);
                 }
@@ -123,7 +124,9 @@ namespace QuaveVik.Zalvero.Business.Common
                 if (!unattended) {
                     throw new RecordLockedException(_lastError, rlEx);
                 }
-                return false;
+                if (nmsDalc.RecordWasLocked) {
+                    return false;
+                }
             }
 
             // The master record is rewritten only in these cases: a new offender, an SSN not yet

@@ -54,5 +54,42 @@ namespace BusinessCommon.Tests
                 }
             }
         }
+
+        // 097's unattended import of a new arrestee: an SSN not on file gets its NMS row; one held by another is refused.
+        [Fact]
+        public void AnUnattendedNewArresteeGetsAMasterNameUnlessAnotherHoldsIt()
+        {
+            using (var sample = new Sample())
+            {
+                sample.AddFile<Nms, NmsDALC>("NMS", "SSN");
+                sample.AddFile<Alias1, Alias1DALC>("ALIAS1", "SSN*");
+                sample.AddFile<Nms1, Nms1DALC>("NMS1", "ORI+SSN+ReferenceNum+PersonType+Seq");
+                sample.AddFile<Suspect1, Suspect1DALC>("SUSPECT1", "IncidentNum+Seq");
+                sample.AddFile<Offense, OffenseDALC>("OFFENSE", "Casenum+Seq");
+                sample.AddFile<Victim, VictimDALC>("VICTIM", "IncidentNum+Seq");
+                sample.AddFile<Docket, DocketDALC>("DOCKET", "Casenum+OffenseNum");
+                sample.AddFile<Release, ReleaseDALC>("RELEASE", "JailNum");
+                using (var offenses = new OffenseDALC(sample.Environment.DataFilePath("OFFENSE")))
+                {
+                    var charge = new Offense { Casenum = "24-00000031-AR", Seq = "1", Desc = "PETIT THEFT" };
+                    Assert.Equal(BtrStatus.OK, offenses.Insert(ref charge));
+                }
+                var caseInfo = new CaseInformation(sample.Environment);
+                caseInfo.SetCaseInformationForArrest(new Arrest { ArrestNum = "24-00000031-AR", ReportedDate = "20240502" });
+                var arrestee = new Suspect1 { IncidentNum = "24-00000031-AR", SSN = "900000202", LastName = "ORTEGA", FirstName = "LUIS", DOB = "19940117" };
+                using (var names = new MasterNamesUtils(sample.Environment))
+                using (var masters = new NmsDALC(sample.Environment.DataFilePath("NMS")))
+                {
+                    Assert.True(names.CheckNmsNms2UpdateForSuspect1(arrestee, caseInfo, true, true, false));
+                    var stored = new Nms { SSN = "900000202" };
+                    Assert.True(masters.Get(ref stored, 0));
+                    Assert.Equal("ORTEGA", stored.LastName.Trim());
+
+                    Assert.True(masters.LockMultiRecord(ref stored, 0));
+                    Assert.False(names.CheckNmsNms2UpdateForSuspect1(arrestee, caseInfo, true, true, false));
+                    Assert.Equal("900000202: Master Names record cannot be updated, someone is editing this person. ", names.LastError);
+                }
+            }
+        }
     }
 }
