@@ -392,17 +392,17 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		public bool InsertOrUpdate(GangLocs commonObject, short keyNumber = 0)
 		{
-			// A copy is taken first because Exists overwrites commonObject, and clears it when no
-			// match is found. Without the copy the caller's values would be lost.
+			// Exists overwrites the object it is given with the stored record, or clears it when no
+			// match is found, so the lookup uses a copy and the caller's object is what gets written.
 			var workingCommonObject = new GangLocs();
 			workingCommonObject.tRecBuffer = commonObject.tRecBuffer;
-			if (Exists(ref commonObject, keyNumber))
+			if (Exists(ref workingCommonObject, keyNumber))
 			{
-				return (Update(ref workingCommonObject) == BtrStatus.NoError);
+				return (Update(ref commonObject) == BtrStatus.NoError);
 			}
 			else
 			{
-				return (Insert(ref workingCommonObject) == BtrStatus.NoError);
+				return (Insert(ref commonObject) == BtrStatus.NoError);
 			}
 		}
 
