@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -8,14 +9,27 @@ using QuaveVik.Zalvero.MessageSwitch;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
+using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using Xunit;
 
 namespace StateHost.Tests
 {
-    public class AdminMessageTests : IDisposable
+    public class AdminMessageTests : IDisposable, IEventBoardSubscriber
     {
         // A form shown here leaves a Windows Forms context on the test thread, which no one pumps after the test.
         private readonly System.Threading.SynchronizationContext _context = System.Threading.SynchronizationContext.Current;
+
+        // Set once 080's query processor is idle again after taking in the user list (it does so on a thread of its own).
+        private volatile bool _userListTaken;
+
+        public void EventBoard_EventPosted(object sender, EventArgs e)
+        {
+            var status = e.GetType().GetProperty("MessagesStatus");
+            if (status != null && sender.GetType().Name == "ZalveroQueryMsgProcessor")
+            {
+                _userListTaken = (string)status.GetValue(e) == "Idle...";
+            }
+        }
 
         public void Dispose()
         {
@@ -35,6 +49,7 @@ namespace StateHost.Tests
                 switchServer.Start();
                 StateRoundTripTests.OwnStateLog(sample);
                 var eventBoard = new EventBoard();
+                eventBoard.AddSubscriber(this);
                 var utils = new Utils(eventBoard, sample.Folder);
                 var server = new SettingsMsgSvrDefaultString { tRecBuffer = utils.GetSetting("MsgSvrDef", "MSG", "#AGENCY", "", "01", true) };
                 server.ModulePort = switchPort.ToString();
@@ -55,8 +70,8 @@ namespace StateHost.Tests
                         StateRoundTripTests.Send(workstation, SwitchMessage.Create("3.0", (int)ZalveroMessageType.ModuleUserList, "1", "WKS1", module,
                             new MsgModuleUserListString { muTypeUpdate = "A", muItemNum = "1", VarPortion = row }.tRecBuffer));
                         StateRoundTripTests.WaitFor(switchLog, "(OUT type " + (int)ZalveroMessageType.ModuleUserList + ")");
-                        // 080 takes the list in on this (its window's) thread.
-                        for (int i = 0; i < 20; i++)
+                        var clock = Stopwatch.StartNew();
+                        while (!_userListTaken && clock.Elapsed.TotalSeconds < 30)
                         {
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(50);
