@@ -6,9 +6,11 @@ using System.Windows.Forms;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.MessageSwitch;
+using QuaveVik.Zalvero.State.Generic.Business.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.CommonUtils.COMMON;
 using QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
+using QuaveVik.Zalvero.State.Generic.WeakEvents.Events;
 using QuaveVik.Zalvero.State.Generic.WeakEvents.Interfaces;
 using Xunit;
 
@@ -24,10 +26,10 @@ namespace StateHost.Tests
 
         public void EventBoard_EventPosted(object sender, EventArgs e)
         {
-            var status = e.GetType().GetProperty("MessagesStatus");
-            if (status != null && sender.GetType().Name == "ZalveroQueryMsgProcessor")
+            var status = e as UpdateMessageStatusEventArgs;
+            if (status != null && sender is ZalveroQueryMsgProcessor)
             {
-                _userListTaken = (string)status.GetValue(e) == "Idle...";
+                _userListTaken = status.MessagesStatus == "Idle...";
             }
         }
 
