@@ -237,8 +237,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                 // Keys 0 and 1 position from the caller's values with GetGreaterOrEqual, so the
                 // scan starts at the first record not below the criteria. It collects records
-                // until one fails a criterion or the file ends. Example: CaseNumber "C1" with
-                // other fields blank returns the run of "C1" records that begins at that position.
+                // until one fails a criterion that ends the scan or the file ends. Example:
+                // CaseNumber "C1" with other fields blank returns the run of "C1" records that
+                // begins at that position.
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
@@ -269,11 +270,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // criteria act as wildcards when blank.
                             if (tempData.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
                             {
-                                // Any failed criterion clears firstRecord, which ends the whole
-                                // scan rather than skipping this one record. Later records in key
-                                // order that would match are never reached. This break leaves only
+                                // A failed CaseType criterion clears firstRecord, which ends the
+                                // whole scan. A failed SSN, InfoType, ContactInfo or PhoneExt
+                                // criterion only skips this record. These breaks leave only
                                 // the switch, so the GetNext below still runs once before the loop
-                                // test stops it.
+                                // test is checked.
                                 if ((tempData.CaseType.Trim().ToUpper() != commonObject.CaseType.Trim().ToUpper()) &&
                                     (!String.IsNullOrEmpty(commonObject.CaseType.Trim())))
                                 {
@@ -283,25 +284,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 if ((tempData.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper()) &&
                                     (!String.IsNullOrEmpty(commonObject.SSN.Trim())))
                                 {
-                                    firstRecord = false;
                                     break;
                                 }
                                 if ((tempData.InfoType.Trim().ToUpper() != commonObject.InfoType.Trim().ToUpper()) &&
                                     (!String.IsNullOrEmpty(commonObject.InfoType.Trim())))
                                 {
-                                    firstRecord = false;
                                     break;
                                 }
                                 if ((tempData.ContactInfo.Trim().ToUpper() != commonObject.ContactInfo.Trim().ToUpper()) &&
                                     (!String.IsNullOrEmpty(commonObject.ContactInfo.Trim())))
                                 {
-                                    firstRecord = false;
                                     break;
                                 }
                                 if ((tempData.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper()) &&
                                     (!String.IsNullOrEmpty(commonObject.PhoneExt.Trim())))
                                 {
-                                    firstRecord = false;
                                     break;
                                 }
 
@@ -316,9 +313,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         }
                         case 1: //Key[1] (SSN, InfoType, ContactInfo, Ext)
                         {
-                            // Key 1 works like key 0 but starts from SSN. SSN is always compared,
-                            // and a blank InfoType, ContactInfo or PhoneExt criterion matches
-                            // anything.
+                            // Key 1 starts from SSN. SSN is always compared, a blank InfoType,
+                            // ContactInfo or PhoneExt criterion matches anything, and any failed
+                            // criterion ends the scan.
                             if (tempData.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {
                                 if ((tempData.InfoType.Trim().ToUpper() != commonObject.InfoType.Trim().ToUpper()) &&

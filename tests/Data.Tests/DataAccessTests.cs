@@ -142,6 +142,28 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void AContactListWithABlankCaseTypeFindsThePersonUnderEveryCaseType()
+        {
+            using (var sample = new TempSample())
+            {
+                string fileName = Path.Combine(sample.Folder, "DATA", "INVCONT.ZUR");
+                SampleBuilder.CreateFile(fileName, typeof(INVCont), typeof(INVContDALC), new[] { "CaseNumber+CaseType+SSN+InfoType+ContactInfo+PhoneExt", "SSN+InfoType+ContactInfo+PhoneExt*" });
+                using (var dalc = new INVContDALC(fileName, "TESTER"))
+                {
+                    foreach (string key in new[] { "C1 1 111", "C1 1 222", "C1 8 111" })
+                    {
+                        string[] field = key.Split(' ');
+                        var record = new INVCont { CaseNumber = field[0], CaseType = field[1], SSN = field[2], InfoType = "P", ContactInfo = "555-0100" };
+                        Assert.Equal(BtrStatus.Success, dalc.Insert(ref record));
+                    }
+
+                    var search = new INVCont { CaseNumber = "C1", CaseType = "", SSN = "111" };
+                    Assert.Equal(new[] { "1", "8" }, dalc.GetList(search, 0).ConvertAll(found => found.CaseType.Trim()));
+                }
+            }
+        }
+
+        [Fact]
         public void AListOfOneStudyCodeAndCodeLeavesOutTheSameCodeOfTheNextStudy()
         {
             using (var sample = new TempSample())
