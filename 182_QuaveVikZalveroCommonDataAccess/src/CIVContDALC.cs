@@ -166,26 +166,22 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                                 if (tempCommonObject.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.SSN.Trim()))
                                 {
-                                    shouldAdd = false;
                                     break;
                                 }
 
                                 if (tempCommonObject.InfoType.Trim().ToUpper() !=
                                     commonObject.InfoType.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.InfoType.Trim()))
                                 {
-                                    shouldAdd = false;
                                     break;
                                 }
 
                                 if (tempCommonObject.ContactInfo.Trim().ToUpper() != commonObject.ContactInfo.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ContactInfo.Trim()))
                                 {
-                                    shouldAdd = false;
                                     break;
                                 }
 
                                 if (tempCommonObject.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.PhoneExt.Trim()))
                                 {
-                                    shouldAdd = false;
                                     break;
                                 }
 
@@ -197,9 +193,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             break;
                         case 1:
-                            // This is the same pattern on key 1. The walk stops at the first SSN
-                            // that differs, and a mismatch on any non-blank later field also ends
-                            // it.
+                            // Key 1 starts from SSN. The walk stops at the first SSN that
+                            // differs, and a mismatch on any non-blank later field also ends it.
                             if (tempCommonObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
                             {                                
                                 if (tempCommonObject.InfoType.Trim().ToUpper() !=

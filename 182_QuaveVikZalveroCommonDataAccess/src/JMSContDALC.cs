@@ -118,8 +118,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
       }
       
-      // A mismatch on any non-blank filter field ends the whole scan, so records after it are not
-      // returned even if they match. Filter fields left blank match any value.
+      // A mismatch on any non-blank filter field ends the whole scan, except under key 0 one on
+      // SSN, InfoType, ContactInfo or PhoneExt, which only skips the record. Filter fields left
+      // blank match any value.
       while((_btrStatus == BtrStatus.NoError) && includeRecord)
               {
                   using (JMSCont currentCommonObject = new JMSCont())
@@ -127,7 +128,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                   currentCommonObject.tRecBuffer = _datFile.Record.ValueRaw;
                   
         // The break statements inside the filter checks leave this switch, not the loop; the loop
-        // then stops because includeRecord is false.
+        // stops only where includeRecord was cleared.
         switch(keyNumber)
         {
           // GetList All None
@@ -150,28 +151,24 @@ namespace QuaveVik.Zalvero.Common.DataAccess
               // ssn
               if(!(currentCommonObject.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.SSN.Trim())))
                     {
-                      includeRecord = false;
                       break;
                     }
 
               // infoType
               if(!(currentCommonObject.InfoType.Trim().ToUpper() == commonObject.InfoType.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.InfoType.Trim())))
                     {
-                      includeRecord = false;
                       break;
                     }
 
               // contactInfo
               if(!(currentCommonObject.ContactInfo.Trim().ToUpper() == commonObject.ContactInfo.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.ContactInfo.Trim())))
                     {
-                      includeRecord = false;
                       break;
                     }
 
               // phoneExt
               if(!(currentCommonObject.PhoneExt.Trim().ToUpper() == commonObject.PhoneExt.Trim().ToUpper()) && (!String.IsNullOrEmpty(commonObject.PhoneExt.Trim())))
                     {
-                      includeRecord = false;
                       break;
                     }
 

@@ -134,8 +134,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 
             // The scan walks forward from the pre-positioned record and stops at the first record
-            // that fails any test. Only one contiguous run along the key is returned, and records
-            // after a failing one are never examined.
+            // that fails a test that ends it; under key 0 a record that fails SSN, InfoType,
+            // ContactInfo or PhoneExt is only skipped.
             while (_btrStatus == BtrStatus.Ok && tIsMatch)
             {
                 using (MPSCont tAC = new MPSCont())
@@ -160,13 +160,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // matches "AB".
                                 if (tAC.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
                                 {
-                                    // Any mismatch here also sets tIsMatch to false, which ends
-                                    // the scan instead of moving on to the next record.
+                                    // A CaseType mismatch also sets tIsMatch to false, which ends
+                                    // the scan; the other mismatches move on to the next record.
                                     if (tAC.CaseType.Trim().ToUpper() != commonObject.CaseType.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.CaseType.Trim())) { tIsMatch = false; break; }
-                                    if (tAC.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.SSN.Trim())) { tIsMatch = false; break; }
-                                    if (tAC.InfoType.Trim().ToUpper() != commonObject.InfoType.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.InfoType.Trim())) { tIsMatch = false; break; }
-                                    if (tAC.ContactInfo.Trim().ToUpper() != commonObject.ContactInfo.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.ContactInfo.Trim())) { tIsMatch = false; break; }
-                                    if (tAC.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.PhoneExt.Trim())) { tIsMatch = false; break; }
+                                    if (tAC.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.SSN.Trim())) { break; }
+                                    if (tAC.InfoType.Trim().ToUpper() != commonObject.InfoType.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.InfoType.Trim())) { break; }
+                                    if (tAC.ContactInfo.Trim().ToUpper() != commonObject.ContactInfo.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.ContactInfo.Trim())) { break; }
+                                    if (tAC.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper() && !String.IsNullOrEmpty(commonObject.PhoneExt.Trim())) { break; }
 
                                     MPSCont tResult = GetRecordData();
                                     {   //add all records that met conditions

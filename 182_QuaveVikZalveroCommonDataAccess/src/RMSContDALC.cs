@@ -155,8 +155,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				_btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
 			}
 
-			// For keys 0 and 1 the scan stops at the first record that fails a criterion, so a
-			// later record that would match is never reached.
+			// For keys 0 and 1 the scan stops at the first record that fails a criterion that ends
+			// it; under key 0 a failed SSN, InfoType, ContactInfo or PhoneExt only skips the record.
 			while (_btrStatus == BtrStatus.NO_ERROR && compareResult)
 			{
 				using (var tempCommonObject = new RMSCont())
@@ -172,8 +172,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// once it differs, the scan has left the range of matching keys.
 							if (tempCommonObject.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper())
 							{
-								// A blank criterion matches any value; a non-blank one that
-								// differs ends the scan.
+								// A blank criterion matches any value; a non-blank CaseType
+								// that differs ends the scan, the others skip the record.
 								if (((tempCommonObject.CaseType.Trim().ToUpper() != commonObject.CaseType.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.CaseType.Trim()))))
 								{
 									compareResult = false;
@@ -182,25 +182,21 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 								if (((tempCommonObject.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.SSN.Trim()))))
 								{
-									compareResult = false;
 									break;
 								}
 
 								if (((tempCommonObject.InfoType.Trim().ToUpper() != commonObject.InfoType.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.InfoType.Trim()))))
 								{
-									compareResult = false;
 									break;
 								}
 
 								if (((tempCommonObject.ContactInfo.Trim().ToUpper() != commonObject.ContactInfo.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.ContactInfo.Trim()))))
 								{
-									compareResult = false;
 									break;
 								}
 								
 								if (((tempCommonObject.PhoneExt.Trim().ToUpper() != commonObject.PhoneExt.Trim().ToUpper()) && (!string.IsNullOrEmpty(commonObject.PhoneExt.Trim()))))
 								{
-									compareResult = false;
 									break;
 								}
 
