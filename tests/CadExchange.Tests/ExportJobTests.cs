@@ -15,7 +15,7 @@ using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.State.Generic.WeakEvents;
 using Xunit;
 
-// 020's interface as DoStartup sets it going just behind the licence check (MainWindowView.4.cs, after
+// 020's interface as DoStartup sets it going just behind the licence check (MainWindowView.StartStopAndEvents.cs, after
 // license.UserCount): the triggers manager on the sample, its CAD files holding a call, with one active export.
 public class ExportJobTests
 {
