@@ -1,9 +1,9 @@
 // Members of ApiController (and its pieces) written against another version of the CADfusion models, like
-// ApiController.2.cs: each repeats a member built in the pieces ApiController.cs, .3-.11 or names types that version
+// ApiController.ResultCodeModels.cs: each repeats a member built in ApiController.cs and its other pieces or names types that version
 // had (Outgoing*/Publish* events, TransferResponse, ...). Moved here from the file named above each one; this file
 // stays out of the build (FusionAdapterTools.csproj).
 
-// from ApiController.4.cs
+// from ApiController.IncomingCallsAndResourceRequests.cs
         /// <summary>
         /// Sends a cancel, deny or grant response to an adapter implementing ISendResourceRequests.
         /// Other response types are rejected as NotImplemented.
@@ -57,7 +57,7 @@
         }
 
 
-// from ApiController.8.cs
+// from ApiController.PublishAsyncAndOutgoingRequests.cs
         public async Task RespondToResourceRequestAsync(Id requestId, BelvanixRequestResponse response, MessageExchangeReference reference)
         {
             // No result is returned, so on failure the caller gets nothing back beyond completion.
@@ -69,7 +69,7 @@
 
         public async Task<ResourceRequestMessageResponse> SendOutgoingUnitRequestAsync(OutgoingUnitRequest request, MessageExchangeReference reference)
 
-// from ApiController.8.cs
+// from ApiController.PublishAsyncAndOutgoingRequests.cs
         public async Task<ResourceRequestMessageResponse> SendOutgoingCapabilityRequestAsync(OutgoingCapabilityRequest request, MessageExchangeReference reference)
         {
             var resourceRequestMessageResponse = await SafelyExecuteServiceMethod(async () =>
@@ -93,7 +93,7 @@
 
         public async Task<ResourceRequestMessageResponse> SendOutgoingTeamTransferRequestAsync(TeamTransferRequest request, MessageExchangeReference reference)
 
-// from ApiController.8.cs
+// from ApiController.PublishAsyncAndOutgoingRequests.cs
         public async Task PublishNonIncidentAsync(NonIncidentUpdate nonIncidentUpdate, MessageExchangeReference reference)
         {
             await SafelyExecuteServiceMethod(async () =>
