@@ -218,10 +218,10 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
 		/// <summary>
 		/// Enables or disables the save button
 		/// </summary>
-		/// <param name="flag"></param>
-		private void EnableDisableSaveButton(bool flag)
+		/// <param name="enabled"></param>
+		private void EnableDisableSaveButton(bool enabled)
 		{
-			this.buttonCallResubmit.Enabled = flag;
+			this.buttonCallResubmit.Enabled = enabled;
 		}
 
 		private void txtCallNumber_TextChanged(object sender, EventArgs e)

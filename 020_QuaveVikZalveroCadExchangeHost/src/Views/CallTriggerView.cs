@@ -532,30 +532,30 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
         /// <summary>
         /// Wrapper method to enable or disable the save button
         /// </summary>
-        /// <param name="flag"></param>
-        private void EnableDisableSaveButton(bool flag)
+        /// <param name="enabled"></param>
+        private void EnableDisableSaveButton(bool enabled)
         {
-            buttonSave.Enabled = flag;
+            buttonSave.Enabled = enabled;
         }
 
         /// <summary>
         /// Enables or disables all of the call trigger checkboxes
         /// </summary>
-        /// <param name="flag"></param>
-        private void EnableDisableCheckBoxes(bool flag)
+        /// <param name="enabled"></param>
+        private void EnableDisableCheckBoxes(bool enabled)
         {
-            checkBoxCallCases.Enabled = flag;
-            checkBoxCallClose.Enabled = flag;
-            checkBoxCallCreated.Enabled = flag;
-            checkBoxCallEMD.Enabled = flag;
-            checkBoxCallGeneral.Enabled = flag;
-            checkBoxCallLocation.Enabled = flag;
-            checkBoxCallLocationChanges.Enabled = flag;
-            checkBoxCallNarrative.Enabled = flag;
-            checkBoxCallParties.Enabled = flag;
-            checkBoxCallVehicles.Enabled = flag;
-            checkBoxCallProtocols.Enabled = flag;
-            checkBoxPhoneNumbers.Enabled = flag;
+            checkBoxCallCases.Enabled = enabled;
+            checkBoxCallClose.Enabled = enabled;
+            checkBoxCallCreated.Enabled = enabled;
+            checkBoxCallEMD.Enabled = enabled;
+            checkBoxCallGeneral.Enabled = enabled;
+            checkBoxCallLocation.Enabled = enabled;
+            checkBoxCallLocationChanges.Enabled = enabled;
+            checkBoxCallNarrative.Enabled = enabled;
+            checkBoxCallParties.Enabled = enabled;
+            checkBoxCallVehicles.Enabled = enabled;
+            checkBoxCallProtocols.Enabled = enabled;
+            checkBoxPhoneNumbers.Enabled = enabled;
         }
 
         /// <summary>

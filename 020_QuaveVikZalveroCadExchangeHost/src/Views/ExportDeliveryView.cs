@@ -365,10 +365,10 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
     /// <summary>
     /// Enables / Disables the save button based on value passed in
     /// </summary>
-    /// <param name="flag">Bool flag to determine enable / disable</param>
-    private void EnableDisableSaveButton(bool flag)
+    /// <param name="enabled">Bool flag to determine enable / disable</param>
+    private void EnableDisableSaveButton(bool enabled)
     {
-      buttonSave.Enabled = flag;
+      buttonSave.Enabled = enabled;
     }
 
     /// <summary>

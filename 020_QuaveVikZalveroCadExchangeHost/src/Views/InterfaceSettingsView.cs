@@ -155,10 +155,10 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
         /// <summary>
         /// Enable or disable save button
         /// </summary>
-        /// <param name="flag"></param>
-        private void EnableDisableSaveButton(bool flag)
+        /// <param name="enabled"></param>
+        private void EnableDisableSaveButton(bool enabled)
         {
-            this.buttonSave.Enabled = flag;
+            this.buttonSave.Enabled = enabled;
         }
 
         #endregion

@@ -348,25 +348,25 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
 			}
 		}
 
-		private void EnableDisableSaveButton(Boolean flag)
+		private void EnableDisableSaveButton(Boolean enabled)
 		{
-			buttonSave.Enabled = flag;
+			buttonSave.Enabled = enabled;
 		}
 
 		/// <summary>
 		/// Covers only the eight status boxes. The EMS, FIRE and POLICE boxes keep their current
 		/// state.
 		/// </summary>
-		private void EnableDisableCheckBoxes(Boolean flag)
+		private void EnableDisableCheckBoxes(Boolean enabled)
 		{
-			checkBoxArrive.Enabled = flag;
-			checkBoxArriveAtHospital.Enabled = flag;
-			checkBoxClear.Enabled = flag;
-			checkBoxClearFromHospital.Enabled = flag;
-			checkBoxDispatch.Enabled = flag;
-			checkBoxEnroute.Enabled = flag;
-			checkBoxPutBackInQuarters.Enabled = flag;
-			checkBoxPutBackInService.Enabled = flag;
+			checkBoxArrive.Enabled = enabled;
+			checkBoxArriveAtHospital.Enabled = enabled;
+			checkBoxClear.Enabled = enabled;
+			checkBoxClearFromHospital.Enabled = enabled;
+			checkBoxDispatch.Enabled = enabled;
+			checkBoxEnroute.Enabled = enabled;
+			checkBoxPutBackInQuarters.Enabled = enabled;
+			checkBoxPutBackInService.Enabled = enabled;
 		}
 
 		/// <summary>

@@ -280,10 +280,10 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
         /// <summary>
         /// Enables or disables the save button.
         /// </summary>
-        /// <param name="flag">The flag value.</param>
-        private void EnableDisableSaveButton(bool flag)
+        /// <param name="enabled">The flag value.</param>
+        private void EnableDisableSaveButton(bool enabled)
         {
-            this.buttonSave.Enabled = flag;
+            this.buttonSave.Enabled = enabled;
         }
 
         /// <summary>
@@ -421,21 +421,21 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
         /// <returns>true if the tab fields are set; otherwise false</returns>
         private bool requiredFieldsSet()
         {
-            bool flag = true;
+            bool canSave = true;
 
             try
             {
                 // Whitespace-only text counts as empty, so a path of spaces never enables Save.
                 if (this.textBoxPageTemplate.Text.Trim() == string.Empty)
-                    flag = false;
+                    canSave = false;
             }
             catch (Exception e)
             {
-                flag = false;
+                canSave = false;
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs("TransformView", "requiredFieldsSet - Exception", e.ToString(), System.Diagnostics.TraceLevel.Error));
             }
 
-            return flag;
+            return canSave;
         }
 
         #endregion Private Event Handlers    
