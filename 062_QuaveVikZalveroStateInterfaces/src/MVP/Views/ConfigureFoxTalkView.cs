@@ -252,9 +252,9 @@ namespace QuaveVik.Zalvero.State.Interfaces.MVP.Views
 
         #region Private Methods
 
-        private void EnableDisableSaveButton(Boolean flag)
+        private void EnableDisableSaveButton(Boolean enabled)
         {
-            buttonSave.Enabled = flag;
+            buttonSave.Enabled = enabled;
         }
 
         #endregion

@@ -464,9 +464,9 @@ namespace QuaveVik.Zalvero.State.Interfaces.MVP.Views
             return (_isValidMinorVersion.Match(theValue).Success);
         }
 
-        private void EnableDisableSaveButton(bool flag)
+        private void EnableDisableSaveButton(bool enabled)
         {
-            buttonSave.Enabled = flag;
+            buttonSave.Enabled = enabled;
         }
 
         /// <summary>
