@@ -49,20 +49,20 @@ namespace JalraNia.ZALVEROConvertToXML
 
                 // Replacing a component moves the event handlers from the old instance to the new
                 // one. Setting null only unhooks them.
-                ReadStream.FileReadIsDoneEventHandler obj = ReadStream_FileReadIsDone;
+                ReadStream.FileReadIsDoneEventHandler fileReadIsDoneEventHandler = ReadStream_FileReadIsDone;
                 ReadStream.FileReaderErrorEventHandler fileReaderErrorEventHandler = ReadStream_FileReaderError;
-                ReadStream obj2 = _localReader;
-                if (obj2 != null)
+                ReadStream reader = _localReader;
+                if (reader != null)
                 {
-                    obj2.FileReadIsDone -= obj;
-                    obj2.FileReaderError -= fileReaderErrorEventHandler;
+                    reader.FileReadIsDone -= fileReadIsDoneEventHandler;
+                    reader.FileReaderError -= fileReaderErrorEventHandler;
                 }
                 _localReader = value;
-                obj2 = _localReader;
-                if (obj2 != null)
+                reader = _localReader;
+                if (reader != null)
                 {
-                    obj2.FileReadIsDone += obj;
-                    obj2.FileReaderError += fileReaderErrorEventHandler;
+                    reader.FileReadIsDone += fileReadIsDoneEventHandler;
+                    reader.FileReaderError += fileReaderErrorEventHandler;
                 }
             }
         }
@@ -77,20 +77,20 @@ namespace JalraNia.ZALVEROConvertToXML
             set
             {
 
-                ConvertStream.XMLConversionIsDoneEventHandler obj = ConvertStream_XMLConversionIsDone;
+                ConvertStream.XMLConversionIsDoneEventHandler xMLConversionIsDoneEventHandler = ConvertStream_XMLConversionIsDone;
                 ConvertStream.XMLProxyErrorEventHandler xMLProxyErrorEventHandler = ConvertStream_XMLProxyError;
-                ConvertStream obj2 = _localConversion;
-                if (obj2 != null)
+                ConvertStream conversion = _localConversion;
+                if (conversion != null)
                 {
-                    obj2.XMLConversionIsDone -= obj;
-                    obj2.XMLProxyError -= xMLProxyErrorEventHandler;
+                    conversion.XMLConversionIsDone -= xMLConversionIsDoneEventHandler;
+                    conversion.XMLProxyError -= xMLProxyErrorEventHandler;
                 }
                 _localConversion = value;
-                obj2 = _localConversion;
-                if (obj2 != null)
+                conversion = _localConversion;
+                if (conversion != null)
                 {
-                    obj2.XMLConversionIsDone += obj;
-                    obj2.XMLProxyError += xMLProxyErrorEventHandler;
+                    conversion.XMLConversionIsDone += xMLConversionIsDoneEventHandler;
+                    conversion.XMLProxyError += xMLProxyErrorEventHandler;
                 }
             }
         }
@@ -105,20 +105,20 @@ namespace JalraNia.ZALVEROConvertToXML
             set
             {
 
-                TransformStream.XMLTransformationIsDoneEventHandler obj = TransformStream_XMLTransformationIsDone;
+                TransformStream.XMLTransformationIsDoneEventHandler xMLTransformationIsDoneEventHandler = TransformStream_XMLTransformationIsDone;
                 TransformStream.XMLTransformationErrorEventHandler xMLTransformationErrorEventHandler = TransformStream_XMLTransformationError;
-                TransformStream obj2 = _localTransform;
-                if (obj2 != null)
+                TransformStream transform = _localTransform;
+                if (transform != null)
                 {
-                    obj2.XMLTransformationIsDone -= obj;
-                    obj2.XMLTransformationError -= xMLTransformationErrorEventHandler;
+                    transform.XMLTransformationIsDone -= xMLTransformationIsDoneEventHandler;
+                    transform.XMLTransformationError -= xMLTransformationErrorEventHandler;
                 }
                 _localTransform = value;
-                obj2 = _localTransform;
-                if (obj2 != null)
+                transform = _localTransform;
+                if (transform != null)
                 {
-                    obj2.XMLTransformationIsDone += obj;
-                    obj2.XMLTransformationError += xMLTransformationErrorEventHandler;
+                    transform.XMLTransformationIsDone += xMLTransformationIsDoneEventHandler;
+                    transform.XMLTransformationError += xMLTransformationErrorEventHandler;
                 }
             }
         }
@@ -259,7 +259,7 @@ namespace JalraNia.ZALVEROConvertToXML
         {
             // Keeps the base name and forces a .xml extension. For example, "C:\in\case1.txt" has
             // its last '\' at 5 and '.' at 11, so Substring(6, 5) = "case1", giving "case1.xml".
-            string text = Filename.Substring(Filename.LastIndexOf("\\") + 1, Filename.LastIndexOf(".") - 1 - Filename.LastIndexOf("\\")) + ".xml";
+            string xmlName = Filename.Substring(Filename.LastIndexOf("\\") + 1, Filename.LastIndexOf(".") - 1 - Filename.LastIndexOf("\\")) + ".xml";
             // The case type has to be read from the source file before the optional delete below
             // removes it.
             string caseType = GetCaseType(Filename);
@@ -268,7 +268,7 @@ namespace JalraNia.ZALVEROConvertToXML
                 DoDelete(Filename);
             }
 
-            localConversion.DoConvert(caseNumber, text, ReturnedList, caseType);
+            localConversion.DoConvert(caseNumber, xmlName, ReturnedList, caseType);
         }
 
         private void ConvertStream_XMLConversionIsDone(string caseNumber, string XMLFileName)
@@ -281,21 +281,21 @@ namespace JalraNia.ZALVEROConvertToXML
         {
             // The same base name is used for both the customer file and the intermediate generic
             // file.
-            string value = XMLFileName.Substring(XMLFileName.LastIndexOf("\\") + 1, XMLFileName.LastIndexOf(".") - 1 - XMLFileName.LastIndexOf("\\")) + ".xml";
-            string text = localTransform.m_CustomerXMLFilePath + value;
-            value = localConversion.m_ZALVEROGenericFilePath + value;
+            string genericFile = XMLFileName.Substring(XMLFileName.LastIndexOf("\\") + 1, XMLFileName.LastIndexOf(".") - 1 - XMLFileName.LastIndexOf("\\")) + ".xml";
+            string customerFile = localTransform.m_CustomerXMLFilePath + genericFile;
+            genericFile = localConversion.m_ZALVEROGenericFilePath + genericFile;
             // Placeholders and narrative formatting are fixed in the customer file before it is
             // read for upload.
-            ReplaceDBTags(text);
+            ReplaceDBTags(customerFile);
             if (m_DeleteFiles)
             {
                 // Only the intermediate generic file is deleted. The customer file stays, because
                 // its path is handed to the event.
-                DoDelete(value);
+                DoDelete(genericFile);
             }
 
-            string dataStream = GetDataStream(text);
-            CompleteForWebService?.Invoke(caseNumber, text, dataStream);
+            string dataStream = GetDataStream(customerFile);
+            CompleteForWebService?.Invoke(caseNumber, customerFile, dataStream);
         }
 
         private void TransformStream_XMLTransformationError(string sender, string ErrorMessage)
@@ -316,20 +316,20 @@ namespace JalraNia.ZALVEROConvertToXML
         private string GetCaseType(string fileName)
         {
             string result;
-            string text = "";
-            string text2 = "";
+            string line = "";
+            string caseType = "";
             FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             StreamReader streamReader = new StreamReader(fileStream, Encoding.UTF8);
             streamReader.BaseStream.Seek(0L, SeekOrigin.Begin);
             while (streamReader.Peek() > -1)
             {
-                text = streamReader.ReadLine().ToString();
+                line = streamReader.ReadLine().ToString();
                 // Only an uppercase "FILETYPE=" at the start of a line matches. The last matching
                 // line wins, and its value is uppercased. The result is empty when no line
                 // matches.
-                if (text.StartsWith("FILETYPE="))
+                if (line.StartsWith("FILETYPE="))
                 {
-                    text2 = text.ToUpper().Replace("FILETYPE=", "");
+                    caseType = line.ToUpper().Replace("FILETYPE=", "");
                 }
             }
 
@@ -338,9 +338,9 @@ namespace JalraNia.ZALVEROConvertToXML
             streamReader.Close();
             fileStream = null;
             streamReader = null;
-            if (text2 != string.Empty)
+            if (caseType != string.Empty)
             {
-                result = text2;
+                result = caseType;
             }
             else
             {
@@ -364,8 +364,7 @@ namespace JalraNia.ZALVEROConvertToXML
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                ApplicationError?.Invoke("ZALVERO_XMLConversion", ex2.Message);
+                ApplicationError?.Invoke("ZALVERO_XMLConversion", ex.Message);
                 ProjectData.ClearProjectError();
             }
         }
@@ -373,7 +372,7 @@ namespace JalraNia.ZALVEROConvertToXML
         private string GetDataStream(string FileName)
         {
             string result;
-            string text = "";
+            string fileData = "";
             FileStream fileStream = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             StreamReader streamReader = new StreamReader(fileStream, Encoding.UTF8);
             streamReader.BaseStream.Seek(0L, SeekOrigin.Begin);
@@ -381,7 +380,7 @@ namespace JalraNia.ZALVEROConvertToXML
             {
                 // ReadLine drops line breaks, so the returned data is all lines joined with
                 // nothing between them.
-                text += streamReader.ReadLine().ToString();
+                fileData += streamReader.ReadLine().ToString();
             }
 
             fileStream.Flush();
@@ -389,9 +388,9 @@ namespace JalraNia.ZALVEROConvertToXML
             streamReader.Close();
             fileStream = null;
             streamReader = null;
-            if (text != string.Empty)
+            if (fileData != string.Empty)
             {
-                result = text;
+                result = fileData;
             }
             else
             {
@@ -409,7 +408,7 @@ namespace JalraNia.ZALVEROConvertToXML
             // fails only at run time.
             Btrieve btrieve = new Btrieve();
             object recObject = new object();
-            string text = fileName;
+            string lookupFileName = fileName;
             switch (fileName)
             {
                 case "RMTABLES":
@@ -419,7 +418,7 @@ namespace JalraNia.ZALVEROConvertToXML
                     if (IsUsingMultiRmtables(tableField, agencyCodeToUse))
                     {
                         recObject = new recCodesRMS();
-                        text = "CODESRMS";
+                        lookupFileName = "CODESRMS";
                     }
                     break;
                 case "MPSCODES":
@@ -429,7 +428,7 @@ namespace JalraNia.ZALVEROConvertToXML
                     if (IsUsingMultiMpsCodes(tableField, agencyCodeToUse))
                     {
                         recObject = new recCodesMPS();
-                        text = "CODESMPS";
+                        lookupFileName = "CODESMPS";
                     }
                     break;
                 case "NIBRS":
@@ -444,7 +443,7 @@ namespace JalraNia.ZALVEROConvertToXML
                 int row = -1;
                 ((_Btrieve)btrieve).OpenFile(ref recObject, ref fileMode, ref openFlag, ref row);
                 NewLateBinding.LateCall(recObject, null, "tClearRec", new object[0], null, null, null, true);
-                switch (text)
+                switch (lookupFileName)
                 {
                     case "RMTABLES":
                     case "MPSCODES":
@@ -541,11 +540,11 @@ namespace JalraNia.ZALVEROConvertToXML
 
         private string GetZENRETORInterfaceSetting(string settingName)
         {
-            string text = "";
+            string settingValue = "";
             try
             {
                 // Any failure reading the setting yields an empty string.
-                text = m_zalveroSettings.GetSettingByName(settingName);
+                settingValue = m_zalveroSettings.GetSettingByName(settingName);
             }
             catch (Exception ex)
             {
@@ -554,7 +553,7 @@ namespace JalraNia.ZALVEROConvertToXML
                 ProjectData.ClearProjectError();
             }
 
-            return text.Trim();
+            return settingValue.Trim();
         }
 
         private void ReplaceDBTags(string FileName)
@@ -609,8 +608,7 @@ namespace JalraNia.ZALVEROConvertToXML
 
                 foreach (XmlNode childNode in node.ChildNodes)
                 {
-                    XmlNode node2 = childNode;
-                    RemoveNarrativeRTFFormatting(xmlDoc, node2);
+                    RemoveNarrativeRTFFormatting(xmlDoc, childNode);
                 }
             }
             catch (Exception ex)
@@ -635,8 +633,8 @@ namespace JalraNia.ZALVEROConvertToXML
                 if (node.Name == "û")
                 {
                     xmlAttributeCollection = node.Attributes;
-                    string text = xmlAttributeCollection["functionName"].Value;
-                    if (text == "GetZENRETORInterfaceSetting")
+                    string functionName = xmlAttributeCollection["functionName"].Value;
+                    if (functionName == "GetZENRETORInterfaceSetting")
                     {
                         // An empty param1 leaves the placeholder element in the output unchanged.
                         if (xmlAttributeCollection["param1"].Value != "")
@@ -646,7 +644,7 @@ namespace JalraNia.ZALVEROConvertToXML
                             node.ParentNode.ReplaceChild(xmlNode, node);
                         }
                     }
-                    else if (text == "GetLookupData")
+                    else if (functionName == "GetLookupData")
                     {
                         // All four params must be non-empty, or the placeholder stays. The lookup
                         // uses the agency code most recently passed to DoConversion.
@@ -664,14 +662,12 @@ namespace JalraNia.ZALVEROConvertToXML
                 // walk then reaches the siblings that came after it.
                 foreach (XmlNode childNode in node.ChildNodes)
                 {
-                    XmlNode node2 = childNode;
-                    TraverseAndReplaceNodes(xmlDoc, node2);
+                    TraverseAndReplaceNodes(xmlDoc, childNode);
                 }
 
-                foreach (XmlNode childNode2 in node.ChildNodes)
+                foreach (XmlNode childNode in node.ChildNodes)
                 {
-                    XmlNode node3 = childNode2;
-                    TraverseAndReplaceNodes(xmlDoc, node3);
+                    TraverseAndReplaceNodes(xmlDoc, childNode);
                 }
             }
             catch (Exception ex)
@@ -722,27 +718,27 @@ namespace JalraNia.ZALVEROConvertToXML
                 {
                     // Handlers are added and removed without a lock by retrying until no other
                     // thread swapped the list in between.
-                    FileReadIsDoneEventHandler obj = FileReadIsDoneEvent;
+                    FileReadIsDoneEventHandler currentEventHandler = FileReadIsDoneEvent;
                     FileReadIsDoneEventHandler fileReadIsDoneEventHandler;
                     do
                     {
-                        fileReadIsDoneEventHandler = obj;
-                        FileReadIsDoneEventHandler value2 = (FileReadIsDoneEventHandler)Delegate.Combine(fileReadIsDoneEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref FileReadIsDoneEvent, value2, fileReadIsDoneEventHandler);
+                        fileReadIsDoneEventHandler = currentEventHandler;
+                        FileReadIsDoneEventHandler combinedEventHandler = (FileReadIsDoneEventHandler)Delegate.Combine(fileReadIsDoneEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref FileReadIsDoneEvent, combinedEventHandler, fileReadIsDoneEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, fileReadIsDoneEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, fileReadIsDoneEventHandler));
                 }
                 remove
                 {
-                    FileReadIsDoneEventHandler obj = FileReadIsDoneEvent;
+                    FileReadIsDoneEventHandler currentEventHandler = FileReadIsDoneEvent;
                     FileReadIsDoneEventHandler fileReadIsDoneEventHandler;
                     do
                     {
-                        fileReadIsDoneEventHandler = obj;
-                        FileReadIsDoneEventHandler value2 = (FileReadIsDoneEventHandler)Delegate.Remove(fileReadIsDoneEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref FileReadIsDoneEvent, value2, fileReadIsDoneEventHandler);
+                        fileReadIsDoneEventHandler = currentEventHandler;
+                        FileReadIsDoneEventHandler removedEventHandler = (FileReadIsDoneEventHandler)Delegate.Remove(fileReadIsDoneEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref FileReadIsDoneEvent, removedEventHandler, fileReadIsDoneEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, fileReadIsDoneEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, fileReadIsDoneEventHandler));
                 }
             }
 
@@ -750,38 +746,38 @@ namespace JalraNia.ZALVEROConvertToXML
             {
                 add
                 {
-                    FileReaderErrorEventHandler obj = FileReaderErrorEvent;
+                    FileReaderErrorEventHandler currentEventHandler = FileReaderErrorEvent;
                     FileReaderErrorEventHandler fileReaderErrorEventHandler;
                     do
                     {
-                        fileReaderErrorEventHandler = obj;
-                        FileReaderErrorEventHandler value2 = (FileReaderErrorEventHandler)Delegate.Combine(fileReaderErrorEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref FileReaderErrorEvent, value2, fileReaderErrorEventHandler);
+                        fileReaderErrorEventHandler = currentEventHandler;
+                        FileReaderErrorEventHandler combinedEventHandler = (FileReaderErrorEventHandler)Delegate.Combine(fileReaderErrorEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref FileReaderErrorEvent, combinedEventHandler, fileReaderErrorEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, fileReaderErrorEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, fileReaderErrorEventHandler));
                 }
                 remove
                 {
-                    FileReaderErrorEventHandler obj = FileReaderErrorEvent;
+                    FileReaderErrorEventHandler currentEventHandler = FileReaderErrorEvent;
                     FileReaderErrorEventHandler fileReaderErrorEventHandler;
                     do
                     {
-                        fileReaderErrorEventHandler = obj;
-                        FileReaderErrorEventHandler value2 = (FileReaderErrorEventHandler)Delegate.Remove(fileReaderErrorEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref FileReaderErrorEvent, value2, fileReaderErrorEventHandler);
+                        fileReaderErrorEventHandler = currentEventHandler;
+                        FileReaderErrorEventHandler removedEventHandler = (FileReaderErrorEventHandler)Delegate.Remove(fileReaderErrorEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref FileReaderErrorEvent, removedEventHandler, fileReaderErrorEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, fileReaderErrorEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, fileReaderErrorEventHandler));
                 }
             }
 
             internal void DoRead(string caseNumber, string FileName)
             {
-                string text = "";
+                string line = "";
                 string name = "";
                 string value = "";
-                int num = 0;
-                string text2 = "";
-                string text3 = "";
+                int position = 0;
+                string imageData = "";
+                string imageHeader = "";
                 string pattern = "=";
                 ClearRecords();
                 // Clears the list from any earlier file so each read starts with a fresh list.
@@ -795,18 +791,18 @@ namespace JalraNia.ZALVEROConvertToXML
                     strReader.BaseStream.Seek(0L, SeekOrigin.Begin);
                     while (strReader.Peek() > -1)
                     {
-                        text = strReader.ReadLine().ToString();
-                        num = text.IndexOf("û");
+                        line = strReader.ReadLine().ToString();
+                        position = line.IndexOf("û");
                         // A record line must have 'û' at position 0. A 'û' elsewhere on the line
                         // sends it down the name=value path.
-                        if (num == 0)
+                        if (position == 0)
                         {
-                            num = text.IndexOf(",");
+                            position = line.IndexOf(",");
                             // The comma must come after at least one character beyond the leading
                             // 'û', so "û,x" is not treated as a record name.
-                            if (num > 1)
+                            if (position > 1)
                             {
-                                name = text.Substring(0, num);
+                                name = line.Substring(0, position);
                                 if (name != "")
                                 {
                                     // Rebuilds the image line: 12 characters starting five past
@@ -815,10 +811,10 @@ namespace JalraNia.ZALVEROConvertToXML
                                     // comma and the trailing four are dropped.
                                     if (name == "ûIMAGEFILE")
                                     {
-                                        text3 = text.Substring(num + 5, 12);
-                                        text2 = text.Substring(num + 17);
-                                        text2 = text2.Substring(0, text2.Length - 4);
-                                        text = "ûIMAGEFILE," + text3 + text2;
+                                        imageHeader = line.Substring(position + 5, 12);
+                                        imageData = line.Substring(position + 17);
+                                        imageData = imageData.Substring(0, imageData.Length - 4);
+                                        line = "ûIMAGEFILE," + imageHeader + imageData;
                                     }
                                     else if (strReader.Peek() != 251)
                                     {
@@ -833,7 +829,7 @@ namespace JalraNia.ZALVEROConvertToXML
                                                 break;
                                             }
 
-                                            text = text + Environment.NewLine + strReader.ReadLine().ToString();
+                                            line = line + Environment.NewLine + strReader.ReadLine().ToString();
                                         }
                                     }
                                 }
@@ -845,33 +841,33 @@ namespace JalraNia.ZALVEROConvertToXML
                             // uppercased whole, value included, and every '=' becomes ','. For
                             // example, "FileType=abc" becomes "FILETYPE,ABC", so DoParse can split
                             // both line kinds on the first comma.
-                            text = text.ToUpper();
+                            line = line.ToUpper();
                             rgx = new Regex(pattern);
-                            text = rgx.Replace(text, ",");
+                            line = rgx.Replace(line, ",");
                             if (rgx != null)
                             {
                                 rgx = null;
                             }
                         }
 
-                        if (text != string.Empty)
+                        if (line != string.Empty)
                         {
-                            name = DoParse(text, "Name");
-                            value = DoParse(text, "Value");
+                            name = DoParse(line, "Name");
+                            value = DoParse(line, "Value");
                             if (name != "")
                             {
-                                num = name.IndexOf(Convert.ToChar(251));
-                                if (num == 0)
+                                position = name.IndexOf(Convert.ToChar(251));
+                                if (position == 0)
                                 {
-                                    name = name.Substring(num + 1);
+                                    name = name.Substring(position + 1);
                                 }
 
                                 // A bracketed name loses its first and last characters. For
                                 // example, "[NARR]" (length 6) becomes Substring(1, 4) = "NARR".
-                                num = name.IndexOf(Convert.ToChar(91));
-                                if (num == 0)
+                                position = name.IndexOf(Convert.ToChar(91));
+                                if (position == 0)
                                 {
-                                    name = name.Substring(num + 1, name.Length - 2);
+                                    name = name.Substring(position + 1, name.Length - 2);
                                 }
 
                                 // Each stored record has the form name + 'û' + value. DoConvert
@@ -881,7 +877,7 @@ namespace JalraNia.ZALVEROConvertToXML
                             }
                         }
 
-                        text = string.Empty;
+                        line = string.Empty;
                     }
 
                     strReader.Close();
@@ -891,17 +887,15 @@ namespace JalraNia.ZALVEROConvertToXML
                 catch (IOException ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    IOException ex2 = ex;
                     FileReaderErrorEventHandler fileReaderErrorEvent = FileReaderErrorEvent;
-                    fileReaderErrorEvent?.Invoke("ZALVERO_FileReader", ex2.Message);
+                    fileReaderErrorEvent?.Invoke("ZALVERO_FileReader", ex.Message);
                     ProjectData.ClearProjectError();
                 }
-                catch (Exception ex3)
+                catch (Exception ex)
                 {
-                    ProjectData.SetProjectError(ex3);
-                    Exception ex4 = ex3;
-                    FileReaderErrorEventHandler fileReaderErrorEvent2 = FileReaderErrorEvent;
-                    fileReaderErrorEvent2?.Invoke("ZALVERO_FileReader", ex4.Message);
+                    ProjectData.SetProjectError(ex);
+                    FileReaderErrorEventHandler fileReaderErrorEvent = FileReaderErrorEvent;
+                    fileReaderErrorEvent?.Invoke("ZALVERO_FileReader", ex.Message);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -909,16 +903,16 @@ namespace JalraNia.ZALVEROConvertToXML
             private string DoParse(string StringToParse, string NodeToParse)
             {
                 string result;
-                string text = "";
-                int num = 0;
+                string parsed = "";
+                int commaIndex = 0;
                 switch (NodeToParse)
                 {
                     case "Name":
-                        num = StringToParse.IndexOf(",");
-                        if (num > 0)
+                        commaIndex = StringToParse.IndexOf(",");
+                        if (commaIndex > 0)
                         {
-                            text = StringToParse.Substring(0, num);
-                            result = text;
+                            parsed = StringToParse.Substring(0, commaIndex);
+                            result = parsed;
                         }
                         else
                         {
@@ -927,20 +921,20 @@ namespace JalraNia.ZALVEROConvertToXML
 
                         break;
                     case "Value":
-                        num = StringToParse.IndexOf(",");
-                        if (num > 0)
+                        commaIndex = StringToParse.IndexOf(",");
+                        if (commaIndex > 0)
                         {
-                            text = StringToParse.Substring(num + 1);
-                            num = text.IndexOf(",");
+                            parsed = StringToParse.Substring(commaIndex + 1);
+                            commaIndex = parsed.IndexOf(",");
                             // When the character just before the second comma is 'ÿ' (255),
                             // everything up to that comma is dropped. For example, "N,xÿ,VAL"
                             // gives the value "VAL".
-                            if (num > 0 && text[num - 1].ToString() == Conversions.ToString(Convert.ToChar(255)))
+                            if (commaIndex > 0 && parsed[commaIndex - 1].ToString() == Conversions.ToString(Convert.ToChar(255)))
                             {
-                                text = text.Substring(num + 1);
+                                parsed = parsed.Substring(commaIndex + 1);
                             }
 
-                            result = text;
+                            result = parsed;
                         }
                         else
                         {
@@ -1022,27 +1016,27 @@ namespace JalraNia.ZALVEROConvertToXML
             {
                 add
                 {
-                    XMLConversionIsDoneEventHandler obj = XMLConversionIsDoneEvent;
+                    XMLConversionIsDoneEventHandler currentEventHandler = XMLConversionIsDoneEvent;
                     XMLConversionIsDoneEventHandler xMLConversionIsDoneEventHandler;
                     do
                     {
-                        xMLConversionIsDoneEventHandler = obj;
-                        XMLConversionIsDoneEventHandler value2 = (XMLConversionIsDoneEventHandler)Delegate.Combine(xMLConversionIsDoneEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref XMLConversionIsDoneEvent, value2, xMLConversionIsDoneEventHandler);
+                        xMLConversionIsDoneEventHandler = currentEventHandler;
+                        XMLConversionIsDoneEventHandler combinedEventHandler = (XMLConversionIsDoneEventHandler)Delegate.Combine(xMLConversionIsDoneEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref XMLConversionIsDoneEvent, combinedEventHandler, xMLConversionIsDoneEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, xMLConversionIsDoneEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, xMLConversionIsDoneEventHandler));
                 }
                 remove
                 {
-                    XMLConversionIsDoneEventHandler obj = XMLConversionIsDoneEvent;
+                    XMLConversionIsDoneEventHandler currentEventHandler = XMLConversionIsDoneEvent;
                     XMLConversionIsDoneEventHandler xMLConversionIsDoneEventHandler;
                     do
                     {
-                        xMLConversionIsDoneEventHandler = obj;
-                        XMLConversionIsDoneEventHandler value2 = (XMLConversionIsDoneEventHandler)Delegate.Remove(xMLConversionIsDoneEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref XMLConversionIsDoneEvent, value2, xMLConversionIsDoneEventHandler);
+                        xMLConversionIsDoneEventHandler = currentEventHandler;
+                        XMLConversionIsDoneEventHandler removedEventHandler = (XMLConversionIsDoneEventHandler)Delegate.Remove(xMLConversionIsDoneEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref XMLConversionIsDoneEvent, removedEventHandler, xMLConversionIsDoneEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, xMLConversionIsDoneEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, xMLConversionIsDoneEventHandler));
                 }
             }
 
@@ -1050,27 +1044,27 @@ namespace JalraNia.ZALVEROConvertToXML
             {
                 add
                 {
-                    XMLProxyErrorEventHandler obj = XMLProxyErrorEvent;
+                    XMLProxyErrorEventHandler currentEventHandler = XMLProxyErrorEvent;
                     XMLProxyErrorEventHandler xMLProxyErrorEventHandler;
                     do
                     {
-                        xMLProxyErrorEventHandler = obj;
-                        XMLProxyErrorEventHandler value2 = (XMLProxyErrorEventHandler)Delegate.Combine(xMLProxyErrorEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref XMLProxyErrorEvent, value2, xMLProxyErrorEventHandler);
+                        xMLProxyErrorEventHandler = currentEventHandler;
+                        XMLProxyErrorEventHandler combinedEventHandler = (XMLProxyErrorEventHandler)Delegate.Combine(xMLProxyErrorEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref XMLProxyErrorEvent, combinedEventHandler, xMLProxyErrorEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, xMLProxyErrorEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, xMLProxyErrorEventHandler));
                 }
                 remove
                 {
-                    XMLProxyErrorEventHandler obj = XMLProxyErrorEvent;
+                    XMLProxyErrorEventHandler currentEventHandler = XMLProxyErrorEvent;
                     XMLProxyErrorEventHandler xMLProxyErrorEventHandler;
                     do
                     {
-                        xMLProxyErrorEventHandler = obj;
-                        XMLProxyErrorEventHandler value2 = (XMLProxyErrorEventHandler)Delegate.Remove(xMLProxyErrorEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref XMLProxyErrorEvent, value2, xMLProxyErrorEventHandler);
+                        xMLProxyErrorEventHandler = currentEventHandler;
+                        XMLProxyErrorEventHandler removedEventHandler = (XMLProxyErrorEventHandler)Delegate.Remove(xMLProxyErrorEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref XMLProxyErrorEvent, removedEventHandler, xMLProxyErrorEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, xMLProxyErrorEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, xMLProxyErrorEventHandler));
                 }
             }
 
@@ -1099,16 +1093,16 @@ namespace JalraNia.ZALVEROConvertToXML
 
             internal void DoConvert(string caseNumber, string Filename, List<string> RecordSet, string caseType)
             {
-                string text = "";
-                string text2 = "";
-                string text3 = "";
-                long num = 0L;
-                long num2 = 0L;
-                short num3 = 0;
+                string key = "";
+                string recordValue = "";
+                string fieldText = "";
+                long recordIndex = 0L;
+                long childIndex = 0L;
+                short separatorIndex = 0;
                 XmlNode xmlNode = null;
                 short start = 0;
                 short length = 0;
-                bool flag = false;
+                bool closeCase = false;
                 DoGarbageCollection();
                 XMLParseRules = new XmlDocument();
                 // The rules file is loaded and the output file created outside the try below. A
@@ -1152,20 +1146,20 @@ namespace JalraNia.ZALVEROConvertToXML
                         {
                             if (RecordSet.Count > 0)
                             {
-                                long num4 = RecordSet.Count - 1;
-                                num = 0L;
-                                while (num <= num4)
+                                long lastRecord = RecordSet.Count - 1;
+                                recordIndex = 0L;
+                                while (recordIndex <= lastRecord)
                                 {
-                                    // Splits at the first 'û'. An index of 0 or -1 leaves text and
-                                    // text2 as they were.
-                                    num3 = (short)RecordSet[(int)num].IndexOf(Convert.ToChar(251));
-                                    if (num3 > 0)
+                                    // Splits at the first 'û'. An index of 0 or -1 leaves key and
+                                    // recordValue as they were.
+                                    separatorIndex = (short)RecordSet[(int)recordIndex].IndexOf(Convert.ToChar(251));
+                                    if (separatorIndex > 0)
                                     {
-                                        text = RecordSet[(int)num].Substring(0, num3);
-                                        text2 = RecordSet[(int)num].Substring(num3 + 1);
+                                        key = RecordSet[(int)recordIndex].Substring(0, separatorIndex);
+                                        recordValue = RecordSet[(int)recordIndex].Substring(separatorIndex + 1);
                                     }
 
-                                    switch (text.ToUpper())
+                                    switch (key.ToUpper())
                                     {
                                         case "HEADER":
                                             if (xmlNode != null)
@@ -1183,17 +1177,17 @@ namespace JalraNia.ZALVEROConvertToXML
                                             {
                                                 Writer.WriteStartElement(xmlNode.Attributes["NodeName"].Value);
                                                 Writer.WriteAttributeString("TypeOfCase", caseType);
-                                                flag = false;
+                                                closeCase = false;
                                             }
 
                                             break;
                                         case "FOOTER":
                                         case "NUMBEROFRECORDS":
                                         case "END DATA SUBMISSION":
-                                            flag = false;
+                                            closeCase = false;
                                             break;
                                         case "ACTIVITY TYPE":
-                                            flag = true;
+                                            closeCase = true;
                                             break;
                                         case "IMAGEFILE":
                                         case "SIGFILE":
@@ -1207,73 +1201,73 @@ namespace JalraNia.ZALVEROConvertToXML
                                             // rules document element, so it must be a valid
                                             // element name there. A name with no matching rule
                                             // writes nothing.
-                                            xmlNode = XMLParseRules.DocumentElement.SelectSingleNode(text);
+                                            xmlNode = XMLParseRules.DocumentElement.SelectSingleNode(key);
                                             if (xmlNode != null)
                                             {
                                                 Writer.WriteStartElement(xmlNode.Attributes["NodeName"].Value);
                                                 if (xmlNode.HasChildNodes)
                                                 {
-                                                    long num6 = checked(xmlNode.ChildNodes.Count - 1);
-                                                    num2 = 0L;
-                                                    while (num2 <= num6)
+                                                    long lastChild = checked(xmlNode.ChildNodes.Count - 1);
+                                                    childIndex = 0L;
+                                                    while (childIndex <= lastChild)
                                                     {
                                                         // Start is 1-based and must fit in a short. For
                                                         // example, Start=5 and Length=3 on "ABCDEFGH" give
                                                         // Substring(4, 3) = "EFG". A range that runs past
                                                         // the end is cut at the end of the value.
-                                                        start = Conversions.ToShort(xmlNode.ChildNodes.Item((int)num2).Attributes["Start"].Value);
+                                                        start = Conversions.ToShort(xmlNode.ChildNodes.Item((int)childIndex).Attributes["Start"].Value);
                                                         start = (short)(start - 1);
-                                                        length = Conversions.ToShort(xmlNode.ChildNodes.Item((int)num2).Attributes["Length"].Value);
-                                                        if (start > text2.Length)
+                                                        length = Conversions.ToShort(xmlNode.ChildNodes.Item((int)childIndex).Attributes["Length"].Value);
+                                                        if (start > recordValue.Length)
                                                         {
-                                                            text3 = string.Empty;
+                                                            fieldText = string.Empty;
                                                         }
-                                                        else if ((short)(start + length) > text2.Length)
+                                                        else if ((short)(start + length) > recordValue.Length)
                                                         {
-                                                            text3 = text2.Substring(start, text2.Length - start);
+                                                            fieldText = recordValue.Substring(start, recordValue.Length - start);
                                                         }
                                                         else if (length == 0)
                                                         {
                                                             // In attachment records, Length 0 means the rest of
                                                             // the value from Start. In the field-list branch
                                                             // below, Length 0 yields an empty field instead.
-                                                            text3 = text2.Substring(start);
+                                                            fieldText = recordValue.Substring(start);
                                                         }
                                                         else
                                                         {
-                                                            text3 = text2.Substring(start, length);
+                                                            fieldText = recordValue.Substring(start, length);
                                                         }
 
-                                                        Writer.WriteStartElement(xmlNode.ChildNodes.Item((int)num2).Attributes["NodeName"].Value);
-                                                        switch (xmlNode.ChildNodes.Item((int)num2).Attributes["NodeType"].Value.ToUpper())
+                                                        Writer.WriteStartElement(xmlNode.ChildNodes.Item((int)childIndex).Attributes["NodeName"].Value);
+                                                        switch (xmlNode.ChildNodes.Item((int)childIndex).Attributes["NodeType"].Value.ToUpper())
                                                         {
                                                             case "ELEMENT":
-                                                                text3 = ReplaceControlCharacters(text3);
-                                                                Writer.WriteString(text3.Trim());
+                                                                fieldText = ReplaceControlCharacters(fieldText);
+                                                                Writer.WriteString(fieldText.Trim());
                                                                 Writer.WriteEndElement();
                                                                 break;
                                                             case "CDATA":
-                                                                Writer.WriteCData(text3.Trim());
+                                                                Writer.WriteCData(fieldText.Trim());
                                                                 Writer.WriteEndElement();
                                                                 break;
                                                             case "COMMENT":
-                                                                Writer.WriteComment(text3.Trim());
+                                                                Writer.WriteComment(fieldText.Trim());
                                                                 Writer.WriteEndElement();
                                                                 break;
                                                             // BASE64 fields are written unescaped, so the sliced
                                                             // text goes into the output as is.
                                                             case "BASE64":
-                                                                Writer.WriteRaw(text3.Trim());
+                                                                Writer.WriteRaw(fieldText.Trim());
                                                                 Writer.WriteEndElement();
                                                                 break;
                                                         }
 
-                                                        num2++;
+                                                        childIndex++;
                                                     }
                                                 }
 
                                                 Writer.WriteEndElement();
-                                                flag = false;
+                                                closeCase = false;
                                             }
 
                                             break;
@@ -1283,10 +1277,10 @@ namespace JalraNia.ZALVEROConvertToXML
                                                 xmlNode = null;
                                             }
 
-                                            flag = false;
+                                            closeCase = false;
                                             // Unknown record names match no rule and are skipped
                                             // without output.
-                                            xmlNode = XMLParseRules.DocumentElement.SelectSingleNode(text);
+                                            xmlNode = XMLParseRules.DocumentElement.SelectSingleNode(key);
                                             if (xmlNode != null)
                                             {
                                                 if (!xmlNode.HasChildNodes)
@@ -1297,14 +1291,14 @@ namespace JalraNia.ZALVEROConvertToXML
                                                     switch (xmlNode.Attributes["NodeType"].Value.ToUpper())
                                                     {
                                                         case "ELEMENT":
-                                                            text2 = ReplaceControlCharacters(text2);
-                                                            Writer.WriteString(text2.Trim());
+                                                            recordValue = ReplaceControlCharacters(recordValue);
+                                                            Writer.WriteString(recordValue.Trim());
                                                             break;
                                                         case "CDATA":
-                                                            Writer.WriteCData(text2.Trim());
+                                                            Writer.WriteCData(recordValue.Trim());
                                                             break;
                                                         case "COMMENT":
-                                                            Writer.WriteComment(text2.Trim());
+                                                            Writer.WriteComment(recordValue.Trim());
                                                             break;
                                                     }
 
@@ -1313,71 +1307,71 @@ namespace JalraNia.ZALVEROConvertToXML
                                                 else
                                                 {
                                                     Writer.WriteStartElement(xmlNode.Attributes["NodeName"].Value);
-                                                    long num5 = checked(xmlNode.ChildNodes.Count - 1);
-                                                    num2 = 0L;
-                                                    while (num2 <= num5)
+                                                    long lastChild = checked(xmlNode.ChildNodes.Count - 1);
+                                                    childIndex = 0L;
+                                                    while (childIndex <= lastChild)
                                                     {
-                                                        start = Conversions.ToShort(xmlNode.ChildNodes.Item((int)num2).Attributes["Start"].Value);
+                                                        start = Conversions.ToShort(xmlNode.ChildNodes.Item((int)childIndex).Attributes["Start"].Value);
                                                         start = (short)(start - 1);
-                                                        length = Conversions.ToShort(xmlNode.ChildNodes.Item((int)num2).Attributes["Length"].Value);
-                                                        if (start > text2.Length)
+                                                        length = Conversions.ToShort(xmlNode.ChildNodes.Item((int)childIndex).Attributes["Length"].Value);
+                                                        if (start > recordValue.Length)
                                                         {
-                                                            text3 = string.Empty;
+                                                            fieldText = string.Empty;
                                                         }
-                                                        else if ((short)(start + length) > text2.Length)
+                                                        else if ((short)(start + length) > recordValue.Length)
                                                         {
-                                                            text3 = text2.Substring(start, text2.Length - start);
+                                                            fieldText = recordValue.Substring(start, recordValue.Length - start);
                                                         }
                                                         else
                                                         {
-                                                            text3 = text2.Substring(start, length);
+                                                            fieldText = recordValue.Substring(start, length);
                                                         }
 
-                                                        text3 = text3.Trim();
+                                                        fieldText = fieldText.Trim();
                                                         // The parent rule must carry IncludeEmptyFields.
                                                         // With "YES", every child element is written even
                                                         // when its slice is empty. Otherwise empty slices
                                                         // are omitted.
                                                         if (xmlNode.Attributes["IncludeEmptyFields"].Value.ToUpper() == "YES")
                                                         {
-                                                            Writer.WriteStartElement(xmlNode.ChildNodes.Item((int)num2).Attributes["NodeName"].Value);
-                                                            switch (xmlNode.ChildNodes.Item((int)num2).Attributes["NodeType"].Value.ToUpper())
+                                                            Writer.WriteStartElement(xmlNode.ChildNodes.Item((int)childIndex).Attributes["NodeName"].Value);
+                                                            switch (xmlNode.ChildNodes.Item((int)childIndex).Attributes["NodeType"].Value.ToUpper())
                                                             {
                                                                 case "ELEMENT":
-                                                                    text3 = ReplaceControlCharacters(text3);
-                                                                    Writer.WriteString(text3.Trim());
+                                                                    fieldText = ReplaceControlCharacters(fieldText);
+                                                                    Writer.WriteString(fieldText.Trim());
                                                                     break;
                                                                 case "CDATA":
-                                                                    Writer.WriteCData(text3.Trim());
+                                                                    Writer.WriteCData(fieldText.Trim());
                                                                     break;
                                                                 case "COMMENT":
-                                                                    Writer.WriteComment(text3.Trim());
+                                                                    Writer.WriteComment(fieldText.Trim());
                                                                     break;
                                                             }
 
                                                             Writer.WriteEndElement();
                                                         }
-                                                        else if (text3 != string.Empty)
+                                                        else if (fieldText != string.Empty)
                                                         {
-                                                            Writer.WriteStartElement(xmlNode.ChildNodes.Item((int)num2).Attributes["NodeName"].Value);
-                                                            switch (xmlNode.ChildNodes.Item((int)num2).Attributes["NodeType"].Value.ToUpper())
+                                                            Writer.WriteStartElement(xmlNode.ChildNodes.Item((int)childIndex).Attributes["NodeName"].Value);
+                                                            switch (xmlNode.ChildNodes.Item((int)childIndex).Attributes["NodeType"].Value.ToUpper())
                                                             {
                                                                 case "ELEMENT":
-                                                                    text3 = ReplaceControlCharacters(text3);
-                                                                    Writer.WriteString(text3.Trim());
+                                                                    fieldText = ReplaceControlCharacters(fieldText);
+                                                                    Writer.WriteString(fieldText.Trim());
                                                                     break;
                                                                 case "CDATA":
-                                                                    Writer.WriteCData(text3.Trim());
+                                                                    Writer.WriteCData(fieldText.Trim());
                                                                     break;
                                                                 case "COMMENT":
-                                                                    Writer.WriteComment(text3.Trim());
+                                                                    Writer.WriteComment(fieldText.Trim());
                                                                     break;
                                                             }
 
                                                             Writer.WriteEndElement();
                                                         }
 
-                                                        num2++;
+                                                        childIndex++;
                                                     }
 
                                                     Writer.WriteEndElement();
@@ -1387,17 +1381,17 @@ namespace JalraNia.ZALVEROConvertToXML
                                             break;
                                     }
 
-                                    // flag is set only by an ACTIVITY TYPE record. After that
+                                    // closeCase is set only by an ACTIVITY TYPE record. After that
                                     // record is handled, the innermost open element is closed,
                                     // which is normally the case element opened by HEADER. Any
                                     // other record clears the flag first, so one ACTIVITY TYPE
                                     // closes exactly one element.
-                                    if (flag)
+                                    if (closeCase)
                                     {
                                         Writer.WriteFullEndElement();
                                     }
 
-                                    num++;
+                                    recordIndex++;
                                 }
                             }
                         }
@@ -1419,19 +1413,17 @@ namespace JalraNia.ZALVEROConvertToXML
                 catch (XmlException ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    XmlException ex2 = ex;
                     XMLProxyErrorEventHandler xMLProxyErrorEvent = XMLProxyErrorEvent;
                     // Conversion errors pass the full exception text, stack included. The reader
                     // and the transform pass only the message.
-                    xMLProxyErrorEvent?.Invoke("ZALVERO_XMLProxy", ex2.ToString());
+                    xMLProxyErrorEvent?.Invoke("ZALVERO_XMLProxy", ex.ToString());
                     ProjectData.ClearProjectError();
                 }
-                catch (Exception ex3)
+                catch (Exception ex)
                 {
-                    ProjectData.SetProjectError(ex3);
-                    Exception ex4 = ex3;
-                    XMLProxyErrorEventHandler xMLProxyErrorEvent2 = XMLProxyErrorEvent;
-                    xMLProxyErrorEvent2?.Invoke("ZALVERO_XMLProxy", ex4.ToString());
+                    ProjectData.SetProjectError(ex);
+                    XMLProxyErrorEventHandler xMLProxyErrorEvent = XMLProxyErrorEvent;
+                    xMLProxyErrorEvent?.Invoke("ZALVERO_XMLProxy", ex.ToString());
                     ProjectData.ClearProjectError();
                 }
             }
@@ -1485,27 +1477,27 @@ namespace JalraNia.ZALVEROConvertToXML
             {
                 add
                 {
-                    XMLTransformationIsDoneEventHandler obj = XMLTransformationIsDoneEvent;
+                    XMLTransformationIsDoneEventHandler currentEventHandler = XMLTransformationIsDoneEvent;
                     XMLTransformationIsDoneEventHandler xMLTransformationIsDoneEventHandler;
                     do
                     {
-                        xMLTransformationIsDoneEventHandler = obj;
-                        XMLTransformationIsDoneEventHandler value2 = (XMLTransformationIsDoneEventHandler)Delegate.Combine(xMLTransformationIsDoneEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref XMLTransformationIsDoneEvent, value2, xMLTransformationIsDoneEventHandler);
+                        xMLTransformationIsDoneEventHandler = currentEventHandler;
+                        XMLTransformationIsDoneEventHandler combinedEventHandler = (XMLTransformationIsDoneEventHandler)Delegate.Combine(xMLTransformationIsDoneEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref XMLTransformationIsDoneEvent, combinedEventHandler, xMLTransformationIsDoneEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, xMLTransformationIsDoneEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, xMLTransformationIsDoneEventHandler));
                 }
                 remove
                 {
-                    XMLTransformationIsDoneEventHandler obj = XMLTransformationIsDoneEvent;
+                    XMLTransformationIsDoneEventHandler currentEventHandler = XMLTransformationIsDoneEvent;
                     XMLTransformationIsDoneEventHandler xMLTransformationIsDoneEventHandler;
                     do
                     {
-                        xMLTransformationIsDoneEventHandler = obj;
-                        XMLTransformationIsDoneEventHandler value2 = (XMLTransformationIsDoneEventHandler)Delegate.Remove(xMLTransformationIsDoneEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref XMLTransformationIsDoneEvent, value2, xMLTransformationIsDoneEventHandler);
+                        xMLTransformationIsDoneEventHandler = currentEventHandler;
+                        XMLTransformationIsDoneEventHandler removedEventHandler = (XMLTransformationIsDoneEventHandler)Delegate.Remove(xMLTransformationIsDoneEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref XMLTransformationIsDoneEvent, removedEventHandler, xMLTransformationIsDoneEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, xMLTransformationIsDoneEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, xMLTransformationIsDoneEventHandler));
                 }
             }
 
@@ -1513,27 +1505,27 @@ namespace JalraNia.ZALVEROConvertToXML
             {
                 add
                 {
-                    XMLTransformationErrorEventHandler obj = XMLTransformationErrorEvent;
+                    XMLTransformationErrorEventHandler currentEventHandler = XMLTransformationErrorEvent;
                     XMLTransformationErrorEventHandler xMLTransformationErrorEventHandler;
                     do
                     {
-                        xMLTransformationErrorEventHandler = obj;
-                        XMLTransformationErrorEventHandler value2 = (XMLTransformationErrorEventHandler)Delegate.Combine(xMLTransformationErrorEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref XMLTransformationErrorEvent, value2, xMLTransformationErrorEventHandler);
+                        xMLTransformationErrorEventHandler = currentEventHandler;
+                        XMLTransformationErrorEventHandler combinedEventHandler = (XMLTransformationErrorEventHandler)Delegate.Combine(xMLTransformationErrorEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref XMLTransformationErrorEvent, combinedEventHandler, xMLTransformationErrorEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, xMLTransformationErrorEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, xMLTransformationErrorEventHandler));
                 }
                 remove
                 {
-                    XMLTransformationErrorEventHandler obj = XMLTransformationErrorEvent;
+                    XMLTransformationErrorEventHandler currentEventHandler = XMLTransformationErrorEvent;
                     XMLTransformationErrorEventHandler xMLTransformationErrorEventHandler;
                     do
                     {
-                        xMLTransformationErrorEventHandler = obj;
-                        XMLTransformationErrorEventHandler value2 = (XMLTransformationErrorEventHandler)Delegate.Remove(xMLTransformationErrorEventHandler, value);
-                        obj = Interlocked.CompareExchange(ref XMLTransformationErrorEvent, value2, xMLTransformationErrorEventHandler);
+                        xMLTransformationErrorEventHandler = currentEventHandler;
+                        XMLTransformationErrorEventHandler removedEventHandler = (XMLTransformationErrorEventHandler)Delegate.Remove(xMLTransformationErrorEventHandler, value);
+                        currentEventHandler = Interlocked.CompareExchange(ref XMLTransformationErrorEvent, removedEventHandler, xMLTransformationErrorEventHandler);
                     }
-                    while (!object.ReferenceEquals(obj, xMLTransformationErrorEventHandler));
+                    while (!object.ReferenceEquals(currentEventHandler, xMLTransformationErrorEventHandler));
                 }
             }
 
@@ -1567,25 +1559,22 @@ namespace JalraNia.ZALVEROConvertToXML
                 catch (XsltCompileException ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    XsltCompileException ex2 = ex;
                     XMLTransformationErrorEventHandler xMLTransformationErrorEvent = XMLTransformationErrorEvent;
-                    xMLTransformationErrorEvent?.Invoke("ZALVERO_XSLTTransform", ex2.Message);
+                    xMLTransformationErrorEvent?.Invoke("ZALVERO_XSLTTransform", ex.Message);
                     ProjectData.ClearProjectError();
                 }
-                catch (XsltException ex3)
+                catch (XsltException ex)
                 {
-                    ProjectData.SetProjectError(ex3);
-                    XsltException ex4 = ex3;
-                    XMLTransformationErrorEventHandler xMLTransformationErrorEvent2 = XMLTransformationErrorEvent;
-                    xMLTransformationErrorEvent2?.Invoke("ZALVERO_XSLTTransform", ex4.Message);
+                    ProjectData.SetProjectError(ex);
+                    XMLTransformationErrorEventHandler xMLTransformationErrorEvent = XMLTransformationErrorEvent;
+                    xMLTransformationErrorEvent?.Invoke("ZALVERO_XSLTTransform", ex.Message);
                     ProjectData.ClearProjectError();
                 }
-                catch (Exception ex5)
+                catch (Exception ex)
                 {
-                    ProjectData.SetProjectError(ex5);
-                    Exception ex6 = ex5;
-                    XMLTransformationErrorEventHandler xMLTransformationErrorEvent3 = XMLTransformationErrorEvent;
-                    xMLTransformationErrorEvent3?.Invoke("ZALVERO_XSLTTransform", ex6.Message);
+                    ProjectData.SetProjectError(ex);
+                    XMLTransformationErrorEventHandler xMLTransformationErrorEvent = XMLTransformationErrorEvent;
+                    xMLTransformationErrorEvent?.Invoke("ZALVERO_XSLTTransform", ex.Message);
                     ProjectData.ClearProjectError();
                 }
             }
