@@ -90,7 +90,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				throw new ArgumentOutOfRangeException("keyNumber");
 			}
 			List<CADTOINT> list = new List<CADTOINT>();
-			bool flag = true;
+			bool keepGoing = true;
 			// Key -1 lists every record in key 0 order, and commonObject may then be null.
 			if ((keyNumber == -1))
 			{
@@ -109,7 +109,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			}
 			// The loop ends on the first non-Ok status, such as running off the end of the file,
 			// or when a match fails. _btrStatus therefore keeps that final status after return.
-			while (((_btrStatus == BtrStatus.Ok) && flag))
+			while (((_btrStatus == BtrStatus.Ok) && keepGoing))
 			{
 				using (CADTOINT objectToCheck = new CADTOINT())
 				{
@@ -129,7 +129,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								if (((objectToCheck.ZalveroRefNumber.Trim().ToUpper() != commonObject.ZalveroRefNumber.Trim().ToUpper()) 
 											&& !string.IsNullOrEmpty(commonObject.ZalveroRefNumber.Trim())))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -139,7 +139,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								flag = false;
+								keepGoing = false;
 							}
 							break;
 						case 1:
@@ -150,7 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								flag = false;
+								keepGoing = false;
 							}
 							break;
 						default:

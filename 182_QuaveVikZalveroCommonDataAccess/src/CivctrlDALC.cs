@@ -110,7 +110,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
 
             List<Civctrl> list = new List<Civctrl>();
-            bool flag = true;
+            bool keepGoing = true;
             switch (keyNumber)
             {
                 case -1:
@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // the scan; no later record can match. A non-blank secondary filter such as Barracks,
             // ReceiveDate, CustID, CustExt or FollowUpDate works the same way: a mismatch stops
             // the whole scan rather than skipping that record. A blank filter accepts any value.
-            while (_btrStatus == BtrStatus.Success && flag)
+            while (_btrStatus == BtrStatus.Success && keepGoing)
             {
                 // Holds only the current record's fields for the comparisons below. Results are
                 // built separately through GetRecordData.
@@ -150,7 +150,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 1:
@@ -158,13 +158,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (civctrl.Barracks.Trim().ToUpper() != commonObject.Barracks.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Barracks.Trim()))
                                 {
-                                    flag = false;
+                                    keepGoing = false;
                                     break;
                                 }
 
                                 if (civctrl.ReceiveDate.Trim().ToUpper() != commonObject.ReceiveDate.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ReceiveDate.Trim()))
                                 {
-                                    flag = false;
+                                    keepGoing = false;
                                     break;
                                 }
 
@@ -172,7 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 2:
@@ -182,7 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 3:
@@ -192,7 +192,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 4:
@@ -202,7 +202,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 5:
@@ -212,7 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 6:
@@ -222,7 +222,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 7:
@@ -232,7 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 8:
@@ -240,13 +240,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (civctrl.CustID.Trim().ToUpper() != commonObject.CustID.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.CustID.Trim()))
                                 {
-                                    flag = false;
+                                    keepGoing = false;
                                     break;
                                 }
 
                                 if (civctrl.CustExt.Trim().ToUpper() != commonObject.CustExt.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.CustExt.Trim()))
                                 {
-                                    flag = false;
+                                    keepGoing = false;
                                     break;
                                 }
 
@@ -254,7 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 9:
@@ -262,13 +262,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (civctrl.CustExt.Trim().ToUpper() != commonObject.CustExt.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.CustExt.Trim()))
                                 {
-                                    flag = false;
+                                    keepGoing = false;
                                     break;
                                 }
 
                                 if (civctrl.ReceiveDate.Trim().ToUpper() != commonObject.ReceiveDate.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ReceiveDate.Trim()))
                                 {
-                                    flag = false;
+                                    keepGoing = false;
                                     break;
                                 }
 
@@ -276,7 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 10:
@@ -284,7 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             {
                                 if (civctrl.FollowUpDate.Trim().ToUpper() != commonObject.FollowUpDate.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.FollowUpDate.Trim()))
                                 {
-                                    flag = false;
+                                    keepGoing = false;
                                     break;
                                 }
 
@@ -292,7 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         case 11:
@@ -302,7 +302,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             else
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             break;
                         // Reached only once a record has been found, so an invalid key number on
@@ -502,7 +502,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public bool InsertOrUpdate(Civctrl commonObject, short keyNumber = 0)
         {
-            Civctrl commonObject2 = new Civctrl
+            Civctrl tempCommonObject = new Civctrl
             {
                 tRecBuffer = commonObject.tRecBuffer
             };
@@ -510,10 +510,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // must identify exactly one record for the update to land on the right one.
             if (Exists(ref commonObject, keyNumber))
             {
-                return Update(ref commonObject2) == BtrStatus.Success;
+                return Update(ref tempCommonObject) == BtrStatus.Success;
             }
 
-            return Insert(ref commonObject2) == BtrStatus.Success;
+            return Insert(ref tempCommonObject) == BtrStatus.Success;
         }
 
         /// <summary>

@@ -97,7 +97,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
             List<Course> list = new List<Course>();
-            bool flag = true;
+            bool keepGoing = true;
             if (keyNumber == -1)
             {
                 _btrStatus = _datFile.GetFirst(0);
@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
-            while ((_btrStatus == BtrStatus.Success) && flag)
+            while ((_btrStatus == BtrStatus.Success) && keepGoing)
             {
                 using (Course course = new Course())
                 {
@@ -133,14 +133,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // event, so matches after it are not returned.
                             if ((course.EventNumber.Trim().ToUpper() != commonObject.EventNumber.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.EventNumber.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             } else
                             {
                                 list.Add(GetRecordData());
                             }
                         } else
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                     } else
                     {

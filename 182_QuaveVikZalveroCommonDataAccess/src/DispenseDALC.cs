@@ -107,7 +107,7 @@ public class DispenseDALC : _BaseDALC
             throw new ArgumentOutOfRangeException("keyNumber");
         }
         List<Dispense> list = new List<Dispense>();
-        bool flag = true;
+        bool keepGoing = true;
         if (keyNumber == -1)
         {
             _btrStatus = _datFile.GetFirst(0);
@@ -123,11 +123,11 @@ public class DispenseDALC : _BaseDALC
         }
         // Ends at the first non-success status (end of file included) or at the first mismatch. An
         // empty file or no match gives an empty list.
-        while ((_btrStatus == BtrStatus.Success) && flag)
+        while ((_btrStatus == BtrStatus.Success) && keepGoing)
         {
-            using (Dispense buffer2 = new Dispense())
+            using (Dispense buffer = new Dispense())
             {
-                buffer2.tRecBuffer = _datFile.Record.ValueRaw;
+                buffer.tRecBuffer = _datFile.Record.ValueRaw;
                 switch (keyNumber)
                 {
                     case -1:
@@ -137,15 +137,15 @@ public class DispenseDALC : _BaseDALC
                     case 0:
                         // Fields are compared trimmed and upper-cased, so "abc " matches "ABC". An
                         // empty ForDate on commonObject matches every date for the SSN.
-                        if (buffer2.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper())
+                        if (buffer.SSN.Trim().ToUpper() != commonObject.SSN.Trim().ToUpper())
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         else
                         {
-                            if ((buffer2.ForDate.Trim().ToUpper() != commonObject.ForDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ForDate.Trim()))
+                            if ((buffer.ForDate.Trim().ToUpper() != commonObject.ForDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ForDate.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
@@ -155,9 +155,9 @@ public class DispenseDALC : _BaseDALC
                         break;
 
                     case 1:
-                        if (buffer2.ForDate.Trim().ToUpper() != commonObject.ForDate.Trim().ToUpper())
+                        if (buffer.ForDate.Trim().ToUpper() != commonObject.ForDate.Trim().ToUpper())
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         else
                         {
@@ -166,23 +166,23 @@ public class DispenseDALC : _BaseDALC
                         break;
 
                     case 2:
-                        if (buffer2.Troop.Trim().ToUpper() != commonObject.Troop.Trim().ToUpper())
+                        if (buffer.Troop.Trim().ToUpper() != commonObject.Troop.Trim().ToUpper())
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         else
                         {
                             // An empty Barracks or ForDate on commonObject acts as a wildcard.
                             // Troop must always match.
-                            if ((buffer2.Barracks.Trim().ToUpper() != commonObject.Barracks.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.Barracks.Trim()))
+                            if ((buffer.Barracks.Trim().ToUpper() != commonObject.Barracks.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.Barracks.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
-                                if ((buffer2.ForDate.Trim().ToUpper() != commonObject.ForDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ForDate.Trim()))
+                                if ((buffer.ForDate.Trim().ToUpper() != commonObject.ForDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ForDate.Trim()))
                                 {
-                                    flag = false;
+                                    keepGoing = false;
                                 }
                                 else
                                 {
@@ -193,9 +193,9 @@ public class DispenseDALC : _BaseDALC
                         break;
 
                     case 3:
-                        if (buffer2.JailNum.Trim().ToUpper() != commonObject.JailNum.Trim().ToUpper())
+                        if (buffer.JailNum.Trim().ToUpper() != commonObject.JailNum.Trim().ToUpper())
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         else
                         {

@@ -136,7 +136,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				throw new ArgumentOutOfRangeException("keyNumber");
 			}
 			List<Issue> _Issues = new List<Issue>();
-			bool flag = true;
+			bool keepGoing = true;
 			if (keyNumber == -1)
 			{
 				this._btrStatus = this._datFile.GetFirst(0);
@@ -154,7 +154,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			}
 			// The walk stops at the first record whose leading field differs. It relies on records
 			// sharing that value being adjacent in the chosen key's order.
-			while ((this._btrStatus == BtrStatus.NoError) && flag)
+			while ((this._btrStatus == BtrStatus.NoError) && keepGoing)
 			{
 				// _issue is used only to compare fields. Each record added to the list is built
 				// separately by GetRecordData from the same buffer.
@@ -179,7 +179,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								_Issues.Add(this.GetRecordData());
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 1:
@@ -187,11 +187,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.TypeCode.Trim().ToUpper() != commonObject.TypeCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.TypeCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 2:
@@ -207,11 +207,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.LastStatusCode.Trim().ToUpper() != commonObject.LastStatusCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.LastStatusCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -219,7 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 3:
@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 4:
@@ -243,7 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -251,7 +251,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 5:
@@ -260,7 +260,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								_Issues.Add(this.GetRecordData());
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 6:
@@ -268,11 +268,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.UrgencyCode.Trim().ToUpper() != commonObject.UrgencyCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.UrgencyCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -280,7 +280,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 7:
@@ -288,15 +288,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.TypeCode.Trim().ToUpper() != commonObject.TypeCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.TypeCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.UrgencyCode.Trim().ToUpper() != commonObject.UrgencyCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.UrgencyCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 
 								}
 								else
@@ -305,7 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 8:
@@ -313,15 +313,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.LastStatusCode.Trim().ToUpper() != commonObject.LastStatusCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.LastStatusCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.TypeCode.Trim().ToUpper() != commonObject.TypeCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.TypeCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -329,7 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 9:
@@ -337,16 +337,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.LastStatusCode.Trim().ToUpper() != commonObject.LastStatusCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.LastStatusCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.UrgencyCode.Trim().ToUpper() != commonObject.UrgencyCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.UrgencyCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -354,7 +354,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 10:
@@ -362,19 +362,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.LastStatusCode.Trim().ToUpper() != commonObject.LastStatusCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.LastStatusCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.UrgencyCode.Trim().ToUpper() != commonObject.UrgencyCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.UrgencyCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.TypeCode.Trim().ToUpper() != commonObject.TypeCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.TypeCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -382,7 +382,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 11:
@@ -390,7 +390,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 
 								}
 								else
@@ -399,7 +399,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 12:
@@ -407,7 +407,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -415,7 +415,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 13:
@@ -423,11 +423,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.UrgencyCode.Trim().ToUpper() != commonObject.UrgencyCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.UrgencyCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -435,7 +435,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 14:
@@ -443,11 +443,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.TypeCode.Trim().ToUpper() != commonObject.TypeCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.TypeCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -455,7 +455,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 15:
@@ -463,11 +463,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.UrgencyCode.Trim().ToUpper() != commonObject.UrgencyCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.UrgencyCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -475,7 +475,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 16:
@@ -483,15 +483,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.UrgencyCode.Trim().ToUpper() != commonObject.UrgencyCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.UrgencyCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.TypeCode.Trim().ToUpper() != commonObject.TypeCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.TypeCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 
 								}
 								else
@@ -500,7 +500,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 17:
@@ -509,7 +509,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								_Issues.Add(this.GetRecordData());
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 18:
@@ -518,7 +518,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								_Issues.Add(this.GetRecordData());
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 19:
@@ -526,11 +526,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.LastStatusCode.Trim().ToUpper() != commonObject.LastStatusCode.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.LastStatusCode.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if ((_issue.CreatedDate.Trim().ToUpper() != commonObject.CreatedDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.CreatedDate.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -538,7 +538,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 20:
@@ -546,12 +546,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.CreatedTime.Trim().ToUpper() != commonObject.CreatedTime.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.CreatedTime.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 
 								}
 								else if ((_issue.IssueID.Trim().ToUpper() != commonObject.IssueID.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.IssueID.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -559,19 +559,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 						case 21:
 							if (_issue.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper())
 							{
 								if ((_issue.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 
 								}
 								else if ((_issue.IssueID.Trim().ToUpper() != commonObject.IssueID.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.IssueID.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -579,7 +579,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						case 22:
@@ -587,7 +587,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							{
 								if ((_issue.IssueID.Trim().ToUpper() != commonObject.IssueID.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.IssueID.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -595,7 +595,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 							}
-							flag = false;
+							keepGoing = false;
 							break;
 
 						default:

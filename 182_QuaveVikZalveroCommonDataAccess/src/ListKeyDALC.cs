@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				throw new ArgumentOutOfRangeException("keyNumber");
 			}
 			List<ListKey> list = new List<ListKey>();
-			bool flag = true;
+			bool keepGoing = true;
 			if (keyNumber == -1)
 			{
 				this._btrStatus = this._datFile.GetFirst(0);
@@ -133,7 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				{
 					break;
 				}
-				if (!flag)
+				if (!keepGoing)
 				{
 					break;
 				}
@@ -142,8 +142,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					key.tRecBuffer = this._datFile.Record.ValueRaw;
 					if (keyNumber == -1)
 					{
-						ListKey key2 = this.GetRecordData();
-						list.Add(key2);
+						ListKey recordData = this.GetRecordData();
+						list.Add(recordData);
 					}
 					else
 					{
@@ -159,30 +159,30 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							// Key 1 matches on List alone, trimmed and case-insensitive.
 							if (key.List.Trim().ToUpper() != commonObject.List.Trim().ToUpper())
 							{
-								flag = false;
+								keepGoing = false;
 							}
 							else
 							{
-								ListKey key7 = this.GetRecordData();
-								list.Add(key7);
+								ListKey recordData = this.GetRecordData();
+								list.Add(recordData);
 							}
 						}
 						else if ((key.ID.Trim().ToUpper() != commonObject.ID.Trim().ToUpper()) || (!string.IsNullOrEmpty(commonObject.Seq.Trim()) && (key.Seq.Trim().ToUpper() != commonObject.Seq.Trim().ToUpper())))
 						{
-							flag = false;
+							keepGoing = false;
 						}
 						else if (!string.IsNullOrEmpty(commonObject.ContactNum.Trim()) && (key.ContactNum.Trim().ToUpper() != commonObject.ContactNum.Trim().ToUpper()))
 						{
-							flag = false;
+							keepGoing = false;
 						}
 						else if (!string.IsNullOrEmpty(commonObject.List.Trim()) && (key.List.Trim().ToUpper() != commonObject.List.Trim().ToUpper()))
 						{
-							flag = false;
+							keepGoing = false;
 						}
 						else
 						{
-							ListKey key6 = this.GetRecordData();
-							list.Add(key6);
+							ListKey recordData = this.GetRecordData();
+							list.Add(recordData);
 						}
 					}
 				}
@@ -329,7 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		public bool Delete(ListKey commonObject, short keyNumber = 0)
 		{
-			bool flag;
+			bool returnValue;
 			if (!this.Exists(ref commonObject, keyNumber))
 			{
 				return false;
@@ -339,13 +339,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			this._btrStatus = this.DeleteLast();
 			if (this._btrStatus == BtrStatus.BtrOk)
 			{
-				flag = true;
+				returnValue = true;
 			}
 			else
 			{
-				flag = false;
+				returnValue = false;
 			}
-			return flag;
+			return returnValue;
 		}
 
 		public BtrStatus Insert(ref ListKey commonObject)

@@ -93,7 +93,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
             System.Collections.Generic.List<Mpsd02> list = new System.Collections.Generic.List<Mpsd02>();
-            bool flag = true;
+            bool keepGoing = true;
             if (keyNumber == -1)
             {
                 // With -1 commonObject is never read, so it may be null.
@@ -110,7 +110,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 this._btrStatus = this._datFile.GetGreaterOrEqual(keyNumber);
             }
-            while ((this._btrStatus == BtrStatus.Ok) && flag)
+            while ((this._btrStatus == BtrStatus.Ok) && keepGoing)
             {
                 using (Mpsd02 local = new Mpsd02())
                 {
@@ -132,35 +132,35 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 // because it relies on key order to keep matches together. With
                                 // Troop "A" and Barracks blank, every "A" record is listed and the
                                 // first "B" record ends the list.
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((local.Barracks.Trim().ToUpper() != commonObject.Barracks.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.Barracks.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((local.ForYear.Trim().ToUpper() != commonObject.ForYear.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ForYear.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((local.ForMonth.Trim().ToUpper() != commonObject.ForMonth.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ForMonth.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((local.Reason.Trim().ToUpper() != commonObject.Reason.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.Reason.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((local.HourOfDay.Trim().ToUpper() != commonObject.HourOfDay.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.HourOfDay.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((local.Jur.Trim().ToUpper() != commonObject.Jur.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.Jur.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((local.Service.Trim().ToUpper() != commonObject.Service.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.Service.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
@@ -172,11 +172,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // Year is required on key 1; month is optional.
                             if (local.ForYear.Trim().ToUpper() != commonObject.ForYear.Trim().ToUpper())
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((local.ForMonth.Trim().ToUpper() != commonObject.ForMonth.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ForMonth.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {

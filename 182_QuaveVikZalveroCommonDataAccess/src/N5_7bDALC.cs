@@ -91,8 +91,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			{
 				throw new ArgumentOutOfRangeException("keyNumber");
 			}
-			List<N5_7b> nums = new List<N5_7b>();
-			bool flag = true;
+			List<N5_7b> list = new List<N5_7b>();
+			bool keepGoing = true;
 			if (keyNumber == -1)
 			{
 				// A full scan always walks key 0 from the first record.
@@ -108,44 +108,44 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				base._datFile.Record.ValueRaw = commonObject.tRecBuffer;
 				this._btrStatus = base._datFile.GetGreaterOrEqual(keyNumber);
 			}
-			while (this._btrStatus == BtrStatus.Ok && flag)
+			while (this._btrStatus == BtrStatus.Ok && keepGoing)
 			{
 				using (N5_7b n5_7b = new N5_7b())
 				{
 					n5_7b.tRecBuffer = base._datFile.Record.ValueRaw;
 					if (keyNumber == -1)
 					{
-						nums.Add(this.GetRecordData());
+						list.Add(this.GetRecordData());
 					}
 					else if (keyNumber == 0)
 					{
 						if (n5_7b.DeptState.Trim().ToUpper() != commonObject.DeptState.Trim().ToUpper())
 						{
-							flag = false;
+							keepGoing = false;
 						}
 						else if (n5_7b.DeptFDID.Trim().ToUpper() != commonObject.DeptFDID.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.DeptFDID.Trim()))
 						{
-							flag = false;
+							keepGoing = false;
 						}
 						else if (n5_7b.IncidentNum.Trim().ToUpper() != commonObject.IncidentNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.IncidentNum.Trim()))
 						{
-							flag = false;
+							keepGoing = false;
 						}
 						else if (n5_7b.Exposure.Trim().ToUpper() != commonObject.Exposure.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Exposure.Trim()))
 						{
-							flag = false;
+							keepGoing = false;
 						}
 						else if (n5_7b.SeqDate.Trim().ToUpper() != commonObject.SeqDate.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.SeqDate.Trim()))
 						{
-							flag = false;
+							keepGoing = false;
 						}
 						else if (n5_7b.SeqTime.Trim().ToUpper() == commonObject.SeqTime.Trim().ToUpper() || string.IsNullOrEmpty(commonObject.SeqTime.Trim()))
 						{
-							nums.Add(this.GetRecordData());
+							list.Add(this.GetRecordData());
 						}
 						else
 						{
-							flag = false;
+							keepGoing = false;
 						}
 					}
 					else
@@ -162,7 +162,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					this._btrStatus = base._datFile.GetNext(keyNumber);
 				}
 			}
-			return nums;
+			return list;
 		}
 
 		public BtrStatus GetNext(ref N5_7b commonObject, short keyNumber = 0)

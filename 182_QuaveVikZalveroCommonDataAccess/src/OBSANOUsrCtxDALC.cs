@@ -85,7 +85,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			}
 			
 			List<OBSANOUsrCtx> ctxs = new List<OBSANOUsrCtx>();
-			bool flag = true;
+			bool keepGoing = true;
 			if (keyNumber != -1)
 			{
 				if (commonObject == null)
@@ -99,7 +99,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			{
 				_btrStatus = _datFile.GetFirst(0);
 			}
-			while (_btrStatus == BtrStatus.StatusOk && flag)
+			while (_btrStatus == BtrStatus.StatusOk && keepGoing)
 			{
 				using (OBSANOUsrCtx obsaNoUsrCtx = new OBSANOUsrCtx())
 				{
@@ -115,11 +115,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								// than skipping that record.
 								if (obsaNoUsrCtx.QueryNum.Trim().ToUpper() != commonObject.QueryNum.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.QueryNum.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else if (obsaNoUsrCtx.Seq.Trim().ToUpper() != commonObject.Seq.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Seq.Trim()))
 								{
-									flag = false;
+									keepGoing = false;
 								}
 								else
 								{
@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							}
 							else
 							{
-								flag = false;
+								keepGoing = false;
 							}
 						}
 						else

@@ -104,7 +104,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
             List<OtReserv> list = new List<OtReserv>();
-            bool flag = true;
+            bool keepGoing = true;
             if (keyNumber == -1)
             {
                 this._btrStatus = this._datFile.GetFirst(0);
@@ -118,7 +118,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 this._btrStatus = this._datFile.GetGreaterOrEqual(keyNumber);
             }
-            while (this._btrStatus == BtrStatus.Success && flag)
+            while (this._btrStatus == BtrStatus.Success && keepGoing)
             {
                 using (OtReserv otReserv = new OtReserv())
                 {
@@ -138,19 +138,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             if (otReserv.ID.Trim().ToUpper() != commonObject.ID.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ID.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
-                                OtReserv otRecordData2 = this.GetRecordData();
+                                OtReserv otRecordData = this.GetRecordData();
                                 {
-                                    list.Add(otRecordData2);
+                                    list.Add(otRecordData);
                                 }
                             }
                         }
                         else
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                     }
                     else

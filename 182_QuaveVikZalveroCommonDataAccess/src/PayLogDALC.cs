@@ -133,7 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         throw new ArgumentOutOfRangeException("keyNumber");
 
       List<PayLog> payLogList = new List<PayLog>();
-      bool flag = true;
+      bool keepGoing = true;
 
       // For -1 commonObject is never read, so it may be null.
       if (keyNumber == (short)-1)
@@ -152,7 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
       // The scan stops at the first record that does not match, so only matching records adjacent
       // in key order from the start position are returned.
-      while (this._btrStatus == BtrStatus.Ok && flag)
+      while (this._btrStatus == BtrStatus.Ok && keepGoing)
       {
         // read the data retrieved through the btr api (the _datFile's sister object)
         // into a custom (x12 knowledgeable) data object
@@ -178,12 +178,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // loop ends.
                 if (obj.PersID.Trim().ToUpper() != commonObject.PersID.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.PersID.Trim()))
                 {
-                  flag = false;
+                  keepGoing = false;
                   break;
                 }
                 if (obj.Sequence.Trim().ToUpper() != commonObject.Sequence.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.Sequence.Trim()))
                 {
-                  flag = false;
+                  keepGoing = false;
                   break;
                 }
 
@@ -191,7 +191,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
               }
               else
               {
-                flag = false;
+                keepGoing = false;
               }
               break;
 
@@ -201,7 +201,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // A blank PayDate in commonObject matches any PayDate for this person.
                 if (obj.PayDate.Trim().ToUpper() != commonObject.PayDate.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.PayDate.Trim()))
                 {
-                  flag = false;
+                  keepGoing = false;
                   break;
                 }
 
@@ -209,7 +209,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
               }
               else
               {
-                flag = false;
+                keepGoing = false;
               }
               break;
 
@@ -225,7 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
           }
         }
 
-        // This read runs even after a mismatch has cleared flag, so the file ends one record past
+        // This read runs even after a mismatch has cleared keepGoing, so the file ends one record past
         // the first mismatch, and _btrStatus holds that read's status.
         if (keyNumber == (short)-1)
           this._btrStatus = this._datFile.GetNext(0);

@@ -101,7 +101,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
             List<PcrMedDv> list = new List<PcrMedDv>();
-            bool flag = true;
+            bool keepGoing = true;
             if (keyNumber == -1)
             {
                 _btrStatus = _datFile.GetFirst(0);
@@ -113,7 +113,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
-            while (_btrStatus == BtrStatus.NoError && flag)
+            while (_btrStatus == BtrStatus.NoError && keepGoing)
             {
                 using (PcrMedDv pcrMedDVGet = new PcrMedDv())
                 {
@@ -128,11 +128,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // no later record can match.
                         if (pcrMedDVGet.pcrNum.Trim().ToUpper() != commonObject.pcrNum.Trim().ToUpper())
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         else if ((pcrMedDVGet.seq.Trim().ToUpper() != commonObject.seq.Trim().ToUpper())&&!String.IsNullOrEmpty(commonObject.seq.Trim()))
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         else
                         {
@@ -142,9 +142,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                         }
                     }else{
-                        PcrMedDv pcrMedDV2 = this.GetRecordData();
+                        PcrMedDv pcrMedDV = this.GetRecordData();
                         {
-                            list.Add(pcrMedDV2);
+                            list.Add(pcrMedDV);
                         }
                     }
                 }

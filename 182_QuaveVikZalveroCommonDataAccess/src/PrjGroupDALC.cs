@@ -106,7 +106,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
             List<PrjGroup> list = new List<PrjGroup>();
-            bool flag = true;
+            bool keepGoing = true;
             if (keyNumber == -1)
             {
                 _btrStatus = _datFile.GetFirst(0);
@@ -122,7 +122,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
-            while ((_btrStatus == BtrStatus.NoError) && flag)
+            while ((_btrStatus == BtrStatus.NoError) && keepGoing)
             {
                 using (PrjGroup group = new PrjGroup())
                 {
@@ -139,7 +139,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // matching records sit together in this key's order.
                             if (group.ID.Trim().ToUpper() != commonObject.ID.Trim().ToUpper())
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {

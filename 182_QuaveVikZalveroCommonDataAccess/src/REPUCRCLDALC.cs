@@ -98,7 +98,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
             List<REPUCRCL> list = new List<REPUCRCL>();
-            bool flag = true;
+            bool keepGoing = true;
             if (keyNumber == -1)
             {
                 base._btrStatus = this._datFile.GetFirst(0);
@@ -112,7 +112,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 base._btrStatus = this._datFile.GetGreaterOrEqual(keyNumber);
             }
-            while ((base._btrStatus == 0) && flag)
+            while ((base._btrStatus == 0) && keepGoing)
             {
                 using (REPUCRCL repucrcl = new REPUCRCL())
                 {
@@ -122,9 +122,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     switch (keyNumber)
                     {
                         case -1:
-                            REPUCRCL repucrcl2 = this.GetRecordData();
+                            REPUCRCL recordData = this.GetRecordData();
                             {
-                                list.Add(repucrcl2);
+                                list.Add(recordData);
                             }
                             break;
 
@@ -133,13 +133,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // stored fields don't end the scan.
                             if (repucrcl.SubmissionID.Trim().ToUpper() != commonObject.SubmissionID.Trim().ToUpper())
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
-                                REPUCRCL repucrcl3 = this.GetRecordData();
+                                REPUCRCL matchedRecord = this.GetRecordData();
                                 {
-                                    list.Add(repucrcl3);
+                                    list.Add(matchedRecord);
                                 }
                             }
                             break;
@@ -147,20 +147,20 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         case 1:
                             if (repucrcl.OriNumber.Trim().ToUpper() != commonObject.OriNumber.Trim().ToUpper())
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((repucrcl.SubmissionStartDate.Trim().ToUpper() != commonObject.SubmissionStartDate.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.SubmissionStartDate.Trim()))
                             {
                                 // A blank SubmissionStartDate in the filter matches every start
                                 // date for the ORI number. A non-blank one must match after
                                 // trimming and upper-casing.
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
-                                REPUCRCL repucrcl4 = this.GetRecordData();
+                                REPUCRCL matchedRecord = this.GetRecordData();
                                 {
-                                    list.Add(repucrcl4);
+                                    list.Add(matchedRecord);
                                 }
                             }
                             break;

@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         throw new ArgumentOutOfRangeException("keyNumber");
       }
       List<SbtErAMS> sbtErAMSes = new List<SbtErAMS>();
-      bool flag = true;
+      bool keepGoing = true;
       if (keyNumber == -1) {
         _btrStatus = _datFile.GetFirst(0);
       } else {
@@ -105,11 +105,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         (_datFile).Record.ValueRaw = commonObject.tRecBuffer;
         _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
       }
-      while (_btrStatus == 0 && flag) {
+      while (_btrStatus == 0 && keepGoing) {
         using (SbtErAMS sbtErAM = new SbtErAMS()) {
           sbtErAM.tRecBuffer = (_datFile).Record.ValueRaw;
-          short num = keyNumber;
-          switch (num) {
+          switch (keyNumber) {
             case -1: {
               SbtErAMS recordData = GetRecordData();
               sbtErAMSes.Add(recordData);
@@ -118,23 +117,23 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             case 0: {
               // SubmissionId is compared trimmed and upper-cased, so "ab1 " matches "AB1".
               if (sbtErAM.SubmissionId.Trim().ToUpper() == commonObject.SubmissionId.Trim().ToUpper()) {
-                SbtErAMS sbtErAM1 = GetRecordData();
-                sbtErAMSes.Add(sbtErAM1);
+                SbtErAMS recordData = GetRecordData();
+                sbtErAMSes.Add(recordData);
                 break;
               }
               else {
-                flag = false;
+                keepGoing = false;
               }
               break;
             }
             case 1: {
               if (sbtErAM.SubmissionId.Trim().ToUpper() != commonObject.SubmissionId.Trim().ToUpper()) {
-                flag = false;
+                keepGoing = false;
               } else if (sbtErAM.ErrorType.Trim().ToUpper() != commonObject.ErrorType.Trim().ToUpper() && (!string.IsNullOrEmpty(commonObject.ErrorType.Trim()))) {
-                flag = false;
+                keepGoing = false;
               } else {
-                SbtErAMS sbtErAM2 = GetRecordData();
-                sbtErAMSes.Add(sbtErAM2);
+                SbtErAMS recordData = GetRecordData();
+                sbtErAMSes.Add(recordData);
                 break;
               }
               break;
@@ -282,7 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
     }
 
     public bool InsertOrUpdate(SbtErAMS commonObject, short keyNumber = 0) {
-      bool flag;
+      bool returnValue;
       // The buffer is copied before Exists because Exists overwrites or clears commonObject.
       // Without the copy, the stored record or an empty one would be written instead of the
       // caller's values.
@@ -290,11 +289,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
       sbtErAM.tRecBuffer = commonObject.tRecBuffer;
       // An update relies on the position set by this lookup, and an insert follows a miss.
       if (Exists(ref commonObject, keyNumber)) {
-        flag = (Update(ref sbtErAM) == BtrStatus.Ok);
+        returnValue = (Update(ref sbtErAM) == BtrStatus.Ok);
       } else {
-        flag = (Insert(ref sbtErAM) == BtrStatus.Ok);
+        returnValue = (Insert(ref sbtErAM) == BtrStatus.Ok);
       }
-      return flag;
+      return returnValue;
     }
 
     public BtrStatus SaveAndLockMulti(SbtErAMS commonObject, short keyNumber = 0) {

@@ -182,7 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
             List<Security> list = new List<Security>();
-            bool flag = true;
+            bool keepGoing = true;
             if (keyNumber == -1)
             {
                 this._btrStatus = this._datFile.GetFirst(0);
@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // The loop stops at the first record that does not match, so only matches adjacent in
             // key order are returned. If no record is at or past the start, the result is an empty
             // list.
-            while ((this._btrStatus == BtrStatus.Success) && flag)
+            while ((this._btrStatus == BtrStatus.Success) && keepGoing)
             {
                 using (Security security = new Security())
                 {
@@ -215,11 +215,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // commonObject matches any SysType, so only the ID has to match.
                             if (security.ID.Trim().ToUpper() != commonObject.ID.Trim().ToUpper())
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((security.SysType.Trim().ToUpper() != commonObject.SysType.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.SysType.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
@@ -232,11 +232,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // every time on the given ModifiedDate.
                             if (security.ModifiedDate.Trim().ToUpper() != commonObject.ModifiedDate.Trim().ToUpper())
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else if ((security.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper()) && !string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
@@ -324,16 +324,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// The copy is taken before Exists because Exists replaces commonObject with the stored
         /// record or clears it. The caller's values therefore reach Update or Insert through
-        /// commonObject2.
+        /// tempCommonObject.
         /// </summary>
         public bool InsertOrUpdate(Security commonObject, short keyNumber = 0)
         {
-            Security commonObject2 = new Security {
+            Security tempCommonObject = new Security {
                 tRecBuffer = commonObject.tRecBuffer
             };
             // Update relies on the position Exists just set. The method returns false when the
             // write fails, not only when the lookup fails.
-            return (this.Exists(ref commonObject, keyNumber) ? (this.Update(ref commonObject2) == BtrStatus.Success) : (this.Insert(ref commonObject2) == BtrStatus.Success));
+            return (this.Exists(ref commonObject, keyNumber) ? (this.Update(ref tempCommonObject) == BtrStatus.Success) : (this.Insert(ref tempCommonObject) == BtrStatus.Success));
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
             List<SolvCrit> list = new List<SolvCrit>();
-            bool flag = true;
+            bool keepGoing = true;
             if (keyNumber == -1)
             {
                 this._btrStatus = this._datFile.GetFirst(0);
@@ -121,7 +121,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             while (this._btrStatus == BtrStatus.Success)
             {
-                if (!flag)
+                if (!keepGoing)
                 {
                     break;
                 }
@@ -139,14 +139,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     case 0:
                         if (solvCrit.SolvabilityCritGUID.Trim().ToUpper() == commonObject.SolvabilityCritGUID.Trim().ToUpper())
                         {
-                            SolvCrit recordData2 = this.GetRecordData();
+                            SolvCrit matchedRecord = this.GetRecordData();
                             {
-                                list.Add(recordData2);
+                                list.Add(matchedRecord);
                             }
                         }
                         else
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         break;
                     case 1:
@@ -159,19 +159,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // reached has another description the list comes back empty.
                             if (solvCrit.SolvabilityCritDesc.Trim().ToUpper() != commonObject.SolvabilityCritDesc.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.SolvabilityCritDesc.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
-                                SolvCrit recordData3 = this.GetRecordData();
+                                SolvCrit matchedRecord = this.GetRecordData();
                                 {
-                                    list.Add(recordData3);
+                                    list.Add(matchedRecord);
                                 }
                             }
                         }
                         else
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         break;
                     case 2:
@@ -181,19 +181,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         {
                             if (solvCrit.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper() && !string.IsNullOrEmpty(commonObject.ModifiedTime.Trim()))
                             {
-                                flag = false;
+                                keepGoing = false;
                             }
                             else
                             {
-                                SolvCrit recordData4 = this.GetRecordData();
+                                SolvCrit matchedRecord = this.GetRecordData();
                                 {
-                                    list.Add(recordData4);
+                                    list.Add(matchedRecord);
                                 }
                             }
                         }
                         else
                         {
-                            flag = false;
+                            keepGoing = false;
                         }
                         break;
                     default:
