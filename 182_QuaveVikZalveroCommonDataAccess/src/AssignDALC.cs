@@ -710,7 +710,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
 			}
 
-			return (_btrStatus == 0);
+			return (_btrStatus == BtrStatus.Ok);
 		}
 		
 
@@ -734,7 +734,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
 			}
 
-			return (_btrStatus == 0);
+			return (_btrStatus == BtrStatus.Ok);
 		}
 	}
 }

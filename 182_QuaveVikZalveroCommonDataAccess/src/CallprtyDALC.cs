@@ -226,7 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
-            while (_btrStatus == 0)
+            while (_btrStatus == BtrStatus.NoError)
             {
                 // Move last operation results back into Common Object.
                 using (Callprty scratchObject = new Callprty())
@@ -338,7 +338,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // stay in that key's order.
                     _btrStatus = _datFile.GetNext(keyNumber);
                 }
-                if (_btrStatus == 0)
+                if (_btrStatus == BtrStatus.NoError)
                 {
                     // The loop stops at the first record that fails to match. Records after it in
                     // key order are never read, and a failed GetNext also ends the loop.
@@ -388,7 +388,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 // Do the action.
                 _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
-                if (_btrStatus == 0)
+                if (_btrStatus == BtrStatus.NoError)
                 {
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
@@ -535,7 +535,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // On success the caller's object takes the record that was read, replacing the key
             // values it supplied.
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.NoError)
             {
                 // Move last operation results back into Common Object.
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;

@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public CivctrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.ReadWriteWait, int cacheTimeout = -1, string systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
-            if (_btrStatus != 0)
+            if (_btrStatus != BtrStatus.Success)
             {
                 if (_btrStatus == BtrStatus.NotFound)
                 {

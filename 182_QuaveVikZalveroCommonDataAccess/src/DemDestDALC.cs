@@ -792,7 +792,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>     
         /// <param name="commonObject"></param>
         /// <param name="keyNumber"></param>
-        /// <returns>bool : if _btrStatus == 0, TRUE : Else FALSE </returns>
+        /// <returns>bool : if _btrStatus == BtrStatus.Ok, TRUE : Else FALSE </returns>
         public bool LockMultiRecord(ref DemDest commonObject, Int16 keyNumber)
         {
             // The caller's buffer is loaded before locking and copied back afterwards whatever the
@@ -817,7 +817,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject"></param>
         /// <param name="keyNumber"></param>
-        /// <returns>bool : if _btrStatus == 0, TRUE : Else FALSE </returns>
+        /// <returns>bool : if _btrStatus == BtrStatus.Ok, TRUE : Else FALSE </returns>
         public bool LockSingleRecord(ref DemDest commonObject, Int16 keyNumber)
         {
             // Same sequence as LockMultiRecord, but it requests a single-record lock. A record

@@ -474,7 +474,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     break;
                 default: break;
             }
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.OK)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -506,7 +506,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // DeleteLast runs only after Exists has positioned on the matching record through
                 // GetEqual.
                 _btrStatus = this.DeleteLast();
-                if (_btrStatus == 0)
+                if (_btrStatus == BtrStatus.OK)
                 {
                     return true;
                 }
@@ -531,7 +531,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
             _btrStatus = _datFile.InsertRecord();
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.OK)
             {
                 // On success the object takes the record back from the driver. On failure it keeps
                 // the caller's values and is not cleared, unlike the get methods.
@@ -622,7 +622,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
             _btrStatus = _datFile.UpdateRecord((short)(-1));
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.OK)
             {
                 // On success the object takes back the record as the driver holds it after the
                 // update. On failure the caller's values are kept.
@@ -652,7 +652,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // instance, and does no lookup of its own. An OK status updates the record at the
             // current position, and any other status inserts. To update, a successful get on the
             // same record must come just before this call.
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.OK)
             {
                 _btrStatus = _datFile.UpdateRecord((short)(-1));
             }

@@ -123,7 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // The walk ends at the first record that fails the filter, so only a contiguous run
             // from the start position is returned. An empty file or a failed start read gives an
             // empty list. An unknown key number throws only after the start read has succeeded.
-            while (_btrStatus == 0 && pass)
+            while (_btrStatus == BtrStatus.OK && pass)
             {
                 using (var local = new MlogXA())
                 {
@@ -333,7 +333,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (_datFile.BookmarkIsSet)
             {
                 _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
-                if (_btrStatus == 0)
+                if (_btrStatus == BtrStatus.OK)
                 {
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
@@ -439,7 +439,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             // On success the caller's object receives the found record. On any failure it is
             // cleared, so a miss never leaves old field values behind.
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.OK)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -458,7 +458,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (Exists(ref commonObject, keyNumber))
             {
                 _btrStatus = DeleteLast();
-                if (_btrStatus == 0)
+                if (_btrStatus == BtrStatus.OK)
                 {
                     return true;
                 }
@@ -475,7 +475,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.InsertRecord();
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.OK)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -516,7 +516,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.UpdateRecord(-1);
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.OK)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -537,7 +537,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("lockType");
             }
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.OK)
             {
                 _btrStatus = _datFile.UpdateRecord(-1);
             }
@@ -546,7 +546,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _btrStatus = _datFile.InsertRecord();
                 // Locks are taken only after a fresh insert. The update path returns without
                 // locking, and NullOperation saves with no lock at all.
-                if (_btrStatus == 0)
+                if (_btrStatus == BtrStatus.OK)
                 {
                     switch (lockType)
                     {
@@ -575,7 +575,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
-            return _btrStatus == 0;
+            return _btrStatus == BtrStatus.OK;
         }
 
         public bool LockSingleRecord(ref MlogXA commonObject, short keyNumber)
@@ -589,7 +589,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
-            return _btrStatus == 0;
+            return _btrStatus == BtrStatus.OK;
         }
     }
 }

@@ -32,7 +32,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
-            if (_btrStatus != 0)
+            if (_btrStatus != BtrStatus.Success)
             {
                 // OpenError is reported as a missing file; every other failure becomes an
                 // IOException that carries the status.

@@ -593,7 +593,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // operation on this file, not on a fresh lookup. A successful fetch or Exists call
             // made just before positions the file and selects the update path. Any non-zero status
             // selects the insert path.
-            if (base._btrStatus == 0)
+            if (base._btrStatus == BtrStatus.None)
             {
                 base._btrStatus = base._datFile.UpdateRecord(-1);
             }

@@ -112,7 +112,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 base._btrStatus = this._datFile.GetGreaterOrEqual(keyNumber);
             }
-            while ((base._btrStatus == 0) && keepGoing)
+            while ((base._btrStatus == BtrStatus.OK) && keepGoing)
             {
                 using (REPUCRCL repucrcl = new REPUCRCL())
                 {
@@ -198,7 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (this._datFile.BookmarkIsSet)
             {
                 base._btrStatus = this._datFile.GetDirect(this._datFile.Bookmark, this._datFile.BookmarkKey);
-                if (base._btrStatus == 0)
+                if (base._btrStatus == BtrStatus.OK)
                 {
                     commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
                 }
@@ -305,7 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     base._btrStatus = this._datFile.StepPrevious();
                     break;
             }
-            if (base._btrStatus == 0)
+            if (base._btrStatus == BtrStatus.OK)
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
                 return base._btrStatus;
@@ -332,7 +332,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
             base._btrStatus = this._datFile.InsertRecord();
-            if (base._btrStatus == 0)
+            if (base._btrStatus == BtrStatus.OK)
             {
                 // Copy the buffer back so the caller holds the record as the insert left it.
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
@@ -368,7 +368,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // Acts on the record the file is currently positioned on, so a successful get or lock
             // must come first.
             base._btrStatus = this._datFile.UpdateRecord(-1);
-            if (base._btrStatus == 0)
+            if (base._btrStatus == BtrStatus.OK)
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
             }
@@ -385,13 +385,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // The choice between update and insert rests on the status left by the previous call
             // on this object, not on a fresh lookup. Zero means a record is positioned and it is
             // updated; anything else inserts. Callers therefore read the record first.
-            if (base._btrStatus == 0)
+            if (base._btrStatus == BtrStatus.OK)
             {
                 base._btrStatus = this._datFile.UpdateRecord(-1);
                 return base._btrStatus;
             }
             base._btrStatus = this._datFile.InsertRecord();
-            if (base._btrStatus != 0)
+            if (base._btrStatus != BtrStatus.OK)
             {
                 return base._btrStatus;
             }
@@ -422,7 +422,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
-            return (base._btrStatus == 0);
+            return (base._btrStatus == BtrStatus.OK);
         }
 
         public bool LockSingleRecord(ref REPUCRCL commonObject, short keyNumber)
@@ -434,7 +434,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
-            return (base._btrStatus == 0);
+            return (base._btrStatus == BtrStatus.OK);
         }
     }
 }

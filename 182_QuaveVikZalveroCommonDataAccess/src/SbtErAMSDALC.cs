@@ -105,7 +105,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         (_datFile).Record.ValueRaw = commonObject.tRecBuffer;
         _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
       }
-      while (_btrStatus == 0 && keepGoing) {
+      while (_btrStatus == BtrStatus.Ok && keepGoing) {
         using (SbtErAMS sbtErAM = new SbtErAMS()) {
           sbtErAM.tRecBuffer = (_datFile).Record.ValueRaw;
           switch (keyNumber) {
@@ -163,7 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
     public BtrStatus GoToBookMark(ref SbtErAMS commonObject) {
       if (_datFile.BookmarkIsSet) {
         _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
-        if (_btrStatus == 0) {
+        if (_btrStatus == BtrStatus.Ok) {
           commonObject.tRecBuffer = (_datFile).Record.ValueRaw;
         }
         else {
@@ -246,7 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
           _btrStatus = _datFile.StepPrevious();
           break;
       }
-      if (_btrStatus != 0) {
+      if (_btrStatus != BtrStatus.Ok) {
         commonObject.tClearRec();
       } else {
         commonObject.tRecBuffer = (_datFile).Record.ValueRaw;
@@ -263,7 +263,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
       // runs.
       if (Exists(ref commonObject, keyNumber)) {
         _btrStatus = DeleteLast();
-        if (_btrStatus == 0) {
+        if (_btrStatus == BtrStatus.Ok) {
           return true;
         }
         return false;
@@ -274,7 +274,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
     public BtrStatus Insert(ref SbtErAMS commonObject) {
       (_datFile).Record.ValueRaw = commonObject.tRecBuffer;
       _btrStatus = _datFile.InsertRecord();
-      if (_btrStatus == 0) {
+      if (_btrStatus == BtrStatus.Ok) {
         commonObject.tRecBuffer = (_datFile).Record.ValueRaw;
       }
       return _btrStatus;
@@ -307,7 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
     public BtrStatus Update(ref SbtErAMS commonObject) {
       (_datFile).Record.ValueRaw = commonObject.tRecBuffer;
       _btrStatus = _datFile.UpdateRecord(-1);
-      if (_btrStatus == 0) {
+      if (_btrStatus == BtrStatus.Ok) {
         commonObject.tRecBuffer = (_datFile).Record.ValueRaw;
       }
       return _btrStatus;
@@ -327,12 +327,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         throw new ArgumentOutOfRangeException("lockType");
       }
       (_datFile).Record.ValueRaw = commonObject.tRecBuffer;
-      if (_btrStatus == 0) {
+      if (_btrStatus == BtrStatus.Ok) {
         _btrStatus = _datFile.UpdateRecord(-1);
       }
       else {
         _btrStatus = _datFile.InsertRecord();
-        if (_btrStatus == 0) {
+        if (_btrStatus == BtrStatus.Ok) {
           switch (lockType) {
             case BtrOpCode.SingleNoWaitLock: {
               LockSingleRecord(ref commonObject, keyNumber);
@@ -357,7 +357,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
       if (base.RecordWasLocked) {
         throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
       }
-      return _btrStatus == 0;
+      return _btrStatus == BtrStatus.Ok;
     }
 
     public bool LockSingleRecord(ref SbtErAMS commonObject, short keyNumber) {
@@ -367,7 +367,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
       if (base.RecordWasLocked) {
         throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
       }
-      return _btrStatus == 0;
+      return _btrStatus == BtrStatus.Ok;
     }
 
     #endregion Record Locking Methods

@@ -106,7 +106,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // The loop ends at the first non-zero status, such as end of file, or when a record
             // falls outside the requested group. If nothing is found the result is an empty list.
             // A key above 1 throws only if the first read succeeds.
-            while (_btrStatus == 0 && doGet)
+            while (_btrStatus == BtrStatus.Success && doGet)
             {
                 using (emtables entity = new emtables())
                 {
@@ -413,7 +413,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             // On success the caller's object receives the found record; on any other status it is
             // cleared, so the old contents never survive a miss.
-            if (_btrStatus == 0)
+            if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
