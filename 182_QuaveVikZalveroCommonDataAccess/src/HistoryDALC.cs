@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// Status returned by GoToBookMark when no bookmark has been set. In that case the file is
         /// not read at all.
         /// </summary>
-        private const BtrStatus BookmarkNotSet = (BtrStatus)43;
+        private const BtrStatus BookmarkNotSet = BtrStatus.BookmarkNotSet;
 
         #region Constructors
         /// <summary>
