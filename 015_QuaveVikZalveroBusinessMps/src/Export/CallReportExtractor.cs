@@ -30,7 +30,7 @@ namespace QuaveVik.Zalvero.Business.Mps.Export
         /// <summary>
         /// Overwritten by both constructors.
         /// </summary>
-        private SubmissionMPSType _submissionType = (SubmissionMPSType)99;
+        private SubmissionMPSType _submissionType = SubmissionMPSType.Unknown;
         private bool _ignoreExclusions = false;
         #endregion Properties
 
