@@ -141,7 +141,7 @@ namespace QuaveVik.Zalvero.Exporter
         [ComVisible(true)]
         public void Initialize(string executablePath, int submissionTypeValue)
         {
-            SubmissionType submissionType = (SubmissionType)99;
+            SubmissionType submissionType = SubmissionType.Unknown;
 
             //check for defined enumeration
             if (Enum.IsDefined(typeof(SubmissionType), submissionTypeValue))
