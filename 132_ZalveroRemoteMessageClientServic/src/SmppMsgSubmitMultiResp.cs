@@ -161,7 +161,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                 // reads the type's Value whenever the code is set.
                 m_NetworkErrorCode = value;
                 if (!m_NetworkErrorType.HasValue)
-                    m_NetworkErrorType = (NetworkErrorType) 0;
+                    m_NetworkErrorType = NetworkErrorType.Undefined;
             }
         }
 

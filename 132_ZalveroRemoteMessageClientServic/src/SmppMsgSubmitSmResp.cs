@@ -155,7 +155,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 			set 
 			{
 				m_NetworkErrorCode = value;
-				if (!m_NetworkErrorType.HasValue) m_NetworkErrorType = (NetworkErrorType)0;
+				if (!m_NetworkErrorType.HasValue) m_NetworkErrorType = NetworkErrorType.Undefined;
 			}
 		}
 
