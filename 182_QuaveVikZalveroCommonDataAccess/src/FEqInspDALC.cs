@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///<summary>Open the FEqInspDALC</summary>
 		///<param name="datFileName">Name of the DAT File</param>
 		///<remarks>Generated from an XSL Template on 1/18/2017 11:04:06 AM</remarks>
-		public FEqInspDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = (BtrFileMode) 0, int cacheTimeout = -1, string systemId = " ")
+		public FEqInspDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 			: base() {
 
 			// Opening happens in the constructor, so a failed open throws and never yields a
@@ -47,7 +47,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///
 		///Generated from an XSL Template on 1/18/2017 11:04:06 AM
 		///</remarks>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = (BtrFileMode) 0, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") {
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") {
 
 			//The last four parameters need to be the same as the DD file creation settings.
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 41, 49, 53, -1, 60, 68, 72, -1);

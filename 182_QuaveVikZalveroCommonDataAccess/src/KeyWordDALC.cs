@@ -24,8 +24,8 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// lock method runs after an insert.
         /// </summary>
         private const BtrOpCode NoLock = (BtrOpCode)(-1);
-        private const BtrOpCode SingleNoWaitLock = (BtrOpCode)200;
-        private const BtrOpCode MultipleNoWaitLock = (BtrOpCode)400;
+        private const BtrOpCode SingleNoWaitLock = BtrOpCode.SingleNoWaitLock;
+        private const BtrOpCode MultipleNoWaitLock = BtrOpCode.MultipleNoWaitLock;
         #endregion
 
         #region Constructors
