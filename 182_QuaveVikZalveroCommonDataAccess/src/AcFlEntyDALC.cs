@@ -624,13 +624,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Populated AcFlEnty object.</param>
         /// <param name="keyNumber">Btrieve key number to use during GetEqual.</param>
         /// <param name="lockType">Determines the type of locking to perform after inserting a record.  Default is for no lock (200 for single, 400 for multi)</param>
-        private BtrStatus Save(AcFlEnty commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcFlEnty commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             #region Sanity Checks
 
-            // (BtrOpCode)(-1) means no lock. Any other value must be one of the two no-wait lock
+            // BtrOpCode.None means no lock. Any other value must be one of the two no-wait lock
             // codes, or the call throws before anything is written.
-            if (lockType != (BtrOpCode)(-1))
+            if (lockType != BtrOpCode.None)
             {
                 if ((lockType != BtrOpCode.SingleNoWaitLock) && (lockType != BtrOpCode.MultiNoWaitLock))
                 {

@@ -601,11 +601,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Index to be used for the lock</param>
         /// <param name="lockType">optional, seldom used value to lock the record after a save.  Default is BtrOpcode minus one which means no lock execution.</param>
         /// <returns>0 for no error, otherwise returns BtrieveErrors enumeration</returns>
-		private BtrStatus Save(AcFlViol commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(AcFlViol commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // Only three lock values are accepted: (BtrOpCode)(-1) for no lock, BtrGetLock and
+            // Only three lock values are accepted: BtrOpCode.None for no lock, BtrGetLock and
             // BtrGetLockMulti. Any other opcode is rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.BtrGetLock && lockType != BtrOpCode.BtrGetLockMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.BtrGetLock && lockType != BtrOpCode.BtrGetLockMulti)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

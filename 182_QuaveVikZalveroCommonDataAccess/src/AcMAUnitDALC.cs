@@ -227,9 +227,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// A lockType of -1 means no lock is taken. Only SingleWaitLock and MultipleLock are
         /// accepted besides it.
         /// </summary>
-        private BtrStatus Save(AcMAUnit commonObject, short keyNumber = 0, BtrOpCode lockType = ((BtrOpCode)(-1)))
+        private BtrStatus Save(AcMAUnit commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if ((lockType != ((BtrOpCode)(-1))) &&
+            if ((lockType != BtrOpCode.None) &&
                 (lockType != BtrOpCode.SingleWaitLock) &&
                 (lockType != BtrOpCode.MultipleLock))
                 throw new ArgumentOutOfRangeException("lockType");

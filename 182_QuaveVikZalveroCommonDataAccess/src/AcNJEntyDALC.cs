@@ -319,9 +319,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// A lockType of -1 means no lock.
 		/// </summary>
-		private BtrStatus Save(AcNJEnty commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+		private BtrStatus Save(AcNJEnty commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			if (lockType != (BtrOpCode) (-1) && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMult)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMult)
 				throw new ArgumentOutOfRangeException("lockType");
 
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;

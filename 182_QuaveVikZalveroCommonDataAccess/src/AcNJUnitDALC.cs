@@ -522,11 +522,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">AcNJUnit data object.</param>
         /// <param name="keyNumber">Index of key path to use for operation</param>
         /// <param name="lockType">The type of lock flag to use.</param>
-        private BtrStatus Save(AcNJUnit commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcNJUnit commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) is the default and means no lock. Only the single and multi lock
+            // BtrOpCode.None is the default and means no lock. Only the single and multi lock
             // flags are accepted besides it.
-            if (lockType != (BtrOpCode)(-1)
+            if (lockType != BtrOpCode.None
                     && lockType != BtrOpCode.SingleLockFlag
                     && lockType != BtrOpCode.MultiLockFlag)
             {

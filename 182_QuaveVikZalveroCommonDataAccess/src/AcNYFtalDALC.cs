@@ -418,13 +418,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(AcNYFtal commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcNYFtal commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means no lock. Any opcode other than the two lock types is rejected before the
             // file is touched.
             switch (lockType)
             {
-                case (BtrOpCode)(-1):
+                case BtrOpCode.None:
                     break;
                 case BtrOpCode.GetEqual_Single_Update:
                 case BtrOpCode.GetEqual_Multi_Update:

@@ -811,11 +811,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <para>(<see cref="BtrStatus"/>) The resulting btrieve operation.</para>
         /// <para><i>N/A.</i></para>
         /// </returns>
-        private BtrStatus Save(AcNyEnty commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcNyEnty commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means save without locking. Any other opcode is rejected before the
+            // BtrOpCode.None means save without locking. Any other opcode is rejected before the
             // file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.Save_And_SingleLock && lockType != BtrOpCode.Save_And_MultiLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.Save_And_SingleLock && lockType != BtrOpCode.Save_And_MultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

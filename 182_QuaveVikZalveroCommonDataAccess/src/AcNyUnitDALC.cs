@@ -415,9 +415,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// it exists. keyNumber is used only to lock a newly inserted record. The update path never
         /// locks. A lockType of -1 means no lock.
         /// </summary>
-        private BtrStatus Save(AcNyUnit commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcNyUnit commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.InsertUpdateSingleWait && lockType != BtrOpCode.InsertUpdateMultiWait) throw new ArgumentOutOfRangeException("lockType");
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.InsertUpdateSingleWait && lockType != BtrOpCode.InsertUpdateMultiWait) throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 

@@ -342,10 +342,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return _btrStatus;
 		}
 
-		private BtrStatus Save(AcOKVeh2 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(AcOKVeh2 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only the two lock codes are accepted here, or -1 for no lock.
-			if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.Btrv_LockSingleWait) && (lockType != BtrOpCode.Btrv_LockMultiGet)) {
+			if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.Btrv_LockSingleWait) && (lockType != BtrOpCode.Btrv_LockMultiGet)) {
 				throw new ArgumentOutOfRangeException("lockType");
 			}
 

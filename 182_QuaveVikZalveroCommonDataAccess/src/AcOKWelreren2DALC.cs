@@ -587,7 +587,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// insert instead. Right after a successful OpenFile the status is also StatusOk, so a Save
         /// there takes the update path.
         /// </summary>
-        private BtrStatus Save(AcOKWelreren2 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcOKWelreren2 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // A lockType of -1 means insert without locking afterwards. The public wrappers only
             // pass LockSingle or LockMulti, so -1 is reachable only from inside this class.

@@ -664,7 +664,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The key index to search.</param>
         /// <param name="lockType">The type of lock to execute.</param>
         /// <returns>The status of the operation.</returns>
-        private BtrStatus Save(AcOhCtrl commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcOhCtrl commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only -1 (no lock), LOCK_SINGLE_RECORD and LOCK_MULTI_RECORD are accepted. -1 is the
             // default and means the record is saved without taking a lock.

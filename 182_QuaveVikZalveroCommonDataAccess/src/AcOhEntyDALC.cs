@@ -353,11 +353,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(AcOhEnty commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcOhEnty commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means save without locking. Any other value outside the two lock
+            // BtrOpCode.None means save without locking. Any other value outside the two lock
             // codes is rejected.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.AcquireRecordAfterIntendToChangeSingle) && (lockType != BtrOpCode.AcquireRecordAfterIntendToChangeMulti))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.AcquireRecordAfterIntendToChangeSingle) && (lockType != BtrOpCode.AcquireRecordAfterIntendToChangeMulti))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

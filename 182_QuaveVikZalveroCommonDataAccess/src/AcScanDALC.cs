@@ -816,11 +816,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///     This function can also insert a record if a record does not already exist for it.  It does this by checking the
         ///     LastStatus of the previous read.  If it is Ok, it updates the record else it inserts it.
         /// </remarks>
-        private BtrStatus Save(AcScan commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcScan commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // A lock type of -1 is the default and means no lock. Any other value besides the two
             // save-and-lock codes is rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SaveAndLockSingle && lockType != BtrOpCode.SaveAndLockMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SaveAndLockSingle && lockType != BtrOpCode.SaveAndLockMulti)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -611,11 +611,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///     <para />(default = no lock)
         /// </param>
         /// <exception cref="ArgumentOutOfRangeException">lockType</exception>
-        private BtrStatus Save(AcSess commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(AcSess commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) stands for no lock. Only the single and multiple lock codes are
+            // BtrOpCode.None stands for no lock. Only the single and multiple lock codes are
             // accepted besides it.
-            if (lockType != (BtrOpCode)(-1) &&
+            if (lockType != BtrOpCode.None &&
                 lockType != BtrOpCode.BTR_OP_GET_SINGLE_AND_LOCK && 
                 lockType != BtrOpCode.BTR_OP_GET_MULTIPLE_AND_LOCK)
             {

@@ -711,11 +711,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Optional parameter which specifies the key to look up the record to be saved.</param>
         /// <param name="lockType">Optional parameter which specifies the type of locking that should be utilized in the implementation of the method.</param>
         /// <returns>A result code representing the status of the operation $(BtrStatusCodes.htm).</returns>
-        private BtrStatus Save(Actplan commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Actplan commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Sanity check the input.
             //
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.CLIENT_REC_LOCK_SINGLE) && (lockType != BtrOpCode.CLIENT_REC_LOCK_MULTI))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.CLIENT_REC_LOCK_SINGLE) && (lockType != BtrOpCode.CLIENT_REC_LOCK_MULTI))
             {
                 // Only -1, meaning no lock, and the single and multi lock codes are accepted. Any
                 // other code is rejected before the record buffer is touched.

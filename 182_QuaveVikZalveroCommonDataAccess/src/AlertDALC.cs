@@ -1007,11 +1007,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// then thrown.  Caller must detect and deal with lock.</exception>
         private BtrStatus Save(Alert commonObject
                              , short keyNumber = 0
-                             , BtrOpCode lockType = (BtrOpCode)(-1))
+                             , BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) marks "no lock". Any other lock code is rejected before the file is
+            // BtrOpCode.None marks "no lock". Any other lock code is rejected before the file is
             // touched.
-            if ((lockType != (BtrOpCode)(-1))
+            if ((lockType != BtrOpCode.None)
                 && (lockType != BtrOpCode.SingleWaitRecLock)
                 && (lockType != BtrOpCode.MultiWaitRecLock))
                 throw new ArgumentOutOfRangeException(nameof(lockType));

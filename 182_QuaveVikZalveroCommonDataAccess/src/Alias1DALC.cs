@@ -565,10 +565,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Saves the record using an update if the record already exists, or an insert if it does not.
         /// </summary>
         /// <returns>BtrStatus</returns>
-        private BtrStatus Save(Alias1 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+        private BtrStatus Save(Alias1 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // make sure the lock type is valid first
-            if (lockType != (BtrOpCode) (-1) && lockType != BtrOpCode.SingleRecordLock &&
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleRecordLock &&
                 lockType != BtrOpCode.MultipleRecordLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");

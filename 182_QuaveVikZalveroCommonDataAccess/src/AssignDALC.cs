@@ -646,11 +646,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="keyNumber">Integer value between 0 and 2 indicating which index to use [Optional].</param>
 		/// <param name="lockType">Integer value indicating Btrieve record locking type.</param>
 		/// <returns></returns>
-		private BtrStatus Save(Assign commonObject, short keyNumber = (short)AssignKeys.Troop, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Assign commonObject, short keyNumber = (short)AssignKeys.Troop, BtrOpCode lockType = BtrOpCode.None)
 		{
-			// (BtrOpCode)(-1) means "no lock". Otherwise only the two no-wait lock codes are
+			// BtrOpCode.None means "no lock". Otherwise only the two no-wait lock codes are
 			// accepted.
-			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleNoWait && lockType != BtrOpCode.MultipleNoWait)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleNoWait && lockType != BtrOpCode.MultipleNoWait)
 			{
 				throw new ArgumentOutOfRangeException("lockType");
 			}

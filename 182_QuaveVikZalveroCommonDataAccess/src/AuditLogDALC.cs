@@ -512,7 +512,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Lock type used by Save when the record is saved without locking it.
         /// </summary>
-        private const BtrOpCode NoLock = (BtrOpCode)(-1);
+        private const BtrOpCode NoLock = BtrOpCode.None;
 
 
         /// <summary>

@@ -721,13 +721,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#region Helpers
 
 		[SuppressMessage("Microsoft.Design", "CA1024:UsePropertiesWhereAppropriate", Justification = "Method makes server requests and updates record data.")]
-		private BtrStatus Save(BilChrgs commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(BilChrgs commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only "no lock" (-1) and the two save-and-lock codes are accepted. Any other code
 			// throws before the file is touched.
 			switch(lockType)
 			{
-				case (BtrOpCode)(-1):
+				case BtrOpCode.None:
 				case BtrOpCode.SaveAndLockMulti:
 				case BtrOpCode.SaveAndLockSingle:
 				{

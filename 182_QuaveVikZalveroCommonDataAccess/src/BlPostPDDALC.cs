@@ -420,10 +420,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(BlPostPD commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(BlPostPD commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only -1 (no lock) or one of the two lock opcodes is accepted.
-            if ( lockType != (BtrOpCode)(-1) &&
+            if ( lockType != BtrOpCode.None &&
                  lockType != BtrOpCode.GetEqualLock &&
                  lockType != BtrOpCode.GetGreaterOrEqualLock)
                  throw new ArgumentOutOfRangeException("lockType");

@@ -392,9 +392,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// The lock is applied only after a successful insert, never after an update; a lockType of
 		/// -1 means no lock.
 		/// </summary>
-		private BtrStatus Save(Breath1 commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Breath1 commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-	        if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
+	        if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
 			{
 				throw new ArgumentOutOfRangeException("lockType");
 			}

@@ -582,7 +582,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(Brth2Ext commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Brth2Ext commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means save without locking. Any other value besides the two lock opcodes is
             // rejected before the file is touched.

@@ -14,7 +14,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>Key number that lists the whole file rather than one key's matches.</summary>
         public const short TABLE_SCAN_KEY_NUM = -1;
 
-        /// <summary>No lock: the plain insert or update, as the (BtrOpCode)(-1) default of the Save methods.</summary>
-        public const BtrOpCode DefaultLockType = (BtrOpCode)(-1);
+        /// <summary>No lock: the plain insert or update, as the BtrOpCode.None default of the Save methods.</summary>
+        public const BtrOpCode DefaultLockType = BtrOpCode.None;
     }
 }

@@ -743,10 +743,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">An instance of the 'CLQInfo' class {Common.Objects.CLQInfo} containing the information to be inserted or updated with.</param>
         /// <param name="keyNumber">The key number identifying the unique index used to search for a match.</param>
         /// <param name="lockType">B_OP_INSERT_AND_LOCK_MULTI, B_OP_INSERT_AND_LOCK_SINGLE</param>
-        private BtrStatus Save(CLQInfo commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CLQInfo commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means save without locking. Any code other than the two lock codes is rejected.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.B_OP_INSERT_AND_LOCK_SINGLE && lockType != BtrOpCode.B_OP_INSERT_AND_LOCK_MULTI)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.B_OP_INSERT_AND_LOCK_SINGLE && lockType != BtrOpCode.B_OP_INSERT_AND_LOCK_MULTI)
                 throw new ArgumentOutOfRangeException("lockType");
 
             // Load the {commonObject} into the database...

@@ -449,11 +449,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     }
 
 
-    private BtrStatus Save(CadExLnk commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+    private BtrStatus Save(CadExLnk commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
     {
         // -1 means save without locking. Any other value besides GetSingle or GetMulti is rejected
         // before anything is written.
-        if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetSingle && lockType != BtrOpCode.GetMulti)
+        if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetSingle && lockType != BtrOpCode.GetMulti)
         {
             throw new ArgumentOutOfRangeException("lockType");
         }

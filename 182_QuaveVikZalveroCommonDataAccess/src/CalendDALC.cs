@@ -636,9 +636,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// For internal use only.  Just pass in your data object to update it based on the predefined key.  It will 
 		/// either insert it or update it as need be. 
 		/// </summary>
-		private BtrStatus Save(Calend commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Calend commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			if (lockType != (BtrOpCode)(-1) && 
+			if (lockType != BtrOpCode.None && 
 				lockType != BtrOpCode.SingleNoWaitLock && 
 				lockType != BtrOpCode.MultiNoWaitLock)
 			{

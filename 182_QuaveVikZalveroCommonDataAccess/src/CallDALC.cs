@@ -674,7 +674,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// A lockType of -1 means save without locking. The value is not a named code, so the check
         /// below compares it as an int.
         /// </summary>
-        private BtrStatus Save( Call commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1) )
+        private BtrStatus Save( Call commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None )
         {
             // Make sure we're only trying to perform operations that this method supports.
             switch ( (int)lockType )

@@ -346,12 +346,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 		#endregion Update
 		#region [Save]
-		private BtrStatus Save(CallEMD commonObject, short keyNumber = (short)KeysCallEMD.Primary, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(CallEMD commonObject, short keyNumber = (short)KeysCallEMD.Primary, BtrOpCode lockType = BtrOpCode.None)
 		{
 			#region [Validate lockType]
-			// (BtrOpCode)(-1) means save without locking. Any other code besides the two
+			// BtrOpCode.None means save without locking. Any other code besides the two
 			// insert-and-lock codes is rejected.
-			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.InsertAndLockSingle && lockType != BtrOpCode.InsertAndLockMultiPlaceRequested)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.InsertAndLockSingle && lockType != BtrOpCode.InsertAndLockMultiPlaceRequested)
 			{
 				throw new ArgumentOutOfRangeException("lockType");
 			}

@@ -428,10 +428,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// lock is applied only after an insert, never after an update. The default lockType of -1
         /// means no lock.
         /// </summary>
-        private BtrStatus Save(Calllink commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Calllink commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // check for valid lockType
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleNoWaitLock && lockType != BtrOpCode.MultipleNoWaitLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleNoWaitLock && lockType != BtrOpCode.MultipleNoWaitLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -453,7 +453,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// A lockType of -1 means no lock. Any other value besides LockMulti or LockSingle throws.
 		/// </summary>
-		private BtrStatus Save(CasEvent commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(CasEvent commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			if (((int)lockType != -1) && (lockType != BtrOpCode.LockMulti) && (lockType != BtrOpCode.LockSingle))
 			{

@@ -644,11 +644,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber"></param>
         /// <param name="lockType"></param>
         /// <returns></returns>
-        private BtrStatus Save(CaseLink commonObject, short keyNumber = (short)CaseLinkKeys.RelatedNumberType, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CaseLink commonObject, short keyNumber = (short)CaseLinkKeys.RelatedNumberType, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) is the sentinel for no lock; only the two no-wait lock codes are
+            // BtrOpCode.None is the sentinel for no lock; only the two no-wait lock codes are
             // accepted besides it.
-            if(lockType != (BtrOpCode)(-1) &&
+            if(lockType != BtrOpCode.None &&
                 lockType != BtrOpCode.SingleNoWaitLock &&
                 lockType != BtrOpCode.MultiNoWaitLock)
             {

@@ -570,11 +570,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The key number to query against. Default to primary key.</param>
         /// <param name="lockType">Specify lock type to apply.</param>
         /// <returns>BtrStatus result</returns>
-        private BtrStatus Save(CaseLock commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CaseLock commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means "no lock". Only that value, SingleLock and MultiLock are
+            // BtrOpCode.None means "no lock". Only that value, SingleLock and MultiLock are
             // accepted.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleLock && lockType != BtrOpCode.MultiLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleLock && lockType != BtrOpCode.MultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

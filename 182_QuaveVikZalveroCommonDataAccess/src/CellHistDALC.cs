@@ -682,11 +682,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="keyNumber">The key number of the key/index to search on.</param>
 		/// <param name="lockType">The type of record lock to initialize.  If -1, no lock will occur.</param>
 		/// <returns>A valid BtrStatus.</returns>
-		private BtrStatus Save(CellHist commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(CellHist commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			// (BtrOpCode)(-1) is the "no lock" value. BSingleWait and LockMultiRecord are the only
+			// BtrOpCode.None is the "no lock" value. BSingleWait and LockMultiRecord are the only
 			// lock requests accepted.
-			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.BSingleWait && lockType != BtrOpCode.LockMultiRecord)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.BSingleWait && lockType != BtrOpCode.LockMultiRecord)
 				throw new ArgumentOutOfRangeException("lockType");
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			// Save picks update or insert from the _btrStatus left by whatever call ran before it

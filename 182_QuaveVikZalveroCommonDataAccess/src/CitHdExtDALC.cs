@@ -432,7 +432,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(CitHdExt commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CitHdExt commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // The default of -1 means "save without locking". Any other value must be one of the
             // two save-and-lock opcodes.

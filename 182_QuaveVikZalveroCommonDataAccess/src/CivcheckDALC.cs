@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// Lock type value meaning that no lock should be applied.
 		/// </summary>
-		private const BtrOpCode NoLock = (BtrOpCode)(-1);
+		private const BtrOpCode NoLock = BtrOpCode.None;
 
 		#region Constructors
 		/// <summary>

@@ -426,7 +426,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// not from a fresh lookup. Call it straight after a Get of the same record. A lock type of
         /// -1 means no lock is taken.
         /// </summary>
-        private BtrStatus Save(Civcust commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Civcust commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             if ((int)lockType != -1 && (int)lockType != (int)BtrOpCode.GetEqualAndSingle && (int)lockType != (int)BtrOpCode.GetEqualAndMulti)
                 throw new ArgumentOutOfRangeException("lockType");

@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <summary>
     /// The lock type value that indicates that no lock is to be performed.
     /// </summary>
-    private const BtrOpCode NoLock = (BtrOpCode)(-1);
+    private const BtrOpCode NoLock = BtrOpCode.None;
 
     #region Constructor(s)
 

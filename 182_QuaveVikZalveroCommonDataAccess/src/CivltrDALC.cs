@@ -448,9 +448,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// lockType -1 means no lock. Any value other than -1 or the two GetEqualAndLock codes is
 		/// rejected.
 		/// </summary>
-		private BtrStatus Save(Civltr commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Civltr commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.GetEqualAndLockSingle) && (lockType != BtrOpCode.GetEqualAndLockMulti))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.GetEqualAndLockSingle) && (lockType != BtrOpCode.GetEqualAndLockMulti))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

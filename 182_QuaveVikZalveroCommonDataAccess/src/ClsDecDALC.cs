@@ -398,7 +398,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             return this._btrStatus;            
         }
 
-        private BtrStatus Save(ClsDec commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1)) {
+        private BtrStatus Save(ClsDec commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None) {
             // A lockType of -1 means save without locking. Only LockSingle and LockMulti are
             // accepted otherwise.
             if ((int)lockType != -1

@@ -656,11 +656,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <returns> Requested operation result/status. </returns>
         /// <param name="lockType"> The type of lock to perform after an insert, i.e. LockSingleRecord or LockMultiRecord.  If not specified, no lock is performed. </param>
-        private BtrStatus Save(CodeLink commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CodeLink commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means no lock. Any other value besides the two lock codes is
+            // BtrOpCode.None means no lock. Any other value besides the two lock codes is
             // rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1)
+            if (lockType != BtrOpCode.None
                 && lockType != BtrOpCode.LockSingleRecord
                 && lockType != BtrOpCode.LockMultiRecord)
             {

@@ -434,9 +434,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// operation on this instance. The caller must therefore read the record just before
         /// saving. The default lockType of -1 means no lock is taken.
         /// </summary>
-        private BtrStatus Save(CodesINV commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CodesINV commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1))
+            if (lockType != BtrOpCode.None)
             {
                 if (lockType != BtrOpCode.SingleNowaitLock && lockType != BtrOpCode.MultiNowaitLock)
                     throw new ArgumentOutOfRangeException("lockType");

@@ -584,12 +584,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// 36 = Out of memory in xDLL.
         /// 44 = Data buffer too short DECIMAL/MONEY field unpacked to a 0-length string.
         /// 85 = Record is locked.</remarks>
-        private BtrStatus Save(CodesJMS commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CodesJMS commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // Only three lock types are accepted: (BtrOpCode)(-1), meaning no lock, or one of the
+            // Only three lock types are accepted: BtrOpCode.None, meaning no lock, or one of the
             // two GetEqual-with-lock codes. Any other opcode is rejected before the record buffer
             // or file is touched.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.GetEqualWithSingleLock) && (lockType != BtrOpCode.GetEqualWithMultipleLock))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.GetEqualWithSingleLock) && (lockType != BtrOpCode.GetEqualWithMultipleLock))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

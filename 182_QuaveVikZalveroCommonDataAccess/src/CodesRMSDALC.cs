@@ -407,12 +407,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Chooses update or insert from the status of the previous operation on this instance, not
         /// from a lookup of its own. A successful read just before Save means update; anything else
-        /// means insert. (BtrOpCode)(-1) means save without locking, and any other value besides
+        /// means insert. BtrOpCode.None means save without locking, and any other value besides
         /// the two transaction codes is rejected.
         /// </summary>
-        private BtrStatus Save(CodesRMS commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CodesRMS commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleTransaction && lockType != BtrOpCode.SingleTransactionMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleTransaction && lockType != BtrOpCode.SingleTransactionMulti)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

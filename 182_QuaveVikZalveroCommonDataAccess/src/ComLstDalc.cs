@@ -738,9 +738,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Populated data object.</param>
         /// <param name="keyNumber">See _BtrieveFile.KeyNumber description for most common scenarios.</param>
         /// <returns>See <see cref="BtrStatus" />.</returns>
-        private BtrStatus Save(ComLst commonObject, short keyNumber = Primary, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(ComLst commonObject, short keyNumber = Primary, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) is the no-lock default. Any lock type other than the two update
+            // BtrOpCode.None is the no-lock default. Any lock type other than the two update
             // locks is rejected before the record buffer is loaded.
             if ((int)lockType != -1 &&
                 (int)lockType != (int)BtrOpCode.SingleKeyUpdateLock &&

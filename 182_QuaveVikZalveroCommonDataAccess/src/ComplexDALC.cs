@@ -830,12 +830,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///     <br />
 		///     Btrieve interface will accept any value from 100 to 999.
 		/// </exception>
-		private BtrStatus Save(Complex commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+		private BtrStatus Save(Complex commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			// Only three values pass this check: (BtrOpCode)(-1), which saves without a lock,
+			// Only three values pass this check: BtrOpCode.None, which saves without a lock,
 			// BtrUpdateAndLockSingle and BtrInsertAndLockMulti. Any other value throws before the
 			// file or _btrStatus is touched.
-			if (lockType != (BtrOpCode) (-1) && lockType != BtrOpCode.BtrUpdateAndLockSingle &&
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.BtrUpdateAndLockSingle &&
 				lockType != BtrOpCode.BtrInsertAndLockMulti)
 			{
 				throw new ArgumentOutOfRangeException("lockType");

@@ -362,11 +362,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(Comrate commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Comrate commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means save without locking. Only the two read-write lock codes are
+            // BtrOpCode.None means save without locking. Only the two read-write lock codes are
             // accepted besides it.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockReadWriteSingle && lockType != BtrOpCode.LockReadWriteMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockReadWriteSingle && lockType != BtrOpCode.LockReadWriteMulti)
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

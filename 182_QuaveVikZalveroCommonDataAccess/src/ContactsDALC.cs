@@ -696,11 +696,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Current open record index.</param>
         /// <param name="lockType">The type of lock to use when saving the record.</param>
         /// <returns>BtrStatus value indicating whether call succeed or not.</returns>
-		private BtrStatus Save(Contacts commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Contacts commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
 			// -1 stands for no lock. Any other opcode is rejected here, before the record buffer
 			// or _btrStatus are touched.
-			if ( lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.Locked && lockType != BtrOpCode.MultiLocked ) 
+			if ( lockType != BtrOpCode.None && lockType != BtrOpCode.Locked && lockType != BtrOpCode.MultiLocked ) 
 			{
                 throw new ArgumentOutOfRangeException("lockType");
 			}//if

@@ -873,11 +873,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The index number of the key segment to use for the search.</param>
         /// <param name="lockType">Lock type to get after the update.</param>
         /// <returns></returns>
-        private BtrStatus Save(CrPerson commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(CrPerson commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // lockType must be (BtrOpCode)(-1), which means take no lock, or one of the two lock
+            // lockType must be BtrOpCode.None, which means take no lock, or one of the two lock
             // opcodes. Any other value is rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockMultiRecord && lockType != BtrOpCode.LockSingleRecord)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockMultiRecord && lockType != BtrOpCode.LockSingleRecord)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -831,11 +831,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///-------------------------------------------------------------------------------------------------
 		private BtrStatus Save(CrTrailr		commonObject,
 							short		keyNumber	= 0,
-							BtrOpCode	lockType	= (BtrOpCode)(-1))
+							BtrOpCode	lockType	= BtrOpCode.None)
 		{
 			// A lockType of -1 means no lock after insert. Only the two lock opcodes are accepted
 			// besides that.
-			if (	(lockType != (BtrOpCode)(-1))		//	Not specified.
+			if (	(lockType != BtrOpCode.None)		//	Not specified.
 				&&	(lockType != BtrOpCode.LockSingleRecord)
 				&&	(lockType != BtrOpCode.LockMultiRecord))
 			{

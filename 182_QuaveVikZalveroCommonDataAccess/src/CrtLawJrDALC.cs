@@ -409,10 +409,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// status from it means update and anything else means insert, so an unrelated earlier call
 		/// can pick the wrong path.
 		/// </summary>
-		private BtrStatus Save (CrtLawJr commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+		private BtrStatus Save (CrtLawJr commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only "no lock" (-1) and the two update-lock codes are accepted.
-			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.UpdateLockRec && lockType != BtrOpCode.UpdateMultiLockContraintRec)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.UpdateLockRec && lockType != BtrOpCode.UpdateMultiLockContraintRec)
 				throw new ArgumentOutOfRangeException ("lockType");
 			
 			this._datFile.Record.ValueRaw = commonObject.tRecBuffer;

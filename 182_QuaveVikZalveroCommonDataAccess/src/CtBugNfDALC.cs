@@ -13,7 +13,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Marks "no lock" for Save. It is outside the lock codes that Save accepts otherwise.
         /// </summary>
-        private const BtrOpCode NoLockType = (BtrOpCode) (-1);
+        private const BtrOpCode NoLockType = BtrOpCode.None;
 
         #region Public Constructors
 

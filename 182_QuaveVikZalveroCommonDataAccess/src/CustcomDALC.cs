@@ -544,11 +544,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <param name="commonObject">The record to save.</param>
     /// <param name="keyNumber">The DAT file's key/index to use for lookup.</param>
     /// <returns>Other errors encountered.</returns>
-    private BtrStatus Save(Custcom commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+    private BtrStatus Save(Custcom commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
     {
-      // (BtrOpCode)(-1) means no lock. Only the single and multi lock codes are accepted besides
+      // BtrOpCode.None means no lock. Only the single and multi lock codes are accepted besides
       // it.
-      if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetSingleLock && lockType != BtrOpCode.GetMultiLock ) { throw new ArgumentOutOfRangeException("lockType"); }
+      if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetSingleLock && lockType != BtrOpCode.GetMultiLock ) { throw new ArgumentOutOfRangeException("lockType"); }
       _datFile.Record.ValueRaw = commonObject.tRecBuffer;
       // Save picks update or insert from whatever status the previous operation on this object
       // left behind, so the caller must run a lookup such as Exists or GetEqual on the same record

@@ -634,7 +634,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       BtrOpCode lockType  = (BtrOpCode) (- 1)
     )
     {
-      // Only the default (BtrOpCode)(-1), meaning no lock, InsertLockSingle and InsertLockMulti
+      // Only the default BtrOpCode.None, meaning no lock, InsertLockSingle and InsertLockMulti
       // are accepted. Any other opcode throws before the file is touched.
       if ( lockType != (BtrOpCode) (- 1) && 
            lockType != BtrOpCode.InsertLockSingle && 

@@ -400,7 +400,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// insert. Do a Get for this record right before saving, or a stale status will pick the
         /// wrong branch. A lockType of -1 means save without locking.
         /// </summary>
-        private QuaveVik.Zalvero.Common.Enumerations.BtrStatus Save(DInNarr commonObject, short keyNumber = COMMON_DATA_ACCESS.KEY_NUMBER_0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private QuaveVik.Zalvero.Common.Enumerations.BtrStatus Save(DInNarr commonObject, short keyNumber = COMMON_DATA_ACCESS.KEY_NUMBER_0, BtrOpCode lockType = BtrOpCode.None)
         {
             if ((int)lockType != -1 &&
                 (int)lockType != (int)BtrOpCode.TryRecordIsLockedSingle &&

@@ -607,11 +607,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///     disposed of.
         /// </summary>
         private BtrStatus Save(DVSA2 commonObject, short keyNumber = 0,
-            BtrOpCode lockType = (BtrOpCode)(-1))
+            BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) is the "no lock" sentinel. Only it and the two lock opcodes are
+            // BtrOpCode.None is the "no lock" sentinel. Only it and the two lock opcodes are
             // accepted, so other opcodes cannot slip into the switch below.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.Lock_SingleRecord) &&
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.Lock_SingleRecord) &&
                 (lockType != BtrOpCode.Lock_MultiRecord))
             {
                 throw new ArgumentOutOfRangeException("lockType");

@@ -535,9 +535,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             /// A lockType of -1 means insert without locking. Only the two GetGreaterOrEqual lock
             /// codes are accepted besides it.
             /// </summary>
-            private BtrStatus Save(CommonObjects.DVSA3 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+            private BtrStatus Save(CommonObjects.DVSA3 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
             {
-                if((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.GetGreaterOrEqual000AndLock) && (lockType != BtrOpCode.GetGreaterOrEqual100AndLock))
+                if((lockType != BtrOpCode.None) && (lockType != BtrOpCode.GetGreaterOrEqual000AndLock) && (lockType != BtrOpCode.GetGreaterOrEqual100AndLock))
                 {
                     throw new ArgumentOutOfRangeException("lockType");
                 }

@@ -560,7 +560,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Save with locks requires a key # specified; otherwise, defaults to Key0.</param>
         /// <param name="lockType">Save with locks requires a LockType (e.g. BtrOpCode.LockSingleRecord or BtrOpCode.LockMultiRecord); otherwise, defaults to no lock (i.e. -1).</param>
         /// <returns>Returns the result of the Insert or Update operations and or the result of the Lock Single Record or Lock Multi-Record operation if executed (where LastBtrStatus reflects result of the lock operation)</returns>
-        private BtrStatus Save(Decal commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Decal commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means no lock, and any opcode other than the two lock codes is rejected before
             // the buffer or file is touched. Both public wrappers pass a lock code, so -1 is

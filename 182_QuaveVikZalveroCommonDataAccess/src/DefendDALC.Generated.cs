@@ -776,11 +776,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// This method saves the record to DAT-File after the lock-status is determined.
         /// </summary>
         ///
-        private BtrStatus Save(Defend commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+        private BtrStatus Save(Defend commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) stands for no lock. Any other value besides the two lock opcodes is
+            // BtrOpCode.None stands for no lock. Any other value besides the two lock opcodes is
             // rejected before the file is touched.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.PLACE_LOCK_SINGLE_REC) && (lockType != BtrOpCode.PLACE_LOCK_MULTI_REC))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.PLACE_LOCK_SINGLE_REC) && (lockType != BtrOpCode.PLACE_LOCK_MULTI_REC))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -378,7 +378,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		#region Generic Save & Locking Methods
 
-		private BtrStatus Save(DemMedDv commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(DemMedDv commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Accepts only the no-lock default of -1 or one of the two insert-or-update lock
 			// codes.

@@ -410,10 +410,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Given a common object, updates or inserts a new record as needed.
         /// </summary>
         /// <exception cref="System.ArgumentOutOfRangeException">lockType must be an option from the BtrOpCode or -1 enumeration.</exception>
-        private BtrStatus Save(DemProcd commonObject, short keyNumber=0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(DemProcd commonObject, short keyNumber=0, BtrOpCode lockType = BtrOpCode.None)
         {            
             // -1 means no lock. Only the two save-and-lock codes are accepted besides it.
-            if ((lockType != (BtrOpCode)(-1)) &&
+            if ((lockType != BtrOpCode.None) &&
                 (lockType != BtrOpCode.SaveLockSingle) &&
                 (lockType != BtrOpCode.SaveLockMulti))
             {

@@ -619,7 +619,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="lockType">The type of record to lock.</param>
         /// <returns>The operation's status.</returns>
         /// <exception cref="System.ArgumentOutOfRangeException">Thrown when lockType is not 200, 400, or -1.</exception>
-        private BtrStatus Save(DiagCSym commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(DiagCSym commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only no lock, a single lock or a multi lock is accepted. The check runs before any
             // write, so a bad lockType changes nothing in the file.

@@ -684,7 +684,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <param name="lockType">BtrOpCode identifying the lock type that was requested to be used during the save operation</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        private BtrStatus Save(Docket commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Docket commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
         {
 
             // Only -1 (no lock), B_Lock_Single and B_Lock_Multi are accepted. With -1 the switch

@@ -326,11 +326,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 			return _btrStatus;
 		}
 
-		private BtrStatus Save(E911 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1)) {
+		private BtrStatus Save(E911 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None) {
 
-			// (BtrOpCode)(-1) means save without a lock. Any opcode other than the two lock codes
+			// BtrOpCode.None means save without a lock. Any opcode other than the two lock codes
 			// is rejected.
-			if(lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.BtrLockSingle && lockType != BtrOpCode.BtrLockMulti) {
+			if(lockType != BtrOpCode.None && lockType != BtrOpCode.BtrLockSingle && lockType != BtrOpCode.BtrLockMulti) {
 				throw new ArgumentOutOfRangeException("lockType");
 			}
 

@@ -382,10 +382,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return _btrStatus;
 		}
 
-		private BtrStatus Save(FEqCntrl commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(FEqCntrl commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only no lock (-1), single or multiple record locks are accepted.
-			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.Lock_Single && lockType != BtrOpCode.Lock_Multiple)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.Lock_Single && lockType != BtrOpCode.Lock_Multiple)
 				throw new ArgumentOutOfRangeException("lockType");
 
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;

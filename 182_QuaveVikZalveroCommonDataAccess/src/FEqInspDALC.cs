@@ -583,10 +583,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///<remarks>
 		///Generated from an XSL Template on 1/18/2017 11:04:06 AM
 		///</remarks>
-		private BtrStatus Save(FEqInsp commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1)) {
-			// A lockType of (BtrOpCode)(-1) means "save without locking". Any lock opcode other
+		private BtrStatus Save(FEqInsp commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None) {
+			// A lockType of BtrOpCode.None means "save without locking". Any lock opcode other
 			// than single or multi is rejected here, before the record buffer is touched.
-			if(lockType != (BtrOpCode) (-1) && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
+			if(lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
 				throw new ArgumentOutOfRangeException("lockType");
 
 			//If the last operation succeeded, update it and don't lock it.

@@ -12,7 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       /// <summary>
       /// Sentinel for "no lock". Save accepts only this, Lock or LockMulti.
       /// </summary>
-      private const BtrOpCode NoLockType = (BtrOpCode)(-1);
+      private const BtrOpCode NoLockType = BtrOpCode.None;
 
       public FEqRpairDALC() : base () { }
 

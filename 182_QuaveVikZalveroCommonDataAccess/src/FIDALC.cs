@@ -431,12 +431,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 
         /// <summary>
-        /// lockType (BtrOpCode)(-1) means save without locking. Any other value besides the two
+        /// lockType BtrOpCode.None means save without locking. Any other value besides the two
         /// lock opcodes throws.
         /// </summary>
-        private BtrStatus Save(FI commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+        private BtrStatus Save(FI commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode) (-1) && lockType != BtrOpCode.GetEqualWithLock &&
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetEqualWithLock &&
                 lockType != BtrOpCode.GetEqualWithMultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");

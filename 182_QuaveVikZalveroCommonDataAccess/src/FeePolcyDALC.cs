@@ -549,12 +549,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The key number.</param>
         /// <param name="lockType">Type of the lock.</param>
         /// <returns></returns>
-        private BtrStatus Save(FeePolcy commonObject, short keyNumber = (short)ZALVEROConstants.FEEPOLICYKEYS.PRI, BtrOpCode lockType = (BtrOpCode)(-1)) 
+        private BtrStatus Save(FeePolcy commonObject, short keyNumber = (short)ZALVEROConstants.FEEPOLICYKEYS.PRI, BtrOpCode lockType = BtrOpCode.None) 
         {
         	// Only three lock types are accepted: -1 saves without locking, GetDirect takes a
         	// single-record lock and GetDirectMulti a multi-record lock. Any other code throws
         	// before the file is touched.
-        	if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetDirect && lockType != BtrOpCode.GetDirectMulti) {
+        	if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetDirect && lockType != BtrOpCode.GetDirectMulti) {
         		throw new ArgumentOutOfRangeException("lockType");
 			}
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;              

@@ -689,11 +689,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Key to use when inserting/updating record.</param>
         /// <param name="lockType">Optional parameter.  Can be: -1 (for no locking or use of locking functions already in use), 200 (for Single Record Locking), 400 (for Multi Record Locking).</param>
         /// <returns>True if record was inserted/updated properly and in locking situation, record was locked as well.</returns>
-        private BtrStatus Save(Fhistory commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Fhistory commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only no locking (-1), Lock_Single or Lock_Multi are accepted; any other op code is
             // rejected before the file is touched.
-            if ((lockType != ((BtrOpCode)(-1))) && (lockType != BtrOpCode.Lock_Single) && (lockType != BtrOpCode.Lock_Multi))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.Lock_Single) && (lockType != BtrOpCode.Lock_Multi))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

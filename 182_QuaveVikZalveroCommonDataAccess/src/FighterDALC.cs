@@ -574,7 +574,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// A lockType of -1 means store without locking. Only the two UpdatekeyLen codes select a
         /// lock, and any other value is rejected before the file is touched.
         /// </summary>
-        private BtrStatus Save(Fighter commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Fighter commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             if (((int)lockType != -1) && ((int)lockType != (int)BtrOpCode.UpdatekeySingleLen) && ((int)lockType != (int)BtrOpCode.UpdatekeyMultiLen))
                 throw new ArgumentOutOfRangeException("lockType");

@@ -606,12 +606,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(FinlDisp commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(FinlDisp commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             //need to validate the provided lockType parameter value against what the method supports.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetKeySingleWait && lockType != BtrOpCode.GetKeyMultipleWait)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetKeySingleWait && lockType != BtrOpCode.GetKeyMultipleWait)
             {
-                // (BtrOpCode)(-1) means save without locking. Only the single and multiple wait
+                // BtrOpCode.None means save without locking. Only the single and multiple wait
                 // lock types are accepted.
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -355,11 +355,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		
 		#region "public wrapper methods"
 		
-		private BtrStatus Save(FmTables commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(FmTables commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			// (BtrOpCode)(-1) means save without locking. Any other value outside the two lock
+			// BtrOpCode.None means save without locking. Any other value outside the two lock
 			// codes is rejected.
-			if (lockType != (BtrOpCode)(-1) &&
+			if (lockType != BtrOpCode.None &&
 				 lockType != BtrOpCode.GetEqualAndNoWaitLock &&
 				 lockType != BtrOpCode.GetEqualAndWaitLock)
 			{

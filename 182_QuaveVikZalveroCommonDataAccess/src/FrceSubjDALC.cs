@@ -571,11 +571,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber"></param>
         /// <param name="lockType"></param>
         /// <returns></returns>
-        private BtrStatus Save(FrceSubj commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(FrceSubj commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means "no lock". The only other codes accepted are the two no-wait
+            // BtrOpCode.None means "no lock". The only other codes accepted are the two no-wait
             // lock codes.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.DPCUpdateLockNoWait && lockType != BtrOpCode.DPCUpdateLockSingleNoWait)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.DPCUpdateLockNoWait && lockType != BtrOpCode.DPCUpdateLockSingleNoWait)
                 throw new ArgumentOutOfRangeException("lockType");
 
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;

@@ -454,9 +454,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// lockType must be -1 (no lock) or one of the two Get_Equal_With_Lock codes. Any other
         /// value throws before anything is written.
         /// </summary>
-        private BtrStatus Save(Gang commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Gang commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (!((BtrOpCode)lockType==(BtrOpCode)(-1)) && !((BtrOpCode)lockType == BtrOpCode.Get_Equal_With_Lock_Single) && !((BtrOpCode)lockType == BtrOpCode.Get_Equal_With_Lock_Multi))
+            if (!((BtrOpCode)lockType==BtrOpCode.None) && !((BtrOpCode)lockType == BtrOpCode.Get_Equal_With_Lock_Single) && !((BtrOpCode)lockType == BtrOpCode.Get_Equal_With_Lock_Multi))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

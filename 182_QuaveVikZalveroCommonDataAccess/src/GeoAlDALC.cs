@@ -651,10 +651,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region Local Workers
 
-        private BtrStatus Save(GeoAl commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(GeoAl commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Any other op code is rejected before the record buffer is touched.
-            if (lockType != (BtrOpCode)(-1)
+            if (lockType != BtrOpCode.None
                 && lockType != BtrOpCode.SaveAndLockSingle
                 && lockType != BtrOpCode.SaveAndLockMulti)
             {   //invalid lockType...

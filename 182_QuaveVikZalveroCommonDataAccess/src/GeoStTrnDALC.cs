@@ -625,12 +625,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The key to use in retrieving the object and relative record.</param>
         /// <param name="lockType">The Type of lock to apply after updating/saving/inserting the DAT record.</param>
         /// <returns>The status of the operation.</returns>
-        private BtrStatus Save(GeoStTrn commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(GeoStTrn commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Three lock values are accepted: -1 for no lock and the two get-and-lock codes. The
             // -1 default is reachable only through a direct private call, since both public
             // wrappers pass a lock code.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetEqualAndLockSingle && lockType != BtrOpCode.GetEqualAndLockMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetEqualAndLockSingle && lockType != BtrOpCode.GetEqualAndLockMulti)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -722,12 +722,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       /// </summary>
       /// <param name="commonObject">The CommonObject to save (whether updating or inserting</param>
       /// <returns></returns>
-      private BtrStatus Save(HazIn commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+      private BtrStatus Save(HazIn commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 
       {
-         // (BtrOpCode)(-1) means no lock. Only that value, LockSingle and LockMulti are accepted
+         // BtrOpCode.None means no lock. Only that value, LockSingle and LockMulti are accepted
          // here.
-         if (lockType != ((BtrOpCode)(-1)) &&
+         if (lockType != BtrOpCode.None &&
             (lockType != BtrOpCode.LockSingle) &&
             (lockType != BtrOpCode.LockMulti))
          {

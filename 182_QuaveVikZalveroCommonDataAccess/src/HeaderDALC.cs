@@ -478,11 +478,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(Header commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Header commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means no lock. Any other opcode is rejected before the file is
+            // BtrOpCode.None means no lock. Any other opcode is rejected before the file is
             // touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingleWait && lockType != BtrOpCode.LockMultiNowaitOnly)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleWait && lockType != BtrOpCode.LockMultiNowaitOnly)
             {
                 throw new System.ArgumentOutOfRangeException("lockType");
             }

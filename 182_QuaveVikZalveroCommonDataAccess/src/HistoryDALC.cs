@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// Sentinel for "no lock requested". It is Save's default, and Save accepts it alongside
         /// the two GetDirect lock codes.
         /// </summary>
-        private const BtrOpCode NoLock = (BtrOpCode)(-1);
+        private const BtrOpCode NoLock = BtrOpCode.None;
         /// <summary>
         /// Status returned by GoToBookMark when no bookmark has been set. In that case the file is
         /// not read at all.

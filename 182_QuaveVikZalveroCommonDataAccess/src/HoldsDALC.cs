@@ -384,11 +384,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Chooses update or insert from the status left by the previous operation, not from a
         /// lookup. Call it straight after a read, or after a failed read, of this record.
         /// </summary>
-        private BtrStatus Save(Holds commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Holds commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             #region Parameter Checks
             // Only -1 (no lock), GetEqualWithLock and GetEqualMutliple are accepted.
-            if ((lockType != (BtrOpCode)(-1)) &&
+            if ((lockType != BtrOpCode.None) &&
                 (lockType != BtrOpCode.GetEqualWithLock) &&
                 (lockType != BtrOpCode.GetEqualMutliple)
                 )

@@ -384,11 +384,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// insert. So the intended record must be read first, and only a fresh insert is then
 		/// locked.
 		/// </summary>
-		private BtrStatus Save(IbrLvl3 commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(IbrLvl3 commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
 		{
 		  // A lockType of -1 means save without locking. The only other accepted values are the
 		  // two lock opcodes.
-		  if ((lockType != (BtrOpCode)(-1)) &&
+		  if ((lockType != BtrOpCode.None) &&
 			   (lockType != BtrOpCode.LockAndGetEqual) &&
 			   (lockType != BtrOpCode.LockAndGetFirst))
 		  {

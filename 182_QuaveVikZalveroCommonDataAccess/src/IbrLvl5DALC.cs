@@ -751,11 +751,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <exception cref="BtrieveFileNotOpenException">The specified data file has not been opened.</exception>
         /// <exception cref="ArgumentNullException">The property of the specified <paramref name="commonObject" /> was set to null.</exception>
         /// <exception cref="ArgumentOutOfRangeException">The specified <paramref name="lockType" /> is not a valid setting.</exception>
-        private BtrStatus Save(IbrLvl5 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+        private BtrStatus Save(IbrLvl5 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // A little bit of data validation.  Bad things happen if a bad lock type
             // is passed in (such as an update operation operation code).
-            if (lockType != (BtrOpCode) (-1) && lockType != BtrOpCode.GetWithSingleLock && lockType != BtrOpCode.GetWithMultiLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetWithSingleLock && lockType != BtrOpCode.GetWithMultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -411,12 +411,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
         //####################### private functions ###############################
-        private BtrStatus Save(IbrLvl6 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(IbrLvl6 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // lockType (BtrOpCode)(-1) means save without locking. Only the two insert opcodes are
+            // lockType BtrOpCode.None means save without locking. Only the two insert opcodes are
             // accepted as lock markers: InsertWithSingleWait selects a single-record lock and
             // InsertExtended a multi-record lock.
-            if (lockType != (BtrOpCode)(-1)
+            if (lockType != BtrOpCode.None
              && lockType != BtrOpCode.InsertWithSingleWait
              && lockType != BtrOpCode.InsertExtended)
             {

@@ -637,11 +637,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return this._btrStatus;
 		}
 		
-		private BtrStatus Save(IbrLvl7 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(IbrLvl7 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// A value of -1 means save without locking. Only the two wait-lock codes are otherwise
 			// accepted.
-			if (lockType != (BtrOpCode)(-1)
+			if (lockType != BtrOpCode.None
 			    && lockType != BtrOpCode.BtrievePetCodeEXT_WaitLockSingleRecordChkExists
 			    && lockType != BtrOpCode.BtrievePetCodeEXT_WaitLockMultiRecordChkExists)
 			{

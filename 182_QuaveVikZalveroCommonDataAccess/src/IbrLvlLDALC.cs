@@ -396,10 +396,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
         private BtrStatus Save(IbrLvlL commonObject, short keyNumber = 0,
-            BtrOpCode lockType = (BtrOpCode)(-1))
+            BtrOpCode lockType = BtrOpCode.None)
         {
             // Only three lock types are allowed: -1 for no lock, NoWait, or NoWaitMultiLock.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.NoWait && lockType != BtrOpCode.NoWaitMultiLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.NoWait && lockType != BtrOpCode.NoWaitMultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -609,9 +609,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Lock type -1 means save without locking. Only the two insert lock codes are accepted
         /// besides -1.
         /// </summary>
-        private BtrStatus Save(ImageExt commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(ImageExt commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.InsertSingleLock && lockType != BtrOpCode.InsertMultiLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.InsertSingleLock && lockType != BtrOpCode.InsertMultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -616,10 +616,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return _btrStatus;
 		}
 
-		private BtrStatus Save(Incident commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Incident commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only UpdateSame, UpdateChange or the -1 default are accepted.
-			if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.UpdateSame) && (lockType != BtrOpCode.UpdateChange))
+			if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.UpdateSame) && (lockType != BtrOpCode.UpdateChange))
 			{
 				throw new ArgumentOutOfRangeException("lockType");
 			}

@@ -588,11 +588,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">COMMON object to be saved to dat file</param>
         /// <param name="keyNumber">Key Number (index) to perform a save operation against</param>
         /// <param name="lockType">Locking mode to use for the save operation</param>
-        private BtrStatus Save(Inform commonObject, short keyNumber=0, BtrOpCode lockType=(BtrOpCode)(-1))
+        private BtrStatus Save(Inform commonObject, short keyNumber=0, BtrOpCode lockType=BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) stands for "no lock". Only it and the two lock-on-get codes are
+            // BtrOpCode.None stands for "no lock". Only it and the two lock-on-get codes are
             // accepted.
-            if (lockType != (BtrOpCode)(-1)
+            if (lockType != BtrOpCode.None
                 && lockType != BtrOpCode.LockOnGet
                 && lockType != BtrOpCode.LockMultipleOnGet)
             {
@@ -616,7 +616,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 if (_btrStatus == BtrStatus.NoError)
                 {
                     // A lock is taken only after a successful insert. An updated record gets no
-                    // lock here, and (BtrOpCode)(-1) skips locking entirely.
+                    // lock here, and BtrOpCode.None skips locking entirely.
                     switch (lockType)
                     {
                         case BtrOpCode.LockOnGet:

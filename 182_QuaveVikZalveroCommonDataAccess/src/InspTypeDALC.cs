@@ -716,9 +716,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Result of the data call.  If successful, returns <c>NoError</c>, otherwise, see: <see cref = "BtrStatus"/>.</returns>
         /// <exception cref = "ArgumentOutOfRangeException">lockType.</exception>
         /// <exception cref = "RecordLockedException">Record or file is in use and cannot be locked for editing.</exception>
-        private BtrStatus Save(InspType commonObject, short keyNumber = (short) KeyNumber.Primary, BtrOpCode lockType = (BtrOpCode) (-1))
+        private BtrStatus Save(InspType commonObject, short keyNumber = (short) KeyNumber.Primary, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) is the default parameter's "no lock" value. Apart from it, only the
+            // BtrOpCode.None is the default parameter's "no lock" value. Apart from it, only the
             // two no-wait lock codes are accepted.
             if ((lockType != (BtrOpCode) (- 1)) 
                 && (lockType != BtrOpCode.SingleNoWaitLock) 

@@ -613,11 +613,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">[IN/OUT] - IntStat containing data to be updated, updated to reflect database
         /// automated fields when completed.</param>
         /// <returns>[OUT] - Status of Btrieve operation.</returns>
-        private BtrStatus Save(IntStat commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(IntStat commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means save without locking. Apart from it, only the two lock op
+            // BtrOpCode.None means save without locking. Apart from it, only the two lock op
             // codes are accepted.
-            if(lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleWaitLock && lockType != BtrOpCode.MultiLock)
+            if(lockType != BtrOpCode.None && lockType != BtrOpCode.SingleWaitLock && lockType != BtrOpCode.MultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

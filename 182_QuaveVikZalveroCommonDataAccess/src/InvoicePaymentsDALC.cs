@@ -397,11 +397,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #endregion UpdateFunctions
 
         #region Private Functions
-        private BtrStatus Save(InvoicePayments commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(InvoicePayments commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means save without locking. Any value other than that and the two
+            // BtrOpCode.None means save without locking. Any value other than that and the two
             // lock codes is rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.subLockSingle && lockType != BtrOpCode.subLockMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.subLockSingle && lockType != BtrOpCode.subLockMulti)
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

@@ -411,7 +411,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 		
 		///<summary>This method inserts (if Get() failed) or updates (if Get() Passed) the specified object into the current file leaving the record locked in preparation for a potential Rollback.  You must specify the LockType (either Single or Multi) as the third parameter</summary>
-		BtrStatus Save(KeyWdLst commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		BtrStatus Save(KeyWdLst commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// The default of -1 inserts without locking. Only the two InsertAndLock codes are
 			// accepted besides that.

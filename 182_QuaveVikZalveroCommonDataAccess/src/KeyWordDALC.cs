@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Save treats this value as no lock after an insert. The other two values select which
         /// lock method runs after an insert.
         /// </summary>
-        private const BtrOpCode NoLock = (BtrOpCode)(-1);
+        private const BtrOpCode NoLock = BtrOpCode.None;
         private const BtrOpCode SingleNoWaitLock = BtrOpCode.SingleNoWaitLock;
         private const BtrOpCode MultipleNoWaitLock = BtrOpCode.MultipleNoWaitLock;
         #endregion

@@ -319,12 +319,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		}
 
 		/// <summary>
-		/// (BtrOpCode)(-1) means no lock. Otherwise only GetDirectWL and GetDirectWAIT are
+		/// BtrOpCode.None means no lock. Otherwise only GetDirectWL and GetDirectWAIT are
 		/// accepted.
 		/// </summary>
-		private BtrStatus Save(LOGON commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1)) {
+		private BtrStatus Save(LOGON commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None) {
 
-			if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.GetDirectWL) && (lockType != BtrOpCode.GetDirectWAIT))
+			if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.GetDirectWL) && (lockType != BtrOpCode.GetDirectWAIT))
 				throw new ArgumentOutOfRangeException("lockType");
 
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;

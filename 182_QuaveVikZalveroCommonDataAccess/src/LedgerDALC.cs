@@ -549,11 +549,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private BtrStatus Save(
                 Ledger commonObject,
                 short keyNumber = 0,
-                BtrOpCode lockType = (BtrOpCode)(-1))
+                BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means "no lock". Any value other than it, LockSingle or LockMulti is
+            // BtrOpCode.None means "no lock". Any value other than it, LockSingle or LockMulti is
             // rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) &&
+            if (lockType != BtrOpCode.None &&
                 lockType != BtrOpCode.LockSingle &&
                 lockType != BtrOpCode.LockMulti)
             {

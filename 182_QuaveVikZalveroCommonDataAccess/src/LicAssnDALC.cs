@@ -650,12 +650,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Chooses between update and insert from the _btrStatus left by the previous call on this
         /// instance, not from a fresh lookup, so a Get or Exists for the same record must run just
-        /// before. A lockType of (BtrOpCode)(-1) means no lock. Any value other than that and the
+        /// before. A lockType of BtrOpCode.None means no lock. Any value other than that and the
         /// two lock codes throws.
         /// </summary>
-        private BtrStatus Save(LicAssn commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(LicAssn commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if ((lockType != (BtrOpCode)(-1))
+            if ((lockType != BtrOpCode.None)
                 &&
                 (lockType != BtrOpCode.LockSingleRecord) && (lockType != BtrOpCode.LockMultiRecord))
             {

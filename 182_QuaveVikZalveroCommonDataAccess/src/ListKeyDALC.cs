@@ -12,7 +12,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// A value outside the defined opcodes, used by Save to mean that no lock is taken.
 		/// </summary>
-		private const BtrOpCode NoLock = (BtrOpCode)(-1);
+		private const BtrOpCode NoLock = BtrOpCode.None;
 
 		public ListKeyDALC()
 		{

@@ -516,10 +516,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         //      lockType        specify a locking type, single record, multiple record, or none
         // RETURNS
         //		appropriate status code
-        private BtrStatus Save(LogonQst commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1)) {
+        private BtrStatus Save(LogonQst commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None) {
             // Only no lock (-1), SingleLockRec and MultiLockRec are accepted; any other code
             // throws before the file buffer is touched.
-            if (((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.SingleLockRec)) && (lockType != BtrOpCode.MultiLockRec)) {
+            if (((lockType != BtrOpCode.None) && (lockType != BtrOpCode.SingleLockRec)) && (lockType != BtrOpCode.MultiLockRec)) {
                 throw new ArgumentOutOfRangeException("lockType");
             }
 

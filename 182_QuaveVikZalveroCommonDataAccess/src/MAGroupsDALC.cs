@@ -614,11 +614,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Contains the save (insert/update) +  lock (single/multi) logic.
         /// </summary>
         /// <returns>Returns an enum indicating if the record was inserted or updated.</returns>
-        private BtrStatus Save(BaseCommonObject commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(BaseCommonObject commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 is the only value outside Single and Multi that is accepted, and it means save
             // without locking.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.Single && lockType != BtrOpCode.Multi)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.Single && lockType != BtrOpCode.Multi)
                 throw new ArgumentOutOfRangeException("lockType");
 
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;

@@ -701,11 +701,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The key number to use for acquiring the DAT file record for Update.</param>
         /// <param name="lockType">The Enumerations.BtrOpCode value indicating how to lock the DAT record after the Insert operation.  -1 for no lock, Enumerations.BtrOpCode.CreateLockSingle, or Enumerations.BtrOpCode.CreateLockMulti.</param>
         /// <returns>The Enumerations.BtrStatus code resulting from the database operation.</returns>
-        private BtrStatus Save(MLogSYSA commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(MLogSYSA commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) is the "no lock" value. Any code other than it and the two
+            // BtrOpCode.None is the "no lock" value. Any code other than it and the two
             // create-lock codes is rejected before the record buffer is touched.
-            if(lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.CreateLockSingle && lockType != BtrOpCode.CreateLockMulti)
+            if(lockType != BtrOpCode.None && lockType != BtrOpCode.CreateLockSingle && lockType != BtrOpCode.CreateLockMulti)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

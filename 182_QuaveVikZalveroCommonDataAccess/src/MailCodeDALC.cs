@@ -9,7 +9,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     public class MailCodeDALC : _BaseDALC
     {
         //lock type value meaning that no lock is requested
-        private const BtrOpCode NoLockType = (BtrOpCode)(-1);
+        private const BtrOpCode NoLockType = BtrOpCode.None;
 
         #region Public Constructors
 

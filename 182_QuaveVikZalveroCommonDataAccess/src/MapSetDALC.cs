@@ -434,9 +434,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// successful lookup just before makes this an update of the record it positioned on; any
         /// other status leads to an insert.
         /// </summary>
-        private BtrStatus Save(MapSet commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(MapSet commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1)
+            if (lockType != BtrOpCode.None
                 && lockType != BtrOpCode.LockSingleRecord
                 && lockType != BtrOpCode.LockMultiRecord)
             {

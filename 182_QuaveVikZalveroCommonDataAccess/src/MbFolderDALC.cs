@@ -679,7 +679,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
         /// <remarks>This function is reccommended when attempting to save and/or lock a record on a resource where the application will want to re-try a certain number of times.</remarks>
 
-        private BtrStatus Save(MbFolder commonObject, Int16 keyNumber = (Int16)0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(MbFolder commonObject, Int16 keyNumber = (Int16)0, BtrOpCode lockType = BtrOpCode.None)
         {
             //Do not allow any odd lockTypes to be passed in.//
             if ((int)lockType != (-1) && (int)lockType != (int)BtrOpCode.InsertOrUpdateSingleLock && (int)lockType != (int)BtrOpCode.InsertOrUpdateMultiLock)

@@ -583,11 +583,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(MbMessageMbFolder commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(MbMessageMbFolder commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means no lock; any other value besides the two lock codes is
+            // BtrOpCode.None means no lock; any other value besides the two lock codes is
             // rejected before the file is touched.
-            if(lockType != (BtrOpCode)(-1) && 
+            if(lockType != BtrOpCode.None && 
                lockType != BtrOpCode.LockSingleRecord && 
                lockType != BtrOpCode.LockMultiRecord)
             {

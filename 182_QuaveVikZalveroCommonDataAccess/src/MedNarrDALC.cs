@@ -409,10 +409,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(MedNarr commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(MedNarr commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only -1 (no lock) or one of the two insert-or-update lock opcodes is accepted.
-            if ((lockType != (BtrOpCode)(-1)) 
+            if ((lockType != BtrOpCode.None) 
                 && (lockType != BtrOpCode.InsertOrUpdateWithSinglepointerLock) 
                 && (lockType != BtrOpCode.InsertOrUpdateWithMultipointerLock))
                 throw new ArgumentOutOfRangeException("lockType");

@@ -495,12 +495,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Save relies on the status left by the previous call: StatusOk means the current record
         /// is updated, any other status means commonObject is inserted. Callers should run a get on
-        /// the same key just before saving. A lockType of (BtrOpCode)(-1) means no lock.
+        /// the same key just before saving. A lockType of BtrOpCode.None means no lock.
         /// </summary>
-        private BtrStatus Save(Message commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Message commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only the no-lock value and the two lock biases are accepted.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleLockBias && lockType != BtrOpCode.MultiLockBias)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleLockBias && lockType != BtrOpCode.MultiLockBias)
                 throw new ArgumentOutOfRangeException("lockType");
 
             this._datFile.Record.ValueByteArray = commonObject.RecordByteArray;

@@ -640,11 +640,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///     Type of locking to use.  This field is mainly used internally to force consistency within the
         ///     <see cref="SaveAndLockSingle" /> and <see cref="SaveAndLockMulti" /> methods.
         /// </param>
-        private BtrStatus Save( Mlogsys commonObject, Int16 keyNumber = _FIRST_KEY_NUMBER, BtrOpCode lockType = (BtrOpCode)(-1) )
+        private BtrStatus Save( Mlogsys commonObject, Int16 keyNumber = _FIRST_KEY_NUMBER, BtrOpCode lockType = BtrOpCode.None )
         {
             // The value -1 cast to BtrOpCode means no lock. Any value other than that, LockSingle
             // and LockMulti is rejected before the record buffer is touched.
-            if( lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMulti )
+            if( lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMulti )
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// This is a marker meaning "no lock" for Save. It is not a real operation code, and Save
         /// accepts only this or the two GetEqualLock codes.
         /// </summary>
-        private const BtrOpCode NoLock = (BtrOpCode)(-1);
+        private const BtrOpCode NoLock = BtrOpCode.None;
 
         public MoveInfoDALC()
         {

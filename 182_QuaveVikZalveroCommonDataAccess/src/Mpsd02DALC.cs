@@ -398,7 +398,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return this._btrStatus;
         }
 
-        private BtrStatus Save(Mpsd02 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Mpsd02 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Rejects any lock type other than the two insert locks; the default -1 means save
             // without locking.

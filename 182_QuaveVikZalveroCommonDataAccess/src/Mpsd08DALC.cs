@@ -619,12 +619,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Save the record as existing (Update) when the last status was NoError; otherwise as new (Insert).  A newly inserted record is then locked with the requested lock type.
         /// </summary>
-        private BtrStatus Save(Mpsd08 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Mpsd08 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
 
-            // (BtrOpCode)(-1) means save without locking; only the two client lock codes are
+            // BtrOpCode.None means save without locking; only the two client lock codes are
             // accepted besides it.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingleClient && lockType != BtrOpCode.LockMultiClient)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleClient && lockType != BtrOpCode.LockMultiClient)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -645,7 +645,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">MsgAutO containing the updated information.</param>
 		/// <param name="keyNumber">The key index to use in the file operation.  Usually defaults to zero.</param>
 		/// <returns>Btrieve status of operation.</returns>
-		private BtrStatus Save(MsgAutG commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+		private BtrStatus Save(MsgAutG commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// -1 means "no lock". Any lock type other than single or multi is rejected before the
 			// file is touched.

@@ -662,7 +662,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private BtrStatus Save(
             MsgPage commonObject,
             short keyNumber = 0,
-            BtrOpCode lockType = (BtrOpCode)(-1))
+            BtrOpCode lockType = BtrOpCode.None)
         {
             // Only -1 and the two values accepted here pass. Any other op code throws before the
             // record buffer or the file is touched.

@@ -551,7 +551,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         /// <summary>
         /// Writes commonObject and, after an insert, locks it with lockType. The sentinel
-        /// (BtrOpCode)(-1) means no lock; any value other than that, LockSingle or LockMulti throws
+        /// BtrOpCode.None means no lock; any value other than that, LockSingle or LockMulti throws
         /// before the file is touched.
         /// </summary>
         private Enumerations.BtrStatus Save(Objects.MsgSvcC commonObject, short keyNumber = (short)0, Enumerations.BtrOpCode lockType = (Enumerations.BtrOpCode)(-1))

@@ -456,7 +456,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// caller must read the record immediately before calling to get an update. lockType -1
 		/// means no lock.
 		/// </summary>
-		private BtrStatus Save(Msgwks commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Msgwks commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			if ((int)lockType != -1 && lockType != BtrOpCode.SaveAndLockSingle && lockType != BtrOpCode.SaveAndLockMulti)
 			{

@@ -626,11 +626,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region --- Save ---
 
-        private BtrStatus Save(N5_11a commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(N5_11a commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means no lock. Any code other than the two no-wait locks is rejected before the
             // file is touched.
-            if (lockType != (BtrOpCode)(-1)
+            if (lockType != BtrOpCode.None
                 &&
                 lockType != BtrOpCode.SingleNoWaitLock
                 &&

@@ -476,11 +476,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region LockMultiRecord Methods
 
-        private BtrStatus Save(N5_11b commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(N5_11b commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // A lockType of -1 means save without locking. Any other value besides the two lock
             // opcodes is rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetDirect_SingleRecord && lockType != BtrOpCode.GetDirectWait)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetDirect_SingleRecord && lockType != BtrOpCode.GetDirectWait)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

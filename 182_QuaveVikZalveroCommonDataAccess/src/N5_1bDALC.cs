@@ -464,11 +464,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="keyNumber">The key number to use to search for existing keys.</param>
 		/// <returns>BtrStatus enumeration of the status of the operation.</returns>
 		/// <remarks>If the last operation succeeded, uses UpdateRecord.  Otherwise uses InsertRecord and then locks the record with a single- or multi-record lock.</remarks>
-		private BtrStatus Save(N5_1b commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(N5_1b commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only no lock (-1), a single lock or a multi lock is accepted; any other op code is
 			// rejected before the file is touched.
-			if ((lockType != (BtrOpCode)(-1)) &&
+			if ((lockType != BtrOpCode.None) &&
 				(lockType != BtrOpCode.SingleLockOneTransaction) &&
 				(lockType != BtrOpCode.UpdateWithMultiLock))
 			{

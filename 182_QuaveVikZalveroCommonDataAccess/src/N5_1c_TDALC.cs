@@ -485,7 +485,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// instance. After a successful read such as GetEqual it updates the current record. After
         /// any other status it inserts.
         /// </summary>
-        private BtrStatus Save(N5_1c_T commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(N5_1c_T commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // lockType -1 means no lock. Any value other than -1, single or multi is rejected
             // before the record buffer is touched.

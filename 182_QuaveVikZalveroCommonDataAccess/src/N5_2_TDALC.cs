@@ -536,7 +536,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return _btrStatus;
 		}
 
-		private BtrStatus Save(N5_2_T commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(N5_2_T commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{ 
 			// Minus one means "save without locking". Any other lock type apart from single or
 			// multiple is rejected before the file is touched.

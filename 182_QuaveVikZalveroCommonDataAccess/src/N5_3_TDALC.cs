@@ -544,11 +544,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// including a failed get, inserts a new row. A lock is taken only after a successful
         /// insert; an unrecognised lockType is rejected before anything is written.
         /// </summary>
-        private BtrStatus Save(N5_3_T commonObject, short keyNumber = (short)Key.Key0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(N5_3_T commonObject, short keyNumber = (short)Key.Key0, BtrOpCode lockType = BtrOpCode.None)
         {
             //updated to allow specification of only multi lock or single so it's more intuitive for the caller
             //params are iffy typing but only allow -1 (default) or the single or multi lock
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleNoWait && lockType != BtrOpCode.MultiNoWait)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleNoWait && lockType != BtrOpCode.MultiNoWait)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

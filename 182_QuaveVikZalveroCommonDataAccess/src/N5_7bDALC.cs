@@ -384,7 +384,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return this._btrStatus;
 		}
 
-		private BtrStatus Save(N5_7b commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(N5_7b commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only Lock, LockMulti or the -1 default (no lock) are accepted.
 			if ((int)lockType != -1 && lockType != BtrOpCode.Lock && lockType != BtrOpCode.LockMulti)

@@ -606,13 +606,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="lockType">Type of lock to use for locking the common object.</param>
 		/// <returns></returns>
 		/// <exception cref="QuaveVik.Zalvero.Database.RecordLockedException"></exception>
-		private BtrStatus Save(N5_MC commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(N5_MC commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			switch (lockType)
 			{
-				// (BtrOpCode)(-1) means save with no lock. Any other op code besides the two lock
+				// BtrOpCode.None means save with no lock. Any other op code besides the two lock
 				// types is refused before anything is written.
-				case (BtrOpCode)(-1):
+				case BtrOpCode.None:
 				case BtrOpCode.LockSingle:
 				case BtrOpCode.LockMulti:
 					// proceed with whatever is passed in.

@@ -491,10 +491,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
 
-        private BtrStatus Save(NEXTTRAC commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(NEXTTRAC commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // Only no lock ((BtrOpCode)(-1)), GetLock or GetMultLock are accepted.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.GetLock) && (lockType != BtrOpCode.GetMultLock))
+            // Only no lock (BtrOpCode.None), GetLock or GetMultLock are accepted.
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.GetLock) && (lockType != BtrOpCode.GetMultLock))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -555,7 +555,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// * IMPORTANT NOTE:  The record must be read using a GetXXX() along with a lock in order for the record to be updated.
 		/// If the last read failed, the record will be inserted with a separate Btrieve operation.
 		/// </summary>
-		private BtrStatus Save(NFReq commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(NFReq commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only -1 (no lock), LockSingleRecord or LockMultiRecord are accepted.
 			if (((int)lockType != -1) && ((int)lockType != (int)BtrOpCode.LockSingleRecord) && ((int)lockType != (int)BtrOpCode.LockMultiRecord))

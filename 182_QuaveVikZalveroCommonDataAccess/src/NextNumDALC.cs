@@ -402,16 +402,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///<summary>
         /// Saves a NextNum Object
         ///</summary>
-        private BtrStatus Save(NextNum commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(NextNum commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 
-		    // (BtrOpCode)(-1) means save without locking. Any other lock type is rejected before
+		    // BtrOpCode.None means save without locking. Any other lock type is rejected before
 		    // the file is touched.
 		    switch (lockType)
 		    {
                 case BtrOpCode.GetDirectWithSingleLock:
                 case BtrOpCode.GetDirectWithMultiLock:
-                case (BtrOpCode)(-1):
+                case BtrOpCode.None:
                     break;
                 
                 default:

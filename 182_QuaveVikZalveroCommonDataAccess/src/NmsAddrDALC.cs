@@ -643,7 +643,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="keyNumber">Key to use. IMPORTANT: Remember that keyNumber's are zero-based.</param>
         /// <param name="lockType">BtrOpCode.RecordLock, BtrOpCode.RecordAndFileLock, or -1.
         /// If unspecified (i.e. = -1), save will simply save the record with no locks in place.</param>
-        private BtrStatus Save(NmsAddr commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1)) {
+        private BtrStatus Save(NmsAddr commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None) {
             // validate
             if (((int)lockType != -1) && (int)lockType != (int)BtrOpCode.RecordLock && (int)lockType != (int)BtrOpCode.RecordAndFileLock) {
                 // -1 means save without locking. Any value other than -1, RecordLock or

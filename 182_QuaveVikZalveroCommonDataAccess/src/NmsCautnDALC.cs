@@ -637,7 +637,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Key to be used in search.</param>
         /// <param name="lockType">Lock type</param>
         /// <returns>The BtrStatus returned by the update or insert.  Also sets the LastStatus property.</returns>
-        private BtrStatus Save(NmsCautn commonObject, short keyNumber = (int)NmsCautnKey.CAUT_KEY_NORM, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(NmsCautn commonObject, short keyNumber = (int)NmsCautnKey.CAUT_KEY_NORM, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means save without locking. Any other op code besides the two lock codes is
             // rejected before the file is touched.

@@ -709,7 +709,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///  operation.</returns>
         /// <exception cref="ArgumentOutOfRangeException"></exception>
         private BtrStatus Save(Occupant commonObject, short keyNumber = 0,
-            BtrOpCode lockType = ((BtrOpCode)(-1)))
+            BtrOpCode lockType = BtrOpCode.None)
         {
             // Save accepts only -1, meaning no lock after an insert, or one of the two
             // InsertOrUpdateAndContinue locking opcodes. Any other opcode is refused before the

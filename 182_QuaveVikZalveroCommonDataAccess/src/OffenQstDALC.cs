@@ -444,10 +444,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         return _btrStatus;
     }
 
-    private BtrStatus Save(OffenQst commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+    private BtrStatus Save(OffenQst commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
     {
         // -1 means no lock; only the single or multi lock flags are accepted besides that.
-        if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleLockFlag && lockType != BtrOpCode.MultiLockFlag)
+        if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleLockFlag && lockType != BtrOpCode.MultiLockFlag)
         {
             throw new ArgumentOutOfRangeException("lockType");
         }

@@ -99,12 +99,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region Private Methods ...
         /// <summary>
-        /// lockType (BtrOpCode)(-1) means no lock; any other value except SingleWait or MultiWait
+        /// lockType BtrOpCode.None means no lock; any other value except SingleWait or MultiWait
         /// throws.
         /// </summary>
-        private BtrStatus Save(Offense commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Offense commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleWait && lockType != BtrOpCode.MultiWait)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleWait && lockType != BtrOpCode.MultiWait)
             {
                 throw new System.ArgumentOutOfRangeException("lockType");
             }

@@ -443,7 +443,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		// (QuaveVik.Zalvero.Common.Objects.Oldrep commonObject
 		// , short keyNumber = 0, QuaveVik.Zalvero.Common.Enumerations.BtrOpCode lockType = -1)
 		private BtrStatus Save(Oldrep commonObject, short keyNumber = 0,
-					BtrOpCode lockType = (BtrOpCode)(-1))
+					BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only -1 (no lock), SingleNoWaitLock and MultipleNoWaitLock are accepted. The lock is
 			// applied on the insert path only, never after an update.

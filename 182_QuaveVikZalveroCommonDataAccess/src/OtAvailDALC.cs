@@ -497,11 +497,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// in use, or another BtrStatus value depending upon the operation and any error conditions encountered.
     /// </returns>
     /// <exception cref="ArgumentOutOfRangeException">This exception is thrown when the specified lock type is invalid.</exception>
-    private BtrStatus Save(OtAvail commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1) /* -1 means don't lock */)
+    private BtrStatus Save(OtAvail commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None /* -1 means don't lock */)
     {
       // -1 stands for no lock. Any other value outside the two lock codes is rejected before the
       // file is touched.
-      if( lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.NormalGetSingleWithLock && lockType != BtrOpCode.LockMulti )
+      if( lockType != BtrOpCode.None && lockType != BtrOpCode.NormalGetSingleWithLock && lockType != BtrOpCode.LockMulti )
       {
         throw new ArgumentOutOfRangeException("lockType");
       }

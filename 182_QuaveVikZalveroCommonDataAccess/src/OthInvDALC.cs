@@ -429,14 +429,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
         /// <summary>
-        /// A lockType of (BtrOpCode)(-1) means no lock. Any lock other than the two GetEqual lock
+        /// A lockType of BtrOpCode.None means no lock. Any lock other than the two GetEqual lock
         /// codes is rejected before anything is written.
         /// </summary>
-        private BtrStatus Save(OthInv commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(OthInv commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             switch (lockType)
             {
-                case (BtrOpCode)(-1):
+                case BtrOpCode.None:
                 case BtrOpCode.GetEqualLockMulti:
                 case BtrOpCode.GetEqualLockSingle:
                 {

@@ -676,11 +676,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         } // Update()
 
         // SAVE
-        private BtrStatus Save(Pasenger commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Pasenger commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // lockType must be (BtrOpCode)(-1), which means no lock, or one of the two lock codes.
+            // lockType must be BtrOpCode.None, which means no lock, or one of the two lock codes.
             // Anything else throws before the file record is touched.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.LockSingleRecord) && (lockType != BtrOpCode.LockMultiRecord))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.LockSingleRecord) && (lockType != BtrOpCode.LockMultiRecord))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

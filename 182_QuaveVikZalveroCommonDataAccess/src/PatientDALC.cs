@@ -496,10 +496,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Either SingleLock or MultiLock (if record does not already exist).
         /// No lock (if record exists).
         /// </summary>
-        private BtrStatus Save(Patient commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Patient commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only -1 (no lock), ULM_SING or ULM_MULT are accepted.
-            if (lockType != ((BtrOpCode)(-1)) && lockType != BtrOpCode.ULM_SING && lockType != BtrOpCode.ULM_MULT) { throw new ArgumentOutOfRangeException("lockType"); } //double-parens are to convert from Int to enum
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.ULM_SING && lockType != BtrOpCode.ULM_MULT) { throw new ArgumentOutOfRangeException("lockType"); } //double-parens are to convert from Int to enum
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 

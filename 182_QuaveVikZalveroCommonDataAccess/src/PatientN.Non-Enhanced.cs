@@ -482,11 +482,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <summary>
         /// Try to update, if it doesn't exist, insert, obtaining a lock first.
         /// </summary>
-        private BtrStatus Save(PatientN commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1)) {
+        private BtrStatus Save(PatientN commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None) {
 
             // -1 stands for "no lock". Any other opcode besides the two insert-lock codes is
             // refused.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.Insert_LockSingle && lockType != BtrOpCode.Insert_LockMulti) { throw new ArgumentOutOfRangeException("lockType"); }
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.Insert_LockSingle && lockType != BtrOpCode.Insert_LockMulti) { throw new ArgumentOutOfRangeException("lockType"); }
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 

@@ -539,10 +539,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// 
         /// <returns>   A BtrStatus. </returns>
         private BtrStatus Save(PayAttCD commonObject, short keyNumber = 0,
-            BtrOpCode lockType = (BtrOpCode)(-1))
+            BtrOpCode lockType = BtrOpCode.None)
         {
             // Only the default of -1 (no lock), BtrieveLock and BtrieveMultiLock are accepted.
-            if (lockType != ((BtrOpCode)(-1)) && lockType != BtrOpCode.BtrieveLock 
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.BtrieveLock 
                     && lockType != BtrOpCode.BtrieveMultiLock)
                 throw new ArgumentOutOfRangeException("lockType");
 

@@ -605,11 +605,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The values to use in for the save operation.</param>
         /// <param name="keyNumber">The key number to use, to find the record.</param>
         /// <returns>btrOpCode corresponding to the operation result.</returns>
-        private BtrStatus Save(PcrMedAd commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(PcrMedAd commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means save without locking. Only the single and multi lock codes are
+            // BtrOpCode.None means save without locking. Only the single and multi lock codes are
             // accepted besides it, and an update never locks.
-            if (lockType != (BtrOpCode)(-1)
+            if (lockType != BtrOpCode.None
                 && lockType != BtrOpCode.GetEqualAndLockSingle
                 && lockType != BtrOpCode.GetEqualAndLockMulti
                 )

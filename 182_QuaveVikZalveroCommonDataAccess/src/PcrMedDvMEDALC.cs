@@ -393,11 +393,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(PcrMedDvME commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(PcrMedDvME commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means no lock. Only the two no-wait lock codes are accepted besides
+            // BtrOpCode.None means no lock. Only the two no-wait lock codes are accepted besides
             // it.
-            if ((lockType != (BtrOpCode)(-1)) &&
+            if ((lockType != BtrOpCode.None) &&
                 (lockType != BtrOpCode.SingleNoWaitLock) &&
                 (lockType != BtrOpCode.MultiNoWaitLock)
               )

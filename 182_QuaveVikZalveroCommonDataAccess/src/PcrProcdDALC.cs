@@ -734,14 +734,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="lockType">The type of lock (Single or Multi record) to lock the record with if record is inserted.</param>
         /// <returns>BtrStatus.Success if the operation succeeds; otherwise the Btrieve error code.</returns>
         private BtrStatus Save(PcrProcd commonObject, short keyNumber = 0,
-                               BtrOpCode lockType = (BtrOpCode)(-1))
+                               BtrOpCode lockType = BtrOpCode.None)
         {
 
             // Used for lock statement below...
-            if (!(lockType == (BtrOpCode)(-1) || lockType == BtrOpCode.CreateSingleRecAndPosKeypathIndexRec ||
+            if (!(lockType == BtrOpCode.None || lockType == BtrOpCode.CreateSingleRecAndPosKeypathIndexRec ||
                   lockType == BtrOpCode.CreateMultiRecAndPosKeypathIndexRec))
             {
-                // Only "no lock" ((BtrOpCode)(-1)), the single-record lock code and the
+                // Only "no lock" (BtrOpCode.None), the single-record lock code and the
                 // multi-record lock code are accepted. Anything else is rejected before the file
                 // buffer is touched.
                 throw new ArgumentOutOfRangeException("lockType");

@@ -884,11 +884,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         ///
         /// When a RecordLockedException is thrown, that is your cue to try again at a later time.
         /// </remarks>
-        private BtrStatus Save(Permit commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Permit commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only -1 (no lock), LockSingle and LockMulti are accepted. Any other op code throws
             // before anything is written.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMulti)
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

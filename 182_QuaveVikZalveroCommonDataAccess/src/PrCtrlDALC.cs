@@ -660,9 +660,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Key to use when loading the record for editing</param>
         private BtrStatus Save(PrCtrl commonObject, 
                             short keyNumber = (short)eTableIndex.PropertyNumber, 
-                            BtrOpCode lockType = (BtrOpCode)(-1))
+                            BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1) &&
+            if (lockType != BtrOpCode.None &&
                 lockType != BtrOpCode.LockSingle &&
                 lockType != BtrOpCode.LockMulti)
             {

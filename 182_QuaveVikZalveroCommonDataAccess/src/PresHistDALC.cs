@@ -714,7 +714,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Valid values are BtrOpCode.BtrCombinedInsertOrUpdateAndMultiLock[400], BtrOpCode.BtrCombinedInsertOrUpdateAndSingleLock[200], and -1 to indicate no lock.
         /// </param>
         /// <returns>BtrStatus indicating results of operation.</returns>
-        private BtrStatus Save(PresHist commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(PresHist commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only -1 (insert without a lock), 200 (single lock) and 400 (multi lock) are
             // accepted. -1 has no case in the switch below, so the insert stays unlocked.

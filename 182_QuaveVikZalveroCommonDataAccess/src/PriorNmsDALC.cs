@@ -403,9 +403,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// updates the record just read, and any other status inserts. A lock type of -1 means no
 		/// lock. The lock is taken only after an insert. The update path never locks.
 		/// </summary>
-		private BtrStatus Save(PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(PriorNms commonObject, short keyNumber = (short)_DATIndexes.IndexKeyType.PriorNmsGuid, BtrOpCode lockType = BtrOpCode.None)
 		{
-			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.UpdateSingleKey && lockType != BtrOpCode.UpdateMultiKey)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.UpdateSingleKey && lockType != BtrOpCode.UpdateMultiKey)
 			{
 				throw new ArgumentOutOfRangeException("lockType");
 			}

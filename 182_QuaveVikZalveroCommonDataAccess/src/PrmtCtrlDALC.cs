@@ -814,11 +814,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(PrmtCtrl commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(PrmtCtrl commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Accepted values are -1 (no lock), GetSingleWait and GetMultipleLock. Anything else
             // throws before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetSingleWait && lockType != BtrOpCode.GetMultipleLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetSingleWait && lockType != BtrOpCode.GetMultipleLock)
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

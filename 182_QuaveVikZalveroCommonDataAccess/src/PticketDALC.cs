@@ -671,15 +671,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Identifies the key to use to locate an existing record.</param>
         /// <param name="lockType">Defines the lock type that will be used when saving the record.</param>
         /// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-        private BtrStatus Save(QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1) )
+        private BtrStatus Save(QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None )
         {
-            // (BtrOpCode)(-1) means save without locking. Any other operation code is rejected
+            // BtrOpCode.None means save without locking. Any other operation code is rejected
             // before the file is touched.
             switch (lockType)
             {
                 case BtrOpCode.LockSingleRecord:
                 case BtrOpCode.LockMultiRecord:
-                case (BtrOpCode)(-1):
+                case BtrOpCode.None:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("lockType");

@@ -814,11 +814,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		/// <param name="keyNumber">The primary key index of this CommonObject.</param>
 		/// <param name="lockType">The type of record locking that the database engine is to utilize when searching for the record to update.</param>
-		private BtrStatus Save( QsTables commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1) )
+		private BtrStatus Save( QsTables commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None )
 		{
-			// (BtrOpCode)(-1) means "no lock". Every other code except the two lock codes is
+			// BtrOpCode.None means "no lock". Every other code except the two lock codes is
 			// rejected before the file is touched.
-			if ( lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMulti )
+			if ( lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMulti )
 			{
 				throw new ArgumentOutOfRangeException( "lockType" );
 			}

@@ -423,10 +423,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// instance, so call a Get for the same record first. A lock is taken only after a fresh
         /// insert. When a lock is taken, the status returned is the lock's status.
         /// </summary>
-        private BtrStatus Save(DVSA7 commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(DVSA7 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only no lock (-1), single or multi are accepted.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleLockRecord && lockType != BtrOpCode.MultiLockRecord)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleLockRecord && lockType != BtrOpCode.MultiLockRecord)
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

@@ -911,11 +911,11 @@ public class VioCtrlDALC : _BaseDALC
 	/// succeeded, the passed object updates the current record.  Otherwise a new record
 	/// is inserted and locked as specified by lockType.
 	/// </summary>
-	private BtrStatus Save(VioCtrl commonObject, short keyNumber = VioCtrlConstants.Key0, BtrOpCode lockType = (BtrOpCode)(-1))
+	private BtrStatus Save(VioCtrl commonObject, short keyNumber = VioCtrlConstants.Key0, BtrOpCode lockType = BtrOpCode.None)
 	{
-		// Only three values are accepted: the default (BtrOpCode)(-1), which inserts without
+		// Only three values are accepted: the default BtrOpCode.None, which inserts without
 		// locking, LockSingle and LockMulti. Anything else throws before the file is touched.
-		if (!(lockType == (BtrOpCode)(-1) | lockType == BtrOpCode.LockSingle | lockType == BtrOpCode.LockMulti))
+		if (!(lockType == BtrOpCode.None | lockType == BtrOpCode.LockSingle | lockType == BtrOpCode.LockMulti))
 		{
 			throw new ArgumentOutOfRangeException("lockType");
 		}

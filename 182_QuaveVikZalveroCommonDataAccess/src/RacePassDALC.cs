@@ -405,7 +405,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// missing read a new record is inserted. A lockType of -1 means no lock; any other value
         /// than the two lock codes is rejected.
         /// </summary>
-        private BtrStatus Save(RacePass commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(RacePass commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
         {
             if ((int)lockType != -1 && (int)lockType != (int)BtrOpCode.BtrieveLockSingle && (int)lockType != (int)BtrOpCode.BtrieveLockMulti)
             {

@@ -408,7 +408,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
  
-        private BtrStatus Save(RaceProf commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(RaceProf commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
 			// BtrOpCode.SingleLock  = 200
 			// BtrOpCode.MultiLock   = 400

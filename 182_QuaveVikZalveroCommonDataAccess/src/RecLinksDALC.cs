@@ -476,10 +476,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 
 
-        private BtrStatus Save(RecLinks commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(RecLinks commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only -1 (no lock) and the two GetEqual lock codes are accepted.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetEqualWithSingleLock && lockType != BtrOpCode.GetEqualWithMultiLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetEqualWithSingleLock && lockType != BtrOpCode.GetEqualWithMultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -588,10 +588,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// A lockType of -1 means save without locking. Any value other than -1, SingleLock or
         /// MultiLock is rejected.
         /// </summary>
-        private BtrStatus Save(RegNames commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(RegNames commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Make sure the lock type is valid.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.SingleLock) && (lockType != BtrOpCode.MultiLock))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.SingleLock) && (lockType != BtrOpCode.MultiLock))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

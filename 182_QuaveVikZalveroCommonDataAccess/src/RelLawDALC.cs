@@ -722,11 +722,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       /// <param name="keyNumber">reference key for locking</param>
       /// <param name="lockType">lock type, single or multi.  Default is no lock</param>
       /// <returns>btrStatus</returns>
-      private BtrStatus Save(RelLaw commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+      private BtrStatus Save(RelLaw commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
       {
-         // (BtrOpCode)(-1) is the no-lock marker. Any value other than that and the two lock codes
+         // BtrOpCode.None is the no-lock marker. Any value other than that and the two lock codes
          // is rejected before the file is touched.
-         if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMulti)
+         if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingle && lockType != BtrOpCode.LockMulti)
          {
             throw ( new ArgumentOutOfRangeException( "lockType" ) );
          }

@@ -521,11 +521,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// means the file is positioned on the record to update. The lock is only taken after an
         /// insert, and its status becomes the returned status.
         /// </summary>
-        private BtrStatus Save(Relation commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Relation commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means "save without locking". Any lock type other than the two
+            // BtrOpCode.None means "save without locking". Any lock type other than the two
             // NormalWait codes is rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.NormalWaitSingle && lockType != BtrOpCode.NormalWaitMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.NormalWaitSingle && lockType != BtrOpCode.NormalWaitMulti)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -392,7 +392,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             return this._btrStatus;
         }
-        private BtrStatus Save(RepAgncy commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(RepAgncy commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
         {
             // lockType -1 means no lock. Only the two lock biases are accepted besides that.
             if ((int)lockType != -1 && lockType != BtrOpCode.LockSingleBias && lockType != BtrOpCode.LockMultiBias)

@@ -683,13 +683,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Optional, the Btrieve key number on which the search operation is based.</param>
         /// <param name="lockType">Optional, the type of lock to apply on Insert.</param>
 		/// <returns>The status of the operation</returns>
-		private BtrStatus Save(Restrain commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+		private BtrStatus Save(Restrain commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// The lock type is checked before the record buffer is loaded, so a bad value throws
-			// without touching the file. (BtrOpCode)(-1) means save without locking.
+			// without touching the file. BtrOpCode.None means save without locking.
 			switch (lockType)
 			{
-				case (BtrOpCode) (-1):
+				case BtrOpCode.None:
 				case BtrOpCode.ModifySingle:
 				case BtrOpCode.ModifyMultiple:
 					break;

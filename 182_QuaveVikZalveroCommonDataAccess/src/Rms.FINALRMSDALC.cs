@@ -549,7 +549,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="lockType">The type of lock to perform after a successful save.</param>
 		/// <exception cref="RecordLockedException">Exception is thrown if the record attempting to be locked is already locked.</exception>
 		/// <description>This functions SHOULD NOT EVER BE CALLED WHILE IN A TRANSACTION.</description>
-		private BtrStatus Save(FINALRMS commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(FINALRMS commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			if((int)lockType != -1 && 
 				lockType != BtrOpCode.StartTransactionWithSinglePerIndex && 

@@ -643,11 +643,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		/// <remarks>You can use this method to insert or update a record as needed.</remarks>
 		/// <returns>The result of the insert.</returns>
-		private BtrStatus Save(RmsAddr commonObject, short  keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(RmsAddr commonObject, short  keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			// (BtrOpCode)(-1) is the no-lock default. Only the two wait-lock op codes are
+			// BtrOpCode.None is the no-lock default. Only the two wait-lock op codes are
 			// accepted, and anything else throws before the file is touched.
-			if (lockType != (BtrOpCode)(-1) &&
+			if (lockType != BtrOpCode.None &&
 				lockType != BtrOpCode.NormalGetLockSingleWait &&
 				lockType != BtrOpCode.NormalGetLockMultipleWait)
 			{

@@ -415,12 +415,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
         /// <summary>
-        /// (BtrOpCode)(-1) means "no lock". Any lock type other than the single or multi record
+        /// BtrOpCode.None means "no lock". Any lock type other than the single or multi record
         /// lock is rejected before the file is touched.
         /// </summary>
-        private BtrStatus Save(RunAlt commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(RunAlt commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

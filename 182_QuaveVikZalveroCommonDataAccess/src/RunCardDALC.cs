@@ -619,11 +619,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name = "commonObject">The common object containing the values to be saved.</param>
         /// <param name = "keyNumber">Key number indicating the index to use for comparing that the key hasn't changed in the DAT file.</param>
         /// <param name = "lockType">Type of lock to use for inserts. Can be BtrOpCode.LockSingleRecord or BtrOpCode.LockMultiRecord.</param>
-        private BtrStatus Save(RunCard commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(RunCard commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means "no lock". Any other value besides the two lock codes is
+            // BtrOpCode.None means "no lock". Any other value besides the two lock codes is
             // rejected before the record buffer is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
             {
                 //  Invalid Argument, throw exception correctly...
                 throw new ArgumentOutOfRangeException("lockType");

@@ -360,10 +360,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(QuaveVik.Zalvero.Common.Objects.Runorder commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(QuaveVik.Zalvero.Common.Objects.Runorder commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only "no lock" (-1) and the two lock codes are accepted.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SetFileMoveSingleRecordLock && lockType != BtrOpCode.SetFileMoveMultipleRecordLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SetFileMoveSingleRecordLock && lockType != BtrOpCode.SetFileMoveMultipleRecordLock)
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

@@ -586,11 +586,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// should read the record first, for example with Get: NoError then means update, and any
         /// other status means insert.
         /// </summary>
-        private BtrStatus Save(SSCODES commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(SSCODES commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means no lock; only the single and multi lock codes are accepted
+            // BtrOpCode.None means no lock; only the single and multi lock codes are accepted
             // besides it.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.GetWithSingleLock && lockType != BtrOpCode.GetWithMultiLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.GetWithSingleLock && lockType != BtrOpCode.GetWithMultiLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -479,11 +479,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			 *-------------------------------------------------------------------------------*/
 
 
-			private BtrStatus Save(SSPosAns commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+			private BtrStatus Save(SSPosAns commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 			{
 				// A lockType of -1 means save without locking. Any other value than the two lock
 				// codes is rejected before the file is touched.
-				if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.BGetLockSingleWait && lockType != BtrOpCode.BGetLockSingleKeyMulti)
+				if (lockType != BtrOpCode.None && lockType != BtrOpCode.BGetLockSingleWait && lockType != BtrOpCode.BGetLockSingleKeyMulti)
 				{
 					throw new ArgumentOutOfRangeException("lockType");
 				}

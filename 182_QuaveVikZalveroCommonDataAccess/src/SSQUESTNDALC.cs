@@ -679,16 +679,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The index number of the specific key that is to be used for the lock operation.</param>
         /// <param name="lockType">(PRIVATE PROPERTY) - The LOCK opcode to perform after inserting the record.</param>
         /// <returns>The save operation's 'BtrStatus'.</returns>
-        private BtrStatus Save(SSQUESTN commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(SSQUESTN commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Recommended that all database access using this method is locked (multi preferred,
             // but single will do) before doing any manipulations on the datafile.  However we
             // are going to give a free pass to no locking...just in case.
-            if (lockType != (BtrOpCode)(-1) &&
+            if (lockType != BtrOpCode.None &&
                 lockType != BtrOpCode.GetGreaterOrEqualWait &&
                 lockType != BtrOpCode.GetGreaterOrEqualMulti)
             {
-                // Only three values are accepted: (BtrOpCode)(-1), which means save without
+                // Only three values are accepted: BtrOpCode.None, which means save without
                 // locking, the single wait lock and the multi lock.
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -590,11 +590,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess{
 		/// <param name="lockType">The QuaveVik.Zalvero.Common.Enumeration.BtrOpCode being used for lock.</param>
 		/// <exception cref="System.ArgumentOutOfRangeException">Thrown when lockType is not valid type: LockSingle, LockMulti, or no lock needed.</exception>
 		/// <exception cref="QuaveVik.Zalvero.Common.DataAccess.RecordLockedException">Thrown when RecordWasLocked attribute is set to true</exception>
-		private BtrStatus Save(SbmtAMS commonObject, short keyNumber = 0, BtrOpCode lockType = ((BtrOpCode)(-1)))
+		private BtrStatus Save(SbmtAMS commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{	
-            // The default lockType of (BtrOpCode)(-1) means no lock. Any opcode other than that or
+            // The default lockType of BtrOpCode.None means no lock. Any opcode other than that or
             // the two GetEqual lock codes is rejected before the record buffer is touched.
-            if ((lockType != ((BtrOpCode) (-1))) && (lockType != BtrOpCode.GetEqualWithSingleAndLock) && (lockType != BtrOpCode.GetEqualWithMultiAndLock)) {
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.GetEqualWithSingleAndLock) && (lockType != BtrOpCode.GetEqualWithMultiAndLock)) {
                 throw new ArgumentOutOfRangeException("lockType");
             }
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

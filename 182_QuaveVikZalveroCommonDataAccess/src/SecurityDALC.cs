@@ -374,9 +374,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// lockType is limited to -1 (no lock), GetFirstExclusive (single lock) or GetFirstWait
         /// (multi lock).
         /// </summary>
-        private BtrStatus Save(Security commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Security commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.GetFirstExclusive)) && (lockType != BtrOpCode.GetFirstWait))
+            if (((lockType != BtrOpCode.None) && (lockType != BtrOpCode.GetFirstExclusive)) && (lockType != BtrOpCode.GetFirstWait))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -511,10 +511,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region Private Methods
 
-        private BtrStatus Save(Serial commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Serial commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             //Valid options for multiple or single locks.
-            if (lockType != (BtrOpCode)(-1) &&
+            if (lockType != BtrOpCode.None &&
                 lockType != BtrOpCode.AllowSingleWrite &&
                 lockType != BtrOpCode.AllowMultipleWrites) throw new ArgumentOutOfRangeException("lockType");
 

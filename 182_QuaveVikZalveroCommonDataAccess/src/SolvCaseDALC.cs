@@ -624,11 +624,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">SOLVCASE Object containing the DATFile record.</param>
         /// <param name="keyNumber">Key path number to use for locking the record.</param>
         /// <param name="lockType">Lock operation to apply after inserting the record.</param>
-        private BtrStatus Save(SolvCase commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(SolvCase commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // lockType defaults to (BtrOpCode)(-1), which means no lock after an insert. Any value
+            // lockType defaults to BtrOpCode.None, which means no lock after an insert. Any value
             // other than that, GetSingleNWL or GetMultiNWL is rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && (lockType != BtrOpCode.GetSingleNWL && lockType != BtrOpCode.GetMultiNWL))
+            if (lockType != BtrOpCode.None && (lockType != BtrOpCode.GetSingleNWL && lockType != BtrOpCode.GetMultiNWL))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -531,11 +531,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
 
-        private BtrStatus Save(StQryRsp commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(StQryRsp commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // The default -1 means no lock. Any value other than -1 or the two lock opcodes throws
             // before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.UpdateRecordSingleLock && lockType != BtrOpCode.UpdateRecordMultipleLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.UpdateRecordSingleLock && lockType != BtrOpCode.UpdateRecordMultipleLock)
                 throw new ArgumentOutOfRangeException("lockType");
 
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;

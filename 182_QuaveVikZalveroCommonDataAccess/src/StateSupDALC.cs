@@ -395,12 +395,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return _btrStatus;
 		}
 
-		private BtrStatus Save(StateSup commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(StateSup commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			switch (lockType)
 			{
 				// The value -1 means no lock, which is what the default argument gives.
-				case (BtrOpCode)(-1):
+				case BtrOpCode.None:
 				case BtrOpCode.LockSingle:
 				case BtrOpCode.LockMulti:
 					//They are what they are.

@@ -460,11 +460,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private BtrStatus Save(Study commonObject,
 		                              short keyNumber = 0,
-		                              BtrOpCode lockType = (BtrOpCode) (-1))
+		                              BtrOpCode lockType = BtrOpCode.None)
 		{
-			// (BtrOpCode)(-1) means save without locking; any other value besides the two wait
+			// BtrOpCode.None means save without locking; any other value besides the two wait
 			// locks is rejected before the file is touched.
-			if (lockType != (BtrOpCode) (-1) &&
+			if (lockType != BtrOpCode.None &&
 				lockType != BtrOpCode.LOCK_SINGLE_WAIT &&
 				lockType != BtrOpCode.LOCK_MULTI_WAIT)
 			{

@@ -548,11 +548,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber"></param>
         /// <param name="lockType">Type 200 = Single Record Lock - Type 400 = Multple Record Lock</param>
         /// <returns>BtrStatus.Success if successful</returns>
-        private BtrStatus Save(StudyInc commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(StudyInc commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means no lock. Only the single and multiple record lock codes are
+            // BtrOpCode.None means no lock. Only the single and multiple record lock codes are
             // accepted besides it.
-            if ((lockType != (BtrOpCode)(-1)) &&
+            if ((lockType != BtrOpCode.None) &&
                 (lockType != BtrOpCode.LockSingleRecord) &&
                 (lockType != BtrOpCode.LockMultiRecord))
                 throw new ArgumentOutOfRangeException("lockType");

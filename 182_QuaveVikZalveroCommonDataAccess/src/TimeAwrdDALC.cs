@@ -370,11 +370,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Updates the current record when the last file operation succeeded; otherwise inserts the
         /// <paramref name="commonObject"/> record and, on success, applies the requested lock type.
         /// </summary>
-        private BtrStatus Save(TimeAwrd commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(TimeAwrd commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means "no lock". Only the two ContinueLock codes are accepted as
+            // BtrOpCode.None means "no lock". Only the two ContinueLock codes are accepted as
             // real lock types; any other value throws before the file is touched.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.ContinueLockSingle) && (lockType != BtrOpCode.ContinueLockMultiple))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.ContinueLockSingle) && (lockType != BtrOpCode.ContinueLockMultiple))
             { 
                 throw new ArgumentOutOfRangeException("lockType"); 
             }

@@ -739,11 +739,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Updates the commonObject if it exists in the btrieve file, otherwise, insert a new commonObject
         /// into the btrieve file and locks it.
         /// </summary>
-        private BtrStatus Save(ToDoPad commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(ToDoPad commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means no lock. Any value other than that or the two lock codes is
+            // BtrOpCode.None means no lock. Any value other than that or the two lock codes is
             // rejected before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultipleRecords)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultipleRecords)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -642,11 +642,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="lockType">Lock Type.</param>
         /// <returns>BtrStatus.</returns>
         /// <exception cref="System.ArgumentOutOfRangeException">lockType</exception>
-        private BtrStatus Save(Tranhist commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(Tranhist commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // Only three lock types are accepted: (BtrOpCode)(-1) for no lock, SingleUserLock and
+            // Only three lock types are accepted: BtrOpCode.None for no lock, SingleUserLock and
             // MultiUserLock. Any other value throws before the file is touched.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleUserLock && lockType != BtrOpCode.MultiUserLock)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleUserLock && lockType != BtrOpCode.MultiUserLock)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -663,11 +663,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       
        
        //This Function will Save A Transport Record 
-       private BtrStatus Save (Transprt commonObject , short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1) )
+       private BtrStatus Save (Transprt commonObject , short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None )
       {
-          // (BtrOpCode)(-1) means "no lock". Any other opcode except the two lock types is
+          // BtrOpCode.None means "no lock". Any other opcode except the two lock types is
           // rejected before the file is touched.
-          if (lockType != ((BtrOpCode)(-1)) && lockType != BtrOpCode.SingleRecordLock && lockType != BtrOpCode.MultiRecordLock)
+          if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleRecordLock && lockType != BtrOpCode.MultiRecordLock)
               throw new ArgumentOutOfRangeException("lockType");
 
           // The update-or-insert choice below uses the _btrStatus left by whatever call ran last

@@ -449,7 +449,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// lockType -1 means no lock. Only the single and multi record lock codes are also
         /// accepted.
         /// </summary>
-        private BtrStatus Save(TravelTB commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(TravelTB commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             if (((int)lockType != (int)(-1)) && ((int)lockType != (int)BtrOpCode.CreateSingleRecordLock) && ((int)lockType != (int)BtrOpCode.CreateMultiRecordLock))
             {

@@ -396,9 +396,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// A lockType of -1 means save without locking; any other value besides the two
         /// update-and-lock codes is rejected.
         /// </summary>
-        private BtrStatus Save(UCRHate commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(UCRHate commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.UpdateAndLockSingle && lockType != BtrOpCode.UpdateAndLockMulti)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.UpdateAndLockSingle && lockType != BtrOpCode.UpdateAndLockMulti)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -877,17 +877,17 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The UCRLEOCL reference to utilize.</param>
         /// <param name="keyNumber">Key pointer to utilize in locating the record.</param>
         /// <param name="lockType">The lock type (single record or multi-record) to obtain.</param>
-        private BtrStatus Save(UCRLEOCL commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(UCRLEOCL commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             #region Enforce Values
 
-                // (BtrOpCode)(-1) means no lock and is the default. Every opcode other than the
+                // BtrOpCode.None means no lock and is the default. Every opcode other than the
                 // two lock types and -1 is rejected before any file call is made.
                 switch (lockType)
                 {
                     case BtrOpCode.LockMulti:
                     case BtrOpCode.LockSingle:
-                    case (BtrOpCode)(-1):
+                    case BtrOpCode.None:
                         break;
                     default:
                         throw new ArgumentOutOfRangeException("lockType");

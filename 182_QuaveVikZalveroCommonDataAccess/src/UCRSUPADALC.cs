@@ -376,11 +376,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(UCRSUPA commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(UCRSUPA commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means no lock. Any opcode other than the two equal-with-lock ones is
+            // BtrOpCode.None means no lock. Any opcode other than the two equal-with-lock ones is
             // rejected.
-            if ((lockType != (BtrOpCode)(-1))
+            if ((lockType != BtrOpCode.None)
                && (lockType != BtrOpCode.GetEqual_LockSingle)
                && (lockType != BtrOpCode.GetEqual_LockMulti))
             {

@@ -473,7 +473,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// _btrStatus, not from a fresh lookup. Position on the record (for example with Get) just
         /// before saving, or a failed earlier read turns the save into an insert.
         /// </summary>
-        private BtrStatus Save(VOldLog commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(VOldLog commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means save without locking; any other value must be one of the two lock opcodes.
             if ((int)lockType != -1

@@ -554,7 +554,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="lockType">Type of the lock to use when saving.</param>
         /// <returns>The Pervasive SQL file operation status.</returns>
         /// <exception cref="System.ArgumentOutOfRangeException">lockType</exception>
-        private BtrStatus Save(VehTrack commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(VehTrack commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only None, SingleLock and MultiLock are accepted; any other code throws before the
             // file is touched.

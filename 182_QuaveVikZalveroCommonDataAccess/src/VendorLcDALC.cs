@@ -534,9 +534,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// positioned and is overwritten; any other status inserts a new record. A lock is taken
 		/// only after an insert. A lockType of -1 means no lock.
 		/// </summary>
-		private BtrStatus Save(VendorLc commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(VendorLc commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingleWait && lockType != BtrOpCode.LockMultiSingle)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleWait && lockType != BtrOpCode.LockMultiSingle)
 			{
 				throw new ArgumentOutOfRangeException("lockType");
 			}

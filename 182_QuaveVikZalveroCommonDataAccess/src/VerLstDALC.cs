@@ -793,9 +793,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// A lockType of -1 means save without locking. Any other value besides LockSingleRecord or
         /// LockMultiRecord is rejected before the file is touched.
         /// </summary>
-        private BtrStatus Save(VerLst commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(VerLst commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.LockSingleRecord && lockType != BtrOpCode.LockMultiRecord)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -654,11 +654,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">The VictimOf object to save.</param>
 		/// <param name="keyNumber">The key used to determine if the record exists.</param>
 		/// <param name="lockType">Type of lock to acquire on the record after the save.</param>
-		private BtrStatus Save(VictimOf commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(VictimOf commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			// (BtrOpCode)(-1) is the default and requests no lock. Only the two retrieve-lock
+			// BtrOpCode.None is the default and requests no lock. Only the two retrieve-lock
 			// codes are accepted besides it.
-			if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.RetrieveLockSingle) && (lockType != BtrOpCode.RetrieveLockMulti))
+			if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.RetrieveLockSingle) && (lockType != BtrOpCode.RetrieveLockMulti))
 			{
 				throw new System.ArgumentOutOfRangeException("lockType");
 			}

@@ -513,7 +513,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// object, not by looking up this record. A lock is applied only after a successful insert,
 		/// never after an update.
 		/// </summary>
-		private BtrStatus Save(Warrant commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Warrant commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// -1 means no lock. Only the two lock directives are otherwise accepted.
 			if (((int)lockType != (-1)) && ((int)lockType != ((int)BtrOpCode.DirectiveBitGetAndLock)) && ((int)lockType != ((int)BtrOpCode.DirectiveBitGetAndMultiLock)))

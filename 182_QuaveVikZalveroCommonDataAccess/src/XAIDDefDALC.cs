@@ -543,11 +543,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		#region Save Methods (Private)
 
-		private BtrStatus Save(XAIDDef commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+		private BtrStatus Save(XAIDDef commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// -1 means save without locking. Any other value besides the two lock biases is
 			// rejected before anything is written.
-			if (lockType != (BtrOpCode) (-1) &&
+			if (lockType != BtrOpCode.None &&
 				lockType != BtrOpCode.unaryLockBias &&
 				lockType != BtrOpCode.binaryLockBias)
 				throw new ArgumentOutOfRangeException("lockType");

@@ -594,11 +594,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         //*****************************************************
         #region -- Implementation --
 
-        private BtrStatus Save(XAQRYSET commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(XAQRYSET commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means save without locking. Any opcode other than that and the two
+            // BtrOpCode.None means save without locking. Any opcode other than that and the two
             // insert-lock codes is rejected before the record buffer is touched.
-            if (lockType != (BtrOpCode)(-1) &&
+            if (lockType != BtrOpCode.None &&
                 lockType != BtrOpCode.InsertRecordMultiClientLock &&
                 lockType != BtrOpCode.InsertRecordSingleClientLock)
             {

@@ -127,14 +127,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <see cref="BtrOpCode.BtrBiasLockMulti"/> to lock a newly inserted record.  The default value applies no lock.</param>
         /// <returns>The Btrieve Status Code of any Btrieve operations attempted.</returns>
         private BtrStatus Save(ZalveroField commonObject, Int16 keyNumber = 0,
-                               BtrOpCode lockType = (BtrOpCode)(-1))
+                               BtrOpCode lockType = BtrOpCode.None)
         {
             //check for valid lock types
             if ((int)lockType != (-1) &&
                 (int)lockType != (int)BtrOpCode.BtrBiasLockSingle &&
                 (int)lockType != (int)BtrOpCode.BtrBiasLockMulti)
             {
-                // (BtrOpCode)(-1) means save without locking. Any value other than the two lock
+                // BtrOpCode.None means save without locking. Any value other than the two lock
                 // codes is rejected before the file is touched.
                 throw new ArgumentOutOfRangeException("lockType");
             }

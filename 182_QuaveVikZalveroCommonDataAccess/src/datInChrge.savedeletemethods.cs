@@ -120,11 +120,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// instance, not from a new lookup. Okay means update and any other status means insert, so
         /// the record should be read or locked just before saving.
         /// </summary>
-        private BtrStatus Save(DInChrge commonObject, short keyNumber = BtrConstants.KEY_0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(DInChrge commonObject, short keyNumber = BtrConstants.KEY_0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Besides the two lock opcodes, -1 is the only accepted value, and it means no lock
             // after an insert.
-            if ((lockType != (BtrOpCode)(-1)) && (lockType != BtrOpCode.SingleLockAfterOp) && (lockType != BtrOpCode.MultiLockAfterOp))
+            if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.SingleLockAfterOp) && (lockType != BtrOpCode.MultiLockAfterOp))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

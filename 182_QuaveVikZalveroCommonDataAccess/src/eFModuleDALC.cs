@@ -683,7 +683,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="keyNumber">Key within DAT to save/lock the record with.</param>
 		/// <param name="lockType">Single or Multi lock operation. Defaults to -1, meaning no lock operation will be performed.</param>
 		/// <returns>Returns a Btrieve Status Code.</returns>
-		private BtrStatus Save(eFModule commonObject, Int16 keyNumber = 0, BtrOpCode lockType = (BtrOpCode) (-1))
+		private BtrStatus Save(eFModule commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// -1 means no lock. Only LockSingle and LockMulti are accepted besides it.
 			if ((int) lockType != -1 && (int) lockType != (int) BtrOpCode.LockSingle && (int) lockType != (int) BtrOpCode.LockMulti)

@@ -682,11 +682,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A reference to the current common data object.</param>
         /// <param name="keyNumber">An <c>Int16</c> value representing the index to use when locking the file.</param>
         /// <param name="lockType">The method by which to enact locking the file.</param>
-        private BtrStatus Save(eFSnap commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(eFSnap commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            // (BtrOpCode)(-1) means "save without locking". Only the two record-lock codes are
+            // BtrOpCode.None means "save without locking". Only the two record-lock codes are
             // otherwise accepted.
-            if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.SingleLockRecord && lockType != BtrOpCode.MultiLockRecord)
+            if (lockType != BtrOpCode.None && lockType != BtrOpCode.SingleLockRecord && lockType != BtrOpCode.MultiLockRecord)
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

@@ -354,7 +354,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// otherwise, so a successful get of the same record must come just before it. keyNumber
         /// and lockType only matter after an insert; an update is never locked.
         /// </summary>
-        private BtrStatus Save(eFStatus commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(-1))
+        private BtrStatus Save(eFStatus commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means no lock. Any code other than SingleLock or MultipleLock is rejected.
             if (((int)lockType != -1) && (lockType != BtrOpCode.SingleLock) && (lockType != BtrOpCode.MultipleLock))

@@ -510,11 +510,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		/// <summary>
 		/// Whether to update or insert depends on _btrStatus left by the previous call, so a Get
-		/// for this record must come directly before Save. The value (BtrOpCode)(-1) means no lock.
+		/// for this record must come directly before Save. The value BtrOpCode.None means no lock.
 		/// </summary>
-		private BtrStatus Save(Veh commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(-1))
+		private BtrStatus Save(Veh commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
-			if (lockType != (BtrOpCode)(-1) && lockType != BtrOpCode.Get_FirstLock && lockType != BtrOpCode.Get_Lock)
+			if (lockType != BtrOpCode.None && lockType != BtrOpCode.Get_FirstLock && lockType != BtrOpCode.Get_Lock)
 			{
 				throw (new ArgumentOutOfRangeException("lockType"));
 			}
