@@ -18,57 +18,57 @@ namespace QuabeTix
 				List<string>.Enumerator enumerator = tmpCase.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
-					string current = enumerator.Current;
-					int num = current.IndexOf(",");
-					if (num > 0)
+					string record = enumerator.Current;
+					int commaPos = record.IndexOf(",");
+					if (commaPos > 0)
 					{
-						string Left = current.Substring(0, num);
-						if (Operators.CompareString(Left, "\u00fbSUSPECT1", false) == 0)
+						string prefix = record.Substring(0, commaPos);
+						if (Operators.CompareString(prefix, "\u00fbSUSPECT1", false) == 0)
 						{
-							List<string>.Enumerator enumerator2 = tmpCase.GetEnumerator();
-							while (enumerator2.MoveNext())
+							List<string>.Enumerator offenseEnumerator = tmpCase.GetEnumerator();
+							while (offenseEnumerator.MoveNext())
 							{
-								string current2 = enumerator2.Current;
-								int num2 = current2.IndexOf(",");
-								if (num2 > 0)
+								string offenseRecord = offenseEnumerator.Current;
+								int innerCommaPos = offenseRecord.IndexOf(",");
+								if (innerCommaPos > 0)
 								{
-									string Left2 = current2.Substring(0, num2);
-									if (Operators.CompareString(Left2, "\u00fbOFFENSE", false) == 0)
+									string offensePrefix = offenseRecord.Substring(0, innerCommaPos);
+									if (Operators.CompareString(offensePrefix, "\u00fbOFFENSE", false) == 0)
 									{
 										List<string> list = tmpCase.FindAll(Arrest);
 										bool opened = false;
 										if (list.Count > 0)
 										{
-											List<string>.Enumerator enumerator3 = list.GetEnumerator();
-											while (enumerator3.MoveNext())
+											List<string>.Enumerator arrestEnumerator = list.GetEnumerator();
+											while (arrestEnumerator.MoveNext())
 											{
-												string current3 = enumerator3.Current;
-												num2 = current3.IndexOf(",");
-												int num3 = checked(current3.Substring(num2 + 1).IndexOf(",") + 1);
-												if (Operators.CompareString(current3.Substring(num2 + num3 - 1, 1).ToString(), "\u00ff", false) != 0)
+												string arrestRecord = arrestEnumerator.Current;
+												innerCommaPos = arrestRecord.IndexOf(",");
+												int idOffset = checked(arrestRecord.Substring(innerCommaPos + 1).IndexOf(",") + 1);
+												if (Operators.CompareString(arrestRecord.Substring(innerCommaPos + idOffset - 1, 1).ToString(), "\u00ff", false) != 0)
 												{
-													num3 = 0;
+													idOffset = 0;
 												}
-												string text = current3.Substring(num2 + num3 + 1, 20).Trim();
-												string sqlText = text.Replace("'", "''");
-												int num4 = num2 + num3;
+												string arrestNumber = arrestRecord.Substring(innerCommaPos + idOffset + 1, 20).Trim();
+												string sqlNumber = arrestNumber.Replace("'", "''");
+												int fieldBase = innerCommaPos + idOffset;
 												if (opened)
 												{
 													Writer.WriteEndElement();
 												}
 												Writer.WriteStartElement("ARREST");
 												opened = true;
-												string sourceIDText = GetSourceIDText("SELECT * FROM Arrests WHERE Arrest_Number = '" + sqlText + "'");
+												string sourceIDText = GetSourceIDText("SELECT * FROM Arrests WHERE Arrest_Number = '" + sqlNumber + "'");
 												if (Operators.CompareString(sourceIDText, string.Empty, false) == 0)
 												{
-													InsertRecord("Arrests", "SourceIDText,Arrest_Number", "'act|" + sqlText + "|Arrest','" + sqlText + "'");
-													Writer.WriteAttributeString("SourceIDText", "act|" + text + "|Arrest");
-													bool flag = CheckRepeatedIndicator("Arrests", "Arrest_Number", text);
-													if (!flag)
+													InsertRecord("Arrests", "SourceIDText,Arrest_Number", "'act|" + sqlNumber + "|Arrest','" + sqlNumber + "'");
+													Writer.WriteAttributeString("SourceIDText", "act|" + arrestNumber + "|Arrest");
+													bool isRepeated = CheckRepeatedIndicator("Arrests", "Arrest_Number", arrestNumber);
+													if (!isRepeated)
 													{
 														Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
 													}
-													else if (flag)
+													else if (isRepeated)
 													{
 														Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
 													}
@@ -76,34 +76,34 @@ namespace QuabeTix
 												else
 												{
 													Writer.WriteAttributeString("SourceIDText", sourceIDText);
-													bool flag2 = CheckRepeatedIndicator("Arrests", "SourceIDText", sourceIDText);
-													if (!flag2)
+													bool isRepeated = CheckRepeatedIndicator("Arrests", "SourceIDText", sourceIDText);
+													if (!isRepeated)
 													{
 														Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
 													}
-													else if (flag2)
+													else if (isRepeated)
 													{
 														Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
 													}
 												}
-												current3 = current3.PadRight(current3.Length + 1000);
-												Writer.WriteElementString("ARRESTNUM", text);
-												Writer.WriteElementString("ARRESTDATE", current3.Substring(num4 + 152, 8).Trim());
-												Writer.WriteElementString("ARRESTTIME", current3.Substring(num4 + 160, 4).Trim());
-												Writer.WriteElementString("STATUS", current3.Substring(num4 + 212, 1).Trim());
-												Writer.WriteElementString("STATUSDATE", current3.Substring(num4 + 213, 8).Trim());
-												Writer.WriteElementString("JUVENILESYN", current3.Substring(num4 + 221, 1).Trim());
-												if (Operators.CompareString(current3.Substring(num4 + 197, 7).Trim(), string.Empty, false) != 0)
+												arrestRecord = arrestRecord.PadRight(arrestRecord.Length + 1000);
+												Writer.WriteElementString("ARRESTNUM", arrestNumber);
+												Writer.WriteElementString("ARRESTDATE", arrestRecord.Substring(fieldBase + 152, 8).Trim());
+												Writer.WriteElementString("ARRESTTIME", arrestRecord.Substring(fieldBase + 160, 4).Trim());
+												Writer.WriteElementString("STATUS", arrestRecord.Substring(fieldBase + 212, 1).Trim());
+												Writer.WriteElementString("STATUSDATE", arrestRecord.Substring(fieldBase + 213, 8).Trim());
+												Writer.WriteElementString("JUVENILESYN", arrestRecord.Substring(fieldBase + 221, 1).Trim());
+												if (Operators.CompareString(arrestRecord.Substring(fieldBase + 197, 7).Trim(), string.Empty, false) != 0)
 												{
-													BuildSOLRARAOfficerCodes("ApprovingOfficer", current3.Substring(num4 + 197, 7).Trim());
+													BuildSOLRARAOfficerCodes("ApprovingOfficer", arrestRecord.Substring(fieldBase + 197, 7).Trim());
 												}
-												if (Operators.CompareString(current3.Substring(num4 + 183, 7).Trim(), string.Empty, false) != 0)
+												if (Operators.CompareString(arrestRecord.Substring(fieldBase + 183, 7).Trim(), string.Empty, false) != 0)
 												{
-													BuildSOLRARAOfficerCodes("AssistingOfficer", current3.Substring(num4 + 183, 7).Trim());
+													BuildSOLRARAOfficerCodes("AssistingOfficer", arrestRecord.Substring(fieldBase + 183, 7).Trim());
 												}
-												if (Operators.CompareString(current3.Substring(num4 + 176, 7).Trim(), string.Empty, false) != 0)
+												if (Operators.CompareString(arrestRecord.Substring(fieldBase + 176, 7).Trim(), string.Empty, false) != 0)
 												{
-													BuildSOLRARAOfficerCodes("ArrestingOfficer", current3.Substring(num4 + 176, 7).Trim());
+													BuildSOLRARAOfficerCodes("ArrestingOfficer", arrestRecord.Substring(fieldBase + 176, 7).Trim());
 												}
 											}
 											list.Clear();
@@ -113,90 +113,90 @@ namespace QuabeTix
 										{
 											Writer.WriteStartElement("ARREST");
 										}
-										List<string>.Enumerator enumerator4 = tmpCase.GetEnumerator();
-										while (enumerator4.MoveNext())
+										List<string>.Enumerator entryEnumerator = tmpCase.GetEnumerator();
+										while (entryEnumerator.MoveNext())
 										{
-											string current4 = enumerator4.Current;
-											num2 = current4.IndexOf(",");
-											if (num2 > 0)
+											string entry = entryEnumerator.Current;
+											innerCommaPos = entry.IndexOf(",");
+											if (innerCommaPos > 0)
 											{
-												string Left3 = current4.Substring(0, num2);
-												if (Operators.CompareString(Left3, "\u00fbFFCODES", false) == 0)
+												string entryPrefix = entry.Substring(0, innerCommaPos);
+												if (Operators.CompareString(entryPrefix, "\u00fbFFCODES", false) == 0)
 												{
-													BuildFFCodes(current4.ToString());
+													BuildFFCodes(entry.ToString());
 												}
 											}
 										}
-										enumerator4 = tmpCase.GetEnumerator();
-										while (enumerator4.MoveNext())
+										entryEnumerator = tmpCase.GetEnumerator();
+										while (entryEnumerator.MoveNext())
 										{
-											string current5 = enumerator4.Current;
-											num2 = current5.IndexOf(",");
-											if (num2 > 0)
+											string entry = entryEnumerator.Current;
+											innerCommaPos = entry.IndexOf(",");
+											if (innerCommaPos > 0)
 											{
-												string Left4 = current5.Substring(0, num2);
-												if (Operators.CompareString(Left4, "\u00fbCALLPRTY", false) == 0)
+												string entryPrefix = entry.Substring(0, innerCommaPos);
+												if (Operators.CompareString(entryPrefix, "\u00fbCALLPRTY", false) == 0)
 												{
-													BuildCallParty(current5.ToString());
+													BuildCallParty(entry.ToString());
 												}
 											}
 										}
-										enumerator4 = tmpCase.GetEnumerator();
-										while (enumerator4.MoveNext())
+										entryEnumerator = tmpCase.GetEnumerator();
+										while (entryEnumerator.MoveNext())
 										{
-											string current6 = enumerator4.Current;
-											num2 = current6.IndexOf(",");
-											if (num2 > 0)
+											string entry = entryEnumerator.Current;
+											innerCommaPos = entry.IndexOf(",");
+											if (innerCommaPos > 0)
 											{
-												string Left5 = current6.Substring(0, num2);
-												if (Operators.CompareString(Left5, "\u00fbDISPATCH", false) == 0)
+												string entryPrefix = entry.Substring(0, innerCommaPos);
+												if (Operators.CompareString(entryPrefix, "\u00fbDISPATCH", false) == 0)
 												{
-													BuildDispatch(current6.ToString());
+													BuildDispatch(entry.ToString());
 												}
 											}
 										}
-										List<string> list2 = tmpCase.FindAll(Persons);
-										if (list2.Count > 0)
+										List<string> people = tmpCase.FindAll(Persons);
+										if (people.Count > 0)
 										{
-											BuildPersons(list2);
-											list2.Clear();
-											list2 = null;
+											BuildPersons(people);
+											people.Clear();
+											people = null;
 										}
 										HasSuspect = false;
-										List<string> list3 = tmpCase.FindAll(Suspect1);
-										if (list3.Count > 0)
+										List<string> suspects = tmpCase.FindAll(Suspect1);
+										if (suspects.Count > 0)
 										{
-											BuildSuspect(list3);
-											list3.Clear();
-											list3 = null;
+											BuildSuspect(suspects);
+											suspects.Clear();
+											suspects = null;
 										}
 										enumerator = tmpCase.GetEnumerator();
 										while (enumerator.MoveNext())
 										{
-											string current7 = enumerator.Current;
-											num = current7.IndexOf(",");
-											if (num > 0)
+											string entry = enumerator.Current;
+											commaPos = entry.IndexOf(",");
+											if (commaPos > 0)
 											{
-												string Left6 = current7.Substring(0, num);
-												if (Operators.CompareString(Left6, "\u00fbOFFENSE", false) == 0)
+												string entryPrefix = entry.Substring(0, commaPos);
+												if (Operators.CompareString(entryPrefix, "\u00fbOFFENSE", false) == 0)
 												{
-													BuildOffense(current7.ToString());
+													BuildOffense(entry.ToString());
 												}
 											}
 										}
-										List<string> list4 = tmpCase.FindAll(Vehicle);
-										if (list4.Count > 0)
+										List<string> vehicles = tmpCase.FindAll(Vehicle);
+										if (vehicles.Count > 0)
 										{
-											BuildVehicle(list4);
-											list4.Clear();
-											list4 = null;
+											BuildVehicle(vehicles);
+											vehicles.Clear();
+											vehicles = null;
 										}
-										List<string> list5 = tmpCase.FindAll(Drug);
-										if (list5.Count > 0)
+										List<string> drugs = tmpCase.FindAll(Drug);
+										if (drugs.Count > 0)
 										{
-											BuildDrug(list5);
-											list5.Clear();
-											list5 = null;
+											BuildDrug(drugs);
+											drugs.Clear();
+											drugs = null;
 										}
 										list = tmpCase.FindAll(Other);
 										if (list.Count > 0)
@@ -205,12 +205,12 @@ namespace QuabeTix
 											list.Clear();
 											list = null;
 										}
-										list2 = tmpCase.FindAll(Victim);
-										if (list2.Count > 0)
+										people = tmpCase.FindAll(Victim);
+										if (people.Count > 0)
 										{
-											BuildVictim(list2);
-											list2.Clear();
-											list2 = null;
+											BuildVictim(people);
+											people.Clear();
+											people = null;
 										}
 										Writer.WriteEndElement();
 										return;
@@ -225,24 +225,24 @@ namespace QuabeTix
 
 		private void BuildClosed(string tmpString)
 		{
-			int num = tmpString.IndexOf(",");
-			if (num > 0)
+			int commaPos = tmpString.IndexOf(",");
+			if (commaPos > 0)
 			{
-				string Left = tmpString.Substring(0, num);
-				if (Operators.CompareString(Left, "\u00fbCLOSED", false) == 0)
+				string prefix = tmpString.Substring(0, commaPos);
+				if (Operators.CompareString(prefix, "\u00fbCLOSED", false) == 0)
 				{
-					int num2 = checked(tmpString.Substring(num + 1).IndexOf(",") + 1);
-					if (Operators.CompareString(tmpString.Substring(num + num2 - 1, 1).ToString(), "\u00ff", false) != 0)
+					int idOffset = checked(tmpString.Substring(commaPos + 1).IndexOf(",") + 1);
+					if (Operators.CompareString(tmpString.Substring(commaPos + idOffset - 1, 1).ToString(), "\u00ff", false) != 0)
 					{
-						num2 = 0;
+						idOffset = 0;
 					}
-					string text = tmpString.Substring(num + num2 + 1, 20).Trim();
-					int num3 = num + num2;
+					string caseNumber = tmpString.Substring(commaPos + idOffset + 1, 20).Trim();
+					int fieldBase = commaPos + idOffset;
 					tmpString = tmpString.PadRight(tmpString.Length + 1000);
 					Writer.WriteStartElement("CLOSED");
-					Writer.WriteElementString("ARRESTNUM", tmpString.Substring(num3 + 1, 20).Trim());
-					Writer.WriteElementString("SEQUENCENUM", tmpString.Substring(num3 + 21, 3).Trim());
-					Writer.WriteElementString("INCIDENTNUM", tmpString.Substring(num3 + 24, 20).Trim());
+					Writer.WriteElementString("ARRESTNUM", tmpString.Substring(fieldBase + 1, 20).Trim());
+					Writer.WriteElementString("SEQUENCENUM", tmpString.Substring(fieldBase + 21, 3).Trim());
+					Writer.WriteElementString("INCIDENTNUM", tmpString.Substring(fieldBase + 24, 20).Trim());
 					Writer.WriteEndElement();
 				}
 			}
@@ -250,46 +250,46 @@ namespace QuabeTix
 
 		private void BuildIncidentOffense(string tmpString)
 		{
-			string text = "";
+			string locationText = "";
 			checked
 			{
-				int num = tmpString.IndexOf(",");
-				if (num > 0)
+				int commaPos = tmpString.IndexOf(",");
+				if (commaPos > 0)
 				{
-					string Left = tmpString.Substring(0, num);
-					if (Operators.CompareString(Left, "\u00fbOFFENSE", false) == 0)
+					string prefix = tmpString.Substring(0, commaPos);
+					if (Operators.CompareString(prefix, "\u00fbOFFENSE", false) == 0)
 					{
-						int num2 = tmpString.Substring(num + 1).IndexOf(",") + 1;
-						if (Operators.CompareString(tmpString.Substring(num + num2 - 1, 1).ToString(), "\u00ff", false) != 0)
+						int idOffset = tmpString.Substring(commaPos + 1).IndexOf(",") + 1;
+						if (Operators.CompareString(tmpString.Substring(commaPos + idOffset - 1, 1).ToString(), "\u00ff", false) != 0)
 						{
-							num2 = 0;
+							idOffset = 0;
 						}
-						string text2 = tmpString.Substring(num + num2 + 1, 20).Trim();
-						int num3 = num + num2;
+						string caseNumber = tmpString.Substring(commaPos + idOffset + 1, 20).Trim();
+						int fieldBase = commaPos + idOffset;
 						tmpString = tmpString.PadRight(tmpString.Length + 1000);
 						Writer.WriteStartElement("OFFENSE");
-						Writer.WriteElementString("IBRCODE", tmpString.Substring(num3 + 24, 3).Trim());
-						Writer.WriteElementString("COURTCOMPLAINTCODE", tmpString.Substring(num3 + 27, 25).Trim());
-						Writer.WriteElementString("DESC", tmpString.Substring(num3 + 85, 75).Trim());
-						Writer.WriteElementString("FELONYMISDOMENOR", tmpString.Substring(num3 + 160, 1).Trim());
-						Writer.WriteElementString("OFFENSEDEGREE", tmpString.Substring(num3 + 491, 1).Trim());
-						Writer.WriteElementString("CLERYMOSTSERIOUSYN", tmpString.Substring(num3 + 492, 1).Trim());
-						text = new StringBuilder().Append(tmpString.Substring(num3 + 246, 6).Trim()).Append(tmpString.Substring(num3 + 252, 25).Trim()).Append(tmpString.Substring(num3 + 277, 4).Trim()).Append(tmpString.Substring(num3 + 281, 5).Trim()).Append(tmpString.Substring(num3 + 289, 25).Trim()).Append(tmpString.Substring(num3 + 314, 2).Trim()).Append(tmpString.Substring(num3 + 316, 10).Trim())
-						.Append(tmpString.Substring(num3 + 286, 3).Trim())
+						Writer.WriteElementString("IBRCODE", tmpString.Substring(fieldBase + 24, 3).Trim());
+						Writer.WriteElementString("COURTCOMPLAINTCODE", tmpString.Substring(fieldBase + 27, 25).Trim());
+						Writer.WriteElementString("DESC", tmpString.Substring(fieldBase + 85, 75).Trim());
+						Writer.WriteElementString("FELONYMISDOMENOR", tmpString.Substring(fieldBase + 160, 1).Trim());
+						Writer.WriteElementString("OFFENSEDEGREE", tmpString.Substring(fieldBase + 491, 1).Trim());
+						Writer.WriteElementString("CLERYMOSTSERIOUSYN", tmpString.Substring(fieldBase + 492, 1).Trim());
+						locationText = new StringBuilder().Append(tmpString.Substring(fieldBase + 246, 6).Trim()).Append(tmpString.Substring(fieldBase + 252, 25).Trim()).Append(tmpString.Substring(fieldBase + 277, 4).Trim()).Append(tmpString.Substring(fieldBase + 281, 5).Trim()).Append(tmpString.Substring(fieldBase + 289, 25).Trim()).Append(tmpString.Substring(fieldBase + 314, 2).Trim()).Append(tmpString.Substring(fieldBase + 316, 10).Trim())
+						.Append(tmpString.Substring(fieldBase + 286, 3).Trim())
 						.ToString();
-						if (Operators.CompareString(text, string.Empty, false) != 0)
+						if (Operators.CompareString(locationText, string.Empty, false) != 0)
 						{
 							Writer.WriteStartElement("OFFENSELOCATION");
-							BuildSOLRARALocation(text);
-							Writer.WriteElementString("LOCATION", tmpString.Substring(num3 + 201, 45).Trim());
-							Writer.WriteElementString("STREETNUM", tmpString.Substring(num3 + 246, 6).Trim());
-							Writer.WriteElementString("STREETNAME", tmpString.Substring(num3 + 252, 25).Trim());
-							Writer.WriteElementString("STREETSUF", tmpString.Substring(num3 + 277, 4).Trim());
-							Writer.WriteElementString("STREETAPT", tmpString.Substring(num3 + 281, 5).Trim());
-							Writer.WriteElementString("CITY", tmpString.Substring(num3 + 289, 25).Trim());
-							Writer.WriteElementString("STATE", tmpString.Substring(num3 + 314, 2).Trim());
-							Writer.WriteElementString("ZIP", tmpString.Substring(num3 + 316, 10).Trim());
-							Writer.WriteElementString("JUR", tmpString.Substring(num3 + 286, 3).Trim());
+							BuildSOLRARALocation(locationText);
+							Writer.WriteElementString("LOCATION", tmpString.Substring(fieldBase + 201, 45).Trim());
+							Writer.WriteElementString("STREETNUM", tmpString.Substring(fieldBase + 246, 6).Trim());
+							Writer.WriteElementString("STREETNAME", tmpString.Substring(fieldBase + 252, 25).Trim());
+							Writer.WriteElementString("STREETSUF", tmpString.Substring(fieldBase + 277, 4).Trim());
+							Writer.WriteElementString("STREETAPT", tmpString.Substring(fieldBase + 281, 5).Trim());
+							Writer.WriteElementString("CITY", tmpString.Substring(fieldBase + 289, 25).Trim());
+							Writer.WriteElementString("STATE", tmpString.Substring(fieldBase + 314, 2).Trim());
+							Writer.WriteElementString("ZIP", tmpString.Substring(fieldBase + 316, 10).Trim());
+							Writer.WriteElementString("JUR", tmpString.Substring(fieldBase + 286, 3).Trim());
 							Writer.WriteEndElement();
 						}
 						Writer.WriteEndElement();
@@ -302,32 +302,32 @@ namespace QuabeTix
 		{
 			checked
 			{
-				int num = tmpString.IndexOf(",");
-				if (num > 0)
+				int commaPos = tmpString.IndexOf(",");
+				if (commaPos > 0)
 				{
-					string Left = tmpString.Substring(0, num);
-					if (Operators.CompareString(Left, "\u00fbOFFENSE", false) == 0)
+					string prefix = tmpString.Substring(0, commaPos);
+					if (Operators.CompareString(prefix, "\u00fbOFFENSE", false) == 0)
 					{
-						int num2 = tmpString.Substring(num + 1).IndexOf(",") + 1;
-						if (Operators.CompareString(tmpString.Substring(num + num2 - 1, 1).ToString(), "\u00ff", false) != 0)
+						int idOffset = tmpString.Substring(commaPos + 1).IndexOf(",") + 1;
+						if (Operators.CompareString(tmpString.Substring(commaPos + idOffset - 1, 1).ToString(), "\u00ff", false) != 0)
 						{
-							num2 = 0;
+							idOffset = 0;
 						}
-						string text = tmpString.Substring(num + num2 + 1, 20).Trim();
-						int num3 = num + num2;
+						string caseNumber = tmpString.Substring(commaPos + idOffset + 1, 20).Trim();
+						int fieldBase = commaPos + idOffset;
 						tmpString = tmpString.PadRight(tmpString.Length + 1000);
 						Writer.WriteStartElement("OFFENSE");
-						Writer.WriteElementString("IBRCODE", tmpString.Substring(num3 + 24, 3).Trim());
-						Writer.WriteElementString("COURTCOMPLAINTCODE", tmpString.Substring(num3 + 27, 25).Trim());
-						Writer.WriteElementString("DESC", tmpString.Substring(num3 + 85, 75).Trim());
-						Writer.WriteElementString("FELONYMISDOMENOR", tmpString.Substring(num3 + 160, 1).Trim());
-						Writer.WriteElementString("LOCATION", tmpString.Substring(num3 + 201, 45).Trim());
-						Writer.WriteElementString("STREETNUM", tmpString.Substring(num3 + 246, 6).Trim());
-						Writer.WriteElementString("STREETNAME", tmpString.Substring(num3 + 252, 25).Trim());
-						Writer.WriteElementString("STREETSUF", tmpString.Substring(num3 + 277, 4).Trim());
-						Writer.WriteElementString("STREETAPT", tmpString.Substring(num3 + 281, 5).Trim());
-						Writer.WriteElementString("OFFENSEDEGREE", tmpString.Substring(num3 + 491, 1).Trim());
-						Writer.WriteElementString("CLERYMOSTSERIOUSYN", tmpString.Substring(num3 + 492, 1).Trim());
+						Writer.WriteElementString("IBRCODE", tmpString.Substring(fieldBase + 24, 3).Trim());
+						Writer.WriteElementString("COURTCOMPLAINTCODE", tmpString.Substring(fieldBase + 27, 25).Trim());
+						Writer.WriteElementString("DESC", tmpString.Substring(fieldBase + 85, 75).Trim());
+						Writer.WriteElementString("FELONYMISDOMENOR", tmpString.Substring(fieldBase + 160, 1).Trim());
+						Writer.WriteElementString("LOCATION", tmpString.Substring(fieldBase + 201, 45).Trim());
+						Writer.WriteElementString("STREETNUM", tmpString.Substring(fieldBase + 246, 6).Trim());
+						Writer.WriteElementString("STREETNAME", tmpString.Substring(fieldBase + 252, 25).Trim());
+						Writer.WriteElementString("STREETSUF", tmpString.Substring(fieldBase + 277, 4).Trim());
+						Writer.WriteElementString("STREETAPT", tmpString.Substring(fieldBase + 281, 5).Trim());
+						Writer.WriteElementString("OFFENSEDEGREE", tmpString.Substring(fieldBase + 491, 1).Trim());
+						Writer.WriteElementString("CLERYMOSTSERIOUSYN", tmpString.Substring(fieldBase + 492, 1).Trim());
 						Writer.WriteEndElement();
 					}
 				}
@@ -338,89 +338,89 @@ namespace QuabeTix
 		{
 			try
 			{
-				int num = 0;
-				string text = "";
+				int sequenceNumber = 0;
+				string ssn = "";
 				List<string>.Enumerator enumerator = tmpCase.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
-					string current = enumerator.Current;
-					int num2 = current.IndexOf(",");
-					int num3 = checked(current.Substring(num2 + 1).IndexOf(",") + 1);
-					if (Operators.CompareString(current.Substring(num2 + num3 - 1, 1).ToString(), "\u00ff", false) != 0)
+					string record = enumerator.Current;
+					int commaPos = record.IndexOf(",");
+					int idOffset = checked(record.Substring(commaPos + 1).IndexOf(",") + 1);
+					if (Operators.CompareString(record.Substring(commaPos + idOffset - 1, 1).ToString(), "\u00ff", false) != 0)
 					{
-						num3 = 0;
+						idOffset = 0;
 					}
-					string text2 = current.Substring(num2 + num3 + 1, 20).Trim();
-					int num4 = num2 + num3;
-					current = current.PadRight(current.Length + 1000);
-					string Left = current.Substring(0, num2);
-					if (Operators.CompareString(Left, "\u00fbSUSPECT1", false) == 0)
+					string caseNumber = record.Substring(commaPos + idOffset + 1, 20).Trim();
+					int fieldBase = commaPos + idOffset;
+					record = record.PadRight(record.Length + 1000);
+					string prefix = record.Substring(0, commaPos);
+					if (Operators.CompareString(prefix, "\u00fbSUSPECT1", false) == 0)
 					{
 						Writer.WriteStartElement("SUSPECT1");
-						num = Conversions.ToInteger(current.Substring(num4 + 21, 3).Trim());
-						text = current.Substring(num4 + 170, 11).Trim();
-						Writer.WriteElementString("SEQ", current.Substring(num4 + 21, 3).Trim());
-						Writer.WriteElementString("LASTNAME", current.Substring(num4 + 24, 20).Trim());
-						Writer.WriteElementString("FIRSTNAME", current.Substring(num4 + 44, 14).Trim());
-						Writer.WriteElementString("MIDDLENAME", current.Substring(num4 + 58, 14).Trim());
-						Writer.WriteElementString("NAMEQUAL", current.Substring(num4 + 72, 4).Trim());
+						sequenceNumber = Conversions.ToInteger(record.Substring(fieldBase + 21, 3).Trim());
+						ssn = record.Substring(fieldBase + 170, 11).Trim();
+						Writer.WriteElementString("SEQ", record.Substring(fieldBase + 21, 3).Trim());
+						Writer.WriteElementString("LASTNAME", record.Substring(fieldBase + 24, 20).Trim());
+						Writer.WriteElementString("FIRSTNAME", record.Substring(fieldBase + 44, 14).Trim());
+						Writer.WriteElementString("MIDDLENAME", record.Substring(fieldBase + 58, 14).Trim());
+						Writer.WriteElementString("NAMEQUAL", record.Substring(fieldBase + 72, 4).Trim());
 						Writer.WriteStartElement("SSN");
-						Writer.WriteString(current.Substring(num4 + 170, 11).Trim());
+						Writer.WriteString(record.Substring(fieldBase + 170, 11).Trim());
 						Writer.WriteEndElement();
-						Writer.WriteElementString("LICENSENUM", current.Substring(num4 + 200, 30).Trim());
-						Writer.WriteElementString("DOB", current.Substring(num4 + 181, 8).Trim());
-						Writer.WriteElementString("AGE", current.Substring(num4 + 189, 4).Trim());
-						Writer.WriteElementString("JUVENILE", current.Substring(num4 + 193, 1).Trim());
-						Writer.WriteElementString("SEX", current.Substring(num4 + 194, 1).Trim());
-						Writer.WriteElementString("RACE", current.Substring(num4 + 195, 1).Trim());
-						Writer.WriteElementString("ETHNICITY", current.Substring(num4 + 196, 1).Trim());
-						Writer.WriteElementString("LICENSESTATE", current.Substring(num4 + 198, 2).Trim());
-						Writer.WriteElementString("HEIGHT", current.Substring(num4 + 231, 3).Trim());
-						Writer.WriteElementString("WEIGHT", current.Substring(num4 + 234, 3).Trim());
-						Writer.WriteElementString("HAIR", current.Substring(num4 + 237, 3).Trim());
-						Writer.WriteElementString("EYES", current.Substring(num4 + 240, 3).Trim());
-						Writer.WriteElementString("BODY", current.Substring(num4 + 243, 3).Trim());
-						Writer.WriteElementString("SPEECH", current.Substring(num4 + 246, 3).Trim());
-						Writer.WriteElementString("COMPLEXION", current.Substring(num4 + 249, 3).Trim());
-						Writer.WriteElementString("FACIALHAIR", current.Substring(num4 + 261, 3).Trim());
-						Writer.WriteElementString("GLASSES", current.Substring(num4 + 264, 1).Trim());
-						Writer.WriteElementString("HATCODE", current.Substring(num4 + 384, 3).Trim());
-						Writer.WriteElementString("SHIRTCODE", current.Substring(num4 + 387, 3).Trim());
-						Writer.WriteElementString("COATCODE", current.Substring(num4 + 390, 3).Trim());
-						Writer.WriteElementString("PANTSSKIRTCODE", current.Substring(num4 + 393, 3).Trim());
-						Writer.WriteElementString("SHOESCODE", current.Substring(num4 + 396, 3).Trim());
-						Writer.WriteElementString("SEXOFFENDERYN", current.Substring(num4 + 403, 1).Trim());
-						string TMPSUSPADDR = new StringBuilder().Append(current.Substring(num4 + 76, 6).Trim()).Append(current.Substring(num4 + 82, 25).Trim()).Append(current.Substring(num4 + 107, 4).Trim()).Append(current.Substring(num4 + 111, 5).Trim()).Append(current.Substring(num4 + 119, 25).Trim()).Append(current.Substring(num4 + 144, 2).Trim()).Append(current.Substring(num4 + 146, 10).Trim())
-						.Append(current.Substring(num4 + 116, 3).Trim())
+						Writer.WriteElementString("LICENSENUM", record.Substring(fieldBase + 200, 30).Trim());
+						Writer.WriteElementString("DOB", record.Substring(fieldBase + 181, 8).Trim());
+						Writer.WriteElementString("AGE", record.Substring(fieldBase + 189, 4).Trim());
+						Writer.WriteElementString("JUVENILE", record.Substring(fieldBase + 193, 1).Trim());
+						Writer.WriteElementString("SEX", record.Substring(fieldBase + 194, 1).Trim());
+						Writer.WriteElementString("RACE", record.Substring(fieldBase + 195, 1).Trim());
+						Writer.WriteElementString("ETHNICITY", record.Substring(fieldBase + 196, 1).Trim());
+						Writer.WriteElementString("LICENSESTATE", record.Substring(fieldBase + 198, 2).Trim());
+						Writer.WriteElementString("HEIGHT", record.Substring(fieldBase + 231, 3).Trim());
+						Writer.WriteElementString("WEIGHT", record.Substring(fieldBase + 234, 3).Trim());
+						Writer.WriteElementString("HAIR", record.Substring(fieldBase + 237, 3).Trim());
+						Writer.WriteElementString("EYES", record.Substring(fieldBase + 240, 3).Trim());
+						Writer.WriteElementString("BODY", record.Substring(fieldBase + 243, 3).Trim());
+						Writer.WriteElementString("SPEECH", record.Substring(fieldBase + 246, 3).Trim());
+						Writer.WriteElementString("COMPLEXION", record.Substring(fieldBase + 249, 3).Trim());
+						Writer.WriteElementString("FACIALHAIR", record.Substring(fieldBase + 261, 3).Trim());
+						Writer.WriteElementString("GLASSES", record.Substring(fieldBase + 264, 1).Trim());
+						Writer.WriteElementString("HATCODE", record.Substring(fieldBase + 384, 3).Trim());
+						Writer.WriteElementString("SHIRTCODE", record.Substring(fieldBase + 387, 3).Trim());
+						Writer.WriteElementString("COATCODE", record.Substring(fieldBase + 390, 3).Trim());
+						Writer.WriteElementString("PANTSSKIRTCODE", record.Substring(fieldBase + 393, 3).Trim());
+						Writer.WriteElementString("SHOESCODE", record.Substring(fieldBase + 396, 3).Trim());
+						Writer.WriteElementString("SEXOFFENDERYN", record.Substring(fieldBase + 403, 1).Trim());
+						string TMPSUSPADDR = new StringBuilder().Append(record.Substring(fieldBase + 76, 6).Trim()).Append(record.Substring(fieldBase + 82, 25).Trim()).Append(record.Substring(fieldBase + 107, 4).Trim()).Append(record.Substring(fieldBase + 111, 5).Trim()).Append(record.Substring(fieldBase + 119, 25).Trim()).Append(record.Substring(fieldBase + 144, 2).Trim()).Append(record.Substring(fieldBase + 146, 10).Trim())
+						.Append(record.Substring(fieldBase + 116, 3).Trim())
 						.ToString();
 						if (Operators.CompareString(TMPSUSPADDR, string.Empty, false) != 0)
 						{
 							Writer.WriteStartElement("SUSPECTLOCATION");
 							BuildSOLRARAResidence(TMPSUSPADDR);
-							Writer.WriteElementString("STREETNUM", current.Substring(num4 + 76, 6).Trim());
-							Writer.WriteElementString("STREETNAME", current.Substring(num4 + 82, 25).Trim());
-							Writer.WriteElementString("STREETSUF", current.Substring(num4 + 107, 4).Trim());
-							Writer.WriteElementString("STREETAPT", current.Substring(num4 + 111, 5).Trim());
-							Writer.WriteElementString("CITY", current.Substring(num4 + 119, 25).Trim());
-							Writer.WriteElementString("STATE", current.Substring(num4 + 144, 2).Trim());
-							Writer.WriteElementString("ZIP", current.Substring(num4 + 146, 10).Trim());
+							Writer.WriteElementString("STREETNUM", record.Substring(fieldBase + 76, 6).Trim());
+							Writer.WriteElementString("STREETNAME", record.Substring(fieldBase + 82, 25).Trim());
+							Writer.WriteElementString("STREETSUF", record.Substring(fieldBase + 107, 4).Trim());
+							Writer.WriteElementString("STREETAPT", record.Substring(fieldBase + 111, 5).Trim());
+							Writer.WriteElementString("CITY", record.Substring(fieldBase + 119, 25).Trim());
+							Writer.WriteElementString("STATE", record.Substring(fieldBase + 144, 2).Trim());
+							Writer.WriteElementString("ZIP", record.Substring(fieldBase + 146, 10).Trim());
 							Writer.WriteEndElement();
 						}
-						string TMPHOMETEL = current.Substring(num4 + 156, 14).Trim();
+						string TMPHOMETEL = record.Substring(fieldBase + 156, 14).Trim();
 						if (Operators.CompareString(TMPHOMETEL, string.Empty, false) != 0)
 						{
 							Writer.WriteStartElement("SUSPECTCONTACTINFORMATION");
 							BuildSOLRARAContactInformation(TMPHOMETEL);
-							Writer.WriteElementString("HOMETEL", current.Substring(num4 + 156, 14).Trim());
+							Writer.WriteElementString("HOMETEL", record.Substring(fieldBase + 156, 14).Trim());
 							Writer.WriteEndElement();
 						}
-						BuildAlias1(text, tmpCase);
-						string suspect3Addr = BuildSuspect3(Conversions.ToString(num), tmpCase);
-						BuildSuspect2(Conversions.ToString(num), tmpCase);
-						string TMPIMAGES = BuildImages(text, tmpCase);
-						string text3 = BuildNMS4(text, tmpCase);
+						BuildAlias1(ssn, tmpCase);
+						string suspect3Addr = BuildSuspect3(Conversions.ToString(sequenceNumber), tmpCase);
+						BuildSuspect2(Conversions.ToString(sequenceNumber), tmpCase);
+						string TMPIMAGES = BuildImages(ssn, tmpCase);
+						string nms4Text = BuildNMS4(ssn, tmpCase);
 						Writer.WriteStartElement("SUSPECTSOURCETEXTID");
-						BuildSuspectMasterName(text + suspect3Addr + TMPIMAGES + text3 + TMPSUSPADDR + TMPHOMETEL, text);
+						BuildSuspectMasterName(ssn + suspect3Addr + TMPIMAGES + nms4Text + TMPSUSPADDR + TMPHOMETEL, ssn);
 						Writer.WriteEndElement();
 						Writer.WriteEndElement();
 					}
@@ -440,24 +440,24 @@ namespace QuabeTix
 				List<string>.Enumerator enumerator = tmpCase.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
-					string current = enumerator.Current;
-					int num = current.IndexOf(",");
-					int num2 = current.Substring(num + 1).IndexOf(",") + 1;
-					if (Operators.CompareString(current.Substring(num + num2 - 1, 1).ToString(), "\u00ff", false) != 0)
+					string record = enumerator.Current;
+					int commaPos = record.IndexOf(",");
+					int idOffset = record.Substring(commaPos + 1).IndexOf(",") + 1;
+					if (Operators.CompareString(record.Substring(commaPos + idOffset - 1, 1).ToString(), "\u00ff", false) != 0)
 					{
-						num2 = 0;
+						idOffset = 0;
 					}
-					string text = current.Substring(num + num2 + 1, 20).Trim();
-					int num3 = num + num2;
-					current = current.PadRight(current.Length + 1000);
-					string Left = current.Substring(0, num);
-					if (Operators.CompareString(Left, "\u00fbSUSPECT2", false) == 0 && Conversions.ToDouble(SequenceNumber) == (double)Conversions.ToInteger(current.Substring(num3 + 21, 3).Trim()))
+					string caseNumber = record.Substring(commaPos + idOffset + 1, 20).Trim();
+					int fieldBase = commaPos + idOffset;
+					record = record.PadRight(record.Length + 1000);
+					string prefix = record.Substring(0, commaPos);
+					if (Operators.CompareString(prefix, "\u00fbSUSPECT2", false) == 0 && Conversions.ToDouble(SequenceNumber) == (double)Conversions.ToInteger(record.Substring(fieldBase + 21, 3).Trim()))
 					{
 						Writer.WriteStartElement("SUSPECT2");
-						Writer.WriteElementString("SUSPECTSEQ", current.Substring(num3 + 21, 3).Trim());
-						Writer.WriteElementString("SCAR_MARK_TATTOO_MO", current.Substring(num3 + 24, 2).Trim());
-						Writer.WriteElementString("DESC", current.Substring(num3 + 38, 25).Trim());
-						Writer.WriteElementString("CODE", current.Substring(num3 + 28, 10).Trim());
+						Writer.WriteElementString("SUSPECTSEQ", record.Substring(fieldBase + 21, 3).Trim());
+						Writer.WriteElementString("SCAR_MARK_TATTOO_MO", record.Substring(fieldBase + 24, 2).Trim());
+						Writer.WriteElementString("DESC", record.Substring(fieldBase + 38, 25).Trim());
+						Writer.WriteElementString("CODE", record.Substring(fieldBase + 28, 10).Trim());
 						Writer.WriteEndElement();
 					}
 				}
@@ -466,77 +466,77 @@ namespace QuabeTix
 
 		private string BuildSuspect3(string SequenceNumber, List<string> tmpCase)
 		{
-			string text = "";
-			string text2 = "";
-			string text3 = "";
-			object obj = "";
+			string employerAddress = "";
+			string employerTel = "";
+			string birthplace = "";
+			object gangAffiliation = "";
 			checked
 			{
 				List<string>.Enumerator enumerator = tmpCase.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
-					string current = enumerator.Current;
-					int num = current.IndexOf(",");
-					int num2 = current.Substring(num + 1).IndexOf(",") + 1;
-					if (Operators.CompareString(current.Substring(num + num2 - 1, 1).ToString(), "\u00ff", false) != 0)
+					string record = enumerator.Current;
+					int commaPos = record.IndexOf(",");
+					int idOffset = record.Substring(commaPos + 1).IndexOf(",") + 1;
+					if (Operators.CompareString(record.Substring(commaPos + idOffset - 1, 1).ToString(), "\u00ff", false) != 0)
 					{
-						num2 = 0;
+						idOffset = 0;
 					}
-					string text4 = current.Substring(num + num2 + 1, 20).Trim();
-					int num3 = num + num2;
-					current = current.PadRight(current.Length + 1000);
-					string Left = current.Substring(0, num);
-					if (Operators.CompareString(Left, "\u00fbSUSPECT3", false) == 0 && Conversions.ToDouble(SequenceNumber) == (double)Conversions.ToInteger(current.Substring(num3 + 21, 3).Trim()))
+					string caseNumber = record.Substring(commaPos + idOffset + 1, 20).Trim();
+					int fieldBase = commaPos + idOffset;
+					record = record.PadRight(record.Length + 1000);
+					string prefix = record.Substring(0, commaPos);
+					if (Operators.CompareString(prefix, "\u00fbSUSPECT3", false) == 0 && Conversions.ToDouble(SequenceNumber) == (double)Conversions.ToInteger(record.Substring(fieldBase + 21, 3).Trim()))
 					{
-						text = new StringBuilder().Append(current.Substring(num3 + 241, 6).Trim()).Append(current.Substring(num3 + 247, 25).Trim()).Append(current.Substring(num3 + 272, 4).Trim()).Append(current.Substring(num3 + 276, 5).Trim()).Append(current.Substring(num3 + 284, 25).Trim()).Append(current.Substring(num3 + 309, 2).Trim()).Append(current.Substring(num3 + 311, 10).Trim())
+						employerAddress = new StringBuilder().Append(record.Substring(fieldBase + 241, 6).Trim()).Append(record.Substring(fieldBase + 247, 25).Trim()).Append(record.Substring(fieldBase + 272, 4).Trim()).Append(record.Substring(fieldBase + 276, 5).Trim()).Append(record.Substring(fieldBase + 284, 25).Trim()).Append(record.Substring(fieldBase + 309, 2).Trim()).Append(record.Substring(fieldBase + 311, 10).Trim())
 						.ToString();
 						Writer.WriteStartElement("SUSPECT3");
-						Writer.WriteElementString("SEQ", current.Substring(num3 + 21, 3).Trim());
-						Writer.WriteElementString("EMPLOYERORSCHOOLNAME", current.Substring(num3 + 197, 30).Trim());
-						if (Operators.CompareString(current.Substring(num3 + 197, 30).Trim(), string.Empty, false) != 0)
+						Writer.WriteElementString("SEQ", record.Substring(fieldBase + 21, 3).Trim());
+						Writer.WriteElementString("EMPLOYERORSCHOOLNAME", record.Substring(fieldBase + 197, 30).Trim());
+						if (Operators.CompareString(record.Substring(fieldBase + 197, 30).Trim(), string.Empty, false) != 0)
 						{
-							if (Operators.CompareString(text, string.Empty, false) != 0)
+							if (Operators.CompareString(employerAddress, string.Empty, false) != 0)
 							{
 								Writer.WriteStartElement("SUSPECTEMPLOYERLOCATION");
-								BuildSOLRARALocation(text);
-								Writer.WriteElementString("STREETNUM", current.Substring(num3 + 241, 6).Trim());
-								Writer.WriteElementString("STREETNAME", current.Substring(num3 + 247, 25).Trim());
-								Writer.WriteElementString("STREETSUF", current.Substring(num3 + 272, 4).Trim());
-								Writer.WriteElementString("STREETAPT", current.Substring(num3 + 276, 5).Trim());
-								Writer.WriteElementString("CITY", current.Substring(num3 + 284, 25).Trim());
-								Writer.WriteElementString("STATE", current.Substring(num3 + 309, 2).Trim());
-								Writer.WriteElementString("ZIP", current.Substring(num3 + 311, 10).Trim());
+								BuildSOLRARALocation(employerAddress);
+								Writer.WriteElementString("STREETNUM", record.Substring(fieldBase + 241, 6).Trim());
+								Writer.WriteElementString("STREETNAME", record.Substring(fieldBase + 247, 25).Trim());
+								Writer.WriteElementString("STREETSUF", record.Substring(fieldBase + 272, 4).Trim());
+								Writer.WriteElementString("STREETAPT", record.Substring(fieldBase + 276, 5).Trim());
+								Writer.WriteElementString("CITY", record.Substring(fieldBase + 284, 25).Trim());
+								Writer.WriteElementString("STATE", record.Substring(fieldBase + 309, 2).Trim());
+								Writer.WriteElementString("ZIP", record.Substring(fieldBase + 311, 10).Trim());
 								Writer.WriteEndElement();
 							}
-							text2 = current.Substring(num3 + 227, 14).Trim();
-							if (Operators.CompareString(text2, string.Empty, false) != 0)
+							employerTel = record.Substring(fieldBase + 227, 14).Trim();
+							if (Operators.CompareString(employerTel, string.Empty, false) != 0)
 							{
 								Writer.WriteStartElement("EMPLOYERCONTACTINFORMATION");
-								BuildSOLRARAContactInformation(text2);
-								Writer.WriteElementString("EMPLOYERTELNUM", current.Substring(num3 + 227, 14).Trim());
+								BuildSOLRARAContactInformation(employerTel);
+								Writer.WriteElementString("EMPLOYERTELNUM", record.Substring(fieldBase + 227, 14).Trim());
 								Writer.WriteEndElement();
 							}
 						}
-						text3 = current.Substring(num3 + 321, 30).Trim();
-						if (Operators.CompareString(text3, string.Empty, false) != 0)
+						birthplace = record.Substring(fieldBase + 321, 30).Trim();
+						if (Operators.CompareString(birthplace, string.Empty, false) != 0)
 						{
 							Writer.WriteStartElement("BIRTHPLACE");
-							BuildSOLRARALocation(text3);
-							Writer.WriteString(current.Substring(num3 + 321, 30).Trim());
+							BuildSOLRARALocation(birthplace);
+							Writer.WriteString(record.Substring(fieldBase + 321, 30).Trim());
 							Writer.WriteEndElement();
 						}
-						obj = current.Substring(num3 + 351, 2).Trim();
-						if (Conversions.ToBoolean(Operators.NotObject(Operators.CompareObjectEqual(obj, string.Empty, false))))
+						gangAffiliation = record.Substring(fieldBase + 351, 2).Trim();
+						if (Conversions.ToBoolean(Operators.NotObject(Operators.CompareObjectEqual(gangAffiliation, string.Empty, false))))
 						{
 							Writer.WriteStartElement("GANGAFFILIATION");
-							BuildSOLRARAOrganization(Conversions.ToString(obj));
-							Writer.WriteString(current.Substring(num3 + 351, 2).Trim());
+							BuildSOLRARAOrganization(Conversions.ToString(gangAffiliation));
+							Writer.WriteString(record.Substring(fieldBase + 351, 2).Trim());
 							Writer.WriteEndElement();
 						}
 						Writer.WriteEndElement();
 					}
 				}
-				return Conversions.ToString(Operators.ConcatenateObject(text + text2 + text3, obj));
+				return Conversions.ToString(Operators.ConcatenateObject(employerAddress + employerTel + birthplace, gangAffiliation));
 			}
 		}
 
@@ -547,25 +547,25 @@ namespace QuabeTix
 				List<string>.Enumerator enumerator = tmpCase.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
-					string current = enumerator.Current;
-					int num = current.IndexOf(",");
-					int num2 = current.Substring(num + 1).IndexOf(",") + 1;
-					if (Operators.CompareString(current.Substring(num + num2 - 1, 1).ToString(), "\u00ff", false) != 0)
+					string record = enumerator.Current;
+					int commaPos = record.IndexOf(",");
+					int idOffset = record.Substring(commaPos + 1).IndexOf(",") + 1;
+					if (Operators.CompareString(record.Substring(commaPos + idOffset - 1, 1).ToString(), "\u00ff", false) != 0)
 					{
-						num2 = 0;
+						idOffset = 0;
 					}
-					string text = current.Substring(num + num2 + 1, 20).Trim();
-					int num3 = num + num2;
-					current = current.PadRight(current.Length + 1000);
-					string Left = current.Substring(0, num);
-					if (Operators.CompareString(Left, "\u00fbALIAS1", false) == 0 && Operators.CompareString(SSNNumber, current.Substring(num3 + 1, 11).Trim(), false) == 0)
+					string caseNumber = record.Substring(commaPos + idOffset + 1, 20).Trim();
+					int fieldBase = commaPos + idOffset;
+					record = record.PadRight(record.Length + 1000);
+					string prefix = record.Substring(0, commaPos);
+					if (Operators.CompareString(prefix, "\u00fbALIAS1", false) == 0 && Operators.CompareString(SSNNumber, record.Substring(fieldBase + 1, 11).Trim(), false) == 0)
 					{
 						Writer.WriteStartElement("ALIAS1");
-						Writer.WriteElementString("SSN", current.Substring(num3 + 1, 11).Trim());
-						Writer.WriteElementString("SEQ", current.Substring(num3 + 12, 3).Trim());
-						Writer.WriteElementString("ALIASLAST", current.Substring(num3 + 20, 20).Trim());
-						Writer.WriteElementString("ALIASFIRST", current.Substring(num3 + 40, 14).Trim());
-						Writer.WriteElementString("ALIASMIDDLE", current.Substring(num3 + 54, 14).Trim());
+						Writer.WriteElementString("SSN", record.Substring(fieldBase + 1, 11).Trim());
+						Writer.WriteElementString("SEQ", record.Substring(fieldBase + 12, 3).Trim());
+						Writer.WriteElementString("ALIASLAST", record.Substring(fieldBase + 20, 20).Trim());
+						Writer.WriteElementString("ALIASFIRST", record.Substring(fieldBase + 40, 14).Trim());
+						Writer.WriteElementString("ALIASMIDDLE", record.Substring(fieldBase + 54, 14).Trim());
 						Writer.WriteEndElement();
 					}
 				}

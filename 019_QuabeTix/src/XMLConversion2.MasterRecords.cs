@@ -271,11 +271,11 @@ namespace QuabeTix
             // quotes keeps a quote inside the SQL literal.
             string safeSSN = (tmpSSN ?? string.Empty).Replace("'", "''");
 
-            string result = GetSourceIDTextFromSuspect("SELECT * FROM Suspect WHERE Suspect_ID = '" + safeSSN + "'");
+            string sourceIDText = GetSourceIDTextFromSuspect("SELECT * FROM Suspect WHERE Suspect_ID = '" + safeSSN + "'");
 
             // If no row exists for this SSN, the row is inserted as the first instance with
             // Is_FirstInstance = 1, and SourceText stays empty.
-            if (string.IsNullOrEmpty(result))
+            if (string.IsNullOrEmpty(sourceIDText))
             {
                 InsertRecord("Suspect", "SourceIDText,Suspect_ID,Is_FirstInstance", "'per|" + hashnum + "|SUS','" + safeSSN + "'," + Conversions.ToString(1));
 
@@ -283,36 +283,36 @@ namespace QuabeTix
                 Writer.WriteAttributeString("SourceText", "");
 
                 // The check runs after the insert, so it sees a table that already holds this row.
-                bool x = CheckRepeatedIndicator("Suspect", "SourceIDText", "per|" + hashnum + "|SUS");
+                bool isRepeated = CheckRepeatedIndicator("Suspect", "SourceIDText", "per|" + hashnum + "|SUS");
 
-                if (!x)
+                if (!isRepeated)
                 {
                     // Conversions.ToString gives "True" or "False", so the attribute is
                     // capitalised.
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                 }
-                else if (x)
+                else if (isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                 }
             }
-            else if (!string.IsNullOrEmpty(result))
+            else if (!string.IsNullOrEmpty(sourceIDText))
             {
 
                 // The SSN is known and a stored SourceIDText contains this hash as a substring, so
                 // nothing is inserted.
-                if (result.Contains(hashnum))
+                if (sourceIDText.Contains(hashnum))
                 {
                     Writer.WriteAttributeString("SourceIDText", "per|" + hashnum + "|SUS");
                     Writer.WriteAttributeString("SourceText", "");
 
-                    bool x = CheckRepeatedIndicator("Suspect", "SourceIDText", "per|" + hashnum + "|SUS");
+                    bool isRepeated = CheckRepeatedIndicator("Suspect", "SourceIDText", "per|" + hashnum + "|SUS");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -326,20 +326,20 @@ namespace QuabeTix
 
                     Writer.WriteAttributeString("SourceIDText", "per|" + hashnum + "|SUS");
 
-                    string result2 = GetSourceTextFromSuspect("SELECT * FROM Suspect WHERE Suspect_ID = '" + safeSSN + "' AND Is_FirstInstance = 1");
+                    string firstInstanceSourceText = GetSourceTextFromSuspect("SELECT * FROM Suspect WHERE Suspect_ID = '" + safeSSN + "' AND Is_FirstInstance = 1");
 
-                    if (!string.IsNullOrEmpty(result2))
+                    if (!string.IsNullOrEmpty(firstInstanceSourceText))
                     {
-                        Writer.WriteAttributeString("SourceText", result2);
+                        Writer.WriteAttributeString("SourceText", firstInstanceSourceText);
                     }
 
-                    bool x = CheckRepeatedIndicator("Suspect", "SourceIDText", "per|" + hashnum + "|SUS");
+                    bool isRepeated = CheckRepeatedIndicator("Suspect", "SourceIDText", "per|" + hashnum + "|SUS");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -358,42 +358,42 @@ namespace QuabeTix
 
             string hashnum = GenerateHash(tmpID);
 
-            string result = GetSourceIDTextFromProperty("SELECT * FROM MasterProperty WHERE Property_ID = '" + hashnum + "'");
+            string sourceIDText = GetSourceIDTextFromProperty("SELECT * FROM MasterProperty WHERE Property_ID = '" + hashnum + "'");
 
-            if (string.IsNullOrEmpty(result))
+            if (string.IsNullOrEmpty(sourceIDText))
             {
                 InsertRecord("MasterProperty", "SourceIDText,Property_ID,Is_FirstInstance", "'prop|" + hashnum + "|PROP','" + hashnum + "'," + Conversions.ToString(1));
 
                 Writer.WriteAttributeString("SourceIDText", "prop|" + hashnum + "|PROP");
                 Writer.WriteAttributeString("SourceText", "");
 
-                bool x = CheckRepeatedIndicator("MasterProperty", "SourceIDText", "prop|" + hashnum + "|PROP");
+                bool isRepeated = CheckRepeatedIndicator("MasterProperty", "SourceIDText", "prop|" + hashnum + "|PROP");
 
-                if (!x)
+                if (!isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                 }
-                else if (x)
+                else if (isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                 }
 
             }
-            else if (!string.IsNullOrEmpty(result))
+            else if (!string.IsNullOrEmpty(sourceIDText))
             {
 
-                if (result.Contains(hashnum))
+                if (sourceIDText.Contains(hashnum))
                 {
                     Writer.WriteAttributeString("SourceIDText", "prop|" + hashnum + "|PROP");
                     Writer.WriteAttributeString("SourceText", "");
 
-                    bool x = CheckRepeatedIndicator("MasterProperty", "SourceIDText", "prop|" + hashnum + "|PROP");
+                    bool isRepeated = CheckRepeatedIndicator("MasterProperty", "SourceIDText", "prop|" + hashnum + "|PROP");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -404,20 +404,20 @@ namespace QuabeTix
 
                     Writer.WriteAttributeString("SourceIDText", "prop|" + hashnum + "|PROP");
 
-                    string result2 = GetSourceTextFromProperty("SELECT * FROM MasterProperty WHERE Property_ID = '" + hashnum + "' AND Is_FirstInstance = 1");
+                    string firstInstanceSourceText = GetSourceTextFromProperty("SELECT * FROM MasterProperty WHERE Property_ID = '" + hashnum + "' AND Is_FirstInstance = 1");
 
-                    if (!string.IsNullOrEmpty(result2))
+                    if (!string.IsNullOrEmpty(firstInstanceSourceText))
                     {
-                        Writer.WriteAttributeString("SourceText", result2);
+                        Writer.WriteAttributeString("SourceText", firstInstanceSourceText);
                     }
 
-                    bool x = CheckRepeatedIndicator("MasterProperty", "SourceIDText", "prop|" + hashnum + "|PROP");
+                    bool isRepeated = CheckRepeatedIndicator("MasterProperty", "SourceIDText", "prop|" + hashnum + "|PROP");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -435,42 +435,42 @@ namespace QuabeTix
 
             string hashnum = GenerateHash(tmpID);
 
-            string result = GetSourceIDTextFromRegistration("SELECT * FROM MasterRegistration WHERE Property_ID = '" + hashnum + "'");
+            string sourceIDText = GetSourceIDTextFromRegistration("SELECT * FROM MasterRegistration WHERE Property_ID = '" + hashnum + "'");
 
-            if (string.IsNullOrEmpty(result))
+            if (string.IsNullOrEmpty(sourceIDText))
             {
                 InsertRecord("MasterRegistration", "SourceIDText,Property_ID,Is_FirstInstance", "'propreg|" + hashnum + "|REG','" + hashnum + "'," + Conversions.ToString(1));
 
                 Writer.WriteAttributeString("SourceIDText", "propreg|" + hashnum + "|REG");
                 Writer.WriteAttributeString("SourceText", "");
 
-                bool x = CheckRepeatedIndicator("MasterRegistration", "SourceIDText", "propreg|" + hashnum + "|REG");
+                bool isRepeated = CheckRepeatedIndicator("MasterRegistration", "SourceIDText", "propreg|" + hashnum + "|REG");
 
-                if (!x)
+                if (!isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                 }
-                else if (x)
+                else if (isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                 }
 
             }
-            else if (!string.IsNullOrEmpty(result))
+            else if (!string.IsNullOrEmpty(sourceIDText))
             {
 
-                if (result.Contains(hashnum))
+                if (sourceIDText.Contains(hashnum))
                 {
                     Writer.WriteAttributeString("SourceIDText", "propreg|" + hashnum + "|REG");
                     Writer.WriteAttributeString("SourceText", "");
 
-                    bool x = CheckRepeatedIndicator("MasterRegistration", "SourceIDText", "propreg|" + hashnum + "|REG");
+                    bool isRepeated = CheckRepeatedIndicator("MasterRegistration", "SourceIDText", "propreg|" + hashnum + "|REG");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -481,20 +481,20 @@ namespace QuabeTix
 
                     Writer.WriteAttributeString("SourceIDText", "propreg|" + hashnum + "|REG");
 
-                    string result2 = GetSourceTextFromRegistration("SELECT * FROM MasterRegistration WHERE Property_ID = '" + hashnum + "' AND Is_FirstInstance = 1");
+                    string firstInstanceSourceText = GetSourceTextFromRegistration("SELECT * FROM MasterRegistration WHERE Property_ID = '" + hashnum + "' AND Is_FirstInstance = 1");
 
-                    if (!string.IsNullOrEmpty(result2))
+                    if (!string.IsNullOrEmpty(firstInstanceSourceText))
                     {
-                        Writer.WriteAttributeString("SourceText", result2);
+                        Writer.WriteAttributeString("SourceText", firstInstanceSourceText);
                     }
 
-                    bool x = CheckRepeatedIndicator("MasterRegistration", "SourceIDText", "propreg|" + hashnum + "|REG");
+                    bool isRepeated = CheckRepeatedIndicator("MasterRegistration", "SourceIDText", "propreg|" + hashnum + "|REG");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -512,41 +512,41 @@ namespace QuabeTix
             string hashnum = GenerateHash(tmpID);
             string safeSSN = (tmpSSN ?? string.Empty).Replace("'", "''");
 
-            string result = GetSourceIDTextFromWitness("SELECT * FROM Witness WHERE Witness_ID = '" + safeSSN + "'");
+            string sourceIDText = GetSourceIDTextFromWitness("SELECT * FROM Witness WHERE Witness_ID = '" + safeSSN + "'");
 
-            if (string.IsNullOrEmpty(result))
+            if (string.IsNullOrEmpty(sourceIDText))
             {
                 InsertRecord("Witness", "SourceIDText,Witness_ID,Is_FirstInstance", "'per|" + hashnum + "|WIT','" + safeSSN + "'," + Conversions.ToString(1));
 
                 Writer.WriteAttributeString("SourceIDText", "per|" + hashnum + "|WIT");
                 Writer.WriteAttributeString("SourceText", "");
 
-                bool x = CheckRepeatedIndicator("Witness", "SourceIDText", "per|" + hashnum + "|WIT");
+                bool isRepeated = CheckRepeatedIndicator("Witness", "SourceIDText", "per|" + hashnum + "|WIT");
 
-                if (!x)
+                if (!isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                 }
-                else if (x)
+                else if (isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                 }
             }
-            else if (!string.IsNullOrEmpty(result))
+            else if (!string.IsNullOrEmpty(sourceIDText))
             {
 
-                if (result.Contains(hashnum))
+                if (sourceIDText.Contains(hashnum))
                 {
                     Writer.WriteAttributeString("SourceIDText", "per|" + hashnum + "|WIT");
                     Writer.WriteAttributeString("SourceText", "");
 
-                    bool x = CheckRepeatedIndicator("Witness", "SourceIDText", "per|" + hashnum + "|WIT");
+                    bool isRepeated = CheckRepeatedIndicator("Witness", "SourceIDText", "per|" + hashnum + "|WIT");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -557,20 +557,20 @@ namespace QuabeTix
 
                     Writer.WriteAttributeString("SourceIDText", "per|" + hashnum + "|WIT");
 
-                    string result2 = GetSourceTextFromWitness("SELECT * FROM Witness WHERE Witness_ID = '" + safeSSN + "' AND Is_FirstInstance = 1");
+                    string firstInstanceSourceText = GetSourceTextFromWitness("SELECT * FROM Witness WHERE Witness_ID = '" + safeSSN + "' AND Is_FirstInstance = 1");
 
-                    if (!string.IsNullOrEmpty(result2))
+                    if (!string.IsNullOrEmpty(firstInstanceSourceText))
                     {
-                        Writer.WriteAttributeString("SourceText", result2);
+                        Writer.WriteAttributeString("SourceText", firstInstanceSourceText);
                     }
 
-                    bool x = CheckRepeatedIndicator("Witness", "SourceIDText", "per|" + hashnum + "|WIT");
+                    bool isRepeated = CheckRepeatedIndicator("Witness", "SourceIDText", "per|" + hashnum + "|WIT");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -589,42 +589,42 @@ namespace QuabeTix
             string hashnum = GenerateHash(tmpID);
             string safeSSN = (tmpSSN ?? string.Empty).Replace("'", "''");
 
-            string result = GetSourceIDTextFromVictim("SELECT * FROM Victim WHERE Victim_ID = '" + safeSSN + "'");
+            string sourceIDText = GetSourceIDTextFromVictim("SELECT * FROM Victim WHERE Victim_ID = '" + safeSSN + "'");
 
-            if (string.IsNullOrEmpty(result))
+            if (string.IsNullOrEmpty(sourceIDText))
             {
                 InsertRecord("Victim", "SourceIDText,Victim_ID,Is_FirstInstance", "'per|" + hashnum + "|VIC','" + safeSSN + "'," + Conversions.ToString(1));
 
                 Writer.WriteAttributeString("SourceIDText", "per|" + hashnum + "|VIC");
                 Writer.WriteAttributeString("SourceText", "");
 
-                bool x = CheckRepeatedIndicator("Victim", "SourceIDText", "per|" + hashnum + "|VIC");
+                bool isRepeated = CheckRepeatedIndicator("Victim", "SourceIDText", "per|" + hashnum + "|VIC");
 
-                if (!x)
+                if (!isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                 }
-                else if (x)
+                else if (isRepeated)
                 {
                     Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                 }
             }
 
-            else if (!string.IsNullOrEmpty(result))
+            else if (!string.IsNullOrEmpty(sourceIDText))
             {
 
-                if (result.Contains(hashnum))
+                if (sourceIDText.Contains(hashnum))
                 {
                     Writer.WriteAttributeString("SourceIDText", "per|" + hashnum + "|VIC");
                     Writer.WriteAttributeString("SourceText", "");
 
-                    bool x = CheckRepeatedIndicator("Victim", "SourceIDText", "per|" + hashnum + "|VIC");
+                    bool isRepeated = CheckRepeatedIndicator("Victim", "SourceIDText", "per|" + hashnum + "|VIC");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }
@@ -635,20 +635,20 @@ namespace QuabeTix
 
                     Writer.WriteAttributeString("SourceIDText", "per|" + hashnum + "|VIC");
 
-                    string result2 = GetSourceTextFromVictim("SELECT * FROM Victim WHERE Victim_ID = '" + safeSSN + "' AND Is_FirstInstance = 1");
+                    string firstInstanceSourceText = GetSourceTextFromVictim("SELECT * FROM Victim WHERE Victim_ID = '" + safeSSN + "' AND Is_FirstInstance = 1");
 
-                    if (!string.IsNullOrEmpty(result2))
+                    if (!string.IsNullOrEmpty(firstInstanceSourceText))
                     {
-                        Writer.WriteAttributeString("SourceText", result2);
+                        Writer.WriteAttributeString("SourceText", firstInstanceSourceText);
                     }
 
-                    bool x = CheckRepeatedIndicator("Victim", "SourceIDText", "per|" + hashnum + "|VIC");
+                    bool isRepeated = CheckRepeatedIndicator("Victim", "SourceIDText", "per|" + hashnum + "|VIC");
 
-                    if (!x)
+                    if (!isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(false));
                     }
-                    else if (x)
+                    else if (isRepeated)
                     {
                         Writer.WriteAttributeString("IsRepeated", Conversions.ToString(true));
                     }

@@ -481,7 +481,6 @@ namespace QuabeTix
                 // SetProjectError and ClearProjectError load the caught exception into the Visual
                 // Basic Err state and then reset it, so later Err checks do not see this failure.
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
 
                 // Copying the event to a local before the null check means a handler removed
                 // between the check and the call cannot produce a null invocation.
@@ -489,7 +488,7 @@ namespace QuabeTix
                 if (ApplicationErrorEvent != null) {
                     // A failure in Open also lands here, reported as "ConnectDB", and then no
                     // table is cleared or reset.
-                    ApplicationErrorEvent("ConnectDB", ex2.Message);
+                    ApplicationErrorEvent("ConnectDB", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -513,11 +512,10 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
 
                 ApplicationErrorEventHandler ApplicationErrorEvent = this.ApplicationErrorEvent;
                 if (ApplicationErrorEvent != null) {
-                    ApplicationErrorEvent("DeleteAllData", ex2.Message);
+                    ApplicationErrorEvent("DeleteAllData", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -553,11 +551,10 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
 
                 ApplicationErrorEventHandler ApplicationErrorEvent = this.ApplicationErrorEvent;
                 if (ApplicationErrorEvent != null) {
-                    ApplicationErrorEvent("InsertRecord", ex2.Message);
+                    ApplicationErrorEvent("InsertRecord", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -591,11 +588,10 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 
                 ApplicationErrorEventHandler ApplicationErrorEvent = this.ApplicationErrorEvent;
                 if (ApplicationErrorEvent != null) {
-                    ApplicationErrorEvent("ResetAllRepetitionFields", ex2.Message);
+                    ApplicationErrorEvent("ResetAllRepetitionFields", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -629,11 +625,10 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
 
                 ApplicationErrorEventHandler ApplicationErrorEvent = this.ApplicationErrorEvent;
                 if (ApplicationErrorEvent != null) {
-                    ApplicationErrorEvent("ResetAllFirstInstanceFields", ex2.Message);
+                    ApplicationErrorEvent("ResetAllFirstInstanceFields", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }

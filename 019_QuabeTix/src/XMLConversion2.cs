@@ -757,10 +757,10 @@ namespace QuabeTix
 
             // This is raised only after Close, so the generic XML file is complete on disk before
             // the next stage uses it. IsArrayValid is always true from here.
-            XMLConversion2.FileReadIsDoneEventHandler iRdone = FileReadIsDone;
-            if (iRdone != null)
+            XMLConversion2.FileReadIsDoneEventHandler fileReadDone = FileReadIsDone;
+            if (fileReadDone != null)
             {
-                iRdone(m_FileName, true);
+                fileReadDone(m_FileName, true);
             }
         }
 

@@ -223,8 +223,8 @@ namespace QuabeTix
         [DebuggerNonUserCode]
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            bool disposeComponents = disposing && this.components != null;
+            if (disposeComponents)
             {
                 this.components.Dispose();
             }
@@ -1188,8 +1188,7 @@ namespace QuabeTix
             }
             set
             {
-                bool m_DeleteFiles = value;
-                this.m_DeleteFiles = m_DeleteFiles;
+                this.m_DeleteFiles = value;
             }
         }
 
@@ -1357,8 +1356,8 @@ namespace QuabeTix
             // Replaces the single blank column from InitializeComponent with the four columns that
             // WriteToList fills. The widths 120 + 150 + 150 + 100 = 520 fit inside the 529-pixel
             // list.
-            bool flag = this.AdminResponseListView.Columns.Count > 0;
-            if (flag)
+            bool hasColumns = this.AdminResponseListView.Columns.Count > 0;
+            if (hasColumns)
             {
                 this.AdminResponseListView.Columns.Clear();
             }
@@ -1383,11 +1382,11 @@ namespace QuabeTix
         /// </summary>
         private void AdminResponseListView_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            bool flag = e.Column == this.lvwColumnSorter.SortColumn;
-            if (flag)
+            bool isSortColumn = e.Column == this.lvwColumnSorter.SortColumn;
+            if (isSortColumn)
             {
-                bool flag2 = this.lvwColumnSorter.Order == SortOrder.Ascending;
-                if (flag2)
+                bool isAscending = this.lvwColumnSorter.Order == SortOrder.Ascending;
+                if (isAscending)
                 {
                     this.lvwColumnSorter.Order = SortOrder.Descending;
                 }
@@ -1454,68 +1453,68 @@ namespace QuabeTix
 
         private void DoGarbageCollection()
         {
-            bool isNothing = Information.IsNothing(this.SOLRARAUploadService);
-            if (!isNothing)
+            bool noUploadService = Information.IsNothing(this.SOLRARAUploadService);
+            if (!noUploadService)
             {
                 this.SOLRARAUploadService = null;
             }
-            bool isNothing2 = Information.IsNothing(this.SOLRARAAdministrativeService);
-            if (!isNothing2)
+            bool noAdminService = Information.IsNothing(this.SOLRARAAdministrativeService);
+            if (!noAdminService)
             {
                 this.SOLRARAAdministrativeService = null;
             }
-            bool isNothing3 = Information.IsNothing(this.SOLRARADetailService);
-            if (!isNothing3)
+            bool noDetailService = Information.IsNothing(this.SOLRARADetailService);
+            if (!noDetailService)
             {
                 this.SOLRARADetailService = null;
             }
-            bool flag = Information.IsNothing(this.SOLRARASearchService);
-            if (!flag)
+            bool noSearchService = Information.IsNothing(this.SOLRARASearchService);
+            if (!noSearchService)
             {
                 this.SOLRARASearchService = null;
             }
-            bool isNothing4 = Information.IsNothing(this.SOLRARATestBackgroundThread);
-            if (!isNothing4)
+            bool noTestWorker = Information.IsNothing(this.SOLRARATestBackgroundThread);
+            if (!noTestWorker)
             {
                 this.SOLRARATestBackgroundThread = null;
             }
-            bool isNothing5 = Information.IsNothing(this.SOLRARAVersionBackgroundThread);
-            if (!isNothing5)
+            bool noVersionWorker = Information.IsNothing(this.SOLRARAVersionBackgroundThread);
+            if (!noVersionWorker)
             {
                 this.SOLRARAVersionBackgroundThread = null;
             }
-            bool isNothing6 = Information.IsNothing(this.SOLRARADetailsBackgroundThread);
-            if (!isNothing6)
+            bool noDetailsWorker = Information.IsNothing(this.SOLRARADetailsBackgroundThread);
+            if (!noDetailsWorker)
             {
                 this.SOLRARADetailsBackgroundThread = null;
             }
-            bool isNothing7 = Information.IsNothing(this.SOLRARAPolicyBackgroundThread);
-            if (!isNothing7)
+            bool noPolicyWorker = Information.IsNothing(this.SOLRARAPolicyBackgroundThread);
+            if (!noPolicyWorker)
             {
                 this.SOLRARAPolicyBackgroundThread = null;
             }
-            bool isNothing8 = Information.IsNothing(this.SOLRARAProviderBackgroundThread);
-            if (!isNothing8)
+            bool noProviderWorker = Information.IsNothing(this.SOLRARAProviderBackgroundThread);
+            if (!noProviderWorker)
             {
                 this.SOLRARAProviderBackgroundThread = null;
             }
-            bool isNothing9 = Information.IsNothing(this.SOLRARAUploadStatusBackgroundThread);
-            if (!isNothing9)
+            bool noUploadStatusWorker = Information.IsNothing(this.SOLRARAUploadStatusBackgroundThread);
+            if (!noUploadStatusWorker)
             {
                 this.SOLRARAUploadStatusBackgroundThread = null;
             }
-            bool isNothing10 = Information.IsNothing(this.SOLRARAValidationLogBackgroundThread);
-            if (!isNothing10)
+            bool noValidationLogWorker = Information.IsNothing(this.SOLRARAValidationLogBackgroundThread);
+            if (!noValidationLogWorker)
             {
                 this.SOLRARAValidationLogBackgroundThread = null;
             }
-            bool isNothing11 = Information.IsNothing(this.SOLRARAUploadFileBackgroundThread);
-            if (!isNothing11)
+            bool noUploadFileWorker = Information.IsNothing(this.SOLRARAUploadFileBackgroundThread);
+            if (!noUploadFileWorker)
             {
                 this.SOLRARAUploadFileBackgroundThread = null;
             }
-            bool isNothing12 = Information.IsNothing(this.lvwColumnSorter);
-            if (!isNothing12)
+            bool noSorter = Information.IsNothing(this.lvwColumnSorter);
+            if (!noSorter)
             {
                 this.lvwColumnSorter = null;
             }
@@ -1523,8 +1522,8 @@ namespace QuabeTix
 
         private void CleanUpSecondaryObjects(object Obj)
         {
-            bool flag = !Information.IsNothing(RuntimeHelpers.GetObjectValue(Obj));
-            if (flag)
+            bool hasObject = !Information.IsNothing(RuntimeHelpers.GetObjectValue(Obj));
+            if (hasObject)
             {
                 Obj = null;
             }
@@ -1550,8 +1549,8 @@ namespace QuabeTix
         /// </summary>
         private void DoWaitingForResults(bool ShowLabel, Control objControl)
         {
-            bool flag = objControl.GetType() == typeof(Label);
-            if (flag)
+            bool isLabel = objControl.GetType() == typeof(Label);
+            if (isLabel)
             {
                 objControl.BackColor = Color.PowderBlue;
                 objControl.Text = "WAITING FOR RESULTS ..........";
@@ -1562,8 +1561,7 @@ namespace QuabeTix
             // tab pages start enabled, so nothing is lost.
             try
             {
-                bool flag2 = ShowLabel;
-                if (flag2)
+                if (ShowLabel)
                 {
                     this.Invoke(new usrSOLRARAWebServices.DisableEnableTabsDelegate(this.DisableEnableTabs), new object[]
                     {
@@ -1572,8 +1570,8 @@ namespace QuabeTix
                 }
                 else
                 {
-                    bool flag3 = !ShowLabel;
-                    if (flag3)
+                    bool hideLabel = !ShowLabel;
+                    if (hideLabel)
                     {
                         this.Invoke(new usrSOLRARAWebServices.DisableEnableTabsDelegate(this.DisableEnableTabs), new object[]
                         {
@@ -1585,7 +1583,6 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -1661,19 +1658,17 @@ namespace QuabeTix
         {
             try
             {
-                string text = Service;
-                string a = text;
                 // The names are compared case-sensitively, so "administrative" would match no
                 // branch.
-                if (!((a == "Administrative")))
+                if (!((Service == "Administrative")))
                 {
                     // The combo offers only Administrative and Upload, so the Detail and Search
                     // branches run only if those names are added to its items.
-                    if (!((a == "Detail")))
+                    if (!((Service == "Detail")))
                     {
-                        if (!((a == "Search")))
+                        if (!((Service == "Search")))
                         {
-                            if (a == "Upload")
+                            if (Service == "Upload")
                             {
                                 UploadService.SOLRARACredentials solraRaCredentials = new UploadService.SOLRARACredentials();
                                 UploadService.SOLRARAUploadResponse testConnection = new UploadService.SOLRARAUploadResponse();
@@ -1687,8 +1682,8 @@ namespace QuabeTix
                                 // GetType() compared with typeof matches the exact type only. A
                                 // type derived from the message class would take the
                                 // unexpected-result branch.
-                                bool flag = testConnection.GetType() == typeof(UploadService.SOLRARAUploadMessage);
-                                if (flag)
+                                bool isMessage = testConnection.GetType() == typeof(UploadService.SOLRARAUploadMessage);
+                                if (isMessage)
                                 {
                                     uploadMessage = (UploadService.SOLRARAUploadMessage)(object)testConnection;
                                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -1722,30 +1717,30 @@ namespace QuabeTix
                         }
                         else
                         {
-                            SearchService.SOLRARACredentials solraRaCredentials2 = new SearchService.SOLRARACredentials();
-                            SearchService.SOLRARASearchResponse testConnection2 = new SearchService.SOLRARASearchResponse();
+                            SearchService.SOLRARACredentials solraRaCredentials = new SearchService.SOLRARACredentials();
+                            SearchService.SOLRARASearchResponse testConnection = new SearchService.SOLRARASearchResponse();
                             SearchService.SOLRARASearchMessage solraRaSearchMessage = new SearchService.SOLRARASearchMessage();
                             this.SOLRARASearchService.Url = this.m_SearchServiceURL;
-                            solraRaCredentials2.Username = this.m_Username;
-                            solraRaCredentials2.ORINumber = this.m_AgencyORI;
-                            solraRaCredentials2.Password = this.m_Password;
-                            this.SOLRARASearchService.SOLRARACredentialsValue = solraRaCredentials2;
-                            testConnection2 = this.SOLRARASearchService.TestConnection();
-                            bool flag2 = testConnection2.GetType() == typeof(SearchService.SOLRARASearchMessage);
-                            if (flag2)
+                            solraRaCredentials.Username = this.m_Username;
+                            solraRaCredentials.ORINumber = this.m_AgencyORI;
+                            solraRaCredentials.Password = this.m_Password;
+                            this.SOLRARASearchService.SOLRARACredentialsValue = solraRaCredentials;
+                            testConnection = this.SOLRARASearchService.TestConnection();
+                            bool isMessage = testConnection.GetType() == typeof(SearchService.SOLRARASearchMessage);
+                            if (isMessage)
                             {
-                                solraRaSearchMessage = (SearchService.SOLRARASearchMessage)(object)testConnection2;
+                                solraRaSearchMessage = (SearchService.SOLRARASearchMessage)(object)testConnection;
                                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                                 {
                                     false,
                                     this.CommonTabLabel
                                 });
-                                string MessageText2 = "";
-                                MessageText2 = "Search Service" + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Category: " + Conversions.ToString(solraRaSearchMessage.Category) + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Category Specified: " + Conversions.ToString(solraRaSearchMessage.CategorySpecified) + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Message: " + solraRaSearchMessage.Message + Environment.NewLine;
-                                this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText2);
+                                string MessageText = "";
+                                MessageText = "Search Service" + Environment.NewLine;
+                                MessageText = MessageText + "Category: " + Conversions.ToString(solraRaSearchMessage.Category) + Environment.NewLine;
+                                MessageText = MessageText + "Category Specified: " + Conversions.ToString(solraRaSearchMessage.CategorySpecified) + Environment.NewLine;
+                                MessageText = MessageText + "Message: " + solraRaSearchMessage.Message + Environment.NewLine;
+                                this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText);
                             }
                             else
                             {
@@ -1756,37 +1751,37 @@ namespace QuabeTix
                                 });
                                 this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, "Search Service - Unexpected result");
                             }
-                            this.CleanUpSecondaryObjects(solraRaCredentials2);
-                            this.CleanUpSecondaryObjects(testConnection2);
+                            this.CleanUpSecondaryObjects(solraRaCredentials);
+                            this.CleanUpSecondaryObjects(testConnection);
                             this.CleanUpSecondaryObjects(solraRaSearchMessage);
                         }
                     }
                     else
                     {
-                        DetailService.SOLRARACredentials solraRaCredentials3 = new DetailService.SOLRARACredentials();
-                        DetailService.SOLRARADetailResponse testConnection3 = new DetailService.SOLRARADetailResponse();
+                        DetailService.SOLRARACredentials solraRaCredentials = new DetailService.SOLRARACredentials();
+                        DetailService.SOLRARADetailResponse testConnection = new DetailService.SOLRARADetailResponse();
                         DetailService.SOLRARADetailMessage detailMessage = new DetailService.SOLRARADetailMessage();
                         this.SOLRARADetailService.Url = this.m_DetailServiceURL;
-                        solraRaCredentials3.Username = this.m_Username;
-                        solraRaCredentials3.ORINumber = this.m_AgencyORI;
-                        solraRaCredentials3.Password = this.m_Password;
-                        this.SOLRARADetailService.SOLRARACredentialsValue = solraRaCredentials3;
-                        testConnection3 = this.SOLRARADetailService.TestConnection();
-                        bool flag3 = testConnection3.GetType() == typeof(DetailService.SOLRARADetailMessage);
-                        if (flag3)
+                        solraRaCredentials.Username = this.m_Username;
+                        solraRaCredentials.ORINumber = this.m_AgencyORI;
+                        solraRaCredentials.Password = this.m_Password;
+                        this.SOLRARADetailService.SOLRARACredentialsValue = solraRaCredentials;
+                        testConnection = this.SOLRARADetailService.TestConnection();
+                        bool isMessage = testConnection.GetType() == typeof(DetailService.SOLRARADetailMessage);
+                        if (isMessage)
                         {
-                            detailMessage = (DetailService.SOLRARADetailMessage)(object)testConnection3;
+                            detailMessage = (DetailService.SOLRARADetailMessage)(object)testConnection;
                             this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                             {
                                 false,
                                 this.CommonTabLabel
                             });
-                            string MessageText3 = "";
-                            MessageText3 = "Detail Service" + Environment.NewLine;
-                            MessageText3 = MessageText3 + "Category: " + Conversions.ToString(detailMessage.Category) + Environment.NewLine;
-                            MessageText3 = MessageText3 + "Category Specified: " + Conversions.ToString(detailMessage.CategorySpecified) + Environment.NewLine;
-                            MessageText3 = MessageText3 + "Message: " + detailMessage.Message + Environment.NewLine;
-                            this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText3);
+                            string MessageText = "";
+                            MessageText = "Detail Service" + Environment.NewLine;
+                            MessageText = MessageText + "Category: " + Conversions.ToString(detailMessage.Category) + Environment.NewLine;
+                            MessageText = MessageText + "Category Specified: " + Conversions.ToString(detailMessage.CategorySpecified) + Environment.NewLine;
+                            MessageText = MessageText + "Message: " + detailMessage.Message + Environment.NewLine;
+                            this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText);
                         }
                         else
                         {
@@ -1797,37 +1792,37 @@ namespace QuabeTix
                             });
                             this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, "Detail Service - Unexpected result");
                         }
-                        this.CleanUpSecondaryObjects(solraRaCredentials3);
-                        this.CleanUpSecondaryObjects(testConnection3);
+                        this.CleanUpSecondaryObjects(solraRaCredentials);
+                        this.CleanUpSecondaryObjects(testConnection);
                         this.CleanUpSecondaryObjects(detailMessage);
                     }
                 }
                 else
                 {
-                    AdministrativeService.SOLRARACredentials solraRaCredentials4 = new AdministrativeService.SOLRARACredentials();
-                    AdministrativeService.SOLRARAAdminResponse testConnection4 = new AdministrativeService.SOLRARAAdminResponse();
+                    AdministrativeService.SOLRARACredentials solraRaCredentials = new AdministrativeService.SOLRARACredentials();
+                    AdministrativeService.SOLRARAAdminResponse testConnection = new AdministrativeService.SOLRARAAdminResponse();
                     AdministrativeService.SOLRARAAdminMessage solraRaAdminMessage = new AdministrativeService.SOLRARAAdminMessage();
                     this.SOLRARAAdministrativeService.Url = this.m_AdminServiceURL;
-                    solraRaCredentials4.Username = this.m_Username;
-                    solraRaCredentials4.ORINumber = this.m_AgencyORI;
-                    solraRaCredentials4.Password = this.m_Password;
-                    this.SOLRARAAdministrativeService.SOLRARACredentialsValue = solraRaCredentials4;
-                    testConnection4 = this.SOLRARAAdministrativeService.TestConnection();
-                    bool flag4 = testConnection4.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
-                    if (flag4)
+                    solraRaCredentials.Username = this.m_Username;
+                    solraRaCredentials.ORINumber = this.m_AgencyORI;
+                    solraRaCredentials.Password = this.m_Password;
+                    this.SOLRARAAdministrativeService.SOLRARACredentialsValue = solraRaCredentials;
+                    testConnection = this.SOLRARAAdministrativeService.TestConnection();
+                    bool isMessage = testConnection.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
+                    if (isMessage)
                     {
-                        solraRaAdminMessage = (AdministrativeService.SOLRARAAdminMessage)(object)testConnection4;
+                        solraRaAdminMessage = (AdministrativeService.SOLRARAAdminMessage)(object)testConnection;
                         this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                         {
                             false,
                             this.CommonTabLabel
                         });
-                        string MessageText4 = "";
-                        MessageText4 = "Administrative Service" + Environment.NewLine;
-                        MessageText4 = MessageText4 + "Category: " + Conversions.ToString(solraRaAdminMessage.Category) + Environment.NewLine;
-                        MessageText4 = MessageText4 + "Category Specified: " + Conversions.ToString(solraRaAdminMessage.CategorySpecified) + Environment.NewLine;
-                        MessageText4 = MessageText4 + "Message: " + solraRaAdminMessage.Message + Environment.NewLine;
-                        this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText4);
+                        string MessageText = "";
+                        MessageText = "Administrative Service" + Environment.NewLine;
+                        MessageText = MessageText + "Category: " + Conversions.ToString(solraRaAdminMessage.Category) + Environment.NewLine;
+                        MessageText = MessageText + "Category Specified: " + Conversions.ToString(solraRaAdminMessage.CategorySpecified) + Environment.NewLine;
+                        MessageText = MessageText + "Message: " + solraRaAdminMessage.Message + Environment.NewLine;
+                        this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText);
                     }
                     else
                     {
@@ -1838,8 +1833,8 @@ namespace QuabeTix
                         });
                         this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, "Administrative Service - Unexpected result");
                     }
-                    this.CleanUpSecondaryObjects(solraRaCredentials4);
-                    this.CleanUpSecondaryObjects(testConnection4);
+                    this.CleanUpSecondaryObjects(solraRaCredentials);
+                    this.CleanUpSecondaryObjects(testConnection);
                     this.CleanUpSecondaryObjects(solraRaAdminMessage);
                 }
             }
@@ -1850,17 +1845,16 @@ namespace QuabeTix
                 // example "Upload - " followed by the message. The ProjectData calls keep the
                 // Visual Basic Err object in step.
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                 {
                     false,
                     this.CommonTabLabel
                 });
-                this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, Service + " - " + ex2.Message);
-                bool flag5 = this.ApplicationErrorEvent != null;
-                if (flag5)
+                this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, Service + " - " + ex.Message);
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex2.Message);
+                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -1875,29 +1869,27 @@ namespace QuabeTix
         {
             try
             {
-                string text = Service;
-                string a = text;
-                if (!((a == "Administrative")))
+                if (!((Service == "Administrative")))
                 {
-                    if (!((a == "Detail")))
+                    if (!((Service == "Detail")))
                     {
-                        if (!((a == "Search")))
+                        if (!((Service == "Search")))
                         {
-                            if (a == "Upload")
+                            if (Service == "Upload")
                             {
-                                UploadService.SOLRARACredentials cc = new UploadService.SOLRARACredentials();
-                                UploadService.SOLRARAUploadResponse ur = new UploadService.SOLRARAUploadResponse();
-                                UploadService.SOLRARAUploadMessage um = new UploadService.SOLRARAUploadMessage();
+                                UploadService.SOLRARACredentials solraRaCredentials = new UploadService.SOLRARACredentials();
+                                UploadService.SOLRARAUploadResponse versionResponse = new UploadService.SOLRARAUploadResponse();
+                                UploadService.SOLRARAUploadMessage versionMessage = new UploadService.SOLRARAUploadMessage();
                                 this.SOLRARAUploadService.Url = this.m_UploadServiceURL;
-                                cc.Username = this.m_Username;
-                                cc.ORINumber = this.m_AgencyORI;
-                                cc.Password = this.m_Password;
-                                this.SOLRARAUploadService.SOLRARACredentialsValue = cc;
-                                ur = this.SOLRARAUploadService.GetVersion();
-                                bool flag = ur.GetType() == typeof(UploadService.SOLRARAUploadMessage);
-                                if (flag)
+                                solraRaCredentials.Username = this.m_Username;
+                                solraRaCredentials.ORINumber = this.m_AgencyORI;
+                                solraRaCredentials.Password = this.m_Password;
+                                this.SOLRARAUploadService.SOLRARACredentialsValue = solraRaCredentials;
+                                versionResponse = this.SOLRARAUploadService.GetVersion();
+                                bool isMessage = versionResponse.GetType() == typeof(UploadService.SOLRARAUploadMessage);
+                                if (isMessage)
                                 {
-                                    um = (UploadService.SOLRARAUploadMessage)(object)ur;
+                                    versionMessage = (UploadService.SOLRARAUploadMessage)(object)versionResponse;
                                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                                     {
                                         false,
@@ -1905,17 +1897,17 @@ namespace QuabeTix
                                     });
                                     string MessageText = "";
                                     MessageText = "Upload Service" + Environment.NewLine;
-                                    MessageText = MessageText + "Category: " + Conversions.ToString(um.Category) + Environment.NewLine;
-                                    MessageText = MessageText + "Category Specified: " + Conversions.ToString(um.CategorySpecified) + Environment.NewLine;
-                                    MessageText = MessageText + "Message: " + um.Message + Environment.NewLine;
+                                    MessageText = MessageText + "Category: " + Conversions.ToString(versionMessage.Category) + Environment.NewLine;
+                                    MessageText = MessageText + "Category Specified: " + Conversions.ToString(versionMessage.CategorySpecified) + Environment.NewLine;
+                                    MessageText = MessageText + "Message: " + versionMessage.Message + Environment.NewLine;
                                     this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText);
                                 }
                                 else
                                 {
-                                    bool flag2 = ur.GetType() == typeof(UploadService.SOLRARAUploadResult);
-                                    if (flag2)
+                                    bool isResult = versionResponse.GetType() == typeof(UploadService.SOLRARAUploadResult);
+                                    if (isResult)
                                     {
-                                        UploadService.VersionResult v = ((UploadService.SOLRARAUploadResult)(object)ur).Version;
+                                        UploadService.VersionResult version = ((UploadService.SOLRARAUploadResult)(object)versionResponse).Version;
                                         this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                                         {
                                             false,
@@ -1927,11 +1919,11 @@ namespace QuabeTix
                                         // environment value.
                                         this.WriteMessage("SOLRARA RESULT", this.CommonResultsTextBox, "Upload Service - " + string.Format("Version {0}.{1}.{2}, Build {3}, Environment {4}", new object[]
                                         {
-                                            v.Major,
-                                            v.Minor,
-                                            v.Revision,
-                                            v.Build,
-                                            v.Environment
+                                            version.Major,
+                                            version.Minor,
+                                            version.Revision,
+                                            version.Build,
+                                            version.Environment
                                         }));
                                     }
                                     else
@@ -1944,44 +1936,44 @@ namespace QuabeTix
                                         this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, "Upload Service - Unexpected result");
                                     }
                                 }
-                                this.CleanUpSecondaryObjects(cc);
-                                this.CleanUpSecondaryObjects(ur);
-                                this.CleanUpSecondaryObjects(um);
+                                this.CleanUpSecondaryObjects(solraRaCredentials);
+                                this.CleanUpSecondaryObjects(versionResponse);
+                                this.CleanUpSecondaryObjects(versionMessage);
                             }
                         }
                         else
                         {
-                            SearchService.SOLRARACredentials cc2 = new SearchService.SOLRARACredentials();
-                            SearchService.SOLRARASearchResponse ur2 = new SearchService.SOLRARASearchResponse();
-                            SearchService.SOLRARASearchMessage um2 = new SearchService.SOLRARASearchMessage();
+                            SearchService.SOLRARACredentials solraRaCredentials = new SearchService.SOLRARACredentials();
+                            SearchService.SOLRARASearchResponse versionResponse = new SearchService.SOLRARASearchResponse();
+                            SearchService.SOLRARASearchMessage versionMessage = new SearchService.SOLRARASearchMessage();
                             this.SOLRARASearchService.Url = this.m_SearchServiceURL;
-                            cc2.Username = this.m_Username;
-                            cc2.ORINumber = this.m_AgencyORI;
-                            cc2.Password = this.m_Password;
-                            this.SOLRARASearchService.SOLRARACredentialsValue = cc2;
-                            ur2 = this.SOLRARASearchService.GetVersion();
-                            bool flag3 = ur2.GetType() == typeof(SearchService.SOLRARASearchMessage);
-                            if (flag3)
+                            solraRaCredentials.Username = this.m_Username;
+                            solraRaCredentials.ORINumber = this.m_AgencyORI;
+                            solraRaCredentials.Password = this.m_Password;
+                            this.SOLRARASearchService.SOLRARACredentialsValue = solraRaCredentials;
+                            versionResponse = this.SOLRARASearchService.GetVersion();
+                            bool isMessage = versionResponse.GetType() == typeof(SearchService.SOLRARASearchMessage);
+                            if (isMessage)
                             {
-                                um2 = (SearchService.SOLRARASearchMessage)(object)ur2;
+                                versionMessage = (SearchService.SOLRARASearchMessage)(object)versionResponse;
                                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                                 {
                                     false,
                                     this.CommonTabLabel
                                 });
-                                string MessageText2 = "";
-                                MessageText2 = "Search Service" + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Category: " + Conversions.ToString(um2.Category) + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Category Specified: " + Conversions.ToString(um2.CategorySpecified) + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Message: " + um2.Message + Environment.NewLine;
-                                this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText2);
+                                string MessageText = "";
+                                MessageText = "Search Service" + Environment.NewLine;
+                                MessageText = MessageText + "Category: " + Conversions.ToString(versionMessage.Category) + Environment.NewLine;
+                                MessageText = MessageText + "Category Specified: " + Conversions.ToString(versionMessage.CategorySpecified) + Environment.NewLine;
+                                MessageText = MessageText + "Message: " + versionMessage.Message + Environment.NewLine;
+                                this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText);
                             }
                             else
                             {
-                                bool flag4 = ur2.GetType() == typeof(SearchService.SOLRARASearchResults);
-                                if (flag4)
+                                bool isResult = versionResponse.GetType() == typeof(SearchService.SOLRARASearchResults);
+                                if (isResult)
                                 {
-                                    SearchService.VersionResult v2 = ((SearchService.SOLRARASearchResults)(object)ur2).Version;
+                                    SearchService.VersionResult version = ((SearchService.SOLRARASearchResults)(object)versionResponse).Version;
                                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                                     {
                                         false,
@@ -1989,11 +1981,11 @@ namespace QuabeTix
                                     });
                                     this.WriteMessage("SOLRARA RESULT", this.CommonResultsTextBox, "Search Service - " + string.Format("Version {0}.{1}.{2}, Build {3}, Environment {4}", new object[]
                                     {
-                                        v2.Major,
-                                        v2.Minor,
-                                        v2.Revision,
-                                        v2.Build,
-                                        v2.Environment
+                                        version.Major,
+                                        version.Minor,
+                                        version.Revision,
+                                        version.Build,
+                                        version.Environment
                                     }));
                                 }
                                 else
@@ -2006,44 +1998,44 @@ namespace QuabeTix
                                     this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, "Search Service - Unexpected result");
                                 }
                             }
-                            this.CleanUpSecondaryObjects(cc2);
-                            this.CleanUpSecondaryObjects(ur2);
-                            this.CleanUpSecondaryObjects(um2);
+                            this.CleanUpSecondaryObjects(solraRaCredentials);
+                            this.CleanUpSecondaryObjects(versionResponse);
+                            this.CleanUpSecondaryObjects(versionMessage);
                         }
                     }
                     else
                     {
-                        DetailService.SOLRARACredentials cc3 = new DetailService.SOLRARACredentials();
-                        DetailService.SOLRARADetailResponse ur3 = new DetailService.SOLRARADetailResponse();
-                        DetailService.SOLRARADetailMessage um3 = new DetailService.SOLRARADetailMessage();
+                        DetailService.SOLRARACredentials solraRaCredentials = new DetailService.SOLRARACredentials();
+                        DetailService.SOLRARADetailResponse versionResponse = new DetailService.SOLRARADetailResponse();
+                        DetailService.SOLRARADetailMessage versionMessage = new DetailService.SOLRARADetailMessage();
                         this.SOLRARADetailService.Url = this.m_DetailServiceURL;
-                        cc3.Username = this.m_Username;
-                        cc3.ORINumber = this.m_AgencyORI;
-                        cc3.Password = this.m_Password;
-                        this.SOLRARADetailService.SOLRARACredentialsValue = cc3;
-                        ur3 = this.SOLRARADetailService.GetVersion();
-                        bool flag5 = ur3.GetType() == typeof(DetailService.SOLRARADetailMessage);
-                        if (flag5)
+                        solraRaCredentials.Username = this.m_Username;
+                        solraRaCredentials.ORINumber = this.m_AgencyORI;
+                        solraRaCredentials.Password = this.m_Password;
+                        this.SOLRARADetailService.SOLRARACredentialsValue = solraRaCredentials;
+                        versionResponse = this.SOLRARADetailService.GetVersion();
+                        bool isMessage = versionResponse.GetType() == typeof(DetailService.SOLRARADetailMessage);
+                        if (isMessage)
                         {
-                            um3 = (DetailService.SOLRARADetailMessage)(object)ur3;
+                            versionMessage = (DetailService.SOLRARADetailMessage)(object)versionResponse;
                             this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                             {
                                 false,
                                 this.CommonTabLabel
                             });
-                            string MessageText3 = "";
-                            MessageText3 = "Detail Service" + Environment.NewLine;
-                            MessageText3 = MessageText3 + "Category: " + Conversions.ToString(um3.Category) + Environment.NewLine;
-                            MessageText3 = MessageText3 + "Category Specified: " + Conversions.ToString(um3.CategorySpecified) + Environment.NewLine;
-                            MessageText3 = MessageText3 + "Message: " + um3.Message + Environment.NewLine;
-                            this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText3);
+                            string MessageText = "";
+                            MessageText = "Detail Service" + Environment.NewLine;
+                            MessageText = MessageText + "Category: " + Conversions.ToString(versionMessage.Category) + Environment.NewLine;
+                            MessageText = MessageText + "Category Specified: " + Conversions.ToString(versionMessage.CategorySpecified) + Environment.NewLine;
+                            MessageText = MessageText + "Message: " + versionMessage.Message + Environment.NewLine;
+                            this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText);
                         }
                         else
                         {
-                            bool flag6 = ur3.GetType() == typeof(DetailService.SOLRARADetail);
-                            if (flag6)
+                            bool isResult = versionResponse.GetType() == typeof(DetailService.SOLRARADetail);
+                            if (isResult)
                             {
-                                DetailService.VersionResult v3 = ((DetailService.SOLRARADetail)(object)ur3).Version;
+                                DetailService.VersionResult version = ((DetailService.SOLRARADetail)(object)versionResponse).Version;
                                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                                 {
                                     false,
@@ -2051,11 +2043,11 @@ namespace QuabeTix
                                 });
                                 this.WriteMessage("SOLRARA RESULT", this.CommonResultsTextBox, "Detail Service - " + string.Format("Version {0}.{1}.{2}, Build {3}, Environment {4}", new object[]
                                 {
-                                    v3.Major,
-                                    v3.Minor,
-                                    v3.Revision,
-                                    v3.Build,
-                                    v3.Environment
+                                    version.Major,
+                                    version.Minor,
+                                    version.Revision,
+                                    version.Build,
+                                    version.Environment
                                 }));
                             }
                             else
@@ -2068,44 +2060,44 @@ namespace QuabeTix
                                 this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, "Detail Service - Unexpected result");
                             }
                         }
-                        this.CleanUpSecondaryObjects(cc3);
-                        this.CleanUpSecondaryObjects(ur3);
-                        this.CleanUpSecondaryObjects(um3);
+                        this.CleanUpSecondaryObjects(solraRaCredentials);
+                        this.CleanUpSecondaryObjects(versionResponse);
+                        this.CleanUpSecondaryObjects(versionMessage);
                     }
                 }
                 else
                 {
-                    AdministrativeService.SOLRARACredentials cc4 = new AdministrativeService.SOLRARACredentials();
-                    AdministrativeService.SOLRARAAdminResponse ur4 = new AdministrativeService.SOLRARAAdminResponse();
-                    AdministrativeService.SOLRARAAdminMessage um4 = new AdministrativeService.SOLRARAAdminMessage();
+                    AdministrativeService.SOLRARACredentials solraRaCredentials = new AdministrativeService.SOLRARACredentials();
+                    AdministrativeService.SOLRARAAdminResponse versionResponse = new AdministrativeService.SOLRARAAdminResponse();
+                    AdministrativeService.SOLRARAAdminMessage versionMessage = new AdministrativeService.SOLRARAAdminMessage();
                     this.SOLRARAAdministrativeService.Url = this.m_AdminServiceURL;
-                    cc4.Username = this.m_Username;
-                    cc4.ORINumber = this.m_AgencyORI;
-                    cc4.Password = this.m_Password;
-                    this.SOLRARAAdministrativeService.SOLRARACredentialsValue = cc4;
-                    ur4 = this.SOLRARAAdministrativeService.GetVersion();
-                    bool flag7 = ur4.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
-                    if (flag7)
+                    solraRaCredentials.Username = this.m_Username;
+                    solraRaCredentials.ORINumber = this.m_AgencyORI;
+                    solraRaCredentials.Password = this.m_Password;
+                    this.SOLRARAAdministrativeService.SOLRARACredentialsValue = solraRaCredentials;
+                    versionResponse = this.SOLRARAAdministrativeService.GetVersion();
+                    bool isMessage = versionResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
+                    if (isMessage)
                     {
-                        um4 = (AdministrativeService.SOLRARAAdminMessage)(object)ur4;
+                        versionMessage = (AdministrativeService.SOLRARAAdminMessage)(object)versionResponse;
                         this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                         {
                             false,
                             this.CommonTabLabel
                         });
-                        string MessageText4 = "";
-                        MessageText4 = "Administrative Service" + Environment.NewLine;
-                        MessageText4 = MessageText4 + "Category: " + Conversions.ToString(um4.Category) + Environment.NewLine;
-                        MessageText4 = MessageText4 + "Category Specified: " + Conversions.ToString(um4.CategorySpecified) + Environment.NewLine;
-                        MessageText4 = MessageText4 + "Message: " + um4.Message + Environment.NewLine;
-                        this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText4);
+                        string MessageText = "";
+                        MessageText = "Administrative Service" + Environment.NewLine;
+                        MessageText = MessageText + "Category: " + Conversions.ToString(versionMessage.Category) + Environment.NewLine;
+                        MessageText = MessageText + "Category Specified: " + Conversions.ToString(versionMessage.CategorySpecified) + Environment.NewLine;
+                        MessageText = MessageText + "Message: " + versionMessage.Message + Environment.NewLine;
+                        this.WriteMessage("SOLRARA MESSAGE", this.CommonResultsTextBox, MessageText);
                     }
                     else
                     {
-                        bool flag8 = ur4.GetType() == typeof(AdministrativeService.SOLRARAAdminResult);
-                        if (flag8)
+                        bool isResult = versionResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminResult);
+                        if (isResult)
                         {
-                            AdministrativeService.VersionResult v4 = ((AdministrativeService.SOLRARAAdminResult)(object)ur4).Version;
+                            AdministrativeService.VersionResult version = ((AdministrativeService.SOLRARAAdminResult)(object)versionResponse).Version;
                             this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                             {
                                 false,
@@ -2113,11 +2105,11 @@ namespace QuabeTix
                             });
                             this.WriteMessage("SOLRARA RESULT", this.CommonResultsTextBox, "Administrative Service - " + string.Format("Version {0}.{1}.{2}, Build {3}, Environment {4}", new object[]
                             {
-                                v4.Major,
-                                v4.Minor,
-                                v4.Revision,
-                                v4.Build,
-                                v4.Environment
+                                version.Major,
+                                version.Minor,
+                                version.Revision,
+                                version.Build,
+                                version.Environment
                             }));
                         }
                         else
@@ -2130,25 +2122,24 @@ namespace QuabeTix
                             this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, "Administrative Service - Unexpected result");
                         }
                     }
-                    this.CleanUpSecondaryObjects(cc4);
-                    this.CleanUpSecondaryObjects(ur4);
-                    this.CleanUpSecondaryObjects(um4);
+                    this.CleanUpSecondaryObjects(solraRaCredentials);
+                    this.CleanUpSecondaryObjects(versionResponse);
+                    this.CleanUpSecondaryObjects(versionMessage);
                 }
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                 {
                     false,
                     this.CommonTabLabel
                 });
-                this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, Service + " - " + ex2.Message);
-                bool flag9 = this.ApplicationErrorEvent != null;
-                if (flag9)
+                this.WriteMessage("DEFAULT ERROR", this.CommonResultsTextBox, Service + " - " + ex.Message);
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex2.Message);
+                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -2273,8 +2264,8 @@ namespace QuabeTix
                 solraRaCredentials.Password = this.m_Password;
                 this.SOLRARAAdministrativeService.SOLRARACredentialsValue = solraRaCredentials;
                 solraRaAdminResponse = this.SOLRARAAdministrativeService.GetUsePolicy();
-                bool flag = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
-                if (flag)
+                bool isMessage = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
+                if (isMessage)
                 {
                     AdministrativeService.SOLRARAAdminMessage solraRaAdminMessage = (AdministrativeService.SOLRARAAdminMessage)(object)solraRaAdminResponse;
                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2290,8 +2281,8 @@ namespace QuabeTix
                 }
                 else
                 {
-                    bool flag2 = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminResult);
-                    if (flag2)
+                    bool isResult = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminResult);
+                    if (isResult)
                     {
                         AdministrativeService.SOLRARAAdminResult solraRaAdminResult = (AdministrativeService.SOLRARAAdminResult)(object)solraRaAdminResponse;
                         this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2315,17 +2306,16 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                 {
                     false,
                     this.AdminTabLabel
                 });
-                this.WriteMessage("DEFAULT ERROR", this.AdminResponseTextBox, ex2.Message);
-                bool flag3 = this.ApplicationErrorEvent != null;
-                if (flag3)
+                this.WriteMessage("DEFAULT ERROR", this.AdminResponseTextBox, ex.Message);
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex2.Message);
+                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -2352,8 +2342,8 @@ namespace QuabeTix
                 solraRaCredentials.Password = this.m_Password;
                 this.SOLRARAAdministrativeService.SOLRARACredentialsValue = solraRaCredentials;
                 solraRaAdminResponse = this.SOLRARAAdministrativeService.GetMyDetails();
-                bool flag = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
-                if (flag)
+                bool isMessage = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
+                if (isMessage)
                 {
                     AdministrativeService.SOLRARAAdminMessage solraRaAdminMessage = (AdministrativeService.SOLRARAAdminMessage)(object)solraRaAdminResponse;
                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2369,8 +2359,8 @@ namespace QuabeTix
                 }
                 else
                 {
-                    bool flag2 = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAUserDetail);
-                    if (flag2)
+                    bool isUserDetail = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAUserDetail);
+                    if (isUserDetail)
                     {
                         AdministrativeService.SOLRARAUserDetail solraRaUserDetail = (AdministrativeService.SOLRARAUserDetail)(object)solraRaAdminResponse;
                         this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2378,18 +2368,18 @@ namespace QuabeTix
                             false,
                             this.AdminTabLabel
                         });
-                        string MessageText2 = "";
-                        MessageText2 = "Department Number: " + solraRaUserDetail.DepartmentNumber + Environment.NewLine;
-                        MessageText2 = MessageText2 + "SN: " + solraRaUserDetail.SN + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Given Name: " + solraRaUserDetail.GivenName + Environment.NewLine;
-                        MessageText2 = MessageText2 + "UID: " + solraRaUserDetail.UID + Environment.NewLine;
-                        MessageText2 = MessageText2 + "CN: " + solraRaUserDetail.CN + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Mail: " + solraRaUserDetail.Mail + Environment.NewLine;
+                        string MessageText = "";
+                        MessageText = "Department Number: " + solraRaUserDetail.DepartmentNumber + Environment.NewLine;
+                        MessageText = MessageText + "SN: " + solraRaUserDetail.SN + Environment.NewLine;
+                        MessageText = MessageText + "Given Name: " + solraRaUserDetail.GivenName + Environment.NewLine;
+                        MessageText = MessageText + "UID: " + solraRaUserDetail.UID + Environment.NewLine;
+                        MessageText = MessageText + "CN: " + solraRaUserDetail.CN + Environment.NewLine;
+                        MessageText = MessageText + "Mail: " + solraRaUserDetail.Mail + Environment.NewLine;
                         // LoginTime is turned into text by the Visual Basic conversion rules, so
                         // its format follows the current culture.
-                        MessageText2 = MessageText2 + "Login Time: " + Conversions.ToString(solraRaUserDetail.LoginTime) + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Language: " + solraRaUserDetail.Language + Environment.NewLine;
-                        this.WriteMessage("SOLRARA RESULT", this.AdminResponseTextBox, MessageText2);
+                        MessageText = MessageText + "Login Time: " + Conversions.ToString(solraRaUserDetail.LoginTime) + Environment.NewLine;
+                        MessageText = MessageText + "Language: " + solraRaUserDetail.Language + Environment.NewLine;
+                        this.WriteMessage("SOLRARA RESULT", this.AdminResponseTextBox, MessageText);
                     }
                     else
                     {
@@ -2405,17 +2395,16 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                 {
                     false,
                     this.AdminTabLabel
                 });
-                this.WriteMessage("DEFAULT ERROR", this.AdminResponseTextBox, ex2.Message);
-                bool flag3 = this.ApplicationErrorEvent != null;
-                if (flag3)
+                this.WriteMessage("DEFAULT ERROR", this.AdminResponseTextBox, ex.Message);
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex2.Message);
+                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -2442,8 +2431,8 @@ namespace QuabeTix
                 solraRaCredentials.Password = this.m_Password;
                 this.SOLRARAAdministrativeService.SOLRARACredentialsValue = solraRaCredentials;
                 solraRaAdminResponse = this.SOLRARAAdministrativeService.ListProviders();
-                bool flag = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
-                if (flag)
+                bool isMessage = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAAdminMessage);
+                if (isMessage)
                 {
                     AdministrativeService.SOLRARAAdminMessage solraRaAdminMessage = (AdministrativeService.SOLRARAAdminMessage)(object)solraRaAdminResponse;
                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2459,8 +2448,8 @@ namespace QuabeTix
                 }
                 else
                 {
-                    bool flag2 = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAProviders);
-                    if (flag2)
+                    bool isProviderList = solraRaAdminResponse.GetType() == typeof(AdministrativeService.SOLRARAProviders);
+                    if (isProviderList)
                     {
                         AdministrativeService.SOLRARAProviders solraRaProviders = (AdministrativeService.SOLRARAProviders)(object)solraRaAdminResponse;
                         this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2490,17 +2479,16 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                 {
                     false,
                     this.AdminTabLabel
                 });
-                this.WriteMessage("DEFAULT ERROR", this.AdminResponseTextBox, ex2.Message);
-                bool flag3 = this.ApplicationErrorEvent != null;
-                if (flag3)
+                this.WriteMessage("DEFAULT ERROR", this.AdminResponseTextBox, ex.Message);
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex2.Message);
+                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -2513,8 +2501,7 @@ namespace QuabeTix
 
         private string ConvertFileToBase64String(byte[] FileData)
         {
-            string result = Convert.ToBase64String(FileData);
-            return result;
+            return Convert.ToBase64String(FileData);
         }
 
         /// <summary>
@@ -2609,8 +2596,8 @@ namespace QuabeTix
                 solraRaCredentials.Password = this.m_Password;
                 this.SOLRARAUploadService.SOLRARACredentialsValue = solraRaCredentials;
                 solraRaUploadResponse = this.SOLRARAUploadService.GetUploadStatus(FileName);
-                bool flag = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadMessage);
-                if (flag)
+                bool isMessage = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadMessage);
+                if (isMessage)
                 {
                     UploadService.SOLRARAUploadMessage solraRaUploadMessage = (UploadService.SOLRARAUploadMessage)(object)solraRaUploadResponse;
                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2626,8 +2613,8 @@ namespace QuabeTix
                 }
                 else
                 {
-                    bool flag2 = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadResult);
-                    if (flag2)
+                    bool isResult = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadResult);
+                    if (isResult)
                     {
                         UploadService.SOLRARAUploadResult solraRaUploadResult = (UploadService.SOLRARAUploadResult)(object)solraRaUploadResponse;
                         this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2635,19 +2622,19 @@ namespace QuabeTix
                             false,
                             this.UploadTabLabel
                         });
-                        string MessageText2 = "";
-                        MessageText2 = "Filename: " + solraRaUploadResult.UploadStatus.FileName + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Status: " + Conversions.ToString(solraRaUploadResult.UploadStatus.Status) + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Error Count: " + Conversions.ToString(solraRaUploadResult.UploadStatus.ErrorCount) + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Error Count Specified: " + Conversions.ToString(solraRaUploadResult.UploadStatus.ErrorCountSpecified) + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Warning Count: " + Conversions.ToString(solraRaUploadResult.UploadStatus.WarningCount) + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Warning Count Specified: " + Conversions.ToString(solraRaUploadResult.UploadStatus.WarningCountSpecified) + Environment.NewLine;
-                        MessageText2 = MessageText2 + "MD5: " + solraRaUploadResult.UploadStatus.MD5 + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Upload Date: " + Conversions.ToString(solraRaUploadResult.UploadStatus.UploadDate) + Environment.NewLine;
-                        MessageText2 = MessageText2 + "Upload Date Specified: " + Conversions.ToString(solraRaUploadResult.UploadStatus.UploadDateSpecified) + Environment.NewLine;
+                        string MessageText = "";
+                        MessageText = "Filename: " + solraRaUploadResult.UploadStatus.FileName + Environment.NewLine;
+                        MessageText = MessageText + "Status: " + Conversions.ToString(solraRaUploadResult.UploadStatus.Status) + Environment.NewLine;
+                        MessageText = MessageText + "Error Count: " + Conversions.ToString(solraRaUploadResult.UploadStatus.ErrorCount) + Environment.NewLine;
+                        MessageText = MessageText + "Error Count Specified: " + Conversions.ToString(solraRaUploadResult.UploadStatus.ErrorCountSpecified) + Environment.NewLine;
+                        MessageText = MessageText + "Warning Count: " + Conversions.ToString(solraRaUploadResult.UploadStatus.WarningCount) + Environment.NewLine;
+                        MessageText = MessageText + "Warning Count Specified: " + Conversions.ToString(solraRaUploadResult.UploadStatus.WarningCountSpecified) + Environment.NewLine;
+                        MessageText = MessageText + "MD5: " + solraRaUploadResult.UploadStatus.MD5 + Environment.NewLine;
+                        MessageText = MessageText + "Upload Date: " + Conversions.ToString(solraRaUploadResult.UploadStatus.UploadDate) + Environment.NewLine;
+                        MessageText = MessageText + "Upload Date Specified: " + Conversions.ToString(solraRaUploadResult.UploadStatus.UploadDateSpecified) + Environment.NewLine;
                         // This last line has no trailing newline, unlike the lines above.
-                        MessageText2 = MessageText2 + "Message: " + solraRaUploadResult.UploadStatus.Message;
-                        this.WriteMessage("SOLRARA RESULT", this.UploadResponseTextBox, MessageText2);
+                        MessageText = MessageText + "Message: " + solraRaUploadResult.UploadStatus.Message;
+                        this.WriteMessage("SOLRARA RESULT", this.UploadResponseTextBox, MessageText);
                     }
                     else
                     {
@@ -2663,17 +2650,16 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                 {
                     false,
                     this.UploadTabLabel
                 });
-                this.WriteMessage("DEFAULT ERROR", this.UploadResponseTextBox, ex2.Message);
-                bool flag3 = this.ApplicationErrorEvent != null;
-                if (flag3)
+                this.WriteMessage("DEFAULT ERROR", this.UploadResponseTextBox, ex.Message);
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex2.Message);
+                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -2699,8 +2685,8 @@ namespace QuabeTix
                 solraRaCredentials.Password = this.m_Password;
                 this.SOLRARAUploadService.SOLRARACredentialsValue = solraRaCredentials;
                 solraRaUploadResponse = this.SOLRARAUploadService.GetValidationLog(FileName);
-                bool flag = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadMessage);
-                if (flag)
+                bool isMessage = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadMessage);
+                if (isMessage)
                 {
                     UploadService.SOLRARAUploadMessage solraRaUploadMessage = (UploadService.SOLRARAUploadMessage)(object)solraRaUploadResponse;
                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2716,8 +2702,8 @@ namespace QuabeTix
                 }
                 else
                 {
-                    bool flag2 = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadResult);
-                    if (flag2)
+                    bool isResult = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadResult);
+                    if (isResult)
                     {
                         UploadService.SOLRARAUploadResult solraRaUploadResult = (UploadService.SOLRARAUploadResult)(object)solraRaUploadResponse;
                         this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2727,32 +2713,32 @@ namespace QuabeTix
                         });
                         // A result with no log array is shown as a count of zero, without reading
                         // Length.
-                        bool flag3 = solraRaUploadResult.ValidationLog == null;
-                        if (flag3)
+                        bool noValidationLog = solraRaUploadResult.ValidationLog == null;
+                        if (noValidationLog)
                         {
                             this.WriteMessage("SOLRARA RESULT", this.UploadResponseTextBox, "Log count: 0");
                         }
                         else
                         {
-                            string MessageText2 = "";
-                            // num numbers the entries from 1. Two entries give "Log count: 2",
+                            string MessageText = "";
+                            // itemNumber numbers the entries from 1. Two entries give "Log count: 2",
                             // then items 1 and 2, each followed by a blank line.
-                            int num = 1;
-                            MessageText2 = "Log count: " + Conversions.ToString(solraRaUploadResult.ValidationLog.Length) + Environment.NewLine;
-                            MessageText2 += Environment.NewLine;
+                            int itemNumber = 1;
+                            MessageText = "Log count: " + Conversions.ToString(solraRaUploadResult.ValidationLog.Length) + Environment.NewLine;
+                            MessageText += Environment.NewLine;
                             UploadService.ValidationLogResult[] validationLog = solraRaUploadResult.ValidationLog;
                             for (int i = 0; i < validationLog.Length; i++)
                             {
                                 UploadService.ValidationLogResult validationLogResult = validationLog[i];
-                                MessageText2 = MessageText2 + "Item Number: " + Conversions.ToString(num) + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Category: " + Conversions.ToString(validationLogResult.Category) + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Object Position: " + Conversions.ToString(validationLogResult.ObjectPosition) + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Object Type: " + validationLogResult.ObjectType + Environment.NewLine;
-                                MessageText2 = MessageText2 + "Message: " + validationLogResult.Message + Environment.NewLine;
-                                MessageText2 += Environment.NewLine;
-                                num++;
+                                MessageText = MessageText + "Item Number: " + Conversions.ToString(itemNumber) + Environment.NewLine;
+                                MessageText = MessageText + "Category: " + Conversions.ToString(validationLogResult.Category) + Environment.NewLine;
+                                MessageText = MessageText + "Object Position: " + Conversions.ToString(validationLogResult.ObjectPosition) + Environment.NewLine;
+                                MessageText = MessageText + "Object Type: " + validationLogResult.ObjectType + Environment.NewLine;
+                                MessageText = MessageText + "Message: " + validationLogResult.Message + Environment.NewLine;
+                                MessageText += Environment.NewLine;
+                                itemNumber++;
                             }
-                            this.WriteMessage("SOLRARA RESULT", this.UploadResponseTextBox, MessageText2);
+                            this.WriteMessage("SOLRARA RESULT", this.UploadResponseTextBox, MessageText);
                         }
                     }
                     else
@@ -2769,17 +2755,16 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                 {
                     false,
                     this.UploadTabLabel
                 });
-                this.WriteMessage("DEFAULT ERROR", this.UploadResponseTextBox, ex2.Message);
-                bool flag4 = this.ApplicationErrorEvent != null;
-                if (flag4)
+                this.WriteMessage("DEFAULT ERROR", this.UploadResponseTextBox, ex.Message);
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex2.Message);
+                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -2801,8 +2786,8 @@ namespace QuabeTix
             {
                 // The & operator evaluates both sides. File.Exists returns false for an empty name
                 // instead of throwing, so the check is still sound.
-                bool flag = FileName != "" & File.Exists(FileName);
-                if (flag)
+                bool fileExists = FileName != "" & File.Exists(FileName);
+                if (fileExists)
                 {
                     File.Delete(FileName);
                 }
@@ -2810,11 +2795,10 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                bool flag2 = this.ApplicationErrorEvent != null;
-                if (flag2)
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("ZALVERO_XMLConversion", ex2.Message);
+                    this.ApplicationErrorEvent("ZALVERO_XMLConversion", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -2827,7 +2811,7 @@ namespace QuabeTix
             // Holds the name exactly as UploadFile received it, before it is cut down below. The
             // delete in the finally block needs the full path, not the bare name sent to the
             // service.
-            string text = this.l_UploadFileName;
+            string fullFileName = this.l_UploadFileName;
             try
             {
                 // Strips any directory part so only the bare file name is sent to the service and
@@ -2840,10 +2824,9 @@ namespace QuabeTix
                 solraRaCredentials.ORINumber = this.m_AgencyORI;
                 solraRaCredentials.Password = this.m_Password;
                 this.SOLRARAUploadService.SOLRARACredentialsValue = solraRaCredentials;
-                string Value = this.l_UploadFileData;
                 // The file content is held as a string and sent as its UTF-8 bytes. Non-ASCII
                 // characters take more than one byte, so "é" becomes two bytes.
-                byte[] fileData = Encoding.UTF8.GetBytes(Value);
+                byte[] fileData = Encoding.UTF8.GetBytes(this.l_UploadFileData);
                 // Goes through WriteMessage because this runs on the worker thread, and only the
                 // UI thread may set the text box. The "TEXT BOX" type writes the name with no
                 // header.
@@ -2857,8 +2840,8 @@ namespace QuabeTix
                 // Only the exact message type counts as a successful upload, and only that case
                 // raises WebServiceProgress. Any other response type is shown as unexpected and
                 // reported through ApplicationError as a failed upload.
-                bool flag = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadMessage);
-                if (flag)
+                bool isMessage = solraRaUploadResponse.GetType() == typeof(UploadService.SOLRARAUploadMessage);
+                if (isMessage)
                 {
                     UploadService.SOLRARAUploadMessage solraRaUploadMessage = (UploadService.SOLRARAUploadMessage)(object)solraRaUploadResponse;
                     this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
@@ -2871,8 +2854,8 @@ namespace QuabeTix
                     MessageText = MessageText + "Category Specified: " + Conversions.ToString(solraRaUploadMessage.CategorySpecified) + Environment.NewLine;
                     MessageText = MessageText + "Message: " + solraRaUploadMessage.Message + Environment.NewLine;
                     this.WriteMessage("SOLRARA MESSAGE", this.UploadResponseTextBox, MessageText);
-                    bool flag2 = this.WebServiceProgressEvent != null;
-                    if (flag2)
+                    bool hasProgressHandler = this.WebServiceProgressEvent != null;
+                    if (hasProgressHandler)
                     {
                         this.WebServiceProgressEvent("Web Service Upload succesful");
                     }
@@ -2885,8 +2868,8 @@ namespace QuabeTix
                         this.UploadTabLabel
                     });
                     this.WriteMessage("DEFAULT ERROR", this.UploadResponseTextBox, "Unexpected result");
-                    bool flag3 = this.ApplicationErrorEvent != null;
-                    if (flag3)
+                    bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                    if (hasErrorHandler)
                     {
                         this.ApplicationErrorEvent("usrSOLRARAWebServices", "Web Service Upload failed");
                     }
@@ -2895,17 +2878,16 @@ namespace QuabeTix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 this.Invoke(new usrSOLRARAWebServices.DoWaitingForResultsDelegate(this.DoWaitingForResults), new object[]
                 {
                     false,
                     this.UploadTabLabel
                 });
-                this.WriteMessage("DEFAULT ERROR", this.UploadResponseTextBox, ex2.Message);
-                bool flag4 = this.ApplicationErrorEvent != null;
-                if (flag4)
+                this.WriteMessage("DEFAULT ERROR", this.UploadResponseTextBox, ex.Message);
+                bool hasErrorHandler = this.ApplicationErrorEvent != null;
+                if (hasErrorHandler)
                 {
-                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex2.Message);
+                    this.ApplicationErrorEvent("usrSOLRARAWebServices", ex.Message);
                 }
                 ProjectData.ClearProjectError();
             }
@@ -2917,7 +2899,7 @@ namespace QuabeTix
                 bool deleteFiles = this.m_DeleteFiles;
                 if (deleteFiles)
                 {
-                    this.DoDelete(text);
+                    this.DoDelete(fullFileName);
                 }
                 this.CleanUpSecondaryObjects(solraRaCredentials);
                 this.CleanUpSecondaryObjects(solraRaUploadResponse);
@@ -2931,8 +2913,8 @@ namespace QuabeTix
         /// </summary>
         private void WriteToList(ListView ListView, AdministrativeService.SOLRARAProviders List)
         {
-            bool flag = ListView.Items.Count > 0;
-            if (flag)
+            bool hasItems = ListView.Items.Count > 0;
+            if (hasItems)
             {
                 ListView.Items.Clear();
             }
@@ -2959,8 +2941,8 @@ namespace QuabeTix
         /// </summary>
         private void WriteGeneralMessage(string MessageText, Control objControl)
         {
-            bool flag = objControl.GetType() == typeof(TextBox);
-            if (flag)
+            bool isTextBox = objControl.GetType() == typeof(TextBox);
+            if (isTextBox)
             {
                 objControl.Text = MessageText;
             }
@@ -2968,8 +2950,8 @@ namespace QuabeTix
 
         private void WriteSOLRARAMessage(string MessageText, Control objControl)
         {
-            bool flag = objControl.GetType() == typeof(TextBox);
-            if (flag)
+            bool isTextBox = objControl.GetType() == typeof(TextBox);
+            if (isTextBox)
             {
                 objControl.Text = MessageText;
             }
@@ -2977,8 +2959,8 @@ namespace QuabeTix
 
         private void WriteErrorAsText(string MessageText, Control objControl)
         {
-            bool flag = objControl.GetType() == typeof(TextBox);
-            if (flag)
+            bool isTextBox = objControl.GetType() == typeof(TextBox);
+            if (isTextBox)
             {
                 objControl.Text = MessageText;
             }
@@ -2992,43 +2974,42 @@ namespace QuabeTix
         /// </summary>
         private void WriteMessage(string MessageType, Control objControl, string Message)
         {
-            string text = Strings.UCase(MessageType);
-            string a = text;
-            if ((a == "SOLRARA MESSAGE") || (a == "SOLRARA RESULT"))
+            string upperMessageType = Strings.UCase(MessageType);
+            if ((upperMessageType == "SOLRARA MESSAGE") || (upperMessageType == "SOLRARA RESULT"))
             {
-                object[] array = new object[]
+                object[] invokeArgs = new object[]
                 {
                     MessageType + " : " + Environment.NewLine + Environment.NewLine + Message,
                     objControl
                 };
-                this.Invoke(new usrSOLRARAWebServices.WriteSOLRARAMessageDelegate(this.WriteSOLRARAMessage), array);
+                this.Invoke(new usrSOLRARAWebServices.WriteSOLRARAMessageDelegate(this.WriteSOLRARAMessage), invokeArgs);
             }
-            else if (a == "DEFAULT ERROR")
+            else if (upperMessageType == "DEFAULT ERROR")
             {
-                object[] array2 = new object[]
+                object[] invokeArgs = new object[]
                 {
                     MessageType + " : " + Environment.NewLine + Environment.NewLine + Message,
                     objControl
                 };
-                this.Invoke(new usrSOLRARAWebServices.WriteErrorAsTextDelegate(this.WriteErrorAsText), array2);
+                this.Invoke(new usrSOLRARAWebServices.WriteErrorAsTextDelegate(this.WriteErrorAsText), invokeArgs);
             }
-            else if (a == "USER MESSAGE")
+            else if (upperMessageType == "USER MESSAGE")
             {
-                object[] array3 = new object[]
+                object[] invokeArgs = new object[]
                 {
                     MessageType + " : " + Environment.NewLine + Environment.NewLine + Message,
                     objControl
                 };
-                this.Invoke(new usrSOLRARAWebServices.WriteGeneralMessageDelegate(this.WriteGeneralMessage), array3);
+                this.Invoke(new usrSOLRARAWebServices.WriteGeneralMessageDelegate(this.WriteGeneralMessage), invokeArgs);
             }
-            else if (a == "TEXT BOX")
+            else if (upperMessageType == "TEXT BOX")
             {
-                object[] array4 = new object[]
+                object[] invokeArgs = new object[]
                 {
                     Message,
                     objControl
                 };
-                this.Invoke(new usrSOLRARAWebServices.WriteGeneralMessageDelegate(this.WriteGeneralMessage), array4);
+                this.Invoke(new usrSOLRARAWebServices.WriteGeneralMessageDelegate(this.WriteGeneralMessage), invokeArgs);
             }
         }
     }
