@@ -1400,36 +1400,36 @@ namespace QuaveVik.Zalvero.Business.Common
 					// The private list readers return null after a caught error. ToList on that
 					// null throws ArgumentNullException, which is not caught here and reaches the
 					// caller.
-					return GetEmtablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+					return GetEmtablesRecords(tableValue).ToList().ConvertAll<object>(x => x);
 
 				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.FMTables:
 					// Same multi-agency routing as CodeExists; the agency code matters only for
 					// these three types.
 					if (IsUsingMultiAgencyFmtables(tableValue, agencyCode))
-						return GetCodesFMSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => (object)x);
+						return GetCodesFMSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => x);
 					else
-						return GetFmtablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+						return GetFmtablesRecords(tableValue).ToList().ConvertAll<object>(x => x);
 
 				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.JMTables:
-					return GetJmtablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+					return GetJmtablesRecords(tableValue).ToList().ConvertAll<object>(x => x);
 
 				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.MPSCodes:
 					if (IsUsingMultiAgencyMpsCodes(tableValue, agencyCode))
-						return GetCodesMPSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => (object)x);
+						return GetCodesMPSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => x);
 					else
-						return GetMpscodesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+						return GetMpscodesRecords(tableValue).ToList().ConvertAll<object>(x => x);
 
 				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.NIBRS:
-					return GetNibrsRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+					return GetNibrsRecords(tableValue).ToList().ConvertAll<object>(x => x);
 
 				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.QSTables:
-					return GetQstablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+					return GetQstablesRecords(tableValue).ToList().ConvertAll<object>(x => x);
 
 				case QuaveVik.Zalvero.Common.Enumerations.LookupTableType.RMTables:
 					if (IsUsingMultiAgencyRmTables(tableValue, agencyCode))
-						return GetCodesRMSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => (object)x);
+						return GetCodesRMSRecords(tableValue, agencyCode).ToList().ConvertAll<object>(x => x);
 					else
-						return GetRmtablesRecords(tableValue).ToList().ConvertAll<object>(x => (object)x);
+						return GetRmtablesRecords(tableValue).ToList().ConvertAll<object>(x => x);
 
 				// Unlisted enum values give null, the same as None.
 				default:
@@ -4470,7 +4470,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					// GetExternalCode uses PrimaryGoingOutYN for the outbound direction.
 					record.PrimaryCodeYN = "Y";
 
-					trancodeRecords = _trancodeDALC.GetList(record, (short)2);	//_THEIR_CODE_KEY_NBR
+					trancodeRecords = _trancodeDALC.GetList(record, 2);	//_THEIR_CODE_KEY_NBR
 				}
 
 
@@ -4544,7 +4544,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					// The outbound direction is marked by PrimaryGoingOutYN, read through key 1.
 					record.PrimaryGoingOutYN = "Y";
 
-					trancodeRecords = _trancodeDALC.GetList(record, (short)1);	//_TABLE_CODE_KEY_NBR
+					trancodeRecords = _trancodeDALC.GetList(record, 1);	//_TABLE_CODE_KEY_NBR
 				}
 
 
@@ -4677,7 +4677,7 @@ namespace QuaveVik.Zalvero.Business.Common
 				{
 					// The whole police personnel file is read into memory and scanned, so cost
 					// grows with the file.
-					officers = _ffcodesDALC.GetList(matchObject, (short)(-1));
+					officers = _ffcodesDALC.GetList(matchObject, -1);
 				}
 
 
@@ -4964,7 +4964,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					matchObject2.AutoTrimFields = true;
 					matchObject2.LogOnID = policeLogonID;
 
-					if (_fffcodesDALC.GetEqual(ref matchObject2, (short)5) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)	//_LOGONID_KEY
+					if (_fffcodesDALC.GetEqual(ref matchObject2, 5) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)	//_LOGONID_KEY
 					{
 						recordToReturn = matchObject2.ID;
 					}
@@ -5043,7 +5043,7 @@ namespace QuaveVik.Zalvero.Business.Common
 					matchObject2.AutoTrimFields = true;
 					matchObject2.LogOnID = policeLogonID;
 
-					if (_ffcodesDALC.GetEqual(ref matchObject2, (short)5) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)	//_LOGONID_KEY
+					if (_ffcodesDALC.GetEqual(ref matchObject2, 5) == QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Success)	//_LOGONID_KEY
 					{
 						recordToReturn = matchObject2.ID;
 					}
@@ -5321,7 +5321,7 @@ namespace QuaveVik.Zalvero.Business.Common
 			{
 				using (QuaveVik.Zalvero.Common.Objects.Agency criteria = new QuaveVik.Zalvero.Common.Objects.Agency())
 				{
-					return dalc.GetList(criteria, (short)(-1));
+					return dalc.GetList(criteria, -1);
 				}
 			}
 		}
