@@ -272,7 +272,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Popups
                 // and leaves childPopupExists unchanged.
                 Window win = (Window)Activator.CreateInstance(winType);
                 // Setting Owner lets the child find this window and read its tPath.
-                win.Owner = (Window)this;
+                win.Owner = this;
                 childPopupExists = true;
                 // DataContext starts as true. The child sets it to false to report that it closed.
                 win.DataContext = childPopupExists;

@@ -27,7 +27,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ValueConverters
 				return (Binding.DoNothing);
 			}
 
-			return ((Orientation)(ItemsControl.ItemsControlFromItemContainer(treeViewItem) is TreeView ? Orientation.Vertical : Orientation.Vertical));
+			return ItemsControl.ItemsControlFromItemContainer(treeViewItem) is TreeView ? Orientation.Vertical : Orientation.Vertical;
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

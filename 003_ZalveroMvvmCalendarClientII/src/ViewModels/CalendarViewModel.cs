@@ -1845,7 +1845,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
                 treeView.SelectItem(treeViewItem);
                 // Selecting a group runs the toggle on each of its subgroups. A subgroup not yet
                 // selected becomes selected; one that is already selected is toggled off.
-                selectedItems.Add(treeViewItem.Name, treeViewItem as Object);
+                selectedItems.Add(treeViewItem.Name, treeViewItem);
                 treeViewItem.EntrySubGroups.ToList().ForEach(
                     asg => 
                     { 
@@ -1887,7 +1887,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
             if (!selectedItems.ContainsKey(treeViewItem.Name))
             {
                 treeView.SelectItem(treeViewItem);             
-                selectedItems.Add(treeViewItem.Name, treeViewItem as Object);                
+                selectedItems.Add(treeViewItem.Name, treeViewItem);                
             }
             else
             {

@@ -1055,7 +1055,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.ViewModels
                     var newParam = (EventParameters)parameter;
                     if (newParam.Sender != null)
                     {
-                        OnMySelectedListBoxItemChanged((object)newParam.Sender, newParam);
+                        OnMySelectedListBoxItemChanged(newParam.Sender, newParam);
                     }
                 }
             }

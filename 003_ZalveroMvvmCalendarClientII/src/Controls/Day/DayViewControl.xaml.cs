@@ -55,7 +55,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Controls.Day
             set { SetValue(AppointmentsProperty, value); }
         }
         public static readonly DependencyProperty AppointmentsProperty =
-            DependencyProperty.Register("Appointments", typeof(Appointments), typeof(DayViewControl), new FrameworkPropertyMetadata((Appointments)null,
+            DependencyProperty.Register("Appointments", typeof(Appointments), typeof(DayViewControl), new FrameworkPropertyMetadata(null,
                 new PropertyChangedCallback(OnAppointmentsChanged)));
 
         private static void OnAppointmentsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -86,7 +86,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Controls.Day
             set { SetValue(SpannedAppointmentsProperty, value); }
         }
         public static readonly DependencyProperty SpannedAppointmentsProperty =
-            DependencyProperty.Register("SpannedAppointments", typeof(SpannedAppointments), typeof(DayViewControl), new FrameworkPropertyMetadata((SpannedAppointments)null,
+            DependencyProperty.Register("SpannedAppointments", typeof(SpannedAppointments), typeof(DayViewControl), new FrameworkPropertyMetadata(null,
                 new PropertyChangedCallback(OnSpannedAppointmentsChanged)));
 
         private static void OnSpannedAppointmentsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -30,7 +30,7 @@ namespace Zalvero.Mvvm.Calendar.ClientII.Controls.Month
         /// </summary>
         public static readonly DependencyProperty IsSelectedProperty =
         DependencyProperty.Register("UserDayIsSelected", typeof(bool), typeof(Controls.Month.DayControl),
-        new FrameworkPropertyMetadata((bool)false,FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,OnIsSelectedChanged));
+        new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,OnIsSelectedChanged));
 
         /// <summary>
         /// Invokes when IsSelected is changed.
