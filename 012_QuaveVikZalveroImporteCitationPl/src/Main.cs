@@ -1823,7 +1823,7 @@ namespace QuaveVik.Zalvero.Import.eCitation.Plugin
                 ffCodes.ID = userId;
 
                 // Looks the ID up on key 0. The result is true only when a matching record exists.
-                ret = ffCodesDALC.Exists(ref ffCodes, (short)0);
+                ret = ffCodesDALC.Exists(ref ffCodes, 0);
             }
 
             return ret;
