@@ -8,7 +8,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
     /// </summary>
     public enum MessageDestType
     {
-        DeviceDest = (int)ZalveroMsgDeliveryFlagType.NoNotify,
+        DeviceDest = ZalveroMsgDeliveryFlagType.NoNotify,
     }
 
     /// <summary>
@@ -16,6 +16,6 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MANAGERS.CrossAgency
     /// </summary>
     public enum MessagePriority
     {
-        Low = (int)ZalveroMsgPriorityLevelType.Low,
+        Low = ZalveroMsgPriorityLevelType.Low,
     }
 }

@@ -94,7 +94,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                             if (settingsALC.LockMultiRecord(ref settings, lockBias))
                             {
                                 SettingsMsgSvrDefaultString recordString = new SettingsMsgSvrDefaultString();
-                                recordString.tRecBuffer = (string)settings.VarPortion;
+                                recordString.tRecBuffer = settings.VarPortion;
 
                                 if (recordString != null)
                                 {
@@ -252,7 +252,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                     settings.UserID = "#AGENCY";
                     settings.SettingID = _zalveroInterfaceSettingsStruct.ZalveroGlobalConstants.cSettingMsgServerConnections;
 
-                    List<Settings> settingsList = settingsALC.GetList(settings, (short)0);
+                    List<Settings> settingsList = settingsALC.GetList(settings, 0);
                     
                     if (settingsList != null && settingsList.Count > 0)
                     {
@@ -266,7 +266,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.SERVICES.ZALVERO
                             && (item.UserID.Trim() == "#AGENCY")
                             && (item.SettingID.Trim() == _zalveroInterfaceSettingsStruct.ZalveroGlobalConstants.cSettingMsgServerConnections))
                             {
-                                recordString.tRecBuffer = (string)item.VarPortion;
+                                recordString.tRecBuffer = item.VarPortion;
                                 if (recordString != null)
                                 {
                                     string[] result = { item.SeqOrCode.Trim(), recordString.MsgSvrDesc.Trim(), recordString.MobileUserIPAddress };

@@ -2072,7 +2072,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // 
             // checkBoxSetupWksFromThis
             // 
-            this.checkBoxSetupWksFromThis.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.checkBoxSetupWksFromThis.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.checkBoxSetupWksFromThis.Location = new System.Drawing.Point(14, 19);
             this.checkBoxSetupWksFromThis.Name = "checkBoxSetupWksFromThis";
             this.checkBoxSetupWksFromThis.Size = new System.Drawing.Size(156, 30);
@@ -2084,7 +2084,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // 
             // buttonSave
             // 
-            this.buttonSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonSave.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.buttonSave.Location = new System.Drawing.Point(550, 16);
             this.buttonSave.Name = "buttonSave";
             this.buttonSave.Size = new System.Drawing.Size(61, 25);
@@ -2279,7 +2279,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // 
             // checkBoxDialup
             // 
-            this.checkBoxDialup.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.checkBoxDialup.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.checkBoxDialup.Location = new System.Drawing.Point(5, 28);
             this.checkBoxDialup.Name = "checkBoxDialup";
             this.checkBoxDialup.Size = new System.Drawing.Size(80, 30);
@@ -2291,7 +2291,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // 
             // checkBoxLanIP
             // 
-            this.checkBoxLanIP.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.checkBoxLanIP.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.checkBoxLanIP.Location = new System.Drawing.Point(5, 56);
             this.checkBoxLanIP.Name = "checkBoxLanIP";
             this.checkBoxLanIP.Size = new System.Drawing.Size(60, 35);
@@ -2303,7 +2303,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // 
             // checkBoxDynamicIP
             // 
-            this.checkBoxDynamicIP.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.checkBoxDynamicIP.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.checkBoxDynamicIP.Location = new System.Drawing.Point(5, 2);
             this.checkBoxDynamicIP.Name = "checkBoxDynamicIP";
             this.checkBoxDynamicIP.Size = new System.Drawing.Size(102, 30);
@@ -2843,8 +2843,8 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // 
             // panelText2Speech
             // 
-            this.panelText2Speech.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelText2Speech.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panelText2Speech.Controls.Add(this.groupBoxText2Speech);
             this.panelText2Speech.Controls.Add(this.checkBoxSpeech2Text);
             this.panelText2Speech.Controls.Add(this.checkBoxText2Speech);
@@ -2968,8 +2968,8 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
             // 
             // panelScanner
             // 
-            this.panelScanner.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelScanner.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.panelScanner.Controls.Add(this.groupBoxScanner);
             this.panelScanner.Location = new System.Drawing.Point(3, 74);
             this.panelScanner.Name = "panelScanner";

@@ -735,7 +735,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO
 			// 
 			this.textBoxRegionDescription.BackColor = System.Drawing.Color.White;
 			this.textBoxRegionDescription.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.textBoxRegionDescription.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.textBoxRegionDescription.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.textBoxRegionDescription.ForeColor = System.Drawing.Color.Black;
 			this.textBoxRegionDescription.Location = new System.Drawing.Point(197, 59);
 			this.textBoxRegionDescription.Name = "textBoxRegionDescription";
