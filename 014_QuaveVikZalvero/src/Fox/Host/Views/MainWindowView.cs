@@ -365,7 +365,7 @@ namespace QuaveVik.Zalvero.Fox.Host.Views
                 if (_retryElapsedTimeoutTimer != null)
                 {
                     _retryElapsedTimeoutTimer.Reset();
-                    _retryElapsedTimeoutTimer.SetTargetTimeInSeconds((int)retryInterval);
+                    _retryElapsedTimeoutTimer.SetTargetTimeInSeconds(retryInterval);
                     _retryElapsedTimeoutTimer.Start();
                 }
             }
