@@ -468,7 +468,7 @@ namespace QuaveVik.Zalvero.Business.Mps
                 submitMPS.tClearRec();
                 submitMPS.Casenumber = caseNumber;
                 submitMPS.CaseType = ((int)caseType).ToString();
-                foreach (SubmtMPS anSubmission in submitMPSDALC.GetList(submitMPS, (short) 4))
+                foreach (SubmtMPS anSubmission in submitMPSDALC.GetList(submitMPS, 4))
                 {
                     submissionList.Add(anSubmission);
                 }
