@@ -451,7 +451,7 @@ namespace QuabeTix
 					int fieldBase = commaPos + idOffset;
 					record = record.PadRight(record.Length + 1000);
 					string prefix = record.Substring(0, commaPos);
-					if (Operators.CompareString(prefix, "\u00fbSUSPECT2", false) == 0 && Conversions.ToDouble(SequenceNumber) == (double)Conversions.ToInteger(record.Substring(fieldBase + 21, 3).Trim()))
+					if (Operators.CompareString(prefix, "\u00fbSUSPECT2", false) == 0 && Conversions.ToDouble(SequenceNumber) == Conversions.ToInteger(record.Substring(fieldBase + 21, 3).Trim()))
 					{
 						Writer.WriteStartElement("SUSPECT2");
 						Writer.WriteElementString("SUSPECTSEQ", record.Substring(fieldBase + 21, 3).Trim());
@@ -486,7 +486,7 @@ namespace QuabeTix
 					int fieldBase = commaPos + idOffset;
 					record = record.PadRight(record.Length + 1000);
 					string prefix = record.Substring(0, commaPos);
-					if (Operators.CompareString(prefix, "\u00fbSUSPECT3", false) == 0 && Conversions.ToDouble(SequenceNumber) == (double)Conversions.ToInteger(record.Substring(fieldBase + 21, 3).Trim()))
+					if (Operators.CompareString(prefix, "\u00fbSUSPECT3", false) == 0 && Conversions.ToDouble(SequenceNumber) == Conversions.ToInteger(record.Substring(fieldBase + 21, 3).Trim()))
 					{
 						employerAddress = new StringBuilder().Append(record.Substring(fieldBase + 241, 6).Trim()).Append(record.Substring(fieldBase + 247, 25).Trim()).Append(record.Substring(fieldBase + 272, 4).Trim()).Append(record.Substring(fieldBase + 276, 5).Trim()).Append(record.Substring(fieldBase + 284, 25).Trim()).Append(record.Substring(fieldBase + 309, 2).Trim()).Append(record.Substring(fieldBase + 311, 10).Trim())
 						.ToString();

@@ -34,17 +34,17 @@ namespace QuabeTix
                     // "ÿ". Otherwise pos drops to 0 and offsets count from the first comma. With
                     // no second comma, IndexOf gives -1, pos becomes 0 and the same fallback
                     // applies.
-                    if ( (Operators.CompareString(tmpString.Substring(checked((int)(x + (pos - 1))), 1).ToString(), "ÿ", false) != 0) )
+                    if ( (Operators.CompareString(tmpString.Substring(checked(x + (pos - 1)), 1).ToString(), "ÿ", false) != 0) )
                     {
                         pos = 0 ;
                     }
 
                     // This read comes before the padding, so the line must reach at least 21
                     // characters past pos2, or Substring throws.
-                    string caseNumber = tmpString.Substring(checked((int)(x + pos + 1)), 20).Trim() ;
+                    string caseNumber = tmpString.Substring(checked(x + pos + 1), 20).Trim() ;
                     // Every field offset below is measured from pos2. In the example above, offset
                     // 33 is index 40.
-                    int pos2 = checked((int) (x + pos)) ;
+                    int pos2 = checked(x + pos) ;
                     // Padding with 1000 spaces lets the fixed-offset reads below run on short
                     // lines. Fields past the real end come out empty after Trim.
                     tmpString = tmpString.PadRight(checked(tmpString.Length + 1000), ' ') ;
@@ -53,12 +53,12 @@ namespace QuabeTix
                     {
                         Writer.WriteStartElement("DRUG") ;                       
                         //check sourceIDText 
-                        drugDesc = tmpString.Substring(checked((int)(pos2 + 33)), 4).Trim() 
-                                    + tmpString.Substring(checked((int)(pos2 + 37)), 40).Trim() 
-                                    + tmpString.Substring(checked((int)(pos2 + 122)), 13).Trim() 
-                                    + tmpString.Substring(checked((int)(pos2 + 120)), 2).Trim() 
-                                    + tmpString.Substring(checked((int)(pos2 + 58)), 2).Trim() 
-                                    + tmpString.Substring(checked((int)(pos2 + 60)), 60).Trim();
+                        drugDesc = tmpString.Substring(checked(pos2 + 33), 4).Trim() 
+                                    + tmpString.Substring(checked(pos2 + 37), 40).Trim() 
+                                    + tmpString.Substring(checked(pos2 + 122), 13).Trim() 
+                                    + tmpString.Substring(checked(pos2 + 120), 2).Trim() 
+                                    + tmpString.Substring(checked(pos2 + 58), 2).Trim() 
+                                    + tmpString.Substring(checked(pos2 + 60), 60).Trim();
 
                         // drugDesc joins code, description, quantity, measure, drug type and drug
                         // description, in that order, which is not the element order below.
@@ -72,15 +72,15 @@ namespace QuabeTix
                             BuildMasterProperty(drugDesc) ;
                         }                
    
-                            Writer.WriteElementString("PROPERTYCODE", tmpString.Substring(checked((int)(pos2 + 33)), 4).Trim()) ;
-                            Writer.WriteElementString("PROPERTYDESC", tmpString.Substring(checked((int)(pos2 + 37)), 40).Trim()) ;
-                            Writer.WriteElementString("TYPEOFMEASURE", tmpString.Substring(checked((int)(pos2 + 120)), 2).Trim()) ;
-                            Writer.WriteElementString("TYPEOFDRUG", tmpString.Substring(checked((int)(pos2 + 58)), 2).Trim()) ;
-                            Writer.WriteElementString("DRUGDESC", tmpString.Substring(checked((int)(pos2 + 60)), 60).Trim()) ;
-                            Writer.WriteElementString("ESTQUANTITY", tmpString.Substring(checked((int)(pos2 + 122)), 13).Trim()) ;
-                            Writer.WriteElementString("TYPEOFLOSS", tmpString.Substring(checked((int)(pos2 + 31)), 2).Trim()) ;
-                            Writer.WriteElementString("ESTVALUE", tmpString.Substring(checked((int)(pos2 + 135)), 12).Trim()) ;
-                            Writer.WriteElementString("RECOVEREDVALUE", tmpString.Substring(checked((int)(pos2 + 170)), 12).Trim()) ;
+                            Writer.WriteElementString("PROPERTYCODE", tmpString.Substring(checked(pos2 + 33), 4).Trim()) ;
+                            Writer.WriteElementString("PROPERTYDESC", tmpString.Substring(checked(pos2 + 37), 40).Trim()) ;
+                            Writer.WriteElementString("TYPEOFMEASURE", tmpString.Substring(checked(pos2 + 120), 2).Trim()) ;
+                            Writer.WriteElementString("TYPEOFDRUG", tmpString.Substring(checked(pos2 + 58), 2).Trim()) ;
+                            Writer.WriteElementString("DRUGDESC", tmpString.Substring(checked(pos2 + 60), 60).Trim()) ;
+                            Writer.WriteElementString("ESTQUANTITY", tmpString.Substring(checked(pos2 + 122), 13).Trim()) ;
+                            Writer.WriteElementString("TYPEOFLOSS", tmpString.Substring(checked(pos2 + 31), 2).Trim()) ;
+                            Writer.WriteElementString("ESTVALUE", tmpString.Substring(checked(pos2 + 135), 12).Trim()) ;
+                            Writer.WriteElementString("RECOVEREDVALUE", tmpString.Substring(checked(pos2 + 170), 12).Trim()) ;
                           
                         Writer.WriteEndElement();
                     }
@@ -111,28 +111,28 @@ namespace QuabeTix
                 string tmpString = tmpLine ;
                 int x = tmpString.IndexOf(",") ;
                 int pos = (checked((tmpString.Substring(x + 1).IndexOf(",") + 1))) ;
-                if ( (Operators.CompareString(tmpString.Substring(checked((int)(x + (pos - 1))), 1).ToString(), "ÿ", false) != 0) )
+                if ( (Operators.CompareString(tmpString.Substring(checked(x + (pos - 1)), 1).ToString(), "ÿ", false) != 0) )
                 {
                     pos = 0 ;
                 }
-                string caseNumber = tmpString.Substring(checked((int)(x + pos + 1)), 20).Trim() ;
-                int pos2 = checked((int)(x + pos)) ;
+                string caseNumber = tmpString.Substring(checked(x + pos + 1), 20).Trim() ;
+                int pos2 = checked(x + pos) ;
                 tmpString = tmpString.PadRight(checked(tmpString.Length + 1000), ' ') ;
                 string id = tmpString.Substring(0, x) ;
                 // The type is read from the padded string, so a short line yields an empty type
                 // and is kept.
-                if ( (Operators.CompareString(id, "ûPERSONS", false) == 0) && (Operators.CompareString(tmpString.Substring(checked((int)(pos2 + 24)), 1).Trim().ToUpper(), "B", false) != 0) )
+                if ( (Operators.CompareString(id, "ûPERSONS", false) == 0) && (Operators.CompareString(tmpString.Substring(checked(pos2 + 24), 1).Trim().ToUpper(), "B", false) != 0) )
                 {
                     Writer.WriteStartElement("PERSONS") ;
-                    Writer.WriteElementString("PERSONTYPE", tmpString.Substring(checked((int)(pos2 + 24)), 1).Trim()) ; 
-                    Writer.WriteElementString("CONFIDENTIAL", tmpString.Substring(checked((int)(pos2 + 25)), 1).Trim()) ; 
-                    Writer.WriteElementString("LASTNAME", tmpString.Substring(checked((int)(pos2 + 26)), 20).Trim()) ; 
-                    Writer.WriteElementString("FIRSTNAME", tmpString.Substring(checked((int)(pos2 + 46)), 14).Trim()) ; 
-                    Writer.WriteElementString("MIDDLENAME", tmpString.Substring(checked((int)(pos2 + 60)), 14).Trim()) ; 
-                    Writer.WriteElementString("NAMEQUAL", tmpString.Substring(checked((int)(pos2 + 74)), 4).Trim()) ; 
-                    Writer.WriteElementString("SSN", tmpString.Substring(checked((int)(pos2 + 172)), 11).Trim()) ; 
+                    Writer.WriteElementString("PERSONTYPE", tmpString.Substring(checked(pos2 + 24), 1).Trim()) ; 
+                    Writer.WriteElementString("CONFIDENTIAL", tmpString.Substring(checked(pos2 + 25), 1).Trim()) ; 
+                    Writer.WriteElementString("LASTNAME", tmpString.Substring(checked(pos2 + 26), 20).Trim()) ; 
+                    Writer.WriteElementString("FIRSTNAME", tmpString.Substring(checked(pos2 + 46), 14).Trim()) ; 
+                    Writer.WriteElementString("MIDDLENAME", tmpString.Substring(checked(pos2 + 60), 14).Trim()) ; 
+                    Writer.WriteElementString("NAMEQUAL", tmpString.Substring(checked(pos2 + 74), 4).Trim()) ; 
+                    Writer.WriteElementString("SSN", tmpString.Substring(checked(pos2 + 172), 11).Trim()) ; 
 
-                    wSSN = tmpString.Substring(checked((int)(pos2 + 172)), 11).Trim();
+                    wSSN = tmpString.Substring(checked(pos2 + 172), 11).Trim();
 
                     // wRes joins the address fields in element order and then adds the 3
                     // characters at pos2 + 118, which get no element. It is both the text
@@ -148,22 +148,22 @@ namespace QuabeTix
                         // Called before the child elements, so anything it adds to WITNESSLOCATION
                         // precedes its content.
                         BuildSOLRARAResidence(wRes);
-                        Writer.WriteElementString("STREETNUM", tmpString.Substring(checked((int)(pos2 + 78)), 6).Trim());
-                        Writer.WriteElementString("STREETNAME", tmpString.Substring(checked((int)(pos2 + 84)), 25).Trim());
-                        Writer.WriteElementString("STREETSUF", tmpString.Substring(checked((int)(pos2 + 109)), 4).Trim());
-                        Writer.WriteElementString("STREETAPT", tmpString.Substring(checked((int)(pos2 + 113)), 5).Trim());
-                        Writer.WriteElementString("CITY", tmpString.Substring(checked((int)(pos2 + 121)), 25).Trim());
-                        Writer.WriteElementString("STATE", tmpString.Substring(checked((int)(pos2 + 146)), 2).Trim());
-                        Writer.WriteElementString("ZIP", tmpString.Substring(checked((int)(pos2 + 148)), 10).Trim());  
+                        Writer.WriteElementString("STREETNUM", tmpString.Substring(checked(pos2 + 78), 6).Trim());
+                        Writer.WriteElementString("STREETNAME", tmpString.Substring(checked(pos2 + 84), 25).Trim());
+                        Writer.WriteElementString("STREETSUF", tmpString.Substring(checked(pos2 + 109), 4).Trim());
+                        Writer.WriteElementString("STREETAPT", tmpString.Substring(checked(pos2 + 113), 5).Trim());
+                        Writer.WriteElementString("CITY", tmpString.Substring(checked(pos2 + 121), 25).Trim());
+                        Writer.WriteElementString("STATE", tmpString.Substring(checked(pos2 + 146), 2).Trim());
+                        Writer.WriteElementString("ZIP", tmpString.Substring(checked(pos2 + 148), 10).Trim());  
                         Writer.WriteEndElement();
                     }
 
-                    Writer.WriteElementString("DOB", tmpString.Substring(checked((int)(pos2 + 183)), 8).Trim()) ; 
-                    Writer.WriteElementString("AGE", tmpString.Substring(checked((int)(pos2 + 191)), 4).Trim()) ; 
-                        Writer.WriteElementString("JUVENILE", tmpString.Substring(checked((int)(pos2 + 195)), 1).Trim()) ; 
-                        Writer.WriteElementString("SEX", tmpString.Substring(checked((int)(pos2 + 196)), 1).Trim()) ; 
-                        Writer.WriteElementString("RACE", tmpString.Substring(checked((int)(pos2 + 197)), 1).Trim()) ; 
-                        Writer.WriteElementString("ETHNICITY", tmpString.Substring(checked((int)(pos2 + 198)), 1).Trim()) ; 
+                    Writer.WriteElementString("DOB", tmpString.Substring(checked(pos2 + 183), 8).Trim()) ; 
+                    Writer.WriteElementString("AGE", tmpString.Substring(checked(pos2 + 191), 4).Trim()) ; 
+                        Writer.WriteElementString("JUVENILE", tmpString.Substring(checked(pos2 + 195), 1).Trim()) ; 
+                        Writer.WriteElementString("SEX", tmpString.Substring(checked(pos2 + 196), 1).Trim()) ; 
+                        Writer.WriteElementString("RACE", tmpString.Substring(checked(pos2 + 197), 1).Trim()) ; 
+                        Writer.WriteElementString("ETHNICITY", tmpString.Substring(checked(pos2 + 198), 1).Trim()) ; 
                     
 
                     // The home phone feeds both WITNESSCONTACTINFORMATION and the identity text
@@ -173,21 +173,21 @@ namespace QuabeTix
                     {
                         Writer.WriteStartElement("WITNESSCONTACTINFORMATION");
                         BuildSOLRARAContactInformation(wCell);
-                        Writer.WriteElementString("HOMETEL", tmpString.Substring(checked((int)(pos2 + 158)), 14).Trim());
+                        Writer.WriteElementString("HOMETEL", tmpString.Substring(checked(pos2 + 158), 14).Trim());
                         Writer.WriteEndElement();
                     }
-                    Writer.WriteElementString("EMPLOYER", tmpString.Substring(checked((int)(pos2 + 204)), 25).Trim()) ;
+                    Writer.WriteElementString("EMPLOYER", tmpString.Substring(checked(pos2 + 204), 25).Trim()) ;
                     wWork = "";
                     // The work phone is read only when an employer is given. EMPLOYER itself is
                     // always written, even when empty.
-                    if (Operators.CompareString(tmpString.Substring(checked((int)(pos2 + 204)), 25).Trim(),string.Empty, false) != 0)
+                    if (Operators.CompareString(tmpString.Substring(checked(pos2 + 204), 25).Trim(),string.Empty, false) != 0)
                     {
-                        wWork = tmpString.Substring(checked((int)(pos2 + 229)), 14).Trim();
+                        wWork = tmpString.Substring(checked(pos2 + 229), 14).Trim();
                         if (Operators.CompareString(wWork, string.Empty, false) != 0)
                         {
                             Writer.WriteStartElement("EMPLOYERCONTACTINFORMATION");
                             BuildSOLRARAContactInformation(wWork);
-                            Writer.WriteElementString("WORKTEL", tmpString.Substring(checked((int)(pos2 + 229)), 14).Trim());
+                            Writer.WriteElementString("WORKTEL", tmpString.Substring(checked(pos2 + 229), 14).Trim());
                             Writer.WriteEndElement();
                         }
                     }
@@ -223,34 +223,34 @@ namespace QuabeTix
                 string tmpString = tmpLine ;
                 int x = tmpString.IndexOf(",") ;
                 int pos = (checked((tmpString.Substring(x + 1).IndexOf(",") + 1))) ;
-                if ( (Operators.CompareString(tmpString.Substring(checked((int)(x + (pos - 1))), 1).ToString(), "ÿ", false) != 0) )
+                if ( (Operators.CompareString(tmpString.Substring(checked(x + (pos - 1)), 1).ToString(), "ÿ", false) != 0) )
                 {
                     pos = 0 ;
                 }
-                string caseNumber = tmpString.Substring(checked((int)(x + pos + 1)), 20).Trim() ;
-                int pos2 = checked((int)(x + pos)) ;
+                string caseNumber = tmpString.Substring(checked(x + pos + 1), 20).Trim() ;
+                int pos2 = checked(x + pos) ;
                 tmpString = tmpString.PadRight(checked(tmpString.Length + 1000), ' ') ;
                 string id = tmpString.Substring(0, x) ;
 
-                if ( (Operators.CompareString(id, "ûVICTIM", false) == 0) && (Operators.CompareString(tmpString.Substring(checked((int)(pos2 + 24)), 1).Trim().ToUpper(), "I", false) == 0) )
+                if ( (Operators.CompareString(id, "ûVICTIM", false) == 0) && (Operators.CompareString(tmpString.Substring(checked(pos2 + 24), 1).Trim().ToUpper(), "I", false) == 0) )
                 {
                     Writer.WriteStartElement("VICTIM") ;
-                    Writer.WriteElementString("VICTIMTYPE", tmpString.Substring(checked((int)(pos2 + 24)), 1).Trim()) ; 
-                    Writer.WriteElementString("CONFIDENTIAL", tmpString.Substring(checked((int)(pos2 + 25)), 1).Trim()) ; 
-                    Writer.WriteElementString("LASTNAME", tmpString.Substring(checked((int)(pos2 + 71)), 20).Trim()) ; 
-                    Writer.WriteElementString("FIRSTNAME", tmpString.Substring(checked((int)(pos2 + 91)), 14).Trim()) ; 
-                    Writer.WriteElementString("MIDDLENAME", tmpString.Substring(checked((int)(pos2 + 105)), 14).Trim()) ; 
-                    Writer.WriteElementString("NAMEQUAL", tmpString.Substring(checked((int)(pos2 + 119)), 4).Trim()) ; 
-                    Writer.WriteElementString("SSN", tmpString.Substring(checked((int)(pos2 + 217)), 11).Trim()) ;
+                    Writer.WriteElementString("VICTIMTYPE", tmpString.Substring(checked(pos2 + 24), 1).Trim()) ; 
+                    Writer.WriteElementString("CONFIDENTIAL", tmpString.Substring(checked(pos2 + 25), 1).Trim()) ; 
+                    Writer.WriteElementString("LASTNAME", tmpString.Substring(checked(pos2 + 71), 20).Trim()) ; 
+                    Writer.WriteElementString("FIRSTNAME", tmpString.Substring(checked(pos2 + 91), 14).Trim()) ; 
+                    Writer.WriteElementString("MIDDLENAME", tmpString.Substring(checked(pos2 + 105), 14).Trim()) ; 
+                    Writer.WriteElementString("NAMEQUAL", tmpString.Substring(checked(pos2 + 119), 4).Trim()) ; 
+                    Writer.WriteElementString("SSN", tmpString.Substring(checked(pos2 + 217), 11).Trim()) ;
 
-                    wSSN = tmpString.Substring(checked((int)(pos2 + 217)), 11).Trim();
+                    wSSN = tmpString.Substring(checked(pos2 + 217), 11).Trim();
 
-                    Writer.WriteElementString("DOB", tmpString.Substring(checked((int)(pos2 + 228)), 8).Trim()) ; 
-                    Writer.WriteElementString("AGE", tmpString.Substring(checked((int)(pos2 + 236)), 4).Trim()) ; 
-                        Writer.WriteElementString("JUVENILE", tmpString.Substring(checked((int)(pos2 + 240)), 1).Trim()) ; 
-                        Writer.WriteElementString("SEX", tmpString.Substring(checked((int)(pos2 + 241)), 1).Trim()) ; 
-                        Writer.WriteElementString("RACE", tmpString.Substring(checked((int)(pos2 + 242)), 1).Trim()) ; 
-                        Writer.WriteElementString("ETHNICITY", tmpString.Substring(checked((int)(pos2 + 243)), 1).Trim()) ; 
+                    Writer.WriteElementString("DOB", tmpString.Substring(checked(pos2 + 228), 8).Trim()) ; 
+                    Writer.WriteElementString("AGE", tmpString.Substring(checked(pos2 + 236), 4).Trim()) ; 
+                        Writer.WriteElementString("JUVENILE", tmpString.Substring(checked(pos2 + 240), 1).Trim()) ; 
+                        Writer.WriteElementString("SEX", tmpString.Substring(checked(pos2 + 241), 1).Trim()) ; 
+                        Writer.WriteElementString("RACE", tmpString.Substring(checked(pos2 + 242), 1).Trim()) ; 
+                        Writer.WriteElementString("ETHNICITY", tmpString.Substring(checked(pos2 + 243), 1).Trim()) ; 
                 
                      // Built like wRes in BuildPersons, shifted by 45: street fields, city, state
                      // and zip, then the 3 characters at pos2 + 163, which get no element.
@@ -263,46 +263,46 @@ namespace QuabeTix
                     {
                         Writer.WriteStartElement("VICTIMLOCATION");
                         BuildSOLRARAResidence(wRes);
-                        Writer.WriteElementString("STREETNUM", tmpString.Substring(checked((int)(pos2 + 123)), 6).Trim());
-                        Writer.WriteElementString("STREETNAME", tmpString.Substring(checked((int)(pos2 + 129)), 25).Trim());
-                        Writer.WriteElementString("STREETSUF", tmpString.Substring(checked((int)(pos2 + 154)), 4).Trim());
-                        Writer.WriteElementString("STREETAPT", tmpString.Substring(checked((int)(pos2 + 158)), 5).Trim());
-                        Writer.WriteElementString("CITY", tmpString.Substring(checked((int)(pos2 + 166)), 25).Trim());
-                        Writer.WriteElementString("STATE", tmpString.Substring(checked((int)(pos2 + 191)), 2).Trim());
-                        Writer.WriteElementString("ZIP", tmpString.Substring(checked((int)(pos2 + 193)), 10).Trim());
+                        Writer.WriteElementString("STREETNUM", tmpString.Substring(checked(pos2 + 123), 6).Trim());
+                        Writer.WriteElementString("STREETNAME", tmpString.Substring(checked(pos2 + 129), 25).Trim());
+                        Writer.WriteElementString("STREETSUF", tmpString.Substring(checked(pos2 + 154), 4).Trim());
+                        Writer.WriteElementString("STREETAPT", tmpString.Substring(checked(pos2 + 158), 5).Trim());
+                        Writer.WriteElementString("CITY", tmpString.Substring(checked(pos2 + 166), 25).Trim());
+                        Writer.WriteElementString("STATE", tmpString.Substring(checked(pos2 + 191), 2).Trim());
+                        Writer.WriteElementString("ZIP", tmpString.Substring(checked(pos2 + 193), 10).Trim());
                         Writer.WriteEndElement();
                     }
 
-                    wCell = tmpString.Substring(checked((int)(pos2 + 203)), 14).Trim();
+                    wCell = tmpString.Substring(checked(pos2 + 203), 14).Trim();
                     if (Operators.CompareString(wCell, string.Empty, false) != 0)
                     {
                         Writer.WriteStartElement("VICTIMCONTACTINFORMATION");
                         BuildSOLRARAContactInformation(wCell);
-                        Writer.WriteElementString("HOMETEL", tmpString.Substring(checked((int)(pos2 + 203)), 14).Trim());
+                        Writer.WriteElementString("HOMETEL", tmpString.Substring(checked(pos2 + 203), 14).Trim());
                         Writer.WriteEndElement();
                     }
 
-                    Writer.WriteElementString("EMPLOYER", tmpString.Substring(checked((int)(pos2 + 250)), 30).Trim());
+                    Writer.WriteElementString("EMPLOYER", tmpString.Substring(checked(pos2 + 250), 30).Trim());
                     wWork = "";
-                    if (Operators.CompareString(tmpString.Substring(checked((int)(pos2 + 250)), 30).Trim(),string.Empty, false ) != 0)
+                    if (Operators.CompareString(tmpString.Substring(checked(pos2 + 250), 30).Trim(),string.Empty, false ) != 0)
                     {
-                        wWork = tmpString.Substring(checked((int)(pos2 + 280)), 14).Trim();
+                        wWork = tmpString.Substring(checked(pos2 + 280), 14).Trim();
                         if (Operators.CompareString(wWork, string.Empty, false) != 0)
                         {
                             Writer.WriteStartElement("EMPLOYERCONTACTINFORMATION");
                             BuildSOLRARAContactInformation(wWork);
-                            Writer.WriteElementString("WORKTEL", tmpString.Substring(checked((int)(pos2 + 280)), 14).Trim());
+                            Writer.WriteElementString("WORKTEL", tmpString.Substring(checked(pos2 + 280), 14).Trim());
                             Writer.WriteEndElement(); 
                         }
                     }
 
-                    Writer.WriteElementString("VICTIMINJURED", tmpString.Substring(checked((int)(pos2 + 294)), 1).Trim()) ; 
-                        Writer.WriteElementString("INJURY1", tmpString.Substring(checked((int)(pos2 + 295)), 2).Trim()) ; 
-                        Writer.WriteElementString("INJURY2", tmpString.Substring(checked((int)(pos2 + 297)), 2).Trim()) ; 
-                        Writer.WriteElementString("INJURY3", tmpString.Substring(checked((int)(pos2 + 299)), 1).Trim()) ; 
-                        Writer.WriteElementString("INJURY4", tmpString.Substring(checked((int)(pos2 + 300)), 2).Trim()) ; 
-                        Writer.WriteElementString("PHYSICIAN", tmpString.Substring(checked((int)(pos2 + 367)), 30).Trim()) ; 
-                        Writer.WriteElementString("TREATEDDATE", tmpString.Substring(checked((int)(pos2 + 397)), 8).Trim()) ; 
+                    Writer.WriteElementString("VICTIMINJURED", tmpString.Substring(checked(pos2 + 294), 1).Trim()) ; 
+                        Writer.WriteElementString("INJURY1", tmpString.Substring(checked(pos2 + 295), 2).Trim()) ; 
+                        Writer.WriteElementString("INJURY2", tmpString.Substring(checked(pos2 + 297), 2).Trim()) ; 
+                        Writer.WriteElementString("INJURY3", tmpString.Substring(checked(pos2 + 299), 1).Trim()) ; 
+                        Writer.WriteElementString("INJURY4", tmpString.Substring(checked(pos2 + 300), 2).Trim()) ; 
+                        Writer.WriteElementString("PHYSICIAN", tmpString.Substring(checked(pos2 + 367), 30).Trim()) ; 
+                        Writer.WriteElementString("TREATEDDATE", tmpString.Substring(checked(pos2 + 397), 8).Trim()) ; 
                     
                     Writer.WriteStartElement("VICTIMSOURCETEXTID");
                     // Victim identity text is joined in the same order as for persons.
@@ -327,19 +327,19 @@ namespace QuabeTix
                 if (Operators.CompareString(id, "ûFFCODES", false) == 0)
                 {
                     int pos = (checked((tmpString.Substring(x + 1).IndexOf(",") + 1)));
-                    if ((Operators.CompareString(tmpString.Substring(checked((int)(x + (pos - 1))), 1).ToString(), "ÿ", false) != 0))
+                    if ((Operators.CompareString(tmpString.Substring(checked(x + (pos - 1)), 1).ToString(), "ÿ", false) != 0))
                     {
                         pos = 0;
                     }
-                    string caseNumber = tmpString.Substring(checked((int)(x + pos + 1)), 20).Trim();
-                    int pos2 = checked((int)(x + pos)) ;
+                    string caseNumber = tmpString.Substring(checked(x + pos + 1), 20).Trim();
+                    int pos2 = checked(x + pos) ;
                     tmpString = tmpString.PadRight(checked(tmpString.Length + 1000), ' ') ;
                     Writer.WriteStartElement("FFCODES") ;
                     // ID is the 7 characters right after the anchor comma.
-                    Writer.WriteElementString("ID", tmpString.Substring(checked((int)(pos2 + 1)), 7).Trim()) ; 
-                    Writer.WriteElementString("LASTNAME", tmpString.Substring(checked((int)(pos2 + 56)), 20).Trim()) ; 
-                    Writer.WriteElementString("FIRSTNAME", tmpString.Substring(checked((int)(pos2 + 76)), 14).Trim()) ; 
-                    Writer.WriteElementString("MIDDLENAME", tmpString.Substring(checked((int)(pos2 + 90)), 14).Trim()) ;
+                    Writer.WriteElementString("ID", tmpString.Substring(checked(pos2 + 1), 7).Trim()) ; 
+                    Writer.WriteElementString("LASTNAME", tmpString.Substring(checked(pos2 + 56), 20).Trim()) ; 
+                    Writer.WriteElementString("FIRSTNAME", tmpString.Substring(checked(pos2 + 76), 14).Trim()) ; 
+                    Writer.WriteElementString("MIDDLENAME", tmpString.Substring(checked(pos2 + 90), 14).Trim()) ;
                     Writer.WriteEndElement();
                 }
             }
@@ -514,14 +514,14 @@ namespace QuabeTix
                     if ( Operators.CompareString(id, "ûCALLPRTY", false) == 0 )
                     {
                         int pos = checked((tmpString.Substring(x + 1).IndexOf(",") + 1)) ;
-                        if ( (Operators.CompareString(tmpString.Substring(checked((int)(x + (pos - 1))), 1).ToString(), "ÿ", false) != 0) )
+                        if ( (Operators.CompareString(tmpString.Substring(checked(x + (pos - 1)), 1).ToString(), "ÿ", false) != 0) )
                         {
                             pos = 0 ;
                         }
-                        string caseNumber = tmpString.Substring(checked((int)(x + pos + 1)), 20).Trim() ;
-                        int pos2 = checked((int)(x + pos)) ;
+                        string caseNumber = tmpString.Substring(checked(x + pos + 1), 20).Trim() ;
+                        int pos2 = checked(x + pos) ;
                         tmpString = tmpString.PadRight(checked(tmpString.Length + 1000), ' ') ;
-                        if ( Operators.CompareString(tmpString.Substring(checked((int)(pos2 + 169)), 11).Trim(),string.Empty, false ) != 0 )
+                        if ( Operators.CompareString(tmpString.Substring(checked(pos2 + 169), 11).Trim(),string.Empty, false ) != 0 )
                         {
                             Writer.WriteStartElement("CALLPRTY") ;
                             Writer.WriteStartElement("SSN") ;
@@ -530,8 +530,8 @@ namespace QuabeTix
                                 // The key is a hash of the trimmed SSN alone. Call parties with
                                 // the same SSN share one row and one source ID, whatever their
                                 // names.
-                                string wSSN_ID = GenerateHash(tmpString.Substring(checked((int)(pos2 + 169)), 11).Trim());
-                                string wSSN = tmpString.Substring(checked((int)(pos2 + 169)), 11).Trim();
+                                string wSSN_ID = GenerateHash(tmpString.Substring(checked(pos2 + 169), 11).Trim());
+                                string wSSN = tmpString.Substring(checked(pos2 + 169), 11).Trim();
                                 string wSourceIDText = GetSourceIDText("SELECT * FROM MasterNames WHERE Name_ID = '" + wSSN_ID + "'");
                                 if (Operators.CompareString(wSourceIDText, string.Empty, false) == 0)
                                 {
@@ -572,9 +572,9 @@ namespace QuabeTix
                             // Closes SSN, and the name fields follow as its siblings inside
                             // CALLPRTY.
                             Writer.WriteEndElement() ;
-                            Writer.WriteElementString("LASTNAME", tmpString.Substring(checked((int)(pos2 + 37)), 20).Trim()) ; 
-                            Writer.WriteElementString("FIRSTNAME", tmpString.Substring(checked((int)(pos2 + 57)), 14).Trim()) ; 
-                            Writer.WriteElementString("MIDDLENAME", tmpString.Substring(checked((int)(pos2 + 71)), 14).Trim()) ; 
+                            Writer.WriteElementString("LASTNAME", tmpString.Substring(checked(pos2 + 37), 20).Trim()) ; 
+                            Writer.WriteElementString("FIRSTNAME", tmpString.Substring(checked(pos2 + 57), 14).Trim()) ; 
+                            Writer.WriteElementString("MIDDLENAME", tmpString.Substring(checked(pos2 + 71), 14).Trim()) ; 
                             Writer.WriteEndElement();
                         }
                     }

@@ -133,7 +133,7 @@ namespace QuabeTix
             // lblWebServices
             //
             lblWebServices.Cursor = Cursors.Hand;
-            lblWebServices.Font = new Font("Arial", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
+            lblWebServices.Font = new Font("Arial", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
             lblWebServices.Location = new Point(24, 90);
             lblWebServices.Name = "lblWebServices";
             lblWebServices.Size = new Size(120, 18);
@@ -146,7 +146,7 @@ namespace QuabeTix
             // lblHelp
             //
             lblHelp.Cursor = Cursors.Hand;
-            lblHelp.Font = new Font("Arial", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
+            lblHelp.Font = new Font("Arial", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
             lblHelp.Location = new Point(24, 120);
             lblHelp.Name = "lblHelp";
             lblHelp.Size = new Size(120, 18);
@@ -159,7 +159,7 @@ namespace QuabeTix
             // lblConfiguration
             //
             lblConfiguration.Cursor = Cursors.Hand;
-            lblConfiguration.Font = new Font("Arial", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
+            lblConfiguration.Font = new Font("Arial", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
             lblConfiguration.Location = new Point(24, 60);
             lblConfiguration.Name = "lblConfiguration";
             lblConfiguration.Size = new Size(120, 18);
@@ -172,7 +172,7 @@ namespace QuabeTix
             // lblActivityMessages
             //
             lblActivityMessages.Cursor = Cursors.Hand;
-            lblActivityMessages.Font = new Font("Arial", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
+            lblActivityMessages.Font = new Font("Arial", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
             lblActivityMessages.Location = new Point(24, 30);
             lblActivityMessages.Name = "lblActivityMessages";
             lblActivityMessages.Size = new Size(120, 18);
@@ -207,7 +207,7 @@ namespace QuabeTix
             //
             // lblDescWebServices
             //
-            lblDescWebServices.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lblDescWebServices.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             lblDescWebServices.Location = new Point(21, 135);
             lblDescWebServices.Name = "lblDescWebServices";
             lblDescWebServices.Size = new Size(363, 18);
@@ -232,7 +232,7 @@ namespace QuabeTix
             //
             // lblDescConfiguration
             //
-            lblDescConfiguration.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lblDescConfiguration.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             lblDescConfiguration.Location = new Point(21, 71);
             lblDescConfiguration.Name = "lblDescConfiguration";
             lblDescConfiguration.Size = new Size(363, 18);
@@ -241,7 +241,7 @@ namespace QuabeTix
             //
             // lblDescActivityMessages
             //
-            lblDescActivityMessages.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lblDescActivityMessages.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             lblDescActivityMessages.Location = new Point(21, 22);
             lblDescActivityMessages.Name = "lblDescActivityMessages";
             lblDescActivityMessages.Size = new Size(363, 18);
@@ -262,7 +262,7 @@ namespace QuabeTix
             // mnuSysTray
             //
             mnuSysTray.BackColor = Color.White;
-            mnuSysTray.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            mnuSysTray.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             mnuSysTray.Items.AddRange(new ToolStripItem[] { mnuShow, mnuCancelApp });
             mnuSysTray.Name = "mnuSysTray";
             mnuSysTray.RenderMode = ToolStripRenderMode.System;
@@ -271,7 +271,7 @@ namespace QuabeTix
             //
             // mnuShow
             //
-            mnuShow.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            mnuShow.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             mnuShow.Name = "mnuShow";
             mnuShow.Size = new Size(182, 22);
             mnuShow.Text = "Show ";

@@ -95,7 +95,7 @@ namespace QuabeTix.DetailService {
                     // equals b, c was stored; otherwise a holds the newer list for the next try.
                     a = System.Threading.Interlocked.CompareExchange(ref GetConvictionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             // Remove uses the same retry, so a removal never undoes an add made concurrently on
             // another thread.
@@ -113,7 +113,7 @@ namespace QuabeTix.DetailService {
                     // the newer list keeps that other change and still removes value.
                     a = System.Threading.Interlocked.CompareExchange(ref GetConvictionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -129,7 +129,7 @@ namespace QuabeTix.DetailService {
                     GetFieldInterviewCompletedEventHandler c = ((GetFieldInterviewCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetFieldInterviewCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetFieldInterviewCompletedEventHandler a = GetFieldInterviewCompletedEvent;
@@ -139,7 +139,7 @@ namespace QuabeTix.DetailService {
                     GetFieldInterviewCompletedEventHandler c = ((GetFieldInterviewCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetFieldInterviewCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -155,7 +155,7 @@ namespace QuabeTix.DetailService {
                     GetPawnTransactionCompletedEventHandler c = ((GetPawnTransactionCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetPawnTransactionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetPawnTransactionCompletedEventHandler a = GetPawnTransactionCompletedEvent;
@@ -165,7 +165,7 @@ namespace QuabeTix.DetailService {
                     GetPawnTransactionCompletedEventHandler c = ((GetPawnTransactionCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetPawnTransactionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -181,7 +181,7 @@ namespace QuabeTix.DetailService {
                     GetServiceCallCompletedEventHandler c = ((GetServiceCallCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetServiceCallCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetServiceCallCompletedEventHandler a = GetServiceCallCompletedEvent;
@@ -191,7 +191,7 @@ namespace QuabeTix.DetailService {
                     GetServiceCallCompletedEventHandler c = ((GetServiceCallCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetServiceCallCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -206,7 +206,7 @@ namespace QuabeTix.DetailService {
                     GetVerdictCompletedEventHandler c = ((GetVerdictCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetVerdictCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetVerdictCompletedEventHandler a = GetVerdictCompletedEvent;
@@ -216,7 +216,7 @@ namespace QuabeTix.DetailService {
                     GetVerdictCompletedEventHandler c = ((GetVerdictCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetVerdictCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -232,7 +232,7 @@ namespace QuabeTix.DetailService {
                     GetCustodyTransferCompletedEventHandler c = ((GetCustodyTransferCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetCustodyTransferCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetCustodyTransferCompletedEventHandler a = GetCustodyTransferCompletedEvent;
@@ -242,7 +242,7 @@ namespace QuabeTix.DetailService {
                     GetCustodyTransferCompletedEventHandler c = ((GetCustodyTransferCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetCustodyTransferCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -257,7 +257,7 @@ namespace QuabeTix.DetailService {
                     GetPleaCompletedEventHandler c = ((GetPleaCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetPleaCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetPleaCompletedEventHandler a = GetPleaCompletedEvent;
@@ -267,7 +267,7 @@ namespace QuabeTix.DetailService {
                     GetPleaCompletedEventHandler c = ((GetPleaCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetPleaCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -282,7 +282,7 @@ namespace QuabeTix.DetailService {
                     GetCaseCompletedEventHandler c = ((GetCaseCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetCaseCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetCaseCompletedEventHandler a = GetCaseCompletedEvent;
@@ -292,7 +292,7 @@ namespace QuabeTix.DetailService {
                     GetCaseCompletedEventHandler c = ((GetCaseCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetCaseCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -307,7 +307,7 @@ namespace QuabeTix.DetailService {
                     GetBookingCompletedEventHandler c = ((GetBookingCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetBookingCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetBookingCompletedEventHandler a = GetBookingCompletedEvent;
@@ -317,7 +317,7 @@ namespace QuabeTix.DetailService {
                     GetBookingCompletedEventHandler c = ((GetBookingCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetBookingCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -332,7 +332,7 @@ namespace QuabeTix.DetailService {
                     GetForceCompletedEventHandler c = ((GetForceCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetForceCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetForceCompletedEventHandler a = GetForceCompletedEvent;
@@ -342,7 +342,7 @@ namespace QuabeTix.DetailService {
                     GetForceCompletedEventHandler c = ((GetForceCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetForceCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -357,7 +357,7 @@ namespace QuabeTix.DetailService {
                     GetSanctionCompletedEventHandler c = ((GetSanctionCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetSanctionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetSanctionCompletedEventHandler a = GetSanctionCompletedEvent;
@@ -367,7 +367,7 @@ namespace QuabeTix.DetailService {
                     GetSanctionCompletedEventHandler c = ((GetSanctionCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetSanctionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -382,7 +382,7 @@ namespace QuabeTix.DetailService {
                     GetSentenceCompletedEventHandler c = ((GetSentenceCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetSentenceCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetSentenceCompletedEventHandler a = GetSentenceCompletedEvent;
@@ -392,7 +392,7 @@ namespace QuabeTix.DetailService {
                     GetSentenceCompletedEventHandler c = ((GetSentenceCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetSentenceCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -407,7 +407,7 @@ namespace QuabeTix.DetailService {
                     GetConditionCompletedEventHandler c = ((GetConditionCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetConditionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetConditionCompletedEventHandler a = GetConditionCompletedEvent;
@@ -417,7 +417,7 @@ namespace QuabeTix.DetailService {
                     GetConditionCompletedEventHandler c = ((GetConditionCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetConditionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -433,7 +433,7 @@ namespace QuabeTix.DetailService {
                     GetPropertyTransactionCompletedEventHandler c = ((GetPropertyTransactionCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetPropertyTransactionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetPropertyTransactionCompletedEventHandler a = GetPropertyTransactionCompletedEvent;
@@ -443,7 +443,7 @@ namespace QuabeTix.DetailService {
                     GetPropertyTransactionCompletedEventHandler c = ((GetPropertyTransactionCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetPropertyTransactionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -458,7 +458,7 @@ namespace QuabeTix.DetailService {
                     GetReleaseCompletedEventHandler c = ((GetReleaseCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetReleaseCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetReleaseCompletedEventHandler a = GetReleaseCompletedEvent;
@@ -468,7 +468,7 @@ namespace QuabeTix.DetailService {
                     GetReleaseCompletedEventHandler c = ((GetReleaseCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetReleaseCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -484,7 +484,7 @@ namespace QuabeTix.DetailService {
                     GetScheduleDayCompletedEventHandler c = ((GetScheduleDayCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetScheduleDayCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetScheduleDayCompletedEventHandler a = GetScheduleDayCompletedEvent;
@@ -494,7 +494,7 @@ namespace QuabeTix.DetailService {
                     GetScheduleDayCompletedEventHandler c = ((GetScheduleDayCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetScheduleDayCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -509,7 +509,7 @@ namespace QuabeTix.DetailService {
                     GetBailCompletedEventHandler c = ((GetBailCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetBailCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetBailCompletedEventHandler a = GetBailCompletedEvent;
@@ -519,7 +519,7 @@ namespace QuabeTix.DetailService {
                     GetBailCompletedEventHandler c = ((GetBailCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetBailCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -535,7 +535,7 @@ namespace QuabeTix.DetailService {
                     GetDriverLicenseWithdrawalCompletedEventHandler c = ((GetDriverLicenseWithdrawalCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetDriverLicenseWithdrawalCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetDriverLicenseWithdrawalCompletedEventHandler a = GetDriverLicenseWithdrawalCompletedEvent;
@@ -545,7 +545,7 @@ namespace QuabeTix.DetailService {
                     GetDriverLicenseWithdrawalCompletedEventHandler c = ((GetDriverLicenseWithdrawalCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetDriverLicenseWithdrawalCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -560,7 +560,7 @@ namespace QuabeTix.DetailService {
                     GetCourtEventCompletedEventHandler c = ((GetCourtEventCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetCourtEventCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetCourtEventCompletedEventHandler a = GetCourtEventCompletedEvent;
@@ -570,7 +570,7 @@ namespace QuabeTix.DetailService {
                     GetCourtEventCompletedEventHandler c = ((GetCourtEventCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetCourtEventCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -585,7 +585,7 @@ namespace QuabeTix.DetailService {
                     GetSubmissionCompletedEventHandler c = ((GetSubmissionCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetSubmissionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetSubmissionCompletedEventHandler a = GetSubmissionCompletedEvent;
@@ -595,7 +595,7 @@ namespace QuabeTix.DetailService {
                     GetSubmissionCompletedEventHandler c = ((GetSubmissionCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetSubmissionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -610,7 +610,7 @@ namespace QuabeTix.DetailService {
                     GetProgressCompletedEventHandler c = ((GetProgressCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetProgressCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetProgressCompletedEventHandler a = GetProgressCompletedEvent;
@@ -620,7 +620,7 @@ namespace QuabeTix.DetailService {
                     GetProgressCompletedEventHandler c = ((GetProgressCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetProgressCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -635,7 +635,7 @@ namespace QuabeTix.DetailService {
                     GetTermCompletedEventHandler c = ((GetTermCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetTermCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetTermCompletedEventHandler a = GetTermCompletedEvent;
@@ -645,7 +645,7 @@ namespace QuabeTix.DetailService {
                     GetTermCompletedEventHandler c = ((GetTermCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetTermCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -660,7 +660,7 @@ namespace QuabeTix.DetailService {
                     GetBondCompletedEventHandler c = ((GetBondCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetBondCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 GetBondCompletedEventHandler a = GetBondCompletedEvent;
@@ -670,7 +670,7 @@ namespace QuabeTix.DetailService {
                     GetBondCompletedEventHandler c = ((GetBondCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref GetBondCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
         
@@ -687,7 +687,7 @@ namespace QuabeTix.DetailService {
                     TestConnectionCompletedEventHandler c = ((TestConnectionCompletedEventHandler)(System.Delegate.Combine(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref TestConnectionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
             remove {
                 TestConnectionCompletedEventHandler a = TestConnectionCompletedEvent;
@@ -697,7 +697,7 @@ namespace QuabeTix.DetailService {
                     TestConnectionCompletedEventHandler c = ((TestConnectionCompletedEventHandler)(System.Delegate.Remove(b, value)));
                     a = System.Threading.Interlocked.CompareExchange(ref TestConnectionCompletedEvent, c, b);
                 }
-                while ((object)a != (object)b);
+                while (a != (object)b);
             }
         }
     }
