@@ -299,7 +299,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                 {
                     agency = new Agency();
                     adalc = new QuaveVik.Zalvero.Common.DataAccess.AgencyDALC(_utils.QuasaLin.FullDB("AGENCY", true, false, ""), " ", true, BtrFileMode.Normal, -1, " ");
-                    adalc.GetFirst(ref agency, (short)0);
+                    adalc.GetFirst(ref agency, 0);
 
                     // Walks the AGENCY file until a read status is not Okay. Only rows with PorF
                     // "F", AorI "A" and a department path are checked.
@@ -333,7 +333,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Common
                                 }
                             }
                         }
-                        adalc.GetNext(ref agency, (short)0);
+                        adalc.GetNext(ref agency, 0);
                     }
                 }
                 catch (Exception ex)

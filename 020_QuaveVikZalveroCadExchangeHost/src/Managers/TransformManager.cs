@@ -1845,7 +1845,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
 
                 // Key 5 starts at the call number, so the loop stops at the first record of
                 // another call.
-                DALC.GetGreaterOrEqual(ref currentCur, (Int16)5);
+                DALC.GetGreaterOrEqual(ref currentCur, 5);
 
                 while (DALC.LastStatus == BtrStatus.Success && currentCur.ONCALLNUM == callNumber)
                 {
@@ -1892,7 +1892,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
 
                 // Key 3 starts at the call number, so the loop stops at the first record of
                 // another call; null is returned when the unit is not found.
-                DALC.GetGreaterOrEqual(ref tmpFireInfo, (Int16)3);
+                DALC.GetGreaterOrEqual(ref tmpFireInfo, 3);
 
                 while (DALC.LastStatus == BtrStatus.Success && tmpFireInfo.ONCALLNUM == callNumber)
                 {
@@ -1998,7 +1998,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                                 tmpLItem.AutoTrimFields = true;
 
                                 tmpLItem.CallNum = callNum;
-                                DALC.GetGreaterOrEqual(ref tmpLItem, (Int16)0);
+                                DALC.GetGreaterOrEqual(ref tmpLItem, 0);
                                 while (DALC.LastStatus == BtrStatus.Success && tmpLItem.CallNum == callNum.Trim())
                                 {
                                     caseNum = tmpLItem.ControlNum;
@@ -2021,7 +2021,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Managers
                                     Node.AppendChild(callCaseNode);
 
                                     caseNumCount += 1;
-                                    DALC.GetNext(ref tmpLItem, (Int16)0);
+                                    DALC.GetNext(ref tmpLItem, 0);
                                 }
                                 if (Node.SelectSingleNode("CALLLINKCOUNT") != null)
                                     Node.SelectSingleNode("CALLLINKCOUNT").Attributes["Value"].Value = caseNumCount.ToString().Trim();

@@ -281,7 +281,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
             // listBoxDisplayCallList
             // 
             this.listBoxDisplayCallList.BackColor = System.Drawing.Color.White;
-            this.listBoxDisplayCallList.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listBoxDisplayCallList.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.listBoxDisplayCallList.ForeColor = System.Drawing.Color.Black;
             this.listBoxDisplayCallList.FormattingEnabled = true;
             this.listBoxDisplayCallList.ItemHeight = 17;

@@ -324,7 +324,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
             // 
             this.textBoxDisplayMessage.BackColor = System.Drawing.Color.White;
             this.textBoxDisplayMessage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxDisplayMessage.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBoxDisplayMessage.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.textBoxDisplayMessage.ForeColor = System.Drawing.Color.Black;
             this.textBoxDisplayMessage.Location = new System.Drawing.Point(8, 71);
             this.textBoxDisplayMessage.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);

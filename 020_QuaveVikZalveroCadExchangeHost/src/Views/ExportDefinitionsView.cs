@@ -628,11 +628,11 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
             // the presenter is given CheckedItems only once this click has been applied. The
             // counter moves only from Unchecked to Checked and back, never drops below zero, and
             // ignores Indeterminate.
-            if( (int)e.CurrentValue == 0 && e.NewValue == CheckState.Checked)
+            if(e.CurrentValue == 0 && e.NewValue == CheckState.Checked)
             {
                 _checkedAgencies ++;
             }
-            if (e.CurrentValue == CheckState.Checked && (int)e.NewValue == 0 && _checkedAgencies > 0)
+            if (e.CurrentValue == CheckState.Checked && e.NewValue == 0 && _checkedAgencies > 0)
             {
                 _checkedAgencies--;
             }

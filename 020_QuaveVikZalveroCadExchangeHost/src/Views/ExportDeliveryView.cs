@@ -703,7 +703,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
 		// 
 		// buttonFile
 		// 
-		this.buttonFile.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.buttonFile.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 		this.buttonFile.Location = new System.Drawing.Point(376, 21);
 		this.buttonFile.Margin = new System.Windows.Forms.Padding(4);
 		this.buttonFile.Name = "buttonFile";

@@ -901,7 +901,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
             // 
             // labelDefaultConfig
             // 
-            this.labelDefaultConfig.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelDefaultConfig.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.labelDefaultConfig.Location = new System.Drawing.Point(188, 173);
             this.labelDefaultConfig.Name = "labelDefaultConfig";
             this.labelDefaultConfig.Size = new System.Drawing.Size(222, 21);

@@ -523,7 +523,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
                     {
                         object[] obj = new object[] { "Cad Exchange Interface : Started... " };
                         DisplayInitializeDelegate del = new DisplayInitializeDelegate(SetDisplayInitialize);
-                        this.Invoke(del, (object[])obj);
+                        this.Invoke(del, obj);
                     }
                     catch
                     {
@@ -542,7 +542,7 @@ namespace QuaveVik.Zalvero.CadExchange.Host.Views
                     {
                         object[] obj = new object[] { "Cad Exchange Interface : Initializing... " };
                         DisplayInitializeDelegate del = new DisplayInitializeDelegate(SetDisplayInitialize);
-                        this.Invoke(del, (object[])obj);
+                        this.Invoke(del, obj);
                     }
                     catch
                     {
