@@ -1716,7 +1716,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.Business
         /// </summary>
         public string GetMessageDetailsRtf(MailMessageUIModel message, SenderUIModel sender)
         {
-            message.MailboxMessageStatuses = GetMailboxMessageStatus((Guid)message.MessageId);
+            message.MailboxMessageStatuses = GetMailboxMessageStatus(message.MessageId);
 
             RichTextBox rich = new RichTextBox();
 

@@ -98,7 +98,7 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.MobileBusiness
                 NetworkStream stream = _client.GetStream();
 
                 {// Attempt to say hello to MDC - already connected (.)
-                    stream.WriteByte((byte) 0x2E);
+                    stream.WriteByte(0x2E);
                 }
 
                 notifyConnected();
