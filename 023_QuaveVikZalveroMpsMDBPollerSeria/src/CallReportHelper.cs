@@ -522,7 +522,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller.Serializer
                                             // A non-string source value throws here and is caught
                                             // below, giving "" instead of an exception.
                                             string test = (string) prop.GetValue(callEMDRecordSubmission, null);
-                                            test = ((string) test).Trim();
+                                            test = test.Trim();
                                             // U+0000 is not allowed in XML 1.0, and the XmlWriter
                                             // rejects it during serialization. Trim runs first and
                                             // does not count NUL as whitespace. For example, "AB

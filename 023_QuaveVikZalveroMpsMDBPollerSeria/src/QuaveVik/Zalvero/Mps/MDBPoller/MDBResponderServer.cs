@@ -487,7 +487,7 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
         /// </summary>
         internal void StartDelay(int dispatchDelayInterval)
         {
-            _dispatchTimer.Interval = (double)dispatchDelayInterval;
+            _dispatchTimer.Interval = dispatchDelayInterval;
             _dispatchTimer.Enabled = true;
             _eventBoard.PostEvent(this, new State.Generic.TraceListener.EventArgs.TraceWriteEventArgs("MDBResponderServer", "ThreadID -" + System.Threading.Thread.CurrentThread.GetHashCode().ToString() + " : StartDelay", "DelayInterval=" + dispatchDelayInterval.ToString() + " ResponderID-" + _mResponderID, TraceLevel.Info));
             
