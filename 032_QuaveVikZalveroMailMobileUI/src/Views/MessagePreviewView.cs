@@ -388,7 +388,7 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
             // 
             this.splitContainerFrom.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainerFrom.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-            this.splitContainerFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.splitContainerFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.splitContainerFrom.IsSplitterFixed = true;
             this.splitContainerFrom.Location = new System.Drawing.Point(0, 0);
             this.splitContainerFrom.Name = "splitContainerFrom";
@@ -410,7 +410,7 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
             // labelFrom
             // 
             this.labelFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.labelFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.labelFrom.Location = new System.Drawing.Point(0, 5);
             this.labelFrom.Name = "labelFrom";
             this.labelFrom.Size = new System.Drawing.Size(47, 24);
@@ -445,7 +445,7 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
             // splitContainerTo.Panel2
             // 
             this.splitContainerTo.Panel2.Controls.Add(this.comboRecipients);
-            this.splitContainerTo.Panel2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.splitContainerTo.Panel2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.splitContainerTo.Panel2.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);
             this.splitContainerTo.Size = new System.Drawing.Size(446, 29);
             this.splitContainerTo.SplitterDistance = 47;
@@ -455,7 +455,7 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
             // labelTo
             // 
             this.labelTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.labelTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.labelTo.Location = new System.Drawing.Point(0, 6);
             this.labelTo.Name = "labelTo";
             this.labelTo.Size = new System.Drawing.Size(47, 23);
