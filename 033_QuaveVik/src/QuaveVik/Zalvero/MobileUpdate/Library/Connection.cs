@@ -789,7 +789,7 @@ namespace QuaveVik.Zalvero.MobileUpdate.Library
 
                 char firstChar = m_RegistrationID[0];
 
-                Crypto.CryptographicAlgorithmType cat = (Crypto.CryptographicAlgorithmType)Enum.ToObject(typeof(Crypto.CryptographicAlgorithmType), (UInt16)firstChar);
+                Crypto.CryptographicAlgorithmType cat = (Crypto.CryptographicAlgorithmType)Enum.ToObject(typeof(Crypto.CryptographicAlgorithmType), firstChar);
                 if (Enum.IsDefined(typeof(Crypto.CryptographicAlgorithmType), cat))
                 {
                   m_Crypto.NewEncryptionProtocol = true;
