@@ -170,7 +170,7 @@ namespace SelsaNia
                 // Remaining seconds are the warning length minus the time elapsed since the first
                 // tick that saw IMCSHUT.FLG. With a 5-minute warning and 90 s elapsed, 300 - 90 =
                 // 210. The result goes negative once the deadline has passed.
-                this.CountDownSeconds = (long)((this.MinutesOfWarning * 60) - DateAndTime.DateDiff("s", this.CountDownStartTime, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
+                this.CountDownSeconds = (this.MinutesOfWarning * 60) - DateAndTime.DateDiff("s", this.CountDownStartTime, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
                 // At 60 seconds or fewer the text switches from minutes to seconds. The 60-second
                 // constant is used as this threshold, while the timer itself ticks every second.
                 if (this.CountDownSeconds <= this.SecondsBetweenShutdownWarnings)
@@ -203,10 +203,10 @@ namespace SelsaNia
                 {
                     // Whole minutes are rounded up by adding one and capped at 5. For example, 210
                     // s gives 210/60 + 1 = 4, and 300 s gives 6, which is shown as 5.
-                    long num = (this.CountDownSeconds / ((long)60)) + 1;
-                    if (num > ((long)5))
+                    long num = (this.CountDownSeconds / 60) + 1;
+                    if (num > 5)
                     {
-                        num = (long)5;
+                        num = 5;
                     }
                     if (this.WindowState == FormWindowState.Minimized)
                     {
