@@ -151,7 +151,7 @@ namespace QuaveVik.Zalvero.Common
         result = new Guid(ConvertData<string>(value));
         if (result != Guid.Empty)
         {
-          return (Guid)result;
+          return result;
         }
         return null;
       }
