@@ -56,7 +56,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
             try
             {
                 _cmdLine = new CommandLine(args);
-                _installConfig = (installationConfig)_cmdLine.InstallationConfig;
+                _installConfig = _cmdLine.InstallationConfig;
 
 
                     Initialize(_cmdLine.LogonID, cLegacyPassword);
@@ -80,7 +80,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
             try
             {
                 _cmdLine = new CommandLine(userId, system, exePath, agency);
-                _installConfig = (installationConfig)_cmdLine.InstallationConfig;
+                _installConfig = _cmdLine.InstallationConfig;
 
                 Initialize(userId, password);
             }
@@ -98,7 +98,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
             try
             {
                 _cmdLine = new CommandLine(userId, system, agency, installationConfig);
-                _installConfig = (installationConfig)_cmdLine.InstallationConfig;
+                _installConfig = _cmdLine.InstallationConfig;
 
                 Initialize(userId, password);
             }
@@ -955,7 +955,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
                 if (mailbox != string.Empty)
                 {
                     TS.TraceEvent(TraceEventType.Information, 2, string.Format("{0}:{1} ", "Trace Message", "if (mailbox != string.Empty) = true"));
-                    if (UpdateMailboxAgencyFolders((Guid)new Guid(mailbox), (Guid)new Guid(organizationId), (Guid)new Guid(_mailUserId)))
+                    if (UpdateMailboxAgencyFolders(new Guid(mailbox), new Guid(organizationId), new Guid(_mailUserId)))
                     {
                         TS.TraceEvent(TraceEventType.Information, 2, string.Format("{0}:{1} ", "Trace Message", "if (UpdateMailboxAgencyFolders = true"));
                         MailboxId = new Guid(mailbox); ;
@@ -1009,7 +1009,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
                 String mailbox = _netMailRepository.ExecuteReturnStringSP("USP_InterfaceUser_INS", parameters);
                 if (mailbox != string.Empty)
                 {
-                    if (UpdateMailboxAgencyFolders((Guid)new Guid(mailbox), (Guid)new Guid(organizationId), (Guid)new Guid(_mailUserId)))
+                    if (UpdateMailboxAgencyFolders(new Guid(mailbox), new Guid(organizationId), new Guid(_mailUserId)))
                     {
                         MailboxId = new Guid(mailbox);
                     }

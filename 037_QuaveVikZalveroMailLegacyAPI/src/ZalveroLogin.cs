@@ -357,7 +357,7 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
 
             try
             {
-                if ((int)_lastError != 0)
+                if (_lastError != 0)
                 {
                     TrackLogonAttempt(logonID, LogonStatus.LogonFailed, LogonType.Normal);
                 }
