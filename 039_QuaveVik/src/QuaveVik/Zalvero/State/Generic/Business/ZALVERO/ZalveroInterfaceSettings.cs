@@ -290,7 +290,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 							msgWksV2.WorkstationID = strDefaultMobileWksID; 
 							msgWksV2.WKSConnectType = GetConnectionType();
 							
-							if(msgWksV2DALC.GetEqual(ref msgWksV2, (short)0) == BtrStatus.NoError)
+							if(msgWksV2DALC.GetEqual(ref msgWksV2, 0) == BtrStatus.NoError)
 							{
 								if(workStationType == WorkStationType.Lan )
 								{
@@ -377,7 +377,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 							_msgwks.tClearRec();
 							_msgwks.WorkstationID = strDefaultMobileWksID; 
 							_msgwks.WKSConnectType = GetConnectionType();
-							if(_msgwksDALC.Get(ref _msgwks, (short)0))
+							if(_msgwksDALC.Get(ref _msgwks, 0))
 							{
 								if(workStationType == WorkStationType.Lan )
 								{
@@ -600,7 +600,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 					_settings.UserID = "#AGENCY";
 					_settings.AgencyCode = "";
 					_settings.SeqOrCode = msgServerID;
-					if(_settingsDALC.Get(ref _settings, (short)0)) 
+					if(_settingsDALC.Get(ref _settings, 0)) 
 					{
 						SettingString = _settings.VarPortion;
 					}				
@@ -686,7 +686,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 					_settings.AgencyCode	= "";
 					_settings.SeqOrCode		= msgServerID;
 					
-					if(_settingsDALC.Get(ref _settings, (short)0)) 
+					if(_settingsDALC.Get(ref _settings, 0)) 
 					{
 						SettingString = _settings.VarPortion;
 					}
@@ -757,7 +757,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 					_settings.AgencyCode	= "";
 					_settings.SeqOrCode		= msgServerID;
 					
-					if(_settingsDALC.Get(ref _settings, (short)0)) 
+					if(_settingsDALC.Get(ref _settings, 0)) 
 					{
 						SettingString = _settings.VarPortion;
 					}
@@ -816,7 +816,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 					_settings.AgencyCode	= "";
 					_settings.SeqOrCode		= msgServerID;
 					
-					if(_settingsDALC.Get(ref _settings, (short)0)) 
+					if(_settingsDALC.Get(ref _settings, 0)) 
 					{
 						SettingString = _settings.VarPortion;
 					}
@@ -969,7 +969,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 					_settings.AgencyCode	= "";
 					_settings.SeqOrCode		= msgServerID;
 					
-					if(_settingsDALC.Get(ref _settings, (short)0)) 
+					if(_settingsDALC.Get(ref _settings, 0)) 
 					{
 						SettingString = _settings.VarPortion;
 					}

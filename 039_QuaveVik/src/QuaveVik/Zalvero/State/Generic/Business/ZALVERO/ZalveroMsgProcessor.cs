@@ -164,7 +164,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 				while (System.Convert.ToInt32 (processedMessage.mhAdditionalHeaders) > 0)
 				{
 					sItemKeyValue = System.Convert.ToString(_msgHeadersCol.ListItems.Count + 1);
-					object[] aryNewRows = { processedMessage.tRecBuffer.Substring(0, (int)processedMessage.tFixedRecLen) };
+					object[] aryNewRows = { processedMessage.tRecBuffer.Substring(0, processedMessage.tFixedRecLen) };
 					_msgHeadersCol.ListItems.Add(ref sItemKeyValue, ref aryNewRows);
 					processedMessage.tRecBuffer = processedMessage.VarPortion;
 				}
@@ -172,7 +172,7 @@ namespace QuaveVik.Zalvero.State.Generic.Business.ZALVERO
 				// The innermost header is stored as well, so the list always ends up with one row
 				// more than the number of loop passes.
 				sItemKeyValue = System.Convert.ToString(_msgHeadersCol.ListItems.Count + 1);
-				object[] aryNewRowsEx = { processedMessage.tRecBuffer.Substring(0, (int)processedMessage.tFixedRecLen) };
+				object[] aryNewRowsEx = { processedMessage.tRecBuffer.Substring(0, processedMessage.tFixedRecLen) };
 				_msgHeadersCol.ListItems.Add(ref sItemKeyValue, ref aryNewRowsEx);
 			}
 			catch (Exception ex) 
