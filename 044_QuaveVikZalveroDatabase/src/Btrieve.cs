@@ -394,7 +394,7 @@ namespace QuaveVik.Zalvero.Database
         // -------------------------------------------------------------------------------
         private short KeyIndexCount
         {
-            get { return (short)_statisticsData[BTR_STATDATA_NUMBEROFINDEXES_INDEX]; }
+            get { return _statisticsData[BTR_STATDATA_NUMBEROFINDEXES_INDEX]; }
         }
 
 
@@ -405,8 +405,8 @@ namespace QuaveVik.Zalvero.Database
         {
             get {
                 // Little-endian 32-bit count in bytes 6-9.
-                return (int)((((((_statisticsData[BTR_STATDATA_NUMBEROFRECORDS_INDEX + 3] * 16777216) + (_statisticsData[BTR_STATDATA_NUMBEROFRECORDS_INDEX + 2] * 65536))
-                        + (_statisticsData[BTR_STATDATA_NUMBEROFRECORDS_INDEX + 1] * 256)) + _statisticsData[BTR_STATDATA_NUMBEROFRECORDS_INDEX])));
+                return (((((_statisticsData[BTR_STATDATA_NUMBEROFRECORDS_INDEX + 3] * 16777216) + (_statisticsData[BTR_STATDATA_NUMBEROFRECORDS_INDEX + 2] * 65536))
+                        + (_statisticsData[BTR_STATDATA_NUMBEROFRECORDS_INDEX + 1] * 256)) + _statisticsData[BTR_STATDATA_NUMBEROFRECORDS_INDEX]));
             }
         }
 
@@ -875,7 +875,7 @@ namespace QuaveVik.Zalvero.Database
 
                         // Flag bit 16 means another segment of this key follows in the next block.
                         // The first block without it ends the key.
-                        if ((b_KeyFlags & (short)16) != (short)16)
+                        if ((b_KeyFlags & 16) != 16)
                         {
                             break;
                         }
