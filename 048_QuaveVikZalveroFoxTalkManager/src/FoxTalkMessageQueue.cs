@@ -839,8 +839,8 @@ namespace QuaveVik.Zalvero.FoxTalkManager
 
                 // Zero versions fall back to 1.0. A frame length of 0 falls back to 65000. On a
                 // reconnect this holds the value the server sent in the previous session.
-                majorVersion = (_majorVersion > 0 ? _majorVersion : (uint)1);
-                minorVersion = (_minorVersion > 0 ? _minorVersion : (uint)0);
+                majorVersion = (_majorVersion > 0 ? _majorVersion : 1);
+                minorVersion = (_minorVersion > 0 ? _minorVersion : 0);
 
                 uint maximumFrameLength = (uint)_connectionParamters.MaximumFrameLength;
 
