@@ -6,6 +6,6 @@ namespace QuaveVik.Zalvero.Common.Enumerations
     /// </summary>
     public enum LocationType
     {
-        [PerformEnumeration("", "CRLocation", "", "")] CRLocation = (int)CrashLocationReferenceType.Crash,
+        [PerformEnumeration("", "CRLocation", "", "")] CRLocation = CrashLocationReferenceType.Crash,
     }
 }
