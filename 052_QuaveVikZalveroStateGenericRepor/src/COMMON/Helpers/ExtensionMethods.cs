@@ -60,7 +60,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Helpers
         public static void SetImage(Image image)
         {
             Exception error = null;
-            Thread t = new Thread((ThreadStart)(() =>
+            Thread t = new Thread(() =>
             {
                 try
                 {
@@ -70,7 +70,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Helpers
                 {
                     error = ex;
                 }
-            }));
+            });
 
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
@@ -85,7 +85,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Helpers
         public static void SetDataObject(IDataObject dataObject)
         {
             Exception error = null;
-            Thread t = new Thread((ThreadStart)(() =>
+            Thread t = new Thread(() =>
             {
                 try
                 {
@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Helpers
                 {
                     error = ex;
                 }
-            }));
+            });
 
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
@@ -115,10 +115,10 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.COMMON.Helpers
         {
             string ReturnValue = string.Empty;
 
-            Thread t = new Thread((ThreadStart)(() =>
+            Thread t = new Thread(() =>
             {
                 ReturnValue = Clipboard.GetText();
-            }));
+            });
 
             t.SetApartmentState(ApartmentState.STA);
             t.Start();

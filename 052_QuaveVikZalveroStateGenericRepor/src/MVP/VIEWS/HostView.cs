@@ -495,7 +495,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
             if (this.InvokeRequired)
             {
                 // The cast selects the BeginInvoke(Delegate) overload.
-                BeginInvoke((Delegate)a);
+                BeginInvoke(a);
                 return;
             }
 
@@ -1537,7 +1537,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
                 this.columnHeaderCorrelationID,
                 this.columnHeaderAgencyID});
             this.listViewInfo.Dock = DockStyle.Fill;
-            this.listViewInfo.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.listViewInfo.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.listViewInfo.FullRowSelect = true;
             this.listViewInfo.GridLines = true;
             this.listViewInfo.HeaderStyle = ColumnHeaderStyle.Nonclickable;
@@ -1602,7 +1602,7 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
             //
             // buttonPrintReport
             //
-            this.buttonPrintReport.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.buttonPrintReport.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.buttonPrintReport.Location = new Point(635, 174);
             this.buttonPrintReport.Name = "buttonPrintReport";
             this.buttonPrintReport.Size = new Size(75, 25);
