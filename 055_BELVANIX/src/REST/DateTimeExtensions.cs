@@ -12,7 +12,7 @@ namespace BELVANIX.REST
         public static DateTime TruncateToMillisecondPrecision(this DateTime dateTime)
         {
             //Get the number of ticks in a single millisecond and convert to a long
-            var ticksPerMillisecond = (long)TimeSpan.FromMilliseconds(1).Ticks;
+            var ticksPerMillisecond = TimeSpan.FromMilliseconds(1).Ticks;
 
             //Subtract the remainder of the modulus from the original DateTime.
             return dateTime.AddTicks(-(dateTime.Ticks % ticksPerMillisecond));

@@ -92,7 +92,7 @@ namespace BELVANIX.Xml
         {
             // Dictionary's enumerator is a struct. The cast boxes it, so each call hands out an
             // independent enumerator.
-            return (IEnumerator<KeyValuePair<T1, T2>>)dictionary.GetEnumerator();
+            return dictionary.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()

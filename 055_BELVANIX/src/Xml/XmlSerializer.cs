@@ -175,7 +175,7 @@ namespace BELVANIX.Xml {
         #region Serializer
 
         public XmlDocument Serialize<T>(T value) {
-            return Serialize((object)value, typeof(T));
+            return Serialize(value, typeof(T));
         }
 
         public XmlDocument Serialize(object value, Type t) {

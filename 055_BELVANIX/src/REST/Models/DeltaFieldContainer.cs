@@ -57,7 +57,7 @@ namespace BELVANIX.REST.Models
 
                 // Don't return a Block if there are no fields to be populated. Lambda's might not handle this well. Return an Expression.Empty in that case. 
                 Expression body = fieldInstantiations.Count > 1 ?
-                    Expression.Block(new[] { selfParameterCast }, fieldInstantiations) : Expression.Empty() as Expression;
+                    Expression.Block(new[] { selfParameterCast }, fieldInstantiations) : Expression.Empty();
 
                 // The first list entry is always the cast assignment, so a count of one means no
                 // fields and an empty body.
