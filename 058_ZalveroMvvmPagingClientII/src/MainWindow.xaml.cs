@@ -975,10 +975,10 @@ namespace Zalvero.Mvvm.Paging.ClientII
                         }
                         #endregion Parse Out Parameters
 
-                        Dispatcher.Invoke(DispatcherPriority.Normal, (Action)(() =>
+                        Dispatcher.Invoke(DispatcherPriority.Normal, () =>
                         {
                             SendPageFromConsole(newPageParams);
-                        }));
+                        });
 
                         break;  // End   case "NewPage":
                     default:
@@ -1168,10 +1168,10 @@ namespace Zalvero.Mvvm.Paging.ClientII
 
                     newPageParameters.MessageText = FormatNewCallMessage2(newPageParameters);
 
-                    Dispatcher.Invoke(DispatcherPriority.Normal, (Action)(() =>
+                    Dispatcher.Invoke(DispatcherPriority.Normal, () =>
                     {
                         SendPageFromConsole(newPageParameters);
-                    }));
+                    });
                 }   // End   if ((newPageParameters.Recipients.Count > 0 || !newPageParameters.IsNewCall || newPageParameters.AutomaticPageType == PagingAutoPageTestType.Aid) || newPageParameters.InitiatePage)
             }   // End   if (initiateNonExclusive)
             else if (!initiateNonExclusive)
@@ -1192,10 +1192,10 @@ namespace Zalvero.Mvvm.Paging.ClientII
 
                     newPageParameters.MessageText = FormatNewCallMessage2(newPageParameters);
 
-                    Dispatcher.Invoke(DispatcherPriority.Normal, (Action)(() =>
+                    Dispatcher.Invoke(DispatcherPriority.Normal, () =>
                     {
                         SendPageFromConsole(newPageParameters);
-                    }));
+                    });
                     initiatedNonExclusives.Add(resultNonExclusive);
 
                 }   // End   if ((newPageParameters.Recipients.Count > 0 || !newPageParameters.IsNewCall || newPageParameters.AutomaticPageType == PagingAutoPageTestType.Aid) || newPageParameters.InitiatePage)
@@ -1220,10 +1220,10 @@ namespace Zalvero.Mvvm.Paging.ClientII
 
                         newPageParameters.MessageText = FormatNewCallMessage2(newPageParameters);
 
-                        Dispatcher.Invoke(DispatcherPriority.Normal, (Action)(() =>
+                        Dispatcher.Invoke(DispatcherPriority.Normal, () =>
                         {
                             SendPageFromConsole(newPageParameters);
-                        }));
+                        });
                     }   // End   if ((newPageParameters.Recipients.Count > 0 || !newPageParameters.IsNewCall || newPageParameters.AutomaticPageType == PagingAutoPageTestType.Aid) || newPageParameters.InitiatePage)
                 }   // End   if (!string.IsNullOrEmpty(resultNonExclusive))
 

@@ -449,7 +449,7 @@ namespace Zalvero.Mvvm.Paging.ClientII.ViewModels
         foreach (PagingContact pk in pagingRecipients)
         {
           MessageContact chosenContact = new MessageContact();
-          ((ContactForPages)chosenContact).ID = pk.ID;
+                    chosenContact.ID = pk.ID;
 
           pagingMessage.Contacts.Add(chosenContact);
         }
