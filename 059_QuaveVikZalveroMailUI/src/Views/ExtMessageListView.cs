@@ -350,7 +350,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                             {
                                 if (!_extMessageListViewHelper.IsItsOwnFolder(folderCache.MailboxFolderId, _trashFolderId))
                                 {
-                                    _business.MoveToFolder((Guid)((MailMessageListItemUIModel)item.Tag).MailboxMessageId, _trashFolderId);
+                                    _business.MoveToFolder(((MailMessageListItemUIModel)item.Tag).MailboxMessageId, _trashFolderId);
                                 }
                             }
                         }
@@ -363,7 +363,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                             {
                                 if (!_extMessageListViewHelper.IsItsOwnFolder(folderCache.MailboxFolderId, folderId))
                                 {
-                                    _business.MoveToFolder((Guid)((MailMessageListItemUIModel)item.Tag).MailboxMessageId, folderId); //<-- Only move it to the new folder, do not mark it as deleted
+                                    _business.MoveToFolder(((MailMessageListItemUIModel)item.Tag).MailboxMessageId, folderId); //<-- Only move it to the new folder, do not mark it as deleted
                                 }
                             }
                         }
@@ -376,7 +376,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
                             {
                                 if (!_extMessageListViewHelper.IsItsOwnFolder(folderCache.MailboxFolderId, folderId))
                                 {
-                                    _business.MoveToFolder((Guid)((MailMessageListItemUIModel)item.Tag).MailboxMessageId, folderId);
+                                    _business.MoveToFolder(((MailMessageListItemUIModel)item.Tag).MailboxMessageId, folderId);
                                 }
                             }
                         }

@@ -759,7 +759,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             this.chkAdvanced.Appearance = System.Windows.Forms.Appearance.Button;
             this.chkAdvanced.BackColor = System.Drawing.SystemColors.Window;
             this.chkAdvanced.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.chkAdvanced.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkAdvanced.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkAdvanced.Location = new System.Drawing.Point(335, 5);
             this.chkAdvanced.Name = "chkAdvanced";
             this.chkAdvanced.Size = new System.Drawing.Size(97, 23);
@@ -773,7 +773,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // 
             this.btnFindNow.BackColor = System.Drawing.SystemColors.Window;
             this.btnFindNow.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnFindNow.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnFindNow.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnFindNow.Location = new System.Drawing.Point(254, 5);
             this.btnFindNow.Name = "btnFindNow";
             this.btnFindNow.Size = new System.Drawing.Size(75, 23);
@@ -784,7 +784,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // 
             // txtFind
             // 
-            this.txtFind.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtFind.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtFind.Location = new System.Drawing.Point(55, 6);
             this.txtFind.Name = "txtFind";
             this.txtFind.Size = new System.Drawing.Size(186, 22);
@@ -793,7 +793,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // lblFind
             // 
             this.lblFind.AutoSize = true;
-            this.lblFind.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFind.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblFind.Location = new System.Drawing.Point(20, 9);
             this.lblFind.Name = "lblFind";
             this.lblFind.Size = new System.Drawing.Size(37, 16);
@@ -824,7 +824,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // 
             this.autoCompleteAddressBarSender.BackColor = System.Drawing.SystemColors.Window;
             this.autoCompleteAddressBarSender.BorderColor = System.Drawing.Color.LightSteelBlue;
-            this.autoCompleteAddressBarSender.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.autoCompleteAddressBarSender.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.autoCompleteAddressBarSender.Location = new System.Drawing.Point(93, 134);
             this.autoCompleteAddressBarSender.Name = "autoCompleteAddressBarSender";
             this.autoCompleteAddressBarSender.Padding = new System.Windows.Forms.Padding(4);
@@ -840,7 +840,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // 
             this.autoCompleteAddressBarRecipients.BackColor = System.Drawing.SystemColors.Window;
             this.autoCompleteAddressBarRecipients.BorderColor = System.Drawing.Color.LightSteelBlue;
-            this.autoCompleteAddressBarRecipients.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.autoCompleteAddressBarRecipients.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.autoCompleteAddressBarRecipients.Location = new System.Drawing.Point(93, 103);
             this.autoCompleteAddressBarRecipients.Name = "autoCompleteAddressBarRecipients";
             this.autoCompleteAddressBarRecipients.Padding = new System.Windows.Forms.Padding(4);
@@ -854,7 +854,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // 
             // cboSearchIn
             // 
-            this.cboSearchIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboSearchIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cboSearchIn.FormattingEnabled = true;
             this.cboSearchIn.Location = new System.Drawing.Point(93, 7);
             this.cboSearchIn.Name = "cboSearchIn";
@@ -864,7 +864,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // lstSendActions
             // 
             this.lstSendActions.CheckOnClick = true;
-            this.lstSendActions.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lstSendActions.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lstSendActions.FormattingEnabled = true;
             this.lstSendActions.IntegralHeight = false;
             this.lstSendActions.Location = new System.Drawing.Point(93, 173);
@@ -875,7 +875,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // btnSenders
             // 
             this.btnSenders.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnSenders.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSenders.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnSenders.Location = new System.Drawing.Point(6, 134);
             this.btnSenders.Name = "btnSenders";
             this.btnSenders.Size = new System.Drawing.Size(83, 25);
@@ -888,7 +888,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // btnRecipients
             // 
             this.btnRecipients.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnRecipients.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRecipients.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnRecipients.Location = new System.Drawing.Point(6, 103);
             this.btnRecipients.Name = "btnRecipients";
             this.btnRecipients.Size = new System.Drawing.Size(83, 25);
@@ -901,7 +901,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // lblFindIn
             // 
             this.lblFindIn.AutoSize = true;
-            this.lblFindIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFindIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblFindIn.Location = new System.Drawing.Point(44, 10);
             this.lblFindIn.Name = "lblFindIn";
             this.lblFindIn.Size = new System.Drawing.Size(50, 16);
@@ -911,7 +911,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // dateTo
             // 
             this.dateTo.Checked = false;
-            this.dateTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dateTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.dateTo.Location = new System.Drawing.Point(93, 64);
             this.dateTo.Name = "dateTo";
             this.dateTo.ShowCheckBox = true;
@@ -921,7 +921,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // lblDateTo
             // 
             this.lblDateTo.AutoSize = true;
-            this.lblDateTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDateTo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDateTo.Location = new System.Drawing.Point(66, 64);
             this.lblDateTo.Name = "lblDateTo";
             this.lblDateTo.Size = new System.Drawing.Size(28, 16);
@@ -931,7 +931,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // dateFrom
             // 
             this.dateFrom.Checked = false;
-            this.dateFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dateFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.dateFrom.Location = new System.Drawing.Point(93, 37);
             this.dateFrom.Name = "dateFrom";
             this.dateFrom.ShowCheckBox = true;
@@ -941,7 +941,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // lblFromDate
             // 
             this.lblFromDate.AutoSize = true;
-            this.lblFromDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFromDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblFromDate.Location = new System.Drawing.Point(52, 37);
             this.lblFromDate.Name = "lblFromDate";
             this.lblFromDate.Size = new System.Drawing.Size(42, 16);
@@ -964,7 +964,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             this.chkChangeFindIn.Appearance = System.Windows.Forms.Appearance.Button;
             this.chkChangeFindIn.BackColor = System.Drawing.SystemColors.Window;
             this.chkChangeFindIn.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.chkChangeFindIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkChangeFindIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkChangeFindIn.Location = new System.Drawing.Point(270, 5);
             this.chkChangeFindIn.Name = "chkChangeFindIn";
             this.chkChangeFindIn.Size = new System.Drawing.Size(82, 24);
@@ -977,7 +977,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // lblFoldersDesc
             // 
             this.lblFoldersDesc.AutoSize = true;
-            this.lblFoldersDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFoldersDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblFoldersDesc.Location = new System.Drawing.Point(90, 9);
             this.lblFoldersDesc.Name = "lblFoldersDesc";
             this.lblFoldersDesc.Size = new System.Drawing.Size(111, 16);
@@ -987,7 +987,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // lblFolders
             // 
             this.lblFolders.AutoSize = true;
-            this.lblFolders.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFolders.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblFolders.Location = new System.Drawing.Point(37, 9);
             this.lblFolders.Name = "lblFolders";
             this.lblFolders.Size = new System.Drawing.Size(57, 16);
@@ -1007,7 +1007,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             // treeFolders
             // 
             this.treeFolders.CheckBoxes = true;
-            this.treeFolders.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.treeFolders.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.treeFolders.Location = new System.Drawing.Point(93, 0);
             this.treeFolders.Name = "treeFolders";
             this.treeFolders.Size = new System.Drawing.Size(259, 138);
@@ -1019,7 +1019,7 @@ namespace QuaveVik.Zalvero.Mail.UI.Views
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.flowLayoutPanel1);
-            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Name = "SearchCriteriaView";
             this.Size = new System.Drawing.Size(456, 488);
             this.flowLayoutPanel1.ResumeLayout(false);
