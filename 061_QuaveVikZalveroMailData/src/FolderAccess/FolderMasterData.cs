@@ -379,9 +379,9 @@ namespace QuaveVik.Zalvero.Mail.Data.FolderAccess
                 mailFolder.ParentId = (Guid)_folderRecord.MbFolderID_Parent;
             mailFolder.ShortName = _folderRecord.DisplayNameShort;
             mailFolder.Name = _folderRecord.DisplayNameLong;
-            mailFolder.SiblingPosition = (int)_folderRecord.SiblingPosition;
+            mailFolder.SiblingPosition = _folderRecord.SiblingPosition;
             mailFolder.FolderType = (QuaveVik.Zalvero.Dto.Mail.Enums.MailFolderType)_folderRecord.FolderType;
-            mailFolder.Status = (int)_folderRecord.Status;
+            mailFolder.Status = _folderRecord.Status;
             mailFolder.UserId = (Guid)_folderRecord.ModifiedUserID;
 
             return mailFolder;

@@ -328,7 +328,7 @@ namespace QuaveVik.Zalvero.Mail.Data.FolderAccess {
             parameters.Add("DisplayNameShort", folderRecord.DisplayNameShort);
             parameters.Add("DisplayNameLong", folderRecord.DisplayNameLong);
             parameters.Add("SiblingPosition", folderRecord.SiblingPosition);
-            parameters.Add("FolderType", (int)0);
+            parameters.Add("FolderType", 0);
             parameters.Add("Status", folderRecord.Status);
             parameters.Add("ModifiedTimeUTC", folderRecord.ModifiedTimeUTC.ToString("yyyy-MM-dd HH:mm:ss"));
             parameters.Add("ModifiedUserID", folderRecord.ModifiedUserID);
@@ -353,7 +353,7 @@ namespace QuaveVik.Zalvero.Mail.Data.FolderAccess {
             parameters.Add("DisplayNameShort", folderRecord.DisplayNameShort);
             parameters.Add("DisplayNameLong", folderRecord.DisplayNameLong);
             parameters.Add("SiblingPosition", folderRecord.SiblingPosition);
-            parameters.Add("FolderType", (int)0);
+            parameters.Add("FolderType", 0);
 
             if (parentIsTrash) {
                 parameters.Add("Status", (int)MasterFolderType.Trash);
@@ -566,7 +566,7 @@ namespace QuaveVik.Zalvero.Mail.Data.FolderAccess {
                         {
                             userMailboxItem.Status = (int)mailboxRow["Status"];
                         }
-                        userMailboxItem.User = (User)null;
+                        userMailboxItem.User = null;
                     }
                 }
             }
