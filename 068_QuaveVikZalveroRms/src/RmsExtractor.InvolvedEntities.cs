@@ -85,7 +85,7 @@ namespace QuaveVik.Zalvero.Rms
                             organization.InvolvementType.Code = persons.PersonType;
                             // The stored code is mapped to its enum value, and the Description
                             // attribute of that value becomes the text.
-                            organization.InvolvementType.Description = EnumExtensions.GetAttribute<OrganizationInvolvementType>(PerformEnumerationAttributeField.Description, (Enum)EnumExtensions.GetValue<OrganizationInvolvementType>(PerformEnumerationAttributeField.Code, persons.PersonType));
+                            organization.InvolvementType.Description = EnumExtensions.GetAttribute<OrganizationInvolvementType>(PerformEnumerationAttributeField.Description, EnumExtensions.GetValue<OrganizationInvolvementType>(PerformEnumerationAttributeField.Code, persons.PersonType));
 
                             // The home address comes from the record's own street fields. The
                             // jurisdiction description comes from the "JR" countries lookup for
@@ -188,7 +188,7 @@ namespace QuaveVik.Zalvero.Rms
                                        PersonNumber = persons.Seq
                                    };
                             person.InvolvementType.Code = persons.PersonType;
-                            person.InvolvementType.Description = EnumExtensions.GetAttribute<PersonInvolvementType>(PerformEnumerationAttributeField.Description, (Enum)EnumExtensions.GetValue<PersonInvolvementType>(PerformEnumerationAttributeField.Code, persons.PersonType));
+                            person.InvolvementType.Description = EnumExtensions.GetAttribute<PersonInvolvementType>(PerformEnumerationAttributeField.Description, EnumExtensions.GetValue<PersonInvolvementType>(PerformEnumerationAttributeField.Code, persons.PersonType));
                             person.SSN = persons.SSN;
                             person.NonSharedSSN = nonSharedSSN;
                             person.LastName = persons.LastName;

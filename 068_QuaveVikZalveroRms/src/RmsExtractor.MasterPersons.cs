@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Rms
                             nms2a.AutoTrimFields = true;
 
                             ScarMarkTattooMO mo = new ScarMarkTattooMO();
-                            mo.CodeType = (ScarMarkTattooMOType)EnumExtensions.GetValue<ScarMarkTattooMOType>(PerformEnumerationAttributeField.Code, nms2a.SCar_MArk_TAttoo_MO);
+                            mo.CodeType = EnumExtensions.GetValue<ScarMarkTattooMOType>(PerformEnumerationAttributeField.Code, nms2a.SCar_MArk_TAttoo_MO);
                             mo.Code = nms2a.Code;
                             mo.Description = nms2a.Desc;
                             mo.CreatedDate = nms2a.CreatedDate;
@@ -698,7 +698,7 @@ namespace QuaveVik.Zalvero.Rms
                             // the person-type code, not from an agency lookup table.
                             caseInvolvement.InvolvementType.Description = EnumExtensions.GetAttribute<MasterNamesInvolvementType>(
                                 PerformEnumerationAttributeField.Description,
-                                (MasterNamesInvolvementType)EnumExtensions.GetValue<MasterNamesInvolvementType>(PerformEnumerationAttributeField.Code, nms1.PersonType));
+                                EnumExtensions.GetValue<MasterNamesInvolvementType>(PerformEnumerationAttributeField.Code, nms1.PersonType));
                             caseInvolvement.ReferenceNumber = nms1.ReferenceNum;
                             caseInvolvement.SequenceNumber = nms1.Seq;
                             caseInvolvement.ActivityDate = nms1.ReferenceDate;

@@ -87,7 +87,7 @@ namespace QuaveVik.Zalvero.Rms
                                 case "S":
                                     // A suspect fills PersonInformation on the existing owner
                                     // rather than replacing Owner, as the other cases do.
-                                    vehicleObject.Owner.PersonInformation = (Person) GetOffender(caseNumber, vehicleDto.LinkedToPerson, ignoreExclusions);
+                                    vehicleObject.Owner.PersonInformation = GetOffender(caseNumber, vehicleDto.LinkedToPerson, ignoreExclusions);
                                     break;
                                 case "V":
                                     vehicleObject.Owner = GetVictim(caseNumber, vehicleDto.LinkedToPerson, ignoreExclusions);
@@ -304,7 +304,7 @@ namespace QuaveVik.Zalvero.Rms
                 imagesSearchObject.AutoTrimFields = true;
                 imagesSearchObject.Number = ssnValue;
                 // Key 1 searches on Number, which here is the value passed in.
-                List<Images> imagesList = dalcImages.GetList(imagesSearchObject, (Int16) 1);                
+                List<Images> imagesList = dalcImages.GetList(imagesSearchObject, 1);                
                 imagesSearchObject.Dispose();
                 imagesSearchObject = null;
 
@@ -567,7 +567,7 @@ namespace QuaveVik.Zalvero.Rms
                     rmsAddrDto.AddressType = "M";
                     // This reads by key 0 using the case number, person type, person sequence and
                     // address type "M".
-                    dalcRmsAddr.Get(ref rmsAddrDto, (Int16)0);
+                    dalcRmsAddr.Get(ref rmsAddrDto, 0);
                     // The method returns true only when a record was read and it is marked "A". A
                     // missing record, any other marker or an exception gives false.
                     if (dalcRmsAddr.LastStatus == BtrStatus.Normal)

@@ -262,7 +262,7 @@ namespace QuaveVik.Zalvero.Rms
                     // field holds the number, not the name.
                     theseParms2.CaseType = ((int)caseType).ToString();
                     theseParms2.SubmissionType = ((int)submissionType).ToString();
-                    var recordList2 = dalc2.GetList(theseParms2, (short)4);
+                    var recordList2 = dalc2.GetList(theseParms2, 4);
 
                     foreach (var record in recordList2)
                     {
@@ -308,7 +308,7 @@ namespace QuaveVik.Zalvero.Rms
             using (var dalc = new OffenseDALC(_quasaLin.DataFilePath("OFFENSE"), " ", true, BtrFileMode.BM_READONLY))
             {
                 offense.Casenum = caseNumber;
-                var recordList = dalc.GetList(offense, (short)0);
+                var recordList = dalc.GetList(offense, 0);
                 if (recordList.Count > 0)
                 {
                     foreach (var record in recordList)
