@@ -1262,7 +1262,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
             try
             {
                 IntPtr hSemaphore = (System.IntPtr)0;
-                uint dwAccess = (uint)0x001F0003;
+                uint dwAccess = 0x001F0003;
 
                 SECURITY_ATTRIBUTES sa = new SECURITY_ATTRIBUTES();
                 sa.nLength = 0;

@@ -140,7 +140,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                     // Each pass stores the first tFixedRecLen characters as one header and then
                     // continues with the variable portion. A buffer shorter than that makes
                     // Substring throw.
-                    object[] _arrMsg = { _oZALVEROMessage.tRecBuffer.Substring(0, (int)_oZALVEROMessage.tFixedRecLen) };
+                    object[] _arrMsg = { _oZALVEROMessage.tRecBuffer.Substring(0, _oZALVEROMessage.tFixedRecLen) };
                     _msgHeadersCol.ListItems.Add(ref key, ref _arrMsg);
                     _oZALVEROMessage.tRecBuffer = _oZALVEROMessage.VarPortion;
                 }
@@ -148,7 +148,7 @@ namespace QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO
                 // more than the number of additional headers. A message with none yields a single
                 // entry keyed "1".
                 key = Convert.ToString(_msgHeadersCol.ListItems.Count + 1);
-                object[] _item = { _oZALVEROMessage.tRecBuffer.Substring(0, (int)_oZALVEROMessage.tFixedRecLen) };
+                object[] _item = { _oZALVEROMessage.tRecBuffer.Substring(0, _oZALVEROMessage.tFixedRecLen) };
                 _msgHeadersCol.ListItems.Add(ref key, ref _item);
             }
             catch (Exception ex)
