@@ -292,7 +292,7 @@ namespace QuaveVik.Zalvero.Common.About.Popups
                 Window childWin = (Window)Activator.CreateInstance(winType);
 
                 //set the child window's owner to be the parent window
-                childWin.Owner = (Window)this;
+                childWin.Owner = this;
 
                 //the child popup is considered already open
                 this.childPopupExists = true;
