@@ -827,7 +827,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO {
             // labelHeaderTag
             // 
             this.labelHeaderTag.AutoSize = true;
-            this.labelHeaderTag.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelHeaderTag.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.labelHeaderTag.Location = new System.Drawing.Point(17, 0);
             this.labelHeaderTag.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.labelHeaderTag.Name = "labelHeaderTag";
@@ -839,7 +839,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO {
             // labelHeaderText
             // 
             this.labelHeaderText.AutoSize = true;
-            this.labelHeaderText.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelHeaderText.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.labelHeaderText.Location = new System.Drawing.Point(180, 0);
             this.labelHeaderText.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.labelHeaderText.Name = "labelHeaderText";

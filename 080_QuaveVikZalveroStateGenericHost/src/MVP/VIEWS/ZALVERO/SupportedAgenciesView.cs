@@ -52,7 +52,7 @@ namespace QuaveVik.Zalvero.State.Generic.Host.MVP.VIEWS.ZALVERO
             _eventBoard = eventBoard;
             // Subscribes before the presenter is built, so trace switches posted during setup
             // still arrive.
-            _eventBoard.AddSubscriber((IEventBoardSubscriber)this);
+            _eventBoard.AddSubscriber(this);
             _utils = utils;
             _zalveroInterfaceSettingsStruct = zalveroInterfaceSettingsStruct;
             if (!InitializeView()) return;
