@@ -110,7 +110,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON.Helpers
       List<IPAddressContainer> ipAddressContainerList = new List<IPAddressContainer>();
       try
       {
-        List<NetworkInterface> networkInterfaceList = new List<NetworkInterface>((IEnumerable<NetworkInterface>) NetworkInterface.GetAllNetworkInterfaces());
+        List<NetworkInterface> networkInterfaceList = new List<NetworkInterface>(NetworkInterface.GetAllNetworkInterfaces());
         if (networkInterfaceList != null)
         {
           if (networkInterfaceList.Count > 0)
@@ -165,10 +165,10 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON.Helpers
     {
       List<IPAddressContainer> ipAddressContainerList = new List<IPAddressContainer>();
       // A null excludeTypes throws here, before the try block. An empty array excludes nothing.
-      List<NetworkInterfaceType> networkInterfaceTypeList = new List<NetworkInterfaceType>((IEnumerable<NetworkInterfaceType>) excludeTypes);
+      List<NetworkInterfaceType> networkInterfaceTypeList = new List<NetworkInterfaceType>(excludeTypes);
       try
       {
-        List<NetworkInterface> networkInterfaceList = new List<NetworkInterface>((IEnumerable<NetworkInterface>) NetworkInterface.GetAllNetworkInterfaces());
+        List<NetworkInterface> networkInterfaceList = new List<NetworkInterface>(NetworkInterface.GetAllNetworkInterfaces());
         if (networkInterfaceList != null)
         {
           if (networkInterfaceList.Count > 0)
@@ -221,7 +221,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON.Helpers
       NetworkInterface[] allNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
       List<NetworkInterface> networkInterfaceList = new List<NetworkInterface>();
       IPGlobalProperties iPglobalProperties = IPGlobalProperties.GetIPGlobalProperties();
-      Console.WriteLine("IPv4 interface information for {0}.{1}", (object) iPglobalProperties.HostName, (object) iPglobalProperties.DomainName);
+      Console.WriteLine("IPv4 interface information for {0}.{1}", iPglobalProperties.HostName, iPglobalProperties.DomainName);
       Console.WriteLine();
       foreach (NetworkInterface networkInterface in allNetworkInterfaces)
       {
@@ -240,12 +240,12 @@ namespace QuaveVik.Zalvero.Messaging.Common.DataAccess.COMMON.Helpers
           else
           {
             networkInterfaceList.Add(networkInterface);
-            Console.WriteLine("  Index ............................. : {0}", (object) iPv4Properties.Index);
-            Console.WriteLine("  MTU ............................... : {0}", (object) iPv4Properties.Mtu);
-            Console.WriteLine("  APIPA active....................... : {0}", (object) iPv4Properties.IsAutomaticPrivateAddressingActive);
-            Console.WriteLine("  APIPA enabled...................... : {0}", (object) iPv4Properties.IsAutomaticPrivateAddressingEnabled);
-            Console.WriteLine("  Forwarding enabled................. : {0}", (object) iPv4Properties.IsForwardingEnabled);
-            Console.WriteLine("  Uses WINS ......................... : {0}", (object) iPv4Properties.UsesWins);
+            Console.WriteLine("  Index ............................. : {0}", iPv4Properties.Index);
+            Console.WriteLine("  MTU ............................... : {0}", iPv4Properties.Mtu);
+            Console.WriteLine("  APIPA active....................... : {0}", iPv4Properties.IsAutomaticPrivateAddressingActive);
+            Console.WriteLine("  APIPA enabled...................... : {0}", iPv4Properties.IsAutomaticPrivateAddressingEnabled);
+            Console.WriteLine("  Forwarding enabled................. : {0}", iPv4Properties.IsForwardingEnabled);
+            Console.WriteLine("  Uses WINS ......................... : {0}", iPv4Properties.UsesWins);
             Console.WriteLine();
           }
         }
