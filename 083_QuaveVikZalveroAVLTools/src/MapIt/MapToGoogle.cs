@@ -1219,7 +1219,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.MapIt
             //We need to make sure mfrmGoogle is actually set to something before we try to set its WindowState...
             if (mfrmGoogle != null)
             {
-                mfrmGoogle.WindowState = (FormWindowState)vWindowState;
+                mfrmGoogle.WindowState = vWindowState;
             }
         }
 

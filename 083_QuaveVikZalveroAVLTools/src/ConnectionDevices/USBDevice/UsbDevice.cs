@@ -328,7 +328,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.USBDevice
                         {
                             // Use FileStream objects to access the file handle.
 
-                            inputReportBuffer = new byte[(int)AvlUsbDevice.Capabilities.InputReportByteLength];
+                            inputReportBuffer = new byte[AvlUsbDevice.Capabilities.InputReportByteLength];
                             // The buffer size is one input report. isAsync is false, so BeginRead
                             // runs the read on a pool thread rather than as overlapped I/O.
                             fileStreamDeviceData = new FileStream(hidHandle, FileAccess.ReadWrite, inputReportBuffer.Length, false);
@@ -397,7 +397,7 @@ namespace QuaveVik.Zalvero.AVL.Tools.ConnectionDevices.USBDevice
 
                         // Allocate a buffer for the report.
 
-                        mybuffer = new byte[(int)AvlUsbDevice.Capabilities.InputReportByteLength];
+                        mybuffer = new byte[AvlUsbDevice.Capabilities.InputReportByteLength];
 
                         // This is set before BeginRead so that a tick arriving while the read
                         // waits for the device skips it.
