@@ -1121,9 +1121,9 @@ namespace QuaveVik.Zalvero.AVL.Server
             // lvAVLUnits
             // 
             this.lvAVLUnits.AllowColumnReorder = true;
-            this.lvAVLUnits.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lvAVLUnits.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lvAVLUnits.FullRowSelect = true;
             this.lvAVLUnits.Location = new System.Drawing.Point(18, 97);
             this.lvAVLUnits.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -1138,7 +1138,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // lvClients
             // 
             this.lvClients.AllowColumnReorder = true;
-            this.lvClients.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lvClients.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lvClients.FullRowSelect = true;
             this.lvClients.Location = new System.Drawing.Point(18, 402);
             this.lvClients.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -1162,7 +1162,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // label2
             // 
-            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label2.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(18, 377);
             this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -1173,7 +1173,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // lblClientStatus
             // 
-            this.lblClientStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblClientStatus.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.lblClientStatus.AutoSize = true;
             this.lblClientStatus.Location = new System.Drawing.Point(286, 377);
             this.lblClientStatus.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -1184,7 +1184,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // lblAVLStatus
             // 
-            this.lblAVLStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblAVLStatus.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.lblAVLStatus.AutoSize = true;
             this.lblAVLStatus.Location = new System.Drawing.Point(626, 72);
             this.lblAVLStatus.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -1195,7 +1195,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // label3
             // 
-            this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label3.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(178, 377);
             this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -1206,7 +1206,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // label4
             // 
-            this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label4.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(527, 72);
             this.label4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -1314,7 +1314,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // lblStatus
             // 
-            this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblStatus.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new System.Drawing.Point(40, 563);
             this.lblStatus.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -1327,8 +1327,8 @@ namespace QuaveVik.Zalvero.AVL.Server
             // lvStatusLog
             // 
             this.lvStatusLog.AllowColumnReorder = true;
-            this.lvStatusLog.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lvStatusLog.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.lvStatusLog.FullRowSelect = true;
             this.lvStatusLog.Location = new System.Drawing.Point(216, 402);
             this.lvStatusLog.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -1342,7 +1342,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // label5
             // 
-            this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label5.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(540, 377);
             this.label5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -1353,7 +1353,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // label6
             // 
-            this.label6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label6.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.label6.AutoSize = true;
             this.label6.Location = new System.Drawing.Point(249, 72);
             this.label6.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -1364,7 +1364,7 @@ namespace QuaveVik.Zalvero.AVL.Server
             // 
             // lblAVLIPv6Status
             // 
-            this.lblAVLIPv6Status.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblAVLIPv6Status.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.lblAVLIPv6Status.AutoSize = true;
             this.lblAVLIPv6Status.Location = new System.Drawing.Point(391, 72);
             this.lblAVLIPv6Status.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
