@@ -87,7 +87,7 @@ namespace TraCS_Data_Share
 			//lblHelp
 			//
 			this.lblHelp.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.lblHelp.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblHelp.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblHelp.Location = new System.Drawing.Point(24, 90);
 			this.lblHelp.Name = "lblHelp";
 			this.lblHelp.Size = new System.Drawing.Size(120, 18);
@@ -97,7 +97,7 @@ namespace TraCS_Data_Share
 			//lblConfiguration
 			//
 			this.lblConfiguration.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.lblConfiguration.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblConfiguration.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblConfiguration.Location = new System.Drawing.Point(24, 60);
 			this.lblConfiguration.Name = "lblConfiguration";
 			this.lblConfiguration.Size = new System.Drawing.Size(120, 18);
@@ -107,7 +107,7 @@ namespace TraCS_Data_Share
 			//lblActivityMessages
 			//
 			this.lblActivityMessages.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.lblActivityMessages.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblActivityMessages.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblActivityMessages.Location = new System.Drawing.Point(24, 30);
 			this.lblActivityMessages.Name = "lblActivityMessages";
 			this.lblActivityMessages.Size = new System.Drawing.Size(120, 18);
@@ -145,7 +145,7 @@ namespace TraCS_Data_Share
 			//
 			//lblDescConfiguration
 			//
-			this.lblDescConfiguration.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblDescConfiguration.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblDescConfiguration.Location = new System.Drawing.Point(21, 71);
 			this.lblDescConfiguration.Name = "lblDescConfiguration";
 			this.lblDescConfiguration.Size = new System.Drawing.Size(363, 18);
@@ -154,7 +154,7 @@ namespace TraCS_Data_Share
 			//
 			//lblDescActivityMessages
 			//
-			this.lblDescActivityMessages.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblDescActivityMessages.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblDescActivityMessages.Location = new System.Drawing.Point(21, 22);
 			this.lblDescActivityMessages.Name = "lblDescActivityMessages";
 			this.lblDescActivityMessages.Size = new System.Drawing.Size(363, 18);
@@ -174,7 +174,7 @@ namespace TraCS_Data_Share
 			//mnuSysTray
 			//
 			this.mnuSysTray.BackColor = System.Drawing.Color.White;
-			this.mnuSysTray.Font = new System.Drawing.Font("Arial", 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.mnuSysTray.Font = new System.Drawing.Font("Arial", 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.mnuSysTray.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.mnuShow,
 				this.mnuCancelApp
@@ -186,7 +186,7 @@ namespace TraCS_Data_Share
 			//
 			//mnuShow
 			//
-			this.mnuShow.Font = new System.Drawing.Font("Arial", 9.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.mnuShow.Font = new System.Drawing.Font("Arial", 9.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.mnuShow.Name = "mnuShow";
 			this.mnuShow.Size = new System.Drawing.Size(194, 22);
 			this.mnuShow.Text = "Show TraCS Data Share";

@@ -48,7 +48,7 @@ namespace TraCS_Data_Share {
 		this.Message});
             this.lvwActivityMessages.ContextMenuStrip = this.mnuDropdown;
             this.lvwActivityMessages.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lvwActivityMessages.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lvwActivityMessages.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lvwActivityMessages.FullRowSelect = true;
             this.lvwActivityMessages.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
             this.lvwActivityMessages.Location = new System.Drawing.Point(0, 0);
@@ -72,7 +72,7 @@ namespace TraCS_Data_Share {
             // mnuDropdown
             // 
             this.mnuDropdown.BackColor = System.Drawing.Color.White;
-            this.mnuDropdown.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.mnuDropdown.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.mnuDropdown.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 		this.mnuClearAll,
 		this.mnuCancel});

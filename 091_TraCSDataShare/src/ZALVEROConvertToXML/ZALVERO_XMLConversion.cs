@@ -339,8 +339,8 @@ namespace TraCS_Data_Share.ZALVEROConvertToXML
                                     separatorIndex = (short)RecordSet[(int)recordIndex].IndexOf(Strings.Chr(251));
                                     if (separatorIndex > 0)
                                     {
-                                        key = RecordSet[(int)recordIndex].Substring(0, (int)separatorIndex);
-                                        recordValue = RecordSet[(int)recordIndex].Substring((int)(separatorIndex + 1));
+                                        key = RecordSet[(int)recordIndex].Substring(0, separatorIndex);
+                                        recordValue = RecordSet[(int)recordIndex].Substring(separatorIndex + 1);
                                     }
                                     switch (key.ToUpper())
                                     {
@@ -716,7 +716,7 @@ namespace TraCS_Data_Share.ZALVEROConvertToXML
                                         lengthText = line.Substring(position + 5, 10);
                                         imageLength = this.ConvertToDecimal(lengthText);
                                         imageHeader = line.Substring(position + 15, 12);
-                                        imageData = line.Substring(position + 27, (int)Math.Min(imageLength, (long)(line.Length - (position + 27))));
+                                        imageData = line.Substring(position + 27, (int)Math.Min(imageLength, line.Length - (position + 27)));
                                         while (imageData.Length != imageLength)
                                         {
                                             imageData = imageData + this.strReader.ReadLine().ToString();

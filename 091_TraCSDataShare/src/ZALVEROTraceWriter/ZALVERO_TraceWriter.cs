@@ -32,7 +32,7 @@ namespace TraCS_Data_Share.ZALVEROTraceWriter
             {
                 if (TraceType.Equals(objEnumVals.GetValue(i)))
                 {
-                    functionReturnValue = (string)objEnumVals.GetValue(i).ToString();
+                    functionReturnValue = objEnumVals.GetValue(i).ToString();
                     return functionReturnValue;
                 }
             }
