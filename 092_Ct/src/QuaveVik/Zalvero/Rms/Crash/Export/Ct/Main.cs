@@ -287,7 +287,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Ct
                 using (ObjectSerializer encoder = new ObjectSerializer())
                 {
                     string deserializeError = string.Empty;
-                    audit = (CTCrashExportValidationAudit)encoder.DeserializeXMLToObject<CTCrashExportValidationAudit>(xml, out deserializeError);
+                    audit = encoder.DeserializeXMLToObject<CTCrashExportValidationAudit>(xml, out deserializeError);
                 }
             }
             if (audit != null && audit.Items != null)
