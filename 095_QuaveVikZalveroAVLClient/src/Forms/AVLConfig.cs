@@ -536,7 +536,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
             // example 'c' (99) becomes 'C' (67). Other characters pass through unchanged.
             if ((c >= 97) && (c <= 122))
             {
-                int i = (int)c;
+                int i = c;
                 i = i - 97 + 65;
                 e.KeyChar = Convert.ToChar(i);
             }
@@ -548,7 +548,7 @@ namespace QuaveVik.Zalvero.AVL.Client.Forms
             // Same ASCII uppercase mapping as for the server ID; 'm' (109) becomes 'M' (77).
             if ((c >= 97) && (c <= 122))
             {
-                int i = (int)c;
+                int i = c;
                 i = i - 97 + 65;
                 e.KeyChar = Convert.ToChar(i);
             }
