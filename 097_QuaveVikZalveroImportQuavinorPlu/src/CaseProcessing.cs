@@ -1458,7 +1458,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     // The search uses the fields set above through key number 6. A hit counts only
                     // when its first result belongs to this arrest. Otherwise a new record is
                     // added, even if the plate is on file under another case.
-                    List<Veh> vehicles2 = vehicleDALC.GetList(vehicle, (short)6);
+                    List<Veh> vehicles2 = vehicleDALC.GetList(vehicle, 6);
 
                     if (vehicles2.Count > 0 && vehicles2[0].Casenum == arrestReport.ARR_CASE_NUM)
                     {

@@ -585,7 +585,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
 					// record it in history and remove it from the submission tables
 					using (SubmitDALC fm = new SubmitDALC(_quasaLin.DataFilePath("SUBMIT"), _quasaLin.LoggedInID, true, BtrFileMode.NORMAL, -1, " "))
 					{
-						fm.Delete(submit, (Int16)0);
+						fm.Delete(submit, 0);
 					}
 				}
 			}
@@ -1004,7 +1004,7 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                             {
                                 Arrest arrest = new Arrest();
                                 arrest.ArrestNum = caseNumber;
-                                ad.InsertOrUpdate(arrest, (Int16)0);
+                                ad.InsertOrUpdate(arrest, 0);
                             }
                             updateXmlData = true;
                         }
