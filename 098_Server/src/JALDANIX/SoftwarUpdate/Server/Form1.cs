@@ -176,7 +176,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			}
 			else
 			{
-                FileSystemEventArgs arg = (FileSystemEventArgs)e;
+                FileSystemEventArgs arg = e;
 				//sleep 1 second then go refresh the field
 				//this prevents us from trying to read while another
 				//thread is writing to the file.
@@ -192,7 +192,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 		}
 		public static void FileWatcherZSchedule_OnRenamed(object source, RenamedEventArgs e)
 		{
-            RenamedEventArgs arg = (RenamedEventArgs)e;
+            RenamedEventArgs arg = e;
             // A rename to ZSchedule.txt is the new schedule arriving; a rename to any other name
             // means the old file is on its way out.
             if (arg.Name == "ZSchedule.txt") //  Z-schedule file has been renamed and rescheduled
@@ -233,7 +233,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 		}
 		public static void FileWatcherServerStop_OnRenamed(object source, RenamedEventArgs e)
 		{
-            RenamedEventArgs arg = (RenamedEventArgs)e;
+            RenamedEventArgs arg = e;
             // Renaming away from UpdateServer.stp lifts the stop; any other rename is taken as the
             // stop file arriving.
             if (arg.OldName == "UpdateServer.stp")
@@ -395,7 +395,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			// 
 			// label1
 			// 
-			this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.label1.Location = new System.Drawing.Point(500, 9);
 			this.label1.Name = "label1";
 			this.label1.Size = new System.Drawing.Size(155, 23);
@@ -404,7 +404,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			// 
 			// label2
 			// 
-			this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.label2.Location = new System.Drawing.Point(24, 8);
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(80, 20);
@@ -500,7 +500,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			// 
 			// label3
 			// 
-			this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.label3.Location = new System.Drawing.Point(24, 31);
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(96, 18);
@@ -529,7 +529,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			// 
 			// label5
 			// 
-			this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.label5.Location = new System.Drawing.Point(148, 93);
 			this.label5.Name = "label5";
 			this.label5.Size = new System.Drawing.Size(340, 22);
@@ -570,7 +570,7 @@ namespace JALDANIX.SoftwarUpdate.Server
 			// 
 			// label4
 			// 
-			this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.label4.Location = new System.Drawing.Point(500, 57);
 			this.label4.Name = "label4";
 			this.label4.Size = new System.Drawing.Size(80, 20);
