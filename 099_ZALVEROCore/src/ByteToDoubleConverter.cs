@@ -17,7 +17,7 @@ namespace ZALVERO.Core
             // Visual Basic conversion rules turn both text and numeric input into a double before
             // the range checks.
             double b = Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(value);
-            return b < 0d ? (byte)0 : b > 255d ? (byte)byte.MaxValue : (byte)System.Convert.ChangeType(b, typeof(byte));
+            return b < 0d ? (byte)0 : b > 255d ? byte.MaxValue : (byte)System.Convert.ChangeType(b, typeof(byte));
         }
     }
 }

@@ -43,7 +43,7 @@ namespace ZALVERO.Core
                         // rather than at compile time. Binding on the element itself lets the
                         // tool's OnQueryEnabled decide whether the element is enabled, and its
                         // OnExecute run when it is used.
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         // The returned command is the one the binding above was created for, so
                         // the element raises a command that this binding handles.
                         input = tool.Command;
@@ -55,7 +55,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("DrawRectangle");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -65,7 +65,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("DrawEllipse");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -75,7 +75,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("DrawLine");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -85,7 +85,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("DrawBezierCurve");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -95,7 +95,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("DrawQuadraticCurve");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -105,7 +105,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("DrawText");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -115,7 +115,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("NoTool");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -125,7 +125,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("DrawSymbol");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         // Only DrawSymbol does extra work, and that work depends on the database
                         // mode. In any other mode, just the binding and the command are set.
                         if (ZALVERO.Database.Helpers.ApplicationDatabaseSettings.ApplicationMode == ZALVERO.Database.Helpers.ApplicationDatabaseSettings.AppMode.UsingBtrieve)
@@ -156,7 +156,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("DrawMeasuredArrow");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -168,7 +168,7 @@ namespace ZALVERO.Core
                     tool = ToolManager.FindTool("SelectGroup");
                     if (tool != null)
                     {
-                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(((System.Windows.Input.ICommand)tool.Command), new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
+                        NewLateBinding.LateCall(NewLateBinding.LateGet(values[1], null, "CommandBindings", new object[] { }, null, null, null), null, "Add", new object[] { new CommandBinding(tool.Command, new ExecutedRoutedEventHandler(tool.OnExecute), new CanExecuteRoutedEventHandler(tool.OnQueryEnabled)) }, null, null, null, true);
                         input = tool.Command;
                     }
                     else
@@ -249,10 +249,10 @@ namespace ZALVERO.Core
                     // A zero or negative size leaves that dimension unset. If only one of width or
                     // height is set, WPF scales the other to keep the aspect ratio. If neither is
                     // set, the image decodes at full size.
-                    if (decodePixelWidth > (short)0)
-                        bitmapImage.DecodePixelWidth = (int)decodePixelWidth;
-                    if (decodePixelHeight > (short)0)
-                        bitmapImage.DecodePixelHeight = (int)decodePixelHeight;
+                    if (decodePixelWidth > 0)
+                        bitmapImage.DecodePixelWidth = decodePixelWidth;
+                    if (decodePixelHeight > 0)
+                        bitmapImage.DecodePixelHeight = decodePixelHeight;
                     // All properties must be set between BeginInit and EndInit; changing them
                     // after EndInit throws.
                     bitmapImage.StreamSource = new MemoryStream(imageData);

@@ -32,7 +32,7 @@ namespace ZALVERO.Core
             }
             catch (InvalidCastException ex)
             {
-                ProjectData.SetProjectError((Exception)ex);
+                ProjectData.SetProjectError(ex);
                 input = null;
                 ProjectData.ClearProjectError();
                 return input;

@@ -147,7 +147,7 @@ namespace ZALVERO.Core
             // The adorned element's Parent is cast to Canvas here, so the adorned element must sit
             // directly inside a Canvas or this throws.
             rotationThumb = new GroupRotationThumb(m_ShapeGroup, (FrameworkElement)m_AdornerElementParent.Parent);
-            rotationThumb.MyOwner = m_AdornerElementParent as FrameworkElement;
+            rotationThumb.MyOwner = m_AdornerElementParent;
             rotationThumb.Canvas = (Canvas)m_AdornerElementParent.Parent;
             rotationThumb.Cursor = customizedCursor;
             rotationThumb.Height = 4;

@@ -172,7 +172,7 @@ namespace ZALVERO.Core
             // SelectedShape keeps its value.
             foreach (FrameworkElement _selectedShape in Canvas.Children)
             {
-                RemoveAdorner(_selectedShape as FrameworkElement);
+                RemoveAdorner(_selectedShape);
             }
         }
 
@@ -284,7 +284,7 @@ namespace ZALVERO.Core
         /// <param name="BoundingRect">shape to be visualized</param>
         private static void AddGroupAdorner(FrameworkElement BoundingRect, ShapeTypes shapetype, List<FrameworkElement> ShapeGroup)
         {
-            adornerLayer = AdornerLayer.GetAdornerLayer(BoundingRect as Visual);
+            adornerLayer = AdornerLayer.GetAdornerLayer(BoundingRect);
             // GetAdorners returns null when the element has none. Only the first existing adorner
             // is removed before the group adorner is added.
             if (null != adornerLayer && (adornerLayer.GetAdorners(BoundingRect) != null))
