@@ -98,7 +98,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
         {
             Dispose(true);
             // ReSharper disable RedundantCast
-            GC.SuppressFinalize((Object)this);
+            GC.SuppressFinalize(this);
             // ReSharper restore RedundantCast
         }
 

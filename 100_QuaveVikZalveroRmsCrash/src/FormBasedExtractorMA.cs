@@ -839,7 +839,7 @@ namespace QuaveVik.Zalvero.Rms.Crash
                         // zero or several, Person stays unset and the unit is still returned.
                         if (crashPersons.Count == 1)
                         {
-                            unit.Person = (CrashPerson)crashPersons[0];
+                            unit.Person = crashPersons[0];
                         }
 
                         units.Add(unit);
