@@ -500,7 +500,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
 
                                 // Compare returns true when the documents match under the ignore
                                 // options, so the store and send happen only when they differ.
-                                if (!diff.Compare((XmlNode)xDoc1, (XmlNode)xDoc2))
+                                if (!diff.Compare(xDoc1, xDoc2))
                                 {
                                     _activeCallList[callNumber] = xNew;
                                     _canDoCallUpdate = true;
@@ -989,7 +989,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Managers
                                 xDoc1.LoadXml(docSource.ToString());
                                 xDoc2 = new XmlDocument();
                                 xDoc2.LoadXml(docTarget.ToString());
-                                if (!diff.Compare((XmlNode)xDoc1, (XmlNode)xDoc2))
+                                if (!diff.Compare(xDoc1, xDoc2))
                                 {
                                     string format = "00";
 

@@ -55,7 +55,7 @@ namespace QuaveVik.Zalvero.Cad2Cad.Server.Common.TcpClient
 
         Encoding TextEncoding
         {
-            get { return _dataFormatType == DataFormatType.BYTE ? (Encoding)new UnicodeEncoding(false, false) : Encoding.ASCII; }
+            get { return _dataFormatType == DataFormatType.BYTE ? new UnicodeEncoding(false, false) : Encoding.ASCII; }
         }
 
         public void ConnectByIPAddress(string iPAddress, int port)
