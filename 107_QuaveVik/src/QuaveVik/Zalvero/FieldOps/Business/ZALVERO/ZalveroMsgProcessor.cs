@@ -132,14 +132,14 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
                     key = Convert.ToString(_msgHeadersCol.ListItems.Count + 1);
                     // A buffer shorter than tFixedRecLen makes Substring throw. The exception is
                     // traced, and null is returned.
-                    object[] buf1 = { receivedMessageFields.tRecBuffer.Substring(0, (int)receivedMessageFields.tFixedRecLen) };
+                    object[] buf1 = { receivedMessageFields.tRecBuffer.Substring(0, receivedMessageFields.tFixedRecLen) };
                     _msgHeadersCol.ListItems.Add(ref key, ref buf1);
                     receivedMessageFields.tRecBuffer = receivedMessageFields.VarPortion;
                 }
                 // The last header, or the only one when the count is zero, is always stored after
                 // the loop.
                 key = Convert.ToString(_msgHeadersCol.ListItems.Count + 1);
-                object[] buf = { receivedMessageFields.tRecBuffer.Substring(0, (int)receivedMessageFields.tFixedRecLen) };
+                object[] buf = { receivedMessageFields.tRecBuffer.Substring(0, receivedMessageFields.tFixedRecLen) };
                 _msgHeadersCol.ListItems.Add(ref key, ref buf);
             }
             catch (Exception ex)

@@ -60,7 +60,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             // From here on the board calls EventBoard_EventPosted with posted events. That handler
             // only inspects the event type and sets _traceOn, so it does not depend on the fields
             // assigned below.
-            _eventBoard.AddSubscriber((IEventBoardSubscriber)this);
+            _eventBoard.AddSubscriber(this);
 
             // Save for future use.
             _utils = utils;

@@ -482,7 +482,7 @@ namespace QuaveVik.Zalvero.FieldOps.Business.ZALVERO
             colText[2] = message;
 
             // Any direction other than "IN" or "OUT" leaves the fourth column null.
-            switch ((string)direction)
+            switch (direction)
             {
                 case "IN":
                     {
