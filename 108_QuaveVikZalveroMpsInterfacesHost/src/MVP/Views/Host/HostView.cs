@@ -1259,7 +1259,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.Host
             this.tabControlMain.Controls.Add(this.tabPagePerformSwitch);
             this.tabControlMain.Controls.Add(this.tabPageTracing);
             this.tabControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlMain.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tabControlMain.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.tabControlMain.Location = new System.Drawing.Point(3, 16);
             this.tabControlMain.Name = "tabControlMain";
             this.tabControlMain.SelectedIndex = 0;
@@ -1384,7 +1384,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.Host
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.label1.Location = new System.Drawing.Point(108, 54);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(41, 13);
@@ -1511,7 +1511,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.Host
             // textBoxMPSPath
             // 
             this.textBoxMPSPath.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxMPSPath.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBoxMPSPath.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.textBoxMPSPath.Location = new System.Drawing.Point(6, 39);
             this.textBoxMPSPath.Name = "textBoxMPSPath";
             this.textBoxMPSPath.Size = new System.Drawing.Size(189, 20);

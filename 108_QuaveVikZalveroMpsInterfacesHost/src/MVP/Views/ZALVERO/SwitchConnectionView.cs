@@ -292,7 +292,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Views.ZALVERO
                 // caller goes on before the control changes. Actions from one thread still apply
                 // in the order they were posted. When no window handle exists yet, InvokeRequired
                 // is false and the action runs on the calling thread.
-                this.BeginInvoke((Delegate)a);
+                this.BeginInvoke(a);
                 return;
             }
 
