@@ -332,7 +332,7 @@ namespace VelnoLix.Classes
 			rwAction.SoundBeep += new TnAction.SoundBeepEventHandler(rwAction_SoundBeep);
 			rwAction.StatusChanged += new TnAction.StatusChangedEventHandler(rwAction_StatusChanged);
 
-			rw3270Terminal = new RW3270(2, (RWTnAction)rwAction, this.SessionNumber, m_LUName);
+			rw3270Terminal = new RW3270(2, rwAction, this.SessionNumber, m_LUName);
 			rw3270Terminal.LUNameChanged += new LUNameChangedEventHandler(rw3270Terminal_LUNameChanged);
 
 			rw3270Terminal.connect(m_StateHostAddress, m_StateHostPort);

@@ -102,12 +102,12 @@ namespace VelnoLix.Classes
         {
             byte[] b = new byte[in_Buffer.Length + 2];   //2 bytes, 1 at start & 1 at end.
 
-            b[0] = (byte)2;
+            b[0] = 2;
             for (int i = 0; i < in_Buffer.Length; i++)
             {
                 b[i + 1] = in_Buffer[i];
             }
-            b[b.Length - 1] = (byte)3;
+            b[b.Length - 1] = 3;
             return b;
         }
         /// <summary>
@@ -221,7 +221,7 @@ namespace VelnoLix.Classes
                         int intZeroCount = 0;
 
                         //Check for any 0's at the beginning of the buffer, which come in as heart beats
-                        while ((intZeroCount < m_byBuffLen) && ((int)m_byBuff[intZeroCount] == 0)) { intZeroCount++; }
+                        while ((intZeroCount < m_byBuffLen) && (m_byBuff[intZeroCount] == 0)) { intZeroCount++; }
 
                         //Build the log string for the heart beats received.
                         if (intZeroCount > 0)

@@ -93,7 +93,7 @@ namespace VelnoLix.StateQueries
 
         private void convertAddress(int Row, int Col)
         {
-            m_address = (int)Terminal_Constants.findBufferAddressFromRowAndColumn(Row, Col);
+            m_address = Terminal_Constants.findBufferAddressFromRowAndColumn(Row, Col);
         }
     }
 }

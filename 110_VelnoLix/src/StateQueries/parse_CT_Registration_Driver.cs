@@ -56,11 +56,11 @@ namespace VelnoLix.StateQueries
             get { return "END OF INQUIRY"; }
         }
         private int intDataError =
-            (int)Terminal_Constants.findBufferAddressFromRowAndColumn(24, 2);
+            Terminal_Constants.findBufferAddressFromRowAndColumn(24, 2);
         private string strDataError = "CORRECT ERRORS IN HIGH";
 
-        private int intBadTransaction = 
-            (int)Terminal_Constants.findBufferAddressFromRowAndColumn(23, 1);
+        private int intBadTransaction =
+            Terminal_Constants.findBufferAddressFromRowAndColumn(23, 1);
         private string strBadTransaction = "' is not recognized.";
 
 
@@ -299,7 +299,7 @@ namespace VelnoLix.StateQueries
                 int begin = field.getBegin();
                 // A field starting at row 1, column 10 that contains "TERMINAL" is also treated as
                 // this parser's screen.
-                if (begin == (int)Terminal_Constants.findBufferAddressFromRowAndColumn(1, 10) &&
+                if (begin == Terminal_Constants.findBufferAddressFromRowAndColumn(1, 10) &&
                     field.fieldContainsString("TERMINAL") == true)
                 {
                     ownsScreen = true;

@@ -58,11 +58,11 @@ namespace VelnoLix.StateQueries
             get { return "END OF INQUIRY"; }
         }
         private int intDataError =
-            (int)Terminal_Constants.findBufferAddressFromRowAndColumn(24, 2);
+            Terminal_Constants.findBufferAddressFromRowAndColumn(24, 2);
         private string strDataError = "HIGHLIGHTED FIELDS IN ERROR - PLEASE CORRECT AND RE-ENTER";
 
-        private int intBadTransaction = 
-            (int)Terminal_Constants.findBufferAddressFromRowAndColumn(23, 1);
+        private int intBadTransaction =
+            Terminal_Constants.findBufferAddressFromRowAndColumn(23, 1);
         private string strBadTransaction = "' is not recognized.";
 
 

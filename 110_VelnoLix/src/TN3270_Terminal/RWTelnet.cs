@@ -260,7 +260,7 @@ namespace VelnoLix.TN3270_Terminal
                         bytBuf[ii] = (byte)host3270[ii];
 
                     //Send special command sequence
-                    bytBuf[host3270.Length] = (byte)204;
+                    bytBuf[host3270.Length] = 204;
                     // The port is cast to one byte. Example: host "ABC" with port 2323 gives 5
                     // bytes: three character codes, 204, then 2323 mod 256 = 19.
                     bytBuf[host3270.Length + 1] = (byte)port3270;
@@ -274,7 +274,7 @@ namespace VelnoLix.TN3270_Terminal
                     byte[] bytBuf = new byte[1];
 
                     //Send special command sequence
-                    bytBuf[0] = (byte)204;
+                    bytBuf[0] = 204;
 
                     // Send Change Mode Command;
                     Send(bytBuf);
@@ -372,7 +372,7 @@ namespace VelnoLix.TN3270_Terminal
 
             int startByte = hdrByte;
 
-            if (hdrByte >= inBufLen || inBuf[hdrByte] != (byte)0x31)
+            if (hdrByte >= inBufLen || inBuf[hdrByte] != 0x31)
             {
                 return hdrByte;
             }
@@ -387,7 +387,7 @@ namespace VelnoLix.TN3270_Terminal
 
             //First get PLU Name
             sb = new StringBuilder();
-            len = (int)inBuf[hdrByte];
+            len = inBuf[hdrByte];
             hdrByte++;
 
             // The check uses >= because the byte after this field must also be present to be read
@@ -407,7 +407,7 @@ namespace VelnoLix.TN3270_Terminal
            
             m_TerminalType.PLUName = sb.ToString();
 
-            len = (int)inBuf[hdrByte];
+            len = inBuf[hdrByte];
             hdrByte++;
 
             if (hdrByte + len >= inBufLen)
@@ -420,7 +420,7 @@ namespace VelnoLix.TN3270_Terminal
                 hdrByte++;
             }
 
-            len = (int)inBuf[hdrByte];
+            len = inBuf[hdrByte];
             hdrByte++;
 
             if (hdrByte + len >= inBufLen)
@@ -434,7 +434,7 @@ namespace VelnoLix.TN3270_Terminal
             }
 
             sb = new StringBuilder();
-            len = (int)inBuf[hdrByte];
+            len = inBuf[hdrByte];
             hdrByte++;
 
             // The last field needs no following length byte, so here the name may end exactly at
@@ -586,7 +586,7 @@ namespace VelnoLix.TN3270_Terminal
                             // Any 240 ends the suboption. The IAC before SE has already been
                             // stored as the last buffer byte, which is why the suboption parsers
                             // treat 0xFF as the end.
-                            if (tn3270e == (byte)240)                                       // 240=SE
+                            if (tn3270e == 240)                                       // 240=SE
                             {
                                 tnState = Telnet_State.TN_DEFAULT;                          //Suboptions processed; reset state
                                 processSubOptions(subOptionBuffer, subOptionBufferLen);     //Process commands
@@ -636,7 +636,7 @@ namespace VelnoLix.TN3270_Terminal
                             sb = new StringBuilder();
                             for (ii = 2; ii < subOptionBufferLen; ii++)
                             {
-                                if (subOptionBuffer[ii] == (byte)0xFF)
+                                if (subOptionBuffer[ii] == 0xFF)
                                 { 
                                     // 0xff ends the terminal type
                                     ii = subOptionBufferLen;
@@ -680,7 +680,7 @@ namespace VelnoLix.TN3270_Terminal
             // logged and later stages still run.
             StringBuilder sb = new StringBuilder();
             int ii = 1;
-            byte currentOption = (byte)0xFF;
+            byte currentOption = 0xFF;
             byte opValue = 0;
 
             //First do TN3270E
@@ -729,27 +729,27 @@ namespace VelnoLix.TN3270_Terminal
                     // the device-type request again.
                     switch (bytTN3270EOption[3])
                     {
-                        case (byte)0x00:                                        //00=IS   *** Should not see this response from host
+                        case 0x00:                                        //00=IS   *** Should not see this response from host
                             m_TerminalType.LUName = "";
                             Send(m_TerminalType.TerminalTypeCommand(true));
                             break;
-                        case (byte)0x01:                                        //01=SEND
+                        case 0x01:                                        //01=SEND
                             m_TerminalType.LUName = "";
                             Send(m_TerminalType.TerminalTypeCommand(true));
                             break;
-                        case (byte)0x02:                                        //02=BIND *** Should not see this response from host
+                        case 0x02:                                        //02=BIND *** Should not see this response from host
                             m_TerminalType.LUName = "";
                             Send(m_TerminalType.TerminalTypeCommand(true));
                             break;
-                        case (byte)0x03:                                        //03=UNBIND
+                        case 0x03:                                        //03=UNBIND
                             m_TerminalType.LUName = "";
                             Send(m_TerminalType.TerminalTypeCommand(true));
                             break;
-                        case (byte)0x05:                                        //05=SNA_RSP, send this message if we are not connecting to host via LU Name.
+                        case 0x05:                                        //05=SNA_RSP, send this message if we are not connecting to host via LU Name.
                             m_TerminalType.LUName = "";
                             Send(m_TerminalType.TerminalTypeCommand(true));
                             break;
-                        case (byte)0x06:                                        //06=SESSION_END
+                        case 0x06:                                        //06=SESSION_END
 
                             //Host is ending TN3270E Negotiation; reset those options.
                             willHistory[0] = false;
@@ -763,9 +763,9 @@ namespace VelnoLix.TN3270_Terminal
                             doHistory[25] = false;
                             doHistory[40] = false;
 
-                            sendTelnetCommand((byte)0xfc, (byte)0x28);          // WONT TN3270E
+                            sendTelnetCommand(0xfc, 0x28);          // WONT TN3270E
                             break;
-                        case (byte)0x07:                                        //07=NAK
+                        case 0x07:                                        //07=NAK
                             break;
                         default:
                             break;
@@ -792,34 +792,34 @@ namespace VelnoLix.TN3270_Terminal
                     switch (opValue)
                     {
                         // These control bytes are skipped and never added to the gathered text.
-                        case (byte)0x0: //IPC_IS
+                        case 0x0: //IPC_IS
                             break;
-                        case (byte)0x4: //REQUEST
+                        case 0x4: //REQUEST
                             break;
-                        case (byte)0x7: //REJECT
+                        case 0x7: //REJECT
                             break;
-                        case (byte)0x8: //RESOURCE
+                        case 0x8: //RESOURCE
                             break;
 
-                        case (byte)0x2: //DEVICE-TYPE
+                        case 0x2: //DEVICE-TYPE
                             processTN3270EDeviceTypeCommand(currentOption, sb);
-                            currentOption = (byte)0x02;
+                            currentOption = 0x02;
                             sb = new StringBuilder();
                             break;
-                        case (byte)0x3: //FUNCTIONS
-                            currentOption = (byte)0x03;
+                        case 0x3: //FUNCTIONS
+                            currentOption = 0x03;
                             break;
-                        case (byte)0x1: //CONNECT
+                        case 0x1: //CONNECT
                             processTN3270EDeviceTypeCommand(currentOption, sb);
-                            currentOption = (byte)0x01;
+                            currentOption = 0x01;
 
                             sb = new StringBuilder();
                             break;
-                        case (byte)0xFF:
+                        case 0xFF:
                             processTN3270EDeviceTypeCommand(currentOption, sb);
                             break;
-                        case (byte)0x5: //NEW-ENVIRON
-                        case (byte)0x6: //ASSOCIATE
+                        case 0x5: //NEW-ENVIRON
+                        case 0x6: //ASSOCIATE
                         default:
                             sb.Append((char)bytTN3270EOption[iLoopControl]);
                             break;
@@ -863,34 +863,34 @@ namespace VelnoLix.TN3270_Terminal
                 case 0xfb: // WILL  251
                 case 0xfd: // DO  253
                     byte cc;
-                    if (tnOption == (byte)0x00 || tnOption == (byte)0x18 || tnOption == (byte)0x19 || tnOption == (byte)0x28)
+                    if (tnOption == 0x00 || tnOption == 0x18 || tnOption == 0x19 || tnOption == 0x28)
                     {
-                        if (tnCmd == (byte)0xfb)
+                        if (tnCmd == 0xfb)
                         {
-                            cc = (byte)0xfd;    //Host will, we do it as well...
+                            cc = 0xfd;    //Host will, we do it as well...
                         }
                         else
                         {
-                            cc = (byte)0xfb;    // Host do, we will as well...
+                            cc = 0xfb;    // Host do, we will as well...
                         }
                         sendTelnetCommand(cc, tnOption);
                     }
                     else
                     {
-                        if (tnCmd == (byte)0xfb)
+                        if (tnCmd == 0xfb)
                         {
-                            cc = (byte)0xfe;    //Host will, we don't want it
+                            cc = 0xfe;    //Host will, we don't want it
                         }
                         else
                         {
-                            cc = (byte)0xfc;    // Host do, we won't use it...
+                            cc = 0xfc;    // Host do, we won't use it...
                         }
                         sendTelnetCommand(cc, tnOption);
                     }
                     break;
                 case 0xfc: //WONT  252
-                case (byte)0xFE:  //DONT  254
-                    if (tnOption == (byte)0x0 || tnOption == (byte)0x18 || tnOption == (byte)0x19 || tnOption == (byte)0x28)
+                case 0xFE:  //DONT  254
+                    if (tnOption == 0x0 || tnOption == 0x18 || tnOption == 0x19 || tnOption == 0x28)
                     {
                         LogFileHelper.writeToErrorLog("Needed Telnet Option", "Warning", "RWTelnet.processTelnetNegotiation", -1, "Needed Telnet Option not supported - " + Terminal_Constants.TELCMD(tnOption));
                     }
@@ -929,7 +929,7 @@ namespace VelnoLix.TN3270_Terminal
                     if (hdrByte < inBufLen)
                     {
                         //Check to see if the first byte is FF needs to be doubled!!
-                        if (inBuf[hdrByte] == (byte)255 && inBuf[hdrByte + 1] == (byte)255)
+                        if (inBuf[hdrByte] == 255 && inBuf[hdrByte + 1] == 255)
                         {
                             // A doubled 0xFF counts as one header byte, so a header can span up to
                             // ten raw bytes; hdrByte counts raw bytes.
@@ -1156,7 +1156,7 @@ namespace VelnoLix.TN3270_Terminal
         {
             // Check command history...
             if (checkCmdHistory(tnCmd, tnOption))  //Option 6 may be sent again
-                if (tnOption != (byte)0x06)
+                if (tnOption != 0x06)
                 {
                     // A command already sent for this option is not sent again, which keeps a host
                     // repeating WILL or DO from starting a reply loop; option 6 is the one
@@ -1166,15 +1166,15 @@ namespace VelnoLix.TN3270_Terminal
 
             // These calls mark DO for options 0x00 and 0x19 as already sent and ignore the result,
             // so a later DO for those options after DO TN3270E is suppressed.
-            if (tnOption == (byte)0x28 && tnCmd == (byte)0xFD) //Do TN3270E Negotation; reset Check History
+            if (tnOption == 0x28 && tnCmd == 0xFD) //Do TN3270E Negotation; reset Check History
             {
-                checkCmdHistory(tnCmd, (byte)0x00);
-                checkCmdHistory(tnCmd, (byte)0x19);
+                checkCmdHistory(tnCmd, 0x00);
+                checkCmdHistory(tnCmd, 0x19);
             }
             byte[] byt = new byte[3];
-            byt[0] = (byte)0xFF;
-            byt[1] = (byte)tnCmd;
-            byt[2] = (byte)tnOption;
+            byt[0] = 0xFF;
+            byt[1] = tnCmd;
+            byt[2] = tnOption;
 
             // In TN3270E mode every telnet command goes out raw, without a TN3270E header;
             // otherwise it passes through Send.
@@ -1205,11 +1205,11 @@ namespace VelnoLix.TN3270_Terminal
             }
 
             byte[] bytOut = new byte[size + 7];
-            bytOut[0] = (byte)255;      //IAC
-            bytOut[1] = (byte)250;      //SB
-            bytOut[2] = (byte)40;       //TN3270E TELOPT
-            bytOut[3] = (byte)3;        //Function ID
-            bytOut[4] = (byte)7;        //Function reply code
+            bytOut[0] = 255;      //IAC
+            bytOut[1] = 250;      //SB
+            bytOut[2] = 40;       //TN3270E TELOPT
+            bytOut[3] = 3;        //Function ID
+            bytOut[4] = 7;        //Function reply code
 
             ii = 5;
 
@@ -1225,8 +1225,8 @@ namespace VelnoLix.TN3270_Terminal
                     }
                 }
 
-                bytOut[ii] = (byte)255;
-                bytOut[ii + 1] = (byte)240;
+                bytOut[ii] = 255;
+                bytOut[ii + 1] = 240;
 
                 // Send Request
                 Send(bytOut);
@@ -1248,7 +1248,7 @@ namespace VelnoLix.TN3270_Terminal
             // the command goes out.
             try
             {
-                if (cmd == (byte)0xfb)      // WILL
+                if (cmd == 0xfb)      // WILL
                 {
                     if (tnOption <= Terminal_Constants.TELOPT_LAST)
                     {
@@ -1310,7 +1310,7 @@ namespace VelnoLix.TN3270_Terminal
 
             for (int ii = first_byte; !foundEOR && ii < (inBufLen - 1); ii++)
             {
-                if (inBuf[ii] == (byte)0xff && inBuf[ii + 1] == (byte)0xef)
+                if (inBuf[ii] == 0xff && inBuf[ii + 1] == 0xef)
                 {
                     foundEOR = true;
                     return ii;
@@ -1369,12 +1369,12 @@ namespace VelnoLix.TN3270_Terminal
                 byte[] dBuffer = new byte[bytKey.Length + bytValue.Length + 4];
 
                 //Make TN3270E Buffer
-                dBuffer[0] = (byte)204;      // key, IAC, value
-                dBuffer[1] = (byte)204;
+                dBuffer[0] = 204;      // key, IAC, value
+                dBuffer[1] = 204;
                 Array.Copy(bytKey, 0, dBuffer, 2, bytKey.Length);
-                dBuffer[bytKey.Length + 2] = (byte)204;
+                dBuffer[bytKey.Length + 2] = 204;
                 Array.Copy(bytValue, 0, dBuffer, bytKey.Length + 3, bytValue.Length);
-                dBuffer[bytKey.Length + bytValue.Length + 3] = (byte)204;
+                dBuffer[bytKey.Length + bytValue.Length + 3] = 204;
                 try
                 {
                     Send(dBuffer);
