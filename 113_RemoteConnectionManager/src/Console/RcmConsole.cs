@@ -1088,7 +1088,7 @@ namespace RemoteConnectionManager.Console {
             // menuItemSelectedLabel
             // 
             this.menuItemSelectedLabel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.menuItemSelectedLabel.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.menuItemSelectedLabel.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.menuItemSelectedLabel.ForeColor = System.Drawing.Color.White;
             this.menuItemSelectedLabel.Name = "menuItemSelectedLabel";
             this.menuItemSelectedLabel.Size = new System.Drawing.Size(0, 17);
@@ -1219,7 +1219,7 @@ namespace RemoteConnectionManager.Console {
             // 
             // startupLabel
             // 
-            this.startupLabel.Font = new System.Drawing.Font("Tahoma", 16.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.startupLabel.Font = new System.Drawing.Font("Tahoma", 16.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.startupLabel.Location = new System.Drawing.Point(105, 183);
             this.startupLabel.Name = "startupLabel";
             this.startupLabel.Size = new System.Drawing.Size(400, 30);

@@ -104,7 +104,7 @@ namespace RemoteConnectionManager.CustomControls
         {
             textBoxEditor = new TextBox();
             textBoxEditor.BorderStyle = BorderStyle.FixedSingle;
-            textBoxEditor.Font = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            textBoxEditor.Font = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             textBoxEditor.Visible = false;
             textBoxEditor.WordWrap = false;
             textBoxEditor.Name = "TextBoxEditor";
@@ -112,7 +112,7 @@ namespace RemoteConnectionManager.CustomControls
             comboBoxEditor = new ComboBox();
             comboBoxEditor.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxEditor.FlatStyle = FlatStyle.Popup;
-            comboBoxEditor.Font = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            comboBoxEditor.Font = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             comboBoxEditor.FormattingEnabled = true;
             comboBoxEditor.IntegralHeight = false;
             comboBoxEditor.Visible = false;
@@ -121,7 +121,7 @@ namespace RemoteConnectionManager.CustomControls
             comboBoxEditor2 = new ComboBox();
             comboBoxEditor2.DropDownStyle = ComboBoxStyle.DropDown;
             comboBoxEditor2.FlatStyle = FlatStyle.Popup;
-            comboBoxEditor2.Font = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            comboBoxEditor2.Font = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             comboBoxEditor2.FormattingEnabled = true;
             comboBoxEditor2.IntegralHeight = false;
             comboBoxEditor2.Visible = false;

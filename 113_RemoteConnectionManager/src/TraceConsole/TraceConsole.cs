@@ -184,10 +184,10 @@ namespace RemoteConnectionManager.TraceConsole
             // 
             // browserPanel
             // 
-            this.browserPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.browserPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.browserPanel.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
+            this.browserPanel.BackColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(192)), ((byte)(192)));
             this.browserPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.browserPanel.Controls.Add(this.traceBrowser);
             this.browserPanel.Location = new System.Drawing.Point(0, 119);

@@ -129,7 +129,7 @@ namespace RemoteConnectionManager.Connections.Screens
             extendedListView1.Items.Clear();
             foreach (KeyValuePair<string, XmlDocument> entry in ConnectionManager.connectionGroups)
             {
-                XmlDocument tempDoc = (XmlDocument)entry.Value;
+                XmlDocument tempDoc = entry.Value;
 
                 if (tempDoc != null)
                 {
@@ -504,7 +504,7 @@ namespace RemoteConnectionManager.Connections.Screens
             //
             // defaultsLabel
             // 
-            this.defaultsLabel.Font = new System.Drawing.Font("Tahoma", 9.0F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.defaultsLabel.Font = new System.Drawing.Font("Tahoma", 9.0F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.defaultsLabel.Location = new System.Drawing.Point(75, 10);
             this.defaultsLabel.Name = "defaultsLabel";
             this.defaultsLabel.Size = new System.Drawing.Size(270, 28);
@@ -514,7 +514,7 @@ namespace RemoteConnectionManager.Connections.Screens
             // 
             // defaultConnections
             // 
-            this.defaultConnections.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.defaultConnections.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.defaultConnections.Location = new System.Drawing.Point(350, 8);
             this.defaultConnections.Name = "defaultConnections";
             this.defaultConnections.Size = new System.Drawing.Size(255, 20);
@@ -527,7 +527,7 @@ namespace RemoteConnectionManager.Connections.Screens
             //
             // exitButton
             //
-            this.exitButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.exitButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.exitButton.Location = new System.Drawing.Point(526, 384);
             this.exitButton.Name = "exitButton";
             this.exitButton.Size = new System.Drawing.Size(83, 28);
@@ -540,7 +540,7 @@ namespace RemoteConnectionManager.Connections.Screens
             // extendedListView1
             // 
             this.extendedListView1.GridLines = true;
-            this.extendedListView1.Font = new System.Drawing.Font("Tahoma", 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.extendedListView1.Font = new System.Drawing.Font("Tahoma", 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.extendedListView1.DoubleClickActivation = true;
             this.extendedListView1.AutoArrange = false;
             this.extendedListView1.FullRowSelect = true;

@@ -136,7 +136,7 @@ namespace RemoteConnectionManager.Screens.Layout
                         button.Size = new Size(97, 27);
                     }
                     // Each button gets its own Font instance.
-                    button.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                    button.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
             }
 
