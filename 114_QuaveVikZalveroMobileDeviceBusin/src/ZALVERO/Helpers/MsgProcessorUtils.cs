@@ -128,7 +128,7 @@ namespace QuaveVik.Zalvero.MobileDevice.Business.ZALVERO.Helpers
                 msgZALVEROMessageString.mhMsgID = Convert.ToString(string.Format("{0}", nextMessageNumber));
                 // The type is written as its integer value, not its name.
                 msgZALVEROMessageString.mhMsgType = string.Format("{0}", (int)zalveroMessageType);
-                msgZALVEROMessageString.mhMsgBodyLength = string.Format("{0}", (int)messageBody.Length);
+                msgZALVEROMessageString.mhMsgBodyLength = string.Format("{0}", messageBody.Length);
                 msgZALVEROMessageString.VarPortion = messageBody;
                 success = true;
             }
