@@ -53,11 +53,11 @@ namespace JalvoLix
             // not match the GUID's text form byte for byte. It names the outgoing interface whose
             // connection point is looked up.
             System.Guid tmpGuid = new System.Guid(new byte[] {
-            (byte)0x56, (byte)0xBC, (byte)0x8D, (byte)0x0F, (byte)0x3F, (byte)0x14, (byte)0x6F, (byte)0x48, (byte)0x80, (byte)0xBC, (byte)0xDF, (byte)0x04, (byte)0xDE, (byte)0x82, (byte)0x76, (byte)0xCC });
+            0x56, 0xBC, 0x8D, 0x0F, 0x3F, 0x14, 0x6F, 0x48, 0x80, 0xBC, 0xDF, 0x04, 0xDE, 0x82, 0x76, 0xCC });
             // A failed lookup throws, and m_ConnectionPoint stays null, so the next add tries Init
             // again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             // The list exists only while a connection point is held. Remove relies on a null list
             // meaning no connection is open.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -183,9 +183,9 @@ namespace JalvoLix
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Guid tmpGuid = new System.Guid(new byte[] {
-            (byte)0xDF, (byte)0x29, (byte)0x11, (byte)0x40, (byte)0x4E, (byte)0x51, (byte)0x60, (byte)0x47, (byte)0x8A, (byte)0xDC, (byte)0x05, (byte)0xC1, (byte)0x07, (byte)0x98, (byte)0x54, (byte)0xAD });
+            0xDF, 0x29, 0x11, 0x40, 0x4E, 0x51, 0x60, 0x47, 0x8A, 0xDC, 0x05, 0xC1, 0x07, 0x98, 0x54, 0xAD });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -289,9 +289,9 @@ namespace JalvoLix
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Guid tmpGuid = new System.Guid(new byte[] {
-            (byte)0x68, (byte)0x32, (byte)0x5C, (byte)0xA9, (byte)0xD2, (byte)0x22, (byte)0x5D, (byte)0x4E, (byte)0x91, (byte)0x3D, (byte)0x72, (byte)0xB9, (byte)0x0A, (byte)0xDD, (byte)0x96, (byte)0xE9 });
+            0x68, 0x32, 0x5C, 0xA9, 0xD2, 0x22, 0x5D, 0x4E, 0x91, 0x3D, 0x72, 0xB9, 0x0A, 0xDD, 0x96, 0xE9 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -429,9 +429,9 @@ namespace JalvoLix
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Guid tmpGuid = new System.Guid(new byte[] {
-            (byte)0xCF, (byte)0x7F, (byte)0x55, (byte)0x85, (byte)0x76, (byte)0xE8, (byte)0x63, (byte)0x40, (byte)0xA5, (byte)0xF0, (byte)0xE1, (byte)0x52, (byte)0x95, (byte)0x56, (byte)0x91, (byte)0xCD });
+            0xCF, 0x7F, 0x55, 0x85, 0x76, 0xE8, 0x63, 0x40, 0xA5, 0xF0, 0xE1, 0x52, 0x95, 0x56, 0x91, 0xCD });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -3,7 +3,7 @@ namespace JalvoLix {
     using System.Runtime.InteropServices;
     
     
-    [TypeLibType(((short)(4304)))]
+    [TypeLibType(4304)]
     [Guid("47507A8D-134C-45B7-BAE5-C5CEBDC5670C")]
     [ComImport()]
     public interface _DOList {
@@ -73,7 +73,7 @@ namespace JalvoLix {
         DOItems ListItems { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
     
-    [TypeLibType(((short)(4304)))]
+    [TypeLibType(4304)]
     [Guid("D7A75D05-639F-47BD-84B0-6C37BDF9650D")]
     [ComImport()]
     public interface _DoItemEvents {
@@ -86,10 +86,10 @@ namespace JalvoLix {
     /// Dispatch-only interface: calls are matched by DispId, not member order, so each DispId must
     /// match the component's numbering.
     /// </summary>
-    [TypeLibType(((short)(4240)))]
+    [TypeLibType(4240)]
     [Guid("A95C3268-22D2-4E5D-913D-72B90ADD96E9")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(2)]
     public interface __DOColumns {
         
         /// <summary>
@@ -107,10 +107,10 @@ namespace JalvoLix {
     [ComVisible(false)]
     public delegate void __DOColumns_NeedItemCountEventHandler([In, Out] ref int Count);
     
-    [TypeLibType(((short)(4240)))]
+    [TypeLibType(4240)]
     [Guid("85557FCF-E876-4063-A5F0-E152955691CD")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(2)]
     public interface __DOItems {
         
         [DispId(1)]
@@ -142,10 +142,10 @@ namespace JalvoLix {
     [ComVisible(false)]
     public delegate void __DOItems_NeedSortIndexEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref DOItem doiNew, [In, Out] ref int BeforeIndex, [In, Out] ref int AfterIndex);
     
-    [TypeLibType(((short)(4240)))]
+    [TypeLibType(4240)]
     [Guid("0F8DBC56-143F-486F-80BC-DF04DE8276CC")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(2)]
     public interface __DOList {
         
         [DispId(1)]
@@ -156,10 +156,10 @@ namespace JalvoLix {
     [ComVisible(false)]
     public delegate void __DOList_DoSortProgressEventHandler();
     
-    [TypeLibType(((short)(4240)))]
+    [TypeLibType(4240)]
     [Guid("401129DF-514E-4760-8ADC-05C1079854AD")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(2)]
     public interface __DoItemEvents {
         
         [DispId(1)]
