@@ -567,7 +567,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
                     Services BP = new Services();
                     BP.AutoTrimFields = true;
 
-                    List<Services> servicesList = SDALC.GetList(BP, (short)-1);
+                    List<Services> servicesList = SDALC.GetList(BP, -1);
                     if (servicesList.Count > 0) {
                         using (ServiceHelper sh = new ServiceHelper()) {
                             foreach (Services BPL in servicesList) {
@@ -914,7 +914,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
                                         // SERVICES record for it and Windows also reports it
                                         // installed. A service installed without a record is
                                         // listed as Not Installed.
-                                        if (SDALC.Get(ref BPServices, (short)0) && sh.IsServiceInstalled(serviceName)) {
+                                        if (SDALC.Get(ref BPServices, 0) && sh.IsServiceInstalled(serviceName)) {
                                             isAgentInstalled = true;
                                             status = _ServiceInstalled;
                                             serviceStatus = sh.GetServiceStatus(BPServices.MachineName, BPServices.ServiceName);
@@ -1176,7 +1176,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
                         Services BP = new Services();
                         BP.AutoTrimFields = true;
                         BP.MachineName = _hostName;
-                        List<Services> servicesList = SDALC.GetList(BP, (short)0);
+                        List<Services> servicesList = SDALC.GetList(BP, 0);
                         if (servicesList.Count > 0) {
                             string serviceName = string.Empty;
 
@@ -1507,7 +1507,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Agent.Configuration {
             // OutOfDateServicesTextBox
             // 
             OutOfDateServicesTextBox.BackColor = Color.Red;
-            OutOfDateServicesTextBox.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            OutOfDateServicesTextBox.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             OutOfDateServicesTextBox.ForeColor = Color.Black;
             OutOfDateServicesTextBox.Location = new Point(6, 19);
             OutOfDateServicesTextBox.Multiline = true;
