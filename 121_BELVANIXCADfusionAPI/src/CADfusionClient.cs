@@ -1159,12 +1159,12 @@ namespace BELVANIX.CADfusion.API
         /// </summary>
         void BELVANIX.REST.ICanLogMessage.Log(BELVANIX.REST.LogMessageSeverity severity, string message, Exception ex)
         {
-            ((ICanLogMessage)m_client).Log(severity, message, ex);
+            m_client.Log(severity, message, ex);
         }
 
         void BELVANIX.REST.ICanLogMessage.Log(BELVANIX.REST.LogMessageSeverity severity, string message, Exception ex, MessageExchangeReference reference)
         {
-            ((ICanLogMessage)m_client).Log(severity, message, ex, reference);
+            m_client.Log(severity, message, ex, reference);
         }
 
         /// <summary>

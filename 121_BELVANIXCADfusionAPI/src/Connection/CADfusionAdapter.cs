@@ -66,7 +66,7 @@ namespace BELVANIX.CADfusion.API.Connection
             // and the cast throws InvalidCastException if it does not.
             m_cadfusionConnection = cadfusionConnection;
 
-            ((IOutboundConnection)m_cadfusionConnection).OnConnected += CadfusionConnectionOnConnected;
+            m_cadfusionConnection.OnConnected += CadfusionConnectionOnConnected;
 
 	        // Only a missing value is replaced with 10000. An explicit value, including zero or a
 	        // negative number, is passed on as given.
@@ -99,11 +99,11 @@ namespace BELVANIX.CADfusion.API.Connection
 		        // Only the plain one receives refreshOnStaleQueue.
 		        if (saveResourceRequestsAcrossARefresh)
 		        {
-			        m_cadFusionMessageService = new SaveResourceRequestsAcrossRefreshesMessageService((ICADfusionConnection)m_cadfusionConnection, messageAggregator, messageConflictChecker, NumberOfTenSecondIntervalsInTwoMinutes, TenSeconds);
+			        m_cadFusionMessageService = new SaveResourceRequestsAcrossRefreshesMessageService(m_cadfusionConnection, messageAggregator, messageConflictChecker, NumberOfTenSecondIntervalsInTwoMinutes, TenSeconds);
 		        }
 		        else
 		        {
-			        m_cadFusionMessageService = new CADfusionMessageService((ICADfusionConnection)m_cadfusionConnection, messageAggregator, messageConflictChecker, NumberOfTenSecondIntervalsInTwoMinutes, TenSeconds, refreshOnStaleQueue.Value);
+			        m_cadFusionMessageService = new CADfusionMessageService(m_cadfusionConnection, messageAggregator, messageConflictChecker, NumberOfTenSecondIntervalsInTwoMinutes, TenSeconds, refreshOnStaleQueue.Value);
 		        }
 	        }
 
@@ -117,7 +117,7 @@ namespace BELVANIX.CADfusion.API.Connection
 			else
 			{
 				var messageAggregatorRefresh = new CleanChunkAggregator( maxQueuedMessages.Value, m_chunkSize );
-				m_cadFusionRefreshService = new CADfusionRefreshService((ICADfusionConnection)m_cadfusionConnection, messageAggregatorRefresh, new NullCADfusionMessageConflictChecker(), new TryRefreshFactory());
+				m_cadFusionRefreshService = new CADfusionRefreshService(m_cadfusionConnection, messageAggregatorRefresh, new NullCADfusionMessageConflictChecker(), new TryRefreshFactory());
 			}
 
 	        // A supplied sending service is used as is. In that case the callback that raises
@@ -205,7 +205,7 @@ namespace BELVANIX.CADfusion.API.Connection
             // Heartbeats bypass the sending service, so they are neither queued nor affected by
             // the refresh state. The client's Client must implement IHeartbeatClient, or the cast
             // throws InvalidCastException.
-            return ((IHeartbeatClient)m_cadfusionConnection.CADfusionClient.Client).SendHeartbeat(message);
+            return m_cadfusionConnection.CADfusionClient.Client.SendHeartbeat(message);
         }
         
         /// <summary>

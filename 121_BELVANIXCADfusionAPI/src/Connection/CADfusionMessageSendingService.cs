@@ -41,7 +41,7 @@ namespace BELVANIX.CADfusion.API.Connection
 			}
 
 			// The cast to object makes this a plain reference comparison.
-			if ( ( object )logger == null )
+			if (logger == null )
 			{
 				throw new ArgumentNullException( "logger" );
 			}

@@ -27,8 +27,8 @@ namespace BELVANIX.CADfusion.API.Models
 				return null;
 			var jObject = JObject.Load(reader);
 			ResourceRequest request = !string.IsNullOrEmpty((string)jObject["unitUniqueId"]) || !string.IsNullOrEmpty((string)jObject["unitNumber"])
-				? (ResourceRequest)new UnitRequest()
-				: new CapabilityRequest();
+				? new UnitRequest()
+                : new CapabilityRequest();
 			serializer.Populate(jObject.CreateReader(), request);
 			return request;
 		}

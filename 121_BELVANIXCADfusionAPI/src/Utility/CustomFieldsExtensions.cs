@@ -11,7 +11,7 @@ namespace BELVANIX.CADfusion.API.Utility
       // as a change.
       foreach ( string id in newCustomFields.Source.Keys )
       {
-        var customField = This.TryGetValue( id, (DeltaField<string>)null );
+        var customField = This.TryGetValue( id, null);
         if ( customField == null )
         {
           isChanged = true;

@@ -103,7 +103,7 @@ namespace BELVANIX.CADfusion
                 sval *= -1;
             }
 
-            double? val = dval + (mval / (double)60) + (sval / (double)3600);
+            double? val = dval + (mval / (double)60) + (sval / 3600);
             if (UseDeltaField)
                 return new DeltaField<double?>
                 {
