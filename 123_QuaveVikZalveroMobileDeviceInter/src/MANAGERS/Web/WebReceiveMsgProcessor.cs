@@ -507,9 +507,9 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
                                     var doItem = new ZalveroDoListHelper().BuildDoItem(string.Empty, new string[colCnt] { wcmUserID.IdentificationID, wcmUserID.Description });
                                     userDolist.ListItems.AddExistingItem(doItem, 0, 0);
                                 }
-                                msgUserListReplyString.VarPortion = (string) userDolist.Export(exportMethod, listElemExpanded
-                                                                        , iMaxDepth, 
-                                                                        iAnyListedItemsRetrieved, 
+                                msgUserListReplyString.VarPortion = userDolist.Export(exportMethod, listElemExpanded
+                                                                        , iMaxDepth,
+                                                                        iAnyListedItemsRetrieved,
                                                                         varIgnoreBitmaps);
                             }
                             msgUserListReplyString.urpDate = ConvertToZalveroDate( System.DateTime.Now );
