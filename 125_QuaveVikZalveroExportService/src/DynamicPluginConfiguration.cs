@@ -649,7 +649,7 @@ namespace QuaveVik.Zalvero.Export.Service
             this.CommonSettingsGroupBox.Controls.Add(this.TimeDelayUpdateLabel);
             this.CommonSettingsGroupBox.Controls.Add(this.TimeDelayInsertTextBox);
             this.CommonSettingsGroupBox.Controls.Add(this.TimeDelayInsertLabel);
-            this.CommonSettingsGroupBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.CommonSettingsGroupBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.CommonSettingsGroupBox.Location = new Point(12, 12);
             this.CommonSettingsGroupBox.Name = "CommonSettingsGroupBox";
             this.CommonSettingsGroupBox.Size = new Size(417, 100);
@@ -660,7 +660,7 @@ namespace QuaveVik.Zalvero.Export.Service
             // DeliveryTypeComboBox
             //
             this.DeliveryTypeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.DeliveryTypeComboBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.DeliveryTypeComboBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.DeliveryTypeComboBox.FormattingEnabled = true;
             this.DeliveryTypeComboBox.Location = new Point(215, 17);
             this.DeliveryTypeComboBox.Name = "DeliveryTypeComboBox";
@@ -671,7 +671,7 @@ namespace QuaveVik.Zalvero.Export.Service
             //
             // DeliveryTypeLabel
             //
-            this.DeliveryTypeLabel.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.DeliveryTypeLabel.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.DeliveryTypeLabel.Location = new Point(15, 16);
             this.DeliveryTypeLabel.Name = "DeliveryTypeLabel";
             this.DeliveryTypeLabel.Size = new Size(96, 20);
@@ -681,7 +681,7 @@ namespace QuaveVik.Zalvero.Export.Service
             //
             // TimeDelayUpdateTextBox
             //
-            this.TimeDelayUpdateTextBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.TimeDelayUpdateTextBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.TimeDelayUpdateTextBox.Location = new Point(215, 71);
             this.TimeDelayUpdateTextBox.MaxLength = 6;
             this.TimeDelayUpdateTextBox.Name = "TimeDelayUpdateTextBox";
@@ -694,7 +694,7 @@ namespace QuaveVik.Zalvero.Export.Service
             // TimeDelayUpdateLabel
             //
             this.TimeDelayUpdateLabel.AutoSize = true;
-            this.TimeDelayUpdateLabel.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.TimeDelayUpdateLabel.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.TimeDelayUpdateLabel.Location = new Point(15, 74);
             this.TimeDelayUpdateLabel.Name = "TimeDelayUpdateLabel";
             this.TimeDelayUpdateLabel.Size = new Size(170, 13);
@@ -703,7 +703,7 @@ namespace QuaveVik.Zalvero.Export.Service
             //
             // TimeDelayInsertTextBox
             //
-            this.TimeDelayInsertTextBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.TimeDelayInsertTextBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.TimeDelayInsertTextBox.Location = new Point(215, 44);
             this.TimeDelayInsertTextBox.MaxLength = 6;
             this.TimeDelayInsertTextBox.Name = "TimeDelayInsertTextBox";
@@ -717,7 +717,7 @@ namespace QuaveVik.Zalvero.Export.Service
             // TimeDelayInsertLabel
             //
             this.TimeDelayInsertLabel.AutoSize = true;
-            this.TimeDelayInsertLabel.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.TimeDelayInsertLabel.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.TimeDelayInsertLabel.Location = new Point(15, 47);
             this.TimeDelayInsertLabel.Name = "TimeDelayInsertLabel";
             this.TimeDelayInsertLabel.Size = new Size(152, 13);
@@ -728,7 +728,7 @@ namespace QuaveVik.Zalvero.Export.Service
             //
             this.DynamicSettingsGroupBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.DynamicSettingsGroupBox.Controls.Add(this.SettingsDataGridView);
-            this.DynamicSettingsGroupBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.DynamicSettingsGroupBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.DynamicSettingsGroupBox.Location = new Point(13, 118);
             this.DynamicSettingsGroupBox.Name = "DynamicSettingsGroupBox";
             this.DynamicSettingsGroupBox.Size = new Size(416, 300);

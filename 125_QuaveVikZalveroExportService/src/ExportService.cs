@@ -577,7 +577,7 @@ namespace QuaveVik.Zalvero.Export.Service
 								_agency.AutoTrimFields = true;
 								_agency.AgencyCode = _submit.Troop;
 								_agency.PorF = "P";
-								if (_agencyDAL.Get(ref _agency, (short)0))
+								if (_agencyDAL.Get(ref _agency, 0))
 								{
 									_troopExePath = _agency.ExecutablePath;
 								}
@@ -1159,7 +1159,7 @@ namespace QuaveVik.Zalvero.Export.Service
 			this._submit.tClearRec();
 			this._submit.SubmissionId = submissionId;
 
-			if (this._submitDal.Get(ref this._submit, (short)0))
+			if (this._submitDal.Get(ref this._submit, 0))
 			{
 				this._submit.TransactionStatus = ((int)status).ToString();
 
@@ -1171,7 +1171,7 @@ namespace QuaveVik.Zalvero.Export.Service
 					this._submit.SubmissionSec = DateTimeHelper.ConvertToZalveroSeconds(DateTime.Now);
 				}
 
-				return this._submitDal.InsertOrUpdate(this._submit, (short)0);
+				return this._submitDal.InsertOrUpdate(this._submit, 0);
 			}
 
 			return false;
@@ -1229,7 +1229,7 @@ namespace QuaveVik.Zalvero.Export.Service
 			this._submit.tClearRec();
 			this._submit.SubmissionType = ((int)submissionType).ToString();
 			this._submit.TransactionStatus = ((int)SubmissionStatus.Processing).ToString();
-			return this._submitDal.GetList(this._submit, (short)1);
+			return this._submitDal.GetList(this._submit, 1);
 		}
 
 		/// <summary>
@@ -1252,7 +1252,7 @@ namespace QuaveVik.Zalvero.Export.Service
 
 			//  get the list of submissions, this includes the data buffers and then
 			// copy in the ones that we want (based on the ready date/time
-			foreach (Submit _tSubmit in this._submitDal.GetList(this._submit, (short)1))
+			foreach (Submit _tSubmit in this._submitDal.GetList(this._submit, 1))
 			{
 				// This is an ordinal string comparison of concatenated date and time. It orders
 				// correctly only if both parts are fixed width with the most significant digits
