@@ -461,7 +461,7 @@ namespace QuaveVik.Zalvero.WinF.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.Controls.Add(this.flowBar);
-            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.Name = "AddressBar";
             this.Size = new System.Drawing.Size(404, 26);
