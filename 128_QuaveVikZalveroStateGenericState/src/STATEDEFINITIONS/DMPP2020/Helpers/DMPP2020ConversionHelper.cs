@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
                 int numerator = (48 + M + 8);
                 // Integer division happens before the cast, so an odd hex length rounds down and
                 // Math.Round has nothing left to round. For example, 59 / 2 gives 29.
-                decimal intermediateValue = (decimal)(numerator / 2);
+                decimal intermediateValue = numerator / 2;
                 decimal hexValueOfPayload = Math.Round(intermediateValue);
                 totalLengthWithPayloadAsInt32 = Convert.ToInt32(hexValueOfPayload);
 
@@ -93,7 +93,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
             {
                 int M = payload.Length;
 
-                decimal intermediateValue = (decimal)(M / 2);
+                decimal intermediateValue = M / 2;
                 decimal hexValueOfPayload = Math.Round(intermediateValue);
                 totalLengthOfPayloadAsIn32 = Convert.ToInt32(hexValueOfPayload);
 

@@ -141,7 +141,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
             try
             {
                 _retryTimer = new Timer();
-                _retryInterval = (double)0;
+                _retryInterval = 0;
                 if (_retryInterval == 0)
                 {
                     // DelayTime is in seconds and is read only here, so it must be set before
@@ -166,7 +166,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.DMPP2020
             try
             {
                 _statusCheckTimer = new Timer();
-                _statusCheckInterval = (double)0;
+                _statusCheckInterval = 0;
                 if (_statusCheckInterval == 0)
                 {
                     // The status-check timer ticks every 750 ms. DelayOffset decides which ticks

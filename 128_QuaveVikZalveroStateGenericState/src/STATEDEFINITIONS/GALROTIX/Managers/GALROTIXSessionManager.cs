@@ -540,7 +540,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                 retVal = NextCorrelationID;
                 currentCorrelationID = Convert.ToInt32(retVal);
 
-                if ((currentCorrelationID + 1) > Int32.MaxValue || (Int32)(currentCorrelationID + 1) > Int32.MaxValue)
+                if ((currentCorrelationID + 1) > Int32.MaxValue || currentCorrelationID + 1 > Int32.MaxValue)
                 {
                     retVal = "1";
                     currentCorrelationID = 0;
@@ -828,7 +828,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                 }
                 _eventBoard.PostEvent(this, new TraceWriteEventArgs(GetType().Name, "BuildGALROTIXQueryRequest - nextCorrelationID", nextCorrelationID, TraceLevel.Info));
 
-                string tmpMessageID = string.Format("{0:0000}", (Int32)Convert.ToInt32(nextCorrelationID));
+                string tmpMessageID = string.Format("{0:0000}", Convert.ToInt32(nextCorrelationID));
 
                 nextCorrelationID = System.Configuration.ConfigurationManager.AppSettings["MessageIDMnemonic"] + tmpMessageID;
 
@@ -1989,7 +1989,7 @@ namespace QuaveVik.Zalvero.State.Generic.StatesLibrary.STATEDEFINITIONS.GALROTIX
                                 XElement messageID = doc.Root.Element(ns + "NYSHeader").Element(ns + "MessageID");
                                 if (messageID != null)
                                 {
-                                    string tmpCorrelationID = System.Configuration.ConfigurationManager.AppSettings["MessageIDMnemonic"] + string.Format("{0:0000}", (Int32)(Convert.ToInt32(correlationID) - 1));
+                                    string tmpCorrelationID = System.Configuration.ConfigurationManager.AppSettings["MessageIDMnemonic"] + string.Format("{0:0000}", Convert.ToInt32(correlationID) - 1);
                                     messageID.SetValue(tmpCorrelationID);
                                 }
 
