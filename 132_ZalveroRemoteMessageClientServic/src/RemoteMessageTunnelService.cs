@@ -67,7 +67,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                         messageStatus.DateTime = DateTime.Now;
                         messageStatus.Source = thisPage.ServiceID;
                         messageStatus.Status = SmtpMessageStatusType.ErrorSmtpServiceNotAvailable;
-                        messageStatus.Description = string.Format("Connect error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                        messageStatus.Description = string.Format("Connect error ({0}) {1}", thisPage.ServiceID, reply.Text);
                         messageStatus.ContactID = recipient.ContactID;
 
                         thisPageMessageResults.Add(messageStatus);
@@ -110,7 +110,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                             messageStatus.Status = SmtpMessageStatusType.ErrorSmtpServiceNotAvailable;
                         else
                             messageStatus.Status = SmtpMessageStatusType.ErrorSmtpSyntaxError;
-                        messageStatus.Description = string.Format("Helo error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                        messageStatus.Description = string.Format("Helo error ({0}) {1}", thisPage.ServiceID, reply.Text);
                         messageStatus.ContactID = recipient.ContactID;
 
                         thisPageMessageResults.Add(messageStatus);
@@ -150,7 +150,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                             messageStatus.Status = SmtpMessageStatusType.ErrorSmtpRemoteServiceError;
                         else
                             messageStatus.Status = SmtpMessageStatusType.ErrorSmtpSyntaxError;
-                        messageStatus.Description = string.Format("Mail error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                        messageStatus.Description = string.Format("Mail error ({0}) {1}", thisPage.ServiceID, reply.Text);
                         messageStatus.ContactID = recipient.ContactID;
 
                         thisPageMessageResults.Add(messageStatus);
@@ -175,7 +175,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                         messageStatus.DateTime = DateTime.Now;
                         messageStatus.Source = thisPage.ServiceID;
                         messageStatus.Status = SmtpMessageStatusType.ErrorSmtpUnexpectedMsgRelay;
-                        messageStatus.Description = string.Format("RCPT error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                        messageStatus.Description = string.Format("RCPT error ({0}) {1}", thisPage.ServiceID, reply.Text);
                         messageStatus.ContactID = recipient.ContactID;
 
                         thisPageMessageResults.Add(messageStatus);
@@ -190,7 +190,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                         messageStatus.DateTime = DateTime.Now;
                         messageStatus.Source = thisPage.ServiceID;
                         messageStatus.Status = SmtpMessageStatusType.ErrorSmtpNoUserMailbox;
-                        messageStatus.Description = string.Format("RCPT error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                        messageStatus.Description = string.Format("RCPT error ({0}) {1}", thisPage.ServiceID, reply.Text);
                         messageStatus.ContactID = recipient.ContactID;
 
                         thisPageMessageResults.Add(messageStatus);
@@ -207,7 +207,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                         messageStatus.DateTime = DateTime.Now;
                         messageStatus.Source = thisPage.ServiceID;
                         messageStatus.Status = SmtpMessageStatusType.ErrorSmtpRemoteServiceError;
-                        messageStatus.Description = string.Format("RCPT error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                        messageStatus.Description = string.Format("RCPT error ({0}) {1}", thisPage.ServiceID, reply.Text);
                         messageStatus.ContactID = recipient.ContactID;
 
                         thisPageMessageResults.Add(messageStatus);
@@ -225,7 +225,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                         messageStatus.DateTime = DateTime.Now;
                         messageStatus.Source = thisPage.ServiceID;
                         messageStatus.Status = SmtpMessageStatusType.ErrorSmtpSyntaxError;
-                        messageStatus.Description = string.Format("RCPT error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                        messageStatus.Description = string.Format("RCPT error ({0}) {1}", thisPage.ServiceID, reply.Text);
                         messageStatus.ContactID = recipient.ContactID;
 
                         thisPageMessageResults.Add(messageStatus);
@@ -250,7 +250,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                             messageStatus.DateTime = DateTime.Now;
                             messageStatus.Source = thisPage.ServiceID;
                             messageStatus.Status = SmtpMessageStatusType.MessageSent;
-                            messageStatus.Description = string.Format("DATA command ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                            messageStatus.Description = string.Format("DATA command ({0}) {1}", thisPage.ServiceID, reply.Text);
                             messageStatus.ContactID = recipient.ContactID;
 
                             thisPageMessageResults.Add(messageStatus);
@@ -265,7 +265,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                             messageStatus.DateTime = DateTime.Now;
                             messageStatus.Source = thisPage.ServiceID;
                             messageStatus.Status = SmtpMessageStatusType.ErrorSmtpRemoteServiceError;
-                            messageStatus.Description = string.Format("DATA error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                            messageStatus.Description = string.Format("DATA error ({0}) {1}", thisPage.ServiceID, reply.Text);
                             messageStatus.ContactID = recipient.ContactID;
 
                             thisPageMessageResults.Add(messageStatus);
@@ -280,7 +280,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                             messageStatus.DateTime = DateTime.Now;
                             messageStatus.Source = thisPage.ServiceID;
                             messageStatus.Status = SmtpMessageStatusType.ErrorSmtpSyntaxError;
-                            messageStatus.Description = string.Format("DATA error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                            messageStatus.Description = string.Format("DATA error ({0}) {1}", thisPage.ServiceID, reply.Text);
                             messageStatus.ContactID = recipient.ContactID;
 
                             thisPageMessageResults.Add(messageStatus);
@@ -304,7 +304,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                 messageStatus.DateTime = DateTime.Now;
                 messageStatus.Source = thisPage.ServiceID;
                 messageStatus.Status = SmtpMessageStatusType.ErrorSmtpSyntaxError;
-                messageStatus.Description = string.Format("QUIT error ({0}) {1}", (object)thisPage.ServiceID, (object)reply.Text);
+                messageStatus.Description = string.Format("QUIT error ({0}) {1}", thisPage.ServiceID, reply.Text);
 
                 thisPageMessageResults.Add(messageStatus);
 
@@ -412,7 +412,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                     messageStatus = new SmppMessageStatus();
                     messageStatus.DateTime = DateTime.Now;
                     messageStatus.ContactID = recipient.ContactID;
-                    messageStatus.CommandStatusCode = (int)m_SmppProtocol.CurrentMessageStatus;
+                    messageStatus.CommandStatusCode = m_SmppProtocol.CurrentMessageStatus;
                     messageStatus.SmppMessaegIdentifier = string.Empty;
                     messageStatus.SmppMessageStatusCode = SmppMessageStatusType.ProtocolError;
                     messageStatus.Description = "Bind response indicates error.";
@@ -470,7 +470,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                         messageStatus = new SmppMessageStatus();
                         messageStatus.DateTime = DateTime.Now;
                         messageStatus.ContactID = thisPage.Recipient[i].ContactID;
-                        messageStatus.CommandStatusCode = (int)m_SmppProtocol.CurrentMessageStatus;
+                        messageStatus.CommandStatusCode = m_SmppProtocol.CurrentMessageStatus;
                         messageStatus.SmppMessaegIdentifier = string.Empty;
                         messageStatus.SmppMessageStatusCode = SmppMessageStatusType.Scheduled;
                         messageStatus.Description = "SubmitSm response indicates error.";
@@ -526,7 +526,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                         messageStatus = new SmppMessageStatus();
                         messageStatus.DateTime = DateTime.Now;
                         messageStatus.ContactID = thisPage.Recipient[i].ContactID;
-                        messageStatus.CommandStatusCode = (int)m_SmppProtocol.CurrentMessageStatus;
+                        messageStatus.CommandStatusCode = m_SmppProtocol.CurrentMessageStatus;
                         messageStatus.SmppMessaegIdentifier = string.Empty;
                         messageStatus.SmppMessageStatusCode = SmppMessageStatusType.Scheduled;
                         messageStatus.Description = "QuerySm response indicates error.";
@@ -542,9 +542,9 @@ namespace Zalvero.RemoteMessage.Client.Service
                         messageStatus = new SmppMessageStatus();
                         messageStatus.DateTime = System.DateTime.Now;
                         messageStatus.ContactID = thisPage.Recipient[i].ContactID;
-                        messageStatus.CommandStatusCode = (int)m_SmppProtocol.CurrentMessageStatus;
+                        messageStatus.CommandStatusCode = m_SmppProtocol.CurrentMessageStatus;
                         messageStatus.SmppMessaegIdentifier = thisPage.Recipient[i].SmppMessageId;
-                        messageStatus.SmppMessageStatusCode = (SmppMessageStatusType)m_SmppProtocol.CurrentMessageDeliveryStatus;
+                        messageStatus.SmppMessageStatusCode = m_SmppProtocol.CurrentMessageDeliveryStatus;
                         messageStatus.Description = "New message state";
                         messageStatus.Source = cSmppPager;
                         thisPageMessageResults.Add(messageStatus);
@@ -584,7 +584,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                     messageStatus = new SmppMessageStatus();
                     messageStatus.DateTime = DateTime.Now;
                     messageStatus.ContactID = string.Empty;
-                    messageStatus.CommandStatusCode = (int)m_SmppProtocol.CurrentMessageStatus;
+                    messageStatus.CommandStatusCode = m_SmppProtocol.CurrentMessageStatus;
                     messageStatus.SmppMessaegIdentifier = string.Empty;
                     messageStatus.SmppMessageStatusCode = SmppMessageStatusType.Scheduled;
                     messageStatus.Description = "Unbind response indicates error.";
@@ -683,7 +683,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                     messageStatus.DateTime = DateTime.Now;
                     messageStatus.Source = thisPage.ServiceID;
                     messageStatus.Status = SmtpMessageStatusType.ErrorSmtpRemoteServiceError;
-                    messageStatus.Description = string.Format("DATA error ({0}) {1}", (object)thisPage.ServiceID, (object)ex.Message);
+                    messageStatus.Description = string.Format("DATA error ({0}) {1}", thisPage.ServiceID, ex.Message);
                     messageStatus.ContactID = recipient.ContactID;
 
                     thisPageMessageResults.Add(messageStatus);
@@ -696,7 +696,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                 messageStatus.DateTime = DateTime.Now;
                 messageStatus.Source = thisPage.ServiceID;
                 messageStatus.Status = SmtpMessageStatusType.MessageSent;
-                messageStatus.Description = string.Format("DATA command ({0}) {1}", (object)thisPage.ServiceID, (object)"Sent Successfully");
+                messageStatus.Description = string.Format("DATA command ({0}) {1}", thisPage.ServiceID, "Sent Successfully");
                 messageStatus.ContactID = recipient.ContactID;
                 thisPageMessageResults.Add(messageStatus);
                 recipient.Status = messageStatus.Status;

@@ -125,7 +125,7 @@ namespace Zalvero.RemoteMessage.Client.Service
             {
                 // Adds five bytes: two for the tag, two for the length and one for the value.
                 this.AppendUInt16(0x0210);
-                this.AppendUInt16((ushort)1);
+                this.AppendUInt16(1);
                 this.AppendByte(this.m_InterfaceVersion);
             }
             byte[] length = BitConverter.GetBytes((UInt32)this.m_Message.Length);

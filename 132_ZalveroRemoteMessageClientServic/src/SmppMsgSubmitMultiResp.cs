@@ -145,7 +145,7 @@ namespace Zalvero.RemoteMessage.Client.Service
                 if (!value.HasValue)
                     m_NetworkErrorCode = null;
                 else if (!m_NetworkErrorCode.HasValue)
-                    m_NetworkErrorCode = (ushort) 0;
+                    m_NetworkErrorCode = 0;
             }
         }
 

@@ -412,7 +412,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 			m_SmDefaultMsgID			= GetByte();
 			// The length is a single byte, so inline text is 0 to 255 bytes. Longer text arrives
 			// in MessagePayload.
-			shortMessageLength			= (int)GetByte();
+			shortMessageLength			= GetByte();
  
 			if (shortMessageLength == 0)
 			{
@@ -548,7 +548,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 
 						// Goes through the ShortMessage setter, so a payload over 4095 replaces
 						// the inline text only after the length check. Otherwise it throws.
-						this.ShortMessage = GetString((int)tlvLength);
+						this.ShortMessage = GetString(tlvLength);
 
 						break;
 
@@ -620,8 +620,8 @@ namespace Zalvero.RemoteMessage.Client.Service
 			AppendByte((byte)m_DestAddrTon);
 			AppendByte((byte)m_DestAddrNpi);
 			AppendString(m_DestAddress);
-			AppendByte((byte)m_EsmClass);
-			AppendByte((byte)m_ProtocolID);
+			AppendByte(m_EsmClass);
+			AppendByte(m_ProtocolID);
 			AppendByte((byte)m_PriorityFlag);
 		
 			// An absolute time wins over a relative one. With neither set, an empty string is
@@ -634,10 +634,10 @@ namespace Zalvero.RemoteMessage.Client.Service
 				AppendString(string.Empty);
 
 			AppendString(m_ValidityPeriod);
-			AppendByte((byte)m_RegisteredDelivery);
+			AppendByte(m_RegisteredDelivery);
 			AppendByte((byte)m_ReplaceIfPresentFlag);
 			AppendByte((byte)m_DataCoding);
-			AppendByte((byte)m_SmDefaultMsgID);
+			AppendByte(m_SmDefaultMsgID);
 
 			// Over 255 characters, the inline length is 0 and the text is sent once, as the
 			// MessagePayload TLV below.

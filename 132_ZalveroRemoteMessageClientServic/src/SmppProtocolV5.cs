@@ -72,18 +72,18 @@ namespace Zalvero.RemoteMessage.Client.Service
       /// <summary>
       /// These ANSI-41 values also fall inside the message type mask 0x3C.
       /// </summary>
-      public const byte cEsmClassAnsi41TypeDeliveryAck = (byte) 0x08;
-      public const byte cEsmClassAnsi41TypeUserAck = (byte) 0x10;
-      public const byte cEsnClassAnsi41TypeConversationAbort = (byte) 0x18;
+      public const byte cEsmClassAnsi41TypeDeliveryAck = 0x08;
+      public const byte cEsmClassAnsi41TypeUserAck = 0x10;
+      public const byte cEsnClassAnsi41TypeConversationAbort = 0x18;
 
       // Specifies GSM Specific Features
-      public const byte cEsmClassGsmTypeNoFeaturesSelected = (byte) 0x00;
-      public const byte cEsmClassGsmTypeUdhIndicator = (byte) 0x40;
-      public const byte cEsmClassGsmTypeSetReplyPath = (byte) 0x80;
+      public const byte cEsmClassGsmTypeNoFeaturesSelected = 0x00;
+      public const byte cEsmClassGsmTypeUdhIndicator = 0x40;
+      public const byte cEsmClassGsmTypeSetReplyPath = 0x80;
       /// <summary>
       /// 0xC0 is the UDH indicator (0x40) and the reply path (0x80) set together.
       /// </summary>
-      public const byte cEsmClassGsmTypeUdhIReplyPath = (byte) 0xC0;
+      public const byte cEsmClassGsmTypeUdhIReplyPath = 0xC0;
 
       // Message registration delivery options
       // Specifies optional receipt or acknowledgement on behalf of network,
@@ -92,7 +92,7 @@ namespace Zalvero.RemoteMessage.Client.Service
 
       // RegisteredDelivery Masks
       public const byte cRegisteredDeliveryMaskMcDeliveryReceipt = 0x03;
-      public const byte cRegisteredDeliveryMaskSmeAcknowledgement = (byte) 0xC0;
+      public const byte cRegisteredDeliveryMaskSmeAcknowledgement = 0xC0;
       public const byte cRegisteredDeliveryMaskIntermediateNotification = 0x10;
 
       // RegisteredDelivery --- MC Delivery Receipt
@@ -394,15 +394,15 @@ namespace Zalvero.RemoteMessage.Client.Service
             // 1, 9 and 2 are the SMPP command_id values for bind_receiver, bind_transceiver and
             // bind_transmitter.
             case (uint) MesssageType.BindReceiver:
-               messBind.CommandId = (UInt32) 1;
+               messBind.CommandId = 1;
                break;
 
             case (uint) MesssageType.BindTransceiver:
-               messBind.CommandId = (UInt32) 9;
+               messBind.CommandId = 9;
                break;
 
             case (uint) MesssageType.BindTransmitter:
-               messBind.CommandId = (UInt32) 2;
+               messBind.CommandId = 2;
                break;
 
             default:
@@ -608,7 +608,7 @@ namespace Zalvero.RemoteMessage.Client.Service
          // bytes are queued.
          if (IncomingData.Count < 4)
          {
-            return (UInt32) 0;
+            return 0;
          }
          // Get the four bytes as a byte array.
          // After the byte array is retrieved, convert the network order big
