@@ -484,7 +484,7 @@ namespace Coplink_Interface
                 tabSecureFTP.Controls.Add(this.tabSecureFTPUpload);
                 tabSecureFTP.Cursor = System.Windows.Forms.Cursors.Hand;
                 tabSecureFTP.Dock = System.Windows.Forms.DockStyle.Fill;
-                tabSecureFTP.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                tabSecureFTP.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 tabSecureFTP.ItemSize = new System.Drawing.Size(79, 20);
                 tabSecureFTP.Location = new System.Drawing.Point(0, 0);
                 tabSecureFTP.Margin = new System.Windows.Forms.Padding(0);

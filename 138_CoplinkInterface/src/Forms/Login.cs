@@ -68,7 +68,7 @@ namespace Coplink_Interface.Forms
             using (ZalveroDiskDat dskDat = new ZalveroDiskDat(m_rmsPath))
             {
 
-                Array vDiskDat = (Array)dskDat.Disk;
+                Array vDiskDat = dskDat.Disk;
                 QuasaLin zalveroEnv = new QuasaLin(m_rmsPath);
 
                 // Chooses which entry of the Disk array holds the directory for the logo. Mps and
@@ -251,7 +251,7 @@ namespace Coplink_Interface.Forms
             // LastNameLabel
             // 
             this.LastNameLabel.AutoSize = true;
-            this.LastNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LastNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.LastNameLabel.Location = new System.Drawing.Point(21, 93);
             this.LastNameLabel.Name = "LastNameLabel";
             this.LastNameLabel.Size = new System.Drawing.Size(0, 16);
@@ -260,7 +260,7 @@ namespace Coplink_Interface.Forms
             // FirstNameLabel
             // 
             this.FirstNameLabel.AutoSize = true;
-            this.FirstNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FirstNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.FirstNameLabel.Location = new System.Drawing.Point(21, 56);
             this.FirstNameLabel.Name = "FirstNameLabel";
             this.FirstNameLabel.Size = new System.Drawing.Size(0, 16);
