@@ -358,7 +358,7 @@ namespace FusionAdapterTools
             controller.IsPublisher = IsPublisher(typeof(T));
             controller.IsSubscriber = IsSubscriber(typeof(T));
 
-            controller.Initialize(service as ILogInformation, m_token, m_secret, m_uri, m_listenPrefixes, productName, productVersion);
+            controller.Initialize(service, m_token, m_secret, m_uri, m_listenPrefixes, productName, productVersion);
 
             //Runs the controller: it returns once its listener (or idle loop) is running, so the adapter is handed back.
             controller.Run(new System.Threading.CancellationToken());

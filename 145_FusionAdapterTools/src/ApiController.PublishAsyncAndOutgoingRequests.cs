@@ -23,7 +23,7 @@ namespace FusionAdapterTools
                 // Cast to IFusionResponse so the reply's UnitUpdates and
                 // ResourceRequestMessageResponses lists can be read, whatever concrete type
                 // SendCommand returned.
-                var response = (IFusionResponse)compositeResponseMessage;
+                var response = compositeResponseMessage;
                 // Call replies carry no per-call item here, so the second argument is always null.
                 return new CallUpdateResponse(response, null);
             }, response => new CallUpdateResponse(response, null));
@@ -36,7 +36,7 @@ namespace FusionAdapterTools
             var unitUpdateResponse = await SafelyExecuteServiceMethod(async () =>
             {
                 var compositeResponseMessage = await SendCommand<CompositeResponseMessage>(FusionCommands.UpdateRecordCommand(reference, Logger).WithUnit(unit));
-                var response = (IFusionResponse)compositeResponseMessage;
+                var response = compositeResponseMessage;
                 // A reply entry is matched by CadId, so a null unit Id or a reply with no matching
                 // unit yields a null update and never an exception. If several entries match, the
                 // first one wins.
@@ -52,7 +52,7 @@ namespace FusionAdapterTools
             var unitUpdateResponse = await SafelyExecuteServiceMethod(async () =>
             {
                 var compositeResponseMessage = await SendCommand<CompositeResponseMessage>(FusionCommands.UpdateCommand(reference, Logger).WithUnitUpdate(unitUpdate));
-                var response = (IFusionResponse)compositeResponseMessage;
+                var response = compositeResponseMessage;
                 // Matching works as in PublishUnitAsync but keys on the update's UnitId. A null
                 // UnitId always leaves the matched update null.
                 var responseUpdate = response.UnitUpdates.FirstOrDefault(r => r != null && r.Unit != null && r.Unit.UnitId != null && unitUpdate.UnitId != null && r.Unit.UnitId.CadId == unitUpdate.UnitId.CadId);
@@ -69,7 +69,7 @@ namespace FusionAdapterTools
                 // Outgoing requests expect a ResourceRequestResponseMessage, not the
                 // CompositeResponseMessage used for plain updates.
                 var compositeResponseMessage = await SendCommand<ResourceRequestResponseMessage>(FusionCommands.ResourceRequestCommand(request, reference, Logger));
-                var response = (IFusionResponse)compositeResponseMessage;
+                var response = compositeResponseMessage;
                 // The request is picked from the reply by its CadId. A null request, a null
                 // RequestId or no matching entry leaves messageResponse null, and the caller still
                 // gets the whole response.
@@ -85,7 +85,7 @@ namespace FusionAdapterTools
             var resourceRequestMessageResponse = await SafelyExecuteServiceMethod(async () =>
             {
                 var compositeResponseMessage = await SendCommand<ResourceRequestResponseMessage>(FusionCommands.ResourceRequestCommand(request, reference, Logger));
-                var response = (IFusionResponse)compositeResponseMessage;
+                var response = compositeResponseMessage;
                 var messageResponse = response.ResourceRequestMessageResponses.FirstOrDefault(r => r != null && r.RequestId != null && request != null && request.RequestId != null && r.RequestId.CadId == request.RequestId.CadId);
                 return new ResourceRequestMessageResponse(response, messageResponse);
             }, response => new ResourceRequestMessageResponse(response, null));

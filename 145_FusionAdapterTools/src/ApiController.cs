@@ -152,7 +152,7 @@ namespace FusionAdapterTools {
                 MaxSendRetries, TenSeconds, autoRefreshAge );
 
             // Unset triggers reach the adapter as a null size and a zero age.
-            m_cadfusionAdapter = new CADfusionAdapter(bvConnection, snapshot, messageSending, null, false, (int?)RefreshOnQueueSize, TimeSpan.FromSeconds(RefreshOnStaleQueueSeconds ?? 0),RefreshOnSendFailure);
+            m_cadfusionAdapter = new CADfusionAdapter(bvConnection, snapshot, messageSending, null, false, RefreshOnQueueSize, TimeSpan.FromSeconds(RefreshOnStaleQueueSeconds ?? 0),RefreshOnSendFailure);
             // These are warnings only, and initialization continues.
             if (IsSubscriber) {
                 if (!(m_vendorAdapter is IReceiveHeartbeats)) {
