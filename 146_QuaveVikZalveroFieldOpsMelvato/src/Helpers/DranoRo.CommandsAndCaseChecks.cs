@@ -778,9 +778,9 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     // reading. If that response is missing, this throws, and the
                                     // catch below reports UnspecifiedError.
                                     string odometer =
-                                        ((TransitionFieldResponseV1)
+
                                             commandRequest.FieldResponses.Where(x => x.TransitionFieldName == "AddGas")
-                                                .FirstOrDefault()).Value.ToString();
+                                                .FirstOrDefault().Value.ToString();
                                     if (!_cadXBus.RTRecordGasOdometer(odometer, ""))
                                         commandFailureMessage = _cadXBus.RTReasonCannot;
                                 }

@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             if (personSSNList != null && personSSNList.Count > 0)
             {
                 string personType = string.Empty;
-                short firstKey = (short)0;
+                short firstKey = 0;
 
                 foreach (KeyValuePair<string, string> personssn in personSSNList)
                 {
@@ -300,7 +300,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                             rNMS1.tClearRec();
                             rNMS1.SSN = rNMS.SSN;
 
-                            clsNMS1btr.GetGreaterOrEqual(ref rNMS1, (short)0);
+                            clsNMS1btr.GetGreaterOrEqual(ref rNMS1, 0);
 
                             // The scan starts at the first NMS1 record at or after this SSN and
                             // stops at the first record for another SSN. All of one person's
@@ -349,7 +349,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                         }
                                         break;
                                 }
-                                clsNMS1btr.GetNext(ref rNMS1, (short)0);
+                                clsNMS1btr.GetNext(ref rNMS1, 0);
                             }
 
                             List<ZalveroNMSCautionData> nmsCautions = GetNMSCautions(rNMS.SSN);
@@ -433,14 +433,14 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             rNMS.StreetPostDir = TxtStreetPostDir;
             rNMS.StreetNum = TxtStreetNum;
 
-            short firstKey = (short)0;
+            short firstKey = 0;
             // The key number depends on how many keys the NMS file defines. Whichever key is used
             // must keep records with the same jurisdiction and street together, or the loop below
             // ends early.
             if (clsNMSbtr.GetNumOfKeys() > 12)
-                firstKey = (short)12;
+                firstKey = 12;
             else
-                firstKey = (short)3;
+                firstKey = 3;
 
             clsNMSbtr.GetGreaterOrEqual(ref rNMS, firstKey);
 
@@ -480,7 +480,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     rNMS1.ORI = GetDepartORI();
                     rNMS1.SSN = rNMS.SSN;
 
-                    clsNMS1btr.GetGreaterOrEqual(ref rNMS1, (short)0);
+                    clsNMS1btr.GetGreaterOrEqual(ref rNMS1, 0);
 
                     while (clsNMS1btr.LastStatus == BtrStatus.Success && rNMS1.SSN == rNMS.SSN)
                     {
@@ -520,7 +520,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                 }
                                 break;
                         }
-                        clsNMS1btr.GetNext(ref rNMS1, (short)0);
+                        clsNMS1btr.GetNext(ref rNMS1, 0);
                     }
 
                     List<ZalveroNMSCautionData> nmsCautions = GetNMSCautions(rNMS.SSN);
@@ -612,7 +612,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             rNMSAddr.StreetPostDir = TxtStreetPostDir;
             rNMSAddr.StreetNum = TxtStreetNum;
 
-            clsNMSADDRBTR.GetGreaterOrEqual(ref rNMSAddr, (short)3);
+            clsNMSADDRBTR.GetGreaterOrEqual(ref rNMSAddr, 3);
 
             // Unlike the NMS scan, pre-direction, street name and number compare here without
             // regard to case. Jurisdiction still compares exactly.
@@ -630,7 +630,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 rNMS.SSN = rNMSAddr.SSN;
 
                 // Address records whose SSN has no NMS record are skipped.
-                if (clsNMSbtr.GetEqual(ref rNMS, (short)0) == BtrStatus.Success)
+                if (clsNMSbtr.GetEqual(ref rNMS, 0) == BtrStatus.Success)
                 {
                     if (bProceed)
                     {
@@ -650,7 +650,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         rNMS1.ORI = GetDepartORI();
                         rNMS1.SSN = rNMS.SSN;
 
-                        clsNMS1btr.GetGreaterOrEqual(ref rNMS1, (short)0);
+                        clsNMS1btr.GetGreaterOrEqual(ref rNMS1, 0);
 
                         while (clsNMS1btr.LastStatus == BtrStatus.Success && rNMS1.SSN == rNMS.SSN)
                         {
@@ -688,7 +688,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     }
                                     break;
                             }
-                            clsNMS1btr.GetNext(ref rNMS1, (short)0);
+                            clsNMS1btr.GetNext(ref rNMS1, 0);
                         }
                         string v_TEMPStreetApt;
 
@@ -748,7 +748,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         }
                     }
                 }
-                clsNMSADDRBTR.GetNext(ref rNMSAddr, (short)3);
+                clsNMSADDRBTR.GetNext(ref rNMSAddr, 3);
             }
         }
 
@@ -763,7 +763,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             rNMSAddr.AddressLine1 = TxtMailAddrLine1;
             rNMSAddr.AddressLine2 = TxtMailAddrLine2;
 
-            clsNMSADDRBTR.GetGreaterOrEqual(ref rNMSAddr, (short)4);
+            clsNMSADDRBTR.GetGreaterOrEqual(ref rNMSAddr, 4);
 
             // A blank TxtMailAddrLine2 matches any second line. The key 4 scan ends at the first
             // record with a different jurisdiction or first line.
@@ -775,7 +775,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 rNMS.tClearRec();
                 rNMS.SSN = rNMSAddr.SSN;
 
-                if (clsNMSbtr.GetEqual(ref rNMS, (short)0) == BtrStatus.Success)
+                if (clsNMSbtr.GetEqual(ref rNMS, 0) == BtrStatus.Success)
                 {
                     if (bProceed)
                     {
@@ -795,7 +795,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         rNMS1.ORI = GetDepartORI();
                         rNMS1.SSN = rNMS.SSN;
 
-                        clsNMS1btr.GetGreaterOrEqual(ref rNMS1, (short)0);
+                        clsNMS1btr.GetGreaterOrEqual(ref rNMS1, 0);
 
                         while (clsNMS1btr.LastStatus == BtrStatus.Success && rNMS1.SSN == rNMS.SSN)
                         {
@@ -833,7 +833,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                                     }
                                     break;
                             }
-                            clsNMS1btr.GetNext(ref rNMS1, (short)0);
+                            clsNMS1btr.GetNext(ref rNMS1, 0);
                         }
                         string v_TEMPStreetApt;
                         List<ZalveroNMSCautionData> nmsCautions = GetNMSCautions(rNMS.SSN);
@@ -893,7 +893,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                         }
                     }
                 }
-                clsNMSADDRBTR.GetNext(ref rNMSAddr, (short)4);
+                clsNMSADDRBTR.GetNext(ref rNMSAddr, 4);
             }
         }
 
@@ -913,7 +913,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
             rNMSCaution.SSN = ssn;
             // Cautions are read from the first record at or after this SSN until the SSN changes,
             // so one person's cautions must sit together under key 0.
-            clsNMSCautionBtr.GetGreaterOrEqual(ref rNMSCaution, (short)0);
+            clsNMSCautionBtr.GetGreaterOrEqual(ref rNMSCaution, 0);
 
             while (clsNMSCautionBtr.LastStatus == BtrStatus.Success && rNMSCaution.SSN == ssn)
             {
@@ -922,7 +922,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                 // example, "ARMED SUBJECT" becomes "Armed Subject".
                 cautionDescription = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(cautionDescription.ToLower());
                 cautionsList.Add(new ZalveroNMSCautionData(cautionDescription, rNMSCaution.Comment, rNMSCaution.SSN, rNMSCaution.CautionStartDate, rNMSCaution.CautionEndDate, rNMSCaution.CautionGUID));
-                clsNMSCautionBtr.GetNext(ref rNMSCaution, (short)0);
+                clsNMSCautionBtr.GetNext(ref rNMSCaution, 0);
             }
             return cautionsList;
         }
