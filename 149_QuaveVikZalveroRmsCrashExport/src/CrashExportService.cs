@@ -1354,7 +1354,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export
                         // same Name, ends in the catch below while the first one stays loaded.
                         t = objType.GetInterface("QuaveVik.Zalvero.ImportExport.Objects.ICrashExport");
 
-                        if ((System.Type)null != t)
+                        if (null != t)
                         {
                             exporter = asmPluggable.CreateInstance(objType.FullName) as ICrashExport;
                             exporter.Initialize(_quasaLin, true);
