@@ -145,7 +145,7 @@ namespace QuaveVik.Zalvero.PelvirelServer.Helpers
             // static fields.
             textBoxEditor = new TextBox();
             textBoxEditor.BorderStyle = BorderStyle.FixedSingle;
-            textBoxEditor.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            textBoxEditor.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Regular, GraphicsUnit.Point, 0);
             textBoxEditor.Visible = false;
             textBoxEditor.WordWrap = false;
             textBoxEditor.Name = "TextBoxEditor";
@@ -154,7 +154,7 @@ namespace QuaveVik.Zalvero.PelvirelServer.Helpers
             // DropDownList lets the user pick only listed values and never type free text.
             comboBoxEditor.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxEditor.FlatStyle = FlatStyle.Popup;
-            comboBoxEditor.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            comboBoxEditor.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Regular, GraphicsUnit.Point, 0);
             comboBoxEditor.FormattingEnabled = true;
             comboBoxEditor.IntegralHeight = false;
             comboBoxEditor.Visible = false;
