@@ -1485,7 +1485,7 @@ namespace JalraNia
             this.StopServiceLabel.BackColor = System.Drawing.Color.Transparent;
             this.StopServiceLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.StopServiceLabel.Enabled = false;
-            this.StopServiceLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.StopServiceLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.StopServiceLabel.ForeColor = System.Drawing.Color.Blue;
             this.StopServiceLabel.Location = new System.Drawing.Point(95, 17);
             this.StopServiceLabel.Name = "StopServiceLabel";
@@ -1498,7 +1498,7 @@ namespace JalraNia
             // 
             this.StartServiceLabel.BackColor = System.Drawing.Color.Transparent;
             this.StartServiceLabel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.StartServiceLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.StartServiceLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.StartServiceLabel.ForeColor = System.Drawing.Color.Blue;
             this.StartServiceLabel.Location = new System.Drawing.Point(6, 17);
             this.StartServiceLabel.Name = "StartServiceLabel";
@@ -1511,7 +1511,7 @@ namespace JalraNia
             // 
             this.lblWebServices.BackColor = System.Drawing.Color.Transparent;
             this.lblWebServices.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblWebServices.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.lblWebServices.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblWebServices.ForeColor = System.Drawing.Color.Blue;
             this.lblWebServices.Location = new System.Drawing.Point(24, 127);
             this.lblWebServices.Name = "lblWebServices";
@@ -1534,7 +1534,7 @@ namespace JalraNia
             // 
             this.lblHelp.BackColor = System.Drawing.Color.Transparent;
             this.lblHelp.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblHelp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.lblHelp.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblHelp.ForeColor = System.Drawing.Color.Blue;
             this.lblHelp.Location = new System.Drawing.Point(24, 155);
             this.lblHelp.Name = "lblHelp";
@@ -1547,7 +1547,7 @@ namespace JalraNia
             // 
             this.lblConfiguration.BackColor = System.Drawing.Color.Transparent;
             this.lblConfiguration.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblConfiguration.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.lblConfiguration.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblConfiguration.ForeColor = System.Drawing.Color.Blue;
             this.lblConfiguration.Location = new System.Drawing.Point(24, 99);
             this.lblConfiguration.Name = "lblConfiguration";
@@ -1560,7 +1560,7 @@ namespace JalraNia
             // 
             this.lblActivityMessages.BackColor = System.Drawing.Color.Transparent;
             this.lblActivityMessages.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblActivityMessages.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.lblActivityMessages.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblActivityMessages.ForeColor = System.Drawing.Color.Blue;
             this.lblActivityMessages.Location = new System.Drawing.Point(24, 71);
             this.lblActivityMessages.Name = "lblActivityMessages";
@@ -1594,7 +1594,7 @@ namespace JalraNia
             // 
             // lblDescWebServices
             // 
-            this.lblDescWebServices.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.lblDescWebServices.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDescWebServices.Location = new System.Drawing.Point(21, 135);
             this.lblDescWebServices.Name = "lblDescWebServices";
             this.lblDescWebServices.Size = new System.Drawing.Size(363, 18);
@@ -1619,7 +1619,7 @@ namespace JalraNia
             // 
             // lblDescConfiguration
             // 
-            this.lblDescConfiguration.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.lblDescConfiguration.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDescConfiguration.Location = new System.Drawing.Point(21, 71);
             this.lblDescConfiguration.Name = "lblDescConfiguration";
             this.lblDescConfiguration.Size = new System.Drawing.Size(363, 18);
@@ -1628,7 +1628,7 @@ namespace JalraNia
             // 
             // lblDescActivityMessages
             // 
-            this.lblDescActivityMessages.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.lblDescActivityMessages.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDescActivityMessages.Location = new System.Drawing.Point(21, 22);
             this.lblDescActivityMessages.Name = "lblDescActivityMessages";
             this.lblDescActivityMessages.Size = new System.Drawing.Size(363, 18);

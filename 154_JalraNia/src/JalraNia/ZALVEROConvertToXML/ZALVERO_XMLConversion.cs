@@ -441,7 +441,7 @@ namespace JalraNia.ZALVEROConvertToXML
                 ENUM_FILE_MODE fileMode = ENUM_FILE_MODE.enReadOnly;
                 bool openFlag = false;
                 int row = -1;
-                ((_Btrieve)btrieve).OpenFile(ref recObject, ref fileMode, ref openFlag, ref row);
+                btrieve.OpenFile(ref recObject, ref fileMode, ref openFlag, ref row);
                 NewLateBinding.LateCall(recObject, null, "tClearRec", new object[0], null, null, null, true);
                 switch (lookupFileName)
                 {
@@ -477,7 +477,7 @@ namespace JalraNia.ZALVEROConvertToXML
                 keyField
                 }, null, null);
                 short oRowNumber = 0;
-                ((_Btrieve)btrieve).GetEqual(ref oRowNumber);
+                btrieve.GetEqual(ref oRowNumber);
                 // A status of 0 means an exact key match. Any other status leaves the result
                 // empty.
                 if (btrieve.LastStatus == 0)
