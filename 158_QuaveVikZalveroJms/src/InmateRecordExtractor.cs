@@ -119,7 +119,7 @@ namespace QuaveVik.Zalvero.Jms
 
 							// The SSN lookup returns suspect rows from every incident for that
 							// person, so rows are filtered to this case below.
-							List<Suspect1> suspects = suspect1DALC.GetList(suspect, (short)2);
+							List<Suspect1> suspects = suspect1DALC.GetList(suspect, 2);
 							if (suspects != null && suspects.Count > 0)
 							{
 								foreach (Suspect1 item in suspects)
@@ -157,7 +157,7 @@ namespace QuaveVik.Zalvero.Jms
 										CellHist cellHist = new CellHist();
 										cellHist.SSN = inmate.SSN;
 
-										List<CellHist> cellHists = cellHistDALC.GetList(cellHist, (short)1);
+										List<CellHist> cellHists = cellHistDALC.GetList(cellHist, 1);
 										if (cellHists != null && cellHists.Count > 0)
 										{
 											List<CellInfo> cells = new List<CellInfo>();
