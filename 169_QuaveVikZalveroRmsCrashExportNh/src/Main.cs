@@ -1361,7 +1361,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Nh
             attachmentData = string.Empty;
 
             WriteDebugFilesToDisk(PluginId, caseNumber, "ExportCase", "GetExport");
-            CrashExportReport exportObj = (CrashExportReport)GetExport(caseNumber, ExcludeDiagram);
+            CrashExportReport exportObj = GetExport(caseNumber, ExcludeDiagram);
             WriteDebugFilesToDisk(PluginId, caseNumber, "ExportCase", "GetTransformedCase");
             resultData = GetTransformedCase(exportObj);
 
