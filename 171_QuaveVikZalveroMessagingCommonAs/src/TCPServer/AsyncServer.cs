@@ -372,7 +372,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 _serverSocket.Bind(localEndPoint);
                 _serverSocket.Listen(100);
                 OnListening(null, ActivityType.Information, _serverName, true);
-                _serverSocket.BeginAccept(OnClientConnect, (object)null);
+                _serverSocket.BeginAccept(OnClientConnect, null);
                 _socketTimer.Enabled = true;
 
             }
@@ -730,7 +730,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
 
                 WaitForData(workerSocket, workerSocket.RemoteEndPoint);
 
-                _serverSocket.BeginAccept(OnClientConnect, (object)null);
+                _serverSocket.BeginAccept(OnClientConnect, null);
 
             }
             catch (ObjectDisposedException ex)
