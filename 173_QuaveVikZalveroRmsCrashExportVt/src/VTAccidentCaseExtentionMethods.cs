@@ -1241,7 +1241,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
                 var tGetKeyVal = t.GetType().GetMethod("tGetKeyVal");
                 if (tGetKeyVal != null)
                 {
-                    if ((string)tGetKeyVal.Invoke(t, new object[] { keyNum }) == (string)keyValue)
+                    if ((string)tGetKeyVal.Invoke(t, new object[] { keyNum }) == keyValue)
                     {
                         return ix;
                     }
