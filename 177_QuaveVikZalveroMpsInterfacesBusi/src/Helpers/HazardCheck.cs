@@ -196,7 +196,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
             if (personSSNList != null && personSSNList.Count > 0)
             {
                 string PersonType = string.Empty;
-                short SSNIndexNum = (short)0;
+                short SSNIndexNum = 0;
 
                 foreach (KeyValuePair<string, string> kvp in personSSNList)
                 {
@@ -234,7 +234,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
 
                             rNMS1.tClearRec(); //clears out the record
                             rNMS1.SSN = rNMS.SSN;      //Assign the value to the field
-                            clsNMS1btr.GetGreaterOrEqual(ref rNMS1, (short)0); //0
+                            clsNMS1btr.GetGreaterOrEqual(ref rNMS1, 0); //0
                             // All NMS1 rows for an SSN sit together in key 0, so the scan stops at
                             // the first row with another SSN. A flag set by any one row stays set.
                             while (clsNMS1btr.LastStatus == BtrStatus.Success
@@ -280,7 +280,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                                         break;
                                 }
 
-                                clsNMS1btr.GetNext(ref rNMS1, (short)0);
+                                clsNMS1btr.GetNext(ref rNMS1, 0);
                             }
 
                             List<ZalveroNMSCautionData> nCaList = GetNMSCautions(rNMS.SSN);
@@ -405,7 +405,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                         rNMS1.tClearRec(); //clears out the record
                         rNMS1.ORI = GetDepartORI(); //seems to be the only thing that makes sense, though WMDCAD doesn't seem to do it
                         rNMS1.SSN = rNMS.SSN;      //Assign the value to the field
-                        clsNMS1btr.GetGreaterOrEqual(ref rNMS1, (short)0); //0
+                        clsNMS1btr.GetGreaterOrEqual(ref rNMS1, 0); //0
                         while (clsNMS1btr.LastStatus == BtrStatus.Success
                                && rNMS1.SSN == rNMS.SSN)
                         {
@@ -447,7 +447,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                                     break;
                             }
 
-                            clsNMS1btr.GetNext(ref rNMS1, (short)0);
+                            clsNMS1btr.GetNext(ref rNMS1, 0);
                         }
 
                         List<ZalveroNMSCautionData> nCaList = GetNMSCautions(rNMS.SSN);
@@ -521,7 +521,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
             rNMSAddr.StreetPostDir = TxtStreetPostDir;
             rNMSAddr.StreetNum = TxtStreetNum;
             // Key 3 of NMSADDR must order the same street fields first, for the stop test below.
-            clsNMSADDRBTR.GetGreaterOrEqual(ref rNMSAddr, (short)3); //index 3 - search for exact match on street number
+            clsNMSADDRBTR.GetGreaterOrEqual(ref rNMSAddr, 3); //index 3 - search for exact match on street number
             while (clsNMSADDRBTR.LastStatus == BtrStatus.Success
                    && rNMSAddr.Jur == TxtJur
                    && rNMSAddr.StreetPreDir.ToUpper() == TxtStreetPreDir.ToUpper()
@@ -564,7 +564,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                             rNMS1.tClearRec(); //clears out the record
                             rNMS1.ORI = GetDepartORI(); //seems to be the only thing that makes sense, though WMDCAD doesn't seem to do it
                             rNMS1.SSN = rNMS.SSN;      //Assign the value to the field
-                            clsNMS1btr.GetGreaterOrEqual(ref rNMS1, (short)0); //0
+                            clsNMS1btr.GetGreaterOrEqual(ref rNMS1, 0); //0
                             while (clsNMS1btr.LastStatus == BtrStatus.Success
                                    && rNMS1.SSN == rNMS.SSN)
                             {
@@ -605,7 +605,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                                         break;
                                 }
 
-                                clsNMS1btr.GetNext(ref rNMS1, (short)0);
+                                clsNMS1btr.GetNext(ref rNMS1, 0);
                             }
 
                             if (bCaution == false)
@@ -642,7 +642,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                     }
                 }
                 // grab the next record
-                clsNMSADDRBTR.GetNext(ref rNMSAddr, (short)3);
+                clsNMSADDRBTR.GetNext(ref rNMSAddr, 3);
             }
         }
 
@@ -669,7 +669,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
             rNMSAddr.Jur = TxtJur;
             rNMSAddr.AddressLine1 = TxtMailAddrLine1;
             rNMSAddr.AddressLine2 = TxtMailAddrLine2;
-            clsNMSADDRBTR.GetGreaterOrEqual(ref rNMSAddr, (short)4); //index 4 - search for exact match on address line 1
+            clsNMSADDRBTR.GetGreaterOrEqual(ref rNMSAddr, 4); //index 4 - search for exact match on address line 1
                                                                      //and address line 2
             while (clsNMSADDRBTR.LastStatus == BtrStatus.Success
                    && rNMSAddr.Jur == TxtJur
@@ -704,7 +704,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                             rNMS1.tClearRec(); //clears out the record
                             rNMS1.ORI = GetDepartORI(); //seems to be the only thing that makes sense, though WMDCAD doesn't seem to do it
                             rNMS1.SSN = rNMS.SSN;      //Assign the value to the field
-                            clsNMS1btr.GetGreaterOrEqual(ref rNMS1, (short)0); //0
+                            clsNMS1btr.GetGreaterOrEqual(ref rNMS1, 0); //0
                             while (clsNMS1btr.LastStatus == BtrStatus.Success
                                    && rNMS1.SSN == rNMS.SSN)
                             {
@@ -745,7 +745,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                                         break;
                                 }
 
-                                clsNMS1btr.GetNext(ref rNMS1, (short)0);
+                                clsNMS1btr.GetNext(ref rNMS1, 0);
                             }
 
                             List<ZalveroNMSCautionData> nCaList = GetNMSCautions(rNMS.SSN);
@@ -782,7 +782,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                     }
                 }
                 // grab the next record
-                clsNMSADDRBTR.GetNext(ref rNMSAddr, (short)4);
+                clsNMSADDRBTR.GetNext(ref rNMSAddr, 4);
             }
         }
 
