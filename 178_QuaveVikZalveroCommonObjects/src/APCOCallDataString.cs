@@ -1145,18 +1145,18 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Reaching exactly the end also counts as used up: after reading all 329
                         // characters the cursor is 330.
                         if (_nextStartField > _recordToSplit.Length)
-                            _nextStartField = (short)(-1);
+                            _nextStartField = -1;
                     }
                     else
                     {
                         returnVal = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (short)(-1);
+                        _nextStartField = -1;
                     }
                 }
             }
             catch
             {
-                _nextStartField = (short)(-1);
+                _nextStartField = -1;
                 return string.Empty;
             }
 

@@ -1885,7 +1885,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
 			if(this._autoTrimFields) {
 				return fieldValue.Trim();
 			}
-			return fieldValue.PadRight(((int)(fieldLength)));
+			return fieldValue.PadRight(fieldLength);
 		}
 		
 		/// <summary>
@@ -1906,7 +1906,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
 			// A positive length pads the field to that length; zero or a negative length appends
 			// the field unchanged, which is how the open-ended VarPortion is added.
 			if((fieldLength > 0)) {
-				this._recordToBuild = (this._recordToBuild + field.PadRight(((int)(fieldLength))));
+				this._recordToBuild = (this._recordToBuild + field.PadRight(fieldLength));
 			}
 			else {
 				this._recordToBuild = (this._recordToBuild + field);
@@ -1979,7 +1979,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
 			// with smallestLength 490 gets 390 trailing spaces.
 			if((this._recordToBuild.Length < smallestLength)) {
 				if((smallestLength > 0)) {
-					tResult = this._recordToBuild.PadRight(((int)(smallestLength))).Substring(0, ((int)(smallestLength)));
+					tResult = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else {
 					tResult = this._recordToBuild;

@@ -257,7 +257,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				case "StreetPreDir": { return 37; }
 				case "StreetPostDir": { return 38; }
 				case "Filler": { return 39; }
-				default: { return (Int16)(-1); }
+				default: { return -1; }
 			}
 		}
 		/// <summary>
@@ -936,7 +936,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// cursor reaches 406.
 						if (_nextStartField > _recordToSplit.Length)
 						{
-							_nextStartField = (Int16)(-1);
+							_nextStartField = -1;
 						}
 					}
 					else
@@ -944,7 +944,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// A length of zero or less takes the rest of the buffer and ends the
 						// reading.
 						vField = _recordToSplit.Substring(_nextStartField - 1);
-						_nextStartField = (Int16)(-1);
+						_nextStartField = -1;
 					}
 				}
 			}
@@ -952,7 +952,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				// This also covers a null buffer. The exception never propagates; it only blanks
 				// this field and all later ones.
-				_nextStartField = (Int16)(-1);
+				_nextStartField = -1;
 				return string.Empty;
 			}
 

@@ -809,7 +809,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Example: the first call reads offsets 0 to 19 and moves the cursor to
                         // 21. The next call reads 2 characters from offset 20 and moves the cursor
                         // to 23.
-                        fieldValue = _recordToSplit.Substring((int)_nextStartField - 1, fieldLength);
+                        fieldValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField = (short)(_nextStartField + fieldLength);
                         // After the last field of a 228-character record the cursor is 229, so
                         // parsing stops here.
@@ -818,7 +818,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     else
                     {
                         // A width of zero or less takes the rest of the record.
-                        fieldValue = _recordToSplit.Substring((int)_nextStartField - 1);
+                        fieldValue = _recordToSplit.Substring(_nextStartField - 1);
                         _nextStartField = -1;
                     }
                 }

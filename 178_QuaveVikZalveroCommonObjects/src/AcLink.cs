@@ -433,13 +433,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Example: the cursor starts at 1, so AccidentNum is read from offset 0
                         // for 20 characters and the cursor moves to 21. UnitNum is then read from
                         // offset 20.
-                        fieldValue = _recordToSplit.Substring((int)_nextStartField - 1, fieldLength);
+                        fieldValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField = (short)(_nextStartField + fieldLength);
                         if (_nextStartField > _recordToSplit.Length) { _nextStartField = -1; }
                     }
                     else
                     {
-                        fieldValue = _recordToSplit.Substring((int)_nextStartField - 1);
+                        fieldValue = _recordToSplit.Substring(_nextStartField - 1);
                         _nextStartField = -1;
                     }
                 }

@@ -1539,7 +1539,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			_recordToSplit = entireRecord;
 			// Positions are one-based, hence the subtraction in each Substring call.
-			_nextStartField = (short) 1;
+			_nextStartField = 1;
 		}
 
 		private string GetField(short fieldLength)
@@ -1555,16 +1555,16 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// Once the position passes the end, such as 324 after the last field of a
 						// 323-character line, later calls return empty.
 						if (_nextStartField > _recordToSplit.Length) {
-							_nextStartField = (short) -1;
+							_nextStartField = -1;
 						}
 					} else {
 						// A width of zero or below takes the rest of the line.
 						returnString = _recordToSplit.Substring(_nextStartField - 1);
-						_nextStartField = (short) -1;
+						_nextStartField = -1;
 					}
 				}
 			} catch {
-				_nextStartField = (short) -1;
+				_nextStartField = -1;
 				return string.Empty;
 			}
 			return returnString;

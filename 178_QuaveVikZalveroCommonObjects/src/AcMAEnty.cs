@@ -41,9 +41,9 @@ public System.String tRecBuffer {
         // named VarPortion, so only the first branch runs.
         for (short index = 0; index <= tFieldCount - 1; index = (short) (index + 1)) {
             if (tFieldName(index) != "VarPortion") {
-                AddToRecord(fieldValue = tGetFieldValue(index).PadRight(tFieldLength(index)), (short) (-1));
+                AddToRecord(fieldValue = tGetFieldValue(index).PadRight(tFieldLength(index)), -1);
             } else if (tFieldName(index) == "VarPortion") {
-                AddToRecord(fieldValue = tGetFieldValue(index), ((short)(-1)));
+                AddToRecord(fieldValue = tGetFieldValue(index), -1);
             }
         }
         // Setters cap every field at its width, so the build is normally exactly 173 characters:
@@ -60,7 +60,7 @@ public System.String tRecBuffer {
             if (tFieldName(index) != "VarPortion") {
                 tSetFieldValue(index, GetField(tFieldLength(index)));
             } else if (tFieldName(index) == "VarPortion") {
-                tSetFieldValue(index, GetField(((short)(-1))));
+                tSetFieldValue(index, GetField(-1));
             }
         }
     }

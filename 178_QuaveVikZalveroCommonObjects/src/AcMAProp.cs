@@ -39,9 +39,9 @@ public System.String tRecBuffer {
         // VarPortion.
         for (short index = 0; index <= tFieldCount - 1; index = (short) (index + 1)) {
             if (tFieldName(index) != "VarPortion") {
-                AddToRecord(fieldValue = tGetFieldValue(index).PadRight(tFieldLength(index)), (short) (-1));
+                AddToRecord(fieldValue = tGetFieldValue(index).PadRight(tFieldLength(index)), -1);
             } else if (tFieldName(index) == "VarPortion") {
-                AddToRecord(fieldValue = tGetFieldValue(index), ((short)(-1)));
+                AddToRecord(fieldValue = tGetFieldValue(index), -1);
             }
         }
         return GetRecord(tFixedRecLen);
@@ -55,7 +55,7 @@ public System.String tRecBuffer {
             if (tFieldName(index) != "VarPortion") {
                 tSetFieldValue(index, GetField(tFieldLength(index)));
             } else if (tFieldName(index) == "VarPortion") {
-                tSetFieldValue(index, GetField(((short)(-1))));
+                tSetFieldValue(index, GetField(-1));
             }
         }
     }

@@ -161,7 +161,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 20)
                 _caseNumber = value.Substring(0, 20);
             else
-                _caseNumber = GetAutoTrimmedField(value, (short)20);
+                _caseNumber = GetAutoTrimmedField(value, 20);
         }
     }
 
@@ -176,7 +176,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _amendedReport = value.Substring(0, 1);
             else
-                _amendedReport = GetAutoTrimmedField(value, (short)1);
+                _amendedReport = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -191,7 +191,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 20)
                 _secondLocalCode = value.Substring(0, 20);
             else
-                _secondLocalCode = GetAutoTrimmedField(value, (short)20);
+                _secondLocalCode = GetAutoTrimmedField(value, 20);
         }
     }
 
@@ -206,7 +206,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 2)
                 _trafficControl = value.Substring(0, 2);
             else
-                _trafficControl = GetAutoTrimmedField(value, (short)2);
+                _trafficControl = GetAutoTrimmedField(value, 2);
         }
     }
 
@@ -221,7 +221,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _lightConditions = value.Substring(0, 1);
             else
-                _lightConditions = GetAutoTrimmedField(value, (short)1);
+                _lightConditions = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -236,7 +236,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _roadCharacter = value.Substring(0, 1);
             else
-                _roadCharacter = GetAutoTrimmedField(value, (short)1);
+                _roadCharacter = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -251,7 +251,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _surfaceCondition = value.Substring(0, 1);
             else
-                _surfaceCondition = GetAutoTrimmedField(value, (short)1);
+                _surfaceCondition = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -266,7 +266,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _weather = value.Substring(0, 1);
             else
-                _weather = GetAutoTrimmedField(value, (short)1);
+                _weather = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -281,7 +281,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _locationFirstEvent = value.Substring(0, 1);
             else
-                _locationFirstEvent = GetAutoTrimmedField(value, (short)1);
+                _locationFirstEvent = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -296,7 +296,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 2)
                 _firstEvent = value.Substring(0, 2);
             else
-                _firstEvent = GetAutoTrimmedField(value, (short)2);
+                _firstEvent = GetAutoTrimmedField(value, 2);
         }
     }
 
@@ -311,7 +311,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 2)
                 _numberInjured = value.Substring(0, 2);
             else
-                _numberInjured = GetAutoTrimmedField(value, (short)2);
+                _numberInjured = GetAutoTrimmedField(value, 2);
         }
     }
 
@@ -326,7 +326,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 2)
                 _numberKilled = value.Substring(0, 2);
             else
-                _numberKilled = GetAutoTrimmedField(value, (short)2);
+                _numberKilled = GetAutoTrimmedField(value, 2);
         }
     }
 
@@ -341,7 +341,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _accidentReconstructed = value.Substring(0, 1);
             else
-                _accidentReconstructed = GetAutoTrimmedField(value, (short)1);
+                _accidentReconstructed = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -356,7 +356,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _leftScene = value.Substring(0, 1);
             else
-                _leftScene = GetAutoTrimmedField(value, (short)1);
+                _leftScene = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -371,7 +371,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _costOfRepairs = value.Substring(0, 1);
             else
-                _costOfRepairs = GetAutoTrimmedField(value, (short)1);
+                _costOfRepairs = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -386,7 +386,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 4)
                 _referenceMarker1 = value.Substring(0, 4);
             else
-                _referenceMarker1 = GetAutoTrimmedField(value, (short)4);
+                _referenceMarker1 = GetAutoTrimmedField(value, 4);
         }
     }
 
@@ -401,7 +401,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 4)
                 _referenceMarker2 = value.Substring(0, 4);
             else
-                _referenceMarker2 = GetAutoTrimmedField(value, (short)4);
+                _referenceMarker2 = GetAutoTrimmedField(value, 4);
         }
     }
 
@@ -416,7 +416,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 4)
                 _referenceMarker3 = value.Substring(0, 4);
             else
-                _referenceMarker3 = GetAutoTrimmedField(value, (short)4);
+                _referenceMarker3 = GetAutoTrimmedField(value, 4);
         }
     }
 
@@ -431,7 +431,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 20)
                 _county = value.Substring(0, 20);
             else
-                _county = GetAutoTrimmedField(value, (short)20);
+                _county = GetAutoTrimmedField(value, 20);
         }
     }
 
@@ -446,7 +446,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _cityVillageTown = value.Substring(0, 1);
             else
-                _cityVillageTown = GetAutoTrimmedField(value, (short)1);
+                _cityVillageTown = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -461,7 +461,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 20)
                 _nCIC = value.Substring(0, 20);
             else
-                _nCIC = GetAutoTrimmedField(value, (short)20);
+                _nCIC = GetAutoTrimmedField(value, 20);
         }
     }
 
@@ -476,7 +476,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 20)
                 _zone = value.Substring(0, 20);
             else
-                _zone = GetAutoTrimmedField(value, (short)20);
+                _zone = GetAutoTrimmedField(value, 20);
         }
     }
 
@@ -491,7 +491,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 20)
                 _beat = value.Substring(0, 20);
             else
-                _beat = GetAutoTrimmedField(value, (short)20);
+                _beat = GetAutoTrimmedField(value, 20);
         }
     }
 
@@ -506,7 +506,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _diagramNo = value.Substring(0, 1);
             else
-                _diagramNo = GetAutoTrimmedField(value, (short)1);
+                _diagramNo = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -521,7 +521,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 3)
                 _diagramVehicle1 = value.Substring(0, 3);
             else
-                _diagramVehicle1 = GetAutoTrimmedField(value, (short)3);
+                _diagramVehicle1 = GetAutoTrimmedField(value, 3);
         }
     }
 
@@ -536,7 +536,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 3)
                 _diagramVehicle2 = value.Substring(0, 3);
             else
-                _diagramVehicle2 = GetAutoTrimmedField(value, (short)3);
+                _diagramVehicle2 = GetAutoTrimmedField(value, 3);
         }
     }
 
@@ -551,7 +551,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _workRelated = value.Substring(0, 1);
             else
-                _workRelated = GetAutoTrimmedField(value, (short)1);
+                _workRelated = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -566,7 +566,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 2)
                 _speedLimit = value.Substring(0, 2);
             else
-                _speedLimit = GetAutoTrimmedField(value, (short)2);
+                _speedLimit = GetAutoTrimmedField(value, 2);
         }
     }
 
@@ -581,7 +581,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _roadSurface = value.Substring(0, 1);
             else
-                _roadSurface = GetAutoTrimmedField(value, (short)1);
+                _roadSurface = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -596,7 +596,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 2)
                 _numOfLanes = value.Substring(0, 2);
             else
-                _numOfLanes = GetAutoTrimmedField(value, (short)2);
+                _numOfLanes = GetAutoTrimmedField(value, 2);
         }
     }
 
@@ -611,7 +611,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 1)
                 _roadwayFlow = value.Substring(0, 1);
             else
-                _roadwayFlow = GetAutoTrimmedField(value, (short)1);
+                _roadwayFlow = GetAutoTrimmedField(value, 1);
         }
     }
 
@@ -627,7 +627,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
             if (value.Length > 59)
                 _filler = value.Substring(0, 59);
             else
-                _filler = GetAutoTrimmedField(value, (short)59);
+                _filler = GetAutoTrimmedField(value, 59);
         }
     }
 
@@ -638,7 +638,7 @@ public class AcNyCtrl : IDisposable, IZalveroCommonObject
     public void Dispose()
     {
         Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 
     private void Dispose(bool disposing)

@@ -1221,7 +1221,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             }
             // The built string is never shorter than 197 characters, so GetRecord returns it
             // unchanged, including any VarPortion text beyond column 197.
-            return GetRecord((Int16)this.tFixedRecLen);
+            return GetRecord(tFixedRecLen);
         }
         set 
         {

@@ -1734,7 +1734,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           if (_recordToBuild.Length < smallestLength)
               if (smallestLength > 0)
               {
-                  result = _recordToBuild.PadRight((int)smallestLength).Substring(0, smallestLength);
+                  result = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
               }
               else
               {

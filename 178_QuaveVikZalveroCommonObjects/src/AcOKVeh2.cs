@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// <summary>
         /// Property holds the records fixed-length.<br />
         /// </summary>
-        private short _fixedRecordLength =(short)334 ;
+        private short _fixedRecordLength = 334;
 
         /// <summary>
         /// Property holds flag to automatically trim field values as they are set.  Empty fields will be changed to string.Empty<br />
@@ -385,7 +385,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // back the spaces that trimming removed, so UnitNum "7" goes into the
                         // record as "7  ". Passing -1 makes AddToRecord append the text exactly as
                         // given.
-                        AddToRecord(this.tGetFieldValue(x).PadRight((int)this.tFieldLength(x)), -1);
+                        AddToRecord(this.tGetFieldValue(x).PadRight(this.tFieldLength(x)), -1);
                     }
                     else if (this.tFieldName(x) == "VarPortion")
                     {
@@ -2473,121 +2473,121 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // same numbering, so all of them must change together.
                 switch (fieldNumber)
                 {
-                    case (System.Int32)0:
+                    case 0:
                         return "AccidentNum";
-                    case (System.Int32)1:
+                    case 1:
                         return "UnitNum";
-                    case (System.Int32)2:
+                    case 2:
                         return "UnitType";
-                    case (System.Int32)3:
+                    case 3:
                         return "UnitID";
-                    case (System.Int32)4:
+                    case 4:
                         return "UnitOrder";
-                    case (System.Int32)5:
+                    case 5:
                         return "AnimalColorAndWeight";
-                    case (System.Int32)6:
+                    case 6:
                         return "AnimalDescription";
-                    case (System.Int32)7:
+                    case 7:
                         return "Burned";
-                    case (System.Int32)8:
+                    case 8:
                         return "CMV";
-                    case (System.Int32)9:
+                    case 9:
                         return "ContributingFactors";
-                    case (System.Int32)10:
+                    case 10:
                         return "DriverDistracted";
-                    case (System.Int32)11:
+                    case 11:
                         return "EmergencyVehicleRespondingToCall";
-                    case (System.Int32)12:
+                    case 12:
                         return "Event1";
-                    case (System.Int32)13:
+                    case 13:
                         return "Event2";
-                    case (System.Int32)14:
+                    case 14:
                         return "Event3";
-                    case (System.Int32)15:
+                    case 15:
                         return "Event4";
-                    case (System.Int32)16:
+                    case 16:
                         return "ExtentOfDamage";
-                    case (System.Int32)17:
+                    case 17:
                         return "HitAndRun";
-                    case (System.Int32)18:
+                    case 18:
                         return "InitialImpactArea";
-                    case (System.Int32)19:
+                    case 19:
                         return "InsurancePhone";
-                    case (System.Int32)20:
+                    case 20:
                         return "InsuranceVerification";
-                    case (System.Int32)21:
+                    case 21:
                         return "LegalSpeed";
-                    case (System.Int32)22:
+                    case 22:
                         return "Location";
-                    case (System.Int32)23:
+                    case 23:
                         return "MostDamagedArea";
-                    case (System.Int32)24:
+                    case 24:
                         return "MostHarmfulEvent";
-                    case (System.Int32)25:
+                    case 25:
                         return "NumOccupants";
-                    case (System.Int32)26:
+                    case 26:
                         return "OversizedLoad";
-                    case (System.Int32)27:
+                    case 27:
                         return "PhoneInUse";
-                    case (System.Int32)28:
+                    case 28:
                         return "PhonePresent";
-                    case (System.Int32)29:
+                    case 29:
                         return "PriorAction";
-                    case (System.Int32)30:
+                    case 30:
                         return "RemovedByDriver";
-                    case (System.Int32)31:
+                    case 31:
                         return "RoadAlignment";
-                    case (System.Int32)32:
+                    case 32:
                         return "RoadCharacter";
-                    case (System.Int32)33:
+                    case 33:
                         return "RoadSurfaceCondition";
-                    case (System.Int32)34:
+                    case 34:
                         return "RoadSurfaceType";
-                    case (System.Int32)35:
+                    case 35:
                         return "RoadwayOrientation";
-                    case (System.Int32)36:
+                    case 36:
                         return "Rolled";
-                    case (System.Int32)37:
+                    case 37:
                         return "SafetyEquipment";
-                    case (System.Int32)38:
+                    case 38:
                         return "SpecialFunction";
-                    case (System.Int32)39:
+                    case 39:
                         return "StrikingUnitNum";
-                    case (System.Int32)40:
+                    case 40:
                         return "TotalLanes";
-                    case (System.Int32)41:
+                    case 41:
                         return "TowedVehicleType";
-                    case (System.Int32)42:
+                    case 42:
                         return "TrafficControl";
-                    case (System.Int32)43:
+                    case 43:
                         return "Trafficway";
-                    case (System.Int32)44:
+                    case 44:
                         return "UnderrideOverride";
-                    case (System.Int32)45:
+                    case 45:
                         return "VehicleCondition";
-                    case (System.Int32)46:
+                    case 46:
                         return "VehicleConfiguration";
-                    case (System.Int32)47:
+                    case 47:
                         return "VehicleRemoval";
-                    case (System.Int32)48:
+                    case 48:
                         return "VisibilityObscured";
-                    case (System.Int32)49:
+                    case 49:
                         return "WhatVehicleDid";
-                    case (System.Int32)50:
+                    case 50:
                         return "WhatVehicleWasGoingToDo";
-                    case (System.Int32)51:
+                    case 51:
                         return "CreatedDate";
-                    case (System.Int32)52:
+                    case 52:
                         return "CreatedTime";
-                    case (System.Int32)53:
+                    case 53:
                         return "CreatedID";
-                    case (System.Int32)54:
+                    case 54:
                         return "ModifiedDate";
-                    case (System.Int32)55:
+                    case 55:
                         return "ModifiedTime";
-                    case (System.Int32)56:
+                    case 56:
                         return "ModifiedID";
-                    case (System.Int32)57:
+                    case 57:
                         return "Filler";
                     default:
                         // Outside 0 to 57 the name is an empty string.
@@ -2746,122 +2746,122 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // never reads this table, so a changed width must be carried into it by hand.
                 switch (fieldNumber)
                 {
-                    case (System.Int32)0:
+                    case 0:
                         return 0;
-                    case (System.Int32)1:
+                    case 1:
                         return 20;
-                    case (System.Int32)2:
+                    case 2:
                         return 23;
-                    case (System.Int32)3:
+                    case 3:
                         return 24;
-                    case (System.Int32)4:
+                    case 4:
                         return 26;
-                    case (System.Int32)5:
+                    case 5:
                         return 29;
-                    case (System.Int32)6:
+                    case 6:
                         return 74;
-                    case (System.Int32)7:
+                    case 7:
                         return 119;
-                    case (System.Int32)8:
+                    case 8:
                         return 120;
-                    case (System.Int32)9:
+                    case 9:
                         return 121;
-                    case (System.Int32)10:
+                    case 10:
                         return 123;
-                    case (System.Int32)11:
+                    case 11:
                         return 124;
-                    case (System.Int32)12:
+                    case 12:
                         return 125;
-                    case (System.Int32)13:
+                    case 13:
                         return 127;
-                    case (System.Int32)14:
+                    case 14:
                         return 129;
-                    case (System.Int32)15:
+                    case 15:
                         return 131;
-                    case (System.Int32)16:
+                    case 16:
                         return 133;
-                    case (System.Int32)17:
+                    case 17:
                         return 134;
-                    case (System.Int32)18:
+                    case 18:
                         return 135;
-                    case (System.Int32)19:
+                    case 19:
                         // 137 + 10 = 147, which is where InsuranceVerification starts.
                         return 137;
-                    case (System.Int32)20:
+                    case 20:
                         return 147;
-                    case (System.Int32)21:
+                    case 21:
                         return 148;
-                    case (System.Int32)22:
+                    case 22:
                         return 150;
-                    case (System.Int32)23:
+                    case 23:
                         return 152;
-                    case (System.Int32)24:
+                    case 24:
                         return 154;
-                    case (System.Int32)25:
+                    case 25:
                         return 156;
-                    case (System.Int32)26:
+                    case 26:
                         return 158;
-                    case (System.Int32)27:
+                    case 27:
                         return 159;
-                    case (System.Int32)28:
+                    case 28:
                         return 160;
-                    case (System.Int32)29:
+                    case 29:
                         return 161;
-                    case (System.Int32)30:
+                    case 30:
                         return 163;
-                    case (System.Int32)31:
+                    case 31:
                         return 164;
-                    case (System.Int32)32:
+                    case 32:
                         return 165;
-                    case (System.Int32)33:
+                    case 33:
                         return 166;
-                    case (System.Int32)34:
+                    case 34:
                         return 168;
-                    case (System.Int32)35:
+                    case 35:
                         return 169;
-                    case (System.Int32)36:
+                    case 36:
                         return 171;
-                    case (System.Int32)37:
+                    case 37:
                         return 172;
-                    case (System.Int32)38:
+                    case 38:
                         return 173;
-                    case (System.Int32)39:
+                    case 39:
                         return 175;
-                    case (System.Int32)40:
+                    case 40:
                         return 177;
-                    case (System.Int32)41:
+                    case 41:
                         return 179;
-                    case (System.Int32)42:
+                    case 42:
                         return 181;
-                    case (System.Int32)43:
+                    case 43:
                         return 183;
-                    case (System.Int32)44:
+                    case 44:
                         return 184;
-                    case (System.Int32)45:
+                    case 45:
                         return 185;
-                    case (System.Int32)46:
+                    case 46:
                         return 187;
-                    case (System.Int32)47:
+                    case 47:
                         return 189;
-                    case (System.Int32)48:
+                    case 48:
                         return 190;
-                    case (System.Int32)49:
+                    case 49:
                         return 192;
-                    case (System.Int32)50:
+                    case 50:
                         return 194;
-                    case (System.Int32)51:
+                    case 51:
                         return 196;
-                    case (System.Int32)52:
+                    case 52:
                         return 204;
-                    case (System.Int32)53:
+                    case 53:
                         return 208;
-                    case (System.Int32)54:
+                    case 54:
                         return 215;
-                    case (System.Int32)55:
+                    case 55:
                         return 223;
-                    case (System.Int32)56:
+                    case 56:
                         return 227;
-                    case (System.Int32)57:
+                    case 57:
                         // 234 + 100 = 334, the fixed record length, so no field lies beyond
                         // Filler.
                         return 234;
@@ -2886,121 +2886,121 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // record by these widths alone.
                 switch (fieldNumber)
                 {
-                    case (System.Int32)0:
+                    case 0:
                         return 20;
-                    case (System.Int32)1:
+                    case 1:
                         return 3;
-                    case (System.Int32)2:
+                    case 2:
                         return 1;
-                    case (System.Int32)3:
+                    case 3:
                         return 2;
-                    case (System.Int32)4:
+                    case 4:
                         return 3;
-                    case (System.Int32)5:
+                    case 5:
                         return 45;
-                    case (System.Int32)6:
+                    case 6:
                         return 45;
-                    case (System.Int32)7:
+                    case 7:
                         return 1;
-                    case (System.Int32)8:
+                    case 8:
                         return 1;
-                    case (System.Int32)9:
+                    case 9:
                         return 2;
-                    case (System.Int32)10:
+                    case 10:
                         return 1;
-                    case (System.Int32)11:
+                    case 11:
                         return 1;
-                    case (System.Int32)12:
+                    case 12:
                         return 2;
-                    case (System.Int32)13:
+                    case 13:
                         return 2;
-                    case (System.Int32)14:
+                    case 14:
                         return 2;
-                    case (System.Int32)15:
+                    case 15:
                         return 2;
-                    case (System.Int32)16:
+                    case 16:
                         return 1;
-                    case (System.Int32)17:
+                    case 17:
                         return 1;
-                    case (System.Int32)18:
+                    case 18:
                         return 2;
-                    case (System.Int32)19:
+                    case 19:
                         return 10;
-                    case (System.Int32)20:
+                    case 20:
                         return 1;
-                    case (System.Int32)21:
+                    case 21:
                         return 2;
-                    case (System.Int32)22:
+                    case 22:
                         return 2;
-                    case (System.Int32)23:
+                    case 23:
                         return 2;
-                    case (System.Int32)24:
+                    case 24:
                         return 2;
-                    case (System.Int32)25:
+                    case 25:
                         return 2;
-                    case (System.Int32)26:
+                    case 26:
                         return 1;
-                    case (System.Int32)27:
+                    case 27:
                         return 1;
-                    case (System.Int32)28:
+                    case 28:
                         return 1;
-                    case (System.Int32)29:
+                    case 29:
                         return 2;
-                    case (System.Int32)30:
+                    case 30:
                         return 1;
-                    case (System.Int32)31:
+                    case 31:
                         return 1;
-                    case (System.Int32)32:
+                    case 32:
                         return 1;
-                    case (System.Int32)33:
+                    case 33:
                         return 2;
-                    case (System.Int32)34:
+                    case 34:
                         return 1;
-                    case (System.Int32)35:
+                    case 35:
                         return 2;
-                    case (System.Int32)36:
+                    case 36:
                         return 1;
-                    case (System.Int32)37:
+                    case 37:
                         return 1;
-                    case (System.Int32)38:
+                    case 38:
                         return 2;
-                    case (System.Int32)39:
+                    case 39:
                         return 2;
-                    case (System.Int32)40:
+                    case 40:
                         return 2;
-                    case (System.Int32)41:
+                    case 41:
                         return 2;
-                    case (System.Int32)42:
+                    case 42:
                         return 2;
-                    case (System.Int32)43:
+                    case 43:
                         return 1;
-                    case (System.Int32)44:
+                    case 44:
                         return 1;
-                    case (System.Int32)45:
+                    case 45:
                         return 2;
-                    case (System.Int32)46:
+                    case 46:
                         return 2;
-                    case (System.Int32)47:
+                    case 47:
                         return 1;
-                    case (System.Int32)48:
+                    case 48:
                         return 2;
-                    case (System.Int32)49:
+                    case 49:
                         return 2;
-                    case (System.Int32)50:
+                    case 50:
                         return 2;
-                    case (System.Int32)51:
+                    case 51:
                         return 8;
-                    case (System.Int32)52:
+                    case 52:
                         return 4;
-                    case (System.Int32)53:
+                    case 53:
                         return 7;
-                    case (System.Int32)54:
+                    case 54:
                         return 8;
-                    case (System.Int32)55:
+                    case 55:
                         return 4;
-                    case (System.Int32)56:
+                    case 56:
                         return 7;
-                    case (System.Int32)57:
+                    case 57:
                         return 100;
                     default:
                         // An unknown number gives 0. GetField treats a width of 0 or less as "the
@@ -3023,121 +3023,121 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // set.
                 switch (fieldNumber)
                 {
-                    case (System.Int32)0:
+                    case 0:
                         return AccidentNum;
-                    case (System.Int32)1:
+                    case 1:
                         return UnitNum;
-                    case (System.Int32)2:
+                    case 2:
                         return UnitType;
-                    case (System.Int32)3:
+                    case 3:
                         return UnitID;
-                    case (System.Int32)4:
+                    case 4:
                         return UnitOrder;
-                    case (System.Int32)5:
+                    case 5:
                         return AnimalColorAndWeight;
-                    case (System.Int32)6:
+                    case 6:
                         return AnimalDescription;
-                    case (System.Int32)7:
+                    case 7:
                         return Burned;
-                    case (System.Int32)8:
+                    case 8:
                         return CMV;
-                    case (System.Int32)9:
+                    case 9:
                         return ContributingFactors;
-                    case (System.Int32)10:
+                    case 10:
                         return DriverDistracted;
-                    case (System.Int32)11:
+                    case 11:
                         return EmergencyVehicleRespondingToCall;
-                    case (System.Int32)12:
+                    case 12:
                         return Event1;
-                    case (System.Int32)13:
+                    case 13:
                         return Event2;
-                    case (System.Int32)14:
+                    case 14:
                         return Event3;
-                    case (System.Int32)15:
+                    case 15:
                         return Event4;
-                    case (System.Int32)16:
+                    case 16:
                         return ExtentOfDamage;
-                    case (System.Int32)17:
+                    case 17:
                         return HitAndRun;
-                    case (System.Int32)18:
+                    case 18:
                         return InitialImpactArea;
-                    case (System.Int32)19:
+                    case 19:
                         return InsurancePhone;
-                    case (System.Int32)20:
+                    case 20:
                         return InsuranceVerification;
-                    case (System.Int32)21:
+                    case 21:
                         return LegalSpeed;
-                    case (System.Int32)22:
+                    case 22:
                         return Location;
-                    case (System.Int32)23:
+                    case 23:
                         return MostDamagedArea;
-                    case (System.Int32)24:
+                    case 24:
                         return MostHarmfulEvent;
-                    case (System.Int32)25:
+                    case 25:
                         return NumOccupants;
-                    case (System.Int32)26:
+                    case 26:
                         return OversizedLoad;
-                    case (System.Int32)27:
+                    case 27:
                         return PhoneInUse;
-                    case (System.Int32)28:
+                    case 28:
                         return PhonePresent;
-                    case (System.Int32)29:
+                    case 29:
                         return PriorAction;
-                    case (System.Int32)30:
+                    case 30:
                         return RemovedByDriver;
-                    case (System.Int32)31:
+                    case 31:
                         return RoadAlignment;
-                    case (System.Int32)32:
+                    case 32:
                         return RoadCharacter;
-                    case (System.Int32)33:
+                    case 33:
                         return RoadSurfaceCondition;
-                    case (System.Int32)34:
+                    case 34:
                         return RoadSurfaceType;
-                    case (System.Int32)35:
+                    case 35:
                         return RoadwayOrientation;
-                    case (System.Int32)36:
+                    case 36:
                         return Rolled;
-                    case (System.Int32)37:
+                    case 37:
                         return SafetyEquipment;
-                    case (System.Int32)38:
+                    case 38:
                         return SpecialFunction;
-                    case (System.Int32)39:
+                    case 39:
                         return StrikingUnitNum;
-                    case (System.Int32)40:
+                    case 40:
                         return TotalLanes;
-                    case (System.Int32)41:
+                    case 41:
                         return TowedVehicleType;
-                    case (System.Int32)42:
+                    case 42:
                         return TrafficControl;
-                    case (System.Int32)43:
+                    case 43:
                         return Trafficway;
-                    case (System.Int32)44:
+                    case 44:
                         return UnderrideOverride;
-                    case (System.Int32)45:
+                    case 45:
                         return VehicleCondition;
-                    case (System.Int32)46:
+                    case 46:
                         return VehicleConfiguration;
-                    case (System.Int32)47:
+                    case 47:
                         return VehicleRemoval;
-                    case (System.Int32)48:
+                    case 48:
                         return VisibilityObscured;
-                    case (System.Int32)49:
+                    case 49:
                         return WhatVehicleDid;
-                    case (System.Int32)50:
+                    case 50:
                         return WhatVehicleWasGoingToDo;
-                    case (System.Int32)51:
+                    case 51:
                         return CreatedDate;
-                    case (System.Int32)52:
+                    case 52:
                         return CreatedTime;
-                    case (System.Int32)53:
+                    case 53:
                         return CreatedID;
-                    case (System.Int32)54:
+                    case 54:
                         return ModifiedDate;
-                    case (System.Int32)55:
+                    case 55:
                         return ModifiedTime;
-                    case (System.Int32)56:
+                    case 56:
                         return ModifiedID;
-                    case (System.Int32)57:
+                    case 57:
                         return Filler;
                     default:
                         return "";
@@ -3158,178 +3158,178 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // without any error.
                 switch (fieldNumber)
                 {
-                    case (System.Int32)0:
+                    case 0:
                         AccidentNum = fieldValue;
                         break;
-                    case (System.Int32)1:
+                    case 1:
                         UnitNum = fieldValue;
                         break;
-                    case (System.Int32)2:
+                    case 2:
                         UnitType = fieldValue;
                         break;
-                    case (System.Int32)3:
+                    case 3:
                         UnitID = fieldValue;
                         break;
-                    case (System.Int32)4:
+                    case 4:
                         UnitOrder = fieldValue;
                         break;
-                    case (System.Int32)5:
+                    case 5:
                         AnimalColorAndWeight = fieldValue;
                         break;
-                    case (System.Int32)6:
+                    case 6:
                         AnimalDescription = fieldValue;
                         break;
-                    case (System.Int32)7:
+                    case 7:
                         Burned = fieldValue;
                         break;
-                    case (System.Int32)8:
+                    case 8:
                         CMV = fieldValue;
                         break;
-                    case (System.Int32)9:
+                    case 9:
                         ContributingFactors = fieldValue;
                         break;
-                    case (System.Int32)10:
+                    case 10:
                         DriverDistracted = fieldValue;
                         break;
-                    case (System.Int32)11:
+                    case 11:
                         EmergencyVehicleRespondingToCall = fieldValue;
                         break;
-                    case (System.Int32)12:
+                    case 12:
                         Event1 = fieldValue;
                         break;
-                    case (System.Int32)13:
+                    case 13:
                         Event2 = fieldValue;
                         break;
-                    case (System.Int32)14:
+                    case 14:
                         Event3 = fieldValue;
                         break;
-                    case (System.Int32)15:
+                    case 15:
                         Event4 = fieldValue;
                         break;
-                    case (System.Int32)16:
+                    case 16:
                         ExtentOfDamage = fieldValue;
                         break;
-                    case (System.Int32)17:
+                    case 17:
                         HitAndRun = fieldValue;
                         break;
-                    case (System.Int32)18:
+                    case 18:
                         InitialImpactArea = fieldValue;
                         break;
-                    case (System.Int32)19:
+                    case 19:
                         InsurancePhone = fieldValue;
                         break;
-                    case (System.Int32)20:
+                    case 20:
                         InsuranceVerification = fieldValue;
                         break;
-                    case (System.Int32)21:
+                    case 21:
                         LegalSpeed = fieldValue;
                         break;
-                    case (System.Int32)22:
+                    case 22:
                         Location = fieldValue;
                         break;
-                    case (System.Int32)23:
+                    case 23:
                         MostDamagedArea = fieldValue;
                         break;
-                    case (System.Int32)24:
+                    case 24:
                         MostHarmfulEvent = fieldValue;
                         break;
-                    case (System.Int32)25:
+                    case 25:
                         NumOccupants = fieldValue;
                         break;
-                    case (System.Int32)26:
+                    case 26:
                         OversizedLoad = fieldValue;
                         break;
-                    case (System.Int32)27:
+                    case 27:
                         PhoneInUse = fieldValue;
                         break;
-                    case (System.Int32)28:
+                    case 28:
                         PhonePresent = fieldValue;
                         break;
-                    case (System.Int32)29:
+                    case 29:
                         PriorAction = fieldValue;
                         break;
-                    case (System.Int32)30:
+                    case 30:
                         RemovedByDriver = fieldValue;
                         break;
-                    case (System.Int32)31:
+                    case 31:
                         RoadAlignment = fieldValue;
                         break;
-                    case (System.Int32)32:
+                    case 32:
                         RoadCharacter = fieldValue;
                         break;
-                    case (System.Int32)33:
+                    case 33:
                         RoadSurfaceCondition = fieldValue;
                         break;
-                    case (System.Int32)34:
+                    case 34:
                         RoadSurfaceType = fieldValue;
                         break;
-                    case (System.Int32)35:
+                    case 35:
                         RoadwayOrientation = fieldValue;
                         break;
-                    case (System.Int32)36:
+                    case 36:
                         Rolled = fieldValue;
                         break;
-                    case (System.Int32)37:
+                    case 37:
                         SafetyEquipment = fieldValue;
                         break;
-                    case (System.Int32)38:
+                    case 38:
                         SpecialFunction = fieldValue;
                         break;
-                    case (System.Int32)39:
+                    case 39:
                         StrikingUnitNum = fieldValue;
                         break;
-                    case (System.Int32)40:
+                    case 40:
                         TotalLanes = fieldValue;
                         break;
-                    case (System.Int32)41:
+                    case 41:
                         TowedVehicleType = fieldValue;
                         break;
-                    case (System.Int32)42:
+                    case 42:
                         TrafficControl = fieldValue;
                         break;
-                    case (System.Int32)43:
+                    case 43:
                         Trafficway = fieldValue;
                         break;
-                    case (System.Int32)44:
+                    case 44:
                         UnderrideOverride = fieldValue;
                         break;
-                    case (System.Int32)45:
+                    case 45:
                         VehicleCondition = fieldValue;
                         break;
-                    case (System.Int32)46:
+                    case 46:
                         VehicleConfiguration = fieldValue;
                         break;
-                    case (System.Int32)47:
+                    case 47:
                         VehicleRemoval = fieldValue;
                         break;
-                    case (System.Int32)48:
+                    case 48:
                         VisibilityObscured = fieldValue;
                         break;
-                    case (System.Int32)49:
+                    case 49:
                         WhatVehicleDid = fieldValue;
                         break;
-                    case (System.Int32)50:
+                    case 50:
                         WhatVehicleWasGoingToDo = fieldValue;
                         break;
-                    case (System.Int32)51:
+                    case 51:
                         CreatedDate = fieldValue;
                         break;
-                    case (System.Int32)52:
+                    case 52:
                         CreatedTime = fieldValue;
                         break;
-                    case (System.Int32)53:
+                    case 53:
                         CreatedID = fieldValue;
                         break;
-                    case (System.Int32)54:
+                    case 54:
                         ModifiedDate = fieldValue;
                         break;
-                    case (System.Int32)55:
+                    case 55:
                         ModifiedTime = fieldValue;
                         break;
-                    case (System.Int32)56:
+                    case 56:
                         ModifiedID = fieldValue;
                         break;
-                    case (System.Int32)57:
+                    case 57:
                         Filler = fieldValue;
                         break;
                 }

@@ -1531,7 +1531,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// back empty rather than partial. For example, with a 150-character
 						// record, field 33 needs indexes 110 to 199 and is lost entirely.
 						sField = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
-						_nextStartField = (short)(_nextStartField + (short)fieldLength);
+						_nextStartField = (short)(_nextStartField + fieldLength);
 						// Once the cursor passes the last character, it is marked done. With a
 						// 200-character record this happens after field 33, when the cursor
 						// reaches 201.

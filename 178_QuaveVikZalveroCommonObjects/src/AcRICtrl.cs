@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 				}
 				// Pads a short build up to the fixed length. A longer one would be returned uncut.
-				return GetRecord((System.Int16)(tFixedRecLen));
+				return GetRecord(tFixedRecLen);
 			}
 			set
 			{
@@ -1374,7 +1374,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if (fieldLength > 0)
 					{
-						theField = _recordToSplit.Substring((int)(_nextStartField - 1), fieldLength);
+						theField = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
 						_nextStartField += fieldLength;
 						// Reaching the exact end stops the cursor without an exception. After
 						// Filler the cursor is 194 on a 193-character record.
@@ -1385,7 +1385,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 					else
 					{
-						theField = _recordToSplit.Substring((int)(_nextStartField - 1));
+						theField = _recordToSplit.Substring(_nextStartField - 1);
 						_nextStartField = -1;
 					}
 				}

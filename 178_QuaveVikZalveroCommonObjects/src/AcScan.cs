@@ -46,9 +46,9 @@ namespace QuaveVik.Zalvero.Common.Objects
         #region member variables
 
         // record positioning
-        private short _fixedRecordLength = (short)128;
+        private short _fixedRecordLength = 128;
         // field count
-        private int _fieldCount = (int)18;
+        private int _fieldCount = 18;
 
         // field descriptions
         private string _sessionNumber = string.Empty;                           // CHARACTER  1   4   0
@@ -617,7 +617,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case "CreatedTime": return 15;
                 case "CreatedID": return 16;
                 case "Filler": return 17;
-                default: return (short)-1;
+                default: return -1;
             }
         }
 

@@ -52,9 +52,9 @@ namespace QuaveVik.Zalvero.Common.Objects
         #region member variables
 
         // record positioning
-        private short _fixedRecordLength = (short)204;
+        private short _fixedRecordLength = 204;
         // field count
-        private int _fieldCount = (int)24;
+        private int _fieldCount = 24;
 
         // field descriptions
         private string _sessionNumber = string.Empty;                           // CHARACTER  1   4   0
@@ -755,7 +755,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case "UnderLocation": return 21;
                 case "Filler": return 22;
                 case "VarPortion": return 23;
-                default: return (short)-1;
+                default: return -1;
             }
         }
 

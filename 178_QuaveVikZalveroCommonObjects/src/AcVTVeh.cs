@@ -1304,7 +1304,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // EstSpeed needs characters 24 to 26 and fails. Characters past 553 are ignored.
                 for (short fields = 0; fields <= (this.tFieldCount - 1); fields++)
                     if (this.tFieldName(fields) != "VarPortion")
-                        this.tSetFieldValue(fields, this.GetField((short)this.tFieldLength(fields)));
+                        this.tSetFieldValue(fields, this.GetField(this.tFieldLength(fields)));
                     else if (this.tFieldName(fields) == "VarPortion")
                         this.tSetFieldValue(fields, this.GetField(-1));
             }

@@ -241,19 +241,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					// The tail is recognised only by this name. If it were renamed in tFieldName,
 					// it would be padded to its tFieldLength like a fixed field.
-					if (tFieldName((short)num) != "VarPortion")
+					if (tFieldName(num) != "VarPortion")
 					{
 						// The setters already cap each value at its slot width, so PadRight makes
 						// every fixed field exactly tFieldLength wide. The fixed part therefore
 						// comes to exactly 1368 characters (Filler starts at 709 and is 659 wide).
-						AddToRecord(tGetFieldValue((short)num).PadRight(tFieldLength((short)num)), -1);
+						AddToRecord(tGetFieldValue(num).PadRight(tFieldLength(num)), -1);
 						continue;
 					}
-					if (tFieldName((short)num) == "VarPortion")
+					if (tFieldName(num) == "VarPortion")
 					{
 						// The variable tail is appended as it is, neither padded nor cut to the
 						// 15016 that tFieldLength gives for it.
-						AddToRecord(tGetFieldValue((short)num), -1);
+						AddToRecord(tGetFieldValue(num), -1);
 						continue;
 					}
 					break;
@@ -271,14 +271,14 @@ namespace QuaveVik.Zalvero.Common.Objects
 				PrepGetField(value);
 				for (short num = 0; num <= tFieldCount - 1; num = (short)(num + 1))
 				{
-					if (tFieldName((short)num) != "VarPortion")
+					if (tFieldName(num) != "VarPortion")
 					{
-						tSetFieldValue((short)num, GetField(tFieldLength((short)num)));
+						tSetFieldValue(num, GetField(tFieldLength(num)));
 						continue;
 					}
-					if (tFieldName((short)num) == "VarPortion")
+					if (tFieldName(num) == "VarPortion")
 					{
-						tSetFieldValue((short)num, GetField(-1));
+						tSetFieldValue(num, GetField(-1));
 						continue;
 					}
 					break;
@@ -303,7 +303,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_accidentNum = GetAutoTrimmedField(value, (short)20);
+					_accidentNum = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -324,7 +324,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_personNum = GetAutoTrimmedField(value, (short)3);
+					_personNum = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -343,7 +343,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_ownerRecord = GetAutoTrimmedField(value, (short)1);
+					_ownerRecord = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -362,7 +362,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_accidentDate = GetAutoTrimmedField(value, (short)8);
+					_accidentDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -381,7 +381,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_involvedType = GetAutoTrimmedField(value, (short)1);
+					_involvedType = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -400,7 +400,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_vehNum = GetAutoTrimmedField(value, (short)2);
+					_vehNum = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -419,7 +419,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_lastName = GetAutoTrimmedField(value, (short)20);
+					_lastName = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -438,7 +438,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_firstName = GetAutoTrimmedField(value, (short)14);
+					_firstName = GetAutoTrimmedField(value, 14);
 				}
 			}
 		}
@@ -457,7 +457,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_middleName = GetAutoTrimmedField(value, (short)14);
+					_middleName = GetAutoTrimmedField(value, 14);
 				}
 			}
 		}
@@ -476,7 +476,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_nameQual = GetAutoTrimmedField(value, (short)5);
+					_nameQual = GetAutoTrimmedField(value, 5);
 				}
 			}
 		}
@@ -495,7 +495,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_streetNum = GetAutoTrimmedField(value, (short)6);
+					_streetNum = GetAutoTrimmedField(value, 6);
 				}
 			}
 		}
@@ -514,7 +514,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_streetName = GetAutoTrimmedField(value, (short)25);
+					_streetName = GetAutoTrimmedField(value, 25);
 				}
 			}
 		}
@@ -533,7 +533,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_streetSuf = GetAutoTrimmedField(value, (short)4);
+					_streetSuf = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -552,7 +552,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_streetApt = GetAutoTrimmedField(value, (short)5);
+					_streetApt = GetAutoTrimmedField(value, 5);
 				}
 			}
 		}
@@ -571,7 +571,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_jur = GetAutoTrimmedField(value, (short)3);
+					_jur = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -590,7 +590,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_city = GetAutoTrimmedField(value, (short)25);
+					_city = GetAutoTrimmedField(value, 25);
 				}
 			}
 		}
@@ -609,7 +609,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_state = GetAutoTrimmedField(value, (short)2);
+					_state = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -628,7 +628,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_zip = GetAutoTrimmedField(value, (short)10);
+					_zip = GetAutoTrimmedField(value, 10);
 				}
 			}
 		}
@@ -647,7 +647,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_sSN = GetAutoTrimmedField(value, (short)11);
+					_sSN = GetAutoTrimmedField(value, 11);
 				}
 			}
 		}
@@ -666,7 +666,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_dOB = GetAutoTrimmedField(value, (short)8);
+					_dOB = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -685,7 +685,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_age = GetAutoTrimmedField(value, (short)4);
+					_age = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -704,7 +704,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_sex = GetAutoTrimmedField(value, (short)1);
+					_sex = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -723,7 +723,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_injuredYNFatal = GetAutoTrimmedField(value, (short)1);
+					_injuredYNFatal = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -742,7 +742,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_homeTel = GetAutoTrimmedField(value, (short)14);
+					_homeTel = GetAutoTrimmedField(value, 14);
 				}
 			}
 		}
@@ -761,7 +761,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_workTel = GetAutoTrimmedField(value, (short)14);
+					_workTel = GetAutoTrimmedField(value, 14);
 				}
 			}
 		}
@@ -780,7 +780,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_licenseState = GetAutoTrimmedField(value, (short)2);
+					_licenseState = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -799,7 +799,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_licenseNum = GetAutoTrimmedField(value, (short)30);
+					_licenseNum = GetAutoTrimmedField(value, 30);
 				}
 			}
 		}
@@ -818,7 +818,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_class = GetAutoTrimmedField(value, (short)20);
+					_class = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -837,7 +837,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_insuranceCo = GetAutoTrimmedField(value, (short)25);
+					_insuranceCo = GetAutoTrimmedField(value, 25);
 				}
 			}
 		}
@@ -856,7 +856,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_policyNum = GetAutoTrimmedField(value, (short)20);
+					_policyNum = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -875,7 +875,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_citation1 = GetAutoTrimmedField(value, (short)20);
+					_citation1 = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -894,7 +894,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_citation2 = GetAutoTrimmedField(value, (short)20);
+					_citation2 = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -913,7 +913,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_ownerInfoYNS = GetAutoTrimmedField(value, (short)1);
+					_ownerInfoYNS = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -932,7 +932,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_injuryStringLen = GetAutoTrimmedField(value, (short)3);
+					_injuryStringLen = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -951,7 +951,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_dispatchCarNum = GetAutoTrimmedField(value, (short)2);
+					_dispatchCarNum = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -970,7 +970,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_eyes = GetAutoTrimmedField(value, (short)3);
+					_eyes = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -989,7 +989,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_streetPreDir = GetAutoTrimmedField(value, (short)2);
+					_streetPreDir = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1008,7 +1008,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_streetPostDir = GetAutoTrimmedField(value, (short)2);
+					_streetPostDir = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1027,7 +1027,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_fixedFiller = GetAutoTrimmedField(value, (short)7);
+					_fixedFiller = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -1046,7 +1046,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_ejected = GetAutoTrimmedField(value, (short)1);
+					_ejected = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -1065,7 +1065,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_injurySeverity = GetAutoTrimmedField(value, (short)2);
+					_injurySeverity = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1084,7 +1084,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_personInjured1 = GetAutoTrimmedField(value, (short)2);
+					_personInjured1 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1103,7 +1103,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_personInjured2 = GetAutoTrimmedField(value, (short)2);
+					_personInjured2 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1122,7 +1122,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_restraint1 = GetAutoTrimmedField(value, (short)2);
+					_restraint1 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1141,7 +1141,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_restraint2 = GetAutoTrimmedField(value, (short)2);
+					_restraint2 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1160,7 +1160,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_takenToCode = GetAutoTrimmedField(value, (short)5);
+					_takenToCode = GetAutoTrimmedField(value, 5);
 				}
 			}
 		}
@@ -1179,7 +1179,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_takenToDesc = GetAutoTrimmedField(value, (short)30);
+					_takenToDesc = GetAutoTrimmedField(value, 30);
 				}
 			}
 		}
@@ -1198,7 +1198,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_takenByCode = GetAutoTrimmedField(value, (short)5);
+					_takenByCode = GetAutoTrimmedField(value, 5);
 				}
 			}
 		}
@@ -1217,7 +1217,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_takeByDesc = GetAutoTrimmedField(value, (short)30);
+					_takeByDesc = GetAutoTrimmedField(value, 30);
 				}
 			}
 		}
@@ -1236,7 +1236,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_ambulance = GetAutoTrimmedField(value, (short)1);
+					_ambulance = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -1255,7 +1255,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_year = GetAutoTrimmedField(value, (short)4);
+					_year = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -1274,7 +1274,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_make = GetAutoTrimmedField(value, (short)4);
+					_make = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -1293,7 +1293,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_style = GetAutoTrimmedField(value, (short)2);
+					_style = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1312,7 +1312,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_model = GetAutoTrimmedField(value, (short)30);
+					_model = GetAutoTrimmedField(value, 30);
 				}
 			}
 		}
@@ -1331,7 +1331,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_color1 = GetAutoTrimmedField(value, (short)3);
+					_color1 = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -1350,7 +1350,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_color2 = GetAutoTrimmedField(value, (short)3);
+					_color2 = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -1369,7 +1369,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_vIN = GetAutoTrimmedField(value, (short)17);
+					_vIN = GetAutoTrimmedField(value, 17);
 				}
 			}
 		}
@@ -1388,7 +1388,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_regState = GetAutoTrimmedField(value, (short)2);
+					_regState = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1407,7 +1407,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_regNum = GetAutoTrimmedField(value, (short)12);
+					_regNum = GetAutoTrimmedField(value, 12);
 				}
 			}
 		}
@@ -1426,7 +1426,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_plateType = GetAutoTrimmedField(value, (short)10);
+					_plateType = GetAutoTrimmedField(value, 10);
 				}
 			}
 		}
@@ -1445,7 +1445,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_regExpDate = GetAutoTrimmedField(value, (short)8);
+					_regExpDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -1464,7 +1464,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_towedToCode = GetAutoTrimmedField(value, (short)5);
+					_towedToCode = GetAutoTrimmedField(value, 5);
 				}
 			}
 		}
@@ -1483,7 +1483,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_towedToDesc = GetAutoTrimmedField(value, (short)30);
+					_towedToDesc = GetAutoTrimmedField(value, 30);
 				}
 			}
 		}
@@ -1502,7 +1502,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_towedByCode = GetAutoTrimmedField(value, (short)5);
+					_towedByCode = GetAutoTrimmedField(value, 5);
 				}
 			}
 		}
@@ -1521,7 +1521,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_towedByDesc = GetAutoTrimmedField(value, (short)30);
+					_towedByDesc = GetAutoTrimmedField(value, 30);
 				}
 			}
 		}
@@ -1540,7 +1540,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_damAge = GetAutoTrimmedField(value, (short)50);
+					_damAge = GetAutoTrimmedField(value, 50);
 				}
 			}
 		}
@@ -1559,7 +1559,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_damAgeEst = GetAutoTrimmedField(value, (short)9);
+					_damAgeEst = GetAutoTrimmedField(value, 9);
 				}
 			}
 		}
@@ -1578,7 +1578,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_direction = GetAutoTrimmedField(value, (short)1);
+					_direction = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -1597,7 +1597,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_fire = GetAutoTrimmedField(value, (short)1);
+					_fire = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -1616,7 +1616,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_parked = GetAutoTrimmedField(value, (short)1);
+					_parked = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -1635,7 +1635,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_vehPriorAction1 = GetAutoTrimmedField(value, (short)2);
+					_vehPriorAction1 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1654,7 +1654,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_vehPriorAction2 = GetAutoTrimmedField(value, (short)2);
+					_vehPriorAction2 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1673,7 +1673,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_vehPriorAction3 = GetAutoTrimmedField(value, (short)2);
+					_vehPriorAction3 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1692,7 +1692,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_vehPriorAction4 = GetAutoTrimmedField(value, (short)2);
+					_vehPriorAction4 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1711,7 +1711,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_vehPriorAction5 = GetAutoTrimmedField(value, (short)2);
+					_vehPriorAction5 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1730,7 +1730,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_violation1 = GetAutoTrimmedField(value, (short)2);
+					_violation1 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1749,7 +1749,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_violation2 = GetAutoTrimmedField(value, (short)2);
+					_violation2 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1768,7 +1768,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_violation3 = GetAutoTrimmedField(value, (short)2);
+					_violation3 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1787,7 +1787,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_violation4 = GetAutoTrimmedField(value, (short)2);
+					_violation4 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1806,7 +1806,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_violation5 = GetAutoTrimmedField(value, (short)2);
+					_violation5 = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -1825,7 +1825,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_onDrugsOrMeds = GetAutoTrimmedField(value, (short)1);
+					_onDrugsOrMeds = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -1844,7 +1844,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_medConditions = GetAutoTrimmedField(value, (short)1);
+					_medConditions = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -1863,7 +1863,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_filler = GetAutoTrimmedField(value, (short)659);
+					_filler = GetAutoTrimmedField(value, 659);
 				}
 			}
 		}
@@ -3168,7 +3168,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			// is on, and VarPortion becomes empty.
 			for (short num = 0; num <= tFieldCount; num = (short)(num + 1))
 			{
-				tSetFieldValue((short)num, string.Empty);
+				tSetFieldValue(num, string.Empty);
 			}
 		}
 

@@ -192,19 +192,19 @@ namespace QuaveVik.Zalvero.Common.Objects
                 PrepAddToRecord();
                 for (short loopCtl = 0; loopCtl <= (tFieldCount -1); loopCtl++) 
                 {
-                    if (tFieldName((short)(loopCtl)) != "VarPortion")
+                    if (tFieldName(loopCtl) != "VarPortion")
                     {
                         // Stored values may be trimmed when AutoTrimFields is on, so each is
                         // padded back to its table width here. No value exceeds that width because
                         // every setter cuts at the same width. Example: LastName "Smith" becomes
                         // "Smith" plus 15 spaces.
-                        AddToRecord(tGetFieldValue((short)(loopCtl)).PadRight(tFieldLength((short)(loopCtl))), (short)(-1));
+                        AddToRecord(tGetFieldValue(loopCtl).PadRight(tFieldLength(loopCtl)), -1);
                     }
-                    else if (tFieldName((short)(loopCtl)) == "VarPortion")
+                    else if (tFieldName(loopCtl) == "VarPortion")
                     {
                         // The variable tail is appended as stored, with no padding or cut; a null
                         // or empty VarPortion adds nothing.
-                        AddToRecord(tGetFieldValue((short)(loopCtl)), (short)(-1));
+                        AddToRecord(tGetFieldValue(loopCtl), -1);
                     }
                 }
                 // The fixed fields already total 1368 characters, so this only enforces the
@@ -223,17 +223,17 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // the reported positions will not match what is parsed and built.
                 for (short loopCtl = 0; loopCtl <= (tFieldCount -1); loopCtl++)
                 {
-                    if (tFieldName((short)(loopCtl)) != "VarPortion")
+                    if (tFieldName(loopCtl) != "VarPortion")
                     {
                         // Each chunk is exactly its table width, so it is never cut by the setter;
                         // only the trim mode can change it.
-                        tSetFieldValue(loopCtl, GetField(tFieldLength((short)(loopCtl))));
+                        tSetFieldValue(loopCtl, GetField(tFieldLength(loopCtl)));
                     }
-                    else if (tFieldName((short)(loopCtl)) == "VarPortion")
+                    else if (tFieldName(loopCtl) == "VarPortion")
                     {
                         // VarPortion is matched by name rather than by index and takes the whole
                         // remainder of the string; its table width of 15016 is not applied.
-                        tSetFieldValue(loopCtl, GetField((short)(-1)));
+                        tSetFieldValue(loopCtl, GetField(-1));
                     }
                 }
             }

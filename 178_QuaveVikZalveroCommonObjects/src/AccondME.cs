@@ -303,7 +303,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                               // Fixed fields are padded here, not in AddToRecord, which gets -1. A
                               // value trimmed under AutoTrimFields is re-widened, so every fixed
                               // field still starts at the offset tFieldStartPosition gives.
-                              AddToRecord((tGetFieldValue((Int16)i)).PadRight((int)tFieldLength((Int16)i)), -1);
+                              AddToRecord((tGetFieldValue((Int16)i)).PadRight(tFieldLength((Int16)i)), -1);
                          }
                          else if (tFieldName((Int16)i) == "VarPortion")
                          {
@@ -354,7 +354,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _accidentNum = GetAutoTrimmedField(value, (Int16)20);
+                         _accidentNum = GetAutoTrimmedField(value, 20);
                     }
                }
           }
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _typeOfLocation = GetAutoTrimmedField(value, (Int16)2);
+                         _typeOfLocation = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _typeOfAccident = GetAutoTrimmedField(value, (Int16)2);
+                         _typeOfAccident = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -402,7 +402,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _fixedObjectStruck = GetAutoTrimmedField(value, (Int16)2);
+                         _fixedObjectStruck = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -418,7 +418,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _trafficControlDevice = GetAutoTrimmedField(value, (Int16)2);
+                         _trafficControlDevice = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -434,7 +434,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _lightConditions = GetAutoTrimmedField(value, (Int16)2);
+                         _lightConditions = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -450,7 +450,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _weatherConditions = GetAutoTrimmedField(value, (Int16)1);
+                         _weatherConditions = GetAutoTrimmedField(value, 1);
                     }
                }
           }
@@ -466,7 +466,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _roadSurface = GetAutoTrimmedField(value, (Int16)2);
+                         _roadSurface = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -482,7 +482,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _roadCharacter = GetAutoTrimmedField(value, (Int16)2);
+                         _roadCharacter = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -498,7 +498,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _roadWork = GetAutoTrimmedField(value, (Int16)2);
+                         _roadWork = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -514,7 +514,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _speedLimit = GetAutoTrimmedField(value, (Int16)2);
+                         _speedLimit = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -530,7 +530,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _emergencyVehicleInvolved = GetAutoTrimmedField(value, (Int16)2);
+                         _emergencyVehicleInvolved = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -546,7 +546,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _timeReported = GetAutoTrimmedField(value, (Int16)4);
+                         _timeReported = GetAutoTrimmedField(value, 4);
                     }
                }
           }
@@ -562,7 +562,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _timeArrived = GetAutoTrimmedField(value, (Int16)4);
+                         _timeArrived = GetAutoTrimmedField(value, 4);
                     }
                }
           }
@@ -578,7 +578,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _cityCodeNumber = GetAutoTrimmedField(value, (Int16)3);
+                         _cityCodeNumber = GetAutoTrimmedField(value, 3);
                     }
                }
           }
@@ -594,7 +594,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _ruralOrUrban = GetAutoTrimmedField(value, (Int16)1);
+                         _ruralOrUrban = GetAutoTrimmedField(value, 1);
                     }
                }
           }
@@ -610,7 +610,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _otherPropertyDamaged = GetAutoTrimmedField(value, (Int16)2);
+                         _otherPropertyDamaged = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -626,7 +626,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _damageDesc = GetAutoTrimmedField(value, (Int16)60);
+                         _damageDesc = GetAutoTrimmedField(value, 60);
                     }
                }
           }
@@ -642,7 +642,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _damageEst = GetAutoTrimmedField(value, (Int16)9);
+                         _damageEst = GetAutoTrimmedField(value, 9);
                     }
                }
           }
@@ -658,7 +658,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _ownerName = GetAutoTrimmedField(value, (Int16)48);
+                         _ownerName = GetAutoTrimmedField(value, 48);
                     }
                }
           }
@@ -674,7 +674,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _streetNum = GetAutoTrimmedField(value, (Int16)6);
+                         _streetNum = GetAutoTrimmedField(value, 6);
                     }
                }
           }
@@ -690,7 +690,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _streetName = GetAutoTrimmedField(value, (Int16)25);
+                         _streetName = GetAutoTrimmedField(value, 25);
                     }
                }
           }
@@ -706,7 +706,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _streetSuf = GetAutoTrimmedField(value, (Int16)4);
+                         _streetSuf = GetAutoTrimmedField(value, 4);
                     }
                }
           }
@@ -722,7 +722,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _streetApt = GetAutoTrimmedField(value, (Int16)5);
+                         _streetApt = GetAutoTrimmedField(value, 5);
                     }
                }
           }
@@ -738,7 +738,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _jur = GetAutoTrimmedField(value, (Int16)3);
+                         _jur = GetAutoTrimmedField(value, 3);
                     }
                }
           }
@@ -754,7 +754,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _city = GetAutoTrimmedField(value, (Int16)25);
+                         _city = GetAutoTrimmedField(value, 25);
                     }
                }
           }
@@ -770,7 +770,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _state = GetAutoTrimmedField(value, (Int16)2);
+                         _state = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -786,7 +786,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _zip = GetAutoTrimmedField(value, (Int16)10);
+                         _zip = GetAutoTrimmedField(value, 10);
                     }
                }
           }
@@ -802,7 +802,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _tel = GetAutoTrimmedField(value, (Int16)14);
+                         _tel = GetAutoTrimmedField(value, 14);
                     }
                }
           }
@@ -818,7 +818,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _countyCodeNumber = GetAutoTrimmedField(value, (Int16)3);
+                         _countyCodeNumber = GetAutoTrimmedField(value, 3);
                     }
                }
           }
@@ -834,7 +834,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _ownerLastName = GetAutoTrimmedField(value, (Int16)20);
+                         _ownerLastName = GetAutoTrimmedField(value, 20);
                     }
                }
           }
@@ -850,7 +850,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _ownerFirstName = GetAutoTrimmedField(value, (Int16)14);
+                         _ownerFirstName = GetAutoTrimmedField(value, 14);
                     }
                }
           }
@@ -866,7 +866,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _streetPreDir = GetAutoTrimmedField(value, (Int16)2);
+                         _streetPreDir = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -882,7 +882,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _streetPostDir = GetAutoTrimmedField(value, (Int16)2);
+                         _streetPostDir = GetAutoTrimmedField(value, 2);
                     }
                }
           }
@@ -898,7 +898,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                         _filler = GetAutoTrimmedField(value, (Int16)203);
+                         _filler = GetAutoTrimmedField(value, 203);
                     }
                }
           }

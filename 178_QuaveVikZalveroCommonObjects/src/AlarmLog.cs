@@ -912,11 +912,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 				if (fieldLength > 0)
 				{
-					this._recordToBuild = (System.String)this._recordToBuild + field.PadRight(fieldLength);
+					this._recordToBuild = _recordToBuild + field.PadRight(fieldLength);
 				}
 				else
 				{
-					this._recordToBuild = (System.String)this._recordToBuild + field;
+					this._recordToBuild = _recordToBuild + field;
 				}
 		}
 		

@@ -22,8 +22,8 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// Must equal the sum of the field lengths, 20 + 10 + ... + 50 = 232, which is also the
 		/// Filler offset (182) plus its width (50).
 		/// </summary>
-		private Int16 _fixedRecordLength = (Int16)(232);
-		private Int32 _fieldCount = (Int32)(22);
+		private Int16 _fixedRecordLength = 232;
+		private Int32 _fieldCount = 22;
 
 		// Class variables (i.e., fields)
 		private string _jailNum = string.Empty;
@@ -83,7 +83,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set
             {
                 PrepGetField(value);
-                for (Int16 x = (Int16)(0); x <= tFieldCount - 1; x++)
+                for (Int16 x = 0; x <= tFieldCount - 1; x++)
                 {
                     
                     if (tFieldName(x) != "VarPortion")
@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     else if (tFieldName(x) == "VarPortion")
                     {
                         
-                        tSetFieldValue(x, GetField((Int16)(-1)));
+                        tSetFieldValue(x, GetField(-1));
                     }
                 }
             }
@@ -105,18 +105,18 @@ namespace QuaveVik.Zalvero.Common.Objects
                 string tempRecBuffer = string.Empty;
 
                 PrepAddToRecord();
-                for (Int16 x = (Int16)(0); x <= tFieldCount - 1; x++)
+                for (Int16 x = 0; x <= tFieldCount - 1; x++)
                 {
                     if (tFieldName(x) != "VarPortion")
                     {
                         // Padding keeps columns aligned when trimming has stored values shorter
                         // than the width. For example, a JailNum held as "A1" is written as "A1"
                         // plus 18 spaces.
-                        AddToRecord(tGetFieldValue(x).PadRight(tFieldLength(x)), (Int16)(-1));
+                        AddToRecord(tGetFieldValue(x).PadRight(tFieldLength(x)), -1);
                     }
                     else if (tFieldName(x) == "VarPortion")
                     {
-                        AddToRecord(tGetFieldValue(x), (Int16)(-1));
+                        AddToRecord(tGetFieldValue(x), -1);
                     }
                 }
                 // Pads a short buffer up to 232 characters and returns a longer one as it stands.
@@ -283,49 +283,49 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (Int16)(0):
+				case 0:
 					return "JailNum";
-				case (Int16)(1):
+				case 1:
 					return "CourtCode";
-				case (Int16)(2):
+				case 2:
 					return "JSeq";
-				case (Int16)(3):
+				case 3:
 					return "CreatedDate";
-				case (Int16)(4):
+				case 4:
 					return "CreatedTime";
-				case (Int16)(5):
+				case 5:
 					return "CreatedSec";
-				case (Int16)(6):
+				case 6:
 					return "CreatedID";
-				case (Int16)(7):
+				case 7:
 					return "PaidDate";
-				case (Int16)(8):
+				case 8:
 					return "PaidTime";
-				case (Int16)(9):
+				case 9:
 					return "OrigAgencyCode";
-				case (Int16)(10):
+				case 10:
 					return "BailPostMethod";
-				case (Int16)(11):
+				case 11:
 					return "BailPaidAmount";
-				case (Int16)(12):
+				case 12:
 					return "IsDefendantPayerYN";
-				case (Int16)(13):
+				case 13:
 					return "BailBondsmanID";
-				case (Int16)(14):
+				case 14:
 					return "BailPayerFirstName";
-				case (Int16)(15):
+				case 15:
 					return "BailPayerMiddleName";
-				case (Int16)(16):
+				case 16:
 					return "BailPayerLastName";
-				case (Int16)(17):
+				case 17:
 					return "CourtBailIDRef";
-				case (Int16)(18):
+				case 18:
 					return "ModifiedDate";
-				case (Int16)(19):
+				case 19:
 					return "ModifiedTime";
-				case (Int16)(20):
+				case 20:
 					return "ModifiedID";
-				case (Int16)(21):
+				case 21:
 					return "Filler";
 			}		
 			return string.Empty;
@@ -337,51 +337,51 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case ("JailNum"):
-					return (Int16)(0);
+					return 0;
 				case ("CourtCode"):
-					return (Int16)(1);
+					return 1;
 				case ("JSeq"):
-					return (Int16)(2);
+					return 2;
 				case ("CreatedDate"):
-					return (Int16)(3);
+					return 3;
 				case ("CreatedTime"):
-					return (Int16)(4);
+					return 4;
 				case ("CreatedSec"):
-					return (Int16)(5);
+					return 5;
 				case ("CreatedID"):
-					return (Int16)(6);
+					return 6;
 				case ("PaidDate"):
-					return (Int16)(7);
+					return 7;
 				case ("PaidTime"):
-					return (Int16)(8);
+					return 8;
 				case ("OrigAgencyCode"):
-					return (Int16)(9);
+					return 9;
 				case ("BailPostMethod"):
-					return (Int16)(10);
+					return 10;
 				case ("BailPaidAmount"):
-					return (Int16)(11);
+					return 11;
 				case ("IsDefendantPayerYN"):
-					return (Int16)(12);
+					return 12;
 				case ("BailBondsmanID"):
-					return (Int16)(13);
+					return 13;
 				case ("BailPayerFirstName"):
-					return (Int16)(14);
+					return 14;
 				case ("BailPayerMiddleName"):
-					return (Int16)(15);
+					return 15;
 				case ("BailPayerLastName"):
-					return (Int16)(16);
+					return 16;
 				case ("CourtBailIDRef"):
-					return (Int16)(17);
+					return 17;
 				case ("ModifiedDate"):
-					return (Int16)(18);
+					return 18;
 				case ("ModifiedTime"):
-					return (Int16)(19);
+					return 19;
 				case ("ModifiedID"):
-					return (Int16)(20);
+					return 20;
 				case ("Filler"):
-					return (Int16)(21);
+					return 21;
 			}		
-			return (Int16)(-1);
+			return -1;
 		}
 
 		public Int16 tFieldStartPosition(Int16 fieldNumber)
@@ -391,50 +391,50 @@ namespace QuaveVik.Zalvero.Common.Objects
 			// first.
 			switch (fieldNumber)
 			{
-				case (Int16)(0):
-					return (Int16)(0);
-				case (Int16)(1):
-					return (Int16)(20);
-				case (Int16)(2):
-					return (Int16)(30);
-				case (Int16)(3):
-					return (Int16)(33);
-				case (Int16)(4):
-					return (Int16)(41);
-				case (Int16)(5):
-					return (Int16)(45);
-				case (Int16)(6):
-					return (Int16)(47);
-				case (Int16)(7):
-					return (Int16)(54);
-				case (Int16)(8):
-					return (Int16)(62);
-				case (Int16)(9):
-					return (Int16)(66);
-				case (Int16)(10):
-					return (Int16)(76);
-				case (Int16)(11):
-					return (Int16)(80);
-				case (Int16)(12):
-					return (Int16)(92);
-				case (Int16)(13):
-					return (Int16)(93);
-				case (Int16)(14):
-					return (Int16)(100);
-				case (Int16)(15):
-					return (Int16)(114);
-				case (Int16)(16):
-					return (Int16)(128);
-				case (Int16)(17):
-					return (Int16)(148);
-				case (Int16)(18):
-					return (Int16)(163);
-				case (Int16)(19):
-					return (Int16)(171);
-				case (Int16)(20):
-					return (Int16)(175);
-				case (Int16)(21):
-					return (Int16)(182);
+				case 0:
+					return 0;
+				case 1:
+					return 20;
+				case 2:
+					return 30;
+				case 3:
+					return 33;
+				case 4:
+					return 41;
+				case 5:
+					return 45;
+				case 6:
+					return 47;
+				case 7:
+					return 54;
+				case 8:
+					return 62;
+				case 9:
+					return 66;
+				case 10:
+					return 76;
+				case 11:
+					return 80;
+				case 12:
+					return 92;
+				case 13:
+					return 93;
+				case 14:
+					return 100;
+				case 15:
+					return 114;
+				case 16:
+					return 128;
+				case 17:
+					return 148;
+				case 18:
+					return 163;
+				case 19:
+					return 171;
+				case 20:
+					return 175;
+				case 21:
+					return 182;
 			}		
 			return 0;
 		}
@@ -444,50 +444,50 @@ namespace QuaveVik.Zalvero.Common.Objects
 			// An unknown index returns a length of 0.
 			switch (fieldNumber)
 			{
-				case (Int16)(0):
-					return (Int16)(20);
-				case (Int16)(1):
-					return (Int16)(10);
-				case (Int16)(2):
-					return (Int16)(3);
-				case (Int16)(3):
-					return (Int16)(8);
-				case (Int16)(4):
-					return (Int16)(4);
-				case (Int16)(5):
-					return (Int16)(2);
-				case (Int16)(6):
-					return (Int16)(7);
-				case (Int16)(7):
-					return (Int16)(8);
-				case (Int16)(8):
-					return (Int16)(4);
-				case (Int16)(9):
-					return (Int16)(10);
-				case (Int16)(10):
-					return (Int16)(4);
-				case (Int16)(11):
-					return (Int16)(12);
-				case (Int16)(12):
-					return (Int16)(1);
-				case (Int16)(13):
-					return (Int16)(7);
-				case (Int16)(14):
-					return (Int16)(14);
-				case (Int16)(15):
-					return (Int16)(14);
-				case (Int16)(16):
-					return (Int16)(20);
-				case (Int16)(17):
-					return (Int16)(15);
-				case (Int16)(18):
-					return (Int16)(8);
-				case (Int16)(19):
-					return (Int16)(4);
-				case (Int16)(20):
-					return (Int16)(7);
-				case (Int16)(21):
-					return (Int16)(50);
+				case 0:
+					return 20;
+				case 1:
+					return 10;
+				case 2:
+					return 3;
+				case 3:
+					return 8;
+				case 4:
+					return 4;
+				case 5:
+					return 2;
+				case 6:
+					return 7;
+				case 7:
+					return 8;
+				case 8:
+					return 4;
+				case 9:
+					return 10;
+				case 10:
+					return 4;
+				case 11:
+					return 12;
+				case 12:
+					return 1;
+				case 13:
+					return 7;
+				case 14:
+					return 14;
+				case 15:
+					return 14;
+				case 16:
+					return 20;
+				case 17:
+					return 15;
+				case 18:
+					return 8;
+				case 19:
+					return 4;
+				case 20:
+					return 7;
+				case 21:
+					return 50;
 			}		
 			return 0;
 		}
@@ -496,49 +496,49 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (Int16)(0):
+				case 0:
 					return JailNum;
-				case (Int16)(1):
+				case 1:
 					return CourtCode;
-				case (Int16)(2):
+				case 2:
 					return JSeq;
-				case (Int16)(3):
+				case 3:
 					return CreatedDate;
-				case (Int16)(4):
+				case 4:
 					return CreatedTime;
-				case (Int16)(5):
+				case 5:
 					return CreatedSec;
-				case (Int16)(6):
+				case 6:
 					return CreatedID;
-				case (Int16)(7):
+				case 7:
 					return PaidDate;
-				case (Int16)(8):
+				case 8:
 					return PaidTime;
-				case (Int16)(9):
+				case 9:
 					return OrigAgencyCode;
-				case (Int16)(10):
+				case 10:
 					return BailPostMethod;
-				case (Int16)(11):
+				case 11:
 					return BailPaidAmount;
-				case (Int16)(12):
+				case 12:
 					return IsDefendantPayerYN;
-				case (Int16)(13):
+				case 13:
 					return BailBondsmanID;
-				case (Int16)(14):
+				case 14:
 					return BailPayerFirstName;
-				case (Int16)(15):
+				case 15:
 					return BailPayerMiddleName;
-				case (Int16)(16):
+				case 16:
 					return BailPayerLastName;
-				case (Int16)(17):
+				case 17:
 					return CourtBailIDRef;
-				case (Int16)(18):
+				case 18:
 					return ModifiedDate;
-				case (Int16)(19):
+				case 19:
 					return ModifiedTime;
-				case (Int16)(20):
+				case 20:
 					return ModifiedID;
-				case (Int16)(21):
+				case 21:
 					return Filler;
 			}		
 			return string.Empty;
@@ -548,70 +548,70 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (Int16)(0):
+				case 0:
 					JailNum = fieldValue;
 					break;
-				case (Int16)(1):
+				case 1:
 					CourtCode = fieldValue;
 					break;
-				case (Int16)(2):
+				case 2:
 					JSeq = fieldValue;
 					break;
-				case (Int16)(3):
+				case 3:
 					CreatedDate = fieldValue;
 					break;
-				case (Int16)(4):
+				case 4:
 					CreatedTime = fieldValue;
 					break;
-				case (Int16)(5):
+				case 5:
 					CreatedSec = fieldValue;
 					break;
-				case (Int16)(6):
+				case 6:
 					CreatedID = fieldValue;
 					break;
-				case (Int16)(7):
+				case 7:
 					PaidDate = fieldValue;
 					break;
-				case (Int16)(8):
+				case 8:
 					PaidTime = fieldValue;
 					break;
-				case (Int16)(9):
+				case 9:
 					OrigAgencyCode = fieldValue;
 					break;
-				case (Int16)(10):
+				case 10:
 					BailPostMethod = fieldValue;
 					break;
-				case (Int16)(11):
+				case 11:
 					BailPaidAmount = fieldValue;
 					break;
-				case (Int16)(12):
+				case 12:
 					IsDefendantPayerYN = fieldValue;
 					break;
-				case (Int16)(13):
+				case 13:
 					BailBondsmanID = fieldValue;
 					break;
-				case (Int16)(14):
+				case 14:
 					BailPayerFirstName = fieldValue;
 					break;
-				case (Int16)(15):
+				case 15:
 					BailPayerMiddleName = fieldValue;
 					break;
-				case (Int16)(16):
+				case 16:
 					BailPayerLastName = fieldValue;
 					break;
-				case (Int16)(17):
+				case 17:
 					CourtBailIDRef = fieldValue;
 					break;
-				case (Int16)(18):
+				case 18:
 					ModifiedDate = fieldValue;
 					break;
-				case (Int16)(19):
+				case 19:
 					ModifiedTime = fieldValue;
 					break;
-				case (Int16)(20):
+				case 20:
 					ModifiedID = fieldValue;
 					break;
-				case (Int16)(21):
+				case 21:
 					Filler = fieldValue;
 					break;
 			}		
@@ -621,7 +621,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			// With trimming off, each field becomes spaces to its full width. With it on, each
 			// becomes empty.
-			for (Int16 x = (Int16)(0); x <= tFieldCount - 1; x++)
+			for (Int16 x = 0; x <= tFieldCount - 1; x++)
 			{   
 				tSetFieldValue(x, string.Empty);
 			}
@@ -697,7 +697,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             _recordToSplit = entireRecord;
             // The cursor is 1-based, and GetField subtracts one before calling Substring. As an
             // Int16 it limits the readable text to 32767 characters.
-            _nextStartField = (Int16)(1);
+            _nextStartField = 1;
         }
 
         private string GetField(Int16 fieldLength)
@@ -715,13 +715,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // later call returns an empty string without reading.
                         if (_nextStartField > _recordToSplit.Length)
                         {
-                            _nextStartField = (Int16)(-1);
+                            _nextStartField = -1;
                         }
                     }
                     else
                     {
                         tempGetField = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (Int16)(-1);
+                        _nextStartField = -1;
                     }
                 }
             }
@@ -730,7 +730,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // A record too short for the next field makes Substring throw, so that field and
                 // all after it come back empty rather than partial. For a 95-character record,
                 // BailBondsmanID (offset 93, length 7) fails, so fields 13 to 21 are empty.
-                _nextStartField = (Int16)(-1);
+                _nextStartField = -1;
                 return string.Empty;
             }
             return tempGetField;

@@ -1482,7 +1482,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Takes every remaining character. Afterwards the cursor is -1, so nothing
                         // more can be read until PrepGetField is called again.
                         returnField = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (short)(-1);
+                        _nextStartField = -1;
                     }
                 }
             }

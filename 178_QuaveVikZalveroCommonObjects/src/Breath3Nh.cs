@@ -718,7 +718,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			_recordToSplit = entireRecord;
 			// The cursor is 1-based; GetField subtracts one before each Substring.
-			_nextStartField = (short) 1;
+			_nextStartField = 1;
 		}
 
 		/// <summary>
@@ -745,18 +745,18 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// 1673 characters, VarPortion comes back empty; with 1700 characters it
 						// gets the last 27.
 						if (_nextStartField > _recordToSplit.Length)
-							_nextStartField = (short) -1;
+							_nextStartField = -1;
 					}
 					else
 					{
 						result = _recordToSplit.Substring(_nextStartField - 1);
-						_nextStartField = (short) -1;
+						_nextStartField = -1;
 					}
 				}
 			}
 			catch 
 			{
-				_nextStartField = (short) -1;
+				_nextStartField = -1;
 				return string.Empty;
 			}
 			return result;

@@ -927,7 +927,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._arrestNum = GetAutoTrimmedField(value, (short)20);
+                    this._arrestNum = GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -948,7 +948,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._commonLength = GetAutoTrimmedField(value, (short)3);
+                    this._commonLength = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -969,7 +969,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._onDutyAt = GetAutoTrimmedField(value, (short)25);
+                    this._onDutyAt = GetAutoTrimmedField(value, 25);
                 }
             }
         }
@@ -990,7 +990,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._cardUsed = GetAutoTrimmedField(value, (short)1);
+                    this._cardUsed = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -1013,7 +1013,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._probableCause1 = GetAutoTrimmedField(value, (short)304);
+                    this._probableCause1 = GetAutoTrimmedField(value, 304);
                 }
             }
         }
@@ -1034,7 +1034,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._licenseExpires = GetAutoTrimmedField(value, (short)10);
+                    this._licenseExpires = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1055,7 +1055,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._phase1Date = GetAutoTrimmedField(value, (short)10);
+                    this._phase1Date = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1076,7 +1076,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._phase1Time = GetAutoTrimmedField(value, (short)4);
+                    this._phase1Time = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -1097,7 +1097,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._phase1Result = GetAutoTrimmedField(value, (short)3);
+                    this._phase1Result = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -1118,7 +1118,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._phase2Date = GetAutoTrimmedField(value, (short)10);
+                    this._phase2Date = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1139,7 +1139,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._phase2Time = GetAutoTrimmedField(value, (short)4);
+                    this._phase2Time = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -1160,7 +1160,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._phase2Result = GetAutoTrimmedField(value, (short)3);
+                    this._phase2Result = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -1183,7 +1183,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._probableCauseExtension = GetAutoTrimmedField(value, (short)456);
+                    this._probableCauseExtension = GetAutoTrimmedField(value, 456);
                 }
             }
         }
@@ -1204,7 +1204,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._actualDate = GetAutoTrimmedField(value, (short)10);
+                    this._actualDate = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1225,7 +1225,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._actualTime = GetAutoTrimmedField(value, (short)4);
+                    this._actualTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -1247,7 +1247,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._variable = GetAutoTrimmedField(value, (short)806);
+                    this._variable = GetAutoTrimmedField(value, 806);
                 }
             }
         }
@@ -1284,7 +1284,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             }
             else
             {
-                return fieldValue.PadRight((int)fieldLength);
+                return fieldValue.PadRight(fieldLength);
             }
         }
 
@@ -1309,7 +1309,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // itself before the call.
             if (fieldLength > 0)
             {
-                this._recordToBuild += field.PadRight((int)fieldLength);
+                this._recordToBuild += field.PadRight(fieldLength);
             }
             else
             {

@@ -1025,7 +1025,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._arrestNum = GetAutoTrimmedField(value, (short)20);
+                    this._arrestNum = GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -1046,7 +1046,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._commonLength = GetAutoTrimmedField(value, (short)3);
+                    this._commonLength = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -1069,7 +1069,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._probable1 = GetAutoTrimmedField(value, (short)304);
+                    this._probable1 = GetAutoTrimmedField(value, 304);
                 }
             }
         }
@@ -1092,7 +1092,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testDate1 = GetAutoTrimmedField(value, (short)10);
+                    this._testDate1 = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1113,7 +1113,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testTime1 = GetAutoTrimmedField(value, (short)4);
+                    this._testTime1 = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -1135,7 +1135,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testResult1 = GetAutoTrimmedField(value, (short)3);
+                    this._testResult1 = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -1156,7 +1156,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testDate2 = GetAutoTrimmedField(value, (short)10);
+                    this._testDate2 = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1177,7 +1177,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testTime2 = GetAutoTrimmedField(value, (short)4);
+                    this._testTime2 = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -1198,7 +1198,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testResult2 = GetAutoTrimmedField(value, (short)3);
+                    this._testResult2 = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -1219,7 +1219,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testDate3 = GetAutoTrimmedField(value, (short)10);
+                    this._testDate3 = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1240,7 +1240,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testTime3 = GetAutoTrimmedField(value, (short)4);
+                    this._testTime3 = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -1261,7 +1261,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testResult3 = GetAutoTrimmedField(value, (short)3);
+                    this._testResult3 = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -1282,7 +1282,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testDate4 = GetAutoTrimmedField(value, (short)10);
+                    this._testDate4 = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1303,7 +1303,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testTime4 = GetAutoTrimmedField(value, (short)4);
+                    this._testTime4 = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -1324,7 +1324,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testResult4 = GetAutoTrimmedField(value, (short)3);
+                    this._testResult4 = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -1345,7 +1345,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testDate5 = GetAutoTrimmedField(value, (short)10);
+                    this._testDate5 = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -1366,7 +1366,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testTime5 = GetAutoTrimmedField(value, (short)4);
+                    this._testTime5 = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -1387,7 +1387,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._testResult5 = GetAutoTrimmedField(value, (short)3);
+                    this._testResult5 = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -1410,7 +1410,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._variable = GetAutoTrimmedField(value, (short)1261);
+                    this._variable = GetAutoTrimmedField(value, 1261);
                 }
             }
         }
@@ -1447,7 +1447,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             }
             else
             {
-                return fieldValue.PadRight((int)fieldLength);
+                return fieldValue.PadRight(fieldLength);
             }
         }
 
@@ -1472,7 +1472,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // itself before the call.
             if (fieldLength > 0)
             {
-                this._recordToBuild += field.PadRight((int)fieldLength);
+                this._recordToBuild += field.PadRight(fieldLength);
             }
             else
             {

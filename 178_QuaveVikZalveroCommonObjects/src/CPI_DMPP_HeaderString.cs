@@ -51,7 +51,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             if (fieldLength > 0)
             {
-                this._recordToBuild = this._recordToBuild + field.PadRight((int) fieldLength);
+                this._recordToBuild = this._recordToBuild + field.PadRight(fieldLength);
             }
             else
             {
@@ -87,7 +87,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 return fieldValue.Trim();
             }
-            return fieldValue.PadRight((int) fieldLength);
+            return fieldValue.PadRight(fieldLength);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Substring throws when the record ends inside this field, and so does a
                         // null record. The catch turns that into an empty field and stops all
                         // later reads.
-                        str = this._recordToSplit.Substring(this._nextStartField - 1, (int)fieldLength);
+                        str = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
                         this._nextStartField = (short) (this._nextStartField + fieldLength);
                         if (this._nextStartField > this._recordToSplit.Length)
                         {
@@ -138,7 +138,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (smallestLength > 0)
                 {
-                    str = this._recordToBuild.PadRight((int) smallestLength).Substring(0, (int) smallestLength);
+                    str = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {
@@ -453,7 +453,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // The setters already clip each field, so after padding every piece is
                         // exactly its width and the record totals 24.
-                        this.AddToRecord(this.tGetFieldValue(i).PadRight((int) this.tFieldLength(i)), -1);
+                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     }
                     else if (this.tFieldName(i) == "VarPortion")
                     {

@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// Must stay equal to the sum of the tFieldLength values (1520). GetRecord pads a shorter
 		/// buffer up to this length but never cuts a longer one.
 		/// </summary>
-		private short _fixedRecordLength = (short)1520;
+		private short _fixedRecordLength = 1520;
 		private int _fieldCount = 6;
 
 		#region field names
@@ -140,7 +140,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_operatorCit1 = GetAutoTrimmedField(value, (short)20);
+					_operatorCit1 = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -162,7 +162,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_operatorCit2 = GetAutoTrimmedField(value, (short)20);
+					_operatorCit2 = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -184,7 +184,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_ownerCit1 = GetAutoTrimmedField(value, (short)20);
+					_ownerCit1 = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -206,7 +206,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_ownerCit2 = GetAutoTrimmedField(value, (short)20);
+					_ownerCit2 = GetAutoTrimmedField(value, 20);
 				}
 			}
 		}
@@ -228,7 +228,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_callVehRecord = GetAutoTrimmedField(value, (short)943);
+					_callVehRecord = GetAutoTrimmedField(value, 943);
 				}
 			}
 		}
@@ -250,7 +250,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_raceProfRecord = GetAutoTrimmedField(value, (short)497);
+					_raceProfRecord = GetAutoTrimmedField(value, 497);
 				}
 			}
 		}

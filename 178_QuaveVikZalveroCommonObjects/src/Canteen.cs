@@ -26,7 +26,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// shorter buffer up to it but never cuts a longer one, so a field added without updating
 		/// this makes the record grow past 300.
 		/// </summary>
-		private short _fixedRecordLength = (short)300;
+		private short _fixedRecordLength = 300;
 		/// <summary>
 		/// Must match the number of cases in tFieldName, tFieldLength, tGetFieldValue and
 		/// tSetFieldValue, since every loop runs from 0 to this count minus one.
@@ -172,7 +172,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_canteenCode = GetAutoTrimmedField(value, (short)10);
+					_canteenCode = GetAutoTrimmedField(value, 10);
 				}
 			}
 		}
@@ -195,7 +195,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_desc = GetAutoTrimmedField(value, (short)60);
+					_desc = GetAutoTrimmedField(value, 60);
 				}
 			}
 		}
@@ -218,7 +218,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_stockChangeDate = GetAutoTrimmedField(value, (short)8);
+					_stockChangeDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -241,7 +241,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_stockChangeTime = GetAutoTrimmedField(value, (short)4);
+					_stockChangeTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -264,7 +264,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_stockChangeID = GetAutoTrimmedField(value, (short)7);
+					_stockChangeID = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -287,7 +287,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_lastIssueNum = GetAutoTrimmedField(value, (short)4);
+					_lastIssueNum = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -310,7 +310,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_comments = GetAutoTrimmedField(value, (short)60);
+					_comments = GetAutoTrimmedField(value, 60);
 				}
 			}
 		}
@@ -333,7 +333,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_modifiedID = GetAutoTrimmedField(value, (short)7);
+					_modifiedID = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -356,7 +356,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_troop = GetAutoTrimmedField(value, (short)3);
+					_troop = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -379,7 +379,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_barracks = GetAutoTrimmedField(value, (short)3);
+					_barracks = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -402,7 +402,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_reorderAmount = GetAutoTrimmedField(value, (short)10);
+					_reorderAmount = GetAutoTrimmedField(value, 10);
 				}
 			}
 		}
@@ -425,7 +425,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_currentAmount = GetAutoTrimmedField(value, (short)10);
+					_currentAmount = GetAutoTrimmedField(value, 10);
 				}
 			}
 		}
@@ -448,7 +448,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_consumableYN = GetAutoTrimmedField(value, (short)1);
+					_consumableYN = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -471,7 +471,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_chargeType = GetAutoTrimmedField(value, (short)1);
+					_chargeType = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -494,7 +494,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_doNotTrackInventoryYN = GetAutoTrimmedField(value, (short)1);
+					_doNotTrackInventoryYN = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -517,7 +517,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_price = GetAutoTrimmedField(value, (short)10);
+					_price = GetAutoTrimmedField(value, 10);
 				}
 			}
 		}
@@ -540,7 +540,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_stockAdjust = GetAutoTrimmedField(value, (short)10);
+					_stockAdjust = GetAutoTrimmedField(value, 10);
 				}
 			}
 		}
@@ -563,7 +563,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_inventoryCheckedDate = GetAutoTrimmedField(value, (short)8);
+					_inventoryCheckedDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -586,7 +586,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_inventoryCheckedTime = GetAutoTrimmedField(value, (short)4);
+					_inventoryCheckedTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -609,7 +609,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_inventoryCheckedID = GetAutoTrimmedField(value, (short)7);
+					_inventoryCheckedID = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -634,7 +634,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_inventoryChangedAndStockChangedYN = GetAutoTrimmedField(value, (short)1);
+					_inventoryChangedAndStockChangedYN = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -657,7 +657,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_lastIssueNumSetYN = GetAutoTrimmedField(value, (short)1);
+					_lastIssueNumSetYN = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -680,7 +680,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_createdDate = GetAutoTrimmedField(value, (short)8);
+					_createdDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -703,7 +703,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_createdTime = GetAutoTrimmedField(value, (short)4);
+					_createdTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -726,7 +726,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_createdID = GetAutoTrimmedField(value, (short)7);
+					_createdID = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -749,7 +749,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_modifiedDate = GetAutoTrimmedField(value, (short)8);
+					_modifiedDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -772,7 +772,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_modifiedTime = GetAutoTrimmedField(value, (short)4);
+					_modifiedTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -796,7 +796,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{
-					_filler = GetAutoTrimmedField(value, (short)39);
+					_filler = GetAutoTrimmedField(value, 39);
 				}
 			}
 		}

@@ -438,7 +438,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // the minus one. For example, after AssignNum (4 characters) the cursor is
                         // 5, so SSN is read with Substring(4, 11), which matches its start
                         // position of 4.
-                        retVal = _recordToSplit.Substring(_nextStartField - 1, (int)fieldLength);
+                        retVal = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField += fieldLength;
                         // A record that ends exactly on a field boundary stops here, and later
                         // calls return empty without throwing. A 64-character record stops after

@@ -260,77 +260,77 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return ((short)0);
+					return 0;
 				case 1:
-					return ((short)5);
+					return 5;
 				case 2:
-					return ((short)65);
+					return 65;
 				case 3:
-					return ((short)74);
+					return 74;
 				case 4:
-					return ((short)83);
+					return 83;
 				case 5:
-					return ((short)92);
+					return 92;
 				case 6:
-					return ((short)99);
+					return 99;
 				case 7:
-					return ((short)103);
+					return 103;
 				case 8:
-					return ((short)105);
+					return 105;
 				case 9:
-					return ((short)135);
+					return 135;
 				case 10:
-					return ((short)137);
+					return 137;
 				case 11:
-					return ((short)139);
+					return 139;
 				case 12:
-					return ((short)141);
+					return 141;
 				case 13:
-					return ((short)143);
+					return 143;
 				case 14:
-					return ((short)145);
+					return 145;
 				case 15:
-					return ((short)147);
+					return 147;
 				case 16:
-					return ((short)149);
+					return 149;
 				case 17:
-					return ((short)168);
+					return 168;
 				case 18:
-					return ((short)169);
+					return 169;
 				case 19:
-					return ((short)175);
+					return 175;
 				case 20:
-					return ((short)191);
+					return 191;
 				case 21:
-					return ((short)194);
+					return 194;
 				case 22:
-					return ((short)210);
+					return 210;
 				case 23:
-					return ((short)211);
+					return 211;
 				case 24:
-					return ((short)212);
+					return 212;
 				case 25:
-					return ((short)213);
+					return 213;
 				case 26:
-					return ((short)214);
+					return 214;
 				case 27:
-					return ((short)218);
+					return 218;
 				case 28:
-					return ((short)228);
+					return 228;
 				case 29:
-					return ((short)232);
+					return 232;
 				case 30:
-					return ((short)237);
+					return 237;
 				case 31:
-					return ((short)245);
+					return 245;
 				case 32:
-					return ((short)249);
+					return 249;
 				case 33:
-					return ((short)256);
+					return 256;
 				default:
 					// An unknown number returns 0, the same as field 0's start, so check the
 					// number against tFieldCount first.
-					return ((short)0);
+					return 0;
 			}
 		}
 
@@ -348,77 +348,77 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return ((short)5);
+					return 5;
 				case 1:
-					return ((short)60);
+					return 60;
 				case 2:
-					return ((short)9);
+					return 9;
 				case 3:
-					return ((short)9);
+					return 9;
 				case 4:
-					return ((short)9);
+					return 9;
 				case 5:
-					return ((short)7);
+					return 7;
 				case 6:
-					return ((short)4);
+					return 4;
 				case 7:
-					return ((short)2);
+					return 2;
 				case 8:
-					return ((short)30);
+					return 30;
 				case 9:
-					return ((short)2);
+					return 2;
 				case 10:
-					return ((short)2);
+					return 2;
 				case 11:
-					return ((short)2);
+					return 2;
 				case 12:
-					return ((short)2);
+					return 2;
 				case 13:
-					return ((short)2);
+					return 2;
 				case 14:
-					return ((short)2);
+					return 2;
 				case 15:
-					return ((short)2);
+					return 2;
 				case 16:
-					return ((short)19);
+					return 19;
 				case 17:
-					return ((short)1);
+					return 1;
 				case 18:
-					return ((short)6);
+					return 6;
 				case 19:
-					return ((short)16);
+					return 16;
 				case 20:
-					return ((short)3);
+					return 3;
 				case 21:
-					return ((short)16);
+					return 16;
 				case 22:
-					return ((short)1);
+					return 1;
 				case 23:
-					return ((short)1);
+					return 1;
 				case 24:
-					return ((short)1);
+					return 1;
 				case 25:
-					return ((short)1);
+					return 1;
 				case 26:
-					return ((short)4);
+					return 4;
 				case 27:
-					return ((short)10);
+					return 10;
 				case 28:
-					return ((short)4);
+					return 4;
 				case 29:
-					return ((short)5);
+					return 5;
 				case 30:
-					return ((short)8);
+					return 8;
 				case 31:
-					return ((short)4);
+					return 4;
 				case 32:
-					return ((short)7);
+					return 7;
 				case 33:
-					return ((short)50);
+					return 50;
 				default:
 					// An unknown number gives length 0, which GetField would treat as
 					// read-the-rest.
-					return ((short)0);
+					return 0;
 			}
 		}
 

@@ -101,7 +101,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
         // A short build is padded out to 489 characters. Because each stored value is cut to its
         // width, a full build is exactly 489 long and is returned unchanged.
-        sRecordBuffer = GetRecord((short)tFixedRecLen);
+        sRecordBuffer = GetRecord(tFixedRecLen);
 
         return sRecordBuffer;
       }

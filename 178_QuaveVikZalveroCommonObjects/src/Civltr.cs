@@ -105,7 +105,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 for (short fCntr = 0; fCntr <= (tFieldCount - 1); fCntr++)
                 {
                     if (tFieldName(fCntr) != "VarPortion")
-                        tSetFieldValue(fCntr, GetField((short) tFieldLength(fCntr)));
+                        tSetFieldValue(fCntr, GetField(tFieldLength(fCntr)));
                     else if (tFieldName(fCntr) == "VarPortion")
                         tSetFieldValue(fCntr, GetField(-1));
                 }
@@ -429,39 +429,39 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "CivilNum":
-                    return (short)0;
+                    return 0;
                 case "ServeToNum":
-                    return (short)1;
+                    return 1;
                 case "RecType":
-                    return (short)2;
+                    return 2;
                 case "LetterNum":
-                    return (short)3;
+                    return 3;
                 case "ModifiedDate":
-                    return (short)4;
+                    return 4;
                 case "ModifiedTime":
-                    return (short)5;
+                    return 5;
                 case "ModifiedID":
-                    return (short)6;
+                    return 6;
                 case "CreatedDate":
-                    return (short)7;
+                    return 7;
                 case "CreatedTime":
-                    return (short)8;
+                    return 8;
                 case "CreatedID":
-                    return (short)9;
+                    return 9;
                 case "PrintedDate":
-                    return (short)10;
+                    return 10;
                 case "PrintedTime":
-                    return (short)11;
+                    return 11;
                 case "PrintedID":
-                    return (short)12;
+                    return 12;
                 case "NeedsToPrintY":
-                    return (short)13;
+                    return 13;
                 case "Filler":
-                    return (short)14;
+                    return 14;
                 case "VarPortion":
-                    return (short)15;
+                    return 15;
                 default:
-                    return (short)-1;
+                    return -1;
             }
         }
 

@@ -87,7 +87,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 for (short fCntr = 0; fCntr <= (tFieldCount - 1); fCntr++)
                 {
                     if (tFieldName(fCntr) != "VarPortion")
-                        tSetFieldValue(fCntr, GetField((short)tFieldLength(fCntr)));
+                        tSetFieldValue(fCntr, GetField(tFieldLength(fCntr)));
                     else if (tFieldName(fCntr) == "VarPortion")
                         tSetFieldValue(fCntr, GetField(-1));
                 }
@@ -317,29 +317,29 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "TempType":
-                    return (short)0;
+                    return 0;
                 case "TemplateNum":
-                    return (short)1;
+                    return 1;
                 case "ModifiedDate":
-                    return (short)2;
+                    return 2;
                 case "ModifiedTime":
-                    return (short)3;
+                    return 3;
                 case "ModifiedID":
-                    return (short)4;
+                    return 4;
                 case "CreatedDate":
-                    return (short)5;
+                    return 5;
                 case "CreatedTime":
-                    return (short)6;
+                    return 6;
                 case "CreatedID":
-                    return (short)7;
+                    return 7;
                 case "Desc":
-                    return (short)8;
+                    return 8;
                 case "Filler":
-                    return (short)9;
+                    return 9;
                 case "VarPortion":
-                    return (short)10;
+                    return 10;
                 default:
-                    return (short)-1;
+                    return -1;
             }
         }
 

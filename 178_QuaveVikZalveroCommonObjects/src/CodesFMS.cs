@@ -852,7 +852,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             const short FIRST_FIELD = 0;
             const short LAST_FIELD = 30;
 
-            if (fieldNumber < (short)FIRST_FIELD || fieldNumber > (short)LAST_FIELD)
+            if (fieldNumber < FIRST_FIELD || fieldNumber > LAST_FIELD)
             {
                 return string.Empty;
             }
@@ -1037,7 +1037,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             const short FIRST_FIELD = 0;
             const short LAST_FIELD = 30;
 
-            if (fieldNumber < (short)FIRST_FIELD || fieldNumber > (short)LAST_FIELD)
+            if (fieldNumber < FIRST_FIELD || fieldNumber > LAST_FIELD)
             {
                 return string.Empty;
             }
@@ -1088,7 +1088,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             const short FIRST_FIELD = 0;
             const short LAST_FIELD = 30;
 
-            if (fieldNumber < (short)FIRST_FIELD || fieldNumber > (short)LAST_FIELD)
+            if (fieldNumber < FIRST_FIELD || fieldNumber > LAST_FIELD)
             {
                 return;
             }

@@ -420,7 +420,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // tGetFieldValue and tSetFieldValue.
             const short LAST_FIELD = 11;
 
-            if (fieldNumber < (short)FIRST_FIELD || fieldNumber > (short)LAST_FIELD)
+            if (fieldNumber < FIRST_FIELD || fieldNumber > LAST_FIELD)
             {
                 return string.Empty;
             }
@@ -526,7 +526,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             const short FIRST_FIELD = 0;
             const short LAST_FIELD = 11;
 
-            if (fieldNumber < (short)FIRST_FIELD || fieldNumber > (short)LAST_FIELD)
+            if (fieldNumber < FIRST_FIELD || fieldNumber > LAST_FIELD)
             {
                 return string.Empty;
             }
@@ -558,7 +558,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             const short FIRST_FIELD = 0;
             const short LAST_FIELD = 11;
 
-            if (fieldNumber < (short)FIRST_FIELD || fieldNumber > (short)LAST_FIELD)
+            if (fieldNumber < FIRST_FIELD || fieldNumber > LAST_FIELD)
             {
                 return;
             }

@@ -979,7 +979,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     if (this.tFieldName(((short)(fn))) != "VarPortion")
                     {
                         // if not a varportion, add the field value padded with trailing blanks to the specified length...
-                        this.AddToRecord(this.tGetFieldValue(((short)(fn))).PadRight((int)(this.tFieldLength(((short)(fn))))), -1);
+                        this.AddToRecord(this.tGetFieldValue(((short)(fn))).PadRight(this.tFieldLength(((short)(fn)))), -1);
                     }
                     else if (this.tFieldName(((short)(fn))) == "VarPortion")
                     {

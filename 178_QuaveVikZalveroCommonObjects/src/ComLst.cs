@@ -133,7 +133,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 		private bool _disposed = false;
         private bool _autoTrimFields = false;
-        private short _fixedRecordLength = ((short)(8));
+        private short _fixedRecordLength = 8;
         private int _fieldCount = 2;
         private string _commentListID = string.Empty;
 
@@ -332,7 +332,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
             this._recordToSplit = entireRecord;
             // The cursor is one-based; -1 means the record has been used up.
-            this._nextStartField = ((short)(1));
+            this._nextStartField = 1;
         }
 
         private string GetField(short fieldLength)
@@ -355,7 +355,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // field and is marked as used up.
                         if ((this._nextStartField > this._recordToSplit.Length))
                         {
-                            this._nextStartField = ((short)(-1));
+                            this._nextStartField = -1;
                         }
 
                     }
@@ -363,13 +363,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         theField = this._recordToSplit.Substring((this._nextStartField - 1));
 
-                        this._nextStartField = ((short)(-1));
+                        this._nextStartField = -1;
                     }
                 }
             }
             catch
             {
-                this._nextStartField = ((short)(-1));
+                this._nextStartField = -1;
                 return string.Empty;
             }
 

@@ -109,7 +109,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 		private bool _disposed = false;
         private bool _autoTrimFields = false;
-        private short _fixedRecordLength = ((short)(4));
+        private short _fixedRecordLength = 4;
         private int _fieldCount = 1;
         private string _commentListID = string.Empty;
 
@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
             this._recordToSplit = entireRecord;
             // The cursor is one-based; -1 means the record has been used up.
-            this._nextStartField = ((short)(1));
+            this._nextStartField = 1;
         }
 
         private string GetField(short fieldLength)
@@ -298,7 +298,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // is marked as used up.
                         if ((this._nextStartField > this._recordToSplit.Length))
                         {
-                            this._nextStartField = ((short)(-1));
+                            this._nextStartField = -1;
                         }
 
                     }
@@ -306,13 +306,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         theField = this._recordToSplit.Substring((this._nextStartField - 1));
 
-                        this._nextStartField = ((short)(-1));
+                        this._nextStartField = -1;
                     }
                 }
             }
             catch
             {
-                this._nextStartField = ((short)(-1));
+                this._nextStartField = -1;
                 return string.Empty;
             }
 

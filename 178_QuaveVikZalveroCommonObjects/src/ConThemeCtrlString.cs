@@ -1879,151 +1879,151 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "ThemeDesc":
-                    return (short)0;
+                    return 0;
                 case "TotalDockers":
-                    return (short)1;
+                    return 1;
                 case "ToolbarYN":
-                    return (short)2;
+                    return 2;
                 case "CommandLineYN":
-                    return (short)3;
+                    return 3;
                 case "StatusBarYN":
-                    return (short)4;
+                    return 4;
                 case "ConfirmOnClickYN":
-                    return (short)5;
+                    return 5;
                 case "ConfirmOnCommandYN":
-                    return (short)6;
+                    return 6;
                 case "PoliceBGColor":
-                    return (short)7;
+                    return 7;
                 case "FireBGColor":
-                    return (short)8;
+                    return 8;
                 case "EmsBGColor":
-                    return (short)9;
+                    return 9;
                 case "TowBGColor":
-                    return (short)10;
+                    return 10;
                 case "Priority1Color":
-                    return (short)11;
+                    return 11;
                 case "Priority2Color":
-                    return (short)12;
+                    return 12;
                 case "Priority3Color":
-                    return (short)13;
+                    return 13;
                 case "AvailableColor":
-                    return (short)14;
+                    return 14;
                 case "UnavailableColor":
-                    return (short)15;
+                    return 15;
                 case "DispatchedColor":
-                    return (short)16;
+                    return 16;
                 case "EnrouteColor":
-                    return (short)17;
+                    return 17;
                 case "ArrivedColor":
-                    return (short)18;
+                    return 18;
                 case "ClearedColor":
-                    return (short)19;
+                    return 19;
                 case "AtHospitalColor":
-                    return (short)20;
+                    return 20;
                 case "ClearedHospitalColor":
-                    return (short)21;
+                    return 21;
                 case "InQuartersColor":
-                    return (short)22;
+                    return 22;
                 case "ListFontName":
-                    return (short)23;
+                    return 23;
                 case "ListFontSize":
-                    return (short)24;
+                    return 24;
                 case "ListFontBoldYN":
-                    return (short)25;
+                    return 25;
                 case "ListFontItalicYN":
-                    return (short)26;
+                    return 26;
                 case "TabFontName":
-                    return (short)27;
+                    return 27;
                 case "TabFontSize":
-                    return (short)28;
+                    return 28;
                 case "TabFontBoldYN":
-                    return (short)29;
+                    return 29;
                 case "TabFontItalicYN":
-                    return (short)30;
+                    return 30;
                 case "CallColumnsVisible":
-                    return (short)31;
+                    return 31;
                 case "PoliceColumnsVisible":
-                    return (short)32;
+                    return 32;
                 case "Owner":
-                    return (short)33;
+                    return 33;
                 case "DisplayJurs":
-                    return (short)34;
+                    return 34;
                 case "DisplayZones":
-                    return (short)35;
+                    return 35;
                 case "DisplayDistricts":
-                    return (short)36;
+                    return 36;
                 case "DefEditTab":
-                    return (short)37;
+                    return 37;
                 case "PlayNewPendingCallSound":
-                    return (short)38;
+                    return 38;
                 case "PlayNewMobileInitSound":
-                    return (short)39;
+                    return 39;
                 case "FireColumnsVisible":
-                    return (short)40;
+                    return 40;
                 case "EmsColumnsVisible":
-                    return (short)41;
+                    return 41;
                 case "TowColumnsVisible":
-                    return (short)42;
+                    return 42;
                 case "MobileToolbarState":
-                    return (short)43;
+                    return 43;
                 case "MobileToolbarImageSize":
-                    return (short)44;
+                    return 44;
                 case "MobileToolbarCaptionsYN":
-                    return (short)45;
+                    return 45;
                 case "DisplayPatrolAreas":
-                    return (short)46;
+                    return 46;
                 case "ActiveYN":
-                    return (short)47;
+                    return 47;
                 case "StateHitColor":
-                    return (short)48;
+                    return 48;
                 case "PlayStateHitSound":
-                    return (short)49;
+                    return 49;
                 case "MyselfOnTop":
-                    return (short)50;
+                    return 50;
                 case "CallReasonsFilter":
-                    return (short)51;
+                    return 51;
                 case "CallReasonsFilterIorE":
-                    return (short)52;
+                    return 52;
                 case "GroupColor":
-                    return (short)53;
+                    return 53;
                 case "GroupBgColor":
-                    return (short)54;
+                    return 54;
                 case "DisplayZones2":
-                    return (short)55;
+                    return 55;
                 case "MoveUpBgColor":
-                    return (short)56;
+                    return 56;
                 case "ShowRecommendedPoliceRespondersYN":
-                    return (short)57;
+                    return 57;
                 case "ShowRecommendedFireRespondersYN":
-                    return (short)58;
+                    return 58;
                 case "ShowRecommendedEmsRespondersYN":
-                    return (short)59;
+                    return 59;
                 case "ShowRecommendedTowRespondersYN":
-                    return (short)60;
+                    return 60;
                 case "ShowRunCardInfoYN":
-                    return (short)61;
+                    return 61;
                 case "CanRemoveResponder":
-                    return (short)62;
+                    return 62;
                 case "SilencePoliceCallAlarmsYN":
-                    return (short)63;
+                    return 63;
                 case "SlienceFireCallAlarmsYN":
-                    return (short)64;
+                    return 64;
                 case "SlienceEMSCallAlarmsYN":
-                    return (short)65;
+                    return 65;
                 case "SilencePoliceRespAlarmsYN":
-                    return (short)66;
+                    return 66;
                 case "SilenceFireRespAlarmsYN":
-                    return (short)67;
+                    return 67;
                 case "SilenceEMSRespAlarmsYN":
-                    return (short)68;
+                    return 68;
                 case "SilencePolicePanicAlarmsYN":
-                    return (short)69;
+                    return 69;
                 case "SilenceFirePanicAlarmsYN":
-                    return (short)70;
+                    return 70;
                 case "SilenceEMSPanicAlarmsYN":
-                    return (short)71;
+                    return 71;
                 default:
-                    return (short)-1;
+                    return -1;
             }
         }
 
@@ -2037,153 +2037,153 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)0;
+                    return 0;
                 case 1:
-                    return (short)30;
+                    return 30;
                 case 2:
-                    return (short)32;
+                    return 32;
                 case 3:
-                    return (short)33;
+                    return 33;
                 case 4:
-                    return (short)34;
+                    return 34;
                 case 5:
-                    return (short)35;
+                    return 35;
                 case 6:
-                    return (short)36;
+                    return 36;
                 case 7:
-                    return (short)37;
+                    return 37;
                 case 8:
-                    return (short)47;
+                    return 47;
                 case 9:
-                    return (short)57;
+                    return 57;
                 case 10:
-                    return (short)67;
+                    return 67;
                 case 11:
-                    return (short)77;
+                    return 77;
                 case 12:
-                    return (short)87;
+                    return 87;
                 case 13:
-                    return (short)97;
+                    return 97;
                 case 14:
-                    return (short)107;
+                    return 107;
                 case 15:
-                    return (short)117;
+                    return 117;
                 case 16:
-                    return (short)127;
+                    return 127;
                 case 17:
-                    return (short)137;
+                    return 137;
                 case 18:
-                    return (short)147;
+                    return 147;
                 case 19:
-                    return (short)157;
+                    return 157;
                 case 20:
-                    return (short)167;
+                    return 167;
                 case 21:
-                    return (short)177;
+                    return 177;
                 case 22:
-                    return (short)187;
+                    return 187;
                 case 23:
-                    return (short)197;
+                    return 197;
                 case 24:
-                    return (short)247;
+                    return 247;
                 case 25:
-                    return (short)252;
+                    return 252;
                 case 26:
-                    return (short)253;
+                    return 253;
                 case 27:
-                    return (short)254;
+                    return 254;
                 case 28:
-                    return (short)304;
+                    return 304;
                 case 29:
-                    return (short)309;
+                    return 309;
                 case 30:
-                    return (short)310;
+                    return 310;
                 case 31:
-                    return (short)311;
+                    return 311;
                 case 32:
-                    return (short)361;
+                    return 361;
                 case 33:
-                    return (short)411;
+                    return 411;
                 case 34:
-                    return (short)418;
+                    return 418;
                 case 35:
-                    return (short)718;
+                    return 718;
                 case 36:
-                    return (short)1318;
+                    return 1318;
                 case 37:
-                    return (short)1918;
+                    return 1918;
                 case 38:
-                    return (short)1919;
+                    return 1919;
                 case 39:
-                    return (short)1920;
+                    return 1920;
                 case 40:
-                    return (short)1921;
+                    return 1921;
                 case 41:
-                    return (short)1971;
+                    return 1971;
                 case 42:
-                    return (short)2021;
+                    return 2021;
                 case 43:
-                    return (short)2071;
+                    return 2071;
                 case 44:
-                    return (short)2471;
+                    return 2471;
                 case 45:
-                    return (short)2472;
+                    return 2472;
                 case 46:
-                    return (short)2473;
+                    return 2473;
                 case 47:
-                    return (short)3073;
+                    return 3073;
                 case 48:
-                    return (short)3074;
+                    return 3074;
                 case 49:
-                    return (short)3084;
+                    return 3084;
                 case 50:
-                    return (short)3085;
+                    return 3085;
                 case 51:
-                    return (short)3086;
+                    return 3086;
                 case 52:
-                    return (short)3486;
+                    return 3486;
                 case 53:
-                    return (short)3487;
+                    return 3487;
                 case 54:
-                    return (short)3497;
+                    return 3497;
                 case 55:
-                    return (short)3507;
+                    return 3507;
                 case 56:
-                    return (short)6507;
+                    return 6507;
                 case 57:
-                    return (short)6517;
+                    return 6517;
                 case 58:
-                    return (short)6518;
+                    return 6518;
                 case 59:
-                    return (short)6519;
+                    return 6519;
                 case 60:
-                    return (short)6520;
+                    return 6520;
                 case 61:
-                    return (short)6521;
+                    return 6521;
                 case 62:
-                    return (short)6522;
+                    return 6522;
                 case 63:
-                    return (short)6523;
+                    return 6523;
                 case 64:
-                    return (short)6524;
+                    return 6524;
                 case 65:
-                    return (short)6525;
+                    return 6525;
                 case 66:
-                    return (short)6526;
+                    return 6526;
                 case 67:
-                    return (short)6527;
+                    return 6527;
                 case 68:
-                    return (short)6528;
+                    return 6528;
                 case 69:
-                    return (short)6529;
+                    return 6529;
                 case 70:
-                    return (short)6530;
+                    return 6530;
                 case 71:
-                    return (short)6531;
+                    return 6531;
                 // An unknown number returns 0, the same offset as field 0. Use tFieldLength to
                 // tell them apart, since it returns 0 only for unknown numbers.
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 
@@ -2197,153 +2197,153 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)30;
+                    return 30;
                 case 1:
-                    return (short)2;
+                    return 2;
                 case 2:
-                    return (short)1;
+                    return 1;
                 case 3:
-                    return (short)1;
+                    return 1;
                 case 4:
-                    return (short)1;
+                    return 1;
                 case 5:
-                    return (short)1;
+                    return 1;
                 case 6:
-                    return (short)1;
+                    return 1;
                 case 7:
-                    return (short)10;
+                    return 10;
                 case 8:
-                    return (short)10;
+                    return 10;
                 case 9:
-                    return (short)10;
+                    return 10;
                 case 10:
-                    return (short)10;
+                    return 10;
                 case 11:
-                    return (short)10;
+                    return 10;
                 case 12:
-                    return (short)10;
+                    return 10;
                 case 13:
-                    return (short)10;
+                    return 10;
                 case 14:
-                    return (short)10;
+                    return 10;
                 case 15:
-                    return (short)10;
+                    return 10;
                 case 16:
-                    return (short)10;
+                    return 10;
                 case 17:
-                    return (short)10;
+                    return 10;
                 case 18:
-                    return (short)10;
+                    return 10;
                 case 19:
-                    return (short)10;
+                    return 10;
                 case 20:
-                    return (short)10;
+                    return 10;
                 case 21:
-                    return (short)10;
+                    return 10;
                 case 22:
-                    return (short)10;
+                    return 10;
                 case 23:
-                    return (short)50;
+                    return 50;
                 case 24:
-                    return (short)5;
+                    return 5;
                 case 25:
-                    return (short)1;
+                    return 1;
                 case 26:
-                    return (short)1;
+                    return 1;
                 case 27:
-                    return (short)50;
+                    return 50;
                 case 28:
-                    return (short)5;
+                    return 5;
                 case 29:
-                    return (short)1;
+                    return 1;
                 case 30:
-                    return (short)1;
+                    return 1;
                 case 31:
-                    return (short)50;
+                    return 50;
                 case 32:
-                    return (short)50;
+                    return 50;
                 case 33:
-                    return (short)7;
+                    return 7;
                 case 34:
-                    return (short)300;
+                    return 300;
                 case 35:
-                    return (short)600;
+                    return 600;
                 case 36:
-                    return (short)600;
+                    return 600;
                 case 37:
-                    return (short)1;
+                    return 1;
                 case 38:
-                    return (short)1;
+                    return 1;
                 case 39:
-                    return (short)1;
+                    return 1;
                 case 40:
-                    return (short)50;
+                    return 50;
                 case 41:
-                    return (short)50;
+                    return 50;
                 case 42:
-                    return (short)50;
+                    return 50;
                 case 43:
-                    return (short)400;
+                    return 400;
                 case 44:
-                    return (short)1;
+                    return 1;
                 case 45:
-                    return (short)1;
+                    return 1;
                 case 46:
-                    return (short)600;
+                    return 600;
                 case 47:
-                    return (short)1;
+                    return 1;
                 case 48:
-                    return (short)10;
+                    return 10;
                 case 49:
-                    return (short)1;
+                    return 1;
                 case 50:
-                    return (short)1;
+                    return 1;
                 case 51:
-                    return (short)400;
+                    return 400;
                 case 52:
-                    return (short)1;
+                    return 1;
                 case 53:
-                    return (short)10;
+                    return 10;
                 case 54:
-                    return (short)10;
+                    return 10;
                 case 55:
-                    return (short)3000;
+                    return 3000;
                 case 56:
-                    return (short)10;
+                    return 10;
                 case 57:
-                    return (short)1;
+                    return 1;
                 case 58:
-                    return (short)1;
+                    return 1;
                 case 59:
-                    return (short)1;
+                    return 1;
                 case 60:
-                    return (short)1;
+                    return 1;
                 case 61:
-                    return (short)1;
+                    return 1;
                 case 62:
-                    return (short)1;
+                    return 1;
                 case 63:
-                    return (short)1;
+                    return 1;
                 case 64:
-                    return (short)1;
+                    return 1;
                 case 65:
-                    return (short)1;
+                    return 1;
                 case 66:
-                    return (short)1;
+                    return 1;
                 case 67:
-                    return (short)1;
+                    return 1;
                 case 68:
-                    return (short)1;
+                    return 1;
                 case 69:
-                    return (short)1;
+                    return 1;
                 case 70:
-                    return (short)1;
+                    return 1;
                 case 71:
-                    return (short)1;
+                    return 1;
                 // Every real field is at least one character wide, so 0 marks a number outside 0
                 // to 71.
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 

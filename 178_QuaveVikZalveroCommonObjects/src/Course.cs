@@ -1126,7 +1126,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (fieldLength > 0)
                     {
-                        returnValue = _recordToSplit.Substring((int)(_nextStartField - 1), fieldLength);
+                        returnValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField += fieldLength;
 
                         // Reaching exactly the end also ends the split. Example: on an
@@ -1139,7 +1139,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                        returnValue = _recordToSplit.Substring((int)(_nextStartField - 1));
+                        returnValue = _recordToSplit.Substring(_nextStartField - 1);
                         _nextStartField = -1;
                     }
                 }

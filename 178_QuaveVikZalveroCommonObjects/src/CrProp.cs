@@ -25,7 +25,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 // to the last result.
                 PrepAddToRecord();
 
-                for (short F = 0; F <= tFieldCount - (short)1; F++)
+                for (short F = 0; F <= tFieldCount - 1; F++)
                 {
                     // CrProp has no field named VarPortion, so every field takes this fixed-width
                     // branch.
@@ -36,14 +36,14 @@ namespace QuaveVik.Zalvero.Common.Objects {
                         // For example, CaseNum "ABC" becomes "ABC" plus 17 spaces, and
                         // StateFormItemNumber still starts at 20. The -1 tells AddToRecord not to
                         // pad a second time.
-                        AddToRecord(tGetFieldValue(F).PadRight(tFieldLength(F)), (short)-1);
+                        AddToRecord(tGetFieldValue(F).PadRight(tFieldLength(F)), -1);
                     }
                     else if (this.tFieldName(F) == "VarPortion")
                     {
                         // VarPortion is our VarChar() field and, it for one reason or another, we
                         // cannot include any concatenation when adding them to the collection
                         // so we add the rest in as a whole.
-                        AddToRecord(tGetFieldValue(F), (short)-1);
+                        AddToRecord(tGetFieldValue(F), -1);
                     }
                 }
 
@@ -61,7 +61,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 // the record and stuff the appropriate field values.
                 PrepGetField(value);
 
-                for (short F = 0; F <= tFieldCount - (short)1; F++)
+                for (short F = 0; F <= tFieldCount - 1; F++)
                 {
                     if (this.tFieldName(F) != "VarPortion")
                     {
@@ -136,7 +136,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // save the record to be split
             _recordToSplit = entireRecord;
             // start pulling fields from the first position
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
 
         /// <summary>

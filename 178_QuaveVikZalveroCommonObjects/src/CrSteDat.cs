@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 // to the last result.
                 PrepAddToRecord();
 
-                for (short F = 0; F <= tFieldCount - (short)1; F++)
+                for (short F = 0; F <= tFieldCount - 1; F++)
                 {
                     // The sixteen fixed fields take this branch. VarPortion, field 16, is the only
                     // one not padded.
@@ -32,14 +32,14 @@ namespace QuaveVik.Zalvero.Common.Objects {
                         // Padding each value to its width keeps later fields at their start
                         // positions even when values are stored trimmed. The -1 stops AddToRecord
                         // from padding again.
-                        AddToRecord(tGetFieldValue(F).PadRight(tFieldLength(F)), (short)-1);
+                        AddToRecord(tGetFieldValue(F).PadRight(tFieldLength(F)), -1);
                     }
                     else if (this.tFieldName(F) == "VarPortion")
                     {
                         // VarPortion is our VarChar() field and, it for one reason or another, we
                         // cannot include any concatenation when adding them to the collection
                         // so we add the rest in as a whole.
-                        AddToRecord(tGetFieldValue(F), (short)-1);
+                        AddToRecord(tGetFieldValue(F), -1);
                     }
                 }
 
@@ -55,7 +55,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 // the record and stuff the appropriate field values.
                 PrepGetField(value);
 
-                for (short F = 0; F <= tFieldCount - (short)1; F++)
+                for (short F = 0; F <= tFieldCount - 1; F++)
                 {
                     // VarPortion reads the rest of the record from 379. For a record of exactly
                     // 379 characters the cursor is already -1 after Filler, so VarPortion becomes
@@ -106,7 +106,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // save the record to be split
             _recordToSplit = entireRecord;
             // start pulling fields from the first position
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
 
         private string GetField(short fieldLength)

@@ -14,7 +14,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// Equals the sum of the twelve field lengths (20+3+32+6+30+8+4+7+8+4+7+109 = 238) and the end
     /// of the last field (129 + 109).
     /// </summary>
-    short _fixedRecordLength = (short)238;
+    short _fixedRecordLength = 238;
     /// <summary>
     /// Must match the number of cases in the field switches below; the pack and unpack loops run
     /// from 0 to this count minus one.
@@ -99,7 +99,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           {
             // Each value is padded to its field width so the next field starts at the offset given
             // by tFieldStartPosition.
-            AddToRecord(tGetFieldValue(cnt).PadRight((int)tFieldLength(cnt)), -1);
+            AddToRecord(tGetFieldValue(cnt).PadRight(tFieldLength(cnt)), -1);
           }
           else if (tFieldName(cnt) == "VarPortion")
           {
@@ -151,7 +151,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._caseNum = GetAutoTrimmedField(value, (short)20);
+        this._caseNum = GetAutoTrimmedField(value, 20);
       }
     }
 
@@ -170,7 +170,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._stateFormUnitNumber = GetAutoTrimmedField(value, (short)3);
+        this._stateFormUnitNumber = GetAutoTrimmedField(value, 3);
       }
     }
 
@@ -189,7 +189,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._crUnitGUID = GetAutoTrimmedField(value, (short)32);
+        this._crUnitGUID = GetAutoTrimmedField(value, 32);
       }
     }
 
@@ -208,7 +208,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._unitTypeCode = GetAutoTrimmedField(value, (short)6);
+        this._unitTypeCode = GetAutoTrimmedField(value, 6);
       }
     }
 
@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._unitNameForNarrative = GetAutoTrimmedField(value, (short)30);
+        this._unitNameForNarrative = GetAutoTrimmedField(value, 30);
       }
     }
 
@@ -251,7 +251,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._createdDate = GetAutoTrimmedField(value, (short)8);
+        this._createdDate = GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._createdTime = GetAutoTrimmedField(value, (short)4);
+        this._createdTime = GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -297,7 +297,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._createdID = GetAutoTrimmedField(value, (short)7);
+        this._createdID = GetAutoTrimmedField(value, 7);
       }
     }
 
@@ -321,7 +321,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._modifiedDate = GetAutoTrimmedField(value, (short)8);
+        this._modifiedDate = GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -345,7 +345,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._modifiedTime = GetAutoTrimmedField(value, (short)4);
+        this._modifiedTime = GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -367,7 +367,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._modifiedID = GetAutoTrimmedField(value, (short)7);
+        this._modifiedID = GetAutoTrimmedField(value, 7);
       }
     }
 
@@ -389,7 +389,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           return;
         }
 
-        this._filler = GetAutoTrimmedField(value, (short)109);
+        this._filler = GetAutoTrimmedField(value, 109);
       }
     }
 

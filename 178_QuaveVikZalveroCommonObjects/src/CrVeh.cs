@@ -79,7 +79,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (tFieldName(i) == "VarPortion")
                     {
-                        AddToRecord(tGetFieldValue(i), (short)-1);
+                        AddToRecord(tGetFieldValue(i), -1);
                     }
                     else
                     {
@@ -88,7 +88,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // field i lands at tFieldStartPosition(i). A value written straight to a
                         // backing field, bypassing its setter, could be longer and would shift
                         // every later field.
-                        AddToRecord(tGetFieldValue(i).PadRight((Int32)tFieldLength(i)), (short)-1);
+                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
                     }
                 }
 
@@ -110,7 +110,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (tFieldName(i) == "VarPortion")
                     {
-                        tSetFieldValue(i, GetField((short)-1));
+                        tSetFieldValue(i, GetField(-1));
                     }
                     else
                     {

@@ -54,7 +54,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else if (this.tFieldName(i) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(i), (short)(-1));
+                        this.AddToRecord(this.tGetFieldValue(i), -1);
                     }
                 }
 
@@ -387,29 +387,29 @@ namespace QuaveVik.Zalvero.Common.Objects
             // tFieldByName.
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return "CourtCode";
-                case (short)1:
+                case 1:
                     return "Chapter";
-                case (short)2:
+                case 2:
                     return "Section";
-                case (short)3:
+                case 3:
                     return "Seq";
-                case (short)4:
+                case 4:
                     return "CourtJur";
-                case (short)5:
+                case 5:
                     return "CreatedDate";
-                case (short)6:
+                case 6:
                     return "CreatedTime";
-                case (short)7:
+                case 7:
                     return "CreatedID";
-                case (short)8:
+                case 8:
                     return "ModifiedDate";
-                case (short)9:
+                case 9:
                     return "ModifiedTime";
-                case (short)10:
+                case 10:
                     return "ModifiedID";
-                case (short)11:
+                case 11:
                     return "Filler";
                 default:
                     return "";
@@ -459,29 +459,29 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return 0;
-                case (short)1:
+                case 1:
                     return 25;
-                case (short)2:
+                case 2:
                     return 35;
-                case (short)3:
+                case 3:
                     return 55;
-                case (short)4:
+                case 4:
                     return 58;
-                case (short)5:
+                case 5:
                     return 68;
-                case (short)6:
+                case 6:
                     return 76;
-                case (short)7:
+                case 7:
                     return 80;
-                case (short)8:
+                case 8:
                     return 87;
-                case (short)9:
+                case 9:
                     return 95;
-                case (short)10:
+                case 10:
                     return 99;
-                case (short)11:
+                case 11:
                     return 106;
                 default:
                     return 0;
@@ -494,29 +494,29 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return 25;
-                case (short)1:
+                case 1:
                     return 10;
-                case (short)2:
+                case 2:
                     return 20;
-                case (short)3:
+                case 3:
                     return 3;
-                case (short)4:
+                case 4:
                     return 10;
-                case (short)5:
+                case 5:
                     return 8;
-                case (short)6:
+                case 6:
                     return 4;
-                case (short)7:
+                case 7:
                     return 7;
-                case (short)8:
+                case 8:
                     return 8;
-                case (short)9:
+                case 9:
                     return 4;
-                case (short)10:
+                case 10:
                     return 7;
-                case (short)11:
+                case 11:
                     return 100;
                 default:
                     return 0;
@@ -526,29 +526,29 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return this.CourtCode;
-                case (short)1:
+                case 1:
                     return this.Chapter;
-                case (short)2:
+                case 2:
                     return this.Section;
-                case (short)3:
+                case 3:
                     return this.Seq;
-                case (short)4:
+                case 4:
                     return this.CourtJur;
-                case (short)5:
+                case 5:
                     return this.CreatedDate;
-                case (short)6:
+                case 6:
                     return this.CreatedTime;
-                case (short)7:
+                case 7:
                     return this.CreatedID;
-                case (short)8:
+                case 8:
                     return this.ModifiedDate;
-                case (short)9:
+                case 9:
                     return this.ModifiedTime;
-                case (short)10:
+                case 10:
                     return this.ModifiedID;
-                case (short)11:
+                case 11:
                     return this.Filler;
                 default:
                     return "";
@@ -561,40 +561,40 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     this.CourtCode = fieldValue;
                     break;
-                case (short)1:
+                case 1:
                     this.Chapter = fieldValue;
                     break;
-                case (short)2:
+                case 2:
                     this.Section = fieldValue;
                     break;
-                case (short)3:
+                case 3:
                     this.Seq = fieldValue;
                     break;
-                case (short)4:
+                case 4:
                     this.CourtJur = fieldValue;
                     break;
-                case (short)5:
+                case 5:
                     this.CreatedDate = fieldValue;
                     break;
-                case (short)6:
+                case 6:
                     this.CreatedTime = fieldValue;
                     break;
-                case (short)7:
+                case 7:
                     this.CreatedID = fieldValue;
                     break;
-                case (short)8:
+                case 8:
                     this.ModifiedDate = fieldValue;
                     break;
-                case (short)9:
+                case 9:
                     this.ModifiedTime = fieldValue;
                     break;
-                case (short)10:
+                case 10:
                     this.ModifiedID = fieldValue;
                     break;
-                case (short)11:
+                case 11:
                     this.Filler = fieldValue;
                     break;
             }

@@ -376,37 +376,37 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
 
-                case (short)0:
+                case 0:
                     return "System";
-                case (short)1:
+                case 1:
                     return "Section";
-                case (short)2:
+                case 2:
                     return "SubSection";
-                case (short)3:
+                case 3:
                     return "FrmName";
-                case (short)4:
+                case 4:
                     return "CaseNumber";
-                case (short)5:
+                case 5:
                     return "CtrlName";
-                case (short)6:
+                case 6:
                     return "CreatedDate";
-                case (short)7:
+                case 7:
                     return "CreatedTime";
-                case (short)8:
+                case 8:
                     return "CreatedID";
-                case (short)9:
+                case 9:
                     return "CreatedInSystem";
-                case (short)10:
+                case 10:
                     return "ModifiedDate";
-                case (short)11:
+                case 11:
                     return "ModifiedTime";
-                case (short)12:
+                case 12:
                     return "ModifiedID";
-                case (short)13:
+                case 13:
                     return "ModifiedInSystem";
-                case (short)14:
+                case 14:
                     return "Filler";
-                case (short)15:
+                case 15:
                     return "VarPortion";
                 default:
                     return string.Empty;
@@ -470,37 +470,37 @@ namespace QuaveVik.Zalvero.Common.Objects
                 //start field location are calculated using field start+length accumulation
 
 
-                case (short)0:
+                case 0:
                     return 0;
-                case (short)1:
+                case 1:
                     return 3;
-                case (short)2:
+                case 2:
                     return 23;
-                case (short)3:
+                case 3:
                     return 43;
-                case (short)4:
+                case 4:
                     return 93;
-                case (short)5:
+                case 5:
                     return 113;
-                case (short)6:
+                case 6:
                     return 163;
-                case (short)7:
+                case 7:
                     return 171;
-                case (short)8:
+                case 8:
                     return 175;
-                case (short)9:
+                case 9:
                     return 182;
-                case (short)10:
+                case 10:
                     return 185;
-                case (short)11:
+                case 11:
                     return 193;
-                case (short)12:
+                case 12:
                     return 197;
-                case (short)13:
+                case 13:
                     return 204;
-                case (short)14:
+                case 14:
                     return 207;
-                case (short)15:
+                case 15:
                     return 407;
                 default:
                     return 0;
@@ -512,37 +512,37 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return 3;
-                case (short)1:
+                case 1:
                     return 20;
-                case (short)2:
+                case 2:
                     return 20;
-                case (short)3:
+                case 3:
                     return 50;
-                case (short)4:
+                case 4:
                     return 20;
-                case (short)5:
+                case 5:
                     return 50;
-                case (short)6:
+                case 6:
                     return 8;
-                case (short)7:
+                case 7:
                     return 4;
-                case (short)8:
+                case 8:
                     return 7;
-                case (short)9:
+                case 9:
                     return 3;
-                case (short)10:
+                case 10:
                     return 8;
-                case (short)11:
+                case 11:
                     return 4;
-                case (short)12:
+                case 12:
                     return 7;
-                case (short)13:
+                case 13:
                     return 3;
-                case (short)14:
+                case 14:
                     return 200;
-                case (short)15:
+                case 15:
                     // The VarPortion setter and the split accept any length, so this value is not
                     // applied when building or reading the record.
                     return 15977;
@@ -555,37 +555,37 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return this.System;
-                case (short)1:
+                case 1:
                     return Section;
-                case (short)2:
+                case 2:
                     return SubSection;
-                case (short)3:
+                case 3:
                     return FrmName;
-                case (short)4:
+                case 4:
                     return CaseNumber;
-                case (short)5:
+                case 5:
                     return CtrlName;
-                case (short)6:
+                case 6:
                     return CreatedDate;
-                case (short)7:
+                case 7:
                     return CreatedTime;
-                case (short)8:
+                case 8:
                     return CreatedID;
-                case (short)9:
+                case 9:
                     return CreatedInSystem;
-                case (short)10:
+                case 10:
                     return ModifiedDate;
-                case (short)11:
+                case 11:
                     return ModifiedTime;
-                case (short)12:
+                case 12:
                     return ModifiedID;
-                case (short)13:
+                case 13:
                     return ModifiedInSystem;
-                case (short)14:
+                case 14:
                     return Filler;
-                case (short)15:
+                case 15:
                     return VarPortion;
                 default:
                     return string.Empty;
@@ -599,52 +599,52 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     this.System = fieldValue;
                     break;
-                case (short)1:
+                case 1:
                     Section = fieldValue;
                     break;
-                case (short)2:
+                case 2:
                     SubSection = fieldValue;
                     break;
-                case (short)3:
+                case 3:
                     FrmName = fieldValue;
                     break;
-                case (short)4:
+                case 4:
                     CaseNumber = fieldValue;
                     break;
-                case (short)5:
+                case 5:
                     CtrlName = fieldValue;
                     break;
-                case (short)6:
+                case 6:
                     CreatedDate = fieldValue;
                     break;
-                case (short)7:
+                case 7:
                     CreatedTime = fieldValue;
                     break;
-                case (short)8:
+                case 8:
                     CreatedID = fieldValue;
                     break;
-                case (short)9:
+                case 9:
                     CreatedInSystem = fieldValue;
                     break;
-                case (short)10:
+                case 10:
                     ModifiedDate = fieldValue;
                     break;
-                case (short)11:
+                case 11:
                     ModifiedTime = fieldValue;
                     break;
-                case (short)12:
+                case 12:
                     ModifiedID = fieldValue;
                     break;
-                case (short)13:
+                case 13:
                     ModifiedInSystem = fieldValue;
                     break;
-                case (short)14:
+                case 14:
                     Filler = fieldValue;
                     break;
-                case (short)15:
+                case 15:
                     VarPortion = fieldValue;
                     break;
             }

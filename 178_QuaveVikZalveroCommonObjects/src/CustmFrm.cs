@@ -430,43 +430,43 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
 
-                case (short)0:
+                case 0:
                     return "System";
-                case (short)1:
+                case 1:
                     return "Section";
-                case (short)2:
+                case 2:
                     return "SubSection";
-                case (short)3:
+                case 3:
                     return "FrmName";
-                case (short)4:
+                case 4:
                     return "TabIndex";
-                case (short)5:
+                case 5:
                     return "Caption";
-                case (short)6:
+                case 6:
                     return "Filler2";
-                case (short)7:
+                case 7:
                     return "Visible";
-                case (short)8:
+                case 8:
                     return "TitleOnReports";
-                case (short)9:
+                case 9:
                     return "Filler3";
-                case (short)10:
+                case 10:
                     return "CreatedDate";
-                case (short)11:
+                case 11:
                     return "CreatedTime";
-                case (short)12:
+                case 12:
                     return "CreatedID";
-                case (short)13:
+                case 13:
                     return "CreatedInSystem";
-                case (short)14:
+                case 14:
                     return "ModifiedDate";
-                case (short)15:
+                case 15:
                     return "ModifiedTime";
-                case (short)16:
+                case 16:
                     return "ModifiedID";
-                case (short)17:
+                case 17:
                     return "ModifiedInSystem";
-                case (short)18:
+                case 18:
                     return "Filler";
                 default:
                     return string.Empty;
@@ -537,43 +537,43 @@ namespace QuaveVik.Zalvero.Common.Objects
                 //start field location are calculated using field start+length accumulation
 
 
-                case (short)0:
+                case 0:
                     return 0;
-                case (short)1:
+                case 1:
                     return 3;
-                case (short)2:
+                case 2:
                     return 23;
-                case (short)3:
+                case 3:
                     return 43;
-                case (short)4:
+                case 4:
                     return 93;
-                case (short)5:
+                case 5:
                     return 98;
-                case (short)6:
+                case 6:
                     return 138;
-                case (short)7:
+                case 7:
                     return 198;
-                case (short)8:
+                case 8:
                     return 199;
-                case (short)9:
+                case 9:
                     return 274;
-                case (short)10:
+                case 10:
                     return 299;
-                case (short)11:
+                case 11:
                     return 307;
-                case (short)12:
+                case 12:
                     return 311;
-                case (short)13:
+                case 13:
                     return 318;
-                case (short)14:
+                case 14:
                     return 321;
-                case (short)15:
+                case 15:
                     return 329;
-                case (short)16:
+                case 16:
                     return 333;
-                case (short)17:
+                case 17:
                     return 340;
-                case (short)18:
+                case 18:
                     return 343;
                 default:
                     return 0;
@@ -588,43 +588,43 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return 3;
-                case (short)1:
+                case 1:
                     return 20;
-                case (short)2:
+                case 2:
                     return 20;
-                case (short)3:
+                case 3:
                     return 50;
-                case (short)4:
+                case 4:
                     return 5;
-                case (short)5:
+                case 5:
                     return 40;
-                case (short)6:
+                case 6:
                     return 60;
-                case (short)7:
+                case 7:
                     return 1;
-                case (short)8:
+                case 8:
                     return 75;
-                case (short)9:
+                case 9:
                     return 25;
-                case (short)10:
+                case 10:
                     return 8;
-                case (short)11:
+                case 11:
                     return 4;
-                case (short)12:
+                case 12:
                     return 7;
-                case (short)13:
+                case 13:
                     return 3;
-                case (short)14:
+                case 14:
                     return 8;
-                case (short)15:
+                case 15:
                     return 4;
-                case (short)16:
+                case 16:
                     return 7;
-                case (short)17:
+                case 17:
                     return 3;
-                case (short)18:
+                case 18:
                     return 500;
                 default:
                     return 0;
@@ -635,43 +635,43 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return this.System;
-                case (short)1:
+                case 1:
                     return Section;
-                case (short)2:
+                case 2:
                     return SubSection;
-                case (short)3:
+                case 3:
                     return FrmName;
-                case (short)4:
+                case 4:
                     return TabIndex;
-                case (short)5:
+                case 5:
                     return Caption;
-                case (short)6:
+                case 6:
                     return Filler2;
-                case (short)7:
+                case 7:
                     return Visible;
-                case (short)8:
+                case 8:
                     return TitleOnReports;
-                case (short)9:
+                case 9:
                     return Filler3;
-                case (short)10:
+                case 10:
                     return CreatedDate;
-                case (short)11:
+                case 11:
                     return CreatedTime;
-                case (short)12:
+                case 12:
                     return CreatedID;
-                case (short)13:
+                case 13:
                     return CreatedInSystem;
-                case (short)14:
+                case 14:
                     return ModifiedDate;
-                case (short)15:
+                case 15:
                     return ModifiedTime;
-                case (short)16:
+                case 16:
                     return ModifiedID;
-                case (short)17:
+                case 17:
                     return ModifiedInSystem;
-                case (short)18:
+                case 18:
                     return Filler;
                 default:
                     return string.Empty;
@@ -685,61 +685,61 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     this.System = fieldValue;
                     break;
-                case (short)1:
+                case 1:
                     Section = fieldValue;
                     break;
-                case (short)2:
+                case 2:
                     SubSection = fieldValue;
                     break;
-                case (short)3:
+                case 3:
                     FrmName = fieldValue;
                     break;
-                case (short)4:
+                case 4:
                     TabIndex = fieldValue;
                     break;
-                case (short)5:
+                case 5:
                     Caption = fieldValue;
                     break;
-                case (short)6:
+                case 6:
                     Filler2 = fieldValue;
                     break;
-                case (short)7:
+                case 7:
                     Visible = fieldValue;
                     break;
-                case (short)8:
+                case 8:
                     TitleOnReports = fieldValue;
                     break;
-                case (short)9:
+                case 9:
                     Filler3 = fieldValue;
                     break;
-                case (short)10:
+                case 10:
                     CreatedDate = fieldValue;
                     break;
-                case (short)11:
+                case 11:
                     CreatedTime = fieldValue;
                     break;
-                case (short)12:
+                case 12:
                     CreatedID = fieldValue;
                     break;
-                case (short)13:
+                case 13:
                     CreatedInSystem = fieldValue;
                     break;
-                case (short)14:
+                case 14:
                     ModifiedDate = fieldValue;
                     break;
-                case (short)15:
+                case 15:
                     ModifiedTime = fieldValue;
                     break;
-                case (short)16:
+                case 16:
                     ModifiedID = fieldValue;
                     break;
-                case (short)17:
+                case 17:
                     ModifiedInSystem = fieldValue;
                     break;
-                case (short)18:
+                case 18:
                     Filler = fieldValue;
                     break;
             }

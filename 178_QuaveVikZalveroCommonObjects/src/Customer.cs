@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (this.tFieldName(i) != "VarPortion")
                     {
-                        this.tSetFieldValue(i, this.GetField((short)this.tFieldLength(i)));
+                        this.tSetFieldValue(i, this.GetField(this.tFieldLength(i)));
                     }
                     else if (this.tFieldName(i) == "VarPortion")
                     {
@@ -623,7 +623,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             Dispose(true);
 
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
         private void Dispose(bool disposing)
         {

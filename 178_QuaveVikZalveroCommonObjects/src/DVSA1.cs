@@ -453,7 +453,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Each stored value is at most its width, so padding makes every piece
                         // exactly its width and the joined text exactly 216 characters. Passing -1
                         // appends the piece without further padding.
-                        AddToRecord(tGetFieldValue(i).PadRight((int)tFieldLength(i)), -1);
+                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
                     }
                     else if (tFieldName(i) == "VarPortion")
                     {
@@ -480,7 +480,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else if (tFieldName(i) == "VarPortion")
                     {
-                        tSetFieldValue(i, GetField((short)-1));
+                        tSetFieldValue(i, GetField(-1));
                     }
                 }
             }

@@ -66,7 +66,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// The value is padded here and passed with length -1, so AddToRecord
 						// appends it unchanged.
-						this.AddToRecord(this.tGetFieldValue(i).PadRight((int)this.tFieldLength(i)), -1);
+						this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
 					}
 					else
 					{
@@ -413,7 +413,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				case "Filler":
 					return 13;
 				default:
-					return (short)-1;
+					return -1;
 			}
 		}
 
@@ -426,35 +426,35 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short)0;
+					return 0;
 				case 1:
-					return (short)36;
+					return 36;
 				case 2:
-					return (short)56;
+					return 56;
 				case 3:
-					return (short)76;
+					return 76;
 				case 4:
-					return (short)77;
+					return 77;
 				case 5:
-					return (short)79;
+					return 79;
 				case 6:
-					return (short)81;
+					return 81;
 				case 7:
-					return (short)82;
+					return 82;
 				case 8:
-					return (short)90;
+					return 90;
 				case 9:
-					return (short)94;
+					return 94;
 				case 10:
-					return (short)101;
+					return 101;
 				case 11:
-					return (short)109;
+					return 109;
 				case 12:
-					return (short)113;
+					return 113;
 				case 13:
-					return (short)120;
+					return 120;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 
@@ -462,20 +462,20 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case 0: return (short)36; /* DVSAProtectiveOrderID */
-				case 1: return (short)20; /* DVSANumber */
-				case 2: return (short)20; /* ProtectionOrderNumber */
-				case 3: return (short)1; /* Active */
-				case 4: return (short)2; /* OrderType */
-				case 5: return (short)2; /* StateIssued */
-				case 6: return (short)1; /* RONCOChecked */
-				case 7: return (short)8; /* CreatedDate */
-				case 8: return (short)4; /* CreatedTime */
-				case 9: return (short)7; /* CreatedID */
-				case 10: return (short)8; /* ModifiedDate */
-				case 11: return (short)4; /* ModifiedTime */
-				case 12: return (short)7; /* ModifiedID */
-				case 13: return (short)100; /* Filler */
+				case 0: return 36; /* DVSAProtectiveOrderID */
+				case 1: return 20; /* DVSANumber */
+				case 2: return 20; /* ProtectionOrderNumber */
+				case 3: return 1; /* Active */
+				case 4: return 2; /* OrderType */
+				case 5: return 2; /* StateIssued */
+				case 6: return 1; /* RONCOChecked */
+				case 7: return 8; /* CreatedDate */
+				case 8: return 4; /* CreatedTime */
+				case 9: return 7; /* CreatedID */
+				case 10: return 8; /* ModifiedDate */
+				case 11: return 4; /* ModifiedTime */
+				case 12: return 7; /* ModifiedID */
+				case 13: return 100; /* Filler */
 				default: return 0;
 			}
 		}

@@ -65,7 +65,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// The value is padded here and passed with length -1, so AddToRecord adds
 						// no further padding.
-						this.AddToRecord(this.tGetFieldValue(i).PadRight((int)this.tFieldLength(i)), -1);
+						this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
 					}
 					else
 					{
@@ -514,7 +514,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				case "Filler":
 					return 18;
 				default:
-					return (short)-1;
+					return -1;
 			}
 		}
 
@@ -528,45 +528,45 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short)0;
+					return 0;
 				case 1:
-					return (short)36;
+					return 36;
 				case 2:
-					return (short)56;
+					return 56;
 				case 3:
-					return (short)67;
+					return 67;
 				case 4:
-					return (short)68;
+					return 68;
 				case 5:
-					return (short)118;
+					return 118;
 				case 6:
-					return (short)119;
+					return 119;
 				case 7:
-					return (short)120;
+					return 120;
 				case 8:
-					return (short)128;
+					return 128;
 				case 9:
-					return (short)132;
+					return 132;
 				case 10:
-					return (short)139;
+					return 139;
 				case 11:
-					return (short)147;
+					return 147;
 				case 12:
-					return (short)151;
+					return 151;
 				case 13:
-					return (short)158;
+					return 158;
 				case 14:
-					return (short)159;
+					return 159;
 				case 15:
-					return (short)160;
+					return 160;
 				case 16:
-					return (short)161;
+					return 161;
 				case 17:
-					return (short)162;
+					return 162;
 				case 18:
-					return (short)163;
+					return 163;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 
@@ -574,25 +574,25 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case 0: return (short)36; /* DVSASuspectID */
-				case 1: return (short)20; /* DVSANumber */
-				case 2: return (short)11; /* SSN */
-				case 3: return (short)1; /* SaidSomething */
-				case 4: return (short)50; /* SaidWhat */
-				case 5: return (short)1; /* OnProbation */
-				case 6: return (short)1; /* GivenActiveProtectiveOrderNotice */
-				case 7: return (short)8; /* CreatedDate */
-				case 8: return (short)4; /* CreatedTime */
-				case 9: return (short)7; /* CreatedID */
-				case 10: return (short)8; /* ModifiedDate */
-				case 11: return (short)4; /* ModifiedTime */
-				case 12: return (short)7; /* ModifiedID */
-				case 13: return (short)1; /* NJArrestedFor */
-				case 14: return (short)1; /* NJOrderEverIssuedYN */
-				case 15: return (short)1; /* NJOrderViolatedYN */
-				case 16: return (short)1; /* NJOrderIssuedYN */
-				case 17: return (short)1; /* NJResidentStatus */
-				case 18: return (short)97; /* Filler */
+				case 0: return 36; /* DVSASuspectID */
+				case 1: return 20; /* DVSANumber */
+				case 2: return 11; /* SSN */
+				case 3: return 1; /* SaidSomething */
+				case 4: return 50; /* SaidWhat */
+				case 5: return 1; /* OnProbation */
+				case 6: return 1; /* GivenActiveProtectiveOrderNotice */
+				case 7: return 8; /* CreatedDate */
+				case 8: return 4; /* CreatedTime */
+				case 9: return 7; /* CreatedID */
+				case 10: return 8; /* ModifiedDate */
+				case 11: return 4; /* ModifiedTime */
+				case 12: return 7; /* ModifiedID */
+				case 13: return 1; /* NJArrestedFor */
+				case 14: return 1; /* NJOrderEverIssuedYN */
+				case 15: return 1; /* NJOrderViolatedYN */
+				case 16: return 1; /* NJOrderIssuedYN */
+				case 17: return 1; /* NJResidentStatus */
+				case 18: return 97; /* Filler */
 				default: return 0;
 			}
 		}

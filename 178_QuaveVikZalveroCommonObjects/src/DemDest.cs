@@ -1193,7 +1193,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						field = _recordToSplit.Substring(_nextStartField - 1, fieldLength);	// This throws if out of range
 						// For example, after destinationID (length 10) the next start moves from 1
 						// to 11, the one-based position of destinationName.
-						_nextStartField += (System.Int16)fieldLength;					// now the next start position is the fieldLength (i.e. last position) + 1
+						_nextStartField += fieldLength;					// now the next start position is the fieldLength (i.e. last position) + 1
 						// A record of exactly 823 characters reaches this point only after filler,
 						// when the next start is 824. Any later call then returns an empty string.
 						if (_nextStartField > _recordToSplit.Length)

@@ -778,7 +778,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // padding the value itself.
             if (fieldLength > 0)
             {
-                _recordToBuild += field.PadRight((int)fieldLength);
+                _recordToBuild += field.PadRight(fieldLength);
             }
             else
             {

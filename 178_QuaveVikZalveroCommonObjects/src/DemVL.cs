@@ -44,7 +44,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           /// left to read.
           /// </summary>
           private string _recordToSplit = string.Empty;
-          private short _nextStartField = (short)0;
+          private short _nextStartField = 0;
           private string _recordToBuild = string.Empty;
         
         public DemVL()
@@ -86,18 +86,18 @@ namespace QuaveVik.Zalvero.Common.Objects
               string _res = string.Empty;
               this.PrepAddToRecord();
         
-              for (short i = (short)0; i <= (this.tFieldCount - 1); i++)
+              for (short i = 0; i <= (this.tFieldCount - 1); i++)
               {
                 if (this.tFieldName(i) != "VarPortion")
                 {
                   // Each value is padded here because AddToRecord gets width 0 and appends it as
                   // is. Since the setters cap every field at its width, the result is exactly 198
                   // characters, trimmed fields included.
-                  this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), (short)0);
+                  this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), 0);
                 }
                 else if (this.tFieldName(i) == "VarPortion")
                 {
-                  this.AddToRecord(this.tGetFieldValue(i), (short)-1);
+                  this.AddToRecord(this.tGetFieldValue(i), -1);
                 }
               }
         
@@ -114,7 +114,7 @@ namespace QuaveVik.Zalvero.Common.Objects
               // 150-character buffer fills everything through ModifiedID, but Filler needs
               // characters 99 to 198 and comes back empty. A null or empty buffer clears every
               // field. Characters after position 198 are ignored.
-              for (short i = (short)0; i <= (this.tFieldCount - 1); i++)
+              for (short i = 0; i <= (this.tFieldCount - 1); i++)
               {
                 if (this.tFieldName(i) != "VarPortion")
                 {
@@ -122,7 +122,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else if (this.tFieldName(i) == "VarPortion")
                 {
-                  this.tSetFieldValue(i, this.GetField((short)-1));
+                  this.tSetFieldValue(i, this.GetField(-1));
                 }
               }
             }
@@ -139,7 +139,7 @@ namespace QuaveVik.Zalvero.Common.Objects
               // A null value throws on Length. The other field setters follow the same rule with
               // their own widths.
               if (value.Length > 10) { _agencyCode = value.Substring(0, 10); }
-              else { _agencyCode = this.GetAutoTrimmedField(value, (short)10); }
+              else { _agencyCode = this.GetAutoTrimmedField(value, 10); }
             }
           }
         
@@ -149,7 +149,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 10) { _field = value.Substring(0, 10); }
-              else { _field = this.GetAutoTrimmedField(value, (short)10); }
+              else { _field = this.GetAutoTrimmedField(value, 10); }
             }
           }
         
@@ -159,7 +159,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 10) { _subKey = value.Substring(0, 10); }
-              else { _subKey = this.GetAutoTrimmedField(value, (short)10); }
+              else { _subKey = this.GetAutoTrimmedField(value, 10); }
             }
           }
         
@@ -169,7 +169,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 30) { _value = value.Substring(0, 30); }
-              else { _value = this.GetAutoTrimmedField(value, (short)30); }
+              else { _value = this.GetAutoTrimmedField(value, 30); }
             }
           }
         
@@ -179,7 +179,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 8) { _createdDate = value.Substring(0, 8); }
-              else { _createdDate = this.GetAutoTrimmedField(value, (short)8); }
+              else { _createdDate = this.GetAutoTrimmedField(value, 8); }
             }
           }
         
@@ -189,7 +189,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 4) { _createdTime = value.Substring(0, 4); }
-              else { _createdTime = this.GetAutoTrimmedField(value, (short)4); }
+              else { _createdTime = this.GetAutoTrimmedField(value, 4); }
             }
           }
         
@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 7) { _createdID = value.Substring(0, 7); }
-              else { _createdID = this.GetAutoTrimmedField(value, (short)7); }
+              else { _createdID = this.GetAutoTrimmedField(value, 7); }
             }
           }
         
@@ -209,7 +209,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 8) { _modifiedDate = value.Substring(0, 8); }
-              else { _modifiedDate = this.GetAutoTrimmedField(value, (short)8); }
+              else { _modifiedDate = this.GetAutoTrimmedField(value, 8); }
             }
           }
         
@@ -219,7 +219,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 4) { _modifiedTime = value.Substring(0, 4); }
-              else { _modifiedTime = this.GetAutoTrimmedField(value, (short)4); }
+              else { _modifiedTime = this.GetAutoTrimmedField(value, 4); }
             }
           }
         
@@ -229,7 +229,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 7) { _modifiedID = value.Substring(0, 7); }
-              else { _modifiedID = this.GetAutoTrimmedField(value, (short)7); }
+              else { _modifiedID = this.GetAutoTrimmedField(value, 7); }
             }
           }
         
@@ -239,7 +239,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set 
             { 
               if (value.Length > 100) { _filler = value.Substring(0, 100); }
-              else { _filler = this.GetAutoTrimmedField(value, (short)100); }
+              else { _filler = this.GetAutoTrimmedField(value, 100); }
             }
           }
         
@@ -265,27 +265,27 @@ namespace QuaveVik.Zalvero.Common.Objects
           {
             switch (fieldNumber)
             {
-              case (short)0: // AgencyCode
+              case 0: // AgencyCode
               return "AgencyCode";
-              case (short)1: // Field
+              case 1: // Field
               return "Field";
-              case (short)2: // SubKey
+              case 2: // SubKey
               return "SubKey";
-              case (short)3: // Value
+              case 3: // Value
               return "Value";
-              case (short)4: // CreatedDate
+              case 4: // CreatedDate
               return "CreatedDate";
-              case (short)5: // CreatedTime
+              case 5: // CreatedTime
               return "CreatedTime";
-              case (short)6: // CreatedID
+              case 6: // CreatedID
               return "CreatedID";
-              case (short)7: // ModifiedDate
+              case 7: // ModifiedDate
               return "ModifiedDate";
-              case (short)8: // ModifiedTime
+              case 8: // ModifiedTime
               return "ModifiedTime";
-              case (short)9: // ModifiedID
+              case 9: // ModifiedID
               return "ModifiedID";
-              case (short)10: // Filler
+              case 10: // Filler
               return "Filler";
               default:
               return string.Empty;
@@ -300,29 +300,29 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
               case "AgencyCode":
-              return (short)0;
+              return 0;
               case "Field":
-              return (short)1;
+              return 1;
               case "SubKey":
-              return (short)2;
+              return 2;
               case "Value":
-              return (short)3;
+              return 3;
               case "CreatedDate":
-              return (short)4;
+              return 4;
               case "CreatedTime":
-              return (short)5;
+              return 5;
               case "CreatedID":
-              return (short)6;
+              return 6;
               case "ModifiedDate":
-              return (short)7;
+              return 7;
               case "ModifiedTime":
-              return (short)8;
+              return 8;
               case "ModifiedID":
-              return (short)9;
+              return 9;
               case "Filler":
-              return (short)10;
+              return 10;
               default:
-              return (short)-1;
+              return -1;
             } // switch
           } // tFieldByName
 
@@ -335,30 +335,30 @@ namespace QuaveVik.Zalvero.Common.Objects
           {
             switch (fieldNumber)
             {
-              case (short)0: // AgencyCode
-              return (short)0;
-              case (short)1: // Field
-              return (short)10;
-              case (short)2: // SubKey
-              return (short)20;
-              case (short)3: // Value
-              return (short)30;
-              case (short)4: // CreatedDate
-              return (short)60;
-              case (short)5: // CreatedTime
-              return (short)68;
-              case (short)6: // CreatedID
-              return (short)72;
-              case (short)7: // ModifiedDate
-              return (short)79;
-              case (short)8: // ModifiedTime
-              return (short)87;
-              case (short)9: // ModifiedID
-              return (short)91;
-              case (short)10: // Filler
-              return (short)98;
+              case 0: // AgencyCode
+              return 0;
+              case 1: // Field
+              return 10;
+              case 2: // SubKey
+              return 20;
+              case 3: // Value
+              return 30;
+              case 4: // CreatedDate
+              return 60;
+              case 5: // CreatedTime
+              return 68;
+              case 6: // CreatedID
+              return 72;
+              case 7: // ModifiedDate
+              return 79;
+              case 8: // ModifiedTime
+              return 87;
+              case 9: // ModifiedID
+              return 91;
+              case 10: // Filler
+              return 98;
               default:
-              return (short)0;
+              return 0;
             } // switch
           } // tFieldStartPosition
 
@@ -369,30 +369,30 @@ namespace QuaveVik.Zalvero.Common.Objects
           {
             switch (fieldNumber)
             {
-              case (short)0: // AgencyCode
-              return (short)10;
-              case (short)1: // Field
-              return (short)10;
-              case (short)2: // SubKey
-              return (short)10;
-              case (short)3: // Value
-              return (short)30;
-              case (short)4: // CreatedDate
-              return (short)8;
-              case (short)5: // CreatedTime
-              return (short)4;
-              case (short)6: // CreatedID
-              return (short)7;
-              case (short)7: // ModifiedDate
-              return (short)8;
-              case (short)8: // ModifiedTime
-              return (short)4;
-              case (short)9: // ModifiedID
-              return (short)7;
-              case (short)10: // Filler
-              return (short)100;
+              case 0: // AgencyCode
+              return 10;
+              case 1: // Field
+              return 10;
+              case 2: // SubKey
+              return 10;
+              case 3: // Value
+              return 30;
+              case 4: // CreatedDate
+              return 8;
+              case 5: // CreatedTime
+              return 4;
+              case 6: // CreatedID
+              return 7;
+              case 7: // ModifiedDate
+              return 8;
+              case 8: // ModifiedTime
+              return 4;
+              case 9: // ModifiedID
+              return 7;
+              case 10: // Filler
+              return 100;
               default:
-              return (short)0;
+              return 0;
             } // switch
           } // tFieldLength
 
@@ -400,27 +400,27 @@ namespace QuaveVik.Zalvero.Common.Objects
           {
             switch (fieldNumber)
             {
-              case (short)0: // AgencyCode
+              case 0: // AgencyCode
               return AgencyCode;
-              case (short)1: // Field
+              case 1: // Field
               return Field;
-              case (short)2: // SubKey
+              case 2: // SubKey
               return SubKey;
-              case (short)3: // Value
+              case 3: // Value
               return Value;
-              case (short)4: // CreatedDate
+              case 4: // CreatedDate
               return CreatedDate;
-              case (short)5: // CreatedTime
+              case 5: // CreatedTime
               return CreatedTime;
-              case (short)6: // CreatedID
+              case 6: // CreatedID
               return CreatedID;
-              case (short)7: // ModifiedDate
+              case 7: // ModifiedDate
               return ModifiedDate;
-              case (short)8: // ModifiedTime
+              case 8: // ModifiedTime
               return ModifiedTime;
-              case (short)9: // ModifiedID
+              case 9: // ModifiedID
               return ModifiedID;
-              case (short)10: // Filler
+              case 10: // Filler
               return Filler;
               default:
               return string.Empty;
@@ -434,37 +434,37 @@ namespace QuaveVik.Zalvero.Common.Objects
           {
             switch (fieldNumber)
             {
-              case (short)0: // AgencyCode
+              case 0: // AgencyCode
               AgencyCode = fieldValue;
               break;
-              case (short)1: // Field
+              case 1: // Field
               Field = fieldValue;
               break;
-              case (short)2: // SubKey
+              case 2: // SubKey
               SubKey = fieldValue;
               break;
-              case (short)3: // Value
+              case 3: // Value
               Value = fieldValue;
               break;
-              case (short)4: // CreatedDate
+              case 4: // CreatedDate
               CreatedDate = fieldValue;
               break;
-              case (short)5: // CreatedTime
+              case 5: // CreatedTime
               CreatedTime = fieldValue;
               break;
-              case (short)6: // CreatedID
+              case 6: // CreatedID
               CreatedID = fieldValue;
               break;
-              case (short)7: // ModifiedDate
+              case 7: // ModifiedDate
               ModifiedDate = fieldValue;
               break;
-              case (short)8: // ModifiedTime
+              case 8: // ModifiedTime
               ModifiedTime = fieldValue;
               break;
-              case (short)9: // ModifiedID
+              case 9: // ModifiedID
               ModifiedID = fieldValue;
               break;
-              case (short)10: // Filler
+              case 10: // Filler
               Filler = fieldValue;
               break;
             } // switch
@@ -474,7 +474,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           public void tClearRec()
           {
             // loops through all fields and sets value to blank/empty string
-            for (short i = (short)0; i <= (this.tFieldCount - 1); i++)
+            for (short i = 0; i <= (this.tFieldCount - 1); i++)
             {
               // Empty goes through the setters, so with AutoTrimFields off each field becomes
               // spaces of its width rather than an empty string.
@@ -525,7 +525,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         
           private void AddToRecord(string field, short fieldLength)
           {
-            if (fieldLength > (short)0)
+            if (fieldLength > 0)
             {
               _recordToBuild += field.PadRight(fieldLength);
             }
@@ -538,7 +538,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           private void PrepGetField(string entireRecord)
           {
             _recordToSplit = entireRecord;
-            _nextStartField = (short)1;
+            _nextStartField = 1;
           } // PrepGetField
         
           private string GetField(short fieldLength)
@@ -547,9 +547,9 @@ namespace QuaveVik.Zalvero.Common.Objects
         
             try
             {
-              if (_nextStartField > (short)0)
+              if (_nextStartField > 0)
               {
-                if (fieldLength > (short)0)
+                if (fieldLength > 0)
                 {
                   // _nextStartField is 1-based, hence the minus one. After a full 198-character
                   // record it reaches 199.
@@ -557,12 +557,12 @@ namespace QuaveVik.Zalvero.Common.Objects
                   _nextStartField += fieldLength;
                   // A cursor past the end marks the buffer as used up, so later calls return empty
                   // strings.
-                  if (_nextStartField > _recordToSplit.Length) { _nextStartField = (short)-1; }
+                  if (_nextStartField > _recordToSplit.Length) { _nextStartField = -1; }
                 } // if
                 else
                 {
                   _res = _recordToSplit.Substring((_nextStartField - 1));
-                  _nextStartField = (short)-1;
+                  _nextStartField = -1;
                 } // else
               } // if
             } // try
@@ -571,7 +571,7 @@ namespace QuaveVik.Zalvero.Common.Objects
               // Substring throws when the buffer is null or too short for this field. The cursor
               // is parked at -1 so no later field reads either, and the partial field is dropped
               // rather than returned short.
-              _nextStartField = (short)-1;
+              _nextStartField = -1;
               return string.Empty;
             } // catch
         

@@ -1011,7 +1011,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// Each fixed field is padded to its width here. The setters already cut
 						// longer values, so each field takes exactly its width and the next one
 						// starts at its listed offset.
-						this.AddToRecord(this.tGetFieldValue(fieldCounter).PadRight((int)this.tFieldLength(fieldCounter)), 0);
+						this.AddToRecord(this.tGetFieldValue(fieldCounter).PadRight(this.tFieldLength(fieldCounter)), 0);
 					}
 					else if (this.tFieldName(fieldCounter) == "VarPortion")
 					{
@@ -1995,7 +1995,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				// Pads only when trimming is off. PadRight never shortens, and the caller has
 				// already checked the length.
-				return fieldValue.PadRight((int)fieldLength);
+				return fieldValue.PadRight(fieldLength);
 			}
 		}
 
@@ -2022,7 +2022,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			// pads each field beforehand.
 			if (fieldLength > 0)
 			{
-				this._recordToBuild += field.PadRight((int)fieldLength);
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -2049,7 +2049,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// The cursor is 1-based, hence the -1. Substring throws when the line ends
 						// before this field does. The catch then returns empty and parks the
 						// cursor at -1, so all later fields are empty too.
-						retVal = this._recordToSplit.Substring(this._nextStartField - 1, (int)fieldLength);
+						retVal = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 						this._nextStartField += fieldLength;
 						// Stepping exactly past the end also parks the cursor. That is why
 						// VarPortion gets an empty value from a 405-character line.
@@ -2089,7 +2089,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// since padding only ran up to the minimum.
 				if (smallestLength > 0)
 				{
-					retVal = this._recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+					retVal = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{

@@ -43,7 +43,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// which is also the start of VarPortion. Change it together with the start and length
 		/// tables.
 		/// </summary>
-		private short _fixedRecordLength = (short)290;
+		private short _fixedRecordLength = 290;
 		/// <summary>
 		/// Field numbers run from 0 to 13, and the record loops depend on this count matching the
 		/// switch tables.
@@ -108,7 +108,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					// Only the simple type names are compared, so a same-named type from another
 					// namespace passes this test. Reading its property through this type's
 					// PropertyInfo then throws, and the catch below leaves this object blank.
-					if (((Type)sourceRecObj.GetType()).Name == ((Type)this.GetType()).Name)
+					if (sourceRecObj.GetType().Name == this.GetType().Name)
 					{
 						// Reading the source's tRecBuffer rebuilds the source's record text.
 						// Splitting it here follows this object's AutoTrimFields, not the
@@ -158,7 +158,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					else if (tFieldName(fieldNum) == "VarPortion")
 					{
 						// VarPortion takes whatever follows position 290, of any length.
-						tSetFieldValue(fieldNum, this.GetField((short)-1));
+						tSetFieldValue(fieldNum, this.GetField(-1));
 					}
 				}
 			}
@@ -173,11 +173,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// values to that width, so the fixed part is always exactly 290 characters
 						// and VarPortion follows from position 290. The -1 makes AddToRecord
 						// append the text as is.
-						this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), -1);
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{
-						this.AddToRecord(this.tGetFieldValue(fieldNumber), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldNumber), -1);
 					}
 				}
 				// The built record is never shorter than 290 here, so it comes back whole,
@@ -650,35 +650,35 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "LibraryName":
-					return (short)0;
+					return 0;
 				case "Category":
-					return (short)1;
+					return 1;
 				case "SubCategory":
-					return (short)2;
+					return 2;
 				case "Name":
-					return (short)3;
+					return 3;
 				case "Seq":
-					return (short)4;
+					return 4;
 				case "DefaultCaption":
-					return (short)5;
+					return 5;
 				case "CreatedDate":
-					return (short)6;
+					return 6;
 				case "CreatedTime":
-					return (short)7;
+					return 7;
 				case "CreatedID":
-					return (short)8;
+					return 8;
 				case "ModifiedDate":
-					return (short)9;
+					return 9;
 				case "ModifiedTime":
-					return (short)10;
+					return 10;
 				case "ModifiedID":
-					return (short)11;
+					return 11;
 				case "Filler":
-					return (short)12;
+					return 12;
 				case "VarPortion":
-					return (short)13;
+					return 13;
 				default:
-					return (short)-1;
+					return -1;
 			}
 		}
 
@@ -694,35 +694,35 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short)0;
+					return 0;
 				case 1:
-					return (short)30;
+					return 30;
 				case 2:
-					return (short)60;
+					return 60;
 				case 3:
-					return (short)90;
+					return 90;
 				case 4:
-					return (short)120;
+					return 120;
 				case 5:
-					return (short)122;
+					return 122;
 				case 6:
-					return (short)152;
+					return 152;
 				case 7:
-					return (short)160;
+					return 160;
 				case 8:
-					return (short)164;
+					return 164;
 				case 9:
-					return (short)171;
+					return 171;
 				case 10:
-					return (short)179;
+					return 179;
 				case 11:
-					return (short)183;
+					return 183;
 				case 12:
-					return (short)190;
+					return 190;
 				case 13:
-					return (short)290;
+					return 290;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 
@@ -738,35 +738,35 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short)30;
+					return 30;
 				case 1:
-					return (short)30;
+					return 30;
 				case 2:
-					return (short)30;
+					return 30;
 				case 3:
-					return (short)30;
+					return 30;
 				case 4:
-					return (short)2;
+					return 2;
 				case 5:
-					return (short)30;
+					return 30;
 				case 6:
-					return (short)8;
+					return 8;
 				case 7:
-					return (short)4;
+					return 4;
 				case 8:
-					return (short)7;
+					return 7;
 				case 9:
-					return (short)8;
+					return 8;
 				case 10:
-					return (short)4;
+					return 4;
 				case 11:
-					return (short)7;
+					return 7;
 				case 12:
-					return (short)100;
+					return 100;
 				case 13:
-					return (short)16094;
+					return 16094;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 
@@ -931,7 +931,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			_recordToSplit = entireRecord;
 			// The cursor is one-based because GetField subtracts one before each Substring; 0 or
 			// less marks the end.
-			_nextStartField = (short)1;
+			_nextStartField = 1;
 		}
 
 		/// <summary>
@@ -957,7 +957,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// characters for VarPortion.
 						if (_nextStartField > _recordToSplit.Length)
 						{
-							_nextStartField = (short)-1;
+							_nextStartField = -1;
 						}
 					}
 					else
@@ -965,7 +965,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// A length of zero or less reads everything from the cursor to the end and
 						// closes the cursor.
 						wField = _recordToSplit.Substring(_nextStartField - 1);
-						_nextStartField = (short)-1;
+						_nextStartField = -1;
 					}
 				}
 			}
@@ -974,7 +974,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// Substring throws when the slice runs past the end or the record is null. The
 				// partial slice is dropped, and the cursor is closed so later fields read as
 				// empty.
-				_nextStartField = (short)-1;
+				_nextStartField = -1;
 				return string.Empty;
 			}
 			return wField;

@@ -42,7 +42,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// = 290, which is also where VarPortion begins. Keep it in step with the start and length
 		/// tables.
 		/// </summary>
-		private short _fixedRecordLength = (short)290;
+		private short _fixedRecordLength = 290;
 		/// <summary>
 		/// Field numbers run from 0 to 13, and the record loops rely on this count matching the
 		/// switch tables.
@@ -107,7 +107,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					// The check uses only simple type names, so a same-named type from another
 					// namespace gets through. Reading its property through this type's
 					// PropertyInfo then throws, and the catch leaves this object blank.
-					if (((Type)sourceRecObj.GetType()).Name == ((Type)this.GetType()).Name)
+					if (sourceRecObj.GetType().Name == this.GetType().Name)
 					{
 						// Reading the source's tRecBuffer rebuilds its record text. The split
 						// applies this object's AutoTrimFields, not the source's.
@@ -156,7 +156,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					else if (tFieldName(fieldNum) == "VarPortion")
 					{
 						// VarPortion gets all text after position 290, whatever its length.
-						tSetFieldValue(fieldNum, this.GetField((short)-1));
+						tSetFieldValue(fieldNum, this.GetField(-1));
 					}
 				}
 			}
@@ -171,11 +171,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// cut values to that width, so the fixed part is always exactly 290
 						// characters with VarPortion after it. The -1 length appends the text
 						// unchanged.
-						this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), -1);
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{
-						this.AddToRecord(this.tGetFieldValue(fieldNumber), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldNumber), -1);
 					}
 				}
 				// The built record is at least 290 characters here, so it is returned whole,
@@ -649,35 +649,35 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "LibraryName":
-					return (short)0;
+					return 0;
 				case "Category":
-					return (short)1;
+					return 1;
 				case "SubCategory":
-					return (short)2;
+					return 2;
 				case "Name":
-					return (short)3;
+					return 3;
 				case "Seq":
-					return (short)4;
+					return 4;
 				case "DefaultCaption":
-					return (short)5;
+					return 5;
 				case "CreatedDate":
-					return (short)6;
+					return 6;
 				case "CreatedTime":
-					return (short)7;
+					return 7;
 				case "CreatedID":
-					return (short)8;
+					return 8;
 				case "ModifiedDate":
-					return (short)9;
+					return 9;
 				case "ModifiedTime":
-					return (short)10;
+					return 10;
 				case "ModifiedID":
-					return (short)11;
+					return 11;
 				case "Filler":
-					return (short)12;
+					return 12;
 				case "VarPortion":
-					return (short)13;
+					return 13;
 				default:
-					return (short)-1;
+					return -1;
 			}
 		}
 
@@ -693,35 +693,35 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short)0;
+					return 0;
 				case 1:
-					return (short)30;
+					return 30;
 				case 2:
-					return (short)60;
+					return 60;
 				case 3:
-					return (short)90;
+					return 90;
 				case 4:
-					return (short)120;
+					return 120;
 				case 5:
-					return (short)122;
+					return 122;
 				case 6:
-					return (short)152;
+					return 152;
 				case 7:
-					return (short)160;
+					return 160;
 				case 8:
-					return (short)164;
+					return 164;
 				case 9:
-					return (short)171;
+					return 171;
 				case 10:
-					return (short)179;
+					return 179;
 				case 11:
-					return (short)183;
+					return 183;
 				case 12:
-					return (short)190;
+					return 190;
 				case 13:
-					return (short)290;
+					return 290;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 
@@ -737,35 +737,35 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short)30;
+					return 30;
 				case 1:
-					return (short)30;
+					return 30;
 				case 2:
-					return (short)30;
+					return 30;
 				case 3:
-					return (short)30;
+					return 30;
 				case 4:
-					return (short)2;
+					return 2;
 				case 5:
-					return (short)30;
+					return 30;
 				case 6:
-					return (short)8;
+					return 8;
 				case 7:
-					return (short)4;
+					return 4;
 				case 8:
-					return (short)7;
+					return 7;
 				case 9:
-					return (short)8;
+					return 8;
 				case 10:
-					return (short)4;
+					return 4;
 				case 11:
-					return (short)7;
+					return 7;
 				case 12:
-					return (short)100;
+					return 100;
 				case 13:
-					return (short)16094;
+					return 16094;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 
@@ -930,7 +930,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			_recordToSplit = entireRecord;
 			// Starts at 1 because GetField subtracts one before every Substring; 0 or less means
 			// the record is used up.
-			_nextStartField = (short)1;
+			_nextStartField = 1;
 		}
 
 		/// <summary>
@@ -955,7 +955,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// VarPortion is empty. A 300-character record leaves it 10 characters.
 						if (_nextStartField > _recordToSplit.Length)
 						{
-							_nextStartField = (short)-1;
+							_nextStartField = -1;
 						}
 					}
 					else
@@ -963,7 +963,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// A length of zero or less takes the rest of the record and closes the
 						// cursor.
 						wField = _recordToSplit.Substring(_nextStartField - 1);
-						_nextStartField = (short)-1;
+						_nextStartField = -1;
 					}
 				}
 			}
@@ -971,7 +971,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				// Substring throws when the slice passes the end or the record is null. The
 				// partial slice is lost, and the closed cursor makes later fields empty.
-				_nextStartField = (short)-1;
+				_nextStartField = -1;
 				return string.Empty;
 			}
 			return wField;

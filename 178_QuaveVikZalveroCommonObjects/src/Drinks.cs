@@ -47,7 +47,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (tFieldName(counter) != "VarPortion")
                     {
-                        AddToRecord(tGetFieldValue(counter).PadRight((int)tFieldLength(counter)), -1);
+                        AddToRecord(tGetFieldValue(counter).PadRight(tFieldLength(counter)), -1);
                     }
                     else if (tFieldName(counter) == "VarPortion")
                     {

@@ -80,7 +80,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     // each value to its width so this cannot happen. For example, UnitID "A12"
                     // with a length of 6 is written as "A12" followed by three spaces.
                     if (tFieldName(iFields) != "VarPortion")
-                        AddToRecord(tGetFieldValue(iFields).PadRight((int) tFieldLength(iFields)), -1);
+                        AddToRecord(tGetFieldValue(iFields).PadRight(tFieldLength(iFields)), -1);
 
                     // The name test is an ordinal, case-sensitive match, so only a field named
                     // exactly VarPortion goes out unpadded, at whatever length it holds. The two
@@ -116,7 +116,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     // VarPortion has no fixed width, so -1 is passed where the other fields pass
                     // their table length.
                     if (tFieldName(iFields) == "VarPortion")
-                        tSetFieldValue(iFields, GetField((short) -1));
+                        tSetFieldValue(iFields, GetField(-1));
                 }
             }
         }

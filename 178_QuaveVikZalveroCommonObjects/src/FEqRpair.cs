@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// 2+10+3+8+7+1+60+10+8+4+7+8+4+7+1+750 = 890. If any width changes, this value and the
         /// start positions in tFieldStartPosition have to change with it.
         /// </summary>
-        private readonly short _fixedRecordLength = (short)890;
+        private readonly short _fixedRecordLength = 890;
         /// <summary>
         /// This count includes VarPortion, so field numbers run 0 to 16. Every switch below has to
         /// keep exactly this many cases, in the same order.
@@ -594,41 +594,41 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)2;
+                    return 2;
                 case 1:
-                    return (short)10;
+                    return 10;
                 case 2:
-                    return (short)3;
+                    return 3;
                 case 3:
-                    return (short)8;
+                    return 8;
                 case 4:
-                    return (short)7;
+                    return 7;
                 case 5:
-                    return (short)1;
+                    return 1;
                 case 6:
-                    return (short)60;
+                    return 60;
                 case 7:
-                    return (short)10;
+                    return 10;
                 case 8:
-                    return (short)8;
+                    return 8;
                 case 9:
-                    return (short)4;
+                    return 4;
                 case 10:
-                    return (short)7;
+                    return 7;
                 case 11:
-                    return (short)8;
+                    return 8;
                 case 12:
-                    return (short)4;
+                    return 4;
                 case 13:
-                    return (short)7;
+                    return 7;
                 case 14:
-                    return (short)1;
+                    return 1;
                 case 15:
-                    return (short)750;
+                    return 750;
                 case 16:
-                    return (short)15494;
+                    return 15494;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 

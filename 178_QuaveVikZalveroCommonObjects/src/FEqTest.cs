@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// 2+10+3+8+4+60+60+60+30+1+1+1+1+1+1+8+4+7+6+750 = 1018. If any width changes, this value
         /// and the start positions in tFieldStartPosition have to change with it.
         /// </summary>
-        private readonly short _fixedRecordLength = (short)1018;
+        private readonly short _fixedRecordLength = 1018;
         /// <summary>
         /// This count includes VarPortion, so field numbers run 0 to 20. tFieldName, tFieldByName,
         /// tFieldStartPosition, tFieldLength, tGetFieldValue and tSetFieldValue all have to keep
@@ -747,49 +747,49 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)2;
+                    return 2;
                 case 1:
-                    return (short)10;
+                    return 10;
                 case 2:
-                    return (short)3;
+                    return 3;
                 case 3:
-                    return (short)8;
+                    return 8;
                 case 4:
-                    return (short)4;
+                    return 4;
                 case 5:
-                    return (short)60;
+                    return 60;
                 case 6:
-                    return (short)60;
+                    return 60;
                 case 7:
-                    return (short)60;
+                    return 60;
                 case 8:
-                    return (short)30;
+                    return 30;
                 case 9:
-                    return (short)1;
+                    return 1;
                 case 10:
-                    return (short)1;
+                    return 1;
                 case 11:
-                    return (short)1;
+                    return 1;
                 case 12:
-                    return (short)1;
+                    return 1;
                 case 13:
-                    return (short)1;
+                    return 1;
                 case 14:
-                    return (short)1;
+                    return 1;
                 case 15:
-                    return (short)8;
+                    return 8;
                 case 16:
-                    return (short)4;
+                    return 4;
                 case 17:
-                    return (short)7;
+                    return 7;
                 case 18:
-                    return (short)6;
+                    return 6;
                 case 19:
-                    return (short)750;
+                    return 750;
                 case 20:
-                    return (short)15366;
+                    return 15366;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 

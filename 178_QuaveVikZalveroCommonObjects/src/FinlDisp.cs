@@ -177,7 +177,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // even with AutoTrimFields on, so "AB" becomes "A". Shorter values are trimmed or
                 // padded. Every field setter below follows this pattern, and a null value throws
                 // on .Length.
-                if (value.Length > (int)1)
+                if (value.Length > 1)
                 {
                     _finalType = value.Substring(0, 1);
                 }
@@ -620,41 +620,41 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // DateFinalized starts at 5 = 1+1+3, and Filler starts at 88 and ends at 88+112 =
                 // 200. An unknown number returns 0, which is the same as field 0.
                 case 0:
-                    return (short)0;
+                    return 0;
                 case 1:
-                    return (short)1;
+                    return 1;
                 case 2:
-                    return (short)2;
+                    return 2;
                 case 3:
-                    return (short)5;
+                    return 5;
                 case 4:
-                    return (short)13;
+                    return 13;
                 case 5:
-                    return (short)17;
+                    return 17;
                 case 6:
-                    return (short)25;
+                    return 25;
                 case 7:
-                    return (short)29;
+                    return 29;
                 case 8:
-                    return (short)34;
+                    return 34;
                 case 9:
-                    return (short)42;
+                    return 42;
                 case 10:
-                    return (short)50;
+                    return 50;
                 case 11:
-                    return (short)58;
+                    return 58;
                 case 12:
-                    return (short)62;
+                    return 62;
                 case 13:
-                    return (short)69;
+                    return 69;
                 case 14:
-                    return (short)77;
+                    return 77;
                 case 15:
-                    return (short)81;
+                    return 81;
                 case 16:
-                    return (short)88;
+                    return 88;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
         /// <summary>
@@ -668,41 +668,41 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)1;
+                    return 1;
                 case 1:
-                    return (short)1;
+                    return 1;
                 case 2:
-                    return (short)3;
+                    return 3;
                 case 3:
-                    return (short)8;
+                    return 8;
                 case 4:
-                    return (short)4;
+                    return 4;
                 case 5:
-                    return (short)8;
+                    return 8;
                 case 6:
-                    return (short)4;
+                    return 4;
                 case 7:
-                    return (short)5;
+                    return 5;
                 case 8:
-                    return (short)8;
+                    return 8;
                 case 9:
-                    return (short)8;
+                    return 8;
                 case 10:
-                    return (short)8;
+                    return 8;
                 case 11:
-                    return (short)4;
+                    return 4;
                 case 12:
-                    return (short)7;
+                    return 7;
                 case 13:
-                    return (short)8;
+                    return 8;
                 case 14:
-                    return (short)4;
+                    return 4;
                 case 15:
-                    return (short)7;
+                    return 7;
                 case 16:
-                    return (short)112;
+                    return 112;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 
@@ -931,7 +931,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // The first field reads Substring(0, 1) and moves the cursor from 1 to 2.
                         // The second reads Substring(1, 1), and the third reads Substring(2, 3).
-                        field = this._recordToSplit.Substring((int)(this._nextStartField - 1), (int)fieldLength);
+                        field = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
                         this._nextStartField += fieldLength;
 
                         // After the 200th character the cursor is 201, past the end of the record,
@@ -945,7 +945,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // A width of zero or less takes the whole rest of the record and ends the
                         // parse.
-                        field = this._recordToSplit.Substring((int)this._nextStartField - 1);
+                        field = this._recordToSplit.Substring(_nextStartField - 1);
                         this._nextStartField = -1;
                     }
                 }

@@ -547,7 +547,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     return (short)(FireLinkFieldNames.Filler);
 
                 default:
-                    return (short)(-1);
+                    return -1;
             }
         }
 

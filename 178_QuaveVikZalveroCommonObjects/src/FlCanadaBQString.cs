@@ -548,7 +548,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     return (short)(FirelinkCanadaBqStringFieldName.MotorType);
 
                 default:
-                    return (short)(-1);
+                    return -1;
             }
         }
 

@@ -383,7 +383,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     return (short)(FirelinkCanadaCaqStringFieldName.PersonPropertyInSight);
 
                 default:
-                    return (short)(-1);
+                    return -1;
             }
         }
 

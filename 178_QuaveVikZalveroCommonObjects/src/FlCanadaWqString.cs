@@ -63,25 +63,25 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // The field number is also the field's order in the record. Numbers outside 0 to 9
             // give string.Empty.
             switch (fieldNumber) {
-                case (short)0:
+                case 0:
                     return "MsgKey";
-                case (short)1:
+                case 1:
                     return "SenderOri";
-                case (short)2:
+                case 2:
                     return "FirstName";
-                case (short)3:
+                case 3:
                     return "MiddleName";
-                case (short)4:
+                case 4:
                     return "LastName";
-                case (short)5:
+                case 5:
                     return "SuffixName";
-                case (short)6:
+                case 6:
                     return "DOB";
-                case (short)7:
+                case 7:
                     return "Sex";
-                case (short)8:
+                case 8:
                     return "Reason";
-                case (short)9:
+                case 9:
                     return "PersonPropertyInSight";
                 default:
                     return string.Empty;
@@ -93,27 +93,27 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // Matching is exact and case-sensitive. A null name falls to the default and gives -1.
             switch (fieldName) {
                 case "MsgKey":
-                    return (short)0;
+                    return 0;
                 case "SenderOri":
-                    return (short)1;
+                    return 1;
                 case "FirstName":
-                    return (short)2;
+                    return 2;
                 case "MiddleName":
-                    return (short)3;
+                    return 3;
                 case "LastName":
-                    return (short)4;
+                    return 4;
                 case "SuffixName":
-                    return (short)5;
+                    return 5;
                 case "DOB":
-                    return (short)6;
+                    return 6;
                 case "Sex":
-                    return (short)7;
+                    return 7;
                 case "Reason":
-                    return (short)8;
+                    return 8;
                 case "PersonPropertyInSight":
-                    return (short)9;
+                    return 9;
                 default:
-                    return (short)-1;
+                    return -1;
             }
         }
 
@@ -124,28 +124,28 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // so it has to be kept in step with tFieldLength by hand. An invalid number returns 0,
             // the same as MsgKey.
             switch (fieldNumber) {
-                case (short)0:
-                    return (short)0;
-                case (short)1:
-                    return (short)4;
-                case (short)2:
-                    return (short)13;
-                case (short)3:
-                    return (short)33;
-                case (short)4:
-                    return (short)53;
-                case (short)5:
-                    return (short)83;
-                case (short)6:
-                    return (short)93;
-                case (short)7:
-                    return (short)101;
-                case (short)8:
-                    return (short)102;
-                case (short)9:
-                    return (short)103;
+                case 0:
+                    return 0;
+                case 1:
+                    return 4;
+                case 2:
+                    return 13;
+                case 3:
+                    return 33;
+                case 4:
+                    return 53;
+                case 5:
+                    return 83;
+                case 6:
+                    return 93;
+                case 7:
+                    return 101;
+                case 8:
+                    return 102;
+                case 9:
+                    return 103;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 
@@ -154,28 +154,28 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // These lengths sum to 104, the fixed record length. Each property setter repeats its
             // own length, so a change here must be made there too.
             switch (fieldNumber) {
-                case (short)0:
-                    return (short)4;
-                case (short)1:
-                    return (short)9;
-                case (short)2:
-                    return (short)20;
-                case (short)3:
-                    return (short)20;
-                case (short)4:
-                    return (short)30;
-                case (short)5:
-                    return (short)10;
-                case (short)6:
-                    return (short)8;
-                case (short)7:
-                    return (short)1;
-                case (short)8:
-                    return (short)1;
-                case (short)9:
-                    return (short)1;
+                case 0:
+                    return 4;
+                case 1:
+                    return 9;
+                case 2:
+                    return 20;
+                case 3:
+                    return 20;
+                case 4:
+                    return 30;
+                case 5:
+                    return 10;
+                case 6:
+                    return 8;
+                case 7:
+                    return 1;
+                case 8:
+                    return 1;
+                case 9:
+                    return 1;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 
@@ -183,25 +183,25 @@ namespace QuaveVik.Zalvero.Common.Objects {
         public string tGetFieldValue(short fieldNumber) {
             // With AutoTrimFields off, the stored value is already padded to full field width.
             switch (fieldNumber) {
-                case (short)0:
+                case 0:
                     return this.MsgKey;
-                case (short)1:
+                case 1:
                     return this.SenderOri;
-                case (short)2:
+                case 2:
                     return this.FirstName;
-                case (short)3:
+                case 3:
                     return this.MiddleName;
-                case (short)4:
+                case 4:
                     return this.LastName;
-                case (short)5:
+                case 5:
                     return this.SuffixName;
-                case (short)6:
+                case 6:
                     return this.DOB;
-                case (short)7:
+                case 7:
                     return this.Sex;
-                case (short)8:
+                case 8:
                     return this.Reason;
-                case (short)9:
+                case 9:
                     return this.PersonPropertyInSight;
                 default:
                     return string.Empty;
@@ -214,34 +214,34 @@ namespace QuaveVik.Zalvero.Common.Objects {
         /// </summary>
         public void tSetFieldValue(short fieldNumber, string fieldValue) {
             switch (fieldNumber) {
-                case (short)0:
+                case 0:
                     this.MsgKey = fieldValue;
                     break;
-                case (short)1:
+                case 1:
                     this.SenderOri = fieldValue;
                     break;
-                case (short)2:
+                case 2:
                     this.FirstName = fieldValue;
                     break;
-                case (short)3:
+                case 3:
                     this.MiddleName = fieldValue;
                     break;
-                case (short)4:
+                case 4:
                     this.LastName = fieldValue;
                     break;
-                case (short)5:
+                case 5:
                     this.SuffixName = fieldValue;
                     break;
-                case (short)6:
+                case 6:
                     this.DOB = fieldValue;
                     break;
-                case (short)7:
+                case 7:
                     this.Sex = fieldValue;
                     break;
-                case (short)8:
+                case 8:
                     this.Reason = fieldValue;
                     break;
-                case (short)9:
+                case 9:
                     this.PersonPropertyInSight = fieldValue;
                     break;
             }
@@ -260,7 +260,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         public void tClearRec() {
             // With AutoTrimFields off each field ends up as spaces of its full length; with it on,
             // as an empty string.
-            for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+            for (short i = 0; i <= this.tFieldCount - 1; i++) {
                 this.tSetFieldValue(i, string.Empty);
             }
         }
@@ -268,7 +268,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         /// <summary>
         /// 4 + 9 + 20 + 20 + 30 + 10 + 8 + 1 + 1 + 1 = 104.
         /// </summary>
-        private short _fixedRecordLength = (short)104;
+        private short _fixedRecordLength = 104;
 
         /// <summary>Returns the fixed record length (if one exists) of a record.  Zero if the record is totally variable in length.</summary>
         public short tFixedRecLen {
@@ -306,17 +306,17 @@ namespace QuaveVik.Zalvero.Common.Objects {
             get {
                 // This ensures that we clear any existing data in the string used to build the new string.
                 this.PrepAddToRecord();
-                for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+                for (short i = 0; i <= this.tFieldCount - 1; i++) {
                     // This section is customisable
                     if (tFieldName(i) != "VarPortion") {
                         // PadRight never shortens, so this relies on the setters having already
                         // cut each value to its field length. A longer value would shift every
                         // field after it.
-                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), (short)-1);
+                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     } else {
                         if (tFieldName(i) == "VarPortion") {
                             // Variable Portion MUST be placed at the end of the record.
-                            this.AddToRecord(this.tGetFieldValue(i), (short)-1);
+                            this.AddToRecord(this.tGetFieldValue(i), -1);
                         }
                     }
                 }
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
             set {
                 // Get the string we are parsing into fields ready.
                 this.PrepGetField(value);
-                for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+                for (short i = 0; i <= this.tFieldCount - 1; i++) {
                     // This section is customisable
                     if (tFieldName(i) != "VarPortion") {
                         this.tSetFieldValue(i, this.GetField(this.tFieldLength(i)));
@@ -360,7 +360,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 4) {
                     _msgKey = value.Substring(0, 4);
                 } else {
-                    _msgKey = (string)(this.GetAutoTrimmedField(value, (short)4));
+                    _msgKey = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -377,7 +377,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 9) {
                     _senderOri = value.Substring(0, 9);
                 } else {
-                    _senderOri = (string)(this.GetAutoTrimmedField(value, (short)9));
+                    _senderOri = this.GetAutoTrimmedField(value, 9);
                 }
             }
         }
@@ -394,7 +394,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 20) {
                     _firstName = value.Substring(0, 20);
                 } else {
-                    _firstName = (string)(this.GetAutoTrimmedField(value, (short)20));
+                    _firstName = this.GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -411,7 +411,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 20) {
                     _middleName = value.Substring(0, 20);
                 } else {
-                    _middleName = (string)(this.GetAutoTrimmedField(value, (short)20));
+                    _middleName = this.GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -428,7 +428,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 30) {
                     _lastName = value.Substring(0, 30);
                 } else {
-                    _lastName = (string)(this.GetAutoTrimmedField(value, (short)30));
+                    _lastName = this.GetAutoTrimmedField(value, 30);
                 }
             }
         }
@@ -445,7 +445,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 10) {
                     _suffixName = value.Substring(0, 10);
                 } else {
-                    _suffixName = (string)(this.GetAutoTrimmedField(value, (short)10));
+                    _suffixName = this.GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -462,7 +462,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 8) {
                     _dOB = value.Substring(0, 8);
                 } else {
-                    _dOB = (string)(this.GetAutoTrimmedField(value, (short)8));
+                    _dOB = this.GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -479,7 +479,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 1) {
                     _sex = value.Substring(0, 1);
                 } else {
-                    _sex = (string)(this.GetAutoTrimmedField(value, (short)1));
+                    _sex = this.GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -496,7 +496,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 1) {
                     _reason = value.Substring(0, 1);
                 } else {
-                    _reason = (string)(this.GetAutoTrimmedField(value, (short)1));
+                    _reason = this.GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -513,7 +513,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 1) {
                     _personPropertyInSight = value.Substring(0, 1);
                 } else {
-                    _personPropertyInSight = (string)(this.GetAutoTrimmedField(value, (short)1));
+                    _personPropertyInSight = this.GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -541,7 +541,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         private void AddToRecord(string field, short fieldLength) {
             // A positive length pads the field; zero or less appends it unchanged, which is how
             // tRecBuffer calls it.
-            if (fieldLength > (short)0) {
+            if (fieldLength > 0) {
                 _recordToBuild = _recordToBuild + field.PadRight(fieldLength);
             } else {
                 _recordToBuild = _recordToBuild + field;
@@ -552,7 +552,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         private void PrepGetField(string entireRecord) {
             _recordToSplit = entireRecord;
             // Starts at 1 because GetField subtracts 1 to get the zero-based Substring index.
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
 
         /// <summary>Private method used by the recbuffer property.</summary>
@@ -569,18 +569,18 @@ namespace QuaveVik.Zalvero.Common.Objects {
                         // 104-character record, reading the 1-character field at position 104
                         // moves the position to 105, which becomes -1.
                         if (_nextStartField > _recordToSplit.Length) {
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                         }
                     } else {
                         // A length of zero or less takes the rest of the record.
                         returnValue = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                     }
                 }
             } catch {
                 // Reached when the record is null or the field runs past its end. This field and
                 // all later ones read as empty.
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
             }
             return returnValue;

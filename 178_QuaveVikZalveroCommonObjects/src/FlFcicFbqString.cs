@@ -63,19 +63,19 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // The field number is also the field's order in the record. Numbers outside 0 to 6
             // give string.Empty.
             switch (fieldNumber) {
-                case (short)0:
+                case 0:
                     return "MsgKey";
-                case (short)1:
+                case 1:
                     return "SenderOri";
-                case (short)2:
+                case 2:
                     return "RegNumber";
-                case (short)3:
+                case 3:
                     return "BoatHullNumber";
-                case (short)4:
+                case 4:
                     return "BoatTitleNumber";
-                case (short)5:
+                case 5:
                     return "RegState";
-                case (short)6:
+                case 6:
                     return "BoatDecal";
                 default:
                     return string.Empty;
@@ -87,21 +87,21 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // Matching is exact and case-sensitive. A null name falls to the default and gives -1.
             switch (fieldName) {
                 case "MsgKey":
-                    return (short)0;
+                    return 0;
                 case "SenderOri":
-                    return (short)1;
+                    return 1;
                 case "RegNumber":
-                    return (short)2;
+                    return 2;
                 case "BoatHullNumber":
-                    return (short)3;
+                    return 3;
                 case "BoatTitleNumber":
-                    return (short)4;
+                    return 4;
                 case "RegState":
-                    return (short)5;
+                    return 5;
                 case "BoatDecal":
-                    return (short)6;
+                    return 6;
                 default:
-                    return (short)-1;
+                    return -1;
             }
         }
 
@@ -112,22 +112,22 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // table, so it must be kept in step with tFieldLength by hand. An invalid number
             // returns 0, the same as MsgKey.
             switch (fieldNumber) {
-                case (short)0:
-                    return (short)0;
-                case (short)1:
-                    return (short)4;
-                case (short)2:
-                    return (short)13;
-                case (short)3:
-                    return (short)21;
-                case (short)4:
-                    return (short)41;
-                case (short)5:
-                    return (short)48;
-                case (short)6:
-                    return (short)50;
+                case 0:
+                    return 0;
+                case 1:
+                    return 4;
+                case 2:
+                    return 13;
+                case 3:
+                    return 21;
+                case 4:
+                    return 41;
+                case 5:
+                    return 48;
+                case 6:
+                    return 50;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 
@@ -136,41 +136,41 @@ namespace QuaveVik.Zalvero.Common.Objects {
             // These lengths sum to 70. Each property setter repeats its own length, so a change
             // here must be made there too.
             switch (fieldNumber) {
-                case (short)0:
-                    return (short)4;
-                case (short)1:
-                    return (short)9;
-                case (short)2:
-                    return (short)8;
-                case (short)3:
-                    return (short)20;
-                case (short)4:
-                    return (short)7;
-                case (short)5:
-                    return (short)2;
-                case (short)6:
-                    return (short)20;
+                case 0:
+                    return 4;
+                case 1:
+                    return 9;
+                case 2:
+                    return 8;
+                case 3:
+                    return 20;
+                case 4:
+                    return 7;
+                case 5:
+                    return 2;
+                case 6:
+                    return 20;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 
         /// <summary>Access routine that provides the contents of string fields. Returns string.Empty if an invalid field number is given.</summary>
         public string tGetFieldValue(short fieldNumber) {
             switch (fieldNumber) {
-                case (short)0:
+                case 0:
                     return this.MsgKey;
-                case (short)1:
+                case 1:
                     return this.SenderOri;
-                case (short)2:
+                case 2:
                     return this.RegNumber;
-                case (short)3:
+                case 3:
                     return this.BoatHullNumber;
-                case (short)4:
+                case 4:
                     return this.BoatTitleNumber;
-                case (short)5:
+                case 5:
                     return this.RegState;
-                case (short)6:
+                case 6:
                     return this.BoatDecal;
                 default:
                     return string.Empty;
@@ -183,25 +183,25 @@ namespace QuaveVik.Zalvero.Common.Objects {
         /// </summary>
         public void tSetFieldValue(short fieldNumber, string fieldValue) {
             switch (fieldNumber) {
-                case (short)0:
+                case 0:
                     this.MsgKey = fieldValue;
                     break;
-                case (short)1:
+                case 1:
                     this.SenderOri = fieldValue;
                     break;
-                case (short)2:
+                case 2:
                     this.RegNumber = fieldValue;
                     break;
-                case (short)3:
+                case 3:
                     this.BoatHullNumber = fieldValue;
                     break;
-                case (short)4:
+                case 4:
                     this.BoatTitleNumber = fieldValue;
                     break;
-                case (short)5:
+                case 5:
                     this.RegState = fieldValue;
                     break;
-                case (short)6:
+                case 6:
                     this.BoatDecal = fieldValue;
                     break;
             }
@@ -220,7 +220,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         public void tClearRec() {
             // With AutoTrimFields off each field ends up as spaces of its full length; with it on,
             // as an empty string.
-            for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+            for (short i = 0; i <= this.tFieldCount - 1; i++) {
                 this.tSetFieldValue(i, string.Empty);
             }
         }
@@ -228,7 +228,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         /// <summary>
         /// 4 + 9 + 8 + 20 + 7 + 2 + 20 = 70.
         /// </summary>
-        private short _fixedRecordLength = (short)70;
+        private short _fixedRecordLength = 70;
 
         /// <summary>Returns the fixed record length (if one exists) of a record.  Zero if the record is totally variable in length.</summary>
         public short tFixedRecLen {
@@ -264,16 +264,16 @@ namespace QuaveVik.Zalvero.Common.Objects {
             get {
                 // This ensures that we clear any existing data in the string used to build the new string.
                 this.PrepAddToRecord();
-                for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+                for (short i = 0; i <= this.tFieldCount - 1; i++) {
                     // This section is customisable
                     if (tFieldName(i) != "VarPortion") {
                         // PadRight never shortens, so this relies on the setters having cut each
                         // value to its field length.
-                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), (short)-1);
+                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     } else {
                         if (tFieldName(i) == "VarPortion") {
                             // Variable Portion MUST be placed at the end of the record.
-                            this.AddToRecord(this.tGetFieldValue(i), (short)-1);
+                            this.AddToRecord(this.tGetFieldValue(i), -1);
                         }
                     }
                 }
@@ -286,7 +286,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
             set {
                 // Get the string we are parsing into fields ready.
                 this.PrepGetField(value);
-                for (short i = (short)0; i <= this.tFieldCount - 1; i++) {
+                for (short i = 0; i <= this.tFieldCount - 1; i++) {
                     // This section is customisable
                     if (tFieldName(i) != "VarPortion") {
                         this.tSetFieldValue(i, this.GetField(this.tFieldLength(i)));
@@ -315,7 +315,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 4) {
                     _msgKey = value.Substring(0, 4);
                 } else {
-                    _msgKey = (string)(this.GetAutoTrimmedField(value, (short)4));
+                    _msgKey = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -332,7 +332,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 9) {
                     _senderOri = value.Substring(0, 9);
                 } else {
-                    _senderOri = (string)(this.GetAutoTrimmedField(value, (short)9));
+                    _senderOri = this.GetAutoTrimmedField(value, 9);
                 }
             }
         }
@@ -349,7 +349,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 8) {
                     _regNumber = value.Substring(0, 8);
                 } else {
-                    _regNumber = (string)(this.GetAutoTrimmedField(value, (short)8));
+                    _regNumber = this.GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -366,7 +366,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 20) {
                     _boatHullNumber = value.Substring(0, 20);
                 } else {
-                    _boatHullNumber = (string)(this.GetAutoTrimmedField(value, (short)20));
+                    _boatHullNumber = this.GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -383,7 +383,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 7) {
                     _boatTitleNumber = value.Substring(0, 7);
                 } else {
-                    _boatTitleNumber = (string)(this.GetAutoTrimmedField(value, (short)7));
+                    _boatTitleNumber = this.GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -400,7 +400,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 2) {
                     _regState = value.Substring(0, 2);
                 } else {
-                    _regState = (string)(this.GetAutoTrimmedField(value, (short)2));
+                    _regState = this.GetAutoTrimmedField(value, 2);
                 }
             }
         }
@@ -417,7 +417,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
                 if (value.Length > 20) {
                     _boatDecal = value.Substring(0, 20);
                 } else {
-                    _boatDecal = (string)(this.GetAutoTrimmedField(value, (short)20));
+                    _boatDecal = this.GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -444,7 +444,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         private void AddToRecord(string field, short fieldLength) {
             // A positive length pads the field; zero or less appends it unchanged, as tRecBuffer
             // calls it.
-            if (fieldLength > (short)0) {
+            if (fieldLength > 0) {
                 _recordToBuild = _recordToBuild + field.PadRight(fieldLength);
             } else {
                 _recordToBuild = _recordToBuild + field;
@@ -455,7 +455,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
         private void PrepGetField(string entireRecord) {
             _recordToSplit = entireRecord;
             // Starts at 1 because GetField subtracts 1 for the zero-based Substring index.
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
 
         /// <summary>Private method used by the recbuffer property.</summary>
@@ -469,18 +469,18 @@ namespace QuaveVik.Zalvero.Common.Objects {
                         // In a 70-character record, reading the 20-character BoatDecal at position
                         // 51 moves the position to 71, which becomes -1.
                         if (_nextStartField > _recordToSplit.Length) {
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                         }
                     } else {
                         // A length of zero or less takes the rest of the record.
                         returnValue = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                     }
                 }
             } catch {
                 // Reached when the record is null or the field runs past its end; this and all
                 // later fields read as empty.
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
             }
             return returnValue;

@@ -243,7 +243,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
       if (_autoTrimFields) {
         return fieldValue.Trim();
       } else {
-        return fieldValue.PadRight((int)fieldLength);
+        return fieldValue.PadRight(fieldLength);
       }
     }
     
@@ -253,7 +253,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
     
     private void AddToRecord(string field, short fieldLength) {
       if (fieldLength > 0) {
-        this._recordToBuild = (this._recordToBuild + field.PadRight((int)fieldLength));
+        this._recordToBuild = (this._recordToBuild + field.PadRight(fieldLength));
       } else {
         this._recordToBuild = (this._recordToBuild + field);
       }
@@ -271,7 +271,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
           if (fieldLength > 0) {
             // A short record throws here, and the field that overruns and all later ones come back
             // empty, not partial. With 20 characters, PermitNumber (13 to 21) and SSN are empty.
-            result = this._recordToSplit.Substring((this._nextStartField - 1), (int)fieldLength);
+            result = this._recordToSplit.Substring((this._nextStartField - 1), fieldLength);
             this._nextStartField += fieldLength;
             // The cursor is one-based. After SSN it is 32, past a 31-character record, so reading
             // stops and any extra characters are ignored.
@@ -297,7 +297,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
       // A longer record is returned uncut.
       if (this._recordToBuild.Length < smallestLength) {
         if (smallestLength > 0) {
-          result = this._recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+          result = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
         } else {
           result = this._recordToBuild;
         }

@@ -610,47 +610,47 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "MsgKey":
-                    return (short)0;
+                    return 0;
                 case "SenderOri":
-                    return (short)1;
+                    return 1;
                 case "FirstName":
-                    return (short)2;
+                    return 2;
                 case "MiddleName":
-                    return (short)3;
+                    return 3;
                 case "LastName":
-                    return (short)4;
+                    return 4;
                 case "SuffixName":
-                    return (short)5;
+                    return 5;
                 case "Race":
-                    return (short)6;
+                    return 6;
                 case "Sex":
-                    return (short)7;
+                    return 7;
                 case "DOB":
-                    return (short)8;
+                    return 8;
                 case "Age":
-                    return (short)9;
+                    return 9;
                 case "FlStateIdNumber":
-                    return (short)10;
+                    return 10;
                 case "SSN":
-                    return (short)11;
+                    return 11;
                 case "MiscNumber":
-                    return (short)12;
+                    return 12;
                 case "FbiNumber":
-                    return (short)13;
+                    return 13;
                 case "FlOffenderBasedTrackingNumber":
-                    return (short)14;
+                    return 14;
                 case "FlDeptOfCorrectionNumber":
-                    return (short)15;
+                    return 15;
                 case "FlDeptOfJuvenileNumber":
-                    return (short)16;
+                    return 16;
                 case "OperatorLicNumber":
-                    return (short)17;
+                    return 17;
                 case "LimitResponses":
-                    return (short)18;
+                    return 18;
                 case "FlPurpose":
-                    return (short)19;
+                    return 19;
             }
-            return (short)-1;
+            return -1;
         }
 
         /// <summary>
@@ -663,47 +663,47 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)0;
+                    return 0;
                 case 1:
-                    return (short)4;
+                    return 4;
                 case 2:
-                    return (short)13;
+                    return 13;
                 case 3:
-                    return (short)33;
+                    return 33;
                 case 4:
-                    return (short)53;
+                    return 53;
                 case 5:
-                    return (short)83;
+                    return 83;
                 case 6:
-                    return (short)93;
+                    return 93;
                 case 7:
-                    return (short)94;
+                    return 94;
                 case 8:
-                    return (short)95;
+                    return 95;
                 case 9:
-                    return (short)103;
+                    return 103;
                 case 10:
-                    return (short)106;
+                    return 106;
                 case 11:
-                    return (short)116;
+                    return 116;
                 case 12:
-                    return (short)125;
+                    return 125;
                 case 13:
-                    return (short)140;
+                    return 140;
                 case 14:
-                    return (short)149;
+                    return 149;
                 case 15:
-                    return (short)159;
+                    return 159;
                 case 16:
-                    return (short)165;
+                    return 165;
                 case 17:
-                    return (short)175;
+                    return 175;
                 case 18:
-                    return (short)195;
+                    return 195;
                 case 19:
-                    return (short)197;
+                    return 197;
             }
-            return (short)0;
+            return 0;
         }
 
         /// <summary>
@@ -714,47 +714,47 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)4;
+                    return 4;
                 case 1:
-                    return (short)9;
+                    return 9;
                 case 2:
-                    return (short)20;
+                    return 20;
                 case 3:
-                    return (short)20;
+                    return 20;
                 case 4:
-                    return (short)30;
+                    return 30;
                 case 5:
-                    return (short)10;
+                    return 10;
                 case 6:
-                    return (short)1;
+                    return 1;
                 case 7:
-                    return (short)1;
+                    return 1;
                 case 8:
-                    return (short)8;
+                    return 8;
                 case 9:
-                    return (short)3;
+                    return 3;
                 case 10:
-                    return (short)10;
+                    return 10;
                 case 11:
-                    return (short)9;
+                    return 9;
                 case 12:
-                    return (short)15;
+                    return 15;
                 case 13:
-                    return (short)9;
+                    return 9;
                 case 14:
-                    return (short)10;
+                    return 10;
                 case 15:
-                    return (short)6;
+                    return 6;
                 case 16:
-                    return (short)10;
+                    return 10;
                 case 17:
-                    return (short)20;
+                    return 20;
                 case 18:
-                    return (short)2;
+                    return 2;
                 case 19:
-                    return (short)1;
+                    return 1;
             }
-            return (short)0;
+            return 0;
         }
 
         /// <summary>

@@ -312,21 +312,21 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "MsgKey":
-                    return (short)0;
+                    return 0;
                 case "SenderOri":
-                    return (short)1;
+                    return 1;
                 case "LicPlateNumber":
-                    return (short)2;
+                    return 2;
                 case "LicPlateYear":
-                    return (short)3;
+                    return 3;
                 case "Vin":
-                    return (short)4;
+                    return 4;
                 case "SeqOfVin":
-                    return (short)5;
+                    return 5;
                 case "TitleNumber":
-                    return (short)6;
+                    return 6;
             }
-            return (short)-1;
+            return -1;
         }
 
         /// <summary>
@@ -338,21 +338,21 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)0;
+                    return 0;
                 case 1:
-                    return (short)4;
+                    return 4;
                 case 2:
-                    return (short)13;
+                    return 13;
                 case 3:
-                    return (short)23;
+                    return 23;
                 case 4:
-                    return (short)27;
+                    return 27;
                 case 5:
-                    return (short)47;
+                    return 47;
                 case 6:
-                    return (short)49;
+                    return 49;
             }
-            return (short)0;
+            return 0;
         }
 
         /// <summary>
@@ -363,21 +363,21 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)4;
+                    return 4;
                 case 1:
-                    return (short)9;
+                    return 9;
                 case 2:
-                    return (short)10;
+                    return 10;
                 case 3:
-                    return (short)4;
+                    return 4;
                 case 4:
-                    return (short)20;
+                    return 20;
                 case 5:
-                    return (short)2;
+                    return 2;
                 case 6:
-                    return (short)8;
+                    return 8;
             }
-            return (short)0;
+            return 0;
         }
 
         public string tGetFieldValue(short fieldNumber)

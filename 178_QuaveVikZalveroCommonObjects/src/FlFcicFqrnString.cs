@@ -295,19 +295,19 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "MsgKey":
-                    return (short)0;
+                    return 0;
                 case "SenderOri":
-                    return (short)1;
+                    return 1;
                 case "FirstName":
-                    return (short)2;
+                    return 2;
                 case "MiddleName":
-                    return (short)3;
+                    return 3;
                 case "LastName":
-                    return (short)4;
+                    return 4;
                 case "SuffixName":
-                    return (short)5;
+                    return 5;
             }
-            return (short)-1;
+            return -1;
         }
 
         /// <summary>
@@ -319,19 +319,19 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)0;
+                    return 0;
                 case 1:
-                    return (short)4;
+                    return 4;
                 case 2:
-                    return (short)13;
+                    return 13;
                 case 3:
-                    return (short)33;
+                    return 33;
                 case 4:
-                    return (short)53;
+                    return 53;
                 case 5:
-                    return (short)83;
+                    return 83;
             }
-            return (short)0;
+            return 0;
         }
 
         /// <summary>
@@ -342,19 +342,19 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)4;
+                    return 4;
                 case 1:
-                    return (short)9;
+                    return 9;
                 case 2:
-                    return (short)20;
+                    return 20;
                 case 3:
-                    return (short)20;
+                    return 20;
                 case 4:
-                    return (short)30;
+                    return 30;
                 case 5:
-                    return (short)10;
+                    return 10;
             }
-            return (short)0;
+            return 0;
         }
 
         public string tGetFieldValue(short fieldNumber)

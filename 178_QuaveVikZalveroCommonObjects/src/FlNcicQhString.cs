@@ -454,7 +454,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     if (tFieldName(i) != "VarPortion")
                         tSetFieldValue(i, GetField(tFieldLength(i)));
                     else if (tFieldName(i) == "VarPortion")
-                        tSetFieldValue(i, GetField((short)-1));
+                        tSetFieldValue(i, GetField(-1));
                 }
             }
         }

@@ -65,15 +65,15 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // tFieldLength and tFieldStartPosition defines the record layout, and all of them
                 // must agree with tFieldCount.
                 for (var i = (short)0; i <= (this.tFieldCount - 1); i += 1) {
-                    if (this.tFieldName((short)i) != "VarPortion") {
+                    if (this.tFieldName(i) != "VarPortion") {
                         // Each value is padded to its own width here and added with -1, so
                         // AddToRecord appends it as is. This keeps every field in its fixed slot
                         // even when trimming has shortened the stored value.
-                        this.AddToRecord(this.tGetFieldValue((short)i).PadRight(this.tFieldLength((short)i)), -1);
+                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     }
                     else {
-                        if (this.tFieldName((short)i) == "VarPortion") {
-                            this.AddToRecord(this.tGetFieldValue((short)i), -1);
+                        if (this.tFieldName(i) == "VarPortion") {
+                            this.AddToRecord(this.tGetFieldValue(i), -1);
                         }
                     }
                 }
@@ -87,7 +87,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // past the width it took.
                 this.PrepGetField(value);
                 for (var i = (short)0; i <= (this.tFieldCount - 1); i += 1) {
-                    if (this.tFieldName((short)i) != "VarPortion") {
+                    if (this.tFieldName(i) != "VarPortion") {
                         // Each slice goes through its property setter, so the AutoTrimFields rule
                         // applies to it. If the input ends inside a field, that field and every
                         // later one are set from an empty string. For example, a 100-character
@@ -96,11 +96,11 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // remain, so LastName, SuffixName and OwnerDOB become empty and those 9
                         // characters are dropped. Characters past position 139 are ignored, and a
                         // null or empty input sets every field from an empty string.
-                        this.tSetFieldValue((short)i, this.GetField((short)this.tFieldLength((short)i)));
+                        this.tSetFieldValue(i, this.GetField(this.tFieldLength(i)));
                     }
                     else {
-                        if (this.tFieldName((short)i) == "VarPortion") {
-                            this.tSetFieldValue((short)i, this.GetField(-1));
+                        if (this.tFieldName(i) == "VarPortion") {
+                            this.tSetFieldValue(i, this.GetField(-1));
                         }
                     }
                 }
@@ -827,7 +827,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Each empty value goes through the setter. With AutoTrimFields off, a cleared
                 // field therefore holds spaces to its full width (two for each Destination, thirty
                 // for LastName); it holds an empty string only when trimming is on.
-                this.tSetFieldValue((short)i, string.Empty);
+                this.tSetFieldValue(i, string.Empty);
             }
         }
 

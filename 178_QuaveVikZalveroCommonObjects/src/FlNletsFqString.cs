@@ -78,7 +78,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
               if (this.tFieldName(i) != "VarPortion")
               {
-                this.tSetFieldValue(i, GetField((short)this.tFieldLength(i)));
+                this.tSetFieldValue(i, GetField(this.tFieldLength(i)));
               }
               else if (this.tFieldName(i) == "VarPortion")
               {

@@ -697,7 +697,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				short i;
 				for (i = 0; i <= this.tFieldCount - 1; i++) {
 					if (tFieldName(i) != "VarPortion") {
-						AddToRecord(tGetFieldValue(i).PadRight((int) tFieldLength(i)), -1);
+						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
 					} else if (tFieldName(i) == "VarPortion") {
 						AddToRecord(tGetFieldValue(i), -1);
 					}

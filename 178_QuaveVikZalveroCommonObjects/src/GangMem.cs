@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		private string _recordToBuild;
 
 		//*** Code Tag - START - variable declarations *** 
-		private readonly short _fixedRecordLength = (short)222;
+		private readonly short _fixedRecordLength = 222;
 		/// <summary>
 		/// Must match the number of cases in the field switches below; every loop runs from 0 to
 		/// tFieldCount - 1.
@@ -92,7 +92,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set 
 			{
-					this._autoTrimFields = (bool) value; 
+					this._autoTrimFields = value; 
 								// Rebuild and re-split the record so every stored value passes its
 								// setter again under the new mode. This must come after the flag
 								// is set. Turning trimming on strips the current values; turning
@@ -108,15 +108,15 @@ namespace QuaveVik.Zalvero.Common.Objects
 				this.PrepAddToRecord();
 		for(short _i =0; _i<=this.tFieldCount-1; _i++)
 		{
-				if (this.tFieldName((short)_i) != "VarPortion") 
+				if (this.tFieldName(_i) != "VarPortion") 
 				{ 
 								// Padding here keeps each field at its fixed offset even when
 								// AutoTrimFields stored it trimmed. For example, RoleType "AB"
 								// becomes "AB " so JoinedGangDate still starts at 68. The -1
 								// length makes AddToRecord append the text unchanged.
-								this.AddToRecord(this.tGetFieldValue((short)_i).PadRight((int)this.tFieldLength((short)_i)),(short)-1); 
-				} else if (this.tFieldName((short)_i) == "VarPortion") { 
-								this.AddToRecord(this.tGetFieldValue((short)_i), (short)-1); 
+								this.AddToRecord(this.tGetFieldValue(_i).PadRight(this.tFieldLength(_i)), -1); 
+				} else if (this.tFieldName(_i) == "VarPortion") { 
+								this.AddToRecord(this.tGetFieldValue(_i), -1); 
 		} 
 		}
 				// Every value is at most its width and was padded to it, so the build is already
@@ -129,14 +129,14 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// input does not throw. The field that runs past the end and every field after it
 				// come back empty, and each empty value then goes through its setter, giving
 				// spaces when AutoTrimFields is off. Characters past 222 are ignored.
-				this.PrepGetField((string) value);
+				this.PrepGetField(value);
 		for(short _i =0; _i<=this.tFieldCount-1; _i++)
 		{
-				if (this.tFieldName((short)_i) != "VarPortion") 
+				if (this.tFieldName(_i) != "VarPortion") 
 				{ 
-								this.tSetFieldValue((short)_i, this.GetField(this.tFieldLength((short)_i)));
-				} else if (this.tFieldName((short)_i) == "VarPortion") { 
-								this.tSetFieldValue((short)_i, this.GetField((short)-1));
+								this.tSetFieldValue(_i, this.GetField(this.tFieldLength(_i)));
+				} else if (this.tFieldName(_i) == "VarPortion") { 
+								this.tSetFieldValue(_i, this.GetField(-1));
 		} 
 		}
 					return;
@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._gangMemberGUID = GetAutoTrimmedField((string) value, (short)32);
+						this._gangMemberGUID = GetAutoTrimmedField(value, 32);
 				}
 			}
 		}
@@ -179,7 +179,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._gangGUID = GetAutoTrimmedField((string) value, (short)32);
+						this._gangGUID = GetAutoTrimmedField(value, 32);
 				}
 			}
 		}
@@ -198,7 +198,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._currentMemberYN = GetAutoTrimmedField((string) value, (short)1);
+						this._currentMemberYN = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -217,7 +217,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._roleType = GetAutoTrimmedField((string) value, (short)3);
+						this._roleType = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -236,7 +236,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._joinedGangDate = GetAutoTrimmedField((string) value, (short)8);
+						this._joinedGangDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -255,7 +255,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._leftGangDate = GetAutoTrimmedField((string) value, (short)8);
+						this._leftGangDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -274,7 +274,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._createdDate = GetAutoTrimmedField((string) value, (short)8);
+						this._createdDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -293,7 +293,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._createdTime = GetAutoTrimmedField((string) value, (short)4);
+						this._createdTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -312,7 +312,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._createdID = GetAutoTrimmedField((string) value, (short)7);
+						this._createdID = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._modifiedDate = GetAutoTrimmedField((string) value, (short)8);
+						this._modifiedDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -350,7 +350,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._modifiedTime = GetAutoTrimmedField((string) value, (short)4);
+						this._modifiedTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -369,7 +369,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._modifiedID = GetAutoTrimmedField((string) value, (short)7);
+						this._modifiedID = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -388,7 +388,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._assessmentThreshold = GetAutoTrimmedField((string) value, (short)3);
+						this._assessmentThreshold = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -407,7 +407,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._currentMemberStatusDate = GetAutoTrimmedField((string) value, (short)8);
+						this._currentMemberStatusDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -426,7 +426,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._filler = GetAutoTrimmedField((string) value, (short)89);
+						this._filler = GetAutoTrimmedField(value, 89);
 				}
 			}
 		}
@@ -791,7 +791,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			else
 			{
-					_pFunReturnValue = fieldValue.PadRight((int)fieldLength);
+					_pFunReturnValue = fieldValue.PadRight(fieldLength);
 			}
 			return _pFunReturnValue;
 		} //* GetAutoTrimmedField
@@ -808,7 +808,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if (fieldLength > 0)
 			{
-					_recordToBuild = _recordToBuild + field.PadRight((int)fieldLength);
+					_recordToBuild = _recordToBuild + field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -836,7 +836,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 									// GangMemberGUID is read from 1, which moves the cursor to 33,
 									// so GangGUID starts at index 32, matching
 									// tFieldStartPosition(1).
-									_fieldToReturn = _recordToSplit.Substring(_nextStartField-1, (int) fieldLength);
+									_fieldToReturn = _recordToSplit.Substring(_nextStartField-1, fieldLength);
 									_nextStartField += fieldLength;
 									
 									// After the last field of a 222-character record the cursor is
@@ -874,7 +874,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 					if (smallestLength > 0)
 					{
-							_returnRecord = _recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+							_returnRecord = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 					}
 					else
 					{

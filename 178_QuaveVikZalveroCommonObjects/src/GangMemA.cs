@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		private string _recordToBuild;
 
 		//*** Code Tag - START - variable declarations *** 
-		private readonly short _fixedRecordLength = (short)215;
+		private readonly short _fixedRecordLength = 215;
 		/// <summary>
 		/// Must match the number of cases in the field switches below; every loop runs from 0 to
 		/// tFieldCount - 1.
@@ -86,7 +86,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set 
 			{
-					this._autoTrimFields = (bool) value; 
+					this._autoTrimFields = value; 
 								// Re-split the rebuilt record so every stored value passes its
 								// setter under the new mode. This must follow the flag change.
 								// Turning trimming on strips the current values; turning it off
@@ -102,14 +102,14 @@ namespace QuaveVik.Zalvero.Common.Objects
 				this.PrepAddToRecord();
 		for(short _i =0; _i<=this.tFieldCount-1; _i++)
 		{
-				if (this.tFieldName((short)_i) != "VarPortion") 
+				if (this.tFieldName(_i) != "VarPortion") 
 				{ 
 								// Padding keeps each field at its offset even when it was stored
 								// trimmed. For example, TransactionCount "7" becomes "7 " so
 								// Filler still starts at 117.
-								this.AddToRecord(this.tGetFieldValue((short)_i).PadRight((int)this.tFieldLength((short)_i)),(short)-1); 
-				} else if (this.tFieldName((short)_i) == "VarPortion") { 
-								this.AddToRecord(this.tGetFieldValue((short)_i), (short)-1); 
+								this.AddToRecord(this.tGetFieldValue(_i).PadRight(this.tFieldLength(_i)), -1); 
+				} else if (this.tFieldName(_i) == "VarPortion") { 
+								this.AddToRecord(this.tGetFieldValue(_i), -1); 
 		} 
 		}
 				// The build is already 215 characters, since each value is at most its width and
@@ -121,14 +121,14 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// Null or short input does not throw. The field that crosses the end and all later
 				// fields come back empty and are set as spaces or empty, depending on
 				// AutoTrimFields. Text past 215 characters is ignored.
-				this.PrepGetField((string) value);
+				this.PrepGetField(value);
 		for(short _i =0; _i<=this.tFieldCount-1; _i++)
 		{
-				if (this.tFieldName((short)_i) != "VarPortion") 
+				if (this.tFieldName(_i) != "VarPortion") 
 				{ 
-								this.tSetFieldValue((short)_i, this.GetField(this.tFieldLength((short)_i)));
-				} else if (this.tFieldName((short)_i) == "VarPortion") { 
-								this.tSetFieldValue((short)_i, this.GetField((short)-1));
+								this.tSetFieldValue(_i, this.GetField(this.tFieldLength(_i)));
+				} else if (this.tFieldName(_i) == "VarPortion") { 
+								this.tSetFieldValue(_i, this.GetField(-1));
 		} 
 		}
 					return;
@@ -151,7 +151,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._gangMemberAssessmentGUID = GetAutoTrimmedField((string) value, (short)32);
+						this._gangMemberAssessmentGUID = GetAutoTrimmedField(value, 32);
 				}
 			}
 		}
@@ -170,7 +170,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._sSN = GetAutoTrimmedField((string) value, (short)11);
+						this._sSN = GetAutoTrimmedField(value, 11);
 				}
 			}
 		}
@@ -189,7 +189,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._gangAssessmentCriteriaGUID = GetAutoTrimmedField((string) value, (short)32);
+						this._gangAssessmentCriteriaGUID = GetAutoTrimmedField(value, 32);
 				}
 			}
 		}
@@ -208,7 +208,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._gangAssessmentCriteriaValue = GetAutoTrimmedField((string) value, (short)2);
+						this._gangAssessmentCriteriaValue = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._createdDate = GetAutoTrimmedField((string) value, (short)8);
+						this._createdDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -246,7 +246,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._createdTime = GetAutoTrimmedField((string) value, (short)4);
+						this._createdTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._createdID = GetAutoTrimmedField((string) value, (short)7);
+						this._createdID = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -284,7 +284,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._modifiedDate = GetAutoTrimmedField((string) value, (short)8);
+						this._modifiedDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -303,7 +303,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._modifiedTime = GetAutoTrimmedField((string) value, (short)4);
+						this._modifiedTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -322,7 +322,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._modifiedID = GetAutoTrimmedField((string) value, (short)7);
+						this._modifiedID = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -341,7 +341,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._transactionCount = GetAutoTrimmedField((string) value, (short)2);
+						this._transactionCount = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -360,7 +360,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				}
 				else
 				{    //--> pad or trim the value to fit the field
-						this._filler = GetAutoTrimmedField((string) value, (short)98);
+						this._filler = GetAutoTrimmedField(value, 98);
 				}
 			}
 		}
@@ -682,7 +682,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			else
 			{
-					_pFunReturnValue = fieldValue.PadRight((int)fieldLength);
+					_pFunReturnValue = fieldValue.PadRight(fieldLength);
 			}
 			return _pFunReturnValue;
 		} //* GetAutoTrimmedField
@@ -699,7 +699,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if (fieldLength > 0)
 			{
-					_recordToBuild = _recordToBuild + field.PadRight((int)fieldLength);
+					_recordToBuild = _recordToBuild + field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -727,7 +727,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 									// After the 32-character GUID the cursor is 33, so SSN is read
 									// from index 32. After its 11 characters the cursor is 44,
 									// matching tFieldStartPosition(2) = 43.
-									_fieldToReturn = _recordToSplit.Substring(_nextStartField-1, (int) fieldLength);
+									_fieldToReturn = _recordToSplit.Substring(_nextStartField-1, fieldLength);
 									_nextStartField += fieldLength;
 									
 									// After the last field of a 215-character record the cursor is
@@ -764,7 +764,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 					if (smallestLength > 0)
 					{
-							_returnRecord = _recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+							_returnRecord = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 					}
 					else
 					{

@@ -389,47 +389,47 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{			
 				
 				case "GunID":
-					return (short)0;
+					return 0;
 				
 
 				case "GunCode":
-					return (short)1;
+					return 1;
 				
 
 				case "GunOrigin":
-					return (short)2;
+					return 2;
 				
 
 				case "GunName":
-					return (short)3;
+					return 3;
 				
 
 				case "GunDesc":
-					return (short)4;
+					return 4;
 				
 
 				case "AorI":
-					return (short)5;
+					return 5;
 				
 
 				case "ModifiedDate":
-					return (short)6;
+					return 6;
 				
 
 				case "ModifiedTime":
-					return (short)7;
+					return 7;
 				
 
 				case "ModifiedID":
-					return (short)8;
+					return 8;
 				
 
 				case "Filler":
-					return (short)9;
+					return 9;
 				
 
 				default:
-					return (short)-1;			
+					return -1;			
 			}           
 		}
 		
@@ -446,47 +446,47 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{			
 				
 				case 0:
-					return (short) 0;
+					return 0;
 				
 
 				case 1:
-					return (short) 4;
+					return 4;
 				
 
 				case 2:
-					return (short) 7;
+					return 7;
 				
 
 				case 3:
-					return (short) 9;
+					return 9;
 				
 
 				case 4:
-					return (short) 69;
+					return 69;
 				
 
 				case 5:
-					return (short) 129;
+					return 129;
 				
 
 				case 6:
-					return (short) 130;
+					return 130;
 				
 
 				case 7:
-					return (short) 138;
+					return 138;
 				
 
 				case 8:
-					return (short) 142;
+					return 142;
 				
 
 				case 9:
-					return (short) 149;
+					return 149;
 				
 
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 
@@ -1413,71 +1413,71 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{			
 				
 				case "Jur":
-					return (short)0;
+					return 0;
 				
 
 				case "StreetNum":
-					return (short)1;
+					return 1;
 				
 
 				case "StreetName":
-					return (short)2;
+					return 2;
 				
 
 				case "StreetSuf":
-					return (short)3;
+					return 3;
 				
 
 				case "SkipNmsSearchYN":
-					return (short)4;
+					return 4;
 				
 
 				case "HazardsYN":
-					return (short)5;
+					return 5;
 				
 
 				case "CreatedDate":
-					return (short)6;
+					return 6;
 				
 
 				case "CreatedTime":
-					return (short)7;
+					return 7;
 				
 
 				case "CreatedID":
-					return (short)8;
+					return 8;
 				
 
 				case "ModifiedDate":
-					return (short)9;
+					return 9;
 				
 
 				case "ModifiedTime":
-					return (short)10;
+					return 10;
 				
 
 				case "ModifiedID":
-					return (short)11;
+					return 11;
 				
 
 				case "StreetPreDir":
-					return (short)12;
+					return 12;
 				
 
 				case "StreetPostDir":
-					return (short)13;
+					return 13;
 				
 
 				case "Filler":
-					return (short)14;
+					return 14;
 				
 
 				case "VarPortion":
-					return (short)15;
+					return 15;
 				
 
 				default:
-					return (short)-1;			
+					return -1;			
 			}           
 		}
 		
@@ -1492,72 +1492,72 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{			
 				
 				case 0:
-					return (short) 0;
+					return 0;
 				
 
 				case 1:
-					return (short) 3;
+					return 3;
 				
 
 				case 2:
-					return (short) 9;
+					return 9;
 				
 
 				case 3:
-					return (short) 34;
+					return 34;
 				
 
 				case 4:
-					return (short) 38;
+					return 38;
 				
 
 				case 5:
-					return (short) 39;
+					return 39;
 				
 
 				case 6:
-					return (short) 40;
+					return 40;
 				
 
 				case 7:
-					return (short) 48;
+					return 48;
 				
 
 				case 8:
-					return (short) 52;
+					return 52;
 				
 
 				case 9:
-					return (short) 59;
+					return 59;
 				
 
 				case 10:
-					return (short) 67;
+					return 67;
 				
 
 				case 11:
-					return (short) 71;
+					return 71;
 				
 
 				case 12:
-					return (short) 78;
+					return 78;
 				
 
 				case 13:
-					return (short) 80;
+					return 80;
 				
 
 				case 14:
-					return (short) 82;
+					return 82;
 				
 
 				case 15:
 					// VarPortion begins where the fixed part ends, at tFixedRecLen.
-					return (short) 578;
+					return 578;
 				
 
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 

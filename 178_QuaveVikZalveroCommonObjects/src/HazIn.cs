@@ -1855,7 +1855,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void AddToRecord(string field, Int16 fieldLength)
         {
             if (fieldLength > 0)
-                _recordToBuild += field.PadRight((int) fieldLength);
+                _recordToBuild += field.PadRight(fieldLength);
             else
                 _recordToBuild += field;
         }
@@ -1884,7 +1884,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Substring throws when fewer than fieldLength characters remain. The
                         // catch then ends the read, so a partial trailing field is dropped rather
                         // than returned short.
-                        result = _recordToSplit.Substring(_nextStartField - 1, (int) fieldLength);
+                        result = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField += fieldLength;
                         // Reaching exactly the end also ends the read. After TextLine on a
                         // 1167-character line the cursor is 1168, so VarPortion gets an empty
@@ -1917,7 +1917,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             if (_recordToBuild.Length < smallestLength)
             {
                 if (smallestLength > 0)
-                    result = _recordToBuild.PadRight((int) smallestLength).Substring(0, (int) smallestLength);
+                    result = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 else
                     result = _recordToBuild;
             }

@@ -81,23 +81,23 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "HelpName":
-					return (short) 0;
+					return 0;
 				case "MapID":
-					return (short) 1;
+					return 1;
 				case "Seq":
-					return (short) 2;
+					return 2;
 				case "TopicID":
-					return (short) 3;
+					return 3;
 				case "OptionalWidth":
-					return (short) 4;
+					return 4;
 				case "OptionalHeight":
-					return (short) 5;
+					return 5;
 				case "Variable":
-					return (short) 6;
+					return 6;
 				case "VarPortion":
-					return (short) 7;
+					return 7;
 				default:
-					return (short) -1;
+					return -1;
 			}
 		}
 
@@ -111,23 +111,23 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short) 0;
+					return 0;
 				case 1:
-					return (short) 8;
+					return 8;
 				case 2:
-					return (short) 12;
+					return 12;
 				case 3:
-					return (short) 15;
+					return 15;
 				case 4:
-					return (short) 65;
+					return 65;
 				case 5:
-					return (short) 70;
+					return 70;
 				case 6:
-					return (short) 75;
+					return 75;
 				case 7:
-					return (short) 1024;
+					return 1024;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 
@@ -136,26 +136,26 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short) 8;
+					return 8;
 				case 1:
-					return (short) 4;
+					return 4;
 				case 2:
-					return (short) 3;
+					return 3;
 				case 3:
-					return (short) 50;
+					return 50;
 				case 4:
-					return (short) 5;
+					return 5;
 				case 5:
-					return (short) 5;
+					return 5;
 				case 6:
 					// The 949 brings the fixed part to 75+949=1024, which matches
 					// _fixedRecordLength. Changing either one alone moves VarPortion.
-					return (short) 949;
+					return 949;
 				case 7:
 					// The builder and the parser take VarPortion whole and never apply this width.
-					return (short) 15360;
+					return 15360;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 

@@ -165,73 +165,73 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "HistoryDate":
-					return (short) 0;
+					return 0;
 				case "HistoryTime":
-					return (short) 1;
+					return 1;
 				case "CodeType":
-					return (short) 2;
+					return 2;
 				case "Shift":
-					return (short) 3;
+					return 3;
 				case "Keycode":
-					return (short) 4;
+					return 4;
 				case "Division":
-					return (short) 5;
+					return 5;
 				case "PostorDistrict":
-					return (short) 6;
+					return 6;
 				case "UnitCode":
-					return (short) 7;
+					return 7;
 				case "UnitType":
-					return (short) 8;
+					return 8;
 				case "Officer1":
-					return (short) 9;
+					return 9;
 				case "Officer2":
-					return (short) 10;
+					return 10;
 				case "Action":
-					return (short) 11;
+					return 11;
 				case "DutyType":
-					return (short) 12;
+					return 12;
 				case "DutyCode":
-					return (short) 13;
+					return 13;
 				case "Odometer":
-					return (short) 14;
+					return 14;
 				case "GasPumped":
-					return (short) 15;
+					return 15;
 				case "CaseNum":
-					return (short) 16;
+					return 16;
 				case "Equipment1":
-					return (short) 17;
+					return 17;
 				case "Equipment2":
-					return (short) 18;
+					return 18;
 				case "Jur":
-					return (short) 19;
+					return 19;
 				case "FinalYN":
-					return (short) 20;
+					return 20;
 				case "Troop":
-					return (short) 21;
+					return 21;
 				case "Barracks":
-					return (short) 22;
+					return 22;
 				case "CreatedDate":
-					return (short) 23;
+					return 23;
 				case "CreatedTime":
-					return (short) 24;
+					return 24;
 				case "CreatedID":
-					return (short) 25;
+					return 25;
 				case "ModifiedDate":
-					return (short) 26;
+					return 26;
 				case "ModifiedTime":
-					return (short) 27;
+					return 27;
 				case "ModifiedID":
-					return (short) 28;
+					return 28;
 				case "SubDivision":
-					return (short) 29;
+					return 29;
 				case "CaseType":
-					return (short) 30;
+					return 30;
 				case "Filler":
-					return (short) 31;
+					return 31;
 				case "VarPortion":
-					return (short) 32;
+					return 32;
 				default:
-					return (short) -1;
+					return -1;
 			}
 		}
 
@@ -245,76 +245,76 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short) 0;
+					return 0;
 				case 1:
-					return (short) 8;
+					return 8;
 				case 2:
-					return (short) 12;
+					return 12;
 				case 3:
-					return (short) 13;
+					return 13;
 				case 4:
-					return (short) 14;
+					return 14;
 				case 5:
-					return (short) 21;
+					return 21;
 				case 6:
-					return (short) 23;
+					return 23;
 				case 7:
-					return (short) 29;
+					return 29;
 				case 8:
-					return (short) 36;
+					return 36;
 				case 9:
-					return (short) 37;
+					return 37;
 				case 10:
-					return (short) 44;
+					return 44;
 				case 11:
-					return (short) 51;
+					return 51;
 				case 12:
-					return (short) 52;
+					return 52;
 				case 13:
-					return (short) 53;
+					return 53;
 				case 14:
-					return (short) 55;
+					return 55;
 				case 15:
-					return (short) 63;
+					return 63;
 				case 16:
-					return (short) 68;
+					return 68;
 				case 17:
-					return (short) 88;
+					return 88;
 				case 18:
-					return (short) 108;
+					return 108;
 				case 19:
-					return (short) 128;
+					return 128;
 				case 20:
-					return (short) 131;
+					return 131;
 				case 21:
-					return (short) 132;
+					return 132;
 				case 22:
-					return (short) 135;
+					return 135;
 				case 23:
-					return (short) 138;
+					return 138;
 				case 24:
-					return (short) 146;
+					return 146;
 				case 25:
-					return (short) 150;
+					return 150;
 				case 26:
-					return (short) 157;
+					return 157;
 				case 27:
-					return (short) 165;
+					return 165;
 				case 28:
-					return (short) 169;
+					return 169;
 				case 29:
-					return (short) 176;
+					return 176;
 				case 30:
-					return (short) 178;
+					return 178;
 				case 31:
 					// Filler's 16 characters end the fixed part at 180+16=196, which must match
 					// _fixedRecordLength.
-					return (short) 180;
+					return 180;
 				case 32:
 					// VarPortion begins right after the fixed part.
-					return (short) 196;
+					return 196;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 
@@ -323,75 +323,75 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short) 8;
+					return 8;
 				case 1:
-					return (short) 4;
+					return 4;
 				case 2:
-					return (short) 1;
+					return 1;
 				case 3:
-					return (short) 1;
+					return 1;
 				case 4:
-					return (short) 7;
+					return 7;
 				case 5:
-					return (short) 2;
+					return 2;
 				case 6:
-					return (short) 6;
+					return 6;
 				case 7:
-					return (short) 7;
+					return 7;
 				case 8:
-					return (short) 1;
+					return 1;
 				case 9:
-					return (short) 7;
+					return 7;
 				case 10:
-					return (short) 7;
+					return 7;
 				case 11:
-					return (short) 1;
+					return 1;
 				case 12:
-					return (short) 1;
+					return 1;
 				case 13:
-					return (short) 2;
+					return 2;
 				case 14:
-					return (short) 8;
+					return 8;
 				case 15:
-					return (short) 5;
+					return 5;
 				case 16:
-					return (short) 20;
+					return 20;
 				case 17:
-					return (short) 20;
+					return 20;
 				case 18:
-					return (short) 20;
+					return 20;
 				case 19:
-					return (short) 3;
+					return 3;
 				case 20:
-					return (short) 1;
+					return 1;
 				case 21:
-					return (short) 3;
+					return 3;
 				case 22:
-					return (short) 3;
+					return 3;
 				case 23:
-					return (short) 8;
+					return 8;
 				case 24:
-					return (short) 4;
+					return 4;
 				case 25:
-					return (short) 7;
+					return 7;
 				case 26:
-					return (short) 8;
+					return 8;
 				case 27:
-					return (short) 4;
+					return 4;
 				case 28:
-					return (short) 7;
+					return 7;
 				case 29:
-					return (short) 2;
+					return 2;
 				case 30:
-					return (short) 2;
+					return 2;
 				case 31:
-					return (short) 16;
+					return 16;
 				case 32:
 					// The builder and the parser never read this width; they take VarPortion
 					// whole. The fixed part plus this width gives 196+16188=16384.
-					return (short) 16188;
+					return 16188;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 

@@ -372,43 +372,43 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 case "CaseNumber":
                 {
-                    return (short)(0);
+                    return 0;
                 }
                 case "SegmentType":
                 {
-                    return (short)(1);
+                    return 1;
                 }
                 case "SegmentSequence":
                 {
-                    return (short)(2);
+                    return 2;
                 }
                 case "FieldType":
                 {
-                    return (short)(3);
+                    return 3;
                 }
                 case "FieldSequence":
                 {
-                    return (short)(4);
+                    return 4;
                 }
                 case "FieldValue":
                 {
-                    return (short)(5);
+                    return 5;
                 }
                 case "SegmentKey":
                 {
-                    return (short)(6);
+                    return 6;
                 }
                 case "FieldKey":
                 {
-                    return (short)(7);
+                    return 7;
                 }
                 case "Description":
                 {
-                    return (short)(8);
+                    return 8;
                 }
                 default:
                 {
-                    return (short)(-1);
+                    return -1;
                 }
             }
         }
@@ -423,43 +423,43 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 case 0:
                 {
-                    return (short)(0);
+                    return 0;
                 }
                 case 1:
                 {
-                    return (short)(20);
+                    return 20;
                 }
                 case 2:
                 {
-                    return (short)(22);
+                    return 22;
                 }
                 case 3:
                 {
-                    return (short)(25);
+                    return 25;
                 }
                 case 4:
                 {
-                    return (short)(28);
+                    return 28;
                 }
                 case 5:
                 {
-                    return (short)(31);
+                    return 31;
                 }
                 case 6:
                 {
-                    return (short)(131);
+                    return 131;
                 }
                 case 7:
                 {
-                    return (short)(141);
+                    return 141;
                 }
                 case 8:
                 {
-                    return (short)(151);
+                    return 151;
                 }
                 default:
                 {
-                    return (short)(0);
+                    return 0;
                 }
             }
         }
@@ -472,43 +472,43 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 case 0:
                 {
-                    return (short)(20);
+                    return 20;
                 }
                 case 1:
                 {
-                    return (short)(2);
+                    return 2;
                 }
                 case 2:
                 {
-                    return (short)(3);
+                    return 3;
                 }
                 case 3:
                 {
-                    return (short)(3);
+                    return 3;
                 }
                 case 4:
                 {
-                    return (short)(3);
+                    return 3;
                 }
                 case 5:
                 {
-                    return (short)(100);
+                    return 100;
                 }
                 case 6:
                 {
-                    return (short)(10);
+                    return 10;
                 }
                 case 7:
                 {
-                    return (short)(10);
+                    return 10;
                 }
                 case 8:
                 {
-                    return (short)(500);
+                    return 500;
                 }
                 default:
                 {
-                    return (short)(0);
+                    return 0;
                 }
             }
         }
@@ -710,7 +710,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // than fieldLength characters remain, and the catch turns that into an
                         // empty field rather than a partial one.
                         fieldValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
-                        _nextStartField = (short)(_nextStartField + (short)fieldLength);
+                        _nextStartField = (short)(_nextStartField + fieldLength);
                         // A cursor past the end is set to -1 so later fields return empty without
                         // reading. A full 651-character line ends here after Description, with the
                         // cursor at 652.

@@ -107,7 +107,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                   // With trimming on, stored values can be shorter than their field, so padding
                   // here keeps each later field at its offset. Values are never longer, because
                   // the setters truncate them.
-                  this.AddToRecord(this.tGetFieldValue(counter).PadRight((int)this.tFieldLength(counter)),
+                  this.AddToRecord(this.tGetFieldValue(counter).PadRight(this.tFieldLength(counter)),
                                    -1);
                }
                else if (this.tFieldName(counter) == "VarPortion")
@@ -835,7 +835,7 @@ namespace QuaveVik.Zalvero.Common.Objects
          }
          else
          {
-            return (fieldValue.PadRight((int)fieldLength));
+            return (fieldValue.PadRight(fieldLength));
          }
       }
       private void PrepAddToRecord()
@@ -850,7 +850,7 @@ namespace QuaveVik.Zalvero.Common.Objects
          // reached from there.
          if (fieldLength > 0)
          {
-            this._recordToBuild = this._recordToBuild + field.PadRight((int)fieldLength);
+            this._recordToBuild = this._recordToBuild + field.PadRight(fieldLength);
          }
          else
          {
@@ -874,7 +874,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                if (fieldLength > 0)
                {
                   retVal = this._recordToSplit.Substring(this._nextStartField - 1,
-                                                        (int)fieldLength);
+                                                        fieldLength);
                   // Here is a worked example: after reading CaseNumber (20) from position 1, the
                   // cursor is 21, the one-based start of CaseType. When it passes the record
                   // length, it is set to -1.
@@ -911,8 +911,8 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                // PadRight already yields exactly smallestLength characters, so Substring keeps
                // them all.
-               retVal = this._recordToBuild.PadRight((int)smallestLength).Substring(0,
-                                                                                   (int)smallestLength);
+               retVal = this._recordToBuild.PadRight(smallestLength).Substring(0,
+                                                                                   smallestLength);
             }
             else
             {

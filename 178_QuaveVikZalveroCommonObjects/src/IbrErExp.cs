@@ -395,47 +395,47 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 case "ExportID":
                 {
-                    return (short)(0);
+                    return 0;
                 }
                 case "OriNumber":
                 {
-                    return (short)(1);
+                    return 1;
                 }
                 case "CaseNumber":
                 {
-                    return (short)(2);
+                    return 2;
                 }
                 case "ExportDate":
                 {
-                    return (short)(3);
+                    return 3;
                 }
                 case "ExportTime":
                 {
-                    return (short)(4);
+                    return 4;
                 }
                 case "ExportType":
                 {
-                    return (short)(5);
+                    return 5;
                 }
                 case "ExportUserID":
                 {
-                    return (short)(6);
+                    return 6;
                 }
                 case "ManualExportYN":
                 {
-                    return (short)(7);
+                    return 7;
                 }
                 case "ErrorID":
                 {
-                    return (short)(8);
+                    return 8;
                 }
                 case "Filler":
                 {
-                    return (short)(9);
+                    return 9;
                 }
                 default:
                 {
-                    return (short)(-1);
+                    return -1;
                 }
             }
         }
@@ -450,47 +450,47 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 case 0:
                 {
-                    return (short)(0);
+                    return 0;
                 }
                 case 1:
                 {
-                    return (short)(4);
+                    return 4;
                 }
                 case 2:
                 {
-                    return (short)(13);
+                    return 13;
                 }
                 case 3:
                 {
-                    return (short)(25);
+                    return 25;
                 }
                 case 4:
                 {
-                    return (short)(33);
+                    return 33;
                 }
                 case 5:
                 {
-                    return (short)(37);
+                    return 37;
                 }
                 case 6:
                 {
-                    return (short)(39);
+                    return 39;
                 }
                 case 7:
                 {
-                    return (short)(46);
+                    return 46;
                 }
                 case 8:
                 {
-                    return (short)(47);
+                    return 47;
                 }
                 case 9:
                 {
-                    return (short)(51);
+                    return 51;
                 }
                 default:
                 {
-                    return (short)(0);
+                    return 0;
                 }
             }
         }
@@ -503,47 +503,47 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 case 0:
                 {
-                    return (short)(4);
+                    return 4;
                 }
                 case 1:
                 {
-                    return (short)(9);
+                    return 9;
                 }
                 case 2:
                 {
-                    return (short)(12);
+                    return 12;
                 }
                 case 3:
                 {
-                    return (short)(8);
+                    return 8;
                 }
                 case 4:
                 {
-                    return (short)(4);
+                    return 4;
                 }
                 case 5:
                 {
-                    return (short)(2);
+                    return 2;
                 }
                 case 6:
                 {
-                    return (short)(7);
+                    return 7;
                 }
                 case 7:
                 {
-                    return (short)(1);
+                    return 1;
                 }
                 case 8:
                 {
-                    return (short)(4);
+                    return 4;
                 }
                 case 9:
                 {
-                    return (short)(100);
+                    return 100;
                 }
                 default:
                 {
-                    return (short)(0);
+                    return 0;
                 }
             }
         }
@@ -754,7 +754,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // than fieldLength characters remain, and the catch turns that into an
                         // empty field rather than a partial one.
                         fieldValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
-                        _nextStartField = (short)(_nextStartField + (short)fieldLength);
+                        _nextStartField = (short)(_nextStartField + fieldLength);
                         // A cursor past the end is set to -1 so later fields return empty without
                         // reading. A line of exactly 151 characters ends here after Filler.
                         if (_nextStartField > _recordToSplit.Length)

@@ -14,7 +14,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// <summary>
 		/// This is the sum of the fixed widths, 4+2+3+2+4+2+4+3+1+7+6+11 = 49.
 		/// </summary>
-		private short		_fixedRecordLength			= (short)49;
+		private short		_fixedRecordLength			= 49;
 		private	int			_fieldCount					=		13;
 		private bool		_disposed					= false;
 		private bool		_autoTrimFields				= false;

@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// This is the sum of the fixed widths, 4+200+500+1+4+1+95 = 805, so it must change
 		/// whenever tFieldLength does.
 		/// </summary>
-		private short		_fixedRecordLength			= (short)805;
+		private short		_fixedRecordLength			= 805;
 		private	int			_fieldCount					=		8;
 		private bool		_disposed					= false;
 		private bool		_autoTrimFields				= false;

@@ -14,7 +14,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// <summary>
 		/// This is the sum of the widths, 9+2+4+12+2+4+4+50 = 87.
 		/// </summary>
-		private short		_fixedRecordLength			= (short)87;
+		private short		_fixedRecordLength			= 87;
 		private	int			_fieldCount					=		8;
 		private bool		_disposed					= false;
 		private bool		_autoTrimFields				= false;

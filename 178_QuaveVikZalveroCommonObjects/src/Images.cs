@@ -181,7 +181,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // A VarPortion field takes the rest of the record from the current
                         // position.
-                        tSetFieldValue(z, GetField((short)-1));
+                        tSetFieldValue(z, GetField(-1));
                     }
                 }
             }

@@ -68,7 +68,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 string entireRecord = String.Empty;
                 short fieldNumber;
                 PrepAddToRecord();
-                for (fieldNumber = (short)(0); fieldNumber <= (tFieldCount - 1); fieldNumber++)
+                for (fieldNumber = 0; fieldNumber <= (tFieldCount - 1); fieldNumber++)
                 {
                     // Padding is needed here because with AutoTrimFields on, stored values can be
                     // shorter than their width. Setters already cap values at the width, so this
@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // 93. Filler would need characters 93 to 142, so GetField fails and both Filler
                 // and VarPortion are set empty.
                 PrepGetField(value);
-                for (fieldNumber = (short)(0); fieldNumber <= (tFieldCount - 1); fieldNumber++)
+                for (fieldNumber = 0; fieldNumber <= (tFieldCount - 1); fieldNumber++)
                 {
                     if (tFieldName(fieldNumber) != ("VarPortion"))
                     {

@@ -61,7 +61,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 string entireRecord = String.Empty;
                 short fieldNumber;
                 PrepAddToRecord();
-                for (fieldNumber = (short)(0); fieldNumber <= (tFieldCount - 1); fieldNumber++)
+                for (fieldNumber = 0; fieldNumber <= (tFieldCount - 1); fieldNumber++)
                 {
                     if (tFieldName(fieldNumber) != ("VarPortion"))
                     {
@@ -84,7 +84,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // which take 18 characters. WatchFolder needs characters 18 to 67, so it is set
                 // empty. Characters past position 67 are ignored.
                 PrepGetField(value);
-                for (fieldNumber = (short)(0); fieldNumber <= (tFieldCount - 1); fieldNumber++)
+                for (fieldNumber = 0; fieldNumber <= (tFieldCount - 1); fieldNumber++)
                 {
                     if (tFieldName(fieldNumber) != ("VarPortion"))
                     {

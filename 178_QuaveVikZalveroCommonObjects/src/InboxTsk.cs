@@ -60,7 +60,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 string entireRecord = String.Empty;
                 short fieldNumber;
                 PrepAddToRecord();
-                for (fieldNumber = (short)(0); fieldNumber <= (tFieldCount - 1); fieldNumber++)
+                for (fieldNumber = 0; fieldNumber <= (tFieldCount - 1); fieldNumber++)
                 {
                     if (tFieldName(fieldNumber) != ("VarPortion"))
                     {
@@ -85,7 +85,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // and Filler are set empty. With exactly 60 characters, ModifiedTime is read and
                 // only Filler comes back empty.
                 PrepGetField(value);
-                for (fieldNumber = (short)(0); fieldNumber <= (tFieldCount - 1); fieldNumber++)
+                for (fieldNumber = 0; fieldNumber <= (tFieldCount - 1); fieldNumber++)
                 {
                     if (tFieldName(fieldNumber) != ("VarPortion"))
                     {

@@ -1347,9 +1347,9 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Padding happens here, so AddToRecord receives -1 and appends the text
                         // unchanged. Fields are padded even when auto-trim has stored shorter
                         // values.
-                        AddToRecord(tGetFieldValue(counter).PadRight(tFieldLength(counter)), (short)-1);
+                        AddToRecord(tGetFieldValue(counter).PadRight(tFieldLength(counter)), -1);
                     } else if (tFieldName(counter) == "VarPortion") {
-                        AddToRecord(tGetFieldValue(counter), (short)-1);
+                        AddToRecord(tGetFieldValue(counter), -1);
                     }
                 }
                 // Only pads a short result up to 118 characters; it never cuts a longer one.
@@ -1365,7 +1365,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // its setter, which trims it when auto-trim is on.
                         tSetFieldValue(counter, GetField(tFieldLength(counter)));
                     } else if (tFieldName(counter) == "VarPortion") {
-                        tSetFieldValue(counter, GetField((short)-1));
+                        tSetFieldValue(counter, GetField(-1));
                     }
                 }
             }

@@ -736,11 +736,11 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // AddToRecord appends it unchanged. The setters already cut values to
                         // width, so the widths 20 + 8 + ... + 90 add up to exactly 240 whatever
                         // AutoTrimFields is set to.
-                        this.AddToRecord(this.tGetFieldValue(index).PadRight(this.tFieldLength(index)), (Int16)0);
+                        this.AddToRecord(this.tGetFieldValue(index).PadRight(this.tFieldLength(index)), 0);
                     }
                     else if (this.tFieldName(index) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(index), (Int16)(-1));
+                        this.AddToRecord(this.tGetFieldValue(index), -1);
                     }
                 }
                 // Pads a shorter buffer with spaces to 240 but never cuts a longer one.

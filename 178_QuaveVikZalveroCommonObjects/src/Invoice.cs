@@ -488,13 +488,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // and VarPortion follows unpadded. For example, an empty record with VarPortion
                 // "AB" yields 276 characters.
                 this.PrepAddToRecord();
-                for (short i = 0; ((int)(i)) <= this.tFieldCount - 1; i = ((short)((i + 1))))
+                for (short i = 0; i <= this.tFieldCount - 1; i = ((short)((i + 1))))
                 {
                     if ((this.tFieldName(i) != "VarPortion"))
                     {
                         // The padding here restores full width for values stored trimmed, so the
                         // record layout does not depend on AutoTrimFields.
-                        this.AddToRecord(this.tGetFieldValue(i).PadRight(((int)(this.tFieldLength(i)))), -1);
+                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     }
                     else
                     {
@@ -518,7 +518,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // the field that crosses the end comes back empty rather than partial, and every
                 // later field is empty too. An empty or null record leaves all fields empty.
                 this.PrepGetField(value);
-                for (short i = 0; ((int)(i)) <= this.tFieldCount - 1; i = ((short)((i + 1))))
+                for (short i = 0; i <= this.tFieldCount - 1; i = ((short)((i + 1))))
                 {
                     if ((this.tFieldName(i) != "VarPortion"))
                     {
@@ -542,7 +542,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// </summary>
         public void tClearRec()
         {
-            for (short i = 0; ((int)(i)) <= this.tFieldCount; i = ((short)((i + 1))))
+            for (short i = 0; i <= this.tFieldCount; i = ((short)((i + 1))))
             {
                 this.tSetFieldValue(i, string.Empty);
             }
@@ -594,7 +594,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             }
             else
             {
-                return fieldValue.PadRight(((int)(fieldLength)));
+                return fieldValue.PadRight(fieldLength);
             }
         }
         
@@ -612,7 +612,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             if ((fieldLength > 0))
             {
                 this._recordToBuild = (this._recordToBuild 
-                            + field.PadRight(((int)(fieldLength))));
+                            + field.PadRight(fieldLength));
             }
             else
             {
@@ -680,7 +680,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // PadRight has already made the string exactly smallestLength long, so
                     // Substring returns the whole padded string.
-                    _recordToReturn = this._recordToBuild.PadRight(((int)(smallestLength))).Substring(0, smallestLength);
+                    _recordToReturn = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

@@ -1051,7 +1051,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Substring throws when the field runs past the end of the record. The
                         // catch below then returns an empty string instead of the partial text and
                         // stops all later reads.
-                        returnField = this._recordToSplit.Substring((int)(this._nextStartField - 1), (int)fieldLength);
+                        returnField = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 
                         this._nextStartField = (short)(this._nextStartField + fieldLength);
 
@@ -1064,7 +1064,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     else
                     {
                         // Takes everything from the current position to the end of the record.
-                        returnField = this._recordToSplit.Substring((int)(this._nextStartField - 1));
+                        returnField = this._recordToSplit.Substring(this._nextStartField - 1);
 
                         // This indicates we are done with this record - no need to attempt another GetField.
 						this._nextStartField = -1;

@@ -110,7 +110,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (tFieldName(byte2) != "VarPortion")
                     {
-                        AddToRecord(tGetFieldValue(byte2).PadRight((int)(tFieldLength(byte2))), -1);
+                        AddToRecord(tGetFieldValue(byte2).PadRight(tFieldLength(byte2)), -1);
                     }
                     else if (tFieldName(byte2) == "VarPortion")
                     {

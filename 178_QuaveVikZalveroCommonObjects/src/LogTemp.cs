@@ -976,7 +976,7 @@ public class LogTemp : System.IDisposable, Common.Objects.IZalveroCommonObject
                     returnStr = _recordToSplit.Substring((_nextStartField - 1), fieldLength);
 
                     // set the next start position for the next field to get
-                    _nextStartField += (short)(fieldLength);
+                    _nextStartField += fieldLength;
 
                     // make sure we didn't just run off the deep end
                     if (_nextStartField > _recordToSplit.Length)

@@ -746,7 +746,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Substring throws when the field runs past the end. The catch then
                         // returns an empty string instead of the partial text and stops later
                         // reads.
-                        returnField = this._recordToSplit.Substring((int)(this._nextStartField - 1), (int)fieldLength);
+                        returnField = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 
                         this._nextStartField = (short)(this._nextStartField + fieldLength);
 
@@ -757,7 +757,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                        returnField = this._recordToSplit.Substring((int)(this._nextStartField - 1));
+                        returnField = this._recordToSplit.Substring(this._nextStartField - 1);
 
                         // This indicates we are done with this record - no need to attempt another GetField.
 						this._nextStartField = -1;

@@ -379,7 +379,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // The property is looked up on this type but read from the source, so a
                         // same-named type from another namespace fails here and falls to the
                         // catch.
-                        this.tRecBuffer = (string)this.GetType().GetProperty("tRecBuffer").GetValue((object)sourceRecObj, (object[])null);
+                        this.tRecBuffer = (string)this.GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, null);
                     }
                     else
                     {

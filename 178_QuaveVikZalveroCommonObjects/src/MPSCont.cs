@@ -477,7 +477,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         public void tClearRec()
         {
             //sets all the assigned FieldValues equal to empty strings
-            for (short i = (short)0; i <= tFieldCount; i++)
+            for (short i = 0; i <= tFieldCount; i++)
             {
                 // The loop runs through tFieldCount inclusive. The last pass, 23, matches no case
                 // in tSetFieldValue and changes nothing.
@@ -1162,7 +1162,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             //set the field properties based on the entire passed in record
             _recordToSplit = entireRecord;
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
 
         /// <summary>
@@ -1187,14 +1187,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // this happens after Filler (cursor 361), so VarPortion then reads as
                         // empty.
                         if (_nextStartField > _recordToSplit.Length)
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                     }
                     else
                     {
                         // The variable part takes everything left; for MPSCont that is everything
                         // from column 360 on.
                         fieldToReturn = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                     }
                 }
             }
@@ -1202,7 +1202,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 // A field running past the end, or a null record, throws in Substring and lands
                 // here. Reading then stops, so a null record sets every field empty.
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
             }
             return fieldToReturn;
@@ -1660,7 +1660,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         public void tClearRec()
         {
             //sets all the assigned FieldValues equal to empty strings
-            for (short i = (short)0; i <= (tFieldCount - 1); i++)
+            for (short i = 0; i <= (tFieldCount - 1); i++)
             {
                 tSetFieldValue(i, string.Empty);
             }
@@ -2263,7 +2263,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             //set the field properties based on the entire passed in record
             _recordToSplit = entireRecord;
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
 
         /// <summary>
@@ -2286,12 +2286,12 @@ namespace QuaveVik.Zalvero.Common.Objects
                         _nextStartField += fieldLength;
                         // A 128-character record ends reading exactly after Filler (cursor 129).
                         if (_nextStartField > _recordToSplit.Length)
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                     }
                     else
                     {
                         fieldToReturn = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                     }
                 }
             }
@@ -2299,7 +2299,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 // A field running past the end, or a null record, throws in Substring and lands
                 // here; all later fields then read as empty.
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
             }
             return fieldToReturn;

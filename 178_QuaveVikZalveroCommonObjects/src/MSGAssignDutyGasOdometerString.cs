@@ -455,7 +455,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
         
         string _recordToSplit = string.Empty;
-        short _nextStartField = (short)0;
+        short _nextStartField = 0;
 
         void PrepGetField(string entireRecord)
         {
@@ -480,7 +480,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     if (fieldLength > 0)
                     {
                         retVal = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
-                        _nextStartField += (short)(fieldLength);
+                        _nextStartField += fieldLength;
                         // A line ending exactly on a field boundary also sets -1. A 93-character
                         // line therefore gives an empty VarPortion.
                         if (_nextStartField > _recordToSplit.Length)

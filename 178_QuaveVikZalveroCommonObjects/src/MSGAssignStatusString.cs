@@ -230,7 +230,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
         
         string _recordToSplit = string.Empty;
-        short _nextStartField = (short)0;
+        short _nextStartField = 0;
 
         void PrepGetField(string entireRecord)
         {
@@ -255,7 +255,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     if (fieldLength > 0)
                     {
                         retVal = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
-                        _nextStartField += (short)(fieldLength);
+                        _nextStartField += fieldLength;
                         // Ending exactly on the last character sets -1, so a 14-character line
                         // yields an empty VarPortion.
                         if (_nextStartField > _recordToSplit.Length)

@@ -41,13 +41,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // Fixed fields are padded to their widths so that VarPortion always starts at
                     // offset 19.
-                    if (this.tFieldName((short)ndx) != "VarPortion")
+                    if (this.tFieldName(ndx) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue((short)ndx).PadRight(this.tFieldLength((short)ndx)), -1);
+                        this.AddToRecord(this.tGetFieldValue(ndx).PadRight(this.tFieldLength(ndx)), -1);
                     }
-                    else if (this.tFieldName((short)ndx) == "VarPortion")
+                    else if (this.tFieldName(ndx) == "VarPortion")
                     {
-                        this.AddToRecord((this.tGetFieldValue((short)ndx)), -1);
+                        this.AddToRecord((this.tGetFieldValue(ndx)), -1);
                     }
                 }
                 return this.GetRecord(this.tFixedRecLen);
@@ -57,16 +57,16 @@ namespace QuaveVik.Zalvero.Common.Objects
                 this.PrepGetField(value);
                 for (short ndx = 0; ndx <= this.tFieldCount - 1; ndx++)
                 {
-                    if (this.tFieldName((short)ndx) != "VarPortion")
+                    if (this.tFieldName(ndx) != "VarPortion")
                     {
-                        this.tSetFieldValue((short)ndx, this.GetField(this.tFieldLength((short)ndx)));
+                        this.tSetFieldValue(ndx, this.GetField(this.tFieldLength(ndx)));
                     }
-                    else if (this.tFieldName((short)ndx) == "VarPortion")
+                    else if (this.tFieldName(ndx) == "VarPortion")
                     {
                         // A line of 19 characters or fewer leaves VarPortion empty. A line ending
                         // inside a fixed field empties that field and every later one. Example: a
                         // 12-character line fills csID only.
-                        this.tSetFieldValue((short)ndx, this.GetField(-1));
+                        this.tSetFieldValue(ndx, this.GetField(-1));
                     }
                 }
             }
@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             for (short ndx = 0; ndx <= this.tFieldCount; ndx++)
 			{
-			    this.tSetFieldValue((short)ndx, String.Empty);
+			    this.tSetFieldValue(ndx, String.Empty);
 			}
         }
 

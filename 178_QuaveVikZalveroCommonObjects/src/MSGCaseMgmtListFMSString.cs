@@ -67,14 +67,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Add "fixed" Fields. Include Padding to proper Length
                 for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
                 {
-                    if (this.tFieldName(fieldNumber) != (string)("VarPortion"))
+                    if (this.tFieldName(fieldNumber) != "VarPortion")
                     {
                         // Fixed fields are padded here because with AutoTrimFields on they are
                         // stored trimmed. Example: clID "AB", clTypeRequest "X" and an empty
                         // VarPortion give "AB     X ", which is 9 characters.
                         this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), -1);
                     }
-                    else if (this.tFieldName(fieldNumber) == (string)("VarPortion"))
+                    else if (this.tFieldName(fieldNumber) == "VarPortion")
                     {
                         this.AddToRecord(this.tGetFieldValue(fieldNumber), -1);
                     }
@@ -87,7 +87,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 this.PrepGetField(value);
                 for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
                 {
-                    if (this.tFieldName(fieldNumber) != (string)("VarPortion"))
+                    if (this.tFieldName(fieldNumber) != "VarPortion")
                     {
                         // If the record ends inside this field, this field and every later one are
                         // set from an empty string. Example: "ABC" does not fill clID with "ABC";
@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // has the same effect.
                         this.tSetFieldValue(fieldNumber, this.GetField(this.tFieldLength(fieldNumber)));
                     }
-                    else if (this.tFieldName(fieldNumber) == (string)("VarPortion"))
+                    else if (this.tFieldName(fieldNumber) == "VarPortion")
                     {
                         this.tSetFieldValue(fieldNumber, this.GetField(-1));
                     }

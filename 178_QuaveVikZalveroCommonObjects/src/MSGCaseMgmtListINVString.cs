@@ -67,14 +67,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Add "fixed" Fields. Include Padding to proper Length
                 for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
                 {
-                    if (this.tFieldName(fieldNumber) != (string)("VarPortion"))
+                    if (this.tFieldName(fieldNumber) != "VarPortion")
                     {
                         // Padding is applied here because trimmed storage would otherwise shift
                         // later fields. Example: clID "AB" and clTypeRequest "X" build to "AB
                         // X ".
                         this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), -1);
                     }
-                    else if (this.tFieldName(fieldNumber) == (string)("VarPortion"))
+                    else if (this.tFieldName(fieldNumber) == "VarPortion")
                     {
                         this.AddToRecord(this.tGetFieldValue(fieldNumber), -1);
                     }
@@ -87,14 +87,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                 this.PrepGetField(value);
                 for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
                 {
-                    if (this.tFieldName(fieldNumber) != (string)("VarPortion"))
+                    if (this.tFieldName(fieldNumber) != "VarPortion")
                     {
                         // Once the record runs short, this field and all later ones become empty.
                         // Example: "ABC" yields empty clID, clTypeRequest and VarPortion. A null
                         // record does the same.
                         this.tSetFieldValue(fieldNumber, this.GetField(this.tFieldLength(fieldNumber)));
                     }
-                    else if (this.tFieldName(fieldNumber) == (string)("VarPortion"))
+                    else if (this.tFieldName(fieldNumber) == "VarPortion")
                     {
                         this.tSetFieldValue(fieldNumber, this.GetField(-1));
                     }

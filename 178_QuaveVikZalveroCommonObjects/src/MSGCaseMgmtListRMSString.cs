@@ -66,14 +66,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Add "fixed" Fields. Include Padding to proper Length
                 for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
                 {
-                    if (this.tFieldName(fieldNumber) != (string)("VarPortion"))
+                    if (this.tFieldName(fieldNumber) != "VarPortion")
                     {
                         // Each fixed field is padded to its width so later fields stay at their
                         // offsets. Example: clID "AB" and clTypeRequest "X" give "AB     X " (9
                         // characters).
                         this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), -1);
                     }
-                    else if (this.tFieldName(fieldNumber) == (string)("VarPortion"))
+                    else if (this.tFieldName(fieldNumber) == "VarPortion")
                     {
                         this.AddToRecord(this.tGetFieldValue(fieldNumber), -1);
                     }
@@ -86,14 +86,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                 this.PrepGetField(value);
                 for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
                 {
-                    if (this.tFieldName(fieldNumber) != (string)("VarPortion"))
+                    if (this.tFieldName(fieldNumber) != "VarPortion")
                     {
                         // When the record ends inside a field, that field and all after it are set
                         // from an empty string. Example: "ABC" leaves every field empty. A null
                         // record also empties all fields.
                         this.tSetFieldValue(fieldNumber, this.GetField(this.tFieldLength(fieldNumber)));
                     }
-                    else if (this.tFieldName(fieldNumber) == (string)("VarPortion"))
+                    else if (this.tFieldName(fieldNumber) == "VarPortion")
                     {
                         this.tSetFieldValue(fieldNumber, this.GetField(-1));
                     }

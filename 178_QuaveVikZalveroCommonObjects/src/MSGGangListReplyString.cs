@@ -452,7 +452,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			// With trimming on, the stored value can be shorter than the field, and all-blank
 			// input becomes an empty string; width is restored only when the record is built.
-			return fieldValue.PadRight((int)fieldLength);
+			return fieldValue.PadRight(fieldLength);
 		}
 		#endregion
 
@@ -472,7 +472,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if(fieldLength > 0)
 			{
-				this._recordToBuild += field.PadRight((int)fieldLength);
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -503,7 +503,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Substring throws when fewer than fieldLength characters remain; the
 						// catch turns that into an empty field.
-						rtnVal = this._recordToSplit.Substring((int)this._nextStartField - 1, (int)fieldLength);
+						rtnVal = this._recordToSplit.Substring(_nextStartField - 1, fieldLength);
 						this._nextStartField += fieldLength;
 						// Consuming the record exactly also ends it: after 50 characters the
 						// cursor is 51 and becomes -1.
@@ -516,7 +516,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// A length of zero or less takes the rest of the record, which is how
 						// VarPortion is read.
-						rtnVal = this._recordToSplit.Substring((int)this._nextStartField - 1);
+						rtnVal = this._recordToSplit.Substring(_nextStartField - 1);
 						this._nextStartField = -1;
 					}
 				}
@@ -540,7 +540,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if(smallestLength > 0)
 				{
-					rtnVal = this._recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+					rtnVal = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{

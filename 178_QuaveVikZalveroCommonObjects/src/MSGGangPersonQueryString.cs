@@ -721,7 +721,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			// With trimming on, the stored value may be shorter than its field; width is restored
 			// only when tRecBuffer is built.
-			return fieldValue.PadRight((int)fieldLength);
+			return fieldValue.PadRight(fieldLength);
 		}
 		#endregion
 
@@ -741,7 +741,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if(fieldLength > 0)
 			{
-				this._recordToBuild += field.PadRight((int)fieldLength);
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -772,7 +772,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Throws when fewer than fieldLength characters remain; the catch turns
 						// that into an empty field and stops further reading.
-						rtnVal = this._recordToSplit.Substring((int)this._nextStartField - 1, (int)fieldLength);
+						rtnVal = this._recordToSplit.Substring(_nextStartField - 1, fieldLength);
 						this._nextStartField += fieldLength;
 						// An exactly consumed record also ends reading: after 100 characters the
 						// cursor is 101 and becomes -1.
@@ -783,7 +783,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 					else
 					{
-						rtnVal = this._recordToSplit.Substring((int)this._nextStartField - 1);
+						rtnVal = this._recordToSplit.Substring(_nextStartField - 1);
 						this._nextStartField = -1;
 					}
 				}
@@ -807,7 +807,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if(smallestLength > 0)
 				{
-					rtnVal = this._recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+					rtnVal = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{

@@ -409,7 +409,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			// Trimming can leave a value shorter than its field, or empty for all-blank input; the
 			// getter of tRecBuffer pads it back when building.
-			return fieldValue.PadRight((int)fieldLength);
+			return fieldValue.PadRight(fieldLength);
 		}
 		#endregion
 
@@ -429,7 +429,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if(fieldLength > 0)
 			{
-				this._recordToBuild += field.PadRight((int)fieldLength);
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -460,7 +460,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Throws when fewer than fieldLength characters remain; the catch returns
 						// an empty field and sets the cursor to -1.
-						rtnVal = this._recordToSplit.Substring((int)this._nextStartField - 1, (int)fieldLength);
+						rtnVal = this._recordToSplit.Substring(_nextStartField - 1, fieldLength);
 						this._nextStartField += fieldLength;
 						// Ending exactly at the record's end also stops reading: after 50
 						// characters the cursor is 51 and becomes -1.
@@ -473,7 +473,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// A length of zero or less takes the remainder of the record, which is how
 						// VarPortion is read.
-						rtnVal = this._recordToSplit.Substring((int)this._nextStartField - 1);
+						rtnVal = this._recordToSplit.Substring(_nextStartField - 1);
 						this._nextStartField = -1;
 					}
 				}
@@ -497,7 +497,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if(smallestLength > 0)
 				{
-					rtnVal = this._recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+					rtnVal = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{

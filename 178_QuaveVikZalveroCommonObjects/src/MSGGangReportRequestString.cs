@@ -417,7 +417,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			// With trimming on, stored values may be shorter than their fields; the getter of
 			// tRecBuffer pads them back when building.
-			return fieldValue.PadRight((int)fieldLength);
+			return fieldValue.PadRight(fieldLength);
 		}
 		#endregion
 
@@ -437,7 +437,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if(fieldLength > 0)
 			{
-				this._recordToBuild += field.PadRight((int)fieldLength);
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -468,7 +468,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Throws when fewer than fieldLength characters remain; the catch returns
 						// an empty field and sets the cursor to -1.
-						rtnVal = this._recordToSplit.Substring((int)this._nextStartField - 1, (int)fieldLength);
+						rtnVal = this._recordToSplit.Substring(_nextStartField - 1, fieldLength);
 						this._nextStartField += fieldLength;
 						// Ending exactly at the record's end also stops reading: after 80
 						// characters the cursor is 81 and becomes -1.
@@ -479,7 +479,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 					else
 					{
-						rtnVal = this._recordToSplit.Substring((int)this._nextStartField - 1);
+						rtnVal = this._recordToSplit.Substring(_nextStartField - 1);
 						this._nextStartField = -1;
 					}
 				}
@@ -503,7 +503,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if(smallestLength > 0)
 				{
-					rtnVal = this._recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+					rtnVal = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{

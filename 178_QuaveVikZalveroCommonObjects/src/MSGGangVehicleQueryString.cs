@@ -1098,7 +1098,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if (smallestLength > 0)
 				{
-					result = _recordToBuild.PadRight((int)smallestLength).Substring(0, smallestLength);
+					result = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{
@@ -1867,7 +1867,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if (smallestLength > 0)
 				{
-					result = _recordToBuild.PadRight((int)smallestLength).Substring(0, smallestLength);
+					result = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{
@@ -2458,7 +2458,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if (smallestLength > 0)
 				{
-					result = _recordToBuild.PadRight((int)smallestLength).Substring(0, smallestLength);
+					result = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{

@@ -342,16 +342,16 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // Throws when fewer than fieldLength characters remain; the catch returns
                         // empty and ends the record.
-                        field = this._recordToSplit.Substring((int)this._nextStartField - 1, fieldLength);
+                        field = this._recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         this._nextStartField = (short)(this._nextStartField + fieldLength);
-                        if ((int)this._nextStartField > this._recordToSplit.Length)
+                        if (_nextStartField > this._recordToSplit.Length)
                         {
                             this._nextStartField = -1;
                         }
                     }
                     else
                     {
-                        field = this._recordToSplit.Substring((int)this._nextStartField - 1);
+                        field = this._recordToSplit.Substring(_nextStartField - 1);
                         this._nextStartField = -1;
                     }
                 }

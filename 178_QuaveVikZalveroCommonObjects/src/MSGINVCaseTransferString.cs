@@ -471,11 +471,11 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // Throws when fewer than fieldLength characters remain; the catch turns
                         // that into an empty field and ends the record.
-                        field = this._recordToSplit.Substring((int)this._nextStartField - 1, fieldLength);
+                        field = this._recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         this._nextStartField = (short)(this._nextStartField + fieldLength);
                         // Past the end, later calls return empty. With exactly 56 characters the
                         // cursor reaches 57, so VarPortion reads as empty.
-                        if ((int)this._nextStartField > this._recordToSplit.Length)
+                        if (_nextStartField > this._recordToSplit.Length)
                         {
                             this._nextStartField = -1;
                         }
@@ -483,7 +483,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     else
                     {
                         // A length of zero or less takes the rest of the record.
-                        field = this._recordToSplit.Substring((int)this._nextStartField - 1);
+                        field = this._recordToSplit.Substring(_nextStartField - 1);
                         this._nextStartField = -1;
                     }
                 }

@@ -73,7 +73,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibCallNum = GetAutoTrimmedField(value, (short)20);
+                    _ibCallNum = GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -92,7 +92,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibID = GetAutoTrimmedField(value, (short)7);
+                    _ibID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibjur = GetAutoTrimmedField(value, (short)3);
+                    _ibjur = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -132,7 +132,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibStreetNum = GetAutoTrimmedField(value, (short)6);
+                    _ibStreetNum = GetAutoTrimmedField(value, 6);
                 }
             }
         }
@@ -151,7 +151,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibStreetName = GetAutoTrimmedField(value, (short)25);
+                    _ibStreetName = GetAutoTrimmedField(value, 25);
                 }
             }
         }
@@ -170,7 +170,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibStreetSuf = GetAutoTrimmedField(value, (short)4);
+                    _ibStreetSuf = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -189,7 +189,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibStreetApt = GetAutoTrimmedField(value, (short)5);
+                    _ibStreetApt = GetAutoTrimmedField(value, 5);
                 }
             }
         }
@@ -208,7 +208,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibTypeRequest = GetAutoTrimmedField(value, (short)2);
+                    _ibTypeRequest = GetAutoTrimmedField(value, 2);
                 }
             }
         }
@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibSiteNum = GetAutoTrimmedField(value, (short)20);
+                    _ibSiteNum = GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -246,7 +246,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibStreetPreDir = GetAutoTrimmedField(value, (short)2);
+                    _ibStreetPreDir = GetAutoTrimmedField(value, 2);
                 }
             }
         }
@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _ibStreetPostDir = GetAutoTrimmedField(value, (short)2);
+                    _ibStreetPostDir = GetAutoTrimmedField(value, 2);
                 }
             }
         }
@@ -314,11 +314,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 					// there would send VarPortion through the padded branch at width 16288.
 					if (tFieldName(fieldNumber) != "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), (short)(-1));
+						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), -1);
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(fieldNumber), (short)(-1));
+						AddToRecord(tGetFieldValue(fieldNumber), -1);
 					}
                 }
                 // A record shorter than 96 is padded to 96, and a longer one is never cut, so a
@@ -345,7 +345,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Takes everything from offset 96 onwards. A record of exactly 96
 						// characters leaves it empty.
-						tSetFieldValue(fieldNumber, GetField((short)(-1)));
+						tSetFieldValue(fieldNumber, GetField(-1));
 					}
                 }
             }

@@ -65,7 +65,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _iccConnectType = GetAutoTrimmedField(value, (short)1);
+                    _iccConnectType = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -84,7 +84,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _iccPerID1 = GetAutoTrimmedField(value, (short)7);
+                    _iccPerID1 = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -103,7 +103,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _iccPerID2 = GetAutoTrimmedField(value, (short)7);
+                    _iccPerID2 = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -122,7 +122,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _iccUnitID = GetAutoTrimmedField(value, (short)7);
+                    _iccUnitID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -143,7 +143,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _iccRMSIPDataPort = GetAutoTrimmedField(value, (short)5);
+                    _iccRMSIPDataPort = GetAutoTrimmedField(value, 5);
                 }
             }
         }
@@ -162,7 +162,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _iccMPSIPDataPort = GetAutoTrimmedField(value, (short)5);
+                    _iccMPSIPDataPort = GetAutoTrimmedField(value, 5);
                 }
             }
         }
@@ -181,7 +181,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _iccMobileVersion = GetAutoTrimmedField(value, (short)10);
+                    _iccMobileVersion = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -216,11 +216,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 					// No field here is named VarPortion, so every field takes the padded branch.
 					if (tFieldName(fieldNumber) != "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), (short)(-1));
+						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), -1);
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(fieldNumber), (short)(-1));
+						AddToRecord(tGetFieldValue(fieldNumber), -1);
 					}
                 }
                 // The fields already add up to 42, so this returns the string as it was built.
@@ -243,7 +243,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{
-						tSetFieldValue(fieldNumber, GetField((short)(-1)));
+						tSetFieldValue(fieldNumber, GetField(-1));
 					}
                 }
             }

@@ -61,7 +61,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _zalveroModuleType = GetAutoTrimmedField(value, (short)3);
+                    _zalveroModuleType = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -80,7 +80,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _zalveroNumMsgSupported = GetAutoTrimmedField(value, (short)5);
+                    _zalveroNumMsgSupported = GetAutoTrimmedField(value, 5);
                 }
             }
         }
@@ -99,7 +99,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _zalveroNumDeptSupported = GetAutoTrimmedField(value, (short)4);
+                    _zalveroNumDeptSupported = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _zalveroNeedsUserListYN = GetAutoTrimmedField(value, (short)1);
+                    _zalveroNeedsUserListYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -169,11 +169,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 					// it there would pad it to 16371.
 					if (tFieldName(fieldNumber) != "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), (short)(-1));
+						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), -1);
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(fieldNumber), (short)(-1));
+						AddToRecord(tGetFieldValue(fieldNumber), -1);
 					}
                 }
                 // A shorter record is padded to 13, and a longer one is never cut.
@@ -198,7 +198,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Takes everything from offset 13 onwards. A record of exactly 13
 						// characters leaves it empty.
-						tSetFieldValue(fieldNumber, GetField((short)(-1)));
+						tSetFieldValue(fieldNumber, GetField(-1));
 					}
                 }
             }

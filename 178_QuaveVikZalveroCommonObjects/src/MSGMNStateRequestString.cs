@@ -59,7 +59,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// The setters cap values at the field width, so each padded field is
 						// exactly its width. For example, mrNightModeYN "" becomes one space.
-						AddToRecord(tGetFieldValue(fieldNumber).PadRight((int)tFieldLength(fieldNumber)), -1);
+						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), -1);
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{

@@ -321,7 +321,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                 default:
                     {
-                        return (Int16)(-1);
+                        return -1;
                     }
             }
         }

@@ -338,7 +338,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                 default:
                     {
-                        return (Int16)(-1);
+                        return -1;
                     }
             }
         }

@@ -60,7 +60,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Padding happens here because trimmed values are stored short; the -1
 						// tells AddToRecord to append without padding again.
-						AddToRecord(tGetFieldValue(fieldNumber).PadRight((int)(tFieldLength((short)(fieldNumber)))), -1);
+						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), -1);
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{

@@ -59,7 +59,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Padding here restores the width of values stored trimmed; the -1 makes
 						// AddToRecord append without padding again.
-						AddToRecord(tGetFieldValue(fieldNumber).PadRight((int)(tFieldLength((short)(fieldNumber)))), -1);
+						AddToRecord(tGetFieldValue(fieldNumber).PadRight(tFieldLength(fieldNumber)), -1);
 					}
 					else if (tFieldName(fieldNumber) == "VarPortion")
 					{

@@ -241,19 +241,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "ictCaseNumber":
-					return (short)0;
+					return 0;
 
 				case "ictId":
-					return (short)1;
+					return 1;
 
 				case "ictViewMode":
-					return (short)2;
+					return 2;
 
 				case "VarPortion":
-					return (short)3;
+					return 3;
 
 				default:
-					return (short)-1;
+					return -1;
 			}
 	    }
 
@@ -266,19 +266,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0: //ictCaseNumber
-					return (short)0;
+					return 0;
 
 				case 1: //ictId
-					return (short)20;
+					return 20;
 
 				case 2: //ictViewMode
-					return (short)27;
+					return 27;
 
 				case 3: //VarPortion
-					return (short)29;
+					return 29;
 
 				default:
-					return (short)0;
+					return 0;
 			}
 	    }
 
@@ -287,19 +287,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0: //ictCaseNumber
-					return (short)20;
+					return 20;
 
 				case 1: //ictId
-					return (short)7;
+					return 7;
 
 				case 2: //ictViewMode
-					return (short)2;
+					return 2;
 
 				case 3: //VarPortion
-					return (short)16355;
+					return 16355;
 
 				default:
-					return (short)0;
+					return 0;
 			}
 	    }
 

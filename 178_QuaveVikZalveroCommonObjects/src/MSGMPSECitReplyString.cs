@@ -263,22 +263,22 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "ecrCitationNumber":
-					return (short)0;
+					return 0;
 
 				case "ecrForOfficer":
-					return (short)1;
+					return 1;
 
 				case "ecrByOfficer":
-					return (short)2;
+					return 2;
 
 				case "ecrECitationField":
-					return (short)3;
+					return 3;
 
 				case "ecrCallNumber":
-					return (short)4;
+					return 4;
 
 				default:
-					return (short)-1;
+					return -1;
 			}
 	    }
 
@@ -291,22 +291,22 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0: //ecrCitationNumber
-					return (short)0;
+					return 0;
 
 				case 1: //ecrForOfficer
-					return (short)20;
+					return 20;
 
 				case 2: //ecrByOfficer
-					return (short)27;
+					return 27;
 
 				case 3: //ecrECitationField
-					return (short)34;
+					return 34;
 
 				case 4: //ecrCallNumber
-					return (short)37;
+					return 37;
 
 				default:
-					return (short)0;
+					return 0;
 			}
 	    }
 
@@ -315,22 +315,22 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0: //ecrCitationNumber
-					return (short)20;
+					return 20;
 
 				case 1: //ecrForOfficer
-					return (short)7;
+					return 7;
 
 				case 2: //ecrByOfficer
-					return (short)7;
+					return 7;
 
 				case 3: //ecrECitationField
-					return (short)3;
+					return 3;
 
 				case 4: //ecrCallNumber
-					return (short)20;
+					return 20;
 
 				default:
-					return (short)0;
+					return 0;
 			}
 	    }
 

@@ -406,43 +406,43 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "ecqForAgency":
-					return (short)0;
+					return 0;
 
 				case "ecqForTroop":
-					return (short)1;
+					return 1;
 
 				case "ecqForBarracks":
-					return (short)2;
+					return 2;
 
 				case "ecqForOfficer":
-					return (short)3;
+					return 3;
 
 				case "ecqByOfficer":
-					return (short)4;
+					return 4;
 
 				case "ecqECitationField":
-					return (short)5;
+					return 5;
 
 				case "ecqCallNumber":
-					return (short)6;
+					return 6;
 
 				case "ecqUnitType":
-					return (short)7;
+					return 7;
 
 				case "ecqVehDateYMD":
-					return (short)8;
+					return 8;
 
 				case "ecqVehTime":
-					return (short)9;
+					return 9;
 
 				case "ecqVehSec":
-					return (short)10;
+					return 10;
 
 				case "ecqVehIDRef":
-					return (short)11;
+					return 11;
 
 				default:
-					return (short)-1;
+					return -1;
 			}
 	    }
 
@@ -455,43 +455,43 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0: //ecqForAgency
-					return (short)0;
+					return 0;
 
 				case 1: //ecqForTroop
-					return (short)10;
+					return 10;
 
 				case 2: //ecqForBarracks
-					return (short)13;
+					return 13;
 
 				case 3: //ecqForOfficer
-					return (short)16;
+					return 16;
 
 				case 4: //ecqByOfficer
-					return (short)23;
+					return 23;
 
 				case 5: //ecqECitationField
-					return (short)30;
+					return 30;
 
 				case 6: //ecqCallNumber
-					return (short)33;
+					return 33;
 
 				case 7: //ecqUnitType
-					return (short)53;
+					return 53;
 
 				case 8: //ecqVehDateYMD
-					return (short)54;
+					return 54;
 
 				case 9: //ecqVehTime
-					return (short)62;
+					return 62;
 
 				case 10: //ecqVehSec
-					return (short)66;
+					return 66;
 
 				case 11: //ecqVehIDRef
-					return (short)68;
+					return 68;
 
 				default:
-					return (short)0;
+					return 0;
 			}
 	    }
 
@@ -500,43 +500,43 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0: //ecqForAgency
-					return (short)10;
+					return 10;
 
 				case 1: //ecqForTroop
-					return (short)3;
+					return 3;
 
 				case 2: //ecqForBarracks
-					return (short)3;
+					return 3;
 
 				case 3: //ecqForOfficer
-					return (short)7;
+					return 7;
 
 				case 4: //ecqByOfficer
-					return (short)7;
+					return 7;
 
 				case 5: //ecqECitationField
-					return (short)3;
+					return 3;
 
 				case 6: //ecqCallNumber
-					return (short)20;
+					return 20;
 
 				case 7: //ecqUnitType
-					return (short)1;
+					return 1;
 
 				case 8: //ecqVehDateYMD
-					return (short)8;
+					return 8;
 
 				case 9: //ecqVehTime
-					return (short)4;
+					return 4;
 
 				case 10: //ecqVehSec
-					return (short)2;
+					return 2;
 
 				case 11: //ecqVehIDRef
-					return (short)7;
+					return 7;
 
 				default:
-					return (short)0;
+					return 0;
 			}
 	    }
 

@@ -265,19 +265,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					return "mlRequestID";
-				case (short)1:
+				case 1:
 					return "mlTypeRequest";
-				case (short)2:
+				case 2:
 					return "mlFromDate";
-				case (short)3:
+				case 3:
 					return "mlToDate";
-				case (short)4:
+				case 4:
 					return "mlFromTime";
-				case (short)5:
+				case 5:
 					return "mlToTime";
-				case (short)6:
+				case 6:
 					return "VarPortion";
 				default:
 					return string.Empty;
@@ -289,21 +289,21 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "mlRequestID":
-					return (short)0;
+					return 0;
 				case "mlTypeRequest":
-					return (short)1;
+					return 1;
 				case "mlFromDate":
-					return (short)2;
+					return 2;
 				case "mlToDate":
-					return (short)3;
+					return 3;
 				case "mlFromTime":
-					return (short)4;
+					return 4;
 				case "mlToTime":
-					return (short)5;
+					return 5;
 				case "VarPortion":
-					return (short)6;
+					return 6;
 				default:
-					return (short)-1;
+					return -1;
 			}
 		}
 
@@ -315,22 +315,22 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
-					return (short)0;
-				case (short)1:
-					return (short)7;
-				case (short)2:
-					return (short)9;
-				case (short)3:
-					return (short)17;
-				case (short)4:
-					return (short)25;
-				case (short)5:
-					return (short)31;
-				case (short)6:
-					return (short)37;
+				case 0:
+					return 0;
+				case 1:
+					return 7;
+				case 2:
+					return 9;
+				case 3:
+					return 17;
+				case 4:
+					return 25;
+				case 5:
+					return 31;
+				case 6:
+					return 37;
 				default:
-					return (short)0;
+					return 0;
 			}
 
 		}
@@ -339,22 +339,22 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
-					return (short)7;
-				case (short)1:
-					return (short)2;
-				case (short)2:
-					return (short)8;
-				case (short)3:
-					return (short)8;
-				case (short)4:
-					return (short)6;
-				case (short)5:
-					return (short)6;
-				case (short)6:
-					return (short)16347;
+				case 0:
+					return 7;
+				case 1:
+					return 2;
+				case 2:
+					return 8;
+				case 3:
+					return 8;
+				case 4:
+					return 6;
+				case 5:
+					return 6;
+				case 6:
+					return 16347;
 				default:
-					return (short)0;
+					return 0;
 			}
 
 		}
@@ -363,19 +363,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					return mlRequestID;
-				case (short)1:
+				case 1:
 					return mlTypeRequest;
-				case (short)2:
+				case 2:
 					return mlFromDate;
-				case (short)3:
+				case 3:
 					return mlToDate;
-				case (short)4:
+				case 4:
 					return mlFromTime;
-				case (short)5:
+				case 5:
 					return mlToTime;
-				case (short)6:
+				case 6:
 					return VarPortion;
 				default:
 					return string.Empty;
@@ -386,25 +386,25 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					mlRequestID = fieldValue;
 					break;
-				case (short)1:
+				case 1:
 					mlTypeRequest = fieldValue;
 					break;
-				case (short)2:
+				case 2:
 					mlFromDate = fieldValue;
 					break;
-				case (short)3:
+				case 3:
 					mlToDate = fieldValue;
 					break;
-				case (short)4:
+				case 4:
 					mlFromTime = fieldValue;
 					break;
-				case (short)5:
+				case 5:
 					mlToTime = fieldValue;
 					break;
-				case (short)6:
+				case 6:
 					VarPortion = fieldValue;
 					break;
 			}

@@ -183,11 +183,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					return "mrIDFrom";
-				case (short)1:
+				case 1:
 					return "mrUpdateType";
-				case (short)2:
+				case 2:
 					return "VarPortion";
 				default:
 					return string.Empty;
@@ -199,13 +199,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "mrIDFrom":
-					return (short)0;
+					return 0;
 				case "mrUpdateType":
-					return (short)1;
+					return 1;
 				case "VarPortion":
-					return (short)2;
+					return 2;
 				default:
-					return (short)-1;
+					return -1;
 			}
 		}
 
@@ -213,14 +213,14 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
-					return (short)0;
-				case (short)1:
-					return (short)7;
-				case (short)2:
-					return (short)8;
+				case 0:
+					return 0;
+				case 1:
+					return 7;
+				case 2:
+					return 8;
 				default:
-					return (short)0;
+					return 0;
 			}
 
 		}
@@ -229,16 +229,16 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
-					return (short)7;
-				case (short)1:
-					return (short)1;
-				case (short)2:
+				case 0:
+					return 7;
+				case 1:
+					return 1;
+				case 2:
 					// 8 + 16376 = 16384. This length is not used when splitting, because the tail
 					// is taken whole.
-					return (short)16376;
+					return 16376;
 				default:
-					return (short)0;
+					return 0;
 			}
 
 		}
@@ -247,11 +247,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					return mrIDFrom;
-				case (short)1:
+				case 1:
 					return mrUpdateType;
-				case (short)2:
+				case 2:
 					return VarPortion;
 				default:
 					return string.Empty;
@@ -262,13 +262,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					mrIDFrom = fieldValue;
 					break;
-				case (short)1:
+				case 1:
 					mrUpdateType = fieldValue;
 					break;
-				case (short)2:
+				case 2:
 					VarPortion = fieldValue;
 					break;
 			}

@@ -45,7 +45,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				System.Int16 propertyValue;
 
 				PrepAddToRecord();
-				for (propertyValue = (System.Int16)(0); propertyValue <= ((System.Int16)(this.tFieldCount - 1)); propertyValue++)
+				for (propertyValue = 0; propertyValue <= ((System.Int16)(this.tFieldCount - 1)); propertyValue++)
 				{
 					if (this.tFieldName(propertyValue) != "VarPortion")
 					{
@@ -68,7 +68,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				System.Int16 propertyValue;
 
 				PrepGetField(value);
-				for (propertyValue = (System.Int16)(0); propertyValue <= ((System.Int16)(this.tFieldCount - 1)); propertyValue++)
+				for (propertyValue = 0; propertyValue <= ((System.Int16)(this.tFieldCount - 1)); propertyValue++)
 				{
 					if (this.tFieldName(propertyValue) != "VarPortion")
 					{

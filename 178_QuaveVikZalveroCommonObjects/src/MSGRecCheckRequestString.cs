@@ -57,7 +57,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				System.Int16 propertyValue;
 
 				PrepAddToRecord();
-				for (propertyValue = (System.Int16)(0); propertyValue <= ((System.Int16)(this.tFieldCount - 1)); propertyValue++)
+				for (propertyValue = 0; propertyValue <= ((System.Int16)(this.tFieldCount - 1)); propertyValue++)
 				{
 					// No field here is named VarPortion, so this branch is always taken. Each
 					// value is padded to its width before being appended.
@@ -81,7 +81,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				PrepGetField(value);
 				// Parsing takes widths from tFieldLength in field-number order. Characters after
 				// column 86 are ignored.
-				for (propertyValue = (System.Int16)(0); propertyValue <= ((System.Int16)(this.tFieldCount - 1)); propertyValue++)
+				for (propertyValue = 0; propertyValue <= ((System.Int16)(this.tFieldCount - 1)); propertyValue++)
 				{
 					if (this.tFieldName(propertyValue) != "VarPortion")
 					{

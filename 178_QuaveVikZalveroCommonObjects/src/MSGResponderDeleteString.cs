@@ -73,7 +73,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// Fixed fields are padded to their width here, so AddToRecord gets -1 and
 						// adds no padding of its own. A value shortened by AutoTrimFields still
 						// takes its full width in the buffer.
-						AddToRecord(tGetFieldValue(i).PadRight((int) tFieldLength(i)), -1);
+						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
 					}
 					else if (tFieldName(i) == "VarPortion")
 					{
@@ -83,7 +83,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 				// Every fixed field is padded to width, so the built record is never shorter than
 				// tFixedRecLen. It is returned whole, with VarPortion; GetRecord does not cut it.
-				return GetRecord((short) tFixedRecLen);
+				return GetRecord(tFixedRecLen);
 			}
 			set
 			{
@@ -419,7 +419,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if (tFieldName(i) != "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(i).PadRight((int) tFieldLength(i)), -1);
+						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
 					}
 					else if (tFieldName(i) == "VarPortion")
 					{
@@ -427,7 +427,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 				}
 
-				return GetRecord((short) tFixedRecLen);
+				return GetRecord(tFixedRecLen);
 			}
 			set
 			{
@@ -819,7 +819,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if (tFieldName(i) != "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(i).PadRight((int) tFieldLength(i)), -1);
+						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
 					}
 					else if (tFieldName(i) == "VarPortion")
 					{
@@ -827,7 +827,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 				}
 
-				return GetRecord((short) tFixedRecLen);
+				return GetRecord(tFixedRecLen);
 			}
 			set
 			{
@@ -1169,7 +1169,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if (tFieldName(i) != "VarPortion")
 					{
-						AddToRecord(tGetFieldValue(i).PadRight((int) tFieldLength(i)), -1);
+						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
 					}
 					else if (tFieldName(i) == "VarPortion")
 					{
@@ -1177,7 +1177,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 				}
 
-				return GetRecord((short) tFixedRecLen);
+				return GetRecord(tFixedRecLen);
 			}
 			set
 			{

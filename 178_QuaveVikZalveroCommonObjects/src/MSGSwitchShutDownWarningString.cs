@@ -269,7 +269,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					this.sdwTimeLeft = fieldValue;
 					break;
 				case 3:
-					this.VarPortion = (string)fieldValue;
+					this.VarPortion = fieldValue;
 					break;
 			}
 		}

@@ -201,7 +201,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					this.slLogOnID = fieldValue;
 					break;
 				case 1:
-					this.VarPortion = (string)fieldValue;
+					this.VarPortion = fieldValue;
 					break;
 			}
 		}

@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					this.sMWWorkstationID = fieldValue;
 					break;
 				case 1:
-					this.VarPortion = (string)fieldValue;
+					this.VarPortion = fieldValue;
 					break;
 			}
 		}

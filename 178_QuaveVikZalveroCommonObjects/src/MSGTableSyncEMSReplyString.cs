@@ -122,11 +122,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0: //TrEFileName
-                    return (short)0;
+                    return 0;
                 case 1: //TrEUpdateFinished
-                    return (short)8;
+                    return 8;
                 case 2: //VarPortion
-                    return (short)9;
+                    return 9;
                 default:
                     // An unknown field number also gives 0, the same start as field 0. Check the
                     // number before relying on this value.
@@ -140,12 +140,12 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0: //TrEFileName
-                    return (short)8;
+                    return 8;
                 case 1: //TrEUpdateFinished
-                    return (short)1;
+                    return 1;
                 case 2: //VarPortion
                     // Together the three widths add up to 8 + 1 + 16375 = 16384.
-                    return (short)16375;
+                    return 16375;
                 default:
                     return 0;
 

@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     public void Dispose()
     {
       this.Dispose(true);
-      GC.SuppressFinalize((object) this);
+      GC.SuppressFinalize(this);
     }
 
     /// <summary>
@@ -197,15 +197,15 @@ namespace QuaveVik.Zalvero.Common.Objects
         // buffer.
         this.PrepAddToRecord();
         // Fields are written in field-number order, which is also their order in the record.
-        for (short fieldNumber = 0; (int) fieldNumber <= this.tFieldCount - 1; ++fieldNumber)
+        for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; ++fieldNumber)
         {
           // Each value is padded to its field width here, so trimmed values still fill their full
           // 8 or 4 columns. The setters never store more than the width, so the 82 padded fields
           // add up to 492 characters.
           if (this.tFieldName(fieldNumber) != "VarPortion")
-            this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight((int) this.tFieldLength(fieldNumber)), (short) -1);
+            this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), -1);
           else if (this.tFieldName(fieldNumber) == "VarPortion")
-            this.AddToRecord(this.tGetFieldValue(fieldNumber), (short) -1);
+            this.AddToRecord(this.tGetFieldValue(fieldNumber), -1);
         }
         // A result shorter than 492 is padded to that length. A longer one is returned unchanged,
         // because GetRecord never truncates.
@@ -221,12 +221,12 @@ namespace QuaveVik.Zalvero.Common.Objects
         this.PrepGetField(value);
         // Each slice has exactly its field's width, so the setters' truncation does not trigger
         // here. With AutoTrimFields on, spaces in the slices are trimmed off.
-        for (short fieldNumber = 0; (int) fieldNumber <= this.tFieldCount - 1; ++fieldNumber)
+        for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; ++fieldNumber)
         {
           if (this.tFieldName(fieldNumber) != "VarPortion")
             this.tSetFieldValue(fieldNumber, this.GetField(this.tFieldLength(fieldNumber)));
           else if (this.tFieldName(fieldNumber) == "VarPortion")
-            this.tSetFieldValue(fieldNumber, this.GetField((short) -1));
+            this.tSetFieldValue(fieldNumber, this.GetField(-1));
         }
       }
     }
@@ -251,7 +251,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFFdepartModDate = value.Substring(0, 8);
         else
-          this._tsFFdepartModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFFdepartModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -268,7 +268,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFFdepartModTime = value.Substring(0, 4);
         else
-          this._tsFFdepartModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFFdepartModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -283,7 +283,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFTNarrModDate = value.Substring(0, 8);
         else
-          this._tsFTNarrModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFTNarrModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -298,7 +298,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFTNarrModTime = value.Substring(0, 4);
         else
-          this._tsFTNarrModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFTNarrModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -313,7 +313,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFStudyModDate = value.Substring(0, 8);
         else
-          this._tsFStudyModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFStudyModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -328,7 +328,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFStudyModTime = value.Substring(0, 4);
         else
-          this._tsFStudyModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFStudyModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -343,7 +343,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFStudyOptModDate = value.Substring(0, 8);
         else
-          this._tsFStudyOptModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFStudyOptModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -358,7 +358,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFStudyOptModTime = value.Substring(0, 4);
         else
-          this._tsFStudyOptModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFStudyOptModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -373,7 +373,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFChemCodeModDate = value.Substring(0, 8);
         else
-          this._tsFChemCodeModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFChemCodeModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -388,7 +388,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFChemCodeModTime = value.Substring(0, 4);
         else
-          this._tsFChemCodeModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFChemCodeModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -403,7 +403,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFChemCtrlModDate = value.Substring(0, 8);
         else
-          this._tsFChemCtrlModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFChemCtrlModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -418,7 +418,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFChemCtrlModTime = value.Substring(0, 4);
         else
-          this._tsFChemCtrlModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFChemCtrlModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -433,7 +433,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFChemPenModDate = value.Substring(0, 8);
         else
-          this._tsFChemPenModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFChemPenModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -448,7 +448,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFChemPenModTime = value.Substring(0, 4);
         else
-          this._tsFChemPenModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFChemPenModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -463,7 +463,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFChemSynsModDate = value.Substring(0, 8);
         else
-          this._tsFChemSynsModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFChemSynsModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -478,7 +478,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFChemSynsModTime = value.Substring(0, 4);
         else
-          this._tsFChemSynsModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFChemSynsModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -493,7 +493,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFFFCodesModDate = value.Substring(0, 8);
         else
-          this._tsFFFCodesModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFFFCodesModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -508,7 +508,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFFFCodesModTime = value.Substring(0, 4);
         else
-          this._tsFFFCodesModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFFFCodesModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -523,7 +523,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFSecurityModDate = value.Substring(0, 8);
         else
-          this._tsFSecurityModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFSecurityModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -538,7 +538,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFSecurityModTime = value.Substring(0, 4);
         else
-          this._tsFSecurityModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFSecurityModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -553,7 +553,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFRegNamesModDate = value.Substring(0, 8);
         else
-          this._tsFRegNamesModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFRegNamesModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -568,7 +568,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFRegNamesModTime = value.Substring(0, 4);
         else
-          this._tsFRegNamesModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFRegNamesModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -583,7 +583,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFPermitModDate = value.Substring(0, 8);
         else
-          this._tsFPermitModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFPermitModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -598,7 +598,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFPermitModTime = value.Substring(0, 4);
         else
-          this._tsFPermitModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFPermitModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -613,7 +613,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFHydrantModDate = value.Substring(0, 8);
         else
-          this._tsFHydrantModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFHydrantModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -628,7 +628,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFHydrantModTime = value.Substring(0, 4);
         else
-          this._tsFHydrantModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFHydrantModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -643,7 +643,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFPrmtTypeModDate = value.Substring(0, 8);
         else
-          this._tsFPrmtTypeModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFPrmtTypeModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -658,7 +658,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFPrmtTypeModTime = value.Substring(0, 4);
         else
-          this._tsFPrmtTypeModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFPrmtTypeModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -673,7 +673,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFCmplTypeModDate = value.Substring(0, 8);
         else
-          this._tsFCmplTypeModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFCmplTypeModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -688,7 +688,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFCmplTypeModTime = value.Substring(0, 4);
         else
-          this._tsFCmplTypeModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFCmplTypeModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -703,7 +703,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFFeePolcyModDate = value.Substring(0, 8);
         else
-          this._tsFFeePolcyModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFFeePolcyModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -718,7 +718,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFFeePolcyModTime = value.Substring(0, 4);
         else
-          this._tsFFeePolcyModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFFeePolcyModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -733,7 +733,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFRegulatnModDate = value.Substring(0, 8);
         else
-          this._tsFRegulatnModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFRegulatnModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -748,7 +748,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFRegulatnModTime = value.Substring(0, 4);
         else
-          this._tsFRegulatnModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFRegulatnModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -763,7 +763,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFReguImgsModDate = value.Substring(0, 8);
         else
-          this._tsFReguImgsModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFReguImgsModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -778,7 +778,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFReguImgsModTime = value.Substring(0, 4);
         else
-          this._tsFReguImgsModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFReguImgsModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -793,7 +793,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFVendorModDate = value.Substring(0, 8);
         else
-          this._tsFVendorModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFVendorModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -808,7 +808,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFVendorModTime = value.Substring(0, 4);
         else
-          this._tsFVendorModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFVendorModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -823,7 +823,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFVendorEmModDate = value.Substring(0, 8);
         else
-          this._tsFVendorEmModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFVendorEmModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -838,7 +838,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFVendorEmModTime = value.Substring(0, 4);
         else
-          this._tsFVendorEmModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFVendorEmModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -853,7 +853,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFVendorLcModDate = value.Substring(0, 8);
         else
-          this._tsFVendorLcModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFVendorLcModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -868,7 +868,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFVendorLcModTime = value.Substring(0, 4);
         else
-          this._tsFVendorLcModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFVendorLcModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -883,7 +883,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFInspTypeModDate = value.Substring(0, 8);
         else
-          this._tsFInspTypeModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFInspTypeModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -898,7 +898,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFInspTypeModTime = value.Substring(0, 4);
         else
-          this._tsFInspTypeModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFInspTypeModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -913,7 +913,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFVioTypeModDate = value.Substring(0, 8);
         else
-          this._tsFVioTypeModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFVioTypeModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -928,7 +928,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFVioTypeModTime = value.Substring(0, 4);
         else
-          this._tsFVioTypeModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFVioTypeModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -943,7 +943,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFCustmCtlModDate = value.Substring(0, 8);
         else
-          this._tsFCustmCtlModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFCustmCtlModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -958,7 +958,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFCustmCtlModTime = value.Substring(0, 4);
         else
-          this._tsFCustmCtlModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFCustmCtlModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -973,7 +973,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFCustmFrmModDate = value.Substring(0, 8);
         else
-          this._tsFCustmFrmModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFCustmFrmModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -988,7 +988,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFCustmFrmModTime = value.Substring(0, 4);
         else
-          this._tsFCustmFrmModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFCustmFrmModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1003,7 +1003,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFCustmHlpModDate = value.Substring(0, 8);
         else
-          this._tsFCustmHlpModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFCustmHlpModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1018,7 +1018,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFCustmHlpModTime = value.Substring(0, 4);
         else
-          this._tsFCustmHlpModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFCustmHlpModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1033,7 +1033,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFMailCodeModDate = value.Substring(0, 8);
         else
-          this._tsFMailCodeModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFMailCodeModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1048,7 +1048,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFMailCodeModTime = value.Substring(0, 4);
         else
-          this._tsFMailCodeModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFMailCodeModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1063,7 +1063,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFPCautionModDate = value.Substring(0, 8);
         else
-          this._tsFPCautionModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFPCautionModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1078,7 +1078,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFPCautionModTime = value.Substring(0, 4);
         else
-          this._tsFPCautionModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFPCautionModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1093,7 +1093,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFSitAliasModDate = value.Substring(0, 8);
         else
-          this._tsFSitAliasModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFSitAliasModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1108,7 +1108,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFSitAliasModTime = value.Substring(0, 4);
         else
-          this._tsFSitAliasModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFSitAliasModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1123,7 +1123,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFUSR2GRPModDate = value.Substring(0, 8);
         else
-          this._tsFUSR2GRPModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFUSR2GRPModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1138,7 +1138,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFUSR2GRPModTime = value.Substring(0, 4);
         else
-          this._tsFUSR2GRPModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFUSR2GRPModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1153,7 +1153,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFStudyIncModDate = value.Substring(0, 8);
         else
-          this._tsFStudyIncModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFStudyIncModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1168,7 +1168,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFStudyIncModTime = value.Substring(0, 4);
         else
-          this._tsFStudyIncModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFStudyIncModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1183,7 +1183,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFN5_1A_TModDate = value.Substring(0, 8);
         else
-          this._tsFN5_1A_TModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFN5_1A_TModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1198,7 +1198,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFN5_1A_TModTime = value.Substring(0, 4);
         else
-          this._tsFN5_1A_TModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFN5_1A_TModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1213,7 +1213,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFN5_1B_TModDate = value.Substring(0, 8);
         else
-          this._tsFN5_1B_TModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFN5_1B_TModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1228,7 +1228,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFN5_1B_TModTime = value.Substring(0, 4);
         else
-          this._tsFN5_1B_TModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFN5_1B_TModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1243,7 +1243,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFN5_1C_TModDate = value.Substring(0, 8);
         else
-          this._tsFN5_1C_TModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFN5_1C_TModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1258,7 +1258,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFN5_1C_TModTime = value.Substring(0, 4);
         else
-          this._tsFN5_1C_TModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFN5_1C_TModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1273,7 +1273,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFN5_2_TModDate = value.Substring(0, 8);
         else
-          this._tsFN5_2_TModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFN5_2_TModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1288,7 +1288,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFN5_2_TModTime = value.Substring(0, 4);
         else
-          this._tsFN5_2_TModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFN5_2_TModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1303,7 +1303,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFN5_3_TModDate = value.Substring(0, 8);
         else
-          this._tsFN5_3_TModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFN5_3_TModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1318,7 +1318,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFN5_3_TModTime = value.Substring(0, 4);
         else
-          this._tsFN5_3_TModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFN5_3_TModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1333,7 +1333,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFN5_7A_TModDate = value.Substring(0, 8);
         else
-          this._tsFN5_7A_TModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFN5_7A_TModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1348,7 +1348,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFN5_7A_TModTime = value.Substring(0, 4);
         else
-          this._tsFN5_7A_TModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFN5_7A_TModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1363,7 +1363,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFN5_7B_TModDate = value.Substring(0, 8);
         else
-          this._tsFN5_7B_TModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFN5_7B_TModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1378,7 +1378,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFN5_7B_TModTime = value.Substring(0, 4);
         else
-          this._tsFN5_7B_TModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFN5_7B_TModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1393,7 +1393,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFN5_MST_TModDate = value.Substring(0, 8);
         else
-          this._tsFN5_MST_TModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFN5_MST_TModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1408,7 +1408,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFN5_MST_TModTime = value.Substring(0, 4);
         else
-          this._tsFN5_MST_TModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFN5_MST_TModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1423,7 +1423,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFXtrnlIDsLastModDate = value.Substring(0, 8);
         else
-          this._tsFXtrnlIDsLastModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFXtrnlIDsLastModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1438,7 +1438,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFXtrnlIDsLastModTime = value.Substring(0, 4);
         else
-          this._tsFXtrnlIDsLastModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFXtrnlIDsLastModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -1453,7 +1453,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 8)
           this._tsFFFCodesXModDate = value.Substring(0, 8);
         else
-          this._tsFFFCodesXModDate = this.GetAutoTrimmedField(value, (short) 8);
+          this._tsFFFCodesXModDate = this.GetAutoTrimmedField(value, 8);
       }
     }
 
@@ -1472,7 +1472,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         if (value.Length > 4)
           this._tsFFFCodesXModTime = value.Substring(0, 4);
         else
-          this._tsFFFCodesXModTime = this.GetAutoTrimmedField(value, (short) 4);
+          this._tsFFFCodesXModTime = this.GetAutoTrimmedField(value, 4);
       }
     }
 
@@ -2630,7 +2630,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// </summary>
     public void tClearRec()
     {
-      for (short fieldNumber = 0; (int) fieldNumber <= this.tFieldCount - 1; ++fieldNumber)
+      for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; ++fieldNumber)
         this.tSetFieldValue(fieldNumber, string.Empty);
     }
 
@@ -2649,7 +2649,7 @@ namespace QuaveVik.Zalvero.Common.Objects
           // this record. The copy goes through the record text, so values are stored again under
           // this object's AutoTrimFields setting, not the source's.
           if (sourceRecObj.GetType().Name == this.GetType().Name)
-            this.tRecBuffer = (string) this.GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, (object[]) null);
+            this.tRecBuffer = (string) this.GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, null);
           else
             this.tRecBuffer = string.Empty;
         }
@@ -2672,7 +2672,7 @@ namespace QuaveVik.Zalvero.Common.Objects
       if (this._autoTrimFields)
         return fieldValue.Trim();
       else
-        return fieldValue.PadRight((int) fieldLength);
+        return fieldValue.PadRight(fieldLength);
     }
 
     /// <summary>
@@ -2690,8 +2690,8 @@ namespace QuaveVik.Zalvero.Common.Objects
     /// </summary>
     private void AddToRecord(string field, short fieldLength)
     {
-      if ((int) fieldLength > 0)
-        this._recordToBuild += field.PadRight((int) fieldLength);
+      if (fieldLength > 0)
+        this._recordToBuild += field.PadRight(fieldLength);
       else
         this._recordToBuild += field;
     }
@@ -2703,7 +2703,7 @@ namespace QuaveVik.Zalvero.Common.Objects
     private void PrepGetField(string entireRecord)
     {
       this._recordToSplit = entireRecord;
-      this._nextStartField = (short) 1;
+      this._nextStartField = 1;
     }
 
     private string GetField(short fieldLength)
@@ -2712,28 +2712,28 @@ namespace QuaveVik.Zalvero.Common.Objects
       try
       {
         // A position of -1 means the record is used up, so every remaining field returns empty.
-        if ((int) this._nextStartField > 0)
+        if (_nextStartField > 0)
         {
           // A length of 0 or less takes everything from the current position to the end and
           // finishes the split.
-          if ((int) fieldLength > 0)
+          if (fieldLength > 0)
           {
             // _nextStartField is 1-based, so one is subtracted to get the 0-based Substring index.
             // A record too short for the whole field throws here, so a partial field is dropped,
             // not kept. With a 10-character record, field 0 gets the first 8 characters. Field 1
             // needs 4 more but only 2 remain, so it comes back empty.
-            str = this._recordToSplit.Substring((int) this._nextStartField - 1, (int) fieldLength);
-            this._nextStartField = (short) ((int) this._nextStartField + (int) fieldLength);
+            str = this._recordToSplit.Substring(_nextStartField - 1, fieldLength);
+            this._nextStartField = (short) (_nextStartField + fieldLength);
             // Reaching exactly the end also finishes the split. After field 81 of a 492-character
             // record the position is 493, which is past the length, so any further call returns
             // empty.
-            if ((int) this._nextStartField > this._recordToSplit.Length)
-              this._nextStartField = (short) -1;
+            if (_nextStartField > this._recordToSplit.Length)
+              this._nextStartField = -1;
           }
           else
           {
-            str = this._recordToSplit.Substring((int) this._nextStartField - 1);
-            this._nextStartField = (short) -1;
+            str = this._recordToSplit.Substring(_nextStartField - 1);
+            this._nextStartField = -1;
           }
         }
       }
@@ -2741,7 +2741,7 @@ namespace QuaveVik.Zalvero.Common.Objects
       {
         // Any failure, including a null record, marks the split as finished. Every later field
         // then comes back empty instead of being read from a shifted offset.
-        this._nextStartField = (short) -1;
+        this._nextStartField = -1;
         return string.Empty;
       }
       return str;
@@ -2754,10 +2754,10 @@ namespace QuaveVik.Zalvero.Common.Objects
     private string GetRecord(short smallestLength)
     {
       string str = string.Empty;
-      if (this._recordToBuild.Length < (int) smallestLength)
+      if (this._recordToBuild.Length < smallestLength)
       {
-        if ((int) smallestLength > 0)
-          str = this._recordToBuild.PadRight((int) smallestLength).Substring(0, (int) smallestLength);
+        if (smallestLength > 0)
+          str = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
         else
           str = this._recordToBuild;
       }

@@ -13,8 +13,8 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 	/// <summary>
 	/// Sum of the fixed widths, 3 + 8 + 1; a built record is never shorter than this.
 	/// </summary>
-	private short _fixedRecordLength = (short) 12;
-	private int _fieldCount = (int) 4;
+	private short _fixedRecordLength = 12;
+	private int _fieldCount = 4;
 	private string _recordToSplit;
     /// <summary>
     /// One-based read position into _recordToSplit; -1 means no more fields can be read, so every
@@ -52,17 +52,17 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 			get
 			{
 				this.PrepAddToRecord();
-				for(short tIndex=(short)(0); tIndex <= tFieldCount - 1; tIndex++)
+				for(short tIndex= 0; tIndex <= tFieldCount - 1; tIndex++)
 				{
 					if (this.tFieldName(tIndex) != "VarPortion")
 					{
 						// Fixed fields are padded back to their widths here, so trimmed values
 						// still land at their start positions.
-						AddToRecord(this.tGetFieldValue(tIndex).PadRight((short)this.tFieldLength(tIndex)), (short) - (1));
+						AddToRecord(this.tGetFieldValue(tIndex).PadRight(this.tFieldLength(tIndex)), -(1));
 					}
 					else if (this.tFieldName(tIndex) == "VarPortion")
 					{
-						AddToRecord(this.tGetFieldValue(tIndex), (short) - (1));
+						AddToRecord(this.tGetFieldValue(tIndex), -(1));
 					}
 				}
 				return GetRecord(tFixedRecLen);
@@ -73,7 +73,7 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 				// each setter then pads them. "ABCFILE" gives system "ABC", and the rest come out
 				// blank.
 				this.PrepGetField(value);
-				for(short tIndex=(short)(0); tIndex <= tFieldCount - 1; tIndex++)
+				for(short tIndex= 0; tIndex <= tFieldCount - 1; tIndex++)
 				{
 					if (this.tFieldName(tIndex) != "VarPortion")
 					{
@@ -81,7 +81,7 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 					}
 					else if (this.tFieldName(tIndex) == "VarPortion")
 					{
-						this.tSetFieldValue(tIndex, this.GetField((short) - (1)));
+						this.tSetFieldValue(tIndex, this.GetField(-(1)));
 					}
 				}
 			}
@@ -99,7 +99,7 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 				if (value.Length > 3)
 					_trPForSystem = value.Substring(0, 3);
 				else
-                    _trPForSystem = GetAutoTrimmedField(value, (short)3);
+                    _trPForSystem = GetAutoTrimmedField(value, 3);
 			}
 		}
 		public string trPFileName
@@ -113,7 +113,7 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 				if (value.Length > 8)
 					_trPFileName = value.Substring(0, 8);
 				else
-                    _trPFileName = GetAutoTrimmedField(value, (short)8);
+                    _trPFileName = GetAutoTrimmedField(value, 8);
 			}
 		}
 		public string trPUpdateFindished
@@ -127,7 +127,7 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 				if (value.Length > 1)
 					_trPUpdateFindished = value.Substring(0, 1);
 				else
-                    _trPUpdateFindished = GetAutoTrimmedField(value, (short)1);
+                    _trPUpdateFindished = GetAutoTrimmedField(value, 1);
 			}
 		}
 		public string VarPortion
@@ -168,16 +168,16 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 			string tFieldName;
 			switch(fieldNumber)
 			{
-				case (short)(0):
+				case 0:
 					tFieldName = "trPForSystem";
 					break;
-				case (short)(1):
+				case 1:
 					tFieldName = "trPFileName";
 					break;
-				case (short)(2):
+				case 2:
 					tFieldName = "trPUpdateFindished";
 					break;
-				case (short)(3):
+				case 3:
 					tFieldName = "VarPortion";
 					break;
 				default:
@@ -192,13 +192,13 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 			switch(fieldName)
 			{
 				case "trPForSystem":
-					return (short)(0);
+					return 0;
 				case "trPFileName":
-					return (short)(1);
+					return 1;
 				case "trPUpdateFindished":
-					return (short)(2);
+					return 2;
 				case "VarPortion":
-					return (short)(3);
+					return 3;
 				default:
 					//The referenced field does not appear in this object.
 					return -1;
@@ -209,16 +209,16 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 		{
 			switch(fieldNumber)
 			{
-				case (short)(0):
-					return (short)(0);
-				case (short)(1):
-					return (short)(3);
-				case (short)(2):
-					return (short)(11);
-				case (short)(3):
-					return (short)(12);
+				case 0:
+					return 0;
+				case 1:
+					return 3;
+				case 2:
+					return 11;
+				case 3:
+					return 12;
 				default:
-					return (short)(0);
+					return 0;
 			}
 		}
 	
@@ -226,31 +226,31 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 		{
 			switch(fieldNumber)
 			{
-				case (short)(0):
-					return (short)(3);
-				case (short)(1):
-					return (short)(8);
-				case (short)(2):
-					return (short)(1);
-				case (short)(3):
+				case 0:
+					return 3;
+				case 1:
+					return 8;
+				case 2:
+					return 1;
+				case 3:
 					// 12 fixed characters plus 16372 make 16384. Neither the getter nor the setter
 					// of VarPortion enforces this length.
-					return (short)(16372);
+					return 16372;
 				default:
-					return (short)(0);
+					return 0;
 			}
 		}
 		public string tGetFieldValue(short fieldNumber)
 		{
 			switch(fieldNumber)
 			{
-				case (short)(0):
+				case 0:
 					return this.trPForSystem;
-				case (short)(1):
+				case 1:
 					return this.trPFileName;
-				case (short)(2):
+				case 2:
 					return this.trPUpdateFindished;
-				case (short)(3):
+				case 3:
 					return this.VarPortion;
 				default:
 					return string.Empty;
@@ -261,16 +261,16 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 		{
 			switch(fieldNumber)
 			{
-				case (short)(0):
+				case 0:
 					this.trPForSystem = fieldValue;
 					break;
-				case (short)(1):
+				case 1:
 					this.trPFileName = fieldValue;
 					break;
-				case (short)(2):
+				case 2:
 					this.trPUpdateFindished = fieldValue;
 					break;
-				case (short)(3):
+				case 3:
 					this.VarPortion = fieldValue;
 					break;
 			}
@@ -278,7 +278,7 @@ public class MSGTableSyncPolicyReplyString : IDisposable, IZalveroCommonObject
 	
 		public void tClearRec()
 		{
-			for(short tFieldNumber=(short)(0); tFieldNumber <= tFieldCount; tFieldNumber++)
+			for(short tFieldNumber= 0; tFieldNumber <= tFieldCount; tFieldNumber++)
 			{
 			tSetFieldValue(tFieldNumber, string.Empty);
 			}	

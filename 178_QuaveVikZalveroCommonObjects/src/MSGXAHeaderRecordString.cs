@@ -136,7 +136,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Trimmed values may be shorter than their width, so they are padded here
                         // to keep later fields at their offsets. -1 stops AddToRecord padding
                         // again.
-                        AddToRecord(this.tGetFieldValue(i).PadRight((int)this.tFieldLength(i)), -1);
+                        AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     }
                     else if ((this.tFieldName(i) == "VarPortion"))
                     {

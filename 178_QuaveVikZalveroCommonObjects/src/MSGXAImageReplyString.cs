@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // Trimmed values can be shorter than their width, and padding them keeps
                         // later fields at their offsets. -1 stops AddToRecord padding twice.
-                        AddToRecord(this.tGetFieldValue(i).PadRight((int)this.tFieldLength(i)), -1);
+                        AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     }
                     else if ((this.tFieldName(i) == "VarPortion"))
                     {

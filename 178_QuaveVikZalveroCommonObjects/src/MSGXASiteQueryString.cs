@@ -175,57 +175,57 @@ namespace QuaveVik.Zalvero.Common.Objects
       switch (fieldName)
       {
         case "XARefID":
-          return (short)0;
+          return 0;
         case "XAAgencyFromID":
-          return (short)1;
+          return 1;
         case "XARegionID":
-          return (short)2;
+          return 2;
         case "StateCorrelationID":
-          return (short)3;
+          return 3;
         case "OfficerID":
-          return (short)4;
+          return 4;
         case "Jur":
-          return (short)5;
+          return 5;
         case "SiteNumber":
-          return (short)6;
+          return 6;
         case "Location":
-          return (short)7;
+          return 7;
         case "StreetNum":
-          return (short)8;
+          return 8;
         case "StreetPreDir":
-          return (short)9;
+          return 9;
         case "StreetName":
-          return (short)10;
+          return 10;
         case "StreetSuf":
-          return (short)11;
+          return 11;
         case "StreetPostDir":
-          return (short)12;
+          return 12;
         case "StreetApt":
-          return (short)13;
+          return 13;
         case "City":
-          return (short)14;
+          return 14;
         case "State":
-          return (short)15;
+          return 15;
         case "FireDistrict":
-          return (short)16;
+          return 16;
         case "PoliceZone":
-          return (short)17;
+          return 17;
         case "Post":
-          return (short)18;
+          return 18;
         case "LastName":
-          return (short)19;
+          return 19;
         case "FirstName":
-          return (short)20;
+          return 20;
         case "DispatchCallNum":
-          return (short)21;
+          return 21;
         case "IncludeInactiveSitesYN":
-          return (short)22;
+          return 22;
         case "UseNightModeYN":
-          return (short)23;
+          return 23;
         case "Filler":
-          return (short)24;
+          return 24;
         default:
-          return (short)-1;
+          return -1;
       }
     }
     
@@ -242,59 +242,59 @@ namespace QuaveVik.Zalvero.Common.Objects
       switch (fieldNumber)
       {
         case 0:
-          return (short)0;
+          return 0;
         case 1:
-          return (short)10;
+          return 10;
         case 2:
-          return (short)30;
+          return 30;
         case 3:
-          return (short)50;
+          return 50;
         case 4:
-          return (short)60;
+          return 60;
         case 5:
-          return (short)67;
+          return 67;
         case 6:
-          return (short)70;
+          return 70;
         case 7:
-          return (short)80;
+          return 80;
         case 8:
-          return (short)95;
+          return 95;
         case 9:
-          return (short)101;
+          return 101;
         case 10:
-          return (short)103;
+          return 103;
         case 11:
-          return (short)128;
+          return 128;
         case 12:
-          return (short)132;
+          return 132;
         case 13:
-          return (short)134;
+          return 134;
         case 14:
-          return (short)139;
+          return 139;
         case 15:
-          return (short)164;
+          return 164;
         case 16:
-          return (short)166;
+          return 166;
         case 17:
-          return (short)172;
+          return 172;
         case 18:
-          return (short)178;
+          return 178;
         case 19:
-          return (short)184;
+          return 184;
         case 20:
-          return (short)204;
+          return 204;
         case 21:
-          return (short)218;
+          return 218;
         case 22:
-          return (short)233;
+          return 233;
         case 23:
-          return (short)234;
+          return 234;
         case 24:
-          return (short)235;
+          return 235;
         default:
           // Zero is also field 0's start, so this value alone cannot show an invalid number. A
           // zero from tFieldLength can.
-          return (short)0;
+          return 0;
       }
     }
     
@@ -311,57 +311,57 @@ namespace QuaveVik.Zalvero.Common.Objects
       switch (fieldNumber)
       {
         case 0:
-          return (short)10;
+          return 10;
         case 1:
-          return (short)20;
+          return 20;
         case 2:
-          return (short)20;
+          return 20;
         case 3:
-          return (short)10;
+          return 10;
         case 4:
-          return (short)7;
+          return 7;
         case 5:
-          return (short)3;
+          return 3;
         case 6:
-          return (short)10;
+          return 10;
         case 7:
-          return (short)15;
+          return 15;
         case 8:
-          return (short)6;
+          return 6;
         case 9:
-          return (short)2;
+          return 2;
         case 10:
-          return (short)25;
+          return 25;
         case 11:
-          return (short)4;
+          return 4;
         case 12:
-          return (short)2;
+          return 2;
         case 13:
-          return (short)5;
+          return 5;
         case 14:
-          return (short)25;
+          return 25;
         case 15:
-          return (short)2;
+          return 2;
         case 16:
-          return (short)6;
+          return 6;
         case 17:
-          return (short)6;
+          return 6;
         case 18:
-          return (short)6;
+          return 6;
         case 19:
-          return (short)20;
+          return 20;
         case 20:
-          return (short)14;
+          return 14;
         case 21:
-          return (short)15;
+          return 15;
         case 22:
-          return (short)1;
+          return 1;
         case 23:
-          return (short)1;
+          return 1;
         case 24:
-          return (short)40;
+          return 40;
         default:
-          return (short)0;
+          return 0;
       }
     }
     

@@ -127,29 +127,29 @@ namespace QuaveVik.Zalvero.Common.Objects
       switch (fieldName)
       {
         case "XARefID":
-          return (short)0;
+          return 0;
         case "XAAgencyFromID":
-          return (short)1;
+          return 1;
         case "XAAgencyToID":
-          return (short)2;
+          return 2;
         case "StateCorrelationID":
-          return (short)3;
+          return 3;
         case "OfficerID":
-          return (short)4;
+          return 4;
         case "Jur":
-          return (short)5;
+          return 5;
         case "SiteNumber":
-          return (short)6;
+          return 6;
         case "Location":
-          return (short)7;
+          return 7;
         case "UseNightModeYN":
-          return (short)8;
+          return 8;
         case "Filler":
-          return (short)9;
+          return 9;
         case "VarPortion":
-          return (short)10;
+          return 10;
         default:
-          return (short)-1;
+          return -1;
       }
     }
     
@@ -164,30 +164,30 @@ namespace QuaveVik.Zalvero.Common.Objects
       switch (fieldNumber)
       {
         case 0:
-          return (short)0;
+          return 0;
         case 1:
-          return (short)10;
+          return 10;
         case 2:
-          return (short)30;
+          return 30;
         case 3:
-          return (short)50;
+          return 50;
         case 4:
-          return (short)60;
+          return 60;
         case 5:
-          return (short)67;
+          return 67;
         case 6:
-          return (short)70;
+          return 70;
         case 7:
-          return (short)80;
+          return 80;
         case 8:
-          return (short)95;
+          return 95;
         case 9:
-          return (short)96;
+          return 96;
         case 10:
           // VarPortion begins where the fixed part ends.
-          return (short)110;
+          return 110;
         default:
-          return (short)0;
+          return 0;
       }
     }
     
@@ -202,32 +202,32 @@ namespace QuaveVik.Zalvero.Common.Objects
       switch (fieldNumber)
       {
         case 0:
-          return (short)10;
+          return 10;
         case 1:
-          return (short)20;
+          return 20;
         case 2:
-          return (short)20;
+          return 20;
         case 3:
-          return (short)10;
+          return 10;
         case 4:
-          return (short)7;
+          return 7;
         case 5:
-          return (short)3;
+          return 3;
         case 6:
-          return (short)10;
+          return 10;
         case 7:
-          return (short)15;
+          return 15;
         case 8:
-          return (short)1;
+          return 1;
         case 9:
           // Filler is 14 wide here, not 40 as in the query record.
-          return (short)14;
+          return 14;
         case 10:
           // This width is never used for padding or cutting. tRecBuffer writes and reads
           // VarPortion by name without a length, and its setter has no limit.
-          return (short)16274;
+          return 16274;
         default:
-          return (short)0;
+          return 0;
       }
     }
     

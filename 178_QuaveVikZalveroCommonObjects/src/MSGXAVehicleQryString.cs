@@ -43,7 +43,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// <summary>
 		/// Sum of all field widths: the last field starts at 268 and is 1 wide, so 268 + 1 = 269.
 		/// </summary>
-		private short _fixedRecordLength = (short) 269;
+		private short _fixedRecordLength = 269;
 		public short tFixedRecLen
 		{
 			get { return _fixedRecordLength; }
@@ -61,9 +61,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 					// Padding each value to its width keeps every later field at its fixed offset,
 					// even when trimming has shortened a stored value.
 					if (tFieldName(i) != "VarPortion")
-						AddToRecord((tGetFieldValue(i)).PadRight(tFieldLength(i)), (short) - 1);
+						AddToRecord((tGetFieldValue(i)).PadRight(tFieldLength(i)), -1);
 					else if (tFieldName(i) == "VarPortion")
-						AddToRecord(tGetFieldValue(i), (short) - 1);
+						AddToRecord(tGetFieldValue(i), -1);
 				}
 				
 				// Pads a shorter result out to 269 with spaces.
@@ -83,7 +83,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					if (tFieldName(i) != "VarPortion")
 						tSetFieldValue(i, GetField(tFieldLength(i)));
 					else if (tFieldName(i) == "VarPortion")
-						tSetFieldValue(i, GetField((short) - 1));
+						tSetFieldValue(i, GetField(-1));
 				}
 			}
 		}
@@ -980,99 +980,99 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "qvID":
-					return (short) 0;
+					return 0;
 				case "qvXARegion":
-					return (short) 1;
+					return 1;
 				case "qvXAAgencyFromID":
-					return (short) 2;
+					return 2;
 				case "qvXARefID":
-					return (short) 3;
+					return 3;
 				case "qvStateCorrelationID":
-					return (short) 4;
+					return 4;
 				case "qvRegPlateType":
-					return (short) 5;
+					return 5;
 				case "qvVehicleYearFrom":
-					return (short) 6;
+					return 6;
 				case "qvVehicleYearTo":
-					return (short) 7;
+					return 7;
 				case "qvVehicleVIN":
-					return (short) 8;
+					return 8;
 				case "qvVehicleMake":
-					return (short) 9;
+					return 9;
 				case "qvVehicleStyle":
-					return (short) 10;
+					return 10;
 				case "qvVehicleColor":
-					return (short) 11;
+					return 11;
 				case "qvVehicleModel":
-					return (short) 12;
+					return 12;
 				case "qvVehicleRegState":
-					return (short) 13;
+					return 13;
 				case "qvVehicleRegNumber":
-					return (short) 14;
+					return 14;
 				case "qvVehicleRegMatchType":
-					return (short) 15;
+					return 15;
 				case "qvBoatHullSN":
-					return (short) 16;
+					return 16;
 				case "qvBoatMake":
-					return (short) 17;
+					return 17;
 				case "qvBoatHullMaterial":
-					return (short) 18;
+					return 18;
 				case "qvBoatLength":
-					return (short) 19;
+					return 19;
 				case "qvBoatOAN":
-					return (short) 20;
+					return 20;
 				case "qvBoatBrand":
-					return (short) 21;
+					return 21;
 				case "qvBoatHullShape":
-					return (short) 22;
+					return 22;
 				case "qvBoatCat":
-					return (short) 23;
+					return 23;
 				case "qvBoatCGDocNum":
-					return (short) 24;
+					return 24;
 				case "qvBoatType":
-					return (short) 25;
+					return 25;
 				case "qvBoatPropulsion":
-					return (short) 26;
+					return 26;
 				case "qvBoatEPDAmount":
-					return (short) 27;
+					return 27;
 				case "qvBoatEPD":
-					return (short) 28;
+					return 28;
 				case "qvSearchFromDate":
-					return (short) 29;
+					return 29;
 				case "qvSearchToDate":
-					return (short) 30;
+					return 30;
 				case "qvSearchCallsYN":
-					return (short) 31;
+					return 31;
 				case "qvSearchIncidentsYN":
-					return (short) 32;
+					return 32;
 				case "qvSearchArrestsYN":
-					return (short) 33;
+					return 33;
 				case "qvSearchFIYN":
-					return (short) 34;
+					return 34;
 				case "qvSearchWarrantsYN":
-					return (short) 35;
+					return 35;
 				case "qvSearchROYN":
-					return (short) 36;
+					return 36;
 				case "qvSearchCitationYN":
-					return (short) 37;
+					return 37;
 				case "qvSearchAccidentsYN":
-					return (short) 38;
+					return 38;
 				case "qvSearchPTicketYN":
-					return (short) 39;
+					return 39;
 				case "qvSearchDecalsYN":
-					return (short) 40;
+					return 40;
 				case "qvSearchTroop":
-					return (short) 41;
+					return 41;
 				case "qvSearchBarrack":
-					return (short) 42;
+					return 42;
 				case "qvSearchNMS3YN":
-					return (short) 43;
+					return 43;
 				case "qvSearchRecordsYN":
-					return (short) 44;
+					return 44;
 				case "qvMatchBlankYN":
-					return (short) 45;
+					return 45;
 				default:
-					return (short) - 1;
+					return -1;
 			}
 		}
 
@@ -1087,99 +1087,99 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short) 0;
+					return 0;
 				case 1:
-					return (short) 7;
+					return 7;
 				case 2:
-					return (short) 27;
+					return 27;
 				case 3:
-					return (short) 47;
+					return 47;
 				case 4:
-					return (short) 57;
+					return 57;
 				case 5:
-					return (short) 67;
+					return 67;
 				case 6:
-					return (short) 77;
+					return 77;
 				case 7:
-					return (short) 81;
+					return 81;
 				case 8:
-					return (short) 85;
+					return 85;
 				case 9:
-					return (short) 102;
+					return 102;
 				case 10:
-					return (short) 106;
+					return 106;
 				case 11:
-					return (short) 108;
+					return 108;
 				case 12:
-					return (short) 111;
+					return 111;
 				case 13:
-					return (short) 141;
+					return 141;
 				case 14:
-					return (short) 143;
+					return 143;
 				case 15:
-					return (short) 155;
+					return 155;
 				case 16:
-					return (short) 156;
+					return 156;
 				case 17:
-					return (short) 176;
+					return 176;
 				case 18:
-					return (short) 180;
+					return 180;
 				case 19:
-					return (short) 182;
+					return 182;
 				case 20:
-					return (short) 186;
+					return 186;
 				case 21:
-					return (short) 206;
+					return 206;
 				case 22:
-					return (short) 210;
+					return 210;
 				case 23:
-					return (short) 212;
+					return 212;
 				case 24:
-					return (short) 214;
+					return 214;
 				case 25:
-					return (short) 224;
+					return 224;
 				case 26:
-					return (short) 227;
+					return 227;
 				case 27:
-					return (short) 229;
+					return 229;
 				case 28:
-					return (short) 233;
+					return 233;
 				case 29:
-					return (short) 234;
+					return 234;
 				case 30:
-					return (short) 242;
+					return 242;
 				case 31:
-					return (short) 250;
+					return 250;
 				case 32:
-					return (short) 251;
+					return 251;
 				case 33:
-					return (short) 252;
+					return 252;
 				case 34:
-					return (short) 253;
+					return 253;
 				case 35:
-					return (short) 254;
+					return 254;
 				case 36:
-					return (short) 255;
+					return 255;
 				case 37:
-					return (short) 256;
+					return 256;
 				case 38:
-					return (short) 257;
+					return 257;
 				case 39:
-					return (short) 258;
+					return 258;
 				case 40:
-					return (short) 259;
+					return 259;
 				case 41:
-					return (short) 260;
+					return 260;
 				case 42:
-					return (short) 263;
+					return 263;
 				case 43:
-					return (short) 266;
+					return 266;
 				case 44:
-					return (short) 267;
+					return 267;
 				case 45:
-					return (short) 268;
+					return 268;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 
@@ -1192,99 +1192,99 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short) 7;
+					return 7;
 				case 1:
-					return (short) 20;
+					return 20;
 				case 2:
-					return (short) 20;
+					return 20;
 				case 3:
-					return (short) 10;
+					return 10;
 				case 4:
-					return (short) 10;
+					return 10;
 				case 5:
-					return (short) 10;
+					return 10;
 				case 6:
-					return (short) 4;
+					return 4;
 				case 7:
-					return (short) 4;
+					return 4;
 				case 8:
-					return (short) 17;
+					return 17;
 				case 9:
-					return (short) 4;
+					return 4;
 				case 10:
-					return (short) 2;
+					return 2;
 				case 11:
-					return (short) 3;
+					return 3;
 				case 12:
-					return (short) 30;
+					return 30;
 				case 13:
-					return (short) 2;
+					return 2;
 				case 14:
-					return (short) 12;
+					return 12;
 				case 15:
-					return (short) 1;
+					return 1;
 				case 16:
-					return (short) 20;
+					return 20;
 				case 17:
-					return (short) 4;
+					return 4;
 				case 18:
-					return (short) 2;
+					return 2;
 				case 19:
-					return (short) 4;
+					return 4;
 				case 20:
-					return (short) 20;
+					return 20;
 				case 21:
-					return (short) 4;
+					return 4;
 				case 22:
-					return (short) 2;
+					return 2;
 				case 23:
-					return (short) 2;
+					return 2;
 				case 24:
-					return (short) 10;
+					return 10;
 				case 25:
-					return (short) 3;
+					return 3;
 				case 26:
-					return (short) 2;
+					return 2;
 				case 27:
-					return (short) 4;
+					return 4;
 				case 28:
-					return (short) 1;
+					return 1;
 				case 29:
-					return (short) 8;
+					return 8;
 				case 30:
-					return (short) 8;
+					return 8;
 				case 31:
-					return (short) 1;
+					return 1;
 				case 32:
-					return (short) 1;
+					return 1;
 				case 33:
-					return (short) 1;
+					return 1;
 				case 34:
-					return (short) 1;
+					return 1;
 				case 35:
-					return (short) 1;
+					return 1;
 				case 36:
-					return (short) 1;
+					return 1;
 				case 37:
-					return (short) 1;
+					return 1;
 				case 38:
-					return (short) 1;
+					return 1;
 				case 39:
-					return (short) 1;
+					return 1;
 				case 40:
-					return (short) 1;
+					return 1;
 				case 41:
-					return (short) 3;
+					return 3;
 				case 42:
-					return (short) 3;
+					return 3;
 				case 43:
-					return (short) 1;
+					return 1;
 				case 44:
-					return (short) 1;
+					return 1;
 				case 45:
-					return (short) 1;
+					return 1;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 
@@ -1619,7 +1619,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		private void PrepGetField(string entireRecord)
 		{
 			_recordToSplit = entireRecord;
-			_nextStartField = (short) 1;
+			_nextStartField = 1;
 		}
 
 		private string GetField(short fieldLength)

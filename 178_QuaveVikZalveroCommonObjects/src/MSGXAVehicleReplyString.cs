@@ -676,7 +676,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				return fieldValue.Trim();
 			}
-			return fieldValue.PadRight((int)fieldLength);
+			return fieldValue.PadRight(fieldLength);
 		}
 		private void PrepAddToRecord()
 		{
@@ -687,7 +687,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if( fieldLength > 0 )
 			{
-				this._recordToBuild += field.PadRight( (int)fieldLength );
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -749,7 +749,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					newRecord = this._recordToBuild
 						.PadRight(smallestLength)
-						.Substring(0, (int)smallestLength);
+						.Substring(0, smallestLength);
 				}
 				else
 				{

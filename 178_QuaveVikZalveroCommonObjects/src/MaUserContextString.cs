@@ -139,7 +139,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _userId = GetAutoTrimmedField(value, (short)7);
+                    _userId = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _correlationId = GetAutoTrimmedField(value, (short)10);
+                    _correlationId = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -189,7 +189,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _agencyId = GetAutoTrimmedField(value, (short)10);
+                    _agencyId = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -214,7 +214,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _deviceOri = GetAutoTrimmedField(value, (short)9);
+                    _deviceOri = GetAutoTrimmedField(value, 9);
                 }
             }
         }
@@ -240,7 +240,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _imageRequested = GetAutoTrimmedField(value, (short)1);
+                    _imageRequested = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _filler = GetAutoTrimmedField(value, (short)13);
+                    _filler = GetAutoTrimmedField(value, 13);
                 }
             }
         }

@@ -221,7 +221,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (sourceRecObj.GetType().Name == this.GetType().Name)
                     {
-                        this.tRecBuffer = (string)this.GetType().GetProperty("tRecBuffer").GetValue((object)sourceRecObj, (object[])null);
+                        this.tRecBuffer = (string)this.GetType().GetProperty("tRecBuffer").GetValue(sourceRecObj, null);
                     }
                     else
                     {

@@ -43,16 +43,16 @@ namespace QuaveVik.Zalvero.Common.Objects
 			string functionReturnValue = "";
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = "Visible";
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = "ForeColor";
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = "BackColor";
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = "VarPortion";
 					break;
 				default:
@@ -96,16 +96,16 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = 0;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = 1;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = 17;
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = 33;
 					break;
 				default:
@@ -121,19 +121,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = 1;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = 16;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = 16;
 					break;
-				case (short) 3:
+				case 3:
 					// 33 fixed characters plus 16351 gives 16384, but tRecBuffer reads VarPortion
 					// to the end of the line and writes it back without cutting it to this length.
-					functionReturnValue = (short) 16351;
+					functionReturnValue = 16351;
 					break;
 				default:
 					functionReturnValue = 0;
@@ -147,16 +147,16 @@ namespace QuaveVik.Zalvero.Common.Objects
 			string functionReturnValue = "";
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = this.Visible;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = this.ForeColor;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = this.BackColor;
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = this.VarPortion;
 					break;
 				default:
@@ -170,16 +170,16 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					this.Visible = fieldValue;
 					break;
-				case (short) 1:
+				case 1:
 					this.ForeColor = fieldValue;
 					break;
-				case (short) 2:
+				case 2:
 					this.BackColor = fieldValue;
 					break;
-				case (short) 3:
+				case 3:
 					this.VarPortion = fieldValue;
 					break;
 			}
@@ -359,11 +359,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 					if (tFieldName((short) counter1) != "VarPortion")
 					{
 						AddToRecord(tGetFieldValue((short) counter1).PadRight(tFieldLength((short) counter1)),
-							(short) - 1);
+                             -1);
 					}
 					else if (tFieldName((short) counter1) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue((short) counter1), (short) - 1);
+						AddToRecord(tGetFieldValue((short) counter1), -1);
 					}
 				}
 
@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 					else if (tFieldName((short) counter1) == "VarPortion")
 					{
-						tSetFieldValue((short) counter1, GetField((short) - 1));
+						tSetFieldValue((short) counter1, GetField(-1));
 					}
 				}
 			}

@@ -49,34 +49,34 @@ namespace QuaveVik.Zalvero.Common.Objects
 			string functionReturnValue = "";
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = "AutoId";
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = "DataType";
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = "MapID";
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = "MappingCode";
 					break;
-				case (short) 4:
+				case 4:
 					functionReturnValue = "ModifiedDate";
 					break;
-				case (short) 5:
+				case 5:
 					functionReturnValue = "ModifiedTime";
 					break;
-				case (short) 6:
+				case 6:
 					functionReturnValue = "ModifiedID";
 					break;
-				case (short) 7:
+				case 7:
 					functionReturnValue = "SearchRadius";
 					break;
-				case (short) 8:
+				case 8:
 					functionReturnValue = "Filler";
 					break;
-				case (short) 9:
+				case 9:
 					functionReturnValue = "VarPortion";
 					break;
 				default:
@@ -143,34 +143,34 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = 0;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = 4;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = 9;
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = 19;
 					break;
-				case (short) 4:
+				case 4:
 					functionReturnValue = 29;
 					break;
-				case (short) 5:
+				case 5:
 					functionReturnValue = 37;
 					break;
-				case (short) 6:
+				case 6:
 					functionReturnValue = 41;
 					break;
-				case (short) 7:
+				case 7:
 					functionReturnValue = 48;
 					break;
-				case (short) 8:
+				case 8:
 					functionReturnValue = 58;
 					break;
-				case (short) 9:
+				case 9:
 					functionReturnValue = 148;
 					break;
 				default:
@@ -186,38 +186,38 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = 4;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = 5;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = 10;
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = 10;
 					break;
-				case (short) 4:
+				case 4:
 					functionReturnValue = 8;
 					break;
-				case (short) 5:
+				case 5:
 					functionReturnValue = 4;
 					break;
-				case (short) 6:
+				case 6:
 					functionReturnValue = 7;
 					break;
-				case (short) 7:
+				case 7:
 					functionReturnValue = 10;
 					break;
-				case (short) 8:
+				case 8:
 					functionReturnValue = 90;
 					break;
-				case (short) 9:
+				case 9:
 					// 148 fixed characters plus 16236 gives 16384. tRecBuffer does not hold
 					// VarPortion to this length; it reads it to the end of the line and writes it
 					// back as stored.
-					functionReturnValue = (short) 16236;
+					functionReturnValue = 16236;
 					break;
 				default:
 					functionReturnValue = 0;
@@ -231,34 +231,34 @@ namespace QuaveVik.Zalvero.Common.Objects
 			string functionReturnValue = "";
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = this.AutoId;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = this.DataType;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = this.MapID;
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = this.MappingCode;
 					break;
-				case (short) 4:
+				case 4:
 					functionReturnValue = this.ModifiedDate;
 					break;
-				case (short) 5:
+				case 5:
 					functionReturnValue = this.ModifiedTime;
 					break;
-				case (short) 6:
+				case 6:
 					functionReturnValue = this.ModifiedID;
 					break;
-				case (short) 7:
+				case 7:
 					functionReturnValue = this.SearchRadius;
 					break;
-				case (short) 8:
+				case 8:
 					functionReturnValue = this.Filler;
 					break;
-				case (short) 9:
+				case 9:
 					functionReturnValue = this.VarPortion;
 					break;
 				default:
@@ -272,34 +272,34 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					this.AutoId = fieldValue;
 					break;
-				case (short) 1:
+				case 1:
 					this.DataType = fieldValue;
 					break;
-				case (short) 2:
+				case 2:
 					this.MapID = fieldValue;
 					break;
-				case (short) 3:
+				case 3:
 					this.MappingCode = fieldValue;
 					break;
-				case (short) 4:
+				case 4:
 					this.ModifiedDate = fieldValue;
 					break;
-				case (short) 5:
+				case 5:
 					this.ModifiedTime = fieldValue;
 					break;
-				case (short) 6:
+				case 6:
 					this.ModifiedID = fieldValue;
 					break;
-				case (short) 7:
+				case 7:
 					this.SearchRadius = fieldValue;
 					break;
-				case (short) 8:
+				case 8:
 					this.Filler = fieldValue;
 					break;
-				case (short) 9:
+				case 9:
 					this.VarPortion = fieldValue;
 					break;
 			}
@@ -486,11 +486,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 					if (tFieldName((short) counter1) != "VarPortion")
 					{
 						AddToRecord(tGetFieldValue((short) counter1).PadRight(tFieldLength((short) counter1)),
-							(short) - 1);
+                             -1);
 					}
 					else if (tFieldName((short) counter1) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue((short) counter1), (short) - 1);
+						AddToRecord(tGetFieldValue((short) counter1), -1);
 					}
 				}
 
@@ -514,7 +514,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 					else if (tFieldName((short) counter1) == "VarPortion")
 					{
-						tSetFieldValue((short) counter1, GetField((short) - 1));
+						tSetFieldValue((short) counter1, GetField(-1));
 					}
 				}
 			}

@@ -48,25 +48,25 @@ namespace QuaveVik.Zalvero.Common.Objects
 			string functionReturnValue = "";
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = "ZoomFrom";
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = "ZoomTo";
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = "LabelsVisibleYN";
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = "FontName";
 					break;
-				case (short) 4:
+				case 4:
 					functionReturnValue = "FontSize";
 					break;
-				case (short) 5:
+				case 5:
 					functionReturnValue = "FontBold";
 					break;
-				case (short) 6:
+				case 6:
 					functionReturnValue = "FontColor";
 					break;
 				default:
@@ -123,25 +123,25 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = 0;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = 3;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = 6;
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = 7;
 					break;
-				case (short) 4:
+				case 4:
 					functionReturnValue = 57;
 					break;
-				case (short) 5:
+				case 5:
 					functionReturnValue = 62;
 					break;
-				case (short) 6:
+				case 6:
 					functionReturnValue = 63;
 					break;
 				default:
@@ -157,25 +157,25 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = 3;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = 3;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = 1;
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = 50;
 					break;
-				case (short) 4:
+				case 4:
 					functionReturnValue = 5;
 					break;
-				case (short) 5:
+				case 5:
 					functionReturnValue = 1;
 					break;
-				case (short) 6:
+				case 6:
 					functionReturnValue = 16;
 					break;
 				default:
@@ -190,25 +190,25 @@ namespace QuaveVik.Zalvero.Common.Objects
 			string functionReturnValue = "";
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					functionReturnValue = this.ZoomFrom;
 					break;
-				case (short) 1:
+				case 1:
 					functionReturnValue = this.ZoomTo;
 					break;
-				case (short) 2:
+				case 2:
 					functionReturnValue = this.LabelsVisibleYN;
 					break;
-				case (short) 3:
+				case 3:
 					functionReturnValue = this.FontName;
 					break;
-				case (short) 4:
+				case 4:
 					functionReturnValue = this.FontSize;
 					break;
-				case (short) 5:
+				case 5:
 					functionReturnValue = this.FontBold;
 					break;
-				case (short) 6:
+				case 6:
 					functionReturnValue = this.FontColor;
 					break;
 				default:
@@ -222,25 +222,25 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					this.ZoomFrom = fieldValue;
 					break;
-				case (short) 1:
+				case 1:
 					this.ZoomTo = fieldValue;
 					break;
-				case (short) 2:
+				case 2:
 					this.LabelsVisibleYN = fieldValue;
 					break;
-				case (short) 3:
+				case 3:
 					this.FontName = fieldValue;
 					break;
-				case (short) 4:
+				case 4:
 					this.FontSize = fieldValue;
 					break;
-				case (short) 5:
+				case 5:
 					this.FontBold = fieldValue;
 					break;
-				case (short) 6:
+				case 6:
 					this.FontColor = fieldValue;
 					break;
 			}
@@ -425,11 +425,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 					if (tFieldName((short) counter1) != "VarPortion")
 					{
 						AddToRecord(tGetFieldValue((short) counter1).PadRight(tFieldLength((short) counter1)),
-							(short) - 1);
+                             -1);
 					}
 					else if (tFieldName((short) counter1) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue((short) counter1), (short) - 1);
+						AddToRecord(tGetFieldValue((short) counter1), -1);
 					}
 				}
 
@@ -453,7 +453,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 					else if (tFieldName((short) counter1) == "VarPortion")
 					{
-						tSetFieldValue((short) counter1, GetField((short) - 1));
+						tSetFieldValue((short) counter1, GetField(-1));
 					}
 				}
 			}

@@ -138,7 +138,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _screenNum = GetAutoTrimmedField(value, (short)4);
+                    _screenNum = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -163,7 +163,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _seq = GetAutoTrimmedField(value, (short)3);
+                    _seq = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -188,7 +188,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _createdDate = GetAutoTrimmedField(value, (short)8);
+                    _createdDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -213,7 +213,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _createdTime = GetAutoTrimmedField(value, (short)4);
+                    _createdTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -238,7 +238,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _createdID = GetAutoTrimmedField(value, (short)7);
+                    _createdID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -263,7 +263,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _modifiedDate = GetAutoTrimmedField(value, (short)8);
+                    _modifiedDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -288,7 +288,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _modifiedTime = GetAutoTrimmedField(value, (short)4);
+                    _modifiedTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -313,7 +313,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _modifiedID = GetAutoTrimmedField(value, (short)7);
+                    _modifiedID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -339,7 +339,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _variable = GetAutoTrimmedField(value, (short)994);
+                    _variable = GetAutoTrimmedField(value, 994);
                 }
             }
         }

@@ -79,40 +79,40 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					string returnVar = string.Empty;
 					PrepAddToRecord();
-					for (Int16 i = 0; i <= (Int32)tFieldCount - 1; i++)
+					for (Int16 i = 0; i <= tFieldCount - 1; i++)
 					{
-						if ((((Mlogexp)(this)).tFieldName(i)) != ("VarPortion"))
+						if ((this.tFieldName(i)) != ("VarPortion"))
 						{
 							// Fixed fields are padded back to full width, so trimmed values still
 							// land at their start positions.
-							AddToRecord(((((Mlogexp)(this)).tGetFieldValue(i)).PadRight((Int16)((Mlogexp)(this)).tFieldLength(i))), -1);
+							AddToRecord(((this.tGetFieldValue(i)).PadRight(this.tFieldLength(i))), -1);
 						}
-						else if ((((Mlogexp)(this)).tFieldName(i)) == ("VarPortion"))
+						else if ((this.tFieldName(i)) == ("VarPortion"))
 						{
 							// VarPortion is appended unpadded; its nominal length of 16121 is
 							// never applied here.
-							AddToRecord((((Mlogexp)(this)).tGetFieldValue(i)), -1);
+							AddToRecord((this.tGetFieldValue(i)), -1);
 						}
 
 					}
 					// A record shorter than 263 is padded with spaces to 263; a longer one,
 					// carrying VarPortion, is returned whole.
-					return GetRecord((Int16)((Mlogexp)this).tFixedRecLen);
+					return GetRecord(tFixedRecLen);
 				}
 				set
 				{
 					// Fields are read in index order from a single cursor, so the order here must
 					// match tFieldStartPosition.
 					PrepGetField(value);
-					for (Int16 i = 0; i <= (Int32)tFieldCount - 1; i++)
+					for (Int16 i = 0; i <= tFieldCount - 1; i++)
 					{
-						if ((((Mlogexp)(this)).tFieldName(i)) != ("VarPortion"))
+						if ((this.tFieldName(i)) != ("VarPortion"))
 						{
-							((Mlogexp)(this)).tSetFieldValue(i, GetField((Int16)((Mlogexp)(this)).tFieldLength(i)));
+                        this.tSetFieldValue(i, GetField(this.tFieldLength(i)));
 						}
-						else if ((((Mlogexp)(this)).tFieldName(i)) == ("VarPortion"))
+						else if ((this.tFieldName(i)) == ("VarPortion"))
 						{
-							((Mlogexp)(this)).tSetFieldValue(i, GetField(-1));
+                        this.tSetFieldValue(i, GetField(-1));
 						}
 
 					}
@@ -765,7 +765,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// Runs to tFieldCount inclusive; index 22 falls to the default case and changes
 				// nothing. With auto-trim off, cleared fixed fields hold spaces of their width,
 				// not empty strings.
-				for (Int16 i = 0; i <= (Int32)tFieldCount; i++)
+				for (Int16 i = 0; i <= tFieldCount; i++)
 				{
 					tSetFieldValue(i, string.Empty);
 				}

@@ -197,13 +197,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// AutoTrimFields on. Shorter values are trimmed or padded. A null value throws
 				// here, since Length is read first. Every field setter below follows the same
 				// rule.
-				if (value.Length > (short)7)
+				if (value.Length > 7)
 				{
 					_unitCode = value.Substring(0, 7);
 				}
 				else
 				{
-					_unitCode = GetAutoTrimmedField(value, (short)7);
+					_unitCode = GetAutoTrimmedField(value, 7);
 				}
 			}
 		}
@@ -223,13 +223,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)1)
+				if (value.Length > 1)
 				{
 					_currentUnitStatus = value.Substring(0, 1);
 				}
 				else
 				{
-					_currentUnitStatus = GetAutoTrimmedField(value, (short)1);
+					_currentUnitStatus = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -249,13 +249,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)3)
+				if (value.Length > 3)
 				{
 					_fromJurisdiction = value.Substring(0, 3);
 				}
 				else
 				{
-					_fromJurisdiction = GetAutoTrimmedField(value, (short)3);
+					_fromJurisdiction = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -275,13 +275,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)6)
+				if (value.Length > 6)
 				{
 					_fromStation = value.Substring(0, 6);
 				}
 				else
 				{
-					_fromStation = GetAutoTrimmedField(value, (short)6);
+					_fromStation = GetAutoTrimmedField(value, 6);
 				}
 			}
 		}
@@ -301,13 +301,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)1)
+				if (value.Length > 1)
 				{
 					_fromStationSlot = value.Substring(0, 1);
 				}
 				else
 				{
-					_fromStationSlot = GetAutoTrimmedField(value, (short)1);
+					_fromStationSlot = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -327,13 +327,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)3)
+				if (value.Length > 3)
 				{
 					_toJurisdiction = value.Substring(0, 3);
 				}
 				else
 				{
-					_toJurisdiction = GetAutoTrimmedField(value, (short)3);
+					_toJurisdiction = GetAutoTrimmedField(value, 3);
 				}
 			}
 		}
@@ -353,13 +353,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)1)
+				if (value.Length > 1)
 				{
 					_apparatusType = value.Substring(0, 1);
 				}
 				else
 				{
-					_apparatusType = GetAutoTrimmedField(value, (short)1);
+					_apparatusType = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -379,13 +379,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)6)
+				if (value.Length > 6)
 				{
 					_toStation = value.Substring(0, 6);
 				}
 				else
 				{
-					_toStation = GetAutoTrimmedField(value, (short)6);
+					_toStation = GetAutoTrimmedField(value, 6);
 				}
 			}
 		}
@@ -405,13 +405,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)1)
+				if (value.Length > 1)
 				{
 					_toStationSlot = value.Substring(0, 1);
 				}
 				else
 				{
-					_toStationSlot = GetAutoTrimmedField(value, (short)1);
+					_toStationSlot = GetAutoTrimmedField(value, 1);
 				}
 			}
 		}
@@ -431,13 +431,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)2)
+				if (value.Length > 2)
 				{
 					_dutyCode = value.Substring(0, 2);
 				}
 				else
 				{
-					_dutyCode = GetAutoTrimmedField(value, (short)2);
+					_dutyCode = GetAutoTrimmedField(value, 2);
 				}
 			}
 		}
@@ -457,13 +457,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)15)
+				if (value.Length > 15)
 				{
 					_forCallNum = value.Substring(0, 15);
 				}
 				else
 				{
-					_forCallNum = GetAutoTrimmedField(value, (short)15);
+					_forCallNum = GetAutoTrimmedField(value, 15);
 				}
 			}
 		}
@@ -483,13 +483,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)8)
+				if (value.Length > 8)
 				{
 					_sinceorCheckedDate = value.Substring(0, 8);
 				}
 				else
 				{
-					_sinceorCheckedDate = GetAutoTrimmedField(value, (short)8);
+					_sinceorCheckedDate = GetAutoTrimmedField(value, 8);
 				}
 			}
 		}
@@ -509,13 +509,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)4)
+				if (value.Length > 4)
 				{
 					_sinceorCheckedTime = value.Substring(0, 4);
 				}
 				else
 				{
-					_sinceorCheckedTime = GetAutoTrimmedField(value, (short)4);
+					_sinceorCheckedTime = GetAutoTrimmedField(value, 4);
 				}
 			}
 		}
@@ -535,13 +535,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			set
 			{
-				if (value.Length > (short)100)
+				if (value.Length > 100)
 				{
 					_filler = value.Substring(0, 100);
 				}
 				else
 				{
-					_filler = GetAutoTrimmedField(value, (short)100);
+					_filler = GetAutoTrimmedField(value, 100);
 				}
 			}
 		}

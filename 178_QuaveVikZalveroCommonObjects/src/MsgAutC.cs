@@ -206,7 +206,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case (short)FieldName.Filler:
                     return (short)FieldStartPosition.Filler;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
         /// <summary>
@@ -240,7 +240,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case (short)FieldName.Filler:
                     return (short)FieldLength.Filler;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 

@@ -204,7 +204,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case (short)FieldName.Filler:
                     return (short)FieldStartPosition.Filler;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
         /// <summary>
@@ -237,7 +237,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case (short)FieldName.Filler:
                     return (short)FieldLength.Filler;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 

@@ -201,7 +201,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case (short)FieldName.Filler:
                     return (short)FieldStartPosition.Filler;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
         /// <summary>
@@ -234,7 +234,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case (short)FieldName.Filler:
                     return (short)FieldLength.Filler;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 

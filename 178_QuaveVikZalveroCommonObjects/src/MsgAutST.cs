@@ -49,13 +49,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // Only a field named exactly "VarPortion" is appended unpadded. This record
                     // has none, so every field is padded to its width.
-                    if (this.tFieldName((short)ndx) != "VarPortion")
+                    if (this.tFieldName(ndx) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue((short)ndx).PadRight(this.tFieldLength((short)ndx)), -1);
+                        this.AddToRecord(this.tGetFieldValue(ndx).PadRight(this.tFieldLength(ndx)), -1);
                     }
-                    else if (this.tFieldName((short)ndx) == "VarPortion")
+                    else if (this.tFieldName(ndx) == "VarPortion")
                     {
-                        this.AddToRecord((this.tGetFieldValue((short)ndx)), -1);
+                        this.AddToRecord((this.tGetFieldValue(ndx)), -1);
                     }
                 }
                 return this.GetRecord(this.tFixedRecLen);
@@ -69,13 +69,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                 this.PrepGetField(value);
                 for (short ndx = 0; ndx <= this.tFieldCount - 1; ndx++)
                 {
-                    if (this.tFieldName((short)ndx) != "VarPortion")
+                    if (this.tFieldName(ndx) != "VarPortion")
                     {
-                        this.tSetFieldValue((short)ndx, this.GetField(this.tFieldLength((short)ndx)));
+                        this.tSetFieldValue(ndx, this.GetField(this.tFieldLength(ndx)));
                     }
-                    else if (this.tFieldName((short)ndx) == "VarPortion")
+                    else if (this.tFieldName(ndx) == "VarPortion")
                     {
-                        this.tSetFieldValue((short)ndx, this.GetField(-1));
+                        this.tSetFieldValue(ndx, this.GetField(-1));
                     }
                 }
             }
@@ -335,7 +335,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             for (short ndx = 0; ndx <= this.tFieldCount - 1; ndx++)
             {
-                this.tSetFieldValue((short)ndx, String.Empty);
+                this.tSetFieldValue(ndx, String.Empty);
             }
         }
 

@@ -41,13 +41,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // No field here is named "VarPortion". Each field is padded to its width, so
                     // the packed line is exactly 30 characters.
-                    if (this.tFieldName((short)ndx) != "VarPortion")
+                    if (this.tFieldName(ndx) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue((short)ndx).PadRight(this.tFieldLength((short)ndx)), -1);
+                        this.AddToRecord(this.tGetFieldValue(ndx).PadRight(this.tFieldLength(ndx)), -1);
                     }
-                    else if (this.tFieldName((short)ndx) == "VarPortion")
+                    else if (this.tFieldName(ndx) == "VarPortion")
                     {
-                        this.AddToRecord((this.tGetFieldValue((short)ndx)), -1);
+                        this.AddToRecord((this.tGetFieldValue(ndx)), -1);
                     }
                 }
                 return this.GetRecord(this.tFixedRecLen);
@@ -60,13 +60,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                 this.PrepGetField(value);
                 for (short ndx = 0; ndx <= this.tFieldCount - 1; ndx++)
                 {
-                    if (this.tFieldName((short)ndx) != "VarPortion")
+                    if (this.tFieldName(ndx) != "VarPortion")
                     {
-                        this.tSetFieldValue((short)ndx, this.GetField(this.tFieldLength((short)ndx)));
+                        this.tSetFieldValue(ndx, this.GetField(this.tFieldLength(ndx)));
                     }
-                    else if (this.tFieldName((short)ndx) == "VarPortion")
+                    else if (this.tFieldName(ndx) == "VarPortion")
                     {
-                        this.tSetFieldValue((short)ndx, this.GetField(-1));
+                        this.tSetFieldValue(ndx, this.GetField(-1));
                     }
                 }
             }
@@ -231,7 +231,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             for (short ndx = 0; ndx <= this.tFieldCount - 1; ndx++)
             {
-                this.tSetFieldValue((short)ndx, String.Empty);
+                this.tSetFieldValue(ndx, String.Empty);
             }
         }
 

@@ -39,13 +39,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // VarPortion, the last field, is appended without padding. The fixed fields
                     // before it are always padded, so it starts at offset 27.
-                    if (this.tFieldName((short)ndx) != "VarPortion")
+                    if (this.tFieldName(ndx) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue((short)ndx).PadRight(this.tFieldLength((short)ndx)), -1);
+                        this.AddToRecord(this.tGetFieldValue(ndx).PadRight(this.tFieldLength(ndx)), -1);
                     }
-                    else if (this.tFieldName((short)ndx) == "VarPortion")
+                    else if (this.tFieldName(ndx) == "VarPortion")
                     {
-                        this.AddToRecord((this.tGetFieldValue((short)ndx)), -1);
+                        this.AddToRecord((this.tGetFieldValue(ndx)), -1);
                     }
                 }
                 return this.GetRecord(this.tFixedRecLen);
@@ -55,15 +55,15 @@ namespace QuaveVik.Zalvero.Common.Objects
                 this.PrepGetField(value);
                 for (short ndx = 0; ndx <= this.tFieldCount - 1; ndx++)
                 {
-                    if (this.tFieldName((short)ndx) != "VarPortion")
+                    if (this.tFieldName(ndx) != "VarPortion")
                     {
-                        this.tSetFieldValue((short)ndx, this.GetField(this.tFieldLength((short)ndx)));
+                        this.tSetFieldValue(ndx, this.GetField(this.tFieldLength(ndx)));
                     }
-                    else if (this.tFieldName((short)ndx) == "VarPortion")
+                    else if (this.tFieldName(ndx) == "VarPortion")
                     {
                         // VarPortion takes everything after the first 27 characters. A line of 27
                         // characters or fewer leaves it empty.
-                        this.tSetFieldValue((short)ndx, this.GetField(-1));
+                        this.tSetFieldValue(ndx, this.GetField(-1));
                     }
                 }
             }
@@ -200,7 +200,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             for (short ndx = 0; ndx <= this.tFieldCount; ndx++)
             {
-                this.tSetFieldValue((short)ndx, String.Empty);
+                this.tSetFieldValue(ndx, String.Empty);
             }
         }
 

@@ -70,14 +70,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Add "fixed" Fields. Include Padding to proper Length
                 for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
                 {
-                    if (this.tFieldName(fieldNumber) != (string)("VarPortion"))
+                    if (this.tFieldName(fieldNumber) != "VarPortion")
                     {
                         // Padding here keeps every later field at its offset even when values are
                         // stored trimmed. Example: cdIDFrom "A1" with all other fields empty
                         // builds to "A1" followed by 37 spaces, 39 characters in all.
                         this.AddToRecord(this.tGetFieldValue(fieldNumber).PadRight(this.tFieldLength(fieldNumber)), -1);
                     }
-                    else if (this.tFieldName(fieldNumber) == (string)("VarPortion"))
+                    else if (this.tFieldName(fieldNumber) == "VarPortion")
                     {
                         // VarPortion is appended unpadded, so the record length is 39 plus its
                         // length.
@@ -92,7 +92,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 this.PrepGetField(value);
                 for (short fieldNumber = 0; fieldNumber <= this.tFieldCount - 1; fieldNumber++)
                 {
-                    if (this.tFieldName(fieldNumber) != (string)("VarPortion"))
+                    if (this.tFieldName(fieldNumber) != "VarPortion")
                     {
                         // Fields are consumed in number order from a one-based cursor. If the
                         // record ends inside a field, that field and all later ones are set from
@@ -102,7 +102,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // every field.
                         this.tSetFieldValue(fieldNumber, this.GetField(this.tFieldLength(fieldNumber)));
                     }
-                    else if (this.tFieldName(fieldNumber) == (string)("VarPortion"))
+                    else if (this.tFieldName(fieldNumber) == "VarPortion")
                     {
                         // Exactly 39 characters moves the cursor past the end, so VarPortion is
                         // set empty.

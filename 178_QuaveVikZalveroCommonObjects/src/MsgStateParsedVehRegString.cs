@@ -173,37 +173,37 @@ public class MsgStateParsedVehRegString : System.IDisposable, IZalveroCommonObje
         switch(fieldNumber)
         {
             case 0: // pvVIN
-                return (short)0;
+                return 0;
             case 1: // pvPlateType
-                return (short)17;
+                return 17;
             case 2: // pvExpDate
-                return (short)27;
+                return 27;
             case 3: // pvEffectiveDate
-                return (short)35;
+                return 35;
             case 4: // pvVehYear
-                return (short)43;
+                return 43;
             case 5: // pvVehMake
-                return (short)47;
+                return 47;
             case 6: // pvVehModel
-                return (short)51;
+                return 51;
             case 7: // pvVehStyle
-                return (short)81;
+                return 81;
             case 8: // pvVehColor1
-                return (short)83;
+                return 83;
             case 9: // pvVehColor2
-                return (short)86;
+                return 86;
             case 10: // pvRegState
-                return (short)89;
+                return 89;
             case 11: // pvInsurer
-                return (short)91;
+                return 91;
             case 12: // pvPlateNum
-                return (short)121;
+                return 121;
             case 13: // pvPlateColor
-                return (short)133;
+                return 133;
             case 14: // pvPlateStatus
-                return (short)134;
+                return 134;
             default:
-                return (short)0;
+                return 0;
         }
     }
 
@@ -215,37 +215,37 @@ public class MsgStateParsedVehRegString : System.IDisposable, IZalveroCommonObje
         switch(fieldNumber)
         {
             case 0: // pvVIN
-                return (short)17;
+                return 17;
             case 1: // pvPlateType
-                return (short)10;
+                return 10;
             case 2: // pvExpDate
-                return (short)8;
+                return 8;
             case 3: // pvEffectiveDate
-                return (short)8;
+                return 8;
             case 4: // pvVehYear
-                return (short)4;
+                return 4;
             case 5: // pvVehMake
-                return (short)4;
+                return 4;
             case 6: // pvVehModel
-                return (short)30;
+                return 30;
             case 7: // pvVehStyle
-                return (short)2;
+                return 2;
             case 8: // pvVehColor1
-                return (short)3;
+                return 3;
             case 9: // pvVehColor2
-                return (short)3;
+                return 3;
             case 10: // pvRegState
-                return (short)2;
+                return 2;
             case 11: // pvInsurer
-                return (short)30;
+                return 30;
             case 12: // pvPlateNum
-                return (short)12;
+                return 12;
             case 13: // pvPlateColor
-                return (short)1;
+                return 1;
             case 14: // pvPlateStatus
-                return (short)15;
+                return 15;
             default:
-                return (short)0;
+                return 0;
         }
     }
 
@@ -350,7 +350,7 @@ public class MsgStateParsedVehRegString : System.IDisposable, IZalveroCommonObje
         {
             string recordBuffer = string.Empty;
             this.PrepAddToRecord();
-            for(short i=0; i <= this.tFieldCount - (short)1; i=(short)(i + (short)1))
+            for(short i=0; i <= this.tFieldCount - 1; i=(short)(i + 1))
             {
                 if (this.tFieldName(i) != "VarPortion")
                 {
@@ -370,7 +370,7 @@ public class MsgStateParsedVehRegString : System.IDisposable, IZalveroCommonObje
         set
         {
             this.PrepGetField(value);
-            for(short i=0; i <= this.tFieldCount - (short)1; i=(short)(i + (short)1))
+            for(short i=0; i <= this.tFieldCount - 1; i=(short)(i + 1))
             {
                 if (this.tFieldName(i) != "VarPortion")
                 {
@@ -638,7 +638,7 @@ public class MsgStateParsedVehRegString : System.IDisposable, IZalveroCommonObje
     /// </summary>
     public void tClearRec()
     {
-        for (short i=0; i <= this.tFieldCount - (short)1; i=(short)(i + (short)1))
+        for (short i=0; i <= this.tFieldCount - 1; i=(short)(i + 1))
         {
             this.tSetFieldValue(i, string.Empty);
         }
@@ -916,19 +916,19 @@ public class MSGStatePrintRequestString : System.IDisposable, IZalveroCommonObje
         switch(fieldNumber)
         {
             case 0: // spMsgType
-                return (short)0;
+                return 0;
             case 1: // spMsgKey
-                return (short)5;
+                return 5;
             case 2: // spZALVEROMsgType
-                return (short)10;
+                return 10;
             case 3: // spCorrelationID
-                return (short)15;
+                return 15;
             case 4: // spOfficerID
-                return (short)25;
+                return 25;
             case 5: // spPrinterName
-                return (short)32;
+                return 32;
             default:
-                return (short)0;
+                return 0;
         }
     }
 
@@ -940,19 +940,19 @@ public class MSGStatePrintRequestString : System.IDisposable, IZalveroCommonObje
         switch(fieldNumber)
         {
             case 0: // spMsgType
-                return (short)5;
+                return 5;
             case 1: // spMsgKey
-                return (short)5;
+                return 5;
             case 2: // spZALVEROMsgType
-                return (short)5;
+                return 5;
             case 3: // spCorrelationID
-                return (short)10;
+                return 10;
             case 4: // spOfficerID
-                return (short)7;
+                return 7;
             case 5: // spPrinterName
-                return (short)20;
+                return 20;
             default:
-                return (short)0;
+                return 0;
         }
     }
 
@@ -1008,7 +1008,7 @@ public class MSGStatePrintRequestString : System.IDisposable, IZalveroCommonObje
         {
             string recordBuffer = string.Empty;
             this.PrepAddToRecord();
-            for(short i=0; i <= this.tFieldCount - (short)1; i=(short)(i + (short)1))
+            for(short i=0; i <= this.tFieldCount - 1; i=(short)(i + 1))
             {
                 if (this.tFieldName(i) != "VarPortion")
                 {
@@ -1026,7 +1026,7 @@ public class MSGStatePrintRequestString : System.IDisposable, IZalveroCommonObje
         set
         {
             this.PrepGetField(value);
-            for(short i=0; i <= this.tFieldCount - (short)1; i=(short)(i + (short)1))
+            for(short i=0; i <= this.tFieldCount - 1; i=(short)(i + 1))
             {
                 if (this.tFieldName(i) != "VarPortion")
                 {
@@ -1148,7 +1148,7 @@ public class MSGStatePrintRequestString : System.IDisposable, IZalveroCommonObje
     /// </summary>
     public void tClearRec()
     {
-        for (short i=0; i <= this.tFieldCount - (short)1; i=(short)(i + (short)1))
+        for (short i=0; i <= this.tFieldCount - 1; i=(short)(i + 1))
         {
             this.tSetFieldValue(i, string.Empty);
         }

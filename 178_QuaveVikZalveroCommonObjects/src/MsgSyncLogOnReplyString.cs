@@ -233,7 +233,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					this.lrSuccessYN = fieldValue;
 					break;
 				case 2:
-					this.VarPortion = (string)fieldValue;
+					this.VarPortion = fieldValue;
 					break;
 			}
 		}

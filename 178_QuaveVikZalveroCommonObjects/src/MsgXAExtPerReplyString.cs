@@ -137,7 +137,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Trimmed values can be shorter than their width, so each one is padded
                         // here. Without this every later field would shift left. AddToRecord gets
                         // -1 because the padding is already done.
-                        AddToRecord(this.tGetFieldValue(i).PadRight((int)this.tFieldLength(i)), -1);
+                        AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     }
                     else if ((this.tFieldName(i) == "VarPortion"))
                     {

@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         // values to that width. The fixed part therefore comes to 313 characters, the sum of the
         // widths of fields 0 to 61.
         this.PrepAddToRecord();
-        for (short e = (short)0;(e <= this.tFieldCount - 1);e++)
+        for (short e = 0; (e <= this.tFieldCount - 1);e++)
         {
             if (this.tFieldName(e) != "VarPortion")
             {
@@ -2039,7 +2039,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // turns to -1. VarPortion then gets an empty string rather than a failed Substring.
             if ((this._nextStartField > this._recordToSplit.Length))
             {
-                this._nextStartField = (short)(-1);
+                this._nextStartField = -1;
             }
           }
           else
@@ -2047,7 +2047,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // A length of zero or less takes the rest of the record. For a 320-character record
             // VarPortion receives the last 7 characters.
             sReturn = this._recordToSplit.Substring((this._nextStartField - 1));
-            this._nextStartField = (short)(-1);
+            this._nextStartField = -1;
           }
         }
       }
@@ -2055,7 +2055,7 @@ namespace QuaveVik.Zalvero.Common.Objects
       {
         // A null record also ends up here through its NullReferenceException. A null or empty
         // record therefore yields empty values for every field.
-        this._nextStartField = (short)(-1);
+        this._nextStartField = -1;
         return string.Empty;
       }
       return sReturn;

@@ -173,7 +173,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Padding here brings trimmed values back to full width. Setters never
                         // store more than the width, so each fixed field contributes exactly its
                         // width and VarPortion lands at index 500.
-                        AddToRecord(tGetFieldValue(fieldCounter).PadRight((Int32)tFieldLength(fieldCounter)), -1);
+                        AddToRecord(tGetFieldValue(fieldCounter).PadRight(tFieldLength(fieldCounter)), -1);
                     }
                     else if (tFieldName(fieldCounter) == "VarPortion")
                     { AddToRecord(tGetFieldValue(fieldCounter), -1); }

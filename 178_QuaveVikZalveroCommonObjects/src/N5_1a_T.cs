@@ -2456,7 +2456,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// The PropertyInfo is taken from this type. If the source is a different
 						// type that happens to share the Name, GetValue throws and the catch
 						// clears this record.
-						property = (System.Reflection.PropertyInfo)GetType().GetProperty("tRecBuffer");
+						property = GetType().GetProperty("tRecBuffer");
 						recordData = (string)property.GetValue(sourceRecObj, null);
 						this.tRecBuffer = recordData;
 					}

@@ -97,7 +97,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// This padding keeps each field at its fixed offset when AutoTrimFields
 						// has stored a trimmed, shorter value. Without it, a 1-character DeptState
 						// would pull every later field one place left.
-						AddToRecord(this.tGetFieldValue(i).PadRight((int)this.tFieldLength(i)), -1); //Word Field
+						AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1); //Word Field
 					}
 					else if(this.tFieldName(i) == "VarPortion")
 					{

@@ -40,7 +40,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		}
 		
 		// The length of the entire record. This is effectively a const for all record objects.
-		private short _fixedRecordLength = (short)368;
+		private short _fixedRecordLength = 368;
 		
 		// The length of the entire record. This is effectively a const for all record objects.
 		public short tFixedRecLen
@@ -739,57 +739,57 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "DeptState":
-                    return (short)0;
+                    return 0;
 				case "DeptFDID":
-                    return (short)1;
+                    return 1;
 				case "IncidentNum":
-                    return (short)2;
+                    return 2;
 				case "Exposure":
-                    return (short)3;
+                    return 3;
 				case "SeqDate":
-                    return (short)4;
+                    return 4;
 				case "SeqTime":
-                    return (short)5;
+                    return 5;
 				case "DOT":
-                    return (short)6;
+                    return 6;
 				case "DOTHazClass":
-                    return (short)7;
+                    return 7;
 				case "CAS":
-                    return (short)8;
+                    return 8;
 				case "UN":
-                    return (short)9;
+                    return 9;
 				case "NOAA":
-                    return (short)10;
+                    return 10;
 				case "ChemicalName":
-                    return (short)11;
+                    return 11;
 				case "ContainerType":
-                    return (short)12;
+                    return 12;
 				case "EstCapacity":
-                    return (short)13;
+                    return 13;
 				case "CapacityUnits":
-                    return (short)14;
+                    return 14;
 				case "EstAmount":
-                    return (short)15;
+                    return 15;
 				case "ReleasedUnits":
-                    return (short)16;
+                    return 16;
 				case "PhysState":
-                    return (short)17;
+                    return 17;
 				case "ReleasedInto":
-                    return (short)18;
+                    return 18;
 				case "CreatedDate":
-                    return (short)19;
+                    return 19;
 				case "CreatedTime":
-                    return (short)20;
+                    return 20;
 				case "CreatedID":
-                    return (short)21;
+                    return 21;
 				case "ModifiedDate":
-                    return (short)22;
+                    return 22;
 				case "ModifiedTime":
-                    return (short)23;
+                    return 23;
 				case "ModifiedID":
-                    return (short)24;
+                    return 24;
 				case "Filler":
-                    return (short)25;
+                    return 25;
 				default:
 					return -1;
 			}
@@ -804,59 +804,59 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-                    return (short)0;
+                    return 0;
 				case 1:
-                    return (short)2;
+                    return 2;
 				case 2:
-                    return (short)7;
+                    return 7;
 				case 3:
-                    return (short)27;
+                    return 27;
 				case 4:
-                    return (short)30;
+                    return 30;
 				case 5:
-                    return (short)38;
+                    return 38;
 				case 6:
-                    return (short)44;
+                    return 44;
 				case 7:
-                    return (short)48;
+                    return 48;
 				case 8:
-                    return (short)51;
+                    return 51;
 				case 9:
-                    return (short)61;
+                    return 61;
 				case 10:
-                    return (short)70;
+                    return 70;
 				case 11:
-                    return (short)77;
+                    return 77;
 				case 12:
-                    return (short)137;
+                    return 137;
 				case 13:
-                    return (short)140;
+                    return 140;
 				case 14:
-                    return (short)149;
+                    return 149;
 				case 15:
-                    return (short)152;
+                    return 152;
 				case 16:
-                    return (short)161;
+                    return 161;
 				case 17:
-                    return (short)164;
+                    return 164;
 				case 18:
-                    return (short)166;
+                    return 166;
 				case 19:
-                    return (short)168;
+                    return 168;
 				case 20:
-                    return (short)176;
+                    return 176;
 				case 21:
-                    return (short)180;
+                    return 180;
 				case 22:
-                    return (short)187;
+                    return 187;
 				case 23:
-                    return (short)195;
+                    return 195;
 				case 24:
-                    return (short)199;
+                    return 199;
 				case 25:
-                    return (short)206;
+                    return 206;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}		// tFieldStartPosition
 		//  tFieldLength: Get Requested Field Length
@@ -867,59 +867,59 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-                    return (short)2;
+                    return 2;
 				case 1:
-                    return (short)5;
+                    return 5;
 				case 2:
-                    return (short)20;
+                    return 20;
 				case 3:
-                    return (short)3;
+                    return 3;
 				case 4:
-                    return (short)8;
+                    return 8;
 				case 5:
-                    return (short)6;
+                    return 6;
 				case 6:
-                    return (short)4;
+                    return 4;
 				case 7:
-                    return (short)3;
+                    return 3;
 				case 8:
-                    return (short)10;
+                    return 10;
 				case 9:
-                    return (short)9;
+                    return 9;
 				case 10:
-                    return (short)7;
+                    return 7;
 				case 11:
-                    return (short)60;
+                    return 60;
 				case 12:
-                    return (short)3;
+                    return 3;
 				case 13:
-                    return (short)9;
+                    return 9;
 				case 14:
-                    return (short)3;
+                    return 3;
 				case 15:
-                    return (short)9;
+                    return 9;
 				case 16:
-                    return (short)3;
+                    return 3;
 				case 17:
-                    return (short)2;
+                    return 2;
 				case 18:
-                    return (short)2;
+                    return 2;
 				case 19:
-                    return (short)8;
+                    return 8;
 				case 20:
-                    return (short)4;
+                    return 4;
 				case 21:
-                    return (short)7;
+                    return 7;
 				case 22:
-                    return (short)8;
+                    return 8;
 				case 23:
-                    return (short)4;
+                    return 4;
 				case 24:
-                    return (short)7;
+                    return 7;
 				case 25:
-                    return (short)162;
+                    return 162;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}		// tFieldLength
 		//  tGetFieldValue: Get the Field value by 0 based field number (0...Field Count - 1 as returned by tFieldCount)
@@ -1173,7 +1173,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			this._recordToSplit = entireRecord;
 			// The cursor is 1-based. A value of 0 or less means parsing has ended and GetField
 			// returns empty.
-			this._nextStartField = (short)1;
+			this._nextStartField = 1;
 		}		//  PrepGetField(ByVal entireRecord As String)
 		//  GetField/GetNextField(fieldLength As Short) 
 		//  Returns the next fields value from the entire record (previously set/loaded with PrepGetField)
@@ -1198,13 +1198,13 @@ namespace QuaveVik.Zalvero.Common.Objects
 							// Once the cursor passes the end, later calls return empty without
 							// touching the string. For example, Filler starts at cursor 207, and
 							// 207 + 162 = 369 > 368.
-							this._nextStartField = (short)-1;
+							this._nextStartField = -1;
 						}
 					}
 					else
 					{
 						rawField = this._recordToSplit.Substring((this._nextStartField - 1));
-						this._nextStartField = (short)-1;
+						this._nextStartField = -1;
 					}
 				}
 			}
@@ -1212,7 +1212,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				// Any failure stops the parse, including a null record or a short one. This field
 				// and all following fields return empty.
-				this._nextStartField = (short)-1;
+				this._nextStartField = -1;
 				return string.Empty;
 			}
 			return rawField;

@@ -449,7 +449,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (smallestLength > 0)
                 {
-                    recordToReturn = this._recordToBuild.PadRight(smallestLength).Substring(0, (int)smallestLength);
+                    recordToReturn = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

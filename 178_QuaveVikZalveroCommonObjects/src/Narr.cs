@@ -577,7 +577,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // as empty.
                         if (this._nextStartField > this._recordToSplit.Length)
                         {
-                            this._nextStartField = (short)(-1);
+                            this._nextStartField = -1;
                         }
                     }
                     else
@@ -587,13 +587,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // 1024 and gets 76 characters.
                         strReturnField = this._recordToSplit.Substring(this._nextStartField - 1);
 
-                        this._nextStartField = (short)(-1);
+                        this._nextStartField = -1;
                     }
                 }
             }
             catch
             {
-                this._nextStartField = (short)(-1);
+                this._nextStartField = -1;
                 strReturnField = string.Empty;
             }
 

@@ -1306,7 +1306,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // are never read, because no field takes the rest of the buffer.
                         if (this._nextStartField > this._recordToSplit.Length)
                         {
-                            this._nextStartField = (short)(-1);
+                            this._nextStartField = -1;
                         }
                     }
                     else
@@ -1315,13 +1315,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // only reached through a field without a known width.
                         strReturnField = this._recordToSplit.Substring(this._nextStartField - 1);
 
-                        this._nextStartField = (short)(-1);
+                        this._nextStartField = -1;
                     }
                 }
             }
             catch
             {
-                this._nextStartField = (short)(-1);
+                this._nextStartField = -1;
                 strReturnField = string.Empty;
             }
 

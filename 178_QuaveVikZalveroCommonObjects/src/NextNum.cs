@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if ( this.tFieldName( ( short ) ( i ) ) != "VarPortion" )
 					{
-						this.AddToRecord( this.tGetFieldValue( ( short ) ( i ) ).PadRight( ( int ) ( this.tFieldLength( ( short ) ( i ) ) ), ' ' ), -1 );
+						this.AddToRecord( this.tGetFieldValue( ( short ) ( i ) ).PadRight(this.tFieldLength((short)(i)), ' ' ), -1 );
 					}
 					else if ( this.tFieldName( ( short ) ( i ) ) == "VarPortion" )
 					{
@@ -952,7 +952,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			else
 			{
-				return fieldValue.PadRight( ( int )fieldLength );
+				return fieldValue.PadRight(fieldLength);
 			}
 		}
 		
@@ -965,7 +965,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if ( fieldLength > 0 )
 			{
-				this._recordToBuild += field.PadRight( ( int ) fieldLength );
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -994,7 +994,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if ( fieldLength > 0 )
 					{
-						ret = this._recordToSplit.Substring( ( this._nextStartField - 1 ), ( int ) ( fieldLength ) );
+						ret = this._recordToSplit.Substring( ( this._nextStartField - 1 ), fieldLength);
 						this._nextStartField += fieldLength;
 						// Stepping just past the last character also marks the record used up;
 						// after the 14th field of a 155-character record the position is 156.
@@ -1031,7 +1031,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if ( smallestLength > 0 )
 				{
-					ret = this._recordToBuild.PadRight( ( int ) smallestLength ).Substring( 0, ( int ) smallestLength );
+					ret = this._recordToBuild.PadRight(smallestLength).Substring( 0, smallestLength);
 				}
 				else
 				{

@@ -113,7 +113,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if ( this.tFieldName( ( short ) ( i ) ) != "VarPortion" )
 					{
-						this.AddToRecord( this.tGetFieldValue( ( short ) ( i ) ).PadRight( ( int ) ( this.tFieldLength( ( short ) ( i ) ) ), ' ' ), -1 );
+						this.AddToRecord( this.tGetFieldValue( ( short ) ( i ) ).PadRight(this.tFieldLength((short)(i)), ' ' ), -1 );
 					}
 					else if ( this.tFieldName( ( short ) ( i ) ) == "VarPortion" )
 					{
@@ -854,7 +854,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			else
 			{
-				return fieldValue.PadRight( ( int )fieldLength );
+				return fieldValue.PadRight(fieldLength);
 			}
 		}
 		
@@ -867,7 +867,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if ( fieldLength > 0 )
 			{
-				this._recordToBuild += field.PadRight( ( int ) fieldLength );
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -895,7 +895,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if ( fieldLength > 0 )
 					{
-						ret = this._recordToSplit.Substring( ( this._nextStartField - 1 ), Math.Min( ( int ) ( fieldLength ), this._recordToSplit.Length - ( this._nextStartField - 1 ) ) );
+						ret = this._recordToSplit.Substring( ( this._nextStartField - 1 ), Math.Min(fieldLength, this._recordToSplit.Length - ( this._nextStartField - 1 ) ) );
 						this._nextStartField += fieldLength;
 						if ( this._nextStartField > this._recordToSplit.Length )
 						{
@@ -928,7 +928,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				if ( smallestLength > 0 )
 				{
-					ret = this._recordToBuild.PadRight( ( int ) smallestLength ).Substring( 0, ( int ) smallestLength );
+					ret = this._recordToBuild.PadRight(smallestLength).Substring( 0, smallestLength);
 				}
 				else
 				{

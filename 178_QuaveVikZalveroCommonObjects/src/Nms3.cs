@@ -1311,7 +1311,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// padding.
 				if (_recordToBuild.Length < smallestLength) {
 					if (smallestLength > 0) {
-						retRecord = _recordToBuild.PadRight(smallestLength).Substring(0, (int)smallestLength);
+						retRecord = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 					} else {
 						retRecord = _recordToBuild;
 					}

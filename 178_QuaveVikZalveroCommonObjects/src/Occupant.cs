@@ -147,7 +147,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Setters never store more than the field length, so padding makes each
                         // field fill its slot exactly. For example, a trimmed IncidentNum "123" is
                         // written as "123" followed by 17 spaces.
-                        this.AddToRecord(this.tGetFieldValue(i).PadRight((int)this.tFieldLength(i)), -1);
+                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     }
                     else if(this.tFieldName(i) == "VarPortion")
                     {

@@ -486,15 +486,15 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // so the 19 parts make a 193-character line.
                 this.PrepAddToRecord();
 
-                for (short i = (short)0; i <= this.tFieldCount - 1; ++i)
+                for (short i = 0; i <= this.tFieldCount - 1; ++i)
                 {
                     if (this.tFieldName(i) != "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), (short)-1);
+                        this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
                     }
                     else if (this.tFieldName(i) == "VarPortion")
                     {
-                        this.AddToRecord(this.tGetFieldValue(i), (short)-1);
+                        this.AddToRecord(this.tGetFieldValue(i), -1);
                     }
                 }
 
@@ -510,7 +510,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // 60-character line fills ID through ToTime5 (positions 1 to 55), and ModifiedDate
                 // onward get empty input. An empty or null line does this for every field.
                 this.PrepGetField(value);
-                for (short i = (short)0; i <= this.tFieldCount - 1; ++i)
+                for (short i = 0; i <= this.tFieldCount - 1; ++i)
                 {
                     if (this.tFieldName(i) != "VarPortion")
                     {
@@ -541,7 +541,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _iD = this.GetAutoTrimmedField(value, (short)7);
+                    _iD = this.GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -557,7 +557,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _availDate = this.GetAutoTrimmedField(value, (short)8);
+                    _availDate = this.GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -573,7 +573,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _fromTime1 = this.GetAutoTrimmedField(value, (short)4);
+                    _fromTime1 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -589,7 +589,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _toTime1 = this.GetAutoTrimmedField(value, (short)4);
+                    _toTime1 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -605,7 +605,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _fromTime2 = this.GetAutoTrimmedField(value, (short)4);
+                    _fromTime2 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -621,7 +621,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _toTime2 = this.GetAutoTrimmedField(value, (short)4);
+                    _toTime2 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -637,7 +637,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _fromTime3 = this.GetAutoTrimmedField(value, (short)4);
+                    _fromTime3 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -653,7 +653,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _toTime3 = this.GetAutoTrimmedField(value, (short)4);
+                    _toTime3 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -669,7 +669,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _fromTime4 = this.GetAutoTrimmedField(value, (short)4);
+                    _fromTime4 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -685,7 +685,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _toTime4 = this.GetAutoTrimmedField(value, (short)4);
+                    _toTime4 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -701,7 +701,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _fromTime5 = this.GetAutoTrimmedField(value, (short)4);
+                    _fromTime5 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -717,7 +717,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _toTime5 = this.GetAutoTrimmedField(value, (short)4);
+                    _toTime5 = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -733,7 +733,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _modifiedDate = this.GetAutoTrimmedField(value, (short)8);
+                    _modifiedDate = this.GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -749,7 +749,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _modifiedTime = this.GetAutoTrimmedField(value, (short)4);
+                    _modifiedTime = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -765,7 +765,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _modifiedID = this.GetAutoTrimmedField(value, (short)7);
+                    _modifiedID = this.GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -781,7 +781,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _createdDate = this.GetAutoTrimmedField(value, (short)8);
+                    _createdDate = this.GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -797,7 +797,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _createdTime = this.GetAutoTrimmedField(value, (short)4);
+                    _createdTime = this.GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -813,7 +813,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _createdID = this.GetAutoTrimmedField(value, (short)7);
+                    _createdID = this.GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -829,7 +829,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    _filler = this.GetAutoTrimmedField(value, (short)100);
+                    _filler = this.GetAutoTrimmedField(value, 100);
                 }
             }
         }
@@ -893,7 +893,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void PrepGetField(string entireRecord)
         {
             this._recordToSplit = entireRecord;
-            this._nextStartField = (short)1; // first position, not index location.
+            this._nextStartField = 1; // first position, not index location.
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // PadRight only lengthens, so a stored value wider than its field would
                         // shift every later field. The property setters are what keep each value
                         // within width.
-                        AddToRecord(tGetFieldValue(i).PadRight((int)tFieldLength(i)), -1);
+                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
                     }
                     else if (tFieldName(i) == "VarPortion")
                     {

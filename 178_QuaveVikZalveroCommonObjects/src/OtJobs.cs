@@ -555,61 +555,61 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     return "JobNum";
-                case (short) 1:
+                case 1:
                     return "JobStatus";
-                case (short) 2:
+                case 2:
                     return "JobType";
-                case (short) 3:
+                case 3:
                     return "JobStartDate";
-                case (short) 4:
+                case 4:
                     return "ReceiveDate";
-                case (short) 5:
+                case 5:
                     return "ReceiveTime";
-                case (short) 6:
+                case 6:
                     return "ReceivedByID";
-                case (short) 7:
+                case 7:
                     return "CreatedDate";
-                case (short) 8:
+                case 8:
                     return "CreatedTime";
-                case (short) 9:
+                case 9:
                     return "CreatedID";
-                case (short) 10:
+                case 10:
                     return "ModifiedDate";
-                case (short) 11:
+                case 11:
                     return "ModifiedTime";
-                case (short) 12:
+                case 12:
                     return "ModifiedID";
-                case (short) 13:
+                case 13:
                     return "JobStartTime";
-                case (short) 14:
+                case 14:
                     return "JobEndTime";
-                case (short) 15:
+                case 15:
                     return "OutsideDetailYN";
-                case (short) 16:
+                case 16:
                     return "VendorID";
-                case (short) 17:
+                case 17:
                     return "JobDesc";
-                case (short) 18:
+                case 18:
                     return "StatusTime";
-                case (short) 19:
+                case 19:
                     return "StatusDate";
-                case (short) 20:
+                case 20:
                     return "StatusChangedID";
-                case (short) 21:
+                case 21:
                     return "StatusChangedDate";
-                case (short) 22:
+                case 22:
                     return "StatusChangedTime";
-                case (short) 23:
+                case 23:
                     return "NumberNeeded";
-                case (short) 24:
+                case 24:
                     return "ReferToJob";
-                case (short) 25:
+                case 25:
                     return "MoneyForJob";
-                case (short) 26:
+                case 26:
                     return "Filler";
-                case (short) 27:
+                case 27:
                     return "VarPortion";
                 default:
                     return string.Empty;
@@ -692,61 +692,61 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     return 0;
-                case (short) 1:
+                case 1:
                     return 20;
-                case (short) 2:
+                case 2:
                     return 21;
-                case (short) 3:
+                case 3:
                     return 22;
-                case (short) 4:
+                case 4:
                     return 30;
-                case (short) 5:
+                case 5:
                     return 38;
-                case (short) 6:
+                case 6:
                     return 42;
-                case (short) 7:
+                case 7:
                     return 49;
-                case (short) 8:
+                case 8:
                     return 57;
-                case (short) 9:
+                case 9:
                     return 61;
-                case (short) 10:
+                case 10:
                     return 68;
-                case (short) 11:
+                case 11:
                     return 76;
-                case (short) 12:
+                case 12:
                     return 80;
-                case (short) 13:
+                case 13:
                     return 87;
-                case (short) 14:
+                case 14:
                     return 91;
-                case (short) 15:
+                case 15:
                     return 95;
-                case (short) 16:
+                case 16:
                     return 96;
-                case (short) 17:
+                case 17:
                     return 103;
-                case (short) 18:
+                case 18:
                     return 153;
-                case (short) 19:
+                case 19:
                     return 157;
-                case (short) 20:
+                case 20:
                     return 165;
-                case (short) 21:
+                case 21:
                     return 172;
-                case (short) 22:
+                case 22:
                     return 180;
-                case (short) 23:
+                case 23:
                     return 184;
-                case (short) 24:
+                case 24:
                     return 187;
-                case (short) 25:
+                case 25:
                     return 207;
-                case (short) 26:
+                case 26:
                     return 214;
-                case (short) 27:
+                case 27:
                     // Equals _fixedRecordLength.
                     return 234;
                 default:
@@ -760,61 +760,61 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     return 20;
-                case (short) 1:
+                case 1:
                     return 1;
-                case (short) 2:
+                case 2:
                     return 1;
-                case (short) 3:
+                case 3:
                     return 8;
-                case (short) 4:
+                case 4:
                     return 8;
-                case (short) 5:
+                case 5:
                     return 4;
-                case (short) 6:
+                case 6:
                     return 7;
-                case (short) 7:
+                case 7:
                     return 8;
-                case (short) 8:
+                case 8:
                     return 4;
-                case (short) 9:
+                case 9:
                     return 7;
-                case (short) 10:
+                case 10:
                     return 8;
-                case (short) 11:
+                case 11:
                     return 4;
-                case (short) 12:
+                case 12:
                     return 7;
-                case (short) 13:
+                case 13:
                     return 4;
-                case (short) 14:
+                case 14:
                     return 4;
-                case (short) 15:
+                case 15:
                     return 1;
-                case (short) 16:
+                case 16:
                     return 7;
-                case (short) 17:
+                case 17:
                     return 50;
-                case (short) 18:
+                case 18:
                     return 4;
-                case (short) 19:
+                case 19:
                     return 8;
-                case (short) 20:
+                case 20:
                     return 7;
-                case (short) 21:
+                case 21:
                     return 8;
-                case (short) 22:
+                case 22:
                     return 4;
-                case (short) 23:
+                case 23:
                     return 3;
-                case (short) 24:
+                case 24:
                     return 20;
-                case (short) 25:
+                case 25:
                     return 7;
-                case (short) 26:
+                case 26:
                     return 20;
-                case (short) 27:
+                case 27:
                     // Not used by tRecBuffer, which gives VarPortion the rest of the string. Added
                     // to the 234 fixed characters, it makes 16384.
                     return 16150;
@@ -827,61 +827,61 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     return JobNum;
-                case (short) 1:
+                case 1:
                     return JobStatus;
-                case (short) 2:
+                case 2:
                     return JobType;
-                case (short) 3:
+                case 3:
                     return JobStartDate;
-                case (short) 4:
+                case 4:
                     return ReceiveDate;
-                case (short) 5:
+                case 5:
                     return ReceiveTime;
-                case (short) 6:
+                case 6:
                     return ReceivedByID;
-                case (short) 7:
+                case 7:
                     return CreatedDate;
-                case (short) 8:
+                case 8:
                     return CreatedTime;
-                case (short) 9:
+                case 9:
                     return CreatedID;
-                case (short) 10:
+                case 10:
                     return ModifiedDate;
-                case (short) 11:
+                case 11:
                     return ModifiedTime;
-                case (short) 12:
+                case 12:
                     return ModifiedID;
-                case (short) 13:
+                case 13:
                     return JobStartTime;
-                case (short) 14:
+                case 14:
                     return JobEndTime;
-                case (short) 15:
+                case 15:
                     return OutsideDetailYN;
-                case (short) 16:
+                case 16:
                     return VendorID;
-                case (short) 17:
+                case 17:
                     return JobDesc;
-                case (short) 18:
+                case 18:
                     return StatusTime;
-                case (short) 19:
+                case 19:
                     return StatusDate;
-                case (short) 20:
+                case 20:
                     return StatusChangedID;
-                case (short) 21:
+                case 21:
                     return StatusChangedDate;
-                case (short) 22:
+                case 22:
                     return StatusChangedTime;
-                case (short) 23:
+                case 23:
                     return NumberNeeded;
-                case (short) 24:
+                case 24:
                     return ReferToJob;
-                case (short) 25:
+                case 25:
                     return MoneyForJob;
-                case (short) 26:
+                case 26:
                     return Filler;
-                case (short) 27:
+                case 27:
                     return VarPortion;
                 default:
                     return string.Empty;
@@ -896,88 +896,88 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     JobNum = fieldValue;
                     break;
-                case (short) 1:
+                case 1:
                     JobStatus = fieldValue;
                     break;
-                case (short) 2:
+                case 2:
                     JobType = fieldValue;
                     break;
-                case (short) 3:
+                case 3:
                     JobStartDate = fieldValue;
                     break;
-                case (short) 4:
+                case 4:
                     ReceiveDate = fieldValue;
                     break;
-                case (short) 5:
+                case 5:
                     ReceiveTime = fieldValue;
                     break;
-                case (short) 6:
+                case 6:
                     ReceivedByID = fieldValue;
                     break;
-                case (short) 7:
+                case 7:
                     CreatedDate = fieldValue;
                     break;
-                case (short) 8:
+                case 8:
                     CreatedTime = fieldValue;
                     break;
-                case (short) 9:
+                case 9:
                     CreatedID = fieldValue;
                     break;
-                case (short) 10:
+                case 10:
                     ModifiedDate = fieldValue;
                     break;
-                case (short) 11:
+                case 11:
                     ModifiedTime = fieldValue;
                     break;
-                case (short) 12:
+                case 12:
                     ModifiedID = fieldValue;
                     break;
-                case (short) 13:
+                case 13:
                     JobStartTime = fieldValue;
                     break;
-                case (short) 14:
+                case 14:
                     JobEndTime = fieldValue;
                     break;
-                case (short) 15:
+                case 15:
                     OutsideDetailYN = fieldValue;
                     break;
-                case (short) 16:
+                case 16:
                     VendorID = fieldValue;
                     break;
-                case (short) 17:
+                case 17:
                     JobDesc = fieldValue;
                     break;
-                case (short) 18:
+                case 18:
                     StatusTime = fieldValue;
                     break;
-                case (short) 19:
+                case 19:
                     StatusDate = fieldValue;
                     break;
-                case (short) 20:
+                case 20:
                     StatusChangedID = fieldValue;
                     break;
-                case (short) 21:
+                case 21:
                     StatusChangedDate = fieldValue;
                     break;
-                case (short) 22:
+                case 22:
                     StatusChangedTime = fieldValue;
                     break;
-                case (short) 23:
+                case 23:
                     NumberNeeded = fieldValue;
                     break;
-                case (short) 24:
+                case 24:
                     ReferToJob = fieldValue;
                     break;
-                case (short) 25:
+                case 25:
                     MoneyForJob = fieldValue;
                     break;
-                case (short) 26:
+                case 26:
                     Filler = fieldValue;
                     break;
-                case (short) 27:
+                case 27:
                     VarPortion = fieldValue;
                     break;
             }
@@ -1084,7 +1084,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // JobStatus with the cursor at 21 reads Substring(20, 1), and the cursor
                         // moves to 22.
-                        retVal = this._recordToSplit.Substring((int) (this._nextStartField - 1), fieldLength);
+                        retVal = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 
                         this._nextStartField += fieldLength;
                         // A record of exactly 234 characters ends here after Filler (cursor 235),
@@ -1094,7 +1094,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                        retVal = this._recordToSplit.Substring((int) (this._nextStartField - 1));
+                        retVal = this._recordToSplit.Substring(this._nextStartField - 1);
                         this._nextStartField = -1;
                     }
                 }

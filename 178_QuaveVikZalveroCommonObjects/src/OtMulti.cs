@@ -328,33 +328,33 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     return "JobType";
-                case (short) 1:
+                case 1:
                     return "MultiCallDate";
-                case (short) 2:
+                case 2:
                     return "MultiCallTime";
-                case (short) 3:
+                case 3:
                     return "CreatedDate";
-                case (short) 4:
+                case 4:
                     return "CreatedTime";
-                case (short) 5:
+                case 5:
                     return "CreatedID";
-                case (short) 6:
+                case 6:
                     return "ModifiedDate";
-                case (short) 7:
+                case 7:
                     return "ModifiedTime";
-                case (short) 8:
+                case 8:
                     return "ModifiedID";
-                case (short) 9:
+                case 9:
                     return "AnyPendingJobsYN";
-                case (short) 10:
+                case 10:
                     return "PendingJobsFromDate";
-                case (short) 11:
+                case 11:
                     return "PendingJobsThruDate";
-                case (short) 12:
+                case 12:
                     return "Filler";
-                case (short) 13:
+                case 13:
                     return "VarPortion";
                 default:
                     return string.Empty;
@@ -409,33 +409,33 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     return 0;
-                case (short) 1:
+                case 1:
                     return 1;
-                case (short) 2:
+                case 2:
                     return 9;
-                case (short) 3:
+                case 3:
                     return 13;
-                case (short) 4:
+                case 4:
                     return 21;
-                case (short) 5:
+                case 5:
                     return 25;
-                case (short) 6:
+                case 6:
                     return 32;
-                case (short) 7:
+                case 7:
                     return 40;
-                case (short) 8:
+                case 8:
                     return 44;
-                case (short) 9:
+                case 9:
                     return 51;
-                case (short) 10:
+                case 10:
                     return 52;
-                case (short) 11:
+                case 11:
                     return 60;
-                case (short) 12:
+                case 12:
                     return 68;
-                case (short) 13:
+                case 13:
                     return 151;
                 default:
                     // An unknown index returns 0, the same as JobType.
@@ -447,33 +447,33 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     return 1;
-                case (short) 1:
+                case 1:
                     return 8;
-                case (short) 2:
+                case 2:
                     return 4;
-                case (short) 3:
+                case 3:
                     return 8;
-                case (short) 4:
+                case 4:
                     return 4;
-                case (short) 5:
+                case 5:
                     return 7;
-                case (short) 6:
+                case 6:
                     return 8;
-                case (short) 7:
+                case 7:
                     return 4;
-                case (short) 8:
+                case 8:
                     return 7;
-                case (short) 9:
+                case 9:
                     return 1;
-                case (short) 10:
+                case 10:
                     return 8;
-                case (short) 11:
+                case 11:
                     return 8;
-                case (short) 12:
+                case 12:
                     return 83;
-                case (short) 13:
+                case 13:
                     // Not used by tRecBuffer, which gives VarPortion the rest of the string. Added
                     // to the 151 fixed characters, it makes 16384.
                     return 16233;
@@ -486,33 +486,33 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     return JobType;
-                case (short) 1:
+                case 1:
                     return MultiCallDate;
-                case (short) 2:
+                case 2:
                     return MultiCallTime;
-                case (short) 3:
+                case 3:
                     return CreatedDate;
-                case (short) 4:
+                case 4:
                     return CreatedTime;
-                case (short) 5:
+                case 5:
                     return CreatedID;
-                case (short) 6:
+                case 6:
                     return ModifiedDate;
-                case (short) 7:
+                case 7:
                     return ModifiedTime;
-                case (short) 8:
+                case 8:
                     return ModifiedID;
-                case (short) 9:
+                case 9:
                     return AnyPendingJobsYN;
-                case (short) 10:
+                case 10:
                     return PendingJobsFromDate;
-                case (short) 11:
+                case 11:
                     return PendingJobsThruDate;
-                case (short) 12:
+                case 12:
                     return Filler;
-                case (short) 13:
+                case 13:
                     return VarPortion;
                 default:
                     return string.Empty;
@@ -526,46 +526,46 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short) 0:
+                case 0:
                     JobType = fieldValue;
                     break;
-                case (short) 1:
+                case 1:
                     MultiCallDate = fieldValue;
                     break;
-                case (short) 2:
+                case 2:
                     MultiCallTime = fieldValue;
                     break;
-                case (short) 3:
+                case 3:
                     CreatedDate = fieldValue;
                     break;
-                case (short) 4:
+                case 4:
                     CreatedTime = fieldValue;
                     break;
-                case (short) 5:
+                case 5:
                     CreatedID = fieldValue;
                     break;
-                case (short) 6:
+                case 6:
                     ModifiedDate = fieldValue;
                     break;
-                case (short) 7:
+                case 7:
                     ModifiedTime = fieldValue;
                     break;
-                case (short) 8:
+                case 8:
                     ModifiedID = fieldValue;
                     break;
-                case (short) 9:
+                case 9:
                     AnyPendingJobsYN = fieldValue;
                     break;
-                case (short) 10:
+                case 10:
                     PendingJobsFromDate = fieldValue;
                     break;
-                case (short) 11:
+                case 11:
                     PendingJobsThruDate = fieldValue;
                     break;
-                case (short) 12:
+                case 12:
                     Filler = fieldValue;
                     break;
-                case (short) 13:
+                case 13:
                     VarPortion = fieldValue;
                     break;
             }
@@ -663,7 +663,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // MultiCallDate with the cursor at 2 reads Substring(1, 8), and the cursor
                         // moves to 10.
-                        retVal = this._recordToSplit.Substring((int) (this._nextStartField - 1), fieldLength);
+                        retVal = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 
                         this._nextStartField += fieldLength;
                         // A record of exactly 151 characters ends here after Filler (cursor 152),
@@ -673,7 +673,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                        retVal = this._recordToSplit.Substring((int) (this._nextStartField - 1));
+                        retVal = this._recordToSplit.Substring(this._nextStartField - 1);
                         this._nextStartField = -1;
                     }
                 }

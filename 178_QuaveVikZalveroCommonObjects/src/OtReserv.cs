@@ -385,7 +385,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             }
             // PadRight never shortens a string. Values wider than the field are already cut by the
             // setters before they reach here.
-            return fieldValue.PadRight((int)fieldLength);
+            return fieldValue.PadRight(fieldLength);
 
         }
 
@@ -407,7 +407,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // has already padded each field itself.
             if (fieldLength > 0)
             {
-                this._recordToBuild += field.PadRight((int)fieldLength);
+                this._recordToBuild += field.PadRight(fieldLength);
             }
             else
             {

@@ -577,7 +577,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             }
             // PadRight never shortens a string. Values wider than the field are already cut by the
             // setters before they reach here. Numbers are left-aligned with trailing spaces.
-            return fieldValue.PadRight((int)fieldLength);
+            return fieldValue.PadRight(fieldLength);
 
         }
 
@@ -599,7 +599,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // has already padded each field itself.
             if (fieldLength > 0)
             {
-                this._recordToBuild += field.PadRight((int)fieldLength);
+                this._recordToBuild += field.PadRight(fieldLength);
             }
             else
             {

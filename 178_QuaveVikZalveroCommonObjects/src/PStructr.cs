@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// "AB " becomes "AB" and " ABCD" becomes " AB". A null value throws on Length, and
 				// the same holds for every field setter below.
 				if (value.Length > 3) _jur = value.Substring(0, 3);
-				else _jur = GetAutoTrimmedField(value, (short)3);
+				else _jur = GetAutoTrimmedField(value, 3);
 			}
 		}
 		private string _siteNum = string.Empty;
@@ -105,7 +105,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 10) _siteNum = value.Substring(0, 10);
-				else _siteNum = GetAutoTrimmedField(value, (short)10);
+				else _siteNum = GetAutoTrimmedField(value, 10);
 			}
 		}
 		private string _generalUse = string.Empty;
@@ -115,7 +115,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 2) _generalUse = value.Substring(0, 2);
-				else _generalUse = GetAutoTrimmedField(value, (short)2);
+				else _generalUse = GetAutoTrimmedField(value, 2);
 			}
 		}
 		private string _generalUseD = string.Empty;
@@ -125,7 +125,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 30) _generalUseD = value.Substring(0, 30);
-				else _generalUseD = GetAutoTrimmedField(value, (short)30);
+				else _generalUseD = GetAutoTrimmedField(value, 30);
 			}
 		}
 		private string _construction = string.Empty;
@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _construction = value.Substring(0, 1);
-				else _construction = GetAutoTrimmedField(value, (short)1);
+				else _construction = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _constructionD = string.Empty;
@@ -145,7 +145,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 30) _constructionD = value.Substring(0, 30);
-				else _constructionD = GetAutoTrimmedField(value, (short)30);
+				else _constructionD = GetAutoTrimmedField(value, 30);
 			}
 		}
 		private string _roofType = string.Empty;
@@ -155,7 +155,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 2) _roofType = value.Substring(0, 2);
-				else _roofType = GetAutoTrimmedField(value, (short)2);
+				else _roofType = GetAutoTrimmedField(value, 2);
 			}
 		}
 		private string _roofTypeD = string.Empty;
@@ -165,7 +165,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 30) _roofTypeD = value.Substring(0, 30);
-				else _roofTypeD = GetAutoTrimmedField(value, (short)30);
+				else _roofTypeD = GetAutoTrimmedField(value, 30);
 			}
 		}
 		private string _maxEvacZone = string.Empty;
@@ -175,7 +175,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 6) _maxEvacZone = value.Substring(0, 6);
-				else _maxEvacZone = GetAutoTrimmedField(value, (short)6);
+				else _maxEvacZone = GetAutoTrimmedField(value, 6);
 			}
 		}
 		private string _popOfZone = string.Empty;
@@ -185,7 +185,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 5) _popOfZone = value.Substring(0, 5);
-				else _popOfZone = GetAutoTrimmedField(value, (short)5);
+				else _popOfZone = GetAutoTrimmedField(value, 5);
 			}
 		}
 		private string _popWithoutTrans = string.Empty;
@@ -195,7 +195,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 5) _popWithoutTrans = value.Substring(0, 5);
-				else _popWithoutTrans = GetAutoTrimmedField(value, (short)5);
+				else _popWithoutTrans = GetAutoTrimmedField(value, 5);
 			}
 		}
 		private string _hazardousWasteAreasYN = string.Empty;
@@ -205,7 +205,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _hazardousWasteAreasYN = value.Substring(0, 1);
-				else _hazardousWasteAreasYN = GetAutoTrimmedField(value, (short)1);
+				else _hazardousWasteAreasYN = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _utilityShutoffLocationsYN = string.Empty;
@@ -215,7 +215,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _utilityShutoffLocationsYN = value.Substring(0, 1);
-				else _utilityShutoffLocationsYN = GetAutoTrimmedField(value, (short)1);
+				else _utilityShutoffLocationsYN = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _specialEquipmentPresentYN = string.Empty;
@@ -225,7 +225,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _specialEquipmentPresentYN = value.Substring(0, 1);
-				else _specialEquipmentPresentYN = GetAutoTrimmedField(value, (short)1);
+				else _specialEquipmentPresentYN = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _hAZMATActivitiesYN = string.Empty;
@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _hAZMATActivitiesYN = value.Substring(0, 1);
-				else _hAZMATActivitiesYN = GetAutoTrimmedField(value, (short)1);
+				else _hAZMATActivitiesYN = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _firePlanYN = string.Empty;
@@ -245,7 +245,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _firePlanYN = value.Substring(0, 1);
-				else _firePlanYN = GetAutoTrimmedField(value, (short)1);
+				else _firePlanYN = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _hAZMATResponseYN = string.Empty;
@@ -255,7 +255,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _hAZMATResponseYN = value.Substring(0, 1);
-				else _hAZMATResponseYN = GetAutoTrimmedField(value, (short)1);
+				else _hAZMATResponseYN = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _waterSystemsYN = string.Empty;
@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _waterSystemsYN = value.Substring(0, 1);
-				else _waterSystemsYN = GetAutoTrimmedField(value, (short)1);
+				else _waterSystemsYN = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _noStories = string.Empty;
@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _noStories = value.Substring(0, 1);
-				else _noStories = GetAutoTrimmedField(value, (short)1);
+				else _noStories = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _noStoriesD = string.Empty;
@@ -285,7 +285,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 30) _noStoriesD = value.Substring(0, 30);
-				else _noStoriesD = GetAutoTrimmedField(value, (short)30);
+				else _noStoriesD = GetAutoTrimmedField(value, 30);
 			}
 		}
 		private string _noStoriesAbove = string.Empty;
@@ -295,7 +295,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 3) _noStoriesAbove = value.Substring(0, 3);
-				else _noStoriesAbove = GetAutoTrimmedField(value, (short)3);
+				else _noStoriesAbove = GetAutoTrimmedField(value, 3);
 			}
 		}
 		private string _noStoriesBelow = string.Empty;
@@ -305,7 +305,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 2) _noStoriesBelow = value.Substring(0, 2);
-				else _noStoriesBelow = GetAutoTrimmedField(value, (short)2);
+				else _noStoriesBelow = GetAutoTrimmedField(value, 2);
 			}
 		}
 		private string _complexCode = string.Empty;
@@ -315,7 +315,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 2) _complexCode = value.Substring(0, 2);
-				else _complexCode = GetAutoTrimmedField(value, (short)2);
+				else _complexCode = GetAutoTrimmedField(value, 2);
 			}
 		}
 		private string _complexCodeD = string.Empty;
@@ -325,7 +325,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 30) _complexCodeD = value.Substring(0, 30);
-				else _complexCodeD = GetAutoTrimmedField(value, (short)30);
+				else _complexCodeD = GetAutoTrimmedField(value, 30);
 			}
 		}
 		private string _fixedProperty = string.Empty;
@@ -335,7 +335,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 3) _fixedProperty = value.Substring(0, 3);
-				else _fixedProperty = GetAutoTrimmedField(value, (short)3);
+				else _fixedProperty = GetAutoTrimmedField(value, 3);
 			}
 		}
 		private string _fixedPropertyD = string.Empty;
@@ -345,7 +345,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 40) _fixedPropertyD = value.Substring(0, 40);
-				else _fixedPropertyD = GetAutoTrimmedField(value, (short)40);
+				else _fixedPropertyD = GetAutoTrimmedField(value, 40);
 			}
 		}
 		private string _mixedUse = string.Empty;
@@ -355,7 +355,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 3) _mixedUse = value.Substring(0, 3);
-				else _mixedUse = GetAutoTrimmedField(value, (short)3);
+				else _mixedUse = GetAutoTrimmedField(value, 3);
 			}
 		}
 		private string _mixedUseD = string.Empty;
@@ -365,7 +365,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 40) _mixedUseD = value.Substring(0, 40);
-				else _mixedUseD = GetAutoTrimmedField(value, (short)40);
+				else _mixedUseD = GetAutoTrimmedField(value, 40);
 			}
 		}
 		private string _structType = string.Empty;
@@ -375,7 +375,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 2) _structType = value.Substring(0, 2);
-				else _structType = GetAutoTrimmedField(value, (short)2);
+				else _structType = GetAutoTrimmedField(value, 2);
 			}
 		}
 		private string _structTypeD = string.Empty;
@@ -385,7 +385,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 40) _structTypeD = value.Substring(0, 40);
-				else _structTypeD = GetAutoTrimmedField(value, (short)40);
+				else _structTypeD = GetAutoTrimmedField(value, 40);
 			}
 		}
 		private string _detectType = string.Empty;
@@ -395,7 +395,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 2) _detectType = value.Substring(0, 2);
-				else _detectType = GetAutoTrimmedField(value, (short)2);
+				else _detectType = GetAutoTrimmedField(value, 2);
 			}
 		}
 		private string _detectTypeD = string.Empty;
@@ -405,7 +405,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 40) _detectTypeD = value.Substring(0, 40);
-				else _detectTypeD = GetAutoTrimmedField(value, (short)40);
+				else _detectTypeD = GetAutoTrimmedField(value, 40);
 			}
 		}
 		private string _detectPower = string.Empty;
@@ -415,7 +415,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 2) _detectPower = value.Substring(0, 2);
-				else _detectPower = GetAutoTrimmedField(value, (short)2);
+				else _detectPower = GetAutoTrimmedField(value, 2);
 			}
 		}
 		private string _detectPowerD = string.Empty;
@@ -425,7 +425,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 40) _detectPowerD = value.Substring(0, 40);
-				else _detectPowerD = GetAutoTrimmedField(value, (short)40);
+				else _detectPowerD = GetAutoTrimmedField(value, 40);
 			}
 		}
 		private string _fixedPropertyPlusOne = string.Empty;
@@ -435,7 +435,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 1) _fixedPropertyPlusOne = value.Substring(0, 1);
-				else _fixedPropertyPlusOne = GetAutoTrimmedField(value, (short)1);
+				else _fixedPropertyPlusOne = GetAutoTrimmedField(value, 1);
 			}
 		}
 		private string _filler = string.Empty;
@@ -445,7 +445,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set
 			{
 				if (value.Length > 99) _filler = value.Substring(0, 99);
-				else _filler = GetAutoTrimmedField(value, (short)99);
+				else _filler = GetAutoTrimmedField(value, 99);
 			}
 		}
 		#endregion
@@ -477,77 +477,77 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					return "Jur";
-				case (short)1:
+				case 1:
 					return "SiteNum";
-				case (short)2:
+				case 2:
 					return "GeneralUse";
-				case (short)3:
+				case 3:
 					return "GeneralUseD";
-				case (short)4:
+				case 4:
 					return "Construction";
-				case (short)5:
+				case 5:
 					return "ConstructionD";
-				case (short)6:
+				case 6:
 					return "RoofType";
-				case (short)7:
+				case 7:
 					return "RoofTypeD";
-				case (short)8:
+				case 8:
 					return "MaxEvacZone";
-				case (short)9:
+				case 9:
 					return "PopOfZone";
-				case (short)10:
+				case 10:
 					return "PopWithoutTrans";
-				case (short)11:
+				case 11:
 					return "HazardousWasteAreasYN";
-				case (short)12:
+				case 12:
 					return "UtilityShutoffLocationsYN";
-				case (short)13:
+				case 13:
 					return "SpecialEquipmentPresentYN";
-				case (short)14:
+				case 14:
 					return "HAZMATActivitiesYN";
-				case (short)15:
+				case 15:
 					return "FirePlanYN";
-				case (short)16:
+				case 16:
 					return "HAZMATResponseYN";
-				case (short)17:
+				case 17:
 					return "WaterSystemsYN";
-				case (short)18:
+				case 18:
 					return "NoStories";
-				case (short)19:
+				case 19:
 					return "NoStoriesD";
-				case (short)20:
+				case 20:
 					return "NoStoriesAbove";
-				case (short)21:
+				case 21:
 					return "NoStoriesBelow";
-				case (short)22:
+				case 22:
 					return "ComplexCode";
-				case (short)23:
+				case 23:
 					return "ComplexCodeD";
-				case (short)24:
+				case 24:
 					return "FixedProperty";
-				case (short)25:
+				case 25:
 					return "FixedPropertyD";
-				case (short)26:
+				case 26:
 					return "MixedUse";
-				case (short)27:
+				case 27:
 					return "MixedUseD";
-				case (short)28:
+				case 28:
 					return "StructType";
-				case (short)29:
+				case 29:
 					return "StructTypeD";
-				case (short)30:
+				case 30:
 					return "DetectType";
-				case (short)31:
+				case 31:
 					return "DetectTypeD";
-				case (short)32:
+				case 32:
 					return "DetectPower";
-				case (short)33:
+				case 33:
 					return "DetectPowerD";
-				case (short)34:
+				case 34:
 					return "FixedPropertyPlusOne";
-				case (short)35:
+				case 35:
 					return "Filler";
 			}
 			return string.Empty;
@@ -633,7 +633,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				case "Filler":
 					return 35;
 			}
-			return (short)-1;
+			return -1;
 		}
 		/// <summary>
 		/// Zero-based offsets within the record. Each one is the previous start plus the previous
@@ -644,77 +644,77 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					return 0;
-				case (short)1:
+				case 1:
 					return 3;
-				case (short)2:
+				case 2:
 					return 13;
-				case (short)3:
+				case 3:
 					return 15;
-				case (short)4:
+				case 4:
 					return 45;
-				case (short)5:
+				case 5:
 					return 46;
-				case (short)6:
+				case 6:
 					return 76;
-				case (short)7:
+				case 7:
 					return 78;
-				case (short)8:
+				case 8:
 					return 108;
-				case (short)9:
+				case 9:
 					return 114;
-				case (short)10:
+				case 10:
 					return 119;
-				case (short)11:
+				case 11:
 					return 124;
-				case (short)12:
+				case 12:
 					return 125;
-				case (short)13:
+				case 13:
 					return 126;
-				case (short)14:
+				case 14:
 					return 127;
-				case (short)15:
+				case 15:
 					return 128;
-				case (short)16:
+				case 16:
 					return 129;
-				case (short)17:
+				case 17:
 					return 130;
-				case (short)18:
+				case 18:
 					return 131;
-				case (short)19:
+				case 19:
 					return 132;
-				case (short)20:
+				case 20:
 					return 162;
-				case (short)21:
+				case 21:
 					return 165;
-				case (short)22:
+				case 22:
 					return 167;
-				case (short)23:
+				case 23:
 					return 169;
-				case (short)24:
+				case 24:
 					return 199;
-				case (short)25:
+				case 25:
 					return 202;
-				case (short)26:
+				case 26:
 					return 242;
-				case (short)27:
+				case 27:
 					return 245;
-				case (short)28:
+				case 28:
 					return 285;
-				case (short)29:
+				case 29:
 					return 287;
-				case (short)30:
+				case 30:
 					return 327;
-				case (short)31:
+				case 31:
 					return 329;
-				case (short)32:
+				case 32:
 					return 369;
-				case (short)33:
+				case 33:
 					return 371;
-				case (short)34:
+				case 34:
 					return 411;
-				case (short)35:
+				case 35:
 					return 412;
 			}
 			return 0;
@@ -726,77 +726,77 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					return 3;
-				case (short)1:
+				case 1:
 					return 10;
-				case (short)2:
+				case 2:
 					return 2;
-				case (short)3:
+				case 3:
 					return 30;
-				case (short)4:
+				case 4:
 					return 1;
-				case (short)5:
+				case 5:
 					return 30;
-				case (short)6:
+				case 6:
 					return 2;
-				case (short)7:
+				case 7:
 					return 30;
-				case (short)8:
+				case 8:
 					return 6;
-				case (short)9:
+				case 9:
 					return 5;
-				case (short)10:
+				case 10:
 					return 5;
-				case (short)11:
+				case 11:
 					return 1;
-				case (short)12:
+				case 12:
 					return 1;
-				case (short)13:
+				case 13:
 					return 1;
-				case (short)14:
+				case 14:
 					return 1;
-				case (short)15:
+				case 15:
 					return 1;
-				case (short)16:
+				case 16:
 					return 1;
-				case (short)17:
+				case 17:
 					return 1;
-				case (short)18:
+				case 18:
 					return 1;
-				case (short)19:
+				case 19:
 					return 30;
-				case (short)20:
+				case 20:
 					return 3;
-				case (short)21:
+				case 21:
 					return 2;
-				case (short)22:
+				case 22:
 					return 2;
-				case (short)23:
+				case 23:
 					return 30;
-				case (short)24:
+				case 24:
 					return 3;
-				case (short)25:
+				case 25:
 					return 40;
-				case (short)26:
+				case 26:
 					return 3;
-				case (short)27:
+				case 27:
 					return 40;
-				case (short)28:
+				case 28:
 					return 2;
-				case (short)29:
+				case 29:
 					return 40;
-				case (short)30:
+				case 30:
 					return 2;
-				case (short)31:
+				case 31:
 					return 40;
-				case (short)32:
+				case 32:
 					return 2;
-				case (short)33:
+				case 33:
 					return 40;
-				case (short)34:
+				case 34:
 					return 1;
-				case (short)35:
+				case 35:
 					return 99;
 			}
 			return 0;
@@ -808,77 +808,77 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					return Jur;
-				case (short)1:
+				case 1:
 					return SiteNum;
-				case (short)2:
+				case 2:
 					return GeneralUse;
-				case (short)3:
+				case 3:
 					return GeneralUseD;
-				case (short)4:
+				case 4:
 					return Construction;
-				case (short)5:
+				case 5:
 					return ConstructionD;
-				case (short)6:
+				case 6:
 					return RoofType;
-				case (short)7:
+				case 7:
 					return RoofTypeD;
-				case (short)8:
+				case 8:
 					return MaxEvacZone;
-				case (short)9:
+				case 9:
 					return PopOfZone;
-				case (short)10:
+				case 10:
 					return PopWithoutTrans;
-				case (short)11:
+				case 11:
 					return HazardousWasteAreasYN;
-				case (short)12:
+				case 12:
 					return UtilityShutoffLocationsYN;
-				case (short)13:
+				case 13:
 					return SpecialEquipmentPresentYN;
-				case (short)14:
+				case 14:
 					return HAZMATActivitiesYN;
-				case (short)15:
+				case 15:
 					return FirePlanYN;
-				case (short)16:
+				case 16:
 					return HAZMATResponseYN;
-				case (short)17:
+				case 17:
 					return WaterSystemsYN;
-				case (short)18:
+				case 18:
 					return NoStories;
-				case (short)19:
+				case 19:
 					return NoStoriesD;
-				case (short)20:
+				case 20:
 					return NoStoriesAbove;
-				case (short)21:
+				case 21:
 					return NoStoriesBelow;
-				case (short)22:
+				case 22:
 					return ComplexCode;
-				case (short)23:
+				case 23:
 					return ComplexCodeD;
-				case (short)24:
+				case 24:
 					return FixedProperty;
-				case (short)25:
+				case 25:
 					return FixedPropertyD;
-				case (short)26:
+				case 26:
 					return MixedUse;
-				case (short)27:
+				case 27:
 					return MixedUseD;
-				case (short)28:
+				case 28:
 					return StructType;
-				case (short)29:
+				case 29:
 					return StructTypeD;
-				case (short)30:
+				case 30:
 					return DetectType;
-				case (short)31:
+				case 31:
 					return DetectTypeD;
-				case (short)32:
+				case 32:
 					return DetectPower;
-				case (short)33:
+				case 33:
 					return DetectPowerD;
-				case (short)34:
+				case 34:
 					return FixedPropertyPlusOne;
-				case (short)35:
+				case 35:
 					return Filler;
 			}
 			return string.Empty;
@@ -891,112 +891,112 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			switch (fieldNumber)
 			{
-				case (short)0:
+				case 0:
 					Jur = fieldValue;
 					break;
-				case (short)1:
+				case 1:
 					SiteNum = fieldValue;
 					break;
-				case (short)2:
+				case 2:
 					GeneralUse = fieldValue;
 					break;
-				case (short)3:
+				case 3:
 					GeneralUseD = fieldValue;
 					break;
-				case (short)4:
+				case 4:
 					Construction = fieldValue;
 					break;
-				case (short)5:
+				case 5:
 					ConstructionD = fieldValue;
 					break;
-				case (short)6:
+				case 6:
 					RoofType = fieldValue;
 					break;
-				case (short)7:
+				case 7:
 					RoofTypeD = fieldValue;
 					break;
-				case (short)8:
+				case 8:
 					MaxEvacZone = fieldValue;
 					break;
-				case (short)9:
+				case 9:
 					PopOfZone = fieldValue;
 					break;
-				case (short)10:
+				case 10:
 					PopWithoutTrans = fieldValue;
 					break;
-				case (short)11:
+				case 11:
 					HazardousWasteAreasYN = fieldValue;
 					break;
-				case (short)12:
+				case 12:
 					UtilityShutoffLocationsYN = fieldValue;
 					break;
-				case (short)13:
+				case 13:
 					SpecialEquipmentPresentYN = fieldValue;
 					break;
-				case (short)14:
+				case 14:
 					HAZMATActivitiesYN = fieldValue;
 					break;
-				case (short)15:
+				case 15:
 					FirePlanYN = fieldValue;
 					break;
-				case (short)16:
+				case 16:
 					HAZMATResponseYN = fieldValue;
 					break;
-				case (short)17:
+				case 17:
 					WaterSystemsYN = fieldValue;
 					break;
-				case (short)18:
+				case 18:
 					NoStories = fieldValue;
 					break;
-				case (short)19:
+				case 19:
 					NoStoriesD = fieldValue;
 					break;
-				case (short)20:
+				case 20:
 					NoStoriesAbove = fieldValue;
 					break;
-				case (short)21:
+				case 21:
 					NoStoriesBelow = fieldValue;
 					break;
-				case (short)22:
+				case 22:
 					ComplexCode = fieldValue;
 					break;
-				case (short)23:
+				case 23:
 					ComplexCodeD = fieldValue;
 					break;
-				case (short)24:
+				case 24:
 					FixedProperty = fieldValue;
 					break;
-				case (short)25:
+				case 25:
 					FixedPropertyD = fieldValue;
 					break;
-				case (short)26:
+				case 26:
 					MixedUse = fieldValue;
 					break;
-				case (short)27:
+				case 27:
 					MixedUseD = fieldValue;
 					break;
-				case (short)28:
+				case 28:
 					StructType = fieldValue;
 					break;
-				case (short)29:
+				case 29:
 					StructTypeD = fieldValue;
 					break;
-				case (short)30:
+				case 30:
 					DetectType = fieldValue;
 					break;
-				case (short)31:
+				case 31:
 					DetectTypeD = fieldValue;
 					break;
-				case (short)32:
+				case 32:
 					DetectPower = fieldValue;
 					break;
-				case (short)33:
+				case 33:
 					DetectPowerD = fieldValue;
 					break;
-				case (short)34:
+				case 34:
 					FixedPropertyPlusOne = fieldValue;
 					break;
-				case (short)35:
+				case 35:
 					Filler = fieldValue;
 					break;
 			}

@@ -223,7 +223,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// A VarPortion field takes whatever is left of the record, starting at the
 						// cursor.
-						tSetFieldValue(fldNum, GetField((short)(-1)));
+						tSetFieldValue(fldNum, GetField(-1));
 					}
 				}
 			}

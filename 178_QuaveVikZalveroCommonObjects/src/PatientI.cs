@@ -101,7 +101,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if (this.tFieldName(@field) != "VarPortion")
 					{
-						AddToRecord(this.tGetFieldValue(@field).PadRight((int)this.tFieldLength(@field)), -1);
+						AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)), -1);
 					}
 					else if (this.tFieldName(@field) == "VarPortion")
 					{
@@ -815,7 +815,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// </summary>
 		public short tFieldByName(string fieldName)
 		{
-			short val = (short)(-1);
+			short val = -1;
 
 			switch (fieldName)
 			{

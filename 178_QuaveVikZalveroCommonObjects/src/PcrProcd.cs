@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// value of -1 means parsing has stopped, and every later GetField call returns an empty
         /// string.
         /// </summary>
-        private short _nextStartField = (short)0;
+        private short _nextStartField = 0;
         private string _recordToBuild = String.Empty;
 
         private string _pcrNum = String.Empty;
@@ -130,7 +130,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 PrepAddToRecord();
                 
                 // Loop through all fields and put them in the record
-                for (short intField = (short)0; intField <= tFieldCount - 1; intField++) {
+                for (short intField = 0; intField <= tFieldCount - 1; intField++) {
                     if (tFieldName(intField) != "VarPortion") {
                         // Each value is padded to its width, so every field lands at the offset
                         // given by tFieldStartPosition. PadRight never shortens a value. That is
@@ -139,7 +139,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         AddToRecord(tGetFieldValue(intField).PadRight(tFieldLength(intField)), tFieldLength(intField));
                         }
                     else if (tFieldName(intField) == "VarPortion") {
-                        AddToRecord(tGetFieldValue(intField), (short)-1);
+                        AddToRecord(tGetFieldValue(intField), -1);
                         }
                     }
                 
@@ -156,12 +156,12 @@ namespace QuaveVik.Zalvero.Common.Objects
                 PrepGetField(value);
                 
                 // Loop through all fields and retrieve them from the record
-                for (short intField = (short)0; intField <= tFieldCount - 1; intField++) {
+                for (short intField = 0; intField <= tFieldCount - 1; intField++) {
                     if (tFieldName(intField) != "VarPortion") {
                         tSetFieldValue(intField, GetField(tFieldLength(intField)));
                         }
                     else if (tFieldName(intField) == "VarPortion") {
-                        tSetFieldValue(intField, GetField((short)-1));
+                        tSetFieldValue(intField, GetField(-1));
                         }
                     }
                 }
@@ -700,53 +700,53 @@ namespace QuaveVik.Zalvero.Common.Objects
             // Matching is exact and case-sensitive, so "PcrNum" returns -1 rather than 0.
             switch (fieldName) {
                 case "pcrNum":
-                    return (short)0;
+                    return 0;
                 case "seq":
-                    return (short)1;
+                    return 1;
                 case "procedureID":
-                    return (short)2;
+                    return 2;
                 case "procedureName":
-                    return (short)3;
+                    return 3;
                 case "procedureDate":
-                    return (short)4;
+                    return 4;
                 case "procedureTime":
-                    return (short)5;
+                    return 5;
                 case "performedPriorYN":
-                    return (short)6;
+                    return 6;
                 case "equiptmentSize":
-                    return (short)7;
+                    return 7;
                 case "attempts":
-                    return (short)8;
+                    return 8;
                 case "successYN":
-                    return (short)9;
+                    return 9;
                 case "response":
-                    return (short)10;
+                    return 10;
                 case "crewMemberID":
-                    return (short)11;
+                    return 11;
                 case "authorization":
-                    return (short)12;
+                    return 12;
                 case "authorizingPhysician":
-                    return (short)13;
+                    return 13;
                 case "CreatedDate":
-                    return (short)14;
+                    return 14;
                 case "CreatedTime":
-                    return (short)15;
+                    return 15;
                 case "CreatedID":
-                    return (short)16;
+                    return 16;
                 case "modifiedDate":
-                    return (short)17;
+                    return 17;
                 case "modifiedTime":
-                    return (short)18;
+                    return 18;
                 case "modifiedID":
-                    return (short)19;
+                    return 19;
                 case "StateCode":
-                    return (short)20;
+                    return 20;
                 case "StateID":
-                    return (short)21;
+                    return 21;
                 case "filler":
-                    return (short)22;
+                    return 22;
                 default:
-                    return (short)-1;
+                    return -1;
                 }
             }
 
@@ -762,53 +762,53 @@ namespace QuaveVik.Zalvero.Common.Objects
             // same as field 0.
             switch (fieldNumber) {
                 case 0:
-                    return (short)0;
+                    return 0;
                 case 1:
-                    return (short)20;
+                    return 20;
                 case 2:
-                    return (short)25;
+                    return 25;
                 case 3:
-                    return (short)35;
+                    return 35;
                 case 4:
-                    return (short)135;
+                    return 135;
                 case 5:
-                    return (short)143;
+                    return 143;
                 case 6:
-                    return (short)147;
+                    return 147;
                 case 7:
-                    return (short)148;
+                    return 148;
                 case 8:
-                    return (short)168;
+                    return 168;
                 case 9:
-                    return (short)171;
+                    return 171;
                 case 10:
-                    return (short)172;
+                    return 172;
                 case 11:
-                    return (short)177;
+                    return 177;
                 case 12:
-                    return (short)184;
+                    return 184;
                 case 13:
-                    return (short)189;
+                    return 189;
                 case 14:
-                    return (short)209;
+                    return 209;
                 case 15:
-                    return (short)217;
+                    return 217;
                 case 16:
-                    return (short)221;
+                    return 221;
                 case 17:
-                    return (short)228;
+                    return 228;
                 case 18:
-                    return (short)236;
+                    return 236;
                 case 19:
-                    return (short)240;
+                    return 240;
                 case 20:
-                    return (short)247;
+                    return 247;
                 case 21:
-                    return (short)252;
+                    return 252;
                 case 22:
-                    return (short)267;
+                    return 267;
                 default:
-                    return (short)0;
+                    return 0;
                 }
                 }
 
@@ -823,53 +823,53 @@ namespace QuaveVik.Zalvero.Common.Objects
             // moves every field from procedureDate onward. An unknown field number returns 0.
             switch (fieldNumber) {
                 case 0:
-                    return (short)20;
+                    return 20;
                 case 1:
-                    return (short)5;
+                    return 5;
                 case 2:
-                    return (short)10;
+                    return 10;
                 case 3:
-                    return (short)100;
+                    return 100;
                 case 4:
-                    return (short)8;
+                    return 8;
                 case 5:
-                    return (short)4;
+                    return 4;
                 case 6:
-                    return (short)1;
+                    return 1;
                 case 7:
-                    return (short)20;
+                    return 20;
                 case 8:
-                    return (short)3;
+                    return 3;
                 case 9:
-                    return (short)1;
+                    return 1;
                 case 10:
-                    return (short)5;
+                    return 5;
                 case 11:
-                    return (short)7;
+                    return 7;
                 case 12:
-                    return (short)5;
+                    return 5;
                 case 13:
-                    return (short)20;
+                    return 20;
                 case 14:
-                    return (short)8;
+                    return 8;
                 case 15:
-                    return (short)4;
+                    return 4;
                 case 16:
-                    return (short)7;
+                    return 7;
                 case 17:
-                    return (short)8;
+                    return 8;
                 case 18:
-                    return (short)4;
+                    return 4;
                 case 19:
-                    return (short)7;
+                    return 7;
                 case 20:
-                    return (short)5;
+                    return 5;
                 case 21:
-                    return (short)15;
+                    return 15;
                 case 22:
-                    return (short)480;
+                    return 480;
                 default:
-                    return (short)0;
+                    return 0;
                 }
                 }
 
@@ -1023,7 +1023,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         public void tClearRec() {
             
             // Clear all tValues to String.Empty
-            for (short intTemp = (short)0; intTemp <= tFieldCount - 1; intTemp++) {
+            for (short intTemp = 0; intTemp <= tFieldCount - 1; intTemp++) {
                 // With AutoTrimFields off, the setters pad an empty string. A cleared field
                 // therefore holds spaces of its full width, not an empty string.
                 tSetFieldValue(intTemp, string.Empty);
@@ -1111,7 +1111,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void PrepGetField(string entireRecord) {
             _recordToSplit = entireRecord;
             // The position is 1-based, so the first Substring call starts at index 0.
-            _nextStartField = (short)1;
+            _nextStartField = 1;
             }
 
 
@@ -1134,7 +1134,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         
                         // Stop getting fields once the end of the record is passed
                         if (_nextStartField > _recordToSplit.Length) {
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                             }
                         }
                     else {
@@ -1142,7 +1142,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         strReturn = _recordToSplit.Substring(_nextStartField - 1);
                         
                         // Stop getting fields once this field is accessed...
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                         }
                     }
                 }
@@ -1150,7 +1150,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // A field that runs past the end of the record is returned as empty, not partly
                 // filled. For a 30-character record, pcrNum and seq are read, and procedureID and
                 // every later field come back empty.
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
                 }
             return strReturn;

@@ -114,7 +114,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     if ((this.tFieldName(b) != "VarPortion"))
                     {
                         //first get the field with the proper padded length, then add ignore the field length
-                        AddToRecord((this.tGetFieldValue(b)).PadRight((int)this.tFieldLength(b)), (-1));
+                        AddToRecord((this.tGetFieldValue(b)).PadRight(this.tFieldLength(b)), (-1));
                     }
                     else if ((this.tFieldName(b) == "VarPortion"))
                     {
@@ -190,7 +190,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._iD);
+                return _iD;
             }
             set
             {
@@ -215,7 +215,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._seq);
+                return _seq;
             }
             set
             {
@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._issueDate);
+                return _issueDate;
             }
             set
             {
@@ -255,7 +255,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._inspectDate);
+                return _inspectDate;
             }
             set
             {
@@ -275,7 +275,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._returnDate);
+                return _returnDate;
             }
             set
             {
@@ -295,7 +295,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._inventoryDate);
+                return _inventoryDate;
             }
             set
             {
@@ -315,7 +315,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._equipCode);
+                return _equipCode;
             }
             set
             {
@@ -335,7 +335,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._serialNum);
+                return _serialNum;
             }
             set
             {
@@ -356,7 +356,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._manufacturer);
+                return _manufacturer;
             }
             set
             {
@@ -376,7 +376,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._model);
+                return _model;
             }
             set
             {
@@ -396,7 +396,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._comments1);
+                return _comments1;
             }
             set
             {
@@ -416,7 +416,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._comments2);
+                return _comments2;
             }
             set
             {
@@ -436,7 +436,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._features);
+                return _features;
             }
             set
             {
@@ -456,7 +456,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._color);
+                return _color;
             }
             set
             {
@@ -478,7 +478,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._valueNew);
+                return _valueNew;
             }
             set
             {
@@ -498,7 +498,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._valueNow);
+                return _valueNow;
             }
             set
             {
@@ -518,7 +518,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._storedAt);
+                return _storedAt;
             }
             set
             {
@@ -540,7 +540,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._quantityIssued);
+                return _quantityIssued;
             }
             set
             {
@@ -560,7 +560,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._quantityNow);
+                return _quantityNow;
             }
             set
             {
@@ -580,7 +580,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._replacementQuantity);
+                return _replacementQuantity;
             }
             set
             {
@@ -600,7 +600,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._createdDate);
+                return _createdDate;
             }
             set
             {
@@ -620,7 +620,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._createdTime);
+                return _createdTime;
             }
             set
             {
@@ -642,7 +642,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._createdID);
+                return _createdID;
             }
             set
             {
@@ -662,7 +662,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._modifiedDate);
+                return _modifiedDate;
             }
             set
             {
@@ -682,7 +682,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._modifiedTime);
+                return _modifiedTime;
             }
             set
             {
@@ -702,7 +702,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._modifiedID);
+                return _modifiedID;
             }
             set
             {
@@ -722,7 +722,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._expireDate);
+                return _expireDate;
             }
             set
             {
@@ -742,7 +742,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._filler);
+                return _filler;
             }
             set
             {

@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     if ((this.tFieldName(b) != "VarPortion"))
                     {
                         //first get the field with the proper padded length, then add ignore the field length
-                        this.AddToRecord((this.tGetFieldValue(b)).PadRight((int)this.tFieldLength(b)), (-1));
+                        this.AddToRecord((this.tGetFieldValue(b)).PadRight(this.tFieldLength(b)), (-1));
                     }
                     else if ((this.tFieldName(b) == "VarPortion"))
                     {
@@ -172,7 +172,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._iD);
+                return _iD;
             }
             set
             {
@@ -196,7 +196,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._category);
+                return _category;
             }
             set
             {
@@ -218,7 +218,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._seq);
+                return _seq;
             }
             set
             {
@@ -240,7 +240,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._eventDate);
+                return _eventDate;
             }
             set
             {
@@ -260,7 +260,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._eventType);
+                return _eventType;
             }
             set
             {
@@ -280,7 +280,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._renewalDate);
+                return _renewalDate;
             }
             set
             {
@@ -300,7 +300,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._licenseNum);
+                return _licenseNum;
             }
             set
             {
@@ -321,7 +321,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._createdDate);
+                return _createdDate;
             }
             set
             {
@@ -341,7 +341,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._createdTime);
+                return _createdTime;
             }
             set
             {
@@ -361,7 +361,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._createdID);
+                return _createdID;
             }
             set
             {
@@ -381,7 +381,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._modifiedDate);
+                return _modifiedDate;
             }
             set
             {
@@ -401,7 +401,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._modifiedTime);
+                return _modifiedTime;
             }
             set
             {
@@ -421,7 +421,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._modifiedID);
+                return _modifiedID;
             }
             set
             {
@@ -441,7 +441,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             get
             {
-                return ((String)this._filler);
+                return _filler;
             }
             set
             {

@@ -54,7 +54,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                       // already cap values at that width, so nothing here is ever wider. Example:
                       // with AutoTrimFields on, a PersonNum of "7" is written as "7" and three
                       // spaces.
-                      AddToRecord(this.tGetFieldValue(intField).PadRight((int)tFieldLength(intField)), -1);
+                      AddToRecord(this.tGetFieldValue(intField).PadRight(tFieldLength(intField)), -1);
                   }
                   else if (this.tFieldName(intField) == "VarPortion")
                   {

@@ -420,7 +420,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (fieldLength > 0)
                     {
-                        strFound = _recordToSplit.Substring((int)(_nextStartField - 1), (int)(fieldLength));
+                        strFound = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField = (short)(_nextStartField + fieldLength);
                         if (_nextStartField > _recordToSplit.Length)
                         {

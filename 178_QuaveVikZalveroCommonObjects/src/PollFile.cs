@@ -1032,7 +1032,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Substring throws when the field would run past the end of the buffer, or
                         // when the buffer is null. The catch turns that into an empty field and
                         // stops all later reads.
-                        strFound = _recordToSplit.Substring((int)(_nextStartField - 1), (int)(fieldLength));
+                        strFound = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField = (short)(_nextStartField + fieldLength);
                         // Landing one past the last character means the buffer was used exactly. A
                         // 146-character buffer leaves the cursor at 147 after Filler, which ends

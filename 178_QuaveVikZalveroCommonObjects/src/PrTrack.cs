@@ -17,7 +17,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// get or set running on another thread at the same time would interleave with it.
         /// </summary>
         private string _recordToSplit = null;
-        private short _nextStartField = (short)0;
+        private short _nextStartField = 0;
         /// <summary>
         /// The field holds the partial line between PrepAddToRecord and GetRecord. It is reset at
         /// the start of every tRecBuffer get.
@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             get
             {
                 PrepAddToRecord();
-                for (short arrIndex = (short)0; arrIndex <= (this.tFieldCount - 1); arrIndex++)
+                for (short arrIndex = 0; arrIndex <= (this.tFieldCount - 1); arrIndex++)
                 {
                     if (this.tFieldName(arrIndex) != "VarPortion")
                     {
@@ -61,13 +61,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // even when AutoTrimFields has stored them trimmed. Setters already cap
                         // each value at its width, so PadRight never leaves a field longer than
                         // its slot. The fixed part therefore comes to exactly 337 characters.
-                        this.AddToRecord(this.tGetFieldValue(arrIndex).PadRight(this.tFieldLength(arrIndex)), (short)(-1));
+                        this.AddToRecord(this.tGetFieldValue(arrIndex).PadRight(this.tFieldLength(arrIndex)), -1);
                     }
                     else if (this.tFieldName(arrIndex) == "VarPortion")
                     {
                         // VarPortion is appended as is with no padding or cap. Index 28 must stay
                         // the last field, because it takes the rest of the record.
-                        this.AddToRecord(this.tGetFieldValue(arrIndex), (short)(-1));
+                        this.AddToRecord(this.tGetFieldValue(arrIndex), -1);
                     }
                 }
                 return (this.GetRecord(this.tFixedRecLen));
@@ -75,7 +75,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             set
             {
                 this.PrepGetField(value);
-                for (short arrIndex = (short)0; arrIndex <= (this.tFieldCount - 1); arrIndex++)
+                for (short arrIndex = 0; arrIndex <= (this.tFieldCount - 1); arrIndex++)
                 {
                     if (this.tFieldName(arrIndex) != "VarPortion")
                     {
@@ -87,7 +87,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     else if (this.tFieldName(arrIndex) == "VarPortion")
                     {
                         // A length of -1 makes GetField return everything after the fixed part.
-                        this.tSetFieldValue(arrIndex, this.GetField((short)(-1)));
+                        this.tSetFieldValue(arrIndex, this.GetField(-1));
                     }
                 }
             }
@@ -96,11 +96,11 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// This is the sum of the fixed field lengths, 0 to 27, which is also where VarPortion
         /// starts. It must stay in step with tFieldLength.
         /// </summary>
-        private short _fixedRecordLength = (short)337;
+        private short _fixedRecordLength = 337;
         /// <summary>
         /// This covers indices 0 to 28. tRecBuffer loops up to tFieldCount - 1.
         /// </summary>
-        private int _fieldCount = (int)29;
+        private int _fieldCount = 29;
         private string _propertyNum = string.Empty;
         private string _seq = string.Empty;
         private string _releasedID = string.Empty;
@@ -141,11 +141,11 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // setter below follows the same rule with its own width.
                 if (value.Length > 20)
                 {
-                    _propertyNum = value.Substring(0, (int)20);
+                    _propertyNum = value.Substring(0, 20);
                 }
                 else
                 {
-                    _propertyNum = GetAutoTrimmedField(value, (short)20);
+                    _propertyNum = GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -156,11 +156,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 3)
                 {
-                    _seq = value.Substring(0, (int)3);
+                    _seq = value.Substring(0, 3);
                 }
                 else
                 {
-                    _seq = GetAutoTrimmedField(value, (short)3);
+                    _seq = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -171,11 +171,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 7)
                 {
-                    _releasedID = value.Substring(0, (int)7);
+                    _releasedID = value.Substring(0, 7);
                 }
                 else
                 {
-                    _releasedID = GetAutoTrimmedField(value, (short)7);
+                    _releasedID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -186,11 +186,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 8)
                 {
-                    _releasedToDate = value.Substring(0, (int)8);
+                    _releasedToDate = value.Substring(0, 8);
                 }
                 else
                 {
-                    _releasedToDate = GetAutoTrimmedField(value, (short)8);
+                    _releasedToDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -201,11 +201,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 4)
                 {
-                    _releasedToTime = value.Substring(0, (int)4);
+                    _releasedToTime = value.Substring(0, 4);
                 }
                 else
                 {
-                    _releasedToTime = GetAutoTrimmedField(value, (short)4);
+                    _releasedToTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -216,11 +216,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 7)
                 {
-                    _createReleaseID = value.Substring(0, (int)7);
+                    _createReleaseID = value.Substring(0, 7);
                 }
                 else
                 {
-                    _createReleaseID = GetAutoTrimmedField(value, (short)7);
+                    _createReleaseID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -231,11 +231,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 8)
                 {
-                    _createReleaseDate = value.Substring(0, (int)8);
+                    _createReleaseDate = value.Substring(0, 8);
                 }
                 else
                 {
-                    _createReleaseDate = GetAutoTrimmedField(value, (short)8);
+                    _createReleaseDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -246,11 +246,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 4)
                 {
-                    _createReleaseTime = value.Substring(0, (int)4);
+                    _createReleaseTime = value.Substring(0, 4);
                 }
                 else
                 {
-                    _createReleaseTime = GetAutoTrimmedField(value, (short)4);
+                    _createReleaseTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -261,11 +261,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 7)
                 {
-                    _modifiedReleaseID = value.Substring(0, (int)7);
+                    _modifiedReleaseID = value.Substring(0, 7);
                 }
                 else
                 {
-                    _modifiedReleaseID = GetAutoTrimmedField(value, (short)7);
+                    _modifiedReleaseID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -276,11 +276,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 8)
                 {
-                    _modifiedReleaseDate = value.Substring(0, (int)8);
+                    _modifiedReleaseDate = value.Substring(0, 8);
                 }
                 else
                 {
-                    _modifiedReleaseDate = GetAutoTrimmedField(value, (short)8);
+                    _modifiedReleaseDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -291,11 +291,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 4)
                 {
-                    _modifiedReleaseTime = value.Substring(0, (int)4);
+                    _modifiedReleaseTime = value.Substring(0, 4);
                 }
                 else
                 {
-                    _modifiedReleaseTime = GetAutoTrimmedField(value, (short)4);
+                    _modifiedReleaseTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -306,11 +306,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 4)
                 {
-                    _releasedToReason = value.Substring(0, (int)4);
+                    _releasedToReason = value.Substring(0, 4);
                 }
                 else
                 {
-                    _releasedToReason = GetAutoTrimmedField(value, (short)4);
+                    _releasedToReason = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -321,11 +321,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 10)
                 {
-                    _releasedAmount = value.Substring(0, (int)10);
+                    _releasedAmount = value.Substring(0, 10);
                 }
                 else
                 {
-                    _releasedAmount = GetAutoTrimmedField(value, (short)10);
+                    _releasedAmount = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -336,11 +336,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 3)
                 {
-                    _releasedMeasure = value.Substring(0, (int)3);
+                    _releasedMeasure = value.Substring(0, 3);
                 }
                 else
                 {
-                    _releasedMeasure = GetAutoTrimmedField(value, (short)3);
+                    _releasedMeasure = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -351,11 +351,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 7)
                 {
-                    _returnedID = value.Substring(0, (int)7);
+                    _returnedID = value.Substring(0, 7);
                 }
                 else
                 {
-                    _returnedID = GetAutoTrimmedField(value, (short)7);
+                    _returnedID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -366,11 +366,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 8)
                 {
-                    _returnedByDate = value.Substring(0, (int)8);
+                    _returnedByDate = value.Substring(0, 8);
                 }
                 else
                 {
-                    _returnedByDate = GetAutoTrimmedField(value, (short)8);
+                    _returnedByDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -381,11 +381,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 4)
                 {
-                    _returnedByTime = value.Substring(0, (int)4);
+                    _returnedByTime = value.Substring(0, 4);
                 }
                 else
                 {
-                    _returnedByTime = GetAutoTrimmedField(value, (short)4);
+                    _returnedByTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -396,11 +396,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 7)
                 {
-                    _createReturnID = value.Substring(0, (int)7);
+                    _createReturnID = value.Substring(0, 7);
                 }
                 else
                 {
-                    _createReturnID = GetAutoTrimmedField(value, (short)7);
+                    _createReturnID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -411,11 +411,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 8)
                 {
-                    _createReturnDate = value.Substring(0, (int)8);
+                    _createReturnDate = value.Substring(0, 8);
                 }
                 else
                 {
-                    _createReturnDate = GetAutoTrimmedField(value, (short)8);
+                    _createReturnDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -426,11 +426,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 4)
                 {
-                    _createReturnTime = value.Substring(0, (int)4);
+                    _createReturnTime = value.Substring(0, 4);
                 }
                 else
                 {
-                    _createReturnTime = GetAutoTrimmedField(value, (short)4);
+                    _createReturnTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -441,11 +441,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 7)
                 {
-                    _modifiedReturnID = value.Substring(0, (int)7);
+                    _modifiedReturnID = value.Substring(0, 7);
                 }
                 else
                 {
-                    _modifiedReturnID = GetAutoTrimmedField(value, (short)7);
+                    _modifiedReturnID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -456,11 +456,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 8)
                 {
-                    _modifiedReturnDate = value.Substring(0, (int)8);
+                    _modifiedReturnDate = value.Substring(0, 8);
                 }
                 else
                 {
-                    _modifiedReturnDate = GetAutoTrimmedField(value, (short)8);
+                    _modifiedReturnDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -471,11 +471,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 4)
                 {
-                    _modifiedReturnTime = value.Substring(0, (int)4);
+                    _modifiedReturnTime = value.Substring(0, 4);
                 }
                 else
                 {
-                    _modifiedReturnTime = GetAutoTrimmedField(value, (short)4);
+                    _modifiedReturnTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -486,11 +486,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 10)
                 {
-                    _returnedAmount = value.Substring(0, (int)10);
+                    _returnedAmount = value.Substring(0, 10);
                 }
                 else
                 {
-                    _returnedAmount = GetAutoTrimmedField(value, (short)10);
+                    _returnedAmount = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -501,11 +501,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 3)
                 {
-                    _returnedMeasure = value.Substring(0, (int)3);
+                    _returnedMeasure = value.Substring(0, 3);
                 }
                 else
                 {
-                    _returnedMeasure = GetAutoTrimmedField(value, (short)3);
+                    _returnedMeasure = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -516,11 +516,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 20)
                 {
-                    _storageID = value.Substring(0, (int)20);
+                    _storageID = value.Substring(0, 20);
                 }
                 else
                 {
-                    _storageID = GetAutoTrimmedField(value, (short)20);
+                    _storageID = GetAutoTrimmedField(value, 20);
                 }
             }
         }
@@ -531,11 +531,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 50)
                 {
-                    _storageComments = value.Substring(0, (int)50);
+                    _storageComments = value.Substring(0, 50);
                 }
                 else
                 {
-                    _storageComments = GetAutoTrimmedField(value, (short)50);
+                    _storageComments = GetAutoTrimmedField(value, 50);
                 }
             }
         }
@@ -546,11 +546,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (value.Length > 100)
                 {
-                    _filler = value.Substring(0, (int)100);
+                    _filler = value.Substring(0, 100);
                 }
                 else
                 {
-                    _filler = GetAutoTrimmedField(value, (short)100);
+                    _filler = GetAutoTrimmedField(value, 100);
                 }
             }
         }
@@ -589,61 +589,61 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 case 0:
                     return "PropertyNum";
-                case (short)1:
+                case 1:
                     return "Seq";
-                case (short)2:
+                case 2:
                     return "ReleasedID";
-                case (short)3:
+                case 3:
                     return "ReleasedToDate";
-                case (short)4:
+                case 4:
                     return "ReleasedToTime";
-                case (short)5:
+                case 5:
                     return "CreateReleaseID";
-                case (short)6:
+                case 6:
                     return "CreateReleaseDate";
-                case (short)7:
+                case 7:
                     return "CreateReleaseTime";
-                case (short)8:
+                case 8:
                     return "ModifiedReleaseID";
-                case (short)9:
+                case 9:
                     return "ModifiedReleaseDate";
-                case (short)10:
+                case 10:
                     return "ModifiedReleaseTime";
-                case (short)11:
+                case 11:
                     return "ReleasedToReason";
-                case (short)12:
+                case 12:
                     return "ReleasedAmount";
-                case (short)13:
+                case 13:
                     return "ReleasedMeasure";
-                case (short)14:
+                case 14:
                     return "ReturnedID";
-                case (short)15:
+                case 15:
                     return "ReturnedByDate";
-                case (short)16:
+                case 16:
                     return "ReturnedByTime";
-                case (short)17:
+                case 17:
                     return "CreateReturnID";
-                case (short)18:
+                case 18:
                     return "CreateReturnDate";
-                case (short)19:
+                case 19:
                     return "CreateReturnTime";
-                case (short)20:
+                case 20:
                     return "ModifiedReturnID";
-                case (short)21:
+                case 21:
                     return "ModifiedReturnDate";
-                case (short)22:
+                case 22:
                     return "ModifiedReturnTime";
-                case (short)23:
+                case 23:
                     return "ReturnedAmount";
-                case (short)24:
+                case 24:
                     return "ReturnedMeasure";
-                case (short)25:
+                case 25:
                     return "StorageID";
-                case (short)26:
+                case 26:
                     return "StorageComments";
-                case (short)27:
+                case 27:
                     return "Filler";
-                case (short)28:
+                case 28:
                     return "VarPortion";
                 default:
                     return string.Empty;
@@ -659,65 +659,65 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "PropertyNum":
-                    return (short)0;
+                    return 0;
                 case "Seq":
-                    return (short)1;
+                    return 1;
                 case "ReleasedID":
-                    return (short)2;
+                    return 2;
                 case "ReleasedToDate":
-                    return (short)3;
+                    return 3;
                 case "ReleasedToTime":
-                    return (short)4;
+                    return 4;
                 case "CreateReleaseID":
-                    return (short)5;
+                    return 5;
                 case "CreateReleaseDate":
-                    return (short)6;
+                    return 6;
                 case "CreateReleaseTime":
-                    return (short)7;
+                    return 7;
                 case "ModifiedReleaseID":
-                    return (short)8;
+                    return 8;
                 case "ModifiedReleaseDate":
-                    return (short)9;
+                    return 9;
                 case "ModifiedReleaseTime":
-                    return (short)10;
+                    return 10;
                 case "ReleasedToReason":
-                    return (short)11;
+                    return 11;
                 case "ReleasedAmount":
-                    return (short)12;
+                    return 12;
                 case "ReleasedMeasure":
-                    return (short)13;
+                    return 13;
                 case "ReturnedID":
-                    return (short)14;
+                    return 14;
                 case "ReturnedByDate":
-                    return (short)15;
+                    return 15;
                 case "ReturnedByTime":
-                    return (short)16;
+                    return 16;
                 case "CreateReturnID":
-                    return (short)17;
+                    return 17;
                 case "CreateReturnDate":
-                    return (short)18;
+                    return 18;
                 case "CreateReturnTime":
-                    return (short)19;
+                    return 19;
                 case "ModifiedReturnID":
-                    return (short)20;
+                    return 20;
                 case "ModifiedReturnDate":
-                    return (short)21;
+                    return 21;
                 case "ModifiedReturnTime":
-                    return (short)22;
+                    return 22;
                 case "ReturnedAmount":
-                    return (short)23;
+                    return 23;
                 case "ReturnedMeasure":
-                    return (short)24;
+                    return 24;
                 case "StorageID":
-                    return (short)25;
+                    return 25;
                 case "StorageComments":
-                    return (short)26;
+                    return 26;
                 case "Filler":
-                    return (short)27;
+                    return 27;
                 case "VarPortion":
-                    return (short)28;
+                    return 28;
                 default:
-                    return (short)-1;
+                    return -1;
             }
         }
         public short tFieldStartPosition(short fieldNumber)
@@ -725,69 +725,69 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)0;
-                case (short)1:
-                    return (short)20;
-                case (short)2:
-                    return (short)23;
-                case (short)3:
-                    return (short)30;
-                case (short)4:
-                    return (short)38;
-                case (short)5:
-                    return (short)42;
-                case (short)6:
-                    return (short)49;
-                case (short)7:
-                    return (short)57;
-                case (short)8:
-                    return (short)61;
-                case (short)9:
-                    return (short)68;
-                case (short)10:
-                    return (short)76;
-                case (short)11:
-                    return (short)80;
-                case (short)12:
-                    return (short)84;
-                case (short)13:
-                    return (short)94;
-                case (short)14:
-                    return (short)97;
-                case (short)15:
-                    return (short)104;
-                case (short)16:
-                    return (short)112;
-                case (short)17:
-                    return (short)116;
-                case (short)18:
-                    return (short)123;
-                case (short)19:
-                    return (short)131;
-                case (short)20:
-                    return (short)135;
-                case (short)21:
-                    return (short)142;
-                case (short)22:
-                    return (short)150;
-                case (short)23:
-                    return (short)154;
-                case (short)24:
-                    return (short)164;
-                case (short)25:
-                    return (short)167;
-                case (short)26:
-                    return (short)187;
-                case (short)27:
-                    return (short)237;
-                case (short)28:
+                    return 0;
+                case 1:
+                    return 20;
+                case 2:
+                    return 23;
+                case 3:
+                    return 30;
+                case 4:
+                    return 38;
+                case 5:
+                    return 42;
+                case 6:
+                    return 49;
+                case 7:
+                    return 57;
+                case 8:
+                    return 61;
+                case 9:
+                    return 68;
+                case 10:
+                    return 76;
+                case 11:
+                    return 80;
+                case 12:
+                    return 84;
+                case 13:
+                    return 94;
+                case 14:
+                    return 97;
+                case 15:
+                    return 104;
+                case 16:
+                    return 112;
+                case 17:
+                    return 116;
+                case 18:
+                    return 123;
+                case 19:
+                    return 131;
+                case 20:
+                    return 135;
+                case 21:
+                    return 142;
+                case 22:
+                    return 150;
+                case 23:
+                    return 154;
+                case 24:
+                    return 164;
+                case 25:
+                    return 167;
+                case 26:
+                    return 187;
+                case 27:
+                    return 237;
+                case 28:
                     // Each start is the previous start plus the previous length. For example, Seq
                     // starts at 0 + 20 = 20, and VarPortion starts at 237 + 100 = 337, which
                     // equals _fixedRecordLength. Changing one length means shifting every later
                     // start and 337 too. Parsing and building do not read this table.
-                    return (short)337;
+                    return 337;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
         public short tFieldLength(short fieldNumber)
@@ -795,130 +795,130 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)20;
-                case (short)1:
-                    return (short)3;
-                case (short)2:
-                    return (short)7;
-                case (short)3:
-                    return (short)8;
-                case (short)4:
-                    return (short)4;
-                case (short)5:
-                    return (short)7;
-                case (short)6:
-                    return (short)8;
-                case (short)7:
-                    return (short)4;
-                case (short)8:
-                    return (short)7;
-                case (short)9:
-                    return (short)8;
-                case (short)10:
-                    return (short)4;
-                case (short)11:
-                    return (short)4;
-                case (short)12:
-                    return (short)10;
-                case (short)13:
-                    return (short)3;
-                case (short)14:
-                    return (short)7;
-                case (short)15:
-                    return (short)8;
-                case (short)16:
-                    return (short)4;
-                case (short)17:
-                    return (short)7;
-                case (short)18:
-                    return (short)8;
-                case (short)19:
-                    return (short)4;
-                case (short)20:
-                    return (short)7;
-                case (short)21:
-                    return (short)8;
-                case (short)22:
-                    return (short)4;
-                case (short)23:
-                    return (short)10;
-                case (short)24:
-                    return (short)3;
-                case (short)25:
-                    return (short)20;
-                case (short)26:
-                    return (short)50;
-                case (short)27:
-                    return (short)100;
-                case (short)28:
+                    return 20;
+                case 1:
+                    return 3;
+                case 2:
+                    return 7;
+                case 3:
+                    return 8;
+                case 4:
+                    return 4;
+                case 5:
+                    return 7;
+                case 6:
+                    return 8;
+                case 7:
+                    return 4;
+                case 8:
+                    return 7;
+                case 9:
+                    return 8;
+                case 10:
+                    return 4;
+                case 11:
+                    return 4;
+                case 12:
+                    return 10;
+                case 13:
+                    return 3;
+                case 14:
+                    return 7;
+                case 15:
+                    return 8;
+                case 16:
+                    return 4;
+                case 17:
+                    return 7;
+                case 18:
+                    return 8;
+                case 19:
+                    return 4;
+                case 20:
+                    return 7;
+                case 21:
+                    return 8;
+                case 22:
+                    return 4;
+                case 23:
+                    return 10;
+                case 24:
+                    return 3;
+                case 25:
+                    return 20;
+                case 26:
+                    return 50;
+                case 27:
+                    return 100;
+                case 28:
                     // Neither building nor parsing reads this value. VarPortion is neither padded
                     // nor cut.
-                    return (short)16047;
+                    return 16047;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
         public string tGetFieldValue(short fieldNumber)
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return this.PropertyNum;
-                case (short)1:
+                case 1:
                     return this.Seq;
-                case (short)2:
+                case 2:
                     return this.ReleasedID;
-                case (short)3:
+                case 3:
                     return this.ReleasedToDate;
-                case (short)4:
+                case 4:
                     return this.ReleasedToTime;
-                case (short)5:
+                case 5:
                     return this.CreateReleaseID;
-                case (short)6:
+                case 6:
                     return this.CreateReleaseDate;
-                case (short)7:
+                case 7:
                     return this.CreateReleaseTime;
-                case (short)8:
+                case 8:
                     return this.ModifiedReleaseID;
-                case (short)9:
+                case 9:
                     return this.ModifiedReleaseDate;
-                case (short)10:
+                case 10:
                     return this.ModifiedReleaseTime;
-                case (short)11:
+                case 11:
                     return this.ReleasedToReason;
-                case (short)12:
+                case 12:
                     return this.ReleasedAmount;
-                case (short)13:
+                case 13:
                     return this.ReleasedMeasure;
-                case (short)14:
+                case 14:
                     return this.ReturnedID;
-                case (short)15:
+                case 15:
                     return this.ReturnedByDate;
-                case (short)16:
+                case 16:
                     return this.ReturnedByTime;
-                case (short)17:
+                case 17:
                     return this.CreateReturnID;
-                case (short)18:
+                case 18:
                     return this.CreateReturnDate;
-                case (short)19:
+                case 19:
                     return this.CreateReturnTime;
-                case (short)20:
+                case 20:
                     return this.ModifiedReturnID;
-                case (short)21:
+                case 21:
                     return this.ModifiedReturnDate;
-                case (short)22:
+                case 22:
                     return this.ModifiedReturnTime;
-                case (short)23:
+                case 23:
                     return this.ReturnedAmount;
-                case (short)24:
+                case 24:
                     return this.ReturnedMeasure;
-                case (short)25:
+                case 25:
                     return this.StorageID;
-                case (short)26:
+                case 26:
                     return this.StorageComments;
-                case (short)27:
+                case 27:
                     return this.Filler;
-                case (short)28:
+                case 28:
                     return this.VarPortion;
                 default:
                     return string.Empty;
@@ -932,91 +932,91 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     this.PropertyNum = fieldValue;
                     break;
-                case (short)1:
+                case 1:
                     this.Seq = fieldValue;
                     break;
-                case (short)2:
+                case 2:
                     this.ReleasedID = fieldValue;
                     break;
-                case (short)3:
+                case 3:
                     this.ReleasedToDate = fieldValue;
                     break;
-                case (short)4:
+                case 4:
                     this.ReleasedToTime = fieldValue;
                     break;
-                case (short)5:
+                case 5:
                     this.CreateReleaseID = fieldValue;
                     break;
-                case (short)6:
+                case 6:
                     this.CreateReleaseDate = fieldValue;
                     break;
-                case (short)7:
+                case 7:
                     this.CreateReleaseTime = fieldValue;
                     break;
-                case (short)8:
+                case 8:
                     this.ModifiedReleaseID = fieldValue;
                     break;
-                case (short)9:
+                case 9:
                     this.ModifiedReleaseDate = fieldValue;
                     break;
-                case (short)10:
+                case 10:
                     this.ModifiedReleaseTime = fieldValue;
                     break;
-                case (short)11:
+                case 11:
                     this.ReleasedToReason = fieldValue;
                     break;
-                case (short)12:
+                case 12:
                     this.ReleasedAmount = fieldValue;
                     break;
-                case (short)13:
+                case 13:
                     this.ReleasedMeasure = fieldValue;
                     break;
-                case (short)14:
+                case 14:
                     this.ReturnedID = fieldValue;
                     break;
-                case (short)15:
+                case 15:
                     this.ReturnedByDate = fieldValue;
                     break;
-                case (short)16:
+                case 16:
                     this.ReturnedByTime = fieldValue;
                     break;
-                case (short)17:
+                case 17:
                     this.CreateReturnID = fieldValue;
                     break;
-                case (short)18:
+                case 18:
                     this.CreateReturnDate = fieldValue;
                     break;
-                case (short)19:
+                case 19:
                     this.CreateReturnTime = fieldValue;
                     break;
-                case (short)20:
+                case 20:
                     this.ModifiedReturnID = fieldValue;
                     break;
-                case (short)21:
+                case 21:
                     this.ModifiedReturnDate = fieldValue;
                     break;
-                case (short)22:
+                case 22:
                     this.ModifiedReturnTime = fieldValue;
                     break;
-                case (short)23:
+                case 23:
                     this.ReturnedAmount = fieldValue;
                     break;
-                case (short)24:
+                case 24:
                     this.ReturnedMeasure = fieldValue;
                     break;
-                case (short)25:
+                case 25:
                     this.StorageID = fieldValue;
                     break;
-                case (short)26:
+                case 26:
                     this.StorageComments = fieldValue;
                     break;
-                case (short)27:
+                case 27:
                     this.Filler = fieldValue;
                     break;
-                case (short)28:
+                case 28:
                     this.VarPortion = fieldValue;
                     break;
             }
@@ -1026,7 +1026,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // The loop runs through index 29. That index matches no case in tSetFieldValue and
             // changes nothing. With trimming off, the fixed fields end up as spaces rather than
             // empty strings, and VarPortion becomes "".
-            for (short arrIndex = (short)0; arrIndex <= (this.tFieldCount); arrIndex++)
+            for (short arrIndex = 0; arrIndex <= (this.tFieldCount); arrIndex++)
             {
                 tSetFieldValue(arrIndex, string.Empty);
             }
@@ -1134,13 +1134,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // at 338, and VarPortion gets the last 3 characters.
                         if (_nextStartField > _recordToSplit.Length)
                         {
-                            _nextStartField = (short)(-1);
+                            _nextStartField = -1;
                         }
                     }
                     else
                     {
                         returnString = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (short)(-1);
+                        _nextStartField = -1;
                     }
                 }
             }
@@ -1150,7 +1150,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // caught here, and this field and all later fields read as empty. An empty record
                 // therefore clears every field. Fixed fields come back as spaces of their full
                 // width when trimming is off.
-                _nextStartField = (short)(-1);
+                _nextStartField = -1;
                 return (string.Empty);
             }
             return returnString;

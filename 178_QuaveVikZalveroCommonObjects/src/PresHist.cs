@@ -1063,7 +1063,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
 			   try
 				        {
-				            if (sourceRecObj != (Object)null)
+				            if (sourceRecObj != null)
 				            {
                                     // Only the simple type name is compared, not the namespace.
                                     // The buffer is then read through this type's tRecBuffer
@@ -1071,7 +1071,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                                     if (sourceRecObj.GetType().Name == this.GetType().Name)
                                     {
 						            this.tRecBuffer = (String)this.GetType().GetProperty("tRecBuffer")
-											     .GetValue(sourceRecObj, (Object[])null);
+											     .GetValue(sourceRecObj, null);
 				            }
 				            else
 				            {
@@ -1205,7 +1205,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 							// If the fixed fields exactly fill the buffer, the cursor passes the
 							// end. A later call then returns empty, so VarPortion is empty rather
 							// than failing.
-							_nextStartField = (Int16) (-1);
+							_nextStartField = -1;
 						}
 					}
 					else
@@ -1214,7 +1214,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// VarPortion relies on this, so its nominal length is never used for
 						// splitting.
 						fieldContents = _recordToSplit.Substring(_nextStartField - 1);
-						_nextStartField = (Int16) (-1);
+						_nextStartField = -1;
 					}
 				}
 			}
@@ -1224,7 +1224,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// and every later one then come back empty, including a field that was partly
 				// present. For example, a 100-character buffer still yields Dosage's first 60, but
 				// Drug (chars 44..103) and everything after it are empty.
-				_nextStartField = (Int16) (-1);
+				_nextStartField = -1;
 				return String.Empty;
 			}
 			return fieldContents;

@@ -820,7 +820,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// Substring throws when the field runs past the end or the record is null.
 						// The catch then returns an empty string and stops all later reads.
 						returnValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
-						_nextStartField = (short) ((short) (_nextStartField + fieldLength));
+						_nextStartField = (short)(_nextStartField + fieldLength);
 						
 						// A record that ends exactly on a field boundary also stops here, so the
 						// remaining fields read as empty.

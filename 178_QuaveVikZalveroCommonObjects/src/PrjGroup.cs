@@ -373,7 +373,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// A field that runs past the end, or a null record, throws here. The catch
 						// returns an empty string and stops later reads.
 						returnValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
-						_nextStartField = (short) ((short) (_nextStartField + fieldLength));
+						_nextStartField = (short)(_nextStartField + fieldLength);
 						
 						if (_nextStartField > _recordToSplit.Length)
 						{

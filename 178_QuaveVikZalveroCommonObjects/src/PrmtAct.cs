@@ -146,7 +146,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 20)
 					this._permitNum = value.Substring(0, 20);
 				else
-					this._permitNum = this.GetAutoTrimmedField(value, (short)20);
+					this._permitNum = this.GetAutoTrimmedField(value, 20);
 			}
 		}
 		/// <summary>
@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 5)
 					this._seq = value.Substring(0, 5);
 				else
-					this._seq = this.GetAutoTrimmedField(value, (short)5);
+					this._seq = this.GetAutoTrimmedField(value, 5);
 			}
 		}
 		/// <summary>
@@ -174,7 +174,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 8)
 					this._activityDate = value.Substring(0, 8);
 				else
-					this._activityDate = this.GetAutoTrimmedField(value, (short)8);
+					this._activityDate = this.GetAutoTrimmedField(value, 8);
 			}
 		}
 		/// <summary>
@@ -188,7 +188,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 4)
 					this._activityTime = value.Substring(0, 4);
 				else
-					this._activityTime = this.GetAutoTrimmedField(value, (short)4);
+					this._activityTime = this.GetAutoTrimmedField(value, 4);
 			}
 		}
 		/// <summary>
@@ -202,7 +202,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 5)
 					this._activityType = value.Substring(0, 5);
 				else
-					this._activityType = this.GetAutoTrimmedField(value, (short)5);
+					this._activityType = this.GetAutoTrimmedField(value, 5);
 			}
 		}
 		/// <summary>
@@ -216,7 +216,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 8)
 					this._enteredDate = value.Substring(0, 8);
 				else
-					this._enteredDate = this.GetAutoTrimmedField(value, (short)8);
+					this._enteredDate = this.GetAutoTrimmedField(value, 8);
 			}
 		}
 		/// <summary>
@@ -230,7 +230,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 4)
 					this._enteredTime = value.Substring(0, 4);
 				else
-					this._enteredTime = this.GetAutoTrimmedField(value, (short)4);
+					this._enteredTime = this.GetAutoTrimmedField(value, 4);
 			}
 		}
 		/// <summary>
@@ -244,7 +244,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 7)
 					this._enteredByID = value.Substring(0, 7);
 				else
-					this._enteredByID = this.GetAutoTrimmedField(value, (short)7);
+					this._enteredByID = this.GetAutoTrimmedField(value, 7);
 			}
 		}
 		/// <summary>
@@ -258,7 +258,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 7)
 					this._witnessID = value.Substring(0, 7);
 				else
-					this._witnessID = this.GetAutoTrimmedField(value, (short)7);
+					this._witnessID = this.GetAutoTrimmedField(value, 7);
 			}
 		}
 		/// <summary>
@@ -272,7 +272,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 8)
 					this._createdDate = value.Substring(0, 8);
 				else
-					this._createdDate = this.GetAutoTrimmedField(value, (short)8);
+					this._createdDate = this.GetAutoTrimmedField(value, 8);
 			}
 		}
 		/// <summary>
@@ -286,7 +286,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 4)
 					this._createdTime = value.Substring(0, 4);
 				else
-					this._createdTime = this.GetAutoTrimmedField(value, (short)4);
+					this._createdTime = this.GetAutoTrimmedField(value, 4);
 			}
 		}
 		/// <summary>
@@ -300,7 +300,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 7)
 					this._createdID = value.Substring(0, 7);
 				else
-					this._createdID = this.GetAutoTrimmedField(value, (short)7);
+					this._createdID = this.GetAutoTrimmedField(value, 7);
 			}
 		}
 		/// <summary>
@@ -314,7 +314,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 8)
 					this._modifiedDate = value.Substring(0, 8);
 				else
-					this._modifiedDate = this.GetAutoTrimmedField(value, (short)8);
+					this._modifiedDate = this.GetAutoTrimmedField(value, 8);
 			}
 		}
 		/// <summary>
@@ -328,7 +328,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 4)
 					this._modifiedTime = value.Substring(0, 4);
 				else
-					this._modifiedTime = this.GetAutoTrimmedField(value, (short)4);
+					this._modifiedTime = this.GetAutoTrimmedField(value, 4);
 			}
 		}
 		/// <summary>
@@ -342,7 +342,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 7)
 					this._modifiedID = value.Substring(0, 7);
 				else
-					this._modifiedID = this.GetAutoTrimmedField(value, (short)7);
+					this._modifiedID = this.GetAutoTrimmedField(value, 7);
 			}
 		}
 		/// <summary>
@@ -356,7 +356,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 4)
 					this._activityEndTime = value.Substring(0, 4);
 				else
-					this._activityEndTime = this.GetAutoTrimmedField(value, (short)4);
+					this._activityEndTime = this.GetAutoTrimmedField(value, 4);
 			}
 		}
 		/// <summary>
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				if (value.Length > 200)
 					this._filler = value.Substring(0, 200);
 				else
-					this._filler = this.GetAutoTrimmedField(value, (short)200);
+					this._filler = this.GetAutoTrimmedField(value, 200);
 			}
 		}
 		/// <summary>

@@ -568,7 +568,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             _recordToSplit = entireRecord;
             // The position is 1-based, matching the minus 1 in GetField. -1 means the end has been
             // reached.
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
 
         /// <summary>Return a field from the previously passed record</summary>

@@ -715,7 +715,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             }
             else
             {
-                return fieldValue.PadRight((int)fieldLength);
+                return fieldValue.PadRight(fieldLength);
             }
         }
 
@@ -732,7 +732,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             if (fieldLength > 0)
             {
-                _recordToBuild += field.PadRight((int)fieldLength);
+                _recordToBuild += field.PadRight(fieldLength);
             }
             else
             {

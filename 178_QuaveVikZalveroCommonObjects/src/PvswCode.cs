@@ -68,11 +68,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// Padding happens here because AddToRecord with -1 appends as is. A value
 						// stored trimmed still takes its full width, so later fields keep their
 						// offsets.
-						this.AddToRecord(this.tGetFieldValue(fieldCounter).PadRight(this.tFieldLength(fieldCounter)), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldCounter).PadRight(this.tFieldLength(fieldCounter)), -1);
 					}
 					else if (this.tFieldName(fieldCounter) == "VarPortion")
 					{
-						this.AddToRecord(this.tGetFieldValue(fieldCounter), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldCounter), -1);
 					}
 				}
 				// Setters never store more than a field's width, so the joined fields come to

@@ -66,11 +66,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// AddToRecord with -1 adds no padding, so each value is padded to its
 						// width here to keep the later offsets fixed.
-						this.AddToRecord(this.tGetFieldValue(fieldCounter).PadRight(this.tFieldLength(fieldCounter)), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldCounter).PadRight(this.tFieldLength(fieldCounter)), -1);
 					}
 					else if (this.tFieldName(fieldCounter) == "VarPortion")
 					{
-						this.AddToRecord(this.tGetFieldValue(fieldCounter), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldCounter), -1);
 					}
 				}
 				// Stored values never exceed their widths, so the result is exactly 116

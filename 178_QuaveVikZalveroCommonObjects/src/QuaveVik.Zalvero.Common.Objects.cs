@@ -125,14 +125,14 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (tFieldName(lrfieldloc) == "VarPortion")
                     {
-                        AddToRecord(tGetFieldValue(lrfieldloc), (short)(-1)); //varying portion always last, length -1
+                        AddToRecord(tGetFieldValue(lrfieldloc), -1); //varying portion always last, length -1
                     }
                     else if (tFieldName(lrfieldloc) != "VarPortion")
                     {
                         // Pads each value to its width so the next field starts at the offset
                         // tFieldStartPosition gives. Setters cap every value at its width, so the
                         // joined length comes to exactly 473.
-                        AddToRecord(tGetFieldValue(lrfieldloc).PadRight(tFieldLength(lrfieldloc)),(short)(-1));
+                        AddToRecord(tGetFieldValue(lrfieldloc).PadRight(tFieldLength(lrfieldloc)), -1);
                     }
                 }
                 // A record built at 473 is returned as is; a shorter one would be padded to 473
@@ -1674,7 +1674,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // returns empty for this field and stops all later reads, so a partial
                         // field is never returned.
                         zfield = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
-                        _nextStartField = (short)(_nextStartField + (short)fieldLength);
+                        _nextStartField = (short)(_nextStartField + fieldLength);
                         // Ending exactly at the end of the text also stops reading. Example: a
                         // 473-character record leaves the cursor at 474 after the last field.
                         if (_nextStartField > _recordToSplit.Length)

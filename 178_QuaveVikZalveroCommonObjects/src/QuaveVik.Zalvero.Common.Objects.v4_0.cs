@@ -75,11 +75,11 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // so the case order in the field tables is the record order. Setters never
                         // store more than a field's width, so each padded piece is exactly that
                         // wide.
-                        AddToRecord(((string)this.tGetFieldValue(lngCnt)).PadRight(this.tFieldLength(lngCnt)),  -1);
+                        AddToRecord(this.tGetFieldValue(lngCnt).PadRight(this.tFieldLength(lngCnt)),  -1);
                     }
                     else if (this.tFieldName(lngCnt) == "VarPortion")
                     {
-                        AddToRecord((string)this.tGetFieldValue(lngCnt),  -1);
+                        AddToRecord(this.tGetFieldValue(lngCnt),  -1);
                     }
                 }
 
@@ -674,11 +674,11 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (this.tFieldName(lngCnt) != "VarPortion")
                     {
-                        AddToRecord(((string)this.tGetFieldValue(lngCnt)).PadRight(this.tFieldLength(lngCnt)),  -1);
+                        AddToRecord(this.tGetFieldValue(lngCnt).PadRight(this.tFieldLength(lngCnt)),  -1);
                     }
                     else if (this.tFieldName(lngCnt) == "VarPortion")
                     {
-                        AddToRecord((string)this.tGetFieldValue(lngCnt),  -1);
+                        AddToRecord(this.tGetFieldValue(lngCnt),  -1);
                     }
                 }
 

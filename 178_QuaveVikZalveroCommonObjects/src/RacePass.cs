@@ -66,11 +66,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// Padding happens here because the -1 length appends unchanged. Trimmed
 						// values still take their full width, so Sex stays at offset 66.
-						this.AddToRecord(this.tGetFieldValue(fieldCounter).PadRight(this.tFieldLength(fieldCounter)), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldCounter).PadRight(this.tFieldLength(fieldCounter)), -1);
 					}
 					else if (this.tFieldName(fieldCounter) == "VarPortion")
 					{
-						this.AddToRecord(this.tGetFieldValue(fieldCounter), (short)-1);
+						this.AddToRecord(this.tGetFieldValue(fieldCounter), -1);
 					}
 				}
 				// The joined fields are exactly 528 characters, since no setter stores more than

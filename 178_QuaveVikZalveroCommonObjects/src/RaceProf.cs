@@ -2229,7 +2229,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			// The cursor is 1-based, matching the Substring calls that subtract 1. Zero or less
 			// means the end was reached or the parse failed, and from then on every field reads as
 			// empty.
-			this._nextStartField = (short)1;
+			this._nextStartField = 1;
 		}
 
 		private string GetField(short fieldLength)
@@ -2244,20 +2244,20 @@ namespace QuaveVik.Zalvero.Common.Objects
 						returnVal = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 						// After CaseNum the cursor moves from 1 to 21, the first character of
 						// CitationNum.
-						this._nextStartField += (short)(fieldLength);
+						this._nextStartField += fieldLength;
 						// Once the cursor passes the end of the line it is set to -1, so later
 						// fields read as empty instead of throwing. A 497-character line leaves
 						// the cursor at 498 after Filler. Characters beyond 497 are never read.
 						if (this._nextStartField > this._recordToSplit.Length)
 						{
-							this._nextStartField = (short)-1;
+							this._nextStartField = -1;
 						}
 					}
 					else
 					{
 						// A length of zero or less takes everything left in the line.
 						returnVal = this._recordToSplit.Substring(this._nextStartField - 1);
-						this._nextStartField = (short)-1;
+						this._nextStartField = -1;
 					}
 				}
 			}
@@ -2268,7 +2268,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// so does every field after it; a partial field is not kept. A 30-character line
 				// gives CaseNum from characters 1 to 20, then an empty CitationNum even though 10
 				// characters remain.
-				this._nextStartField = (short)-1;
+				this._nextStartField = -1;
 				return string.Empty;
 			}
 			return returnVal;

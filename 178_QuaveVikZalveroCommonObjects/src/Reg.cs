@@ -1376,95 +1376,95 @@ namespace QuaveVik.Zalvero.Common.Objects
             // name.
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return "RegistrationCategory";
-                case (short)1:
+                case 1:
                     return "RegistrationNum";
-                case (short)2:
+                case 2:
                     return "LastName";
-                case (short)3:
+                case 3:
                     return "FirstName";
-                case (short)4:
+                case 4:
                     return "MiddleName";
-                case (short)5:
+                case 5:
                     return "NameQual";
-                case (short)6:
+                case 6:
                     return "StreetNum";
-                case (short)7:
+                case 7:
                     return "StreetName";
-                case (short)8:
+                case 8:
                     return "StreetSuf";
-                case (short)9:
+                case 9:
                     return "StreetApt";
-                case (short)10:
+                case 10:
                     return "Jur";
-                case (short)11:
+                case 11:
                     return "City";
-                case (short)12:
+                case 12:
                     return "State";
-                case (short)13:
+                case 13:
                     return "Zip";
-                case (short)14:
+                case 14:
                     return "HomeTel";
-                case (short)15:
+                case 15:
                     return "SSN";
-                case (short)16:
+                case 16:
                     return "DOB";
-                case (short)17:
+                case 17:
                     return "Sex";
-                case (short)18:
+                case 18:
                     return "RegistrationCost";
-                case (short)19:
+                case 19:
                     return "PurchaseDate";
-                case (short)20:
+                case 20:
                     return "PurchaseTime";
-                case (short)21:
+                case 21:
                     return "ExpDate";
-                case (short)22:
+                case 22:
                     return "Troop";
-                case (short)23:
+                case 23:
                     return "Barracks";
-                case (short)24:
+                case 24:
                     return "StreetPreDir";
-                case (short)25:
+                case 25:
                     return "StreetPostDir";
-                case (short)26:
+                case 26:
                     return "filler_fixed_section";
-                case (short)27:
+                case 27:
                     return "Desc";
-                case (short)28:
+                case 28:
                     return "Make";
-                case (short)29:
+                case 29:
                     return "Model";
-                case (short)30:
+                case 30:
                     return "Color1";
-                case (short)31:
+                case 31:
                     return "SerialNum";
-                case (short)32:
+                case 32:
                     return "ESTValue";
-                case (short)33:
+                case 33:
                     return "Speeds";
-                case (short)34:
+                case 34:
                     return "Year";
-                case (short)35:
+                case 35:
                     return "ACBRcode";
-                case (short)36:
+                case 36:
                     return "PersonDesigSDAX";
-                case (short)37:
+                case 37:
                     return "CampusOfficeResidence";
-                case (short)38:
+                case 38:
                     return "CampusTel";
-                case (short)39:
+                case 39:
                     return "CampusExt";
-                case (short)40:
+                case 40:
                     return "StudentID";
-                case (short)41:
+                case 41:
                     return "PersonTypeRCOF";
-                case (short)42:
+                case 42:
                     return "GraduatingDate";
-                case (short)43:
+                case 43:
                     return "filler_variable_section";
-                case (short)44:
+                case 44:
                     return "VarPortion";
                 default:
                     return string.Empty;
@@ -1482,97 +1482,97 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "RegistrationCategory":
-                    return (short)0;
+                    return 0;
                 case "RegistrationNum":
-                    return (short)1;
+                    return 1;
                 case "LastName":
-                    return (short)2;
+                    return 2;
                 case "FirstName":
-                    return (short)3;
+                    return 3;
                 case "MiddleName":
-                    return (short)4;
+                    return 4;
                 case "NameQual":
-                    return (short)5;
+                    return 5;
                 case "StreetNum":
-                    return (short)6;
+                    return 6;
                 case "StreetName":
-                    return (short)7;
+                    return 7;
                 case "StreetSuf":
-                    return (short)8;
+                    return 8;
                 case "StreetApt":
-                    return (short)9;
+                    return 9;
                 case "Jur":
-                    return (short)10;
+                    return 10;
                 case "City":
-                    return (short)11;
+                    return 11;
                 case "State":
-                    return (short)12;
+                    return 12;
                 case "Zip":
-                    return (short)13;
+                    return 13;
                 case "HomeTel":
-                    return (short)14;
+                    return 14;
                 case "SSN":
-                    return (short)15;
+                    return 15;
                 case "DOB":
-                    return (short)16;
+                    return 16;
                 case "Sex":
-                    return (short)17;
+                    return 17;
                 case "RegistrationCost":
-                    return (short)18;
+                    return 18;
                 case "PurchaseDate":
-                    return (short)19;
+                    return 19;
                 case "PurchaseTime":
-                    return (short)20;
+                    return 20;
                 case "ExpDate":
-                    return (short)21;
+                    return 21;
                 case "Troop":
-                    return (short)22;
+                    return 22;
                 case "Barracks":
-                    return (short)23;
+                    return 23;
                 case "StreetPreDir":
-                    return (short)24;
+                    return 24;
                 case "StreetPostDir":
-                    return (short)25;
+                    return 25;
                 case "filler_fixed_section":
-                    return (short)26;
+                    return 26;
                 case "Desc":
-                    return (short)27;
+                    return 27;
                 case "Make":
-                    return (short)28;
+                    return 28;
                 case "Model":
-                    return (short)29;
+                    return 29;
                 case "Color1":
-                    return (short)30;
+                    return 30;
                 case "SerialNum":
-                    return (short)31;
+                    return 31;
                 case "ESTValue":
-                    return (short)32;
+                    return 32;
                 case "Speeds":
-                    return (short)33;
+                    return 33;
                 case "Year":
-                    return (short)34;
+                    return 34;
                 case "ACBRcode":
-                    return (short)35;
+                    return 35;
                 case "PersonDesigSDAX":
-                    return (short)36;
+                    return 36;
                 case "CampusOfficeResidence":
-                    return (short)37;
+                    return 37;
                 case "CampusTel":
-                    return (short)38;
+                    return 38;
                 case "CampusExt":
-                    return (short)39;
+                    return 39;
                 case "StudentID":
-                    return (short)40;
+                    return 40;
                 case "PersonTypeRCOF":
-                    return (short)41;
+                    return 41;
                 case "GraduatingDate":
-                    return (short)42;
+                    return 42;
                 case "filler_variable_section":
-                    return (short)43;
+                    return 43;
                 case "VarPortion":
-                    return (short)44;
+                    return 44;
                 default:
-                    return (short)-1;
+                    return -1;
             }
         }
 
@@ -1588,98 +1588,98 @@ namespace QuaveVik.Zalvero.Common.Objects
             // start. The out-of-range default of 0 cannot be told apart from field 0.
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return 0;
-                case (short)1:
+                case 1:
                     return 1;
-                case (short)2:
+                case 2:
                     return 21;
-                case (short)3:
+                case 3:
                     return 41;
-                case (short)4:
+                case 4:
                     return 55;
-                case (short)5:
+                case 5:
                     return 69;
-                case (short)6:
+                case 6:
                     return 74;
-                case (short)7:
+                case 7:
                     return 80;
-                case (short)8:
+                case 8:
                     return 105;
-                case (short)9:
+                case 9:
                     return 109;
-                case (short)10:
+                case 10:
                     return 114;
-                case (short)11:
+                case 11:
                     return 117;
-                case (short)12:
+                case 12:
                     return 142;
-                case (short)13:
+                case 13:
                     return 144;
-                case (short)14:
+                case 14:
                     return 154;
-                case (short)15:
+                case 15:
                     return 168;
-                case (short)16:
+                case 16:
                     return 179;
-                case (short)17:
+                case 17:
                     return 187;
-                case (short)18:
+                case 18:
                     return 188;
-                case (short)19:
+                case 19:
                     return 195;
-                case (short)20:
+                case 20:
                     return 203;
-                case (short)21:
+                case 21:
                     return 207;
-                case (short)22:
+                case 22:
                     return 215;
-                case (short)23:
+                case 23:
                     return 218;
-                case (short)24:
+                case 24:
                     return 221;
-                case (short)25:
+                case 25:
                     return 223;
-                case (short)26:
+                case 26:
                     return 225;
-                case (short)27:
+                case 27:
                     return 275;
-                case (short)28:
+                case 28:
                     return 335;
-                case (short)29:
+                case 29:
                     return 355;
-                case (short)30:
+                case 30:
                     return 375;
-                case (short)31:
+                case 31:
                     return 378;
-                case (short)32:
+                case 32:
                     return 398;
-                case (short)33:
+                case 33:
                     return 405;
-                case (short)34:
+                case 34:
                     return 407;
-                case (short)35:
+                case 35:
                     return 411;
-                case (short)36:
+                case 36:
                     return 431;
-                case (short)37:
+                case 37:
                     return 432;
-                case (short)38:
+                case 38:
                     return 482;
-                case (short)39:
+                case 39:
                     return 496;
-                case (short)40:
+                case 40:
                     return 503;
-                case (short)41:
+                case 41:
                     return 523;
-                case (short)42:
+                case 42:
                     return 524;
-                case (short)43:
+                case 43:
                     return 530;
-                case (short)44:
+                case 44:
                     return 1024;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 
@@ -1695,95 +1695,95 @@ namespace QuaveVik.Zalvero.Common.Objects
             // writes the tail with width 0, nor by its setter.
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return 1;
-                case (short)1:
+                case 1:
                     return 20;
-                case (short)2:
+                case 2:
                     return 20;
-                case (short)3:
+                case 3:
                     return 14;
-                case (short)4:
+                case 4:
                     return 14;
-                case (short)5:
+                case 5:
                     return 5;
-                case (short)6:
+                case 6:
                     return 6;
-                case (short)7:
+                case 7:
                     return 25;
-                case (short)8:
+                case 8:
                     return 4;
-                case (short)9:
+                case 9:
                     return 5;
-                case (short)10:
+                case 10:
                     return 3;
-                case (short)11:
+                case 11:
                     return 25;
-                case (short)12:
+                case 12:
                     return 2;
-                case (short)13:
+                case 13:
                     return 10;
-                case (short)14:
+                case 14:
                     return 14;
-                case (short)15:
+                case 15:
                     return 11;
-                case (short)16:
+                case 16:
                     return 8;
-                case (short)17:
+                case 17:
                     return 1;
-                case (short)18:
+                case 18:
                     return 7;
-                case (short)19:
+                case 19:
                     return 8;
-                case (short)20:
+                case 20:
                     return 4;
-                case (short)21:
+                case 21:
                     return 8;
-                case (short)22:
+                case 22:
                     return 3;
-                case (short)23:
+                case 23:
                     return 3;
-                case (short)24:
+                case 24:
                     return 2;
-                case (short)25:
+                case 25:
                     return 2;
-                case (short)26:
+                case 26:
                     return 50;
-                case (short)27:
+                case 27:
                     return 60;
-                case (short)28:
+                case 28:
                     return 20;
-                case (short)29:
+                case 29:
                     return 20;
-                case (short)30:
+                case 30:
                     return 3;
-                case (short)31:
+                case 31:
                     return 20;
-                case (short)32:
+                case 32:
                     return 7;
-                case (short)33:
+                case 33:
                     return 2;
-                case (short)34:
+                case 34:
                     return 4;
-                case (short)35:
+                case 35:
                     return 20;
-                case (short)36:
+                case 36:
                     return 1;
-                case (short)37:
+                case 37:
                     return 50;
-                case (short)38:
+                case 38:
                     return 14;
-                case (short)39:
+                case 39:
                     return 7;
-                case (short)40:
+                case 40:
                     return 20;
-                case (short)41:
+                case 41:
                     return 1;
-                case (short)42:
+                case 42:
                     return 6;
-                case (short)43:
+                case 43:
                     return 494;
-                case (short)44:
+                case 44:
                     return 15360;
                 default:
                     return 0;
@@ -1800,95 +1800,95 @@ namespace QuaveVik.Zalvero.Common.Objects
             // An index out of range returns an empty string rather than throwing.
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     return RegistrationCategory;
-                case (short)1:
+                case 1:
                     return RegistrationNum;
-                case (short)2:
+                case 2:
                     return LastName;
-                case (short)3:
+                case 3:
                     return FirstName;
-                case (short)4:
+                case 4:
                     return MiddleName;
-                case (short)5:
+                case 5:
                     return NameQual;
-                case (short)6:
+                case 6:
                     return StreetNum;
-                case (short)7:
+                case 7:
                     return StreetName;
-                case (short)8:
+                case 8:
                     return StreetSuf;
-                case (short)9:
+                case 9:
                     return StreetApt;
-                case (short)10:
+                case 10:
                     return Jur;
-                case (short)11:
+                case 11:
                     return City;
-                case (short)12:
+                case 12:
                     return State;
-                case (short)13:
+                case 13:
                     return Zip;
-                case (short)14:
+                case 14:
                     return HomeTel;
-                case (short)15:
+                case 15:
                     return SSN;
-                case (short)16:
+                case 16:
                     return DOB;
-                case (short)17:
+                case 17:
                     return Sex;
-                case (short)18:
+                case 18:
                     return RegistrationCost;
-                case (short)19:
+                case 19:
                     return PurchaseDate;
-                case (short)20:
+                case 20:
                     return PurchaseTime;
-                case (short)21:
+                case 21:
                     return ExpDate;
-                case (short)22:
+                case 22:
                     return Troop;
-                case (short)23:
+                case 23:
                     return Barracks;
-                case (short)24:
+                case 24:
                     return StreetPreDir;
-                case (short)25:
+                case 25:
                     return StreetPostDir;
-                case (short)26:
+                case 26:
                     return filler_fixed_section;
-                case (short)27:
+                case 27:
                     return Desc;
-                case (short)28:
+                case 28:
                     return Make;
-                case (short)29:
+                case 29:
                     return Model;
-                case (short)30:
+                case 30:
                     return Color1;
-                case (short)31:
+                case 31:
                     return SerialNum;
-                case (short)32:
+                case 32:
                     return ESTValue;
-                case (short)33:
+                case 33:
                     return Speeds;
-                case (short)34:
+                case 34:
                     return Year;
-                case (short)35:
+                case 35:
                     return ACBRcode;
-                case (short)36:
+                case 36:
                     return PersonDesigSDAX;
-                case (short)37:
+                case 37:
                     return CampusOfficeResidence;
-                case (short)38:
+                case 38:
                     return CampusTel;
-                case (short)39:
+                case 39:
                     return CampusExt;
-                case (short)40:
+                case 40:
                     return StudentID;
-                case (short)41:
+                case 41:
                     return PersonTypeRCOF;
-                case (short)42:
+                case 42:
                     return GraduatingDate;
-                case (short)43:
+                case 43:
                     return filler_variable_section;
-                case (short)44:
+                case 44:
                     return VarPortion;
                 default:
                     return string.Empty;
@@ -1905,139 +1905,139 @@ namespace QuaveVik.Zalvero.Common.Objects
             // An index out of range is ignored and changes nothing.
             switch (fieldNumber)
             {
-                case (short)0:
+                case 0:
                     RegistrationCategory = fieldValue;
                     break;
-                case (short)1:
+                case 1:
                     RegistrationNum = fieldValue;
                     break;
-                case (short)2:
+                case 2:
                     LastName = fieldValue;
                     break;
-                case (short)3:
+                case 3:
                     FirstName = fieldValue;
                     break;
-                case (short)4:
+                case 4:
                     MiddleName = fieldValue;
                     break;
-                case (short)5:
+                case 5:
                     NameQual = fieldValue;
                     break;
-                case (short)6:
+                case 6:
                     StreetNum = fieldValue;
                     break;
-                case (short)7:
+                case 7:
                     StreetName = fieldValue;
                     break;
-                case (short)8:
+                case 8:
                     StreetSuf = fieldValue;
                     break;
-                case (short)9:
+                case 9:
                     StreetApt = fieldValue;
                     break;
-                case (short)10:
+                case 10:
                     Jur = fieldValue;
                     break;
-                case (short)11:
+                case 11:
                     City = fieldValue;
                     break;
-                case (short)12:
+                case 12:
                     State = fieldValue;
                     break;
-                case (short)13:
+                case 13:
                     Zip = fieldValue;
                     break;
-                case (short)14:
+                case 14:
                     HomeTel = fieldValue;
                     break;
-                case (short)15:
+                case 15:
                     SSN = fieldValue;
                     break;
-                case (short)16:
+                case 16:
                     DOB = fieldValue;
                     break;
-                case (short)17:
+                case 17:
                     Sex = fieldValue;
                     break;
-                case (short)18:
+                case 18:
                     RegistrationCost = fieldValue;
                     break;
-                case (short)19:
+                case 19:
                     PurchaseDate = fieldValue;
                     break;
-                case (short)20:
+                case 20:
                     PurchaseTime = fieldValue;
                     break;
-                case (short)21:
+                case 21:
                     ExpDate = fieldValue;
                     break;
-                case (short)22:
+                case 22:
                     Troop = fieldValue;
                     break;
-                case (short)23:
+                case 23:
                     Barracks = fieldValue;
                     break;
-                case (short)24:
+                case 24:
                     StreetPreDir = fieldValue;
                     break;
-                case (short)25:
+                case 25:
                     StreetPostDir = fieldValue;
                     break;
-                case (short)26:
+                case 26:
                     filler_fixed_section = fieldValue;
                     break;
-                case (short)27:
+                case 27:
                     Desc = fieldValue;
                     break;
-                case (short)28:
+                case 28:
                     Make = fieldValue;
                     break;
-                case (short)29:
+                case 29:
                     Model = fieldValue;
                     break;
-                case (short)30:
+                case 30:
                     Color1 = fieldValue;
                     break;
-                case (short)31:
+                case 31:
                     SerialNum = fieldValue;
                     break;
-                case (short)32:
+                case 32:
                     ESTValue = fieldValue;
                     break;
-                case (short)33:
+                case 33:
                     Speeds = fieldValue;
                     break;
-                case (short)34:
+                case 34:
                     Year = fieldValue;
                     break;
-                case (short)35:
+                case 35:
                     ACBRcode = fieldValue;
                     break;
-                case (short)36:
+                case 36:
                     PersonDesigSDAX = fieldValue;
                     break;
-                case (short)37:
+                case 37:
                     CampusOfficeResidence = fieldValue;
                     break;
-                case (short)38:
+                case 38:
                     CampusTel = fieldValue;
                     break;
-                case (short)39:
+                case 39:
                     CampusExt = fieldValue;
                     break;
-                case (short)40:
+                case 40:
                     StudentID = fieldValue;
                     break;
-                case (short)41:
+                case 41:
                     PersonTypeRCOF = fieldValue;
                     break;
-                case (short)42:
+                case 42:
                     GraduatingDate = fieldValue;
                     break;
-                case (short)43:
+                case 43:
                     filler_variable_section = fieldValue;
                     break;
-                case (short)44:
+                case 44:
                     VarPortion = fieldValue;
                     break;
             }

@@ -147,7 +147,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 PrepAddToRecord();
                 for (short i = 0; i <= tFieldCount - 1; i++)
                 {
-                    if (tFieldName((short)i) != "VarPortion")
+                    if (tFieldName(i) != "VarPortion")
                     {
                         // The value is padded here because values stored in trim mode can be
                         // shorter than their width. The setters already cap every value at its
@@ -155,7 +155,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // 409.
                         AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
                     }
-                    else if (tFieldName((short)i) == "VarPortion")
+                    else if (tFieldName(i) == "VarPortion")
                     {
                         AddToRecord(tGetFieldValue(i), -1);
                     }
@@ -170,15 +170,15 @@ namespace QuaveVik.Zalvero.Common.Objects
                 PrepGetField(value);
                 for (short i = 0; i <= tFieldCount - 1; i++)
                 {
-                    if (tFieldName((short)i) != "VarPortion")
+                    if (tFieldName(i) != "VarPortion")
                     {
                         // Each call advances the shared cursor by the field's width, so the fields
                         // must be read strictly in order from 0 to 42.
-                        tSetFieldValue((short)i, GetField(tFieldLength(i)));
+                        tSetFieldValue(i, GetField(tFieldLength(i)));
                     }
-                    else if (tFieldName((short)i) == "VarPortion")
+                    else if (tFieldName(i) == "VarPortion")
                     {
-                        tSetFieldValue((short)i, GetField(-1));
+                        tSetFieldValue(i, GetField(-1));
                     }
                 }
             }
@@ -1353,7 +1353,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             for (short i = 0; i <= tFieldCount - 1; i++)
             {
-                tSetFieldValue((short)i, string.Empty);
+                tSetFieldValue(i, string.Empty);
             }
         }
 

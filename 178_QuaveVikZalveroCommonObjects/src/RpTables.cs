@@ -364,21 +364,21 @@ namespace QuaveVik.Zalvero.Common.Objects
                         case "TableID":
                             return 0;
                         case "KeyCode":
-                            return (short)1;
+                            return 1;
                         case "Desc":
-                            return (short)2;
+                            return 2;
                         case "ActiveYN":
-                            return (short)3;
+                            return 3;
                         case "ModifiedDate":
-                            return (short)4;
+                            return 4;
                         case "ModifiedTime":
-                            return (short)5;
+                            return 5;
                         case "ModifiedID":
-                            return (short)6;
+                            return 6;
                         case "Filler":
-                            return (short)7;
+                            return 7;
                         default:
-                            return (short)-1;
+                            return -1;
                     }
                 }
 

@@ -439,29 +439,29 @@ namespace QuaveVik.Zalvero.Common.Objects
                         case "GUID":
                             return 0;
                         case "UnitID":
-                            return (short)1;
+                            return 1;
                         case "PrimaryType":
-                            return (short)2;
+                            return 2;
                         case "AlternateType":
-                            return (short)3;
+                            return 3;
                         case "Jur":
-                            return (short)4;
+                            return 4;
                         case "CreatedDate":
-                            return (short)5;
+                            return 5;
                         case "CreatedTime":
-                            return (short)6;
+                            return 6;
                         case "CreatedID":
-                            return (short)7;
+                            return 7;
                         case "ModifiedDate":
-                            return (short)8;
+                            return 8;
                         case "ModifiedTime":
-                            return (short)9;
+                            return 9;
                         case "ModifiedID":
-                            return (short)10;
+                            return 10;
                         case "Filler":
-                            return (short)11;
+                            return 11;
                         default:
-                            return (short)-1;
+                            return -1;
                     }
                 }
 

@@ -84,14 +84,14 @@ namespace QuaveVik.Zalvero.Common.Objects
 			get
 			{
 				this.PrepAddToRecord();
-				for (short num = 0; (int)num <= this.tFieldCount - 1; num = (short)((int)num + 1))
+				for (short num = 0; num <= this.tFieldCount - 1; num = (short)(num + 1))
 				{
 					if (this.tFieldName(num) != "VarPortion")
 					{
 						// Trimmed values are padded back to full width here so each later field
 						// keeps its offset. Setters cap every value at its field length, so
 						// nothing overruns.
-						this.AddToRecord(this.tGetFieldValue(num).PadRight((int)this.tFieldLength(num)), -1);
+						this.AddToRecord(this.tGetFieldValue(num).PadRight(this.tFieldLength(num)), -1);
 					}
 					else if (this.tFieldName(num) == "VarPortion")
 					{
@@ -107,7 +107,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// are read, the 32-character CodeID read fails, and every later field is empty. A
 				// null record leaves all fields empty.
 				this.PrepGetField(value);
-				for (short num = 0; (int)num <= this.tFieldCount - 1; num = (short)((int)num + 1))
+				for (short num = 0; num <= this.tFieldCount - 1; num = (short)(num + 1))
 				{
 					if (this.tFieldName(num) != "VarPortion")
 					{
@@ -749,7 +749,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// </summary>
 		public void tClearRec()
 		{
-			for (short num = 0; (int)num <= this.tFieldCount - 1; num = (short)((int)num + 1))
+			for (short num = 0; num <= this.tFieldCount - 1; num = (short)(num + 1))
 			{
 				this.tSetFieldValue(num, string.Empty);
 			}
@@ -791,7 +791,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 			else
 			{
-				result = fieldValue.PadRight((int)fieldLength);
+				result = fieldValue.PadRight(fieldLength);
 			}
 			return result;
 		}
@@ -809,7 +809,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			if (fieldLength > 0)
 			{
-				this._recordToBuild += field.PadRight((int)fieldLength);
+				this._recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -834,7 +834,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 				{
 					if (fieldLength > 0)
 					{
-						result = this._recordToSplit.Substring((int)(this._nextStartField - 1), (int)fieldLength);
+						result = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 						this._nextStartField += fieldLength;
 						// Consuming exactly the full record moves the position to 251, which is
 						// past the end, so it becomes -1.
@@ -845,7 +845,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					}
 					else
 					{
-						result = this._recordToSplit.Substring((int)(this._nextStartField - 1));
+						result = this._recordToSplit.Substring(this._nextStartField - 1);
 						this._nextStartField = -1;
 					}
 				}
@@ -867,11 +867,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 		private string GetRecord(short smallestLength)
 		{
 			string result = string.Empty;
-			if (this._recordToBuild.Length < (int)smallestLength)
+			if (this._recordToBuild.Length < smallestLength)
 			{
 				if (smallestLength > 0)
 				{
-					result = this._recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+					result = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{

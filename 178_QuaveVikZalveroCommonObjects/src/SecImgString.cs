@@ -48,17 +48,17 @@ namespace QuaveVik.Zalvero.Common.Objects
 			{
 				this.PrepAddToRecord();
 
-				for (short i = (short)0; i <= (this.tFieldCount - 1); i++)
+				for (short i = 0; i <= (this.tFieldCount - 1); i++)
 				{
 					switch (this.tFieldName(i)) {
 						case "VarPortion":
-							this.AddToRecord(this.tGetFieldValue(i), (short)-1);
+							this.AddToRecord(this.tGetFieldValue(i), -1);
 							break;
 						default:
 							// No field is named "VarPortion", so this branch handles every field.
 							// Eleven 1-character flags plus the 289-character FILLER give the 300
 							// of tFixedRecLen.
-							this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)),(short)-1);
+							this.AddToRecord(this.tGetFieldValue(i).PadRight(this.tFieldLength(i)), -1);
 							break;
 					}
 				}
@@ -73,11 +73,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 				// empty string.
 				this.PrepGetField(value);
 
-				for (short i = (short)0; i <= (this.tFieldCount - 1); i++)
+				for (short i = 0; i <= (this.tFieldCount - 1); i++)
 				{
 					switch (this.tFieldName(i)) {
 						case "VarPortion":
-							this.tSetFieldValue(i, this.GetField((short)-1));
+							this.tSetFieldValue(i, this.GetField(-1));
 							break;
 						default:
 							this.tSetFieldValue(i, this.GetField(this.tFieldLength(i)));
@@ -123,31 +123,31 @@ namespace QuaveVik.Zalvero.Common.Objects
 		public short tFieldByName(string fieldName) {
 			switch (fieldName) {
 				case "CameraScanner":
-					return (short)0;
+					return 0;
 				case "AttachImages":
-					return (short)1;
+					return 1;
 				case "DriveDir":
-					return (short)2;
+					return 2;
 				case "PhotoArray":
-					return (short)3;
+					return 3;
 				case "PrintImages":
-					return (short)4;
+					return 4;
 				case "MaintainImages":
-					return (short)5;
+					return 5;
 				case "DeleteImageRec":
-					return (short)6;
+					return 6;
 				case "SaveFileToDisk":
-					return (short)7;
+					return 7;
 				case "ViewImageInfo":
-					return (short)8;
+					return 8;
 				case "AllowHiResolution":
-					return (short)9;
+					return 9;
 				case "MaintainLineups":
-					return (short)10;
+					return 10;
 				case "FILLER":
-					return (short)11;
+					return 11;
 				default:
-					return (short)-1;
+					return -1;
 			}
 		}
 		/// <summary>
@@ -156,31 +156,31 @@ namespace QuaveVik.Zalvero.Common.Objects
 		public short tFieldStartPosition(short fieldNumber) {
 			switch (fieldNumber) {
 				case 0:
-					return (short)0;
+					return 0;
 				case 1:
-					return (short)1;
+					return 1;
 				case 2:
-					return (short)2;
+					return 2;
 				case 3:
-					return (short)3;
+					return 3;
 				case 4:
-					return (short)4;
+					return 4;
 				case 5:
-					return (short)5;
+					return 5;
 				case 6:
-					return (short)6;
+					return 6;
 				case 7:
-					return (short)7;
+					return 7;
 				case 8:
-					return (short)8;
+					return 8;
 				case 9:
-					return (short)9;
+					return 9;
 				case 10:
-					return (short)10;
+					return 10;
 				case 11:
-					return (short)11;
+					return 11;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 		/// <summary>
@@ -189,31 +189,31 @@ namespace QuaveVik.Zalvero.Common.Objects
 		public short tFieldLength(short fieldNumber) {
 			switch (fieldNumber) {
 				case 0:
-					return (short)1;
+					return 1;
 				case 1:
-					return (short)1;
+					return 1;
 				case 2:
-					return (short)1;
+					return 1;
 				case 3:
-					return (short)1;
+					return 1;
 				case 4:
-					return (short)1;
+					return 1;
 				case 5:
-					return (short)1;
+					return 1;
 				case 6:
-					return (short)1;
+					return 1;
 				case 7:
-					return (short)1;
+					return 1;
 				case 8:
-					return (short)1;
+					return 1;
 				case 9:
-					return (short)1;
+					return 1;
 				case 10:
-					return (short)1;
+					return 1;
 				case 11:
-					return (short)289;
+					return 289;
 				default:
-					return (short)0;
+					return 0;
 			}
 		}
 		public string tGetFieldValue(short fieldNumber) {
@@ -290,7 +290,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 		}
 		public void tClearRec() {
-			for (short i = (short)0; i <= (this.tFieldCount - 1); i++)
+			for (short i = 0; i <= (this.tFieldCount - 1); i++)
 			{
 				// Unless AutoTrimFields is on, the setters pad, so the fields become spaces rather
 				// than empty strings.
@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			get { return this._deleteImageRec; }
 			set {
 				if (value.Length <= 1) {
-					this._deleteImageRec = this.GetAutoTrimmedField(value, (short)1);
+					this._deleteImageRec = this.GetAutoTrimmedField(value, 1);
 				} else {
 					this._deleteImageRec = value.Substring(0, 1);
 				}
@@ -396,7 +396,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			get { return this._saveFileToDisk; }
 			set {
 				if (value.Length <= 1) {
-					this._saveFileToDisk = this.GetAutoTrimmedField(value, (short)1);
+					this._saveFileToDisk = this.GetAutoTrimmedField(value, 1);
 				} else {
 					this._saveFileToDisk = value.Substring(0, 1);
 				}
@@ -406,7 +406,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			get { return this._viewImageInfo; }
 			set {
 				if (value.Length <= 1) {
-					this._viewImageInfo = this.GetAutoTrimmedField(value, (short)1);
+					this._viewImageInfo = this.GetAutoTrimmedField(value, 1);
 				} else {
 					this._viewImageInfo = value.Substring(0, 1);
 				}
@@ -416,7 +416,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			get { return this._allowHiResolution; }
 			set {
 				if (value.Length <= 1) {
-					this._allowHiResolution = this.GetAutoTrimmedField(value, (short)1);
+					this._allowHiResolution = this.GetAutoTrimmedField(value, 1);
 				} else {
 					this._allowHiResolution = value.Substring(0, 1);
 				}
@@ -426,7 +426,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			get { return this._maintainLineups; }
 			set {
 				if (value.Length <= 1) {
-					this._maintainLineups = this.GetAutoTrimmedField(value, (short)1);
+					this._maintainLineups = this.GetAutoTrimmedField(value, 1);
 				} else {
 					this._maintainLineups = value.Substring(0, 1);
 				}
@@ -437,7 +437,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			set {
 				// Same rule as the flags, at a width of 289.
 				if (value.Length <= 289) {
-					this._fILLER = this.GetAutoTrimmedField(value, (short)289);
+					this._fILLER = this.GetAutoTrimmedField(value, 289);
 				} else {
 					this._fILLER = value.Substring(0, 289);
 				}

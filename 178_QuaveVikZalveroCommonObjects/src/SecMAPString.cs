@@ -63,7 +63,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // No field is named VarPortion, so every field takes this branch and is
                         // padded to its own length. The -1 tells AddToRecord not to pad again. The
                         // result is 26 flags plus 274 filler characters, exactly 300.
-                        AddToRecord(tGetFieldValue(sFieldCounter).PadRight((int)tFieldLength(sFieldCounter)), -1);
+                        AddToRecord(tGetFieldValue(sFieldCounter).PadRight(tFieldLength(sFieldCounter)), -1);
                     }
                     else if (tFieldName(sFieldCounter) == "VarPortion")
                     {
@@ -72,7 +72,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 // Each field is already padded, so the built string is 300 characters and
                 // GetRecord returns it unchanged.
-                return GetRecord((short)tFixedRecLen);
+                return GetRecord(tFixedRecLen);
             }
 
             // Sets the buffer to a string while parsing it based on the defined lengths of the fields

@@ -84,7 +84,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else if (tFieldName(i) == "VarPortion")
                     {
-                        tSetFieldValue(i, GetField((short)-1));
+                        tSetFieldValue(i, GetField(-1));
                     }
                 }
             }

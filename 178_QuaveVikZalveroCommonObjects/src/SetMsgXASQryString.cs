@@ -627,7 +627,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             if (this._autoTrimFields)
                 return fieldValue.Trim();
             else
-                return fieldValue.PadRight((int)fieldLength);
+                return fieldValue.PadRight(fieldLength);
         }
 
         /// <summary>
@@ -645,7 +645,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void AddToRecord(string field, Int16 fieldLength)
         {
             if (fieldLength > 0)
-                this._recordToBuild += field.PadRight((int)fieldLength);
+                this._recordToBuild += field.PadRight(fieldLength);
             else
                 this._recordToBuild += field;
         }

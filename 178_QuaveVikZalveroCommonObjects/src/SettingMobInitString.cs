@@ -14,7 +14,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// Must equal the sum of the field widths, 9 x 1. GetRecord pads a shorter record to this
         /// length but never cuts a longer one.
         /// </summary>
-        private const short _fixedRecordLength = (short)9;
+        private const short _fixedRecordLength = 9;
         private const int _fieldCount = 9;
         //
         //Private field value variables.
@@ -178,7 +178,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 else
                 {
                     // With AutoTrimFields on, " " becomes "". With it off, "" becomes " ".
-                    this._displayStatusYN = GetAutoTrimmedField(value, (short)1);
+                    this._displayStatusYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -197,7 +197,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._displayZALVEROToolBarYN = GetAutoTrimmedField(value, (short)1);
+                    this._displayZALVEROToolBarYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -216,7 +216,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._displayMsgToolBarYN = GetAutoTrimmedField(value, (short)1);
+                    this._displayMsgToolBarYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._startMaximizedYN = GetAutoTrimmedField(value, (short)1);
+                    this._startMaximizedYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -254,7 +254,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._muteSoundsYN = GetAutoTrimmedField(value, (short)1);
+                    this._muteSoundsYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -273,7 +273,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._lockSettings = GetAutoTrimmedField(value, (short)1);
+                    this._lockSettings = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -292,7 +292,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._nMEnhancedYN = GetAutoTrimmedField(value, (short)1);
+                    this._nMEnhancedYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -311,7 +311,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._muteTxtSpkYN = GetAutoTrimmedField(value, (short)1);
+                    this._muteTxtSpkYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -330,7 +330,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._displayMsgToolBarOnRightYN = GetAutoTrimmedField(value, (short)1);
+                    this._displayMsgToolBarOnRightYN = GetAutoTrimmedField(value, 1);
                 }
             }
         }
@@ -598,7 +598,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void PrepGetField(string entireRecord)
         {
             _recordToSplit = entireRecord;
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
         private string GetField(short fieldLength)
         {
@@ -621,20 +621,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                         {
                             // Consuming the last character exactly also ends the read. With 9
                             // characters, the cursor is 10 after field 8, which is past 9.
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                         }
                     }
                     else
                     {
                         // A width of 0 or less reads the rest of the record as one field.
                         returnVal = this._recordToSplit.Substring((_nextStartField - 1));
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                     }
                 }
             }
             catch
             {
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
             }
             return returnVal;

@@ -13,7 +13,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// <summary>
         /// 15 + 4 + 10 + 4 = 33.
         /// </summary>
-        private const short _fixedRecordLength = (short)33;
+        private const short _fixedRecordLength = 33;
         private const int _fieldCount = 4;
         //
         //Private field value variables.
@@ -159,7 +159,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._remoteIpAddress = GetAutoTrimmedField(value, (short)15);
+                    this._remoteIpAddress = GetAutoTrimmedField(value, 15);
                 }
             }
         }
@@ -180,7 +180,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._remotePort = GetAutoTrimmedField(value, (short)4);
+                    this._remotePort = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._msgSvrId = GetAutoTrimmedField(value, (short)10);
+                    this._msgSvrId = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -219,7 +219,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._interfaceListenPort = GetAutoTrimmedField(value, (short)4);
+                    this._interfaceListenPort = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -410,7 +410,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void PrepGetField(string entireRecord)
         {
             _recordToSplit = entireRecord;
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
         private string GetField(short fieldLength)
         {
@@ -429,20 +429,20 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // or if the field length had us start at the end of the record, set to -1.
                         if ((_nextStartField > _recordToSplit.Length))
                         {
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                         }
                     }
                     else
                     {
                         // Reads everything that is left in the record.
                         returnVal = this._recordToSplit.Substring((_nextStartField - 1));
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                     }
                 }
             }
             catch
             {
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
             }
             return returnVal;

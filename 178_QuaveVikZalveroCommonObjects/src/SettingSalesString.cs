@@ -88,10 +88,10 @@ namespace QuaveVik.Zalvero.Common.Objects
 					switch ( this.tFieldName( i ) )
 					{
 						case "VarPortion":
-							AddToRecord( this.tGetFieldValue( i ), ( Int16 )( -1 ) );
+							AddToRecord( this.tGetFieldValue( i ), -1);
 							break;
 						default:
-							AddToRecord( this.tGetFieldValue( i ).PadRight( ( int )( this.tFieldLength( i ) ) ), ( Int16 )( -1 ) );
+							AddToRecord( this.tGetFieldValue( i ).PadRight(this.tFieldLength(i)), -1);
 							break;
 					}
 				}
@@ -109,7 +109,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					switch ( this.tFieldName( i ) )
 					{
 						case "VarPortion":
-							this.tSetFieldValue( i, GetField( ( Int16 )( -1 ) ) );
+							this.tSetFieldValue( i, GetField(-1) );
 							break;
 						default:
 							this.tSetFieldValue( i, GetField( this.tFieldLength( i ) ) );
@@ -607,10 +607,10 @@ namespace QuaveVik.Zalvero.Common.Objects
 					switch ( this.tFieldName( i ) )
 					{
 						case "VarPortion":
-							AddToRecord( this.tGetFieldValue( i ), ( Int16 )( -1 ) );
+							AddToRecord( this.tGetFieldValue( i ), -1);
 							break;
 						default:
-							AddToRecord( this.tGetFieldValue( i ).PadRight( ( int )( this.tFieldLength( i ) ) ), ( Int16 )( -1 ) );
+							AddToRecord( this.tGetFieldValue( i ).PadRight(this.tFieldLength(i)), -1);
 							break;
 					}
 				}
@@ -626,7 +626,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					switch ( this.tFieldName( i ) )
 					{
 						case "VarPortion":
-							this.tSetFieldValue( i, GetField( ( Int16 )( -1 ) ) );
+							this.tSetFieldValue( i, GetField(-1) );
 							break;
 						default:
 							this.tSetFieldValue( i, GetField( this.tFieldLength( i ) ) );
@@ -1491,10 +1491,10 @@ namespace QuaveVik.Zalvero.Common.Objects
 					switch ( this.tFieldName( i ) )
 					{
 						case "VarPortion":
-							AddToRecord( this.tGetFieldValue( i ), ( Int16 )( -1 ) );
+							AddToRecord( this.tGetFieldValue( i ), -1);
 							break;
 						default:
-							AddToRecord( this.tGetFieldValue( i ).PadRight( ( int )( this.tFieldLength( i ) ) ), ( Int16 )( -1 ) );
+							AddToRecord( this.tGetFieldValue( i ).PadRight(this.tFieldLength(i)), -1);
 							break;
 					}
 				}
@@ -1510,7 +1510,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					switch ( this.tFieldName( i ) )
 					{
 						case "VarPortion":
-							this.tSetFieldValue( i, GetField( ( Int16 )( -1 ) ) );
+							this.tSetFieldValue( i, GetField(-1) );
 							break;
 						default:
 							this.tSetFieldValue( i, GetField( this.tFieldLength( i ) ) );

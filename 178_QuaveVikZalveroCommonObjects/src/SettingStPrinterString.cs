@@ -114,11 +114,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "QryPrinted":
-                    return (short)(0);
+                    return 0;
                 case "QryPrinterName":
-                    return (short)(1);
+                    return 1;
                 case "SuppressPatchYN":
-                    return (short)(2);
+                    return 2;
                 default:
                     return -1;
             } //switch (fieldName)
@@ -135,11 +135,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)(0);
+                    return 0;
                 case 1:
-                    return (short)(1);
+                    return 1;
                 case 2:
-                    return (short)(129);
+                    return 129;
                 default:
                     return 0;
             } //switch (fieldNumber)
@@ -153,11 +153,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)(1);
+                    return 1;
                 case 1:
-                    return (short)(128);
+                    return 128;
                 case 2:
-                    return (short)(1);
+                    return 1;
                 default:
                     return 0;
             } //switch (fieldNumber)

@@ -14,7 +14,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// Length of the fixed part only: 10+7+3+10+10+8+4+7+100 = 159. A whole record is 159
         /// characters plus the length of VarPortion.
         /// </summary>
-        private const short _fixedRecordLength = (short)159;
+        private const short _fixedRecordLength = 159;
         /// <summary>
         /// VarPortion counts as the tenth field.
         /// </summary>
@@ -174,7 +174,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // With trimming on, "ABC       " becomes "ABC". With it off, "ABC" becomes
                     // "ABC       ".
-                    this._agencyCode = GetAutoTrimmedField(value, (short)10);
+                    this._agencyCode = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -193,7 +193,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._userID = GetAutoTrimmedField(value, (short)7);
+                    this._userID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -212,7 +212,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._system = GetAutoTrimmedField(value, (short)3);
+                    this._system = GetAutoTrimmedField(value, 3);
                 }
             }
         }
@@ -231,7 +231,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._settingID = GetAutoTrimmedField(value, (short)10);
+                    this._settingID = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -250,7 +250,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._seqOrCode = GetAutoTrimmedField(value, (short)10);
+                    this._seqOrCode = GetAutoTrimmedField(value, 10);
                 }
             }
         }
@@ -269,7 +269,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._modifiedDate = GetAutoTrimmedField(value, (short)8);
+                    this._modifiedDate = GetAutoTrimmedField(value, 8);
                 }
             }
         }
@@ -288,7 +288,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._modifiedTime = GetAutoTrimmedField(value, (short)4);
+                    this._modifiedTime = GetAutoTrimmedField(value, 4);
                 }
             }
         }
@@ -307,7 +307,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._modifiedID = GetAutoTrimmedField(value, (short)7);
+                    this._modifiedID = GetAutoTrimmedField(value, 7);
                 }
             }
         }
@@ -328,7 +328,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 }
                 else
                 {
-                    this._filler = GetAutoTrimmedField(value, (short)100);
+                    this._filler = GetAutoTrimmedField(value, 100);
                 }
             }
         }
@@ -611,7 +611,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void PrepGetField(string entireRecord)
         {
             _recordToSplit = entireRecord;
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
         private string GetField(short fieldLength)
         {
@@ -632,7 +632,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // or if the field length had us start at the end of the record, set to -1.
                         if ((_nextStartField > _recordToSplit.Length))
                         {
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                         }
                     }
                     else
@@ -640,13 +640,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Only the tail uses this path. The cursor is one-based, so position 160
                         // starts at offset 159.
                         returnVal = this._recordToSplit.Substring((_nextStartField - 1));
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                     }
                 }
             }
             catch
             {
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
             }
             return returnVal;

@@ -494,7 +494,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (tFieldName(i) != "VarPortion")
                     {
-                        tSetFieldValue(i, GetField((short)tFieldLength(i)));
+                        tSetFieldValue(i, GetField(tFieldLength(i)));
                     }
                     else if (tFieldName(i) == "VarPortion")
                     {

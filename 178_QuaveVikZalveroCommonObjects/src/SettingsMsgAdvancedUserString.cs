@@ -901,7 +901,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (smallestLength > 0)
                 {
-                    returnVal = this._recordToBuild.PadRight((int)smallestLength).Substring(0, smallestLength);
+                    returnVal = this._recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

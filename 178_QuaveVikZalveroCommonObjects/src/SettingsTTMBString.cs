@@ -151,33 +151,33 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "NextCorrelationID":
-                    return (short)(0);
+                    return 0;
                 case "RemoteIP":
-                    return (short)(1);
+                    return 1;
                 case "RemotePort":
-                    return (short)(2);
+                    return 2;
                 case "YearsQueryStored":
-                    return (short)(3);
+                    return 3;
                 case "LocalPort":
-                    return (short)(4);
+                    return 4;
                 case "DeviceID":
-                    return (short)(5);
+                    return 5;
                 case "DelayTime":
-                    return (short)(6);
+                    return 6;
                 case "ProtocolType":
-                    return (short)(7);
+                    return 7;
                 case "UseEncryption":
-                    return (short)(8);
+                    return 8;
                 case "MajorVersion":
-                    return (short)(9);
+                    return 9;
                 case "TenantName":
-                    return (short)(10);
+                    return 10;
                 case "AgencyName":
-                    return (short)(11);
+                    return 11;
                 case "Filler":
-                    return (short)(12);
+                    return 12;
                 case "VarPortion":
-                    return (short)(13);
+                    return 13;
                 default:
                     return -1;
             } //switch (fieldName)
@@ -194,33 +194,33 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)(0);
+                    return 0;
                 case 1:
-                    return (short)(10);
+                    return 10;
                 case 2:
-                    return (short)(56);
+                    return 56;
                 case 3:
-                    return (short)(62);
+                    return 62;
                 case 4:
-                    return (short)(64);
+                    return 64;
                 case 5:
-                    return (short)(70);
+                    return 70;
                 case 6:
-                    return (short)(95);
+                    return 95;
                 case 7:
-                    return (short)(97);
+                    return 97;
                 case 8:
-                    return (short)(98);
+                    return 98;
                 case 9:
-                    return (short)(99);
+                    return 99;
                 case 10:
-                    return (short)(105);
+                    return 105;
                 case 11:
-                    return (short)(130);
+                    return 130;
                 case 12:
-                    return (short)(155);
+                    return 155;
                 case 13:
-                    return (short)(200);
+                    return 200;
                 // An unknown number returns 0, the same offset as NextCorrelationID.
                 default:
                     return 0;
@@ -235,35 +235,35 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)(10);
+                    return 10;
                 case 1:
-                    return (short)(46);
+                    return 46;
                 case 2:
-                    return (short)(6);
+                    return 6;
                 case 3:
-                    return (short)(2);
+                    return 2;
                 case 4:
-                    return (short)(6);
+                    return 6;
                 case 5:
-                    return (short)(25);
+                    return 25;
                 case 6:
-                    return (short)(2);
+                    return 2;
                 case 7:
-                    return (short)(1);
+                    return 1;
                 case 8:
-                    return (short)(1);
+                    return 1;
                 case 9:
-                    return (short)(6);
+                    return 6;
                 case 10:
-                    return (short)(25);
+                    return 25;
                 case 11:
-                    return (short)(25);
+                    return 25;
                 case 12:
-                    return (short)(45);
+                    return 45;
                 case 13:
                     // Building and parsing never use VarPortion's length; it is only reported
                     // here. 200 + 16184 = 16384.
-                    return (short)(16184);
+                    return 16184;
                 default:
                     return 0;
             } //switch (fieldNumber)

@@ -124,17 +124,17 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "TraceFileSize":
-                    return (short)(0);
+                    return 0;
                 case "TraceFileRollover":
-                    return (short)(1);
+                    return 1;
                 case "TraceLevel":
-                    return (short)(2);
+                    return 2;
                 case "TraceOn":
-                    return (short)(3);
+                    return 3;
                 case "Filler":
-                    return (short)(4);
+                    return 4;
                 case "VarPortion":
-                    return (short)(5);
+                    return 5;
                 default:
                     return -1;
             } //switch (fieldName)
@@ -150,17 +150,17 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)(0);
+                    return 0;
                 case 1:
-                    return (short)(8);
+                    return 8;
                 case 2:
-                    return (short)(10);
+                    return 10;
                 case 3:
-                    return (short)(17);
+                    return 17;
                 case 4:
-                    return (short)(18);
+                    return 18;
                 case 5:
-                    return (short)(117);
+                    return 117;
                 default:
                     return 0;
             } //switch (fieldNumber)
@@ -175,17 +175,17 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (short)(8);
+                    return 8;
                 case 1:
-                    return (short)(2);
+                    return 2;
                 case 2:
-                    return (short)(7);
+                    return 7;
                 case 3:
-                    return (short)(1);
+                    return 1;
                 case 4:
-                    return (short)(99);
+                    return 99;
                 case 5:
-                    return (short)(16267);
+                    return 16267;
                 default:
                     return 0;
             } //switch (fieldNumber)

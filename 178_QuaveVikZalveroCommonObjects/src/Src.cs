@@ -260,7 +260,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Each field takes exactly its width from the cursor onward. Characters
                         // beyond position 1296 of a longer record are never read. Whether the
                         // padding is kept then depends on AutoTrimFields.
-                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength((Int16)@field)));
+                        this.tSetFieldValue(@field, this.GetField(this.tFieldLength(@field)));
                     }
                     else if (this.tFieldName(@field) == "VarPortion")
                     {

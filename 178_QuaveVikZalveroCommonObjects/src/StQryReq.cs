@@ -1278,7 +1278,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             if (_autoTrimFields == true)
                 return fieldValue.Trim();
             else
-                return fieldValue.PadRight((int)fieldLength);
+                return fieldValue.PadRight(fieldLength);
         }
 
         private void PrepAddToRecord()
@@ -1293,7 +1293,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void AddToRecord(string field, short fieldLength = 0)
         {
             if (fieldLength > 0)
-                _recordToBuild += field.PadRight((int)fieldLength);
+                _recordToBuild += field.PadRight(fieldLength);
             else
                 _recordToBuild += (field);
         }
@@ -1320,7 +1320,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (fieldLength > 0)
                     {
-                        rtnField = (_recordToSplit.Substring(_nextStartField - 1, (int)fieldLength));
+                        rtnField = (_recordToSplit.Substring(_nextStartField - 1, fieldLength));
                         _nextStartField += fieldLength;
                         // After Filler the cursor is 154. On a 153-character buffer that exceeds
                         // the length, so reading ends and VarPortion is empty. On a 160-character
@@ -1356,7 +1356,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             if (_recordToBuild.Length < smallestLength)
             {
                 if (smallestLength > 0)
-                    rslt = (_recordToBuild.PadRight((int)smallestLength)).Substring(0, (int)smallestLength);
+                    rslt = (_recordToBuild.PadRight(smallestLength)).Substring(0, smallestLength);
                 else
                     rslt = (_recordToBuild);
             }

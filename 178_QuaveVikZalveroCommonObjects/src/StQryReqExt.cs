@@ -726,7 +726,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             if (_autoTrimFields == true)
                 return fieldValue.Trim();
             else
-                return fieldValue.PadRight((int)fieldLength);
+                return fieldValue.PadRight(fieldLength);
         }
 
         private void PrepAddToRecord()
@@ -737,7 +737,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void AddToRecord(string field, short fieldLength = 0)
         {
             if (fieldLength > 0)
-                _recordToBuild += field.PadRight((int)fieldLength);
+                _recordToBuild += field.PadRight(fieldLength);
             else
                 _recordToBuild += (field);
         }
@@ -763,7 +763,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (fieldLength > 0)
                     {
-                        rtnField = _recordToSplit.Substring(_nextStartField - 1, (int)fieldLength);
+                        rtnField = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField += fieldLength;
                         if (_nextStartField > _recordToSplit.Length)
                             _nextStartField = -1;
@@ -794,7 +794,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             if (_recordToBuild.Length < smallestLength)
             {
                 if (smallestLength > 0)
-                    rslt = (_recordToBuild.PadRight((int)smallestLength)).Substring(0, (int)smallestLength);
+                    rslt = (_recordToBuild.PadRight(smallestLength)).Substring(0, smallestLength);
                 else
                     rslt = (_recordToBuild);
             }

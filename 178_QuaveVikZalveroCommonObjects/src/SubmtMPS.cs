@@ -1093,7 +1093,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             // When trimming is on, spaces are removed from both ends. When it is off, the value is
             // right-padded to the field width. For example, with width 3, "AB" becomes "AB " when
             // off and "AB" when on. A null value throws here.
-            return (_autoTrimFields)  ?   fieldValue.Trim() : fieldValue.PadRight((int)fieldLength);
+            return (_autoTrimFields)  ?   fieldValue.Trim() : fieldValue.PadRight(fieldLength);
         }
 
         string _recordToBuild = string.Empty;

@@ -655,7 +655,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             if (_autoTrimFields)
                 return fieldValue.Trim();
             else
-                return fieldValue.PadRight((int)fieldLength);
+                return fieldValue.PadRight(fieldLength);
         }
 
         #endregion
@@ -679,7 +679,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             if (fieldLength > 0)
             {
-                this._recordToBuild += field.PadRight((int)fieldLength);
+                this._recordToBuild += field.PadRight(fieldLength);
             }
             else
             {
@@ -718,7 +718,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // partial field is dropped rather than shortened. For example, a
                         // 50-character record fills fields 0 to 4 (through position 37), and Desc
                         // and every field after it come back empty.
-                        output = this._recordToSplit.Substring((int)this._nextStartField - 1, (int)fieldLength);
+                        output = this._recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         this._nextStartField += fieldLength;
 
                         // When a record is exactly 103 characters, reading Filler moves the
@@ -728,7 +728,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else //-1 = use rest of the record
                     {
-                        output = this._recordToSplit.Substring((int)this._nextStartField - 1);
+                        output = this._recordToSplit.Substring(_nextStartField - 1);
                         this._nextStartField = -1;
                     }
                 }
@@ -757,7 +757,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (smallestLength > 0)
                 {
-                    output = _recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+                    output = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

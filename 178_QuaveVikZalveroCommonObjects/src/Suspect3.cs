@@ -1689,7 +1689,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // catch then returns "" rather than the partial tail. Example: a
                         // 30-character record gives SpouseLastName (characters 24 to 43) as "",
                         // not its first six characters, and every later field as "".
-                        RealRet = RealRet + _recordToSplit.Substring((int)(_nextStartField - 1), (int)FieldLength);
+                        RealRet = RealRet + _recordToSplit.Substring(_nextStartField - 1, FieldLength);
                         _nextStartField = (short)(_nextStartField + FieldLength);
                         // Ends the split once the record is used up, so later fields return ""
                         // without throwing. For a 504-character record this happens after Filler,
@@ -1701,7 +1701,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                        RealRet = RealRet + _recordToSplit.Substring((int)(_nextStartField - 1));
+                        RealRet = RealRet + _recordToSplit.Substring(_nextStartField - 1);
                         _nextStartField = -1;
                     }
                 }

@@ -684,7 +684,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// </summary>
         public void tClearRec()
         {
-            for (short cnt = 0; cnt <= this.tFieldCount - (short)1; cnt++)
+            for (short cnt = 0; cnt <= this.tFieldCount - 1; cnt++)
             {
 	            this.tSetFieldValue(cnt, string.Empty);
             }

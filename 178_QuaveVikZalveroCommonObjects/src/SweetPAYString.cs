@@ -25,7 +25,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// 3+1+15+1+1+11+11+11+8+15+11+15+8+8+11+8+11+1+11+1+3 = 165. _fieldCount must match the
         /// number of cases in the index switches.
         /// </summary>
-        private Int16 _fixedRecordLength = (Int16)165;
+        private Int16 _fixedRecordLength = 165;
         private Int32 _fieldCount = 21;
 
         private string _recordType = String.Empty;
@@ -143,9 +143,9 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // the kept part survive even with AutoTrimFields on. A value at or under the width
                 // is trimmed or padded instead. A null value throws NullReferenceException. Every
                 // field setter below follows this rule.
-                if (value.Length > (short)3)
+                if (value.Length > 3)
                 {
-                    _recordType = value.Substring(0, (int)3);
+                    _recordType = value.Substring(0, 3);
                 }
                 else
                 {
@@ -159,9 +159,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _inHouseUse; }
             set
             {
-                if (value.Length > (short)1)
+                if (value.Length > 1)
                 {
-                    _inHouseUse = value.Substring(0, (int)1);
+                    _inHouseUse = value.Substring(0, 1);
                 }
                 else
                 {
@@ -175,9 +175,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _callNumber; }
             set
             {
-                if (value.Length > (short)15)
+                if (value.Length > 15)
                 {
-                    _callNumber = value.Substring(0, (int)15);
+                    _callNumber = value.Substring(0, 15);
                 }
                 else
                 {
@@ -191,9 +191,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _leg; }
             set
             {
-                if (value.Length > (short)1)
+                if (value.Length > 1)
                 {
-                    _leg = value.Substring(0, (int)1);
+                    _leg = value.Substring(0, 1);
                 }
                 else
                 {
@@ -207,9 +207,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _patientRank; }
             set
             {
-                if (value.Length > (short)1)
+                if (value.Length > 1)
                 {
-                    _patientRank = value.Substring(0, (int)1);
+                    _patientRank = value.Substring(0, 1);
                 }
                 else
                 {
@@ -223,9 +223,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _companyID; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _companyID = value.Substring(0, (int)11);
+                    _companyID = value.Substring(0, 11);
                 }
                 else
                 {
@@ -239,9 +239,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _creditID; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _creditID = value.Substring(0, (int)11);
+                    _creditID = value.Substring(0, 11);
                 }
                 else
                 {
@@ -259,9 +259,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _amount; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _amount = value.Substring(0, (int)11);
+                    _amount = value.Substring(0, 11);
                 }
                 else
                 {
@@ -275,9 +275,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _receivedDate; }
             set
             {
-                if (value.Length > (short)8)
+                if (value.Length > 8)
                 {
-                    _receivedDate = value.Substring(0, (int)8);
+                    _receivedDate = value.Substring(0, 8);
                 }
                 else
                 {
@@ -291,9 +291,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _receiptNumber; }
             set
             {
-                if (value.Length > (short)15)
+                if (value.Length > 15)
                 {
-                    _receiptNumber = value.Substring(0, (int)15);
+                    _receiptNumber = value.Substring(0, 15);
                 }
                 else
                 {
@@ -307,9 +307,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _payorID; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _payorID = value.Substring(0, (int)11);
+                    _payorID = value.Substring(0, 11);
                 }
                 else
                 {
@@ -323,9 +323,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _checkNumber; }
             set
             {
-                if (value.Length > (short)15)
+                if (value.Length > 15)
                 {
-                    _checkNumber = value.Substring(0, (int)15);
+                    _checkNumber = value.Substring(0, 15);
                 }
                 else
                 {
@@ -339,9 +339,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _checkDate; }
             set
             {
-                if (value.Length > (short)8)
+                if (value.Length > 8)
                 {
-                    _checkDate = value.Substring(0, (int)8);
+                    _checkDate = value.Substring(0, 8);
                 }
                 else
                 {
@@ -355,9 +355,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _depositDate; }
             set
             {
-                if (value.Length > (short)8)
+                if (value.Length > 8)
                 {
-                    _depositDate = value.Substring(0, (int)8);
+                    _depositDate = value.Substring(0, 8);
                 }
                 else
                 {
@@ -371,9 +371,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _accountPeriodID; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _accountPeriodID = value.Substring(0, (int)11);
+                    _accountPeriodID = value.Substring(0, 11);
                 }
                 else
                 {
@@ -387,9 +387,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _logDate; }
             set
             {
-                if (value.Length > (short)8)
+                if (value.Length > 8)
                 {
-                    _logDate = value.Substring(0, (int)8);
+                    _logDate = value.Substring(0, 8);
                 }
                 else
                 {
@@ -403,9 +403,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _userID; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _userID = value.Substring(0, (int)11);
+                    _userID = value.Substring(0, 11);
                 }
                 else
                 {
@@ -419,9 +419,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _printableYN; }
             set
             {
-                if (value.Length > (short)1)
+                if (value.Length > 1)
                 {
-                    _printableYN = value.Substring(0, (int)1);
+                    _printableYN = value.Substring(0, 1);
                 }
                 else
                 {
@@ -435,9 +435,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _future1; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _future1 = value.Substring(0, (int)11);
+                    _future1 = value.Substring(0, 11);
                 }
                 else
                 {
@@ -451,9 +451,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _activeYN; }
             set
             {
-                if (value.Length > (short)1)
+                if (value.Length > 1)
                 {
-                    _activeYN = value.Substring(0, (int)1);
+                    _activeYN = value.Substring(0, 1);
                 }
                 else
                 {
@@ -467,9 +467,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _seriesNumber; }
             set
             {
-                if (value.Length > (short)3)
+                if (value.Length > 3)
                 {
-                    _seriesNumber = value.Substring(0, (int)3);
+                    _seriesNumber = value.Substring(0, 3);
                 }
                 else
                 {
@@ -595,70 +595,70 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "RecordType":
-                    return (Int16)0;
+                    return 0;
 
                 case "InHouseUse":
-                    return (Int16)1;
+                    return 1;
 
                 case "CallNumber":
-                    return (Int16)2;
+                    return 2;
 
                 case "Leg":
-                    return (Int16)3;
+                    return 3;
 
                 case "PatientRank":
-                    return (Int16)4;
+                    return 4;
 
                 case "CompanyID":
-                    return (Int16)5;
+                    return 5;
 
                 case "CreditID":
-                    return (Int16)6;
+                    return 6;
 
                 case "Amount":
-                    return (Int16)7;
+                    return 7;
 
                 case "ReceivedDate":
-                    return (Int16)8;
+                    return 8;
 
                 case "ReceiptNumber":
-                    return (Int16)9;
+                    return 9;
 
                 case "PayorID":
-                    return (Int16)10;
+                    return 10;
 
                 case "CheckNumber":
-                    return (Int16)11;
+                    return 11;
 
                 case "CheckDate":
-                    return (Int16)12;
+                    return 12;
 
                 case "DepositDate":
-                    return (Int16)13;
+                    return 13;
 
                 case "AccountPeriodID":
-                    return (Int16)14;
+                    return 14;
 
                 case "LogDate":
-                    return (Int16)15;
+                    return 15;
 
                 case "UserID":
-                    return (Int16)16;
+                    return 16;
 
                 case "PrintableYN":
-                    return (Int16)17;
+                    return 17;
 
                 case "Future1":
-                    return (Int16)18;
+                    return 18;
 
                 case "ActiveYN":
-                    return (Int16)19;
+                    return 19;
 
                 case "SeriesNumber":
-                    return (Int16)20;
+                    return 20;
 
                 default:
-                    return (Int16)(-1);
+                    return -1;
             }
         }
 
@@ -674,90 +674,90 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (Int16)0;
+                    return 0;
 
 
                 case 1:
-                    return (Int16)3;
+                    return 3;
 
 
                 case 2:
-                    return (Int16)4;
+                    return 4;
 
 
                 case 3:
-                    return (Int16)19;
+                    return 19;
 
 
                 case 4:
-                    return (Int16)20;
+                    return 20;
 
 
                 case 5:
-                    return (Int16)21;
+                    return 21;
 
 
                 case 6:
-                    return (Int16)32;
+                    return 32;
 
 
                 case 7:
-                    return (Int16)43;
+                    return 43;
 
 
                 case 8:
-                    return (Int16)54;
+                    return 54;
 
 
                 case 9:
-                    return (Int16)62;
+                    return 62;
 
 
                 case 10:
-                    return (Int16)77;
+                    return 77;
 
 
                 case 11:
-                    return (Int16)88;
+                    return 88;
 
 
                 case 12:
-                    return (Int16)103;
+                    return 103;
 
 
                 case 13:
-                    return (Int16)111;
+                    return 111;
 
 
                 case 14:
-                    return (Int16)119;
+                    return 119;
 
 
                 case 15:
-                    return (Int16)130;
+                    return 130;
 
 
                 case 16:
-                    return (Int16)138;
+                    return 138;
 
 
                 case 17:
-                    return (Int16)149;
+                    return 149;
 
 
                 case 18:
-                    return (Int16)150;
+                    return 150;
 
 
                 case 19:
-                    return (Int16)161;
+                    return 161;
 
 
                 case 20:
-                    return (Int16)162;
+                    return 162;
 
 				default:
-					return (Int16)0;
+					return 0;
             }
         }
 
@@ -772,90 +772,90 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (Int16)3;
+                    return 3;
 
 
                 case 1:
-                    return (Int16)1;
+                    return 1;
 
 
                 case 2:
-                    return (Int16)15;
+                    return 15;
 
 
                 case 3:
-                    return (Int16)1;
+                    return 1;
 
 
                 case 4:
-                    return (Int16)1;
+                    return 1;
 
 
                 case 5:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 6:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 7:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 8:
-                    return (Int16)8;
+                    return 8;
 
 
                 case 9:
-                    return (Int16)15;
+                    return 15;
 
 
                 case 10:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 11:
-                    return (Int16)15;
+                    return 15;
 
 
                 case 12:
-                    return (Int16)8;
+                    return 8;
 
 
                 case 13:
-                    return (Int16)8;
+                    return 8;
 
 
                 case 14:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 15:
-                    return (Int16)8;
+                    return 8;
 
 
                 case 16:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 17:
-                    return (Int16)1;
+                    return 1;
 
 
                 case 18:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 19:
-                    return (Int16)1;
+                    return 1;
 
 
                 case 20:
-                    return (Int16)3;
+                    return 3;
 
 				default:
-					return (Int16)0;
+					return 0;
             }
         }
 
@@ -1171,7 +1171,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             _recordToSplit = entireRecord;
             // The cursor is one-based, hence the "- 1" in each Substring call. A value of -1 means
             // nothing more can be read.
-            _nextStartField = (Int16)1;
+            _nextStartField = 1;
         }
 
 
@@ -1241,7 +1241,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // PadRight already yields exactly smallestLength characters, so the Substring
                     // keeps the whole string.
-                    retValue = _recordToBuild.PadRight(smallestLength).Substring(0, (int)smallestLength);
+                    retValue = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// <summary>
         /// Sum of the eight widths: 3+1+11+14+255+11+11+11 = 317.
         /// </summary>
-        private Int16 _fixedRecordLength = (Int16)317;
+        private Int16 _fixedRecordLength = 317;
         private Int32 _fieldCount = 8;
 
         private string _recordType = String.Empty;
@@ -115,9 +115,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _recordType; }
             set
             {
-                if (value.Length > (short)3)
+                if (value.Length > 3)
                 {
-                    _recordType = value.Substring(0, (int)3);
+                    _recordType = value.Substring(0, 3);
                 }
                 else
                 {
@@ -131,9 +131,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _inHouseUse; }
             set
             {
-                if (value.Length > (short)1)
+                if (value.Length > 1)
                 {
-                    _inHouseUse = value.Substring(0, (int)1);
+                    _inHouseUse = value.Substring(0, 1);
                 }
                 else
                 {
@@ -147,9 +147,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _patientNumber; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _patientNumber = value.Substring(0, (int)11);
+                    _patientNumber = value.Substring(0, 11);
                 }
                 else
                 {
@@ -163,9 +163,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _commentDateTime; }
             set
             {
-                if (value.Length > (short)14)
+                if (value.Length > 14)
                 {
-                    _commentDateTime = value.Substring(0, (int)14);
+                    _commentDateTime = value.Substring(0, 14);
                 }
                 else
                 {
@@ -182,9 +182,9 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // Over 255 characters are cut to the first 255 without trimming. Shorter values
                 // are trimmed or padded to 255 depending on AutoTrimFields. A null value throws
                 // NullReferenceException.
-                if (value.Length > (short)255)
+                if (value.Length > 255)
                 {
-                    _comment = value.Substring(0, (int)255);
+                    _comment = value.Substring(0, 255);
                 }
                 else
                 {
@@ -198,9 +198,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _userID; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _userID = value.Substring(0, (int)11);
+                    _userID = value.Substring(0, 11);
                 }
                 else
                 {
@@ -214,9 +214,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _billNarrativeID; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _billNarrativeID = value.Substring(0, (int)11);
+                    _billNarrativeID = value.Substring(0, 11);
                 }
                 else
                 {
@@ -230,9 +230,9 @@ namespace QuaveVik.Zalvero.Common.Objects
             get { return _future2; }
             set
             {
-                if (value.Length > (short)11)
+                if (value.Length > 11)
                 {
-                    _future2 = value.Substring(0, (int)11);
+                    _future2 = value.Substring(0, 11);
                 }
                 else
                 {
@@ -318,31 +318,31 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldName)
             {
                 case "RecordType":
-                    return (Int16)0;
+                    return 0;
 
                 case "InHouseUse":
-                    return (Int16)1;
+                    return 1;
 
                 case "PatientNumber":
-                    return (Int16)2;
+                    return 2;
 
                 case "CommentDateTime":
-                    return (Int16)3;
+                    return 3;
 
                 case "Comment":
-                    return (Int16)4;
+                    return 4;
 
                 case "UserID":
-                    return (Int16)5;
+                    return 5;
 
                 case "BillNarrativeID":
-                    return (Int16)6;
+                    return 6;
 
                 case "Future2":
-                    return (Int16)7;
+                    return 7;
 
                 default:
-                    return (Int16)(-1);
+                    return -1;
             }
         }
 
@@ -357,38 +357,38 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (Int16)0;
+                    return 0;
 
 
                 case 1:
-                    return (Int16)3;
+                    return 3;
 
 
                 case 2:
-                    return (Int16)4;
+                    return 4;
 
 
                 case 3:
-                    return (Int16)15;
+                    return 15;
 
 
                 case 4:
-                    return (Int16)29;
+                    return 29;
 
 
                 case 5:
-                    return (Int16)284;
+                    return 284;
 
 
                 case 6:
-                    return (Int16)295;
+                    return 295;
 
 
                 case 7:
-                    return (Int16)306;
+                    return 306;
 
 				default:
-					return (Int16)0;
+					return 0;
             }
         }
 
@@ -402,38 +402,38 @@ namespace QuaveVik.Zalvero.Common.Objects
             switch (fieldNumber)
             {
                 case 0:
-                    return (Int16)3;
+                    return 3;
 
 
                 case 1:
-                    return (Int16)1;
+                    return 1;
 
 
                 case 2:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 3:
-                    return (Int16)14;
+                    return 14;
 
 
                 case 4:
-                    return (Int16)255;
+                    return 255;
 
 
                 case 5:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 6:
-                    return (Int16)11;
+                    return 11;
 
 
                 case 7:
-                    return (Int16)11;
+                    return 11;
 
 				default:
-					return (Int16)0;
+					return 0;
             }
         }
 
@@ -619,7 +619,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             _recordToSplit = entireRecord;
             // One-based cursor; -1 marks that nothing more can be read.
-            _nextStartField = (Int16)1;
+            _nextStartField = 1;
         }
 
 
@@ -680,7 +680,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (smallestLength > 0)
                 {
-                    retValue = _recordToBuild.PadRight(smallestLength).Substring(0, (int)smallestLength);
+                    retValue = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

@@ -604,7 +604,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					if (fieldLength > 0)
 					{
 						//not last record, normaly get the value
-						toReturn = _recordToSplit.Substring((int)(_nextStartField - 1), (int)fieldLength);			//already padded
+						toReturn = _recordToSplit.Substring(_nextStartField - 1, fieldLength);			//already padded
 						// A field that runs past the end throws and is caught, so a partly present
 						// field is dropped, not kept short. With 45 chars, ModifiedID (chars
 						// 43-49) and everything after it come back empty.
@@ -622,7 +622,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						//last field length is the rest of the string
 						//Yes the full string gets returned, not trimed
-						toReturn = _recordToSplit.Substring((int)(_nextStartField - 1));
+						toReturn = _recordToSplit.Substring(_nextStartField - 1);
 						_nextStartField = -1;
 					}
 				}

@@ -339,9 +339,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 				for (short i = 0; i <= tFieldCount - 1; i++)
 				{
 					if(tFieldName(i) != "VarPortion")
-						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), (short)-1);
+						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
 					else if (tFieldName(i) == "VarPortion") // Set a variable length field so append it AS-IS.
-						AddToRecord(tGetFieldValue(i), (short)-1);
+						AddToRecord(tGetFieldValue(i), -1);
 				}
 				return GetRecord(tFixedRecLen); // If the built string is shorter than the fixed record length then pad it out
 			}
@@ -355,7 +355,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					if (tFieldName(i) != "VarPortion")
 						tSetFieldValue(i, GetField(tFieldLength(i)));
 					else if (tFieldName(i) == "VarPortion") // Get a variable length field
-						tSetFieldValue(i, GetField((short)-1));
+						tSetFieldValue(i, GetField(-1));
 				}
 			}
 		}

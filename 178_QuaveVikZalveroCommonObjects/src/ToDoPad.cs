@@ -815,7 +815,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					if (fieldLength > 0)
 					{
 						//not last record, normaly get the value
-						toReturn = _recordToSplit.Substring((int)(_nextStartField - 1), (int)fieldLength);			//already padded
+						toReturn = _recordToSplit.Substring(_nextStartField - 1, fieldLength);			//already padded
 						// A field cut off partway throws and is caught, so it is dropped whole.
 						// With a 40-char record, ReminderText (chars 38-237) and all fields after
 						// it come back empty.
@@ -833,7 +833,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						//last field length is the rest of the string
 						//Yes the full string gets returned, not trimed
-						toReturn = _recordToSplit.Substring((int)(_nextStartField - 1));
+						toReturn = _recordToSplit.Substring(_nextStartField - 1);
 						// Reads everything from the current position to the end, whatever its
 						// length.
 						_nextStartField = -1;

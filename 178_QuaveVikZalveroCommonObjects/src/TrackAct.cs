@@ -986,7 +986,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// _nextStartField is 1-based, so subtracting 1 gives the 0-based Substring
 						// index. For ID it is 11, read as Substring(10, 7).
-						result = this._recordToSplit.Substring(this._nextStartField - 1, (int)fieldLength);
+						result = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 
 						this._nextStartField = (short)(this._nextStartField + fieldLength);
 

@@ -1124,7 +1124,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					{
 						// _nextStartField is 1-based, so subtracting 1 gives the 0-based Substring
 						// index. For TrackingDesc it is 3, read as Substring(2, 30).
-						result = this._recordToSplit.Substring(this._nextStartField - 1, (int)fieldLength);
+						result = this._recordToSplit.Substring(this._nextStartField - 1, fieldLength);
 
 						this._nextStartField = (short)(this._nextStartField + fieldLength);
 

@@ -131,11 +131,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// Each value is padded to its width here, so values stored trimmed still
 						// fill their whole slot and the record stays 274 characters. No field is
 						// named VarPortion, so every field goes through this branch.
-						AddToRecord(tGetFieldValue((short)i).PadRight(tFieldLength((short)i)), -1);
+						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
 					}
 					else if (tFieldName(i) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue((short)i), -1);
+						AddToRecord(tGetFieldValue(i), -1);
 					}
 				}
 

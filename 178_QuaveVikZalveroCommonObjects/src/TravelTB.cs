@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else if (this.tFieldName((short)i) == "VarPortion")
                     {
-                        this.tSetFieldValue((short)i, this.GetField((short)-1));
+                        this.tSetFieldValue((short)i, this.GetField(-1));
                     }
                 }
             }
@@ -454,7 +454,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case 10:
                     return 71;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 

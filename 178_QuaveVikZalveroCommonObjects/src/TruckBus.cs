@@ -104,7 +104,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else if (this.tFieldName((short)i) == "VarPortion")
                     {
-                        this.tSetFieldValue((short)i, this.GetField((short)-1));
+                        this.tSetFieldValue((short)i, this.GetField(-1));
                     }
                 }
             }
@@ -447,7 +447,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case 10:
                     return 75;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 
@@ -482,7 +482,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case 10:
                     return 925;
                 default:
-                    return (short)0;
+                    return 0;
             }
         }
 

@@ -1790,115 +1790,115 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "DataVersion":
-					return (short)0;
+					return 0;
 				case "Accidentnum":
-					return (short)1;
+					return 1;
 				case "VehNum":
-					return (short)2;
+					return 2;
 				case "ModifiedDate":
-					return (short)3;
+					return 3;
 				case "ModifiedID":
-					return (short)4;
+					return 4;
 				case "CreatedDate":
-					return (short)5;
+					return 5;
 				case "CreatedID":
-					return (short)6;
+					return 6;
 				case "PlacardNumber":
-					return (short)7;
+					return 7;
 				case "StreetPreDir":
-					return (short)8;
+					return 8;
 				case "StreetPostDir":
-					return (short)9;
+					return 9;
 				case "Filler":
-					return (short)10;
+					return 10;
 				case "CarrierUS_DOT":
-					return (short)11;
+					return 11;
 				case "CarrierICC_MC":
-					return (short)12;
+					return 12;
 				case "InterStatecarrier":
-					return (short)13;
+					return 13;
 				case "CarrierName":
-					return (short)14;
+					return 14;
 				case "Jur":
-					return (short)15;
+					return 15;
 				case "CITY":
-					return (short)16;
+					return 16;
 				case "State":
-					return (short)17;
+					return 17;
 				case "ZIP":
-					return (short)18;
+					return 18;
 				case "StreetNum":
-					return (short)19;
+					return 19;
 				case "StreetName":
-					return (short)20;
+					return 20;
 				case "StreetSuf":
-					return (short)21;
+					return 21;
 				case "StreetApt":
-					return (short)22;
+					return 22;
 				case "SourceOfCarrierName":
-					return (short)23;
+					return 23;
 				case "CommodityCode":
-					return (short)24;
+					return 24;
 				case "CommodityName":
-					return (short)25;
+					return 25;
 				case "CargoBodyType":
-					return (short)26;
+					return 26;
 				case "TrafficWay":
-					return (short)27;
+					return 27;
 				case "TrafficAccess":
-					return (short)28;
+					return 28;
 				case "GVW_Specification":
-					return (short)29;
+					return 29;
 				case "GVW_Registered":
-					return (short)30;
+					return 30;
 				case "GVW_Boosted":
-					return (short)31;
+					return 31;
 				case "HazmatPlacard":
-					return (short)32;
+					return 32;
 				case "PlacardFourDigit":
-					return (short)33;
+					return 33;
 				case "PlacardName":
-					return (short)34;
+					return 34;
 				case "HazmatReleased":
-					return (short)35;
+					return 35;
 				case "HazmatClass":
-					return (short)36;
+					return 36;
 				case "FirstEvent":
-					return (short)37;
+					return 37;
 				case "SecondEvent":
-					return (short)38;
+					return 38;
 				case "ThirdEvent":
-					return (short)39;
+					return 39;
 				case "FourthEvent":
-					return (short)40;
+					return 40;
 				case "CargoCode":
-					return (short)41;
+					return 41;
 				case "LengthOverall":
-					return (short)42;
+					return 42;
 				case "TrailerLength":
-					return (short)43;
+					return 43;
 				case "HowTransported":
-					return (short)44;
+					return 44;
 				case "LengthFrontToRearAxle":
-					return (short)45;
+					return 45;
 				case "LengthRDAxleToRMAxle":
-					return (short)46;
+					return 46;
 				case "OversizePermitWeight":
-					return (short)47;
+					return 47;
 				case "OversizePermitLength":
-					return (short)48;
+					return 48;
 				case "OversizePermitHeight":
-					return (short)49;
+					return 49;
 				case "OversizePermitWidth":
-					return (short)50;
+					return 50;
 				case "ModifiedTime":
-					return (short)51;
+					return 51;
 				case "CreatedTime":
-					return (short)52;
+					return 52;
 				case "Filler1":
-					return (short)53;
+					return 53;
 				default:
-					return (short)-1;
+					return -1;
 			}
 		}
 
@@ -1915,117 +1915,117 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short)0;
+					return 0;
 				case 1:
-					return (short)2;
+					return 2;
 				case 2:
-					return (short)22;
+					return 22;
 				case 3:
-					return (short)24;
+					return 24;
 				case 4:
-					return (short)32;
+					return 32;
 				case 5:
-					return (short)39;
+					return 39;
 				case 6:
-					return (short)47;
+					return 47;
 				case 7:
-					return (short)54;
+					return 54;
 				case 8:
-					return (short)60;
+					return 60;
 				case 9:
-					return (short)62;
+					return 62;
 				case 10:
-					return (short)64;
+					return 64;
 				case 11:
-					return (short)75;
+					return 75;
 				case 12:
-					return (short)82;
+					return 82;
 				case 13:
-					return (short)88;
+					return 88;
 				case 14:
-					return (short)89;
+					return 89;
 				case 15:
-					return (short)129;
+					return 129;
 				case 16:
-					return (short)132;
+					return 132;
 				case 17:
-					return (short)157;
+					return 157;
 				case 18:
-					return (short)159;
+					return 159;
 				case 19:
-					return (short)169;
+					return 169;
 				case 20:
-					return (short)175;
+					return 175;
 				case 21:
-					return (short)200;
+					return 200;
 				case 22:
-					return (short)204;
+					return 204;
 				case 23:
-					return (short)209;
+					return 209;
 				case 24:
-					return (short)210;
+					return 210;
 				case 25:
-					return (short)212;
+					return 212;
 				case 26:
-					return (short)242;
+					return 242;
 				case 27:
-					return (short)244;
+					return 244;
 				case 28:
-					return (short)246;
+					return 246;
 				case 29:
-					return (short)248;
+					return 248;
 				case 30:
-					return (short)254;
+					return 254;
 				case 31:
-					return (short)260;
+					return 260;
 				case 32:
-					return (short)266;
+					return 266;
 				case 33:
-					return (short)267;
+					return 267;
 				case 34:
-					return (short)271;
+					return 271;
 				case 35:
-					return (short)301;
+					return 301;
 				case 36:
-					return (short)302;
+					return 302;
 				case 37:
-					return (short)304;
+					return 304;
 				case 38:
-					return (short)306;
+					return 306;
 				case 39:
-					return (short)308;
+					return 308;
 				case 40:
-					return (short)310;
+					return 310;
 				case 41:
-					return (short)312;
+					return 312;
 				case 42:
-					return (short)314;
+					return 314;
 				case 43:
-					return (short)317;
+					return 317;
 				case 44:
-					return (short)320;
+					return 320;
 				case 45:
-					return (short)322;
+					return 322;
 				case 46:
-					return (short)326;
+					return 326;
 				case 47:
-					return (short)330;
+					return 330;
 				case 48:
-					return (short)331;
+					return 331;
 				case 49:
-					return (short)332;
+					return 332;
 				case 50:
-					return (short)333;
+					return 333;
 				case 51:
-					return (short)334;
+					return 334;
 				case 52:
-					return (short)338;
+					return 338;
 				case 53:
-					return (short)342;
+					return 342;
 				default:
 					// An unknown number returns 0, which is also the real start of DataVersion.
 					// Check the number against tFieldCount before relying on a 0 result.
-					return (short)0;
+					return 0;
 			}
 		}
 
@@ -2041,117 +2041,117 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldNumber)
 			{
 				case 0:
-					return (short)2;
+					return 2;
 				case 1:
-					return (short)20;
+					return 20;
 				case 2:
-					return (short)2;
+					return 2;
 				case 3:
-					return (short)8;
+					return 8;
 				case 4:
-					return (short)7;
+					return 7;
 				case 5:
-					return (short)8;
+					return 8;
 				case 6:
-					return (short)7;
+					return 7;
 				case 7:
-					return (short)6;
+					return 6;
 				case 8:
-					return (short)2;
+					return 2;
 				case 9:
-					return (short)2;
+					return 2;
 				case 10:
-					return (short)11;
+					return 11;
 				case 11:
-					return (short)7;
+					return 7;
 				case 12:
-					return (short)6;
+					return 6;
 				case 13:
-					return (short)1;
+					return 1;
 				case 14:
-					return (short)40;
+					return 40;
 				case 15:
-					return (short)3;
+					return 3;
 				case 16:
-					return (short)25;
+					return 25;
 				case 17:
-					return (short)2;
+					return 2;
 				case 18:
-					return (short)10;
+					return 10;
 				case 19:
-					return (short)6;
+					return 6;
 				case 20:
-					return (short)25;
+					return 25;
 				case 21:
-					return (short)4;
+					return 4;
 				case 22:
-					return (short)5;
+					return 5;
 				case 23:
-					return (short)1;
+					return 1;
 				case 24:
-					return (short)2;
+					return 2;
 				case 25:
-					return (short)30;
+					return 30;
 				case 26:
-					return (short)2;
+					return 2;
 				case 27:
-					return (short)2;
+					return 2;
 				case 28:
-					return (short)2;
+					return 2;
 				case 29:
-					return (short)6;
+					return 6;
 				case 30:
-					return (short)6;
+					return 6;
 				case 31:
-					return (short)6;
+					return 6;
 				case 32:
-					return (short)1;
+					return 1;
 				case 33:
-					return (short)4;
+					return 4;
 				case 34:
-					return (short)30;
+					return 30;
 				case 35:
-					return (short)1;
+					return 1;
 				case 36:
-					return (short)2;
+					return 2;
 				case 37:
-					return (short)2;
+					return 2;
 				case 38:
-					return (short)2;
+					return 2;
 				case 39:
-					return (short)2;
+					return 2;
 				case 40:
-					return (short)2;
+					return 2;
 				case 41:
-					return (short)2;
+					return 2;
 				case 42:
-					return (short)3;
+					return 3;
 				case 43:
-					return (short)3;
+					return 3;
 				case 44:
-					return (short)2;
+					return 2;
 				case 45:
-					return (short)4;
+					return 4;
 				case 46:
-					return (short)4;
+					return 4;
 				case 47:
-					return (short)1;
+					return 1;
 				case 48:
-					return (short)1;
+					return 1;
 				case 49:
-					return (short)1;
+					return 1;
 				case 50:
-					return (short)1;
+					return 1;
 				case 51:
-					return (short)4;
+					return 4;
 				case 52:
-					return (short)4;
+					return 4;
 				case 53:
-					return (short)658;
+					return 658;
 				default:
 					// A length of 0 for an unknown number makes the buffer setter pass 0 to
 					// GetField. GetField then takes all remaining text.
-					return (short)0;
+					return 0;
 			}
 		}
 

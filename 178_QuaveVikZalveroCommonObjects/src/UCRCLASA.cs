@@ -15,9 +15,9 @@ namespace QuaveVik.Zalvero.Common.Objects {
         
         private bool _autoTrimFields;
         
-        private short _fixedRecordLength = ((short)(19));
+        private short _fixedRecordLength = 19;
         
-        private int _fieldCount = ((int)(4));
+        private int _fieldCount = 4;
         
         private string _submissionID = string.Empty;
         
@@ -88,13 +88,13 @@ public bool AutoTrimFields {
         public short tFieldByName(string fieldName) {
             switch(fieldName) {
                 case "SubmissionID":
-                    return ((short)(0));
+                    return 0;
                 case "OffenseClass":
-                    return ((short)(1));
+                    return 1;
                 case "ActualOffenses":
-                    return ((short)(2));
+                    return 2;
                 case "PropertyValue":
-                    return ((short)(3));
+                    return 3;
                 default:
                     return -1;
             }
@@ -109,15 +109,15 @@ public bool AutoTrimFields {
         public short tFieldStartPosition(short fieldNumber) {
             switch(fieldNumber) {
                 case 0:
-                    return ((short)(0));
+                    return 0;
                 case 1:
-                    return ((short)(4));
+                    return 4;
                 case 2:
-                    return ((short)(6));
+                    return 6;
                 case 3:
-                    return ((short)(11));
+                    return 11;
                 default:
-                    return ((short)(0));
+                    return 0;
             }
         }
         
@@ -127,15 +127,15 @@ public bool AutoTrimFields {
         public short tFieldLength(short fieldNumber) {
             switch(fieldNumber) {
                 case 0:
-                    return ((short)(4));
+                    return 4;
                 case 1:
-                    return ((short)(2));
+                    return 2;
                 case 2:
-                    return ((short)(5));
+                    return 5;
                 case 3:
-                    return ((short)(8));
+                    return 8;
                 default:
-                    return ((short)(0));
+                    return 0;
             }
         }
         
@@ -205,7 +205,7 @@ public string SubmissionID {
                     // A value of 4 characters or fewer is trimmed when AutoTrimFields is on, and
                     // otherwise right-padded to 4, so "7" is stored as "7   ". The other setters
                     // follow the same rule with their own widths.
-                    _submissionID = GetAutoTrimmedField(value, ((short)(4)));
+                    _submissionID = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -222,7 +222,7 @@ public string OffenseClass {
                         _offenseClass = value.Substring(0, 2);
                         return;
                     }
-                    _offenseClass = GetAutoTrimmedField(value, ((short)(2)));
+                    _offenseClass = GetAutoTrimmedField(value, 2);
                 }
         }
         
@@ -239,7 +239,7 @@ public string ActualOffenses {
                         _actualOffenses = value.Substring(0, 5);
                         return;
                     }
-                    _actualOffenses = GetAutoTrimmedField(value, ((short)(5)));
+                    _actualOffenses = GetAutoTrimmedField(value, 5);
                 }
         }
         
@@ -256,7 +256,7 @@ public string PropertyValue {
                         _propertyValue = value.Substring(0, 8);
                         return;
                     }
-                    _propertyValue = GetAutoTrimmedField(value, ((short)(8)));
+                    _propertyValue = GetAutoTrimmedField(value, 8);
                 }
         }
         
@@ -271,10 +271,10 @@ public string tRecBuffer {
                         // Each value is padded to its width here, so -1 tells AddToRecord not to
                         // pad again. Because the setters cap every value at its width, the pieces
                         // add up to exactly 19 characters.
-                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), ((short)(-1)));
+                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
                     }
                     else if((tFieldName(i) == "VarPortion")) {
-                        AddToRecord(tGetFieldValue(i), ((short)(-1)));
+                        AddToRecord(tGetFieldValue(i), -1);
                     }
                 }
                 // With every field capped and padded, the built string is already 19 characters,
@@ -475,9 +475,9 @@ public void tClone(object sourceRecObj) {
         /// <summary>
         /// This equals Filler's start of 42 plus its width of 99.
         /// </summary>
-        private short _fixedRecordLength = ((short)(141));
+        private short _fixedRecordLength = 141;
         
-        private int _fieldCount = ((int)(9));
+        private int _fieldCount = 9;
         
         private string _submissionID = string.Empty;
         
@@ -556,23 +556,23 @@ public bool AutoTrimFields {
         public short tFieldByName(string fieldName) {
             switch(fieldName) {
                 case "SubmissionID":
-                    return ((short)(0));
+                    return 0;
                 case "CaseNum":
-                    return ((short)(1));
+                    return 1;
                 case "CaseDate":
-                    return ((short)(2));
+                    return 2;
                 case "UCROffenseCode":
-                    return ((short)(3));
+                    return 3;
                 case "LocationType":
-                    return ((short)(4));
+                    return 4;
                 case "BiasMotivation":
-                    return ((short)(5));
+                    return 5;
                 case "WeaponType":
-                    return ((short)(6));
+                    return 6;
                 case "VictimType":
-                    return ((short)(7));
+                    return 7;
                 case "Filler":
-                    return ((short)(8));
+                    return 8;
                 default:
                     return -1;
             }
@@ -581,51 +581,51 @@ public bool AutoTrimFields {
         public short tFieldStartPosition(short fieldNumber) {
             switch(fieldNumber) {
                 case 0:
-                    return ((short)(0));
+                    return 0;
                 case 1:
-                    return ((short)(4));
+                    return 4;
                 case 2:
-                    return ((short)(24));
+                    return 24;
                 case 3:
-                    return ((short)(32));
+                    return 32;
                 case 4:
-                    return ((short)(35));
+                    return 35;
                 case 5:
-                    return ((short)(37));
+                    return 37;
                 case 6:
-                    return ((short)(39));
+                    return 39;
                 case 7:
-                    return ((short)(41));
+                    return 41;
                 case 8:
                     // Filler starts at 42, which is VictimType's start of 41 plus its width of 1.
-                    return ((short)(42));
+                    return 42;
                 default:
-                    return ((short)(0));
+                    return 0;
             }
         }
         
         public short tFieldLength(short fieldNumber) {
             switch(fieldNumber) {
                 case 0:
-                    return ((short)(4));
+                    return 4;
                 case 1:
-                    return ((short)(20));
+                    return 20;
                 case 2:
-                    return ((short)(8));
+                    return 8;
                 case 3:
-                    return ((short)(3));
+                    return 3;
                 case 4:
-                    return ((short)(2));
+                    return 2;
                 case 5:
-                    return ((short)(2));
+                    return 2;
                 case 6:
-                    return ((short)(2));
+                    return 2;
                 case 7:
-                    return ((short)(1));
+                    return 1;
                 case 8:
-                    return ((short)(99));
+                    return 99;
                 default:
-                    return ((short)(0));
+                    return 0;
             }
         }
         
@@ -710,7 +710,7 @@ public string SubmissionID {
                         _submissionID = value.Substring(0, 4);
                         return;
                     }
-                    _submissionID = GetAutoTrimmedField(value, ((short)(4)));
+                    _submissionID = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -727,7 +727,7 @@ public string CaseNum {
                         _caseNum = value.Substring(0, 20);
                         return;
                     }
-                    _caseNum = GetAutoTrimmedField(value, ((short)(20)));
+                    _caseNum = GetAutoTrimmedField(value, 20);
                 }
         }
         
@@ -744,7 +744,7 @@ public string CaseDate {
                         _caseDate = value.Substring(0, 8);
                         return;
                     }
-                    _caseDate = GetAutoTrimmedField(value, ((short)(8)));
+                    _caseDate = GetAutoTrimmedField(value, 8);
                 }
         }
         
@@ -761,7 +761,7 @@ public string UCROffenseCode {
                         _uCROffenseCode = value.Substring(0, 3);
                         return;
                     }
-                    _uCROffenseCode = GetAutoTrimmedField(value, ((short)(3)));
+                    _uCROffenseCode = GetAutoTrimmedField(value, 3);
                 }
         }
         
@@ -778,7 +778,7 @@ public string LocationType {
                         _locationType = value.Substring(0, 2);
                         return;
                     }
-                    _locationType = GetAutoTrimmedField(value, ((short)(2)));
+                    _locationType = GetAutoTrimmedField(value, 2);
                 }
         }
         
@@ -795,7 +795,7 @@ public string BiasMotivation {
                         _biasMotivation = value.Substring(0, 2);
                         return;
                     }
-                    _biasMotivation = GetAutoTrimmedField(value, ((short)(2)));
+                    _biasMotivation = GetAutoTrimmedField(value, 2);
                 }
         }
         
@@ -812,7 +812,7 @@ public string WeaponType {
                         _weaponType = value.Substring(0, 2);
                         return;
                     }
-                    _weaponType = GetAutoTrimmedField(value, ((short)(2)));
+                    _weaponType = GetAutoTrimmedField(value, 2);
                 }
         }
         
@@ -829,7 +829,7 @@ public string VictimType {
                         _victimType = value.Substring(0, 1);
                         return;
                     }
-                    _victimType = GetAutoTrimmedField(value, ((short)(1)));
+                    _victimType = GetAutoTrimmedField(value, 1);
                 }
         }
         
@@ -848,7 +848,7 @@ public string Filler {
                         _filler = value.Substring(0, 99);
                         return;
                     }
-                    _filler = GetAutoTrimmedField(value, ((short)(99)));
+                    _filler = GetAutoTrimmedField(value, 99);
                 }
         }
         
@@ -858,10 +858,10 @@ public string tRecBuffer {
                 for(short i = 0; (i 
                             <= (tFieldCount - 1)); i = (short)((i + 1))) {
                     if((tFieldName(i) != "VarPortion")) {
-                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), ((short)(-1)));
+                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
                     }
                     else if((tFieldName(i) == "VarPortion")) {
-                        AddToRecord(tGetFieldValue(i), ((short)(-1)));
+                        AddToRecord(tGetFieldValue(i), -1);
                     }
                 }
                 return GetRecord(tFixedRecLen);
@@ -1027,9 +1027,9 @@ public void tClone(object sourceRecObj) {
         
         private bool _autoTrimFields;
         
-        private short _fixedRecordLength = ((short)(60));
+        private short _fixedRecordLength = 60;
         
-        private int _fieldCount = ((int)(15));
+        private int _fieldCount = 15;
         
         private string _submissionID = string.Empty;
         
@@ -1132,35 +1132,35 @@ public bool AutoTrimFields {
         public short tFieldByName(string fieldName) {
             switch(fieldName) {
                 case "SubmissionID":
-                    return ((short)(0));
+                    return 0;
                 case "OfficerKilledFelony":
-                    return ((short)(1));
+                    return 1;
                 case "OfficerKilledAccident":
-                    return ((short)(2));
+                    return 2;
                 case "AssltTime12AM2AM":
-                    return ((short)(3));
+                    return 3;
                 case "AssltTime2AM4AM":
-                    return ((short)(4));
+                    return 4;
                 case "AssltTime4AM6AM":
-                    return ((short)(5));
+                    return 5;
                 case "AssltTime6AM8AM":
-                    return ((short)(6));
+                    return 6;
                 case "AssltTime8AM10AM":
-                    return ((short)(7));
+                    return 7;
                 case "AssltTime10AM12AM":
-                    return ((short)(8));
+                    return 8;
                 case "AssltTime12PM2PM":
-                    return ((short)(9));
+                    return 9;
                 case "AssltTime2PM4PM":
-                    return ((short)(10));
+                    return 10;
                 case "AssltTime4PM6PM":
-                    return ((short)(11));
+                    return 11;
                 case "AssltTime6PM8PM":
-                    return ((short)(12));
+                    return 12;
                 case "AssltTime8PM10PM":
-                    return ((short)(13));
+                    return 13;
                 case "AssltTime10PM12PM":
-                    return ((short)(14));
+                    return 14;
                 default:
                     return -1;
             }
@@ -1172,37 +1172,37 @@ public bool AutoTrimFields {
         public short tFieldStartPosition(short fieldNumber) {
             switch(fieldNumber) {
                 case 0:
-                    return ((short)(0));
+                    return 0;
                 case 1:
-                    return ((short)(4));
+                    return 4;
                 case 2:
-                    return ((short)(8));
+                    return 8;
                 case 3:
-                    return ((short)(12));
+                    return 12;
                 case 4:
-                    return ((short)(16));
+                    return 16;
                 case 5:
-                    return ((short)(20));
+                    return 20;
                 case 6:
-                    return ((short)(24));
+                    return 24;
                 case 7:
-                    return ((short)(28));
+                    return 28;
                 case 8:
-                    return ((short)(32));
+                    return 32;
                 case 9:
-                    return ((short)(36));
+                    return 36;
                 case 10:
-                    return ((short)(40));
+                    return 40;
                 case 11:
-                    return ((short)(44));
+                    return 44;
                 case 12:
-                    return ((short)(48));
+                    return 48;
                 case 13:
-                    return ((short)(52));
+                    return 52;
                 case 14:
-                    return ((short)(56));
+                    return 56;
                 default:
-                    return ((short)(0));
+                    return 0;
             }
         }
         
@@ -1212,37 +1212,37 @@ public bool AutoTrimFields {
         public short tFieldLength(short fieldNumber) {
             switch(fieldNumber) {
                 case 0:
-                    return ((short)(4));
+                    return 4;
                 case 1:
-                    return ((short)(4));
+                    return 4;
                 case 2:
-                    return ((short)(4));
+                    return 4;
                 case 3:
-                    return ((short)(4));
+                    return 4;
                 case 4:
-                    return ((short)(4));
+                    return 4;
                 case 5:
-                    return ((short)(4));
+                    return 4;
                 case 6:
-                    return ((short)(4));
+                    return 4;
                 case 7:
-                    return ((short)(4));
+                    return 4;
                 case 8:
-                    return ((short)(4));
+                    return 4;
                 case 9:
-                    return ((short)(4));
+                    return 4;
                 case 10:
-                    return ((short)(4));
+                    return 4;
                 case 11:
-                    return ((short)(4));
+                    return 4;
                 case 12:
-                    return ((short)(4));
+                    return 4;
                 case 13:
-                    return ((short)(4));
+                    return 4;
                 case 14:
-                    return ((short)(4));
+                    return 4;
                 default:
-                    return ((short)(0));
+                    return 0;
             }
         }
         
@@ -1359,7 +1359,7 @@ public string SubmissionID {
                         _submissionID = value.Substring(0, 4);
                         return;
                     }
-                    _submissionID = GetAutoTrimmedField(value, ((short)(4)));
+                    _submissionID = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1376,7 +1376,7 @@ public string OfficerKilledFelony {
                         _officerKilledFelony = value.Substring(0, 4);
                         return;
                     }
-                    _officerKilledFelony = GetAutoTrimmedField(value, ((short)(4)));
+                    _officerKilledFelony = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1393,7 +1393,7 @@ public string OfficerKilledAccident {
                         _officerKilledAccident = value.Substring(0, 4);
                         return;
                     }
-                    _officerKilledAccident = GetAutoTrimmedField(value, ((short)(4)));
+                    _officerKilledAccident = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1410,7 +1410,7 @@ public string AssltTime12AM2AM {
                         _assltTime12AM2AM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime12AM2AM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime12AM2AM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1427,7 +1427,7 @@ public string AssltTime2AM4AM {
                         _assltTime2AM4AM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime2AM4AM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime2AM4AM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1444,7 +1444,7 @@ public string AssltTime4AM6AM {
                         _assltTime4AM6AM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime4AM6AM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime4AM6AM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1461,7 +1461,7 @@ public string AssltTime6AM8AM {
                         _assltTime6AM8AM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime6AM8AM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime6AM8AM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1478,7 +1478,7 @@ public string AssltTime8AM10AM {
                         _assltTime8AM10AM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime8AM10AM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime8AM10AM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1495,7 +1495,7 @@ public string AssltTime10AM12AM {
                         _assltTime10AM12AM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime10AM12AM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime10AM12AM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1512,7 +1512,7 @@ public string AssltTime12PM2PM {
                         _assltTime12PM2PM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime12PM2PM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime12PM2PM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1529,7 +1529,7 @@ public string AssltTime2PM4PM {
                         _assltTime2PM4PM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime2PM4PM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime2PM4PM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1546,7 +1546,7 @@ public string AssltTime4PM6PM {
                         _assltTime4PM6PM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime4PM6PM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime4PM6PM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1563,7 +1563,7 @@ public string AssltTime6PM8PM {
                         _assltTime6PM8PM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime6PM8PM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime6PM8PM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1580,7 +1580,7 @@ public string AssltTime8PM10PM {
                         _assltTime8PM10PM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime8PM10PM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime8PM10PM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1597,7 +1597,7 @@ public string AssltTime10PM12PM {
                         _assltTime10PM12PM = value.Substring(0, 4);
                         return;
                     }
-                    _assltTime10PM12PM = GetAutoTrimmedField(value, ((short)(4)));
+                    _assltTime10PM12PM = GetAutoTrimmedField(value, 4);
                 }
         }
         
@@ -1607,10 +1607,10 @@ public string tRecBuffer {
                 for(short i = 0; (i 
                             <= (tFieldCount - 1)); i = (short)((i + 1))) {
                     if((tFieldName(i) != "VarPortion")) {
-                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), ((short)(-1)));
+                        AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
                     }
                     else if((tFieldName(i) == "VarPortion")) {
-                        AddToRecord(tGetFieldValue(i), ((short)(-1)));
+                        AddToRecord(tGetFieldValue(i), -1);
                     }
                 }
                 return GetRecord(tFixedRecLen);

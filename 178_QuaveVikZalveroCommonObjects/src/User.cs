@@ -413,7 +413,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         {
             // The rule is the same as SubmtMPS: trim both ends when on, right-pad to the width
             // when off. For example, "ACT" with width 4 becomes "ACT " when off.
-            return (AutoTrimFields)  ?   fieldValue.Trim() : fieldValue.PadRight((int)fieldLength);
+            return (AutoTrimFields)  ?   fieldValue.Trim() : fieldValue.PadRight(fieldLength);
         }
 
         string _recordToBuild = string.Empty; 

@@ -191,11 +191,11 @@ namespace QuaveVik.Zalvero.Common.Objects
             // Padding each field to its width here keeps the columns aligned even when
             // AutoTrimFields stores trimmed values or a field still holds its initial empty
             // string.
-            AddToRecord(this.tGetFieldValue(_cnt).PadRight(this.tFieldLength(_cnt)),(short)-1);
+            AddToRecord(this.tGetFieldValue(_cnt).PadRight(this.tFieldLength(_cnt)), -1);
           }
           else if (this.tFieldName(_cnt) == "VarPortion")
           {
-            AddToRecord(this.tGetFieldValue(_cnt), (short)-1);
+            AddToRecord(this.tGetFieldValue(_cnt), -1);
           }
         }
                 
@@ -823,111 +823,111 @@ namespace QuaveVik.Zalvero.Common.Objects
         case 0:
           return 0;
         case 1:
-          return (short)7;
+          return 7;
         case 2:
-          return (short)8;
+          return 8;
         case 3:
-          return (short)9;
+          return 9;
         case 4:
-          return (short)13;
+          return 13;
         case 5:
-          return (short)17;
+          return 17;
         case 6:
-          return (short)19;
+          return 19;
         case 7:
-          return (short)49;
+          return 49;
         case 8:
-          return (short)52;
+          return 52;
         case 9:
-          return (short)55;
+          return 55;
         case 10:
-          return (short)72;
+          return 72;
         case 11:
-          return (short)74;
+          return 74;
         case 12:
-          return (short)86;
+          return 86;
         case 13:
-          return (short)96;
+          return 96;
         case 14:
-          return (short)104;
+          return 104;
         case 15:
-          return (short)124;
+          return 124;
         case 16:
-          return (short)131;
+          return 131;
         case 17:
-          return (short)138;
+          return 138;
         case 18:
-          return (short)146;
+          return 146;
         case 19:
-          return (short)154;
+          return 154;
         case 20:
-          return (short)162;
+          return 162;
         case 21:
-          return (short)170;
+          return 170;
         case 22:
-          return (short)177;
+          return 177;
         case 23:
-          return (short)184;
+          return 184;
         case 24:
-          return (short)191;
+          return 191;
         case 25:
-          return (short)198;
+          return 198;
         case 26:
-          return (short)205;
+          return 205;
         case 27:
-          return (short)212;
+          return 212;
         case 28:
-          return (short)219;
+          return 219;
         case 29:
-          return (short)226;
+          return 226;
         case 30:
-          return (short)233;
+          return 233;
         case 31:
-          return (short)240;
+          return 240;
         case 32:
-          return (short)247;
+          return 247;
         case 33:
-          return (short)254;
+          return 254;
         case 34:
-          return (short)261;
+          return 261;
         case 35:
-          return (short)269;
+          return 269;
         case 36:
-          return (short)277;
+          return 277;
         case 37:
-          return (short)284;
+          return 284;
         case 38:
-          return (short)292;
+          return 292;
         case 39:
-          return (short)300;
+          return 300;
         case 40:
-          return (short)380;
+          return 380;
         case 41:
-          return (short)460;
+          return 460;
         case 42:
-          return (short)540;
+          return 540;
         case 43:
-          return (short)620;
+          return 620;
         case 44:
-          return (short)700;
+          return 700;
         case 45:
-          return (short)708;
+          return 708;
         case 46:
-          return (short)716;
+          return 716;
         case 47:
-          return (short)724;
+          return 724;
         case 48:
-          return (short)728;
+          return 728;
         case 49:
-          return (short)735;
+          return 735;
         case 50:
-          return (short)743;
+          return 743;
         case 51:
-          return (short)747;
+          return 747;
         case 52:
-          return (short)754;
+          return 754;
         default:
-          return (short)0;
+          return 0;
       }
     }
 
@@ -1046,7 +1046,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         case 52:
           return 162;
         default:
-          return (short)0;
+          return 0;
       }
     }
 

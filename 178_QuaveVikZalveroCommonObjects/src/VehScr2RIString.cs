@@ -50,7 +50,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 					    // Stored values may be trimmed, so each one is padded back to its width
 					    // here. The setters cap every value at its width, so no field ever spills
 					    // into the next.
-					    AddToRecord(tGetFieldValue(i).PadRight((int)tFieldLength(i)), -1);
+					    AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
                     }
                     else if (tFieldName(i) == "VarPortion")
                     {
@@ -1465,12 +1465,12 @@ namespace QuaveVik.Zalvero.Common.Objects
         /// <summary>
         /// A 1-based read cursor into _recordToSplit. -1 marks the record as used up.
         /// </summary>
-        private short _nextStartField = (short)1;
+        private short _nextStartField = 1;
         private void PrepGetField(
         string entireRecord)
         {
             _recordToSplit = entireRecord;
-            _nextStartField = (short)1;
+            _nextStartField = 1;
         }
 
         private string GetField(
@@ -1492,13 +1492,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // TowedToCode reads as empty.
                         if (_nextStartField > _recordToSplit.Length)
                         {
-                            _nextStartField = (short)-1;
+                            _nextStartField = -1;
                         }
                     }
                     else
                     {
                         returnField = _recordToSplit.Substring(_nextStartField - 1);
-                        _nextStartField = (short)-1;
+                        _nextStartField = -1;
                     }
                 }
             }
@@ -1508,7 +1508,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 // back empty instead of partial. A 97-character record gives Vehicle and nothing
                 // else. A null or empty record fails on the first field, so all fields come back
                 // empty, and without trimming the setters then pad them to spaces.
-                _nextStartField = (short)-1;
+                _nextStartField = -1;
                 return string.Empty;
             }
             return returnField;
@@ -1524,7 +1524,7 @@ namespace QuaveVik.Zalvero.Common.Objects
             {
                 if (smallestLength > 0)
                 {
-                    returnRecord = _recordToBuild.PadRight(smallestLength).Substring(0, (int)smallestLength);
+                    returnRecord = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

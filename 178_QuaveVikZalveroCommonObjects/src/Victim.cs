@@ -121,7 +121,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Offsets here come only from the running sum of widths.
                         // tFieldStartPosition is not consulted, so it must agree with that sum.
                         // Example: IncidentNum takes characters 0–19, then Seq takes 20–22.
-                        tSetFieldValue(i, GetField((short)tFieldLength(i)));
+                        tSetFieldValue(i, GetField(tFieldLength(i)));
                     }
                     else if(tFieldName(i) == "VarPortion")
                     {

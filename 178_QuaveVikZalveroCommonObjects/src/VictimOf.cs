@@ -92,10 +92,10 @@ namespace QuaveVik.Zalvero.Common.Objects
     {
       switch (fieldNumber)
       {
-        case 0: { return ((short)(20)); }
-        case 1: { return ((short)(3)); }
-        case 2: { return ((short)(3)); }
-        case 3: { return ((short)(60)); }
+        case 0: { return 20; }
+        case 1: { return 3; }
+        case 2: { return 3; }
+        case 3: { return 60; }
       default: { return 0; }
       }
     }

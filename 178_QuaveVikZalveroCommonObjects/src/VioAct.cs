@@ -125,25 +125,25 @@ namespace QuaveVik.Zalvero.Common.Objects
     {
       switch (fieldNumber)
       {
-        case 0: { return ((short)(20)); }
-        case 1: { return ((short)(5)); }
-        case 2: { return ((short)(8)); }
-        case 3: { return ((short)(4)); }
-        case 4: { return ((short)(7)); }
-        case 5: { return ((short)(5)); }
-        case 6: { return ((short)(8)); }
-        case 7: { return ((short)(4)); }
-        case 8: { return ((short)(7)); }
-        case 9: { return ((short)(8)); }
-        case 10: { return ((short)(4)); }
-        case 11: { return ((short)(7)); }
+        case 0: { return 20; }
+        case 1: { return 5; }
+        case 2: { return 8; }
+        case 3: { return 4; }
+        case 4: { return 7; }
+        case 5: { return 5; }
+        case 6: { return 8; }
+        case 7: { return 4; }
+        case 8: { return 7; }
+        case 9: { return 8; }
+        case 10: { return 4; }
+        case 11: { return 7; }
         case 12:
-          return ((short)(100));
+          return 100;
         case 13:
           {
             // 187 + 16197 = 16384. This length is only reported here. The buffer getter and setter
             // read and write VarPortion whole, without cutting or padding it.
-            return ((short)(16197));
+            return 16197;
           }
       default: { return 0; }
       }

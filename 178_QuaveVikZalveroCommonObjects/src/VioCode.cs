@@ -116,39 +116,39 @@ namespace QuaveVik.Zalvero.Common.Objects
     {
       switch (fieldNumber)
       {
-        case 0: { return ((short)(20)); }
-        case 1: { return ((short)(5)); }
-        case 2: { return ((short)(10)); }
+        case 0: { return 20; }
+        case 1: { return 5; }
+        case 2: { return 10; }
         case 3:
-          return ((short)(30));
+          return 30;
         case 4:
           {
-            return ((short)(8));
+            return 8;
           }
         case 5:
           {
-            return ((short)(4));
+            return 4;
           }
         case 6:
           {
-            return ((short)(7));
+            return 7;
           }
         case 7:
           {
-            return ((short)(8));
+            return 8;
           }
         case 8:
           {
-            return ((short)(4));
+            return 4;
           }
         case 9:
-          { return ((short)(7)); }
+          { return 7; }
         case 10:
-          { return ((short)(100)); }
+          { return 100; }
         // 203 + 16181 = 16384. This length is only reported here. The buffer getter and setter
         // read and write VarPortion whole, without cutting or padding it.
         case 11:
-          { return ((short)(16181)); }
+          { return 16181; }
       default: { return 0; }
       }
     }

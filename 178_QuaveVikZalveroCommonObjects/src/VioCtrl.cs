@@ -896,7 +896,7 @@ private   string  _varPortion       = String.Empty;
             }
             else
             {
-                return fieldValue.PadRight((int) fieldLength);
+                return fieldValue.PadRight(fieldLength);
             }
         }
 

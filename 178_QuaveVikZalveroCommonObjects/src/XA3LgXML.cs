@@ -81,7 +81,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // PadRight only widens. Setters already cap each value at its width, so
                         // every fixed field adds exactly its width and later fields keep their
                         // start positions even when values are stored trimmed.
-                        this.AddToRecord(((string)(this.tGetFieldValue(cnt).PadRight(this.tFieldLength(cnt)))), -1);
+                        this.AddToRecord(this.tGetFieldValue(cnt).PadRight(this.tFieldLength(cnt)), -1);
                     }
                     else
                     {
@@ -89,7 +89,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         {
                         	// The tail is appended as stored, with no padding or truncation; the
                         	// declared width of 16086 is not applied here.
-                        	this.AddToRecord(this.tGetFieldValue(cnt), ((short)(-1)));
+                        	this.AddToRecord(this.tGetFieldValue(cnt), -1);
                         }
                     }
                 }
@@ -650,7 +650,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 case "VarPortion":
                     return 20;
             }
-            return ((short)(-1));
+            return -1;
         }
 
         /// <summary>
@@ -974,7 +974,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void PrepGetField(string entireRecord)
         {
             _recordToSplit = entireRecord;
-            _nextStartField = ((short)(1));
+            _nextStartField = 1;
         }
 
         private string GetField(short fieldLength)
@@ -994,7 +994,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // record leaves the cursor at 299 after Filler, so VarPortion reads empty.
                         if ((this._nextStartField > this._recordToSplit.Length))
                         {
-                            _nextStartField = ((short)(-1));
+                            _nextStartField = -1;
                         }
                     }
                     else
@@ -1002,13 +1002,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                         // Reads the rest of the record with no length limit, then closes the
                         // cursor.
                         rtnField = this._recordToSplit.Substring((this._nextStartField - 1));
-                        _nextStartField = ((short)(-1));
+                        _nextStartField = -1;
                     }
                 }
             }
             catch (System.Exception)
             {
-                _nextStartField = ((short)(-1));
+                _nextStartField = -1;
                 return string.Empty;
             }
             return rtnField;

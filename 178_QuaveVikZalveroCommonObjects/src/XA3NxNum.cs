@@ -73,13 +73,13 @@ namespace QuaveVik.Zalvero.Common.Objects
                     {
                         // Setters cap each value at its width and PadRight restores that width, so
                         // the packed record is 100 characters and GetRecord adds nothing.
-                        this.AddToRecord(((string)(this.tGetFieldValue(cnt).PadRight(this.tFieldLength(cnt)))), -1);
+                        this.AddToRecord(this.tGetFieldValue(cnt).PadRight(this.tFieldLength(cnt)), -1);
                     }
                     else
                     {
                         if ((this.tFieldName(cnt) == "VarPortion"))
                         {
-                        	this.AddToRecord(this.tGetFieldValue(cnt), ((short)(-1)));
+                        	this.AddToRecord(this.tGetFieldValue(cnt), -1);
                         }
                     }
                 }
@@ -458,7 +458,7 @@ namespace QuaveVik.Zalvero.Common.Objects
         private void PrepGetField(string entireRecord)
         {
             _recordToSplit = entireRecord;
-            _nextStartField = ((short)(1));
+            _nextStartField = 1;
         }
 
         private string GetField(short fieldLength)
@@ -476,19 +476,19 @@ namespace QuaveVik.Zalvero.Common.Objects
                         _nextStartField = ((short)((this._nextStartField + fieldLength)));
                         if ((this._nextStartField > this._recordToSplit.Length))
                         {
-                            _nextStartField = ((short)(-1));
+                            _nextStartField = -1;
                         }
                     }
                     else
                     {
                         rtnField = this._recordToSplit.Substring((this._nextStartField - 1));
-                        _nextStartField = ((short)(-1));
+                        _nextStartField = -1;
                     }
                 }
             }
             catch (System.Exception)
             {
-                _nextStartField = ((short)(-1));
+                _nextStartField = -1;
                 return string.Empty;
             }
             return rtnField;

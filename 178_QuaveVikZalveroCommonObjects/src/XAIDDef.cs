@@ -608,7 +608,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // Pad, then cut to exactly smallestLength. For example, a 150-character build
                     // becomes 170 characters with 20 trailing spaces.
-                    returnVal = _recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+                    returnVal = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

@@ -977,7 +977,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     // Pad, then cut to exactly smallestLength, so a shorter build comes back at
                     // exactly that length.
-                    returnVal = _recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+                    returnVal = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
                 }
                 else
                 {

@@ -150,7 +150,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else if (tFieldName(z) == "VarPortion")
                     {
-                        tSetFieldValue(z, GetField((short)-1));
+                        tSetFieldValue(z, GetField(-1));
                     }
                 }
             }

@@ -582,7 +582,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                 {
                     if (fieldLength > 0)
                     {
-                        returnValue = _recordToSplit.Substring((int)(_nextStartField - 1), fieldLength);
+                        returnValue = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
                         _nextStartField += fieldLength;
 
                         // Example: on a 120-character record the cursor is 121 after Filler, which
@@ -594,7 +594,7 @@ namespace QuaveVik.Zalvero.Common.Objects
                     }
                     else
                     {
-                        returnValue = _recordToSplit.Substring((int)(_nextStartField - 1));
+                        returnValue = _recordToSplit.Substring(_nextStartField - 1);
                         _nextStartField = -1;
                     }
                 }

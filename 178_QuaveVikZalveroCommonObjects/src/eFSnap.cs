@@ -47,7 +47,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// <summary>
 		/// This is 1-based; -1 means no fields remain and later GetField calls return empty.
 		/// </summary>
-		private short _nextStartField = (short)1;
+		private short _nextStartField = 1;
 		private string _recordToBuild = string.Empty;
 
 		#endregion
@@ -90,7 +90,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// must agree with the running sum of tFieldLength. Padding is still needed
 						// when AutoTrimFields holds trimmed values. PadRight never shortens a
 						// value; the property setters have already truncated it.
-						this.AddToRecord(this.tGetFieldValue(f).PadRight((int)this.tFieldLength(f)), -1);
+						this.AddToRecord(this.tGetFieldValue(f).PadRight(this.tFieldLength(f)), -1);
 					}
 					else if (this.tFieldName(f) == "VarPortion")
 					{
@@ -528,7 +528,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 			// Unknown numbers return 0, the same as eFileID, so callers cannot tell them apart by
 			// this result alone.
-			return (short)0;
+			return 0;
 		}
 
 		/// <summary>
@@ -573,7 +573,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			}
 
 			// 0 = variable length field
-			return (short)0;
+			return 0;
 		}
 
 		/// <summary>
@@ -738,7 +738,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		{
 			// With AutoTrimFields on, both ends are trimmed; otherwise the value is padded with
 			// spaces to the field width. A null value throws before reaching here.
-			return (_autoTrimFields) ? fieldValue.Trim() : fieldValue.PadRight((int)fieldLength);
+			return (_autoTrimFields) ? fieldValue.Trim() : fieldValue.PadRight(fieldLength);
 		}
 
 		#region Build a database record - used when writing to the database
@@ -762,7 +762,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			// pads the value itself.
 			if (fieldLength > 0)
 			{
-				_recordToBuild += field.PadRight((int)fieldLength);
+				_recordToBuild += field.PadRight(fieldLength);
 			}
 			else
 			{
@@ -782,7 +782,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 		private void PrepGetField(string entireRecord)
 		{
 			_recordToSplit = entireRecord;
-			_nextStartField = (short)1;
+			_nextStartField = 1;
 		}
 
 		/// <summary>
@@ -803,7 +803,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// _nextStartField is 1-based, hence the minus one. If the record is
 						// shorter than this field, Substring throws and the catch returns empty.
 						// Every later field, including VarPortion, then reads as empty.
-						Result = _recordToSplit.Substring(_nextStartField - 1, (int)fieldLength);
+						Result = _recordToSplit.Substring(_nextStartField - 1, fieldLength);
 						_nextStartField = (short)(_nextStartField + fieldLength);
 
 						// just reached the end, so no more fields to get
@@ -811,19 +811,19 @@ namespace QuaveVik.Zalvero.Common.Objects
 						{
 							// A record of exactly 645 characters ends here, so VarPortion reads as
 							// empty rather than failing.
-							_nextStartField = (short)(-1);
+							_nextStartField = -1;
 						}
 					}
 					else // A variable length field
 					{
 						Result = _recordToSplit.Substring(_nextStartField - 1);
-						_nextStartField = (short)(-1);
+						_nextStartField = -1;
 					}
 				}
 			}
 			catch
 			{
-				_nextStartField = (short)(-1);
+				_nextStartField = -1;
 				return string.Empty;
 			}
 
@@ -846,7 +846,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 			if (_recordToBuild.Length < smallestLength)
 				if (smallestLength > 0)
 				{
-					Result = _recordToBuild.PadRight((int)smallestLength).Substring(0, (int)smallestLength);
+					Result = _recordToBuild.PadRight(smallestLength).Substring(0, smallestLength);
 				}
 				else
 				{

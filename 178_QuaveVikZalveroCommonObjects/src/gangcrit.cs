@@ -337,33 +337,33 @@ namespace QuaveVik.Zalvero.Common.Objects
 		}
 		public string tFieldName(short fieldNumber)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					return "GangAssessmentCriteriaGUID";
-				case (short) 1:
+				case 1:
 					return "GangAssessmentDescription";
-				case (short) 2:
+				case 2:
 					return "GangAssessmentCriteriaValue";
-				case (short) 3:
+				case 3:
 					return "AgencyDefinedYN";
-				case (short) 4:
+				case 4:
 					return "CreatedDate";
-				case (short) 5:
+				case 5:
 					return "CreatedTime";
-				case (short) 6:
+				case 6:
 					return "CreatedID";
-				case (short) 7:
+				case 7:
 					return "ModifiedDate";
-				case (short) 8:
+				case 8:
 					return "ModifiedTime";
-				case (short) 9:
+				case 9:
 					return "ModifiedID";
-				case (short) 10:
+				case 10:
 					return "AorI";
-				case (short) 11:
+				case 11:
 					return "PerTransactionYN";
-				case (short) 12:
+				case 12:
 					return "Filler";
 				default:
 					return string.Empty;
@@ -378,31 +378,31 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "GangAssessmentCriteriaGUID":
-					return (short) 0;
+					return 0;
 				case "GangAssessmentDescription":
-					return (short) 1;
+					return 1;
 				case "GangAssessmentCriteriaValue":
-					return (short) 2;
+					return 2;
 				case "AgencyDefinedYN":
-					return (short) 3;
+					return 3;
 				case "CreatedDate":
-					return (short) 4;
+					return 4;
 				case "CreatedTime":
-					return (short) 5;
+					return 5;
 				case "CreatedID":
-					return (short) 6;
+					return 6;
 				case "ModifiedDate":
-					return (short) 7;
+					return 7;
 				case "ModifiedTime":
-					return (short) 8;
+					return 8;
 				case "ModifiedID":
-					return (short) 9;
+					return 9;
 				case "AorI":
-					return (short) 10;
+					return 10;
 				case "PerTransactionYN":
-					return (short) 11;
+					return 11;
 				case "Filler":
-					return (short) 12;
+					return 12;
 				default:
 					return -1;
 			}
@@ -414,101 +414,101 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// </summary>
 		public short tFieldStartPosition(short fieldNumber)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
-					return (short) 0;
-				case (short) 1:
-					return (short) 32;
-				case (short) 2:
-					return (short) 132;
-				case (short) 3:
-					return (short) 134;
-				case (short) 4:
-					return (short) 135;
-				case (short) 5:
-					return (short) 143;
-				case (short) 6:
-					return (short) 147;
-				case (short) 7:
-					return (short) 154;
-				case (short) 8:
-					return (short) 162;
-				case (short) 9:
-					return (short) 166;
-				case (short) 10:
-					return (short) 173;
-				case (short) 11:
-					return (short) 174;
-				case (short) 12:
-					return (short) 175;
+				case 0:
+					return 0;
+				case 1:
+					return 32;
+				case 2:
+					return 132;
+				case 3:
+					return 134;
+				case 4:
+					return 135;
+				case 5:
+					return 143;
+				case 6:
+					return 147;
+				case 7:
+					return 154;
+				case 8:
+					return 162;
+				case 9:
+					return 166;
+				case 10:
+					return 173;
+				case 11:
+					return 174;
+				case 12:
+					return 175;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 		public short tFieldLength(short fieldNumber)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
-					return (short) 32;
-				case (short) 1:
-					return (short) 100;
-				case (short) 2:
-					return (short) 2;
-				case (short) 3:
-					return (short) 1;
-				case (short) 4:
-					return (short) 8;
-				case (short) 5:
-					return (short) 4;
-				case (short) 6:
-					return (short) 7;
-				case (short) 7:
-					return (short) 8;
-				case (short) 8:
-					return (short) 4;
-				case (short) 9:
-					return (short) 7;
-				case (short) 10:
-					return (short) 1;
-				case (short) 11:
-					return (short) 1;
-				case (short) 12:
-					return (short) 98;
+				case 0:
+					return 32;
+				case 1:
+					return 100;
+				case 2:
+					return 2;
+				case 3:
+					return 1;
+				case 4:
+					return 8;
+				case 5:
+					return 4;
+				case 6:
+					return 7;
+				case 7:
+					return 8;
+				case 8:
+					return 4;
+				case 9:
+					return 7;
+				case 10:
+					return 1;
+				case 11:
+					return 1;
+				case 12:
+					return 98;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 		public string tGetFieldValue(short fieldNumber)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					return this.GangAssessmentCriteriaGUID;
-				case (short) 1:
+				case 1:
 					return this.GangAssessmentDescription;
-				case (short) 2:
+				case 2:
 					return this.GangAssessmentCriteriaValue;
-				case (short) 3:
+				case 3:
 					return this.AgencyDefinedYN;
-				case (short) 4:
+				case 4:
 					return this.CreatedDate;
-				case (short) 5:
+				case 5:
 					return this.CreatedTime;
-				case (short) 6:
+				case 6:
 					return this.CreatedID;
-				case (short) 7:
+				case 7:
 					return this.ModifiedDate;
-				case (short) 8:
+				case 8:
 					return this.ModifiedTime;
-				case (short) 9:
+				case 9:
 					return this.ModifiedID;
-				case (short) 10:
+				case 10:
 					return this.AorI;
-				case (short) 11:
+				case 11:
 					return this.PerTransactionYN;
-				case (short) 12:
+				case 12:
 					return this.Filler;
 				default:
 					return "";
@@ -516,45 +516,45 @@ namespace QuaveVik.Zalvero.Common.Objects
 		}
 		public void tSetFieldValue(short fieldNumber, string fieldValue)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					this.GangAssessmentCriteriaGUID = fieldValue;
 					break;
-				case (short) 1:
+				case 1:
 					this.GangAssessmentDescription = fieldValue;
 					break;
-				case (short) 2:
+				case 2:
 					this.GangAssessmentCriteriaValue = fieldValue;
 					break;
-				case (short) 3:
+				case 3:
 					this.AgencyDefinedYN = fieldValue;
 					break;
-				case (short) 4:
+				case 4:
 					this.CreatedDate = fieldValue;
 					break;
-				case (short) 5:
+				case 5:
 					this.CreatedTime = fieldValue;
 					break;
-				case (short) 6:
+				case 6:
 					this.CreatedID = fieldValue;
 					break;
-				case (short) 7:
+				case 7:
 					this.ModifiedDate = fieldValue;
 					break;
-				case (short) 8:
+				case 8:
 					this.ModifiedTime = fieldValue;
 					break;
-				case (short) 9:
+				case 9:
 					this.ModifiedID = fieldValue;
 					break;
-				case (short) 10:
+				case 10:
 					this.AorI = fieldValue;
 					break;
-				case (short) 11:
+				case 11:
 					this.PerTransactionYN = fieldValue;
 					break;
-				case (short) 12:
+				case 12:
 					this.Filler = fieldValue;
 					break;
 			}
@@ -626,7 +626,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 		private void AddToRecord(string field, short fieldLength)
 		{
-			if (fieldLength > (short)0)
+			if (fieldLength > 0)
 			{
 				_recordToBuild += field.PadRight(fieldLength);
 			}

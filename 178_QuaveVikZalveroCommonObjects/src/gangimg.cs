@@ -296,29 +296,29 @@ namespace QuaveVik.Zalvero.Common.Objects
 		}
 		public string tFieldName(short fieldNumber)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					return "GangImageGUID";
-				case (short) 1:
+				case 1:
 					return "GangRecordLinkGUID";
-				case (short) 2:
+				case 2:
 					return "GangRecordLinkType";
-				case (short) 3:
+				case 3:
 					return "ImageID";
-				case (short) 4:
+				case 4:
 					return "CreatedDate";
-				case (short) 5:
+				case 5:
 					return "CreatedTime";
-				case (short) 6:
+				case 6:
 					return "CreatedID";
-				case (short) 7:
+				case 7:
 					return "ModifiedDate";
-				case (short) 8:
+				case 8:
 					return "ModifiedTime";
-				case (short) 9:
+				case 9:
 					return "ModifiedID";
-				case (short) 10:
+				case 10:
 					return "Filler";
 				default:
 					return string.Empty;
@@ -333,27 +333,27 @@ namespace QuaveVik.Zalvero.Common.Objects
 			switch (fieldName)
 			{
 				case "GangImageGUID":
-					return (short) 0;
+					return 0;
 				case "GangRecordLinkGUID":
-					return (short) 1;
+					return 1;
 				case "GangRecordLinkType":
-					return (short) 2;
+					return 2;
 				case "ImageID":
-					return (short) 3;
+					return 3;
 				case "CreatedDate":
-					return (short) 4;
+					return 4;
 				case "CreatedTime":
-					return (short) 5;
+					return 5;
 				case "CreatedID":
-					return (short) 6;
+					return 6;
 				case "ModifiedDate":
-					return (short) 7;
+					return 7;
 				case "ModifiedTime":
-					return (short) 8;
+					return 8;
 				case "ModifiedID":
-					return (short) 9;
+					return 9;
 				case "Filler":
-					return (short) 10;
+					return 10;
 				default:
 					return -1;
 			}
@@ -364,89 +364,89 @@ namespace QuaveVik.Zalvero.Common.Objects
 		/// </summary>
 		public short tFieldStartPosition(short fieldNumber)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
-					return (short) 0;
-				case (short) 1:
-					return (short) 32;
-				case (short) 2:
-					return (short) 64;
-				case (short) 3:
-					return (short) 65;
-				case (short) 4:
-					return (short) 97;
-				case (short) 5:
-					return (short) 105;
-				case (short) 6:
-					return (short) 109;
-				case (short) 7:
-					return (short) 116;
-				case (short) 8:
-					return (short) 124;
-				case (short) 9:
-					return (short) 128;
-				case (short) 10:
-					return (short) 135;
+				case 0:
+					return 0;
+				case 1:
+					return 32;
+				case 2:
+					return 64;
+				case 3:
+					return 65;
+				case 4:
+					return 97;
+				case 5:
+					return 105;
+				case 6:
+					return 109;
+				case 7:
+					return 116;
+				case 8:
+					return 124;
+				case 9:
+					return 128;
+				case 10:
+					return 135;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 		public short tFieldLength(short fieldNumber)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
-					return (short) 32;
-				case (short) 1:
-					return (short) 32;
-				case (short) 2:
-					return (short) 1;
-				case (short) 3:
-					return (short) 32;
-				case (short) 4:
-					return (short) 8;
-				case (short) 5:
-					return (short) 4;
-				case (short) 6:
-					return (short) 7;
-				case (short) 7:
-					return (short) 8;
-				case (short) 8:
-					return (short) 4;
-				case (short) 9:
-					return (short) 7;
-				case (short) 10:
-					return (short) 100;
+				case 0:
+					return 32;
+				case 1:
+					return 32;
+				case 2:
+					return 1;
+				case 3:
+					return 32;
+				case 4:
+					return 8;
+				case 5:
+					return 4;
+				case 6:
+					return 7;
+				case 7:
+					return 8;
+				case 8:
+					return 4;
+				case 9:
+					return 7;
+				case 10:
+					return 100;
 				default:
-					return (short) 0;
+					return 0;
 			}
 		}
 		public string tGetFieldValue(short fieldNumber)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					return this.GangImageGUID;
-				case (short) 1:
+				case 1:
 					return this.GangRecordLinkGUID;
-				case (short) 2:
+				case 2:
 					return this.GangRecordLinkType;
-				case (short) 3:
+				case 3:
 					return this.ImageID;
-				case (short) 4:
+				case 4:
 					return this.CreatedDate;
-				case (short) 5:
+				case 5:
 					return this.CreatedTime;
-				case (short) 6:
+				case 6:
 					return this.CreatedID;
-				case (short) 7:
+				case 7:
 					return this.ModifiedDate;
-				case (short) 8:
+				case 8:
 					return this.ModifiedTime;
-				case (short) 9:
+				case 9:
 					return this.ModifiedID;
-				case (short) 10:
+				case 10:
 					return this.Filler;
 				default:
 					return "";
@@ -454,39 +454,39 @@ namespace QuaveVik.Zalvero.Common.Objects
 		}
 		public void tSetFieldValue(short fieldNumber, string fieldValue)
 		{
-			switch ((short)fieldNumber)
+			switch (fieldNumber)
 			{
-				case (short) 0:
+				case 0:
 					this.GangImageGUID = fieldValue;
 					break;
-				case (short) 1:
+				case 1:
 					this.GangRecordLinkGUID = fieldValue;
 					break;
-				case (short) 2:
+				case 2:
 					this.GangRecordLinkType = fieldValue;
 					break;
-				case (short) 3:
+				case 3:
 					this.ImageID = fieldValue;
 					break;
-				case (short) 4:
+				case 4:
 					this.CreatedDate = fieldValue;
 					break;
-				case (short) 5:
+				case 5:
 					this.CreatedTime = fieldValue;
 					break;
-				case (short) 6:
+				case 6:
 					this.CreatedID = fieldValue;
 					break;
-				case (short) 7:
+				case 7:
 					this.ModifiedDate = fieldValue;
 					break;
-				case (short) 8:
+				case 8:
 					this.ModifiedTime = fieldValue;
 					break;
-				case (short) 9:
+				case 9:
 					this.ModifiedID = fieldValue;
 					break;
-				case (short) 10:
+				case 10:
 					this.Filler = fieldValue;
 					break;
 			}
@@ -557,7 +557,7 @@ namespace QuaveVik.Zalvero.Common.Objects
 
 		private void AddToRecord(string field, short fieldLength)
 		{
-			if (fieldLength > (short)0)
+			if (fieldLength > 0)
 			{
 				_recordToBuild += field.PadRight(fieldLength);
 			}

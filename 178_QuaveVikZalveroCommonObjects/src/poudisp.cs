@@ -158,7 +158,7 @@ namespace QuaveVik.Zalvero.Common.Objects {
 				PrepAddToRecord();
 				for ( short @field = 0; @field <= ( this.tFieldCount - 1 ); @field++ ) {
 					if ( this.tFieldName(@field) != "VarPortion" ) {
-						AddToRecord(this.tGetFieldValue(@field).PadRight((int)this.tFieldLength(@field)),-1);
+						AddToRecord(this.tGetFieldValue(@field).PadRight(this.tFieldLength(@field)),-1);
 					} else {
 						if ( this.tFieldName(@field) == "VarPortion" ) {
 							AddToRecord(this.tGetFieldValue(@field),-1);

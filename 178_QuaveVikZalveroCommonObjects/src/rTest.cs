@@ -304,17 +304,17 @@ namespace QuaveVik.Zalvero.Common.Objects
                         case "permitnum":
                             return 0;
                         case "filler1":
-                            return (short)1;
+                            return 1;
                         case "modifieddate":
-                            return (short)2;
+                            return 2;
                         case "modifiedtime":
-                            return (short)3;
+                            return 3;
                         case "filler2":
-                            return (short)4;
+                            return 4;
                         case "VarPortion":
-                            return (short)5;
+                            return 5;
                         default:
-                            return (short)-1;
+                            return -1;
                     }
                 }
 

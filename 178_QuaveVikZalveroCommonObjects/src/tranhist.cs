@@ -121,11 +121,11 @@ namespace QuaveVik.Zalvero.Common.Objects
 						// Padding here keeps trimmed values at full width, so the record stays 250
 						// characters. No field is named VarPortion, so every field goes through
 						// this branch.
-						AddToRecord(tGetFieldValue((short)i).PadRight(tFieldLength((short)i)), -1);
+						AddToRecord(tGetFieldValue(i).PadRight(tFieldLength(i)), -1);
 					}
 					else if (tFieldName(i) == "VarPortion")
 					{
-						AddToRecord(tGetFieldValue((short)i), -1);
+						AddToRecord(tGetFieldValue(i), -1);
 					}
 				}
 
