@@ -1387,7 +1387,7 @@ namespace Melvato.Connector
                 patchDocuments, fullDocuments, conflictResolutions, DateTimeOffset.UtcNow,
                 _configuration.Communication.AllowMelvatoToRequestMoreTime
                     ? _configuration.Communication.MelvatoResponseTimeoutInMilliSeconds
-                    : (int?) null
+                    : null
             );
             var timer = new Stopwatch();
             timer.Start();
