@@ -461,7 +461,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                         ulrrPayload = new QuaveVik.Zalvero.Common.Objects.MSGUserListReplyString();
                         if (userPayload.Body.ChatUsers.Count > 0)
                         {
-                            JalvoLix.DOList DOLXWaveUsers = (JalvoLix.DOList)new JalvoLix.DOList();
+                            JalvoLix.DOList DOLXWaveUsers = new JalvoLix.DOList();
                             JalvoLix.ENUM_DOLIST_EXPORT_METHOD enmExportMethod = JalvoLix.ENUM_DOLIST_EXPORT_METHOD.enemMSGDelimited;
                             int iNewSubItemCount = 2;
                             int columnCount = iNewSubItemCount;
@@ -1036,9 +1036,9 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
             try
             {
                 string mhAdditionalHeaders = "0";
-                string mhDeliveryFlag = string.Format("{0}", (int)3);
+                string mhDeliveryFlag = string.Format("{0}", 3);
                 string mhMSGVersion = "2.1";
-                string mhPriority = string.Format("{0}", (int)20);
+                string mhPriority = string.Format("{0}", 20);
                 string mhIPAddressTo = ipAddress;
 
 

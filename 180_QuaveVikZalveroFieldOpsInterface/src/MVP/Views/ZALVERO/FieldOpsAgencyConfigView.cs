@@ -192,7 +192,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
                 // BeginInvoke queues the action and returns at once, so off the UI thread the
                 // caller goes on before the control changes; queued actions run in the order
                 // posted.
-                BeginInvoke((Delegate)a);
+                BeginInvoke(a);
             }
             else
             {

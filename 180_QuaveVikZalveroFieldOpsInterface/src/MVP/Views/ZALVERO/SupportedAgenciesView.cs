@@ -290,7 +290,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             BtrFileMode oMode = new BtrFileMode();
             AgencyDALC oAgencyDALC = null;
             
-            oAgencyDALC = new AgencyDALC(_utils.QuasaLin.DataFilePath("AGENCY"), "ZALVERO", true, (BtrFileMode)oMode, -1, " ");                
+            oAgencyDALC = new AgencyDALC(_utils.QuasaLin.DataFilePath("AGENCY"), "ZALVERO", true, oMode, -1, " ");                
             oAgency = new Agency();
             foreach (Agency oDALCAgency in oAgencyDALC.GetList(oAgency,-1))
             {
@@ -392,11 +392,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             this.labelDisplayComment = new System.Windows.Forms.Label();
             this.labelComment = new System.Windows.Forms.Label();
             this.listViewAgencies = new System.Windows.Forms.ListView();
-            this.columnHeaderSupported = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
-            this.columnHeaderAgencies = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeaderSupported = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderAgencies = new System.Windows.Forms.ColumnHeader();
             this.splitContainerMain = new System.Windows.Forms.SplitContainer();
-            this.columnHeaderAgencyCode = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
-            this.columnHeaderPorF = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeaderAgencyCode = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderPorF = new System.Windows.Forms.ColumnHeader();
             this.groupBox1.SuspendLayout();
             this.splitContainerMain.Panel1.SuspendLayout();
             this.splitContainerMain.Panel2.SuspendLayout();

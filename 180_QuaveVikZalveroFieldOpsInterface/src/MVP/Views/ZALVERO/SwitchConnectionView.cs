@@ -473,7 +473,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             // 
             this.textBoxMsgProcessed.BackColor = System.Drawing.Color.White;
             this.textBoxMsgProcessed.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxMsgProcessed.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBoxMsgProcessed.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.textBoxMsgProcessed.ForeColor = System.Drawing.Color.Black;
             this.textBoxMsgProcessed.Location = new System.Drawing.Point(522, 92);
             this.textBoxMsgProcessed.Name = "textBoxMsgProcessed";
@@ -494,7 +494,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             // 
             this.textBoxMsgStatus.BackColor = System.Drawing.Color.White;
             this.textBoxMsgStatus.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxMsgStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBoxMsgStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.textBoxMsgStatus.ForeColor = System.Drawing.Color.Black;
             this.textBoxMsgStatus.Location = new System.Drawing.Point(522, 57);
             this.textBoxMsgStatus.Name = "textBoxMsgStatus";
@@ -515,7 +515,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             // 
             this.textBoxInterfaceStatus.BackColor = System.Drawing.Color.White;
             this.textBoxInterfaceStatus.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxInterfaceStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBoxInterfaceStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.textBoxInterfaceStatus.ForeColor = System.Drawing.Color.Black;
             this.textBoxInterfaceStatus.Location = new System.Drawing.Point(522, 24);
             this.textBoxInterfaceStatus.Name = "textBoxInterfaceStatus";
@@ -536,7 +536,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             // 
             this.textBoxMsgServerPort.BackColor = System.Drawing.Color.White;
             this.textBoxMsgServerPort.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxMsgServerPort.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBoxMsgServerPort.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.textBoxMsgServerPort.ForeColor = System.Drawing.Color.Black;
             this.textBoxMsgServerPort.Location = new System.Drawing.Point(164, 90);
             this.textBoxMsgServerPort.Name = "textBoxMsgServerPort";
@@ -557,7 +557,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             // 
             this.textBoxMsgServerIPAddress.BackColor = System.Drawing.Color.White;
             this.textBoxMsgServerIPAddress.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxMsgServerIPAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBoxMsgServerIPAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.textBoxMsgServerIPAddress.ForeColor = System.Drawing.Color.Black;
             this.textBoxMsgServerIPAddress.Location = new System.Drawing.Point(164, 57);
             this.textBoxMsgServerIPAddress.Name = "textBoxMsgServerIPAddress";
@@ -586,7 +586,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             // comboBoxMsgServerID
             // 
             this.comboBoxMsgServerID.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxMsgServerID.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.comboBoxMsgServerID.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.comboBoxMsgServerID.FormattingEnabled = true;
             this.comboBoxMsgServerID.Location = new System.Drawing.Point(164, 24);
             this.comboBoxMsgServerID.Name = "comboBoxMsgServerID";
@@ -642,7 +642,7 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.MVP.Views.ZALVERO
             this.columnHeaderMessage,
             this.columnHeaderMessageID});
             this.listViewInfo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listViewInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listViewInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.listViewInfo.ForeColor = System.Drawing.Color.Black;
             this.listViewInfo.FullRowSelect = true;
             this.listViewInfo.GridLines = true;
