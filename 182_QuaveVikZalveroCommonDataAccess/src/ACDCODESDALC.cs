@@ -92,7 +92,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>true if record was found; else false.</returns>
         public bool Exists(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             // This is not read-only. On a hit, commonObject is replaced by the stored record and
@@ -108,7 +108,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>true if record was found; else false.</returns>
         public bool Get(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = GetEqual(ref commonObject, keyNumber);
@@ -123,7 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>btrStatus code indicating state of search operation.</returns>
         public BtrStatus GetEqual(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
@@ -138,7 +138,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>btrStatus code indicating state of search operation.</returns>
         public BtrStatus GetFirst(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
@@ -153,7 +153,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>btrStatus code indicating state of search operation.</returns>
         public BtrStatus GetGreater(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>btrStatus code indicating state of search operation.</returns>
         public BtrStatus GetGreaterOrEqual(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
@@ -182,7 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Key number to use for searching.</param>
         public BtrStatus GetLast(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
@@ -197,7 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>btrStatus code indicating state of search operation.</returns>
         public BtrStatus GetLess(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
@@ -212,7 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>btrStatus code indicating state of search operation.</returns>
         public BtrStatus GetLessOrEqual(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
@@ -248,7 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // and follows key 0, and commonObject is never read, so it may be null.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -378,7 +378,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // past the last one examined, not on the last match.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
@@ -396,7 +396,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Key number to use for searching.</param>
         public BtrStatus GetNext(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
@@ -411,7 +411,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>btrStatus code indicating state of search operation.</returns>
         public BtrStatus GetPrevious(
             ref ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             _btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
@@ -587,7 +587,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>true if record was deleted; else false.</returns>
         public bool Delete(
             ACDCODES commonObject,
-            short keyNumber = (short)0
+            short keyNumber = 0
             )
         {
             if (Exists(ref commonObject, keyNumber))
@@ -631,7 +631,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>true if operation was successful; else false.</returns>
         public bool InsertOrUpdate(
             ACDCODES commonObject,
-            short keyNumber = (short)0)
+            short keyNumber = 0)
         {
             ACDCODES updateObject = new ACDCODES();
             // The caller's values are taken into a separate object first, because Exists
@@ -655,7 +655,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Object containing record values.</param>
         /// <param name="keyNumber">Key number to use for saving.</param>
-        public BtrStatus SaveAndLockMulti(ACDCODES commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockMulti(ACDCODES commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockMulti);
         }
@@ -666,7 +666,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Object containing record values.</param>
         /// <param name="keyNumber">Key number to use for saving.</param>
-        public BtrStatus SaveAndLockSingle(ACDCODES commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockSingle(ACDCODES commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockSingle);
         }
@@ -696,7 +696,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Object containing record values.</param>
         /// <param name="keyNumber">Key number to use for saving.</param>
         /// <param name="lockType">Lock type to use.</param>
-        private BtrStatus Save(ACDCODES commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.Unknown)
+        private BtrStatus Save(ACDCODES commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.Unknown)
         {
             // Unknown is accepted and means the record is saved without a lock.
             if (lockType != BtrOpCode.Unknown

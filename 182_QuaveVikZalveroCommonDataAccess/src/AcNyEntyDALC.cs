@@ -313,7 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // On the -1 path commonObject is never read, so it may be null here.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((Int16)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -388,7 +388,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // GetFirst on key 0, so it steps with key 0 too.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((Int16)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

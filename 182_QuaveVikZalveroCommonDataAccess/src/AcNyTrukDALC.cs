@@ -102,7 +102,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			bool isValidEntry = true;
 			if (keyNumber == -1) {
-				_btrStatus = _datFile.GetFirst ((Int16)0);
+				_btrStatus = _datFile.GetFirst (0);
 			} else {
 				if (commonObject == null) {
 					throw new ArgumentNullException ("commonObject");
@@ -118,7 +118,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					case -1:
 						retval.Add (GetRecordData ());
 						break;
-					case (Int16)0:
+					case 0:
 						if (e.CaseNumber.Trim ().ToUpper () == commonObject.CaseNumber.Trim ().ToUpper ()) {
 							if ((e.UnitNumber.Trim().ToUpper() != commonObject.UnitNumber.Trim ().ToUpper()) && (!string.IsNullOrEmpty (commonObject.UnitNumber.Trim ()))) {
 								isValidEntry = false;
@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				}
 
 				if (keyNumber == -1) {
-					_btrStatus = _datFile.GetNext ((Int16)0);
+					_btrStatus = _datFile.GetNext (0);
 				} else {
 					_btrStatus = _datFile.GetNext (keyNumber);
 				}

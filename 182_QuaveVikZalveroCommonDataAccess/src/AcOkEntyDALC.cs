@@ -198,7 +198,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             // AccidentNum is compared after trimming and upper-casing, so " ab1"
                             // and "AB1 " match. The listing ends at the first record whose
                             // AccidentNum differs.
-                            if (record.AccidentNum.Trim().ToUpper() == ((AcOkEnty)commonObject).AccidentNum.Trim().ToUpper()) {
+                            if (record.AccidentNum.Trim().ToUpper() == commonObject.AccidentNum.Trim().ToUpper()) {
                                 // A blank EntityNum in commonObject returns every record for the
                                 // accident. A non-blank one stops the listing at the first record
                                 // whose EntityNum differs. Only the unbroken run of matches from

@@ -129,7 +129,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -187,7 +187,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

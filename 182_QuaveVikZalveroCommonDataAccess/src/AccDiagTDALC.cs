@@ -367,7 +367,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			AccDiagT commonObject = new AccDiagT();
 			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
-			return (AccDiagT)commonObject;
+			return commonObject;
 		} // end GetRecordData()
 
 

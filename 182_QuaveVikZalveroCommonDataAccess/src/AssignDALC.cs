@@ -213,7 +213,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// With -1 there is no filter: every record is returned in key 0 order.
 			if (keyNumber == -1)
 			{
-				_btrStatus = (BtrStatus)_datFile.GetFirst(0);
+				_btrStatus = _datFile.GetFirst(0);
 			}
 			else
 			{
@@ -225,7 +225,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// The filter object's fields go into the record buffer so the seek starts at the
 				// first record whose key is at or after them.
 				_datFile.Record.ValueRaw = commonObject.tRecBuffer;
-				_btrStatus = (BtrStatus)_datFile.GetGreaterOrEqual(keyNumber);
+				_btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
 			}
 
 			// Records arrive in key order, so matches sit together from the seek position. The
@@ -342,11 +342,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// same order. Key 0 is used when keyNumber is -1.
 				if (keyNumber == -1)
 				{
-					_btrStatus = (BtrStatus)_datFile.GetNext(0);
+					_btrStatus = _datFile.GetNext(0);
 				}
 				else
 				{
-					_btrStatus = (BtrStatus)_datFile.GetNext(keyNumber);
+					_btrStatus = _datFile.GetNext(keyNumber);
 				}
 			}
 	

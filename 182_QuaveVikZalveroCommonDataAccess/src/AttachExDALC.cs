@@ -82,7 +82,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject to test.</param>
         /// <param name="keyNumber">The key number from which to read key values from the CommonObject and test for existence in the file.  Default value is 0.</param>
         /// <returns>True if the record exists, False if the record does not exist or an error occurs.</returns>
-        public bool Exists(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public bool Exists(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return (Get(ref commonObject, keyNumber));
         }
@@ -93,7 +93,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to search and populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>True if the record is successfully located, False if the record does not exist or an error occurs.</returns>
-        public bool Get(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public bool Get(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return (GetEqual(ref commonObject, keyNumber) == BtrStatus.NoError);
         }
@@ -104,7 +104,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to search and populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetEqual(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetEqual(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
@@ -115,7 +115,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values for logical order then from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetFirst(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetFirst(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
@@ -126,7 +126,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values for logical order then from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetGreater(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetGreater(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
@@ -138,7 +138,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values for logical order then from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetGreaterOrEqual(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetGreaterOrEqual(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
@@ -149,7 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values for logical order then from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetLast(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetLast(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values for logical order then from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetLess(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetLess(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
@@ -172,7 +172,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values for logical order then from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetLessOrEqual(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetLessOrEqual(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -197,7 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             if(keyNumber == -1) {
                 // A key number of -1 walks key 0 from its first record and ignores commonObject,
                 // so a null template is accepted only in this case.
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             } else if(commonObject == null) {
                 // The null check comes after the -1 case because only the key-based listing reads
                 // the template.
@@ -219,7 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                     switch(keyNumber) {
                         // Every record reached is added without comparison. The loop ends only
                         // when GetNext stops returning NoError.
-                        case (short)-1: { // Physical Order, No Need to Evaluate
+                        case -1: { // Physical Order, No Need to Evaluate
                             // Create the object to return
                             // Add the comparison object to the list
                             retVal.Add(GetRecordData());
@@ -230,7 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                         // trimmed and case-insensitive, so a template CaseNumber of " ab12 "
                         // matches a stored "AB12". The first record that fails any check ends the
                         // loop, and no later record is examined.
-                        case (short)0: { // CaseNumber, CaseType, AttachmentGUID
+                        case 0: { // CaseNumber, CaseType, AttachmentGUID
                             // If CaseNumber values match
                             if(cmpRecord.CaseNumber.Trim().ToUpper() == commonObject.CaseNumber.Trim().ToUpper()) {
                                 // When CaseType has a specified value, the values must match
@@ -253,7 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             }
                         // Only AttachmentGUID is compared. A blank template GUID therefore matches
                         // only records whose stored GUID is also blank after trimming.
-                        case (short)1: { // AttachmentGUID
+                        case 1: { // AttachmentGUID
                             // If AttachmentGUID values match
                             if(cmpRecord.AttachmentGUID.Trim().ToUpper() == commonObject.AttachmentGUID.Trim().ToUpper()) {
                                 // Create the object to return
@@ -268,7 +268,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                         // ModifiedDate must always match, and ModifiedTime is checked only when
                         // the template gives a non-blank value. A mismatch ends the loop as with
                         // key 0.
-                        case (short)2: { // ModifiedDate, ModifiedTime
+                        case 2: { // ModifiedDate, ModifiedTime
                             // If ModifiedDate values match
                             if(cmpRecord.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper()) {
                                 // When ModifiedTime has a specified value, the values must match
@@ -297,7 +297,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 // Reposition to the next record for the next loop
                 if(keyNumber == -1) {
                     // The -1 listing was positioned on key 0, so it must advance on key 0 as well.
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 } else {
                     // Advancing on the same key used for positioning keeps the walk in that key's
                     // order. Matching records are then contiguous, which is why the first mismatch
@@ -316,7 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values for logical order then from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetNext(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetNext(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
@@ -327,7 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject for which to populate if successfully located.</param>
         /// <param name="keyNumber">The key number from which to read key values for logical order then from the CommonObject for searching and record location.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus GetPrevious(ref AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetPrevious(ref AttachEx commonObject, short keyNumber = 0) {
             // With the parameters, call base method
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -421,7 +421,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">A CommonObject instance to be populated.</param>
         /// <param name="keyNumber">A Btrieve key number indicating the key to use for positioning or location.  Default is zero.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AttachEx commonObject, short keyNumber = (short)0) {
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref AttachEx commonObject, short keyNumber = 0) {
             // Pass the current values to the record
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // Check the requested operation
@@ -506,7 +506,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject to test.</param>
         /// <param name="keyNumber">The key number from which to read key values from the CommonObject and test for existence in the file.  Default value is 0.</param>
         /// <returns>True if the record is successfully deleted, False if the record does not exist or an failure occurs.</returns>
-        public bool Delete(AttachEx commonObject, short keyNumber = (short)0) {
+        public bool Delete(AttachEx commonObject, short keyNumber = 0) {
             // If the search returns true
             if(Exists(ref commonObject, keyNumber)) {
                 // DeleteLast acts on the record that Exists just positioned on. No other file
@@ -553,7 +553,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject to test, update, and/or insert.</param>
         /// <param name="keyNumber">The key number from which to read key values from the CommonObject and test for existence in the file.  Default value is 0.</param>
         /// <returns>True if the record is successfully updated or inserted, False if the operation does not succeed.</returns>
-        public bool InsertOrUpdate(AttachEx commonObject, short keyNumber = (short)0) {
+        public bool InsertOrUpdate(AttachEx commonObject, short keyNumber = 0) {
             // The caller's buffer is copied before Exists runs. Exists overwrites commonObject
             // with the stored record on a hit and clears it on a miss, so only this copy still
             // holds the values to write.
@@ -578,7 +578,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject to Save and Lock in the currently open file.</param>
         /// <param name="keyNumber">The key number by which to search for existence of the record.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus SaveAndLockMulti(AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus SaveAndLockMulti(AttachEx commonObject, short keyNumber = 0) {
             // Return the results of calling the protected save method.
             return Save(commonObject, keyNumber, BtrOpCode.LockMultiSingle);
         }
@@ -590,7 +590,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="commonObject">The CommonObject to Save and Lock in the currently open file.</param>
         /// <param name="keyNumber">The key number by which to search for existence of the record.  Default value is 0.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        public BtrStatus SaveAndLockSingle(AttachEx commonObject, short keyNumber = (short)0) {
+        public BtrStatus SaveAndLockSingle(AttachEx commonObject, short keyNumber = 0) {
             // Return the results of calling the protected save method.
             return Save(commonObject, keyNumber, BtrOpCode.LockSingleWait);
         }
@@ -623,7 +623,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="keyNumber">The key number by which to search for existence of the record.  Default value is 0.</param>
         /// <param name="lockType">A value from the BtrOpCode enumeration that indicates whether a record should be updated for the LockSingle or LockMulti operation.</param>
         /// <returns>A value that represents the current status of the last performed Btrieve Operation.</returns>
-        private BtrStatus Save(AttachEx commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None) {
+        private BtrStatus Save(AttachEx commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None) {
             // Protect against invalid parameter value
             if((lockType != BtrOpCode.None) && (lockType != BtrOpCode.LockSingleWait) && (lockType != BtrOpCode.LockMultiSingle)) {
                 // Only None and the two lock codes are accepted. Any other code would fall to the

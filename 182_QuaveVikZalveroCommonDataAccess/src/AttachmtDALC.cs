@@ -118,7 +118,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             bool stillValid = true;
             if (keyNumber == -1)
-            	_btrStatus = _datFile.GetFirst((short)0);
+            	_btrStatus = _datFile.GetFirst(0);
             else
             {
 				if (commonObject == null) throw new ArgumentNullException("commonObject");
@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                 	resultValues.Add(GetRecordData());
             	}
-            	else if (keyNumber == (short)0)
+            	else if (keyNumber == 0)
                 {
                 	// The GUID match ignores case and surrounding spaces, so " ab " and "AB" count
                 	// as the same attachment.
@@ -152,7 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				
                 // Key -1 reads by key 0, so the next record must come from key 0 as well.
                 if (keyNumber == -1) 
-                	_btrStatus = _datFile.GetNext((short)0);
+                	_btrStatus = _datFile.GetNext(0);
                 else
                 	_btrStatus = _datFile.GetNext(keyNumber);
                 
@@ -311,7 +311,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			// Key -1 is passed as the key number for every update here.
-			_btrStatus = _datFile.UpdateRecord((short)-1);
+			_btrStatus = _datFile.UpdateRecord(-1);
 			if (_btrStatus == BtrStatus.Ok)
 			    commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 			return _btrStatus;
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         	// update leaves the record as locked as it was before.
         	if (_btrStatus == BtrStatus.Ok)
 			{
-				_btrStatus = _datFile.UpdateRecord((short)-1);
+				_btrStatus = _datFile.UpdateRecord(-1);
 			}
 			else
 			{

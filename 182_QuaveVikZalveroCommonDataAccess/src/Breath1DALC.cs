@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // so it may be null.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((Int16)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 				    if (keyNumber == -1)
 				    {
-                        _btrStatus = _datFile.GetNext((Int16)0);
+                        _btrStatus = _datFile.GetNext(0);
 				    }
 				    else
 				    {
@@ -376,7 +376,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public BtrStatus Update(ref Breath1 commonObject)
 		{
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
-			_btrStatus = _datFile.UpdateRecord((short)-1);
+			_btrStatus = _datFile.UpdateRecord(-1);
 			// On failure commonObject keeps the caller's values. The update applies to the record
 			// the file is currently positioned on.
 			if (_btrStatus == BtrStatus.Ok)
@@ -402,7 +402,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			if (_btrStatus == BtrStatus.Ok) // Record found, do an update
 			{
-			   _btrStatus = _datFile.UpdateRecord((short)-1);
+			   _btrStatus = _datFile.UpdateRecord(-1);
 			}
 			else // Record not found, do an insert
 			{

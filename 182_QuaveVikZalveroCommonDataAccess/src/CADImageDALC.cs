@@ -231,7 +231,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (keyNumber == -1)
             {
                 // Iterate through all records in the DAT file.
-                _btrStatus = _datFile.GetFirst((Int16)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -465,7 +465,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 if (keyNumber == -1)
                 {
                     // Iterate through all records in the DAT file.
-                    _btrStatus = _datFile.GetNext((Int16)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

@@ -75,7 +75,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Record to retrieve</param>
         /// <param name="keyNumber">Key to use for retrieval</param>
         /// <returns>True if record is found, False if otherwise</returns>
-        public bool Exists(ref Callprty commonObject, short keyNumber = (short)0)
+        public bool Exists(ref Callprty commonObject, short keyNumber = 0)
         {
             // This is the same lookup as Get, so it also repositions the file and overwrites or
             // clears commonObject.
@@ -91,7 +91,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Callprty object to use for the find operation.</param>
         /// <param name="keyNumber">Optional argument.  Key of type CallprtyFile.Key to use. Default is primary key.</param>
         /// <returns>True if record is found, False if otherwise</returns>
-        public Boolean Get(ref Callprty commonObject, short keyNumber = (short)0)
+        public Boolean Get(ref Callprty commonObject, short keyNumber = 0)
         {
             // Only NoError counts as found. Any other status, including a lock conflict, gives
             // false, and commonObject is cleared.
@@ -107,7 +107,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Callprty object to use for the find operation.</param>
         /// <param name="keyNumber">Optional argument.Called prty number and date key(segmented alpha).</param>
         /// <returns>Error status from GetEqual operation.</returns>
-        public BtrStatus GetEqual(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetEqual(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do Operation
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
@@ -119,7 +119,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject"> Callprty object where the retrieved data is stored.</param>
         /// <param name="keyNumber">Optional argument. Called prty number and date key(segmented alpha).</param>
         /// <returns>Error status from GetFirst operation.</returns>
-        public BtrStatus GetFirst(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetFirst(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do Operation
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Record to retrieve</param>
         /// <param name="keyNumber">Key to use for retrieval</param>
         /// <returns>Error status from GetGreater operation.</returns>
-        public BtrStatus GetGreater(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreater(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do Operation
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
@@ -143,7 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Record to retrieve</param>
         /// <param name="keyNumber">Key to use for retrieval</param>
         /// <returns>Error status from GetGreaterOrEqual operation.</returns>
-        public BtrStatus GetGreaterOrEqual(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreaterOrEqual(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do the action.
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
@@ -155,7 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject"> Callprty object where the retrieved data is stored.</param>
         /// <param name="keyNumber"> Optional argument. Called prty number and date key(segmented alpha).</param>
         /// <returns>Error status from GetLast operation.</returns>
-        public BtrStatus GetLast(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLast(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do Operation
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
@@ -167,7 +167,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Record to retrieve</param>
         /// <param name="keyNumber">Key to use for retrieval</param>
         /// <returns>Error status from GetLess operation.</returns>
-        public BtrStatus GetLess(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLess(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do the action.
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
@@ -179,7 +179,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Record to retrieve</param>
         /// <param name="keyNumber">Key to use for retrieval</param>
         /// <returns>Error status from GetLessOrEqual operation.</returns>
-        public BtrStatus GetLessOrEqual(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLessOrEqual(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do Operation
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
@@ -204,7 +204,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // Determine if this is a "Step" operation.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -330,7 +330,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
@@ -358,7 +358,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Record to retrieve</param>
         /// <param name="keyNumber">Key to use for retrieval</param>
         /// <returns>Error status from GetNext operation.</returns>
-        public BtrStatus GetNext(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetNext(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do Operation
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Record to retrieve</param>
         /// <param name="keyNumber">Key to use for retrieval</param>
         /// <returns>Error status from GetPrevious operation.</returns>
-        public BtrStatus GetPrevious(ref Callprty commonObject, short keyNumber = (short)0)
+        public BtrStatus GetPrevious(ref Callprty commonObject, short keyNumber = 0)
         {
             // Do Operation
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
@@ -417,7 +417,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus StepFirst(ref Callprty commonObject)
         {
             // Do Operation
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus StepLast(ref Callprty commonObject)
         {
             // Do Operation
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus StepNext(ref Callprty commonObject)
         {
             // Do the action.
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0);
         }
 
         /// <summary>
@@ -450,7 +450,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus StepPrevious(ref Callprty commonObject)
         {
             // Do Operation
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0);
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Key to use for retrieval</param>
         /// <returns>Error status</returns>
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Callprty commonObject,
-            short keyNumber = (short)0)
+            short keyNumber = 0)
         {
             // Load Common Object data into DAT file Buffer.
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
@@ -561,7 +561,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">Record to delete.</param>
 		/// <param name="keyNumber">Key to use for deletion.</param>
 		/// <returns>True if operation was successful, false otherwise (i.e., the record to be deleted was not found).</returns>
-		public Boolean Delete(Callprty commonObject, short keyNumber = (short)0)
+		public Boolean Delete(Callprty commonObject, short keyNumber = 0)
 		{
 			// Check to see if the record to be deleted actually exists.
 			if (Exists(ref commonObject, keyNumber))
@@ -624,7 +624,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">Record to insert or update.</param>
 		/// <param name="keyNumber">Key to use for updating.</param>
 		/// <returns>True if operation was successful, false otherwise (i.e., the record to be updated was not found or insert/update had an error).</returns>
-		public Boolean InsertOrUpdate(Callprty commonObject, short keyNumber = (short)0)
+		public Boolean InsertOrUpdate(Callprty commonObject, short keyNumber = 0)
 		{
 			// Exists runs on a copy, because it overwrites the object it is given with the found
 			// record or clears it when nothing is found. The values written are therefore the
@@ -659,7 +659,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">Callprty record to save.</param>
 		/// <param name="keyNumber">Key to use when saving.</param>
 		/// <returns>Btrieve status.</returns>
-		public BtrStatus SaveAndLockMulti(Callprty commonObject, short keyNumber = (short)0)
+		public BtrStatus SaveAndLockMulti(Callprty commonObject, short keyNumber = 0)
 		{
 			// The lock is taken only when the save turns into an insert. An update does not lock.
 			return Save(commonObject, keyNumber, BtrOpCode.insertMulti);
@@ -678,7 +678,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">Callprty record to save.</param>
 		/// <param name="keyNumber">Key to use when saving.</param>
 		/// <returns>Btrieve status.</returns>
-		public BtrStatus SaveAndLockSingle(Callprty commonObject, short keyNumber = (short)0)
+		public BtrStatus SaveAndLockSingle(Callprty commonObject, short keyNumber = 0)
 		{
 			// The lock is taken only when the save turns into an insert. An update does not lock.
 			return Save(commonObject, keyNumber, BtrOpCode.insertSingle);
@@ -699,7 +699,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			// This writes to the record the file is currently positioned on, so a read of that
 			// record must come first.
-			_btrStatus = _datFile.UpdateRecord((short)(-1));
+			_btrStatus = _datFile.UpdateRecord(-1);
 
 			// Perform post update action
 			if (_btrStatus == BtrStatus.NoError)
@@ -733,7 +733,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///							required if commonObject is used in additional database operations.
 		///</param>
 		/// <returns>Btrieve status.</returns>
-		private BtrStatus Save(Callprty commonObject, short keyNumber = (short)0,
+		private BtrStatus Save(Callprty commonObject, short keyNumber = 0,
 			BtrOpCode lockType = BtrOpCode.NoLock)
 		{
 			// Error checking
@@ -750,7 +750,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// Does the record currently exist?  Update the record if it does; insert and lock the record if it doesn't.
 			if (_btrStatus == BtrStatus.NoError)
 			{
-				_btrStatus = _datFile.UpdateRecord((short)(-1));
+				_btrStatus = _datFile.UpdateRecord(-1);
 			}
 			else
 			{

@@ -139,7 +139,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			{
 				if (keyNumber == -1)
 				{
-					_btrStatus = _datFile.GetFirst((short)0);
+					_btrStatus = _datFile.GetFirst(0);
 				}
 				else
 				{
@@ -216,7 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					if (keyNumber == -1)
 					{
-						_btrStatus = _datFile.GetNext((short)0);
+						_btrStatus = _datFile.GetNext(0);
 					}
 					else
 					{

@@ -118,7 +118,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public List<Chem> GetList(Chem commonObject, short keyNumber)
         {
-            if (keyNumber < (short)-1)
+            if (keyNumber < -1)
             {
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
@@ -126,10 +126,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             List<Chem> resultsSet = new List<Chem>();
             bool includeRecord = true;
 
-            if (keyNumber == (short)-1)
+            if (keyNumber == -1)
             {
                 // Lists every record in the file in key 0 order; no filtering is applied.
-                _btrStatus = _datFile.GetFirst((short)0);    //return in ascending key sequence using key #0
+                _btrStatus = _datFile.GetFirst(0);    //return in ascending key sequence using key #0
             }
             else
             {
@@ -156,11 +156,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     searchResult.tRecBuffer = _datFile.Record.ValueRaw;
 
-                    if (keyNumber == (short)-1)
+                    if (keyNumber == -1)
                     {
                         resultsSet.Add(GetRecordData());    //grab all recs
                     }
-                    else if (keyNumber == (short)0)         //Primary Key
+                    else if (keyNumber == 0)         //Primary Key
                     {
                         if (searchResult.IncidentNum.Trim().ToUpper() == commonObject.IncidentNum.Trim().ToUpper())
                         {
@@ -192,9 +192,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     }
                 }
 
-                if (keyNumber == (short)-1)
+                if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);    //return in ascending key sequence using key #0
+                    _btrStatus = _datFile.GetNext(0);    //return in ascending key sequence using key #0
                 }
                 else
                 {
@@ -446,7 +446,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref Chem commonObject)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.UpdateRecord((short)-1);      //passed -1 to pass static analysis
+            _btrStatus = _datFile.UpdateRecord(-1);      //passed -1 to pass static analysis
             // On failure the caller's object keeps the values it tried to write.
             if (_btrStatus == BtrStatus.btrErrorNone)
             {
@@ -479,7 +479,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // anything else means insert.
             if (_btrStatus == BtrStatus.btrErrorNone)
             {
-                _btrStatus = _datFile.UpdateRecord((short)-1);      //passed -1 to pass static analysis
+                _btrStatus = _datFile.UpdateRecord(-1);      //passed -1 to pass static analysis
             }
             else
             {

@@ -136,7 +136,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // key value.
             if (keyNumber == -1)
             {
-                this._btrStatus = this._datFile.GetFirst((Int16)0);
+                this._btrStatus = this._datFile.GetFirst(0);
             }
             else
             {
@@ -233,7 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // test depends on.
                 if (keyNumber == -1)
                 {
-                    this._btrStatus = this._datFile.GetNext((Int16)0);
+                    this._btrStatus = this._datFile.GetNext(0);
                 }
                 else
                 {
@@ -435,7 +435,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public BtrStatus Update(ref Civltr commonObject)
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            this._btrStatus = this._datFile.UpdateRecord((Int16)(-1));
+            this._btrStatus = this._datFile.UpdateRecord(-1);
             if (this._btrStatus == BtrStatus.Ok)
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
@@ -461,7 +461,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // wrong path.
             if (this._btrStatus == BtrStatus.Ok)
             {
-                this._btrStatus = this._datFile.UpdateRecord((Int16)(-1));
+                this._btrStatus = this._datFile.UpdateRecord(-1);
             }
             else
             {

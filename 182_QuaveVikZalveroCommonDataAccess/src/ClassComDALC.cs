@@ -49,47 +49,47 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
         
         #region get methods
-        public bool Exists(ref ClassCom commonObject, short keyNumber = (short)0)
+        public bool Exists(ref ClassCom commonObject, short keyNumber = 0)
         {
             return Get(ref commonObject, keyNumber);
         }
 
-        public bool Get(ref ClassCom commonObject, short keyNumber = (short)0)
+        public bool Get(ref ClassCom commonObject, short keyNumber = 0)
         {
             return (GetEqual(ref commonObject, keyNumber) == BtrStatus.Success);
         }
         
-        public BtrStatus GetEqual(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetEqual(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetFirst(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetFirst(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreater(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreater(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreaterOrEqual(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreaterOrEqual(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLast(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLast(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLess(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLess(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLessOrEqual(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLessOrEqual(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -165,12 +165,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return commonObjectList;
         }
         
-        public BtrStatus GetNext(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetNext(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetPrevious(ref ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus GetPrevious(ref ClassCom commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -224,7 +224,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return cc;
         }
 
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ClassCom commonObject, short keyNumber = (short)0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref ClassCom commonObject, short keyNumber = 0)
         {
             // The buffer is loaded before every operation so that key searches start from the
             // caller's values. The Step operations take no key number.
@@ -285,7 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #endregion
 
         #region modification methods
-        public bool Delete(ClassCom commonObject, short keyNumber = (short)0)
+        public bool Delete(ClassCom commonObject, short keyNumber = 0)
         {
             // DeleteLast acts on the record positioned by the GetEqual inside Exists, so the
             // lookup must come first.
@@ -316,7 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         //first check to see if the incoming object exists - if it does the positioned record is updated with
         //a copy of the incoming data - and if it doesn't we'll just do a simple insert
-        public bool InsertOrUpdate(ClassCom commonObject, short keyNumber = (short)0)
+        public bool InsertOrUpdate(ClassCom commonObject, short keyNumber = 0)
         {
             // Exists takes the object by ref and clears it when no match is found, so the incoming
             // data is copied first. Update and Insert then work from that copy.
@@ -335,12 +335,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
         }
 
-        public BtrStatus SaveAndLockMulti(ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockMulti(ClassCom commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockMultiRecord);
         }
 
-        public BtrStatus SaveAndLockSingle(ClassCom commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockSingle(ClassCom commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockSingleRecord);
         }
@@ -357,7 +357,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        private BtrStatus Save(ClassCom commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.NoKeyMethod)
+        private BtrStatus Save(ClassCom commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.NoKeyMethod)
         {
             // Only the no-lock value and the two lock kinds are accepted here.
             if ((lockType != BtrOpCode.NoKeyMethod)

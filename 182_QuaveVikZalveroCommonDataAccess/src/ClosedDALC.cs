@@ -127,7 +127,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetEqual(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetEqual, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetEqual, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetFirst(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetFirst, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetFirst, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetGreater(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetGreater, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetGreater, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetGreaterOrEqual(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetGreaterOrEqual, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetGreaterOrEqual, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetLast(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetLast, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetLast, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetLess(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetLess, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetLess, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetLessOrEqual(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetLessOrEqual, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetLessOrEqual, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetNext(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetNext, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetNext, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </returns>
         public BtrStatus GetPrevious(ref Closed commonObject, Int16 keyNumber = 0)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)BtrOpCode.eBtrOpCodeGetPrevious, ref commonObject, keyNumber);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeGetPrevious, ref commonObject, keyNumber);
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus StepFirst(ref Closed commonObject)
         {
             // Step operations walk the file in physical order and take no key number.
-            return ExecuteBtrieveGetOperation((BtrOpCode)(BtrOpCode.eBtrOpCodeStepFirst), ref commonObject);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeStepFirst, ref commonObject);
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         public BtrStatus StepLast(ref Closed commonObject)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)(BtrOpCode.eBtrOpCodeStepLast), ref commonObject);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeStepLast, ref commonObject);
         }
         /// <summary>
         /// Steps the next.
@@ -410,7 +410,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         public BtrStatus StepNext(ref Closed commonObject)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)(BtrOpCode.eBtrOpCodeStepNext), ref commonObject);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeStepNext, ref commonObject);
         }
         /// <summary>
         /// Steps the previous.
@@ -419,7 +419,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns></returns>
         public BtrStatus StepPrevious(ref Closed commonObject)
         {
-            return ExecuteBtrieveGetOperation((BtrOpCode)(BtrOpCode.eBtrOpCodeStepPrevious), ref commonObject);
+            return ExecuteBtrieveGetOperation(BtrOpCode.eBtrOpCodeStepPrevious, ref commonObject);
         }
         #endregion Fetch Methods
 

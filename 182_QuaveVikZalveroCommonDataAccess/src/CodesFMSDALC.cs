@@ -727,7 +727,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // Update writes to the record the file is currently positioned at, so a successful
             // read of the target record must come first. InsertOrUpdate does this through Exists.
-            _btrStatus = _datFile.UpdateRecord((short) -1);
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.NoError)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -760,7 +760,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // before Save therefore decides the outcome.
             if (_btrStatus == BtrStatus.NoError)
             {
-                _btrStatus = _datFile.UpdateRecord((short)-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // keyNumber -1 lists every record in key 0 order with no filtering. commonObject is
             // only read, and may only be null, in this case.
             if (keyNumber == -1)
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             else
             {
                 if (commonObject == null)
@@ -321,7 +321,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // The scan continues on the same key so records come back in that key's order; -1
                 // walks key 0.
                 if (keyNumber == -1)
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 else
                     _btrStatus = _datFile.GetNext(keyNumber);
             }

@@ -106,7 +106,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -151,7 +151,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
@@ -342,7 +342,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref Comment commonObject)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.UpdateRecord((short)-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.Ok)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             if (_btrStatus == BtrStatus.Ok)
             {
-                _btrStatus = _datFile.UpdateRecord((short)-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

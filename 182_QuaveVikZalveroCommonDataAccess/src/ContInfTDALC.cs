@@ -687,7 +687,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		#region Helper Methods
 		
-		private BtrStatus Save(ContInfT commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)BtrOpCode.None)
+		private BtrStatus Save(ContInfT commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only no lock, single lock or multi lock is accepted; any other opcode throws before
 			// the file is touched.

@@ -255,7 +255,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// it may be null.
 			if (  keyNumber == -1  )
 			{
-				_btrStatus = _datFile.GetFirst((Int16)0);
+				_btrStatus = _datFile.GetFirst(0);
 			}
 			else
 			{

@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             if (keyNumber == (short)KeyRequirement.KeylessKey)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -306,7 +306,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // in.
                 if (keyNumber == (short)KeyRequirement.KeylessKey)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

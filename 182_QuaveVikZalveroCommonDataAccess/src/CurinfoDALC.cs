@@ -226,7 +226,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // 0 order. It never reads commonObject, which may be null here.
             if (keyNumber == -1) { // all
                 // A keyNumber of '-1' denotes that all records are to be requested, so start by getting the first record.
-                _btrStatus = ((BaseDATFile)_datFile).GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             } else {
                 // Ensure we were supplied with an object.
                 if (commonObject == null) {
@@ -236,10 +236,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
 
                 // Load the search object.
-                ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+                _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 
                 // We were supplied with an object to match against, so start by performing a 'greater than or equal to' search.
-                _btrStatus = ((BaseDATFile)_datFile).GetGreaterOrEqual(keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
             // Once a record no longer matches, the loop can end.
@@ -248,7 +248,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // built separately by GetRecordData.
                 using (Curinfo tempObject = new Curinfo())
                 {
-                    tempObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                    tempObject.tRecBuffer = _datFile.Record.ValueRaw;
 
                     // Each case compares the fields that the scan treats as that key's value. If a
                     // key's segments change in the file, the matching case has to change with it,
@@ -378,10 +378,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // Request the next record in the table.
                 if (keyNumber == -1) {
                     // All was prescribed, so walk the first key.
-                    _btrStatus = ((BaseDATFile)_datFile).GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 } else {
                     // Looking for something in particular.
-                    _btrStatus = ((BaseDATFile)_datFile).GetNext(keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                 }
             }
 
@@ -426,15 +426,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Without a bookmark, the file is not read and commonObject is left as it was. Only
             // the status reports the failure.
-            if (((BaseDATFile)_datFile).BookmarkIsSet)
+            if (_datFile.BookmarkIsSet)
             {
                 // The bookmark is read back with the key stored alongside it, so the current key
                 // path matches the one in use when it was set.
-                _btrStatus = ((BaseDATFile)_datFile).GetDirect(((BaseDATFile)_datFile).Bookmark, ((BaseDATFile)_datFile).BookmarkKey);
+                _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
 
                 if (_btrStatus == BtrStatus.Success)
                 {
-                    commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                    commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 } else {
                     // Same rule as the other reads: a failed lookup calls tClearRec on the object.
                     commonObject.tClearRec();
@@ -509,7 +509,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // before the next Get or GetNext moves that position.
             Curinfo thisObject = new Curinfo();
             // Copy the current record data.
-            thisObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+            thisObject.tRecBuffer = _datFile.Record.ValueRaw;
 
             return thisObject;
         }
@@ -524,7 +524,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Curinfo commonObject, short keyNumber = 0)
         {
             // Prep the object.
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
             // Find the record.
             switch (operation)
@@ -533,44 +533,44 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // That is why the buffer is copied in before the switch, even for operations that
                 // only move the position.
                 case BtrOpCode.GetEqual:
-                    _btrStatus = ((BaseDATFile)_datFile).GetEqual(keyNumber);
+                    _btrStatus = _datFile.GetEqual(keyNumber);
                     break;
                 case BtrOpCode.GetFirst:
-                    _btrStatus = ((BaseDATFile)_datFile).GetFirst(keyNumber);
+                    _btrStatus = _datFile.GetFirst(keyNumber);
                     break;
                 case BtrOpCode.GetGreater:
-                    _btrStatus = ((BaseDATFile)_datFile).GetGreater(keyNumber);
+                    _btrStatus = _datFile.GetGreater(keyNumber);
                     break;
                 case BtrOpCode.GetGreaterOrEqual:
-                    _btrStatus = ((BaseDATFile)_datFile).GetGreaterOrEqual(keyNumber);
+                    _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
                     break;
                 case BtrOpCode.GetLast:
-                    _btrStatus = ((BaseDATFile)_datFile).GetLast(keyNumber);
+                    _btrStatus = _datFile.GetLast(keyNumber);
                     break;
                 case BtrOpCode.GetLess:
-                    _btrStatus = ((BaseDATFile)_datFile).GetLess(keyNumber);
+                    _btrStatus = _datFile.GetLess(keyNumber);
                     break;
                 case BtrOpCode.GetLessOrEqual:
-                    _btrStatus = ((BaseDATFile)_datFile).GetLessOrEqual(keyNumber);
+                    _btrStatus = _datFile.GetLessOrEqual(keyNumber);
                     break;
                 case BtrOpCode.GetNextUsingKey:
-                    _btrStatus = ((BaseDATFile)_datFile).GetNext(keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                     break;
                 case BtrOpCode.GetPreviousUsingKey:
-                    _btrStatus = ((BaseDATFile)_datFile).GetPrevious(keyNumber);
+                    _btrStatus = _datFile.GetPrevious(keyNumber);
                     break;
                 // Step operations move by physical position and use no key.
                 case BtrOpCode.StepFirst:
-                    _btrStatus = ((BaseDATFile)_datFile).StepFirst();
+                    _btrStatus = _datFile.StepFirst();
                     break;
                 case BtrOpCode.StepLast:
-                    _btrStatus = ((BaseDATFile)_datFile).StepLast();
+                    _btrStatus = _datFile.StepLast();
                     break;
                 case BtrOpCode.StepNext:
-                    _btrStatus = ((BaseDATFile)_datFile).StepNext();
+                    _btrStatus = _datFile.StepNext();
                     break;
                 case BtrOpCode.StepPrevious:
-                    _btrStatus = ((BaseDATFile)_datFile).StepPrevious();
+                    _btrStatus = _datFile.StepPrevious();
                     break;
             }
 
@@ -578,7 +578,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (_btrStatus == BtrStatus.Success)
             {
                 // Copy the retrieved record data.
-                commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             } else {
                 // There was a problem retrieving data from the dat file, ensure we're not holding on to objects which can't be found in the database.
                 commonObject.tClearRec();
@@ -627,15 +627,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>BtrStatus</returns>
         public BtrStatus Insert(ref Curinfo commonObject)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // The insert is given the caller's buffer as it stands.
-            _btrStatus = ((BaseDATFile)_datFile).InsertRecord();
+            _btrStatus = _datFile.InsertRecord();
 
             if (_btrStatus == BtrStatus.Success)
             {
                 // The buffer is copied back only on success. On failure, commonObject keeps the
                 // values the caller sent.
-                commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
 
             return _btrStatus;
@@ -702,15 +702,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>BtrStatus</returns>
         public BtrStatus Update(ref Curinfo commonObject)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // Update works on the current file position. It must follow a successful read or lock
             // of the same record on this instance, with no other positioning call in between.
-            _btrStatus = ((BaseDATFile)_datFile).UpdateRecord(-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
 
             if (_btrStatus == BtrStatus.Success)
             {
                 // As with Insert, the buffer is copied back only on success.
-                commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
 
             return _btrStatus;
@@ -742,16 +742,16 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
 
             // Load the object.
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
             // Attempt to update the record first.
             if (_btrStatus == BtrStatus.Success)
             {
                 // A valid BtrStatus.Success would be performed when an object was previously retrieved, so issue an update in this case.
-                _btrStatus = ((BaseDATFile)_datFile).UpdateRecord(-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             } else {
                 // There was no retrieval detected, so insert a record instead.
-                _btrStatus = ((BaseDATFile)_datFile).InsertRecord();
+                _btrStatus = _datFile.InsertRecord();
 
                 // Verify the insert was successful.
                 if (_btrStatus == BtrStatus.Success)
@@ -792,12 +792,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>bool</returns>
         public bool LockMultiRecord(ref Curinfo commonObject, short keyNumber)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // The buffer is loaded first so the lock is taken on the record whose key it holds.
-            _btrStatus = ((BaseDATFile)_datFile).LockMultiRecord(keyNumber);
+            _btrStatus = _datFile.LockMultiRecord(keyNumber);
             // The buffer is copied back whatever the status, so after a failed lock commonObject
             // holds whatever the file's buffer contains.
-            commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
             // When RecordWasLocked reports that the record or file is held, this throws instead of
             // returning false. The caller's object has already been overwritten.
@@ -818,11 +818,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>bool</returns>
         public bool LockSingleRecord(ref Curinfo commonObject, short keyNumber)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // The buffer is loaded first so the lock is taken on the record whose key it holds.
-            _btrStatus = ((BaseDATFile)_datFile).LockSingleRecord(keyNumber);
+            _btrStatus = _datFile.LockSingleRecord(keyNumber);
             // As in LockMultiRecord, the buffer is copied back before the status is checked.
-            commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
             // A record or file held elsewhere raises RecordLockedException. Every other failure
             // returns false.

@@ -405,7 +405,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public String GetUserId(string logonId)
         {
             String retVal = String.Empty;
-            short logonIdIndex = (short)5; // This index is logonid.
+            short logonIdIndex = 5; // This index is logonid.
 
             using (LOGONDALC UserData = new LOGONDALC(_quasaLin.DataFilePath("LOGON"), " ", true))
             {
@@ -844,7 +844,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     translateParameters.PrimaryCodeYN = "Y";
                     // Key 2 on API, table, external code and the primary flag. The first matching
                     // row wins; a miss returns an empty string.
-                    translateRecords = translateDalc.GetList(translateParameters,(short)2);
+                    translateRecords = translateDalc.GetList(translateParameters, 2);
                     if (translateParameters != null)
                     {
                         translateParameters.Dispose();
@@ -2693,7 +2693,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             _errorMessage = string.Empty;
             String retVal = String.Empty;
-            short indexStreetNumber = (short)0;
+            short indexStreetNumber = 0;
             jurisdiction = jurisdiction.Trim();
             preDirectional = preDirectional.Trim();
             streetName = streetName.Trim();
@@ -3574,7 +3574,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             using (GangDALC gangDalc = new GangDALC(_quasaLin.DataFilePath("GANG"), " ", true))
             {
                 // Counts as existing only when key 1 yields exactly one row.
-                retVal = gangDalc.GetList(gangParams, (short)1).Count == 1;
+                retVal = gangDalc.GetList(gangParams, 1).Count == 1;
             }
             if (gangParams != null)
             {
@@ -3804,7 +3804,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         QuaveVik.Zalvero.Common.Objects.CrLoc crLocRecord;
                         using (RmsLinkDALC rmslinkDalc = new RmsLinkDALC(_quasaLin.DataFilePath("RMSLINK"), _userId))
                         {
-                            List<QuaveVik.Zalvero.Common.Objects.RmsLink> listRecords = rmslinkDalc.GetList(refPrm, (short)2);
+                            List<QuaveVik.Zalvero.Common.Objects.RmsLink> listRecords = rmslinkDalc.GetList(refPrm, 2);
                             if (listRecords.Count == 0)
                             {
                                 callGUID = StringHelper.GetGUID();
@@ -3817,7 +3817,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             refPrm.tClearRec();
                             refPrm.CaseNum = caseNumber;
                             refPrm.CaseType = CaseType.TrafficAccident.GetHashCode().ToString();
-                            listRecords = rmslinkDalc.GetList(refPrm, (short)2);
+                            listRecords = rmslinkDalc.GetList(refPrm, 2);
                             if (listRecords.Count == 0)
                             {
                                 crshGUID = StringHelper.GetGUID();

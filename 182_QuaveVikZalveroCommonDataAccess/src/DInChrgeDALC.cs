@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // The seed record supplies the starting key value, and GetGreaterOrEqual lands on
                 // the first record at or after it in the order of that key.
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-                _btrStatus = _datFile.GetGreaterOrEqual((short)keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
 

@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public QuaveVik.Zalvero.Common.Enumerations.BtrStatus Update(ref DInNarr commonObject)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.UpdateRecord((short)-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.Ok)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -412,7 +412,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             if (_btrStatus == BtrStatus.Ok)
             {
-                _btrStatus = _datFile.UpdateRecord((short)-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

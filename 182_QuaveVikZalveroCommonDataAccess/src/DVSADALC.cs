@@ -82,7 +82,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             // Key -1 lists every record in key 0 order with no filter, and commonObject may then
             // be null.
             if (keyNumber == -1) {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             } else {
                 if (commonObject == null) { throw new ArgumentNullException("commonObject"); }
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                             throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber.ToString() + "]");
                     }
                     if (keyNumber == -1) {
-                        _btrStatus = _datFile.GetNext((short)0);
+                        _btrStatus = _datFile.GetNext(0);
                     } else {
                         _btrStatus = _datFile.GetNext(keyNumber);
                     }
@@ -288,7 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             // UpdateRecord rewrites the record at the current position, so a get or lock for that
             // record must come first.
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.UpdateRecord((short)-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.NoError) {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -310,7 +310,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             // place. After any failure, such as a missed GetEqual, a new record is inserted
             // instead. Position on the record immediately before calling.
             if (_btrStatus == BtrStatus.NoError) {
-                _btrStatus = _datFile.UpdateRecord((short)-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             } else {
                 _btrStatus = _datFile.InsertRecord();
                 if (_btrStatus == BtrStatus.NoError) {

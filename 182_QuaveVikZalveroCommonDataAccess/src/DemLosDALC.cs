@@ -259,7 +259,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 // With KEY_NONE, commonObject is ignored and may be null. Every record in the file
                 // is listed in key 0 order.
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -339,7 +339,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // callers should not rely on that position afterwards.
                 if (keyNumber == DemLos.KEY_NONE)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

@@ -183,7 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public List<DemProt> GetList(DemProt commonObject, short keyNumber)
         {
             // Values below -1 are rejected before any file access.
-            if (keyNumber < (short)(-1))
+            if (keyNumber < -1)
             {
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
@@ -192,10 +192,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             bool valid = true;
 
             // Position the cursor
-            if (keyNumber == (short)(-1))
+            if (keyNumber == -1)
             {
                 // Key -1 is not a driver key. The full listing walks key 0 from its first record.
-                _btrStatus = _datFile.GetFirst((short) 0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -226,10 +226,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // nothing at or after the key, the method returns an empty list instead.
                     switch (keyNumber)
                     {
-                        case (short)(-1):
+                        case -1:
                             list.Add(this.GetRecordData());
                             break;
-                        case (short)0:
+                        case 0:
                             // Key 0 is walked in key order from the caller's agency onward, so the
                             // first record with another agency ends the run. Leading and trailing
                             // spaces and letter case are ignored in the comparison.
@@ -253,7 +253,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 valid = false;
                             }
                             break;
-                        case (short)1:
+                        case 1:
                             // This follows the same run rule as key 0, on ModifiedDate, with
                             // ModifiedTime as the optional second filter. A blank ModifiedTime
                             // lists every record of that date.
@@ -277,9 +277,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     // The next record is fetched on the same key the listing was positioned on,
                     // which is key 0 for the full listing.
-                    if (keyNumber == (short) (-1))
+                    if (keyNumber == -1)
                     {
-                        _btrStatus = _datFile.GetNext((short) 0);
+                        _btrStatus = _datFile.GetNext(0);
                     }
                     else
                     {
@@ -361,7 +361,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus StepFirst(ref DemProt commonObject)
         {
             // The Step methods always pass key 0 and do not follow key order.
-            return this.ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short)0);
+            return this.ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Btrieve Operation Status.</returns>
         public BtrStatus StepLast(ref DemProt commonObject)
         {
-            return this.ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short)0);
+            return this.ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Btrieve Operation Status.</returns>
         public BtrStatus StepNext(ref DemProt commonObject)
         {
-            return this.ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short)0);
+            return this.ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0);
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Btrieve Operation Status.</returns>
         public BtrStatus StepPrevious(ref DemProt commonObject)
         {
-            return this.ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (short)0);
+            return this.ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0);
         }
 
         /// <summary>
@@ -621,7 +621,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
-            _btrStatus = _datFile.UpdateRecord((short)(-1));
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.OK)
             {
                 // On success the object takes back the record as the driver holds it after the
@@ -654,7 +654,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // same record must come just before this call.
             if (_btrStatus == BtrStatus.OK)
             {
-                _btrStatus = _datFile.UpdateRecord((short)(-1));
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

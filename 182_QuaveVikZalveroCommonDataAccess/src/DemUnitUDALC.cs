@@ -185,18 +185,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 // With -1 every record is read by walking key 0 from its first entry. The search
                 // object is never read, so null is accepted only in this case.
-                _btrStatus = ((BaseDATFile)_datFile).GetFirst(0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
                 if (commonObject == null)
                     throw new ArgumentNullException("commonObject");
 
-                ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+                _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 // Positioning uses greater-or-equal on the search values, so the walk starts at
                 // the first key not below them. The loop then stops at the first record that no
                 // longer matches.
-                _btrStatus = ((BaseDATFile)_datFile).GetGreaterOrEqual(keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
             //Loop through all records mathcing criteria...
@@ -206,7 +206,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // search values.
                 using (DemUnitU entity = new DemUnitU())
                 {
-                    entity.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                    entity.tRecBuffer = _datFile.Record.ValueRaw;
 
                     switch (keyNumber)
                     {
@@ -272,11 +272,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     // Stays on key 0 to match the GetFirst above; mixing keys would break the
                     // walk.
-                    _btrStatus = ((BaseDATFile)_datFile).GetNext(0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
-                    _btrStatus = ((BaseDATFile)_datFile).GetNext(keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                 }
             }
 
@@ -312,13 +312,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // With no bookmark set, neither the file nor commonObject is touched, and the result
             // is InvalidRecordAddress.
-            if (((BaseDATFile)_datFile).BookmarkIsSet)
+            if (_datFile.BookmarkIsSet)
             {
                 // Reads the record directly at the stored bookmark, using the key saved with it.
-                _btrStatus = ((BaseDATFile)_datFile).GetDirect(((BaseDATFile)_datFile).Bookmark, ((BaseDATFile)_datFile).BookmarkKey);
+                _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
                 if (_btrStatus == BtrStatus.Success)
                 {
-                    commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                    commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
                 else
                 {
@@ -377,7 +377,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // The record buffer is copied at the current file position. Call this only right after
             // a successful read.
             DemUnitU entity = new DemUnitU();
-            entity.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+            entity.tRecBuffer = _datFile.Record.ValueRaw;
             return entity;
         }
 
@@ -389,50 +389,50 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns the result of the btrieve operation.</returns>
         private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref DemUnitU commonObject, Int16 keyNumber = 0)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // Op codes not listed here leave _btrStatus as set by the previous call. Only the
             // public wrappers in this class call this method, and each passes a listed code.
             switch (operation)
             {
                 case BtrOpCode.GetEqual:
-                    _btrStatus = ((BaseDATFile)_datFile).GetEqual(keyNumber);
+                    _btrStatus = _datFile.GetEqual(keyNumber);
                     break;
                 case BtrOpCode.GetFirst:
-                    _btrStatus = ((BaseDATFile)_datFile).GetFirst(keyNumber);
+                    _btrStatus = _datFile.GetFirst(keyNumber);
                     break;
                 case BtrOpCode.GetGreater:
-                    _btrStatus = ((BaseDATFile)_datFile).GetGreater(keyNumber);
+                    _btrStatus = _datFile.GetGreater(keyNumber);
                     break;
                 case BtrOpCode.GetGreaterOrEqual:
-                    _btrStatus = ((BaseDATFile)_datFile).GetGreaterOrEqual(keyNumber);
+                    _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
                     break;
                 case BtrOpCode.GetLast:
-                    _btrStatus = ((BaseDATFile)_datFile).GetLast(keyNumber);
+                    _btrStatus = _datFile.GetLast(keyNumber);
                     break;
                 case BtrOpCode.GetLess:
-                    _btrStatus = ((BaseDATFile)_datFile).GetLess(keyNumber);
+                    _btrStatus = _datFile.GetLess(keyNumber);
                     break;
                 case BtrOpCode.GetLessOrEqual:
-                    _btrStatus = ((BaseDATFile)_datFile).GetLessOrEqual(keyNumber);
+                    _btrStatus = _datFile.GetLessOrEqual(keyNumber);
                     break;
                 case BtrOpCode.GetNext:
-                    _btrStatus = ((BaseDATFile)_datFile).GetNext(keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                     break;
                 case BtrOpCode.GetPrevious:
-                    _btrStatus = ((BaseDATFile)_datFile).GetPrevious(keyNumber);
+                    _btrStatus = _datFile.GetPrevious(keyNumber);
                     break;
                 // Step operations ignore keyNumber; their public wrappers always pass 0.
                 case BtrOpCode.StepFirst:
-                    _btrStatus = ((BaseDATFile)_datFile).StepFirst();
+                    _btrStatus = _datFile.StepFirst();
                     break;
                 case BtrOpCode.StepLast:
-                    _btrStatus = ((BaseDATFile)_datFile).StepLast();
+                    _btrStatus = _datFile.StepLast();
                     break;
                 case BtrOpCode.StepNext:
-                    _btrStatus = ((BaseDATFile)_datFile).StepNext();
+                    _btrStatus = _datFile.StepNext();
                     break;
                 case BtrOpCode.StepPrevious:
-                    _btrStatus = ((BaseDATFile)_datFile).StepPrevious();
+                    _btrStatus = _datFile.StepPrevious();
                     break;
             }
 
@@ -441,7 +441,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (_btrStatus == BtrStatus.Success)
             {
                 //If record was found, update commonObject...
-                commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
             else
             {
@@ -482,14 +482,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns the result of the btrieve operation.</returns>
         public BtrStatus Insert(ref DemUnitU commonObject)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = ((BaseDATFile)_datFile).InsertRecord();
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
+            _btrStatus = _datFile.InsertRecord();
             // The buffer is copied back only on success. After a failed insert the caller's object
             // keeps the values it was given.
             if (_btrStatus == BtrStatus.Success)
             {
                 //If record was inserted, udpate commonObject...
-                commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
             return _btrStatus;
         }
@@ -547,15 +547,15 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns the result of the btrieve operation.</returns>
         public BtrStatus Update(ref DemUnitU commonObject)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // Update works on the record last positioned, not on whatever key commonObject holds.
             // A successful read must come first, as in InsertOrUpdate.
-            _btrStatus = ((BaseDATFile)_datFile).UpdateRecord(-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
             // As with Insert, the caller's object is refreshed only when the update succeeds.
             if (_btrStatus == BtrStatus.Success)
             {
                 //If record was updated, udpate commonObject...
-                commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+                commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
             return _btrStatus;
         }
@@ -574,19 +574,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new ArgumentOutOfRangeException("lockType");
 
             //Copy passed Object to the record buffer
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // The choice between update and insert rests on _btrStatus left by the previous call
             // on this instance, since no lookup is done here; a caller wanting an update must have
             // just read the record successfully.
             if (_btrStatus == BtrStatus.Success)
             {
                 //Update Record
-                _btrStatus = ((BaseDATFile)_datFile).UpdateRecord(-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {
                 //Insert Record
-                _btrStatus = ((BaseDATFile)_datFile).InsertRecord();
+                _btrStatus = _datFile.InsertRecord();
                 if (_btrStatus == BtrStatus.Success)
                 {
                     // Only a fresh insert is followed by a lock; the update path returns without
@@ -613,11 +613,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>True if the lock succeeded, otherwise false.</returns>
         public Boolean LockMultiRecord(ref DemUnitU commonObject, Int16 keyNumber)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // The buffer is copied back whatever the status, so the caller's object holds the
             // buffer as it was after the lock call.
-            _btrStatus = ((BaseDATFile)_datFile).LockMultiRecord(keyNumber);
-            commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+            _btrStatus = _datFile.LockMultiRecord(keyNumber);
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
             // A record held by another user throws instead of returning false. Any other failure
             // only returns false.
@@ -636,11 +636,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>True if the lock succeeded, otherwise false.</returns>
         public Boolean LockSingleRecord(ref DemUnitU commonObject, Int16 keyNumber)
         {
-            ((BaseDATFile)_datFile).Record.ValueRaw = commonObject.tRecBuffer;
+            _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // The buffer is copied back whatever the status, so the caller's object holds the
             // buffer as it was after the lock call.
-            _btrStatus = ((BaseDATFile)_datFile).LockSingleRecord(keyNumber);
-            commonObject.tRecBuffer = ((BaseDATFile)_datFile).Record.ValueRaw;
+            _btrStatus = _datFile.LockSingleRecord(keyNumber);
+            commonObject.tRecBuffer = _datFile.Record.ValueRaw;
 
             // A record held by another user throws instead of returning false. Any other failure
             // only returns false.

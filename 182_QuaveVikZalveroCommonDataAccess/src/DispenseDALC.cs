@@ -257,21 +257,21 @@ public class DispenseDALC : _BaseDALC
     public BtrStatus StepFirst(ref Dispense commonObject)
     {
         // Step operations ignore keys and walk the file in physical order.
-        return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short)0);
+        return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
     }
 
     public BtrStatus StepLast(ref Dispense commonObject)
     {
-        return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short)0);
+        return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
     }
 
     public BtrStatus StepNext(ref Dispense commonObject)
     {
-        return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short)0);
+        return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0);
     }
     public BtrStatus StepPrevious(ref Dispense commonObject)
     {
-        return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (short)0);
+        return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0);
     }
     #endregion
 

@@ -80,7 +80,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Boolean value - True if object does exist in the database (GetEqual returns NoError), False if it doesn't exist 
         /// (GetEqual returns something other than NoError)</returns>
-        public bool Exists(ref Docket commonObject, short keyNumber = (short)0)
+        public bool Exists(ref Docket commonObject, short keyNumber = 0)
         {
             // Exists is exactly Get, so a successful check also overwrites the caller's object
             // with the stored record, and a miss clears it.
@@ -94,7 +94,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>True if GetEqual returns NoError and False if GetEqual returns anything else.</returns>
-        public bool Get(ref Docket commonObject, short keyNumber = (short)0)
+        public bool Get(ref Docket commonObject, short keyNumber = 0)
         {
             // _btrStatus keeps the detailed status for callers that need more than the boolean.
             _btrStatus = GetEqual(ref commonObject, keyNumber);
@@ -109,7 +109,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetEqual(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetEqual(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_Equal, ref commonObject, keyNumber);
         }
@@ -121,7 +121,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetFirst(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetFirst(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_First, ref commonObject, keyNumber);
         }
@@ -133,7 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetGreater(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreater(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_Greater, ref commonObject, keyNumber);
         }
@@ -145,7 +145,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetGreaterOrEqual(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreaterOrEqual(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_Greater_Or_Equal, ref commonObject, keyNumber);
         }
@@ -157,7 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetLast(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLast(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_Last, ref commonObject, keyNumber);
         }
@@ -170,7 +170,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetLess(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLess(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_Less, ref commonObject, keyNumber);
         }
@@ -183,7 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetLessOrEqual(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLessOrEqual(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_Less_Or_Equal, ref commonObject, keyNumber);
         }
@@ -325,7 +325,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetNext(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetNext(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_Next, ref commonObject, keyNumber);
         }
@@ -337,7 +337,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus GetPrevious(ref Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetPrevious(ref Docket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.B_Get_Previous, ref commonObject, keyNumber);
         }
@@ -471,7 +471,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>BtrStatus enum specifying the type of opcode status that was returned from the DAT operation</returns>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Docket commonObject, short keyNumber = (short)0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Docket commonObject, short keyNumber = 0)
         {
             // The caller's buffer is loaded first so that the keyed gets search on the key values
             // it holds. The step operations ignore keyNumber.
@@ -548,7 +548,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Boolean value determining if the operation was successful or not.</returns>
         /// <remarks>This method performs a GetEqual operation first to establish record positioning and record buffer content.</remarks>
-        public bool Delete(Docket commonObject, short keyNumber = (short)0)
+        public bool Delete(Docket commonObject, short keyNumber = 0)
         {
             // Exists performs GetEqual, which positions the file on the record that DeleteLast
             // then acts on. On a miss the caller's Docket buffer is cleared and false is returned
@@ -601,7 +601,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Boolean value determining if the insert/update was successful or not.</returns>
-        public bool InsertOrUpdate(Docket commonObject, short keyNumber = (short)0)
+        public bool InsertOrUpdate(Docket commonObject, short keyNumber = 0)
         {
             // The second object takes the caller's data before Exists runs. Exists replaces
             // the buffer it is given with the stored record on a match, or clears it on a miss, so
@@ -629,7 +629,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus SaveAndLockMulti(Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockMulti(Docket commonObject, short keyNumber = 0)
         {
             // The multi lock is applied only when Save inserts; an update takes no lock.
             return Save(commonObject, keyNumber, BtrOpCode.B_Lock_Multi);
@@ -642,7 +642,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Unique key to use when doing the match operation. This System.Int16 must be the zero based key index number, 
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        public BtrStatus SaveAndLockSingle(Docket commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockSingle(Docket commonObject, short keyNumber = 0)
         {
             // The single lock is applied only when Save inserts; an update takes no lock.
             return Save(commonObject, keyNumber, BtrOpCode.B_Lock_Single);
@@ -684,7 +684,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// meaning key 0 is the first available key in the DAT file</param>
         /// <param name="lockType">BtrOpCode identifying the lock type that was requested to be used during the save operation</param>
         /// <returns>Returns the Btrieve error code that gives more information about the results of the database operation.</returns>
-        private BtrStatus Save(Docket commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(Docket commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
 
             // Only -1 (no lock), B_Lock_Single and B_Lock_Multi are accepted. With -1 the switch

@@ -205,7 +205,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // Loading the criteria first makes the search start at the criteria's key value
                 // instead of the start of the file.
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-                _btrStatus = _datFile.GetGreaterOrEqual((Int16)keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
             while (_btrStatus == BtrStatus.Success)

@@ -578,7 +578,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // This rewrites the current record, so the same record must have been read
             // successfully just before. On failure the caller's object keeps the data passed in.
-            _btrStatus = _datFile.UpdateRecord((short)-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
 
             if (_btrStatus == BtrStatus.Ok)
             {
@@ -612,7 +612,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // through to an insert.
             if (_btrStatus == BtrStatus.Ok)
             {
-                _btrStatus = _datFile.UpdateRecord((short)-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

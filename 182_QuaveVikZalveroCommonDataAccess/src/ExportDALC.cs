@@ -431,7 +431,7 @@ public BtrStatus SaveAndLockSingle(Export commonObject, short keyNumber = 0) {
 /// </summary> 
 public BtrStatus Update(ref Export commonObject) {
   this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-  this._btrStatus = this._datFile.UpdateRecord((short) -1);
+  this._btrStatus = this._datFile.UpdateRecord(-1);
   // The caller's object is refreshed only on success. Like Delete, this acts on the record at the
   // current position.
   if (this._btrStatus == BtrStatus.BtrNoError) {
@@ -457,7 +457,7 @@ private BtrStatus Save(Export commonObject, short keyNumber = 0, BtrOpCode lockT
   // by a lookup here. A successful GET just before this call leads to an update, and any failed or
   // missing prior operation leads to an insert.
   if (this._btrStatus == BtrStatus.BtrNoError) {
-    this._btrStatus = this._datFile.UpdateRecord((short) -1);
+    this._btrStatus = this._datFile.UpdateRecord(-1);
   } else {
     this._btrStatus = this._datFile.InsertRecord();
     if (this._btrStatus == BtrStatus.BtrNoError) {

@@ -42,14 +42,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
-                                  (short) 83,
-                                  (short) 91,
-                                  (short) 95,
-                                  (short) -1,
-                                  (short) 102,
-                                  (short) 110,
-                                  (short) 114,
-                                  (short) -1);
+                                   83,
+                                   91,
+                                   95,
+                                   -1,
+                                   102,
+                                   110,
+                                   114,
+                                   -1);
 
             return _btrStatus;
         }

@@ -64,7 +64,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Source of primary key data.</param>
         /// <param name="keyNumber">Key to use in search.</param>
         /// <returns>True if a record exists, false otherwise.</returns>
-        public Boolean Exists(ref Fhistory commonObject, short keyNumber = (short)0)
+        public Boolean Exists(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.Get(ref commonObject, keyNumber));
         }
@@ -79,7 +79,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public Boolean Get(ref Fhistory commonObject, short keyNumber = (short)0)
+        public Boolean Get(ref Fhistory commonObject, short keyNumber = 0)
         {
             // Any status other than Okay gives false, so errors such as an invalid key read the
             // same as a missing record. The exact status stays in _btrStatus.
@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetEqual(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetEqual(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber));
         }
@@ -116,7 +116,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetFirst(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetFirst(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber));
         }
@@ -136,7 +136,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetGreater(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreater(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber));
         }
@@ -156,7 +156,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetGreaterOrEqual(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreaterOrEqual(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber));
         }
@@ -176,7 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetLast(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLast(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber));
         }
@@ -196,7 +196,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetLess(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLess(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber));
         }
@@ -216,7 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetLessOrEqual(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLessOrEqual(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber));
         }
@@ -393,7 +393,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetNext(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetNext(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber));
         }
@@ -415,7 +415,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// - BtrStatus.InvalidKeyPosition [3]
         /// - BtrStatus.KeyValueNotFound [4]
         /// - BtrStatus.EOF [9]
-        public BtrStatus GetPrevious(ref Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus GetPrevious(ref Fhistory commonObject, short keyNumber = 0)
         {
             return (this.ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber));
         }
@@ -482,7 +482,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// record read; on any other status it is cleared, so a failed call never leaves the
         /// previous record in it.
         /// </summary>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Fhistory commonObject, short keyNumber = (short)0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Fhistory commonObject, short keyNumber = 0)
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
             switch (operation)
@@ -573,7 +573,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject"></param>
         /// <param name="keyNumber"></param>
         /// <returns>True if record is successfully deleted.</returns>
-        public Boolean Delete(Fhistory commonObject, short keyNumber = (short)0)
+        public Boolean Delete(Fhistory commonObject, short keyNumber = 0)
         {
             // Exists positions the file on the matching record and reloads commonObject with it.
             // When no record matches, nothing is deleted and false is returned; a failed delete
@@ -619,7 +619,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Object containing the data to be stored in the file.</param>
         /// <param name="keyNumber">Key to used when storing record.</param>
         /// <returns>True if record is stored successfully.</returns>
-        public Boolean InsertOrUpdate(Fhistory commonObject, short keyNumber = (short)0)
+        public Boolean InsertOrUpdate(Fhistory commonObject, short keyNumber = 0)
         {
             Fhistory tmpObject = new Fhistory();
             // The data to store is taken before Exists runs, because the lookup replaces
@@ -642,7 +642,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject"></param>
         /// <param name="keyNumber"></param>
         /// <returns></returns>
-        public BtrStatus SaveAndLockMulti(Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockMulti(Fhistory commonObject, short keyNumber = 0)
         {
             // As in Save, the choice between update and insert follows the status of the last call
             // on this instance.
@@ -656,7 +656,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject"></param>
         /// <param name="keyNumber"></param>
         /// <returns></returns>
-        public BtrStatus SaveAndLockSingle(Fhistory commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockSingle(Fhistory commonObject, short keyNumber = 0)
         {
             // As in Save, the choice between update and insert follows the status of the last call
             // on this instance.
@@ -673,7 +673,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // Writes at the file's current position, so a Get or lock of this record must come
             // first. commonObject is refreshed only on success.
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            this._btrStatus = this._datFile.UpdateRecord((short)-1);
+            this._btrStatus = this._datFile.UpdateRecord(-1);
             if (this._btrStatus == BtrStatus.Okay)
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
@@ -689,7 +689,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Key to use when inserting/updating record.</param>
         /// <param name="lockType">Optional parameter.  Can be: -1 (for no locking or use of locking functions already in use), 200 (for Single Record Locking), 400 (for Multi Record Locking).</param>
         /// <returns>True if record was inserted/updated properly and in locking situation, record was locked as well.</returns>
-        private BtrStatus Save(Fhistory commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(Fhistory commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // Only no locking (-1), Lock_Single or Lock_Multi are accepted; any other op code is
             // rejected before the file is touched.
@@ -704,7 +704,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // record, means an update at the current position; any other status means an insert.
             if (this._btrStatus == BtrStatus.Okay)
             {
-                this._btrStatus = this._datFile.UpdateRecord((short)-1);
+                this._btrStatus = this._datFile.UpdateRecord(-1);
             }
             else
             {

@@ -232,7 +232,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // be null.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((Int16)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -308,7 +308,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // _btrStatus reflect the record after the last one examined.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((Int16)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
@@ -596,7 +596,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // Update acts on the current position, so the record must have been read just before
             // this call. The buffer is copied back only on success.
-            _btrStatus = _datFile.UpdateRecord((Int16)(-1));
+            _btrStatus = _datFile.UpdateRecord(-1);
 
             if (_btrStatus == BtrStatus.NoError)
             {
@@ -631,7 +631,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // read, or a Get that found nothing, a new record is inserted.
             if (_btrStatus == BtrStatus.NoError)
             {
-                _btrStatus = _datFile.UpdateRecord((Int16)(-1));
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

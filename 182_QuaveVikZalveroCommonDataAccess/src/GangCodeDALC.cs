@@ -42,7 +42,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///<param name="commonObject">The item to find.</param>
 		///<param name="keyNumber">The index to use.</param>
 		///<returns>True if the item exists.</returns>
-		public bool Exists(ref GangCode commonObject, short keyNumber = (short)0)
+		public bool Exists(ref GangCode commonObject, short keyNumber = 0)
 		{
 			// On success commonObject is replaced by the stored record. On failure it is cleared.
 			return Get(ref commonObject, keyNumber);
@@ -52,42 +52,42 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">The object to find.</param>
 		/// <param name="keyNumber">The key to use.</param>
 		/// <returns>True if successful.</returns>
-		public bool Get(ref GangCode commonObject, short keyNumber = (short)0)
+		public bool Get(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return (GetEqual(ref commonObject, keyNumber) == BtrStatus.NoError);
 		}
 
-		public BtrStatus GetEqual(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetEqual(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetFirst(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetFirst(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetGreater(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetGreater(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetGreaterOrEqual(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetGreaterOrEqual(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLast(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLast(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLess(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLess(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLessOrEqual(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLessOrEqual(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
 		}
@@ -109,7 +109,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			switch (keyNumber)
 			{
 				case -1:
-					this._btrStatus = this._datFile.GetFirst((short)0);
+					this._btrStatus = this._datFile.GetFirst(0);
 					break;
 				default:
 					// Key fields are read from the record buffer, so the caller's values must be
@@ -219,7 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					//get the next record
 					if (keyNumber == -1)
 					{
-						this._btrStatus = this._datFile.GetNext((short)0);
+						this._btrStatus = this._datFile.GetNext(0);
 					}
 					else
 					{
@@ -233,12 +233,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return results;
 
 		}
-		public BtrStatus GetNext(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetNext(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetPrevious(ref GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus GetPrevious(ref GangCode commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
 		}
@@ -329,7 +329,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// the Get operations take their key value from it. On any error the caller's object is
 		/// cleared rather than left with its old values.
 		/// </summary>
-		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GangCode commonObject, short keyNumber = (short)0)
+		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref GangCode commonObject, short keyNumber = 0)
 		{
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
@@ -366,7 +366,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///<param name="commonObject">The item to be deleted.</param>
 		///<param name="keyNumber">The index to use.</param>
 		///<returns>True if the item was deleted.</returns>
-		public bool Delete(GangCode commonObject, short keyNumber = (short)0)
+		public bool Delete(GangCode commonObject, short keyNumber = 0)
 		{
 			// Exists loads commonObject with the stored record and positions the file on it, and
 			// DeleteLast then removes that positioned record. If no record matches, nothing is
@@ -403,7 +403,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">The object to be inserted or updated.</param>
 		/// <param name="keyNumber">The index to use.</param>
 		/// <returns>True if the operation is successful.</returns>
-		public bool InsertOrUpdate(GangCode commonObject, short keyNumber = (short)0)
+		public bool InsertOrUpdate(GangCode commonObject, short keyNumber = 0)
 		{
 			GangCode copy = new GangCode();
 
@@ -421,12 +421,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			}
 		}
 
-		public BtrStatus SaveAndLockMulti(GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus SaveAndLockMulti(GangCode commonObject, short keyNumber = 0)
 		{
 			return Save(commonObject, keyNumber, BtrOpCode.GetForUpdateMultiNoWait);
 		}
 
-		public BtrStatus SaveAndLockSingle(GangCode commonObject, short keyNumber = (short)0)
+		public BtrStatus SaveAndLockSingle(GangCode commonObject, short keyNumber = 0)
 		{
 			return Save(commonObject, keyNumber, BtrOpCode.GetForUpdateSingleNoWait);
 		}
@@ -453,7 +453,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// the object. A caller must first read the record successfully, so the file is positioned
 		/// on it, to get an update. Any other status, including a failed read, leads to an insert.
 		/// </summary>
-		private BtrStatus Save(GangCode commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
+		private BtrStatus Save(GangCode commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 			// Only None and the two no-wait lock codes are accepted.
 			if ((lockType != BtrOpCode.None) && (lockType != BtrOpCode.GetForUpdateSingleNoWait) && (lockType != BtrOpCode.GetForUpdateMultiNoWait))

@@ -350,7 +350,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Step operations follow physical order, so no key is used and 0 is passed only to
             // fill the argument.
-            return(ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short)0));
+            return(ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0));
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public BtrStatus StepLast(ref GangCrit commonObject)
         {
-            return(ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short)0));
+            return(ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0));
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public BtrStatus StepNext(ref GangCrit commonObject)
         {
-            return(ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short)0));
+            return(ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0));
         }
 
         /// <summary>

@@ -456,7 +456,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private BtrStatus Save(Gang commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (!((BtrOpCode)lockType==BtrOpCode.None) && !((BtrOpCode)lockType == BtrOpCode.Get_Equal_With_Lock_Single) && !((BtrOpCode)lockType == BtrOpCode.Get_Equal_With_Lock_Multi))
+            if (!(lockType == BtrOpCode.None) && !(lockType == BtrOpCode.Get_Equal_With_Lock_Single) && !(lockType == BtrOpCode.Get_Equal_With_Lock_Multi))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

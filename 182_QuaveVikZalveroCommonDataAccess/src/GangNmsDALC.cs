@@ -107,7 +107,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                 if (keyNumber == -1)
                 {
-                    this._btrStatus = this._datFile.GetFirst((short)0);
+                    this._btrStatus = this._datFile.GetFirst(0);
                 }
                 else
                 {
@@ -188,7 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // stop test would no longer line up.
                     if (keyNumber == -1)
                     {
-                        this._btrStatus = this._datFile.GetNext((short)0);
+                        this._btrStatus = this._datFile.GetNext(0);
                     }
                     else
                     {

@@ -166,7 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // The -1 scan starts at the first record and never reads commonObject, so commonObject
             // may be null in that case.
-            if (keyNumber == (short)-1)
+            if (keyNumber == -1)
                 _btrStatus = _datFile.GetFirst(0);
             else
             {
@@ -246,7 +246,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                 // Reading the next record on the same key keeps the scan in that key's order; -1
                 // follows key 0.
-                if (keyNumber == (short)-1)
+                if (keyNumber == -1)
                     _btrStatus = _datFile.GetNext(0);
                 else
                     _btrStatus = _datFile.GetNext(keyNumber);

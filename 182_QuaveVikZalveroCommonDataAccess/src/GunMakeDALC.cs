@@ -100,7 +100,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public List<GunMake> GetList(GunMake commonObject, short keyNumber)
         {
-            if(keyNumber < (short)-1)
+            if(keyNumber < -1)
             {
                 throw new ArgumentOutOfRangeException("keyNumber");
             }
@@ -140,11 +140,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // value, the result is an empty list with no exception.
                     switch(keyNumber)
                     {
-                        case (short)-1:
+                        case -1:
                             returnList.Add(this.GetRecordData());
                             break;
                         
-                        case (short)0:
+                        case 0:
                         // Values are trimmed and upper-cased before comparing, so padding and
                         // letter case never stop a match.
                         if(checkObject.GunID.Trim().ToUpper() == commonObject.GunID.Trim().ToUpper())
@@ -157,7 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         }
                             break;
                         
-                        case (short)1:
+                        case 1:
                         if(checkObject.GunCode.Trim().ToUpper() == commonObject.GunCode.Trim().ToUpper())
                         {
                             returnList.Add(this.GetRecordData());
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         }
                             break;
                         
-                        case (short)2:
+                        case 2:
                         if(checkObject.GunOrigin.Trim().ToUpper() == commonObject.GunOrigin.Trim().ToUpper())
                         {
                             returnList.Add(this.GetRecordData());
@@ -179,7 +179,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         }
                             break;
                         
-                        case (short)3:
+                        case 3:
                         if(checkObject.GunName.Trim().ToUpper() == commonObject.GunName.Trim().ToUpper())
                         {
                             returnList.Add(this.GetRecordData());
@@ -193,7 +193,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         // Key 4 matches on date. The time is also checked only when the search
                         // time is not blank. A blank time returns every record on that date, and a
                         // filled-in time returns only exact date and time matches.
-                        case (short)4:
+                        case 4:
                         if(checkObject.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper())
                         {
                             if((checkObject.ModifiedTime.Trim().ToUpper() != commonObject.ModifiedTime.Trim().ToUpper()) && 

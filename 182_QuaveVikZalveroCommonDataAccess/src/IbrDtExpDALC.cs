@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// Only -1 and 0 or above are accepted. -1 means the whole file in key 0 order, with no
 			// filter and with commonObject unused, so it may be null.
-			if (keyNumber < ((short)-1))
+			if (keyNumber < -1)
 			{
 				throw new ArgumentOutOfRangeException("keyNumber");
 			}
@@ -206,10 +206,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			bool includeRecord = true;
 
 			// Get the first valid recort..
-			if (keyNumber == ((short)-1))
+			if (keyNumber == -1)
 			{		
 				// No search buffer is needed here. The scan starts at the first record of key 0.
-				_btrStatus = _datFile.GetFirst((short)0);
+				_btrStatus = _datFile.GetFirst(0);
 			}
 			else
 			{
@@ -317,9 +317,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				}
 			
 				// Get next valid record..
-				if (keyNumber == ((short)-1))
+				if (keyNumber == -1)
 				{
-					_btrStatus = _datFile.GetNext((short)0);
+					_btrStatus = _datFile.GetNext(0);
 				}
 				else
 				{
@@ -417,7 +417,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public BtrStatus StepFirst(ref IbrDtExp commonObject)
 		{
 			// The step operations called below take no key, so the 0 passed here is unused.
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short)0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
 		}
 
 		/// <summary>
@@ -427,7 +427,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>The result of the operation.</returns>
 		public BtrStatus StepLast(ref IbrDtExp commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short)0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
 		}
 
 		/// <summary>
@@ -437,7 +437,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>The result of the operation.</returns>
 		public BtrStatus StepNext(ref IbrDtExp commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short)0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0);
 		}
 
 		/// <summary>
@@ -447,7 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>The result of the operation.</returns>
 		public BtrStatus StepPrevious(ref IbrDtExp commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (short)0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0);
 		}
 
 		/// <summary>
@@ -681,7 +681,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			// The update goes to the current cursor record, so a successful Get, Exists or lock
 			// must come before it on this instance.
-			_btrStatus = _datFile.UpdateRecord((short)-1);
+			_btrStatus = _datFile.UpdateRecord(-1);
 
 			if (_btrStatus == BtrStatus.Success)
 			{
@@ -719,7 +719,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// Update or insert is chosen from the status left by the previous call on this
 				// instance, not from a lookup made here. Run a Get or Exists for the same record
 				// just before saving.
-				_btrStatus = _datFile.UpdateRecord((short)-1);
+				_btrStatus = _datFile.UpdateRecord(-1);
 			}
 			else
 			{	

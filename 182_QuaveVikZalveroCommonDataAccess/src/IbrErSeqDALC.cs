@@ -205,7 +205,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
 
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-                _btrStatus = _datFile.GetGreaterOrEqual((short)keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 		
             while (BtrStatus.Success == _btrStatus && valid)

@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 else
                 {
                     // Direct key get.
-                    _btrStatus = _datFile.GetNext((Int16)keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                 }
             }
             return list;

@@ -134,7 +134,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                     switch (keyNumber)
                     {
-                        case (short)-1:
+                        case -1:
                             retValue.Add(GetRecordData());
                             break;
 

@@ -44,49 +44,49 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		   }
 
         #region Retrive methods
-		public bool Exists(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public bool Exists(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return Get(ref commonObject, keyNumber);
 		}
 
-		public bool Get(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public bool Get(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  // Any status other than Success, including errors that are not a missing key, gives
 		  // false.
 		  return (GetEqual(ref commonObject, keyNumber) == BtrStatus.Success);
 		}
 
-		public BtrStatus GetEqual(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetEqual(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetFirst(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetFirst(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetGreater(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetGreater(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetGreaterOrEqual(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetGreaterOrEqual(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLast(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLast(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLess(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLess(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetLessOrEqual(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLessOrEqual(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
 		}
@@ -108,7 +108,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		  bool compareRecord = true;
 		  if (keyNumber == -1)
 		  {
-			_btrStatus = _datFile.GetFirst((short)0);
+			_btrStatus = _datFile.GetFirst(0);
 		  }
 		  else
 		  {
@@ -166,7 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// Moves along the same key the scan started on, so the order stays consistent.
 			if (keyNumber == -1)
 			{
-			  _btrStatus = _datFile.GetNext((short)0);
+			  _btrStatus = _datFile.GetNext(0);
 			}
 			else
 			{
@@ -176,12 +176,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		  return list;
         }
 
-		public BtrStatus GetNext(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetNext(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
 		}
 
-		public BtrStatus GetPrevious(ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus GetPrevious(ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
 		}
@@ -243,7 +243,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
            
 		// Wrapper method for Btrieve get and step operations
-		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrLvl3 commonObject, short keyNumber = (short)0)
+		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  // Get expects a record buffer to be populated with the key being searched on for GetEqual, GetGreater, GetGreaterOrEqual, GetNext, GetPrevious, etc
 		  _datFile.Record.ValueRaw = commonObject.tRecBuffer;
@@ -307,7 +307,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
         #endregion
         #region Delete Methods
-		public bool Delete(IbrLvl3 commonObject, short keyNumber = (short)0)
+		public bool Delete(IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  // The lookup rewrites commonObject the same way. On a miss nothing is deleted and false
 		  // is returned.
@@ -338,7 +338,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		  return _btrStatus;
 		}
 
-		public bool InsertOrUpdate(IbrLvl3 commonObject, short keyNumber = (short)0)
+		public bool InsertOrUpdate(IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  //make copy of commonObject so that _datFile.Record.ValueRaw doesnt wipe out desired contents
 		  IbrLvl3 copyCommonObject = new IbrLvl3();
@@ -357,12 +357,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
         #endregion
         #region Save Methods
-		public BtrStatus SaveAndLockMulti(IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus SaveAndLockMulti(IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return Save(commonObject, keyNumber, BtrOpCode.LockAndGetFirst);
 		}
 
-		public BtrStatus SaveAndLockSingle(IbrLvl3 commonObject, short keyNumber = (short)0)
+		public BtrStatus SaveAndLockSingle(IbrLvl3 commonObject, short keyNumber = 0)
 		{
 		  return Save(commonObject, keyNumber, BtrOpCode.LockAndGetEqual);
 		}
@@ -370,7 +370,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public BtrStatus Update(ref IbrLvl3 commonObject)
 		{
 		  _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-		  _btrStatus = _datFile.UpdateRecord((short)(-1));
+		  _btrStatus = _datFile.UpdateRecord(-1);
 		  if (_btrStatus == BtrStatus.Success)
 		  {
 			commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -384,7 +384,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// insert. So the intended record must be read first, and only a fresh insert is then
 		/// locked.
 		/// </summary>
-		private BtrStatus Save(IbrLvl3 commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
+		private BtrStatus Save(IbrLvl3 commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
 		{
 		  // A lockType of -1 means save without locking. The only other accepted values are the
 		  // two lock opcodes.
@@ -398,7 +398,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		  _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 		  if (_btrStatus == BtrStatus.Success)
 		  {
-			_btrStatus = _datFile.UpdateRecord((short)(-1));
+			_btrStatus = _datFile.UpdateRecord(-1);
 		  }
 		  else
 		  {

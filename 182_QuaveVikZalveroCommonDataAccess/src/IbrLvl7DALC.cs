@@ -158,7 +158,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// A value of -1 lists the whole file. Values below -1 are rejected here. Values above
 			// 2 throw only from the switch default, after a record is found, so an empty file or a
 			// miss returns an empty list.
-			if (keyNumber < (short)-1)
+			if (keyNumber < -1)
 			{
 				throw new ArgumentOutOfRangeException("keyNumber");
 			}
@@ -166,7 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			List<IbrLvl7> result = new List<IbrLvl7>();
 			bool validRecord = true;
 		
-			if (keyNumber == (short)-1)	//iterate through the entire data file
+			if (keyNumber == -1)	//iterate through the entire data file
 			{
 				// The whole-file listing needs no starting values, because GetFirst takes the
 				// first record on key 0.
@@ -197,14 +197,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					switch (keyNumber)
 					{
-						case (short)-1:
+						case -1:
 							result.Add(this.GetRecordData());
 						break;
 					
 						// A blank ArrestNumber or SequenceNumber in commonObject matches any
 						// value. ORINumber is always compared. Every comparison is trimmed and
 						// upper-cased, so " ab " matches "AB".
-						case (short)0:
+						case 0:
 							if (returnedRecord.ORINumber.Trim().ToUpper()==commonObject.ORINumber.Trim().ToUpper())
 							{
 								if (returnedRecord.ArrestNumber.Trim().ToUpper()!=commonObject.ArrestNumber.Trim().ToUpper()
@@ -233,7 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					
 						// On key 1 only ArrestDate is compared, and a blank value in commonObject
 						// matches only blank dates.
-						case (short)1:
+						case 1:
 							if (returnedRecord.ArrestDate.Trim().ToUpper()==commonObject.ArrestDate.Trim().ToUpper())
 							{
 								result.Add(this.GetRecordData());
@@ -245,7 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						break;
 					
 						// A blank ArrestDate matches any date under the same ORINumber.
-						case (short)2:
+						case 2:
 							if (returnedRecord.ORINumber.Trim().ToUpper()==commonObject.ORINumber.Trim().ToUpper())
 							{
 								
@@ -270,7 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				}
 				
 				// The whole-file listing walks key 0, matching the GetFirst(0) that started it.
-				if (keyNumber == (short)-1)
+				if (keyNumber == -1)
 				{
 					this._btrStatus = this._datFile.GetNext(0);
 

@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
-            _btrStatus = _datFile.UpdateRecord((short)(-1));
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.Ok)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -410,7 +410,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // Ok updates the current record; anything else inserts.
             if (_btrStatus == BtrStatus.Ok)
             {
-                _btrStatus = _datFile.UpdateRecord((short)(-1));
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

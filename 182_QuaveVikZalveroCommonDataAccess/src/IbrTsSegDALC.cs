@@ -278,7 +278,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (keyNumber == -1)
             {
                 // No index, get first with no key.
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -363,7 +363,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 if (keyNumber == -1)
                 {
                     // No index.
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

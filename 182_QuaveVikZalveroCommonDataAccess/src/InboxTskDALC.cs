@@ -427,7 +427,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // GetNext must use the same key that positioned the scan; otherwise records
                     // come in another order and the filters end the run in the wrong place. Key -1
                     // maps to key 0 because that scan began with GetFirst(0).
-                    _btrStatus = _datFile.GetNext((short)keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                 }
 
                 //

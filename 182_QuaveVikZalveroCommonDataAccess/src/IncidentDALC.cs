@@ -356,7 +356,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// listing, so results come out in that key's order.
 				if (keyNumber == -1)
 				{
-					_btrStatus = _datFile.GetNext((short)0);
+					_btrStatus = _datFile.GetNext(0);
 				}
 				else
 				{

@@ -522,7 +522,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Common Object containing the required data to be inserted</param>
         public bool InsertOrUpdate(Inform commonObject, short keyNumber=0)
         {
-            var localObj = new Inform() as Inform;
+            var localObj = new Inform();
             // The caller's buffer is copied first because Exists overwrites commonObject, either
             // with the stored record or by clearing it on a miss. The copy keeps the caller's data
             // for the write.

@@ -254,7 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     matchComp.tRecBuffer = _datFile.Record.ValueRaw;
                     switch (keyNumber)
                     {
-                        case (short) keyForAll:
+                        case keyForAll:
                             list.Add(GetRecordData());
                             break;
                         case (short) Keys.InvoiceNumber:

@@ -179,7 +179,7 @@ public class InvolvedDALC : _BaseDALC {
             _datFile.Record.ValueRaw = sBuf;
             // The caller's buffer supplies the starting key, so the scan begins at the first
             // record whose key is equal to or greater than it.
-            _btrStatus = _datFile.GetGreaterOrEqual((Int16)keyNumber);
+            _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
         }
 
         while (_btrStatus == BtrStatus.Success) {
@@ -218,7 +218,7 @@ public class InvolvedDALC : _BaseDALC {
                 } else {
                     // The scan continues on the key it started with, so records come back in that
                     // key's order.
-                    _btrStatus = _datFile.GetNext((Int16)keyNumber);
+                    _btrStatus = _datFile.GetNext(keyNumber);
                 }
                 // recordMatch is tested only after the next read, so one extra record is fetched
                 // before the loop ends. The first record that fails the match stops the scan, so
@@ -325,31 +325,31 @@ public class InvolvedDALC : _BaseDALC {
 
         switch (operation) {
             case BtrOpCode.OpGetRecordWithBias:
-                _btrStatus = _datFile.GetEqual((Int16)keyNumber);
+                _btrStatus = _datFile.GetEqual(keyNumber);
                 break;
             case BtrOpCode.OpGetFirstRecord:
-                _btrStatus = _datFile.GetFirst((Int16)keyNumber);
+                _btrStatus = _datFile.GetFirst(keyNumber);
                 break;
             case BtrOpCode.OpGetGreaterThan:
-                _btrStatus = _datFile.GetGreater((Int16)keyNumber);
+                _btrStatus = _datFile.GetGreater(keyNumber);
                 break;
             case BtrOpCode.OpGetGreaterThanOrEqual:
-                _btrStatus = _datFile.GetGreaterOrEqual((Int16)keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
                 break;
             case BtrOpCode.OpGetLastRecord:
-                _btrStatus = _datFile.GetLast((Int16)keyNumber);
+                _btrStatus = _datFile.GetLast(keyNumber);
                 break;
             case BtrOpCode.OpGetLessThan:
-                _btrStatus = _datFile.GetLess((Int16)keyNumber);
+                _btrStatus = _datFile.GetLess(keyNumber);
                 break;
             case BtrOpCode.OpGetLessThanOrEqual:
-                _btrStatus = _datFile.GetLessOrEqual((Int16)keyNumber);
+                _btrStatus = _datFile.GetLessOrEqual(keyNumber);
                 break;
             case BtrOpCode.OpGetNextRecord:
-                _btrStatus = _datFile.GetNext((Int16)keyNumber);
+                _btrStatus = _datFile.GetNext(keyNumber);
                 break;
             case BtrOpCode.OpGetPreviousRecord:
-                _btrStatus = _datFile.GetPrevious((Int16)keyNumber);
+                _btrStatus = _datFile.GetPrevious(keyNumber);
                 break;
             case BtrOpCode.OpStepFirstRecord:
                 _btrStatus = _datFile.StepFirst();

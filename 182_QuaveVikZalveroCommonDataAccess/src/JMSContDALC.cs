@@ -41,7 +41,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     
     public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp=true, string userId = " ", string systemId = " ")
     {
-      _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, /* CallerStamp */ 164, /* ModBy */ 172, /* ModDateTime */ 176, /* ModPCStamp */ (short) -1, /* TimeStamp */ 145, /* UserStamp */ 153, /* UserWorkstationId */ 157, /* TimeStampPCId */ (short) -1);
+      _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, /* CallerStamp */ 164, /* ModBy */ 172, /* ModDateTime */ 176, /* ModPCStamp */  -1, /* TimeStamp */ 145, /* UserStamp */ 153, /* UserWorkstationId */ 157, /* TimeStampPCId */  -1);
       
       return _btrStatus;
     }

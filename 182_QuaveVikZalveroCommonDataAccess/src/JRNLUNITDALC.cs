@@ -408,7 +408,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // Update does no lookup of its own and writes over the current record, so a successful
             // read of that record must come first.
-            _btrStatus = _datFile.UpdateRecord((short)-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
 
             if (_btrStatus == BtrStatus.Ok) {
                 //refresh the objects data with all of the data just returned from the database
@@ -431,7 +431,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
             //Update if the last operation succeeded, otherwise insert
             if (_btrStatus == BtrStatus.Ok) {
-                _btrStatus = _datFile.UpdateRecord((short)-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             } else {
                 _btrStatus = _datFile.InsertRecord();
                 if (_btrStatus == BtrStatus.Ok) {

@@ -257,25 +257,25 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public BtrStatus StepFirst(ref LicConn commonObject)
         {
-            return (this.ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short)0));
+            return (this.ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0));
         }
         #endregion
         #region StepLast
         public BtrStatus StepLast(ref LicConn commonObject)
         {
-            return (this.ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short)0));
+            return (this.ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0));
         }
         #endregion
         #region StepNext
         public BtrStatus StepNext(ref LicConn commonObject)
         {
-            return (this.ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short)0));
+            return (this.ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0));
         }
         #endregion
         #region StepPrevious
         public BtrStatus StepPrevious(ref LicConn commonObject)
         {
-            return (this.ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (short)0));
+            return (this.ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0));
         }
         #endregion
         #region GetRecordData
@@ -425,7 +425,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref LicConn commonObject)
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            this._btrStatus = this._datFile.UpdateRecord((Int16)(-1));
+            this._btrStatus = this._datFile.UpdateRecord(-1);
             if (this._btrStatus == BtrStatus.NoError)
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
@@ -447,7 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
             if (this._btrStatus == BtrStatus.NoError)
             {
-                _btrStatus = this._datFile.UpdateRecord((Int16)(-1));
+                _btrStatus = this._datFile.UpdateRecord(-1);
             }
             else
             {

@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// The found record overwrites commonObject, and a miss clears it, so a caller keeping
 			// search values must pass a copy. On a hit the file is positioned on that record.
-			return (Get(ref commonObject, (short)keyNumber));
+			return (Get(ref commonObject, keyNumber));
 		}
 
 		/// <summary>
@@ -326,7 +326,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 				// The cursor moves along the same key that started the search, so results keep
 				// that key's order.
-				_btrStatus = keyNumber == -1 ? _datFile.GetNext(0) : _datFile.GetNext((short)keyNumber);
+				_btrStatus = keyNumber == -1 ? _datFile.GetNext(0) : _datFile.GetNext(keyNumber);
 			}
 
 			return result;

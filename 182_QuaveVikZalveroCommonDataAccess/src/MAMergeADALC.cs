@@ -59,39 +59,39 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// Exists replaces commonObject with the stored record, or clears it when nothing matches.
 		/// </summary>
-		public Boolean Exists(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public Boolean Exists(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return Get(ref commonObject, keyNumber);
 		}
-		public Boolean Get(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public Boolean Get(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return GetEqual(ref commonObject, keyNumber) == BtrStatus.Success;
 		}
-		public BtrStatus GetEqual(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetEqual(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetByKeyEqual, ref commonObject, keyNumber);
 		}
-		public BtrStatus GetFirst(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetFirst(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
 		}
-		public BtrStatus GetGreater(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetGreater(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetByKeyGreater, ref commonObject, keyNumber);
 		}
-		public BtrStatus GetGreaterOrEqual(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetGreaterOrEqual(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetByKeyGreaterOrEqual, ref commonObject, keyNumber);
 		}
-		public BtrStatus GetLast(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLast(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
 		}
-		public BtrStatus GetLess(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLess(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetByKeyLess, ref commonObject, keyNumber);
 		}
-		public BtrStatus GetLessOrEqual(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLessOrEqual(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetByKeyLessOrEqual, ref commonObject, keyNumber);
 		}
@@ -103,7 +103,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			bool addToReturnList = true;
 			// Key -1 reads every record from the first one on with no filtering, and commonObject
 			// is never read, so it may be null.
-			if(keyNumber == (short)-1)
+			if(keyNumber == -1)
 				_btrStatus = _datFile.GetFirst();
 			else
 			{
@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					record.tRecBuffer = _datFile.Record.ValueRaw;
 					switch(keyNumber )
 					{
-						case (short)-1:	//	no key check
+						case -1:	//	no key check
 						{
 							MAMergeA merged = GetRecordData();
 							{
@@ -129,7 +129,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							break;
 						}
 
-						case (short)0:		// search by primary key
+						case 0:		// search by primary key
 						{
 							// Group names are trimmed and compared without case. The first record
 							// of another group stops the loop, so this relies on a group's records
@@ -163,7 +163,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								addToReturnList = false;
 							break;
 						}
-						case (short)1:		// search by GroupTableSubTable key
+						case 1:		// search by GroupTableSubTable key
 						{
 							if(string.Compare(record.GroupName.Trim(), commonObject.GroupName.Trim(), StringComparison.OrdinalIgnoreCase)==0)
 							{
@@ -188,7 +188,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							break;
 						}
 						// This key filters on group only.
-						case (short)2:		// search by GroupNameLookupField key
+						case 2:		// search by GroupNameLookupField key
 						{
 							if(string.Compare(record.GroupName.Trim(), commonObject.GroupName.Trim(), StringComparison.OrdinalIgnoreCase)==0)
 							{
@@ -202,7 +202,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							break;
 						}
 						// This key filters on CodeTranslated instead of Code.
-						case (short)3:		// search by GroupTranslatedNameKey
+						case 3:		// search by GroupTranslatedNameKey
 						{
 							if(string.Compare(record.GroupName.Trim(), commonObject.GroupName.Trim(), StringComparison.OrdinalIgnoreCase)==0)
 							{
@@ -237,18 +237,18 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 							throw new ArgumentException("Invalid keyNumber parameter specified.  Key[" + keyNumber + "]");
 					}
 				}
-					if(keyNumber == (short)-1)
+					if(keyNumber == -1)
 						_btrStatus = _datFile.GetNext();
 					else
 						_btrStatus = _datFile.GetNext(keyNumber);
 			} // END loop
 			return list;
 		}
-		public BtrStatus GetNext(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetNext(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
 		}
-		public BtrStatus GetPrevious(ref MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus GetPrevious(ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
 		}
@@ -270,19 +270,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 		public BtrStatus StepFirst(ref MAMergeA commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short)0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
 		}
 		public BtrStatus StepLast(ref MAMergeA commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short)0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
 		}
 		public BtrStatus StepNext(ref MAMergeA commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short)0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0);
 		}
 		public BtrStatus StepPrevious(ref MAMergeA commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (short)0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0);
 		}
 		MAMergeA GetRecordData()
 		{
@@ -292,7 +292,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				return merge;
 			}
 		}
-		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MAMergeA commonObject, short keyNumber = (short)0)
+		private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MAMergeA commonObject, short keyNumber = 0)
 		{
 			// Keyed reads take their key from this buffer, so it is loaded before every operation.
 			// Step operations ignore keyNumber.
@@ -384,7 +384,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			else commonObject.tClearRec();
 			return _btrStatus;
 		}
-		public Boolean Delete(MAMergeA commonObject, short keyNumber = (short)0)
+		public Boolean Delete(MAMergeA commonObject, short keyNumber = 0)
 		{
 			// The record is first read by key. If that read misses, false is returned and nothing
 			// is deleted.
@@ -406,7 +406,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return _btrStatus;
 		}
 
-		public Boolean InsertOrUpdate(MAMergeA commonObject, short keyNumber = (short)0)
+		public Boolean InsertOrUpdate(MAMergeA commonObject, short keyNumber = 0)
 		{
 			// mergedCopy takes the caller's buffer first, because Exists overwrites commonObject
 			// with the stored record on a hit and clears it on a miss. The save must use
@@ -415,11 +415,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			mergedCopy.tRecBuffer = commonObject.tRecBuffer;
 			return Exists(ref commonObject, keyNumber) ? Update(ref mergedCopy) == BtrStatus.Success : Insert(ref mergedCopy) == BtrStatus.Success;
 		}
-		public BtrStatus SaveAndLockMulti(MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus SaveAndLockMulti(MAMergeA commonObject, short keyNumber = 0)
 		{
 			return Save(commonObject, keyNumber, BtrOpCode.MultiLock);
 		}
-		public BtrStatus SaveAndLockSingle(MAMergeA commonObject, short keyNumber = (short)0)
+		public BtrStatus SaveAndLockSingle(MAMergeA commonObject, short keyNumber = 0)
 		{
 			return Save(commonObject, keyNumber, BtrOpCode.SingleLock);
 		}
@@ -433,7 +433,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			return this._btrStatus;
 		}
 
-		BtrStatus Save(MAMergeA commonObject, short keyNumber = (short)0, BtrOpCode lockType = (BtrOpCode)(- 1))
+		BtrStatus Save(MAMergeA commonObject, short keyNumber = 0, BtrOpCode lockType = (BtrOpCode)(- 1))
 		{
 			// Only -1 or the two lock codes are accepted, and any other value throws before the
 			// record buffer is loaded. -1 matches no case below, so the record is saved without a

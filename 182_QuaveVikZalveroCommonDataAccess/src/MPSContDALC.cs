@@ -121,7 +121,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (keyNumber == -1)
             {
                 //All Records.
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -257,7 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // Key -1 was positioned on key 0, so it must also advance along key 0.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

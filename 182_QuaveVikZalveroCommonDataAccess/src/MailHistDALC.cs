@@ -373,31 +373,31 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             switch (operation)
             {
                 case BtrOpCode.GetEqual:
-                    this._btrStatus = this._datFile.GetEqual((short)keyNumber);
+                    this._btrStatus = this._datFile.GetEqual(keyNumber);
                     break;
                 case BtrOpCode.GetFirst:
-                    this._btrStatus = this._datFile.GetFirst((short)keyNumber);
+                    this._btrStatus = this._datFile.GetFirst(keyNumber);
                     break;
                 case BtrOpCode.GetGreater:
-                    this._btrStatus = this._datFile.GetGreater((short)keyNumber);
+                    this._btrStatus = this._datFile.GetGreater(keyNumber);
                     break;
                 case BtrOpCode.GetGEqual:
-                    this._btrStatus = this._datFile.GetGreaterOrEqual((short)keyNumber);
+                    this._btrStatus = this._datFile.GetGreaterOrEqual(keyNumber);
                     break;
                 case BtrOpCode.GetLast:
-                    this._btrStatus = this._datFile.GetLast((short)keyNumber);
+                    this._btrStatus = this._datFile.GetLast(keyNumber);
                     break;
                 case BtrOpCode.GetLess:
-                    this._btrStatus = this._datFile.GetLess((short)keyNumber);
+                    this._btrStatus = this._datFile.GetLess(keyNumber);
                     break;
                 case BtrOpCode.GetLEqual:
-                    this._btrStatus = this._datFile.GetLessOrEqual((short)keyNumber);
+                    this._btrStatus = this._datFile.GetLessOrEqual(keyNumber);
                     break;
                 case BtrOpCode.GetNext:
-                    this._btrStatus = this._datFile.GetNext((short)keyNumber);
+                    this._btrStatus = this._datFile.GetNext(keyNumber);
                     break;
                 case BtrOpCode.GetPrevious:
-                    this._btrStatus = this._datFile.GetPrevious((short)keyNumber);
+                    this._btrStatus = this._datFile.GetPrevious(keyNumber);
                     break;
                 case BtrOpCode.StepFirst:
                     this._btrStatus = this._datFile.StepFirst();
@@ -601,7 +601,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool LockMultiRecord(ref MailHist commonObject, short keyNumber)
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            this._btrStatus = this._datFile.LockMultiRecord((short)keyNumber);
+            this._btrStatus = this._datFile.LockMultiRecord(keyNumber);
             commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
             // A record held by another user throws rather than returning false, so false comes
@@ -622,7 +622,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool LockSingleRecord(ref MailHist commonObject, short keyNumber)
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            this._btrStatus = this._datFile.LockSingleRecord((short)keyNumber);
+            this._btrStatus = this._datFile.LockSingleRecord(keyNumber);
             commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
             // Same rule as the multi-user lock: a held record throws, other failures return false,

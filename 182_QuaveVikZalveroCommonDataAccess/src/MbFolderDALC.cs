@@ -86,7 +86,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>True if the record was Found, False if it was not found.</returns>
         /// <remarks>The 'out' parameter of data object type will ALWAYS return with the key values of the data object that was searched for.</remarks>
-        public bool Exists(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public bool Exists(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             // This is Get under another name. On success the search object is overwritten with the
             // full stored record, which matters to callers that reuse it for a write.
@@ -100,7 +100,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>True if the record was Found, False if it was not found.</returns>
         /// <remarks>The 'out' parameter of data object type will ALWAYS return with the key values of the data object that was searched for.</remarks>
-        public bool Get(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public bool Get(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             // Any status other than Ok gives false, so a locked record or an I/O error looks the
             // same as a missing one. Read _btrStatus to tell them apart.
@@ -113,7 +113,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetEqual(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetEqual(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
@@ -124,7 +124,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetFirst(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetFirst(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetGreater(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetGreater(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
@@ -146,7 +146,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetGreaterOrEqual(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetGreaterOrEqual(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
@@ -157,7 +157,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetLast(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetLast(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
@@ -168,7 +168,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetLess(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetLess(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
@@ -179,7 +179,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetLessOrEqual(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetLessOrEqual(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -337,7 +337,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetNext(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetNext(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
@@ -348,7 +348,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">A data object containing key values used to retrieve data based on some search criteria.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
-        public BtrStatus GetPrevious(ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetPrevious(ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -432,7 +432,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #endregion //Private Procedures
         #region Main Get (Equal, First, Greater, GreaterOrEqual, Last, Less, LessOrEqual, Next, Previous) Procedure (ONLY 1 per file)
 
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref MbFolder commonObject, Int16 keyNumber = 0)
         {
             // Key values travel to the file in the shared record buffer, so the caller's bytes are
             // loaded before every operation. That includes the Step operations, which do not use
@@ -541,7 +541,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The data object to be deleted.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>True if the record was found and deleted, False if it was not.</returns>
-        public bool Delete(MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public bool Delete(MbFolder commonObject, Int16 keyNumber = 0)
         {
             // DeleteLast removes the record that Exists just retrieved, so the two calls must stay
             // back to back. On a match, the caller's object also receives the stored record's
@@ -592,7 +592,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The data object to use for the update or insert operation.</param>
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>True if the operation succeeded, False if it did not.</returns>
-        public bool InsertOrUpdate(MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public bool InsertOrUpdate(MbFolder commonObject, Int16 keyNumber = 0)
         {
             //Should it come in as a ByRef, the Call to update could inadvertantly fail by making it
             //   appear to the invoking code that the file hasn't changed since last read.
@@ -626,7 +626,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
         /// <remarks>This function is reccommended when attempting to save and/or lock a record on a resource where the application will want to re-try a certain number of times.</remarks>
-        public BtrStatus SaveAndLockMulti(MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus SaveAndLockMulti(MbFolder commonObject, Int16 keyNumber = 0)
         {
             // This passes through to Save, so the same rules apply: the previous call's status
             // picks update or insert, and the multi-record lock is taken only on the insert path.
@@ -640,7 +640,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">The Index number used to perform the Get Operation.</param>
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
         /// <remarks>This function is reccommended when attempting to save and/or lock a record on a resource where the application will want to re-try a certain number of times.</remarks>
-        public BtrStatus SaveAndLockSingle(MbFolder commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus SaveAndLockSingle(MbFolder commonObject, Int16 keyNumber = 0)
         {
             // Same as SaveAndLockMulti, but takes the single-record lock after an insert.
             return Save(commonObject, keyNumber, BtrOpCode.InsertOrUpdateSingleLock);
@@ -679,7 +679,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Returns any BtrieveStatusCode and will provide Debug messages with some information.</returns>
         /// <remarks>This function is reccommended when attempting to save and/or lock a record on a resource where the application will want to re-try a certain number of times.</remarks>
 
-        private BtrStatus Save(MbFolder commonObject, Int16 keyNumber = (Int16)0, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(MbFolder commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             //Do not allow any odd lockTypes to be passed in.//
             if ((int)lockType != (-1) && (int)lockType != (int)BtrOpCode.InsertOrUpdateSingleLock && (int)lockType != (int)BtrOpCode.InsertOrUpdateMultiLock)

@@ -180,7 +180,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 if (keyNumber == -1)
                 {
                     // Key number -1 denotes natural order "traversal"
-                    _btrStatus = _datFile.GetNext((short) 0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

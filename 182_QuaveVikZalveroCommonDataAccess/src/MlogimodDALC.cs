@@ -189,7 +189,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // neither read nor checked for null on this path.
             if (keyNumber == -1) //Ignore common object properties.
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -387,7 +387,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // read.
                 if (keyNumber == -1) //Ignore common object properties.
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
@@ -729,7 +729,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             LockSingleRecord(ref commonObject, keyNumber);
                             break;
                         case BtrOpCode.LockMultiWait:
-                            LockMultiRecord(ref commonObject, (Int16)keyNumber);
+                            LockMultiRecord(ref commonObject, keyNumber);
                             break;
                     }
                 }

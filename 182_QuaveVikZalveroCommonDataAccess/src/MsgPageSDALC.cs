@@ -176,7 +176,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // The scan starts at the first key at or above the caller's values. If no such
                 // record exists, the loop never runs and an empty list comes back, even for an
                 // invalid keyNumber.
-                _btrStatus = _datFile.GetGreaterOrEqual((Int16)keyNumber);
+                _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
 
             // Because records arrive in index order, the first record whose key columns differ

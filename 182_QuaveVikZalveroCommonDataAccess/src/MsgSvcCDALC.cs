@@ -74,7 +74,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Same as Get, side effects included: on success commonObject holds the stored record,
         /// otherwise it is cleared.
         /// </summary>
-        public bool Exists(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public bool Exists(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             if (Get(ref commonObject, keyNumber))
                 return true;
@@ -89,7 +89,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Every non-Ok status, whether not found or an error, gives false, and the status is not
         /// returned; GetEqual returns it.
         /// </summary>
-        public bool Get(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public bool Get(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return GetEqual(ref commonObject, keyNumber) == Enumerations.BtrStatus.Ok;
         }
@@ -98,7 +98,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetEqual(ref)
 
-        public Enumerations.BtrStatus GetEqual(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetEqual(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.Get, ref commonObject, keyNumber);
         }
@@ -107,7 +107,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetFirst(ref)
 
-        public Enumerations.BtrStatus GetFirst(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetFirst(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
@@ -116,7 +116,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetGreater(ref)
 
-        public Enumerations.BtrStatus GetGreater(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetGreater(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
@@ -125,7 +125,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetGreaterOrEqual(ref)
 
-        public Enumerations.BtrStatus GetGreaterOrEqual(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetGreaterOrEqual(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
@@ -134,7 +134,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetLast(ref)
 
-        public Enumerations.BtrStatus GetLast(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetLast(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
@@ -143,7 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetLess(ref)
 
-        public Enumerations.BtrStatus GetLess(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetLess(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
@@ -152,7 +152,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetLessOrEqual(ref)
 
-        public Enumerations.BtrStatus GetLessOrEqual(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetLessOrEqual(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -285,7 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetNext(ref)
 
-        public Enumerations.BtrStatus GetNext(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetNext(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
@@ -294,7 +294,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region GetPrevious(ref)
 
-        public Enumerations.BtrStatus GetPrevious(ref Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus GetPrevious(ref Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(Enumerations.BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -446,7 +446,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region Delete(-)
 
-        public bool Delete(Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public bool Delete(Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             // The lookup must run first. It checks existence and also leaves the file positioned
             // on the record that is then deleted.
@@ -489,7 +489,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber"></param>
         /// 
         /// <returns></returns>
-        public bool InsertOrUpdate(Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public bool InsertOrUpdate(Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             // The copy is taken before the lookup because Exists overwrites the object it is
             // given: with the stored record on success, or cleared on failure. The clone keeps the
@@ -509,7 +509,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region SaveAndLockMulti(ref)
 
-        public Enumerations.BtrStatus SaveAndLockMulti(Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus SaveAndLockMulti(Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, Enumerations.BtrOpCode.LockMulti);
         }
@@ -518,7 +518,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region SaveAndLockSingle(ref)
 
-        public Enumerations.BtrStatus SaveAndLockSingle(Objects.MsgSvcC commonObject, short keyNumber = (short)0)
+        public Enumerations.BtrStatus SaveAndLockSingle(Objects.MsgSvcC commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, Enumerations.BtrOpCode.LockSingle);
         }
@@ -554,7 +554,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// BtrOpCode.None means no lock; any value other than that, LockSingle or LockMulti throws
         /// before the file is touched.
         /// </summary>
-        private Enumerations.BtrStatus Save(Objects.MsgSvcC commonObject, short keyNumber = (short)0, Enumerations.BtrOpCode lockType = (Enumerations.BtrOpCode)(-1))
+        private Enumerations.BtrStatus Save(Objects.MsgSvcC commonObject, short keyNumber = 0, Enumerations.BtrOpCode lockType = (Enumerations.BtrOpCode)(-1))
         {
             //If a valid lockType wasn't specified, thrown an exception.
             if (lockType != (Enumerations.BtrOpCode)(-1)

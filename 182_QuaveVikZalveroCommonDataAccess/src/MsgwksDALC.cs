@@ -220,7 +220,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				}
 				else
 				{
-					_btrStatus = _datFile.GetNext((short)keyNumber);
+					_btrStatus = _datFile.GetNext(keyNumber);
 				}
 			}
 			return output;

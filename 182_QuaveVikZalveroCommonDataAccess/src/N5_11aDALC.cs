@@ -613,7 +613,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref N5_11a commonObject)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.UpdateRecord((short)-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
 
             // A failed update also leaves commonObject as given.
             if (_btrStatus == BtrStatus.NoError)
@@ -646,7 +646,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // call run in between.
             if (_btrStatus == BtrStatus.NoError)
             {
-                _btrStatus = _datFile.UpdateRecord((short)(-1));
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

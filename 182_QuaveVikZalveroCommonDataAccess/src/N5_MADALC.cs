@@ -19,7 +19,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         string systemId = " ")
             : base()
         {
-            _btrStatus = (BtrStatus)OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
+            _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
             // Only Ok returns normally. A missing file raises FileNotFoundException so callers can
             // tell it apart from other open failures, which raise IOException with the status.
             switch (_btrStatus)
@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         string userId = " ",
                         string systemId = " ")
         {
-            _btrStatus = (BtrStatus)OpenFile(datFileName,
+            _btrStatus = OpenFile(datFileName,
                                                 accessMode, cacheTimeout, enableTimestamp, userId, systemId,
                                                 76, 84, 88, -1,
                                                 95, 103, 107, -1);

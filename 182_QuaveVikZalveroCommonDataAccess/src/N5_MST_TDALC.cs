@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 // The caller's buffer serves as the search key for the GreaterOrEqual seek, so it
                 // must exist for every key other than -1.
-                if( (Object)commonObject == null ) throw (new ArgumentNullException( "commonObject" ));
+                if(commonObject == null ) throw (new ArgumentNullException( "commonObject" ));
 
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 _btrStatus = _datFile.GetGreaterOrEqual( keyNumber );

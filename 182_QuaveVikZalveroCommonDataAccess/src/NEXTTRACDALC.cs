@@ -480,7 +480,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // A Btrieve update writes over the current record, so it needs a preceding successful
             // read of that record on this instance.
-            _btrStatus = _datFile.UpdateRecord((short)-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
 
             if (_btrStatus == BtrStatus.StatusOk) 
             {
@@ -506,7 +506,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // the record successfully.
             if (_btrStatus == BtrStatus.StatusOk)
             {
-                _btrStatus = _datFile.UpdateRecord((short)-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
 
             }
             else

@@ -287,7 +287,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // it the contiguous-match rule, would no longer hold.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0); //all records were read by key 0
+                    _btrStatus = _datFile.GetNext(0); //all records were read by key 0
                 }
                 else
                 {

@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // This writes to the row the file is currently positioned on, so a successful read of
             // that row must come just before this call.
-            _btrStatus = _datFile.UpdateRecord((short)-1);
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -154,7 +154,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             //update or insert
             if (_btrStatus == BtrStatus.Success)
             {
-                _btrStatus = _datFile.UpdateRecord((short)-1);
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

@@ -97,7 +97,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// </summary>
 		/// <param name="commonObject">Object to check for.</param>
 		/// <param name="keyNumber">Key to use for uniqueness check.  IMPORTANT: remember that keyNumber's are zero-based.</param>
-        public bool Exists(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public bool Exists(ref NmsAddr commonObject, short keyNumber = 0) {
             // Exists is a full GetEqual. A hit overwrites commonObject with the stored record and
             // a miss calls tClearRec on it, so the input is not kept either way.
             return Get(ref commonObject, keyNumber);
@@ -111,7 +111,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// All other fields, on success, are populated with the values from the DAT file.</param>
         /// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
         /// zero-based.</param>
-        public bool Get(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public bool Get(ref NmsAddr commonObject, short keyNumber = 0) {
             // Only Success maps to true; the specific status stays in _btrStatus.
             return (GetEqual(ref commonObject, keyNumber) == BtrStatus.Success);
         }
@@ -123,7 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// All other fields, on success, are populated with the values from the DAT file.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based.</param>
-        public BtrStatus GetEqual(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetEqual(ref NmsAddr commonObject, short keyNumber = 0) {
             return ExecuteBtrieveGetOperation(BtrOpCode.ExactEqual, ref commonObject, keyNumber);
 		}
 
@@ -133,7 +133,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// <param name="commonObject">Object to return with the Key fields matching those in the next record.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based.</param>
-        public BtrStatus GetFirst(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetFirst(ref NmsAddr commonObject, short keyNumber = 0) {
             return ExecuteBtrieveGetOperation(BtrOpCode.First, ref commonObject, keyNumber);
 		}
 
@@ -147,7 +147,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// Object is populated with the record above.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based. Set to -1 to have the datFile use key 0.</param>
-        public BtrStatus GetGreater(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetGreater(ref NmsAddr commonObject, short keyNumber = 0) {
             return ExecuteBtrieveGetOperation(BtrOpCode.Greater, ref commonObject, keyNumber);
 		}
 
@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// Object is populated with the record above.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based. Set to -1 to have the datFile use key 0.</param>
-        public BtrStatus GetGreaterOrEqual(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetGreaterOrEqual(ref NmsAddr commonObject, short keyNumber = 0) {
             return ExecuteBtrieveGetOperation(BtrOpCode.GreaterOrEqual, ref commonObject, keyNumber);
 		}
 
@@ -170,7 +170,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// <param name="commonObject">Object to return with the last record's data.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based. Set to -1 to have the datFile use key 0.</param>
-        public BtrStatus GetLast(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetLast(ref NmsAddr commonObject, short keyNumber = 0) {
             return ExecuteBtrieveGetOperation(BtrOpCode.Last, ref commonObject, keyNumber);
 		}
 
@@ -183,7 +183,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// Object is populated with the record above.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based. Set to -1 to have the datFile use key 0.</param>
-        public BtrStatus GetLess(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetLess(ref NmsAddr commonObject, short keyNumber = 0) {
             return ExecuteBtrieveGetOperation(BtrOpCode.Less, ref commonObject, keyNumber);
 		}
 
@@ -197,7 +197,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// Object is populated with the record above.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based. Set to -1 to have the datFile use key 0.</param>
-        public BtrStatus GetLessOrEqual(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetLessOrEqual(ref NmsAddr commonObject, short keyNumber = 0) {
             return ExecuteBtrieveGetOperation(BtrOpCode.LessOrEqual, ref commonObject, keyNumber);
 		}
 
@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// <param name="commonObject">Object to return with the Key fields matching those in the next record.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based. Set to -1 to have the datFile use key 0.</param>
-        public BtrStatus GetNext(ref NmsAddr commonObject, short keyNumber = (short)0) {			
+        public BtrStatus GetNext(ref NmsAddr commonObject, short keyNumber = 0) {			
             return ExecuteBtrieveGetOperation(BtrOpCode.Next, ref commonObject, keyNumber);
 		}
 
@@ -396,7 +396,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// <param name="commonObject">Object to return with the Key fields matching those in the previous record.</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based. Set to -1 to have the datFile use key 0.</param>
-        public BtrStatus GetPrevious(ref NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus GetPrevious(ref NmsAddr commonObject, short keyNumber = 0) {
             return ExecuteBtrieveGetOperation(BtrOpCode.Previous, ref commonObject, keyNumber);
 		}
 
@@ -472,7 +472,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// and to return the results for the record</param>
 		/// <param name="keyNumber">Key to use for retrieving record.  IMPORTANT: Remember that keyNumber's are
 		/// zero-based. Set to -1 to have the datFile use key 0.</param>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref NmsAddr commonObject, short keyNumber = (short)0) {
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref NmsAddr commonObject, short keyNumber = 0) {
 			// The caller's buffer is copied in because its key fields are the search values for
 			// the equal, greater and less operations.
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;			// dont clear rec, as it could contain a default filter
@@ -536,7 +536,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// NOTE:  The object (commonObject) does not have the values cleared after the delete has occurred.</summary>
 		/// <param name="commonObject">Object to check for and if found to delete.</param>
 		/// <param name="keyNumber">Key to use. IMPORTANT: Remember that keyNumber's are zero-based.</param>
-        public bool Delete(NmsAddr commonObject, short keyNumber = (short)0) {
+        public bool Delete(NmsAddr commonObject, short keyNumber = 0) {
 			// DeleteLast runs only after the equal lookup succeeded, and a miss returns false
 			// without attempting the delete. Either way the lookup has already replaced or cleared
 			// the caller's buffer.
@@ -575,7 +575,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// 00's for the itemNumber key segment. Example: commonObject.CustomerNumber = "ABC" & chr(0,0,0,0) & chr(0)</summary>
 		/// <param name="commonObject">Object to check for, Insert if not found, or Modify if found.</param>
 		/// <param name="keyNumber">Key to use. IMPORTANT: Remember that keyNumber's are zero-based.</param>
-        public bool InsertOrUpdate(NmsAddr commonObject, short keyNumber = (short)0) {
+        public bool InsertOrUpdate(NmsAddr commonObject, short keyNumber = 0) {
 			NmsAddr cleanObject = new NmsAddr();
 			// The copy must be taken before Exists. Exists replaces commonObject's buffer with the
 			// stored record on a hit and calls tClearRec on a miss, so only cleanObject still
@@ -599,7 +599,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <param name="commonObject">Object to check for, Insert if not found, or Modify if found.</param>
         /// <param name="keyNumber">Key to use. IMPORTANT: Remember that keyNumber's are zero-based.</param>
-        public BtrStatus SaveAndLockMulti(NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus SaveAndLockMulti(NmsAddr commonObject, short keyNumber = 0) {
             // RecordAndFileLock makes Save call LockMultiRecord after a new insert; an update sets
             // no lock.
             return Save(commonObject, keyNumber, BtrOpCode.RecordAndFileLock);
@@ -612,7 +612,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// </summary>
         /// <param name="commonObject">Object to check for, Insert if not found, or Modify if found.</param>
         /// <param name="keyNumber">Key to use. IMPORTANT: Remember that keyNumber's are zero-based.</param>
-        public BtrStatus SaveAndLockSingle(NmsAddr commonObject, short keyNumber = (short)0) {
+        public BtrStatus SaveAndLockSingle(NmsAddr commonObject, short keyNumber = 0) {
             // RecordLock makes Save call LockSingleRecord after a new insert; an update sets no
             // lock.
             return Save(commonObject, keyNumber, BtrOpCode.RecordLock);
@@ -643,7 +643,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="keyNumber">Key to use. IMPORTANT: Remember that keyNumber's are zero-based.</param>
         /// <param name="lockType">BtrOpCode.RecordLock, BtrOpCode.RecordAndFileLock, or -1.
         /// If unspecified (i.e. = -1), save will simply save the record with no locks in place.</param>
-        private BtrStatus Save(NmsAddr commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None) {
+        private BtrStatus Save(NmsAddr commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None) {
             // validate
             if (((int)lockType != -1) && (int)lockType != (int)BtrOpCode.RecordLock && (int)lockType != (int)BtrOpCode.RecordAndFileLock) {
                 // -1 means save without locking. Any value other than -1, RecordLock or

@@ -86,7 +86,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// This is the same read as Get, so the object's buffer is overwritten with the stored
         /// record or cleared.
         /// </summary>
-        public bool Exists(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public bool Exists(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return Get(ref commonObject, keyNumber);
         }
@@ -96,43 +96,43 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         // GETs
         //-------------------------------------------------------------------------------
 
-        public bool Get(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public bool Get(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             // Any status other than Success yields false, not only a missing record.
             return GetEqual(ref commonObject, keyNumber) == BtrStatus.Success;
         }
 
-        public BtrStatus GetEqual(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetEqual(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetFirst(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetFirst(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreater(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetGreater(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreaterOrEqual(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetGreaterOrEqual(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLast(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetLast(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLess(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetLess(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLessOrEqual(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetLessOrEqual(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -153,7 +153,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // null. Any other key needs it both for the starting position and for the comparisons.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -484,7 +484,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // order and the contiguous run of matches hold.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
@@ -496,12 +496,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return retVal;
         }
 
-        public BtrStatus GetNext(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetNext(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetPrevious(ref Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetPrevious(ref Objects.Nms commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -563,7 +563,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         (
              BtrOpCode       operation,
              ref Objects.Nms commonObject,
-             short           keyNumber = (short)(0)
+             short           keyNumber = 0
         )
         {
             // The caller's buffer is loaded before every operation because key reads take their
@@ -642,7 +642,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The object containing the record to be deleted.</param>
         /// <param name="keyNumber">0 based index signifying key to use for search.  Defaults to SSN.</param>
         /// <returns>TRUE if Exists and the delete was a success; otherwise FALSE.</returns>
-        public bool Delete(Objects.Nms commonObject, short keyNumber = (short)(0))
+        public bool Delete(Objects.Nms commonObject, short keyNumber = 0)
         {
             // Exists takes the key value from commonObject's buffer. The object is shared with the
             // caller, so its buffer is overwritten with the stored record on a hit or cleared on a
@@ -718,7 +718,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The object to be saved.</param>
         /// <param name="keyNumber">The key number to use to detect an insert or an update.</param>
         /// <returns>The results of the save operation.</returns>
-        public BtrStatus SaveAndLockMulti(Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus SaveAndLockMulti(Objects.Nms commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.InsertWithMultiLock);
         }
@@ -729,7 +729,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The object to save.</param>
         /// <param name="keyNumber">The key number used to detect insert or update.</param>
         /// <returns>The results of the save operation.</returns>
-        public BtrStatus SaveAndLockSingle(Objects.Nms commonObject, short keyNumber = (short)(0))
+        public BtrStatus SaveAndLockSingle(Objects.Nms commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.InsertWithSingleLock);
         }
@@ -743,7 +743,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref Objects.Nms commonObject)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.UpdateRecord((short)(-1));
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -785,7 +785,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // update, and a failed read leads to an insert.
             if (_btrStatus == BtrStatus.Success)
             {
-                _btrStatus = _datFile.UpdateRecord((short)(-1));
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

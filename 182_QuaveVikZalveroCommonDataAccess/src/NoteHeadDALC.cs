@@ -272,7 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			//	No commonObject needs to be defined if we are just getting the first record
 			//	in the file; so if keyNumber = -1, do not check commonObject
 			if (keyNumber == -1)
-			{	_btrStatus = _datFile.GetFirst((short) 0); }
+			{	_btrStatus = _datFile.GetFirst(0); }
 			else {
 				if (commonObject == null)
 				{
@@ -356,7 +356,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// Stepping must use the same key as the positioning call, otherwise the group test
 				// would see records in a different order.
 				if (keyNumber == -1)
-				{	_btrStatus = _datFile.GetNext((short) 0); }
+				{	_btrStatus = _datFile.GetNext(0); }
 				else
 				{	_btrStatus = _datFile.GetNext(keyNumber); }
 			}	//	end while
@@ -431,7 +431,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// Step operations move in physical order, so the key number is passed as 0 and
 			// ignored.
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short) 0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
 		}	//end stepFirst
 
 		/// <summary>
@@ -443,7 +443,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>BtrStatus code</returns>
 		public BtrStatus StepLast(ref NoteHead commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short) 0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
 		}	
 		/// <summary>
 		/// Steps to the next record and places it in commonObject.
@@ -454,7 +454,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>BtrStatus code</returns>
 		public BtrStatus StepNext(ref NoteHead commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short) 0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0);
 		}	
 		/// <summary>
 		/// Steps to the previous record and places it in commonObject.
@@ -465,7 +465,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>BtrStatus code</returns>
 		public BtrStatus StepPrevious(ref NoteHead commonObject)
 		{
-			return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (short) 0);
+			return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0);
 		}	//end 
 
 		private NoteHead GetRecordData()
@@ -718,7 +718,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			_datFile.Record.ValueRaw = commonObject.tRecBuffer;
 			
 			//	Update the specified record.
-			_btrStatus = _datFile.UpdateRecord((short) -1);
+			_btrStatus = _datFile.UpdateRecord(-1);
 
 			// A failed update leaves commonObject as passed in; only a success copies the file
 			// buffer back.
@@ -765,7 +765,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			if (updateInsteadOfInsert)
 			{
-				_btrStatus = _datFile.UpdateRecord((short) -1);
+				_btrStatus = _datFile.UpdateRecord(-1);
 			}
 			else
 			{

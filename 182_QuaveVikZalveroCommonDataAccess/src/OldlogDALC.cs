@@ -107,7 +107,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (keyNumber == -1)
             {
                 //ignore the keys - get everything
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -155,7 +155,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 //GetNext
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

@@ -373,7 +373,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// return covers both a missing record and a failed delete; _btrStatus tells them
 				// apart.
 				_btrStatus = DeleteLast();
-				if ((int)_btrStatus == (int)BtrStatus.NoError)
+				if (_btrStatus == (int)BtrStatus.NoError)
 					return true;
 				else
 					return false;
@@ -433,7 +433,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			base._datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
 			//Perform an unlocked update record
-			_btrStatus = base._datFile.UpdateRecord((short)-1);
+			_btrStatus = base._datFile.UpdateRecord(-1);
 			if (_btrStatus == BtrStatus.NoError)
 				commonObject.tRecBuffer = base._datFile.Record.ValueRaw;
 
@@ -460,7 +460,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			if (_btrStatus == BtrStatus.NoError)
 			{
 				//Perform an unlocked record update
-				_btrStatus = base._datFile.UpdateRecord((short)-1);
+				_btrStatus = base._datFile.UpdateRecord(-1);
 			}
 			else
 			{

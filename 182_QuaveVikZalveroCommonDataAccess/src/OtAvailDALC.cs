@@ -41,63 +41,63 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <summary>
     /// Same as Get: true only on OperationOK, and a miss clears commonObject.
     /// </summary>
-    public bool Exists(ref OtAvail commonObject, short keyNumber = (short)0)
+    public bool Exists(ref OtAvail commonObject, short keyNumber = 0)
     {
       return Get(ref commonObject, keyNumber);
     }
     #endregion
 
     #region Get
-    public bool Get(ref OtAvail commonObject, short keyNumber = (short)0)
+    public bool Get(ref OtAvail commonObject, short keyNumber = 0)
     {
       return (GetEqual(ref commonObject, keyNumber) == BtrStatus.OperationOK);
     }
     #endregion
 
     #region GetEqual
-    public BtrStatus GetEqual(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetEqual(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
     }
     #endregion
 
     #region GetFirst
-    public BtrStatus GetFirst(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetFirst(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
     }
     #endregion
 
     #region GetGreater
-    public BtrStatus GetGreater(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetGreater(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
     }
     #endregion
 
     #region GetGreaterOrEqual
-    public BtrStatus GetGreaterOrEqual(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetGreaterOrEqual(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
     }
     #endregion
 
     #region GetLast
-    public BtrStatus GetLast(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetLast(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
     }
     #endregion
 
     #region GetLess
-    public BtrStatus GetLess(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetLess(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
     }
     #endregion
 
     #region GetLessOrEqual
-    public BtrStatus GetLessOrEqual(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetLessOrEqual(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
     }
@@ -201,14 +201,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     #endregion
 
     #region GetNext
-    public BtrStatus GetNext(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetNext(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
     }
     #endregion
 
     #region GetPrevious
-    public BtrStatus GetPrevious(ref OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus GetPrevious(ref OtAvail commonObject, short keyNumber = 0)
     {
       return this.ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
     }
@@ -273,7 +273,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
       return tempObject;
     }
 
-    private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref OtAvail commonObject, short keyNumber = (short)0)
+    private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref OtAvail commonObject, short keyNumber = 0)
     {
       // The object's buffer is loaded first so its key fields drive the keyed operations. The step
       // operations ignore keyNumber.
@@ -338,7 +338,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     #endregion
 
     #region Delete
-    public bool Delete(OtAvail commonObject, short keyNumber = (short)0)
+    public bool Delete(OtAvail commonObject, short keyNumber = 0)
     {
       // Exists does a GetEqual on keyNumber, so DeleteLast is reached only when that key was
       // found. On a miss the caller's object is cleared and false is returned.
@@ -376,7 +376,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// </summary>
     /// <param name="commonObject"></param>
     /// <param name="keyNumber"></param>
-    public bool InsertOrUpdate(OtAvail commonObject, short keyNumber = (short)0)
+    public bool InsertOrUpdate(OtAvail commonObject, short keyNumber = 0)
     {
       OtAvail tempObject = new OtAvail();
       // The copy is taken before Exists because Exists overwrites commonObject with the stored
@@ -418,7 +418,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// BtrStatus.OperationOK on success, BtrStatus.CouldNotLockRecord if the lock fails because the file is 
     /// in use, or another BtrStatus value depending upon the operation and any error conditions encountered.
     /// </returns>
-    public BtrStatus SaveAndLockMulti(OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus SaveAndLockMulti(OtAvail commonObject, short keyNumber = 0)
     {
       return Save(commonObject, keyNumber, BtrOpCode.LockMulti);
     }
@@ -447,7 +447,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// BtrStatus.OperationOK on success, BtrStatus.CouldNotLockRecord if the lock fails because the file is 
     /// in use, or another BtrStatus value depending upon the operation and any error conditions encountered.
     /// </returns>
-    public BtrStatus SaveAndLockSingle(OtAvail commonObject, short keyNumber = (short)0)
+    public BtrStatus SaveAndLockSingle(OtAvail commonObject, short keyNumber = 0)
     {
       return Save(commonObject, keyNumber, BtrOpCode.NormalGetSingleWithLock);
     }
@@ -497,7 +497,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// in use, or another BtrStatus value depending upon the operation and any error conditions encountered.
     /// </returns>
     /// <exception cref="ArgumentOutOfRangeException">This exception is thrown when the specified lock type is invalid.</exception>
-    private BtrStatus Save(OtAvail commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None /* -1 means don't lock */)
+    private BtrStatus Save(OtAvail commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None /* -1 means don't lock */)
     {
       // -1 stands for no lock. Any other value outside the two lock codes is rejected before the
       // file is touched.

@@ -169,7 +169,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // be null. Any other key starts from the caller's buffer.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else if (commonObject == null)
             {
@@ -281,7 +281,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // Key -1 moves on key 0 so that it stays on the path GetFirst opened.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

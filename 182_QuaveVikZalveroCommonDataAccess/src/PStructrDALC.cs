@@ -230,7 +230,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // first record at or after the given jurisdiction and site and then walks forward
                 // in key order.
                 this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-                this._btrStatus = this._datFile.GetGreaterOrEqual((short)keyNumber);
+                this._btrStatus = this._datFile.GetGreaterOrEqual(keyNumber);
             }
 
             while (this._btrStatus == BtrStatus.Ok)
@@ -272,7 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
                 else
                 {
-                    this._btrStatus = this._datFile.GetNext((short)keyNumber);
+                    this._btrStatus = this._datFile.GetNext(keyNumber);
                 }
 
                 // The found flag is checked only after the next read succeeds; a failed read ends

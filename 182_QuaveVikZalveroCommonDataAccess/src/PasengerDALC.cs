@@ -457,47 +457,47 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 case BtrOpCode.GetEqual:
                     {
-                        _btrStatus = _datFile.GetEqual((Int16)keyNumber);
+                        _btrStatus = _datFile.GetEqual(keyNumber);
                         break;
                     }
                 case BtrOpCode.GetFirst:
                     {
-                        _btrStatus = _datFile.GetFirst((Int16)keyNumber);
+                        _btrStatus = _datFile.GetFirst(keyNumber);
                         break;
                     }
                 case BtrOpCode.GetGreater:
                     {
-                        _btrStatus = _datFile.GetGreater((Int16)keyNumber);
+                        _btrStatus = _datFile.GetGreater(keyNumber);
                         break;
                     }
                 case BtrOpCode.GetGreaterOrEqual:
                     {
-                        _btrStatus = _datFile.GetGreaterOrEqual((Int16)keyNumber);
+                        _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
                         break;
                     }
                 case BtrOpCode.GetLast:
                     {
-                        _btrStatus = _datFile.GetLast((Int16)keyNumber);
+                        _btrStatus = _datFile.GetLast(keyNumber);
                         break;
                     }
                 case BtrOpCode.GetLess:
                     {
-                        _btrStatus = _datFile.GetLess((Int16)keyNumber);
+                        _btrStatus = _datFile.GetLess(keyNumber);
                         break;
                     }
                 case BtrOpCode.GetLessOrEqual:
                     {
-                        _btrStatus = _datFile.GetLessOrEqual((Int16)keyNumber);
+                        _btrStatus = _datFile.GetLessOrEqual(keyNumber);
                         break;
                     }
                 case BtrOpCode.GetNext:
                     {
-                        _btrStatus = _datFile.GetNext((Int16)keyNumber);
+                        _btrStatus = _datFile.GetNext(keyNumber);
                         break;
                     }
                 case BtrOpCode.GetPrevious:
                     {
-                        _btrStatus = _datFile.GetPrevious((Int16)keyNumber);
+                        _btrStatus = _datFile.GetPrevious(keyNumber);
                         break;
                     }
                 case BtrOpCode.StepFirst:

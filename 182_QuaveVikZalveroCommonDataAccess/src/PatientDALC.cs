@@ -69,48 +69,48 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Exists is a Get, so a hit also loads the stored record into commonObject and a miss
         /// clears it.
         /// </summary>
-        public bool Exists(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public bool Exists(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return Get(ref commonObject, keyNumber);
         }
 
-        public bool Get(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public bool Get(ref Patient commonObject, Int16 keyNumber = 0)
         {
             BtrStatus st = GetEqual(ref commonObject, keyNumber);
             // Any status other than Ok, including file errors, reads as false.
             return (st == BtrStatus.Ok);
         }
 
-        public BtrStatus GetEqual(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetEqual(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
-        public BtrStatus GetFirst(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetFirst(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreater(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetGreater(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreaterOrEqual(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetGreaterOrEqual(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLast(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetLast(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLess(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetLess(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLessOrEqual(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetLessOrEqual(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -286,12 +286,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return retPatients;
         }
 
-        public BtrStatus GetNext(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetNext(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetPrevious(ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        public BtrStatus GetPrevious(ref Patient commonObject, Int16 keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -320,22 +320,22 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public BtrStatus StepFirst(ref Patient commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (Int16)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
         }
 
         public BtrStatus StepLast(ref Patient commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (Int16)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
         }
 
         public BtrStatus StepNext(ref Patient commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (Int16)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0);
         }
 
         public BtrStatus StepPrevious(ref Patient commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (Int16)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0);
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return retP;
         }
 
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Patient commonObject, Int16 keyNumber = (Int16)0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref Patient commonObject, Int16 keyNumber = 0)
         {
             // The caller's buffer supplies the key value for the Equal, Greater and Less reads,
             // and the position for Next and Previous.
@@ -416,7 +416,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #endregion
 
         #region Deletion methods
-        public bool Delete(Patient commonObject, Int16 keyNumber = (Int16)0)
+        public bool Delete(Patient commonObject, Int16 keyNumber = 0)
         {
             if (Exists(ref commonObject, keyNumber))
             {

@@ -648,7 +648,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public bool LockMultiRecord(ref QuaveVik.Zalvero.Common.Objects.PatientD commonObject, Int16 keyNumber)
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            this._btrStatus = this._datFile.LockMultiRecord((Int16)keyNumber);
+            this._btrStatus = this._datFile.LockMultiRecord(keyNumber);
             // The buffer is copied back whatever the status, so the caller's object holds whatever
             // the lock call left in the file buffer, even on failure.
             commonObject.tRecBuffer = this._datFile.Record.ValueRaw;

@@ -129,14 +129,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     {
       // -1 means every record in key 0 order, 0 and 1 filter on their key, and anything below -1
       // is rejected before the file is touched.
-      if (keyNumber < (short)-1)
+      if (keyNumber < -1)
         throw new ArgumentOutOfRangeException("keyNumber");
 
       List<PayLog> payLogList = new List<PayLog>();
       bool keepGoing = true;
 
       // For -1 commonObject is never read, so it may be null.
-      if (keyNumber == (short)-1)
+      if (keyNumber == -1)
       {
         this._btrStatus = this._datFile.GetFirst(0);
       }
@@ -227,7 +227,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         // This read runs even after a mismatch has cleared keepGoing, so the file ends one record past
         // the first mismatch, and _btrStatus holds that read's status.
-        if (keyNumber == (short)-1)
+        if (keyNumber == -1)
           this._btrStatus = this._datFile.GetNext(0);
         else
           this._btrStatus = this._datFile.GetNext(keyNumber);

@@ -221,7 +221,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // commonObject is not checked for null on this path, because the walk starts at the
             // first record instead of at a key.
-            if (keyNumber == (short)-1)
+            if (keyNumber == -1)
             {
                 //We need binary order
                 _btrStatus = _datFile.GetFirst(0);
@@ -246,10 +246,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // the first read succeeded; if it failed, an empty list is returned instead.
                     switch (keyNumber)
                     {
-                        case (short)-1:
+                        case -1:
                             retList.Add(GetRecordData());
                             break;
-                        case (short)0:
+                        case 0:
                             {
                                 // Trimmed, case-insensitive comparison. The walk stops at the
                                 // first record of another PcrNum, so it depends on key 0 keeping
@@ -285,7 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
                 // GetNext continues from the position left by the previous read. Nothing else may
                 // use the file between iterations.
-                if (keyNumber == (short)-1)
+                if (keyNumber == -1)
                 {
                     _btrStatus = _datFile.GetNext(0);
                 }

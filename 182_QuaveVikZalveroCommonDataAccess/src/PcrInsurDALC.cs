@@ -211,7 +211,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // walk still navigates by key 0 from its first entry.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -270,7 +270,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {
                     // Physical-list mode keeps moving along key 0, matching the GetFirst call
                     // above.
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

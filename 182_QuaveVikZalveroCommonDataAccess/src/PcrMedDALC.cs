@@ -63,14 +63,14 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                   enableTimestamp,
                                   userId,
                                   systemId,
-                                  /* sequence */(short) 78,
-                                  /* pcrNum */(short) 86,
-                                  /* pcrNum+seq */(short) 90,
-                                  /* Medication */(short) -1,
-                                  /* addedBy */(short) 97,
-                                  /*addedBy+dateAdded*/(short) 105,
-                                  /*dateAdded+pcrNum*/(short) 109,
-                                  /* timestamp */(short) -1);
+                                  /* sequence */ 78,
+                                  /* pcrNum */ 86,
+                                  /* pcrNum+seq */ 90,
+                                  /* Medication */ -1,
+                                  /* addedBy */ 97,
+                                  /*addedBy+dateAdded*/ 105,
+                                  /*dateAdded+pcrNum*/ 109,
+                                  /* timestamp */ -1);
             // The status also stays in _btrStatus, which Save reads on a later call.
             return _btrStatus;
         }

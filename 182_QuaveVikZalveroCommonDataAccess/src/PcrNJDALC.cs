@@ -185,7 +185,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -247,7 +247,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // and has no filter and no early stop.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
@@ -570,7 +570,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // Btrieve updates the record at the current position, so a successful get on this
             // record must come first. On failure the object keeps its values.
-            _btrStatus = _datFile.UpdateRecord((short)(-1));
+            _btrStatus = _datFile.UpdateRecord(-1);
 
             if (_btrStatus == BtrStatus.OKAY)
             {
@@ -604,7 +604,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (_btrStatus == BtrStatus.OKAY)
             {
                 // The update path never applies lockType.
-                _btrStatus = _datFile.UpdateRecord((short)(-1));
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

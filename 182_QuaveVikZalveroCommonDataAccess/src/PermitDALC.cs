@@ -287,7 +287,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // The full scan reads on key 0 from its first entry and never consults commonObject,
             // so commonObject may be null here.
             if (keyNumber == -1)
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             else
             {
                 if (commonObject == null)
@@ -437,7 +437,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // full scan. This keeps records in the key order that the stop-at-first-mismatch
                 // rule relies on.
                 if (keyNumber == -1)
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 else
                     _btrStatus = _datFile.GetNext(keyNumber);
             }
@@ -848,7 +848,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // This modifies the record at the current position, so a read or lock must have
             // positioned on it first. This call takes no lock.
-            _btrStatus = _datFile.UpdateRecord((short)(-1));
+            _btrStatus = _datFile.UpdateRecord(-1);
 
             if (_btrStatus == BtrStatus.Success)
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -900,7 +900,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // and Save changes the outcome, so call Save right after it. Right after a successful
             // OpenFile the status is also Success, so Save takes the update path.
             if (_btrStatus == BtrStatus.Success)
-                _btrStatus = _datFile.UpdateRecord((short)(-1));
+                _btrStatus = _datFile.UpdateRecord(-1);
             else
             {
                 _btrStatus = _datFile.InsertRecord();           // Attempt to insert the object as soon as possible.

@@ -200,7 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			// name equals commonObject's.
 			if (keyNumber == -1)
 			{
-				this._btrStatus = this._datFile.GetFirst((short)(0));
+				this._btrStatus = this._datFile.GetFirst(0);
 			}
 			else
 			{
@@ -284,7 +284,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				//try to get the next matching record
 				if (keyNumber == -1)
 				{
-					this._btrStatus = this._datFile.GetNext((short)(0));
+					this._btrStatus = this._datFile.GetNext(0);
 				}
 				else
 				{
@@ -432,31 +432,31 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			switch (operation)
 			{
 				case BtrOpCode.GetEqual:
-					this._btrStatus = this._datFile.GetEqual((short)(keyNumber));
+					this._btrStatus = this._datFile.GetEqual(keyNumber);
 					break;
 				case BtrOpCode.GetFirst:
-					this._btrStatus = this._datFile.GetFirst((short)(keyNumber));
+					this._btrStatus = this._datFile.GetFirst(keyNumber);
 					break;
 				case BtrOpCode.GetGreater:
-					this._btrStatus = this._datFile.GetGreater((short)(keyNumber));
+					this._btrStatus = this._datFile.GetGreater(keyNumber);
 					break;
 				case BtrOpCode.GetGreaterOrEqual:
-					this._btrStatus = this._datFile.GetGreaterOrEqual((short)(keyNumber));
+					this._btrStatus = this._datFile.GetGreaterOrEqual(keyNumber);
 					break;
 				case BtrOpCode.GetLast:
-					this._btrStatus = this._datFile.GetLast((short)(keyNumber));
+					this._btrStatus = this._datFile.GetLast(keyNumber);
 					break;
 				case BtrOpCode.GetLess:
-					this._btrStatus = this._datFile.GetLess((short)(keyNumber));
+					this._btrStatus = this._datFile.GetLess(keyNumber);
 					break;
 				case BtrOpCode.GetLessOrEqual:
-					this._btrStatus = this._datFile.GetLessOrEqual((short)(keyNumber));
+					this._btrStatus = this._datFile.GetLessOrEqual(keyNumber);
 					break;
 				case BtrOpCode.GetNext:
-					this._btrStatus = this._datFile.GetNext((short)(keyNumber));
+					this._btrStatus = this._datFile.GetNext(keyNumber);
 					break;
 				case BtrOpCode.GetPrevious:
-					this._btrStatus = this._datFile.GetPrevious((short)(keyNumber));
+					this._btrStatus = this._datFile.GetPrevious(keyNumber);
 					break;
 				case BtrOpCode.StepFirst:
 					this._btrStatus = this._datFile.StepFirst();
@@ -611,7 +611,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public BtrStatus Update(ref Persons commonObject)
 		{
 			this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-			this._btrStatus = this._datFile.UpdateRecord((short)(-1));
+			this._btrStatus = this._datFile.UpdateRecord(-1);
 
 			// commonObject is refreshed only on Ok. On failure it keeps the caller's data and is
 			// not cleared.
@@ -645,7 +645,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			if (this._btrStatus == BtrStatus.Ok)
 			{
 				//The record was found, so update it.
-				this._btrStatus = this._datFile.UpdateRecord((short)(-1));
+				this._btrStatus = this._datFile.UpdateRecord(-1);
 			}
 			else
 			{
@@ -684,7 +684,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public bool LockMultiRecord(ref Persons commonObject, short keyNumber)
 		{
 			this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-			this._btrStatus = this._datFile.LockMultiRecord((short)(keyNumber));
+			this._btrStatus = this._datFile.LockMultiRecord(keyNumber);
 			// The buffer is copied back whatever the status, so commonObject holds the file
 			// record's contents even when the lock fails.
 			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
@@ -709,7 +709,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public bool LockSingleRecord(ref Persons commonObject, short keyNumber)
 		{
 			this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-			this._btrStatus = this._datFile.LockSingleRecord((short)(keyNumber));
+			this._btrStatus = this._datFile.LockSingleRecord(keyNumber);
 			commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
 
 			// As in LockMultiRecord, an in-use refusal throws and other failures return false.

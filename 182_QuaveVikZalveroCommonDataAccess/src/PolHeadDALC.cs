@@ -132,7 +132,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // holds.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -228,7 +228,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // would not come in matching order.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

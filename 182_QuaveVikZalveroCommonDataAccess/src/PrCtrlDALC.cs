@@ -235,7 +235,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     {
                         // Get records based on all values
                         case (short)eTableIndex.GetFirst:
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
                             break;
 
                         // Get records based on PropertyNumber
@@ -245,7 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
 
                             break;
 
@@ -261,7 +261,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								validValue = false;
 								break;
 							}
-							returnObjects.Add((PrCtrl)this.GetRecordData());
+							returnObjects.Add(this.GetRecordData());
 
 							break;
 
@@ -272,7 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
 
                             break;
 
@@ -283,7 +283,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
 
                             break;
 
@@ -294,7 +294,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
 
                             break;
 
@@ -305,7 +305,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
 
                             break;
 
@@ -316,7 +316,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
 
                             break;
 
@@ -327,7 +327,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
 
                             break;
 
@@ -338,7 +338,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                 validValue = false;
                                 break;
                             }
-                            returnObjects.Add((PrCtrl)this.GetRecordData());
+                            returnObjects.Add(this.GetRecordData());
 
                             break;
                         default:
@@ -639,7 +639,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref PrCtrl commonObject)
         {
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            this._btrStatus = this._datFile.UpdateRecord((short)(-1));
+            this._btrStatus = this._datFile.UpdateRecord(-1);
 
             // Refresh the record's new database values
             if (this._btrStatus == BtrStatus.NormalCompletion)
@@ -673,7 +673,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             if (this._btrStatus == BtrStatus.NormalCompletion) // Record exists
             {
-                this._btrStatus = this._datFile.UpdateRecord((short)(-1));
+                this._btrStatus = this._datFile.UpdateRecord(-1);
             }
             else // Record does not exist
             {

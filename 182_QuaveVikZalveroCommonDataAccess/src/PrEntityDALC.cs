@@ -118,7 +118,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // may be null only here.
             if (keyNumber == (short) IndexKeys.AllNonDuplicates)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -282,7 +282,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // key's order.
                 if (keyNumber == (short) IndexKeys.AllNonDuplicates)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 } 
                 else 
                 {

@@ -255,19 +255,19 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public QuaveVik.Zalvero.Common.Enumerations.BtrStatus StepFirst(ref QuaveVik.Zalvero.Common.Objects.ProgHist commonObject)
         {
-            return ExecuteBtrieveGetOperation(QuaveVik.Zalvero.Common.Enumerations.BtrOpCode.B_OPER_STEP_FIRST, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(QuaveVik.Zalvero.Common.Enumerations.BtrOpCode.B_OPER_STEP_FIRST, ref commonObject, 0);
         }
         public QuaveVik.Zalvero.Common.Enumerations.BtrStatus StepLast(ref QuaveVik.Zalvero.Common.Objects.ProgHist commonObject)
         {
-            return ExecuteBtrieveGetOperation(QuaveVik.Zalvero.Common.Enumerations.BtrOpCode.B_OPER_STEP_LAST, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(QuaveVik.Zalvero.Common.Enumerations.BtrOpCode.B_OPER_STEP_LAST, ref commonObject, 0);
         }
         public QuaveVik.Zalvero.Common.Enumerations.BtrStatus StepNext(ref QuaveVik.Zalvero.Common.Objects.ProgHist commonObject)
         {
-            return ExecuteBtrieveGetOperation(QuaveVik.Zalvero.Common.Enumerations.BtrOpCode.B_OPER_STEP_NEXT, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(QuaveVik.Zalvero.Common.Enumerations.BtrOpCode.B_OPER_STEP_NEXT, ref commonObject, 0);
         }
         public QuaveVik.Zalvero.Common.Enumerations.BtrStatus StepPrevious(ref QuaveVik.Zalvero.Common.Objects.ProgHist commonObject)
         {
-            return ExecuteBtrieveGetOperation(QuaveVik.Zalvero.Common.Enumerations.BtrOpCode.B_OPER_STEP_PREVIOUS, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(QuaveVik.Zalvero.Common.Enumerations.BtrOpCode.B_OPER_STEP_PREVIOUS, ref commonObject, 0);
         }
 
         private QuaveVik.Zalvero.Common.Objects.ProgHist GetRecordData()

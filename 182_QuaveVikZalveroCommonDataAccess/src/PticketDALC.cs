@@ -78,7 +78,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">Will contain the record data when method exits.</param>
         /// <returns>true or false</returns>
         /// 
-        public bool Exists(ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+        public bool Exists(ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
 			// This is not a read-only check. On success commonObject's buffer is replaced by the
 			// stored record, and on failure it is cleared. It also leaves the file positioned on
@@ -91,7 +91,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		/// <param name="commonObject">Will contain the record data when method exits.</param>
 		/// <returns>True when record is found.</returns>
-        public bool Get(ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+        public bool Get(ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
 			return ( GetEqual( ref commonObject, keyNumber) == BtrStatus.Ok );
 		}
@@ -100,7 +100,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
         /// <param name="commonObject">Will contain the record data when method exits.</param>
 		/// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-		public BtrStatus GetEqual( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+		public BtrStatus GetEqual( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
 		}
@@ -110,7 +110,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Will contain the record data when method exits.</param>
         /// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-        public BtrStatus GetFirst(ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetFirst(ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
@@ -120,7 +120,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </summary>
 		/// <param name="commonObject">Will contain the record data when method exits.</param>
 		/// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-		public BtrStatus GetGreater( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+		public BtrStatus GetGreater( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
 		}
@@ -130,7 +130,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">Will contain the record data when method exits.</param>
 		/// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
 
-		public BtrStatus GetGreaterOrEqual( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+		public BtrStatus GetGreaterOrEqual( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
 		}
@@ -139,7 +139,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Will contain the record data when method exits.</param>
         /// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-        public BtrStatus GetLast(ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLast(ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
@@ -149,7 +149,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">Will contain the record data when method exits.</param>
 		/// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
 
-		public BtrStatus GetLess( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLess( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
 		}
@@ -159,7 +159,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">Will contain the record data when method exits.</param>
 		/// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
 
-		public BtrStatus GetLessOrEqual( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+		public BtrStatus GetLessOrEqual( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
 		}
@@ -175,13 +175,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // -1 (all records) is the lowest value allowed. Values above 7 are not rejected here.
             // They only throw in the switch below, and only if the first fetch returns Ok, so on
             // an empty file or with no record at or after the key they return an empty list.
-            if ( keyNumber < ( short )-1 ) throw new ArgumentOutOfRangeException( "keyNumber" );
+            if ( keyNumber < -1) throw new ArgumentOutOfRangeException( "keyNumber" );
 			
 			List<QuaveVik.Zalvero.Common.Objects.Pticket> result = new List<QuaveVik.Zalvero.Common.Objects.Pticket>();
 			bool addRecord = true;
             
             // Requirement: Pre-populate buffer in order to set positioning before retrieving records    
-            if ( keyNumber == ( short )-1 )
+            if ( keyNumber == -1)
 			{
 				// Listing everything walks key 0 from its first entry. The GetNext calls further
 				// down must stay on key 0 to keep the same order.
@@ -213,12 +213,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     // because later records on the same key cannot match again.
                     switch( keyNumber )
 					{
-						case ( short )-1:
+						case -1:
 							{
 								result.Add(GetRecordData());
 							}	
 							break;
-						case ( short )0:
+						case 0:
 							// For this key the list holds every record whose TicketNum equals the
 							// caller's, in key order.
 							if (record.TicketNum.Trim().ToUpper() == commonObject.TicketNum.Trim().ToUpper())
@@ -233,7 +233,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								addRecord = false;
 							}
 							break;
-						case ( short )1:
+						case 1:
 							if (record.IssueDate.Trim().ToUpper() == commonObject.IssueDate.Trim().ToUpper())
 							{
 								{
@@ -250,7 +250,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						// RegNum given, the first record in the state whose RegNum differs ends
 						// the whole scan rather than being skipped. Only the records before that
 						// point are returned.
-						case ( short )2:
+						case 2:
 							// Requirement: If a regnum has been supplied, regnum logic should be checked as well as regstate logic.
 							if (record.RegState.Trim().ToUpper() == commonObject.RegState.Trim().ToUpper())
 							{
@@ -272,7 +272,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								addRecord = false;
 							}
 							break;
-						case ( short )3:
+						case 3:
 							if (record.SSN.Trim().ToUpper() == commonObject.SSN.Trim().ToUpper())
 							{
 								{
@@ -288,7 +288,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						// With a blank IssueDate, every record with the LastName is listed.
 						// Otherwise the first record under that name with a different IssueDate
 						// ends the scan.
-						case ( short )4:
+						case 4:
 							// Requirement: If an issuedate has been supplied, issuedate logic should be checked as well as lastname logic.
 							if (record.LastName.Trim().ToUpper() == commonObject.LastName.Trim().ToUpper())
 							{
@@ -313,7 +313,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						// Same rule as key 4, with Status as the leading field: a blank IssueDate
 						// lists the whole Status run, and a given IssueDate stops at the first
 						// record that differs.
-						case ( short )5:
+						case 5:
 							// Requirement: If an issuedate has been supplied, issuedate logic should be checked as well as status logic.
 							if (record.Status.Trim().ToUpper() == commonObject.Status.Trim().ToUpper())
 							{
@@ -335,7 +335,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								addRecord = false;
 							}
 							break;
-						case ( short )6:
+						case 6:
 							if (record.CallNum.Trim().ToUpper() == commonObject.CallNum.Trim().ToUpper())
 							{
 								{
@@ -348,7 +348,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								addRecord = false;
 							}
 							break;
-						case ( short )7:
+						case 7:
 							if (record.DecalNum.Trim().ToUpper() == commonObject.DecalNum.Trim().ToUpper())
 							{
 								{
@@ -369,7 +369,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				}
 				
 				// Requirement: Retrieve next Parking Ticket record matching the specified method parameters.
-                if ( keyNumber == ( short )-1 )
+                if ( keyNumber == -1)
 				{
 					// Stepping must use the same key that positioned the scan. Otherwise records
 					// would come back in a different order and the key-change stop would not hold.
@@ -389,7 +389,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Will contain the record data when method exits.</param>
         /// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-        public BtrStatus GetNext( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetNext( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
 		}
@@ -399,7 +399,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="commonObject">Will contain the record data when method exits.</param>
         /// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-        public BtrStatus GetPrevious( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0)
+        public BtrStatus GetPrevious( ref QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
 		}
@@ -564,7 +564,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="commonObject">Object containing values to use in the comparison.</param>
 		/// <param name="keyNumber">the number of the key to use when searching</param>
 		/// <returns>True on success, False on failure.</returns>
-		public bool Delete( QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = ( short )0)
+		public bool Delete( QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
 			// The lookup must succeed right before DeleteLast so the file is positioned on the
 			// matching record. No other file call may come between them.
@@ -630,7 +630,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The Parking Ticket record to save.</param>
         /// <param name="keyNumber">Identifies the key to use to locate an existing record.</param>
         /// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-        public BtrStatus SaveAndLockMulti( QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0 )
+        public BtrStatus SaveAndLockMulti( QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
             // LockMultiRecord is applied only when Save inserts a new record.
             return Save(commonObject, keyNumber, BtrOpCode.LockMultiRecord);
@@ -642,7 +642,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">The Parking Ticket record to save.</param>
         /// <param name="keyNumber">Identifies the key to use to locate an existing record.</param>
         /// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-		public BtrStatus SaveAndLockSingle( QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0 )
+		public BtrStatus SaveAndLockSingle( QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0)
 		{
             // LockSingleRecord is applied only when Save inserts a new record.
             return Save(commonObject, keyNumber, BtrOpCode.LockSingleRecord);
@@ -671,7 +671,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">Identifies the key to use to locate an existing record.</param>
         /// <param name="lockType">Defines the lock type that will be used when saving the record.</param>
         /// <returns>A btrStatus code for the status of the internal call to Btrieve</returns>
-        private BtrStatus Save(QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None )
+        private BtrStatus Save(QuaveVik.Zalvero.Common.Objects.Pticket commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None )
         {
             // BtrOpCode.None means save without locking. Any other operation code is rejected
             // before the file is touched.

@@ -53,47 +53,47 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Same as Get; it also leaves the file positioned on the found record and fills or clears
         /// commonObject.
         /// </summary>
-        public bool Exists(ref RacePass commonObject, short keyNumber = (short)0)
+        public bool Exists(ref RacePass commonObject, short keyNumber = 0)
         {
             return Get(ref commonObject, keyNumber);
         }
 
-        public bool Get(ref RacePass commonObject, short keyNumber = (short)0)
+        public bool Get(ref RacePass commonObject, short keyNumber = 0)
         {
             return GetEqual(ref commonObject, keyNumber) == BtrStatus.NoError;
         }
 
-        public BtrStatus GetEqual(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetEqual(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetFirst(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetFirst(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreater(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreater(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreaterOrEqual(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreaterOrEqual(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLast(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLast(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLess(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLess(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLessOrEqual(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLessOrEqual(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -192,12 +192,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return recordList;
         }
 
-        public BtrStatus GetNext(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetNext(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetPrevious(ref RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus GetPrevious(ref RacePass commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -254,7 +254,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
 
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref RacePass commonObject, short keyNumber = (short)0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref RacePass commonObject, short keyNumber = 0)
         {
             // The caller's buffer supplies the key for the Get operations; the Step operations
             // ignore keyNumber and move in physical order.
@@ -318,7 +318,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
 
-        public bool Delete(RacePass commonObject, short keyNumber = (short)0)
+        public bool Delete(RacePass commonObject, short keyNumber = 0)
         {
             var tBoolResult = false;
 
@@ -352,7 +352,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        public bool InsertOrUpdate(RacePass commonObject, short keyNumber = (short)0)
+        public bool InsertOrUpdate(RacePass commonObject, short keyNumber = 0)
         {
             bool returnValue;
 
@@ -373,12 +373,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return returnValue;
         }
 
-        public BtrStatus SaveAndLockMulti(RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockMulti(RacePass commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.BtrieveLockMulti);
         }
 
-        public BtrStatus SaveAndLockSingle(RacePass commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockSingle(RacePass commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.BtrieveLockSingle);
         }
@@ -405,7 +405,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// missing read a new record is inserted. A lockType of -1 means no lock; any other value
         /// than the two lock codes is rejected.
         /// </summary>
-        private BtrStatus Save(RacePass commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(RacePass commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             if ((int)lockType != -1 && (int)lockType != (int)BtrOpCode.BtrieveLockSingle && (int)lockType != (int)BtrOpCode.BtrieveLockMulti)
             {

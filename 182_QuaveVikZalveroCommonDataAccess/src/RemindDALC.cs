@@ -326,11 +326,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             // Without a stored bookmark the status is set to InvalidRecordAddress and commonObject
             // is left unchanged.
-            if (((BaseDATFile)_datFile).BookmarkIsSet)
+            if (_datFile.BookmarkIsSet)
             {
                 // The stored bookmark key is used so that later Next/Previous calls continue along
                 // the same index as when the bookmark was taken.
-                _btrStatus = ((BaseDATFile)_datFile).GetDirect(((BaseDATFile)_datFile).Bookmark, ((BaseDATFile)_datFile).BookmarkKey);
+                _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
                 
                 if (_btrStatus == BtrStatus.Ok)
                 {

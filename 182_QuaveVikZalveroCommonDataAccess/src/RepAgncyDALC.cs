@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Same as Get. On a hit the file is positioned on the record, which Delete and
         /// InsertOrUpdate rely on.
         /// </summary>
-        public bool Exists(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public bool Exists(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.Get(ref commonObject, keyNumber);
         }
@@ -61,35 +61,35 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// False for any status other than Success, so "not found" and a real error both give
         /// false.
         /// </summary>
-        public bool Get(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public bool Get(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.GetEqual(ref commonObject, keyNumber) == BtrStatus.Success;
         }
-        public BtrStatus GetEqual(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetEqual(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.Get, ref commonObject, keyNumber);
         }
-        public BtrStatus GetFirst(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetFirst(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
-        public BtrStatus GetGreater(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreater(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
-        public BtrStatus GetGreaterOrEqual(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreaterOrEqual(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
-        public BtrStatus GetLast(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLast(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
-        public BtrStatus GetLess(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLess(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
-        public BtrStatus GetLessOrEqual(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLessOrEqual(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -189,11 +189,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             return commonObjects;
         }
-        public BtrStatus GetNext(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetNext(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
-        public BtrStatus GetPrevious(ref RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus GetPrevious(ref RepAgncy commonObject, short keyNumber = 0)
         {
             return this.ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -245,7 +245,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             tRecord.tRecBuffer = this._datFile.Record.ValueRaw;
             return tRecord;
         }
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref RepAgncy commonObject, short keyNumber = (short)0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref RepAgncy commonObject, short keyNumber = 0)
         {
             // Loads the caller's buffer first, because the key reads take their search value from
             // it.
@@ -335,7 +335,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// or separating these calls would delete whatever record was read last. On a miss, Exists
         /// also clears commonObject's record.
         /// </summary>
-        public bool Delete(RepAgncy commonObject, short keyNumber = (short)0)
+        public bool Delete(RepAgncy commonObject, short keyNumber = 0)
         {
             if (!this.Exists(ref commonObject, keyNumber))
             {
@@ -358,7 +358,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             return this._btrStatus;
         }
-        public bool InsertOrUpdate(RepAgncy commonObject, short keyNumber = (short)0)
+        public bool InsertOrUpdate(RepAgncy commonObject, short keyNumber = 0)
         {
             // The buffer is copied before Exists, because a failed Exists clears commonObject's
             // record and an insert from it would write an empty record.
@@ -372,11 +372,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // rewrites.
             return this.Update(ref updateObject) == BtrStatus.Success;
         }
-        public BtrStatus SaveAndLockMulti(RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockMulti(RepAgncy commonObject, short keyNumber = 0)
         {
             return this.Save(commonObject, keyNumber, BtrOpCode.LockMultiBias);
         }
-        public BtrStatus SaveAndLockSingle(RepAgncy commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockSingle(RepAgncy commonObject, short keyNumber = 0)
         {
             return this.Save(commonObject, keyNumber, BtrOpCode.LockSingleBias);
         }
@@ -392,7 +392,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             return this._btrStatus;
         }
-        private BtrStatus Save(RepAgncy commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(RepAgncy commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // lockType -1 means no lock. Only the two lock biases are accepted besides that.
             if ((int)lockType != -1 && lockType != BtrOpCode.LockSingleBias && lockType != BtrOpCode.LockMultiBias)

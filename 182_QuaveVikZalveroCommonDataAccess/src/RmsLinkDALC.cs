@@ -307,22 +307,22 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public BtrStatus StepFirst(ref RmsLink commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepFirst, ref commonObject, 0);
         }
 
         public BtrStatus StepLast(ref RmsLink commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepLast, ref commonObject, 0);
         }
 
         public BtrStatus StepNext(ref RmsLink commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepNext, ref commonObject, 0);
         }
 
         public BtrStatus StepPrevious(ref RmsLink commonObject)
         {
-            return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, (short)0);
+            return ExecuteBtrieveGetOperation(BtrOpCode.StepPrevious, ref commonObject, 0);
         }
 
         private RmsLink GetRecordData()

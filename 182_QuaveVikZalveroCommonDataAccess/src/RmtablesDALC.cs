@@ -199,7 +199,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // commonObject may be null, since no comparison values are read from it.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((Int16)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -285,7 +285,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // Reads continue on the key that positioned the cursor; for key -1 that is key 0.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((Int16)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {

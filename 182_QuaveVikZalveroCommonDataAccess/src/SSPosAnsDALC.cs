@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// no record found, the list is empty and a bad key number is never reported.
 				if (keyNumber == -1)
 				{
-					_btrStatus = _datFile.GetFirst((short)0);
+					_btrStatus = _datFile.GetFirst(0);
 				}
 				else
 				{
@@ -156,11 +156,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 						switch (keyNumber)
 						{
 							// all records
-							case (short)-1:
+							case -1:
 								returnList.Add(GetRecordData());
 								break;
 
-							case (short)0:
+							case 0:
 								if (tmpCommonObject.AnswerID.Trim().ToUpper() == commonObject.AnswerID.Trim().ToUpper())
 								{
 									returnList.Add(GetRecordData());
@@ -171,7 +171,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 
-							case (short)1:
+							case 1:
 								if (tmpCommonObject.QuestionID.Trim().ToUpper() == commonObject.QuestionID.Trim().ToUpper())
 								{
 									returnList.Add(GetRecordData());
@@ -182,7 +182,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 								}
 								break;
 
-							case (short)2:
+							case 2:
 								if (tmpCommonObject.ModifiedDate.Trim().ToUpper() == commonObject.ModifiedDate.Trim().ToUpper())
 								{
 									// A blank time in the search object acts as a wildcard, so
@@ -212,7 +212,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 					if (keyNumber == -1)
 					{
-						_btrStatus = _datFile.GetNext((short)0);
+						_btrStatus = _datFile.GetNext(0);
 					}
 					else
 					{

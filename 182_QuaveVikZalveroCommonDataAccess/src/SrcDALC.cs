@@ -222,7 +222,7 @@ public class SrcDALC : _BaseDALC
 
                         // The -1 path keeps walking key 0, the path GetFirst set up above.
                         if (keyNumber == -1)
-                            _btrStatus = _datFile.GetNext((short)0);
+                            _btrStatus = _datFile.GetNext(0);
                         else
                             _btrStatus = _datFile.GetNext(keyNumber);
                     }

@@ -302,7 +302,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // returned and commonObject is left unchanged rather than cleared.
             if (_datFile.BookmarkIsSet)
             {
-                _btrStatus = _datFile.GetDirect(_datFile.Bookmark, (Int16)_datFile.BookmarkKey);
+                _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
                 if (_btrStatus == BtrStatus.Success)
                 {
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;

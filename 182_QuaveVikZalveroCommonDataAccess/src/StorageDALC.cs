@@ -200,7 +200,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				// The search value is taken from the caller's record buffer. GetGreaterOrEqual
 				// positions on the first record at or after it in that key's order.
 				this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
-				this._btrStatus = this._datFile.GetGreaterOrEqual((Int16)keyNumber);
+				this._btrStatus = this._datFile.GetGreaterOrEqual(keyNumber);
 			}
 
 			// Reading stops at the first non-Success status or at the first record that no longer
@@ -338,7 +338,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 				if(keyNumber == (int)Index.All)
 					this._btrStatus = this._datFile.GetNext((Int16)Index.Key);
 				else
-					this._btrStatus = this._datFile.GetNext((Int16)keyNumber);
+					this._btrStatus = this._datFile.GetNext(keyNumber);
 			}
 
 			return returnObject;

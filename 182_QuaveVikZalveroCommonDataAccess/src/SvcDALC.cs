@@ -242,7 +242,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // commonObject.
             if (keyNumber == -1)
             {
-                this._btrStatus = this._datFile.GetFirst((short)0);
+                this._btrStatus = this._datFile.GetFirst(0);
             }
             else
             {
@@ -351,7 +351,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // The -1 listing advances on key 0, the same key its scan started on.
                 if (keyNumber == -1)
                 {
-                    this._btrStatus = this._datFile.GetNext((short)0);
+                    this._btrStatus = this._datFile.GetNext(0);
                 }
                 else
                 {

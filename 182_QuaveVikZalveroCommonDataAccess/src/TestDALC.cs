@@ -290,7 +290,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         public List<Test> GetList(Test commonObject, short keyNumber)
         {
             // -1 is the only negative value accepted; it selects the full list.
-            if (keyNumber < (short)-1) throw new ArgumentOutOfRangeException("keyNumber");
+            if (keyNumber < -1) throw new ArgumentOutOfRangeException("keyNumber");
 
             var list = new List<Test>();
             bool keysAreEqual = true;
@@ -300,9 +300,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             // other key number passes the range check, but the switch below throws
             // ArgumentException on the first record found. If positioning finds nothing, an empty
             // list comes back with no exception.
-            if (keyNumber == (short)-1)
+            if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -328,10 +328,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 
                     switch (keyNumber)
                     {
-                      case (short)-1:
+                      case -1:
                             list.Add(GetRecordData());
                             break;
-                    case (short)0:
+                    case 0:
                             // Both sides are trimmed and upper-cased, so " ab12 " and "AB12" count
                             // as equal. The walk stops at the first mismatch instead of scanning
                             // the rest of the file.
@@ -350,11 +350,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
                 }
 
                 // Get Next Record
-                if (keyNumber == (short)-1)
+                if (keyNumber == -1)
                 {
                     // The walk continues on key 0 for the full list and on the positioning key
                     // otherwise, matching the key the loop was started on.
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
                 else
                 {
@@ -734,7 +734,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             // lock on the same record must come first. On failure commonObject is left unchanged.
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
-            _btrStatus = this._datFile.UpdateRecord((short)-1);
+            _btrStatus = this._datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.NoError)
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
@@ -778,7 +778,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             // update path.
             if (_btrStatus == BtrStatus.NoError)
             {
-                this._btrStatus = this._datFile.UpdateRecord((short)-1);
+                this._btrStatus = this._datFile.UpdateRecord(-1);
             }
             else
             {

@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetEqual(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}
@@ -109,7 +109,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetFirst(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}
@@ -122,7 +122,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetGreater(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}
@@ -135,7 +135,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetGreaterOrEqual(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}
@@ -148,7 +148,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetLast(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}
@@ -161,7 +161,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetLess(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}
@@ -174,7 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetLessOrEqual(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}
@@ -333,7 +333,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetNext(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}
@@ -346,7 +346,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// </param>
 		public BtrStatus GetPrevious(ref Objects.TrainRec commonObject, short keyNumber = 0)
 		{
-			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, (short)keyNumber);
+			this._btrStatus = ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
 
 			return this._btrStatus;
 		}

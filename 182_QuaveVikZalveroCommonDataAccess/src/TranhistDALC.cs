@@ -203,7 +203,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // supplies the start key and the filter values.
             if (keyNumber == -1)
             {
-                _btrStatus = _datFile.GetFirst((short)0);
+                _btrStatus = _datFile.GetFirst(0);
             }
 
             else
@@ -306,7 +306,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // step through a different ordering.
                 if (keyNumber == -1)
                 {
-                    _btrStatus = _datFile.GetNext((short)0);
+                    _btrStatus = _datFile.GetNext(0);
                 }
 
                 else
@@ -623,7 +623,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BtrStatus Update(ref Tranhist commonObject)
         {
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
-            _btrStatus = _datFile.UpdateRecord((short)(-1));
+            _btrStatus = _datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.Ok)
             {
                 // On success the object takes the record as the file holds it after the update. On
@@ -654,7 +654,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             if (_btrStatus == BtrStatus.Ok)
             {
-                _btrStatus = _datFile.UpdateRecord((short)(-1));
+                _btrStatus = _datFile.UpdateRecord(-1);
             }
             else
             {

@@ -451,7 +451,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         private BtrStatus Save(TravelTB commonObject, Int16 keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
-            if (((int)lockType != (int)(-1)) && ((int)lockType != (int)BtrOpCode.CreateSingleRecordLock) && ((int)lockType != (int)BtrOpCode.CreateMultiRecordLock))
+            if (((int)lockType != -1) && ((int)lockType != (int)BtrOpCode.CreateSingleRecordLock) && ((int)lockType != (int)BtrOpCode.CreateMultiRecordLock))
             {
                 throw new ArgumentOutOfRangeException("lockType");
             }

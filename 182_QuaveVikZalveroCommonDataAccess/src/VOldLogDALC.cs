@@ -67,49 +67,49 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Same as Get, including the side effects: the file is positioned and commonObject is
         /// replaced by the stored record, or cleared on a miss.
         /// </summary>
-        public bool Exists(ref VOldLog commonObject, short keyNumber = (short)0)
+        public bool Exists(ref VOldLog commonObject, short keyNumber = 0)
         {
             // If the item exists then return true
             return Get(ref commonObject, keyNumber);
         }
 
-        public bool Get(ref VOldLog commonObject, short keyNumber = (short)0)
+        public bool Get(ref VOldLog commonObject, short keyNumber = 0)
         {
             // If the operation was successful...
             return GetEqual(ref commonObject, keyNumber) == BtrStatus.Ok;
         }
 
-        public BtrStatus GetEqual(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetEqual(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetFirst(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetFirst(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreater(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreater(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetGreaterOrEqual(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetGreaterOrEqual(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLast(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLast(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLess(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLess(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetLessOrEqual(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetLessOrEqual(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessOrEqual, ref commonObject, keyNumber);
         }
@@ -218,12 +218,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return matchingList;
         }
 
-        public BtrStatus GetNext(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetNext(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
 
-        public BtrStatus GetPrevious(ref VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus GetPrevious(ref VOldLog commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -289,7 +289,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// The caller's buffer is loaded first because keyed operations read their search values
         /// from it. On failure the object is cleared, so those search values are lost.
         /// </summary>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref VOldLog commonObject, short keyNumber = (short)0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref VOldLog commonObject, short keyNumber = 0)
         {
             // load the operation parameters
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
@@ -386,7 +386,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// The lookup makes the matching record current before DeleteLast runs. It also overwrites
         /// the caller's object with the stored record, or clears it when nothing matches.
         /// </summary>
-        public bool Delete(VOldLog commonObject, short keyNumber = (short)0)
+        public bool Delete(VOldLog commonObject, short keyNumber = 0)
         {
             if (Exists(ref commonObject, keyNumber))
             {
@@ -426,7 +426,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// the copy is what gets written. For example, if the key is missing, commonObject is
         /// cleared but the insert still uses the original values.
         /// </summary>
-        public bool InsertOrUpdate(VOldLog commonObject, short keyNumber = (short)0)
+        public bool InsertOrUpdate(VOldLog commonObject, short keyNumber = 0)
         {
             VOldLog commonObjectReference = new VOldLog();
 
@@ -443,12 +443,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
         }
 
-        public BtrStatus SaveAndLockMulti(VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockMulti(VOldLog commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockMultiRecord);
         }
 
-        public BtrStatus SaveAndLockSingle(VOldLog commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockSingle(VOldLog commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockSingleRecord);
         }
@@ -473,7 +473,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// _btrStatus, not from a fresh lookup. Position on the record (for example with Get) just
         /// before saving, or a failed earlier read turns the save into an insert.
         /// </summary>
-        private BtrStatus Save(VOldLog commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(VOldLog commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means save without locking; any other value must be one of the two lock opcodes.
             if ((int)lockType != -1

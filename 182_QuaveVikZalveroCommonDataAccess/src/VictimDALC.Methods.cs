@@ -257,7 +257,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             else
             {
                 // need to check commonObject.  Can only be null if keyNumber is -1
-                if ((object)commonObject == null)
+                if (commonObject == null)
                 {
                     throw new ArgumentNullException("commonObject");
                 }

@@ -698,7 +698,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // Only Ok gives true. A failure other than a lock conflict comes back as false, not as
             // an exception.
-            return ((int)_btrStatus == (int)BtrStatus.Ok);
+            return (_btrStatus == (int)BtrStatus.Ok);
         }
 
 
@@ -724,7 +724,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // Only Ok gives true. A failure other than a lock conflict comes back as false, not as
             // an exception.
-            return ((int)_btrStatus == (int)BtrStatus.Ok);
+            return (_btrStatus == (int)BtrStatus.Ok);
         }
     }
 }

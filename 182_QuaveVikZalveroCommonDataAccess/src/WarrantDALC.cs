@@ -67,55 +67,55 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// This is the same call as Get, so it has the same side effect: commonObject is
 		/// overwritten with the stored record, or cleared if none is found.
 		/// </summary>
-		public bool Exists(ref Warrant commonObject, short keyNumber = (short)(0))
+		public bool Exists(ref Warrant commonObject, short keyNumber = 0)
 		{
             return Get(ref commonObject, keyNumber);
 		}
 
 
-		public bool Get(ref Warrant commonObject, short keyNumber = (short)(0))
+		public bool Get(ref Warrant commonObject, short keyNumber = 0)
 		{
             return (GetEqual(ref commonObject, keyNumber) == BtrStatus.BtrNoErrors) ? true : false;
 		}
 
 
-		public BtrStatus GetEqual(ref Warrant commonObject, short keyNumber = (short)(0))
+		public BtrStatus GetEqual(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber); 
 		}
 
 
-        public BtrStatus GetFirst(ref Warrant commonObject, short keyNumber = (short)(0))
+        public BtrStatus GetFirst(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber); 
 		}
 
 
-		public BtrStatus GetGreater(ref Warrant commonObject, short keyNumber = (short)(0))
+		public BtrStatus GetGreater(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber); 
 		}
 		
 
-		public BtrStatus GetGreaterOrEqual(ref Warrant commonObject, short keyNumber = (short)(0))
+		public BtrStatus GetGreaterOrEqual(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterOrEqual, ref commonObject, keyNumber); 
 		}
 		
 
-		public BtrStatus GetLast(ref Warrant commonObject, short keyNumber = (short)(0))
+		public BtrStatus GetLast(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation((BtrOpCode.GetLast), ref commonObject, keyNumber);
 		}
 
 
-		public BtrStatus GetLess(ref Warrant commonObject, short keyNumber = (short)(0))
+		public BtrStatus GetLess(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation((BtrOpCode.GetLess), ref commonObject, keyNumber);
 		}
 
 
-		public BtrStatus GetLessOrEqual(ref Warrant commonObject, short keyNumber = (short)(0))
+		public BtrStatus GetLessOrEqual(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation((BtrOpCode.GetLessOrEqual), ref commonObject, keyNumber);
 		}
@@ -275,13 +275,13 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
 
-		public BtrStatus GetNext(ref Warrant commonObject, short keyNumber = (short)(0))
+		public BtrStatus GetNext(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber); 
 		}
 
 
-		public BtrStatus GetPrevious(ref Warrant commonObject, short keyNumber = (short)(0))
+		public BtrStatus GetPrevious(ref Warrant commonObject, short keyNumber = 0)
 		{
 			return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber); 
 		}

@@ -194,7 +194,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // path, so it may be null.
             if (keyNumber == -1)
             {
-                this._btrStatus = _datFile.GetFirst((Int16)0);
+                this._btrStatus = _datFile.GetFirst(0);
             }
             else
             {
@@ -265,7 +265,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // 0.
                 if (keyNumber == -1)
                 {
-                    this._btrStatus = this._datFile.GetNext((Int16)0);
+                    this._btrStatus = this._datFile.GetNext(0);
                 }
                 else
                 {
@@ -563,7 +563,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             this._datFile.Record.ValueRaw = commonObject.tRecBuffer;
             // Writes over the record at the current position, so a Get on the same record must
             // come first.
-            _btrStatus = this._datFile.UpdateRecord((Int16)(-1));
+            _btrStatus = this._datFile.UpdateRecord(-1);
             if (_btrStatus == BtrStatus.NoError)
             {
                 commonObject.tRecBuffer = this._datFile.Record.ValueRaw;
@@ -594,7 +594,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // record must come right before it for the update path to be taken.
             if (_btrStatus == BtrStatus.NoError)
             {
-                _btrStatus = this._datFile.UpdateRecord((Int16)(-1));
+                _btrStatus = this._datFile.UpdateRecord(-1);
             }
             else
             {

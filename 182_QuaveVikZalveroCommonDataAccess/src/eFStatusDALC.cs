@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             return _btrStatus;
         }
 
-        public bool Exists(ref eFStatus commonObject, short keyNumber = (short)0)
+        public bool Exists(ref eFStatus commonObject, short keyNumber = 0)
         {
             return this.Get(ref commonObject, keyNumber);
         }
@@ -99,7 +99,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public List<eFStatus> GetList(eFStatus commonObject, short keyNumber)
         {
-            if (keyNumber < (short)-1)
+            if (keyNumber < -1)
                 throw new System.ArgumentOutOfRangeException("keyNumber");
 
             List<eFStatus> list = new List<eFStatus>();
@@ -311,7 +311,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// or clears it on a miss. The caller's original data is then written through tempObject.
         /// The update relies on the position that Exists just set.
         /// </summary>
-        public bool InsertOrUpdate(eFStatus commonObject, short keyNumber = (short)0)
+        public bool InsertOrUpdate(eFStatus commonObject, short keyNumber = 0)
         {
             eFStatus tempObject = new eFStatus();
 
@@ -323,12 +323,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 {   return this.Insert(ref tempObject) == BtrStatus.Ok; }
         }
 
-        public BtrStatus SaveAndLockMulti(eFStatus commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockMulti(eFStatus commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.MultipleLock);
         }
 
-        public BtrStatus SaveAndLockSingle(eFStatus commonObject, short keyNumber = (short)0)
+        public BtrStatus SaveAndLockSingle(eFStatus commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.SingleLock);
         }
@@ -354,7 +354,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// otherwise, so a successful get of the same record must come just before it. keyNumber
         /// and lockType only matter after an insert; an update is never locked.
         /// </summary>
-        private BtrStatus Save(eFStatus commonObject, short keyNumber = (short)0, BtrOpCode lockType = BtrOpCode.None)
+        private BtrStatus Save(eFStatus commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.None)
         {
             // -1 means no lock. Any code other than SingleLock or MultipleLock is rejected.
             if (((int)lockType != -1) && (lockType != BtrOpCode.SingleLock) && (lockType != BtrOpCode.MultipleLock))

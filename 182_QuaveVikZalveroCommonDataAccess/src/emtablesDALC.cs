@@ -117,7 +117,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             returnObjects.Add(GetRecordData());
                             break;
 
-                        case (short)0:
+                        case 0:
                             // Comparisons ignore surrounding spaces and case. The scan stops at
                             // the first record of another table, which relies on key 0 sorting by
                             // table first.
@@ -140,7 +140,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                             }
                             break;
 
-                        case (short)1:
+                        case 1:
                             // Key 1 groups by modification date. A blank modifiedTime lists the
                             // whole day, otherwise only records with that exact time.
                             if (entity.modifiedDate.Trim().ToUpper() == commonObject.modifiedDate.Trim().ToUpper())

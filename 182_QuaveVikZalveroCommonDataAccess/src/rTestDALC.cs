@@ -85,7 +85,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// This is Get under another name: it also loads commonObject with the stored record on
         /// success and clears it on failure.
         /// </summary>
-        public bool Exists(ref rTest commonObject, short keyNumber = (short) 0)
+        public bool Exists(ref rTest commonObject, short keyNumber = 0)
         {
             return Get(ref commonObject, keyNumber);
         }
@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">OPTIONAL: As rTest.  The object to load with values.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>True if a matching record was found.</returns>
-        public bool Get(ref rTest commonObject, short keyNumber = (short) 0)
+        public bool Get(ref rTest commonObject, short keyNumber = 0)
         {
             // Every status other than success, not only "not found", comes back as false.
             return GetEqual(ref commonObject, keyNumber) == BtrStatus.OperationSuccessful;
@@ -108,7 +108,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The object containing a permitnum to search for.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetEqual(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetEqual(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetEqual, ref commonObject, keyNumber);
         }
@@ -119,7 +119,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The object to load with values.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetFirst(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetFirst(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetFirst, ref commonObject, keyNumber);
         }
@@ -131,7 +131,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">OPTIONAL: As rTest.  The object containing the RecBuffer values.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetGreater(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetGreater(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreater, ref commonObject, keyNumber);
         }
@@ -143,7 +143,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The object to load and to use the values from.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetGreaterOrEqual(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetGreaterOrEqual(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetGreaterorEqual, ref commonObject, keyNumber);
         }
@@ -154,7 +154,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">OPTIONAL: As rTest.  The object to load with values.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetLast(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetLast(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLast, ref commonObject, keyNumber);
         }
@@ -166,7 +166,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">OPTIONAL: As rTest.  The object containing the RecBuffer values.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetLess(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetLess(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLess, ref commonObject, keyNumber);
         }
@@ -178,7 +178,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The object to load and to use the values from.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetLessOrEqual(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetLessOrEqual(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetLessorEqual, ref commonObject, keyNumber);
         }
@@ -298,7 +298,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The object with the starting point.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetNext(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetNext(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetNext, ref commonObject, keyNumber);
         }
@@ -309,7 +309,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The object with the starting point.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus GetPrevious(ref rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus GetPrevious(ref rTest commonObject, short keyNumber = 0)
         {
             return ExecuteBtrieveGetOperation(BtrOpCode.GetPrevious, ref commonObject, keyNumber);
         }
@@ -407,7 +407,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The object to load with values.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0 (keyListOrignal).  The key path to use.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref rTest commonObject, short keyNumber = (short) 0)
+        private BtrStatus ExecuteBtrieveGetOperation(BtrOpCode operation, ref rTest commonObject, short keyNumber = 0)
         {
             // The object's buffer is loaded first because the key-based calls take their search
             // values from the record buffer. Step calls ignore both the buffer and keyNumber. An
@@ -498,7 +498,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The commonObject with the selection criteria.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>A boolean value corresponding to the success of the operation.</returns>
-        public bool Delete(rTest commonObject, short keyNumber = (short) 0)
+        public bool Delete(rTest commonObject, short keyNumber = 0)
         {
             // DeleteLast is reached only once Exists has located a matching record. When nothing
             // matches, no delete is issued and the result is false.
@@ -540,7 +540,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The CommonObject to update the DAL with.</param>
         /// <param name="keyNumber">OPTIONAL: Default as 0(permitnum).  The key path to use.</param>
         /// <returns>A boolean value corresponding to the success of the operation.</returns>
-        public bool InsertOrUpdate(rTest commonObject, short keyNumber = (short) 0)
+        public bool InsertOrUpdate(rTest commonObject, short keyNumber = 0)
         {
             // we make a copy we don't accidentally muck up the commonObject's properties
             rTest objectToPass = new rTest();
@@ -571,7 +571,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The common object to insert.</param>
         /// <param name="keyNumber">OPTIONAL: default as 0(permitnum).  The keynumber to use to get a lock on if duplicates are not allowed.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus SaveAndLockMulti(rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus SaveAndLockMulti(rTest commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockMultiOnInsert);
         }
@@ -583,7 +583,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="commonObject">REQUIRED: As rTest.  The common object to insert.</param>
         /// <param name="keyNumber">OPTIONAL: default as 0(permitnum).  The keynumber to use to get a lock on if duplicates are not allowed.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        public BtrStatus SaveAndLockSingle(rTest commonObject, short keyNumber = (short) 0)
+        public BtrStatus SaveAndLockSingle(rTest commonObject, short keyNumber = 0)
         {
             return Save(commonObject, keyNumber, BtrOpCode.LockSingleOnInsert);
         }
@@ -612,7 +612,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="keyNumber">OPTIONAL: default as 0.  The keynumber to use to get a lock on if duplicates are not allowed.</param>
         /// <param name="lockType">OPTIONAL: Default as BtrOpCode.LockNone.  Turns on/off record/file locking.</param>
         /// <returns>Status of the Btrieve(R) operation.</returns>
-        private BtrStatus Save(rTest commonObject, short keyNumber = (short) 0, BtrOpCode lockType = BtrOpCode.LockNone)
+        private BtrStatus Save(rTest commonObject, short keyNumber = 0, BtrOpCode lockType = BtrOpCode.LockNone)
         {
             // LockNone is accepted here but both public callers always pass a lock type.
             if (!lockType.Equals(BtrOpCode.LockNone) && !lockType.Equals(BtrOpCode.LockSingleOnInsert) && !lockType.Equals(BtrOpCode.LockMultiOnInsert))
