@@ -196,7 +196,7 @@ namespace DrabeTec
             {
                 try
                 {
-                    SchemasToLoad.Enqueue((object)SchemaPath);
+                    SchemasToLoad.Enqueue(SchemaPath);
                     // start background thread to load schema (if not already running)
                     if (LoadSchemaThread.ThreadState.ToString() != "Background")
                     {

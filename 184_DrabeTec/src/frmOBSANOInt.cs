@@ -431,8 +431,8 @@ namespace DrabeTec
             if (returnWebServicePort > 0)
             {
                 m_WebService_Connection = (new ZalveroSocket.TCP_ZALVERO_Connection(returnWebServiceIPAddress, returnWebServicePort));
-                ((ZalveroSocket.TCP_ZALVERO_Connection)m_WebService_Connection).MsgEndDelim = Convert.ToChar(3).ToString();
-                ((ZalveroSocket.TCP_ZALVERO_Connection)m_WebService_Connection).MsgStartDelim = Convert.ToChar(2).ToString();
+                m_WebService_Connection.MsgEndDelim = Convert.ToChar(3).ToString();
+                m_WebService_Connection.MsgStartDelim = Convert.ToChar(2).ToString();
             }
             else
             {
@@ -572,8 +572,8 @@ namespace DrabeTec
                 if (IPAddress != "")
                 {
                     m_StatePlug_Connection = (new ZalveroSocket.TCP_StatePlugListener(IPAddress, IPPort));
-                    ((ZalveroSocket.TCP_StatePlugListener)m_StatePlug_Connection).MsgEndDelim = Convert.ToChar(3).ToString();
-                    ((ZalveroSocket.TCP_StatePlugListener)m_StatePlug_Connection).MsgStartDelim = Convert.ToChar(2).ToString();
+                    m_StatePlug_Connection.MsgEndDelim = Convert.ToChar(3).ToString();
+                    m_StatePlug_Connection.MsgStartDelim = Convert.ToChar(2).ToString();
                 }
                 else
                 {
