@@ -160,7 +160,7 @@ namespace QuaveVik.Zalvero.WindowsServices.ServiceManager.Service
                             // Only rows for this machine's host name are returned.
                             serviceFilter.MachineName = _hostName;
 
-                            System.Collections.Generic.List<Services> services = servicesDALC.GetList(serviceFilter, (short)0);
+                            System.Collections.Generic.List<Services> services = servicesDALC.GetList(serviceFilter, 0);
                             if (services.Count > 0)
                             {
                                 foreach (Services service in services)
