@@ -43,7 +43,7 @@ namespace Asmex.FileViewer
 		private static long Read(BinaryReader r, long position, int size)
 		{
 			r.BaseStream.Position = position;
-			return size == 2 ? r.ReadUInt16() : (long)r.ReadUInt32();
+			return size == 2 ? r.ReadUInt16() : r.ReadUInt32();
 		}
 
 		// file offset of a relative virtual address, from the section table

@@ -52,7 +52,7 @@ namespace QuaveVik.Zalvero.MessageSwitch
 
         public static IZalveroCommonObject NewHeader(string version)
         {
-            return version == "3.0" ? (IZalveroCommonObject)new MsgZALVEROMessageV2String() : new MsgZALVEROMessageString();
+            return version == "3.0" ? new MsgZALVEROMessageV2String() : new MsgZALVEROMessageString();
         }
 
         /// <summary>
