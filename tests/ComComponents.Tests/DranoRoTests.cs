@@ -38,12 +38,12 @@ public class DranoRoTests
             ENUM_FILE_MODE fileMode = ENUM_FILE_MODE.enReadOnly;
             bool openFlag = false;
             int row = -1;
-            Assert.Equal(0, ((_Btrieve)reader).OpenFile(ref recObject, ref fileMode, ref openFlag, ref row));
+            Assert.Equal(0, reader.OpenFile(ref recObject, ref fileMode, ref openFlag, ref row));
             NewLateBinding.LateCall(recObject, null, "tClearRec", new object[0], null, null, null, true);
             NewLateBinding.LateSet(recObject, null, "table", new object[] { "RC" }, null, null);
             NewLateBinding.LateSet(recObject, null, "keyCode", new object[] { "BURG" }, null, null);
             short oRowNumber = 0;
-            ((_Btrieve)reader).GetEqual(ref oRowNumber);
+            reader.GetEqual(ref oRowNumber);
             Assert.Equal(0, reader.LastStatus);
             Assert.Equal("BURGLARY - RESIDENTIAL", ((Rmtables)recObject).Desc.Trim());
         }

@@ -174,12 +174,12 @@ namespace RecordObjects.Tests
             ENUM_FILE_MODE fileMode = ENUM_FILE_MODE.enReadOnly;
             bool openFlag = false;
             int rowNumber = -1;
-            ((_Btrieve)btrieve).OpenFile(ref recObject, ref fileMode, ref openFlag, ref rowNumber);
+            btrieve.OpenFile(ref recObject, ref fileMode, ref openFlag, ref rowNumber);
             NewLateBinding.LateCall(recObject, null, "tClearRec", new object[0], null, null, null, true);
             NewLateBinding.LateSet(recObject, null, "table", new object[] { "RACE" }, null, null);
             NewLateBinding.LateSet(recObject, null, "keyCode", new object[] { "W" }, null, null);
             short oRowNumber = 0;
-            ((_Btrieve)btrieve).GetEqual(ref oRowNumber);
+            btrieve.GetEqual(ref oRowNumber);
             Assert.Equal(0, btrieve.LastStatus);
             object fieldIndex = NewLateBinding.LateGet(recObject, null, "tFieldByName", new object[] { "Desc" }, null, null, null);
             object[] valueArguments = new object[] { fieldIndex };
