@@ -8,8 +8,8 @@ using CommonObjects = QuaveVik.Zalvero.Common.Objects;
 namespace QuaveVik.Zalvero.Common.DataAccess
 {
     /// <summary>
-    /// Every operation in this class treats BtrStatus.Eof as success: the constructor accepts only
-    /// Eof, and Get, Insert, Update and the lock methods compare against it. _btrStatus always
+    /// The constructor accepts only
+    /// Success, and Get, Insert, Update and the lock methods compare against it. _btrStatus always
     /// holds the status of the last operation, and Save reads it to choose between update and
     /// insert.
     /// </summary>
@@ -23,12 +23,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
-            // Any open status other than Eof is thrown, so a constructed instance always has an
+            // Any open status other than Success is thrown, so a constructed instance always has an
             // open file. A file not found becomes FileNotFoundException; every other status
             // becomes an IOException that names the status.
             switch (_btrStatus)
             {
-                case BtrStatus.Eof:
+                case BtrStatus.Success:
                     // No Error occured.
                     break;
                 case BtrStatus.FileNotFound:
@@ -81,9 +81,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Boolean indicating Success</returns>
         public bool Get(ref CommonObjects.DVSA3 commonObject, short keyNumber = 0)
         {
-            // Only Eof counts as found. On any other status the object passed in has already been
+            // Only Success counts as found. On any other status the object passed in has already been
             // cleared by ExecuteBtrieveGetOperation.
-            return (GetEqual(ref commonObject, keyNumber) == BtrStatus.Eof);
+            return (GetEqual(ref commonObject, keyNumber) == BtrStatus.Success);
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 _btrStatus = _datFile.GetGreaterOrEqual(keyNumber);
             }
-            while (_btrStatus == BtrStatus.Eof && bCompareValues)
+            while (_btrStatus == BtrStatus.Success && bCompareValues)
             {
                 // temp is used only for comparison. The record added to the list is built
                 // separately from the same buffer.
@@ -276,7 +276,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (_datFile.BookmarkIsSet)
             {
                 _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
-                if (_btrStatus == BtrStatus.Eof)
+                if (_btrStatus == BtrStatus.Success)
                 {
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
@@ -406,7 +406,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             // On success the object receives the record that was read. On any other status it is
             // cleared, so the caller's search values are lost.
-            if (_btrStatus == BtrStatus.Eof)
+            if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -432,7 +432,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 if (this.Exists(ref commonObject, keyNumber))
                 {
                     _btrStatus = this.DeleteLast();
-                    if (_btrStatus == BtrStatus.Eof)
+                    if (_btrStatus == BtrStatus.Success)
                     {
                         return (true);
                     }
@@ -456,10 +456,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             public BtrStatus Insert(ref CommonObjects.DVSA3 commonObject)
             {
                 // On failure the object keeps its own values, because the buffer is copied back
-                // only on Eof.
+                // only on Success.
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 _btrStatus = _datFile.InsertRecord();
-                if (_btrStatus == BtrStatus.Eof)
+                if (_btrStatus == BtrStatus.Success)
                 {
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
@@ -486,12 +486,12 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 if (this.Exists(ref commonObject, keyNumber))
                 {
                     _btrStatus = this.Update(ref tempObj);
-                    return (_btrStatus == BtrStatus.Eof);
+                    return (_btrStatus == BtrStatus.Success);
                 }
                 else
                 {
                     _btrStatus = this.Insert(ref tempObj);
-                    return (_btrStatus == BtrStatus.Eof);
+                    return (_btrStatus == BtrStatus.Success);
                 }
             }
             #endregion InsertOrUpdate
@@ -504,7 +504,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             /// <returns>The status of the operation.</returns>
             public BtrStatus SaveAndLockMulti(CommonObjects.DVSA3 commonObject, short keyNumber = 0)
             {
-                // Save updates when the previous operation on this instance returned Eof. A caller
+                // Save updates when the previous operation on this instance returned Success. A caller
                 // wanting an update should read and lock the record just before calling.
                 return Save(commonObject, keyNumber, BtrOpCode.GetGreaterOrEqual100AndLock);
             }
@@ -523,7 +523,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
                 _btrStatus = _datFile.UpdateRecord();
-                if (_btrStatus == BtrStatus.Eof)
+                if (_btrStatus == BtrStatus.Success)
                 {
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
@@ -545,7 +545,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _datFile.Record.ValueRaw = commonObject.tRecBuffer;
 
                 // If the _btrStatus is non Zero then we assume the record wasnt found and the record wasnt locked prior to calling this function.
-                if (_btrStatus == BtrStatus.Eof)
+                if (_btrStatus == BtrStatus.Success)
                 {
                     // The update path never locks. Any lock must come from an earlier call.
                     _btrStatus = _datFile.UpdateRecord();
@@ -553,7 +553,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 else
                 {
                     _btrStatus = _datFile.InsertRecord();
-                    if (_btrStatus == BtrStatus.Eof)
+                    if (_btrStatus == BtrStatus.Success)
                     {
                         // The lock methods overwrite _btrStatus, so Save then returns the lock
                         // status, not the insert status. If the lock throws RecordLockedException,
@@ -594,7 +594,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
                 else
                 {
-                    return (_btrStatus == BtrStatus.Eof);
+                    return (_btrStatus == BtrStatus.Success);
                 }
             }
             /// <summary>
@@ -615,7 +615,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 }
                 else
                 {
-                    return (_btrStatus == BtrStatus.Eof);
+                    return (_btrStatus == BtrStatus.Success);
                 }
             }
             #endregion Record Locking

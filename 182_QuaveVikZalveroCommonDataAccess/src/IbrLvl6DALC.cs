@@ -18,11 +18,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
             this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
-            // Any status other than Offset leaves the object unusable, so construction fails. A
+            // Any status other than Success leaves the object unusable, so construction fails. A
             // missing file gets its own exception type.
             switch(_btrStatus)
             {
-                case BtrStatus.Offset:
+                case BtrStatus.Success:
                     break;
                 case BtrStatus.FileNotFound:
                     throw new FileNotFoundException("Could not find DAT file.", datFileName);
@@ -48,7 +48,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public bool Get(ref IbrLvl6 commonObject, short keyNumber = 0)
         {
-            return this.GetEqual(ref commonObject, keyNumber) == BtrStatus.Offset;
+            return this.GetEqual(ref commonObject, keyNumber) == BtrStatus.Success;
         }
 
         public BtrStatus GetEqual(ref IbrLvl6 commonObject, short keyNumber = 0)
@@ -113,7 +113,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // The scan stops at the first record that fails the filter. It relies on the key order
             // keeping matching records together after the GreaterOrEqual seek.
-            while (_btrStatus == BtrStatus.Offset && includeInList)
+            while (_btrStatus == BtrStatus.Success && includeInList)
             {
                 using (var tempCommonObject = new IbrLvl6 { tRecBuffer = _datFile.Record.ValueRaw })
                 {
@@ -216,7 +216,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (_datFile.BookmarkIsSet)
             {
                 _btrStatus = _datFile.GetDirect(_datFile.Bookmark, _datFile.BookmarkKey);
-                if (_btrStatus == BtrStatus.Offset)
+                if (_btrStatus == BtrStatus.Success)
                 {
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
@@ -311,9 +311,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     break;
             }
 
-            // Offset is the success status throughout this class. On any other status the object
+            // On any status other than Success the object
             // is cleared, so callers never see data from an earlier record.
-            if (_btrStatus == BtrStatus.Offset)
+            if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -333,7 +333,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             if (this.Exists(ref commonObject, keyNumber))
             {
                 _btrStatus = this.DeleteLast();
-                if (_btrStatus == BtrStatus.Offset)
+                if (_btrStatus == BtrStatus.Success)
                 {
                     return true;
                 }
@@ -357,7 +357,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.InsertRecord();
             
-            if (_btrStatus == BtrStatus.Offset)
+            if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -375,10 +375,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 // Exists has just positioned the file on the matching record, which is the one
                 // Update changes.
-                return this.Update(ref tempObject) == BtrStatus.Offset;
+                return this.Update(ref tempObject) == BtrStatus.Success;
             }
             
-            return this.Insert(ref tempObject) == BtrStatus.Offset;
+            return this.Insert(ref tempObject) == BtrStatus.Success;
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // change.
             _btrStatus = _datFile.UpdateRecord(-1);
    
-            if (_btrStatus == BtrStatus.Offset)
+            if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -427,9 +427,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // Whether this updates or inserts depends only on the status left by the previous
             // operation on this instance. Callers must do a successful Get for the same record
-            // just before; otherwise a stale Offset status would update whatever record the file
+            // just before; otherwise a stale Success status would update whatever record the file
             // is positioned on.
-            if (_btrStatus == BtrStatus.Offset)
+            if (_btrStatus == BtrStatus.Success)
             {
                 // The update path never takes a lock, even when a lock type was requested.
                 _btrStatus = _datFile.UpdateRecord(-1);
@@ -438,7 +438,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             _btrStatus = _datFile.InsertRecord();
             
-            if (_btrStatus == BtrStatus.Offset)
+            if (_btrStatus == BtrStatus.Success)
             {
                 // The lock call overwrites _btrStatus, so after a successful insert the returned
                 // status is the lock's status, not the insert's.
@@ -471,7 +471,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
 
-            return _btrStatus == BtrStatus.Offset;
+            return _btrStatus == BtrStatus.Success;
         }
 
         public bool LockSingleRecord(ref IbrLvl6 commonObject, short keyNumber)
@@ -486,7 +486,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 throw new RecordLockedException("Record or file is in use and cannot be locked for editing.", "", "", 0);
             }
 
-            return _btrStatus == BtrStatus.Offset;
+            return _btrStatus == BtrStatus.Success;
         }
     }
 }

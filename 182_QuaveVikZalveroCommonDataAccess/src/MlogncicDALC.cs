@@ -44,7 +44,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 // A missing file becomes FileNotFoundException so callers can tell it apart from
                 // other open failures.
-                case BtrStatus.FileName:
+                case BtrStatus.FileNotFound:
                     throw new FileNotFoundException("Could not find DAT file.", datFileName);
                 case BtrStatus.NoError:
                     break;

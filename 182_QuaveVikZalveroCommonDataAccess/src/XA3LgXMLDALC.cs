@@ -35,7 +35,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             switch (_btrStatus)
             {
 
-                case BtrStatus.DosOpenError:
+                case BtrStatus.FileNotFound:
                     throw new FileNotFoundException("Could not find DAT file.", datFileName);
 
                 case BtrStatus.Success:

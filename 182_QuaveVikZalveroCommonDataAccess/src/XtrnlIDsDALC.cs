@@ -27,9 +27,9 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // NoError gets through without an exception.
             switch (_btrStatus)
             {
-                // The base OpenFile reports a missing file as ReachedEndOfFile, so that status
+                // The base OpenFile reports a missing file as FileNotFound, so that status
                 // becomes FileNotFoundException here.
-                case BtrStatus.ReachedEndOfFile:
+                case BtrStatus.FileNotFound:
                     {
                         throw new FileNotFoundException("Could not find DAT file.", datFileName);
                     }

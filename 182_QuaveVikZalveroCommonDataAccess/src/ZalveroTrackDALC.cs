@@ -39,7 +39,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // the file name.
             switch (_btrStatus)
             {
-                case BtrStatus.MK_StatusNeverOccurred:
+                case BtrStatus.Success:
                     //everything is good!
                     break;
 
@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                         short keyNumber = 0)
         {
             // True only on an exact key match. On a miss the object has already been cleared.
-            return GetEqual(ref commonObject, keyNumber) == BtrStatus.MK_StatusNeverOccurred;
+            return GetEqual(ref commonObject, keyNumber) == BtrStatus.Success;
         }
 
         public BtrStatus GetEqual(ref ZalveroTrack commonObject,
@@ -174,7 +174,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
             // Each branch relies on key order: the scan stops at the first entry whose leading
             // field no longer matches, instead of reading to the end of the file.
-            while (_btrStatus == BtrStatus.MK_StatusNeverOccurred && continueWithRetrieval)
+            while (_btrStatus == BtrStatus.Success && continueWithRetrieval)
             {
                 using (var tempCommonObject = new ZalveroTrack())
                 {
@@ -331,7 +331,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 _btrStatus = _datFile.GetDirect(_datFile.Bookmark,
                                                _datFile.BookmarkKey);
 
-                if (_btrStatus == BtrStatus.MK_StatusNeverOccurred)
+                if (_btrStatus == BtrStatus.Success)
                 {
                     commonObject.tRecBuffer = _datFile.Record.ValueRaw;
                 }
@@ -425,7 +425,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     break;
             }
 
-            if (_btrStatus == BtrStatus.MK_StatusNeverOccurred)
+            if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
             }
@@ -452,7 +452,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 // directly before it.
                 _btrStatus = DeleteLast();
 
-                return _btrStatus == BtrStatus.MK_StatusNeverOccurred;
+                return _btrStatus == BtrStatus.Success;
             }
 
             return false;
@@ -467,7 +467,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.InsertRecord();
 
-            if (_btrStatus == BtrStatus.MK_StatusNeverOccurred)
+            if (_btrStatus == BtrStatus.Success)
             {
                 // The object is refreshed from the buffer only on success. After a failed insert
                 // the caller's values stay as they were.
@@ -491,10 +491,10 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             {
                 // Update acts on the record that Exists just positioned on, so no other file
                 // operation may run between the two calls.
-                return Update(ref commonObjectTemp) == BtrStatus.MK_StatusNeverOccurred;
+                return Update(ref commonObjectTemp) == BtrStatus.Success;
             }
 
-            return Insert(ref commonObjectTemp) == BtrStatus.MK_StatusNeverOccurred;
+            return Insert(ref commonObjectTemp) == BtrStatus.Success;
         }
 
         public BtrStatus SaveAndLockMulti(ZalveroTrack commonObject,
@@ -516,7 +516,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             _datFile.Record.ValueRaw = commonObject.tRecBuffer;
             _btrStatus = _datFile.UpdateRecord();
 
-            if (_btrStatus == BtrStatus.MK_StatusNeverOccurred)
+            if (_btrStatus == BtrStatus.Success)
             {
                 // As with Insert, the caller's object changes only when the update succeeds.
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
@@ -543,7 +543,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // operation last ran on this instance, not on a fresh lookup. A successful read of
             // this same record must come right before, or an update is attempted on a failed
             // status.
-            if (_btrStatus == BtrStatus.MK_StatusNeverOccurred)
+            if (_btrStatus == BtrStatus.Success)
             {
                 //record already exists; do update
                 _btrStatus = _datFile.UpdateRecord();
@@ -553,7 +553,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                 //record does not already exist; do insert
                 _btrStatus = _datFile.InsertRecord();
 
-                if (_btrStatus == BtrStatus.MK_StatusNeverOccurred)
+                if (_btrStatus == BtrStatus.Success)
                 {
                     // A lock is taken only after a new insert, never after an update. A
                     // RecordLockedException from the lock propagates out of Save, and the returned
@@ -594,7 +594,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                                 "", 0);
             }
 
-            return _btrStatus == BtrStatus.MK_StatusNeverOccurred;
+            return _btrStatus == BtrStatus.Success;
         }
 
         public bool LockSingleRecord(ref ZalveroTrack commonObject,
@@ -610,7 +610,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                                                 "", 0);
             }
 
-            return _btrStatus == BtrStatus.MK_StatusNeverOccurred;
+            return _btrStatus == BtrStatus.Success;
         }
 
         #endregion

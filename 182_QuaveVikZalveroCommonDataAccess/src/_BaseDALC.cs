@@ -95,7 +95,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A BtrStatus indicating the operation result.</returns>
         public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ", int createdDatePosition = -1, int createdTimePosition = -1, int createdIdPosition = -1, int createdInSystemPosition = -1, int modifiedDatePosition = -1, int modifiedTimePosition = -1, int modifiedIdPosition = -1, int modifiedInSystemPosition = -1)
         {
-            // A missing file is reported as ReachedEndOfFile without calling the engine; derived
+            // A missing file is reported as FileNotFound without calling the engine; derived
             // constructors turn that status into FileNotFoundException.
             if (File.Exists(datFileName))
             {
@@ -115,7 +115,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
             else
             {
-                _btrStatus = BtrStatus.ReachedEndOfFile;
+                _btrStatus = BtrStatus.FileNotFound;
             }
             return _btrStatus;
         }
@@ -219,7 +219,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>Last BtrStatus</returns>
         public BtrStatus LastStatus
         {
-            // Also holds statuses set without any engine call, such as ReachedEndOfFile for a
+            // Also holds statuses set without any engine call, such as FileNotFound for a
             // missing file and InvalidPosition from bookmark calls. LastOperation comes from the
             // file object and does not change for these.
             get { return _btrStatus; }
