@@ -20,7 +20,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// The constructor throws FileNotFoundException when the file is missing and IOException
 		/// for any other non-Ok open status.
 		/// </summary>
-		public ALRMDEFDALC( string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.ModeNormal, int cacheTimeout = -1, string systemId = " " )
+		public ALRMDEFDALC( string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " " )
 		{
 			OpenFile( datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId );
 			switch( _btrStatus )
@@ -43,7 +43,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#endregion
 
 		#region -- File Management --
-		public BtrStatus OpenFile( string datFileName, BtrFileMode accessMode = BtrFileMode.ModeNormal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " " )
+		public BtrStatus OpenFile( string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " " )
 		{
 			_btrStatus = OpenFile( datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1 );
 			return _btrStatus;

@@ -14,7 +14,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             // Default constructor
         }
 
-        public AcFlCtrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Unspecified,
+        public AcFlCtrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal,
                          int cacheTimeout = -1, string systemId = " ")
             : base()
         {
@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public BtrStatus OpenFile(
             string datFileName,
-            BtrFileMode accessMode = BtrFileMode.Unspecified,
+            BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1,
             bool enableTimestamp = true,
             string userId = " ",

@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="accessMode">Data Access Mode</param>
         /// <param name="cacheTimeout">controls when an old file handle will be removed from cache</param>
         /// <param name="systemId">ZALVERO System Instance</param>
-		public AcFlViolDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BtrNormal, int cacheTimeout = -1, string systemId = " ")
+		public AcFlViolDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 			: base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -60,7 +60,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="enableTimestamp">True enables time stamps and indices, false does not.</param>
         /// <param name="userId">Used to generate time stamps (if enabled)</param>
         /// <param name="systemId">Used to generate time stamps (if enabled)</param>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BtrNormal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
 			// The status is kept in _btrStatus as well as returned, because the constructor and
 			// Save read the field rather than the return value.

@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="enableTimestamp">If True, timestamps will be applied when set in a data object record.  Default value is True.</param>
         /// <param name="accessMode">File open mode.  Default is NormalUnLocked.</param>
         /// <param name="cacheTimeout">File open cache buffer timeout limit.  Default is -1.</param>
-        public AcMACtrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalUnlocked, int cacheTimeout = -1, string systemId = " ")
+        public AcMACtrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // OpenFile records its status in _btrStatus. A missing file throws
             // FileNotFoundException, and any other non-Ok status throws IOException naming the
@@ -51,7 +51,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="accessMode">File open mode.  Default is NormalUnLocked.</param>
         /// <param name="cacheTimeout">File open cache buffer timeout limit.  Default is -1.</param>
         /// <returns></returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalUnlocked, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 224, 232, 236, -1, 243, 251, 255, -1);
             return _btrStatus;

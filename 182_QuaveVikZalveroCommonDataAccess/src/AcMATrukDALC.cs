@@ -17,7 +17,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {}
  
  
-        public AcMATrukDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Common, int cacheTimeout = -1, string systemId = " ")
+        public AcMATrukDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -44,7 +44,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region GET operations
  
  
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Common, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 242, 250, 254, -1, 261, 269, 273, -1);
             return _btrStatus;

@@ -34,7 +34,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">Defaults to ' '</param>
         /// <exception cref="System.IO.FileNotFoundException"></exception>
         /// <exception cref="System.IO.IOException" />
-        public AcOKEnt2DALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+        public AcOKEnt2DALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
             // OpenFile leaves its result in _btrStatus. Anything but OKAY aborts construction, so
@@ -62,7 +62,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">defaults to an empty space</param>
         /// <param name="systemId">defaults to an empty space</param>
         /// <returns></returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 249, 257, 261, -1, 268, 276, 280, -1);
             return _btrStatus;

@@ -30,7 +30,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="accessMode">How the file should be opened.</param>
         /// <param name="cacheTimeout">Block timeout value.</param>
         /// <param name="systemId">Workstation ID</param>
-        public AcOhCtrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+        public AcOhCtrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // The open status decides the outcome. A missing file throws FileNotFoundException,
             // and any other failure throws IOException with the status in the message. The object
@@ -68,7 +68,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">Login ID of the current user.</param>
         /// <param name="systemId">Workstation ID.</param>
         /// <returns>Status of Open operation.</returns>
-        public new BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public new BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // This hides the base OpenFile and passes -1 for each of the eight trailing arguments.
             // The status is also kept in _btrStatus for the constructor's check.

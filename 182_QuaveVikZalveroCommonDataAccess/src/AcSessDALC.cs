@@ -30,7 +30,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">systemId</param>
         /// <exception cref="FileNotFoundException">DAT file not found.</exception>
         /// <exception cref="IOException">Could not open DAT file.</exception>
-        public AcSessDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.LOCKED, int cacheTimeout = -1, string systemId = " ")
+        public AcSessDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // OpenFile records its result in _btrStatus, and the switch below reads that field. A
             // constructed instance therefore always has the file open.
@@ -65,7 +65,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">userId</param>
         /// <param name="systemId">systemId</param>
         /// <returns>BtrStatus</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.LOCKED, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The numbers are passed through unchanged to the base overload. Keep them in step
             // with the AcSess record layout.

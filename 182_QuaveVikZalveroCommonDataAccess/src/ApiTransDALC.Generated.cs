@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 		}
 
-		public ApiTransDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Make, int cacheTimeout = -1, string systemId = " ")
+		public ApiTransDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			// OpenFile sets _btrStatus. Only NoError lets construction finish: a missing file
 			// becomes FileNotFoundException and any other status becomes IOException.
@@ -31,7 +31,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 					throw new System.IO.IOException("Unable to open file '" + datFileName + "'.  LastStatus = '" + _btrStatus.ToString() + "'");
 			}
 		}
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Make, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// Passes -1 for every remaining argument of the base overload.
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);

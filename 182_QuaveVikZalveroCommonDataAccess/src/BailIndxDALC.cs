@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// <param name="accessMode">By default, this object will open the database file with NormalUnlocked operation</param>
 		/// <param name="cacheTimeout">If the cache should be refreshed, provide the cache timeout here.</param>
 		/// <param name="systemId">Optional can be used to specify the primary system id attributed to the users creation or updating of records</param>
-		public BailIndxDALC(String datFileName, String userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalUnlocked, int cacheTimeout = -1, String systemId = " ") {
+		public BailIndxDALC(String datFileName, String userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, String systemId = " ") {
 			// OpenFile sets _btrStatus, which the switch reads. Construction only completes when
 			// the open status is Ok.
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -57,7 +57,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		/// <param name="userId">Optional user id to use with btrieve</param>
 		/// <param name="systemId">Optional can be used to specify the primary system id attributed to the users creation or updating of records</param>
 		/// <returns>BtrStatus result of operation</returns>
-		public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.NormalUnlocked, int cacheTimeout = -1, bool enableTimestamp = true, String userId = " ", String systemId = " ") {
+		public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, String userId = " ", String systemId = " ") {
 			// The status is stored as well as returned so the constructor can test it.
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);
 			return _btrStatus;

@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public BilAgncyDALC(string datFileName,
                                   string userId = " ",
                                   bool enableTimestamp = true,
-                                  BtrFileMode accessMode = BtrFileMode.Normal_Mode,
+                                  BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1,
                                   string systemId = " ")
         {
@@ -59,7 +59,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId"></param>
         /// <returns></returns>
         public BtrStatus OpenFile(string datFileName,
-                                         BtrFileMode accessMode = BtrFileMode.Normal_Mode,
+                                         BtrFileMode accessMode = BtrFileMode.Normal,
                                          int cacheTimeout = -1,
                                          bool enableTimestamp = true,
                                          string userId = " ",

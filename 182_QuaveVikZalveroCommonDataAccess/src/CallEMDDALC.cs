@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 			// Default Constructor -- Required for DALCs that should be instantiated from within the scope of this dll
 		}
-		public CallEMDDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Great, int cacheTimeout = -1, string systemId = " ")
+		public CallEMDDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			#region [OpenFile / Validate File Open]
 			this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -49,7 +49,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		#region [Methods.Public]
 		#region [Methods.Public._BaseDALC]
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Great, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			#region [OpenFile]
 			// The fixed numeric arguments are passed through unchanged to the base OpenFile

@@ -19,7 +19,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             string datFileName,
             string userId = " ",
             bool enableTimestamp = true,
-            BtrFileMode accessMode = BtrFileMode.NormalUnlocked,
+            BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1,
             string systemId = " ")
         {
@@ -45,7 +45,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public BtrStatus OpenFile(
             string datFileName,
-            BtrFileMode accessMode = BtrFileMode.NormalUnlocked,
+            BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1,
             bool enableTimestamp = true,
             string userId = " ",

@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Open to the primary table by default so we're ready to process records
         /// </remarks>
         public CalllocDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                       BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1,
+                       BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
                        string systemId = " ")
         {
             // Open the primary table and set the timestamp flags
@@ -67,7 +67,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Opens the DAT file with the record layout of the CALLLOC table.
         /// </summary>
         public BtrStatus OpenFile(string datFileName,
-                                       BtrFileMode accessMode = BtrFileMode.NORMAL,
+                                       BtrFileMode accessMode = BtrFileMode.Normal,
                                        int cacheTimeout = -1,
                                        bool enableTimestamp = true,
                                        string userId = " ",

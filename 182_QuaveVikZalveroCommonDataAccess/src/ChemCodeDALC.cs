@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public ChemCodeDALC(string datFileName
             , string userId = " "
             , bool enableTimestamp = true
-            , BtrFileMode accessMode = BtrFileMode.NormalMultiUser
+            , BtrFileMode accessMode = BtrFileMode.Normal
             , int cacheTimeout = -1
             , string systemId = " ")
         {
@@ -69,7 +69,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// BtrStatus of the open operation.
         /// </returns>
         public BtrStatus OpenFile(string datFileName
-            , BtrFileMode accessMode = BtrFileMode.NormalMultiUser
+            , BtrFileMode accessMode = BtrFileMode.Normal
             , int cacheTimeout = -1
             , bool enableTimestamp = true
             , string userId = " "

@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
         public ChemDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                        BtrFileMode accessMode = BtrFileMode.btrfileModeNormal, int cacheTimeout = -1,
+                        BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
                         string systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -50,7 +50,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region Open File
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.btrfileModeNormal,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ",
                                   string systemId = " ")
         {

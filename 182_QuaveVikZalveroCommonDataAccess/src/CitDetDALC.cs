@@ -22,7 +22,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			string datFileName,
 			string userId = " ",
 			bool enableTimestamp = true,
-			BtrFileMode accessMode = BtrFileMode.BTR_NORMAL,
+			BtrFileMode accessMode = BtrFileMode.Normal,
 			int cacheTimeout = -1,
 			string systemId = " ") : base()
 		{
@@ -42,7 +42,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		//Utilize only this method to open the DAT file
 		public new BtrStatus OpenFile(string datFileName,
-			BtrFileMode accessMode = BtrFileMode.BTR_NORMAL,
+			BtrFileMode accessMode = BtrFileMode.Normal,
 			int cacheTimeout = -1,
 			bool enableTimestamp = true,
 			string userId = " ",

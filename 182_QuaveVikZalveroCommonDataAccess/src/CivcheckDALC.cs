@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="accessMode" default="BtrFileMode.NormalMode">[Optional] Sets the File Access Mode for this file (Normal, Accelerated, Write-Thru)</param>
 		/// <param name="cacheTimeout" default="-1">[Optional] Sets the number of miliseconds that a query cache should be retained (if caching is needed), -1 means no cache</param>
 		/// <exception cref="System.IO.IOException">This exception will be thrown if the file cannot be found or it cannot be opened with the specified mode.</exception>
-		public CivcheckDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalMode, int cacheTimeout = -1, string systemId = " ")
+		public CivcheckDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 			// Only Ok lets construction finish. A missing file raises FileNotFoundException, and
@@ -68,7 +68,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="cacheTimeout" default="-1">[Optional] Sets the number of miliseconds that a query cache should be retained (if caching is needed), -1 means no cache</param>
 		/// <param name="enableTimestamp" default="true">[Optional] Whether timestamps are enabled for this Data Access</param>
 		/// <returns>Returns QuaveVik.Common.QuaveVik.Zalvero.Common.Enumerations.BtrStatus.Ok on success.</returns>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalMode, int cacheTimeout = -1,
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
 			bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// The result is kept in _btrStatus as well as returned, so the constructor and later

@@ -48,7 +48,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <exception cref="FileNotFoundException">Thrown if .dat file can't be found.</exception>
         /// <exception cref="IOException">Thrown on all other attempts to open the file failing.</exception>
         public CivcomDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                          BtrFileMode accessMode = BtrFileMode.BtrNormal, int cacheTimeout = -1, string systemId = " ")
+                          BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // OpenFile caches its status in _btrStatus, and the switch below turns that status
             // into an exception. A constructed instance therefore always has its file open.
@@ -88,7 +88,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// by Btrieve and to identify operations performed by users when a transaction is in two or three tier mode. (Default value = blank).</param>
         /// <param name="systemId">The id of the system that is trying to connect to the database.</param>
         /// <returns>Returns the Status of the open operation.  The returned status is also cached for interrogation in the LastStatus property.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BtrNormal,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                      int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ",
                                      string systemId = " ")
         {

@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
         }
 
-		public CivltrDALC(String datFileName, String userId = " ", Boolean enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, Int32 cacheTimeout = -1, String systemId = " ")
+		public CivltrDALC(String datFileName, String userId = " ", Boolean enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, String systemId = " ")
             : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -45,7 +45,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
 
-		public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, Int32 cacheTimeout = -1, Boolean enableTimestamp = true, String userId = " ", String systemId = " ")        {
+		public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, Boolean enableTimestamp = true, String userId = " ", String systemId = " ")        {
             this._btrStatus = this.OpenFile(
                 datFileName,
                 accessMode,

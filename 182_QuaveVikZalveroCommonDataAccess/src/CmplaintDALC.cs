@@ -28,7 +28,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <exception cref="System.IO.FileNotFoundException">DAT File not found</exception>
         /// <exception cref="System.IO.IOException">Failed to open the file.</exception>
         public CmplaintDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                            BtrFileMode accessMode = BtrFileMode.Normal_TsOff, int cacheTimeout = -1,
+                            BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
                             string systemId = " ")
         {
             // Only Ok lets construction finish. A missing file and every other failure status
@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         // Public Methods
 
-        public Enumerations.BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal_TsOff,
+        public Enumerations.BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                                int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ",
                                                string systemId = " ")
         {

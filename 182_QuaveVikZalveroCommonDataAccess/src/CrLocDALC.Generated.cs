@@ -32,7 +32,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public CrLocDALC(string datFileName,
                              string userId = " ",
                              bool enableTimestamp = true,
-                             BtrFileMode accessMode = BtrFileMode.ANY_MODE,
+                             BtrFileMode accessMode = BtrFileMode.Normal,
                              int cacheTimeout = -1,
                              string systemId = " ")
             : base()
@@ -59,7 +59,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>Opens the DAT file.</summary>
         /// <returns>BtrStatus result of the open operation.</returns>
         public BtrStatus OpenFile(string datFileName,
-                                  BtrFileMode accessMode = BtrFileMode.ANY_MODE,
+                                  BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1,
                                   bool enableTimestamp = true,
                                   string userId = " ",

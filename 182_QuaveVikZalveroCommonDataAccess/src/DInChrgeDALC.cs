@@ -42,7 +42,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="cacheTimeout">An integer which specifies the amount of time in milliseconds to cache the DAT file.</param>
         /// <param name="systemId">Reserved</param>
         public DInChrgeDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                                                BtrFileMode accessMode = BtrFileMode.AlwaysOpen, int cacheTimeout = -1, 
+                                                BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, 
                                                 string systemId = " ")
         {
             // OpenFile leaves its result in _btrStatus, which the switch below reads. Failure is
@@ -73,7 +73,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">Id of the current user.  Data blocks that hold this value will not be locked.</param>
         /// <param name="systemId">Reserved</param>
         /// <returns>A BtrStatus enumerated value indicating the status of the operation.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.AlwaysOpen, int cacheTimeout = -1,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
                                                       bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The base overload takes the positions of the audit fields within the DInChrge record

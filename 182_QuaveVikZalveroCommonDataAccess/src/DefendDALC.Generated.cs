@@ -39,7 +39,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="accessMode">Btrieve access mode. Optional. DEFAULT = Normal</param>
         /// <param name="cacheTimeout">Number of MILLISECONDS to cache a record-fetch. 0 = do not cache, -1 = forever. Optional. DEFAULT = -1</param>
         ///
-        public DefendDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+        public DefendDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : this()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -69,7 +69,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="enableTimestamp">Whether to enable timestamp during inserting or updating a database. Optional; DEFAULT = True</param>
         /// <param name="userId">Identifies Who created or updated a record.</param>
         ///
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
                                        618, 626, 630, -1,

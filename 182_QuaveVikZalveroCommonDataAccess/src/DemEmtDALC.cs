@@ -11,7 +11,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public DemEmtDALC()
         { }
 
-        public DemEmtDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Unspecified, Int32 cacheTimeout = -1, string systemId = " ")
+        public DemEmtDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, string systemId = " ")
         {
             // OpenFile stores its status in _btrStatus, which the switch below reads.
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -29,7 +29,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
         }
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Unspecified, Int32 cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The numeric arguments are passed unchanged to the base overload.
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 92, 100, 104, -1, 111, 119, 123, -1);

@@ -25,7 +25,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Keyed Constructor.
         /// </summary>
         /// <param name="datFileName">Name of the .DAT file to open and process.</param>
-        public DemProtDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+        public DemProtDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // The constructor declares userId and enableTimestamp in a different order from
             // OpenFile. The arguments are passed here in OpenFile's order.
@@ -50,7 +50,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         /// <param name="datFileName">Name of the .DAT file to open.</param>
         /// <returns>Data file Status.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The status is kept in _btrStatus as well as returned, because the keyed constructor
             // and Save both read it afterwards.

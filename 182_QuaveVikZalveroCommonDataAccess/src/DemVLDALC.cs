@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="cacheTimeout">Amount of time in milliseconds in which to remain cached. Defaults to -1 (infinity)</param> 
         /// <param name="systemId">The System ID used to differentiate the origin when logging</param>
         public DemVLDALC(string datFileName, string userId = " "
-                            , bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.AutoDetect
+                            , bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal
                             , int cacheTimeout = -1, string systemId = " ")
             : base()
         {
@@ -132,7 +132,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">User name provided by the application for access tracking purposes.</param>
         /// <param name="systemId">The System ID used to differentiate the origin when logging transactions</param>
         /// <returns>BtrStatus Code representing the Success/Failure/Warning of the operation</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.AutoDetect
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal
                                     , int cacheTimeout = -1 // Wait inifinity
                                     , bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {

@@ -32,7 +32,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             string datFileName ,
             string userId = " " ,
             bool enableTimestamp = true ,
-            BtrFileMode accessMode = BtrFileMode.NormalIO ,
+            BtrFileMode accessMode = BtrFileMode.Normal ,
             int cacheTimeout = -1 ,
             string systemId = " "
             )
@@ -64,7 +64,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns> Action resulting status code. </returns>
         public BtrStatus OpenFile (
             string datFileName ,
-            BtrFileMode accessMode = BtrFileMode.NormalIO ,
+            BtrFileMode accessMode = BtrFileMode.Normal ,
             int cacheTimeout = -1 ,
             bool enableTimestamp = true ,
             string userId = " " ,

@@ -20,7 +20,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         public DrinkDALC(string datFileName, string userId = " ",
                     bool enableTimestamp = true,
-                    BtrFileMode accessMode = BtrFileMode.forNormal,
+                    BtrFileMode accessMode = BtrFileMode.Normal,
                     int cacheTimeout = -1,
                     string systemId = " ")
         {
@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId"></param>
         /// <returns></returns>
         public BtrStatus OpenFile(string datFileName, 
-                                  BtrFileMode accessMode = BtrFileMode.forNormal,
+                                  BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1,
                                   bool enableTimestamp = true,
                                   string userId = " ",

@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 		}
 
-		public E911CallDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+		public E911CallDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 			: base()
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -45,7 +45,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		#region OpenFile()...
 
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 260, 268, 272, -1, 279, 287, 291, -1);
 

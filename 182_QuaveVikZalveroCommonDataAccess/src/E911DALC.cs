@@ -10,7 +10,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 	public class E911DALC : _BaseDALC {
 		#region Constructors
 		public E911DALC() : base() { }
-		public E911DALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BtrOpenNormal, int cacheTimeout = -1, string systemId = " ") : base() {
+		public E911DALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ") : base() {
 			// Open the DAT File...
 			this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 			// Construction fails rather than leaving an unopened object. FileNotFound becomes
@@ -31,7 +31,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
 		#endregion
 
 		// Open a DAT File that already exists...
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BtrOpenNormal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") {
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") {
 			// The status is kept in _btrStatus because the constructor reads it right after this
 			// call and Save reads it later.
 			_btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);

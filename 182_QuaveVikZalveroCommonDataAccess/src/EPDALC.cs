@@ -28,7 +28,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="cacheTimeout">The length Btrieve will cache the current transaction.  Negative value leaves existing.</param>
 		/// <param name="systemId">Instance reference</param>
 		public EPDALC(string datFileName, string userId = " ",
-			bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalAccess,
+			bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal,
 			int cacheTimeout = -1, string systemId = " ")
 		{
 			// Any status other than NoError ends construction with an exception, so an instance
@@ -62,7 +62,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="userId">Windows login ID (typically LibraryNumber + ProgArea or Client ID + string.Empty)</param>
 		/// <param name="systemId">Instance reference</param>
 		/// <returns>Result of Btrieve OPEN Operation.</returns>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalAccess,
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
 			int cacheTimeout = -1, bool enableTimestamp = true,
 			string userId = " ",
 			string systemId = " ")

@@ -31,7 +31,7 @@ public ExportDALC()
 /// <summary>
 /// Class Constructor - Opens Btrieve file passed in and puts class in use.
 /// </summary>
-public ExportDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BtrNormal, int cacheTimeout = -1, string systemId = " ")
+public ExportDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 {
   this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
   switch (this._btrStatus) 
@@ -59,7 +59,7 @@ public ExportDALC(string datFileName, string userId = " ", bool enableTimestamp 
 /// <summary>
 /// This method sets the file path to the "standard" MDT "Call Export." file.  Other files can also be opened if needed.
 /// </summary>
-public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BtrNormal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 {
   // Fills the remaining open parameters with -1 and keeps the returned status for later calls.
   this._btrStatus = this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);

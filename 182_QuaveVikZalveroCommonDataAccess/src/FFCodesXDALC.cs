@@ -31,7 +31,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// If negative, cached files do not time out.  If set to zero, files in the Btrieve Cache will not be retained when there are no connections to the file.</param>
 		/// <param name="systemId">Client system id.</param>
 		/// <exception cref="System.IO.FileNotFoundException">Thrown when the specified file does not exist.</exception>
-		public FFCodesXDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+		public FFCodesXDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 			: base()
 		{
 			// OpenFile stores its result in _btrStatus, which the switch below reads.
@@ -64,7 +64,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="userId">The id of the current user.  ' ' user will be used if this parameter is not set.</param>
 		/// <param name="systemId">Client system id.</param>
 		/// <returns>The result of the file open operation.</returns>
-		public new BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public new BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// The result is kept in _btrStatus as well as returned, so callers such as the
 			// constructor can check it either way.

@@ -22,7 +22,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// Throws FileNotFoundException when the file is missing and IOException for any other
 		/// failed open, so a constructed instance always has an open file.
 		/// </summary>
-		public FmTablesDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.DefaultMode, int cacheTimeout = -1, string systemId = " ")
+		public FmTablesDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 			switch (_btrStatus) 
@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			}
 		}
 		
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.DefaultMode, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,  295,  303,  307,  314, 245, 253, 257 , 264);
 			return _btrStatus;

@@ -14,7 +14,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {}
 
         public FrceCaseDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                            BtrFileMode accessMode = BtrFileMode.WaitLock, int cacheTimeout = -1,
+                            BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
                             string systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region File Opening -
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.WaitLock,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1, bool enableTimestamp = true,
                                   string userId = " ",
                                   string systemId = " ")

@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
             String datFileName,
             String userId = " ",
             Boolean enableTimestamp = true,
-            BtrFileMode accessMode = BtrFileMode.NormalContinuousOperation,
+            BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1,
             String systemId = " ") {
             if (OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId) != BtrStatus.OK) {
@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         #region OpenFile
         public BtrStatus OpenFile(
             String datFileName,
-            BtrFileMode accessMode = BtrFileMode.NormalContinuousOperation,
+            BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1,
             Boolean enableTimestamp = true,
             String userId = " ",

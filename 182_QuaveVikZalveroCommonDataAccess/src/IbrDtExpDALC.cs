@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="accessMode">Optional mode to open the Btrieve data file (default: <c>BtrFileMode.Undefined</c>).</param>
 		/// <param name="cacheTimeout">Optional data cache (if any) timeout in milliseconds (default: <c>-1</c>).</param>
 		/// <param name="systemId">Optional 10 character system ID for audit trail (default: " ").</param>
-		public IbrDtExpDALC(string  datFileName, string userId = " ", bool    enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Undefined, int     cacheTimeout = -1, string systemId = " ") 
+		public IbrDtExpDALC(string  datFileName, string userId = " ", bool    enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int     cacheTimeout = -1, string systemId = " ") 
         {
             // OpenFile leaves its result in _btrStatus, and that field decides below whether the
             // instance is usable. Anything but Success throws, so a constructed instance always
@@ -69,7 +69,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="userId">Optional 10 character user ID for audit trail (default: " ").</param>
 		/// <param name="systemId">Optional 10 character system ID for audit trail (default: " ").</param>
 		/// <returns>The result of the operation.</returns> 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Undefined, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The result is kept in _btrStatus as well as returned, because later calls such as
             // Save branch on the status of the previous operation.

@@ -33,7 +33,7 @@ public IbrTsCtlDALC()
 /// 0 = Close Cached file after operation.
 /// 1-30 = Number of days since cached open to close the cached file.</param>
 /// <param name="systemId">The current SystemId.</param>
-public IbrTsCtlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+public IbrTsCtlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 {
     // The constructor turns a failed open into an exception, so a constructed instance always has
     // its file open. A missing file gives FileNotFoundException; any other status gives
@@ -61,7 +61,7 @@ public IbrTsCtlDALC(string datFileName, string userId = " ", bool enableTimestam
 /// 0 = Close Cached file after operation.
 /// 1-30 = Number of days since cached open to close the cached file.</param>
 /// <param name="systemId">The current SystemId.</param>
-public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 {
     // The status is also kept in _btrStatus, and later calls such as Save read it.
     _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);

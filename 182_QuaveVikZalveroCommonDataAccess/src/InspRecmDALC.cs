@@ -29,7 +29,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="accessMode">The access mode.</param>
 		/// <param name="cacheTimeout">The cache timeout.</param>
 		/// <param name="systemId">The system id associated with this transaction.</param>
-		public InspRecmDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.POOLED, 
+		public InspRecmDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, 
 			int cacheTimeout = -1, string systemId = " ")
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -55,7 +55,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>
 		/// The status of the open operation.
 		/// </returns>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.POOLED, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") 
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") 
 		{
 			_btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,
 				521, 

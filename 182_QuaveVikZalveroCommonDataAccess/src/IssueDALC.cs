@@ -19,7 +19,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// raises FileNotFoundException, and any other status raises IOException carrying that
 		/// status.
 		/// </summary>
-		public IssueDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.WaitIfLocked, int cacheTimeout = -1, string systemId = " ")
+		public IssueDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 			switch (this._btrStatus)
@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// this function opens the DAT file if found, returns the last known status
 		/// </summary>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.WaitIfLocked, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// The stored status is also what Save later reads to choose between update and insert.
 			this._btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 129, 137, 153, -1, 141, 149, 157, -1);

@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Opens the file at once. FileNotFound becomes FileNotFoundException, and any other
         /// non-success status becomes IOException carrying the status.
         /// </summary>
-        public IssueLstDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Default, int cacheTimeout = -1, string systemId = " ")
+        public IssueLstDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -47,7 +47,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #endregion
 
         #region Directory Based Commands
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Default, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);
             return _btrStatus;

@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public JRNLDISTDALC(string datFileName,
 								 string userId = " ",
 								 bool enableTimestamp = true,
-								 BtrFileMode accessMode = BtrFileMode.NORMAL,
+								 BtrFileMode accessMode = BtrFileMode.Normal,
 								 int cacheTimeout = -1,
 								 string systemId = " ")
 		{
@@ -55,7 +55,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="systemId">Value indicating which system used during locking (see various version overrides).</param>
 		/// <returns>The last Btrieve return status.</returns>
 		public BtrStatus OpenFile(string datFileName,
-									BtrFileMode accessMode = BtrFileMode.NORMAL,
+									BtrFileMode accessMode = BtrFileMode.Normal,
 									int cacheTimeout = -1,
 									bool enableTimestamp = true,
 									string userId = " ",

@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public JRNLPRSNDALC(string datFileName
 							, string userId = " "
 							, bool enableTimestamp = true
-							, BtrFileMode accessMode = BtrFileMode.ModeNormal
+							, BtrFileMode accessMode = BtrFileMode.Normal
 							, int cacheTimeout = -1
 							, string systemId = " "
 						)
@@ -96,7 +96,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="systemId"></param>		
 		public BtrStatus OpenFile(	
 									string datFileName
-									, BtrFileMode accessMode = BtrFileMode.ModeNormal
+									, BtrFileMode accessMode = BtrFileMode.Normal
 									, int cacheTimeout = -1
 									, bool enableTimestamp = true
 									, string userId = " "

@@ -39,7 +39,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">
         /// SystemId to be passed to any Datlib object
         /// </param>
-        public JRNLSTADALC(String datFileName, String userId=" ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Open, Int32 cacheTimeout = -1, String systemId=" " )
+        public JRNLSTADALC(String datFileName, String userId=" ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, String systemId=" " )
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
             // Only Success leaves a usable object. A missing file and every other failure status
@@ -81,7 +81,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>
         /// Open Operation status
         /// </returns>
-        public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.Open, Int32 cacheTimeout = -1, bool enableTimestamp=true, String userId=" ", String systemId = " ")
+        public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, bool enableTimestamp=true, String userId=" ", String systemId = " ")
         {
             // The fixed values are passed by position, so their order must be kept. The status is
             // stored in _btrStatus, which the constructor's switch reads.

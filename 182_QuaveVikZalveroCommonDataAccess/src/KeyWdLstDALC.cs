@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// The constructor throws unless the file opens with StatusOk. The parameterless
 		/// constructor opens nothing, so OpenFile must be called before any read or write.
 		/// </summary>
-		public KeyWdLstDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Automatic, int cacheTimeout = -1, string systemId = " ")
+		public KeyWdLstDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 		#endregion
 		
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Automatic, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// Execute the base class method to actually load the file.  
 			_btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);

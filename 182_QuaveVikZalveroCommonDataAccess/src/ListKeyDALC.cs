@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 		}
 
-		public ListKeyDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.OpenNormal, int cacheTimeout = -1, string systemId = " ")
+		public ListKeyDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			// A failed open throws, so a constructed instance always has an open file. The
 			// parameterless constructor leaves the file closed until OpenFile is called.
@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			}
 		}
 
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.OpenNormal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// These values are passed unchanged to the base OpenFile.
 			int numBuffers = 0x1e;

@@ -29,7 +29,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">(Optional) Database name if Pervasive SQL.</param>
         /// <exception cref="System.IO.FileNotFoundException">Thrown when filename is not found</exception>
         /// <exception cref="ArgumentException">Thrown when filename does not end with ".dat"</exception>
-        public LogonAnsDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NioNormal, int cacheTimeout = -1, string systemId = " ")
+        public LogonAnsDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // Open File
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -62,7 +62,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>BtrStatus</returns>
         /// <exception cref="System.IO.FileNotFoundException">Thrown when filename is not found</exception>
         /// <exception cref="ArgumentException">Thrown when filename does not end with ".dat"</exception>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NioNormal, int cacheTimeout = -1,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
                                   bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The status is stored in _btrStatus as well as returned, because the constructor

@@ -34,7 +34,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">The SystemId to assign for record locking information.</param>
         /// <exception cref="FileNotFoundException">Thrown if Status == FileNotFound</exception>
         /// <exception cref="IOException">Thrown if Status != Success</exception>
-        public MLogSYSADALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalUnlocked, int cacheTimeout = -1, string systemId = " ")
+        public MLogSYSADALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -66,7 +66,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="enableTimestamp">Specifies whether timestamps should be added to changed records.</param>
         /// <param name="userId">The UserId to assign for record locking information.</param>
         /// <param name="systemId">The SystemId to assign for record locking information.</param>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalUnlocked, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The eight trailing -1 arguments go to the base overload as they stand. The status is
             // kept in _btrStatus as well as returned so the constructor can inspect it.

@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Opens the file at once and throws on any status other than NoError. A missing file gives
         /// FileNotFoundException, and every other failure gives IOException carrying the status.
         /// </summary>
-        public MailMappingDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Default, int cacheTimeout = -1, string systemId = " ")
+        public MailMappingDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
         }
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Default, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 112, 120, 124, -1, 93, 101, 105, -1);
 

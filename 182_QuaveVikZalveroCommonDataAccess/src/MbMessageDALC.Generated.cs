@@ -58,7 +58,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public MbMessageDALC(string datFileName,
 			string userId = " ",
 			bool enableTimestamp = true,
-			BtrFileMode accessMode = BtrFileMode.NormalGet,
+			BtrFileMode accessMode = BtrFileMode.Normal,
 			int cacheTimeout = -1,
 			string systemId = " ")
 		{
@@ -117,7 +117,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		///     Id of the system the user is accessing the database from.
 		/// </param>
 		/// ------------------------------------------------------------------------
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalGet, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// The status is kept in _btrStatus as well as returned, because the constructor and
 			// Save decide on that field.

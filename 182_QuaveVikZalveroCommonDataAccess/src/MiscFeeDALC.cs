@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="enableTimestamp">Specifies if the DAT file should use timestamps for data management and insertions.</param>
         /// <param name="accessMode">Specifies how the file should be opened when using it.  <see cref="BtrFileMode"/></param>
         /// <param name="cacheTimeout">Specifies how long to cache the file until a timeout occurs.</param>
-        public MiscFeeDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalBiasedIO, int cacheTimeout = -1, string systemId = " ")
+        public MiscFeeDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // OpenFile stores its result in _btrStatus, which the switch below checks.
             this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -48,7 +48,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Open the specified dat file.
         /// </summary>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalBiasedIO, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " " )
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " " )
         {
             _btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 97, 105, 109, -1, 116, 124, 128, -1); 
             return _btrStatus;

@@ -15,7 +15,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			//do nothing
 		}
 
-		public MlogexpDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.OneShot, int cacheTimeout = -1, string systemId = " ")
+		public MlogexpDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 			// Throws FileNotFoundException when the file is missing and IOException carrying the
@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#endregion Constructors
 
 		#region OpenFile
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.OneShot, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// Passes -1 for each of the eight remaining parameters of the base overload.
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);

@@ -30,7 +30,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="accessMode">'Standard Btrieve file access mode'</param>
 		/// <param name="cacheTimeout">'Specifies number of seconds files are to be left open; disable is set to -1'</param>
 		/// <param name="systemId">'Default Adapter SystemID'</param>
-		public Mpsd01DALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalIO, int cacheTimeout = -1, string systemId = " ")
+		public Mpsd01DALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 			switch (_btrStatus)
@@ -57,7 +57,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="enableTimestamp">'Sets or clears Btrieve timestamp bit, based on this bool value'</param>
 		/// <param name="userId">'Current processes UserID'</param>
 		/// <param name="systemId">'Current processes UserWorkstation'</param>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalIO, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// This passes the caller's settings through to the base overload with fixed values for
 			// the remaining arguments.

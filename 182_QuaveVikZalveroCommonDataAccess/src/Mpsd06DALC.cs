@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public Mpsd06DALC(string datFileName,
                                    string userId = " ",
                                    bool enableTimestamp = true,
-                                   BtrFileMode accessMode = BtrFileMode.NORMAL_MODE,
+                                   BtrFileMode accessMode = BtrFileMode.Normal,
                                    int cacheTimeout = -1,
                                    string systemId = " ")
         {
@@ -64,7 +64,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">SystemID</param>
         /// <returns>Last BtrStatus</returns>
         public BtrStatus OpenFile(string datFileName,
-                                     BtrFileMode accessMode = BtrFileMode.NORMAL_MODE,
+                                     BtrFileMode accessMode = BtrFileMode.Normal,
                                      int cacheTimeout = -1,
                                           bool enableTimestamp = true,
                                          string userId = " ",

@@ -37,7 +37,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// <exception cref="IOException">File specified could not be opened.</exception>
     /// <exception cref="FileNotFoundException">File specified was not found.</exception>
 		public MsgAutSRDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-      BtrFileMode accessMode = BtrFileMode.Undefined, int cacheTimeout = -1,
+      BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
       string systemId = " ")
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -69,7 +69,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
     /// Parameter is measured in seconds.</param>
     /// <param name="systemId">
     /// The assembly name that this class derives/belongs to.  Maximum of 32 characters.</param>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Undefined,
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
       int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 		  // The fixed numeric arguments belong to this table's layout and are passed through

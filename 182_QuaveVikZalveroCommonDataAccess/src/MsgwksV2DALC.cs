@@ -34,7 +34,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="accessMode">The Access Mode to open the file.</param>
         /// <param name="cacheTimeout">The DAT file cache timeout in seconds or -1 for no-cache</param>
         public MsgwksV2DALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                              BtrFileMode accessMode = BtrFileMode.NormalDBFile, int cacheTimeout = -1, string systemId = " ")
+                              BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
@@ -69,7 +69,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="enableTimestamp">if set to true the record timestamping will occur</param>
         /// <param name="userId">The user with which to access this file</param>
         /// <returns></returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalDBFile,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                          int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ",
                                          string systemId = " ")
         {

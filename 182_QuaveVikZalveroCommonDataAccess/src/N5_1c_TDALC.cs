@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
         }
 
-        public N5_1c_TDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BtrVarFileNormal, int cacheTimeout = -1, string systemId = " ")
+        public N5_1c_TDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -42,7 +42,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region Public Methods
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BtrVarFileNormal,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId

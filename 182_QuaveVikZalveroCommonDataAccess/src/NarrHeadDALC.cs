@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// The file is opened here, and any status other than Success throws, so a constructed
         /// instance always has an open file.
         /// </summary>
-        public NarrHeadDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.GetSingleRecord, int cacheTimeout = -1, string systemId = " ")
+        public NarrHeadDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
             switch (_btrStatus)
@@ -31,7 +31,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     throw new IOException("Unable to open file '" + datFileName + "'.  LastStatus = '" + _btrStatus.ToString() + "'");
             }
 		}
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.GetSingleRecord, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
             // These fixed positions are passed to the base OpenFile unchanged. Keep them in step
             // with the NarrHead record layout.

@@ -28,7 +28,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="accessMode">File access mode to be used.  Defines whether you are just accessing records or whether or not you can perform other actions such as inserting, updating, or deleting.</param>
         /// <param name="cacheTimeout">Cache timeout (in minutes).</param>
         /// <param name="systemId">Installation unit id (DWA, LA, etc).  Specify a systemId of * to skip security checks.</param>
-        public NmsCautnDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalAccess, int cacheTimeout = -1, string systemId = " ")
+        public NmsCautnDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -57,7 +57,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">User name to be used when checking for file permissions.</param>
         /// <param name="systemId">Installation unit id (DWA, LA, etc).  Specify a systemId of * to skip security checks.</param>
         /// <returns>The BtrStatus returned by the file open.  Also sets the LastStatus property.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalAccess, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The status is kept in _btrStatus as well as returned, because the constructor checks
             // that field.

@@ -15,7 +15,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         {
         }
         public OffensExDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                            BtrFileMode accessMode = BtrFileMode.OpenNormal, int cacheTimeout = -1,
+                            BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
                             string systemId = " ")
         {
             //  This is the recommended way of creating a DALC when you need to get to a datafile
@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region File Open/Close/Delete methods
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.OpenNormal,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ",
                                   string systemId = " ")
         {

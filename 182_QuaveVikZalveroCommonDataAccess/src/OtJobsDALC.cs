@@ -25,7 +25,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="datFileName">The name of the DAT file to open.</param>
         /// <param name="accessMode">The access mode for the file.</param>
         /// <param name="cacheTimeout">The cache timeout to use.</param>
-        public OtJobsDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.emNormal, int cacheTimeout = -1, string systemId = " ")
+        public OtJobsDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -49,7 +49,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="accessMode">The access mode for the files.</param>
         /// <param name="cacheTimeout">The cache timeout to be used.</param>
         /// <returns>Returns the results of the file open.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.emNormal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The fixed numbers after systemId go unchanged to the base overload along with the
             // caller's settings. The result is also kept in _btrStatus, which Save later reads to

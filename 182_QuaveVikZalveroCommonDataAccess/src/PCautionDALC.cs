@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">Unique identifier that identifies which System will be accessing the database.</param>
         /// <exception cref="System.IO.FileNotFoundException">File does not exist.</exception>
         /// <exception cref="System.IO.IOException">File could not be opened for any other reason.</exception>
-        public PCautionDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalUnlocked, int cacheTimeout = -1, string systemId = " ")
+        public PCautionDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -71,7 +71,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">Unique identifier that identifies which machine will be accessing the database.</param>
         /// <param name="systemId">Unique identifier that identifies which System will be accessing the database.</param>
         /// <returns>BtrStatus code.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalUnlocked, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The status is kept in _btrStatus as well as returned, and later operations such as
             // Save read it from there.

@@ -32,7 +32,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>A Pasenger DAT File instance.</returns>
         /// <exception cref="System.IO.FileNotFoundException">If the DAT file is missing.</exception>
         /// <exception cref="System.IO.IOException">If there was a problem accessing the DAT file.</exception>
-        public PasengerDALC(String datFileName, String userId = " ", Boolean enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Unspecified, Int32 cacheTimeout = -1, String systemId = " ")
+        public PasengerDALC(String datFileName, String userId = " ", Boolean enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, String systemId = " ")
             : this()
         {
             // OpenFile stores its status in _btrStatus, which the switch below reads. The
@@ -72,7 +72,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">Optional - User id of the operator opening the file.  This is automatically overwritten by the object's "UserId" property if specified.</param>
         /// <param name="systemId">Optional - Override the system id of the system performing the operation.  This is automatically overwritten by the object's "SystemId" property if specified.</param>
         /// <returns>BtrStatus.</returns>
-        public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.Unspecified, Int32 cacheTimeout = -1, Boolean enableTimestamp = true, String userId = " ", String systemId = " ")
+        public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, Boolean enableTimestamp = true, String userId = " ", String systemId = " ")
         {
             // The status is kept in _btrStatus as well as returned, because the constructor checks
             // it and Save later branches on it.

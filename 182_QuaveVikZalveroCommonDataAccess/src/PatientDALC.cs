@@ -22,7 +22,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Constructor for SQL-LESS applications, i.e. Itools. 
         /// </summary>
-        public PatientDALC(string datFileName, String userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Offline, int cacheTimeout = -1, String systemId = " ")
+        public PatientDALC(string datFileName, String userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, String systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId); //cache anytime we don't want locking
 
@@ -45,7 +45,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region open
         public BtrStatus OpenFile(String datFileName,
-                                  BtrFileMode accessMode = BtrFileMode.Offline,
+                                  BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1,
                                   bool enableTimestamp = true,
                                   String userId = " ",

@@ -29,7 +29,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="cacheTimeout">The number of milliseconds to cache values for this file.</param>
         /// <param name="systemId">A meaningful identifier to audit errors by.</param>
         public PatientDDALC(string datFileName, string userId = " ", bool enableTimestamp = true, 
-                            BtrFileMode accessMode = BtrFileMode.Trans_Normal, int cacheTimeout = -1,  
+                            BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,  
                             string systemId = " ")
         {
             // The open result is kept in _btrStatus, the same field the other methods set. A
@@ -58,7 +58,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">The ID of the user to audit this access to the repository by.</param>
         /// <param name="systemId">The 'ID' based upon the system used for the repository access audit.</param>
         /// <returns>A BtrStatus instance that contains the last raw API status.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Trans_Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The numeric arguments are passed unchanged to the base OpenFile overload. The result
             // is stored as well as returned.

@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="accessMode">[Optional] Sets the accessing mode [Default = Unknown]</param>
         /// <param name="cacheTimeout">[Optional] Value to specify Cache Timeout [Default = -1]</param>
         /// <param name="systemId">[Optional] The id of the system associated with the transactions [Default = " "]</param>
-        public PayHistDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Unknown, int cacheTimeout = -1, string systemId = " ") {
+        public PayHistDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ") {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
             // An open failure never leaves a half-built component. A missing file becomes
@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess {
         /// <param name="userId">[Optional] The id of the user associated with the transactions [Default = " "]</param>
         /// <param name="systemId">[Optional] The id of the system associated with the transactions [Default = " "]</param>
         /// <returns>Returns the Btrieve status code</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Unknown, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") {
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ") {
             // The extra values are passed unchanged to the base OpenFile overload. The status is
             // kept so later calls and the constructor can inspect it.
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId,

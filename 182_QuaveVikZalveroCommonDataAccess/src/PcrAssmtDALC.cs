@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </summary>
         public PcrAssmtDALC() : base() {}
 
-        public PcrAssmtDALC(string datFileName, string userId = " ", bool enableTimestamp = true,  BtrFileMode accessMode = BtrFileMode.VariableLength, int cacheTimeout = -1, string systemId = " ") : base()
+        public PcrAssmtDALC(string datFileName, string userId = " ", bool enableTimestamp = true,  BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ") : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
             // A constructed instance always has its file open. Any status other than Success
@@ -34,7 +34,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
         }
          
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.VariableLength, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The status is kept in _btrStatus as well as returned, because Save reads that field
             // to choose between update and insert.

@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             : base()
         {
         }
-        public PcrMEDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BTR_OPEN_MODE_NORMAL, int cacheTimeout = -1, string systemId = " ")
+        public PcrMEDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
 
@@ -59,7 +59,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">The user id.</param>
         /// <param name="systemId">The system id.</param>
         /// <returns></returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BTR_OPEN_MODE_NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The open status is kept in the shared status field, so the next Save sees it when
             // choosing update or insert.

@@ -26,7 +26,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">ACS User Id.</param>
         /// <param name="enableTimestamp">Enable or Disable Timestamps.</param>
         /// <param name="accessMode">Btrieve file open mode.</param>
-        public PcrNJDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+        public PcrNJDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // Any status other than OKAY ends construction with an exception, so a constructed
             // instance always has the file open. A missing file gets its own exception type so
@@ -62,7 +62,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="enableTimestamp">Enables timestamp behavior for historical data.</param>
         /// <param name="userId">ACS User Id.</param>
         /// <returns>The status of commonObject operation.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 144, 152, 156, -1, 163, 171, 175, -1);
             return _btrStatus;

@@ -40,7 +40,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             string datFileName,
             string userId = " ",
             bool enableTimestamp = true,
-            BtrFileMode accessMode = BtrFileMode.ClosedNormal,
+            BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1,
             string systemId = " "
         )
@@ -76,7 +76,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <returns>If successful, returns file status SUCCESS else returns the error.</returns>
         public BtrStatus OpenFile(
             string datFileName,
-            BtrFileMode accessMode = BtrFileMode.ClosedNormal,
+            BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1,
             bool enableTimestamp = true,
             string userId = " ",

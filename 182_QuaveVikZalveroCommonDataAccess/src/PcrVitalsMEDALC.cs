@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// other non-success status becomes IOException, so a constructed instance always has the
         /// file open.
         /// </summary>
-        public PcrVitalsMEDALC(String datFileName, String userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.FileOpenNormal, Int32 cacheTimeout = -1, String systemId = " ")
+        public PcrVitalsMEDALC(String datFileName, String userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, String systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
             switch (_btrStatus)
@@ -42,7 +42,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// The status is kept in _btrStatus, so a Save called straight after opening branches on
         /// the open result.
         /// </summary>
-        public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.FileOpenNormal, Int32 cacheTimeout = -1, bool enableTimestamp = true, String userId = " ", String systemId = " ")
+        public BtrStatus OpenFile(String datFileName, BtrFileMode accessMode = BtrFileMode.Normal, Int32 cacheTimeout = -1, bool enableTimestamp = true, String userId = " ", String systemId = " ")
         {
             _btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);
             return _btrStatus;

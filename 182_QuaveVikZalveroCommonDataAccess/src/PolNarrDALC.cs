@@ -31,7 +31,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">Identifies the system that created the record.  Used solely for auditng purposes.</param>
         /// <exception cref="IO.FileNotFoundException"></exception>
         /// <exception cref="IO.IOException"></exception>
-        public PolNarrDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalMultiUser, int cacheTimeout = -1, string systemId = " ")
+        public PolNarrDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // OpenFile leaves its result in _btrStatus, so the switch below reads the status of
             // this open and no other.
@@ -67,7 +67,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">Identifies the system that created the record.  Used solely for auditng purposes.</param>
         /// <returns></returns>
         /// <exception cref="ObjectDisposedException">Thrown when the object has previously been disposed.</exception>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalMultiUser, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // Store the result in _btrStatus as well as returning it, because the constructor
             // checks the field rather than the return value.

@@ -38,7 +38,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// </param>
         /// <exception cref="System.IO.FileNotFoundException">Triggered by Btrieve Error 12 (File Not Found), most likely due to an improper data path configuration.</exception>
         /// <exception cref="System.IO.IOException">Used for generic IO or Btrieve Errors.</exception>
-        public PresHistDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BtrOpNormal, int cacheTimeout = -1, string systemId = " ") : base()
+        public PresHistDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ") : base()
         {
             // OpenFile stores its status in _btrStatus, which the switch below and Save both read.
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -76,7 +76,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// If this is not specified, it will normally default to the name of the executing assembly.
         /// </param>
         /// <returns>Integer being the raw Btrieve status value.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BtrOpNormal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             //  Call the base DALC to open the DAT file.
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 250, 258, 262, -1, 269, 277, 16, -1);

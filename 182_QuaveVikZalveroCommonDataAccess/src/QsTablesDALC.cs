@@ -37,7 +37,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="enableTimestamp">Indicates whether a timestamp will be provided along with the userid or systemid when tracking updates to this file.</param>
 		/// <param name="userId">An identifier of the foreground user utilizing this library.</param>
 		/// <param name="systemId">An identifier of the computer running this library.</param>
-		public QsTablesDALC( string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.OneShot, int cacheTimeout = -1, string systemId = " " )
+		public QsTablesDALC( string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " " )
 		{
 			OpenFile( datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId );
 
@@ -79,7 +79,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <para/>BtrStatus.IOError Generic error.
 		/// <para/>BtrStatus.InvalidData The DatFile object is not pointing to a valid database object.
 		/// </returns>
-		public BtrStatus OpenFile( string datFileName, BtrFileMode accessMode = BtrFileMode.OneShot, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " " )
+		public BtrStatus OpenFile( string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " " )
 		{
 			// The status is also kept in _btrStatus, so it counts as the last call for Save.
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);

@@ -26,7 +26,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Opens the file at once and turns any status other than Success into an exception. A
         /// constructed instance therefore always has an open file.
         /// </summary>
-        public N5_2DALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Standard, int cacheTimeout = -1, string systemId = " ")
+        public N5_2DALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -123,7 +123,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region File Operations
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Standard, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 256, 264, 268, -1, 275, 283, 287, -1);
 

@@ -25,7 +25,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
         // ********************************************************************
-        public RMSCautnDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+        public RMSCautnDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // The open status lands in _btrStatus, which the switch below reads. Any status other
             // than Ok makes construction throw, so a constructed instance always has its file
@@ -49,7 +49,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         #region Methods (29)
 
         // ********************************************************************
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The fixed numeric arguments are passed unchanged to the base OpenFile for this file.
             // The status is kept in _btrStatus as well as returned, because the constructor reads

@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public RMSContDALC()
 		{ } // End RMSContDALC()
 
-		public RMSContDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, string systemId = " ")
+		public RMSContDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			BtrStatus file_open_status = this.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 			
@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 		#region Public/Protected Members
 
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			_btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 164, 172, 176, -1, 145, 153, 157, -1);
 

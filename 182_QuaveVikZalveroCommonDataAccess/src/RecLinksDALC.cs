@@ -21,7 +21,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public RecLinksDALC(string datFileName,
                               string userId = " ",
                             bool enableTimestamp = true,
-                            BtrFileMode accessMode = BtrFileMode.BtrieveAccessMode_Normal,
+                            BtrFileMode accessMode = BtrFileMode.Normal,
                             int cacheTimeout = -1,
                             string systemId = " ")
         {
@@ -48,7 +48,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// returned.
         /// </summary>
         public BtrStatus OpenFile(string datFileName,
-                                     BtrFileMode accessMode = BtrFileMode.BtrieveAccessMode_Normal,
+                                     BtrFileMode accessMode = BtrFileMode.Normal,
                                        int cacheTimeout = -1,
                                         bool enableTimestamp = true,
                                         string userId = " ",

@@ -32,7 +32,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">Client computer ID information used when opening the file for auditing purposes.</param>
         /// <exception cref="System.IO.IOException" />
         /// <exception cref="System.IO.FileNotFoundException" />
-        public RelationDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Standard, int cacheTimeout = -1, string systemId = " ")
+        public RelationDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // The open status is kept in _btrStatus, so the checks below and LastStatus both see
             // it.
@@ -68,7 +68,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// If the attempt to open the file fails then the LastStatus property returns the BtrStatus error code.
         /// </remarks>
         /// <seealso cref="LastStatus" />
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Standard, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The result is stored as well as returned, so a later LastStatus check reflects this
             // open attempt.

@@ -18,7 +18,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
         public RunAltDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-            BtrFileMode accessMode = BtrFileMode.Both, int cacheTimeout = -1, string systemId = " ")
+            BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : base()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -37,7 +37,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             }
         }
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Both,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 47, 55, 59, -1, 66, 74, 78, -1);

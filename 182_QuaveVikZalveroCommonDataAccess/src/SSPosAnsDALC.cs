@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			}
 
 
-			public SSPosAnsDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Standard, int cacheTimeout = -1, string systemId = " ")
+			public SSPosAnsDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 			{
 				OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 				// A status of ErrGettingData on open is reported as a missing file. Any other
@@ -54,7 +54,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			 *===============================================================================*/
 
-			public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Standard, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+			public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 			{
 				_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 66, 74, 78, -1, 85, 93, 97, -1);
 				return _btrStatus;

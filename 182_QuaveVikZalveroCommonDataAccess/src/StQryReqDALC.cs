@@ -34,7 +34,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <exception cref="System.IO.IOException">
 		/// If the Database file is locked or has another problem that prevents it from being opened.<p/>
 		/// If the Database file has a time out error.</exception>
-		public StQryReqDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Network, int cacheTimeout = -1, string systemId = " " )
+		public StQryReqDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " " )
 		{
 			// OpenFile records its result in _btrStatus, which the checks below read. The
 			// parameterless constructor opens nothing.
@@ -63,7 +63,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="userId">User associated with all the record inserts/updates.</param>
 		/// <param name="systemId">Name of the system (process) that is associated with all the record inserts/updates.</param>
 		/// <returns>Status value convertible to the BtrStatus enum.</returns>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Network, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			//  * , - , 21 , 29 , - , - , - , - , - , -
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 21, 29, -1, -1, -1, -1, -1, -1);

@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		public StudyDALC(string datFileName,
                          string userId = " ",
                          bool enableTimestamp = true,
-                         BtrFileMode accessMode = BtrFileMode.NORMAL,
+                         BtrFileMode accessMode = BtrFileMode.Normal,
                          int cacheTimeout = -1,
                          string systemId = " ")
 		{
@@ -41,7 +41,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		}
 
 		public BtrStatus OpenFile(string datFileName,
-                                  BtrFileMode accessMode = BtrFileMode.NORMAL,
+                                  BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1,
                                   bool enableTimestamp=true,
                                   string userId = " ",

@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
         #endregion 
 
-        #region public SubmitIQDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BtrOpenNormal,
+        #region public SubmitIQDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal,
         //                         int cacheTimeout = -1, string systemId = " ")
         /// <summary>
         /// Initializes a new instance of the <see cref="SubmitIQDALC"/> class.
@@ -36,7 +36,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">The system id.</param>
         /// <exception cref="FileNotFoundException"></exception>
         /// <exception cref="System.IO.IOException"></exception>
-        public SubmitIQDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BtrOpenNormal,
+        public SubmitIQDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal,
                                     int cacheTimeout = -1, string systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -82,7 +82,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">Set system id.</param>
         /// <returns></returns>
         public BtrStatus OpenFile(string datFileName, 
-                        BtrFileMode accessMode = BtrFileMode.BtrOpenNormal, 
+                        BtrFileMode accessMode = BtrFileMode.Normal, 
 						int cacheTimeout = -1, 
 						bool enableTimestamp = true, 
 						string userId = " ", 

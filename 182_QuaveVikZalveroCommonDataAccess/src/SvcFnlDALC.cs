@@ -20,7 +20,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public SvcFnlDALC(string datFileName, 
 			string userId = " ", 
 			Boolean enableTimestamp = true, 
-			BtrFileMode accessMode = BtrFileMode.NORMAL, 
+			BtrFileMode accessMode = BtrFileMode.Normal, 
 			int cacheTimeout = -1,
 			string systemId = " ")
 		{
@@ -43,7 +43,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region Public Methods
         public BtrStatus OpenFile(string datFileName,
-			BtrFileMode accessMode = BtrFileMode.NORMAL, 
+			BtrFileMode accessMode = BtrFileMode.Normal, 
 			int cacheTimeout = -1,
 			Boolean enableTimestamp = true, 
 			string  userId = " ", 

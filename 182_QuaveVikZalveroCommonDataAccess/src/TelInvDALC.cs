@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 			//No Implementation to be started in the default Constructor
 		}
 
-		public TelInvDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.CLOSED, int cacheTimeout = -1, string systemId = " ")
+		public TelInvDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			//Open the file
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -53,7 +53,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <param name="datFileName">The DAT file to open</param>
 		/// <param name="accessMode">The Btrieve access mode to use when opening the file.</param>
 		/// <param name="cacheTimeout">The time, in seconds, that cached records are kept in memory waiting to be committed to the DAT file.</param>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.CLOSED, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// The status is kept in _btrStatus so the constructor, and later Save, can act on it.
 			this._btrStatus = base.OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 224, 232, 236, -1, 243, 251, 255, -1);

@@ -35,7 +35,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="cacheTimeout">Seconds to cache in Btrieve.</param>
         /// <param name="systemId">The system identifier.</param>
         public ToDoPadDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-            BtrFileMode accessMode = BtrFileMode.Open, int cacheTimeout = -1,
+            BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
             string systemId = " ")
             : base()
         {
@@ -75,7 +75,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">The six character system identifier. </param>
         /// <returns>The Btrieve status returned from attempting to open file.</returns>
         new public BtrStatus OpenFile(string datFileName,
-            BtrFileMode accessMode = BtrFileMode.Open,
+            BtrFileMode accessMode = BtrFileMode.Normal,
             int cacheTimeout = -1,
             bool enableTimestamp = true,
             string userId = " ",

@@ -16,7 +16,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		{
 		}
 
-		public VehHeadDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Standard, int cacheTimeout = -1, string systemId = " ")
+		public VehHeadDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			// Open file is required to set our object.
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		#endregion
 
 		#region OpenFile
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Standard, int cacheTimeout = -1, bool enableTimestamp = true,
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true,
 								  string userId = " ", string systemId = " ")
 		{
 			_btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 717, 725, 729, -1, 736, 744, 748, -1);

@@ -27,7 +27,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="cacheTimeout">The amount of time that the file should remain cached after it is needed.  BaseDATFile.NO_CACHE_TIMEOUT will force the file to close immediately after the object is disposed.</param>
         /// <param name="enableTimestamp">True to enable timestamping for the file.  False to disable timestamping.  If your files do not have timestamp capabilities, set this to false.</param>
         /// <param name="systemId">The workstation ID to use when opening the file.</param>
-        public VehInvDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BTR_FILE_MODE_NORMAL, int cacheTimeout = -1, string systemId = " ")
+        public VehInvDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
             : this()
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -62,7 +62,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <returns>value of <see cref="_btrStatus"/></returns>
 		/// <exception cref="DALC_COMException" />
 		/// <exception cref="BtrieveException" />
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BTR_FILE_MODE_NORMAL, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
             // The result is stored in _btrStatus as well as returned, and the constructor reads it
             // from there. The fixed numbers are forwarded to the base overload as they stand.

@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// Constructs a new VictimOfDalc object with a DAT filename.
 		/// </summary>
-		public VictimOfDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BtrieveFileAutouBreak, int cacheTimeout = -1, string systemId = " ")
+		public VictimOfDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
 		{
 			// OpenFile stores its status in _btrStatus, which the switch below reads.
 			OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -46,7 +46,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 		/// <summary>
 		/// Utility method for opening a Btrieve file.
 		/// </summary>
-		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BtrieveFileAutouBreak, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+		public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
 		{
 			// Kept in _btrStatus so that callers and the constructor can inspect the open result.
 			_btrStatus = base.OpenFile(

@@ -39,7 +39,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="accessMode">Specifies the access mode for the file being opened.</param>
         /// <param name="cacheTimeout">Brings a system file into memory for faster reads.</param>
         /// <param name="systemId">System Id used when participating in a transaction.</param>
-        public VioCodeDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.dfltmode, int cacheTimeout = -1, string systemId = " ")
+        public VioCodeDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // A failed open never returns a half-built object: the constructor throws, and only a
             // missing file maps to FileNotFoundException. Every other status goes into the
@@ -67,7 +67,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="systemId">The system id used in a transaction.</param>
         /// <param name="userId">The default username to use when a record is locked during an update, delete, or insert</param>
         /// <returns>BtrStatus[Integer] Status code.  Zero denotes success.</returns>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.dfltmode, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, 66, 74, 78, -1, 85, 93, 97, -1);
             return _btrStatus;

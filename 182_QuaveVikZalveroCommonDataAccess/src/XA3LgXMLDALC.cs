@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Opens the file at once and throws if it cannot be opened, unlike OpenFile, which returns
         /// the status.
         /// </summary>
-        public XA3LgXMLDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.NormalUnbuf, int cacheTimeout = -1, string systemId = " ")
+        public XA3LgXMLDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
 
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
@@ -59,7 +59,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="enableTimestamp">Specify true to timestamp the file on the next open (Default = Yes.)</param>
         /// <param name="userId">The user id that has opened the file (Default = " ".)</param>
         /// <param name="systemId">The system that has opened the file (Default = " ".)</param>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.NormalUnbuf, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             unchecked
             {

@@ -24,7 +24,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Constructor with common c-tor args for opening the DAT file.
         /// </summary>
-        public XA3NxNumDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.BTNTSQLMgnNormal, int cacheTimeout = -1, string systemId = " ")
+        public XA3NxNumDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId);
 
@@ -49,7 +49,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <summary>
         /// Open the XA3_NXNUM.Dat file.  Use on instances created with default c-tor.
         /// </summary>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BTNTSQLMgnNormal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             _btrStatus = OpenFile(datFileName, accessMode, cacheTimeout, enableTimestamp, userId, systemId, -1, -1, -1, -1, -1, -1, -1, -1);
 

@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         public XAQRYSETDALC()
         {}
 
-        public XAQRYSETDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.AsNeeded, int cacheTimeout = -1, string systemId = " ")
+        public XAQRYSETDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, string systemId = " ")
         {
             // The constructor lists userId and enableTimestamp before accessMode, while OpenFile
             // lists accessMode first. The arguments are reordered here to match OpenFile.
@@ -56,7 +56,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// <param name="userId">The user id timestamp.</param>
         /// <returns>Status of the operation.  Should be checked to make sure no error has occurred.</returns>
         /// 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.AsNeeded, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The status is kept in _btrStatus as well as returned, and Save later reads it to
             // decide between update and insert.

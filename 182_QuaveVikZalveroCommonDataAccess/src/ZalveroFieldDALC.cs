@@ -25,7 +25,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         /// Constructor.
         /// </summary>
         public ZalveroFieldDALC(string datFileName, string userId = " ", bool enableTimestamp = true,
-                            BtrFileMode accessMode = BtrFileMode.BtrOpenNormal, int cacheTimeout = -1,
+                            BtrFileMode accessMode = BtrFileMode.Normal, int cacheTimeout = -1,
                             string systemId = " ")
             : base()
         {
@@ -50,7 +50,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
         }
 
         /// <see cref="_BaseDALC.OpenFile(string,BtrFileMode,Int32,Boolean,System.String,System.String,Int16,Int16,Int16,Int16,Int16,Int16,Int16,Int16)"/>
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.BtrOpenNormal,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                   int cacheTimeout = -1, bool enableTimestamp = true,
                                   string userId = " ",
                                   string systemId = " ")

@@ -23,7 +23,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
             : base()
         { }
 
-        public fctrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.ModeNormal,
+        public fctrlDALC(string datFileName, string userId = " ", bool enableTimestamp = true, BtrFileMode accessMode = BtrFileMode.Normal,
                           int cacheTimeout = -1, string systemId = " ")
         {
             // A failed open becomes an exception here, so an instance built this way always starts
@@ -47,7 +47,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
         #region File Handling Methods
 
-        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.ModeNormal,
+        public BtrStatus OpenFile(string datFileName, BtrFileMode accessMode = BtrFileMode.Normal,
                                    int cacheTimeout = -1, bool enableTimestamp = true, string userId = " ", string systemId = " ")
         {
             // The status is kept in _btrStatus as well as returned, so later calls such as Save
