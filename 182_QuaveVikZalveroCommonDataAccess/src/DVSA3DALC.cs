@@ -8,8 +8,7 @@ using CommonObjects = QuaveVik.Zalvero.Common.Objects;
 namespace QuaveVik.Zalvero.Common.DataAccess
 {
     /// <summary>
-    /// The constructor accepts only
-    /// Success, and Get, Insert, Update and the lock methods compare against it. _btrStatus always
+    /// The constructor accepts only Success, and Get, Insert, Update and the lock methods compare against it. _btrStatus always
     /// holds the status of the last operation, and Save reads it to choose between update and
     /// insert.
     /// </summary>

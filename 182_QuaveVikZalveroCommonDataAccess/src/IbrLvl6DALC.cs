@@ -311,8 +311,7 @@ namespace QuaveVik.Zalvero.Common.DataAccess
                     break;
             }
 
-            // On any status other than Success the object
-            // is cleared, so callers never see data from an earlier record.
+            // On any status other than Success the object is cleared, so callers never see data from an earlier record.
             if (_btrStatus == BtrStatus.Success)
             {
                 commonObject.tRecBuffer = _datFile.Record.ValueRaw;
