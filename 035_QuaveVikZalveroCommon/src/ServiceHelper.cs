@@ -113,21 +113,21 @@ namespace QuaveVik.Zalvero.Common
         {
             bool retVal = false;
 
-            //NOTE: msiexec does not like quotes around arguments
+            //NOTE: each value goes in quotes, a quote inside it doubled, as msiexec reads them
 
             ProcessStartInfo msiOperation = new ProcessStartInfo();
             msiOperation.CreateNoWindow = true;
             msiOperation.FileName = "msiexec.exe";
-            msiOperation.Arguments = "/package " + msiFile;
+            msiOperation.Arguments = "/package \"" + msiFile.Replace("\"", "\"\"") + "\"";
 
             if ((!string.IsNullOrEmpty(userName)) && (!string.IsNullOrEmpty(password)))
             {
-                msiOperation.Arguments += " /quiet USERNAME=" + userName + " PASSWORD=" + password;
+                msiOperation.Arguments += " /quiet USERNAME=\"" + userName.Replace("\"", "\"\"") + "\" PASSWORD=\"" + password.Replace("\"", "\"\"") + "\"";
             }
 
             if (!string.IsNullOrEmpty(systemPath))
             {
-                msiOperation.Arguments += " SYSTEMPATH=" + systemPath;
+                msiOperation.Arguments += " SYSTEMPATH=\"" + systemPath.Replace("\"", "\"\"") + "\"";
             }
 
             using (Process p = Process.Start(msiOperation))
@@ -151,12 +151,12 @@ namespace QuaveVik.Zalvero.Common
         {
             bool retVal = false;
 
-            //sample: "c:\windows\system32\msiexec.exe /uninstall c:\...ZalveroEvent1.4.a.490.x64.msi /quiet"
+            //sample: c:\windows\system32\msiexec.exe /uninstall "c:\...ZalveroEvent1.4.a.490.x64.msi" /quiet
 
             ProcessStartInfo msiOperation = new ProcessStartInfo();
             msiOperation.CreateNoWindow = true;
             msiOperation.FileName = "msiexec.exe";
-            msiOperation.Arguments = "/uninstall " + msiFileOrProductCode + " /quiet";
+            msiOperation.Arguments = "/uninstall \"" + msiFileOrProductCode.Replace("\"", "\"\"") + "\" /quiet";
 
             using (Process p = Process.Start(msiOperation))
             {

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.Sample;
@@ -65,6 +67,31 @@ namespace ServiceManager.Tests
                 Assert.Throws<Exception>(() => sm.SendServiceHeartbeat("PC2", "QuaveVikZalveroTestSvc"));
                 // The sample's disabled service (EnabledYN=N) is refused at start.
                 Assert.Contains("disabled", Assert.Throws<Exception>(() => sm.InitializeWindowsService("SAMPLEPC", "QuaveVikZalveroDisabledSvc", "1.0")).Message);
+            }
+        }
+
+        [Fact]
+        public void InstallServiceHandsMsiexecThePathAndPasswordEachWhole()
+        {
+            // A stand-in msiexec.exe first on PATH writes each argument it gets on its own line.
+            string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "msiexec-" + Guid.NewGuid().ToString("N"))).FullName;
+            string path = Environment.GetEnvironmentVariable("PATH");
+            try
+            {
+                File.WriteAllText(Path.Combine(bin, "msiexec.exe"), "#!/bin/sh\nfor a in \"$@\"; do printf '%s\\n' \"$a\"; done > '" + bin + "/args.txt'\n");
+                Process.Start("chmod", "+x '" + Path.Combine(bin, "msiexec.exe") + "'").WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                string msi = Path.Combine(bin, "Program Files", "ZalveroEvent1.4.a.490.x64.msi");
+
+                Assert.True(new ServiceHelper().InstallService(msi, "ZALVERO\\svc", "pass word"));
+                string[] args = File.ReadAllLines(Path.Combine(bin, "args.txt"));
+                Assert.Contains(msi, args);
+                Assert.Contains("PASSWORD=pass word", args);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(bin, true);
             }
         }
     }
