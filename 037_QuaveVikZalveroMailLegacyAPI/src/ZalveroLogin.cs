@@ -103,11 +103,11 @@ namespace QuaveVik.Zalvero.Mail.LegacyAPI
 
             if (_zalveroSettings.PasswordCaseSensitive)
             {
-                comparisonOption = StringComparison.CurrentCulture;
+                comparisonOption = StringComparison.Ordinal;
             }
             else
             {
-                comparisonOption = StringComparison.CurrentCultureIgnoreCase;
+                comparisonOption = StringComparison.OrdinalIgnoreCase;
             }
 
             if (string.Compare(enteredValue.Trim(), storedValue.Trim(), comparisonOption) != 0)

@@ -59,8 +59,8 @@ public class SecurityDatabaseTests
             Run(psql, "-h 127.0.0.1 -p " + port + " -U postgres -d postgres -c \"CREATE ROLE software LOGIN\" -c \"CREATE DATABASE zalveromail OWNER software\"");
             Run(psql, db + "-f " + Path.Combine(Root, "061_QuaveVikZalveroMailData", "Database", "mail.sql"));
             Guid user = Guid.NewGuid(), org = Guid.NewGuid();
-            Run(psql, db + "-c \"INSERT INTO Logon (LogonID, UserPassword) VALUES ('JDOE', 'Secret1');" +
-                " INSERT INTO FFCodes VALUES ('J100', 'JDOE', 'A', 'John', 'Doe');" +
+            Run(psql, db + "-c \"INSERT INTO Logon (LogonID, UserPassword) VALUES ('JDOE', 'Secret1'), ('KROE', 'Straße1');" +
+                " INSERT INTO FFCodes VALUES ('J100', 'JDOE', 'A', 'John', 'Doe'), ('K100', 'KROE', 'A', 'Kim', 'Roe');" +
                 " INSERT INTO MailSecurity VALUES ('J100', 'Y', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'AG1');" +
                 " INSERT INTO Organization VALUES ('" + org + "', 'law', 'Sample Agency');" +
                 " INSERT INTO Users VALUES ('" + user + "', 'John Doe', 1);" +
@@ -79,6 +79,8 @@ public class SecurityDatabaseTests
                     Assert.Equal(org, credential.User.Organizations.Single().Id);
                     Assert.Contains(credential.Permissions, p => p.UserRight == "PurgeMailYN" && p.Setting == "N");
                     Assert.Contains("Logon refused", Assert.ThrowsAny<FaultException>(() => client.GetUserCredential("JDOE", "wrong", "RMS", "", "AG1")).Message);
+                    // the stored password is matched character for character: "ss" is not "ß"
+                    Assert.Contains("Logon refused", Assert.ThrowsAny<FaultException>(() => client.GetUserCredential("KROE", "Strasse1", "RMS", "", "AG1")).Message);
                     client.Abort();
                     Assert.Contains("1", Run(psql, db + "-t -c \"SELECT LogonFailures FROM Logon\""));
                 }
