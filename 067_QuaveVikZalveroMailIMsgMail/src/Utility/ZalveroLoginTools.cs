@@ -112,9 +112,9 @@ namespace QuaveVik.Zalvero.Mail.IMsgMail.Utility
 			StringComparison enteredValueComparer;
 
 			if (_zalveroSettings.PasswordCaseSensitive)
-				enteredValueComparer = StringComparison.CurrentCulture;
+				enteredValueComparer = StringComparison.Ordinal;
 			else
-				enteredValueComparer = StringComparison.CurrentCultureIgnoreCase;
+				enteredValueComparer = StringComparison.OrdinalIgnoreCase;
 
             if (String.Compare(enteredValue.Trim(), storedValue.Trim(), enteredValueComparer) != 0)
 				return false;
