@@ -97,7 +97,8 @@ namespace QuaveVik.Zalvero.Mail.Data
 
         public bool ValidateUser(string userName, string password)
         {
-            return true;
+            // The mail database holds no passwords (logons are checked against the Logon table by the LegacyAPI), so no user is valid here.
+            return false;
         }
 
         public void Dispose()
