@@ -109,25 +109,29 @@ namespace QuaveVik.Zalvero.Common
             }
         }
 
+        //NOTE: each value goes in quotes, a quote inside it doubled, as msiexec reads them
+        private static string QuoteForMsiexec(string value)
+        {
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
+        }
+
         public bool InstallService(string msiFile, string userName, string password, string systemPath)
         {
             bool retVal = false;
 
-            //NOTE: each value goes in quotes, a quote inside it doubled, as msiexec reads them
-
             ProcessStartInfo msiOperation = new ProcessStartInfo();
             msiOperation.CreateNoWindow = true;
             msiOperation.FileName = "msiexec.exe";
-            msiOperation.Arguments = "/package \"" + msiFile.Replace("\"", "\"\"") + "\"";
+            msiOperation.Arguments = "/package " + QuoteForMsiexec(msiFile);
 
             if ((!string.IsNullOrEmpty(userName)) && (!string.IsNullOrEmpty(password)))
             {
-                msiOperation.Arguments += " /quiet USERNAME=\"" + userName.Replace("\"", "\"\"") + "\" PASSWORD=\"" + password.Replace("\"", "\"\"") + "\"";
+                msiOperation.Arguments += " /quiet USERNAME=" + QuoteForMsiexec(userName) + " PASSWORD=" + QuoteForMsiexec(password);
             }
 
             if (!string.IsNullOrEmpty(systemPath))
             {
-                msiOperation.Arguments += " SYSTEMPATH=\"" + systemPath.Replace("\"", "\"\"") + "\"";
+                msiOperation.Arguments += " SYSTEMPATH=" + QuoteForMsiexec(systemPath);
             }
 
             using (Process p = Process.Start(msiOperation))
@@ -156,7 +160,7 @@ namespace QuaveVik.Zalvero.Common
             ProcessStartInfo msiOperation = new ProcessStartInfo();
             msiOperation.CreateNoWindow = true;
             msiOperation.FileName = "msiexec.exe";
-            msiOperation.Arguments = "/uninstall \"" + msiFileOrProductCode.Replace("\"", "\"\"") + "\" /quiet";
+            msiOperation.Arguments = "/uninstall " + QuoteForMsiexec(msiFileOrProductCode) + " /quiet";
 
             using (Process p = Process.Start(msiOperation))
             {
