@@ -525,9 +525,9 @@ namespace BraraVik.CachStandard.API
 		/// <param name="data">電文資料</param>
 		public static ArrayList SplitMessage(Byte[] data)
 		{
-			// Decodes the whole buffer as UTF-8, so the non-text BCC bytes go through the decoder
-			// too.
-			string strtmp =  Encoding.UTF8.GetString(data,0,data.Length) ;
+			// Decodes the whole buffer as Latin-1, one char per byte, so the BCC bytes and the UTF-8
+			// body come back unchanged in CheckMsg.
+			string strtmp =  Encoding.GetEncoding(28591).GetString(data,0,data.Length) ;
 
 			// Char 2 is the same value as STX, so the buffer is cut at every frame start.
 			char   []spliter = {Convert.ToChar(2)}; 
@@ -554,7 +554,7 @@ namespace BraraVik.CachStandard.API
 					// Split removes the separator, so STX is put back to keep index 1 as the type
 					// byte that ParseMessage expects.
 					string strtmp = Convert.ToChar(2) + str;
-					arColMsg.Add(System.Text.Encoding.UTF8.GetBytes(strtmp));
+					arColMsg.Add(System.Text.Encoding.GetEncoding(28591).GetBytes(strtmp));
 				}
 			}
 			return arColMsg;

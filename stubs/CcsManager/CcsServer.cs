@@ -234,8 +234,8 @@ namespace BraraVik.CachStandard.CcsManager
             return new XmlSerializer(type).Deserialize(new MemoryStream(body));
         }
 
-        // Bodies go out as UTF-8 without a byte-order mark, and every check byte stays below 0x80: 011 reads a
-        // frame through a UTF-8 decode (TRMessage.SplitMessage). Only TR_DISPATCH has its BCC checked (over
+        // Bodies go out as UTF-8 without a byte-order mark; 011 reads a frame byte for byte
+        // (TRMessage.SplitMessage), so a check byte may take any value. Only TR_DISPATCH has its BCC checked (over
         // the body, as 011's ProcessMessages does); the rest carry NoBCC.
         private static void Send(NetworkStream stream, TRMessageTypeEnum type, object body)
         {

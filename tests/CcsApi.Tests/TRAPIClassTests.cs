@@ -22,7 +22,8 @@ namespace CcsApi.Tests
             string data = Path.GetTempFileName();
             File.WriteAllLines(data, new[] {
                 "ALI|5550001|Carl Test|1 Main St|Testville|IL|60000|40.1|-88.2|TestTel",
-                "TYPE|FIRE|Structure Fire|3|Engine:Basic,Ladder:Advanced|Is anyone inside?Yes/No" });
+                "TYPE|FIRE|Structure Fire|3|Engine:Basic,Ladder:Advanced|Is anyone inside?Yes/No",
+                "TYPE|FEU|Incendie d'été|2|Engine:Basic|Quelqu'un à l'intérieur?Oui/Non" });
             _server = new CcsServer(0, data);
             _server.Start();
             _api.TRCallEvent += e => _callEvents.Add(e);
@@ -101,6 +102,14 @@ namespace CcsApi.Tests
             TRIncidentTypeClass type = _api.GetDispatchRecommendation(id).IncidentTypes[0];
             Assert.Equal("Structure Fire", type.Name);
             Assert.Equal(3, type.RiskValue);
+        }
+
+        // A non-ASCII body makes the frame's check byte 0x80 or more; the frame must still be read.
+        [Fact]
+        public void GetDispatchRecommendation_ReadsANonAsciiIncidentTypeName()
+        {
+            Guid id = Answer("5550001", "FEU");
+            Assert.Equal("Incendie d'été", _api.GetDispatchRecommendation(id).IncidentTypes[0].Name);
         }
 
         [Fact]
