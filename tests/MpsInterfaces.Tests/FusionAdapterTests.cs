@@ -71,6 +71,15 @@ namespace MpsInterfaces.Tests
             Assert.Contains(_service.Received, m => (string)m["path"] == "system/heartbeat");
         }
 
+        // 121's CADfusionClient posts an interop update to the service's interop route, not to its error route.
+        [Fact]
+        public async Task AnInteropUpdateIsPostedToTheInteropRoute()
+        {
+            var client = new BELVANIX.CADfusion.API.CADfusionClient(new BELVANIX.REST.Client("token", "secret", _service.BaseUrl), "Tests", "1");
+            await client.SendCADfusionMessage(new BELVANIX.CADfusion.API.Models.InteropMessage { Message = "update" });
+            Assert.Contains(_service.Received, m => (string)m["path"] == "cadfusion/interop" && (string)m["message"] == "update");
+        }
+
         // A change of call taker goes out with the new name as the value and the old one as the previous value.
         [Fact]
         public async Task ACallTakerChangeIsPublishedWithTheNewName()

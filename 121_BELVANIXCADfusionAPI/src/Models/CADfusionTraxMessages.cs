@@ -434,7 +434,7 @@ namespace BELVANIX.CADfusion.API.Models
 
         public override string Path
         {
-            get { return "cadfusion/error"; }
+            get { return "cadfusion/interop"; }
         }
     }
 
