@@ -56,6 +56,17 @@ namespace MpsInterfaces.Tests
             }
         }
 
+        // Setting the connector tells listeners the name of the property that changed.
+        [Fact]
+        public void SettingTheConnectorNamesItsProperty()
+        {
+            var model = new QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Models.ZALVERO.TellusConnectorConfigModel();
+            string changed = null;
+            model.PropertyChanged += (s, e) => changed = e.PropertyName;
+            model.TellusConnectorConfig = null;
+            Assert.Equal(nameof(model.TellusConnectorConfig), changed);
+        }
+
         // The host setup record: Save on the host page writes it, and the presenter loads it by the interface's setting ID.
         [Fact]
         public void SavedHostSetupIsLoadedByTheInterfacesSettingId()

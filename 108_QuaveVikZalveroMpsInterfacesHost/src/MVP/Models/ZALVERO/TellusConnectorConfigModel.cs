@@ -105,9 +105,7 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Host.MVP.Models.ZALVERO
             set
             {
                 tellusConnectorConfig = value;
-                // Listeners receive the name TellusConnConfigString for this property, not
-                // TellusConnectorConfig, and must match on that string.
-                OnPropertyChanged("TellusConnConfigString");
+                OnPropertyChanged("TellusConnectorConfig");
             }
         }
         #endregion
