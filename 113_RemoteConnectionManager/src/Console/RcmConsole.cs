@@ -290,59 +290,59 @@ namespace RemoteConnectionManager.Console {
                                 cgxNode.Attributes.Append(attrDesc);
                                 xd.Save(currentlyLoadedXMLDoc);
                             }
-                        }
 
-                        // check for missing ConnectionType Attribute
-                        if (cgxNode.Attributes.GetNamedItem("Type") == null) {
-                            var attrType = xd.CreateAttribute("Type");
-                            // "E911Connection" is the default type, used for both a missing and an
-                            // empty Type.
-                            attrType.Value = "E911Connection";
-                            cgxNode.Attributes.Append(attrType);
-                            xd.Save(currentlyLoadedXMLDoc);
-                        }
-                            // check for empty ConnectionType Attribute
-                        else if (cgxNode.Attributes.GetNamedItem("Type").Value == string.Empty) {
-                            cgxNode.Attributes.GetNamedItem("Type").Value = "E911Connection";
-                            xd.Save(currentlyLoadedXMLDoc);
-                        }
-                        // check for missing Autostart Attribute
-                        if (cgxNode.Attributes.GetNamedItem("AutoStart") == null) {
-                            var attrAutoStart = xd.CreateAttribute("AutoStart");
-                            // AutoStart, AutoSpawn and IsActive all default to "false" when they
-                            // are missing or empty. So an upgraded file never starts on its own
-                            // until someone edits it.
-                            attrAutoStart.Value = "false";
-                            cgxNode.Attributes.Append(attrAutoStart);
-                            xd.Save(currentlyLoadedXMLDoc);
-                        }
-                            // check for empty AutoStart Attribute
-                        else if (cgxNode.Attributes.GetNamedItem("AutoStart").Value == string.Empty) {
-                            cgxNode.Attributes.GetNamedItem("AutoStart").Value = "false";
-                            xd.Save(currentlyLoadedXMLDoc);
-                        }
+                            // check for missing ConnectionType Attribute
+                            if (cgxNode.Attributes.GetNamedItem("Type") == null) {
+                                var attrType = xd.CreateAttribute("Type");
+                                // "E911Connection" is the default type, used for both a missing and an
+                                // empty Type.
+                                attrType.Value = "E911Connection";
+                                cgxNode.Attributes.Append(attrType);
+                                xd.Save(currentlyLoadedXMLDoc);
+                            }
+                                // check for empty ConnectionType Attribute
+                            else if (cgxNode.Attributes.GetNamedItem("Type").Value == string.Empty) {
+                                cgxNode.Attributes.GetNamedItem("Type").Value = "E911Connection";
+                                xd.Save(currentlyLoadedXMLDoc);
+                            }
+                            // check for missing Autostart Attribute
+                            if (cgxNode.Attributes.GetNamedItem("AutoStart") == null) {
+                                var attrAutoStart = xd.CreateAttribute("AutoStart");
+                                // AutoStart, AutoSpawn and IsActive all default to "false" when they
+                                // are missing or empty. So an upgraded file never starts on its own
+                                // until someone edits it.
+                                attrAutoStart.Value = "false";
+                                cgxNode.Attributes.Append(attrAutoStart);
+                                xd.Save(currentlyLoadedXMLDoc);
+                            }
+                                // check for empty AutoStart Attribute
+                            else if (cgxNode.Attributes.GetNamedItem("AutoStart").Value == string.Empty) {
+                                cgxNode.Attributes.GetNamedItem("AutoStart").Value = "false";
+                                xd.Save(currentlyLoadedXMLDoc);
+                            }
 
-                        if (cgxNode.Attributes.GetNamedItem("AutoSpawn") == null) {
-                            var attrAutoStart = xd.CreateAttribute("AutoSpawn");
-                            attrAutoStart.Value = "false";
-                            cgxNode.Attributes.Append(attrAutoStart);
-                            xd.Save(currentlyLoadedXMLDoc);
-                        }
-                        else if (cgxNode.Attributes.GetNamedItem("AutoSpawn").Value == string.Empty) {
-                            cgxNode.Attributes.GetNamedItem("AutoSpawn").Value = "false";
-                            xd.Save(currentlyLoadedXMLDoc);
-                        }
-                        // check for missing IsActive Attribute
-                        if (cgxNode.Attributes.GetNamedItem("IsActive") == null) {
-                            var attrIsActive = xd.CreateAttribute("IsActive");
-                            attrIsActive.Value = "false";
-                            cgxNode.Attributes.Append(attrIsActive);
-                            xd.Save(currentlyLoadedXMLDoc);
-                        }
-                            // check for empty IsActive Attribute
-                        else if (cgxNode.Attributes.GetNamedItem("IsActive").Value == string.Empty) {
-                            cgxNode.Attributes.GetNamedItem("IsActive").Value = "false";
-                            xd.Save(currentlyLoadedXMLDoc);
+                            if (cgxNode.Attributes.GetNamedItem("AutoSpawn") == null) {
+                                var attrAutoStart = xd.CreateAttribute("AutoSpawn");
+                                attrAutoStart.Value = "false";
+                                cgxNode.Attributes.Append(attrAutoStart);
+                                xd.Save(currentlyLoadedXMLDoc);
+                            }
+                            else if (cgxNode.Attributes.GetNamedItem("AutoSpawn").Value == string.Empty) {
+                                cgxNode.Attributes.GetNamedItem("AutoSpawn").Value = "false";
+                                xd.Save(currentlyLoadedXMLDoc);
+                            }
+                            // check for missing IsActive Attribute
+                            if (cgxNode.Attributes.GetNamedItem("IsActive") == null) {
+                                var attrIsActive = xd.CreateAttribute("IsActive");
+                                attrIsActive.Value = "false";
+                                cgxNode.Attributes.Append(attrIsActive);
+                                xd.Save(currentlyLoadedXMLDoc);
+                            }
+                                // check for empty IsActive Attribute
+                            else if (cgxNode.Attributes.GetNamedItem("IsActive").Value == string.Empty) {
+                                cgxNode.Attributes.GetNamedItem("IsActive").Value = "false";
+                                xd.Save(currentlyLoadedXMLDoc);
+                            }
                         }
                     }
 
