@@ -33,7 +33,7 @@ namespace QuaveVik.Zalvero.VelleBex
             _xmlConfig = xmlConfig;
             _ttMBConfigFileType = configFileType;
 
-            _ttMBMessageQueue = new TTMBMessageQueue(_tracelistener, _traceOn, _xmlConfig, _ttMBConfigFileType, _deviceID, _settingsConfig.GetSetting("TTMBCON", "TenantName"), _settingsConfig.GetSetting("TTMBCON", "SystemName"), _settingsConfig.GetSetting("TTMBCON", "AgencyNames"), _settingsConfig.GetSetting("TTMBCON", "AllowedResponses"), _settingsConfig.GetSetting("TTMBCON", "AgencyORI"));
+            _ttMBMessageQueue = new TTMBMessageQueue(_tracelistener, _traceOn, _xmlConfig, _ttMBConfigFileType, _deviceID, _xmlConfig.GetXmlSetting("TenantName"), _xmlConfig.GetXmlSetting("SystemName"), _xmlConfig.GetXmlSetting("AgencyNames"), _xmlConfig.GetXmlSetting("AllowedResponses"), _xmlConfig.GetXmlSetting("AgencyORI"));
 
             _ttMBMessageQueue.ReceiveMessageInfo += new QuaveVik.Zalvero.VelleBex.Events.ReceiveMessageInfoEventHandler(OnReceiveMessageInfo);
             _ttMBMessageQueue.SentMessageInfo += new QuaveVik.Zalvero.VelleBex.Events.SentMessageInfoEventHandler(OnSentMessageInfo);

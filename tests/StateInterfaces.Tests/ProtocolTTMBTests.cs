@@ -6,11 +6,13 @@ using System.Net;
 using System.Net.Sockets;
 using Microsoft.VisualBasic;
 using QuaveVik.Zalvero.ConfigProfilerExt;
+using QuaveVik.Zalvero.ConfigProfilerExt.Enums;
 using QuaveVik.Zalvero.ConfigProfilerExt.Helpers;
 using QuaveVik.Zalvero.ProxyEndPointReader;
 using QuaveVik.Zalvero.ProxyEndPointReader.SubProxy;
 using QuaveVik.Zalvero.State.Interfaces.API.Entry;
 using QuaveVik.Zalvero.Ttmb;
+using QuaveVik.Zalvero.VelleBex;
 using Xunit;
 
 public class ProtocolTTMBTests : IDisposable
@@ -93,6 +95,28 @@ public class ProtocolTTMBTests : IDisposable
         broker.Send(MessageType.NcicAdmin, "NOT SUBSCRIBED");
         broker.Send(MessageType.StateAdmin, "STATE LINE UP");
         Assert.Equal("state STATE LINE UP", Next());
+    }
+
+    // 085's manager built over the XmlConfig settings (XmlConfig.xml beside the host) sends its queries with them.
+    [Fact]
+    public void ManagerOverXmlSettingsQueriesTheBrokerWithThem()
+    {
+        XmlConfig xml = new XmlConfig();
+        foreach (string[] s in new[] { new[] { "TenantName", "XMLTENANT" }, new[] { "AgencyNames", "AGENCY;" }, new[] { "AgencyORI", "MA9999999" }, new[] { "AllowedResponses", "Hit;NoHit" } })
+            xml.SetXmlSetting(s[0], s[1]);
+        try
+        {
+            string error = string.Empty;
+            TTMBMessageManager manager = new TTMBMessageManager(null, false, xml, ConfigFileType.xmlConfig, "TEST", "AGENCY");
+            Assert.True(manager.DoConnect(ref error));
+            manager.DoQuery("BNDLE", "DQ", "77", "", "", "DQ.OLN/D123456789.MA", "", "", "AGENCY", ref error);
+            manager.DoDisconnect();
+            Assert.Contains(broker.Received, q => q.Contains(">XMLTENANT<") && q.Contains(">MA9999999<"));
+        }
+        finally
+        {
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XmlConfig.xml"));
+        }
     }
 
     [Fact]
