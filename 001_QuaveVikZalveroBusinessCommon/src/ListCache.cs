@@ -11,8 +11,8 @@ using System.Diagnostics;
 namespace QuaveVik.Zalvero.Business.Common
 {
 /// <summary>
-/// Entries are keyed by ListId, the table number, alone. Table type is not part of the key, so two
-/// types with the same number share one cache entry.
+/// Entries are keyed by ListId, the table number, together with the table type and the agency code,
+/// so two types or agencies with the same number each have their own cache entry.
 /// </summary>
 public class ListCache : IDisposable
 {
@@ -79,6 +79,8 @@ public class ListCache : IDisposable
     ListCacheItem listCacheItem = new ListCacheItem();
 
     listCacheItem.ListId = tableNumber;
+    listCacheItem.TableType = tableType;
+    listCacheItem.AgencyCode = agencyCodeToUse;
 
     if(listSource == LookupTableListSourceType.Disk)
     {
@@ -91,9 +93,9 @@ public class ListCache : IDisposable
         this.GetListHeader(TablesHeaderFile, tableType, tableNumber, ref listCacheItem);
       }
     }
-    else if(this._cacheList.Exists(item => item.ListId == tableNumber))
+    else if(this._cacheList.Exists(item => item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCodeToUse))
     {
-      this.GetListFromCache(tableType, tableNumber, ref listCacheItem);
+      this.GetListFromCache(tableType, tableNumber, ref listCacheItem, agencyCodeToUse);
     }
     else
     {
@@ -110,8 +112,8 @@ public class ListCache : IDisposable
     // not added again.
     if((listCacheItem.ListSource == LookupTableListSourceType.Disk) && (listCacheItem.ListData.Count > 0))
     {
-      if(_cacheList.Exists(item => item.ListId == tableNumber))
-        _cacheList.RemoveAll(item => item.ListId == tableNumber);
+      if(_cacheList.Exists(item => item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCodeToUse))
+        _cacheList.RemoveAll(item => item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCodeToUse);
       _cacheList.Add(listCacheItem);
     }
 
@@ -171,11 +173,11 @@ public class ListCache : IDisposable
     return listFound;
   }
 
-  private void GetListFromCache(LookupTableType tableType, string tableNumber, ref ListCacheItem cachedItem)
+  private void GetListFromCache(LookupTableType tableType, string tableNumber, ref ListCacheItem cachedItem, string agencyCodeToUse)
   {
     // Hands back the cached instance itself, so setting ListSource or ListData on it changes the
     // cache.
-    cachedItem = this._cacheList.Find(item => item.ListId == tableNumber);
+    cachedItem = this._cacheList.Find(item => item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCodeToUse);
     cachedItem.ListSource = LookupTableListSourceType.Cache;
   }
 

@@ -51,6 +51,24 @@ namespace QuaveVik.Zalvero.Business.Common
             get { return _listId; }
             set { _listId = value; }
         }
+        private LookupTableType _tableType;
+        /// <summary>
+        /// Table type of the list cache item
+        /// </summary>
+        public LookupTableType TableType
+        {
+            get { return _tableType; }
+            set { _tableType = value; }
+        }
+        private string _agencyCode = string.Empty;
+        /// <summary>
+        /// Agency code the list of the list cache item was read for
+        /// </summary>
+        public string AgencyCode
+        {
+            get { return _agencyCode; }
+            set { _agencyCode = value; }
+        }
         private string _listTitle = string.Empty;
         /// <summary>
         /// Hover title of the list cache item
