@@ -1677,9 +1677,9 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
         #region Utility methods
 
         /// <summary>
-        /// Splits a single-line address into number, pre-direction, suffix and name. "123 n main
-        /// st" gives 123, N, ST and MAIN. Any exception returns null, and every caller checks for
-        /// it.
+        /// Splits a single-line address into number, pre-direction, post-direction, suffix and
+        /// name. "123 n main st" gives 123, N, ST and MAIN. Any exception returns null, and every
+        /// caller checks for it.
         /// </summary>
         private Location GetLocationFromAddress(string addressLine)
         {
@@ -1765,47 +1765,47 @@ namespace QuaveVik.Zalvero.Import.Quavinor.Plugin
                     indexOfDelimiter = addressLine.LastIndexOf(" ");
                     if (indexOfDelimiter > 0)
                     {
-                        switch (addressLine.Substring(0, indexOfDelimiter))
+                        switch (addressLine.Substring(indexOfDelimiter + 1))
                         {
                             case "N":
                             case "NORTH":
                                 loc.StreetPostDir = "N";
-                                addressLine = addressLine.Substring(0, indexOfDelimiter - 1);
+                                addressLine = addressLine.Substring(0, indexOfDelimiter);
                                 break;
                             case "S":
                             case "SOUTH":
                                 loc.StreetPostDir = "S";
-                                addressLine = addressLine.Substring(0, indexOfDelimiter - 1);
+                                addressLine = addressLine.Substring(0, indexOfDelimiter);
                                 break;
                             case "E":
                             case "EAST":
                                 loc.StreetPostDir = "E";
-                                addressLine = addressLine.Substring(0, indexOfDelimiter - 1);
+                                addressLine = addressLine.Substring(0, indexOfDelimiter);
                                 break;
                             case "W":
                             case "WEST":
                                 loc.StreetPostDir = "W";
-                                addressLine = addressLine.Substring(0, indexOfDelimiter - 1);
+                                addressLine = addressLine.Substring(0, indexOfDelimiter);
                                 break;
                             case "NW":
                             case "NORTHWEST":
                                 loc.StreetPostDir = "NW";
-                                addressLine = addressLine.Substring(0, indexOfDelimiter - 1);
+                                addressLine = addressLine.Substring(0, indexOfDelimiter);
                                 break;
                             case "NE":
                             case "NORTHEAST":
                                 loc.StreetPostDir = "NE";
-                                addressLine = addressLine.Substring(0, indexOfDelimiter - 1);
+                                addressLine = addressLine.Substring(0, indexOfDelimiter);
                                 break;
                             case "SW":
                             case "SOUTHWEST":
                                 loc.StreetPostDir = "SW";
-                                addressLine = addressLine.Substring(0, indexOfDelimiter - 1);
+                                addressLine = addressLine.Substring(0, indexOfDelimiter);
                                 break;
                             case "SE":
                             case "SOUTHEAST":
                                 loc.StreetPostDir = "SE";
-                                addressLine = addressLine.Substring(0, indexOfDelimiter - 1);
+                                addressLine = addressLine.Substring(0, indexOfDelimiter);
                                 break;
                             default:
                                 break;

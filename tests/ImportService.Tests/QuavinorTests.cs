@@ -101,6 +101,42 @@ namespace ImportService.Tests
             }
         }
 
+        /// <summary>A direction word after the street suffix of the arrest address is the offense's post-direction.</summary>
+        [Fact]
+        public void ArrestAddressWithADirectionAfterTheSuffixKeepsItAsPostDirection()
+        {
+            using (var sample = new Sample())
+            {
+                using (SettingsManager settings = new SettingsManager(sample.Environment))
+                {
+                    settings.SaveSetting("THNKSTRM", "<ImportWebServiceSettings><WebServiceUrl Type=\"System.String\">http://127.0.0.1:9/</WebServiceUrl>"
+                        + "<PollingInterval Type=\"System.Int16\">60</PollingInterval><AgencyId Type=\"System.String\">PA0000000</AgencyId>"
+                        + "<Password Type=\"System.String\">secret</Password></ImportWebServiceSettings>", "RMS", "#AGENCY", "#CURRENT AGENCY#", true);
+                }
+                sample.AddFile<Incident, IncidentDALC>("INCIDENT", "IncidentNum");
+                sample.AddFile<Suspect1, Suspect1DALC>("SUSPECT1", "IncidentNum+Seq", "LastName*", "SSN*");
+                sample.AddFile<Offense, OffenseDALC>("OFFENSE", "Casenum+Seq", "CitationRefNum*", "OffenseOccurDate+OffenseOccurTime*", "ReferToCase+ReferToSeq*", "ExpungedDate+ExpungedYN*");
+                using (var dalc = new ArrestDALC(sample.Environment.DataFilePath("ARREST")))
+                {
+                    var arrest = new Arrest { ArrestNum = "24-00000032-AR" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref arrest));
+                }
+                string importFolder = Directory.CreateDirectory(Path.Combine(sample.Folder, "Import", "THNKSTRM")).FullName;
+                Service.Drop(importFolder, "R1002.xml", "<ArrestReport><ARR_DATE_START>20240502141500</ARR_DATE_START><ARR_TIME_START>1415</ARR_TIME_START>"
+                    + "<ARR_CASE_NUM>24-00000032-AR</ARR_CASE_NUM><Charge><ROLE_TYPE>OFFENSE</ROLE_TYPE><OFF_SEQ_NUM>1</OFF_SEQ_NUM><Statute><STATUTE>812.014</STATUTE>"
+                    + "<UCRCode><UCR_CODE>23H</UCR_CODE></UCRCode></Statute></Charge><Officer><OFFR_BADGE_ID>1234</OFFR_BADGE_ID><OFFR_ROLE>ARRESTING</OFFR_ROLE></Officer><Address><ROLE_TYPE>ARREST_REPORT</ROLE_TYPE><ADDR_SINGLE_LINE>123 Main St North</ADDR_SINGLE_LINE></Address></ArrestReport>");
+                Service.Start(sample, "THNKSTRM", "QuaveVik.Zalvero.Import.Quavinor.Plugin.dll", out importFolder);
+
+                Assert.True(Service.Arrives(Path.Combine(importFolder, "Completed", "R1002.xml")));
+                using (var dalc = new OffenseDALC(sample.Environment.DataFilePath("OFFENSE")))
+                {
+                    Offense offense = dalc.GetList(new Offense { Casenum = "24-00000032-AR" }, 0).Single();
+                    Assert.Equal(new[] { "123", "MAIN", "ST", "N" },
+                        new[] { offense.StreetNum.Trim(), offense.StreetName.Trim(), offense.StreetSuf.Trim(), offense.StreetPostDir.Trim() });
+                }
+            }
+        }
+
         [Fact]
         public void FileThatIsNoArrestReportGoesToErrors()
         {
