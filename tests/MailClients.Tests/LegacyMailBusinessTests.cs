@@ -38,6 +38,15 @@ public class LegacyMailBusinessTests
         }
     }
 
+    // A second create from a config file that does not load reports failure, not the first file's proxies.
+    [Fact]
+    public void CreateProxiesFromAConfigThatDoesNotLoadFailsAfterOneThatDid()
+    {
+        LegacyMailBusiness legacy = new LegacyMailBusiness();
+        Assert.True(legacy.CreateProxiesFromCustomConfig(System.IO.Path.Combine(MailServer.Root, "021_QuaveVikZalveroMailMailBLClient", "MailWcfClient.config"), 20000));
+        Assert.False(legacy.CreateProxiesFromCustomConfig(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".config"), 20000));
+    }
+
     // A VB6 program sends to an officer by his legacy id; the recipient's program then finds new mail.
     [Fact]
     public void SendMailMessageReachesTheOfficerWhoseNewMailCheckFindsIt()

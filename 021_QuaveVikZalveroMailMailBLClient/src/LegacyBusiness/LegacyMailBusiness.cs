@@ -253,7 +253,8 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.LegacyBusiness
         /// <summary>
         /// This replaces the factory, then the legacy proxy, then the mail proxy. If a step throws,
         /// the fields set by earlier steps keep their new values and the rest keep whatever they
-        /// held before. A null argument throws here and is swallowed.
+        /// held before. A null argument throws here and is swallowed. Result is set to true only
+        /// when all three steps succeed.
         /// </summary>
         private void createProxiesFromCustomConfigBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -266,6 +267,8 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.LegacyBusiness
                 _legacyMailproxy = _proxyFactory.newLegacyMailProxy();
 
                 _mailproxy = _proxyFactory.newMailProxy();
+
+                e.Result = true;
             }
             catch
             {
@@ -285,9 +288,9 @@ namespace QuaveVik.Zalvero.Mail.MailBLClient.LegacyBusiness
         {
             try
             {
-                // Success is judged only by both proxy fields being non-null, not by whether
-                // DoWork threw.
-                if (_legacyMailproxy != null && _mailproxy != null)
+                // Success needs DoWork to have finished (Result set) with both proxy fields
+                // non-null; proxies from an earlier run do not count when this one threw.
+                if (e.Result != null && _legacyMailproxy != null && _mailproxy != null)
                 {
                     createProxiesFromCustomConfigSucceeded = true;
                     OnCreateProxiesFromCustomConfigComplete(createProxiesFromCustomConfigSucceeded);
