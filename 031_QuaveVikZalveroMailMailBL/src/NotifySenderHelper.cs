@@ -104,9 +104,7 @@ namespace QuaveVik.Zalvero.Mail.MailBL
             rtb.AppendText(Environment.NewLine + "The message could not be delivered to " + undeliverableRecipient);
             rtb.AppendText(Environment.NewLine + reason);
             rtb.AppendText(Environment.NewLine + "Please see your system administrator");
-            // This also overwrites the original message's Body with the notice text, not just the
-            // return value.
-            return originalMessage.Body=rtb.Rtf;
+            return rtb.Rtf;
         }
     }
 }

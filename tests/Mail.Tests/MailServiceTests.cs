@@ -129,6 +129,32 @@ public class MailServiceTests
         }
     }
 
+    // two recipients without a mailbox: each undeliverable notice quotes the message once and names only its own recipient
+    [Fact]
+    public void EachUndeliverableNoticeQuotesTheMessageOnce()
+    {
+        using (MailServer server = new MailServer())
+        {
+            server.AddMailUser("JDOE", "J100", "John Doe", "Secret1", Guid.NewGuid());
+            Credential john = LogOn("JDOE", "Secret1")[0];
+            var mail = new MailServiceContractClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress("net.tcp://127.0.0.1:8733/Mail"));
+            try
+            {
+                Assert.True(mail.SendMessage(new MailMessage { MessageId = Guid.NewGuid(), Sender = new Sender { Url = "jdoe@law.ag1.mail", Description = "John Doe" }, SubjectText = "Shift change",
+                    Body = "Briefing moves to 0700.", Recipients = new List<Recipient> { new Recipient { Url = "unit7@law.ag1.mail", RecipientType = RecipientType.To },
+                        new Recipient { Url = "unit8@law.ag1.mail", RecipientType = RecipientType.To } } }, john));
+                List<MailMessage> notices = mail.GetMailMessages(Folder(mail, john, "INBOX"), DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddHours(1), false, john);
+                Assert.Equal(2, notices.Count);
+                foreach (MailMessage notice in notices)
+                {
+                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(notice.Body, "could not be delivered"));
+                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(notice.Body, "0700"));
+                }
+            }
+            finally { mail.Abort(); }
+        }
+    }
+
     [Fact]
     public void SendToAGroupAndSaveADraft()
     {
