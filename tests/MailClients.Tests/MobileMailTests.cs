@@ -174,6 +174,46 @@ public class MobileMailTests
         });
     }
 
+    class ChosenContacts : QuaveVik.Zalvero.EventTools.EventBoard.IEventBoardSubscriber
+    {
+        public QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MessageEditor.ContactChosenEventArgs Chosen;
+
+        public void EventBoard_EventPosted(object sender, EventArgs e)
+        {
+            Chosen = e as QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MessageEditor.ContactChosenEventArgs ?? Chosen;
+        }
+    }
+
+    // Double-clicking a contact of the contact list posts it as chosen on the editor's board.
+    [Fact]
+    public void DoubleClickingAContactPostsItAsChosen()
+    {
+        UiThread.Run(() =>
+        {
+            var board = new QuaveVik.Zalvero.EventTools.EventBoard.EventBoard();
+            var chosen = new ChosenContacts();
+            board.AddSubscriber(chosen);
+            var contacts = new System.Collections.Generic.List<QuaveVik.Zalvero.Mail.MailBLClient.UIAddressBook.IContact>
+            {
+                new QuaveVik.Zalvero.Mail.MailBLClient.UIAddressBook.Contact(new QuaveVik.Zalvero.Mail.MailBLClient.UIModel.AddressBook.ContactListItemUIModel(
+                    new QuaveVik.Zalvero.Dto.AddressBook.ContactListItem { DisplayName = "Dispatch Desk", PrimaryAddress = new QuaveVik.Zalvero.Dto.AddressBook.Address { Url = "dispatch@agency" } }))
+            };
+            Type viewType = Type.GetType("QuaveVik.Zalvero.Mail.MobileUI.Views.ContactListView, QuaveVik.Zalvero.Mail.MobileUI", true);
+            Control view = (Control)Activator.CreateInstance(viewType, QuaveVik.Zalvero.Mail.MailBLClient.BoardEvents.MessageEditor.TargetContactType.ToRecipients);
+            using (Form form = new Form())
+            {
+                form.Controls.Add(view);
+                form.Show();
+                viewType.GetMethod("Inject").Invoke(view, new object[] { board, contacts });
+                ListBox list = Find<ListBox>(view);
+                list.SetSelected(0, true);
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                Assert.NotNull(chosen.Chosen);
+                Assert.Equal("Dispatch Desk <dispatch@agency>", chosen.Chosen.Contacts.Single().DisplayName);
+            }
+        });
+    }
+
     // Two requests that reach the link in one read are both handed on.
     [Fact]
     public void TwoMessagesInOneReadAreBothReceived()

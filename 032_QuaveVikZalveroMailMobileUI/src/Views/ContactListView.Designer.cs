@@ -51,6 +51,7 @@ namespace QuaveVik.Zalvero.Mail.MobileUI.Views
 			this.lstContacts.Size = new System.Drawing.Size(375, 282);
 			this.lstContacts.Sorted = true;
 			this.lstContacts.TabIndex = 11;
+			this.lstContacts.DoubleClick += new System.EventHandler(this.lstContacts_DoubleClick);
 			// 
 			// flowLayoutPanel1
 			// 
