@@ -24,8 +24,11 @@ internal static class CadFiles
         files.Create("MPSCONT", new MPSCont(), "CaseNumber", "CaseNumber", "CaseNumber");
         files.Create("CURINFO", new Curinfo(), "CODETYPE+KeyCode+Shift");
         files.Create("FIREINFO", new Fireinfo(), "UnitCode");
+        files.Create("CLQINFO", new CLQInfo(), "CallNumber+CLQSessionID");
+        files.Create("CADIMAGE", new CADImage(), "CallNumber+ImageID");
         foreach (string name in new[] { "\\\\OPENCALL", "\\OpenCall", "\\DISPATCH", "\\Dispatch", "\\POUDISP", "\\CALLVEH", "\\CALLPROT",
-            "\\CALLPRTY", "\\CALLNARR", "\\CALLLOC", "\\CALLEMD", "\\CALLLINK", "\\E911LINK", "\\MPSCONT", "\\CURINFO", "\\CurInfo", "\\FIREINFO", "\\FireInfo" })
+            "\\CALLPRTY", "\\CALLNARR", "\\CALLLOC", "\\CALLEMD", "\\CALLLINK", "\\E911LINK", "\\MPSCONT", "\\CURINFO", "\\CurInfo", "\\FIREINFO", "\\FireInfo",
+            "\\CLQINFO", "\\CADIMAGE" })
         {
             Process.Start("ln", "-s " + name.TrimStart('\\').ToUpper() + ".ZUR '" + files.Folder + name + ".ZUR'").WaitForExit();
         }

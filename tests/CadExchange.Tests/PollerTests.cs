@@ -69,6 +69,23 @@ public class PollerTests
         }
     }
 
+    // The call database reads a call's caller-location (CLQINFO) and image (CADIMAGE) records, and no other call's.
+    [Fact]
+    public void CLQInfoAndCADImages_AreReadForTheCall()
+    {
+        using (DataFiles files = CadFiles.Create())
+        {
+            files.Insert("CLQINFO", new CLQInfo { CallNumber = "C100", CLQSessionID = "S1", Latitude = "40.1" }, new CLQInfo { CallNumber = "C200", CLQSessionID = "S2" });
+            files.Insert("CADIMAGE", new CADImage { CallNumber = "C100", ImageID = "IMG1" }, new CADImage { CallNumber = "C200", ImageID = "IMG2" });
+            CallDB callDB = new CallDB(new EventBoard(), files.Folder);
+            List<CLQInfo> clqInfos = callDB.GetCLQInfoForCall("C100");
+            List<CADImage> cadImages = callDB.GetCADImageForCall("C100");
+            callDB.Dispose();
+            Assert.Equal("40.1", Assert.Single(clqInfos).Latitude.Trim());
+            Assert.Equal("IMG1", Assert.Single(cadImages).ImageID.Trim());
+        }
+    }
+
     // The recent-call cursor that the poller walks finds a call of the last hour, its twelve-digit date and time
     // compared as a number with the cutoff. Its search key takes the short date and time, here in the file's format.
     [Fact]

@@ -153,6 +153,14 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
                 clsMPSContBtr = new MPSContDALC(mpsDataPath + "\\MPSCONT.ZUR", "", false, BtrFileMode.Read, -1, " ");
                 rMPSCont = new MPSCont();
                 rMPSCont.AutoTrimFields = true;
+
+                clsCLQInfoBtr = new CLQInfoDALC(mpsDataPath + "\\CLQINFO.ZUR", "", false, BtrFileMode.Read, -1, " ");
+                rCLQInfo = new CLQInfo();
+                rCLQInfo.AutoTrimFields = true;
+
+                clsCADImageBtr = new CADImageDALC(mpsDataPath + "\\CADIMAGE.ZUR", "", false, BtrFileMode.Read, -1, " ");
+                rCADImage = new CADImage();
+                rCADImage.AutoTrimFields = true;
             }
             catch (Exception ex) 
             {
@@ -902,6 +910,30 @@ namespace QuaveVik.Zalvero.Mps.MDBPoller
                     {
                         rMPSCont.Dispose();
                         rMPSCont = null;
+                    }
+                    if (clsCLQInfoBtr != null)
+                    {
+                        if (clsCLQInfoBtr.FileIsOpen)
+                            clsCLQInfoBtr.CloseFile();
+                        clsCLQInfoBtr.Dispose();
+                        clsCLQInfoBtr = null;
+                    }
+                    if (rCLQInfo != null)
+                    {
+                        rCLQInfo.Dispose();
+                        rCLQInfo = null;
+                    }
+                    if (clsCADImageBtr != null)
+                    {
+                        if (clsCADImageBtr.FileIsOpen)
+                            clsCADImageBtr.CloseFile();
+                        clsCADImageBtr.Dispose();
+                        clsCADImageBtr = null;
+                    }
+                    if (rCADImage != null)
+                    {
+                        rCADImage.Dispose();
+                        rCADImage = null;
                     }
                 }
                 // Set even when nothing was released, so a later call does nothing.
