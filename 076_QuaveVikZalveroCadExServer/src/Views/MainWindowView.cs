@@ -512,7 +512,7 @@ namespace QuaveVik.Zalvero.CadEx.Server.Views
             }
 
             isDirty = true;
-            _presenter.OnIsDebugMdbChanged();
+            _presenter.OnIsDebugInternalChatChanged();
             if (_presenter.Save())
             {
                 isDirty = false;
