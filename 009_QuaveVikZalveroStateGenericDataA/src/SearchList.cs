@@ -184,9 +184,8 @@ namespace QuaveVik.Zalvero.State.Generic.DataAccess.COMMON
                     }
 
                 // The scan starts from the day after EndDate, so every record of the end day lies
-                // at or below the seek key. This changes the field itself, so EndDate reads one
-                // day later after the call.
-                endDate = endDate.AddDays(1);
+                // at or below the seek key. EndDate itself is left as set.
+                DateTime seekDate = endDate.AddDays(1);
 
                 string startDateString = DateTimeHelper.ConvertToZalveroDate(startDate);
 
@@ -201,7 +200,7 @@ namespace QuaveVik.Zalvero.State.Generic.DataAccess.COMMON
                     needChecking = true;
                 }
 
-                _stQryReq.CreatedDate = DateTimeHelper.ConvertToZalveroDate(endDate);
+                _stQryReq.CreatedDate = DateTimeHelper.ConvertToZalveroDate(seekDate);
                 _stQryReq.CreatedTime = "";
                 _stQryReq.CreatedSec = "";
                 _stQryReq.StateORIFrom = "";

@@ -59,6 +59,35 @@ namespace StateHost.Tests
         }
 
         [Fact]
+        public void ThePagedSearchCoversTheSameDaysOnEveryPage()
+        {
+            using (var sample = new Sample())
+            {
+                StateRoundTripTests.OwnStateLog(sample);
+                var eventBoard = new EventBoard();
+                var utils = new Utils(eventBoard, sample.Folder);
+                using (var dalc = new StQryReqDALC(utils.QuasaLin.DataFilePath("STQRYREQ")))
+                {
+                    foreach (string[] r in new[] { new[] { "20261201", "X000000001" }, new[] { "20261202", "X000000002" } })
+                    {
+                        var request = new StQryReq { CreatedDate = r[0], CreatedTime = "10:00:00", CreatedSec = "00", OfficerId = "101",
+                            CorrelationId = r[1], AgencyId = "A1", StateORIFrom = "ORI1", MessageType = "9501", MessageKey = "QW", VarPortion = "QW.NAM/SMITH,JOHN" };
+                        Assert.Equal(BtrStatus.OK, dalc.Insert(ref request));
+                    }
+                }
+
+                // One day, 12/01, paged one record a page: the second page is asked for as a user turns the page.
+                var search = new SearchList(utils, eventBoard, false) { StartDate = new DateTime(2026, 12, 1), EndDate = new DateTime(2026, 12, 1) };
+                int total = 0;
+                Assert.Equal("X000000001", Assert.Single(search.FindRequests("101", "", "", 1, 1, false, ref total)).CorrelationId.Trim());
+                Assert.Equal(1, total);
+                Assert.Empty(search.FindRequests("101", "", "", 2, 2, false, ref total));
+                Assert.Equal(1, total);
+                Assert.Equal(new DateTime(2026, 12, 1), search.EndDate);
+            }
+        }
+
+        [Fact]
         public void TheTroopsOfficersAreListedAndTheRequestsOfThoseChosenAreFound()
         {
             // A form shown here leaves a Windows Forms context on the test thread, which no one pumps after the test.
