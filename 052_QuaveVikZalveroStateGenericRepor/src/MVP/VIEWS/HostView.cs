@@ -93,7 +93,8 @@ namespace QuaveVik.Zalvero.State.Generic.ReportViewer.MVP.VIEWS
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                // Starts the message loop with the controls-only constructor.
+                // Starts the message loop with the full constructor, so the presenter, event board
+                // and search list are set up.
                 // Arguments: the report type (Request or Response, Request when absent) and the
                 // installation folder (the working folder when absent).
                 string[] args = Environment.GetCommandLineArgs();
