@@ -401,7 +401,8 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
         public void SendSyncToCLient(Socket client, byte[] bytes) {
             try {
                 if (_workerSocketList.Count > 0) {
-                    Socket _clientSocket = _workerSocketList.Where(s => s.RemoteEndPoint == client.RemoteEndPoint).First();
+                    Socket _clientSocket;
+                    lock (_workerSocketList) _clientSocket = _workerSocketList.Where(s => s.RemoteEndPoint == client.RemoteEndPoint).First();
                     if (_clientSocket != null && _clientSocket.Connected) {
                         OnStatus(null, ActivityType.Outgoing, _clientSocket.RemoteEndPoint.ToString(), string.Format("{0} to client {1}", System.Text.Encoding.Default.GetString(bytes), _clientSocket.RemoteEndPoint.ToString()));
                         _clientSocket.Send(bytes);
@@ -424,7 +425,8 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
         public void SendSyncBroadcast(byte[] bytes) {
             try {
                 if (_workerSocketList.Count > 0) {
-                    List<Socket> _clientSocketList = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    List<Socket> _clientSocketList;
+                    lock (_workerSocketList) _clientSocketList = _workerSocketList.Where(s => s.Connected == true).ToList();
                     if (_clientSocketList != null) {
                         _clientSocketList.ForEach(s => {
                             if (s.Connected) {
@@ -481,7 +483,7 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.ServerSocket {
             if (string.IsNullOrEmpty(RemoteEndPoint)) { return; }
             if (_connectedClientsList.Count == 0) { return; }
 
-            try {
+            lock (_workerSocketList) try {
                 Clients deleteClient = _connectedClientsList.Where(c => c.RemoteEndPoint == RemoteEndPoint).First();
                 if (deleteClient != null) {
                     _connectedClientsList.Remove(deleteClient);
