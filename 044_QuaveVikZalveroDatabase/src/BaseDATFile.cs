@@ -704,7 +704,7 @@ namespace QuaveVik.Zalvero.Database
 
             public int SegmentCount
             {
-                get { return myBtrCore.GetFileSpecifications().PageSize; }
+                get { return myBtrCore.GetKeySpecifications().Count; }
             }
 
         }

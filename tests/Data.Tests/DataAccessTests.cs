@@ -55,6 +55,21 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void KeysCountTheSegmentsOfEveryKeyOfAnOpenFile()
+        {
+            using (var sample = new TempSample())
+            {
+                string fileName = new QuasaLin(sample.Folder).DataFilePath("SETTINGS");
+                using (var file = new GenericDATFile())
+                {
+                    Assert.Equal(BtrStatus.OK, file.OpenFile(Path.GetFileName(fileName), Path.GetDirectoryName(fileName)));
+                    // The sample's SETTINGS keys have 5, 2, 5 and 5 segments.
+                    Assert.Equal(17, file.Keys.SegmentCount);
+                }
+            }
+        }
+
+        [Fact]
         public void TheSampleOperatorIsRefusedAWrongPasswordAndSignedInWithHisOwn()
         {
             using (var sample = new TempSample())
