@@ -93,7 +93,7 @@ public class ListCache : IDisposable
         this.GetListHeader(TablesHeaderFile, tableType, tableNumber, ref listCacheItem);
       }
     }
-    else if(this._cacheList.Exists(item => item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCodeToUse))
+    else if(this._cacheList.Exists(item => IsSameList(item, tableType, tableNumber, agencyCodeToUse)))
     {
       this.GetListFromCache(tableType, tableNumber, ref listCacheItem, agencyCodeToUse);
     }
@@ -112,8 +112,8 @@ public class ListCache : IDisposable
     // not added again.
     if((listCacheItem.ListSource == LookupTableListSourceType.Disk) && (listCacheItem.ListData.Count > 0))
     {
-      if(_cacheList.Exists(item => item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCodeToUse))
-        _cacheList.RemoveAll(item => item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCodeToUse);
+      if(_cacheList.Exists(item => IsSameList(item, tableType, tableNumber, agencyCodeToUse)))
+        _cacheList.RemoveAll(item => IsSameList(item, tableType, tableNumber, agencyCodeToUse));
       _cacheList.Add(listCacheItem);
     }
 
@@ -173,11 +173,17 @@ public class ListCache : IDisposable
     return listFound;
   }
 
+  // A cached list is the one asked for when its number, type and agency code all match.
+  private static bool IsSameList(ListCacheItem item, LookupTableType tableType, string tableNumber, string agencyCode)
+  {
+    return item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCode;
+  }
+
   private void GetListFromCache(LookupTableType tableType, string tableNumber, ref ListCacheItem cachedItem, string agencyCodeToUse)
   {
     // Hands back the cached instance itself, so setting ListSource or ListData on it changes the
     // cache.
-    cachedItem = this._cacheList.Find(item => item.ListId == tableNumber && item.TableType == tableType && item.AgencyCode == agencyCodeToUse);
+    cachedItem = this._cacheList.Find(item => IsSameList(item, tableType, tableNumber, agencyCodeToUse));
     cachedItem.ListSource = LookupTableListSourceType.Cache;
   }
 
