@@ -2515,11 +2515,11 @@ namespace QuaveVik.Zalvero.Common.DataAccess
 
 			if (_passwordCaseSensitive)
 			{
-				compare = StringComparison.CurrentCulture;
+				compare = StringComparison.Ordinal;
 			}
 			else
 			{
-				compare = StringComparison.CurrentCultureIgnoreCase;
+				compare = StringComparison.OrdinalIgnoreCase;
 			}
 
 			return string.Compare(enteredValue.Trim(), storedValue.Trim(), compare) == 0;

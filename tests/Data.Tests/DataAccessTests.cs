@@ -112,6 +112,27 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void APasswordIsMatchedCharacterForCharacter()
+        {
+            using (var sample = new TempSample())
+            {
+                var environment = new QuasaLin(sample.Folder + "/");
+                var logon = new LOGON { LogOnID = "OTHER", Password = "STRAßE1", ExpDate = "99999999", ActiveYN = "Y", EnabledYN = "Y", AccountLockedYN = "N", NumberOfConsecutiveFailures = "0", ForcePasswordChangeYN = "N" };
+                var officer = new FFCodes { ID = "200", LogOnID = "OTHER" };
+                var security = new Security { ID = "200", SysType = "*" };
+                using (var dalc = new LOGONDALC(environment.DataFilePath("LOGON"))) Assert.Equal(BtrStatus.OK, dalc.Insert(ref logon));
+                using (var dalc = new FFCodesDALC(environment.DataFilePath("FFCODES"))) Assert.Equal(BtrStatus.OK, dalc.Insert(ref officer));
+                using (var dalc = new SecurityDALC(environment.DataFilePath("SECURITY"))) Assert.Equal(BtrStatus.OK, dalc.Insert(ref security));
+
+                // A culture comparison takes "SS" for "ß"; the stored password must be typed as it is.
+                using (var login = new LoginHelper(environment, string.Empty))
+                    Assert.False(login.ZalveroLogin("OTHER", "STRASSE1"));
+                using (var login = new LoginHelper(environment, string.Empty))
+                    Assert.True(login.ZalveroLogin("OTHER", "STRAßE1"));
+            }
+        }
+
+        [Fact]
         public void InsertOrUpdateLeavesTheCallersRecordAsSaved()
         {
             using (var sample = new TempSample())
