@@ -206,6 +206,31 @@ namespace MobileDevice.Tests
             }
         }
 
+        /// <summary>A plain stored password is matched character for character: "STRASSE1" is not "STRAßE1".</summary>
+        [Fact]
+        public void DeviceCredentialWithAnotherSpellingOfThePasswordIsRefused()
+        {
+            const string deviceID = "MOBILE-UNIT-0003";
+            using (var sample = new Sample())
+            {
+                sample.AddFile<FFCodes, FFCodesDALC>("FFCODES", "ID", "LastName*", "Troop+Barracks*", "MobileID*", "ModifiedDate+ModifiedTime*", "LogOnID*");
+                using (var logons = new LOGONDALC(sample.Environment.DataFilePath("LOGON")))
+                using (var officers = new FFCodesDALC(sample.Environment.DataFilePath("FFCODES")))
+                {
+                    var logon = new LOGON { LogOnID = "OFC3", Password = "STRAßE1" };
+                    var officer = new FFCodes { ID = "O3", LogOnID = "OFC3" };
+                    Assert.Equal(BtrStatus.OK, logons.Insert(ref logon));
+                    Assert.Equal(BtrStatus.OK, officers.Insert(ref officer));
+                }
+                var board = new EventBoard();
+                Type type = typeof(SwitchConnectionView).Assembly.GetType("QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web.WebReceiveMsgProcessor");
+                object processor = Activator.CreateInstance(type, new Utils(board, sample.Folder), board);
+                string error;
+                object[] args = { CryptoManager.Encrypt("OFC3      STRASSE1", deviceID, out error), deviceID, null };
+                Assert.False((bool)type.GetMethod("ValidateCredential", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(processor, args));
+            }
+        }
+
         /// <summary>A device's chat user list request goes to the switch as a user list request (116) from the device's
         /// socket; the switch user's list (2008, MSG-delimited ID and description) comes back to that device as a RESPONSE.</summary>
         [Fact]

@@ -804,9 +804,9 @@ namespace QuaveVik.Zalvero.MobileDevice.InterfaceHost.MANAGERS.Web
         {
             StringComparison comparisonType;
             if (ZalveroInterfaceSettingsStruct.PasswordIsCaseSensitive)
-                comparisonType = StringComparison.CurrentCulture;
+                comparisonType = StringComparison.Ordinal;
             else
-                comparisonType = StringComparison.CurrentCultureIgnoreCase;
+                comparisonType = StringComparison.OrdinalIgnoreCase;
 
             if (string.Compare(enteredValue.Trim(), storedValue.Trim(), comparisonType) != 0)
                 return false;
