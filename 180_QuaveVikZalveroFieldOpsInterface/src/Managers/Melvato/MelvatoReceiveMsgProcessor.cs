@@ -821,11 +821,11 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
 
             if (ZalveroInterfaceSettingsStruct.PasswordIsCaseSensitive)
             {
-                CompareType = StringComparison.CurrentCulture;
+                CompareType = StringComparison.Ordinal;
             }
             else
             {
-                CompareType = StringComparison.CurrentCultureIgnoreCase;
+                CompareType = StringComparison.OrdinalIgnoreCase;
             }
 
             if (string.Compare(enteredValue.Trim(), storedValue.Trim(), CompareType) != 0)
