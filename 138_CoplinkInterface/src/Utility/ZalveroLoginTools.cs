@@ -277,11 +277,11 @@ namespace Coplink_Interface.Utility
 
             if (m_passwordCaseSensitive)
             {
-                compareType = StringComparison.CurrentCulture;
+                compareType = StringComparison.Ordinal;
             }
             else
             {
-                compareType = StringComparison.CurrentCultureIgnoreCase;
+                compareType = StringComparison.OrdinalIgnoreCase;
             }
 
             // Remove any white space
