@@ -103,6 +103,25 @@ public class CadXBusTests
         }
     }
 
+    // Clear Panic from the field: the cleared responder keeps no panic date or time, which 023's responder poller
+    // and 146's unit feed read as a unit in panic.
+    [Fact]
+    public void Responder_PanicCleared_LeavesNoPanicStamp()
+    {
+        using (var files = MpsFiles())
+        {
+            files.Insert("CURINFO", new Curinfo { CODETYPE = "U", KeyCode = "P12", CurrentUnitStatus = "P" });
+
+            CadXBus bus = StartBus("P12", "");
+            bus.RTSoundPanic();
+            bus.RTClearPanic();
+            bus.ShutDown();
+
+            Curinfo read = files.Read("CURINFO", new Curinfo { CODETYPE = "U", KeyCode = "P12" });
+            Assert.Equal("~", read.PanicDate.Trim() + "~" + read.PanicTime.Trim());
+        }
+    }
+
     // 076's closed call for service: the header read, the packet's parties and vehicle built and added to the call, the
     // call put on the board, hung with the close action code and hung up; the queries read back what was written.
     [Fact]

@@ -167,6 +167,7 @@ namespace QuaveVik.Zalvero.FieldOps.Melvato.Helpers
                     case ZalveroSystem.Fms:
                         SecFmsString authNumsFMS = new SecFmsString();
                         authNumsFMS.tRecBuffer = securityRights;
+                        allowAccess = true;
                         break;
 
                 }

@@ -577,7 +577,7 @@ namespace ZalvaLia
         {
             if (RTCanClearPanic())
             {
-                SaveResponder(r => r.PanicSounded = "N");
+                SaveResponder(r => { r.PanicSounded = "N"; r.PanicDate = string.Empty; r.PanicTime = string.Empty; });
             }
         }
 
