@@ -734,10 +734,9 @@ namespace QuaveVik.Zalvero.Common.Objects
 					//Make sure the incoming object type is a match
 					if ( sourceRecObj.GetType( ).Name == GetType( ).Name )
 					{
-						// The getter returns the source's own array, not a copy. Both objects then
-						// share one buffer, so later setter writes on either object change the
-						// other.
-						RecordByteArray = (byte[]) GetType( ).GetProperty( "RecordByteArray" ).GetValue( sourceRecObj, null );
+						// The getter returns the source's own array, so it is copied before use
+						// and the two objects keep separate buffers.
+						RecordByteArray = (byte[]) ( (byte[]) GetType( ).GetProperty( "RecordByteArray" ).GetValue( sourceRecObj, null ) ).Clone( );
 					}
 					else
 					{

@@ -27,4 +27,18 @@ public class ZalveroRMsgTests
         Assert.Equal("P12", received.mhUnitID.Trim());
         Assert.Equal(sent.tRecBuffer.Substring(0, sent.tFixedRecLen), received.tRecBuffer.Substring(0, received.tFixedRecLen));
     }
+
+    // The mail message record (178 Message) cloned from another keeps its own buffer: changing the clone leaves the
+    // source's record as it was.
+    [Fact]
+    public void MailMessage_ClonedThenChanged_LeavesTheSource()
+    {
+        var source = new QuaveVik.Zalvero.Common.Objects.Message { MessageId = "7D3E8A52-1C4B-4F0E-9A21-3B5C6D7E8F90" };
+        var copy = new QuaveVik.Zalvero.Common.Objects.Message();
+        copy.tClone(source);
+        copy.MessageId = "0A1B2C3D-4E5F-4A6B-8C7D-9E0F1A2B3C4D";
+
+        var reread = new QuaveVik.Zalvero.Common.Objects.Message { RecordByteArray = (byte[])source.RecordByteArray.Clone() };
+        Assert.Equal("7D3E8A52-1C4B-4F0E-9A21-3B5C6D7E8F90", reread.MessageId.Trim());
+    }
 }
