@@ -24,8 +24,9 @@ namespace FusionAdapterTools
                 // ResourceRequestMessageResponses lists can be read, whatever concrete type
                 // SendCommand returned.
                 var response = compositeResponseMessage;
-                // Call replies carry no per-call item here, so the second argument is always null.
-                return new CallUpdateResponse(response, null);
+                // The reply entry is matched by CadId, as in PublishUnitAsync.
+                var responseUpdate = response.CallUpdates.FirstOrDefault(r => r != null && r.Call != null && r.Call.CallId != null && callUpdate.CallId != null && r.Call.CallId.CadId == callUpdate.CallId.CadId);
+                return new CallUpdateResponse(response, responseUpdate);
             }, response => new CallUpdateResponse(response, null));
 
             return callUpdateResponse;

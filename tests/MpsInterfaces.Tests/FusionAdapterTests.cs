@@ -98,6 +98,22 @@ namespace MpsInterfaces.Tests
             Assert.Equal("JONES", (string)callTaker["previousValue"]);
         }
 
+        // A call update published through PublishCallAsync comes back with the answer's entry for that call (by CadId),
+        // as UpdateCall's does.
+        [Fact]
+        public async Task PublishCallAsyncReturnsTheCallUpdateOfTheAnswer()
+        {
+            var adapter = new AdapterFactory().WithToken("token").WithSecret("secret").WithUri(_service.BaseUrl).Build<PublishingAdapter>();
+            var update = new CallUpdate("19-000125");
+            update.CurrentValues.CallNumber = "19-000125";
+
+            var sent = (Task<CallUpdateResponse>)adapter.Calls.GetType().GetMethod("PublishCallAsync").Invoke(adapter.Calls, new object[] { update, null });
+            Assert.Same(sent, await Task.WhenAny(sent, Task.Delay(60000)));
+
+            Assert.NotNull(sent.Result.Call);
+            Assert.Equal("19-000125", sent.Result.Call.CallId.CadId);
+        }
+
         // 055's HeartbeatManager: a heartbeat from CADfusion that asks for an answer (a request token) is answered with
         // that token as the response token, not sent back as a new request.
         [Fact]
