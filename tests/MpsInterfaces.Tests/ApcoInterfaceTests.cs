@@ -7,6 +7,11 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using ApcoCases;
+using Quavevik.Zalvero.Mps.Interface.APCO.Enums;
+using Quavevik.Zalvero.Mps.Interface.APCO.Helpers;
+using Quavevik.Zalvero.Mps.Interface.APCO.Managers;
+using Quavevik.Zalvero.Mps.Interface.APCO.Models;
+using Quavevik.Zalvero.Mps.Interface.APCO.WeakEvents;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
 using QuaveVik.Zalvero.Common.Objects;
@@ -161,6 +166,28 @@ namespace MpsInterfaces.Tests
                         workstation.Stop();
                     }
                 }
+            }
+        }
+
+        // A transcript whose call protocol record cannot be written (here another call's record already holds the case
+        // id, which this CALLPROT keys uniquely) is not reported as saved.
+        [Fact]
+        public void ATranscriptThatIsNotWrittenIsNotReportedSaved()
+        {
+            using (var sample = new Sample())
+            {
+                sample.AddFile<CallProt, CallProtDALC>("CALLPROT", "CallNumber+Service", "ProtocolRefID");
+                using (var callProts = new CallProtDALC(sample.Environment.FullDB("CALLPROT", true), " ", true, BtrFileMode.AccessNormal, -1, " "))
+                {
+                    var other = new CallProt { CallNumber = "19-000200", Service = "1", ProtocolRefID = "CASE-9" };
+                    Assert.Equal(BtrStatus.OK, callProts.Insert(ref other));
+                }
+                var board = new EventBoard();
+                var converter = new TranscriptConverter(board, sample.Environment, false, new XmlManager(board, sample.Environment, false, true, true));
+                var transcript = new CaseTranscriptResponse { caseId = "CASE-9" };
+                transcript.transcript.Add(new CaseTranscriptField { transcriptMessage = "CAD Information\nCAD Reference Number: 19-000201" });
+
+                Assert.False(converter.ConvertAndSaveTranscript(transcript, ServiceType.EMD));
             }
         }
     }

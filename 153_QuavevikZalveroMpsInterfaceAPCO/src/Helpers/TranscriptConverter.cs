@@ -385,14 +385,10 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.Helpers
 
                         // If InsertOrUpdate throws, the unlock below is skipped. The finally block
                         // still closes the file and disposes the DALC.
-                        callProtDalc.InsertOrUpdate(callProt); // Insert Record in Database
+                        insertUpdateSuccessful = callProtDalc.InsertOrUpdate(callProt); // Insert Record in Database
 
                         // Unlock the Record
                         callProtDalc.UnlockSingleRecord();//Unlock the record
-
-                        // Set once InsertOrUpdate returns without throwing; its status is not read
-                        // here.
-                        insertUpdateSuccessful = true;
                     }
                     else
                     {

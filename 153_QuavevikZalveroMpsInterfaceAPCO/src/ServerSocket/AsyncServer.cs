@@ -320,7 +320,11 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
             {
                 if (this._workerSocketList.Count > 0)
                 {
-                    Socket client = this._workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    Socket client;
+                    lock (this._workerSocketList)
+                    {
+                        client = this._workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    }
                     if (client != null && client.Connected)
                     {
                         client.BeginSend(bytes, 0, bytes.Length, 0, new AsyncCallback(SendAsyncCallback), client);
@@ -344,7 +348,11 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
             {
                 if (this._workerSocketList.Count > 0)
                 {
-                    List<Socket> clients = this._workerSocketList.Where(s => s.Connected).ToList();
+                    List<Socket> clients;
+                    lock (this._workerSocketList)
+                    {
+                        clients = this._workerSocketList.Where(s => s.Connected).ToList();
+                    }
                     if (clients != null)
                     {
                         clients.ForEach(s => {
@@ -401,7 +409,11 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
             {
                 if (this._workerSocketList.Count > 0)
                 {
-                    Socket connectedClient = this._workerSocketList.Where(s => s.RemoteEndPoint == client.RemoteEndPoint).First();
+                    Socket connectedClient;
+                    lock (this._workerSocketList)
+                    {
+                        connectedClient = this._workerSocketList.Where(s => s.RemoteEndPoint == client.RemoteEndPoint).First();
+                    }
 
                     if (connectedClient != null && connectedClient.Connected)
                     {
@@ -429,7 +441,11 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
             {
                 if (this._workerSocketList.Count > 0)
                 {
-                    List<Socket> clients = this._workerSocketList.Where(s => s.Connected).ToList();
+                    List<Socket> clients;
+                    lock (this._workerSocketList)
+                    {
+                        clients = this._workerSocketList.Where(s => s.Connected).ToList();
+                    }
                     if (clients != null)
                     {
                         clients.ForEach(s => {
@@ -518,30 +534,33 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
 
             try
             {
-                Clients connectedClient = this._connectedClientsList.Where(c => c.RemoteEndPoint == RemoteEndPoint).First();
-
-                if (connectedClient != null)
+                lock (this._workerSocketList)
                 {
-                    this._connectedClientsList.Remove(connectedClient);
-                }
+                    Clients connectedClient = this._connectedClientsList.Where(c => c.RemoteEndPoint == RemoteEndPoint).First();
 
-                Socket socket = this._workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    if (connectedClient != null)
+                    {
+                        this._connectedClientsList.Remove(connectedClient);
+                    }
 
-                if (socket != null)
-                {
-                    this._workerSocketList.Remove(socket);
-                    try
+                    Socket socket = this._workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+
+                    if (socket != null)
                     {
-                        socket.Shutdown(SocketShutdown.Both);
-                    }
-                    catch (Exception ex)
-                    {
-                        this.OnError(null, ActivityType.Error, this._serverName, string.Format("error {0}", ex.Message));
-                    }
-                    finally
-                    {
-                        // Close the current Socket
-                        socket.Close();
+                        this._workerSocketList.Remove(socket);
+                        try
+                        {
+                            socket.Shutdown(SocketShutdown.Both);
+                        }
+                        catch (Exception ex)
+                        {
+                            this.OnError(null, ActivityType.Error, this._serverName, string.Format("error {0}", ex.Message));
+                        }
+                        finally
+                        {
+                            // Close the current Socket
+                            socket.Close();
+                        }
                     }
                 }
 
@@ -566,9 +585,12 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                 newConnection.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Linger, lingerOption);
 
                 // Add the worker socket to the list
-                this._workerSocketList.Add(newConnection);
+                lock (this._workerSocketList)
+                {
+                    this._workerSocketList.Add(newConnection);
 
-                this._connectedClientsList.Add(new Clients { LocalEndPoint = newConnection.LocalEndPoint.ToString(), RemoteEndPoint = newConnection.RemoteEndPoint.ToString() });
+                    this._connectedClientsList.Add(new Clients { LocalEndPoint = newConnection.LocalEndPoint.ToString(), RemoteEndPoint = newConnection.RemoteEndPoint.ToString() });
+                }
 
                 this.OnClientConnected(null, ActivityType.Information, newConnection.RemoteEndPoint.ToString());
 
@@ -672,26 +694,29 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
                     string remoteEndPoint = string.Empty;
                     try
                     {
-                        remoteEndPoint = tmpSocketPacket.RemoteEndPoint.ToString();
-
-                        Clients connectedClient = this._connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
-
-                        if (connectedClient != null)
+                        lock (this._workerSocketList)
                         {
-                            this._connectedClientsList.Remove(connectedClient);
-                        }
+                            remoteEndPoint = tmpSocketPacket.RemoteEndPoint.ToString();
 
-                        Socket socket2 = this._workerSocketList.Where(s => s == tmpSocketPacket.CurrentSocket).First();
-                        if (socket2 != null)
-                        {
-                            this._workerSocketList.Remove(socket2);
-                            try
+                            Clients connectedClient = this._connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
+
+                            if (connectedClient != null)
                             {
-                                socket2.Shutdown(SocketShutdown.Both);
+                                this._connectedClientsList.Remove(connectedClient);
                             }
-                            finally
+
+                            Socket socket2 = this._workerSocketList.Where(s => s == tmpSocketPacket.CurrentSocket).First();
+                            if (socket2 != null)
                             {
-                                socket2.Close();
+                                this._workerSocketList.Remove(socket2);
+                                try
+                                {
+                                    socket2.Shutdown(SocketShutdown.Both);
+                                }
+                                finally
+                                {
+                                    socket2.Close();
+                                }
                             }
                         }
                     }
@@ -808,9 +833,13 @@ namespace Quavevik.Zalvero.Mps.Interface.APCO.ServerSocket
         {
             if (this._workerSocketList.Count > 0)
             {
-                List<Socket> currentWorkerSocketList = this._workerSocketList.Where(s => s.Connected).ToList();
-                this._workerSocketList.Clear();
-                this._connectedClientsList.Clear();
+                List<Socket> currentWorkerSocketList;
+                lock (this._workerSocketList)
+                {
+                    currentWorkerSocketList = this._workerSocketList.Where(s => s.Connected).ToList();
+                    this._workerSocketList.Clear();
+                    this._connectedClientsList.Clear();
+                }
                 if (currentWorkerSocketList != null)
                 {
                     try
