@@ -48,5 +48,41 @@ namespace MpsInterfaces.Tests
                 }
             }
         }
+
+        // The street search over the people's addresses (NMSADDR) lists the person at the address with a marker, not
+        // the neighbour without one.
+        [Fact]
+        public void AnAddressSearchListsOnlyThePeopleThereWithAMarker()
+        {
+            using (var sample = new Sample())
+            {
+                sample.AddFile<Nms, NmsDALC>("NMS", "SSN");
+                sample.AddFile<Nms1, Nms1DALC>("NMS1", "SSN+PersonType*");
+                sample.AddFile<NmsCautn, NmsCautnDALC>("NMSCAUTN", "SSN+CautionType*");
+                sample.AddFile<NmsAddr, NmsAddrDALC>("NMSADDR", "SSN+Seq", "Jur*", "StreetName*", "Jur+StreetPreDir+StreetName+StreetNum*");
+                using (var people = new NmsDALC(sample.Environment.DataFilePath("NMS")))
+                using (var markers = new Nms1DALC(sample.Environment.DataFilePath("NMS1")))
+                using (var addresses = new NmsAddrDALC(sample.Environment.DataFilePath("NMSADDR")))
+                {
+                    foreach (var p in new[] { new[] { "111", "SMITH" }, new[] { "222", "JONES" } })
+                    {
+                        var person = new Nms { SSN = p[0], LastName = p[1], CautionYN = "N" };
+                        Assert.Equal(BtrStatus.OK, people.Insert(ref person));
+                        var address = new NmsAddr { SSN = p[0], Seq = "1", Jur = "J1", StreetNum = "12", StreetName = "MAIN", StreetSuf = "ST" };
+                        Assert.Equal(BtrStatus.OK, addresses.Insert(ref address));
+                    }
+                    var marker = new Nms1 { SSN = "111", PersonType = "Q", CaseStatus = "" };
+                    Assert.Equal(BtrStatus.OK, markers.Insert(ref marker));
+                }
+
+                using (var check = new HazardCheck(sample.Environment) { TxtJur = "J1", TxtStreetNum = "12", TxtStreetName = "MAIN", TxtStreetSuf = "ST" })
+                {
+                    var list = check.CreateList(0, false, true).Item2;
+
+                    Assert.Equal(new[] { "111" }, new List<string>(list.Keys).ToArray());
+                    Assert.Equal("A", list["111"].Arrest);
+                }
+            }
+        }
     }
 }

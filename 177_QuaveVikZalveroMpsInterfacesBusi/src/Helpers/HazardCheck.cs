@@ -608,6 +608,9 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                                 clsNMS1btr.GetNext(ref rNMS1, 0);
                             }
 
+                            List<ZalveroNMSCautionData> nCaList = GetNMSCautions(rNMS.SSN);
+                            if (nCaList.Count() > 0) { bCaution = false; }
+
                             if (bCaution == false)
                             {
                                 RFL = ""; want = ""; retrastr = ""; warr = ""; caut = "";
@@ -619,23 +622,20 @@ namespace QuaveVik.Zalvero.Mps.Interfaces.Business.Helpers
                                 if (TxtStreetNum.Trim() == "")
                                 {
                                     addr = rNMSAddr.StreetNum.PadLeft(6, ' ');
+                                    if (rNMSAddr.StreetApt != "")
+                                        addr += " (" + rNMSAddr.StreetApt + ")";
                                 }
-                                if (rNMSAddr.StreetApt != "")
-                                    addr += " (" + rNMSAddr.StreetApt + ")";
-                            }
-                            else
-                                addr = rNMSAddr.StreetApt;
+                                else
+                                    addr = rNMSAddr.StreetApt;
 
-                            // Cautions are read only for a person about to be added, so an SSN
-                            // already in the list costs no caution lookup.
-                            if (!hazardList.ContainsKey(rNMS.SSN))
-                            {
-                                List<ZalveroNMSCautionData> nCaList = GetNMSCautions(rNMS.SSN);
-                                hazardList.Add(rNMS.SSN, new ZalveroHazardData(rNMS.LastName, rNMS.FirstName, rNMS.SSN, addr, rNMS.City, RFL, want, retrastr, warr, caut, nCaList, ""));
-                                nCaList = null;
-                                if (listLimit > 0 && hazardList.Count == listLimit)
+                                if (!hazardList.ContainsKey(rNMS.SSN))
                                 {
-                                    break;
+                                    hazardList.Add(rNMS.SSN, new ZalveroHazardData(rNMS.LastName, rNMS.FirstName, rNMS.SSN, addr, rNMS.City, RFL, want, retrastr, warr, caut, nCaList, ""));
+                                    nCaList = null;
+                                    if (listLimit > 0 && hazardList.Count == listLimit)
+                                    {
+                                        break;
+                                    }
                                 }
                             }
                         }
