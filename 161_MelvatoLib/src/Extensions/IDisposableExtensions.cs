@@ -52,10 +52,10 @@ namespace Melvato.Lib.Extensions
                         return disposable;
                     }
 
-                    _skip = false;
                     _disposables = new WeakTable<IDisposable, string>();
                     _watchDog = new Timer(InterrogateDisposables, null, configuration.Disposables.Period,
                         configuration.Disposables.Period);
+                    _skip = false;
                 }
             }
 
