@@ -221,6 +221,57 @@ namespace FieldOps.Tests
             Assert.Equal(0, registrations);
         });
 
+        /// <summary>An agency whose FOConfig leaves media upload off: 180's manager builds the connector with the four media types
+        /// customer-disabled, as it does each other feature that the agency turns off.</summary>
+        [Fact]
+        public void MediaUploadOffDisablesTheMediaTypes()
+        {
+            string previous = Environment.CurrentDirectory;
+            using (var sample = new Sample())
+            {
+                try
+                {
+                    Environment.CurrentDirectory = sample.Folder;
+                    File.WriteAllText("StartupPath.xml", $"<StartupPaths><StartupPath value=\"{sample.Folder}/\"/></StartupPaths>");
+                    var settings = new QuaveVik.Zalvero.State.Generic.DataAccess.COMMON.ZalveroSettings(new QuaveVik.Zalvero.State.Generic.WeakEvents.EventBoard(), sample.Folder + "/");
+                    Assert.True(settings.SaveSetting("FOConfig", new QuaveVik.Zalvero.Common.Objects.FieldOpsConfigString { ConsoleTheme = "DEFAULT", MediaUploadYN = "N" }.tRecBuffer, "MPS", "1", "<Default>", true, "01"));
+                    Assert.True(settings.SaveSetting("FOConnect", new QuaveVik.Zalvero.Common.Objects.FieldOpsConnConfigString { URL = "ws://127.0.0.1:9/connector", CertName = "agency.pfx", CertPassword = "test" }.tRecBuffer, "MPS", "1", "", true, "01"));
+                    var manager = (MelvatoConnectionManager)FormatterServices.GetUninitializedObject(typeof(MelvatoConnectionManager));
+                    var eventBoard = new QuaveVik.Zalvero.State.Generic.WeakEvents.EventBoard();
+                    foreach (var (name, value) in new (string, object)[] { ("_eventBoard", eventBoard), ("_quasaLin", sample.Environment), ("defaultAgencyID", "<Default>"), ("_settingFOConfigID", "FOConfig"),
+                        ("_settingFOConnectionID", "FOConnect"), ("_zalveroInterfaceSettingsStruct", new ZalveroInterfaceSettingsStruct { ModuleID = 1, MsgIntWKSServerID = "01" }) })
+                        typeof(MelvatoConnectionManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, value);
+                    var stopped = new Stopped();
+                    eventBoard.AddSubscriber(stopped);
+                    manager.StartMelvatoInterface();
+                    try
+                    {
+                        // The builder that the pass made, with the configuration that it was given.
+                        object builder = null;
+                        Assert.True(SpinWait.SpinUntil(() => (builder = typeof(MelvatoConnectionManager).GetField("_interfaceBuilder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager)) != null
+                            || stopped.Event.IsSet, TimeSpan.FromMinutes(1)));
+                        Assert.NotNull(builder);
+                        var configuration = (InterfaceConfiguration)builder.GetType().GetField("_configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(builder);
+                        foreach (var feature in new[] { InterfaceFeatureV1.AcceptsPhotoMediaType, InterfaceFeatureV1.AcceptsAudioRecordingMediaType, InterfaceFeatureV1.AcceptsNoteMediaType, InterfaceFeatureV1.AcceptsNarrativeMediaType })
+                        {
+                            Assert.DoesNotContain(feature, configuration.SupportedInterfaceFeatures);
+                            Assert.Contains(feature, configuration.CustomerDisabledInterfaceFeatures);
+                        }
+                    }
+                    finally
+                    {
+                        manager.StopMelvatoInterface();
+                        Assert.True(stopped.Event.Wait(TimeSpan.FromMinutes(1)));
+                        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+                    }
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = previous;
+                }
+            }
+        }
+
         /// <summary>Two more Field Ops users, one by its own rights, one as a member of a group with rights: the user scan reads on along
         /// SECURITY key 1 and the group's members along USR2GRP key 1, so both reach the hub.</summary>
         [Fact]

@@ -308,10 +308,10 @@ namespace QuaveVik.Zalvero.FieldOps.InterfaceHost.Managers.Melvato
                         }
                         else
                         {
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsPhotoMediaType);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsAudioRecordingMediaType);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsNoteMediaType);
-                            interfaceConfiguration.SupportedInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsNarrativeMediaType);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsPhotoMediaType);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsAudioRecordingMediaType);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsNoteMediaType);
+                            interfaceConfiguration.CustomerDisabledInterfaceFeatures.Add(InterfaceFeatureV1.AcceptsNarrativeMediaType);
                         }
                         if (tHost.UseDeviceAVLYN == "Y")
                         {
