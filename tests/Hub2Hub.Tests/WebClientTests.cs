@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using QuaveVik.Zalvero.Common.Enumerations;
@@ -10,6 +12,7 @@ using QuaveVik.Zalvero.Messaging.Brokers.Business.WEB.Messages;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO;
 using QuaveVik.Zalvero.Messaging.Brokers.Business.ZALVERO.Helpers;
 using QuaveVik.Zalvero.Messaging.Brokers.Hub2Hub.MVP.VIEWS.ZALVERO;
+using QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer;
 using QuaveVik.Zalvero.Messaging.Common.Utils.COMMON;
 using QuaveVik.Zalvero.Messaging.Common.WeakEvents;
 using Xunit;
@@ -141,6 +144,61 @@ public class WebClientTests
                 }
             }
         });
+    }
+
+    [Fact]
+    public void ClientGetsEveryReplyWhileOtherClientsComeAndGo()
+    {
+        // The hub listen port's server (171) on its own: one client among 50 idle ones is sent to, as SendToSocket does,
+        // while other clients connect and leave on the server's accept and receive threads.
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        var server = new AsyncServer { ListenIPAddress = "127.0.0.1", ListenPort = port, MsgStartDelim = "<", MsgEndDelim = ">" };
+        server.ServerStartListening(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+        var idle = new List<TcpClient>();
+        try
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                idle.Add(new TcpClient("127.0.0.1", port));
+            }
+            using (var client = new TcpClient("127.0.0.1", port) { ReceiveTimeout = 10000 })
+            {
+                var clock = Stopwatch.StartNew();
+                while (server.ConnectedClientsList.Count < 51 && clock.Elapsed.TotalSeconds < 30)
+                {
+                    System.Threading.Thread.Sleep(50);
+                }
+                bool stop = false;
+                var churn = new List<System.Threading.Thread>();
+                for (int i = 0; i < 4; i++)
+                {
+                    churn.Add(new System.Threading.Thread(() => { while (!stop) { new TcpClient("127.0.0.1", port).Close(); } }));
+                    churn[i].Start();
+                }
+                for (int i = 0; i < 2000; i++)
+                {
+                    server.SendAsyncToCLient(client.Client.LocalEndPoint.ToString(), new byte[] { (byte)'x' });
+                }
+                stop = true;
+                churn.ForEach(t => t.Join());
+
+                int received = 0;
+                var chunk = new byte[4096];
+                while (received < 2000 && client.Client.Poll(2000000, SelectMode.SelectRead))
+                {
+                    received += client.GetStream().Read(chunk, 0, chunk.Length);
+                }
+                Assert.Equal(2000, received);
+            }
+        }
+        finally
+        {
+            idle.ForEach(c => c.Close());
+            server.ServerClose();
+        }
     }
 
     /// <summary>The client's person list query, and the records side's answer to it on the switch.</summary>

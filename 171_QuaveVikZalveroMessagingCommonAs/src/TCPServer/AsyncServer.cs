@@ -33,6 +33,9 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
         
         private BindingList<Clients> _connectedClientsList = new BindingList<Clients>();
         
+        // Guards both client lists: the accept and receive callbacks change them while callers send on their own threads
+        private readonly object _clientListLock = new object();
+        
         private DataFormatType _dataFormatType;
         
         private string _listenIPAddress = "127.0.0.1";
@@ -451,7 +454,11 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 // Send msg only if there are clients connected
                 if (_workerSocketList.Count > 0)
                 {
-                    Socket s = _workerSocketList.Where(w => w.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    Socket s;
+                    lock (_clientListLock)
+                    {
+                        s = _workerSocketList.Where(w => w.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    }
                     if ((s != null && (s.Connected == true)))
                     {
                         s.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, SendAsyncCallback, s);
@@ -483,7 +490,11 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 // Send msg only if there are clients connected
                 if (_workerSocketList.Count > 0)
                 {
-                    List<Socket> connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    List<Socket> connectedSockets;
+                    lock (_clientListLock)
+                    {
+                        connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    }
                     if (connectedSockets != null)
                     {
                         connectedSockets.ForEach(s =>
@@ -557,7 +568,11 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 // Send msg only if there are clients connected
                 if (_workerSocketList.Count > 0)
                 {
-                    Socket s = _workerSocketList.Where(w => w.RemoteEndPoint == client.RemoteEndPoint).First();
+                    Socket s;
+                    lock (_clientListLock)
+                    {
+                        s = _workerSocketList.Where(w => w.RemoteEndPoint == client.RemoteEndPoint).First();
+                    }
                     if ((s != null && (s.Connected == true)))
                     {
                         OnStatus(null, ActivityType.Outgoing, s.RemoteEndPoint.ToString(), $"{Encoding.Default.GetString(bytes)} to client {s.RemoteEndPoint.ToString()}");
@@ -589,7 +604,11 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 // Send msg only if there are clients connected
                 if (_workerSocketList.Count > 0)
                 {
-                    List<Socket> connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    List<Socket> connectedSockets;
+                    lock (_clientListLock)
+                    {
+                        connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
+                    }
                     if (connectedSockets != null)
                     {
                         connectedSockets.ForEach(s =>
@@ -672,38 +691,41 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
 
             #endregion
 
-            try
+            lock (_clientListLock)
             {
-                //Remove Clients that are connected
-                Clients clientToRemove = _connectedClientsList.Where(c => c.RemoteEndPoint == RemoteEndPoint).First();
-                if (clientToRemove != null)
+                try
                 {
-                    _connectedClientsList.Remove(clientToRemove);
-                }
+                    //Remove Clients that are connected
+                    Clients clientToRemove = _connectedClientsList.Where(c => c.RemoteEndPoint == RemoteEndPoint).First();
+                    if (clientToRemove != null)
+                    {
+                        _connectedClientsList.Remove(clientToRemove);
+                    }
 
-                //close connection
-                Socket workerSocket = _workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
-                if (workerSocket != null)
+                    //close connection
+                    Socket workerSocket = _workerSocketList.Where(s => s.RemoteEndPoint.ToString() == RemoteEndPoint).First();
+                    if (workerSocket != null)
+                    {
+                        try
+                        {
+                            workerSocket.Shutdown(SocketShutdown.Both);
+                            workerSocket.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                            OnError(null, ActivityType.Error, _serverName, $"error {ex.ToString()}");
+                        }
+                        finally
+                        {
+                            _workerSocketList.Remove(workerSocket);
+                            workerSocket.Dispose();
+                        }
+                    }
+
+                }
+                catch (Exception)
                 {
-                    try
-                    {
-                        workerSocket.Shutdown(SocketShutdown.Both);
-                        workerSocket.Close();
-                    }
-                    catch (Exception ex)
-                    {
-                        OnError(null, ActivityType.Error, _serverName, $"error {ex.ToString()}");
-                    }
-                    finally
-                    {
-                        _workerSocketList.Remove(workerSocket);
-                        workerSocket.Dispose();
-                    }
                 }
-
-            }
-            catch (Exception)
-            {
             }
 
         }
@@ -722,9 +744,12 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 LingerOption lo = new LingerOption(false, 0);
                 workerSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Linger, lo);
 
-                _workerSocketList.Add(workerSocket);
+                lock (_clientListLock)
+                {
+                    _workerSocketList.Add(workerSocket);
 
-                _connectedClientsList.Add(new Clients {LocalEndPoint = workerSocket.LocalEndPoint.ToString(), RemoteEndPoint = workerSocket.RemoteEndPoint.ToString() });
+                    _connectedClientsList.Add(new Clients {LocalEndPoint = workerSocket.LocalEndPoint.ToString(), RemoteEndPoint = workerSocket.RemoteEndPoint.ToString() });
+                }
 
                 OnClientConnected(null, ActivityType.Information, workerSocket.RemoteEndPoint.ToString());
 
@@ -832,26 +857,29 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                         // the packet keeps from the accept, and the worker socket is the packet's own.
                         remoteEndPoint = theSockId.RemoteEndPoint.ToString();
 
-                        //attempt to close the worker socket and delete from list
-                        Clients clientToRemove = _connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
-                        if (clientToRemove != null)
+                        lock (_clientListLock)
                         {
-                            _connectedClientsList.Remove(clientToRemove);
-                        }
+                            //attempt to close the worker socket and delete from list
+                            Clients clientToRemove = _connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
+                            if (clientToRemove != null)
+                            {
+                                _connectedClientsList.Remove(clientToRemove);
+                            }
 
-                        Socket socketToRemove = _workerSocketList.Where(s => s == theSockId.CurrentSocket).First();
-                        if (socketToRemove != null)
-                        {
-                            _workerSocketList.Remove(socketToRemove);
-                            try
+                            Socket socketToRemove = _workerSocketList.Where(s => s == theSockId.CurrentSocket).First();
+                            if (socketToRemove != null)
                             {
-                                socketToRemove.Shutdown(SocketShutdown.Both);
+                                _workerSocketList.Remove(socketToRemove);
+                                try
+                                {
+                                    socketToRemove.Shutdown(SocketShutdown.Both);
+                                }
+                                catch (SocketException)
+                                {
+                                    // a reset socket refuses Shutdown (not connected); it is closed all the same
+                                }
+                                socketToRemove.Close();
                             }
-                            catch (SocketException)
-                            {
-                                // a reset socket refuses Shutdown (not connected); it is closed all the same
-                            }
-                            socketToRemove.Close();
                         }
                     }
                     catch (Exception)
@@ -979,12 +1007,16 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
 
             if (_workerSocketList.Count > 0)
             {
-                //close connections
-                List<Socket> connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
+                List<Socket> connectedSockets;
+                lock (_clientListLock)
+                {
+                    //close connections
+                    connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
 
-                //clear client connections for cleanup
-                _workerSocketList.Clear();
-                _connectedClientsList.Clear();
+                    //clear client connections for cleanup
+                    _workerSocketList.Clear();
+                    _connectedClientsList.Clear();
+                }
 
                 if (connectedSockets != null)
                 {
