@@ -933,9 +933,7 @@ namespace QuaveVik.Zalvero.Rms.Crash.Export.Vt
             Officer officer = new Officer();
             officer.AutoTrimFields = true;
             officer.CaseNum = crashCase.Crash.CaseNum;
-            // Stored as the enum member name, while the other records in this class store the
-            // numeric value of the case type.
-            officer.CaseType = CaseType.Accident.ToString();
+            officer.CaseType = ((int)CaseType.Accident).ToString();
             officer.OfficerType = ((int)roleId).ToString();
             officer.OfficerTypeRankingNumber = "1";
             officer.OfficerID = officerId;

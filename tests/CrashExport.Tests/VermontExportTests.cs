@@ -4,6 +4,8 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using QuaveVik.Zalvero.Common.Enumerations.Submissions;
+using QuaveVik.Zalvero.Rms.Crash.Export.Vt;
+using QuaveVik.Zalvero.Rms.Crash.Objects;
 using Xunit;
 
 namespace CrashExport.Tests
@@ -47,6 +49,23 @@ namespace CrashExport.Tests
                 Assert.Equal(((int)SubmissionError.ExportPluginError).ToString(), error.ErrorType.Trim());
                 Assert.Contains("Crash date is required.", error.VarPortion);
                 Assert.False(Directory.Exists(outbox));
+            }
+        }
+
+        [Fact]
+        public void OfficersAreStoredUnderTheCaseTypeOfTheCrashSceneLinks()
+        {
+            using (var sample = new CrashServiceSample("VT"))
+            {
+                sample.AddVtAccident("24A1-00000064-AC", "20240502");
+                // As the extractor does before each conversion: the VT field definitions of form version "".
+                VTAccidentCaseExtentionMethods._stateFieldDefs = new CrashStateFields("CrashStateFields.xml", "VT").StateFields.Find(f => f.StateVersionID == "").StateFields;
+
+                var crashCase = new VtAccidentCase("24A1-00000064-AC", sample.Environment).ToCrashCase();
+
+                string sceneCaseType = crashCase.RmsLinkList.Find(l => l.CaseNum.Trim() == "24A1-00000064-AC").CaseType.Trim();
+                Assert.Equal(3, crashCase.OfficerList.Count);
+                Assert.All(crashCase.OfficerList, o => Assert.Equal(sceneCaseType, o.CaseType.Trim()));
             }
         }
 
