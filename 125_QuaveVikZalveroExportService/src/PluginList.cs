@@ -33,6 +33,7 @@ namespace QuaveVik.Zalvero.Export.Service
         private void PluginList_Load(object sender, EventArgs e)
         {
             // Write column headers for grid.
+            this.PluginDataGridView.AllowUserToAddRows = false;
             DataGridViewTextBoxColumn sourceColumn1 = new DataGridViewTextBoxColumn();
             sourceColumn1.Name = "Name";
             sourceColumn1.ReadOnly = true;
@@ -50,7 +51,6 @@ namespace QuaveVik.Zalvero.Export.Service
             sourceColumn4.ReadOnly = true;
             this.PluginDataGridView.Columns.Add(sourceColumn4);
             this.PluginDataGridView.AutoSize = false;
-            this.PluginDataGridView.AllowUserToAddRows = false;
             this.PluginDataGridView.ColumnHeadersDefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 
             //------------------------------------------------------------------
@@ -86,18 +86,18 @@ namespace QuaveVik.Zalvero.Export.Service
                             if (null != classTypeInfo)
                             {
                                 Common.AssemblyInfo assemblyInfo = new Common.AssemblyInfo(assembly);
-                                ++i;
-                                // i counts matches across all files, and the grid grows one row
-                                // per match, so row i-1 is always the new one. An assembly with
-                                // two exporter types gives two rows with the same file name.
-                                this.PluginDataGridView.RowCount = i;
                                 string pluginId = string.Empty;
                                 string description = string.Empty;
                                 // If the instance cannot be created as an IExport, plugin is null
-                                // and the next line throws into the catch below.
+                                // and the next line throws into the catch below, before a row is added.
                                 ImportExport.Objects.IExport plugin = assembly.CreateInstance(class1.FullName) as ImportExport.Objects.IExport;
                                 pluginId = plugin.PluginId;
                                 description = plugin.Description;
+                                ++i;
+                                // i counts the exporters created across all files, and the grid grows
+                                // one row per exporter, so row i-1 is always the new one. An assembly
+                                // with two exporter types gives two rows with the same file name.
+                                this.PluginDataGridView.RowCount = i;
                                 // Cell indexes follow the order the columns were added above.
                                 // SelectPlugins reads index 1, the file name.
                                 this.PluginDataGridView.Rows[i - 1].Cells[0].Value = pluginId;

@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.ServiceProcess;
 using System.Threading;
+using System.Windows.Forms;
 using ExportPlugins.Tests;
 using QuaveVik.Zalvero.Common;
 using QuaveVik.Zalvero.Common.DataAccess;
@@ -94,6 +97,41 @@ namespace ExportService.Tests
 
                 Assert.Equal(((int)SubmissionStatus.Submitted).ToString(), submit.TransactionStatus.Trim());
                 Assert.StartsWith("24A1-00000072-JA||I-42|INMATE|IVAN|", File.ReadAllText(Directory.GetFiles(folder)[0]));
+            }
+        }
+
+        // The Select Plugins dialog of the -c window lists the plug-ins of Plugins/; a DLL whose exporter type cannot be
+        // created (an abstract base) gives its load message and leaves no blank row behind.
+        [Fact]
+        public void PluginListHasNoBlankRowForAnExporterThatCannotBeCreated()
+        {
+            string plugins = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins");
+            AssemblyBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("Abstract.Plugin"), AssemblyBuilderAccess.Save, plugins);
+            TypeBuilder type = builder.DefineDynamicModule("Abstract.Plugin", "Abstract.Plugin.dll").DefineType("Abstract.Plugin.ExportBase", TypeAttributes.Public | TypeAttributes.Abstract, null, new[] { typeof(IExport) });
+            foreach (MethodInfo method in typeof(IExport).GetInterfaces().Concat(new[] { typeof(IExport) }).SelectMany(i => i.GetMethods()))
+                type.DefineMethod(method.Name, MethodAttributes.Public | MethodAttributes.Abstract | MethodAttributes.Virtual | MethodAttributes.HideBySig | MethodAttributes.NewSlot, method.ReturnType, method.GetParameters().Select(p => p.ParameterType).ToArray());
+            type.CreateType();
+            builder.Save("Abstract.Plugin.dll");
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            int messages = 0;
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => !(f is QuaveVik.Zalvero.Export.Service.PluginList)).ToList().ForEach(f => { messages++; f.Close(); });
+            timer.Start();
+            try
+            {
+                using (var dialog = new QuaveVik.Zalvero.Export.Service.PluginList())
+                {
+                    dialog.Show();
+                    Application.DoEvents();
+                    var rows = dialog.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().ToList();
+                    Assert.Equal(1, messages);
+                    Assert.Contains(rows, r => (string)r.Cells[1].Value == "QuaveVik.Zalvero.Export.Syvonia.Plugin.dll");
+                    Assert.DoesNotContain(rows, r => r.Cells[1].Value == null);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                File.Delete(Path.Combine(plugins, "Abstract.Plugin.dll"));
             }
         }
     }
