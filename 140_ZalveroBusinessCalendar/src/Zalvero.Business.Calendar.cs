@@ -1538,7 +1538,7 @@ namespace Zalvero.Business.Calendar
 
             // Get permits
             CalendarEntry calendarEntry = null;
-            DataSet permits = dataAccess.PermitsRejected(startDate, endDate, agencyCode);
+            DataSet permits = dataAccess.PermitsRevoked(startDate, endDate, agencyCode);
 
             // create calendar entries for the permits
             foreach (DataRow row in permits.Tables[0].Rows)

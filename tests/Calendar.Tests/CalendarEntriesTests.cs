@@ -6,6 +6,9 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Xml.Linq;
+using QuaveVik.Zalvero.Common.DataAccess;
+using QuaveVik.Zalvero.Common.Enumerations;
+using QuaveVik.Zalvero.Common.Objects;
 using QuaveVik.Zalvero.InstallationConfig;
 using Zalvero.Business.Calendar;
 using Zalvero.DataModel.Calendar;
@@ -99,6 +102,35 @@ public class CalendarEntriesTests
         {
             if (File.Exists(dir + "/data/postmaster.pid")) Run(PgBin + "pg_ctl", "-D " + dir + "/data -m immediate -w stop", true);
             Directory.Delete(dir, true);
+        }
+    }
+
+    // Revoked permits are the permits revoked in the range (PRMTCTRL's RevokedDate), not the rejected ones.
+    [Fact]
+    public void RevokedPermitsInTheRangeBecomeEntries()
+    {
+        using (Sample sample = new Sample())
+        {
+            sample.AddFile<PrmtCtrl, PrmtCtrlDALC>("PRMTCTRL", "PermitNum", "PermitType*", "AppliedDate*",
+                "ApprovedByDate*", "CallNum*", "IssuedDate*", "ExpirationDate*", "RevokedDate*", "VendorID+VendorEmSeq*", "Jur+SiteNum*", "StreetName+StreetSuf*",
+                "OccLastName+OccFirstName*", "OwnerLastName+OwnerFirstName*", "FireDistrict*", "Jur+StreetNum+StreetName+StreetSuf*", "RejectedDate*", "EffectiveDate*");
+            sample.AddFile<FmTables, FmTablesDALC>("FMTABLES", "Table+KeyCode");
+            using (var dalc = new PrmtCtrlDALC(sample.Environment.DataFilePath("PRMTCTRL")))
+            {
+                var rejected = new PrmtCtrl { PermitNum = "P-1", PermitType = "BURN", RejectedDate = "20260302", RejectedBy = "F100", AgencyCode = "AG1" };
+                var revoked = new PrmtCtrl { PermitNum = "P-2", PermitType = "BURN", RevokedDate = "20260303", RevokedBy = "F200", AgencyCode = "AG1" };
+                Assert.Equal(BtrStatus.OK, dalc.Insert(ref rejected));
+                Assert.Equal(BtrStatus.OK, dalc.Insert(ref revoked));
+            }
+            File.WriteAllText(Path.Combine(sample.Folder, "installation.config"), "<Installations><Installation path=\"" + sample.Folder + "\"></Installation></Installations>");
+
+            ZalveroCalendar calendar = new ZalveroCalendar("AG1", new installationConfig(sample.Folder), sample.Folder);
+            List<CalendarEntry> entries = null;
+            calendar.JournalEntriesAvailable += (s, e) => entries = e.calendarEntryList;
+            Assert.True(calendar.GetEntries(new DateTime(2026, 3, 1), new DateTime(2026, 3, 8), new UserCredential { UserId = "J100", UserAgency = "AG1" }, new List<string> { "Permits Revoked" }));
+            CalendarEntry entry = Assert.Single(entries);
+            Assert.Equal("P-2", entry.ItemID);
+            Assert.Equal(new DateTime(2026, 3, 3, 8, 0, 0), entry.StartDate);
         }
     }
 
