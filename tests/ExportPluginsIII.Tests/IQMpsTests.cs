@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using QuaveVik.Zalvero.Business.Mps;
 using QuaveVik.Zalvero.Common.DataAccess;
 using QuaveVik.Zalvero.Common.Enumerations;
@@ -117,6 +118,28 @@ namespace ExportPlugins.Tests
                 Assert.Equal(((int)SubmissionStatus.ExportComplete).ToString(), Status(sample, id));
                 string json = File.ReadAllText(Assert.Single(Directory.GetFiles(_iq.Received)));
                 Assert.Contains("2024-000901", json);
+            }
+        }
+
+        [Fact]
+        public void CallerIsNamedLastFirstMiddleSuffixAsTheOfficersAre()
+        {
+            using (var sample = new Sample())
+            {
+                AddCall(sample, "2024-000901");
+                using (var dalc = new CallprtyDALC(sample.Environment.DataFilePath("CALLPRTY")))
+                {
+                    var caller = new Callprty { CallNum = "2024-000901", CreatedDate = "20241003", CreatedTime = "0816", CreatedSec = "00", CreatedID = "ADM",
+                        PersonType = "C", LastName = "SMITH", FirstName = "JOHN", MiddleName = "A", NameQual = "JR" };
+                    Assert.Equal(BtrStatus.Ok, dalc.Insert(ref caller));
+                }
+                IExport export = BehindTheLicenceCheck(sample, _iq.Url + "/connect/token");
+                AddSubmission(sample);
+
+                FirstPass(export);
+
+                string json = File.ReadAllText(Assert.Single(Directory.GetFiles(_iq.Received)));
+                Assert.Equal("SMITH JOHN A JR", Regex.Match(json, "\"CallerName\":\"([^\"]*)\"").Groups[1].Value);
             }
         }
 

@@ -1441,8 +1441,8 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
                         if (callParty.PersonType.Value == "C" || callParty.PersonType.Value == "B")
                         {
                             callerInfo.CallerName = this.FormatName(callParty.LastName != null ? callParty.LastName.Value : "",
-                                                                    callParty.FirstName != null ? callParty.FirstName.Value : "",
                                                                     callParty.MiddleName != null ? callParty.MiddleName.Value : "",
+                                                                    callParty.FirstName != null ? callParty.FirstName.Value : "",
                                                                     callParty.NameQual != null ? callParty.NameQual.Value : "");
                             QuaveVik.IQ.Api.Domain.Complex.Phone phone = new QuaveVik.IQ.Api.Domain.Complex.Phone();
 
@@ -1863,7 +1863,7 @@ namespace QuaveVik.Zalvero.Export.IQMps.Plugin
             string formatted = string.Empty;
             try
             {
-                formatted = (lName.Trim() + " " + fName.Trim() + " " + mName.Trim() + suffix.Trim()).Trim();
+                formatted = (lName.Trim() + " " + fName.Trim() + " " + mName.Trim() + " " + suffix.Trim()).Trim();
             }
             catch
             {
