@@ -1,6 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Xml;
 using System.Xml.Xsl;
 using QuaveVik.Zalvero.Common.DataAccess;
@@ -88,6 +92,82 @@ namespace ExportPlugins.Tests
                 Assert.Contains("\nORI=PA0000000\n", data);
                 Assert.Contains("SID=M123\n", data);
                 Assert.True(File.Exists(Path.Combine(sample.Folder, "pelvalio", "manager", "req.rs1")));
+            }
+        }
+
+        [Fact]
+        public void RetryRequestIsReadOnceItsDelayHasPassed()
+        {
+            using (var sample = new Sample())
+            {
+                AddRequest(sample, "retryr99", "24A1-00000031-AR");
+                File.WriteAllText(Path.Combine(sample.Folder, "pelvalio", "retryr99", "transact.001", "submit.req"), "(GETBIO)");
+                IExport export = BehindTheLicenceCheck(sample, Root(sample));
+                object delivery = export.GetType().GetField("_importExportFileSystemPelvalio", Private).GetValue(export);
+
+                // The first scan started the retry clock; 21 minutes on, the watcher reports another request.
+                delivery.GetType().GetField("lastRetryTime", Private).SetValue(delivery, DateTime.Now.AddMinutes(-21));
+                delivery.GetType().GetMethod("OnFileCreated", Private).Invoke(delivery, new object[] { null,
+                    new FileSystemEventArgs(WatcherChangeTypes.Created, Path.Combine(sample.Folder, "pelvalio", "manager"), "next.qs1") });
+
+                Assert.True(File.Exists(Path.Combine(sample.Folder, "pelvalio", "manager", "retryr99.ss1")));
+                Assert.StartsWith("0 ACCEPTED", File.ReadAllText(Path.Combine(sample.Folder, "pelvalio", "retryr99", "transact.001", "submit.stt")));
+            }
+        }
+
+        [Fact]
+        public void TransactionFolderIsCopiedByFtpWithItsFilesAndSubfolders()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "ftp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "req", "transact.001", "img"));
+            Directory.CreateDirectory(Path.Combine(root, "retryr99"));
+            File.WriteAllText(Path.Combine(root, "req", "transact.001", "record.key"), "KEY1=\"24A1-00000031-AR\"");
+            File.WriteAllText(Path.Combine(root, "req", "transact.001", "img", "1.jpg"), "JPEG");
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            // Debian's pyftpdlib (python3-pyftpdlib), a real FTP server, on this machine.
+            Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d " + root + " -u export -P secret")
+                { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            try
+            {
+                for (int i = 0; i < 50 && !Listening(port); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Type type = Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "QuaveVik.Zalvero.Export.Pelvalio.Plugin.dll")).GetType("QuaveVik.Zalvero.Pelvalio.Plugin.FileSystemOrFtp");
+                object ftp = Activator.CreateInstance(type, true, "export", "secret");
+                string url = "ftp://127.0.0.1:" + port + "/";
+
+                // As the handoff retry copies a transaction folder (paths as the plug-in builds them).
+                bool copied = (bool)type.GetMethod("CopyFolder", new[] { typeof(string), typeof(string), typeof(bool), typeof(bool) })
+                    .Invoke(ftp, new object[] { url + @"req\transact.001\", url + @"retryr99\transact.000\", false, true });
+
+                Assert.True(copied, (string)type.GetProperty("LastStatusText").GetValue(ftp));
+                Assert.Equal("KEY1=\"24A1-00000031-AR\"", File.ReadAllText(Path.Combine(root, "retryr99", "transact.000", "record.key")));
+                Assert.Equal("JPEG", File.ReadAllText(Path.Combine(root, "retryr99", "transact.000", "img", "1.jpg")));
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+                Directory.Delete(root, true);
+            }
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                {
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
             }
         }
 

@@ -210,8 +210,10 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                 Dictionary<string, string> fileDictionary = GetFolderFilesInfo(sourcePath);
                 foreach (KeyValuePair<string, string> kvp in fileDictionary)
                 {
-                    string fileName = kvp.Key;
-                    if (kvp.Value == "<dir>")
+                    // Each value is a raw LIST line ("drwxr-xr-x 2 owner group 4096 Oct 03 08:15 name"): the
+                    // name follows the eighth field, and a folder's line starts with "d".
+                    string fileName = kvp.Value.Split(new char[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries)[8];
+                    if (kvp.Value.StartsWith("d"))
                     {
                         if (fileName.Replace("/", "").Replace("\\", "") == "")
                         {
@@ -222,7 +224,7 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
                         {
                             isFolderCreated = true;
                         }
-                        else if (!CopyFolder(sourcePath + fileName, destinationPath + fileName, true))
+                        else if (!CopyFolder(sourcePath + fileName + "/", destinationPath + fileName + "/", true))
                         {
                             isFolderCreated = true;
                         }

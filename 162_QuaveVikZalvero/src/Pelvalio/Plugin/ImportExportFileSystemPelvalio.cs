@@ -210,7 +210,8 @@ namespace QuaveVik.Zalvero.Pelvalio.Plugin
             long retryMinutesDelayDone = 0;
             // On the first call the retry clock starts now.
             if (lastRetryTime == DateTime.MinValue) lastRetryTime = DateTime.Now;
-            retryMinutesDelay = 20 - lastRetryTime.Subtract(DateTime.Now).Seconds;
+            // A retry request waits until 20 minutes have passed on the retry clock.
+            retryMinutesDelay = 20 - (long)DateTime.Now.Subtract(lastRetryTime).TotalMinutes;
             // Relies on _managerFolderPath ending with a separator (see ManagerFolderPath).
             filesList = _fileSystemOrFtp.GetFileNameList(_managerFolderPath + "*.???");
             foreach (string filePathName in filesList)
