@@ -29,12 +29,10 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
         private string _msgEndDelim = string.Empty;
         private string _serverName = "AVL SERVER";
         
+        // Its lock guards both client lists: the accept and receive callbacks change them while callers send on their own threads
         private readonly List<Socket> _workerSocketList = new List<Socket>();
         
         private BindingList<Clients> _connectedClientsList = new BindingList<Clients>();
-        
-        // Guards both client lists: the accept and receive callbacks change them while callers send on their own threads
-        private readonly object _clientListLock = new object();
         
         private DataFormatType _dataFormatType;
         
@@ -455,7 +453,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 if (_workerSocketList.Count > 0)
                 {
                     Socket s;
-                    lock (_clientListLock)
+                    lock (_workerSocketList)
                     {
                         s = _workerSocketList.Where(w => w.RemoteEndPoint.ToString() == RemoteEndPoint).First();
                     }
@@ -491,7 +489,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 if (_workerSocketList.Count > 0)
                 {
                     List<Socket> connectedSockets;
-                    lock (_clientListLock)
+                    lock (_workerSocketList)
                     {
                         connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
                     }
@@ -569,7 +567,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 if (_workerSocketList.Count > 0)
                 {
                     Socket s;
-                    lock (_clientListLock)
+                    lock (_workerSocketList)
                     {
                         s = _workerSocketList.Where(w => w.RemoteEndPoint == client.RemoteEndPoint).First();
                     }
@@ -605,7 +603,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 if (_workerSocketList.Count > 0)
                 {
                     List<Socket> connectedSockets;
-                    lock (_clientListLock)
+                    lock (_workerSocketList)
                     {
                         connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
                     }
@@ -691,7 +689,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
 
             #endregion
 
-            lock (_clientListLock)
+            lock (_workerSocketList)
             {
                 try
                 {
@@ -744,7 +742,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                 LingerOption lo = new LingerOption(false, 0);
                 workerSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Linger, lo);
 
-                lock (_clientListLock)
+                lock (_workerSocketList)
                 {
                     _workerSocketList.Add(workerSocket);
 
@@ -857,7 +855,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
                         // the packet keeps from the accept, and the worker socket is the packet's own.
                         remoteEndPoint = theSockId.RemoteEndPoint.ToString();
 
-                        lock (_clientListLock)
+                        lock (_workerSocketList)
                         {
                             //attempt to close the worker socket and delete from list
                             Clients clientToRemove = _connectedClientsList.Where(c => c.RemoteEndPoint == remoteEndPoint).First();
@@ -1008,7 +1006,7 @@ namespace QuaveVik.Zalvero.Messaging.Common.AsyncSockets.TCPServer
             if (_workerSocketList.Count > 0)
             {
                 List<Socket> connectedSockets;
-                lock (_clientListLock)
+                lock (_workerSocketList)
                 {
                     //close connections
                     connectedSockets = _workerSocketList.Where(s => s.Connected == true).ToList();
