@@ -106,19 +106,10 @@ namespace ExportPlugins.Tests
         {
             string root = Path.Combine(Path.GetTempPath(), "ftp-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            // Debian's pyftpdlib (python3-pyftpdlib), a real FTP server, on this machine.
-            Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d " + root + " -u export -P secret")
-                { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            int port;
+            Process server = StartFtpServer(root, out port);
             try
             {
-                for (int i = 0; i < 50 && !Listening(port); i++)
-                {
-                    Thread.Sleep(100);
-                }
                 using (var sample = new Sample())
                 {
                     IExport export = BehindTheLicenceCheck(sample, "FtpDelivery", "", "127.0.0.1:" + port);
@@ -148,6 +139,22 @@ namespace ExportPlugins.Tests
                 server.WaitForExit();
                 Directory.Delete(root, true);
             }
+        }
+
+        /// <summary>Debian's pyftpdlib (python3-pyftpdlib), a real FTP server on this machine, serving root to export/secret.</summary>
+        internal static Process StartFtpServer(string root, out int port)
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d " + root + " -u export -P secret")
+                { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            for (int i = 0; i < 50 && !Listening(port); i++)
+            {
+                Thread.Sleep(100);
+            }
+            return server;
         }
 
         private static bool Listening(int port)

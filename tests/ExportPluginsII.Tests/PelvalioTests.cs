@@ -1,10 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Xml;
 using System.Xml.Xsl;
 using QuaveVik.Zalvero.Common.DataAccess;
@@ -123,19 +120,10 @@ namespace ExportPlugins.Tests
             Directory.CreateDirectory(Path.Combine(root, "retryr99"));
             File.WriteAllText(Path.Combine(root, "req", "transact.001", "record.key"), "KEY1=\"24A1-00000031-AR\"");
             File.WriteAllText(Path.Combine(root, "req", "transact.001", "img", "1.jpg"), "JPEG");
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            // Debian's pyftpdlib (python3-pyftpdlib), a real FTP server, on this machine.
-            Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d " + root + " -u export -P secret")
-                { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            int port;
+            Process server = MorphoTrakTests.StartFtpServer(root, out port);
             try
             {
-                for (int i = 0; i < 50 && !Listening(port); i++)
-                {
-                    Thread.Sleep(100);
-                }
                 Type type = Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "QuaveVik.Zalvero.Export.Pelvalio.Plugin.dll")).GetType("QuaveVik.Zalvero.Pelvalio.Plugin.FileSystemOrFtp");
                 object ftp = Activator.CreateInstance(type, true, "export", "secret");
                 string url = "ftp://127.0.0.1:" + port + "/";
@@ -153,21 +141,6 @@ namespace ExportPlugins.Tests
                 server.Kill();
                 server.WaitForExit();
                 Directory.Delete(root, true);
-            }
-        }
-
-        private static bool Listening(int port)
-        {
-            try
-            {
-                using (new TcpClient("127.0.0.1", port))
-                {
-                    return true;
-                }
-            }
-            catch (SocketException)
-            {
-                return false;
             }
         }
 
